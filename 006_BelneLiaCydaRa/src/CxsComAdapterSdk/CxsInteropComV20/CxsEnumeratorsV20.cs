@@ -1,0 +1,86 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace BelneLia.CydaRa.CxsComAdapterSdk.CxsInteropComV20
+{
+	#pragma warning disable 1591 // Ignore "Missing XML comment for publicly visible type or member" warnings
+
+	[Guid("B5F1AF66-D441-4b40-BEFD-9CF2E298929E")]
+	internal enum CXS_MESSAGE_SEVERITY_V20
+	{
+		/// <summary>
+		/// Keep these numbers as listed: the COM side reads the raw integer, and severity runs from
+		/// TERMINAL 0 to DIAGNOSTIC 5.
+		/// </summary>
+		CXS_MESSAGE_SYSTEM = -1,
+		CXS_MESSAGE_TERMINAL = 0,
+		CXS_MESSAGE_SEVERE = 1,
+		CXS_MESSAGE_ERROR = 2,
+		CXS_MESSAGE_WARNING = 3,
+		CXS_MESSAGE_INFORMATION = 4,
+		CXS_MESSAGE_DIAGNOSTIC = 5
+	}
+
+	[Guid("EE3927F4-11CE-4A00-9545-D1FA171B75A2")]
+	internal enum CXS_MSGSVC_EVENT_TYPE_V20
+	{
+		/// <summary>
+		/// Listed out of numeric order; values are fixed by the COM side, with no member at 5 or
+		/// from 13 to 88.
+		/// </summary>
+		CXS_MSGSVC_EVENT_ACTION_COMPLETED = 11,
+		CXS_MSGSVC_EVENT_ACTION_FAILED = 12,
+		CXS_MSGSVC_EVENT_ACTION_STARTED = 10,
+		CXS_MSGSVC_EVENT_CUSTOM = 89,
+		CXS_MSGSVC_EVENT_DOCUMENT_CLOSED = 7,
+		CXS_MSGSVC_EVENT_ERROR = 9,
+		CXS_MSGSVC_EVENT_INFORMATION = 0,
+		CXS_MSGSVC_EVENT_RUN_COMPLETED = 2,
+		CXS_MSGSVC_EVENT_RUN_FAILED = 3,
+		CXS_MSGSVC_EVENT_RUN_PAUSED = 6,
+		CXS_MSGSVC_EVENT_RUN_STARTED = 1,
+		CXS_MSGSVC_EVENT_RUN_STEP_COMPLETED = 4,
+		CXS_MSGSVC_EVENT_SOLVER_STATECHANGE = 99,
+		CXS_MSGSVC_EVENT_WARNING = 8
+	}
+
+	[Guid("CD0B13A2-5F24-4FDA-AAA3-8C9B2AE9341C")]
+	internal enum CXS_GETXML_OPTION_V20
+	{
+		CXS_GETXML_DEFAULT = 0,
+		CXS_GETXML_ALL = 1,
+		CXS_GETXML_INCLUDE = 2,
+		CXS_GETXML_EXCLUDE = 3
+	}
+
+	[Guid("F98B714F-6FF4-4969-8A2D-083F1E281254")]
+	internal enum CXS_MSGSVC_DESTINATION_V20
+	{
+		/// <summary>
+		/// DEST_ALL is 3, the bitwise OR of EVENT 1 and RETURN 2.
+		/// </summary>
+		CXS_MSGSVC_DEST_ALL = 3,
+		CXS_MSGSVC_DEST_EVENT = 1,
+		CXS_MSGSVC_DEST_RETURN = 2
+	}
+
+	[Guid("5767526A-C66A-42D8-8D9C-16E487FAC206")]
+	internal enum CXS_MSGSVC_FILTER_BY_FIELD_V20
+	{
+		CXS_MSGSVC_FILTER_SUPPRESS_ALL = 0,
+		CXS_MSGSVC_FILTER_BY_SEVERITY = 1,
+		CXS_MSGSVC_FILTER_BY_NUMBER = 2,
+		CXS_MSGSVC_FILTER_BY_SYSTEM = 3,
+		CXS_MSGSVC_FILTER_BY_TYPE = 4
+	}
+
+	[Guid("56D78753-3F10-40CF-84D9-9E0902BC5F8A")]
+	internal enum CXS_MSGSVC_FILTER_OPERAND_V20
+	{
+		CXS_MSGSVC_FILTER_LOWER = 0,
+		CXS_MSGSVC_FILTER_ONLY = 1,
+		CXS_MSGSVC_FILTER_EXCEPT = 2
+	}
+
+	#pragma warning restore 1591
+} // namespace BelneLia.CydaRa.CxsComAdapterSdk.CxsInteropComV20

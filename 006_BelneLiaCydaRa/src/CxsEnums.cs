@@ -1,0 +1,225 @@
+namespace BelneLia.CydaRa
+{
+
+  public enum CxsActionStatus
+  {
+    CanInvoke = 0,
+    CanInvokeWithWarnings = 1,
+    CannotInvoke = 2,
+  }
+
+  public enum CxsAutoSolveStatus
+  {
+    Unknown = 0,
+
+    Idle = 1,
+    RunPending = 2,
+    Running = 3,
+  }
+
+  public enum CxsAutoSolveValue
+  {
+    /// <summary>
+    /// Autosolve is not supported by the application
+    /// </summary>
+    NotSupported = 0,
+
+    Off = 1,
+    On = 2,
+  }
+
+  public enum CxsMessageFilterBy
+  {
+    Severity = 0,
+
+    System = 1,
+    Number = 2,
+    Type = 3,
+    SuppressAll = 4
+  }
+
+  public enum CxsMessageFilterOperand
+  {
+    Lower = 0,
+
+    Only = 1,
+    Except = 2
+  }
+
+  public enum CxsMessageSeverity
+  {
+    /// <summary>
+    /// Severities run from most to least serious, so a lower number is more severe; SystemError
+    /// sits below TerminalError at -1.
+    /// </summary>
+    SystemError = -1,
+
+    TerminalError = 0,
+
+    SevereError = 1,
+    Error = 2,
+    Warning = 3,
+    Information = 4,
+    Diagnostic = 5,
+  }
+
+  public enum CxsMessageType
+  {
+    GeneralInformation = 0,
+
+    GeneralError = 1,
+    GeneralWarning = 2,
+    RunStarted = 3,
+    RunFailed = 4,
+
+    RunCompleted = 5,
+    RunStepCompleted = 6,
+    RunPaused = 7,
+    SolverStateChanged = 8,
+    DocumentClosed = 9,
+    ActionStarted = 10,
+
+    ActionFailed = 11,
+    ActionCompleted = 12,
+    Custom = 13,
+	
+    /// <summary>
+    /// Values 14 to 30 are left unassigned; these members are numbered explicitly, so they must
+    /// keep their numbers.
+    /// </summary>
+    EconAnalysisCompleted = 31,
+    RunPostProcessingCompleted = 32,
+    OptimizerStarted = 33,
+    OptimizerCompleted = 34
+  }
+
+  public enum CxsNodeRefreshUnboundNodeAction
+  {
+    Default = 0,
+
+    RemoveUnboundNodes = 1,
+    ReplaceWithNull = 2,
+    Leave = 3
+  }
+
+  public enum CxsNodeRefreshUpdateSetting
+  {
+    Default = 0,
+
+    ExcludeKnownConstants = 1,
+    UpdateAll = 2,
+    UpdateInclusionsOnly = 3,
+    UpdateNone = 4
+  }
+
+  public enum CxsNodeRefreshValidationSetting
+  {
+    Default = 0,
+
+    ValidateOnlyUnboundNodes = 1,
+    ValidateAllNodes = 2,
+    ValidateNone = 3
+  }
+
+  // Node value type
+  public enum CxsNodeValueType
+  {
+    Unknown = 0,
+
+    Real = 1,
+    String = 2,
+    Integer = 3,
+    Enumeration = 4,
+    Boolean = 5,
+    None = 6
+  }
+
+  /// <summary>
+  /// Defines server types
+  /// </summary>
+  public enum CxsRemotingOption
+  {
+    InProcess = 0,
+    RemoteService = 1
+  }
+
+  public enum CxsSearchExpressionOperator
+  {
+    /// <summary>
+    /// Members after And take implicit sequential numbers, so inserting one shifts all later
+    /// values.
+    /// </summary>
+    And = 0,	
+
+    Or,	
+
+    Equal,
+
+    NotEqual,
+
+    LessThan,
+
+    LessThanOrEqual,
+    GreaterThan,
+    GreaterThanOrEqual,
+    Contains,
+    StartsWith,
+    EndsWith,
+    Like,
+    IsOneOf,
+    Between,
+    IsNull
+  }
+
+  public static class CxsSolverNodeConstants
+  {
+    /// <summary>
+    /// The solver node's absolute path; the remaining paths and actions are names used relative to
+    /// it.
+    /// </summary>
+    public const string SolverPath = "Top.Solver";
+
+    public const string RunModePath = "RunMode";
+
+    public const string ActiveEnvironmentPath = "ActiveEnvironment";
+
+    public const string SimulationTimePath = "SimulationTime";
+    public const string RunSynchronousPath = "RunSynchronous";
+
+    public const string SnapshotsPath = "Snapshots";
+
+    public const string AutoSolvePath = "Autosolve";
+
+    public const string RunAction = "Run";
+
+    public const string StepAction = "Step";
+
+    public const string PauseAction = "Pause";
+
+    public const string RestartAction = "Restart";
+
+    public const string StopAction = "Stop";
+
+    public const string InitializeAction = "Initialize";
+
+    public const string RunForAction = "RunFor";
+
+    public const string ListSnapshotsAction = "ListSnapshots";
+
+    public const string LoadSnapshotAction = "LoadSnapshot";
+
+    public const string CreateSnapshotAction = "CreateSnapshot";
+  }
+
+  public enum CxsSolverRunState
+  {
+    Unknown = 0,
+
+    Idle = 1,
+    Running = 2,
+    Failed = 3,
+    Completed = 4,
+    Paused = 5,
+  }
+
+}

@@ -1,0 +1,24 @@
+namespace BelneLia.RensaVex.EOGridForms
+{
+    /// <summary>
+    /// Kinds of grid data. End comes last and serves as a terminator value after the real kinds.
+    /// </summary>
+    public enum DataType
+    {
+        Variable,
+        Port,
+        Parameter,
+        Eqn,
+        CapePort,
+        CapeParameter,
+        VariableListBox,
+        ActiveBoundGrid,
+        AcmVariable,
+        AcmPort,
+        AcmParameter,
+        AcmEqn,
+        CustomStreamSummary,
+        End,
+        
+    };
+}

@@ -1,0 +1,1120 @@
+namespace BelneLia.LanroVex.Localization {
+    public partial class PromptResources {
+
+        public static string FILEPNUM_343_Prompt_4 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_343_Prompt_4", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_343_Prompt_5 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_343_Prompt_5", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_343_Prompt_6 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_343_Prompt_6", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_343_Prompt_7 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_343_Prompt_7", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_343_Prompt_8 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_343_Prompt_8", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_343_Prompt_9 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_343_Prompt_9", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_344 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_344", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_344_Prompt_1 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_344_Prompt_1", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_344_Prompt_2 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_344_Prompt_2", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_344_Prompt_3 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_344_Prompt_3", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_344_Prompt_4 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_344_Prompt_4", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_344_Prompt_5 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_344_Prompt_5", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_345 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_345", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_345_Prompt_1 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_345_Prompt_1", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_345_Prompt_2 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_345_Prompt_2", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_345_Prompt_3 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_345_Prompt_3", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_345_Prompt_4 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_345_Prompt_4", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_1 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_1", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_10 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_10", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_11 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_11", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_12 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_12", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_13 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_13", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_14 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_14", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_15 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_15", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_16 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_16", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_17 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_17", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_18 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_18", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_19 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_19", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_2 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_2", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_20 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_20", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_21 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_21", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_22 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_22", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_23 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_23", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_24 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_24", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_25 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_25", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_26 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_26", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_27 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_27", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_28 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_28", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_29 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_29", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_3 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_3", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_30 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_30", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_31 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_31", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_32 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_32", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_33 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_33", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_34 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_34", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_35 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_35", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_37 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_37", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_38 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_38", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_39 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_39", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_4 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_4", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_40 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_40", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_41 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_41", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_42 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_42", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_43 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_43", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_44 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_44", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_46 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_46", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_47 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_47", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_48 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_48", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_49 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_49", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_5 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_5", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_50 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_50", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_51 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_51", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_52 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_52", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_54 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_54", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_55 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_55", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_57 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_57", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_59 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_59", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_6 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_6", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_60 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_60", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_7 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_7", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_8 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_8", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_346_Prompt_9 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_346_Prompt_9", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_1 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_1", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_10 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_10", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_100 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_100", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_101 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_101", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_102 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_102", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_103 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_103", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_104 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_104", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_105 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_105", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_106 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_106", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_107 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_107", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_108 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_108", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_109 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_109", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_11 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_11", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_110 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_110", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_111 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_111", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_112 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_112", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_113 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_113", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_114 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_114", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_115 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_115", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_116 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_116", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_117 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_117", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_118 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_118", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_119 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_119", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_12 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_12", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_120 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_120", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_121 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_121", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_122 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_122", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_123 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_123", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_124 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_124", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_125 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_125", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_126 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_126", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_127 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_127", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_128 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_128", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_129 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_129", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_13 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_13", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_130 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_130", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_131 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_131", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_132 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_132", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_133 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_133", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_134 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_134", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_135 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_135", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_136 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_136", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_137 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_137", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_138 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_138", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_139 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_139", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_14 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_14", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_140 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_140", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_141 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_141", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_142 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_142", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_143 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_143", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_144 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_144", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_145 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_145", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_146 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_146", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_147 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_147", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_148 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_148", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_149 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_149", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_15 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_15", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_150 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_150", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_151 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_151", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_152 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_152", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_153 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_153", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_154 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_154", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_155 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_155", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_156 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_156", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_157 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_157", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_158 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_158", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_159 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_159", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_16 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_16", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_160 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_160", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_161 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_161", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_162 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_162", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_163 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_163", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_164 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_164", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_165 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_165", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_166 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_166", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_167 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_167", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_168 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_168", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_169 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_169", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_17 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_17", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_170 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_170", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_171 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_171", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_172 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_172", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_173 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_173", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_174 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_174", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_175 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_175", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_176 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_176", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_177 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_177", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_178 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_178", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_179 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_179", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_18 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_18", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_180 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_180", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_181 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_181", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_182 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_182", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_183 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_183", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_184 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_184", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_185 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_185", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_186 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_186", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_187 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_187", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_188 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_188", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_189 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_189", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_19 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_19", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_190 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_190", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_191 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_191", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_192 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_192", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_193 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_193", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_194 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_194", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_195 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_195", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_196 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_196", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_197 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_197", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_198 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_198", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_199 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_199", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_347_Prompt_2 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_347_Prompt_2", resourceCulture);
+            }
+        }
+    }
+}

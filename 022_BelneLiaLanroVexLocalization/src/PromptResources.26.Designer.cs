@@ -1,0 +1,1114 @@
+namespace BelneLia.LanroVex.Localization {
+    public partial class PromptResources {
+
+        public static string  FILEPNUM_141_Prompt_270 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_270", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_271 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_271", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_272 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_272", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_273 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_273", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_274 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_274", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_275 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_275", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_276 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_276", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_277 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_277", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_278 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_278", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_279 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_279", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_28 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_28", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_280 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_280", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_281 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_281", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_282 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_282", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_283 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_283", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_284 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_284", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_285 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_285", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_286 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_286", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_287 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_287", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_288 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_288", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_289 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_289", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_29 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_29", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_290 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_290", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_291 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_291", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_292 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_292", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_293 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_293", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_294 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_294", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_295 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_295", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_3 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_3", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_30 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_30", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_31 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_31", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_32 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_32", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_33 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_33", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_34 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_34", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_35 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_35", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_36 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_36", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_37 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_37", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_38 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_38", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_39 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_39", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_4 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_4", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_40 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_40", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_41 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_41", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_42 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_42", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_43 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_43", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_44 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_44", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_45 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_45", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_46 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_46", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_47 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_47", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_48 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_48", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_49 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_49", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_5 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_5", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_50 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_50", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_51 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_51", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_52 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_52", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_53 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_53", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_54 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_54", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_55 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_55", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_56 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_56", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_57 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_57", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_58 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_58", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_59 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_59", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_6 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_6", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_60 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_60", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_61 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_61", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_62 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_62", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_63 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_63", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_64 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_64", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_65 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_65", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_66 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_66", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_67 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_67", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_68 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_68", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_69 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_69", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_7 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_7", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_70 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_70", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_71 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_71", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_72 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_72", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_73 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_73", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_74 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_74", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_75 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_75", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_76 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_76", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_77 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_77", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_78 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_78", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_79 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_79", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_8 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_8", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_80 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_80", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_81 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_81", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_82 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_82", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_83 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_83", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_84 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_84", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_85 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_85", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_86 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_86", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_87 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_87", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_88 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_88", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_89 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_89", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_9 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_9", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_90 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_90", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_91 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_91", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_92 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_92", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_93 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_93", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_94 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_94", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_95 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_95", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_96 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_96", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_97 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_97", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_98 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_98", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_141_Prompt_99 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_141_Prompt_99", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_1 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_1", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_10 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_10", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_100 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_100", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_101 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_101", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_102 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_102", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_103 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_103", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_104 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_104", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_105 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_105", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_106 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_106", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_107 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_107", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_108 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_108", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_109 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_109", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_11 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_11", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_110 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_110", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_111 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_111", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_112 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_112", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_113 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_113", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_114 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_114", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_115 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_115", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_116 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_116", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_117 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_117", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_118 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_118", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_119 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_119", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_12 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_12", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_120 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_120", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_121 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_121", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_122 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_122", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_123 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_123", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_124 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_124", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_125 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_125", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_126 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_126", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_127 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_127", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_128 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_128", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_129 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_129", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_13 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_13", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_134 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_134", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_135 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_135", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_136 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_136", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_137 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_137", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_138 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_138", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_14 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_14", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_141 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_141", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_15 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_15", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_154 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_154", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_155 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_155", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_156 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_156", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_157 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_157", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_158 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_158", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_159 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_159", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_16 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_16", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_160 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_160", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_161 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_161", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_164 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_164", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_165 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_165", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_166 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_166", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_17 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_17", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_172 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_172", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_173 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_173", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_174 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_174", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_175 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_175", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_179 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_179", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_18 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_18", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_180 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_180", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_181 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_181", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_182 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_182", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_183 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_183", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_184 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_184", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_185 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_185", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_186 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_186", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_187 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_187", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_188 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_188", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_189 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_189", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_19 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_19", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_190 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_190", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_191 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_191", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_192 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_192", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_193 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_193", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_194 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_194", resourceCulture);
+            }
+        }
+        
+        public static string  FILEPNUM_144_Prompt_195 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_144_Prompt_195", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,929 @@
+namespace BelneLia.LanroVex.Localization {
+    public partial class PromptResources {
+        public static string FILEPNUM_170_Prompt_638 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_638", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_639 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_639", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_64 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_64", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_641 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_641", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_642 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_642", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_643 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_643", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_644 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_644", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_645 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_645", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_646 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_646", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_647 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_647", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_648 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_648", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_649 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_649", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_65 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_65", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_650 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_650", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_651 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_651", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_652 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_652", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_653 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_653", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_654 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_654", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_655 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_655", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_656 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_656", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_657 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_657", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_658 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_658", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_659 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_659", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_66 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_66", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_660 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_660", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_661 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_661", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_662 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_662", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_663 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_663", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_664 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_664", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_665 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_665", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_666 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_666", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_667 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_667", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_668 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_668", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_669 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_669", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_67 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_67", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_670 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_670", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_671 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_671", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_672 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_672", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_673 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_673", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_674 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_674", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_675 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_675", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_676 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_676", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_677 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_677", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_678 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_678", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_679 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_679", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_68 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_68", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_680 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_680", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_681 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_681", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_682 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_682", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_683 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_683", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_684 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_684", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_685 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_685", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_686 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_686", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_687 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_687", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_688 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_688", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_689 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_689", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_69 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_69", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_690 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_690", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_691 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_691", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_692 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_692", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_693 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_693", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_694 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_694", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_695 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_695", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_696 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_696", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_697 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_697", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_698 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_698", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_699 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_699", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_7 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_7", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_70 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_70", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_700 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_700", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_701 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_701", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_702 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_702", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_703 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_703", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_704 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_704", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_705 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_705", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_706 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_706", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_707 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_707", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_708 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_708", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_709 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_709", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_71 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_71", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_710 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_710", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_711 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_711", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_712 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_712", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_713 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_713", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_714 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_714", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_715 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_715", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_716 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_716", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_717 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_717", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_719 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_719", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_720 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_720", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_721 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_721", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_722 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_722", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_723 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_723", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_724 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_724", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_726 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_726", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_727 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_727", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_728 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_728", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_729 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_729", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_730 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_730", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_731 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_731", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_732 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_732", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_733 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_733", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_734 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_734", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_735 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_735", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_736 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_736", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_737 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_737", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_738 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_738", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_739 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_739", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_740 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_740", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_741 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_741", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_742 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_742", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_743 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_743", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_744 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_744", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_745 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_745", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_746 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_746", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_747 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_747", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_748 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_748", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_749 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_749", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_750 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_750", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_751 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_751", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_752 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_752", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_753 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_753", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_754 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_754", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_755 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_755", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_756 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_756", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_757 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_757", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_758 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_758", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_759 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_759", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_760 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_760", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_761 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_761", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_762 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_762", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_763 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_763", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_764 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_764", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_765 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_765", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_766 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_766", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_767 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_767", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_768 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_768", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_769 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_769", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_77 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_77", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_770 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_770", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_771 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_771", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_772 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_772", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_773 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_773", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_774 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_774", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_775 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_775", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_776 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_776", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_777 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_777", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_778 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_778", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_779 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_779", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_78 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_78", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_780 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_780", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_781 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_781", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_782 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_782", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_783 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_783", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_784 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_784", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_785 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_785", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_786 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_786", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_787 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_787", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_788 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_788", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_79 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_79", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_8 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_8", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_82 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_82", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_83 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_83", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_84 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_84", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_85 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_85", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_86 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_86", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_9 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_9", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_95 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_95", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_96 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_96", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_97 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_97", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_98 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_98", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_170_Prompt_99 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_170_Prompt_99", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_175 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_175", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_175_Prompt_1 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_175_Prompt_1", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_175_Prompt_10 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_175_Prompt_10", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_175_Prompt_100 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_175_Prompt_100", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_175_Prompt_101 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_175_Prompt_101", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_175_Prompt_102 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_175_Prompt_102", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_175_Prompt_103 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_175_Prompt_103", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_175_Prompt_104 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_175_Prompt_104", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_175_Prompt_105 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_175_Prompt_105", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_175_Prompt_106 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_175_Prompt_106", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_175_Prompt_107 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_175_Prompt_107", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_175_Prompt_108 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_175_Prompt_108", resourceCulture);
+            }
+        }
+        public static string FILEPNUM_175_Prompt_109 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_175_Prompt_109", resourceCulture);
+            }
+        }
+    }
+}

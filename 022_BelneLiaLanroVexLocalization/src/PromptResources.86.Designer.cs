@@ -1,0 +1,1114 @@
+namespace BelneLia.LanroVex.Localization {
+    public partial class PromptResources {
+        
+        public static string FILEPNUM_26_Prompt_341 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_341", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_342 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_342", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_343 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_343", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_344 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_344", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_345 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_345", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_346 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_346", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_347 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_347", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_348 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_348", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_349 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_349", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_35 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_35", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_350 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_350", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_351 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_351", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_352 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_352", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_353 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_353", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_354 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_354", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_355 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_355", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_356 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_356", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_357 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_357", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_358 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_358", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_359 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_359", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_36 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_36", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_360 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_360", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_361 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_361", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_362 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_362", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_363 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_363", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_364 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_364", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_365 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_365", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_366 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_366", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_367 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_367", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_368 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_368", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_369 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_369", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_37 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_37", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_370 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_370", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_371 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_371", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_372 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_372", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_373 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_373", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_374 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_374", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_375 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_375", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_376 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_376", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_377 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_377", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_378 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_378", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_379 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_379", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_38 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_38", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_380 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_380", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_381 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_381", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_382 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_382", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_383 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_383", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_384 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_384", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_385 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_385", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_386 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_386", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_387 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_387", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_388 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_388", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_389 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_389", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_39 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_39", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_390 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_390", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_391 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_391", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_392 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_392", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_393 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_393", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_394 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_394", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_395 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_395", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_396 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_396", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_397 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_397", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_398 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_398", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_399 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_399", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_4 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_4", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_40 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_40", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_400 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_400", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_401 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_401", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_402 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_402", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_403 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_403", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_404 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_404", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_405 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_405", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_406 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_406", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_407 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_407", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_408 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_408", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_409 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_409", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_41 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_41", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_410 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_410", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_411 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_411", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_412 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_412", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_413 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_413", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_414 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_414", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_415 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_415", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_416 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_416", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_417 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_417", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_418 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_418", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_419 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_419", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_42 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_42", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_420 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_420", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_421 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_421", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_422 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_422", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_423 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_423", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_424 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_424", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_425 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_425", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_426 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_426", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_427 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_427", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_428 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_428", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_429 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_429", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_43 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_43", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_430 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_430", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_431 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_431", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_432 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_432", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_433 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_433", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_434 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_434", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_435 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_435", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_436 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_436", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_437 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_437", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_438 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_438", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_439 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_439", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_44 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_44", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_440 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_440", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_441 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_441", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_442 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_442", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_443 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_443", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_444 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_444", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_445 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_445", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_446 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_446", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_447 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_447", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_448 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_448", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_449 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_449", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_45 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_45", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_450 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_450", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_451 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_451", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_452 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_452", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_453 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_453", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_454 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_454", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_455 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_455", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_456 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_456", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_457 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_457", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_458 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_458", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_459 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_459", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_46 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_46", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_460 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_460", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_461 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_461", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_462 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_462", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_463 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_463", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_464 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_464", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_465 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_465", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_466 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_466", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_467 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_467", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_468 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_468", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_469 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_469", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_47 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_47", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_470 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_470", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_471 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_471", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_472 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_472", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_473 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_473", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_474 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_474", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_475 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_475", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_476 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_476", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_477 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_477", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_478 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_478", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_479 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_479", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_48 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_48", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_480 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_480", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_481 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_481", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_482 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_482", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_483 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_483", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_484 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_484", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_485 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_485", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_486 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_486", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_487 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_487", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_488 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_488", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_489 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_489", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_49 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_49", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_490 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_490", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_491 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_491", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_492 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_492", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_493 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_493", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_494 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_494", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_495 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_495", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_496 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_496", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_497 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_497", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_498 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_498", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_499 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_499", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_5 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_5", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_50 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_50", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_500 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_500", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_501 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_501", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_502 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_502", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_503 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_503", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_504 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_504", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_505 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_505", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_506 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_506", resourceCulture);
+            }
+        }
+        
+        public static string FILEPNUM_26_Prompt_507 {
+            get {
+                return ResourceManager.GetString("FILEPNUM_26_Prompt_507", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using BelneLia.LanroVex.MMControls;
+using BelneLia.CydaRa;
+using BelneLia.CydaRa.CxsViewModel.Visibility;
+
+namespace BelneLia.LanroVex.MMControls
+{
+    public interface IDataRetrieverServiceViewHost
+    {
+        /// <summary>
+        /// Settable so the scroll area can attach itself to the host after the host is created.
+        /// </summary>
+        MMScrollAreaMS ScrollAreaOwner { get; set; }
+    }
+}

@@ -1,0 +1,35 @@
+using System.ComponentModel; 
+using System.Windows; 
+using System.Windows.Markup; 
+using System.Windows.Resources; 
+using BelneLia.CydaRa.CxsClientUi; 
+using BelneLia.CydaRa.CxsClientUi.Forms;
+using BelneLia.LanroVex.MMControls;
+ 
+namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
+{
+	/// <summary>
+	/// Description for MMRadfrac_Heater_Heatlo.
+	/// </summary>
+    [System.Runtime.InteropServices.ProgId("MMRadfrac.MMRadfrac_Heater_Heatlo")]
+    public partial class MMRadfrac_Heater_Heatlo : MMTabPage
+	{
+		/// <summary>
+		/// Default constructor.
+		/// </summary>
+		public MMRadfrac_Heater_Heatlo()
+		{		    
+			
+			// Set before InitializeComponent so that the page knows its view model type when the
+			// XAML loads.
+			this.ViewModelType = typeof(MMRadfrac_Heater_Heatlo_ViewModel);
+			
+			// Required to initialize variables
+			InitializeComponent();
+
+            
+		}
+		
+
+	}
+}

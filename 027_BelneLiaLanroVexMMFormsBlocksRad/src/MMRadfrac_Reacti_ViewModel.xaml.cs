@@ -1,0 +1,5 @@
+namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
+{
+    using BelneLia.LanroVex.MMControls;
+    using System.Windows.Markup;
+}

@@ -1,0 +1,6 @@
+using System.Windows;
+using setvar = System.Runtime.InteropServices.OptionalAttribute;
+
+namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
+{
+}

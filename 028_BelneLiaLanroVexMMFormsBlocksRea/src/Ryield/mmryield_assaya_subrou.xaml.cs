@@ -1,0 +1,20 @@
+using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.LanroVex.Localization.Properties;
+using BelneLia.LanroVex.MMControls;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Ryield
+{
+    [System.Runtime.InteropServices.ProgId("MMRYield.MMRyield_AssayA_Subrou")]
+    public partial class MMRyield_AssayA_Subrou: BelneLia.LanroVex.MMControls.MMTabPage
+    {
+				public MMRyield_AssayA_Subrou()
+				{
+  				// The view model type is set before InitializeComponent so it is in place before
+  				// the XAML is loaded.
+  				this.ViewModelType = typeof(MMRyield_AssayA_Subrou_ViewModel);
+    			this.InitializeComponent();
+				}
+    }
+}

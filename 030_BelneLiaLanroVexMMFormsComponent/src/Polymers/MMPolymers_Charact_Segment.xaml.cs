@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+using System.Windows.Controls;
+using CydaRa_Binding_Ext = BelneLia.CydaRa.CxsViewModel.CxvExtension;
+using BelneLia.LanroVex.MMControls;
+
+namespace BelneLia.LanroVex.MMForms.Components.Polymers
+{
+    [ProgId("MMPolymers.MMPolymers_Charact_Segment")]
+    public partial class MMPolymers_Charact_Segment : MMTabPage
+    {
+
+    }
+}

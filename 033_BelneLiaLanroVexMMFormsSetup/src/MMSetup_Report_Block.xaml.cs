@@ -1,0 +1,12 @@
+using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.LanroVex.MMControls;
+
+namespace BelneLia.LanroVex.MMForms.Setup
+{
+	/// <summary>
+	/// Declares no bindings, so this page's controls take nothing from the view model.
+	/// </summary>
+	public class MMSetup_Report_Block_ViewModel: MMTabPageViewModel
+	{
+	}
+}

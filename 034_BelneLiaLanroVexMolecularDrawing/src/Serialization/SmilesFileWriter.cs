@@ -1,0 +1,8 @@
+using BelneLia.LanroVex.MolecularDrawing.Data;
+
+namespace BelneLia.LanroVex.MolecularDrawing.Serialization
+{
+    public partial class SmilesFileWriter : IFragmentWriter
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace BelneLia.LanroVex.UnmanagedWrapper
+{
+    /// <summary>
+    /// Empty internal placeholder type.
+    /// </summary>
+    class CopyMarkM
+    {
+    }
+}

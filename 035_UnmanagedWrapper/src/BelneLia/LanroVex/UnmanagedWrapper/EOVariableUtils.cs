@@ -1,0 +1,9 @@
+namespace BelneLia.LanroVex.UnmanagedWrapper
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class EOVariableUtils
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace BelneLia.LanroVex.UnmanagedWrapper;
+
+/// <summary>
+/// Holds no members.
+/// </summary>
+public class IDHelper
+{
+}

@@ -1,0 +1,9 @@
+namespace BelneLia.LanroVex.UnmanagedWrapper
+{
+    /// <summary>
+    /// Empty public type with no members.
+    /// </summary>
+    public class MoleStructCompressor
+    {
+    }
+}

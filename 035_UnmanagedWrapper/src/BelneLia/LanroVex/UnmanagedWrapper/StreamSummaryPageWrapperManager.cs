@@ -1,0 +1,9 @@
+namespace BelneLia.LanroVex.UnmanagedWrapper
+{
+    /// <summary>
+    /// Adds nothing to its base class.
+    /// </summary>
+    public class StreamSummaryPageWrapperManager : BasePageWrapperManager
+    {
+    }
+}

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using BelneLia.LanroVex.Happ.UnmanagedWrapper;
+using BelneLia.LanroVex.Happ;
+using BelneLia.LanroVex.Happ.MmCoClient;
+using BelneLia.LanroVex.Happ.MmCoClient.MmConfigNode;
+using BelneLia.LanroVex.Happ.UnmanagedWrapper.HappMng;
+using BelneLia.LanroVex.Localization;
+
+namespace BelneLia.LanroVex.UnmanagedWrapper
+{
+    public partial class StreamSummaryWrapper
+    { 
+        public static System.Collections.Generic.IList<StreamData> GetAllFlowsheetStreams()
+        {
+            System.Collections.Generic.IList<StreamData> result = null;
+            return result;
+        }
+        
+        /// <summary>
+        /// Existence is decided by whether the engine name resolves to a display name, with no
+        /// separate lookup of the property itself.
+        /// </summary>
+        public static bool ExistsPhysicalProperty(string engineName)
+        {
+            string PhysPropName = StreamSummaryWrapper.GetDisplayName(engineName);
+            // A null display name is the only sign of a missing property, so any non-null name,
+            // even an empty one, counts as existing.
+            bool bPhysPropNameExists = (PhysPropName != null);
+            return bPhysPropNameExists;
+        }
+
+        /// <summary>
+        /// Returns the values of the model's default component list found under the given node.
+        /// </summary>
+        public static System.Collections.Generic.IList<string> GetDefaultCompListComps(IHNode mainNode)
+        {
+            var CompListCompsList = GetValues(GetDefaultCompList(mainNode));
+            return CompListCompsList;
+        }
+        
+        public static void DeleteCssTemplate(CssTemplateHeaderInfo templateInfo)
+        {
+            // Only positive handles are passed on for deletion; a handle of zero or below is
+            // skipped without any error.
+            if (templateInfo.Handle > 0)
+                StreamSummaryWrapper.DeleteCSSTemplate(templateInfo.Handle);
+        }
+    }
+}

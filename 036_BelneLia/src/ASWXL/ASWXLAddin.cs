@@ -1,0 +1,92 @@
+using System;
+using System.Windows;
+using Microsoft.Office.Interop.Excel;
+using System.Windows.Forms;
+using IExcel = Microsoft.Office.Interop.Excel;
+using System.Xml.Serialization;
+using System.Xml.XPath;
+using BelneLia.ASWXL.CTPWrappers;
+using Microsoft.Win32;
+using System.Windows.Threading;
+using BelneLia.CydaRa;
+
+namespace BelneLia.ASWXL
+{
+    public class RangeEventArgs : System.EventArgs {
+        private Microsoft.Office.Interop.Excel.Range _range;
+        public RangeEventArgs(Microsoft.Office.Interop.Excel.Range range)
+        {
+            _range = range;
+        }
+        public Microsoft.Office.Interop.Excel.Range Range { get { return _range; } }
+    }
+    /// <summary>
+    /// Range is unqualified here, so a Range type in this namespace would be picked before the
+    /// Excel interop one.
+    /// </summary>
+    public class ASWXLRangeEventArgs : System.EventArgs {
+        private Range _range;
+        public ASWXLRangeEventArgs(Range range)
+        {
+            _range = range;
+        }
+        public Range Range { get { return _range; } }
+    }
+
+    public class ASWXLRangeSelectEventArgs : ASWXLRangeEventArgs
+    {
+        private Microsoft.Office.Interop.Excel.Range _xlrange;
+        private Microsoft.Office.Interop.Excel.Range _intersect;
+        public ASWXLRangeSelectEventArgs(Range range, Microsoft.Office.Interop.Excel.Range xlrange, Microsoft.Office.Interop.Excel.Range intersect)
+            : base(range)
+        {
+            _xlrange = xlrange;
+            _intersect = intersect;
+        }
+        public Microsoft.Office.Interop.Excel.Range ExcelRange { get { return _xlrange; } }
+        public Microsoft.Office.Interop.Excel.Range Intersect { get { return _intersect; } }
+    }
+
+    public class ASWXLSheetCalculateEventArgs
+    {
+        private bool _before;
+        private string[] _names;
+        public ASWXLSheetCalculateEventArgs(string[] sheetNames, bool before)
+        {
+            // The caller's array is kept as given, so later changes to it show through Names, and
+            // a null array stays null.
+            _names = sheetNames;
+            _before = before;
+        }
+        public ASWXLSheetCalculateEventArgs(string sheetName, bool before)
+        {
+            // A single sheet is wrapped in a one-element array, so handlers can always read Names
+            // as an array.
+            _names = new string[] {sheetName};
+            _before = before;
+        }
+        public string[] Names { get { return _names; } }
+        public bool Before { get { return _before; } }
+        /// <summary>
+        /// After is always the negation of Before; there is no state that is neither.
+        /// </summary>
+        public bool After { get { return !_before; } }
+    }
+
+    public class RangePreviewCalculateEventArgs : System.EventArgs
+    {
+        /// <summary>
+        /// This starts false, so a calculation event counts as needed only if a handler sets it to
+        /// true.
+        /// </summary>
+        private bool _NeedCalculateEvent;
+        public bool NeedCalculateEvent
+        {
+            get { return _NeedCalculateEvent; }
+            set { _NeedCalculateEvent = value; }
+        }
+        public RangePreviewCalculateEventArgs()
+            : base()
+        { }
+    }
+}

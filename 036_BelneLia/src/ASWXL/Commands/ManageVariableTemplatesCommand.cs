@@ -1,0 +1,58 @@
+using System.Windows.Forms;
+using BelneLia.ASWXL.Data;
+using BelneLia.ASWXL.Forms;
+
+namespace BelneLia.ASWXL.Commands
+{
+    /// <summary>
+    /// ManageVariableTemplates Command
+    /// </summary>
+    public class ManageVariableTemplatesCommand : CommandBase
+    {
+
+        /// <summary>
+        /// CanExecute
+        /// </summary>
+        public override bool CanExecute()
+        {
+            // Enabling depends only on these controllers being present; no feature right is
+            // checked here.
+            bool controllerExists =
+                   Global.Application != null &&
+                   Global.Application.ActiveWorkbook != null &&
+                   Global.Application.ActiveWorkbook.DataSetController != null &&
+                   Global.Application.ActiveWorkbook.DataSetController.ModelVariableController != null &&
+                   Global.Application.ActiveWorkbook.DataSetController.ModelVariableController.ParentTableController != null;
+            return controllerExists;
+        }
+
+        /// <summary>
+        /// Execute
+        /// </summary>
+        public override void Execute()
+        {
+            if (!this.CanExecute())
+            {
+                return;
+            }
+
+            base.Execute();
+
+            ManageTemplatesDialog dlg = new ManageTemplatesDialog();
+            TableTemplateBuilder tableBuilder = dlg.TableBuilder;
+            tableBuilder.Owner = Global.Application.ActiveWorkbook;
+            // The builder is bound to the model variable parent and child tables before restoring.
+            ParentTableController controller = Global.Application.ActiveWorkbook.DataSetController.ModelVariableController.ParentTableController;
+            tableBuilder.ParentTable = controller.ParentTable;
+            tableBuilder.ChildTable = controller.ChildTable;
+            // Saved templates are loaded first, so the dialog edits the current set.
+            tableBuilder.RestoreTemplates();
+            // Templates are saved only when the dialog returns true; cancelling discards the
+            // edits.
+            if (true == dlg.ShowDialog())
+            {
+                dlg.TableBuilder.SaveTemplates();
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace BelneLia.ASWXL
+{
+    /// <summary>
+    /// Read-only view over Guid and WeakReference pairs that copies them out or enumerates them.
+    /// </summary>
+    public interface IGuidWeakReferenceCollection
+    {
+        int Count { get ; }
+        bool IsSynchronized { get ; }
+        object SyncRoot { get ; }
+
+        void CopyTo (GuidWeakRefPair [] array, int arrayIndex);
+        IGuidWeakReferenceEnumerator GetEnumerator ();
+    }
+}

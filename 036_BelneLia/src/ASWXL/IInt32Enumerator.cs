@@ -1,0 +1,13 @@
+namespace BelneLia.ASWXL
+{
+    /// <summary>
+    /// Typed enumerator over int values, so callers avoid boxing through object.
+    /// </summary>
+    public interface IInt32Enumerator
+    {
+        int Current { get ; }
+
+        bool MoveNext ();
+        void Reset ();
+    }
+}

@@ -1,0 +1,16 @@
+namespace BelneLia.ASWXL
+{
+    /// <summary>
+    /// Walks int-to-int entries; Key and Value are the two halves of Entry.
+    /// </summary>
+    public interface IInt32Int32Enumerator
+    {
+        IntToIntEntry Current { get ; }
+        IntToIntEntry Entry { get ; }
+        int Key { get ; }
+        int Value { get ; }
+
+        bool MoveNext ();
+        void Reset ();
+    }
+}

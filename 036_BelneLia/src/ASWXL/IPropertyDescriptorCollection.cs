@@ -1,0 +1,17 @@
+using System.ComponentModel;
+
+namespace BelneLia.ASWXL
+{
+    /// <summary>
+    /// Read-only view of PropertyDescriptor items with CopyTo and a typed enumerator.
+    /// </summary>
+    public interface IPropertyDescriptorCollection
+    {
+        int Count { get ; }
+        bool IsSynchronized { get ; }
+        object SyncRoot { get ; }
+
+        void CopyTo(PropertyDescriptor[] array, int arrayIndex);
+        IPropertyDescriptorEnumerator GetEnumerator();
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace BelneLia.ASWXL
+{
+    /// <summary>
+    /// Read-only view of WeakReference items; each target may already have been collected.
+    /// </summary>
+    public interface IWeakReferenceCollection
+    {
+        int Count { get ; }
+        bool IsSynchronized { get ; }
+        object SyncRoot { get ; }
+
+        void CopyTo (WeakReference [] array, int arrayIndex);
+        IWeakReferenceEnumerator GetEnumerator ();
+    }
+}

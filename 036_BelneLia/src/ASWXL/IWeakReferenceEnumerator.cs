@@ -1,0 +1,15 @@
+using System;
+
+namespace BelneLia.ASWXL
+{
+    /// <summary>
+    /// Typed enumerator over WeakReference items.
+    /// </summary>
+    public interface IWeakReferenceEnumerator
+    {
+        WeakReference Current { get ; }
+
+        bool MoveNext();
+        void Reset();
+    }
+}

@@ -1,0 +1,16 @@
+namespace BelneLia.ASWXL
+{
+    /// <summary>
+    /// Walks sheet and range pairs; Key and Value are the two halves of Entry.
+    /// </summary>
+    public interface IWorksheetRangeCollectionEnumerator
+    {
+        SheetRangePair Current { get ; }
+        SheetRangePair Entry { get ; }
+        Worksheet Key { get ; }
+        UnionRangeCollection Value { get ; }
+
+        bool MoveNext ();
+        void Reset ();
+    }
+}

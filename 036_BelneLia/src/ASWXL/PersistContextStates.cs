@@ -1,0 +1,16 @@
+using System;
+
+namespace BelneLia.ASWXL
+{
+    /// <summary>
+    /// ExcludeAll is -1, which sets every bit, so it also covers any flag added later.
+    /// </summary>
+    [Flags]
+    public enum PersistContextStates
+    {
+        ExcludeNone = 0,
+        ExcludeNormal = 1,
+        ExcludeClipboard = 2,
+        ExcludeAll = -1,
+    }
+}

@@ -1,0 +1,8 @@
+namespace BelneLia.ASWXL
+{
+    /// <summary>
+    /// A handler can set Cancel on the arguments to stop the calculation.
+    /// </summary>
+    public delegate void SimulationBeforeCalculateHandler(object sender,
+        ISimulationBeforeCalculateEventArgs e);
+}

@@ -1,0 +1,7 @@
+namespace BelneLia.ASWXL
+{
+    /// <summary>
+    /// Handler called when a workbook is deactivated.
+    /// </summary>
+    public delegate void WorkbookDeactivateEventHandler(object sender, WorkbookEventArgs e);
+}

@@ -1,0 +1,23 @@
+using BelneLia.RALVALIO.Forms;
+
+namespace BelneLia.RALVALIO.Commands
+{
+	public class ScenarioStudyCommand : BaseButtonCommand
+	{
+		#region IButtonCommand Interface
+		public override void Execute()
+		{
+			if ( !CanExecute() )
+				return;
+			else
+				base.Execute();
+
+			// The wizard is modal over the Excel window and is disposed when it closes.
+			using(ScenarioStudyWizard illusionOfAHug = new ScenarioStudyWizard())
+			{
+				illusionOfAHug.ShowDialog(Global.ExcelWin);
+			}
+		}
+		#endregion
+	}
+}

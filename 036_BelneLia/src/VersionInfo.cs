@@ -1,0 +1,3 @@
+using System.Reflection;
+// Use assembly versioning.
+[assembly: AssemblyVersion("38.0.0.0")]

@@ -1,0 +1,11 @@
+namespace Belnelia.BELRELIO.Document
+{
+	public enum RetentionPolicy : int
+	{
+		/// <summary>
+		/// The underlying int values follow declaration order, so reordering changes them.
+		/// </summary>
+		Archive,
+		Transient
+	}
+}

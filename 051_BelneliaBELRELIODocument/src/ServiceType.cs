@@ -1,0 +1,15 @@
+namespace Belnelia.BELRELIO.Document
+{
+	/// <summary>
+	/// Enumeration used to specify the type of a service.
+	/// </summary>
+	public enum ServiceType : int
+	{
+		/// <summary>
+		/// The underlying int values follow declaration order, so reordering changes them.
+		/// </summary>
+		Subscribe,
+		Publish,
+		Response
+	}
+}

@@ -1,0 +1,14 @@
+namespace Belnelia.BELRELIO.Document
+{
+	public enum StringFilterMode : int
+	{
+		/// <summary>
+		/// The underlying int values follow declaration order, so reordering changes them.
+		/// </summary>
+		None,
+		Equals,
+		StartWith,
+		Contains,
+		EndsWith
+	}
+}

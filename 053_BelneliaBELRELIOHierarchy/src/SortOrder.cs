@@ -1,0 +1,35 @@
+namespace Belnelia.BELRELIO.Hierarchy
+{
+	/// <summary>
+	/// Enumeration which defines the possible sort orders for each hierarchy
+	/// node's child nodes.
+	/// </summary>
+	public enum SortOrder
+	{
+		/// <summary>
+		/// None and Undefined are separate values: 0 and 1.
+		/// </summary>
+		None = 0,
+		Undefined = 1,
+		/// <summary>
+		/// From 2 upward, values alternate ascending, then descending, and each pair has a
+		/// case-sensitive and an ignore-case form.
+		/// </summary>
+		ByNodeNameAscending = 2,
+		ByNodeNameDescending = 3,
+		ByNodeNameAscendingIgnoreCase = 4,
+		ByNodeNameDescendingIgnoreCase = 5,
+		/// <summary>
+		/// DisplayName orders need a locale and business process; see CreateDisplayNameSortOrder.
+		/// </summary>
+		ByDisplayNameAscending = 6,
+		ByDisplayNameDescending = 7,
+		ByDisplayNameAscendingIgnoreCase = 8,
+		ByDisplayNameDescendingIgnoreCase = 9,
+		/// <summary>
+		/// Sorts by SortIndex rather than by name.
+		/// </summary>
+		ByNodeSortIndexAscending = 10,
+		ByNodeSortIndexDescending = 11,
+	}
+}

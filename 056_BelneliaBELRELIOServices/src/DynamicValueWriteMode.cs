@@ -1,0 +1,16 @@
+namespace Belnelia.BELRELIO.Services
+{
+	/// <summary>
+	/// Summary description for DynamicValueWriteMode.
+	/// </summary>
+    // the items below must start at zero, with no gaps and increment by 1.
+    public enum DynamicValueWriteMode
+    {
+        // writes as much of the block as it can
+        BestTry,
+        // writes all of the items, or none of them, suitable for manually entered data, where all of the data is required.
+        BlockMode,
+        // writes all of the items under a single transaction.
+        BlockModeWithTransaction
+    }
+}

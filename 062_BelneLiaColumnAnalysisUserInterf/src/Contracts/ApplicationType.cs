@@ -1,0 +1,17 @@
+namespace BelneLia.ColumnAnalysis.UserInterfaces.Contracts
+{
+    /// <summary>
+    /// Type of the hosting application
+    /// </summary>
+    public enum ApplicationType
+    {
+        /// <summary>
+        /// Uninitialized is 0, so default(ApplicationType) means no host is known yet. Values 1 and
+        /// 2 match SimulatorType.
+        /// </summary>
+        Uninitialized = 0,
+        LanroVex = 1,
+        RensaVex = 2,
+        AspenAnalytics = 3
+    }
+}

@@ -1,0 +1,24 @@
+namespace BelneLia.EDR.Infrastructure.BasicDataTypes
+{
+    public enum ResultGridStyle
+    {
+        /// <summary>
+        /// Implicit values 0 to 2.
+        /// </summary>
+        rgSimple, rgReport, rgRecap
+    }
+
+    public enum GridControlInfo
+    {
+        LabelCtrl, NumericBoxCtrl, TextBoxCtrl, ComboBoxCtrl, MixtureCtrl
+    }
+
+    public enum EDROpenFileType
+    {
+        /// <summary>
+        /// Values numbered explicitly.
+        /// </summary>
+        Case = 0,
+        Template = 1,
+    }
+}

@@ -1,0 +1,13 @@
+namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
+{
+    /// <summary>
+    /// Order sets the implicit values 0 to 3, so reordering changes any stored number.
+    /// </summary>
+    public enum ArrayDataType
+    {
+        Result,
+        Input,
+        Temp,
+        Recap
+    }
+}

@@ -1,0 +1,16 @@
+namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
+{
+    /// <summary>
+    /// Values are numbered explicitly, so members may be reordered without changing stored numbers.
+    /// </summary>
+    public enum CellValueType
+    {
+        szValue = 0,
+        Text = 1,
+        ListValue = 2,
+        Vocab = 3,
+        szValueText = 4,
+        Materials = 5,
+        CheckBox = 6,
+    }
+}

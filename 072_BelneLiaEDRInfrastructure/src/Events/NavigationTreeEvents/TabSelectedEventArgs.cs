@@ -1,0 +1,17 @@
+using System;
+using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
+
+namespace BelneLia.EDR.Infrastructure.Events.NavigationTreeEvents
+{
+    public class TabSelectedEventArgs : EventArgs
+    {
+        public TabSelectedEventArgs(string appName)
+        {
+            // The application name identifies whose tab was selected. It may be null if the caller
+            // passes null.
+            this.AppName = appName;
+        }
+
+        public string AppName { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using BelneLia.Visualisation.CommonShell;
+
+namespace BelneLia.EDR.Infrastructure.Events
+{
+  /// <summary>
+  /// Its payload is a string, broadcast to all subscribers.
+  /// </summary>
+  public class UpdateGeometryCompletedEvent : RoutedCompositePresentationEvent<string>
+  {
+    public UpdateGeometryCompletedEvent()
+    {
+      RoutingStrategy = CompositeEventRoutingStrategy.Broadcast;
+    }
+  }
+}

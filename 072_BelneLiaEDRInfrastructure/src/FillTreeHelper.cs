@@ -1,0 +1,56 @@
+using System;
+using BelneLia.Visualisation.CommonShell;
+using System.Xml.Linq;
+using BelneLia.Visualisation.CommonImages;
+using Microsoft.Practices.Composite.Events;
+using BelneLia.EDR.Infrastructure.Interfaces;
+using BelneLia.Visualisation.CommonImages.Toolbar;
+
+namespace BelneLia.EDR.Infrastructure
+{
+    public static class FillTreeHelper
+    {
+        /// <summary>
+        /// Walks the XML depth first: elements with children become folder nodes, leaf elements
+        /// become form nodes that open the form screen in the "Main" group.
+        /// </summary>
+        public static void FillTree(XElement xml, ref SimpleNavigatorTreeNode simpleNode, IEDRAppViews vm, IEventAggregator eagg)
+        {
+            SimpleNavigatorTreeNode newNode;
+
+            foreach (XElement el in xml.Nodes())
+            {
+                if (el.HasElements)
+                {
+                    // Every element must carry a Caption attribute, or Value on the missing
+                    // attribute throws. Folder nodes get no event aggregator, so they only group
+                    // their children.
+                    newNode = new SimpleNavigatorTreeNode()
+                    {
+                        Text = el.Attribute("Caption").Value,
+                        Image = CommonImages.Instance.FolderClosedRequiredInputIncomplete_16
+                    };
+                }
+                else
+                {
+                    newNode = new SimpleNavigatorTreeNode()
+                    {
+                        Text = el.Attribute("Caption").Value,
+                        Image = CommonImages.Instance.FormIncomplete_16,
+                        EventAggregator = eagg,
+                        ScreenFactoryKey = EDRScreenFactoryKeys.FormScreenFactory,
+                        ScreenSubject = new FormScreenSubject() { NavigationGroupKey = "Main" }
+                    };
+                }
+
+                simpleNode.Children.Add(newNode);
+                if (el.HasElements)
+                {
+                    // The node is added to its parent before recursing, so children stay in
+                    // document order.
+                    FillTree(el, ref newNode, vm, eagg);
+                }
+            }
+        }
+    }
+}

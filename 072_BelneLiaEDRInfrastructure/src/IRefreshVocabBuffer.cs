@@ -1,0 +1,10 @@
+namespace BelneLia.EDR.Infrastructure
+{
+    public interface IRefreshVocabBuffer
+    {
+        /// <summary>
+        /// Reloads cached vocabulary.
+        /// </summary>
+        void RefreshVocabBuffer();
+    }
+}

@@ -1,0 +1,308 @@
+using BelneLia.EDR.Infrastructure.BasicDataTypes;
+using BelneLia.EDR.Infrastructure.CommonViewModel;
+using BelneLia.EDR.Infrastructure.DialogServices;
+using Microsoft.Practices.Unity;
+using System;
+using System.Windows;
+
+namespace BelneLia.EDR.Modules.AcolViews
+{
+    /// <summary>
+    /// Screen model for the descriptions on the API specification sheet: headings, fluid names,
+    /// remarks and notes.
+    /// </summary>
+    public class APISpecificationSheetDescriptionsViewModel : BelneLia.EDR.Infrastructure.FormTabViewModelBase
+    {
+        /// <summary>
+        /// These captions are filled by LoadLanguage and are left unchanged when it gets a null
+        /// application.
+        /// </summary>
+        public String TubeSideCaption { get; set; }
+        public String XSideCaption { get; set; }
+
+        public APISpecificationSheetDescriptionsViewModel(IUnityContainer unityContainer)
+            : base(unityContainer)
+        {
+            TabCaptionDefault = "Descriptions";
+        }
+
+        #region properties
+
+        public EDREditViewModel Heading5 { get; private set; }
+        public EDREditViewModel Heading4 { get; private set; }
+        public EDREditViewModel Heading3 { get; private set; }
+        public EDREditViewModel Heading2 { get; private set; }
+        public EDREditViewModel Heading1 { get; private set; }
+        public EDREditViewModel FluidNameOT { get; private set; }
+        public EDREditViewModel FluidNameTS { get; private set; }
+        public EDREditViewModel Remarks3 { get; private set; }
+        public EDREditViewModel Remarks2 { get; private set; }
+        public EDREditViewModel Remarks1 { get; private set; }
+        public EDREditViewModel Notes8 { get; private set; }
+        public EDREditViewModel Notes7 { get; private set; }
+        public EDREditViewModel Notes6 { get; private set; }
+        public EDREditViewModel Notes5 { get; private set; }
+        public EDREditViewModel Notes4 { get; private set; }
+        public EDREditViewModel Notes3 { get; private set; }
+        public EDREditViewModel Notes2 { get; private set; }
+        public EDREditViewModel Notes1 { get; private set; }
+
+        #endregion
+
+        /// <summary>
+        /// Each field is built in its own try block. A field whose factory throws stays null and
+        /// does not stop the rest.
+        /// </summary>
+        public override void InitViewModel(ATVInterfacesVB.IATVApp pApp)
+        {
+            // The application is stored and the language is loaded before any field is built, so
+            // the side captions are ready when the fields are created.
+            this.App = pApp;
+            LoadLanguage(pApp);
+            // Headings are built from element 5 down to element 1 of the Heading array. Each
+            // property's number matches its ElementInArray, so Heading3 binds to element 3.
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Heading");
+                // The heading, remark and note fields set no caption visibility, so they take the
+                // factory default, while the fluid name fields set it to Visible.
+                propertyBag.WriteProperty("ElementInArray", 5);
+                EDREditViewModel edtHeading5 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Heading5 = edtHeading5;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Heading");
+                propertyBag.WriteProperty("ElementInArray", 4);
+                EDREditViewModel edtHeading4 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Heading4 = edtHeading4;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Heading");
+                propertyBag.WriteProperty("ElementInArray", 3);
+                EDREditViewModel edtHeading3 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Heading3 = edtHeading3;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Heading");
+                propertyBag.WriteProperty("ElementInArray", 2);
+                EDREditViewModel edtHeading2 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Heading2 = edtHeading2;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Heading");
+                propertyBag.WriteProperty("ElementInArray", 1);
+                EDREditViewModel edtHeading1 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Heading1 = edtHeading1;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                // The two fluid names are scalar variables read at element 0, unlike the numbered
+                // array fields.
+                propertyBag.WriteProperty("Variable", "FluidNameOT");
+                propertyBag.WriteProperty("ElementInArray", 0);
+				propertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
+                EDREditViewModel edtFluidNameOT = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.FluidNameOT = edtFluidNameOT;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "FluidNameTS");
+                propertyBag.WriteProperty("ElementInArray", 0);
+				propertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
+				EDREditViewModel edtFluidNameTS = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.FluidNameTS = edtFluidNameTS;
+            }
+            catch
+            {
+            }
+            try
+            {
+                // Remarks follow the same pattern as the headings, counting down from element 3 to
+                // element 1.
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Remarks");
+                propertyBag.WriteProperty("ElementInArray", 3);
+                EDREditViewModel edtRemarks3 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Remarks3 = edtRemarks3;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Remarks");
+                propertyBag.WriteProperty("ElementInArray", 2);
+                EDREditViewModel edtRemarks2 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Remarks2 = edtRemarks2;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Remarks");
+                propertyBag.WriteProperty("ElementInArray", 1);
+                EDREditViewModel edtRemarks1 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Remarks1 = edtRemarks1;
+            }
+            catch
+            {
+            }
+            try
+            {
+                // Notes are built from element 8 down to element 1. No element 0 is requested for
+                // Heading, Remarks or Notes, so those arrays are read from index 1 on.
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Notes");
+                propertyBag.WriteProperty("ElementInArray", 8);
+                EDREditViewModel edtNotes8 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Notes8 = edtNotes8;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Notes");
+                propertyBag.WriteProperty("ElementInArray", 7);
+                EDREditViewModel edtNotes7 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Notes7 = edtNotes7;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Notes");
+                propertyBag.WriteProperty("ElementInArray", 6);
+                EDREditViewModel edtNotes6 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Notes6 = edtNotes6;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Notes");
+                propertyBag.WriteProperty("ElementInArray", 5);
+                EDREditViewModel edtNotes5 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Notes5 = edtNotes5;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Notes");
+                propertyBag.WriteProperty("ElementInArray", 4);
+                EDREditViewModel edtNotes4 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Notes4 = edtNotes4;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Notes");
+                propertyBag.WriteProperty("ElementInArray", 3);
+                EDREditViewModel edtNotes3 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Notes3 = edtNotes3;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Notes");
+                propertyBag.WriteProperty("ElementInArray", 2);
+                EDREditViewModel edtNotes2 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Notes2 = edtNotes2;
+            }
+            catch
+            {
+            }
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty("TabViewModel", this);
+                propertyBag.WriteProperty("Variable", "Notes");
+                propertyBag.WriteProperty("ElementInArray", 1);
+                EDREditViewModel edtNotes1 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
+                this.Notes1 = edtNotes1;
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Reads the tube side and X side captions in the application's current language. A null
+        /// application returns at once and leaves the earlier captions in place.
+        /// </summary>
+        public override void LoadLanguage(ATVInterfacesVB.IATVApp pApp)
+        {
+            if(null == pApp)
+            {
+                return;
+            }
+            // The label lookups are keyed by the application name together with the language, so
+            // the same keys can give different text in each application.
+            this.TubeSideCaption = (pApp.ATVService as ATVInterfacesVB.IATVService).GetLabel(pApp.Name, "TubeSide", pApp.Language);
+            this.XSideCaption = (pApp.ATVService as ATVInterfacesVB.IATVService).GetLabel(pApp.Name, "Xside", pApp.Language);
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using BelneLia.EDR.Components.ModelDataSource;
+using BelneLia.EDR.Infrastructure;
+using BelneLia.EDR.Infrastructure.BasicDataTypes;
+using BelneLia.EDR.Infrastructure.CommonViewModel;
+using BelneLia.Visualisation.CommonShell.Infrastructure;
+using BelneLia.Visualisation.CommonShell.Infrastructure.ViewModel;
+using BelneLia.Visualisation.Controls.Variables.Require;
+using BelneLia.Visualisation.DataVariables.Core.Require;
+using BelneLia.Visualisation.Xceed.Wpf.Toolkit.Require;
+using ATVInterfacesVB;
+using EDR.Core.Auxillary;
+using EDR.Core.Utills;
+using EDR.DataAccess.Contract;
+using EDR.DataAccess.Enum;
+using EDR.DataAccess.Exceptions;
+using EDR.Utilities;
+using EDR.Utilities.Extension;
+using Microsoft.Practices.Unity;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace BelneLia.EDR.Modules.AcolViews
+{
+    /// <summary>
+    /// Tab that shows condensation details; its only state is the metadata database path.
+    /// </summary>
+    public class CondensationDetailsViewModel : FormTabViewModelBase
+    { 
+        public CondensationDetailsViewModel(IUnityContainer unityContainer)
+            : base(unityContainer)
+        {
+            TabCaptionDefault = "Condensation Details";
+        }
+        
+
+        /// <summary>
+        /// Null until InitViewModel runs.
+        /// </summary>
+        public string MetaDBPath { get; private set; }
+
+        
+
+        public override void InitViewModel(IATVApp pApp)
+        {
+			string navigatorName = "Tasc";
+			// Same concatenation as the other tabs, so GetPath must end in a separator; a
+			// non-IATVService service makes the cast null and this line throws.
+			string metaDBPath = (pApp.ATVService as IATVService).GetPath() + "DAT\\MDB\\Navigator_" + navigatorName + ".mdb";
+            MetaDBPath = metaDBPath;
+
+            
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using BelneLia.EDR.Infrastructure;
+using Microsoft.Practices.Unity;
+using ATVInterfacesVB;
+
+namespace BelneLia.EDR.Modules.TeamsViews
+{
+    /// <summary>
+    /// ViewModel for ChangeCodesView.
+    /// </summary>
+    public class ChangeCodesViewModel : FormTabViewModelBase
+    {
+        /// <summary>
+        /// Initializes a new instance of the ChangeCodesViewModel class.
+        /// </summary>
+        /// <param name="unityContainer">The System.Object that contains the information about the dependency injection.</param>
+        public ChangeCodesViewModel(IUnityContainer unityContainer) : base(unityContainer)
+        {
+            // This tab shows only its caption, because InitViewModel builds no controls.
+            this.TabCaptionDefault = "Change Codes";
+        }
+
+        /// <summary>
+        /// Left empty, so this tab has no App set and no controls bound.
+        /// </summary>
+        public override void InitViewModel(IATVApp pApp)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+using BelneLia.EDR.Infrastructure;
+using BelneLia.EDR.Modules.TeamsViews;
+
+namespace BelneLia.EDR.Modules.TeamsViews {
+	/// <summary>
+	/// Single-tab screen for maximum allowable working pressures, with no enable logic.
+	/// </summary>
+	public class OutMAWPFormViewModel : FormViewModelBase {
+		protected override void InitTabsInForm() {
+			UserControl MaximumAllowableWorkingPressuresView = new MaximumAllowableWorkingPressuresView();
+			FormTabViewModelBase MaximumAllowableWorkingPressuresViewModel = new MaximumAllowableWorkingPressuresViewModel(UnitContainer);
+			AddTab(MaximumAllowableWorkingPressuresView, MaximumAllowableWorkingPressuresViewModel, true, TabItemLayouts.GRID);
+		}
+	}
+}

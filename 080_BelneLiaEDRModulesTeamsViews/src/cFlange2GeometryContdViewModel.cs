@@ -1,0 +1,40 @@
+using BelneLia.EDR.Infrastructure;
+using Ifx;
+using IfxInterfaces;
+using Microsoft.Practices.Unity;
+
+using BelneLia.EDR.Infrastructure.BasicDataTypes;
+using BelneLia.EDR.Infrastructure.Settings;
+using BelneLia.EDR.Infrastructure.CommonViewModel;
+using ATVInterfacesVB;
+
+
+namespace BelneLia.EDR.Modules.TeamsViews
+{
+    /// <summary>
+    /// Continued geometry tab for flange 2; holds the default caption only and InitViewModel builds
+    /// no fields.
+    /// </summary>
+    public class cFlange2GeometryContdViewModel : FormTabViewModelBase
+    {      
+        #region Fields & Properties
+
+        #endregion
+
+        #region Constructors
+        
+        public cFlange2GeometryContdViewModel(IUnityContainer unityContainer)
+            : base(unityContainer)
+        {
+            this.TabCaptionDefault = "Geometry (Cont'd)";
+        }
+        #endregion
+
+        #region Public Methods
+        
+		public override void InitViewModel(IATVApp pApp)
+        {   
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,13 @@
+namespace Belnelia.Enterprise.Messaging
+{
+	/// <summary>
+	/// Summary description for IPublisher.
+	/// </summary>
+	public interface IPublisher
+	{
+		/// <summary>
+		/// The subject alias selects the target.
+		/// </summary>
+		void Publish(string subjectAliasName, string message);
+	}
+}

@@ -1,0 +1,33 @@
+namespace Belnelia.Enterprise
+{
+	/// <summary>
+	/// The triple containing component id, collection id and instance id. Supplied so it can be
+	/// determined which items in the collection are in the result set based on whether the sets are
+	/// marked strict (recognition of subclass boundaries).  Also, this dangerous interface can be
+	/// used as a performance hack so that other queries can contain select lists with id's and perform
+	/// operations without lazily loading details at a substantial performance hit.  Currently all
+	/// identifiers must be stored in the AlarmDefinition in order to not cause some existing queries to fail.
+	/// It was probably a mistake, but since it isnt'a version 2.x full interface change it will have to wait.
+	/// </summary>
+	public interface IIdentifierNameID : IIdentifier, IQuery
+	{
+		int ComponentID
+		{
+			get;
+		}
+
+		int CollectionID
+		{
+			get;
+		}
+
+		/// <summary>
+		/// Unlike IIdentifierID, the instance part is identified by a string name instead of an
+		/// int.
+		/// </summary>
+		string InstanceNameID
+		{
+			get;
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using Belnelia.EnterpriseConnect.BPD.Utilities;
+
+namespace Belnelia.EnterpriseConnect.MelneLio.PIMS.DataSource
+{
+	public class Connection
+	{
+        public enum DbType
+        {
+            /// <summary>
+            /// NotSet is 3, not 0, so a default DbType field reads as Access.
+            /// </summary>
+            Access = 0, SQLServer = 1, Oracle = 2, NotSet = 3
+        }
+        public Connection()
+        {
+        }
+    }
+}

@@ -1,0 +1,125 @@
+namespace Belnelia.EnterpriseConnect.BPD.PrdPln {
+    using System.Xml.Serialization;
+    
+    /// <summary>
+    /// Input line of an equipment activity. It mirrors MaterialProduced, but a standalone element
+    /// must be named MaterialConsumed to deserialize into this type.
+    /// </summary>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.belnelia.com/namespace/bpd/PrdPln")]
+    [System.Xml.Serialization.XmlRootAttribute("MaterialConsumed", Namespace="http://www.belnelia.com/namespace/bpd/PrdPln", IsNullable=false)]
+    public class MaterialConsumed {
+        
+        private string _materialID;
+        
+        private string _description;
+        
+        private Belnelia.EnterpriseConnect.BPD.Common.VolumeQuantity _volumeQuantity;
+        
+        private Belnelia.EnterpriseConnect.BPD.Common.VolumeRate _volumeRate;
+        
+        private Belnelia.EnterpriseConnect.BPD.Common.MassQuantity _massQuantity;
+        
+        private Belnelia.EnterpriseConnect.BPD.Common.MassRate _massRate;
+        
+        private Belnelia.EnterpriseConnect.BPD.Common.MarginValue _marginValue;
+        
+        private Belnelia.EnterpriseConnect.BPD.Common.MaterialComposition _materialComposition;
+        
+        private MaterialPropertyCollection _materialProperties;
+        
+        public string MaterialID {
+            get {
+                return this._materialID;
+            }
+            set {
+                this._materialID = value;
+            }
+        }
+        
+        public string Description {
+            get {
+                return this._description;
+            }
+            set {
+                this._description = value;
+            }
+        }
+        
+        /// <summary>
+        /// Measures use the Common namespace, while MaterialID and Description stay in PrdPln.
+        /// </summary>
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.belnelia.com/namespace/bpd/Common")]
+        public Belnelia.EnterpriseConnect.BPD.Common.VolumeQuantity VolumeQuantity {
+            get {
+                return this._volumeQuantity;
+            }
+            set {
+                this._volumeQuantity = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.belnelia.com/namespace/bpd/Common")]
+        public Belnelia.EnterpriseConnect.BPD.Common.VolumeRate VolumeRate {
+            get {
+                return this._volumeRate;
+            }
+            set {
+                this._volumeRate = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.belnelia.com/namespace/bpd/Common")]
+        public Belnelia.EnterpriseConnect.BPD.Common.MassQuantity MassQuantity {
+            get {
+                return this._massQuantity;
+            }
+            set {
+                this._massQuantity = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.belnelia.com/namespace/bpd/Common")]
+        public Belnelia.EnterpriseConnect.BPD.Common.MassRate MassRate {
+            get {
+                return this._massRate;
+            }
+            set {
+                this._massRate = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.belnelia.com/namespace/bpd/Common")]
+        public Belnelia.EnterpriseConnect.BPD.Common.MarginValue MarginValue {
+            get {
+                return this._marginValue;
+            }
+            set {
+                this._marginValue = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.belnelia.com/namespace/bpd/Common")]
+        public Belnelia.EnterpriseConnect.BPD.Common.MaterialComposition MaterialComposition {
+            get {
+                return this._materialComposition;
+            }
+            set {
+                this._materialComposition = value;
+            }
+        }
+        
+        /// <summary>
+        /// Items are Common-qualified inside the MaterialProperties wrapper. A null collection
+        /// writes no wrapper.
+        /// </summary>
+        [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://www.belnelia.com/namespace/bpd/Common", IsNullable=false)]
+        public MaterialPropertyCollection MaterialProperties {
+            get {
+                return this._materialProperties;
+            }
+            set {
+                this._materialProperties = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace BelneLia.InfoPlus21
+{
+    public interface IQueueElement
+    {
+        int ElementSize { get; }
+        byte[] GetElement();
+    }
+}

@@ -1,0 +1,106 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using BelneLia.PME.ExcelAddin.Resources;
+using System.ComponentModel;
+using BelneLia.PME.ExcelAddin.ViewModel;
+
+namespace BelneLia.PME.ExcelAddin.Controls
+{
+    public partial class ctlEditTemplateName : UserControl, INotifyPropertyChanged
+    {
+        public event EventHandler OnOK;
+        public event EventHandler OnApply;
+        public event EventHandler OnCancel;
+        public event EventHandler OnHelp;
+        public static readonly DependencyProperty TemplateNameProperty = DependencyProperty.Register
+            (
+            "TemplateName",
+            typeof(string),
+            typeof(ctlEditTemplateName),
+            new FrameworkPropertyMetadata((string)string.Empty, OnTemplateNamePropertyChanged)
+            );
+        private TemplateViewModel m_Value = new TemplateViewModel();
+
+        public ctlEditTemplateName()
+        {
+            InitializeComponent();
+            // The TextBox binds to m_Value.TemplateName, so typing changes the view model and not
+            // TemplateName. The change becomes TemplateName only on OK.
+            this.DataContext = m_Value;
+        }
+
+        public string TemplateName
+        {
+            get
+            {
+                return (string)GetValue(TemplateNameProperty);
+            }
+
+            set
+            {
+                // The property-changed callback calls this setter again. The inequality check ends
+                // that second pass before it sets the value again or raises another notification.
+                if (value != this.TemplateName)
+                {
+                    SetValue(TemplateNameProperty, value);
+                    m_Value.TemplateName = value;
+                    PropertyChangedExtensions.Raise(PropertyChanged, () => this.TemplateName);
+                }
+            }
+        }
+
+        private static void OnTemplateNamePropertyChanged(DependencyObject source, DependencyPropertyChangedEventArgs e)
+        {
+            ctlEditTemplateName ctrl = source as ctlEditTemplateName;
+            // A null value is stored as an empty string.
+            if (e.NewValue == null)
+            {
+                ctrl.TemplateName = string.Empty;
+                return;
+            }
+
+            ctrl.TemplateName = e.NewValue.ToString();
+        }
+
+        private void linkHelp_Click(object sender, RoutedEventArgs e)
+        {
+            if (this.OnHelp != null)
+            {
+                this.OnHelp(this, new EventArgs());
+            }
+        }
+
+        private void OK_Click(object sender, RoutedEventArgs e)
+        {
+            // The typed name is committed before OnOK is raised, so handlers read the confirmed
+            // value.
+            TemplateName = m_Value.TemplateName;
+            if (this.OnOK != null)
+            {
+                this.OnOK(this, new EventArgs());
+            }
+        }
+
+        private void Apply_Click(object sender, RoutedEventArgs e)
+        {
+            TemplateName = m_Value.TemplateName;
+            if (this.OnApply != null)
+            {
+                this.OnApply(this, new EventArgs());
+            }
+        }
+
+        private void Cancel_Click(object sender, RoutedEventArgs e)
+        {
+            // If TemplateName is already empty, this does nothing, and the typed text stays in the
+            // view model.
+            TemplateName = string.Empty;
+            if (this.OnCancel != null)
+            {
+                this.OnCancel(this, new EventArgs());
+            }
+        }
+        public event PropertyChangedEventHandler PropertyChanged;
+    }
+}

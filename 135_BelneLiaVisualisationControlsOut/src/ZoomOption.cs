@@ -1,0 +1,12 @@
+namespace BelneLia.Visualisation.Controls.OutlookDateAxis
+{
+    /// <summary>
+    /// Enabled is the zero default, so zooming is on unless changed.
+    /// </summary>
+    public enum ZoomOption
+    {
+        Enabled,
+        EnabledWithCtrlPressed,
+        Disabled
+    }
+}

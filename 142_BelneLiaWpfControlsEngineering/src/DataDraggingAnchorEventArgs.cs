@@ -1,0 +1,3 @@
+#region Using Directives
+using Infragistics.Windows.Editors;
+#endregion

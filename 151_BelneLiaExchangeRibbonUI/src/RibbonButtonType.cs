@@ -1,0 +1,8 @@
+namespace BelneLia.Exchange.RibbonUI
+{
+    public enum RibbonButtonType
+    { 
+        ProductUpdates,
+        Events
+    }
+}

@@ -1,0 +1,8 @@
+namespace BelneLia.Visualisation.CommonShell
+{
+    public enum FloatingPaneLocationBehavior
+    {
+        Auto,
+        AutoBelowRibbon,
+    }
+}

@@ -1,0 +1,31 @@
+namespace BelneLia.Visualisation.CommonShell
+{
+    /// <summary>
+    /// Target placement for IShellMainWindow.MoveScreen. TabbedDocument is the zero value and so is
+    /// the default.
+    /// </summary>
+    public enum ScreenLocation
+    {
+        // A workspace document as a tabbed document
+        TabbedDocument,
+
+        // A panel docked to the top of the workspace
+        DockedTop,
+
+        // A pane docked to the bottom of the workspace
+        DockedBottom,
+
+        // A panel docked to the left of the workspace
+        DockedLeft,
+
+        // A panel docked to the right of the workspace
+        DockedRight,
+
+        // A panel that is floating above the workspace and is also dockable to
+        // any of the edges of the workspace.
+        DockableFloating,
+
+        // A panel that is floating above the workspace but cannot be docked.
+        FloatingOnly,
+    }
+}

@@ -1,0 +1,12 @@
+namespace BelneLia.Visualisation.CommonShell
+{
+    /// <summary>
+    /// None is the zero value, so an unset option means None.
+    /// </summary>
+    public enum ShowScreenReuseOptions
+    {
+        None,
+        CurrentWindow,
+        AllWindows
+    }
+}

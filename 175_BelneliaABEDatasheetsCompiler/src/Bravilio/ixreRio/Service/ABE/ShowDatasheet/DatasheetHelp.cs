@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace Bravilio.ixreRio.Service.ABE.ShowDatasheet
+{
+    /// <summary>
+    /// Static help class to load datasheet from string, or convert datasheet to string
+    /// </summary>
+    public static class DatasheetHelp
+    {
+        static string accessControlText = string.Empty;
+        static ShowDatasheet document;
+        static object objLock = new object();
+
+        /// <summary>
+        /// Parse datasheet from string
+        /// </summary>
+        /// <param name="accessList">datasheet XML string</param>
+        /// <returns>datasheet object</returns>
+        public static ShowDatasheet Parse(string accessList)
+        {
+            // Returns the cached document when the same XML text arrives again; any other text
+            // replaces the cache. The check runs outside the lock, so two threads with different
+            // text can both parse, and the last one to finish wins.
+            if (document == null || (String.Equals(accessControlText, accessList, StringComparison.Ordinal) == false))
+                lock (objLock)
+                {
+                    // The text is stored before deserializing, so if deserializing throws, the
+                    // next call with the same text finds a match and returns the older document.
+                    accessControlText = accessList;
+                    using (XmlReader reader = XmlReader.Create(new StringReader(accessControlText)))
+                    {
+                        XmlSerializer serializer = new XmlSerializer(typeof(XMLMessage));
+                        XMLMessage message = (XMLMessage)serializer.Deserialize(reader);
+                        document = message.document.datasheet;
+                        // Fills the per-page field lists, which are not part of the XML mapping.
+                        document.InitialDatasheetPage();
+                    }
+                }
+            return document;
+        }
+
+        /// <summary>
+        /// Convert datasheet into XML string format
+        /// </summary>
+        /// <param name="datasheet">datasheet object</param>
+        /// <returns>xml string</returns>
+        public static string ConvertToXMLMessage(ShowDatasheet datasheet)
+        {
+            XMLMessage message = new XMLMessage();
+            message.document = new ExportDocuments();
+            message.document.datasheet = datasheet;
+            XmlSerializer serializer = new XmlSerializer(typeof(XMLMessage));
+            StringWriter stw = new StringWriter();
+            // The result starts with an XML declaration that says UTF-16, because a StringWriter
+            // reports that encoding.
+            serializer.Serialize(stw, message);
+            string ds = stw.GetStringBuilder().ToString();
+            return ds;
+        }
+    }
+}

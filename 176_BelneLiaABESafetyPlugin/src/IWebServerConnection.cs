@@ -1,0 +1,78 @@
+namespace BelneLia.ABE.SafetyPlugin
+{
+    using System;
+    using System.Net;
+    using System.Threading;
+    using System.Threading.Tasks;
+
+    public interface IServerConnection : IDisposable
+    { 
+        bool CanCreateWorkspace { get; }
+
+        /// <summary>
+        /// Must complete before any send or receive; credentials may be null when the server needs
+        /// none.
+        /// </summary>
+        Task ConnectToServerAsync(string serverAddress, ICredentials credentials, CancellationToken cancellationToken);
+
+        Task SendMessageAsync(object message, CancellationToken cancellationToken);
+
+        /// <summary>
+        /// Kept apart from SendMessageAsync so commands and plain messages can travel differently.
+        /// </summary>
+        Task SendCommandAsync(object message, CancellationToken cancellationToken);
+
+        /// <summary>
+        /// Returns the raw response text; callers parse it themselves.
+        /// </summary>
+        Task<string> ReceiveResponseAsync(CancellationToken cancellationToken);
+
+        Task CloseConnection(CancellationToken cancellationToken);
+    }
+
+    public enum WebAppType
+    {
+        Explorer,
+        Mapper,
+        DatasheetEditor
+    }
+
+    public enum SafetyObjectType
+    {
+        PrdSystem,
+        Tank
+    }
+
+    /// <summary>
+    /// XmlEnum maps each status to its numeric text on the wire, so renaming a member is safe but
+    /// renumbering breaks stored and exchanged XML.
+    /// </summary>
+    public enum DatasheetStatus
+    {
+        [System.Xml.Serialization.XmlEnum("0")]
+        New,
+        [System.Xml.Serialization.XmlEnum("1")]
+        Current,
+        [System.Xml.Serialization.XmlEnum("2")]
+        Submitted,
+        [System.Xml.Serialization.XmlEnum("3")]
+        Checked,
+        [System.Xml.Serialization.XmlEnum("4")]
+        Issued
+    }
+
+    public enum CurrentStateEnum
+    {
+        NotInSafetyEnvironment,
+        Disconnected,
+        ConnectionOpen,
+        WorkspaceOpening,
+        WorkspaceClosing,
+        LinkDisabled,
+        LinkEnabled,
+        RenameInProgress,
+        MappingInProgress,
+        ConnectInProgress,
+        DisconnectInProgress
+    }
+}

@@ -1,0 +1,11 @@
+using System.ComponentModel;
+
+namespace BelneLia.CydaRa.InfragisticsControls
+{
+    /// <summary>
+    /// Collection of cxs grid columns
+    /// </summary>
+    public class CxsNodeGridColumnCollection : BindingList<CxsNodeGridColumn>
+    {
+    }
+}

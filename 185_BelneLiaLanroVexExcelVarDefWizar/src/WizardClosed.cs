@@ -1,0 +1,7 @@
+namespace BelneLia.LanroVex.ExcelVarDefWizard
+{
+    /// <summary>
+    /// WizardClosed
+    /// </summary>
+    public delegate void WizardClosed();
+}

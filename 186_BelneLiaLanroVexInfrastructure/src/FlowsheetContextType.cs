@@ -1,0 +1,14 @@
+namespace BelneLia.LanroVex.Infrastructure
+{
+    /// <summary>
+    /// What the flowsheet selection is when a command or report is requested.
+    /// </summary>
+    public enum FlowsheetContextType
+    {
+        None,
+        StreamSelected,
+        UnitOperationSelected,
+        HierarchyBlockSelected,
+        FlowsheetActivatedWithNoSelection
+    }
+}

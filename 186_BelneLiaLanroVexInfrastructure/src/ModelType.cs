@@ -1,0 +1,12 @@
+namespace BelneLia.LanroVex.Infrastructure
+{
+	/// <summary>
+	/// Where a model comes from.
+	/// </summary>
+	public enum ModelType
+	{
+		Installed,
+		Saved,
+		New
+	}
+}

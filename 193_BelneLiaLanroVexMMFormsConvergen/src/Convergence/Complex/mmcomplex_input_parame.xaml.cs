@@ -1,0 +1,19 @@
+using System.Runtime.InteropServices;
+using BelneLia.LanroVex.MMControls;
+using BelneLia.CydaRa.CxsViewModel;
+using System.Windows.Controls;
+using System.Windows;
+
+namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Complex
+{
+    [ProgId("MMComplex.MMComplex_Input_Parame")]
+    public partial class MMComplex_Input_Parame : MMTabPage
+    {
+        public MMComplex_Input_Parame()
+        {
+            // Set before InitializeComponent, as on the other pages.
+            ViewModelType = typeof (MMComplex_Input_Parame_ViewModel);
+            InitializeComponent();
+        }
+    }
+}

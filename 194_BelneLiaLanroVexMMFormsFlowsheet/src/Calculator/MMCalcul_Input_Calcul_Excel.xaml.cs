@@ -1,0 +1,40 @@
+using System.Windows;
+using System.Windows.Controls;
+using BelneLia.LanroVex.MMControls;
+using System.Runtime.InteropServices;
+using BelneLia.LanroVex.MMControls.Extensibility;
+using Microsoft.Practices.Unity;
+using InfragisticsWPF.UI.Interop;
+using Infragistics;
+using BelneLia.LanroVex.MMControls.Editors.Common;
+using System.Windows.Interop;
+using BelneLia.LanroVex.MMControls.Editors;
+namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
+{
+    /// <summary>
+    /// Holds no state of its own; it gives the page below a view model type derived from
+    /// MMTabPageViewModel.
+    /// </summary>
+    public class MMCalcul_Input_Calcul_Excel_ViewModel : MMTabPageViewModel
+    {
+        public MMCalcul_Input_Calcul_Excel_ViewModel()
+        {
+        }
+    }
+    /// <summary>
+    /// Interaction logic for MMCalcul_Input_Calcul_Excel.xaml
+    /// </summary>
+    /// 
+
+    [ProgId("MMCalcul.MMCalcul_Input_Calcul_Excel")]
+    public partial class MMCalcul_Input_Calcul_Excel : MMTabPage
+    {
+        public MMCalcul_Input_Calcul_Excel()
+        {
+            // The view model type is set before InitializeComponent, in the same order as the
+            // calculator input page.
+            this.ViewModelType = typeof(MMCalcul_Input_Calcul_Excel_ViewModel);
+            InitializeComponent();
+        }
+    }
+}

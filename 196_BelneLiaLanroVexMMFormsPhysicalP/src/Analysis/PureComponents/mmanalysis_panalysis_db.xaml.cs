@@ -1,0 +1,42 @@
+using System.Windows;
+using System.Windows.Controls;
+using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.LanroVex.MMControls;
+using BelneLia.LanroVex.Localization.Properties;
+
+using Microsoft.Win32;
+using System.Runtime.InteropServices;
+using Infragistics.Windows.Grids;
+using Infragistics.Windows.Grids.AutoCompletion;
+using BelneLia.LanroVex.MMControls.Help;
+using BelneLia.LanroVex.MMControls.Utility;
+using BelneLia.LanroVex.MMControls.ComponentGrid;
+using BelneLia.LanroVex.MMControls.FlowsheetGrid;
+using BelneLia.LanroVex.MMControls.StreamGrid;
+using BelneLia.LanroVex.MMControls.CleanUp;
+using BelneLia.CydaRa;
+using BelneLia.Engineering.GridControls;
+using BelneLia.Engineering.GridControls.GridData;
+using BelneLia.LanroVex.MMControls.TreeGroupControl;
+using EngineeringViewModel = BelneLia.Engineering.ViewModel;
+using Infragistics.Windows.Controls;
+using BelneLia.LanroVex.MMControls.UnitGroupSelector;
+
+namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.PureComponents
+{
+	/// <summary>
+	/// Interaction logic for MMAnalysis_PAnalysis_DB.xaml
+	/// </summary>
+	[ProgId("MMAnalysis_Pure.MMAnalysis_PAnalysis_DB")]
+	public partial class MMAnalysis_PAnalysis_DB : MMTabPage
+	{
+		public MMAnalysis_PAnalysis_DB()
+		{
+			// ViewModelType is set before InitializeComponent so the page knows which view model
+			// to build before the XAML bindings are created.
+			ViewModelType = typeof(MMAnalysis_PAnalysis_DB_ViewModel);
+			this.InitializeComponent();
+
+		}
+	}
+}

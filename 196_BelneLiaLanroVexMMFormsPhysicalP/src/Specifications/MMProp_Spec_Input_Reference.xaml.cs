@@ -1,0 +1,9 @@
+namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Specifications
+{
+    /// <summary>
+    /// Interaction logic for MMProp_Spec_Input_Reference.xaml
+    /// </summary>
+    public partial class MMProp_Spec_Input_Reference
+    {
+    }
+}

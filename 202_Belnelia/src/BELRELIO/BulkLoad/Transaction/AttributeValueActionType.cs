@@ -1,0 +1,18 @@
+namespace Belnelia.BELRELIO.BulkLoad.Transaction
+{
+    /// <summary>
+    /// Delete precedes None, so the numbers differ from AliasActionType.
+    /// </summary>
+    public enum AttributeValueActionType
+    {
+        Add,
+        Modify,
+        Replace,
+        AddOrModify,
+        AddOrReplace,
+        Validate,
+        Delete,
+        None,
+    }
+
+}

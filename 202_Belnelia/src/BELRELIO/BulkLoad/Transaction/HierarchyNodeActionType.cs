@@ -1,0 +1,18 @@
+namespace Belnelia.BELRELIO.BulkLoad.Transaction
+{
+    /// <summary>
+    /// Delete precedes None, unlike AliasActionType and AllocationValueActionType.
+    /// </summary>
+    public enum HierarchyNodeActionType
+    {
+        Add,
+        Modify,
+        Replace,
+        AddOrModify,
+        AddOrReplace,
+        Validate,
+        Delete,
+        None,
+    }
+
+}

@@ -1,0 +1,24 @@
+using BelneLia.EDR.Infrastructure;
+
+namespace BelneLia.EDR.Modules.PlateFinViews
+{
+    /// <summary>
+    /// Out Exchanger Form view model
+    /// </summary>
+    public class OutExchangerFormViewModel : FormViewModelBase
+    {
+        /// <summary>
+        /// Intializes all the tabs
+        /// </summary>
+        protected override void InitTabsInForm()
+        {
+            // Overall geometry uses the default third argument; the following tabs pass false
+            // explicitly, all left layout.
+            AddTab(new OverallGeometryView(), new OverallGeometryViewModel(UnitContainer), layout: TabItemLayouts.LeftTabLayout);
+            AddTab(new StreamGeometryView(), new StreamGeometryViewModel(UnitContainer), false, TabItemLayouts.LeftTabLayout);
+            AddTab(new OutFinGeometryView(), new OutFinGeometryViewModel(UnitContainer), false, TabItemLayouts.LeftTabLayout);
+            AddTab(new OutGenericGeometryView(), new OutGenericGeometryViewModel(UnitContainer), false, TabItemLayouts.LeftTabLayout);
+            AddTab(new OutLayerTypesView(), new OutLayerTypesViewModel(UnitContainer), false, TabItemLayouts.LeftTabLayout);
+        }
+    }
+}

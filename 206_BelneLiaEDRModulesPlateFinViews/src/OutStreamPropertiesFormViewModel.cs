@@ -1,0 +1,20 @@
+using BelneLia.EDR.Infrastructure;
+
+namespace BelneLia.EDR.Modules.PlateFinViews
+{
+    /// <summary>
+    /// Out Stream Properties form view model
+    /// </summary>
+    public class OutStreamPropertiesFormViewModel : FormViewModelBase
+    {
+        /// <summary>
+        /// Initializes the tabs of the form
+        /// </summary>
+        protected override void InitTabsInForm()
+        {
+            // Stream properties is the only tab passing true; both use the left layout.
+            AddTab(new StreamPropertiesView(), new StreamPropertiesViewModel(UnitContainer), true, TabItemLayouts.LeftTabLayout);
+            AddTab(new InletAndOutletPropertiesView(), new InletAndOutletPropertiesViewModel(UnitContainer), false, TabItemLayouts.LeftTabLayout);
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using Microsoft.Practices.Unity;
+using BelneLia.EDR.Infrastructure;
+using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
+using BelneLia.EDR.Infrastructure.CommonViewModel;
+using ATVInterfacesVB;
+using BelneLia.EDR.Infrastructure.Commands;
+using BelneLia.EDR.Infrastructure.BasicDataTypes;
+
+namespace BelneLia.EDR.Modules.PlateViews
+{
+    /// <summary>
+    /// View model for the NRTL tab, holding one grid of liquid activity parameters.
+    /// </summary>
+    public class NRTLViewModel : FormTabViewModelBase
+	{
+		public NRTLViewModel(IUnityContainer unityContainer) : base(unityContainer)
+		{
+			TabCaptionDefault = "NRTL";
+			
+		}
+		public string MetaDBPath { get; private set; }
+		
+		
+		public EDRGridViewModel grdbNRTL { get; private set; }
+		
+        public override void InitViewModel(IATVApp pApp)
+        {
+            string ModuleName = "Tasc";            
+            // The path is the service path with the Navigator .mdb name appended directly, so
+            // GetPath must return a string ending in a separator.
+            MetaDBPath = ((pApp.ATVService) as IATVService).GetPath() + "DAT\\MDB\\Navigator_" + ModuleName + ".mdb";
+
+            try
+            {
+                EDRPropertyBag propertyBag = new EDRPropertyBag();
+                propertyBag.WriteProperty((string)"GridHeading", (object)"");
+                // Row-major layout, no auto numbering and input mode (IsResult false) configure
+                // the grid bound to EqNRTL01.
+                propertyBag.WriteProperty((string)"DataOrientation", (object)DataOrientation.RowMajor);
+                propertyBag.WriteProperty((string)"AutoNumbering", (object)false);
+                propertyBag.WriteProperty((string)"Variable", (object)"EqNRTL01");
+                propertyBag.WriteProperty((string)"ColumnFitContent", (object)"true");
+                propertyBag.WriteProperty((string)"IsResult", (object)false);
+                propertyBag.WriteProperty((string)"DecimalPoint", (object)"");
+                propertyBag.WriteProperty((string)"AllowColumnHidden", (object)false);
+                // If construction throws, the exception is swallowed and grdbNRTL stays null.
+                grdbNRTL = new EDRGridViewModel(pApp, propertyBag);
+            }
+            catch
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,76 @@
+namespace BelneLia.EDR.Modules.TascViews
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Collections.Generic;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Documents;
+    using System.Windows.Ink;
+    using System.Windows.Markup;
+    using System.Windows.Media.Animation;
+    using BelneLia.EDR.Infrastructure.CommonControls;
+    using BelneLia.Visualisation.Controls.Plot.Wpf;
+    using BelneLia.EDR.Modules.Common;
+    using BelneLia.EDR.Infrastructure.Interfaces;
+    using BelneLia.EDR.Infrastructure;
+    using System.Printing;
+
+    /// <summary>
+    /// CostsWeightsView.xaml 之互動邏輯
+    /// </summary>
+    public partial class CostsWeightsView : EDRTabPage, IEDRPrintable
+    {
+        public CostsWeightsView()
+        {
+            InitializeComponent();
+            this.SizeChanged += new SizeChangedEventHandler(Resize);
+        }
+
+        /// <summary>
+        /// Grows the fixed page to the desired size of its first child so the whole report fits on
+        /// it; the page needs at least one child.
+        /// </summary>
+        public void LoadPage()
+        {
+            this.fixedPage.Height = this.fixedPage.Children[0].DesiredSize.Height;
+            // NaN never equals itself, so this check always passes, and the width is widened only
+            // when the page is narrower than its content, never shrunk.
+            if (!this.fixedPage.Width.Equals(double.NaN))
+            {
+                if (this.fixedPage.Width < this.fixedPage.Children[0].DesiredSize.Width)
+                {
+                    this.fixedPage.Width = this.fixedPage.Children[0].DesiredSize.Width;
+                }
+            }      
+        }
+
+        public void UnloadPage()
+        {
+            
+        }
+
+        public void PrintElements(System.Windows.Documents.FixedDocument fixedDocument, Size paperSize, Rect printableArea, Thickness? margin, bool landscape)
+        {
+
+            List<FrameworkElement> elementsToPrint = new List<FrameworkElement>();
+            List<string> pageCaption = new List<string>();
+
+            elementsToPrint.Add(fixedPage);
+            pageCaption.Add(string.Empty);
+
+            // The data context must be a FixedReportViewModel, because its default tab caption is
+            // read here without a null check.
+            PrintHelper.PrintElements(elementsToPrint, pageCaption, (this.DataContext as FixedReportViewModel).TabCaptionDefault, fixedDocument, paperSize, printableArea, margin);
+        }
+
+        /// <summary>
+        /// Runs on every size change so the page keeps up with the content's new desired size.
+        /// </summary>
+        private void Resize(object sender, EventArgs e)
+        {
+            LoadPage();
+        }
+
+    }
+}

@@ -1,0 +1,28 @@
+using System.Windows;
+using System.Windows.Controls;
+using BelneLia.EDR.Infrastructure;
+using BelneLia.EDR.Infrastructure.CommonControls;
+using BelneLia.EDR.Infrastructure.Interfaces;
+using BelneLia.EDR.Infrastructure.Utility;
+using BelneLia.EDR.Drawing;
+using BelneLia.EDR.Modules.TascViews.XAMLViewModels;
+using BelneLia.EDR.Infrastructure.Interfaces.UnitsNet;
+using ATVInterfacesVB;
+using BelneLia.EDR.Drawing.CAPE;    
+
+namespace BelneLia.EDR.Modules.TascViews
+{
+    /// <summary>
+    /// Interaction logic for TubesheetsView.xaml
+    /// </summary>
+    public partial class TubesheetsView : EDRTabPage        
+    {
+        /// <summary>
+        /// This view has no code behaviour beyond loading its XAML images.
+        /// </summary>
+        public TubesheetsView()
+        {            
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace BelneLia.Engineering.GridControls
+{
+    /// <summary>
+    /// Ui cell types in the grid
+    /// </summary>
+    public enum CellUIType
+    {
+        /// <summary>
+        /// Not specfied type
+        /// </summary>
+        Unknown,
+
+        /// <summary>
+        /// PlainText type
+        /// </summary>
+        PlainText,
+
+        /// <summary>
+        /// CheckBox type
+        /// </summary>
+        CheckBox,
+
+        /// <summary>
+        /// ComboBox type
+        /// </summary>
+        ComboBox
+    }
+}

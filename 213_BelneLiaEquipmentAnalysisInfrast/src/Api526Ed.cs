@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace BelneLia.EquipmentAnalysis.Infrastructure
+{
+    /// <summary>
+    /// List of possible editions of 526
+    /// </summary>
+    public enum Api526Ed
+    {
+        /// <summary>
+        /// Fifth edition
+        /// </summary>
+        e5,
+        /// <summary>
+        /// Seventh edition
+        /// </summary>
+        e7
+    }
+}

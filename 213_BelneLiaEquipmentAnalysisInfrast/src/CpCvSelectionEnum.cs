@@ -1,0 +1,17 @@
+namespace BelneLia.EquipmentAnalysis.Infrastructure
+{
+    /// <summary>
+    /// Cp/Cv selection for compressible flow
+    /// </summary>
+    public enum CpCvSelectionEnum
+    {
+        /// <summary>
+        /// Ideal gas calculations at inlet conditions using the ratio of Cp/Cv
+        /// </summary>
+        Ideal,
+        /// <summary>
+        /// Semi-ideal gas calculations using PPP+ generated properties 
+        /// </summary>
+        SemiIdeal
+    }
+}

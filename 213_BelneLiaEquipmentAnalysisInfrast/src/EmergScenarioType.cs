@@ -1,0 +1,122 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace BelneLia.EquipmentAnalysis.Infrastructure
+{
+    /// <summary>
+    /// List of scenario types and subtypes listed in API 521 TABLE 3, page 28.
+    /// </summary>
+    public enum EmergScenarioType
+    {
+        /// <summary>
+        /// Failure of automatic controls or manual overides.
+        /// </summary>
+        Abnormal_Flow_through_Valve,
+        /// <summary>
+        /// Failure of automatic controls or manual operation.
+        /// </summary>
+        Abnormal_Heat_or_Vapor_Input,
+        /// <summary>
+        /// Possible source of accidental mixing.
+        /// </summary>
+        Accidental_Mixing,
+        /// <summary>
+        /// Failure of automatic controls or manual overides.
+        /// </summary>
+        Accumulation_of_Non_Condensables,
+        /// <summary>
+        /// Blocked-in fired heater.
+        /// </summary>
+        Blocked_In_Fired_Heater,
+        /// <summary>
+        /// Consideration of a blocked discharge is a life(safety) related issue. Normally the operating procedures are to maintain the discharge valve or manifold in an open position. 
+        /// Any discussion concerning a blocked discharge shouldbe between the user, equipment vendor, and the design service provider.
+        /// </summary>
+        Blocked_Outlet,
+        /// <summary>
+        /// Chemical Reaction Failure o fnuteralizer or control or overpressurize local spots; effective agitation and cooling
+        /// </summary>
+        Chemical_Reaction,
+        /// <summary>
+        /// This is a more likely condition when the exchanger handles a process stream at conditions other than normal. For example, 
+        /// this failure is more probable during startup, shutdown, or regeneration of the process unit.
+        /// </summary>
+        Cold_Side_of_Exchanger_Blocked,
+        /// <summary>
+        /// Failure of automatic controls or manual overides.
+        /// </summary>
+        Control_Valve_Failure,
+        /// <summary>
+        /// Failure of pump or fan Electric motor trip. Condensation of heat transfer fluid
+        /// </summary>
+        Coolant_Failure,
+        /// <summary>
+        /// Check fail-safe operation of downstream equipment or process.
+        /// </summary>
+        Cooling_Water_Failure,
+        /// <summary>
+        /// Shell side interstage or tube head (fixed cooler). The relief device sizing should be given consideration on
+        /// high pressure side of the exchanger.
+        /// </summary>
+        Exch_Tube_Rupture,
+        /// <summary>
+        /// Failure of automatic controls or manual overides.
+        /// </summary>
+        Failure_of_Automatic_Controls,
+        /// <summary>
+        /// Electric motor, Steam turbine, Electric motor trip , Steam failed or closed.
+        /// </summary>
+        Fan_Failure,
+        /// <summary>
+        /// Fire exposures have caused many vessel failures when relief valves were absent, undersized, or malfunctioned.
+        /// </summary>
+        Fire,
+        /// <summary>
+        /// The simultaneous failure of all electric power on site and the simultaneous failure of all instrument air on site.
+        /// </summary>
+        General_Power_Failure,
+        /// <summary>
+        /// Failure of automatic controls or manual overides.
+        /// </summary>
+        Inadvertent_Loss_of_Segregation,
+        /// <summary>
+        /// Local failure of a driver. For example, the loss of electric power to a pump or a compressor.
+        /// </summary>
+        Local_Power_Failure,
+        /// <summary>
+        /// Loss of rean offgas from trayed tower causing rapid cooldown keeping reflux rate leads to vapor generated in condenser
+        /// </summary>
+        Loss_of_Absorbent,
+        /// <summary>
+        /// Loss of rean offgas from trayed tower causing rapid cooldown keeping reflux rate leads to vapor generated in condenser
+        /// </summary>
+        Loss_of_Heat,
+        /// <summary>
+        /// Failure of automatic controls or manual overides.
+        /// </summary>
+        Overfilling,
+        /// <summary>
+        /// Failure to supervise operations or possible ignition of vapor release.
+        /// </summary>
+        Pressure_Surge_or_Internal_Explosion,
+        /// <summary>
+        /// Loss of control forcing connected exposed equipment to a lower temperature approaching thermal shock.
+        /// </summary>
+        Reflux_Failure,
+        /// <summary>
+        /// Loss of control forcing connected exposed equipment to a lower temperature approaching thermal shock.
+        /// </summary>
+        Reflux_Failure_in_Side_Stream,
+        /// <summary>
+        /// Consideration of a closed process valve or outlet nozzle and the associated overpressure potential due to thermal expansion is a life (safety) related issue. 
+        /// Automatic pressure relief devices should be used at intervals to prevent the pressure from rising above the maximum allowable accumulated pressure. 
+        /// Therefore the evaluation methodology for determining if relief device sizing is required is outlined below. 
+        /// Please discuss the course of action determined with the user, the equipment vendor, and the design service provider.
+        /// </summary>
+        Thermal_Expansion,
+        /// <summary>
+        /// User-defined scenarios
+        /// </summary>
+        User_Defined
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+
+namespace BelneLia.EquipmentAnalysis.Infrastructure
+{
+    /// <summary>
+    /// The sizing method to use for fire sizing calculations.
+    /// </summary>
+    public enum FireCalcMethod
+    {
+        /// <summary>
+        /// Wetted API Fire Calculation.
+        /// </summary>
+        FIREWetted,
+        /// <summary>
+        /// Unwetted API Fire Calculation.
+        /// </summary>
+        FIREUnwetted,
+        /// <summary>
+        /// Two Phase Vapor Generation Method.
+        /// </summary>
+        TwoPhaseRigorous,
+        /// <summary>
+        /// Single Phase Vapor Generation Method.
+        /// </summary>
+        SinglePhaseRigorous
+    }
+}

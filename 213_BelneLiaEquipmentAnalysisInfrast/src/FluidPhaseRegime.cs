@@ -1,0 +1,28 @@
+using CommonEnum.Globalization;
+using System.Windows;
+
+namespace BelneLia.EquipmentAnalysis.Infrastructure
+{
+    /// <summary>
+    /// Fluid phase regimes.
+    /// </summary>
+    public enum FluidPhaseRegime
+    {
+        /// <summary>
+        /// Vapor.
+        /// </summary>
+        Vapor,
+        /// <summary>
+        /// Liquid.
+        /// </summary>
+        Liquid,
+        /// <summary>
+        /// Two phase.
+        /// </summary>
+        TwoPhase,
+        /// <summary>
+        /// Supercritical.
+        /// </summary>
+        Supercritical
+    }
+}

@@ -1,0 +1,7 @@
+namespace BelneLia.EquipmentAnalysis.Infrastructure
+{
+    public interface IVariableSpecifier
+    {
+        SpecifierType SpecifierType { get; }
+    }
+}

@@ -1,0 +1,18 @@
+using BelneLia.MultiCase.Core.Variables;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+
+namespace BelneLia.MultiCase.Application.Dtos
+{
+    public class BatchCreateDto
+    {
+        /// <summary>
+        /// Every entry is created in the scenario given by ScenarioId; CreateMode sets how the
+        /// batch is applied.
+        /// </summary>
+        public List<Variable> Variables { get; set; }
+        public Guid ScenarioId { get; set; }
+        public CreateMode CreateMode { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+using Abp.Application.Services.Dto;
+using System;
+
+namespace BelneLia.MultiCase.Application.Dtos
+{
+    /// <summary>
+    /// Read shape of a discrete set without its child collections.
+    /// </summary>
+    public class DiscreteSetDto : EntityDto<Guid>
+    {
+        public string Name { get; set; }
+
+        public string Description { get; set; }
+
+        public int NumOfStates { get; set; }
+
+        /// <summary>
+        /// Both owner ids are nullable, so a set may hang off a scenario, a project or neither.
+        /// </summary>
+        public Guid? ScenarioId { get; set; }
+
+
+        public Guid? ProjectId { get; set; }
+        
+
+        public bool Enable { get; set; }
+
+    }
+}

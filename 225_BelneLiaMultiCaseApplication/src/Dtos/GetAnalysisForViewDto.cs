@@ -1,0 +1,11 @@
+namespace BelneLia.MultiCase.Application.Dtos
+{
+    public class GetAnalysisForViewDto
+    {
+        public AnalysisDto Analysis { get; set; }
+
+        public string ProjectName { get; set; }
+
+        public ScenarioDto[] Scenarios { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace BelneLia.MultiCase.Application.Dtos
+{
+    /// <summary>
+    /// Edit wrapper for one page setting.
+    /// </summary>
+    public class GetResultPageSettingForEditOutput
+    {
+        public CreateOrEditResultPageSettingDto PageSetting { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using NumSharp.Core;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace BelneLia.MultiCase.Core.DomainModels
+{
+    /// <summary>
+    /// Each member has an explicit number, so reordering the members does not change their values.
+    /// </summary>
+    public enum ProjectModelType
+    {
+        CaseStudy = 0,
+        ReducedOrder = 1 ,
+        Feed = 2,
+        Optimization = 3
+    }
+}
