@@ -8,8 +8,8 @@ using System.IO;
 using System.ComponentModel.Design.Serialization;
 using System.Text;
 
-using BelneLia.AOF.Belnelia_Common_CS;
-using BelneLia.AOF;
+// BelneLia.AOF (no part holds it) is not used here: using BelneLia.AOF.Belnelia_Common_CS;
+// using BelneLia.AOF;
 
 namespace Belnelia.Enterprise
 {
@@ -44,8 +44,8 @@ namespace Belnelia.Enterprise
         protected string configuredName = "";
         protected int configuredID = -1;
         protected string wsPath = "";
-        protected ConfigurationSourceTypeEnum configSourceType = ConfigurationSourceTypeEnum.eUnknownConfigurationSource;
-        protected AdapterBaseTypeEnum adapterBaseTyp = AdapterBaseTypeEnum.eUnknownBaseType;
+        protected ConfigurationSourceTypeEnum configSourceType = ConfigurationSourceTypeEnum.Undefined;
+        protected AdapterBaseTypeEnum adapterBaseTyp = AdapterBaseTypeEnum.Undefined;
 
         #endregion
 
@@ -723,31 +723,31 @@ namespace Belnelia.Enterprise
             string lowerCaseSource = this.ConfigurationSource.ToLower();
             if ( lowerCaseSource.EndsWith("adoconfig") ) 
             {
-                configSourceType = ConfigurationSourceTypeEnum.eAdoConfigFile;
+                configSourceType = ConfigurationSourceTypeEnum.RdbmsViaAdoConfigFile;
             }
             else if ( lowerCaseSource.EndsWith("udl") ) 
             {
-                configSourceType = ConfigurationSourceTypeEnum.eLinkDBFile;
+                configSourceType = ConfigurationSourceTypeEnum.RdbmsViaUdlConfigFile;
             }
             else if ( lowerCaseSource.IndexOf("</db_type>") > 0 ) 
             {
-                configSourceType = ConfigurationSourceTypeEnum.eInlineDBConfiguration;
+                configSourceType = ConfigurationSourceTypeEnum.RdbmsViaXmlString;
             }
             else if ( this.ConfigurationSource.EndsWith("xml") ) 
             {
-                configSourceType = ConfigurationSourceTypeEnum.eXmlConfigFile;
+                configSourceType = ConfigurationSourceTypeEnum.XmlViaCacheFile;
             }
             else if ( lowerCaseSource.StartsWith("http://") || lowerCaseSource.StartsWith("https://") ) 
             {
-                configSourceType = ConfigurationSourceTypeEnum.eXmlConfigSvc;
+                configSourceType = ConfigurationSourceTypeEnum.XmlViaWebService;
             }
             else if ( lowerCaseSource.EndsWith("tibcoconfig")) 
             {
-                configSourceType = ConfigurationSourceTypeEnum.eTibcoConfigFile;
+                configSourceType = ConfigurationSourceTypeEnum.TibcoViaConfigFile;
             }
             else  
             {
-                configSourceType = ConfigurationSourceTypeEnum.eNonStandardConfiguration;
+                configSourceType = ConfigurationSourceTypeEnum.Mixed;
             }
             this.DetermineAdapterType();
         }
@@ -758,25 +758,25 @@ namespace Belnelia.Enterprise
         /// </summary>
         private void DetermineAdapterType() 
         {
-            if (this.configSourceType == ConfigurationSourceTypeEnum.eAdoConfigFile ||
-                this.configSourceType == ConfigurationSourceTypeEnum.eLinkDBFile ||
-                this.configSourceType == ConfigurationSourceTypeEnum.eInlineDBConfiguration)
+            if (this.configSourceType == ConfigurationSourceTypeEnum.RdbmsViaAdoConfigFile ||
+                this.configSourceType == ConfigurationSourceTypeEnum.RdbmsViaUdlConfigFile ||
+                this.configSourceType == ConfigurationSourceTypeEnum.RdbmsViaXmlString)
             {
-                this.adapterBaseTyp = AdapterBaseTypeEnum.eDatabaseAdapter;
+                this.adapterBaseTyp = AdapterBaseTypeEnum.AdapterRdbms;
             }
-            else if (this.configSourceType == ConfigurationSourceTypeEnum.eXmlConfigFile ||
-                this.configSourceType == ConfigurationSourceTypeEnum.eXmlConfigSvc ||
-                this.configSourceType == ConfigurationSourceTypeEnum.eInlineXMLConfiguration )
+            else if (this.configSourceType == ConfigurationSourceTypeEnum.XmlViaCacheFile ||
+                this.configSourceType == ConfigurationSourceTypeEnum.XmlViaWebService ||
+                this.configSourceType == ConfigurationSourceTypeEnum.XmlViaInfobus )
             {
-                this.adapterBaseTyp = AdapterBaseTypeEnum.eXmlAdapter;
+                this.adapterBaseTyp = AdapterBaseTypeEnum.AdapterXml;
             }
-            else if ( this.configSourceType == ConfigurationSourceTypeEnum.eTibcoConfigFile)
+            else if ( this.configSourceType == ConfigurationSourceTypeEnum.TibcoViaConfigFile)
             {
-                this.adapterBaseTyp = AdapterBaseTypeEnum.eTibcoAgent;
+                this.adapterBaseTyp = AdapterBaseTypeEnum.AdapterTibco;
             }
             else
             {
-                this.adapterBaseTyp = AdapterBaseTypeEnum.eNonStandardConfiguration;
+                this.adapterBaseTyp = AdapterBaseTypeEnum.Mixed;
             }
         }
 

@@ -369,7 +369,7 @@ namespace Belnelia.Enterprise
 
                 // pre-6.0 version not supported. if User is attempting to open a component built with old code on a pre-6.0 DB
                 if (!string.IsNullOrEmpty(this.schemaVersion) && !this.schemaVersion.EndsWith(".0"))
-                    return DbSchemaVersionAccess.NONE;
+                    return DbSchemaVersionAccess.NoAccess;
 
                 // Only 0 and -1 are tested, so any other result from the first comparison gives
                 // NONE.
@@ -390,7 +390,7 @@ namespace Belnelia.Enterprise
                 if (readWriteResult == 0)
                 {
                     // Component ReadWrite Schema Version Equals Database Schema Version. Read/Write Access Allowed.
-                    return DbSchemaVersionAccess.READWRITE;
+                    return DbSchemaVersionAccess.ReadWrite;
                 }
                 else if (readWriteResult == -1)
                 {
@@ -399,26 +399,26 @@ namespace Belnelia.Enterprise
                     if (readOnlyResult == -1)
                     {
                         // Component ReadOnly Schema Version is Less than Database ReadOnly Schema Version. Supports Uninstall
-                        return DbSchemaVersionAccess.NONE;
+                        return DbSchemaVersionAccess.NoAccess;
                     }
                     else if (readOnlyResult >= 0 && readWriteResultResult == -1)
                     {
                         // Component ReadOnlyVersion is Greater Than or Equalt to Database ReadOnlyVersion and Component ReadWriteVersion
                         // Is Less Than Database ReadWriteVersion
-                        return DbSchemaVersionAccess.READONLY;
+                        return DbSchemaVersionAccess.ReadOnly;
                     }
                     else if ((readOnlyResult > 0) && (readWriteResultResult >= 0))
                     {
                         // REadWrite is Greater or Equal to Database and Component ReadOnlyVersion greater than Database ReadOnly version
-                        return DbSchemaVersionAccess.READWRITE;
+                        return DbSchemaVersionAccess.ReadWrite;
                     }
                     else
-                        return DbSchemaVersionAccess.NONE;
+                        return DbSchemaVersionAccess.NoAccess;
                 }
                 else
                 {
                     // Component ReadWrite VersionIs Greater Than Database ReadWrite Version
-                    return DbSchemaVersionAccess.NONE;
+                    return DbSchemaVersionAccess.NoAccess;
                 }
             }
             catch (System.Exception error)

@@ -110,12 +110,12 @@ namespace Belnelia.Enterprise
 		#region IUniqueIdentityGenerator implementation
 		public void SetIdAssignmentModeToManual()
 		{
-			assignmentMode = IdentityAssignmentMode.MANUAL_ASSIGNMENT;
+			assignmentMode = IdentityAssignmentMode.Manual;
 		}
 
 		public void SetIdAssignmentModeToNormal()
 		{
-			assignmentMode = IdentityAssignmentMode.NONE;
+			assignmentMode = IdentityAssignmentMode.Normal;
 		}
 
 		public void RegisterAssignedID(int id)

@@ -33,7 +33,7 @@ namespace Belnelia.Enterprise
 			release = 0;
 			branch = 0;
 			parentVersionID = 0;
-			this.approvedStatus = ApprovedStatus.None;
+			this.approvedStatus = ApprovedStatus.NotApproved;
 			this.versionStatus = VersionStatus.Published;
 		}
 		

@@ -31,7 +31,7 @@ namespace Belnelia.Enterprise {
 
 		public IVersionDefinition CurrentVersion {
 			// A new object per call, carrying versionID as its ID with all version parts 0.
-			get { return new SimpleVersionDefinition(versionID, 0, 0, 0, 0, ApprovedStatus.ApprovedUpward, VersionStatus.Baseline); }
+			get { return new SimpleVersionDefinition(versionID, 0, 0, 0, 0, ApprovedStatus.Approved, VersionStatus.Published); }
 		}
 
 		public string GetCurrentVersionDir(string baseDir) {
@@ -65,7 +65,7 @@ namespace Belnelia.Enterprise {
 		{
 			get
 			{
-				return VersionStrategyEnum.SimulatedVersionStrategy;
+				return VersionStrategyEnum.Undefined;
 			}
 		}
 

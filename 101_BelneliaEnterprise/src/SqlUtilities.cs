@@ -97,7 +97,7 @@ namespace Belnelia.Enterprise
         public override DatabaseExceptionType GetExceptionType(System.Exception exception)
         {
             System.Exception exception2;
-            DatabaseExceptionType exType = DatabaseExceptionType.All;
+            DatabaseExceptionType exType = DatabaseExceptionType.Unknown;
             // The SQL error sits in InnerException here, and only one level is unwrapped. A null
             // InnerException falls through to All.
             if( exception is System.Transactions.TransactionAbortedException)

@@ -906,7 +906,7 @@ namespace Belnelia.Enterprise
                 {
                     dbConnect.BeginTransaction();
 
-                    retVal = operation.Invoke(dbConnect, out abortTransaction, argList);
+                    retVal = operation.Invoke(dbConnect, ref abortTransaction, argList);
 
                     // Might be redundant if an outer transaction was used.
                     if (!abortTransaction)
@@ -957,7 +957,7 @@ namespace Belnelia.Enterprise
                     IDbConnection refCon = adoUtil.OpenDbConnection();
                     try
                     {
-                        retVal = operation.Invoke(refCon, out abortTransaction, argList);
+                        retVal = operation.Invoke(refCon, ref abortTransaction, argList);
                         // Without Complete the scope rolls back on dispose. If this scope joined
                         // an enclosing one, the enclosing transaction is aborted too and fails
                         // when it is disposed.
@@ -998,7 +998,7 @@ namespace Belnelia.Enterprise
                 {
                     dbConnect.BeginTransaction();
 
-                    retVal = operation.Invoke(dbConnect, out abortTransaction, argList);
+                    retVal = operation.Invoke(dbConnect, ref abortTransaction, argList);
 
                     // Might be redundant if an outer transaction was used.
                     if (!abortTransaction)
@@ -1047,7 +1047,7 @@ namespace Belnelia.Enterprise
                     IDbConnection refCon = ado.OpenDbConnection();
                     try
                     {
-                        retVal = operation.Invoke(refCon, out abortTransaction, argList);
+                        retVal = operation.Invoke(refCon, ref abortTransaction, argList);
                         if (!abortTransaction)
                         {
                             tsc.Complete();

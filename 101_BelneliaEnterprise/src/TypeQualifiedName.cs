@@ -25,13 +25,13 @@ namespace Belnelia.Enterprise
         /// <param name="itemType">Type reference to be used for partitioning.</param>
         /// <param name="name">name identifier in parition.</param>
         public TypeQualifiedName(Type itemType, String name) :
-            this(itemType, name, QueryOperators.Equal)
+            this(itemType, name, QueryOperators.EQ)
         {
         }
 
         /// <summary>
         /// Null and empty names are refused; whitespace-only names pass. queryOperator is stored as
-        /// given. The two-argument constructor passes QueryOperators.Equal.
+        /// given. The two-argument constructor passes QueryOperators.EQ.
         /// </summary>
         public TypeQualifiedName(Type itemType, String name, QueryOperators queryOperator)
         {

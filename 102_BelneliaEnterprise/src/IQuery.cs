@@ -1,0 +1,11 @@
+using System;
+
+namespace Belnelia.Enterprise
+{
+	/// <summary>
+	/// Marks anything that can be handed to a Find operation; IDescribedQuery adds a description.
+	/// </summary>
+	public interface IQuery
+	{
+	}
+}
