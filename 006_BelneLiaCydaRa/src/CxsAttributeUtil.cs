@@ -61,7 +61,7 @@ namespace BelneLia.CydaRa
               // Each traits type needs a public parameterless constructor, or CreateInstance
               // throws.
               currentTrait = (CxsComCaseAdapterTraits)Activator.CreateInstance(T);
-              currentAttr = currentTrait.GetStandardAttributes();
+              currentAttr = new List<string>(currentTrait.GetStandardAttributes());
               foreach (string attr in currentAttr)
               {
                 // List.Contains makes this quadratic, which is acceptable for short attribute

@@ -480,7 +480,7 @@ namespace BelneLia.CydaRa
             }
             this.SelectAdapterTraits();
             string fullPath = CaseFullFilePath;
-            if (_RemotingRequirements.RemotingOption == RemotingOption.NoRemoting) {
+            if (_RemotingRequirements.RemotingOption == CxsRemotingOption.InProcess) {
                 _RunningCase = _AdapterTraits.CreateAdapterForCase(fullPath, _VersionRequirements, _AdapterSettings);
             } else if (_RemotingRequirements.UseWcfRemoting) {
                 _RunningCase = BelneLia.CydaRa.WcfServices.CxsWcfCaseAdapter.OpenCase(this, fullPath);
@@ -502,7 +502,7 @@ namespace BelneLia.CydaRa
                 throw new ArgumentNullException("caseData");
             }
             this.SelectAdapterTraits();
-            if (_RemotingRequirements.RemotingOption == RemotingOption.NoRemoting) {
+            if (_RemotingRequirements.RemotingOption == CxsRemotingOption.InProcess) {
                 _RunningCase = _AdapterTraits.CreateAdapterFromByteArray(
                     _CaseFilePath,
                     caseData,

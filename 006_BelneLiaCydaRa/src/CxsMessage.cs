@@ -150,10 +150,10 @@ namespace BelneLia.CydaRa
                 {
                     // Unknown severity counts as an error, so unclassified messages are never
                     // silently treated as informational.
-                    case CxsMessageSeverity.Unknown:
-                    case CxsMessageSeverity.Minor:
-                    case CxsMessageSeverity.Fatal:
-                    case CxsMessageSeverity.Severe:
+                    case CxsMessageSeverity.SystemError:
+                    case CxsMessageSeverity.Error:
+                    case CxsMessageSeverity.TerminalError:
+                    case CxsMessageSeverity.SevereError:
                         retVal = true;
                         break;
                 }
@@ -187,7 +187,7 @@ namespace BelneLia.CydaRa
 
                 switch(Severity)
                 {
-                    case CxsMessageSeverity.ControlPanelTrace:
+                    case CxsMessageSeverity.Diagnostic:
                     case CxsMessageSeverity.Information:
                         retVal = true;
                         break;

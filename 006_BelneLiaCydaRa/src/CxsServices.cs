@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using BelneLia.CydaRa.Metadata;
 using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.RemotingServices;
 

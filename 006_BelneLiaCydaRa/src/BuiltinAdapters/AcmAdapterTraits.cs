@@ -167,7 +167,7 @@ public abstract class AspenModelerAdapterTraits : CxsComCaseAdapterTraits
     {
         // A null requirement or LatestVersion skips all checks and attaches to the case as it is.
         if (null != versionRequirements &&
-            CxsVersionOption.LatestVersion != versionRequirements.VersionOption)
+            CxsVersionOption.AnyVersion != versionRequirements.VersionOption)
         {
             // Returns an empty string when no known ProgID matches. An empty value fails the
             // exact-version check and gets ordinal 0 in the minimum check.

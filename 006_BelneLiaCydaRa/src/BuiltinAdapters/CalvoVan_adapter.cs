@@ -88,7 +88,7 @@ namespace BelneLia.CydaRa.BuiltinAdapters
         /// </summary>
         public override AdapterSdk.ICxsCaseAdapter CreateAdapterForRunningCase(object runningCase, string casePath, CxsVersionRequirements versionRequirements, Dictionary<string, object> adapterSettings)
         {
-            if (versionRequirements != null && versionRequirements.VersionOption != CxsVersionOption.NoVersionRequirement)
+            if (versionRequirements != null && versionRequirements.VersionOption != CxsVersionOption.AnyVersion)
             {
                 var inferred = InferProgId(runningCase);
                 var guaranteed = ExactVersionProgId(versionRequirements.VersionString, adapterSettings);

@@ -1,5 +1,4 @@
 using BelneLia.CydaRa.AdapterSdk;
-using BelneLia.CydaRa.AdapterSdk.Controls;
 using BelneLia.CydaRa.CxsComAdapterSdk;
 using Microsoft.Win32;
 using System;
@@ -202,7 +201,7 @@ namespace BelneLia.CydaRa.BuiltinAdapters
         {
             // With no requirement, or NoRequirement, any running case is accepted without looking
             // up its ProgID.
-            if (versionRequirements != null && versionRequirements.VersionOption != CxsVersionOption.NoRequirement)
+            if (versionRequirements != null && versionRequirements.VersionOption != CxsVersionOption.AnyVersion)
             {
                 String discoveredProgId = InferProgId(runningCase);
                 String vProgId = ExactVersionProgId(versionRequirements.VersionString, adapterSettings);

@@ -158,7 +158,7 @@ namespace BelneLia.CydaRa.BuiltinAdapters
             // Before we create the binding for the running application, check the version (if provided)
             if (versionRequirements != null)
             {
-                if (versionRequirements.VersionOption != CxsVersionOption.NoVersion)
+                if (versionRequirements.VersionOption != CxsVersionOption.AnyVersion)
                 {
                     string runningCaseProgId = InferProgId(runningCase);
 

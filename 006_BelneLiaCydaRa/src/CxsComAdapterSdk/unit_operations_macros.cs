@@ -83,8 +83,8 @@ namespace BelneLia.CydaRa.CxsComAdapterSdk {
 
 			// The versions are read here because Connect later uses them to pick proxy or direct
 			// advise.
-			_CxsComMajorVersion = _CxsDocument.CXSMajorVersion;
-			_CxsComMinorVersion = _CxsDocument.CXSMinorVersion;
+			_CxsComMajorVersion = _CxsDocument.get_CXSMajorVersion();
+			_CxsComMinorVersion = _CxsDocument.get_CXSMinorVersion();
 
 			// MonitorProcess relies on _CxsDocument already being set, because
 			// InternalGetProcessId reads its ProcessID.
@@ -124,7 +124,7 @@ namespace BelneLia.CydaRa.CxsComAdapterSdk {
 		/// <inheritdoc />
 		public override void SaveCopyAs(string filePath) {
 			if (_CxsDocument != null) {
-				_CxsDocument.InvokeNodeAction("Top.appModel", "SaveCopyAs", filePath);
+				_CxsDocument.InvokeNodeAction("Top.appModel", "SaveCopyAs", new object[] { filePath });
 			}
 		}
 
@@ -134,7 +134,7 @@ namespace BelneLia.CydaRa.CxsComAdapterSdk {
 				if (_CxsDocument == null) {
 					return string.Empty;
 				}
-				return _CxsDocument.AppVersion;
+				return _CxsDocument.get_AppVersion();
 			}
 		}
 
@@ -345,7 +345,7 @@ namespace BelneLia.CydaRa.CxsComAdapterSdk {
 			int? retVal = null;
 
 			// call the automation interface to get the document process ID (no aliasing with the app process ID)
-			System.UInt32 procId = _CxsDocument != null ? _CxsDocument.ProcessID : 0;
+			System.UInt32 procId = _CxsDocument != null ? _CxsDocument.get_ProcessID() : 0;
 			// A process ID of 0 means unknown and becomes null.
 			if (procId != 0) {
 				retVal = (int)procId;

@@ -486,7 +486,7 @@ namespace BelneLia.CydaRa.RemotingServices
                 RemotingConfiguration.Configure(configFile, false);
             }
 
-            RemotingServices.Marshal(this, RemoteCxsServicesUri);
+            System.Runtime.Remoting.RemotingServices.Marshal(this, RemoteCxsServicesUri);
             _ServiceStarted = true;
         }
 
@@ -506,7 +506,7 @@ namespace BelneLia.CydaRa.RemotingServices
 
             try
             {
-                RemotingServices.Disconnect(this);
+                System.Runtime.Remoting.RemotingServices.Disconnect(this);
                 if (_TcpChannel != null)
                 {
                     ChannelServices.UnregisterChannel(_TcpChannel);
