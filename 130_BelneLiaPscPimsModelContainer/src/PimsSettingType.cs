@@ -4,12 +4,15 @@ using System.Diagnostics.CodeAnalysis;
 namespace BelneLia.Psc.PimsModelContainer
 {
     /// PIMS-2663
-    [ExcludeFromCodeCoverage]
     public enum PimsSettingType
     {
         Int,
         Float,
         String,
-        Date
+        Date,
+        // Names read by PimsTableDictionary.GetCaseData.
+        Unknown,
+        Integer,
+        Boolean
     }
 }

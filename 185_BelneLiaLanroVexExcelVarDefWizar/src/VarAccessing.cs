@@ -10,6 +10,16 @@ namespace BelneLia.LanroVex.ExcelVarDefWizard
     public class VarAccessing
     {
         /// <summary>
+        /// Attribute numbers of a Happ node read by the wizard. DEFINITION is the option list node,
+        /// whose attribute type is 0 for an input that takes free text.
+        /// </summary>
+        public static class ATTRIBUTE
+        {
+            public const short DEFINITION = 5;
+            public const short PROMPT = 19;
+        }
+
+        /// <summary>
         /// Order is significant: VarType.PromptIndex values are positions in this array, so
         /// inserting or moving an entry changes which prompts every variable type shows. For
         /// example BLOCK-VAR's { 0, 6, 7, 8, 9, 10, 11, 14 } selects Block, Variable, Sentence,
@@ -726,7 +736,7 @@ namespace BelneLia.LanroVex.ExcelVarDefWizard
                             // type can pass, giving for example " Physical type=Pressure".
                             if ((!string.IsNullOrEmpty(t))
                                     && (!prompts[i].HideWhenLocked
-                                        || inTableNode.AttributeValue[7, Type.Missing] == 1)
+                                        || inTableNode.get_AttributeValue(7, Type.Missing) == 1)
                                     && (prompts[i].ConvertToMixedCase))
                             {
                                 t = VarAccessing.StrConvMixCase(t);
@@ -820,7 +830,7 @@ namespace BelneLia.LanroVex.ExcelVarDefWizard
                     // missing, vartype stays empty and the result is an empty string.
                     if ((!string.IsNullOrEmpty(vartype))
                         && (!prompts[i].HideWhenLocked
-                            || varnode.AttributeValue[7, Type.Missing] == 1)
+                            || varnode.get_AttributeValue(7, Type.Missing) == 1)
                         && (prompts[i].ConvertToMixedCase))
                     {
                         value = VarAccessing.StrConvMixCase(value);
