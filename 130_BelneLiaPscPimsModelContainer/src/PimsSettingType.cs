@@ -9,10 +9,6 @@ namespace BelneLia.Psc.PimsModelContainer
         Int,
         Float,
         String,
-        Date,
-        // Names read by PimsTableDictionary.GetCaseData.
-        Unknown,
-        Integer,
-        Boolean
+        Date
     }
 }

@@ -621,13 +621,9 @@ namespace BelneLia.Psc.PimsModelContainer
                 pimsCase.Period = options.Attribute("period").Value;
             }
 
-            // Matches elements named "setting", while GetCaseElement writes "caseSetting".
-            foreach (var settingElement in element.Descendants("setting"))
+            foreach (var settingElement in element.Descendants("caseSetting"))
             {
-                var settingType = (settingElement.Attribute("type").Value == "0") ? PimsSettingType.Unknown :
-                                      (settingElement.Attribute("type").Value == "0") ? PimsSettingType.String :
-                                      (settingElement.Attribute("type").Value == "0") ? PimsSettingType.Integer :
-                                      PimsSettingType.Boolean;
+                var settingType = (PimsSettingType)Enum.Parse(typeof(PimsSettingType), settingElement.Attribute("type").Value);
                 pimsCase.Settings.Add(new PimsSettingData(settingElement.Attribute("name").Value,
                     settingElement.Attribute("value").Value, settingType));
             }
