@@ -51,7 +51,7 @@ namespace Belnelia.ZALDETIA
 		{
 			if(null!=mCursor) 
 			{
-				mCursor.Dispose();
+				((IDisposable)mCursor).Dispose();
 				mCursor = null;
 			}
 			if(null!=mReference) 
@@ -61,7 +61,7 @@ namespace Belnelia.ZALDETIA
 			}
 			if(null!=mSolver) 
 			{
-				mSolver.Dispose();
+				((IDisposable)mSolver).Dispose();
 				mSolver = null;
 			}
 			if(disposing) 
@@ -74,7 +74,7 @@ namespace Belnelia.ZALDETIA
 		{
 			if(null!=mCursor) 
 			{
-				mCursor.Dispose();
+				((IDisposable)mCursor).Dispose();
 				mCursor = null;
 			}
 			if(null!=mReference) 

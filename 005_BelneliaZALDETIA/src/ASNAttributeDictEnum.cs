@@ -48,7 +48,7 @@ namespace Belnelia.ZALDETIA
 		{
 			if(null!=mCursor) 
 			{
-				mCursor.Dispose();
+				((IDisposable)mCursor).Dispose();
 				mCursor = null;
 			}
 			if(null!=mReference) 
@@ -74,7 +74,7 @@ namespace Belnelia.ZALDETIA
 		{
 			if(null!=mCursor) 
 			{
-				mCursor.Dispose();
+				((IDisposable)mCursor).Dispose();
 				mCursor = null;
 			}
 			if(null!=mReference) 

@@ -42,7 +42,7 @@ namespace Belnelia.ZALDETIA
 		{
 			if(null!=mCursor) 
 			{
-				mCursor.Dispose();
+				((IDisposable)mCursor).Dispose();
 				mCursor = null;
 			}
 			if(null!=mReference) 
@@ -64,7 +64,7 @@ namespace Belnelia.ZALDETIA
 		{
 			if(null!=mCursor) 
 			{
-				mCursor.Dispose();
+				((IDisposable)mCursor).Dispose();
 				mCursor = null;
 			}
 			if(null!=mReference) 
@@ -180,7 +180,7 @@ namespace Belnelia.ZALDETIA
 			}
 			else 
 			{
-				fiVal.Dispose();
+				((IDisposable)fiVal).Dispose();
 				return true;
 			}
 		}

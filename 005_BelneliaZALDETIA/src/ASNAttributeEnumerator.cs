@@ -51,7 +51,7 @@ namespace Belnelia.ZALDETIA
 		{
 			if (null != mCursor) 
 			{
-				mCursor.Dispose();
+				((IDisposable)mCursor).Dispose();
 				mCursor = null;
 			}
 			if (null != mReference) 
@@ -76,7 +76,7 @@ namespace Belnelia.ZALDETIA
 		{
 			if (null != mCursor) 
 			{
-				mCursor.Dispose();
+				((IDisposable)mCursor).Dispose();
 				mCursor = null;
 			}
 			if (null != mReference) 

@@ -7,5 +7,11 @@ namespace BelneLia.DORBEREX
         /// </summary>
         string GetUnitMap(IProperties properties, out IUnitMap unitMap);
 
+        UOMSource Source { get; }
+        PhysicalTypeGroup CurrentPhysicalTypeGroup { get; }
+        UnitGroup CurrentUnitGroup { get; }
+        System.Collections.Generic.List<MapRule> DefaultMappingRules { get; }
+        System.Collections.Generic.List<MapRule> CustomMappingRules { get; }
+
     }
 }

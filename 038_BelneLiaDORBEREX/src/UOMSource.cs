@@ -5,6 +5,8 @@ namespace BelneLia.DORBEREX
     /// </summary>
     public enum UOMSource
     {
-        APLUS, HYSYS, NONE
+        APLUS, HYSYS, NONE,
+        // LanroVex and tag friendly names use the APlus catalogue; tag engineering units (EU) the HYSYS one.
+        LANROVEX = APLUS, FriendlyName = APLUS, EU = HYSYS
     }
 }

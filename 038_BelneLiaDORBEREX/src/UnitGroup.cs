@@ -26,5 +26,14 @@ namespace BelneLia.DORBEREX
             CurrentUOMSource = UOMSource.HYSYS;
             InitBuiltIn();
         }
+
+        /// <summary>
+        /// Fills the shared built-in table once per process, as PhysicalTypeGroup does for its types.
+        /// The AddBuiltinUnit rows of the product's unit catalogue are not in this source tree, so
+        /// the table starts empty and units come from Add until those rows are restored.
+        /// </summary>
+        private void InitBuiltIn()
+        {
+        }
     }
 }

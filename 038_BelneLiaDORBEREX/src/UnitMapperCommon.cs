@@ -106,12 +106,12 @@ namespace BelneLia.DORBEREX
         /// <summary>
         /// Add unit map rule to mapping rules defined.
         /// </summary>
-        public string AddMappingRule(MapRule rule, bool IsDefault = false)
+        public string AddMappingRule(MapRule rule, bool allowOverwrite = false)
         {
             string errMsg = "";
             try
             {
-                if (IsDefault)
+                if (allowOverwrite)
                 {
                     // Duplicates are not checked, so the same rule added twice is evaluated twice
                     // and lowers rule-based confidence.
@@ -149,7 +149,7 @@ namespace BelneLia.DORBEREX
         /// <param name="applyOn">Property to which this rule applies. Must be either 'Name' or 'UOM'. Consult class documentation for valid values.</param>
         /// <param name="physicalTypeName">Name of the physical type to be mapped. This is resolved against the list of allowed physical types.</param>
         /// <param name="unitName">Name of the unit to be mapped. This is resolved against the list of allowed units.</param>
-        /// <param name="IsDefault">
+        /// <param name="allowOverwrite">
         /// Indicates whether this rule should be added to the default rule set (true) or to the user-defined rule set (false).
         /// <br/>
         /// Set to true to add the rule as a default (built-in) rule; set to false to add as a custom rule.
@@ -157,7 +157,7 @@ namespace BelneLia.DORBEREX
         /// <returns>
         /// Returns an error message string if the operation fails; otherwise, returns an empty string.
         /// </returns>
-        public string AddMappingRule(string ruleOperation, string ruleCondition, ApplicableProperty applyOn, string physicalTypeName, string unitName, bool IsDefault=false)
+        public string AddMappingRule(string ruleOperation, string ruleCondition, ApplicableProperty applyOn, string physicalTypeName, string unitName, bool allowOverwrite=false)
         {
             string errMsg = "";
             try
@@ -171,7 +171,7 @@ namespace BelneLia.DORBEREX
                 MapRule rule = new MapRule(ruleOperation, ruleCondition, applyOn, xPhysicalType, xUnit);
                 // The returned error from the inner add is dropped, so a failure there is not
                 // reported by this overload.
-                AddMappingRule(rule, IsDefault);
+                AddMappingRule(rule, allowOverwrite);
             }
             catch (Exception ex)
             {

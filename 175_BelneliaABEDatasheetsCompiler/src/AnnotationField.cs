@@ -33,7 +33,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
 
                 font.SetSize(6);
                 font.SetItalic(maps.PDFOptions.behavior[OptionsKey.ModifiedItalic.ToString()]);
-                var text = new TextLine(font, field.Value);
+                var text = new PDFjet.NET.TextLine(font, field.Value);
                 var x = Common.Unite(field.X, maps.PaddingX, Common.PDFScale);
                 // Uses the shared Common.PDFScale, not the setting's own scale, so SetPageProperty
                 // must run first.

@@ -88,7 +88,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
     {
       // This overwrites FileName with the combined path, so a second call on the same object would
       // combine the template folder again.
-      FileName = Path.Combine(TemplateFolder, FileName);
+      FileName = System.IO.Path.Combine(TemplateFolder, FileName);
       DrawPDFImage(maps, FileName);
     }
     public void DrawPDFImage(PDFPageSetting maps, string imgFile)
@@ -106,7 +106,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
       double boxWidth = right - left;
       double boxHeight = bottom - top;
 
-      string ext = Path.GetExtension(imgFile);
+      string ext = System.IO.Path.GetExtension(imgFile);
       int imgType = ImageType.BMP;
       switch (ext.ToLower())
       {

@@ -126,7 +126,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
             AddProp("id", id);
         }
 
-        public HtmlElement(string tagName, string id, string cls)
+        public HtmlElement(string tagName, string id = null, string cls = null)
             : this(tagName)
         {
             AddProp("id", id);

@@ -1,4 +1,3 @@
-using Belnelia.ABE.Datasheets.Compiler.Model;
 using System.Xml.Serialization;
 
 namespace Belnelia.ABE.Datasheets.Compiler
@@ -21,6 +20,9 @@ namespace Belnelia.ABE.Datasheets.Compiler
     public string FileName { get; set; }
     [XmlAttribute("SourceClassView")]
     public string SourceClassView { get; set; }
+
+    public override string GetHtml(PageSetting maps)
+    { return string.Empty; }
 
     public override void GetPDF(PDFPageSetting maps)
     { }

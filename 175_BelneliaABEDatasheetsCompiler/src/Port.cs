@@ -23,6 +23,9 @@ namespace Belnelia.ABE.Datasheets.Compiler
     [XmlAttribute("Side")]
     public string Side { get; set; }
     
+    public override string GetHtml(PageSetting maps)
+    { return string.Empty; }
+
     public override void GetPDF(PDFPageSetting maps)
     { }
   }

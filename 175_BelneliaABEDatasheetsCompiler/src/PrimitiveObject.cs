@@ -26,6 +26,9 @@ namespace Belnelia.ABE.Datasheets.Compiler
     [XmlAttribute("SymbolOrigin")]
     public string SymbolOrigin { get; set; }
 
+    public override string GetHtml(PageSetting maps)
+    { return string.Empty; }
+
     public override void GetPDF(PDFPageSetting maps)
     { }
   }

@@ -6,7 +6,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
     using System.Collections.Generic;
     using System.Drawing;
     using System.Xml.Serialization;
-    using Font = Datasheets.Compiler.Font;
+
 
 
     [XmlType("Text")]
@@ -252,7 +252,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
         private void DrawText(PDFPageSetting maps, PDFjet.NET.Font font, int offsetX, int offsetY)
         {
             var fontInfo = maps.GetFont(Font);
-            var text = new TextLine(font, Value);
+            var text = new PDFjet.NET.TextLine(font, Value);
 
             // This corrects for the gap between the layout Size and the actual FontSize, scaled
             // down to PDF units and floored.

@@ -92,7 +92,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
                     // throws; the catch below then drops the unit silently.
                     string txt = maps.Data != null ? maps.Data.Units.FirstOrDefault(r => r.UnitId == ID).Value : String.Empty; //override value
 
-                    TextLine t = new TextLine(textFont, txt);   
+                    PDFjet.NET.TextLine t = new PDFjet.NET.TextLine(textFont, txt);   
                     double txtWidth = t.GetWidth();
 
 
@@ -113,7 +113,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
 
                     y += yLineAdjustment;
 
-                    Line l = new Line();
+                    PDFjet.NET.Line l = new PDFjet.NET.Line();
                     l.SetStartPoint(x, y);
                     l.SetEndPoint(x + txtWidth, y);
                     l.SetPattern("[2] 0");

@@ -1,0 +1,5 @@
+using System.Runtime.CompilerServices;
+
+// The integration part builds UtilityInformation and uses UnitValueFactory; the suite's tests reach the same members.
+[assembly: InternalsVisibleTo("Belnelia.EnergyAnalysis.Integration")]
+[assembly: InternalsVisibleTo("BelneLia.Suite.Tests")]

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.ObjectModel;
+
+namespace Belnelia.EnergyAnalysis.ClassLibrary
+{
+    /// <summary>
+    /// Rows of the surface area grid.
+    /// </summary>
+    [Serializable]
+    public class SurfaceAreanBaseViewCollection : ObservableCollection<SurfaceAreanBaseView>
+    {
+    }
+}

@@ -1,0 +1,37 @@
+namespace BelneLia.Suite.Tests
+{
+    using Belnelia.EnergyAnalysis.ClassLibrary;
+    using Belnelia.EnergyAnalysis.ClassLibrary.Converts;
+    using Xunit;
+
+    public class EnergyAnalysisUtilityTests
+    {
+        [Fact]
+        public void UtilityView_SavingPotential_IsExchangerFlowAboveTheTargetFlow()
+        {
+            var utility = new UtilityInformation
+            {
+                Name = "LP Steam",
+                Current = 500,
+                Target = 300,
+                TargetFlow = 2,
+                ValueUnitConvert = UnitValueFactory.Create(ValueUnitEnum.KW),
+                HeatExchangers = new[] { new SurfaceAreanBaseEntity { MassFlow = 3 }, new SurfaceAreanBaseEntity { MassFlow = 1.5 } }
+            };
+
+            var view = new UtilityInformationView(utility);
+
+            Assert.Equal(4.5, view.CurrentTotalFlow);
+            Assert.Equal(2.5.ToString("G4") + " " + SystemUnit_Label.Instance.MassflowUserUnit, view.SavingPotentialFlow);
+            Assert.Equal("200", view.Scope);
+        }
+
+        [Fact]
+        public void UtilityView_CostPercentage_IsNotAvailableForAUtilityWithNoCurrentDuty()
+        {
+            var utility = new UtilityInformation { Current = 0, Target = 10, CostIndicesPercentage = 12.345, ValueUnitConvert = UnitValueFactory.Create(ValueUnitEnum.KW) };
+
+            Assert.Equal("N/A", new UtilityInformationView(utility).CostIndicesPercentage);
+        }
+    }
+}

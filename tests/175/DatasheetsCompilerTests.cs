@@ -1,0 +1,49 @@
+namespace BelneLia.Suite.Tests
+{
+    using System.IO;
+    using System.Text;
+    using System.Xml.Serialization;
+    using Belnelia.ABE.Datasheets.Compiler;
+    using Bravilio.ixreRio.Service.ABE.ShowDatasheet;
+    using Xunit;
+
+    public class DatasheetsCompilerTests
+    {
+        private const string Template =
+            "<AZTemplate TemplateID=\"T1\" Title=\"Pump\"><Page PageId=\"0\" PageWidth=\"800\" PageHeight=\"1000\" Title=\"Sheet\">" +
+            "<Fonts><Font ID=\"1\" Size=\"12\" Bold=\"0\" Italic=\"0\" FontName=\"Arial\"/></Fonts>" +
+            "<Primitives><Line StartX=\"10\" StartY=\"10\" EndX=\"500\" EndY=\"10\" Weight=\"1\"/><Text X=\"20\" Y=\"40\" Text=\"PUMP DATASHEET\" Font=\"1\"/></Primitives>" +
+            "<Template><NodeTree/><Units/><Revisions/><Fields><Case><StringField ID=\"F1\" Font=\"1\" ReadOnly=\"0\"><TextLine X=\"20\" Y=\"80\" Length=\"200\" Height=\"12\"/></StringField></Case></Fields></Template>" +
+            "</Page></AZTemplate>";
+
+        private const string Datasheet =
+            "<Datasheet DocumentId=\"D1\" Status=\"0\" Title=\"P-101\">" +
+            "<Page PageId=\"1\" TemplatePageId=\"0\" TemplateId=\"T1\"/><Page PageId=\"2\" TemplatePageId=\"0\" TemplateId=\"T1\"/>" +
+            "<ShowStringField FieldId=\"F1\" PageId=\"1\" Value=\"Centrifugal\" State=\"0\" Alignment=\"0\" VerticalAlignment=\"0\"/>" +
+            "<ShowStringField FieldId=\"F1\" PageId=\"2\" Value=\"Reciprocating\" State=\"0\" Alignment=\"0\" VerticalAlignment=\"0\"/>" +
+            "</Datasheet>";
+
+        [Fact]
+        public void CompileToPDF_WritesOnePdfPagePerDatasheetPage_WithTemplateTextAndFieldValues()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "abe175_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "T1.ztf"), Template);
+            PDFCompiler.TemplateFolder = folder;
+            var document = (ShowDatasheet)new XmlSerializer(typeof(ShowDatasheet)).Deserialize(new StringReader(Datasheet));
+            document.InitialDatasheetPage();
+
+            PDFCompiler.CompileToPDF(null, document, null);
+
+            string pdf = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(Path.Combine(folder, "P-101.pdf")));
+            Assert.StartsWith("%PDF-", pdf);
+            Assert.Contains("/Count 2", pdf);
+            Assert.Contains("(PUMP DATASHEET) Tj", pdf);
+            Assert.Contains("(Centrifugal) Tj", pdf);
+            Assert.Contains("(Reciprocating) Tj", pdf);
+            Assert.Contains(" l S Q", pdf);
+            Assert.EndsWith("%%EOF\n", pdf);
+            Directory.Delete(folder, true);
+        }
+    }
+}
