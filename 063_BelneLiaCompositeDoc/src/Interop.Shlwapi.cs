@@ -9,6 +9,7 @@ namespace BelneLia.CompositeDoc
         [Flags]
         public enum AssocF
         {
+            None = 0x0,
             Init_NoRemapCLSID = 0x1,
             Init_ByExeName = 0x2,
             /// <summary>

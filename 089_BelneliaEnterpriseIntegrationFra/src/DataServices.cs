@@ -47,6 +47,9 @@ namespace Belnelia.Enterprise.Integration.Framework.Communication
                 case DataEncodingType.UTF_32:
                     result = Encoding.UTF32.GetBytes(data);
                     break;
+                case DataEncodingType.ASCII:
+                    result = Encoding.ASCII.GetBytes(data);
+                    break;
                 // UTF_64 and any undefined enum value reach this branch and throw, so only the
                 // three listed encodings can be produced.
                 default:
@@ -95,6 +98,9 @@ namespace Belnelia.Enterprise.Integration.Framework.Communication
                     break;
                 case DataEncodingType.UTF_64:
                     throw new ProcessingException("UTF-64 not yet supported.");
+                case DataEncodingType.ASCII:
+                    result = Encoding.ASCII.GetString(data);
+                    break;
                 default:
                     result = Encoding.UTF8.GetString(data);
                     break;

@@ -3,29 +3,6 @@ using System.IO;
 namespace Belnelia.Enterprise.Integration.Framework.Communication
 {
     /// <summary>
-    /// Declares the types of encoding avaiable for data serialization.
-    /// </summary>
-    public enum DataEncodingType
-    {
-        /// <summary>
-        /// Indicates UTF-8 configuration
-        /// </summary>
-        UTF_8,
-        /// <summary>
-        /// Indicates UTF-16 configuration
-        /// </summary>
-        UTF_16,
-        /// <summary>
-        /// Indicates UTF-32 configuration
-        /// </summary>
-        UTF_32,
-        /// <summary>
-        /// Indicates UTF-64 configuration
-        /// </summary>
-        UTF_64
-    }
-
-    /// <summary>
     /// This class is used to transport data in a selected encoding via WCF.  The default
     /// encoding is UT-8.  The encoding type is not serialized and is determined by the
     /// caller.

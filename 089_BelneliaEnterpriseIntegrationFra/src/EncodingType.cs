@@ -24,10 +24,13 @@ namespace Belnelia.Enterprise.Integration.Framework.Communication
     UTF_32,
 
     [EnumMember]
-    UTF_64
-  }
+    UTF_64,
 
-  public delegate void MulticastMessage(
-    DataTransform data
-    );
+    [EnumMember]
+    ASCII,
+
+    // Names the application access layer and the document exchange use.
+    UTF8 = UTF_8,
+    Text = ASCII
+  }
 }

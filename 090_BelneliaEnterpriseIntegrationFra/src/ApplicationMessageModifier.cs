@@ -38,7 +38,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
         public void Start()
         {
             _logger.Log(LogKey + "Getting service access instance...", LoggingLevel.Verbose);
-            _access = ApplicationAccess.ApplicationAccess.GetServiceInstance("_ApplicationManager_", "Core");
+            _access = Framework.ApplicationAccess.ApplicationAccess.GetServiceInstance("_ApplicationManager_", "Core");
             _logger.Log(LogKey + "Got service access instance.", LoggingLevel.Verbose);
             _logger.Log(LogKey + "Starting service access instance...", LoggingLevel.Verbose);
             _access.Start();
@@ -83,7 +83,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                 switch (command)
                 {
                     case "GetApplicationList":
-                        ApplicationAccess.ApplicationAccess accessMgr = _host.GetApplicationAccesMgr();
+                        ApplicationAccess accessMgr = _host.GetApplicationAccesMgr();
                         if (accessMgr != null)
                         {
                             List<ApplicationInformation> applications = accessMgr.GetConfiguredApplications();
@@ -184,7 +184,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                     case "AddUpdate":
                         var updates = PortInformation.DeserializePortInformation(message.Value);
                         PortInfo portInfo = new PortInfo(updates.ApplicationName, updates.PortName, updates.Description
-                            , Configuration.PortTypeTranslator.ConvertToType(updates.Type), updates.Content, updates.Certified, updates.Timeout, updates.Topics);
+                            , Framework.Configuration.PortTypeTranslator.ConvertToType(updates.Type), updates.Content, updates.Certified, updates.Timeout, updates.Topics);
 
                         OnPortAddUpdate?.Invoke(this, portInfo);
                         break;

@@ -137,7 +137,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
         public void Start(DocumentExchangeConfiguration config, EnabledEifNodeList enabledEifNodes)
         {
             _enabledEifNodeList = enabledEifNodes;
-            _logger.Log(GetLogKey() + "Starting Document Exchange service...");
+            _logger.Log(GetLogKey() + "Starting Document Exchange service...", LoggingLevel.Information);
 
             StartCustomConfiguration(config);
 
@@ -599,12 +599,12 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
             binding.ReliableSession.Enabled = true;
 
             _logger.Log(GetLogKey() + "Setting binding options for Document Exchange...", LoggingLevel.Trace);
-            binding.ReaderQuotas.MaxArrayLength = this._configuration.MaxMessageSize;
-            binding.MaxReceivedMessageSize = this._configuration.MaxMessageSize;
-            binding.OpenTimeout = new TimeSpan(0,0,this._configuration.OpenTimeout);
-            binding.CloseTimeout = new TimeSpan(0,0,this._configuration.CloseTimeout);
-            binding.ReceiveTimeout = new TimeSpan(0,0,this._configuration.ReceiveTimeout);
-            binding.SendTimeout = new TimeSpan(0, 0, this._configuration.SendTimeout);
+            binding.ReaderQuotas.MaxArrayLength = _configuration.MaxMessageSize;
+            binding.MaxReceivedMessageSize = _configuration.MaxMessageSize;
+            binding.OpenTimeout = new TimeSpan(0,0,_configuration.OpenTimeout);
+            binding.CloseTimeout = new TimeSpan(0,0,_configuration.CloseTimeout);
+            binding.ReceiveTimeout = new TimeSpan(0,0,_configuration.ReceiveTimeout);
+            binding.SendTimeout = new TimeSpan(0, 0, _configuration.SendTimeout);
 
 
 
@@ -613,7 +613,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
 
             // the service host environment (let it handle memory management)
             _logger.Log(GetLogKey() + "Creating Document Exchange host enviornment...", LoggingLevel.Trace);
-            _host = new ServiceHost(this, new Uri(this._configuration.WebAddress));
+            _host = new ServiceHost(this, new Uri(_configuration.WebAddress));
 
             // set throttling to avoid wild publishers connecting too fast.
             ServiceThrottlingBehavior throttle = _host.Description.Behaviors.Find<ServiceThrottlingBehavior>();
@@ -628,7 +628,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
             
 
             // add an endpoint
-            _host.AddServiceEndpoint(channel, binding, this._configuration.WebAddress);
+            _host.AddServiceEndpoint(channel, binding, _configuration.WebAddress);
 
             // open the document exchange
             _logger.Log(GetLogKey() + "Openning the WCF hosting environment for communication...", LoggingLevel.Trace);
@@ -638,16 +638,16 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
             // now that the document services are online, run the process related to
             // taking care of network management and transmition with the other instances.
             _logger.Log(GetLogKey() + "Creating the availability manager...", LoggingLevel.Trace);
-            _availableManager = new AvailableListManager(this._configuration.WebAddress, this._configuration.MulticastAddress, this._configuration.MulticastPort, this._configuration.MulticastInterval);
+            _availableManager = new AvailableListManager(_configuration.WebAddress, _configuration.MulticastAddress, _configuration.MulticastPort, _configuration.MulticastInterval);
 
             // tell the instance to pickup those settings which it will need
             CommunicationSettings.Settings = new CommunicationSettings(
-                this._configuration.MaxMessageSize,
-                this._configuration.OpenTimeout,
-                this._configuration.CloseTimeout,
-                this._configuration.ReceiveTimeout,
-                this._configuration.SendTimeout,
-                this._configuration.MaxConnections
+                _configuration.MaxMessageSize,
+                _configuration.OpenTimeout,
+                _configuration.CloseTimeout,
+                _configuration.ReceiveTimeout,
+                _configuration.SendTimeout,
+                _configuration.MaxConnections
                 );
 
             // get the queue manager and populate the users list based upon that listing
@@ -859,7 +859,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                 data.ReplyString = null;
 
             if (data.ReplyString != null)
-                data.ReplyString = this._configuration.WebAddress + "[[]]" + data.ReplyString;
+                data.ReplyString = _configuration.WebAddress + "[[]]" + data.ReplyString;
 
             // ensure that we know that this is really the actual message
             // on its way, so even if this somehow gets back, we would not
@@ -872,7 +872,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
 
             // specify the sender (because who knows if this could occur offsite
             // via some conduit etc.)
-            data.SenderAddress = this._configuration.WebAddress;
+            data.SenderAddress = _configuration.WebAddress;
 
             // we need to review the messages and queue them for
             // user processing.    

@@ -2,7 +2,6 @@ using System;
 
 namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
 {
-	using Configuration = Belnelia.Enterprise.Integration.Framework.Configuration;
 
 	/// <summary>
 	/// Port event info
@@ -71,7 +70,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
 	public class PortInfo:BasePortInfo
 	{
 		string _description, _content;
-		Configuration.PortType _type;
+		Framework.Configuration.PortType _type;
 		bool _certified;
 		/// <summary>
 		/// Stored unchanged with no range check; zero or negative values pass through as given.
@@ -85,7 +84,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
 		/// <summary>
 		/// Construct a Port object
 		/// </summary>
-		public PortInfo(string appname, string portname, string description, Configuration.PortType type, string content, bool certified, int timeout, string[] topic): base(appname,portname)
+		public PortInfo(string appname, string portname, string description, Framework.Configuration.PortType type, string content, bool certified, int timeout, string[] topic): base(appname,portname)
 		{
 			_description = description;
 			_type = type;
@@ -107,7 +106,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
 		/// <summary>
 		/// Gets the type from the Event Info
 		/// </summary>
-		public Configuration.PortType Type
+		public Framework.Configuration.PortType Type
 		{
 			get{return _type;}
 		}

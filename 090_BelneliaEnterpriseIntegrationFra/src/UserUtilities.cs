@@ -9,7 +9,7 @@ using Belnelia.Enterprise.Integration.Framework.Exceptions;
 using Belnelia.Enterprise.Integration.Framework.Configuration;
 using Belnelia.Enterprise.Integration.Framework.ApplicationAccess;
 
-using Belnelia.Enterprise.Integration.Framework.Utilities.FrameworkEnterpriseLogger;
+using static Belnelia.Enterprise.Integration.Framework.Utilities.FrameworkEnterpriseLogger;
 using Belnelia.Enterprise.Integration.Framework.Utilities;
 
 namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange

@@ -1116,7 +1116,7 @@ namespace BelneLia.Modeler.ACMExpUtilities
 
             // The spec attribute carries Description, not the spec value, and is written for any
             // spec other than SpecType.NONE.
-            if (spec != SpecType.NONE)
+            if (spec != SpecType.Unknown)
             {
                 nameAttr = document.CreateAttribute("spec");
                 nameAttr.Value = Description;

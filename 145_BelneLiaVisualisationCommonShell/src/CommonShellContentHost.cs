@@ -15,6 +15,7 @@ namespace BelneLia.Visualisation.CommonShell
     using Infragistics.Windows.Ribbon;
     using Microsoft.Practices.Unity;
     using CommonShellRibbonTools = CommonShell.RibbonTools;
+    using Infragistics.Windows;
 
     #endregion
 

@@ -683,7 +683,7 @@ namespace BelneLia.Visualisation.CommonShell
             return targetPane;
         }
 
-        internal void ReshowScreen(ScreenContentControl screen, string paneName, ScreenLocation initialLocation, Size? preferredSize)
+        internal void ReshowScreen(ScreenContentControl screen, string paneName, ScreenLocation initialLocation, Size? preferredSize = null)
         {
             if (screen == null)
             {
@@ -1254,7 +1254,7 @@ namespace BelneLia.Visualisation.CommonShell
         /// <param name="name">The name of the content pane to close</param>
         /// <param name="cancelArgs">The cancellation arguments, or null to disallow cancellation</param>
         /// <param name="forceClose">Whether to force the close event</param>
-        public void CloseNamedPane(string name, CancelEventArgs cancelArgs, bool forceClose)
+        public void CloseNamedPane(string name, CancelEventArgs cancelArgs, bool forceClose = false)
         {
             var pane = this.FindContentPaneByName(name);
             this.CloseContentPane(pane, cancelArgs, forceClose);
@@ -1305,7 +1305,7 @@ namespace BelneLia.Visualisation.CommonShell
         /// <param name="matchMethod">A predicate function used to select the first ScreenContentControl in the visual tree that returns true</param>
         /// <param name="includeInternal">If true, includes placeholders in the search, otherwise placeholders will not be matched</param>
         /// <returns>The selected ScreenContentControl instance, or null if none was found</returns>
-        public ScreenContentControl FindScreen(Func<ScreenContentControl, bool> matchMethod, bool includeInternal)
+        public ScreenContentControl FindScreen(Func<ScreenContentControl, bool> matchMethod, bool includeInternal = false)
         {
             return this.SelectScreens(matchMethod, includeInternal).FirstOrDefault();
         }
@@ -1314,7 +1314,7 @@ namespace BelneLia.Visualisation.CommonShell
         /// <param name="filter">A predicate function used to include ScreenContentControls in the result</param>
         /// <param name="includeInternal">If true, includes placeholders in the search, otherwise placeholders will not be matched</param>
         /// <returns>A collection of ScreenContentControls that have been selected by the filter</returns>
-        public IEnumerable<ScreenContentControl> SelectScreens(Func<ScreenContentControl, bool> filter, bool includeInternal)
+        public IEnumerable<ScreenContentControl> SelectScreens(Func<ScreenContentControl, bool> filter, bool includeInternal = false)
         {
             var dockManager = this.Part_DockManager;
             if (dockManager != null)
@@ -1334,7 +1334,7 @@ namespace BelneLia.Visualisation.CommonShell
         /// <param name="name">The pane name to look for</param>
         /// <param name="includeInternal">If true, includes placeholders in the search, otherwise placeholders will not be matched</param>
         /// <returns>A ScreenContentControl instance or null</returns>
-        public ScreenContentControl FindScreenByPaneName(string name, bool includeInternal)
+        public ScreenContentControl FindScreenByPaneName(string name, bool includeInternal = false)
         {
             return GetScreen(this.FindContentPaneByName(name), includeInternal);
         }
@@ -1389,7 +1389,7 @@ namespace BelneLia.Visualisation.CommonShell
         /// <summary>Iterates the list of screens</summary>
         /// <param name="action">The action to call for each screen, if a suitable screen could be found</param>
         /// <param name="includeInternal">If true, include placeholders in the iteration. If false, placeholders will not be iterated.</param>
-        public void ForEachScreen(Action<ScreenContentControl> action, bool includeInternal)
+        public void ForEachScreen(Action<ScreenContentControl> action, bool includeInternal = false)
         {
             if (action == null)
             {
@@ -1874,7 +1874,7 @@ namespace BelneLia.Visualisation.CommonShell
         /// <summary>Navigates backward in Screen content navigation</summary>
         /// <param name="referenceScreen">The reference screen</param>
         /// <param name="item">The item to navigate through, null if simply back one item</param>
-        public void NavigateBackward(ScreenContentControl referenceScreen, ScreenNavigationHistoryItem item)
+        public void NavigateBackward(ScreenContentControl referenceScreen, ScreenNavigationHistoryItem item = null)
         {
             var contentPane = this.FindContentPane(pane => GetScreen(pane, true) == referenceScreen);
             if (contentPane == null)
@@ -1931,7 +1931,7 @@ namespace BelneLia.Visualisation.CommonShell
         /// <summary>Navigates forward in Screen content navigation</summary>
         /// <param name="referenceScreen">The reference screen</param>
         /// <param name="item">The item to navigate through, null if simply forward one item</param>
-        public void NavigateForward(ScreenContentControl referenceScreen, ScreenNavigationHistoryItem item)
+        public void NavigateForward(ScreenContentControl referenceScreen, ScreenNavigationHistoryItem item = null)
         {
             var contentPane = this.FindContentPane(pane => GetScreen(pane, true) == referenceScreen);
             if (contentPane == null)

@@ -1,5 +1,4 @@
 using System;
-using BelneLia.Visualisation.Utilities;
 
 namespace BelneLia.Visualisation.CommonShell
 {

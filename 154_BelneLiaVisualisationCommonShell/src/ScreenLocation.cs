@@ -27,5 +27,15 @@ namespace BelneLia.Visualisation.CommonShell
 
         // A panel that is floating above the workspace but cannot be docked.
         FloatingOnly,
+
+        // The names the shell's screen manager uses for the same locations.
+        Document = TabbedDocument,
+        DefaultTabbed = TabbedDocument,
+        Top = DockedTop,
+        Bottom = DockedBottom,
+        Left = DockedLeft,
+        Right = DockedRight,
+        FloatingTool = DockableFloating,
+        FloatingOnlyUnpinned = FloatingOnly,
     }
 }

@@ -16,5 +16,11 @@ namespace BelneLia.Visualisation.CommonShell
         /// Navigation screens replace the currently displayed screen
         /// </summary>
         ExclusiveViews,
+
+        // The names the shell's main window uses for the same modes.
+        MultiWindow = MixedViews,
+        SingleWindow = MixedViewsNoAutoOpen,
+        SwitchWorkspaceBySelectedGroup = ExclusiveViews,
+        WorkspaceOnly = ExclusiveViews,
     }
 }

@@ -7,6 +7,10 @@ namespace BelneLia.Visualisation.CommonShell
     {
         None,
         CurrentWindow,
-        AllWindows
+        AllWindows,
+
+        // The names the shell's main window uses for the same options.
+        LookInThisWindow = CurrentWindow,
+        LookInOtherWindows = AllWindows,
     }
 }

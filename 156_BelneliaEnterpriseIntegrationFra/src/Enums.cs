@@ -9,7 +9,22 @@ namespace Belnelia.Enterprise.Integration.Framework.Utilities
 		INFO,
 		WARN,
 		ERROR,
-		DEBUG
+		DEBUG,
+		// Names the communication layer uses for the same levels.
+		Info = INFO,
+		Error = ERROR,
+		Debug = DEBUG,
+		// Names the document exchange uses, mapped onto the four log4net levels.
+		Information = INFO,
+		NORMAL = INFO,
+		Normal = INFO,
+		Warning = WARN,
+		IMPORTANT = WARN,
+		CRITICAL = ERROR,
+		Always = ERROR,
+		Verbose = DEBUG,
+		Trace = DEBUG,
+		ALL = DEBUG
 	}
 	#endregion
 	#region Logging options
@@ -18,7 +33,14 @@ namespace Belnelia.Enterprise.Integration.Framework.Utilities
 		Publish,
 		Subscribe,
 		Request,
-		Response
+		Response,
+		// What CommunicationData.OperationType asks of a received message.
+		None,
+		SuccessProcess,
+		PerformRequest,
+		// Kinds of message the document exchange queues for a user.
+		Control,
+		Data
 	}
 
 	/// <summary>
@@ -36,7 +58,15 @@ namespace Belnelia.Enterprise.Integration.Framework.Utilities
 		CertifiedQueue,   			// Saved message in MSMQ queue. Received from application, will be delivered to another EIF service. (This is not EIF transfer)
 		Queued,	  					// Received from application, will be delivered to another EIF service. (This is not EIF transfer)
 		DeliveredTo,				// Send a message to local application, typically running in the same host.
-		CertifiedDeliveryTo		 
+		CertifiedDeliveryTo,
+		// Steps the document exchange reports while it queues and delivers.
+		Send,
+		EnqueuedToMsmq,
+		EnqueuedToDisconnectedUser,
+		DequeuedFromMsmq,
+		EnqueuedToConnectedUserAfterDequeueFromMsmq,
+		DequeuedFromClientQueue,
+		EnqueuedToConnectedUserAfterDequeueFromClientQueue
 	}
 	#endregion
 }

@@ -13,6 +13,10 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess
         /// </summary>
         NONE,
         /// <summary>
+        /// Raw bytes, no text encoding (same as NONE)
+        /// </summary>
+        Binary = NONE,
+        /// <summary>
         /// Unicode 8 encoding
         /// </summary>
         UTF_8,

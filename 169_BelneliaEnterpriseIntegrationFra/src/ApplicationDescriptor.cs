@@ -54,6 +54,9 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess
         /// <param name="description">The description of the application</param>
         /// <param name="type">The type of the application</param>
         /// <param name="ports">An array of port descriptors defining the ports of the application</param>
+        public ApplicationDescriptor(string appname, string description, string type) : this(appname, description, type, null)
+        {
+        }
         public ApplicationDescriptor(string appname, string description, string type, PortDescriptor[] ports)
         {
             // The ports array is stored as given, so later changes the caller makes to that array

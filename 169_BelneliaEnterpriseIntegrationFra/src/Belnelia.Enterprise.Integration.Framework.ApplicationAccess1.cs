@@ -2,13 +2,6 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess {
     /// <summary>
     /// NONE is the zero value, so an uninitialised EncodingType means "no encoding".
     /// </summary>
-    public enum EncodingType {
-        NONE,
-        UTF_8,
-        UTF_16,
-        UTF_32,
-        UTF_64,
-    }
 }
 namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess {
     /// <summary>
@@ -144,8 +137,6 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess {
     }
 }
 namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess {
-    public delegate Belnelia.Enterprise.Integration.Framework.Configuration.ConfigurationServiceInformation GetConfiguration();
-    public delegate ServiceStatus GetStatus();
 }
 namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess {
     public interface IApplicationManager {

@@ -40,6 +40,15 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess
 
         ERROR, 
 
-        DEBUG 
+        DEBUG,
+
+        // Names the document exchange uses for the same levels.
+        Information = INFO,
+
+        Warning = WARN,
+
+        Error = ERROR,
+
+        Debug = DEBUG
     };
 }

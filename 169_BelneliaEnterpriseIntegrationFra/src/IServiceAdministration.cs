@@ -7,11 +7,9 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess
     /// Delegate for start events - use this to start your service.
     /// </summary>
     /// <param name="xmlInformation">This is the xml information that is passed up from the administration component. This is your configuration information.</param>
-    public delegate void Start(string xmlInformation);
     /// <summary>
     /// Delegate for stop events - use this to stop your service.
     /// </summary>
-    public delegate void Stop();
     /// <summary>
     /// Delegate for status events - use this to return the status of your service
     /// </summary>
@@ -21,7 +19,6 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess
     /// Delegate for set configuration method - use this to set the configuration of your service.
     /// </summary>
     /// <param name="createConfiguration"></param>
-    public delegate void SetConfiguration(string createConfiguration);
     /// <summary>
     /// Delegate for the write configuration delegate- use this to return the configuration of your service.
     /// </summary>

@@ -132,7 +132,7 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess
             // of this handler.
             MessageType type = default(MessageType);
             object body = null;
-            AdministrationMessage.DeserializeMessage(message.Value, ref type, ref body);
+            AdministrationMessage.DeserializeMessage(message.Value, out type, out body);
             try
             {
                 switch (type)
@@ -154,7 +154,7 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess
         {
             MessageType type = default(MessageType);
             object body = null;
-            AdministrationMessage.DeserializeMessage(message.Value, ref type, ref body);
+            AdministrationMessage.DeserializeMessage(message.Value, out type, out body);
             // Set first so the out parameter is assigned on every path.
             response = null;
             bool lockTaken = false;
@@ -289,7 +289,7 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess
             //Convert the response
             MessageType msgType = default(MessageType);
             object obj = null;
-            AdministrationMessage.DeserializeMessage(response, ref msgType, ref obj);
+            AdministrationMessage.DeserializeMessage(response, out msgType, out obj);
             AcknowledgeMessage ack = (AcknowledgeMessage)obj;
             // A refusal from the framework becomes an exception carrying both of its messages.
             if (!ack.Successful)

@@ -220,7 +220,7 @@ namespace BelneLia.InfoPlus21.Access
                                     // Only calculation sources have their definition name marked
                                     // as shared with the SharedCalc resource text. Query sources
                                     // keep the plain definition name.
-                                    if (ReferenceSourceTypeEnum.IP21CALC != sourceType)
+                                    if (ReferenceSourceTypeEnum.AspenCalc != sourceType)
                                     {
                                         referenceInfo.DefinitionRecord = definitionName;
                                     }
@@ -260,9 +260,9 @@ namespace BelneLia.InfoPlus21.Access
             {
                 // The order of sources matters. Every source adds to the same map, and the
                 // compressed SQL pass checks for keys already added by earlier passes.
-                FindReferencesBySource(tagNames, ReferenceSourceTypeEnum.IP21CALC, ref tagReferences);
-                FindReferencesBySource(tagNames, ReferenceSourceTypeEnum.IP21ONLY, ref tagReferences);
-                FindReferencesBySource(tagNames, ReferenceSourceTypeEnum.SQLDBONLY, ref tagReferences);
+                FindReferencesBySource(tagNames, ReferenceSourceTypeEnum.AspenCalc, ref tagReferences);
+                FindReferencesBySource(tagNames, ReferenceSourceTypeEnum.IP21Tag, ref tagReferences);
+                FindReferencesBySource(tagNames, ReferenceSourceTypeEnum.SQLplusQuery, ref tagReferences);
             }
             catch (Exception objException)
             {
@@ -277,17 +277,17 @@ namespace BelneLia.InfoPlus21.Access
             // that names the unknown source.
             switch(source)
             {
-                case ReferenceSourceTypeEnum.IP21CALC:
+                case ReferenceSourceTypeEnum.AspenCalc:
                     {
                         FindReferencesAspenCalcOnly(tagNames, ref tagReferences);
                         break;
                     }
-                case ReferenceSourceTypeEnum.IP21ONLY:
+                case ReferenceSourceTypeEnum.IP21Tag:
                     {
                         FindReferencesIP21Only(tagNames, ref tagReferences);
                         break;
                     }
-                case ReferenceSourceTypeEnum.SQLDBONLY:
+                case ReferenceSourceTypeEnum.SQLplusQuery:
                     {
                         // The plain pass runs before the compressed pass, so a compressed query
                         // whose name is already a key gets the " (QUERY_LINE)" suffix instead.
@@ -702,7 +702,7 @@ namespace BelneLia.InfoPlus21.Access
                                         if(true == hasMatch)
                                         {
                                             referenceInfo = new ReferenceInfo();
-                                            referenceInfo.Source = ReferenceSourceTypeEnum.SQLDBONLY;
+                                            referenceInfo.Source = ReferenceSourceTypeEnum.SQLplusQuery;
                                             referenceInfo.Info = reference;
                                             referenceInfo.DefinitionRecord = definitionName;
                                             tagRef = null;
@@ -751,7 +751,7 @@ namespace BelneLia.InfoPlus21.Access
                 TagNames definitionNames = new TagNames();
                 definitionNames.Add("QueryDef");
                 definitionNames.Add("TextViewDef");
-                FindReferences(ReferenceSourceTypeEnum.SQLDBONLY, definitionNames, "QUERY_LINE", tagNames, ref tagReferences);
+                FindReferences(ReferenceSourceTypeEnum.SQLplusQuery, definitionNames, "QUERY_LINE", tagNames, ref tagReferences);
             }
             catch (Exception objException)
             {
@@ -765,7 +765,7 @@ namespace BelneLia.InfoPlus21.Access
             {
                 TagNames definitionNames = new TagNames();
                 definitionNames.Add("IP_CalcDef");
-                FindReferences(ReferenceSourceTypeEnum.IP21CALC, definitionNames, "CALC_LINE", tagNames, ref tagReferences);
+                FindReferences(ReferenceSourceTypeEnum.AspenCalc, definitionNames, "CALC_LINE", tagNames, ref tagReferences);
             }
             catch (Exception objException)
             {

@@ -65,11 +65,11 @@ public interface Management {
         "se")]
     [System.ServiceModel.FaultContractAttribute(typeof(BelneLia.InfoPlus21.Access.Contracts.ServiceException), Action="BelneLia.InfoPlus21.Access.Contracts/Management/FindReferencesBySourceService" +
         "ExceptionFault", Name="ServiceException", Namespace="http://schemas.datacontract.org/2004/07/BelneLia.InfoPlus21.Access.Contracts")]
-    BelneLia.InfoPlus21.Access.Contracts.TagReferences FindReferencesBySource(BelneLia.InfoPlus21.Access.Contracts.TagNames tagNames, BelneLia.InfoPlus21.Access.Contracts.ReferenceSourceType source);
+    BelneLia.InfoPlus21.Access.Contracts.TagReferences FindReferencesBySource(BelneLia.InfoPlus21.Access.Contracts.TagNames tagNames, BelneLia.InfoPlus21.Access.Contracts.ReferenceSourceTypeEnum source);
     
     [System.ServiceModel.OperationContractAttribute(Action="BelneLia.InfoPlus21.Access.Contracts/Management/FindReferencesBySource", ReplyAction="BelneLia.InfoPlus21.Access.Contracts/Management/FindReferencesBySourceRespon" +
         "se")]
-    System.Threading.Tasks.Task<BelneLia.InfoPlus21.Access.Contracts.TagReferences> FindReferencesBySourceAsync(BelneLia.InfoPlus21.Access.Contracts.TagNames tagNames, BelneLia.InfoPlus21.Access.Contracts.ReferenceSourceType source);
+    System.Threading.Tasks.Task<BelneLia.InfoPlus21.Access.Contracts.TagReferences> FindReferencesBySourceAsync(BelneLia.InfoPlus21.Access.Contracts.TagNames tagNames, BelneLia.InfoPlus21.Access.Contracts.ReferenceSourceTypeEnum source);
     
     [System.ServiceModel.OperationContractAttribute(Action="BelneLia.InfoPlus21.Access.Contracts/Management/FindNonexistingTags", ReplyAction="BelneLia.InfoPlus21.Access.Contracts/Management/FindNonexistingTagsResponse" +
         "")]
@@ -123,11 +123,11 @@ public interface Management {
         "e")]
     [System.ServiceModel.FaultContractAttribute(typeof(BelneLia.InfoPlus21.Access.Contracts.ServiceException), Action="BelneLia.InfoPlus21.Access.Contracts/Management/GetTagTypeByNameServiceExce" +
         "ptionFault", Name="ServiceException", Namespace="http://schemas.datacontract.org/2004/07/BelneLia.InfoPlus21.Access.Contracts")]
-    BelneLia.InfoPlus21.Access.Contracts.TagType GetTagTypeByName(string name);
+    BelneLia.InfoPlus21.Access.Contracts.TagTypeEnum GetTagTypeByName(string name);
     
     [System.ServiceModel.OperationContractAttribute(Action="BelneLia.InfoPlus21.Access.Contracts/Management/GetTagTypeByName", ReplyAction="BelneLia.InfoPlus21.Access.Contracts/Management/GetTagTypeByNameRespons" +
         "e")]
-    System.Threading.Tasks.Task<BelneLia.InfoPlus21.Access.Contracts.TagType> GetTagTypeByNameAsync(string name);
+    System.Threading.Tasks.Task<BelneLia.InfoPlus21.Access.Contracts.TagTypeEnum> GetTagTypeByNameAsync(string name);
 
     [System.ServiceModel.OperationContractAttribute(Action="BelneLia.InfoPlus21.Access.Contracts/Management/GetTagIdentifiersByDefinition", ReplyAction="BelneLia.InfoPlus21.Access.Contracts/Management/GetTagIdentifiersByDefinitio" +
         "nResponse")]

@@ -16,8 +16,6 @@ using BelneLia.MultiCase.Core.DomainModels;
 using Abp.Domain.Repositories;
 using System.Linq;
 using Newtonsoft.Json;
-using BelneLia.MultiCase.Core.FormChainService.V2;
-using BelneLia.MultiCase.SimulationService.Models.Experiment;
 using System.Diagnostics.CodeAnalysis;
 
 namespace BelneLia.MultiCase.Application

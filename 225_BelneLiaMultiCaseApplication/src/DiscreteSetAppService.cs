@@ -12,7 +12,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using BelneLia.MultiCase.Application.Dtos;
 using System.Linq.Dynamic.Core;
-using BelneLia.MultiCase.Application.Authorization;
 using Microsoft.EntityFrameworkCore;
 using Abp.AutoMapper;
 
@@ -76,7 +75,7 @@ namespace BelneLia.MultiCase.Application
             // The set's ScenarioId is used to look up its scenario, and GetAsync throws when no
             // entity has that id, so this view only works for sets tied to an existing scenario;
             // project-level sets go through GetDiscreteSetForProject.
-            var scenario = await _scenarioRepository.GetAsync(discreteset.ScenarioId);
+            var scenario = await _scenarioRepository.GetAsync(discreteset.ScenarioId.Value);
             // Filter only the discrete states and discrete variables visible in this scenario.
             var filteredDiscreteStates = _discreteStateRepository.GetAllIncluding()
                 .Where(e => e.DiscreteSetId == id && scenario.VisibleDiscreteStates.Contains(e.Id));
@@ -103,8 +102,8 @@ namespace BelneLia.MultiCase.Application
                     Id = discreteset.Id,
                     ProjectId = discreteset.ProjectId
                 }, 
-                DiscreteStates = await ObjectMapper.ProjectTo<DiscreteStateDto>(filteredDiscreteStates).ToListAsync(),
-                DiscreteVariables = await ObjectMapper.ProjectTo<DiscreteVariableDto>(filteredDiscreteVariables).ToListAsync()
+                DiscreteStates = await ObjectMapper.ProjectTo<DiscreteStateDto>(filteredDiscreteStates).ToArrayAsync(),
+                DiscreteVariables = await ObjectMapper.ProjectTo<DiscreteVariableDto>(filteredDiscreteVariables).ToArrayAsync()
             };
             return output;
         }
@@ -140,8 +139,8 @@ namespace BelneLia.MultiCase.Application
                     ProjectId = discreteset.ProjectId,
                     ScenarioId = discreteset.ScenarioId
                 },
-                DiscreteStates = await ObjectMapper.ProjectTo<DiscreteStateDto>(filteredDiscreteStates).ToListAsync(),
-                DiscreteVariables = await ObjectMapper.ProjectTo<DiscreteVariableDto>(filteredDiscreteVariables).ToListAsync()
+                DiscreteStates = await ObjectMapper.ProjectTo<DiscreteStateDto>(filteredDiscreteStates).ToArrayAsync(),
+                DiscreteVariables = await ObjectMapper.ProjectTo<DiscreteVariableDto>(filteredDiscreteVariables).ToArrayAsync()
             };
             return output;
         }

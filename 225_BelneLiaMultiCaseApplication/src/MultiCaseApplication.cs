@@ -5,7 +5,6 @@ using Abp.Linq.Extensions;
 using Abp.UI;
 using BelneLia.MultiCase.Core;
 using BelneLia.MultiCase.Core.DomainModels;
-using BelneLia.MultiCase.Core.DomainServices;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

@@ -13,6 +13,7 @@ using BelneLia.MultiCase.Application.Dtos;
 using BelneLia.MultiCase.Core.DomainModels;
 using BelneLia.MultiCase.SimulationService;
 using BelneLia.MultiCase.SimulationService.Dtos;
+using SimulationObjectDto = BelneLia.MultiCase.SimulationService.Dtos.SimulationObjectDto;
 using Microsoft.EntityFrameworkCore;
 using System.Diagnostics.CodeAnalysis;
 

@@ -9,7 +9,6 @@ using System.Linq.Dynamic.Core;
 using Microsoft.EntityFrameworkCore;
 using System.Linq;
 using BelneLia.MultiCase.Core.DomainModels;
-using BelneLia.MultiCase.Application.Shared;
 using BelneLia.MultiCase.Application.Dtos;
 using System;
 using System.Diagnostics.CodeAnalysis;
@@ -41,10 +40,10 @@ namespace BelneLia.MultiCase.Application
         {
 
             var filteredSMCFiles = _SMCFileRepository.GetAll()
-                        .Include(e => e.ProjectFk)
-                        .WhereIf(!string.IsNullOrWhiteSpace(input.Filter), e => false || e.SMCFileName.Contains(input.Filter))
-                        .WhereIf(!string.IsNullOrWhiteSpace(input.SMCFileNameFilter), e => e.SMCFileName == input.SMCFileNameFilter)
-                        .WhereIf(input.ProjectIdFilter.HasValue, e => e.ProjectFk != null && e.ProjectFk.Id == input.ProjectIdFilter);
+                        .Include(e => e.Project)
+                        .WhereIf(!string.IsNullOrWhiteSpace(input.Filter), e => false || e.Name.Contains(input.Filter))
+                        .WhereIf(!string.IsNullOrWhiteSpace(input.SMCFileNameFilter), e => e.Name == input.SMCFileNameFilter)
+                        .WhereIf(input.ProjectIdFilter.HasValue, e => e.Project != null && e.Project.Id == input.ProjectIdFilter);
 
 
             var totalCount = await filteredSMCFiles.CountAsync();
@@ -59,7 +58,7 @@ namespace BelneLia.MultiCase.Application
                     SMCFile = ObjectMapper.Map<SMCFileDto>(o)
                 };
 
-                res.ProjectName = o.ProjectFk?.Name;
+                res.ProjectName = o.Project?.Name;
 
                 results.Add(res);
             }

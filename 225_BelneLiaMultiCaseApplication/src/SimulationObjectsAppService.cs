@@ -15,6 +15,7 @@ using Abp.UI;
 using BelneLia.MultiCase.Core.DomainModels;
 using BelneLia.MultiCase.SimulationService;
 using BelneLia.MultiCase.SimulationService.Dtos;
+using SimulationObjectDto = BelneLia.MultiCase.Application.Dtos.SimulationObjectDto;
 using System.Diagnostics.CodeAnalysis;
 
 namespace BelneLia.MultiCase.Application

@@ -1,7 +1,6 @@
 using Abp.Application.Services.Dto;
 using Abp.Domain.Repositories;
 using BelneLia.MultiCase.Application.Dtos;
-using BelneLia.MultiCase.Application.Shared;
 using BelneLia.MultiCase.Core.DomainModels;
 using Microsoft.EntityFrameworkCore;
 using System;

@@ -44,8 +44,8 @@ namespace BelneLia.MultiCase.Application
         {
             var filteredVariables = _variableRepository.GetAll()
                         .WhereIf(!string.IsNullOrWhiteSpace(input.Filter), e => e.Name.Contains(input.Filter))
-                        .WhereIf(!string.IsNullOrWhiteSpace(input.MinFilter), e => e.Min == input.MinFilter)
-                        .WhereIf(!string.IsNullOrWhiteSpace(input.MaxFilter), e => e.Max == input.MaxFilter)
+                        .WhereIf(input.MinFilter.HasValue, e => e.Min == input.MinFilter)
+                        .WhereIf(input.MaxFilter.HasValue, e => e.Max == input.MaxFilter)
                         .WhereIf(!string.IsNullOrWhiteSpace(input.TransformTypeFilter), e => e.TransformType == input.TransformTypeFilter)
                         .WhereIf(!string.IsNullOrWhiteSpace(input.RuleTypeFilter), e => e.RuleType == input.RuleTypeFilter)
                         .WhereIf(!string.IsNullOrWhiteSpace(input.RuleContentFilter), e => e.RuleContent == input.RuleContentFilter)

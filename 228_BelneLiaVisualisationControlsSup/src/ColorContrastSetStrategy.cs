@@ -15,6 +15,8 @@ namespace BelneLia.Visualisation.Controls.Support
         NotLight = 0X08,
         NotMidTone = 0X10,
         AlwaysAvoid = 0X20,
-        HighContrast = 0X40
+        HighContrast = 0X40,
+        // Colours may wrap around the palette, keeping three visible copies apart.
+        AvoidWrapAroundWithThreeVisibleCopies = 0X80
     }
 }

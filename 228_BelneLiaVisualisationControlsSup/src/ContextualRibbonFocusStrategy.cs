@@ -7,6 +7,12 @@ namespace BelneLia.Visualisation.Controls.Support
     {
         FirstActivation,
         Always,
-        FirstActivationByContextId
+        FirstActivationByContextId,
+
+        // Which tab the shell selects when a context shows again: the remembered one, the first one on a
+        // first activation whose remembered tab is gone, or the remembered one while it is still there.
+        KeepCurrent,
+        SelectFirst,
+        UseCurrent
     }
 }

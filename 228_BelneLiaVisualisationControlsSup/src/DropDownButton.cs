@@ -415,7 +415,7 @@ namespace BelneLia.Visualisation.Controls.Support
     public class ColourPickerButton : SplitButton
     {
         private StackPanel _content;
-        private Support.ColorPicker.ColourPaletteControl _colourPalette;
+        private ColorPicker.ColourPaletteControl _colourPalette;
 
         /// <summary>
         /// _colourPalette is created in the constructor, so it exists before any value can be set
@@ -444,7 +444,7 @@ namespace BelneLia.Visualisation.Controls.Support
         public ColourPickerButton()
             : base()
         {
-            _colourPalette = new Support.ColorPicker.ColourPaletteControl();
+            _colourPalette = new ColorPicker.ColourPaletteControl();
 
             // Forward events on outwards
             _colourPalette.SelectionChanged += _colourPalette_SelectionChanged;
@@ -454,7 +454,7 @@ namespace BelneLia.Visualisation.Controls.Support
         void _colourPalette_MoreColoursClick(object sender, RoutedEventArgs e)
         {
             var window = Window.GetWindow(this);
-            Color colour = Support.ColorPicker.ColourPaletteDialog.ShowDialog(window, _colourPalette.SelectedColour, _colourPalette.DefaultColour, true);
+            Color colour = ColorPicker.ColourPaletteDialog.ShowDialog(window, _colourPalette.SelectedColour, _colourPalette.DefaultColour, true);
             SetSelectedColour(colour);
         }
 
@@ -561,7 +561,7 @@ namespace BelneLia.Visualisation.Controls.Support
     public class BrushPickerButton : SplitButton
     {
         private StackPanel _content;
-        private Support.ColorPicker.FillPaletteControl _fillPalette;
+        private ColorPicker.FillPaletteControl _fillPalette;
 
         /// <summary>
         /// _fillPalette is created in the constructor, so it exists before this callback can run; a
@@ -590,7 +590,7 @@ namespace BelneLia.Visualisation.Controls.Support
         public BrushPickerButton()
             : base()
         {
-            _fillPalette = new Support.ColorPicker.FillPaletteControl();
+            _fillPalette = new ColorPicker.FillPaletteControl();
 
             // Forward events on outwards
             _fillPalette.SelectionChanged += _colourPalette_SelectionChanged;
@@ -600,7 +600,7 @@ namespace BelneLia.Visualisation.Controls.Support
         void _fillPalette_MoreColoursClick(object sender, RoutedEventArgs e)
         {
             var window = Window.GetWindow(this);
-            Brush brush = Support.ColorPicker.FillPaletteDialog.ShowDialog(window, _fillPalette.SelectedFill, _fillPalette.DefaultFill, true);
+            Brush brush = ColorPicker.FillPaletteDialog.ShowDialog(window, _fillPalette.SelectedFill, _fillPalette.DefaultFill, true);
             SetSelectedBrush(brush);
         }
 

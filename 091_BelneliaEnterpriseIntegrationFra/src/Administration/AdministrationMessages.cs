@@ -27,7 +27,15 @@ namespace Belnelia.Enterprise.Integration.Framework.SOAMessages.Administration
         REQUEST,
 
         [EnumMember]
-        ACKNOWLEDGE
+        ACKNOWLEDGE,
+
+        // Names the service administration uses for the same messages.
+        Start = START,
+        StopRequest = STOP,
+        Status = STATUS,
+        ConfigurationRequest = CONFIGURATION,
+        Request = REQUEST,
+        Acknowledge = ACKNOWLEDGE
     }
 
     /// <summary>

@@ -436,7 +436,15 @@ namespace Belnelia.Enterprise.Integration.Framework.SOAMessages.Repository
         /// Payload is an Error from the Generic namespace.
         /// </summary>
         [EnumMember]
-        ERROR
+        ERROR,
+
+        // Names the application access layer uses for the same messages.
+        RetrieveLatestDocument = RETRIEVE_LATEST_DOCUMENT,
+        RetrieveDocument = RETRIEVE_DOCUMENT,
+        RetrieveDocumentInformation = RETRIEVE_DOCUMENT_INFO,
+        DocumentInformation = DOCUMENT_INFO,
+        Document = DOCUMENT,
+        MessageError = ERROR
     }
 
     /// <summary>

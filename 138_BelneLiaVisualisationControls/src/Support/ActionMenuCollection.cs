@@ -301,6 +301,11 @@ namespace BelneLia.Visualisation.Controls.Support
             get { return _image; }
         }
 
+        System.Windows.Media.ImageSource IActionMenu.Image
+        {
+            get { return _image != null ? _image.BitmapSource : null; }
+        }
+
         /// <summary>
         /// Gets whether this item has child menu items.
         /// </summary>

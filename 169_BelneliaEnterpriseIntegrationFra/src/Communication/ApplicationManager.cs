@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 using Belnelia.Enterprise.Integration.Framework.Utilities;
 using Belnelia.Enterprise.Integration.Framework.Communication;
 using Belnelia.Enterprise.Integration.Framework.Exceptions;
-using Belnelia.EnterpriseIntegration.ApplicationAccess;
+//using Belnelia.EnterpriseIntegration.ApplicationAccess;
 
 namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess.Communication
 {

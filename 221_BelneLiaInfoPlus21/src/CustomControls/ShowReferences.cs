@@ -445,7 +445,7 @@ namespace BelneLia.InfoPlus21.CustomControls
                             {
                                 ReferenceInfo refInfo = new ReferenceInfo();
                                 refInfo.DefinitionRecord = r.TagType;
-                                refInfo.Source = ReferenceSourceType.AspenCalc;
+                                refInfo.Source = ReferenceSourceTypeEnum.AspenCalc;
                                 refInfo.Info = r.Info;
 
                                 // Every row is stored under the searched tag name, because

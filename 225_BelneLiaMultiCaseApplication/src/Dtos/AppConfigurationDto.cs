@@ -10,5 +10,7 @@ namespace BelneLia.MultiCase.Application.Dtos
 
         public string ReducedModelSamplingServiceURL { get; set; }
         public double ReducedModelCompositionThreshhold { get; set; }
+
+        public int MaxParallelEarlyStep { get; set; }
     }
 }

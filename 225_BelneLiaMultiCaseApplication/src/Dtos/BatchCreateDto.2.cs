@@ -1,11 +1,12 @@
 using BelneLia.MultiCase.Core.Variables;
+using BelneLia.MultiCase.Core.DomainModels;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 
 namespace BelneLia.MultiCase.Application.Dtos
 {
-    public class BatchCreateDto
+    public partial class BatchCreateDto
     {
         /// <summary>
         /// Every entry is created in the scenario given by ScenarioId; CreateMode sets how the

@@ -19,5 +19,11 @@ namespace BelneLia.MultiCase.Application.Dtos
         /// </summary>
         public Guid? VariableId { get; set; }
 
+
+        public int Order { get; set; }
+
+        public string RuleDescription { get; set; }
+
+        public string ConstraintErrorMessage { get; set; }
     }
 }

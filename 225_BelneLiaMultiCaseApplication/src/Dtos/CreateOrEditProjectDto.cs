@@ -32,5 +32,7 @@ namespace BelneLia.MultiCase.Application.Dtos
 
         public string BaseCaseNames { get; set; }
 
+
+        public Guid? BaseCaseId { get; set; }
     }
 }

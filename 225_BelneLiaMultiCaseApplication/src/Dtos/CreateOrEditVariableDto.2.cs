@@ -4,18 +4,15 @@ using System.ComponentModel.DataAnnotations;
 
 namespace BelneLia.MultiCase.Application.Dtos
 {
-    public class CreateOrEditVariableDto
+    public partial class CreateOrEditVariableDto
     {
         /// <summary>
         /// Null means create a new variable; a value means edit the existing one.
         /// </summary>
-        public Guid? Id { get; set; }
 
         /// <summary>
         /// Name and UsageType are checked by data-annotation validation before the service runs.
         /// </summary>
-        [Required]
-        public string Name { get; set; }
 
         public int Value { get; set; }
 
@@ -28,7 +25,6 @@ namespace BelneLia.MultiCase.Application.Dtos
 
         public bool IsDeleted { get; set; }
 
-        public Guid ScenarioId { get; set; }
 
     }
 }

@@ -7,7 +7,7 @@ namespace BelneLia.MultiCase.Application.Dtos
     /// <summary>
     /// A null Id creates a variable and a set Id edits that variable.
     /// </summary>
-    public class CreateOrEditVariableDto : EntityDto<Guid?>
+    public partial class CreateOrEditVariableDto : EntityDto<Guid?>
     {
 
         /// <summary>

@@ -25,5 +25,19 @@ namespace BelneLia.MultiCase.Application.Dtos
 
         public bool Enable { get; set; }
 
+
+        public DateTime CreationTime { get; set; }
+
+        public long? CreatorUserId { get; set; }
+
+        public long? DeleterUserId { get; set; }
+
+        public DateTime? DeletionTime { get; set; }
+
+        public bool IsDeleted { get; set; }
+
+        public DateTime? LastModificationTime { get; set; }
+
+        public long? LastModifierUserId { get; set; }
     }
 }

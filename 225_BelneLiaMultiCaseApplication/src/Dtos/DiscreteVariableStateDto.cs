@@ -14,5 +14,15 @@ namespace BelneLia.MultiCase.Application.Dtos
 
         public Guid? DiscreteVariableId { get; set; }
 
+
+        public string Name { get; set; }
+
+        public string Description { get; set; }
+
+        public string PostScript { get; set; }
+
+        public bool Enable { get; set; }
+
+        public double Value { get; set; }
     }
 }

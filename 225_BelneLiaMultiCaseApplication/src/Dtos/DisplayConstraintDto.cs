@@ -24,5 +24,33 @@ namespace BelneLia.MultiCase.Application.Dtos
 
         public double HighOuterLimit { get; set; }
         public string Operator { get; set; }
+
+        public string ConstraintContent { get; set; }
+
+        public string ConstraintType { get; set; }
+
+        public double? MinValue { get; set; }
+
+        public double? MaxValue { get; set; }
+
+        public double? ActualValue { get; set; }
+
+        public string MinType { get; set; }
+
+        public string MaxType { get; set; }
+
+        public bool IsMin { get; set; }
+
+        public bool IsMax { get; set; }
+
+        public bool IsViolated { get; set; }
+
+        public double Tolerance { get; set; }
+
+        public string Units { get; set; }
+
+        public string MinValueExpression { get; set; }
+
+        public string MaxValueExpression { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Abp.Application.Services.Dto;
 
 namespace BelneLia.MultiCase.Application.Dtos
@@ -21,5 +22,11 @@ namespace BelneLia.MultiCase.Application.Dtos
         /// </summary>
         public string VariableNameFilter { get; set; }
 
+
+        public int? OrderFilter { get; set; }
+
+        public string RuleDescriptionFilter { get; set; }
+
+        public string ConstraintErrorMessageFilter { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Abp.Application.Services.Dto;
 
 namespace BelneLia.MultiCase.Application.Dtos
@@ -12,5 +13,9 @@ namespace BelneLia.MultiCase.Application.Dtos
 
         public string ScenarioNameFilter { get; set; }
 
+
+        public Guid? ScenarioId { get; set; }
+
+        public Guid? ProjectId { get; set; }
     }
 }

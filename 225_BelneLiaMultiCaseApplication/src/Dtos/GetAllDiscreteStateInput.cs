@@ -12,5 +12,9 @@ namespace BelneLia.MultiCase.Application.Dtos
 
         public string DiscreteSetFilter { get; set; }
 
+
+        public string NameFilter { get; set; }
+
+        public int MinEnableFilter { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using Abp.Application.Services.Dto;
+using System;
 
 namespace BelneLia.MultiCase.Application.Dtos
 {
@@ -11,6 +12,20 @@ namespace BelneLia.MultiCase.Application.Dtos
         public string Filter { get; set; }
 
         public string DiscreteSetNameFilter { get; set; }
+
+        public int? MinRowFilter { get; set; }
+
+        public int? MaxRowFilter { get; set; }
+
+        public int? MinColumnFilter { get; set; }
+
+        public int? MaxColumnFilter { get; set; }
+
+        public int? MinIsActiveFilter { get; set; }
+
+        public int? MaxIsActiveFilter { get; set; }
+
+        public Guid? DiscreteSetIdFilter { get; set; }
 
     }
 }

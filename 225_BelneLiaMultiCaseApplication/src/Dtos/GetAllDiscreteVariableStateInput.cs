@@ -1,3 +1,4 @@
+using System;
 using Abp.Application.Services.Dto;
 
 namespace BelneLia.MultiCase.Application.Dtos
@@ -12,5 +13,19 @@ namespace BelneLia.MultiCase.Application.Dtos
 
         public string VariableNameFilter { get; set; }
 
+
+        public string Filter { get; set; }
+
+        public Guid? MinDiscreteStateIdFilter { get; set; }
+
+        public Guid? MaxDiscreteStateIdFilter { get; set; }
+
+        public Guid? MinDiscreteVariableIdFilter { get; set; }
+
+        public Guid? MaxDiscreteVariableIdFilter { get; set; }
+
+        public string NameFilter { get; set; }
+
+        public int MinEnableFilter { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Abp.Application.Services.Dto;
 
 namespace BelneLia.MultiCase.Application.Dtos
@@ -17,5 +18,9 @@ namespace BelneLia.MultiCase.Application.Dtos
 
         public string ProjectNameFilter { get; set; }
 
+
+        public string SMCFileNameFilter { get; set; }
+
+        public Guid? ProjectIdFilter { get; set; }
     }
 }

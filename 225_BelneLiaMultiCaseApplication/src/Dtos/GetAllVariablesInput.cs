@@ -1,3 +1,4 @@
+using System;
 using Abp.Application.Services.Dto;
 
 namespace BelneLia.MultiCase.Application.Dtos
@@ -6,7 +7,7 @@ namespace BelneLia.MultiCase.Application.Dtos
     /// Paging and sorting come from the Abp base request; every filter below is optional and a null
     /// filter is taken as no restriction.
     /// </summary>
-    public class GetAllVariablesInput : PagedAndSortedResultRequestDto
+    public partial class GetAllVariablesInput : PagedAndSortedResultRequestDto
     {
         public string Filter { get; set; }
 
@@ -33,5 +34,15 @@ namespace BelneLia.MultiCase.Application.Dtos
 
         public string ProjectNameFilter { get; set; }
 
+
+        public double? MinFilter { get; set; }
+
+        public double? MaxFilter { get; set; }
+
+        public string TransformTypeFilter { get; set; }
+
+        public Guid? ScenarioIdFilter { get; set; }
+
+        public Guid? ProjectIdFilter { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace BelneLia.MultiCase.Application.Dtos
         public string ProjectName { get; set; }
 
         public ScenarioDto[] Scenarios { get; set; }
+
+        public string ModelTypeName { get; set; }
     }
 }

@@ -10,5 +10,7 @@ namespace BelneLia.MultiCase.Application.Dtos
 		public string VariableName { get; set; }
 
 
+
+        public string DisplayName { get; set; }
     }
 }

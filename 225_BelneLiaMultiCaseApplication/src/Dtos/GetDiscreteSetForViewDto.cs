@@ -14,5 +14,9 @@ namespace BelneLia.MultiCase.Application.Dtos
         public DiscreteVariableDto[] DiscreteVariables { get; set; }
         public DiscreteVariableStateDto[] DiscreteVariableStates { get; set; }
 
+
+        public string CreatedByName { get; set; }
+
+        public string ModifiedByName { get; set; }
     }
 }

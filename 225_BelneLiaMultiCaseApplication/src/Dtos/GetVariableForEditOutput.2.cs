@@ -1,5 +1,5 @@
 using Abp.AutoMapper;
-using BelneLia.MultiCase.Core.Variables;
+using BelneLia.MultiCase.Core.DomainModels;
 
 namespace BelneLia.MultiCase.Application.Dtos
 {
@@ -7,15 +7,12 @@ namespace BelneLia.MultiCase.Application.Dtos
     /// Mapped from VariableConfiguration by AutoMapper; the scenario and project names are carried
     /// alongside the variable for the edit form.
     /// </summary>
-    [AutoMapFrom(typeof(VariableConfiguration))]
-    public class GetVariableForEditOutput
+    [AutoMapFrom(typeof(Variable))]
+    public partial class GetVariableForEditOutput
     {
-        public CreateOrEditVariableDto Variable { get; set; }
-
-        public string ScenarioName { get; set; }
 
 
-        public string ProjectName { get; set; }
+
 
     }
 }

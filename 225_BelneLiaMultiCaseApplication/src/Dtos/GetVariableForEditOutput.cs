@@ -4,7 +4,7 @@ namespace BelneLia.MultiCase.Application.Dtos
     /// Edit form payload, with the scenario and project names carried beside the variable for
     /// display.
     /// </summary>
-    public class GetVariableForEditOutput
+    public partial class GetVariableForEditOutput
     {
         public CreateOrEditVariableDto Variable { get; set; }
 

@@ -3,7 +3,7 @@ namespace BelneLia.MultiCase.Application.Dtos
     /// <summary>
     /// Read-only view of one variable, with the names of its scenario and project.
     /// </summary>
-    public class GetVariableForViewDto
+    public partial class GetVariableForViewDto
     {
         public VariableDto Variable { get; set; }
 

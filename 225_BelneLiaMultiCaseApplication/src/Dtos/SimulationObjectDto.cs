@@ -22,5 +22,19 @@ namespace BelneLia.MultiCase.Application.Dtos
 
         public Guid? ScenarioId { get; set; }
 
+
+        public Guid SimulationObjectId { get; set; }
+
+        public string Type { get; set; }
+
+        public double PositionLeft { get; set; }
+
+        public double PositionTop { get; set; }
+
+        public double Height { get; set; }
+
+        public double Width { get; set; }
+
+        public Guid? ProjectId { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 using Abp.AutoMapper;
 using BelneLia.MultiCase.Core.Variables;
+using BelneLia.MultiCase.Core.DomainModels;
 using System;
 
 namespace BelneLia.MultiCase.Application.Dtos
@@ -8,12 +9,10 @@ namespace BelneLia.MultiCase.Application.Dtos
     /// <summary>
     /// Mapped from VariableConfiguration; unlike the edit DTO, Id is never null here.
     /// </summary>
-    [AutoMapFrom(typeof(VariableConfiguration))]
-    public class VariableDto
+    [AutoMapFrom(typeof(Variable))]
+    public partial class VariableDto
     {
-        public Guid Id { get; set; }
 
-        public string Name { get; set; }
 
         public int Value { get; set; }
 
@@ -28,7 +27,6 @@ namespace BelneLia.MultiCase.Application.Dtos
         /// </summary>
         public bool IsDeleted { get; set; }
 
-        public Guid ScenarioId { get; set; }
 
     }
 }

@@ -6,7 +6,7 @@ namespace BelneLia.MultiCase.Application.Dtos
     /// <summary>
     /// Keyed by a non-null Guid, so it always describes a stored variable.
     /// </summary>
-    public class VariableDto : EntityDto<Guid>
+    public partial class VariableDto : EntityDto<Guid>
     {
         public string Name { get; set; }
 
@@ -51,5 +51,15 @@ namespace BelneLia.MultiCase.Application.Dtos
         public string Identifier { get; set; }
 
         public string Source { get; set; }
+
+        public string TransformType { get; set; }
+
+        public string UnitType { get; set; }
+
+        public string NestingPath { get; set; }
+
+        public bool IsInput { get; set; }
+
+        public bool IsOutput { get; set; }
     }
 }

@@ -1,5 +1,5 @@
 using Abp.AutoMapper;
-using BelneLia.MultiCase.Core.Scenarios;
+using BelneLia.MultiCase.Core.DomainModels;
 using System;
 
 namespace BelneLia.MultiCase.Application.Dtos
@@ -9,11 +9,9 @@ namespace BelneLia.MultiCase.Application.Dtos
     /// </summary>
     [AutoMapFrom(typeof(Scenario))]
 
-    public class VariableScenarioLookupTableDto
+    public partial class VariableScenarioLookupTableDto
     {
-        public Guid Id { get; set; }
 
-        public string DisplayName { get; set; }
 
     }
 }

@@ -3,7 +3,7 @@ namespace BelneLia.MultiCase.Application.Dtos
     /// <summary>
     /// Lookup row for a scenario picker, shaped like the project lookup row.
     /// </summary>
-    public class VariableScenarioLookupTableDto
+    public partial class VariableScenarioLookupTableDto
     {
         public string Id { get; set; }
 

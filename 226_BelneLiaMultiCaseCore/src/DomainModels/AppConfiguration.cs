@@ -20,5 +20,7 @@ namespace BelneLia.MultiCase.Core.DomainModels
         public virtual int MaxParallelRun { get; set; }
         public virtual string ReducedModelSamplingServiceURL { get; set; }
         public virtual double ReducedModelCompositionThreshhold { get; set; }
+
+        public virtual int MaxParallelEarlyStep { get; set; }
     }
 }

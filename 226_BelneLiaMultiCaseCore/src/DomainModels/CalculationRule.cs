@@ -19,5 +19,11 @@ namespace BelneLia.MultiCase.Core.DomainModels
         public virtual Guid? VariableId { get; set; }
         [ForeignKey("VariableId")]
         public Variable Variable { get; set; }
+
+        public virtual int Order { get; set; }
+
+        public virtual string RuleDescription { get; set; }
+
+        public virtual string ConstraintErrorMessage { get; set; }
     }
 }

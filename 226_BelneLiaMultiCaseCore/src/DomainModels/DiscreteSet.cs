@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Abp.Domain.Entities;
+using Abp.Domain.Entities.Auditing;
 
 namespace BelneLia.MultiCase.Core.DomainModels
 {
@@ -10,7 +11,7 @@ namespace BelneLia.MultiCase.Core.DomainModels
     /// foreign keys are both optional.
     /// </summary>
     [Table("DiscreteSet")]
-    public class DiscreteSet : Entity<Guid>, IMayHaveTenant
+    public class DiscreteSet : FullAuditedEntity<Guid>, IMayHaveTenant
     {
         public int? TenantId { get; set; }
         [Required]
@@ -32,5 +33,12 @@ namespace BelneLia.MultiCase.Core.DomainModels
 
         [ForeignKey("ProjectId")]
         public Project Project { get; set; }
+
+        /// <summary>
+        /// Names of the users who created and last changed the set, shown beside their ids.
+        /// </summary>
+        public virtual string CreatorUserName { get; set; }
+
+        public virtual string LastModifierUserName { get; set; }
     }
 }

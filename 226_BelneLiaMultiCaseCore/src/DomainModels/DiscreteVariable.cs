@@ -51,6 +51,16 @@ namespace BelneLia.MultiCase.Core.DomainModels
 
         public Guid? SimulationCaseId { get; set; }
 
+        /// <summary>
+        /// Position of the variable in the set's grid, and whether it takes part; the discrete
+        /// variable list filters on these.
+        /// </summary>
+        public virtual int Row { get; set; }
+
+        public virtual int Column { get; set; }
+
+        public virtual int IsActive { get; set; }
+
         [ForeignKey("DiscreteSetId")]
         public DiscreteSet DiscreteSet { get; set; }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using BelneLia.MultiCase.Core.DomainModels;
-using BelneLia.MultiCase.Core.Authorization;
 using Abp.Domain.Repositories;
 using Abp.Domain.Services;
 using Microsoft.EntityFrameworkCore;

@@ -30,5 +30,15 @@ namespace BelneLia.MultiCase.Core.DomainModels
 
         [ForeignKey("DiscreteVariableId")]
         public DiscreteVariable DiscreteVariable { get; set; }
+
+        public virtual string Name { get; set; }
+
+        public virtual string Description { get; set; }
+
+        public virtual string PostScript { get; set; }
+
+        public virtual bool Enable { get; set; }
+
+        public virtual double Value { get; set; }
     }
 }

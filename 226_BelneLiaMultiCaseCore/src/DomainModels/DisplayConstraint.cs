@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using BelneLia.MultiCase.Core.Authorization.Users;
 using Abp.Domain.Entities;
 using Abp.Domain.Entities.Auditing;
 using BelneLia.MultiCase.SimulationService;
@@ -324,5 +323,36 @@ namespace BelneLia.MultiCase.Core.DomainModels
 
             return result;
         }
+
+        /// <summary>
+        /// The bounds of the constraint as the constraint list shows them.
+        /// </summary>
+        public virtual string ConstraintContent { get; set; }
+
+        public virtual string ConstraintType { get; set; }
+
+        public virtual double? MinValue { get; set; }
+
+        public virtual double? MaxValue { get; set; }
+
+        public virtual double? ActualValue { get; set; }
+
+        public virtual string MinType { get; set; }
+
+        public virtual string MaxType { get; set; }
+
+        public virtual bool IsMin { get; set; }
+
+        public virtual bool IsMax { get; set; }
+
+        public virtual bool IsViolated { get; set; }
+
+        public virtual double Tolerance { get; set; }
+
+        public virtual string Units { get; set; }
+
+        public virtual string MinValueExpression { get; set; }
+
+        public virtual string MaxValueExpression { get; set; }
     }
 }

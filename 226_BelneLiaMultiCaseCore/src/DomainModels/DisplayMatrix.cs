@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Abp.Domain.Entities;
-using BelneLia.MultiCase.Core.Authorization.Users;
 
 namespace BelneLia.MultiCase.Core.DomainModels
 {

@@ -5,7 +5,6 @@ using Abp.Domain.Repositories;
 using Abp.Domain.Services;
 using Abp.UI;
 using Microsoft.EntityFrameworkCore;
-using BelneLia.MultiCase.Core.EntityFreameworkCore.Repositories;
 
 namespace BelneLia.MultiCase.Core.DomainModels
 {

@@ -1,6 +1,4 @@
 using Abp.Domain.Services;
-using BelneLia.MultiCase.Core.DomainModels.Exceptions;
-using BelneLia.MultiCase.SimulationService.DataContracts;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Abp.Domain.Services;
-using BelneLia.MultiCase.SimulationService.DataContracts;
 using System;
 using System.Threading.Tasks;
 

@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Abp.Auditing;
 using Abp.Domain.Entities;
+using Abp.Domain.Entities.Auditing;
 
 namespace BelneLia.MultiCase.Core.DomainModels
 {
@@ -10,7 +11,7 @@ namespace BelneLia.MultiCase.Core.DomainModels
     /// Stored project record, mapped to the Projects table.
     /// </summary>
     [Table("Projects")]
-    public class Project:Entity<Guid>
+    public class Project:AuditedEntity<Guid>
     {
         public int UserId { get; set; }
         [Required] public virtual string Name { get; set; }

@@ -1,4 +1,3 @@
-using NumSharp.Core;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace BelneLia.MultiCase.Core.DomainModels
@@ -11,6 +10,13 @@ namespace BelneLia.MultiCase.Core.DomainModels
         CaseStudy = 0,
         ReducedOrder = 1 ,
         Feed = 2,
-        Optimization = 3
+        Optimization = 3,
+        MultiFile = 4,
+        DataMining = 5,
+        Equipment = 6,
+        Hysys = 7,
+        ProcessOptSingleSimulation = 8,
+        // The application services name the feed type Feeds.
+        Feeds = Feed
     }
 }

@@ -1,6 +1,7 @@
 using Abp.Domain.Entities;
 using Abp.Domain.Entities.Auditing;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -43,5 +44,12 @@ namespace BelneLia.MultiCase.Core.DomainModels
 
         [ForeignKey(nameof(AnalysisId))]
         public Analysis Analysis { get; set; }
+
+        /// <summary>
+        /// Ids of the discrete states and variables this scenario shows of its sets.
+        /// </summary>
+        public virtual List<Guid> VisibleDiscreteStates { get; set; }
+
+        public virtual List<Guid> VisibleDiscreteVariables { get; set; }
     }
 }

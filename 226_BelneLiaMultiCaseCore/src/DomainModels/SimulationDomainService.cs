@@ -402,7 +402,7 @@ namespace BelneLia.MultiCase.Core.DomainModels
                     orgArray = orgArray.reshape(variables.Count(), 1);
                     // The values are reshaped to n x 1 so each value becomes one alternative row
                     // with one column.
-                    compositeInput[setCtr] = (double[][])orgArray.ToJaggedArray();
+                    compositeInput[setCtr] = (double[][])orgArray.ToJaggedArray<double>();
 
                     setCtr++;
                 }
@@ -458,7 +458,7 @@ namespace BelneLia.MultiCase.Core.DomainModels
                 {
                     // This converts one repeated row back into that many copies of the original
                     // row, stacked vertically.
-                    var sides = repeatedBalRight.GetData(j).reshape(resultArray.shape[1],states[i+1].shape[0]).transpose();
+                    var sides = repeatedBalRight[j].reshape(resultArray.shape[1],states[i+1].shape[0]).transpose();
 
                     if (vstackResult.size != 0)
                     {
@@ -484,7 +484,7 @@ namespace BelneLia.MultiCase.Core.DomainModels
                 resultArray = np.hstack(vstackResult, mvstackResult);
             }
 
-            return (double[][])resultArray.ToJaggedArray();
+            return (double[][])resultArray.ToJaggedArray<double>();
         }
 
         /// <summary>
@@ -502,7 +502,7 @@ namespace BelneLia.MultiCase.Core.DomainModels
 
             var orgArray = np.array(valArray);
             orgArray = orgArray.reshape(stateCount, discreteVarCount);
-            var array = (double[][])orgArray.ToJaggedArray();
+            var array = (double[][])orgArray.ToJaggedArray<double>();
 
             return array;
         }

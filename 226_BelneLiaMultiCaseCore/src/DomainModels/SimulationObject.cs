@@ -59,5 +59,22 @@ namespace BelneLia.MultiCase.Core.DomainModels
         /// <summary>
         [ForeignKey("ScenarioId")]
         public Scenario Scenario { get; set; }
+
+        /// <summary>
+        /// Where the object sits in the simulation and on the flowsheet drawing.
+        /// </summary>
+        public virtual Guid SimulationObjectId { get; set; }
+
+        public virtual string Type { get; set; }
+
+        public virtual double PositionLeft { get; set; }
+
+        public virtual double PositionTop { get; set; }
+
+        public virtual double Height { get; set; }
+
+        public virtual double Width { get; set; }
+
+        public virtual Guid? ProjectId { get; set; }
     }
 }

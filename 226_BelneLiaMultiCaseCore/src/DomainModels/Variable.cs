@@ -75,5 +75,19 @@ namespace BelneLia.MultiCase.Core.DomainModels
             }
             return null;
         }
+
+        public virtual SimulationService.Models.VariableCategory Category { get; set; }
+
+        public virtual bool IsInput { get; set; }
+
+        public virtual bool IsOutput { get; set; }
+
+        public virtual string NestingPath { get; set; }
+
+        public virtual string Path { get; set; }
+
+        public virtual string TransformType { get; set; }
+
+        public virtual string UnitType { get; set; }
     }
 }

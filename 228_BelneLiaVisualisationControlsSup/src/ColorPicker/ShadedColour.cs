@@ -26,7 +26,7 @@ namespace BelneLia.Visualisation.Controls.Support.ColorPicker
             this._shades = new int[] { 80, 50, 20, -25, -50 };
         }
 
-        public ShadedColour(Color colour, string label, int[] shades)
+        public ShadedColour(Color colour, string label, params int[] shades)
         {
             this._colour = colour;
             this._label = label;

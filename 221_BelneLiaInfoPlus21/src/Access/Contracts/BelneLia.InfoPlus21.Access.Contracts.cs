@@ -1,3 +1,4 @@
+#if INFOPLUS21_CONTRACT_COPIES // copy of the BelneLia.InfoPlus21.Access.Contracts types built in part 155
 namespace BelneLia.InfoPlus21.Access.Contracts {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -212,6 +213,7 @@ namespace BelneLia.InfoPlus21.Access.Contracts {
         }
     }
 }
+#endif
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 [System.ServiceModel.ServiceContractAttribute(Namespace="BelneLia.InfoPlus21.Access.Contracts", ConfigurationName="DataAccess", SessionMode=System.ServiceModel.SessionMode.Required)]

@@ -1,3 +1,4 @@
+#if INFOPLUS21_CONTRACT_COPIES // copy of the BelneLia.InfoPlus21.Access.Contracts types built in part 155
 namespace BelneLia.InfoPlus21.Access.Contracts {
 
     /// <summary>
@@ -196,6 +197,7 @@ namespace BelneLia.InfoPlus21.Access.Contracts {
         SelectorKey = 5,
     }
 }
+#endif
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 [System.ServiceModel.ServiceContractAttribute(Namespace="BelneLia.InfoPlus21.Access.Contracts", ConfigurationName="ServerManagement", SessionMode=System.ServiceModel.SessionMode.Required)]

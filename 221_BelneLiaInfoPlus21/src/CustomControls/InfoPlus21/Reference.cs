@@ -81,11 +81,11 @@ namespace BelneLia.InfoPlus21.CustomControls.InfoPlus21 {
             return base.Channel.FindReferencesAsync(tagNames);
         }
         
-        public BelneLia.InfoPlus21.Access.Contracts.TagReferences FindReferencesBySource(BelneLia.InfoPlus21.Access.Contracts.TagNames tagNames, BelneLia.InfoPlus21.Access.Contracts.ReferenceSourceType source) {
+        public BelneLia.InfoPlus21.Access.Contracts.TagReferences FindReferencesBySource(BelneLia.InfoPlus21.Access.Contracts.TagNames tagNames, BelneLia.InfoPlus21.Access.Contracts.ReferenceSourceTypeEnum source) {
             return base.Channel.FindReferencesBySource(tagNames, source);
         }
         
-        public System.Threading.Tasks.Task<BelneLia.InfoPlus21.Access.Contracts.TagReferences> FindReferencesBySourceAsync(BelneLia.InfoPlus21.Access.Contracts.TagNames tagNames, BelneLia.InfoPlus21.Access.Contracts.ReferenceSourceType source) {
+        public System.Threading.Tasks.Task<BelneLia.InfoPlus21.Access.Contracts.TagReferences> FindReferencesBySourceAsync(BelneLia.InfoPlus21.Access.Contracts.TagNames tagNames, BelneLia.InfoPlus21.Access.Contracts.ReferenceSourceTypeEnum source) {
             return base.Channel.FindReferencesBySourceAsync(tagNames, source);
         }
         
@@ -129,11 +129,11 @@ namespace BelneLia.InfoPlus21.CustomControls.InfoPlus21 {
             return base.Channel.CreateTagsAsync(tagsByDefinition);
         }
         
-        public BelneLia.InfoPlus21.Access.Contracts.TagType GetTagTypeByName(string name) {
+        public BelneLia.InfoPlus21.Access.Contracts.TagTypeEnum GetTagTypeByName(string name) {
             return base.Channel.GetTagTypeByName(name);
         }
         
-        public System.Threading.Tasks.Task<BelneLia.InfoPlus21.Access.Contracts.TagType> GetTagTypeByNameAsync(string name) {
+        public System.Threading.Tasks.Task<BelneLia.InfoPlus21.Access.Contracts.TagTypeEnum> GetTagTypeByNameAsync(string name) {
             return base.Channel.GetTagTypeByNameAsync(name);
         }
         

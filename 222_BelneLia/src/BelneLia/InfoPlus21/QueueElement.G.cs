@@ -1,6 +1,6 @@
 namespace BelneLia.InfoPlus21
 {
-    using BelneLia.InfoPlus21.Queue;
+    // using BelneLia.InfoPlus21.Queue; (no type of that namespace is used)
     using System;
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;

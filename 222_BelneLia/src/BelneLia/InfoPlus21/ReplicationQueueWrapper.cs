@@ -9,7 +9,7 @@ using System.Runtime;
 using Belnelia.InfoPlus21.Communication;
 using Belnelia.InfoPlus21.Communication.Common;
 using Directory = System.IO.Directory;
-using Belnelia.InfoPlus21.Core;
+// using Belnelia.InfoPlus21.Core; (no type of that namespace is used)
 using log4net.Config;
 using log4net;
 

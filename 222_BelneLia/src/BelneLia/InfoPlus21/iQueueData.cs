@@ -1,6 +1,6 @@
 namespace BelneLia.InfoPlus21
 {
-    using BelneLia.InfoPlus21.Queue;
+    // using BelneLia.InfoPlus21.Queue; (no type of that namespace is used)
 
     /// <summary>
     /// Interface which must be implemented by any class that will be added to an IPlus.Queue.

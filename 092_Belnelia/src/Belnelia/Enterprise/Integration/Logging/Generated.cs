@@ -91,7 +91,7 @@ namespace Belnelia.Enterprise.Integration.Logging {
     /// Provides a strongly typed interface for clients that log entries to the
     /// Enterprise Integration Logging Service.
     /// </summary>
-    public interface IEnterpriseLoggingClient {
+    public partial interface IEnterpriseLoggingClient {
         /// <summary>
         /// <para>
         /// Standard descriptors for various types of applications.  Applications can specify

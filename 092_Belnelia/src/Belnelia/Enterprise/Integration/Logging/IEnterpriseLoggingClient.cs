@@ -15,13 +15,12 @@ namespace Belnelia.Enterprise.Integration.Logging
     /// <summary>
     /// The clint contract to be implemented by the Enterprise Logging Client.
     /// </summary>
-    public interface IEnterpriseLoggingClient
+    public partial interface IEnterpriseLoggingClient
     {
             /// <summary>
             /// Creates a new LogEntryDetailsList (<see cref="belnelia.Enterprise.Integration.Logging.Service.LogEntryDetailsList"/>).
             /// </summary>
             /// <returns>A log entry details list.</returns>
-            belnelia.Enterprise.Integration.Logging.Service.LogEntryDetailsList CreateLogEntryDetailsList();
             /// <summary>
             /// Adds a new log entry to the logging system.
             /// </summary>
@@ -42,8 +41,6 @@ namespace Belnelia.Enterprise.Integration.Logging
             /// <param name="component">Identifies the component where the log entry was recorded.</param>
             /// <param name="operation">Identifies the component operation where the log entry was
             /// recorded</param>
-            void AddLogEntryDetails(belnelia.Enterprise.Integration.Logging.Service.LogEntryDetailsList logEntryList, String applicationGroup, String applicationType, String applicationName, String applicationInstance, String headline, SeverityLevel severityLevel,
-                                     String language, String messageCategory, String messageCode, String messageDescription, String messageText, String component, String operation);
             /// <summary>
             /// Adds a new log entry to the logging system.
             /// </summary>
@@ -67,9 +64,6 @@ namespace Belnelia.Enterprise.Integration.Logging
             /// <param name="errorMessage">If the log entry represents an error, the string returned from the ToString method of the Exception.</param> 
             /// <param name="stackTrace">If the log entry represents an error, the stack trace from the top to the bottom.</param> 
             /// <param name="supplemental">An XML encoded string that can used to store supplemental error details.</param> 
-            void AddLogEntryDetails(belnelia.Enterprise.Integration.Logging.Service.LogEntryDetailsList logEntryList, String applicationGroup, String applicationType, String applicationName, String applicationInstance, String headline, SeverityLevel severityLevel,
-                                     String language, String messageCategory, String messageCode, String messageDescription, String messageText, String component, String operation,
-                                     String errorMessage, String stackTrace, String supplemental);
             /// <summary>
             /// Search the logging system for entries that match the search criteria
             /// (<see cref="belnelia.Enterprise.Integration.Logging.Service.SearchCriteria"/>).
@@ -78,29 +72,24 @@ namespace Belnelia.Enterprise.Integration.Logging
             /// </summary>
             /// <param name="criteria">The search criteria used to look up existing entries.</param>
             /// <returns>A list of the log entries retrieved from the logging database.</returns>
-            belnelia.Enterprise.Integration.Logging.Service.LogEntries SearchEntries(belnelia.Enterprise.Integration.Logging.Service.SearchCriteria criteria);
             /// <summary>
             /// Retrieves a log entry based on the unique identifier assigned based by the logging
             /// system.
             /// </summary>
             /// <param name="identifier">The unique identifier</param>
             /// <returns>A log entry details object.</returns>
-            LogEntryDetails GetEntryDetails(Guid identifier);
             /// <summary>
             /// Retrieves all log entry detail objects that match the list of identifiers passed in.
             /// </summary>
             /// <param name="identifiers">The list of identifiers</param>
             /// <returns>A list of log entry details objects.</returns>
-            belnelia.Enterprise.Integration.Logging.Service.LogEntryDetailsList GetEntryDetailsList(belnelia.Enterprise.Integration.Logging.Service.IdentifierList identifiers);
             /// <summary>
             /// Provides a list of the available criteria for use in searching the logging
             /// system.
             /// </summary>
             /// <returns>The search criteria options.</returns>
-            belnelia.Enterprise.Integration.Logging.Service.SearchCriteriaOptions GetSearchCriteriaOptions();
             /// <summary>
             /// Pings the Logging Server
             /// </summary>
-            void Ping();
     }
 }

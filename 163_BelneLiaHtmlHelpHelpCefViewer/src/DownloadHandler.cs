@@ -1,0 +1,11 @@
+using CefSharp;
+
+namespace BelneLia.HtmlHelp.HelpCefViewer
+{
+    /// <summary>
+    /// Download handler set on the help browser; downloads keep the browser's default handling.
+    /// </summary>
+    internal class DownloadHandler : IDownloadHandler
+    {
+    }
+}

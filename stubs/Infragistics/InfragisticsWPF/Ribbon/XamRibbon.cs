@@ -1,0 +1,124 @@
+// Stand-in for Infragistics.Windows.Ribbon's XamRibbon, tabs, groups, menus and ribbon window: plain WPF containers.
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media;
+
+namespace Infragistics.Windows.Ribbon
+{
+    public enum QuickAccessToolbarLocation
+    {
+        AboveRibbon,
+        BelowRibbon,
+    }
+
+    public class RibbonGroup : ItemsControl
+    {
+        public static readonly DependencyProperty IdProperty = RibbonToolHelper.IdProperty.AddOwner(typeof(RibbonGroup));
+        public static readonly DependencyProperty CaptionProperty = RibbonToolHelper.CaptionProperty.AddOwner(typeof(RibbonGroup));
+        public static readonly DependencyProperty MaximumSizeProperty = DependencyProperty.RegisterAttached("MaximumSize", typeof(RibbonToolSizingMode), typeof(RibbonGroup), new FrameworkPropertyMetadata(RibbonToolSizingMode.ImageAndTextLarge));
+
+        public string Id { get { return (string)GetValue(IdProperty); } set { SetValue(IdProperty, value); } }
+        public string Caption { get { return (string)GetValue(CaptionProperty); } set { SetValue(CaptionProperty, value); } }
+
+        /// <summary>The tool that opens the group's dialog, if any.</summary>
+        public object DialogBoxLauncherTool { get; set; }
+
+        public static RibbonToolSizingMode GetMaximumSize(DependencyObject d) => (RibbonToolSizingMode)d.GetValue(MaximumSizeProperty);
+
+        public static void SetMaximumSize(DependencyObject d, RibbonToolSizingMode value) => d.SetValue(MaximumSizeProperty, value);
+    }
+
+    public class RibbonTabItem : TabItem
+    {
+        public ObservableCollection<RibbonGroup> RibbonGroups { get; } = new ObservableCollection<RibbonGroup>();
+    }
+
+    /// <summary>Tabs shown only while their context applies.</summary>
+    public class ContextualTabGroup : FrameworkContentElement
+    {
+        public static readonly DependencyProperty IsVisibleProperty = DependencyProperty.Register("IsVisible", typeof(bool), typeof(ContextualTabGroup), new FrameworkPropertyMetadata(true));
+        public static readonly DependencyProperty CaptionProperty = RibbonToolHelper.CaptionProperty.AddOwner(typeof(ContextualTabGroup));
+
+        public string Key { get; set; }
+
+        /// <summary>The colour behind the group's tabs, when one is set.</summary>
+        public Color? BaseBackColor { get; set; }
+
+        public string Caption { get { return (string)GetValue(CaptionProperty); } set { SetValue(CaptionProperty, value); } }
+
+        public bool IsVisible { get { return (bool)GetValue(IsVisibleProperty); } set { SetValue(IsVisibleProperty, value); } }
+
+        public ObservableCollection<RibbonTabItem> Tabs { get; } = new ObservableCollection<RibbonTabItem>();
+    }
+
+    public class QuickAccessToolbar : ItemsControl
+    {
+    }
+
+    public class ApplicationMenu : MenuItem
+    {
+        public static readonly DependencyProperty ImageProperty = DependencyProperty.Register("Image", typeof(ImageSource), typeof(ApplicationMenu));
+
+        public ImageSource Image { get { return (ImageSource)GetValue(ImageProperty); } set { SetValue(ImageProperty, value); } }
+
+        public string Caption { get { return Header as string; } set { Header = value; } }
+    }
+
+    public class ApplicationMenu2010 : ItemsControl
+    {
+    }
+
+    public class XamRibbon : Control
+    {
+        public static readonly DependencyProperty IsMinimizedProperty = DependencyProperty.Register("IsMinimized", typeof(bool), typeof(XamRibbon), new FrameworkPropertyMetadata(false));
+        public static readonly DependencyProperty ThemeProperty = DependencyProperty.Register("Theme", typeof(string), typeof(XamRibbon), new FrameworkPropertyMetadata(null));
+        public static readonly DependencyProperty QuickAccessToolbarLocationProperty = DependencyProperty.Register("QuickAccessToolbarLocation", typeof(QuickAccessToolbarLocation), typeof(XamRibbon), new FrameworkPropertyMetadata(QuickAccessToolbarLocation.AboveRibbon));
+
+        public ObservableCollection<RibbonTabItem> Tabs { get; } = new ObservableCollection<RibbonTabItem>();
+
+        public ObservableCollection<ContextualTabGroup> ContextualTabGroups { get; } = new ObservableCollection<ContextualTabGroup>();
+
+        public QuickAccessToolbar QuickAccessToolbar { get; set; } = new QuickAccessToolbar();
+
+        public ApplicationMenu ApplicationMenu { get; set; }
+
+        public ApplicationMenu2010 ApplicationMenu2010 { get; set; }
+
+        /// <summary>The selected tab: a tab of Tabs or of a visible contextual tab group.</summary>
+        public RibbonTabItem SelectedTab
+        {
+            get { return Tabs.Concat(ContextualTabGroups.Where(g => g.IsVisible).SelectMany(g => g.Tabs)).FirstOrDefault(t => t.IsSelected); }
+            set
+            {
+                foreach (RibbonTabItem tab in Tabs.Concat(ContextualTabGroups.SelectMany(g => g.Tabs)))
+                    tab.IsSelected = tab == value;
+            }
+        }
+
+        public bool IsMinimized { get { return (bool)GetValue(IsMinimizedProperty); } set { SetValue(IsMinimizedProperty, value); } }
+
+        public string Theme { get { return (string)GetValue(ThemeProperty); } set { SetValue(ThemeProperty, value); } }
+
+        public QuickAccessToolbarLocation QuickAccessToolbarLocation { get { return (QuickAccessToolbarLocation)GetValue(QuickAccessToolbarLocationProperty); } set { SetValue(QuickAccessToolbarLocationProperty, value); } }
+    }
+
+    /// <summary>The window's content: the ribbon above the content.</summary>
+    public class RibbonWindowContentHost : ContentControl
+    {
+        public static readonly DependencyProperty RibbonProperty = DependencyProperty.Register("Ribbon", typeof(XamRibbon), typeof(RibbonWindowContentHost));
+        public static readonly DependencyProperty StatusBarProperty = DependencyProperty.Register("StatusBar", typeof(StatusBar), typeof(RibbonWindowContentHost));
+
+        public XamRibbon Ribbon { get { return (XamRibbon)GetValue(RibbonProperty); } set { SetValue(RibbonProperty, value); } }
+
+        public StatusBar StatusBar { get { return (StatusBar)GetValue(StatusBarProperty); } set { SetValue(StatusBarProperty, value); } }
+    }
+
+    public class XamRibbonWindow : Window
+    {
+        /// <summary>The ribbon of the window's RibbonWindowContentHost.</summary>
+        public XamRibbon Ribbon => (Content as RibbonWindowContentHost)?.Ribbon;
+    }
+}
