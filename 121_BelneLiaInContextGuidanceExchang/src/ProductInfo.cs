@@ -8,7 +8,8 @@ namespace BelneLia.InContextGuidance.ExchangeIntegration
         Fidelis,
         DMC3,
         ACCE,
-        UNKNOWN
+        UNKNOWN,
+        NotSpecified
     }
 
     /// <summary>
