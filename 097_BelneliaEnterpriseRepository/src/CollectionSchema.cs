@@ -4,8 +4,6 @@ using System.Text;
 
 using Belnelia.Enterprise;
 using log4net;
-using IModule = Belnelia.Enterprise.IModule;
-using Belnelia.Enterprise.Expression;
 using System.Data.SqlTypes;
 using IIdentifier = Belnelia.Enterprise.IIdentifier;
 

@@ -361,7 +361,7 @@ namespace Belnelia.Enterprise.Repository
 			base.ProcessRecord(builder, reader, ref index);
 
 			int objectID = builder.ID;
-			DateTime currentCompareTimeBeg = builder.TimeBegin;
+			DateTime currentCompareTimeBeg = ((ITimespanElementBuilder)builder).TimeBegin;
 			if (moreDisplayNames)
 			{
 				// Display names are read before the display ID column, while the builder's ID and

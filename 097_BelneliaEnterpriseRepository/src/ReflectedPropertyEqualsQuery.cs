@@ -5,6 +5,7 @@ using System.Security.Permissions;
 using System.Text;
 using System.Globalization;
 using System.Collections;
+using Belnelia.Enterprise.Implementation;
 
 namespace Belnelia.Enterprise.Repository
 {

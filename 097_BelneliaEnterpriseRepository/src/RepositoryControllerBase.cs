@@ -1493,6 +1493,19 @@ namespace Belnelia.Enterprise.Repository
                 return auditTrailEnabled;
             }
         }
+
+        /// <summary>
+        /// The component's "ENI_IBM_SpecialFlag" configuration parameter: when set, validation
+        /// lets names with restricted characters pass.
+        /// </summary>
+        public bool ENI_IBM_SpecialFlag
+        {
+            get
+            {
+                object param = ComponentSpecification == null ? null : ComponentSpecification.GetConfigurationParameterValue("ENI_IBM_SpecialFlag");
+                return (param is bool) && (bool)param;
+            }
+        }
         public DbSchemaVersionAccess DbAccess
         {
             get

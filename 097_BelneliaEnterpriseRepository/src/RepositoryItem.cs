@@ -6,6 +6,7 @@ using System.Text;
 using log4net;
 using log4net.Core;
 using Belnelia.Enterprise;
+using Belnelia.Enterprise.Implementation;
 using Belnelia.Enterprise.Repository.Constraint;
 
 namespace Belnelia.Enterprise.Repository {

@@ -371,7 +371,7 @@ namespace Belnelia.Enterprise.Repository
             }
         }
 
-        public virtual bool IsBuilderUnresolved
+        protected virtual bool IsBuilderUnresolved
         {
             get { return false; }
         }
@@ -505,7 +505,7 @@ namespace Belnelia.Enterprise.Repository
             }
         }
 
-        private void ReadReflectedProperty(IReflectedPropertyValue propertyValue)
+        protected virtual void ReadReflectedProperty(IReflectedPropertyValue propertyValue)
         {
             // reflect property to read
             System.Reflection.PropertyInfo piRead = this.GetType().GetProperty(propertyValue.PropertyName);

@@ -381,7 +381,7 @@ namespace Belnelia.Enterprise.Repository
 						"FindMultiple", new QueryEvaluationException("Unexpected Object Type returned by 'itemsByName'. (" + result.GetType().ToString() + ")"));
 				}
 			}
-			return noMatches;
+			return noMatchingItems;
 		}
 
 		/// <summary>

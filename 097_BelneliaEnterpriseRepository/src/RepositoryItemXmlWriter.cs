@@ -1,5 +1,4 @@
 using Belnelia.Enterprise;
-using Belnelia.Enterprise.Persistence;
 using log4net;
 using System;
 using System.Xml;

@@ -1,6 +1,5 @@
 using System;
 using Belnelia.Enterprise.Repository;
-using ExceptionContainer = Belnelia.Enterprise.Repository.ExceptionDefinitions;
 
 namespace Belnelia.Enterprise.Repository
 {

@@ -2,7 +2,6 @@ namespace Belnelia.Enterprise.Security
 {
 	using System.Security.Principal;
 
-	using Belnelia.Enterprise;
 
 	/// <summary>
 	/// Abstract class for security provider implementations.

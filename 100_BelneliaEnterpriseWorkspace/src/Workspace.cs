@@ -11,7 +11,8 @@ using log4net.Core;
 
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
-using Belnelia.Enterprise.Workspace.BPCS95WebServices;
+using Belnelia.Enterprise.Repository.BPCS95WebServices;
+using BPCS95WebServices = Belnelia.Enterprise.Repository.BPCS95WebServices;
 
 namespace Belnelia.Enterprise.Workspace
 {
@@ -380,7 +381,7 @@ namespace Belnelia.Enterprise.Workspace
 
         #region Implementation of IWorkspace and WorkspaceBase
 
-        public override void InitializeWorkspaceFromWorkspaceDef(Belnelia.Enterprise.IWorkspaceDefinition workspaceDef)
+        public override void InitializeWorkspaceFromWorkspaceDef(IWorkspaceDefinition workspaceDef)
         {
             LogHelper.Debug(diagnosticLog, "Class: WorkspaceBase ", "Method: " +
                 "InitializeWorkspaceFromWorkspaceDef", "workspaceDef -Name " + " {0}", workspaceDef.Name);

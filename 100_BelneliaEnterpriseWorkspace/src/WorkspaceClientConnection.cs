@@ -441,7 +441,7 @@ namespace Belnelia.Enterprise.Workspace
 			get{ return ((IComponentServices)workspace).ConfigurationSource; }
 		}
         
-		public Belnelia.Enterprise.WorkspaceConnectionType ConnectionType
+		public WorkspaceConnectionType ConnectionType
 		{
 			get { return this.workspace.ConnectionType; }
 		}

@@ -12,7 +12,7 @@ namespace Belnelia.Enterprise.Workspace
 	/// <summary>
 	/// Handles loading and parsing of Workspace Configuration file
 	/// </summary>
-	public class WorkspaceConfiguration : Belnelia.Enterprise.ConfigurationBase, Belnelia.Enterprise.IWorkspaceConfiguration
+	public class WorkspaceConfiguration : ConfigurationBase, IWorkspaceConfiguration
 	{
 		/// <summary>
 		/// Reads workspace definitions from the application file first, then from

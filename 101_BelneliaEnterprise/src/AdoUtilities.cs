@@ -121,6 +121,11 @@ namespace Belnelia.Enterprise
 
 		public abstract IDataReader CreateReader(string query, IDbConnection dbConnection, IDataParameter[] parameters, int unionStatementCount);
 
+		public IDataReader CreateReader(string query, IDbConnection dbConnection, IDataParameter[] parameters)
+		{
+			return CreateReader(query, dbConnection, parameters, 0);
+		}
+
 		public IDataReader CreateReader(string query, IDbConnection dbConnection)
 		{
 			return CreateReader(query, dbConnection, new IDataParameter[0], 0);

@@ -44,6 +44,7 @@ namespace Belnelia.Enterprise
 		/// Type SQL Server
 		/// </summary>
 		SqlServer = 1,
+		SQLServer = SqlServer,
 		/// <summary>
 		/// Type Oracle
 		/// </summary>

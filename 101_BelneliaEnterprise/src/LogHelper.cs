@@ -32,6 +32,16 @@ namespace Belnelia.Enterprise
 		}
 
 		/// <summary>
+		/// Logs the exit of the operation Entering numbered and hands back its result, so callers
+		/// write "return LogHelper.Exiting(..., traceBlock, result)".
+		/// </summary>
+		public static T Exiting<T>(ILog log, Level level, string className, string methodName, int traceBlock, T result)
+		{
+			Write(log, level, className, methodName, "Exiting (" + traceBlock + ")" + FormatArgs(new object[] { result }), null);
+			return result;
+		}
+
+		/// <summary>
 		/// Logs the exception and hands it back, so callers write "throw LogHelper.Throwing(...)".
 		/// </summary>
 		public static T Throwing<T>(ILog log, Level level, string className, string methodName, T exception) where T : Exception

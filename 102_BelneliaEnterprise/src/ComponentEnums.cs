@@ -9,7 +9,7 @@ namespace Belnelia.Enterprise
 		/// Mixed covers more than one adapter type, and Uninitialized means the value has not been
 		/// determined yet.
 		/// </summary>
-		AdapterRdbms, AdapterXml, AdapterTibco, Mixed, Undefined, Uninitialized
+		AdapterRdbms, AdapterXml, AdapterTibco, Mixed, Undefined, Uninitialized, Function
 	}
 
 	/// <summary>
@@ -18,7 +18,8 @@ namespace Belnelia.Enterprise
 	public enum ConfigurationSourceTypeEnum
 	{
 		XmlViaCacheFile, XmlViaWebService, XmlViaInfobus, RdbmsViaAdoConfigFile, RdbmsViaUdlConfigFile,
-		RdbmsViaXmlString, TibcoViaConfigFile, Mixed, Undefined, Uninitialized
+		RdbmsViaXmlString, TibcoViaConfigFile, Mixed, Undefined, Uninitialized,
+		Local, Web, ConnectionString, FileSource, XmlViaCache = XmlViaCacheFile
 	}
 
 	/// <summary>
@@ -40,7 +41,12 @@ namespace Belnelia.Enterprise
 		/// <summary>
 		/// GetCurrentVersionDir is valid only for Working and Published.
 		/// </summary>
-		Working, Published, Specific, Undefined, Offline
+		Working, Published, Specific, Undefined, Offline,
+		// The repository controllers' names: None, the working data; Version, a published version.
+		None = Working, Version = Published,
+		// The workspace's names for its strategies.
+		NoVersions = Undefined, WorkingVersion = Working, PublishedVersion = Published, SpecificVersion = Specific,
+		OfflineVersion = Offline, Latest = Published
 	}
 
 	public enum DataFormatEnum

@@ -11,7 +11,7 @@ namespace Belnelia.Enterprise
 		/// <summary>
 		/// Undefined is 0, so a default-initialised value grants no permission.
 		/// </summary>
-		Undefined = 0, Read = 1, Write = 2, Delete = 3, Create = 4
+		Undefined = 0, Read = 1, Write = 2, Delete = 3, Create = 4, Add = Create, Input = Write
 	}
 
 	/// <summary>

@@ -5,7 +5,9 @@ namespace Belnelia.Enterprise
 	//	Represents the current state of the database schema, whether or not its up to date
 	//  with the latest product, etc.  State progresses forward from top to bottom, although not all
 	//  states are always necessary.
-	public enum SchemaState{ Current, Beta, NeedsUpgrade, DoesNotExist, NotUpgradable, Future }
+	public enum SchemaState{ Current, Beta, NeedsUpgrade, DoesNotExist, NotUpgradable, Future,
+		// The database wizard's names for the same states.
+		UpgradeRequired = NeedsUpgrade, NotCreated = DoesNotExist }
 
 	/// <summary>
 	/// Comparing ExpectedVersion with DbVersion, and ExpectedViewVersion with ViewVersion, gives

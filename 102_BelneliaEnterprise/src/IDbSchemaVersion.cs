@@ -15,7 +15,7 @@ namespace Belnelia.Enterprise
 		/// <summary>
 		/// Members run from least to most access, so code that compares them depends on this order.
 		/// </summary>
-		NoAccess, ReadOnly, ReadWrite
+		NoAccess, ReadOnly, ReadWrite, None = NoAccess, Full = ReadWrite
 	}
 	public interface IDbSchemaVersion
 	{

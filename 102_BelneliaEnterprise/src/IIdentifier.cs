@@ -5,7 +5,7 @@ namespace Belnelia.Enterprise
 	/// <summary>
 	/// Marks an object that identifies an item; the derived interfaces say how (identity, name, ID, type).
 	/// </summary>
-	public interface IIdentifier
+	public interface IIdentifier : IQuery
 	{
 	}
 }

@@ -862,11 +862,11 @@ namespace BelneLia.Visualisation.Controls.Plot
 				IValueRange hZoom = HorizontalZoom;
 				IValueRange vZoom = VerticalZoom;
 
-				zoomRegion.X = (double)hZoom.Minimum;
-				zoomRegion.Y = (double)vZoom.Minimum;
+				zoomRegion.X = hZoom.Minimum.Value;
+				zoomRegion.Y = vZoom.Minimum.Value;
 
-				zoomRegion.Width = (double)hZoom.Maximum - zoomRegion.X;
-				zoomRegion.Height = (double)vZoom.Maximum - zoomRegion.Y;
+				zoomRegion.Width = hZoom.Maximum.Value - zoomRegion.X;
+				zoomRegion.Height = vZoom.Maximum.Value - zoomRegion.Y;
 			}
 
 

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Media;
-using BelneLia.Visualisation.Controls.Support.Diagnostics;
-using BelneLia.Visualisation.Controls.PlotSupport;
 using System.Globalization;
 
 namespace BelneLia.Visualisation.Controls.Plot
@@ -14,7 +12,7 @@ namespace BelneLia.Visualisation.Controls.Plot
     /// <summary>
     /// This class is a handling class for the different child axes available on a single axis plot.
     /// </summary>
-    public class MergedGraphAxis : GraphAxis, IMergedGraphAxis
+    public class MergedGraphAxis : GraphAxis, IMergedGraphAxis, IGraphAxisAnnotator
     {
         #region Private Members
         //number of major intervals
@@ -89,7 +87,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 					// The child gets a new annotator of the same registered type as this axis's
 					// annotator, so children never share annotator state with the parent or with
 					// each other.
-					var annotator = Activator.CreateInstance(PlotSupport.PlotSupport.RegisteredAxisAnnotators[BaseAnnotator.AnnotatorType]) as IGraphAxisAnnotator;
+					var annotator = Activator.CreateInstance(PlotSupport.RegisteredAxisAnnotators[BaseAnnotator.AnnotatorType]) as IGraphAxisAnnotator;
 					axis = new GraphAxis(Graph, annotator as IGraphAxisAnnotator);
 					SetChildAxis(dataSeries, axis);
 				}
@@ -246,7 +244,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                     // registered type.
                     base.AxisAnnotator = value;
                     foreach (var axis in Axes.Values)
-                        axis.AxisAnnotator = Activator.CreateInstance(PlotSupport.PlotSupport.RegisteredAxisAnnotators[value.AnnotatorType]) as IGraphAxisAnnotator;
+                        axis.AxisAnnotator = Activator.CreateInstance(PlotSupport.RegisteredAxisAnnotators[value.AnnotatorType]) as IGraphAxisAnnotator;
 
                 }
             }

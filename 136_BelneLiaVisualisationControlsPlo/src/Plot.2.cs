@@ -54,12 +54,17 @@ namespace BelneLia.Visualisation.Controls.Plot
     public enum MouseTrackMode
     {
         Coordinates,
-        SeriesValues
+        GraphValues = Coordinates,
+        SeriesValues,
+        Point = SeriesValues
     }
     public enum ScooterType
     {
         Data,
-        Axis
+        Axis,
+        Normal = Data,
+        Line = Axis,
+        ValueX = Axis
     }
 
     public enum PlotSelectedElementType
@@ -99,7 +104,10 @@ namespace BelneLia.Visualisation.Controls.Plot
         Track = 0x02,
         ContextMenu = 0x04,
 
-        All = 0x07
+        All = 0x07,
+
+        // Set by the trend controls for interactive Y scooters; not part of All.
+        YScooterDrag = 0x08
     }
 
     /// <summary>
@@ -110,7 +118,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         Linear = 0,
         Logarithmic = 1,
         Probability = 2,
-        DateTime = 3
+        DateTime = 3,
+        Time = DateTime
     }
 
     /// <summary>
@@ -123,7 +132,11 @@ namespace BelneLia.Visualisation.Controls.Plot
         Number = 0x01,
         DateTime = 0x02,
         ElapsedTime = 0x04,
-        TextLabel = 0x08
+        TextLabel = 0x08,
+
+        Text = TextLabel,
+        Name = TextLabel,
+        StringArray = TextLabel
     }
 
     /// <summary>
@@ -135,6 +148,7 @@ namespace BelneLia.Visualisation.Controls.Plot
     public enum PlotAxisID
     {
         None = 0x00,
+        Unknown = None,
         X = 0x01,
         X2 = 0x02,
         Y = 0x04,
@@ -149,6 +163,15 @@ namespace BelneLia.Visualisation.Controls.Plot
         XMask = 0x03,
         YMask = 0x0C,
         ZMask = 0x30,
+
+        All = XMask | YMask | ZMask,
+        XAxis = X,
+        X2Axis = X2,
+        YAxis = Y,
+        Y1 = Y,
+        Bottom = X,
+        Left = Y,
+        ZoomableXAxis = XMask,
     }
 
 
@@ -163,7 +186,12 @@ namespace BelneLia.Visualisation.Controls.Plot
         RectXMergedY, //using 1 X and Multiple Y Axes merged onto single Y axis
         
         TriangXYZ, //trianglular cartesian plane
-        ThreeDXYZ //full 3D XYZ axes
+        ThreeDXYZ, //full 3D XYZ axes
+
+        Default = RectXY,
+        None = RectXY,
+        MultiScale = RectXMultiY,
+        Stacked = RectXStackedY
     }
 
     /// <summary>
@@ -180,7 +208,11 @@ namespace BelneLia.Visualisation.Controls.Plot
         SurfaceGrid = 5,
         Bubble = 6,
         HiLo = 7,
-        HiLoAvg = 8
+        HiLoAvg = 8,
+        Point = Line,
+        Value = Line,
+        Name = Bar,
+        X1Y = Bar
     }
 
     /// <summary>
@@ -210,7 +242,13 @@ namespace BelneLia.Visualisation.Controls.Plot
         /// </summary>
         ShapeMask = 0x0F,
 
-        Filled = 0x10
+        Filled = 0x10,
+
+        FilledCircle = Circle | Filled,
+        FilledDiamond = Diamond | Filled,
+        FilledSquare = Square | Filled,
+        FilledTriangleUp = TriangleUp | Filled,
+        FilledTriangleDown = TriangleDown | Filled
     }
 
     public enum LineStyle
@@ -219,6 +257,7 @@ namespace BelneLia.Visualisation.Controls.Plot
         Solid,
         Dot,
         Dash,
+        Dashed = Dash,
         DashDot,
         DashDotDot
     }
@@ -241,7 +280,11 @@ namespace BelneLia.Visualisation.Controls.Plot
     public enum PlotAxisScaling
     {
         None = 0x00,
+        Fixed = None,
+        Manual = None,
+        AbsoluteWithExplicitMinorDivisions = None,
         Auto = 0x01,
+        Automatic = Auto,
         AutoMargin = 0x03
     }
 
@@ -261,7 +304,13 @@ namespace BelneLia.Visualisation.Controls.Plot
         Labels = 0x0010,
         Title = 0x0020,
 
-        Edge = 0x0040
+        Edge = 0x0040,
+
+        Axis = Edge,
+        AxisLabel = Labels,
+        AxisTitle = Title,
+        Grid = MajorGridLines | MinorGridLines,
+        Cursor = MajorTicks | MinorTicks
     }
 
     public enum LabelOrientation
@@ -288,7 +337,11 @@ namespace BelneLia.Visualisation.Controls.Plot
         HiLoLine = 0x0080,
         HiLoTicks = 0x0100,
         CurrentXValueEnd = 0x0200, //hilo visual element
-        CurrentYValueEnd = 0x0400 //hilo visual element
+        CurrentYValueEnd = 0x0400, //hilo visual element
+
+        Symbols = Symbol,
+        PointLabels = Label,
+        Bars = Fill
     }
 
 

@@ -2257,13 +2257,13 @@ namespace BelneLia.Visualisation.Controls.Plot
         protected virtual void OnDoubleClickAction(PlotClickEventArgs e)
         {
             if (DoubleClickAction != null)
-                DoubleClickAction.Invoke(this, new DoActionEventArgs<PlotClickEventArgs>(e));
+                DoubleClickAction.Invoke(this, new DoActionEventArgs<PlotClickEventArgs>(e, Rect.Empty));
         }
 
         protected virtual void OnSelectAction(PlotClickEventArgs e)
         {
             if (SelectAction != null)
-                SelectAction.Invoke(this, new DoActionEventArgs<PlotClickEventArgs>(e));
+                SelectAction.Invoke(this, new DoActionEventArgs<PlotClickEventArgs>(e, Rect.Empty));
         }
 
         /// <summary>

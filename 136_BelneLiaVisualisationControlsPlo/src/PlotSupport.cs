@@ -21,6 +21,8 @@ namespace BelneLia.Visualisation.Controls.Plot
 {
     public static class PlotSupport
     {
+        public const double MajorTickLength = PlotAxisConstants.MajorTickLength;
+        public const double MinorTickLength = PlotAxisConstants.MinorTickLength;
         #region members
 
         private static Color[] _colourSet =
@@ -2827,7 +2829,7 @@ namespace BelneLia.Visualisation.Controls.Plot
             return v3D;
         }
 
-        public static Int32Collection MakeInt32Collection(int[] values)
+        public static Int32Collection MakeInt32Collection(params int[] values)
         {
             Int32Collection ret = new Int32Collection();
             foreach(int val in values)

@@ -317,7 +317,7 @@ namespace BelneLia.Visualisation.Controls.Trend
             {
                 Rect extents = Trend.GetDataExtents();
                 Boolean checkConversion = false;
-                Object scooterPosition = PlotSupport.DoubleToValue(_graph.Axes.GetAxis(PlotAxisID.Bottom), _trackLineValue, ref checkConversion);
+                Object scooterPosition = PlotSupport.DoubleToValue(_graph.Axes.GetAxis(PlotAxisID.Bottom), _trackLineValue, out checkConversion);
                 // The marker is shown only when the value converts for the bottom axis and lies
                 // within the data's X extents. Otherwise it stays hidden even when
                 // TrackLineVisible is true.

@@ -10,7 +10,6 @@ using BelneLia.Visualisation.Controls.Support.LocalSupport;
 using System.Windows.Threading;
 using drawing = System.Windows.Media;
 using System.Reflection;
-using BelneLia.Visualisation.Controls.Support.Stats;
 
 namespace BelneLia.Visualisation.Controls.Trend
 {
@@ -568,8 +567,8 @@ namespace BelneLia.Visualisation.Controls.Trend
                 ITrendCollection charts = Trends;
                 if (charts != null)
                 {
-                    double xValue = PlotSupport.ValueToDouble(graph.Axes.GetAxis(PlotAxisID.XAxis), e.GetAxisValue(PlotAxisID.XAxis), ref flag);
-                    double yValue = PlotSupport.ValueToDouble(graph.Axes.GetAxis(PlotAxisID.YAxis), e.GetAxisValue(PlotAxisID.YAxis), ref flag);
+                    double xValue = PlotSupport.ValueToDouble(graph.Axes.GetAxis(PlotAxisID.XAxis), e.GetAxisValue(PlotAxisID.XAxis), out flag);
+                    double yValue = PlotSupport.ValueToDouble(graph.Axes.GetAxis(PlotAxisID.YAxis), e.GetAxisValue(PlotAxisID.YAxis), out flag);
                     charts.SetTrackPosition(xValue, yValue, e.Visible, true);
                 }
             }
@@ -1049,7 +1048,7 @@ namespace BelneLia.Visualisation.Controls.Trend
             // axis takes min and max.
             if (!(iPAxis is IMultiGraphAxis) || _childAxisLayout  != ChildAxisLayout.Normalised)
             {
-                SetAxisRange(iPAxis, PlotSupport.ValueToDouble(iPAxis, min, ref flag), PlotSupport.ValueToDouble(iPAxis, max, ref flag));
+                SetAxisRange(iPAxis, PlotSupport.ValueToDouble(iPAxis, min, out flag), PlotSupport.ValueToDouble(iPAxis, max, out flag));
             }
 
             iPAxis.DataLabelFormatString = format;
@@ -1068,7 +1067,7 @@ namespace BelneLia.Visualisation.Controls.Trend
             else
             {
                 axis.Scaling = PlotAxisScaling.AbsoluteWithExplicitMinorDivisions;
-                axis.DataRange.SetAbsolute(min, max, inclusive: true);
+                axis.DataRange.SetAbsolute(min, max, true);
             }
         }
 
@@ -1132,7 +1131,7 @@ namespace BelneLia.Visualisation.Controls.Trend
                     // hidden on this graph.
                     if (charts.TrackLineValue >= dataExtents.Left && charts.TrackLineValue <= dataExtents.Right)
                     {
-                        object x = PlotSupport.DoubleToValue(scooter.LinkedAxis, charts.TrackLineValue, ref flag);
+                        object x = PlotSupport.DoubleToValue(scooter.LinkedAxis, charts.TrackLineValue, out flag);
                         if (flag)
                         {
                             scooter.ScooterPosition = x;

@@ -21,6 +21,6 @@ namespace Belnelia.Enterprise.Security
     /// <returns>
     /// True if the access is allowed.
     ///</returns>
-    bool AccessCheck(IIdentity userIdentity, object securableObject, StandardPermissionEnum permission, bool auditFlag);
+    bool AccessCheck(System.Security.Principal.IIdentity userIdentity, object securableObject, StandardPermissionEnum permission, bool auditFlag);
   }
 }

@@ -151,6 +151,72 @@ namespace BelneLia.Visualisation.Controls.Plot
       }
     }
 
+    public virtual double TitleFontSize
+    {
+      get { return this._titleFontSize; }
+      set { if (this._titleFontSize != value) { this._titleFontSize = value; _visualElementsChanged = true; } }
+    }
+    private double _titleFontSize = 12;
+
+    public virtual FontStyle? TitleFontStyle
+    {
+      get { return this._titleFontStyle; }
+      set { if (this._titleFontStyle != value) { this._titleFontStyle = value; _visualElementsChanged = true; } }
+    }
+    private FontStyle? _titleFontStyle;
+
+    public virtual FontWeight? TitleFontWeight
+    {
+      get { return this._titleFontWeight; }
+      set { if (this._titleFontWeight != value) { this._titleFontWeight = value; _visualElementsChanged = true; } }
+    }
+    private FontWeight? _titleFontWeight;
+
+    public virtual TextDecorationCollection TitleTextDecorations
+    {
+      get { return this._titleTextDecorations; }
+      set { if (this._titleTextDecorations != value) { this._titleTextDecorations = value; _visualElementsChanged = true; } }
+    }
+    private TextDecorationCollection _titleTextDecorations;
+
+    public virtual double LabelFontSize
+    {
+      get { return this._labelFontSize; }
+      set { if (this._labelFontSize != value) { this._labelFontSize = value; _visualElementsChanged = true; } }
+    }
+    private double _labelFontSize = 11;
+
+    public virtual FontStyle? LabelFontStyle
+    {
+      get { return this._labelFontStyle; }
+      set { if (this._labelFontStyle != value) { this._labelFontStyle = value; _visualElementsChanged = true; } }
+    }
+    private FontStyle? _labelFontStyle;
+
+    public virtual FontWeight? LabelFontWeight
+    {
+      get { return this._labelFontWeight; }
+      set { if (this._labelFontWeight != value) { this._labelFontWeight = value; _visualElementsChanged = true; } }
+    }
+    private FontWeight? _labelFontWeight;
+
+    public virtual TextDecorationCollection LabelTextDecorations
+    {
+      get { return this._labelTextDecorations; }
+      set { if (this._labelTextDecorations != value) { this._labelTextDecorations = value; _visualElementsChanged = true; } }
+    }
+    private TextDecorationCollection _labelTextDecorations;
+
+    /// <summary>
+    /// Format of this axis's value in scooter labels; null or empty lets the scooter choose.
+    /// </summary>
+    public virtual string ScooterValueFormat { get; set; }
+
+    // Label shifts set by a merged parent axis, for labels below, on and above the tick.
+    public double BottomLabelOffset { get; set; }
+    public double CenterLabelOffset { get; set; }
+    public double TopLabelOffset { get; set; }
+
     public virtual LabelOrientation LabelOrientation
     {
       get
@@ -680,7 +746,7 @@ namespace BelneLia.Visualisation.Controls.Plot
     /// <summary>
     /// A default-constructed PlotAxisID, compared against PlotAxisID.None in LinkedAxis.
     /// </summary>
-    private PlotAxisID _linkedAxisId = new Plot.PlotAxisID();
+    private PlotAxisID _linkedAxisId = new PlotAxisID();
 
     private System.Windows.Media.FontFamily _titleTypeface = null;
 

@@ -17,6 +17,7 @@ namespace BelneLia.Visualisation.Controls.Support
         AlwaysAvoid = 0X20,
         HighContrast = 0X40,
         // Colours may wrap around the palette, keeping three visible copies apart.
-        AvoidWrapAroundWithThreeVisibleCopies = 0X80
+        AvoidWrapAroundWithThreeVisibleCopies = 0X80,
+        SixColourRotate = None
     }
 }

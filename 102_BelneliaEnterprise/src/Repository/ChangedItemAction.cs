@@ -1,0 +1,28 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using System.Runtime.Serialization;
+using Belnelia.Enterprise.Workspace;
+using Belnelia.Enterprise.Repository;
+
+using Belnelia.Enterprise.Repository.Query;
+namespace Belnelia.Enterprise.Repository
+{
+	/// <summary>
+	/// What happened to an item in a change list.
+	/// </summary>
+	public enum ChangedItemAction
+	{
+		Unchanged,
+		Add,
+		Added,
+		Modified,
+		Replace,
+		Set,
+		Remove,
+		Delete,
+		Synched,
+	}
+}

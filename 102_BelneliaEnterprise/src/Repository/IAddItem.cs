@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using System.Runtime.Serialization;
+using Belnelia.Enterprise.Workspace;
+using Belnelia.Enterprise.Repository;
+
+using Belnelia.Enterprise.Repository.Query;
+namespace Belnelia.Enterprise.Repository
+{
+	/// <summary>
+	/// The change that adds an item to a collection.
+	/// </summary>
+	public interface IAddItem : IRepositoryChange
+	{
+		IRepositoryItemCollection Collection { get; }
+		IRepositoryItem Item { get; }
+	}
+}

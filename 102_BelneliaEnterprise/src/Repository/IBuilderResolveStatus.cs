@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using System.Runtime.Serialization;
+using Belnelia.Enterprise.Workspace;
+using Belnelia.Enterprise.Repository;
+
+using Belnelia.Enterprise.Repository.Query;
+namespace Belnelia.Enterprise.Repository
+{
+	public interface IBuilderResolveStatus
+	{
+		void AddError(string error);
+		void AddUnresolvedReference(IIdentifier identifier);
+		string[] Errors { get; }
+		bool ResolveSucessful { get; }
+		IIdentifier[] UnresolvedReferences { get; }
+	}
+}

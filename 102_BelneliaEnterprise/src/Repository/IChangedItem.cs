@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using System.Runtime.Serialization;
+using Belnelia.Enterprise.Workspace;
+using Belnelia.Enterprise.Repository;
+
+using Belnelia.Enterprise.Repository.Query;
+namespace Belnelia.Enterprise.Repository
+{
+	public interface IChangedItem
+	{
+		void AddVersionInformation(IChangedItemVersionInformation versionInfo);
+		IChangedItemVersionInformation[] ChangedVersionInformation { get; }
+		Guid Guid { get; set; }
+		int ID { get; set; }
+		Type ItemType { get; }
+		string Name { get; set; }
+	}
+}

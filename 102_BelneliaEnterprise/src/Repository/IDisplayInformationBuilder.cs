@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using System.Runtime.Serialization;
+using Belnelia.Enterprise.Workspace;
+using Belnelia.Enterprise.Repository;
+
+using Belnelia.Enterprise.Repository.Query;
+namespace Belnelia.Enterprise.Repository
+{
+	public interface IDisplayInformationBuilder
+	{
+		void Clear();
+		IDisplayInformation Create();
+		string Description { get; set; }
+		int BusinessProcessID { get; set; }
+		string Name { get; set; }
+		int LocaleID { get; set; }
+	}
+}

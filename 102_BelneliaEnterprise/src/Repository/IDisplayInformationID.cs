@@ -1,0 +1,20 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using System.Runtime.Serialization;
+using Belnelia.Enterprise.Workspace;
+using Belnelia.Enterprise.Repository;
+
+using Belnelia.Enterprise.Repository.Query;
+namespace Belnelia.Enterprise.Repository
+{
+	/// <summary>
+	/// The ID of the set of display names an item holds (0: none).
+	/// </summary>
+	public interface IDisplayInformationID
+	{
+		int DisplayInformationID { get; }
+	}
+}

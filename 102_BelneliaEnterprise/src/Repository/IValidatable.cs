@@ -1,0 +1,20 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using System.Runtime.Serialization;
+using Belnelia.Enterprise.Workspace;
+using Belnelia.Enterprise.Repository;
+
+using Belnelia.Enterprise.Repository.Query;
+namespace Belnelia.Enterprise.Repository
+{
+	/// <summary>
+	/// Something that checks itself, reporting what is wrong to the listener.
+	/// </summary>
+	public interface IValidatable
+	{
+		bool Validate(IIdentifierFactory identifierFactory, IValidationEventListener listener);
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using System.Runtime.Serialization;
+using Belnelia.Enterprise.Workspace;
+using Belnelia.Enterprise.Repository;
+
+using Belnelia.Enterprise.Repository.Query;
+namespace Belnelia.Enterprise.Repository
+{
+	public interface IValue
+	{
+		IIdentifierID InstanceIdentifier { get; }
+		int ID { get; }
+		Guid Guid { get; }
+		string Name { get; }
+		void ReadReflectedProperty(IReflectedPropertyValue propertyValue);
+		void ReadReflectedProperties(IReflectedPropertyValue[] properties);
+		IReflectedPropertyValue[] ReflectedRead(IReflectedProperty[] properties);
+		IReflectedProperty[] ReflectedProperties(string[] propertyNames);
+	}
+}

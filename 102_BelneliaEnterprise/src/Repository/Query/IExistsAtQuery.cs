@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using System.Runtime.Serialization;
+using Belnelia.Enterprise.Workspace;
+using Belnelia.Enterprise.Repository;
+
+namespace Belnelia.Enterprise.Repository.Query
+{
+	/// <summary>
+	/// Selects the items that exist at a time.
+	/// </summary>
+	public interface IExistsAtQuery : IRepositoryItemQuery
+	{
+		DateTime AtTime { get; }
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using System.Runtime.Serialization;
+using Belnelia.Enterprise.Workspace;
+using Belnelia.Enterprise.Repository;
+
+namespace Belnelia.Enterprise.Repository.Query
+{
+	public interface IReflectedPropertyEqualsQuery : IRepositoryItemQuery
+	{
+		string QueryDescription { get; }
+		Type[] ReflectedTypes { get; }
+		string[] PropertyNames { get; }
+		QueryOperators QueryOperator { get; }
+		object Value { get; }
+		bool Not { get; }
+		Query.ArrayOperators ArrayProcessing { get; }
+		bool MatchOtherTypes { get; }
+	}
+}

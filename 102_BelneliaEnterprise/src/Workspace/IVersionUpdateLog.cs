@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using System.Runtime.Serialization;
+using Belnelia.Enterprise.Workspace;
+using Belnelia.Enterprise.Repository;
+
+namespace Belnelia.Enterprise.Workspace
+{
+	/// <summary>
+	/// The log of the version updates a workspace went through.
+	/// </summary>
+	public interface IVersionUpdateLog
+	{
+		LogEntry[] VersionUpdateLog { get; }
+	}
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Collections;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.Enterprise.Repository.Constraint;
+using Belnelia.Enterprise.Repository.Query;
+using log4net;
+using Xunit;
+
+namespace BelneLia.Suite.Tests
+{
+    public class EnterpriseRepositoryTests
+    {
+        // A minimal item type with one required property, as the BELRELIO parts define theirs.
+        public interface ITestUnit : IDescribedItem { string Symbol { get; } }
+
+        [Serializable]
+        public class TestUnit : DescribedTimespanElement, ITestUnit
+        {
+            private readonly string symbol;
+            public TestUnit(Timespan timespan, TestUnitBuilder builder) : base(timespan, builder, builder) { symbol = builder.Symbol; }
+            [NotNull]
+            public string Symbol { get { return symbol; } }
+        }
+
+        public class TestUnitBuilder : DescribedTimespanElementBuilder
+        {
+            public string Symbol;
+            public TestUnitBuilder(IRepository repository) : base(repository) { }
+            public TestUnitBuilder(TestUnitBuilder source) : base(source) { Symbol = source.Symbol; }
+            public override Type CreatedType { get { return typeof(ITestUnit); } }
+            public override ITimespanElementBuilder Clone() { return new TestUnitBuilder(this); }
+            public override ITimespanElement CreateElement(Timespan timespan, ITimespanElementBuilder builder) { return new TestUnit(timespan, (TestUnitBuilder)builder); }
+        }
+
+        public class TestUnitCollection : RepositoryItemCollectionBase
+        {
+            public TestUnitCollection(RepositoryBase repository) : base(repository) { }
+            public override int ID { get { return 1; } }
+            public override Guid Guid { get { return new Guid("6f0c3c55-4d1e-4c0b-9a43-1e1d7b0e2a01"); } }
+            public override Type ItemType { get { return typeof(ITestUnit); } }
+            public override IRepositoryItemBuilder CreateBuilder() { return new TestUnitBuilder(Repository); }
+        }
+
+        public class TestRepository : RepositoryBase
+        {
+            private readonly TestUnitCollection units;
+            public TestRepository() : base((IRepositoryController)null) { units = new TestUnitCollection(this); }
+            protected override ILog DiagnosticLog { get { return LogManager.GetLogger(typeof(TestRepository)); } }
+            public override IRepositoryItemCollection[] Collections { get { return new IRepositoryItemCollection[] { units }; } }
+            public override IRepository Clone() { throw new NotSupportedException(); }
+            public override IRepository DeepCopy() { throw new NotSupportedException(); }
+            public override RepositoryBase NewRepository() { return new TestRepository(); }
+            public TestUnitCollection Units { get { return units; } }
+        }
+
+        private static TestUnit Build(IRepository repository, int id, string name, string symbol)
+        {
+            TestUnitBuilder builder = new TestUnitBuilder(repository);
+            builder.SetIdentity(id, Guid.NewGuid(), name);
+            builder.Symbol = symbol;
+            builder.TimeBegin = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            builder.TimeEnd = new DateTime(2030, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            return (TestUnit)builder.Create();
+        }
+
+        [Fact]
+        public void BuiltItemIsValidatedSavedAndQueriedBack()
+        {
+            TestRepository repository = new TestRepository();
+            TestUnit unit = Build(repository, 100001, "Metre", "m");
+            Assert.True(unit.Validate(null, new XmlValidationEventListener(null, new ArrayList(), 10, false)));
+
+            repository.Units.Add(unit);
+
+            IRepositoryItem[] found = repository.FindMultiple(NameQuery.CreateQuery("Metre", typeof(ITestUnit), "by name"));
+            Assert.Single(found);
+            Assert.Equal("m", ((ITestUnit)found[0]).Symbol);
+            Assert.Same(unit, repository.Units.Find(100001));
+        }
+
+        [Fact]
+        public void MissingRequiredValueIsRefused()
+        {
+            TestUnit unit = Build(null, 100002, "Gram", null);
+            ArrayList errors = new ArrayList();
+            Assert.False(unit.Validate(null, new XmlValidationEventListener(null, errors, 10, false)));
+            Assert.Throws<PropertyConstraintException>(() => unit.Validate(null, DefaultValidationEventListener.Instance));
+        }
+
+        [Fact]
+        public void TimespanElementTakesEffectAndExpires()
+        {
+            TestUnit unit = Build(null, 100003, "Litre", "l");
+            Assert.Null(unit.At(new DateTime(2019, 6, 1, 0, 0, 0, DateTimeKind.Utc)));
+            Assert.NotNull(unit.At(new DateTime(2025, 6, 1, 0, 0, 0, DateTimeKind.Utc)));
+            Assert.Null(unit.At(new DateTime(2030, 1, 1, 0, 0, 0, DateTimeKind.Utc)));
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.Enterprise.Repository.Query;
+using Belnelia.Enterprise.Workspace;
+using log4net;
+using Xunit;
+
+namespace BelneLia.Suite.Tests
+{
+    public class EnterpriseWorkspaceTests
+    {
+        // A repository controller, as the BELRELIO parts declare theirs, over units kept in memory.
+        public class UnitController : RepositoryControllerBase
+        {
+            public UnitController() : base(7, new Guid("0f4f4a8e-52a5-4b8e-9d0e-6a1f0e0c7a11"), "Units") { }
+            protected override ILog DiagnosticLog { get { return LogManager.GetLogger(typeof(UnitController)); } }
+            public override string DefaultComponentName { get { return "Units"; } }
+            public override Guid DefaultComponentGuid { get { return new Guid("0f4f4a8e-52a5-4b8e-9d0e-6a1f0e0c7a11"); } }
+            public override ComponentBase CreateDisconnected(IComponentServices services) { return null; }
+            protected override RepositoryAdapterBase CreateAdapter() { return new RepositoryAdapterDisconnected(new UnitRepository(null), ComponentServices); }
+            protected override IRepository CreateRepository() { return new UnitRepository(this); }
+        }
+
+        public class UnitRepository : RepositoryBase
+        {
+            private readonly EnterpriseRepositoryTests.TestUnitCollection units;
+            public UnitRepository(IRepositoryController controller) : base(controller) { units = new EnterpriseRepositoryTests.TestUnitCollection(this); }
+            protected override ILog DiagnosticLog { get { return LogManager.GetLogger(typeof(UnitRepository)); } }
+            public override IRepositoryItemCollection[] Collections { get { return new IRepositoryItemCollection[] { units }; } }
+            public override IRepository Clone() { return new UnitRepository(Controller); }
+            public override IRepository DeepCopy() { return new UnitRepository(Controller); }
+            public override RepositoryBase NewRepository() { return new UnitRepository(Controller); }
+        }
+
+        [Fact]
+        public void WorkspaceOpensWithItsRepository()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ws" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Units.xml"),
+                "<workspace><name>Units</name><versionStrategy>Working</versionStrategy>" +
+                "<workspaceComponent><name>UnitRepository</name><ID>7</ID>" +
+                "<assemblyName>" + typeof(UnitController).Assembly.GetName().Name + "</assemblyName>" +
+                "<classTypeName>" + typeof(UnitController).FullName + "</classTypeName></workspaceComponent></workspace>");
+
+            Workspace workspace = new Workspace();
+            workspace.Setup(dir, "Units.xml", "");
+            workspace.Initialize();
+
+            Assert.Null(workspace.InitializeException);
+            Assert.Equal("Units", workspace.Name);
+            Assert.False(workspace.IsWorkspaceReadOnly);
+            IRepositoryController controller = (IRepositoryController)workspace.Find(typeof(IRepositoryController));
+            IRepository repository = controller.GetRepository(AllItemQuery.CreateQuery());
+            Assert.IsType<UnitRepository>(repository);
+        }
+    }
+}
