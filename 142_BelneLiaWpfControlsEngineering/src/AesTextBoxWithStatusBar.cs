@@ -382,7 +382,7 @@ namespace BelneLia.WpfControls.Engineering
                 {
                     var menuItem = new MenuItem
                     {
-                        Header = Resources.ContextMenuHeaderCopy,
+                        Header = Properties.Resources.ContextMenuHeaderCopy,
                         Command = ApplicationCommands.Copy,
                         CommandTarget = _richTextBox
                     };
@@ -394,7 +394,7 @@ namespace BelneLia.WpfControls.Engineering
                 {
                     var menuItem = new MenuItem
                     {
-                        Header = Resources.ContextMenuHeaderCut,
+                        Header = Properties.Resources.ContextMenuHeaderCut,
                         Command = ApplicationCommands.Cut,
                         CommandTarget = _richTextBox
                     };
@@ -406,7 +406,7 @@ namespace BelneLia.WpfControls.Engineering
                 {
                     var menuItem = new MenuItem
                     {
-                        Header = Resources.ContextMenuHeaderPaste,
+                        Header = Properties.Resources.ContextMenuHeaderPaste,
                         Command = ApplicationCommands.Paste,
                         CommandTarget = _richTextBox
                     };

@@ -128,7 +128,7 @@ namespace BelneLia.WpfControls.Engineering
         /// The command text also serves as the header of the Clear menu item.
         /// </summary>
         private static readonly RoutedUICommand _clearVariableCommand =
-            new RoutedUICommand(Resources.Clear, "Clear", typeof(AesVariableControlBase));
+            new RoutedUICommand(Properties.Resources.Clear, "Clear", typeof(AesVariableControlBase));
 
         /// <summary>
         /// Gets the value for the clear command.
@@ -510,7 +510,7 @@ namespace BelneLia.WpfControls.Engineering
                 undoIconImage.Source = new BitmapImage(new Uri(location + @"Undo16.ico"));
                 menu.Items.Add(new MenuItem
                 {
-                    Header = Resources.ContextMenuHeaderUndo,
+                    Header = Properties.Resources.ContextMenuHeaderUndo,
                     InputGestureText = string.Empty,
                     Command = ApplicationCommands.Undo,
                     CommandTarget = this,
@@ -521,7 +521,7 @@ namespace BelneLia.WpfControls.Engineering
                 cutIconImage.Source = new BitmapImage(new Uri(location + @"Cut16.ico"));
                 menu.Items.Add(new MenuItem
                 {
-                    Header = Resources.ContextMenuHeaderCut,
+                    Header = Properties.Resources.ContextMenuHeaderCut,
                     InputGestureText = string.Empty,
                     Command = ApplicationCommands.Cut,
                     CommandTarget = this,
@@ -531,7 +531,7 @@ namespace BelneLia.WpfControls.Engineering
                 copyIconImage.Source = new BitmapImage(new Uri(location + @"Copy16.ico"));
                 menu.Items.Add(new MenuItem
                 {
-                    Header = Resources.ContextMenuHeaderCopy,
+                    Header = Properties.Resources.ContextMenuHeaderCopy,
                     InputGestureText = string.Empty,
                     Command = ApplicationCommands.Copy,
                     CommandTarget = this,
@@ -541,7 +541,7 @@ namespace BelneLia.WpfControls.Engineering
                 pasteIconImage.Source = new BitmapImage(new Uri(location + @"Paste16.ico"));
                 menu.Items.Add(new MenuItem
                 {
-                    Header = Resources.ContextMenuHeaderPaste,
+                    Header = Properties.Resources.ContextMenuHeaderPaste,
                     InputGestureText = string.Empty,
                     Command = ApplicationCommands.Paste,
                     CommandTarget = this,
@@ -550,7 +550,7 @@ namespace BelneLia.WpfControls.Engineering
                 menu.Items.Add(new Separator());
                 menu.Items.Add(new MenuItem
                 {
-                    Header = Resources.ContextMenuHeaderSelectAll,
+                    Header = Properties.Resources.ContextMenuHeaderSelectAll,
                     InputGestureText = string.Empty,
                     Command = ApplicationCommands.SelectAll,
                     CommandTarget = this

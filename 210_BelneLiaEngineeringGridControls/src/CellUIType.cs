@@ -23,6 +23,16 @@ namespace BelneLia.Engineering.GridControls
         /// <summary>
         /// ComboBox type
         /// </summary>
-        ComboBox
+        ComboBox,
+
+        /// <summary>
+        /// Generic type: the cell shows the column's own template
+        /// </summary>
+        Generic,
+
+        /// <summary>
+        /// Default type: not specified
+        /// </summary>
+        Default = Unknown
     }
 }

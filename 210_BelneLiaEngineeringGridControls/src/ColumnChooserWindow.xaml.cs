@@ -100,7 +100,7 @@ namespace BelneLia.Engineering.GridControls
 
         #region Events
 
-        protected override void OnInitialized(EventArgs e)
+        protected override void OnInitialized(System.EventArgs e)
         {
             try
             {

@@ -451,7 +451,7 @@ namespace BelneLia.Engineering.GridControls {
                     bool templateNeedsUpdate;
                     CopyCellData(valueToCheck, currentLoadedData, out templateNeedsUpdate);
                     InternalSetData(key, currentLoadedData);
-                    DataTable.OnCellValueReloaded(currentLoadedData, valueToCheck, internalUpdate: true);
+                    DataTable.OnCellValueReloaded(currentLoadedData, valueToCheck, reuseOriginalCellValue: true);
                     currentLoadedData.InvalidateDisplayText();
                     // Only a change in whether a warning tooltip or prefix image is present needs
                     // the control template rebuilt.

@@ -722,7 +722,7 @@ namespace BelneLia.Engineering.GridControls
       /// </summary>
       /// <param name="targetCellValue">Target cell value.</param>
       /// <param name="feedCellValue">Feed cell value.</param>
-      protected internal virtual void OnCellValueReloaded(IDataCell targetCellValue, IDataCell feedCellValue, bool reuseOriginalCellValue)
+      protected internal virtual void OnCellValueReloaded(IDataCell targetCellValue, IDataCell feedCellValue, bool reuseOriginalCellValue = false)
       {
          // The loaded event is raised only when the target cell is already loaded and a grid is
          // bound.

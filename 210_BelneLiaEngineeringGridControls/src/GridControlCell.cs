@@ -1582,9 +1582,9 @@ namespace BelneLia.Engineering.GridControls
             /// <returns></returns>
             public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
             {
-                var cellInfo = value as DataCellInfo;
+                var cellInfo = value as DataCellInfo? ?? new DataCellInfo();
                 var cell = parameter as GridControlCell;
-                if (cellInfo != null && cell != null && cell.Column != null)
+                if (!cellInfo.IsEmpty && cell != null && cell.Column != null)
                 {
 
                     DataGridColumn dataColumn;

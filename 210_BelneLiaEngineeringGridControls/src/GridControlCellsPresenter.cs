@@ -74,10 +74,10 @@ namespace BelneLia.Engineering.GridControls
             // kept.
             if (baseSize.Width <= 0)
             {
-                var dataGridRowsPresenter = Utilities.GetAncestorFromType(this, typeof(DataGridRowsPresenter), false) as DataGridRowsPresenter;
+                var dataGridRowsPresenter = Infragistics.Windows.Utilities.GetAncestorFromType(this, typeof(DataGridRowsPresenter), false) as DataGridRowsPresenter;
                 if (dataGridRowsPresenter != null)
                 {
-                    var anotherGridControlCellsPresenter = Utilities.GetDescendantFromType(dataGridRowsPresenter, typeof(GridControlCellsPresenter), false) as GridControlCellsPresenter;
+                    var anotherGridControlCellsPresenter = Infragistics.Windows.Utilities.GetDescendantFromType(dataGridRowsPresenter, typeof(GridControlCellsPresenter), false) as GridControlCellsPresenter;
                     if (anotherGridControlCellsPresenter != null)
                     {
                         if (baseSize.Height > 0)

@@ -7,6 +7,8 @@ namespace BelneLia.Engineering.GridControls
     {
         NotAllowed,
         AllowSingleColumnSorting,
-        AllowMultipleColumnsSorting
+        AllowMultipleColumnsSorting,
+        NoSorting = NotAllowed,
+        DoNotSortByHeader = NotAllowed
     }
 }

@@ -106,6 +106,14 @@ namespace BelneLia.Engineering.GridControls.AutomationPeers
             return (_dataGridPeer.Owner as DataGrid).ItemContainerGenerator.ContainerFromItem(Item) as UIElement;
         }
 
+        /// <summary>
+        /// Gets the automation peer of the row header of this item's row, or <see langword="null"/> while the row is not generated.
+        /// </summary>
+        internal AutomationPeer RowHeaderAutomationPeer
+        {
+            get { return (GetItemContainerPeer() as GridControlDGRowAutomationPeer)?.RowHeaderAutomationPeer; }
+        }
+
         # region Private methods
 
         /// <summary>

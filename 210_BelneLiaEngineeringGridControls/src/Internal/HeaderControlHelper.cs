@@ -118,7 +118,7 @@ namespace BelneLia.Engineering.GridControls.Internal
 		public static void RenderFilterFlag(DataColumnHeaderControl control, DrawingContext dc)
 		{
 			if (control.Column != null && control.Column.TargetGridColumn != null &&
-				control.Column.Filter.Visibility != FilterVisibility.Hidden && control.Column.TargetGridColumn.GridControlOwner.AllowRecordFiltering && 
+				control.Column.Filter.Visibility != Visibility.Hidden && control.Column.TargetGridColumn.GridControlOwner.AllowRecordFiltering && 
 				control.ActualWidth > 40 && control.ActualHeight > 20)
 			{
 				ImageSource flag;

@@ -4,10 +4,7 @@ namespace BelneLia.Engineering.GridControls.Panel
     /// Each method returns a name for a new, cloned or renamed item, built from the given name
     /// where one is passed.
     /// </summary>
-    public interface INameProvider
+    public partial interface INameProvider
     {
-        string GenerateNewNameForAdding();
-        string GenereteNewNameForCloning(string baseName);
-        string GenerateNewNameForRenaming(string nameToChange);
     }
 }

@@ -3,7 +3,7 @@ namespace BelneLia.Engineering.GridControls.Panel
     /// <summary>
     /// Provides new grid name when adding/cloning/renaming grid.
     /// </summary>
-    public interface INameProvider
+    public partial interface INameProvider
     {
         /// <summary>
         /// Generate new grid name for adding.

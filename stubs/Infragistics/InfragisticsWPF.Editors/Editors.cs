@@ -23,7 +23,7 @@ namespace Infragistics.Windows.Editors
     /// text that does not convert or lies outside raises EditModeValidationError and leaves Value as it was.
     /// Empty text gives DBNull.Value.
     /// </summary>
-    public class XamMaskedEditor : TextBox
+    public partial class XamMaskedEditor : TextBox
     {
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(object), typeof(XamMaskedEditor),
             new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
@@ -39,7 +39,7 @@ namespace Infragistics.Windows.Editors
 
         public Type ValueType { get; set; } = typeof(string);
 
-        public string Mask { get; set; }
+        public string Mask { get { return (string)GetValue(MaskProperty); } set { SetValue(MaskProperty, value); } }
 
         public char PromptChar { get; set; } = '_';
 
@@ -98,15 +98,14 @@ namespace Infragistics.Windows.Editors
     }
 
     /// <summary>An editable combo box whose Value is its text.</summary>
-    public class XamComboEditor : ComboBox
+    public partial class XamComboEditor : ComboBox
     {
         static XamComboEditor()
         {
             TextProperty.OverrideMetadata(typeof(XamComboEditor), new FrameworkPropertyMetadata(string.Empty, (d, e) =>
-                ((XamComboEditor)d).TextChanged?.Invoke(d, new RoutedPropertyChangedEventArgs<string>((string)e.OldValue, (string)e.NewValue))));
+                ((XamComboEditor)d).OnTextChanged((string)e.OldValue, (string)e.NewValue)));
         }
 
-        public object Value => SelectedItem ?? Text;
 
         public new event RoutedPropertyChangedEventHandler<string> TextChanged;
 

@@ -5,7 +5,7 @@ using System.Windows.Media;
 
 namespace Infragistics.Windows
 {
-    public static class Utilities
+    public static partial class Utilities
     {
         /// <summary>Depth-first search below the element for a FrameworkElement with the name.</summary>
         public static FrameworkElement GetDescendantFromName(DependencyObject parent, string name)

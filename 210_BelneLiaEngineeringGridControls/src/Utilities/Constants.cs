@@ -1,0 +1,6 @@
+namespace BelneLia.Engineering.GridControls.Utilities
+{
+    public static class Constants
+    {
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for Infragistics.Windows.Editors.XamTextEditor and XamComboTextEditor: the text editors the data grid puts in its cells.
+using System.Windows.Controls;
+
+namespace Infragistics.Windows.Editors
+{
+    public class XamTextEditor : TextBox
+    {
+    }
+
+    public class XamComboTextEditor : ComboBox
+    {
+    }
+}
