@@ -266,7 +266,7 @@ namespace BelneLia.Visualisation.Controls.EquationRenderer
                         // exponent is kept at the top of its slot.
                         EquationRendererSupport.BindFontSizeProperties(
                             this,
-                            child,
+                            child as Control,
                             new FontSizeToSuperSubscriptConverter());
 
                         bChild2.VerticalAlignment = VerticalAlignment.Top;

@@ -30,7 +30,7 @@ namespace BelneLia.Visualisation.Controls.Gantt
 	[TemplatePart(Name = PART_RightScrollBar, Type = typeof(ScrollBar))]
 	[TemplatePart(Name = TemplatePart_GridSplitter, Type = typeof(System.Windows.Controls.GridSplitter))]
 	[TemplatePart(Name = PART_TopLeftCornerBorder, Type = typeof(System.Windows.Controls.Border))]
-	public class GanttControl : System.Windows.Controls.Control
+	public partial class GanttControl : System.Windows.Controls.Control
 	{
 		#region fields
 		private const string PART_TopLeftCornerBorder = "PART_TopLeftCornerBorder";
@@ -128,7 +128,7 @@ namespace BelneLia.Visualisation.Controls.Gantt
 		/// </summary>
 		public static readonly DependencyProperty ViewportDateTimeRangeProperty =
 			DependencyProperty.Register("ViewportDateTimeRange"
-									   , typeof(Support.DateTimeRange)
+									   , typeof(DateTimeRange)
 									   , typeof(GanttControl)
 									   , new FrameworkPropertyMetadata(OnViewportDateTimeRangePropertyChanged));
 
@@ -138,7 +138,7 @@ namespace BelneLia.Visualisation.Controls.Gantt
 		/// </summary>
 		public static readonly DependencyProperty ScrollExtentDateTimeRangeProperty =
 			DependencyProperty.Register("ScrollExtentDateTimeRange"
-									   , typeof(Support.DateTimeRange)
+									   , typeof(DateTimeRange)
 									   , typeof(GanttControl)
 									   , new FrameworkPropertyMetadata(OnScrollExtentDateTimeRangePropertyChanged));
 

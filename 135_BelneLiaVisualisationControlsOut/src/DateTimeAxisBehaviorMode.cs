@@ -13,6 +13,11 @@ namespace BelneLia.Visualisation.Controls.OutlookDateAxis
         /// <summary>
         /// This behavior mode allows format and start date changes programmatically only (eg. setting the StartDate or TierSettingFormatters properties).
         /// </summary>
-        ManuallySet = 1
+        ManuallySet = 1,
+
+        /// <summary>
+        /// The name the Gantt control's printing uses: the tiers given are kept, as with ManuallySet.
+        /// </summary>
+        FullOverlapping = ManuallySet
     }
 }

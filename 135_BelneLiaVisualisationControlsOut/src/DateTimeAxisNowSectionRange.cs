@@ -12,6 +12,13 @@ namespace BelneLia.Visualisation.Controls.OutlookDateAxis
         CurrentWeek,
         CurrentMonth,
         CurrentYear,
-        Auto
+        Auto,
+        // Names the Gantt control uses.
+        None = Empty,
+        Minute = CurrentMinute,
+        Hour = CurrentHour,
+        Day = CurrentDay,
+        Week = CurrentWeek,
+        Month = CurrentMonth
     }
 }

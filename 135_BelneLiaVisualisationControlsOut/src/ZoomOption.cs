@@ -7,6 +7,10 @@ namespace BelneLia.Visualisation.Controls.OutlookDateAxis
     {
         Enabled,
         EnabledWithCtrlPressed,
-        Disabled
+        Disabled,
+        // Names the Gantt control uses.
+        Always = Enabled,
+        Ctrl = EnabledWithCtrlPressed,
+        AutoFocus = Enabled
     }
 }

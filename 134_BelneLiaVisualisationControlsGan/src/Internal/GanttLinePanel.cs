@@ -305,7 +305,7 @@ namespace BelneLia.Visualisation.Controls.Gantt.Internal
                     var ganttEventGroup = ganttEventGroups[i];
                     double start = 0;
                     double end = 0;
-                    if (line.OverlapPositionStrategy == OverlapPositionStrategy.TimeBased)
+                    if (line.OverlapPositionStrategy == PositionStrategy.ByDateTime)
                     {
                         var range = GetRealOverlappedDateTimeRange(ganttEventGroup);
                         start = line.GetPositionInThisLine(range.Start);

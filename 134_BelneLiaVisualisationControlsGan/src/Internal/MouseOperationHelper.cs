@@ -660,7 +660,7 @@ namespace BelneLia.Visualisation.Controls.Gantt.Internal
                             Point pEnd = pStart + new Vector(e.ActualWidth, e.ActualHeight);
                             // MostlyIntersect takes any overlap with the rectangle; every other
                             // mode needs the event's box fully inside it.
-                            if (this._ganttControl.DraggingSelectionMode == DraggingSelectionMode.MostlyIntersect)
+                            if (this._ganttControl.DraggingSelectionMode == EventDraggingSelectionMode.SelectWhenIntersected)
                             {
                                 if (rect.IntersectsWith(new Rect(pStart, pEnd)))
                                 {

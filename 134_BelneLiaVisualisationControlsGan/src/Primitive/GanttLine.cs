@@ -8,7 +8,6 @@ using BelneLia.Visualisation.Controls.Support;
 using System.Windows.Data;
 using System.Windows.Interop;
 using System.Windows.Controls;
-using BelneLia.Visualisation.Controls.Shared;
 using System.Windows.Media;
 using System.Collections.ObjectModel;
 using System.Windows.Markup;
