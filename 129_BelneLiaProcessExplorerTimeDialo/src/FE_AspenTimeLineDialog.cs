@@ -79,6 +79,10 @@ namespace BelneLia.ProcessExplorer.TimeDialogs
 		/// </summary>
 		[DispId(3)]
 		public extern virtual void SetTimeRange([In,MarshalAs(UnmanagedType.Struct)] object beginTime,[In,MarshalAs(UnmanagedType.Struct)] object endTime);
+
+		public extern virtual event _DAspenTimeLineDialogEvents_TimeChangedEventHandler TimeChanged;
+
+		public extern virtual event _DAspenTimeLineDialogEvents_ShutdownEventHandler Shutdown;
 		
 	}
 }

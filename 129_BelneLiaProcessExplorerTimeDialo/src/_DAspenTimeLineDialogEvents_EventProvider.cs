@@ -140,6 +140,10 @@ namespace BelneLia.ProcessExplorer.TimeDialogs
 			}
 		}
 
+		event _DAspenTimeLineDialogEvents_TimeChangedEventHandler _DAspenTimeLineDialogEvents_Event.TimeChanged { add { add_TimeChanged(value); } remove { remove_TimeChanged(value); } }
+
+		event _DAspenTimeLineDialogEvents_ShutdownEventHandler _DAspenTimeLineDialogEvents_Event.Shutdown { add { add_Shutdown(value); } remove { remove_Shutdown(value); } }
+
 		public _DAspenTimeLineDialogEvents_EventProvider(object A_1)
 		{
 			// Held weakly, so Init needs the container still alive when a handler is first added.

@@ -104,6 +104,8 @@ internal sealed class _DAt_controlEvents_EventProvider :_DAt_controlEvents_Event
         }
     }
 
+    event _DAt_controlEvents_ControlEventEventHandler _DAt_controlEvents_Event.ControlEvent { add { add_ControlEvent(value); } remove { remove_ControlEvent(value); } }
+
     public _DAt_controlEvents_EventProvider(Object A_1)
     {
        // Throws InvalidCastException unless the object implements IConnectionPointContainer. The
@@ -381,6 +383,10 @@ internal sealed class IAtTagListEvents_EventProvider :IAtTagListEvents_Event, ID
            Monitor.Exit(this);
         }
     }
+
+    event IAtTagListEvents_AddedEventHandler IAtTagListEvents_Event.Added { add { add_Added(value); } remove { remove_Added(value); } }
+    event IAtTagListEvents_RemovedEventHandler IAtTagListEvents_Event.Removed { add { add_Removed(value); } remove { remove_Removed(value); } }
+    event IAtTagListEvents_ChangedEventHandler IAtTagListEvents_Event.Changed { add { add_Changed(value); } remove { remove_Changed(value); } }
 
     public IAtTagListEvents_EventProvider(Object A_1)
     {

@@ -63,5 +63,6 @@ namespace BelneLia.ProcessExplorer.CoreControls
         [DispId(0x12)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object TimeLineDispatch();
+        public virtual extern event _DAt_controlEvents_ControlEventEventHandler ControlEvent;
     }
 }

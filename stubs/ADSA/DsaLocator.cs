@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace BelneLia.ADSA.Locator
 {
-    public interface IAtPropertyBagEx
+    public partial interface IAtPropertyBagEx
     {
         string Read(string name);
     }
@@ -16,7 +16,7 @@ namespace BelneLia.ADSA.Locator
         string GetDataSourceName(int index);
     }
 
-    public interface IAtDataSourceLocator2
+    public partial interface IAtDataSourceLocator2
     {
         IAtPropertyBagEx QueryDataSourceProperties(string serviceGuid, string dataSourceName);
     }
@@ -26,9 +26,9 @@ namespace BelneLia.ADSA.Locator
         IAtDsaResults FindSources(string serviceGuid);
     }
 
-    public class DsaLocatorClass : DsaLocator
+    public partial class DsaLocatorClass : DsaLocator
     {
-        private class PropertyBag : Dictionary<string, object>, IAtPropertyBagEx
+        private partial class PropertyBag : Dictionary<string, object>, IAtPropertyBagEx
         {
             public PropertyBag() : base(StringComparer.OrdinalIgnoreCase) { }
             public string Read(string name) { object v; return TryGetValue(name, out v) ? Convert.ToString(v) : null; }

@@ -16,7 +16,7 @@ namespace Interop.SECSERVEROBJECTLib
         void SetLanguage(string language);
     }
 
-    public class SecServer
+    public partial class SecServer
     {
         /// <summary>
         /// Refuses the licence: the cookie is 0, the value callers read as "no licence held".

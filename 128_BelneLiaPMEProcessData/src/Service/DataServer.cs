@@ -836,7 +836,7 @@ namespace BelneLia.PME.ProcessData.Service
         private IDictionary<string, string> processXml(string xmlInput)
         {
             string xmlOutput = null;
-            this.getDataServerObject<AD.IAtProcessDataXml>().ProcessXML(xmlInput, out xmlOutput);
+            this.getDataServerObject<AD.IAtProcessDataXml>().ProcessXML(xmlInput, ref xmlOutput);
             IDictionary<string, string> reply = new Dictionary<string, string>();
 
             // A null or malformed reply makes XElement.Parse throw. The exception reaches the

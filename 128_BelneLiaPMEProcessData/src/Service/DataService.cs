@@ -147,7 +147,7 @@ namespace BelneLia.PME.ProcessData.Service
           int dsStatusCode = 0;
           string serverDescription = null;
           IAtProcessDataServer pdServer = dataSourceContext.DataServerObject as IAtProcessDataServer;
-          pdServer.GetServerStatus(ref pdStatusCode,ref dsStatusCode,ref serverDescription,1033);
+          pdServer.GetServerStatus(out pdStatusCode,out dsStatusCode,out serverDescription,1033);
           dataSourceContext.m_pdStatusCode = pdStatusCode;
           dataSourceContext.m_dsStatusCode = dsStatusCode;
         }
