@@ -90,7 +90,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlResources
 
         private static void ExtractPipeScheduleFile(string filename)
         {
-            using (var input = new MemoryStream(Resources.pipe_schedule))
+            using (var input = new MemoryStream(Properties.Resources.pipe_schedule))
             using (GZipStream gzip = new GZipStream(input, CompressionMode.Decompress))
             {
                 using (FileStream pipeScheduleFIle = File.Create(filename))

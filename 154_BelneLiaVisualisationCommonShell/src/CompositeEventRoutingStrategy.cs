@@ -34,5 +34,15 @@ namespace BelneLia.Visualisation.CommonShell
         // The event is raised on the root's EventState object, to every visual and logical child, then downward through all
         // of those children's visual and logical children, until every child has been notified.
         AllTopDown,
+
+        AllViews = AllTopDown,
+        Global = AllTopDown,
+        Bubble = Parents,
+        Broadcast = AllTopDown,
+        AllViewsInCurrentScreen = AllTopDown,
+        CreateInSpecificView = FirstOfParentsThenActiveWindow,
+        Bubbling = Parents,
+        Local = Children,
+        BubbleOnce = FirstOfParents,
     }
 }

@@ -89,6 +89,16 @@ namespace BelneLia.Hydraulics.Framework
 			lclType = TypeUnitOp.Bleed;
 		}
 
+
+		public override bool IsValid()
+		{
+			throw new Exception(AHResources.Resources.FunctionNotImplemented);
+		}
+
+		public override double[] LocationOfPointsStored
+		{
+			get { throw new Exception(AHResources.Resources.FunctionNotImplemented); }
+		}
 		public override void WhatTypeUnitOp(ref string UnitOpType)
 		{
 			UnitOpType = "Bleed";

@@ -9,7 +9,7 @@ namespace BelneLia.Hydraulics.Framework
 	/// Wrapper class to isolate delegate coms interop sensitive issue within a class
 	/// This class delgates events using function pointer to .NET events via delegates of a specified event
 	/// </summary>
-	public class COMDelegateHelper  : NetworkPlugins.ICOMDelegateHelper
+	public class COMDelegateHelper  : ICOMDelegateHelper
 	{
 
 		/// <summary>

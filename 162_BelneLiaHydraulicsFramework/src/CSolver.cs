@@ -8,7 +8,7 @@ namespace BelneLia.Hydraulics.Framework
     using Components.Utilities;
     using Data;
     using PluginsSupport;
-    using PluginsSupport.NetworkPlugins;
+    using NetworkPlugins;
     using PropertyUtilities;
     using AHResources;
     using System.IO;
@@ -453,7 +453,7 @@ namespace BelneLia.Hydraulics.Framework
                 {
                     unitOp = this.Network.UnitOps[i];
 
-                    unitOp.WhatTypeUnitOp(out unitOpType);
+                    unitOp.WhatTypeUnitOp(ref unitOpType);
 
                     unitOpSolverPlugins = mModelSupport.UnitOpSolverPlugins(unitOpType) as Plugins;
                     PlugCount = unitOpSolverPlugins.Count;
@@ -512,7 +512,7 @@ namespace BelneLia.Hydraulics.Framework
                 string unitOpType = "";
                 string plugsLocation = Path.GetDirectoryName(Assembly.GetAssembly(this.GetType()).Location);
 
-                UnitOp.WhatTypeUnitOp(out unitOpType);
+                UnitOp.WhatTypeUnitOp(ref unitOpType);
 
                 if (mModelSupport == null || mXMLsupportModel != XmlName)
                 {
@@ -578,7 +578,7 @@ namespace BelneLia.Hydraulics.Framework
                 int unitOpsCount = this.Network.UnitOps.Count;
                 for (ii = 0; ii < unitOpsCount; ii++)
                 {
-                    this.Network.UnitOps[ii].WhatTypeUnitOp(out unitOpType);
+                    this.Network.UnitOps[ii].WhatTypeUnitOp(ref unitOpType);
                     Plugins unitOpSolverPlugins = mModelSupport.UnitOpSolverPlugins(unitOpType) as Plugins; //retrieves for that unitOpType all UnitOpSolverPlugIns
                     ilocPlug = 0;
                     // Unlike the Create methods, this loop has no fallback. If no plugin matches,
@@ -714,7 +714,7 @@ namespace BelneLia.Hydraulics.Framework
                                 if (((IUnitOp)activeUnitOp as UnitOp).IsPortActive(jj))
                                 {
                                     inactiveUnitOp = null;
-                                    ((IUnitOp)activeUnitOp).GetConnectedUnitOp(jj, out inactiveUnitOp);
+                                    ((IUnitOp)activeUnitOp).GetConnectedUnitOp(jj, ref inactiveUnitOp);
                                     if ((IUnitOp)inactiveUnitOp != null)
                                     {
                                         {
@@ -805,7 +805,7 @@ namespace BelneLia.Hydraulics.Framework
                 for (jj = 0; jj < (Op.PortCollection.Count); jj++)
                 {
                     inUnitOp = null;
-                    ((IUnitOp)Op).GetConnectedUnitOp(jj, out inUnitOp);
+                    ((IUnitOp)Op).GetConnectedUnitOp(jj, ref inUnitOp);
                     if ((IUnitOp)inUnitOp != null)   //when a unit op is connected at index jj
                     { // get the index of that object and save it
                         // Looks up the neighbour's index by reference. When the neighbour is not

@@ -32,6 +32,16 @@ namespace BelneLia.Hydraulics.Framework
          /// <summary>
          /// The string form matches the TypeUnitOp member name.
          /// </summary>
+
+		public override bool IsValid()
+		{
+			throw new Exception(AHResources.Resources.FunctionNotImplemented);
+		}
+
+		public override double[] LocationOfPointsStored
+		{
+			get { throw new Exception(AHResources.Resources.FunctionNotImplemented); }
+		}
          public override void WhatTypeUnitOp(ref string UnitOpType)
          {
              UnitOpType = "ControlValve";

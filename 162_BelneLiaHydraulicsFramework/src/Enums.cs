@@ -51,7 +51,9 @@ public enum PortDirectionEnum
 	PortPressure,
 	PortVelPres,
 	PortDefined,
-	PortUndefined
+	PortUndefined,
+	Port = PortDefined,
+	PortFlow = PortVelocity
 }
 #endregion	
 

@@ -13,7 +13,8 @@ namespace BelneLia.Hydraulics.Framework
 	{
 		Air,
 		Sea,
-		Buried
+		Buried,
+		Fluid = Sea
 	}
 	#endregion
 

@@ -30,6 +30,16 @@ namespace BelneLia.Hydraulics.Framework
 			lclType = TypeUnitOp.FlareTip;
 		}
 
+
+		public override bool IsValid()
+		{
+			throw new Exception(AHResources.Resources.FunctionNotImplemented);
+		}
+
+		public override double[] LocationOfPointsStored
+		{
+			get { throw new Exception(AHResources.Resources.FunctionNotImplemented); }
+		}
 		public override void WhatTypeUnitOp(ref string UnitOpType)
 		{
 			UnitOpType = "FlareTip";

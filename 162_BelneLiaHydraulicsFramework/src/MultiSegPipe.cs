@@ -7,7 +7,6 @@ namespace BelneLia.Hydraulics.Framework
 	using System.Runtime.InteropServices;
 	using BelneLia.Hydraulics.PropertyUtilities;
 	using AHResources;
-	using BelneLia.Hydraulics.Utilities;
 
 	/// <summary>
 	/// A pipe made up of a collection of pipe segments.

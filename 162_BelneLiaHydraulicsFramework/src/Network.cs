@@ -7,7 +7,6 @@ using System.Xml;
 using System.IO;
 using BelneLia.Hydraulics.PluginsSupport;
 using BelneLia.Hydraulics.PropertyUtilities;
-using BelneLia.Hydraulics.Utilities01;
 
 namespace BelneLia.Hydraulics.Framework
 {

@@ -8,7 +8,6 @@ namespace BelneLia.Hydraulics.Framework
 	using BelneLia.Hydraulics.NetworkPlugins;
 	using BelneLia.Hydraulics.PluginsSupport;
 	using BelneLia.Hydraulics.PropertyUtilities;
-	using BelneLia.Hydraulics.Utilities;
 	using AHResources;
 
 	/// <summary>

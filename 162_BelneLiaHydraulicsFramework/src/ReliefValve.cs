@@ -43,6 +43,16 @@ namespace BelneLia.Hydraulics.Framework
         /// inherited from base class UnitOp
         /// </summary>
         /// <param name="UnitOpType"> The type of Unit Operation in string</param>
+
+		public override bool IsValid()
+		{
+			throw new Exception(AHResources.Resources.FunctionNotImplemented);
+		}
+
+		public override double[] LocationOfPointsStored
+		{
+			get { throw new Exception(AHResources.Resources.FunctionNotImplemented); }
+		}
         public override void WhatTypeUnitOp(ref string UnitOpType)
         {
             UnitOpType = "ReliefValve";

@@ -189,6 +189,16 @@ namespace BelneLia.Hydraulics.Framework
 			return true;
 		}
 
+
+		public override bool IsValid()
+		{
+			throw new Exception(AHResources.Resources.FunctionNotImplemented);
+		}
+
+		public override double[] LocationOfPointsStored
+		{
+			get { throw new Exception(AHResources.Resources.FunctionNotImplemented); }
+		}
 		public override void WhatTypeUnitOp(ref string UnitOpType)
 		{
 			UnitOpType = "Separator";

@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
-using Aspen.GRAM.Framework;
 using System.Runtime.InteropServices;
 using BelneLia.Hydraulics.Data;
-using BelneLia.Hydraulics.UnitOPs;
 using BelneLia.Hydraulics.Framework;
 using BelneLia.Hydraulics.PropertyUtilities;
 namespace BelneLia.Hydraulics.Framework

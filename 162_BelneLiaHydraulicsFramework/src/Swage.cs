@@ -43,7 +43,7 @@ namespace BelneLia.Hydraulics.Framework
 		/// </summary>
 		public override void WhatTypeUnitOp(TypeUnitOp lclType)
 		{
-			lclType = BelneLia.Hydraulics.Framework.TypeUnitOp.Swage;
+			lclType = TypeUnitOp.Swage;
 		}
         public override void WhatTypeUnitOp(ref string UnitOpType)
         {

@@ -12,7 +12,10 @@ namespace BelneLia.Hydraulics.Framework
 	{
 		SidePortOutlet,
 		SidePortInlet,
-		PressureDrivenNetwork
+		PressureDrivenNetwork,
+		ThroughRun,
+		BranchToRun,
+		RunToBranch
 	}
 
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Aspen.GRAM.Framework;
 using System.Runtime.InteropServices;
 
 using BelneLia.Hydraulics.Framework;

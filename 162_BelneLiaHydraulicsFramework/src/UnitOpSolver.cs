@@ -1,7 +1,6 @@
 using System;
 
 using System.Runtime.InteropServices;
-using Aspen.GRAM.Framework;
 using System.Xml;
 using BelneLia.Components.Utilities;
 using BelneLia.Hydraulics.Data;

@@ -14,6 +14,8 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// <summary>
         /// Seventh edition
         /// </summary>
-        e7
+        e7,
+        Fifth = e5,
+        Seventh = e7
     }
 }

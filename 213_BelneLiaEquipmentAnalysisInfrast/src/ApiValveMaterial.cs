@@ -24,6 +24,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// <summary>
         /// ASTM-A351-CN7M Alloy 20
         /// </summary>
-        Alloy20
+        Alloy20,
+        StainlessSteel = AusteniticStainless
     }
 }

@@ -12,6 +12,8 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// <summary>
         /// Built-up back pressure is a fixed value.
         /// </summary>
-        Fixed = 2
+        Fixed = 2,
+        Figure = PctOfSet,
+        UserSpecified = Fixed
     }
 }

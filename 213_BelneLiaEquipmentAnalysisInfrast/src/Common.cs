@@ -71,6 +71,26 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         }
 
         /// <summary>
+        /// A unit with its conversion to the calculation unit: calc = (display - offset) / factor.
+        /// </summary>
+        public struct UnitStruct
+        {
+            public string name;
+            public double factor;
+            public double offset;
+        }
+
+        /// <summary>
+        /// The display unit of a unit type in one unit set, with the type's calculation unit.
+        /// </summary>
+        public struct UnitTypeStruct
+        {
+            public eUnitSet us;
+            public string displayunit;
+            public string calcunit;
+        }
+
+        /// <summary>
         /// Same order as eUnitSet, so (int)eUnitSet gives the index here.
         /// </summary>
         static List<string> _usets = new List<string>{

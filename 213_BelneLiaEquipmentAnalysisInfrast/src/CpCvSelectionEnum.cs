@@ -12,6 +12,8 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// <summary>
         /// Semi-ideal gas calculations using PPP+ generated properties 
         /// </summary>
-        SemiIdeal
+        SemiIdeal,
+        IdealCpCv = Ideal,
+        SemiIdealCpCv = SemiIdeal
     }
 }

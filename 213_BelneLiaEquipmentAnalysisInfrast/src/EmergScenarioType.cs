@@ -117,6 +117,31 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// <summary>
         /// User-defined scenarios
         /// </summary>
-        User_Defined
+        User_Defined,
+        AbnormalFlow = Abnormal_Flow_through_Valve,
+        AbnormalHeat = Abnormal_Heat_or_Vapor_Input,
+        AccidentalMixing = Accidental_Mixing,
+        Accumulation = Accumulation_of_Non_Condensables,
+        BlockedHeater = Blocked_In_Fired_Heater,
+        BlockedOutlet = Blocked_Outlet,
+        ChemicalReaction = Chemical_Reaction,
+        ColdSideBlocked = Cold_Side_of_Exchanger_Blocked,
+        ControlValve = Control_Valve_Failure,
+        Coolant = Coolant_Failure,
+        CoolingWater = Cooling_Water_Failure,
+        CrackedTube = Exch_Tube_Rupture,
+        FailureOfAutomaticControls = Failure_of_Automatic_Controls,
+        FanFailure = Fan_Failure,
+        FullFlowFromSupply = General_Power_Failure,
+        Maloperation = Inadvertent_Loss_of_Segregation,
+        PartialFlowFROMSupply = Local_Power_Failure,
+        PowerFailureAbsorber = Loss_of_Absorbent,
+        PowerFailureHeatIn = Loss_of_Heat,
+        PressureSurge = Pressure_Surge_or_Internal_Explosion,
+        PreviousOverfilling = Overfilling,
+        RefluxFailure = Reflux_Failure,
+        SideRefluxFailure = Reflux_Failure_in_Side_Stream,
+        ThermalExpansion = Thermal_Expansion,
+        UserDefined = User_Defined
     }
 }

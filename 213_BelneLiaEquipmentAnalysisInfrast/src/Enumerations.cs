@@ -54,20 +54,20 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
     public enum PressureReference { Absolute, Gauge }
     public enum PressureDropCalculationType { LOverD, K }
     public enum PsvType { Conventional, BalancedBellows, PilotOperated }
-    public enum SemiDynFlashType { PctVap, HeatFlow, FinalTemp }
+    public enum SemiDynFlashType { PctVap, HeatFlow, FinalTemp, PercentVap = PctVap, FixedHeatInput = HeatFlow, FixedOutTemp = FinalTemp }
     /// <summary>
     /// A flags enum, so values combine with bitwise or; All is ~0, which sets every bit, including
     /// bits for any types added later.
     /// </summary>
     [Flags] public enum PipeElementType { None = 0, Segment = 1, Fitting = 2, Swage = 4, Tee = 8, All = ~0 }
-    public enum ReliefDeviceType { Psv, RuptureDisk }
+    public enum ReliefDeviceType { Psv, RuptureDisk, PSV = Psv, BDR = RuptureDisk }
     public enum ProcessDataSource { Reference, Calculated, Specified }
-    public enum LineRatingFlowSpec { RatedArea, Required, Manual }
+    public enum LineRatingFlowSpec { RatedArea, Required, Manual, Rated = RatedArea }
     public enum TeeFlowType { ConvergingFlow, DeadLeg, DivergingFlow }
     /// <summary>
     /// Who set a variable's value; Unspecified means nobody has set it.
     /// </summary>
-    public enum SpecifierType { User, Calculation, Default, Unspecified }
+    public enum SpecifierType { User, Calculation, Default, Unspecified, UserSpecified = User, CalculatedResults = Calculation, Equation = Default, UnitConversion = Unspecified }
     /// <summary>
     /// Explicit values, with Elsewhere = -1 and Anywhere = 5; keep these numbers fixed if they are
     /// stored or compared as integers.
@@ -82,7 +82,14 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         SummaryForm = 4,
         Anywhere = 5,
         TankCalc = 6,
-        LineSizingConstraints = 7
+        LineSizingConstraints = 7,
+        HeaderHeaderLossCalc = FlowCalc,
+        HeaderOrificeCalc = OrificeCalc,
+        HeaderOrificeSelection = OrificeSelection,
+        HeaderPipeLineCalc = LineSizing,
+        HeaderSummary = SummaryForm,
+        HeaderTankCalc = TankCalc,
+        HeaderPipeSegCalc = LineSizingConstraints
     }
     public enum eUtilityType { TankVent }
     public enum PSVReportTypeEnum { Calculation, ReliefLoad, LineSizing, EquivLength, Tank }
@@ -96,7 +103,16 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Mixed_3,
         Mixed_Direct,
         KrMethod,
-        NonCertifiedLiquid
+        NonCertifiedLiquid,
+        API520_2ndOrHNE_Vapor = Vapor,
+        API520_Liquid = Liquid,
+        API520_Steam = Steam,
+        API520_ExisitngOrMarkedMultiPhase = Mixed_1,
+        API520_FirstORHNEOnly = Mixed_2,
+        API520_BothMarkedOrPunched = Mixed_3,
+        API520_VErifiableTestData = Mixed_Direct,
+        API520_Kr = KrMethod,
+        API520_NL_Liquid = NonCertifiedLiquid
     }
     public enum ReliefOrificeSource
     {
@@ -106,7 +122,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
     }
     public enum eEquipmentType { Vessel_FireCalc, EquipmentBase }
     public enum eIterationCalcType { RLCFire }
-    public enum LineSizingMethod { Omega, Homogeneous, SinglePhase, Rigorous }
+    public enum LineSizingMethod { Omega, Homogeneous, SinglePhase, Rigorous, Legacy = SinglePhase, Leung = Omega, MaxOmegaMethod = Omega, HomogeneousNonHEM = Homogeneous, ReDCorrelation = Rigorous }
     /// <summary>
     /// Empty = -1 marks that no source is chosen; the members after it are numbered from 0.
     /// </summary>
@@ -119,7 +135,8 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Unwetted,
         Wetted,
         Rigorous,
-        Calculated
+        Calculated,
+        Manual = Specified
     }
     public enum ReliefLoadCalculationType
     {
@@ -141,11 +158,16 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         ASME_VIII,
         PD_5500,
         ASME_I,
+        Asme1 = ASME_I,
+        Asme8 = ASME_VIII,
+        Pd5500 = PD_5500
     }
     public enum StorageTankCalcCode
     {
         Api_650,
-        Api_620
+        Api_620,
+        ApiUsc2119 = Api_620,
+        ApiPub2000 = Api_650
     }
     public enum StorageTankVentDevice
     {
@@ -156,6 +178,10 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         ManholeCover,
         ManwayEmergencyVent,
         PilotOperated,
-        GaugeHatch
+        GaugeHatch,
+        BlankSystem = BlanketingSystem,
+        ManwayEmergVent = ManwayEmergencyVent,
+        PressVacRelief = PressureAndVacuumRelief,
+        PressVacValve = PressureVacuumValve
     }
 }

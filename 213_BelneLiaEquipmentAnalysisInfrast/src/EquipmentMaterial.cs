@@ -28,6 +28,9 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// <summary>
         /// Hastelloy C276 is hyper austenitic alloy.
         /// </summary>
-        HastelloyC276
+        HastelloyC276,
+        Inconel = InconelAlloy,
+        Monel = MonelAlloy,
+        Nickel = NickelAlloy
     }
 }

@@ -1,4 +1,3 @@
-using BelneLia.Adb;
 using BelneLia.EquipmentAnalysis.Infrastructure.Events;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
@@ -43,5 +42,5 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure.Events
         DeleteScenario,
         DeleteTank
     }
-    public enum InvalidValueErrorType { TypeError, RangeError, OtherError };
+    public enum InvalidValueErrorType { TypeError, RangeError, OtherError, NullOrEmpty, InvalidValueType = TypeError };
 }

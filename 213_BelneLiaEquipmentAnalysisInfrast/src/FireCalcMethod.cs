@@ -22,6 +22,10 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// <summary>
         /// Single Phase Vapor Generation Method.
         /// </summary>
-        SinglePhaseRigorous
+        SinglePhaseRigorous,
+        FireWetted = FIREWetted,
+        FireUnWetted = FIREUnwetted,
+        API2521_Rigorous_TwoPhase = TwoPhaseRigorous,
+        API2521Rigorous_SinglePhase = SinglePhaseRigorous
     }
 }

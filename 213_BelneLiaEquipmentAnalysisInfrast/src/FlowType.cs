@@ -13,6 +13,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// <summary>
         /// Subcritical flow
         /// </summary>
-        Subcritical
+        Subcritical,
+        SubCritical = Subcritical
     }
 }

@@ -1,4 +1,3 @@
-using CommonEnum.Globalization;
 using System.Windows;
 
 namespace BelneLia.EquipmentAnalysis.Infrastructure
@@ -23,6 +22,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// <summary>
         /// Supercritical.
         /// </summary>
-        Supercritical
+        Supercritical,
+        SupercriticalOrDefault = Supercritical
     }
 }

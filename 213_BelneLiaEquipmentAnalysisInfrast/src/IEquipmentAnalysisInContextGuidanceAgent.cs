@@ -1,4 +1,3 @@
-using CommonEnum.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -3,7 +3,7 @@ using System;
 
 namespace BelneLia.EquipmentAnalysis.Infrastructure.Events
 {
-    using Common;
+    using static Common;
 
     /// <summary>
     /// Event used to update the PSV tree view.

@@ -1,0 +1,7 @@
+// Stands in for PSVSizingEngine.IPPPFluid, the sizing engine's physical property package fluid.
+namespace PSVSizingEngine
+{
+    public interface IPPPFluid
+    {
+    }
+}
