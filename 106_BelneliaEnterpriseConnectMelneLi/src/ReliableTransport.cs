@@ -342,7 +342,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.Rv
             ms.Position = 0;
 			XmlReader reader = XMLServices.GetXmlValidatingReader( ms );
 			DoubleConverter d = new DoubleConverter();
-			Hashtable ht = mAdapter.GlobalVariables;
+			GlobalVariableCollection ht = mAdapter.GlobalVariables;
 			// Custom transports can use a different template, so only pick up the class template if none specified
 			if( mTmplName == "" )
 			{

@@ -17,7 +17,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.Rv
 		protected internal RvPreRegListener( XmlReader reader, Adapter Adapter ):base( reader, Adapter )
 		{
 			mSvcType = ServiceType.PreregisteredListener;
-			Hashtable ht = Adapter.GlobalVariables;
+			GlobalVariableCollection ht = Adapter.GlobalVariables;
 			while( reader.Read() )
 			{
 				if( reader.NodeType == XmlNodeType.Element )

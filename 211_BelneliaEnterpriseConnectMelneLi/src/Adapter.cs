@@ -13,6 +13,7 @@ using System.Reflection;
 using log4net;
 using System.Security.Policy;
 using System.ServiceProcess;
+using ServiceType = Belnelia.EnterpriseConnect.MelneLio.Interfaces.ServiceType;
 
 namespace Belnelia.EnterpriseConnect.MelneLio
 {

@@ -95,7 +95,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
 		internal void ProcessConfiguration(XmlReader reader)
 		{
-			GlobalVarCollection vars = mAdapter.GlobalVariables;
+			GlobalVariableCollection vars = mAdapter.GlobalVariables;
 			
 			while(reader.Read())
 			{

@@ -95,7 +95,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		/// </summary>
 		internal void ProcessConfiguration( XmlReader reader )
 		{
-			VariableCollection vvv = mAdapter.GlobalVariables;
+			GlobalVariableCollection vvv = mAdapter.GlobalVariables;
 			while(reader.Read())
 			{
 				if(reader.NodeType == XmlNodeType.Element)

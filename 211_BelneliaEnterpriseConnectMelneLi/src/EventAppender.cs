@@ -4,7 +4,6 @@ using log4net.Core;
 
 namespace Belnelia.EnterpriseConnect.MelneLio
 {
-	public delegate void LogEventHandler(LoggingEvent loggingEvent);
 	/// <summary>
 	/// A log4net appender that passes every logging event on to the subscribers of its LogEvent.
 	/// </summary>

@@ -35,7 +35,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		{
 			// The reading constructor uses the adapter's global variables, so this constructor
 			// needs a non-null adapter.
-			CustomAdapter ParentAdapter = this.mAdapter;
+			Adapter ParentAdapter = this.mAdapter;
 			GlobalVariableCollection GlobVars = ParentAdapter.GlobalVariables;
 
 			while ( reader.Read() )

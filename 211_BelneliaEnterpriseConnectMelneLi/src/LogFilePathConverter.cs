@@ -13,7 +13,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
         /// The log path is built from the common application data folder with the product folder
         /// added after it.
         /// </summary>
-        protected override void Convert( TextWriter writer, object state ){
+        public override void Convert( TextWriter writer, object state ){
 				writer.Write( Environment.GetFolderPath( Environment.SpecialFolder.CommonApplicationData ) + "\\BelneLia" );
 		}
     }

@@ -1,7 +1,7 @@
 using System;
 using System.Xml;
 using System.Collections;
-using Belnelia.EnterpriseConnect.LocalLogMgr;
+using static Belnelia.EnterpriseConnect.MelneLio.LocalLogMgr;
 
 using ServiceType = Belnelia.EnterpriseConnect.MelneLio.Interfaces.ServiceType;
 
@@ -176,7 +176,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio {
 							break;
 
 						case "Level":
-							mLevel = new EnumProperty(this, "Level", reader, typeof(Belnelia.EnterpriseConnect.LocalLogMgr.Level));
+							mLevel = new EnumProperty(this, "Level", reader, typeof(Belnelia.EnterpriseConnect.MelneLio.LocalLogMgr.Level));
 							if (mLog.IsDebugEnabled)
 								mLog.Debug(FormatMessage("logging level is: " + mLevel.ValueString));
 							break;
@@ -262,7 +262,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio {
 				mProps.Add(mAdditivity);
 			}
 			if ((mLevel == null) && (mName.ValueString == "root")) {
-				mLevel = new EnumProperty(this, "Level", "DEBUG", typeof(Belnelia.EnterpriseConnect.LocalLogMgr.Level));
+				mLevel = new EnumProperty(this, "Level", "DEBUG", typeof(Belnelia.EnterpriseConnect.MelneLio.LocalLogMgr.Level));
 				mProps.Add(mLevel);
 			}
 		}
@@ -420,7 +420,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio {
 			Hashtable ht = XMLServices.GetAttributes(reader);
 
 			if (ht.ContainsKey("value")) {
-				mLevel = new EnumProperty(this, "Level", (string)ht["value"], typeof(Belnelia.EnterpriseConnect.LocalLogMgr.Level));
+				mLevel = new EnumProperty(this, "Level", (string)ht["value"], typeof(Belnelia.EnterpriseConnect.MelneLio.LocalLogMgr.Level));
 				mProps.Add(mLevel);
 
 				if (mLog.IsDebugEnabled)

@@ -1,6 +1,6 @@
 using System;
 using System.Xml;
-using Belnelia.EnterpriseConnect.LocalLogMgr;
+using static Belnelia.EnterpriseConnect.MelneLio.LocalLogMgr;
 using Belnelia.EnterpriseConnect.MelneLio.Interfaces;
 
 namespace Belnelia.EnterpriseConnect.MelneLio {

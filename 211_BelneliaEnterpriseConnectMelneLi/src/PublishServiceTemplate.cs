@@ -109,7 +109,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		internal void ProcessConfiguration(System.Xml.XmlReader reader)
 		{
 			//Get the global variables collection
-			GlobalDataCollection gvs = mAdapter.GlobalVariables;
+			GlobalVariableCollection gvs = mAdapter.GlobalVariables;
 			
 			//Get the element and all attributes.
 			while (reader.Read())

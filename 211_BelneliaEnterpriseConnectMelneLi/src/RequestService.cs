@@ -106,7 +106,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		/// <param name="reader">XmlReader</param>
 		internal void ProcessConfiguration(XmlReader reader)
 		{
-			GlobalVariables gv = mAdapter.GlobalVariables;
+			GlobalVariableCollection gv = mAdapter.GlobalVariables;
 
 			// An empty template name skips the lookup. A name with no matching template leaves
 			// mTmpl as whatever the indexer returns.

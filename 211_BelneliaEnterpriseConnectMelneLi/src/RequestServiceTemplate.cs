@@ -115,7 +115,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
         /// </summary>
         internal void ProcessConfiguration(System.Xml.XmlReader reader)
         {
-            GlobalVariables globals = mAdapter.GlobalVariables;
+            GlobalVariableCollection globals = mAdapter.GlobalVariables;
             while (reader.Read() == true)
             {
                 if (reader.NodeType == XmlNodeType.Element)

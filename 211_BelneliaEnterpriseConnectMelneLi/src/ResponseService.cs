@@ -188,7 +188,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 							mCusts.ImportXml(reader);
 							break;
                         case "Aliasing":
-                            this.mAliasing = new Interfaces.Aliasing(mAdapter, reader, this);
+                            this.mAliasing = new Aliasing(mAdapter, reader, this);
                             break;
 						default:
 							break;
@@ -222,7 +222,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			mRespSchema = new SchemaProperty(this, Template.ResponseSchema);
 			mRespXform = new TransformProperty(this, Template.ResponseTransform);
 			mTransName = new TransportProperty(this, Template.TransportName);
-            this.mAliasing = new Interfaces.Aliasing( Template.Aliasing, mAdapter, this);
+            this.mAliasing = new Aliasing( Template.Aliasing, mAdapter, this);
 			foreach (CustomSection item in Template.CustomConfiguration.AllValues)
 				mCusts.Add(new CustomSection(item, mAdapter, this));
 			PopulatePropertiesCollection();
@@ -239,7 +239,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			mRespSchema = new SchemaProperty(this, Service.ResponseSchema);
 			mRespXform = new TransformProperty(this, Service.ResponseTransform);
 			mTransName = new TransportProperty(this, Service.TransportName);
-            this.mAliasing = new Aliasing(Service.Aliasing, this.mAdapter, (Interfaces.AliasingBase)this);
+            this.mAliasing = new Aliasing(Service.Aliasing, this.mAdapter, (AliasingBase)this);
 			// The source service is told to save before its custom sections are copied, so the
 			// copy sees its latest custom state.
 			Service.OnSaveService();
@@ -271,7 +271,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			if (mReqSchema == null) mReqSchema = new SchemaProperty(this, "ReqSchema");
 			if (mRespXform == null) mRespXform = new TransformProperty(this, "RespTransform");
 			if (mRespSchema == null) mRespSchema = new SchemaProperty(this, "RespSchema");
-            if (mAliasing == null) this.mAliasing = new Interfaces.Aliasing(this.mAdapter,this);
+            if (mAliasing == null) this.mAliasing = new Aliasing(this.mAdapter,this);
 		}
 		#endregion
 
@@ -292,7 +292,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			mRespSchema = new SchemaProperty(this, res.ResponseSchema);
 			mRespXform = new TransformProperty(this, res.ResponseTransform);
 			mTransName = new TransportProperty(this, res.TransportName);
-            this.mAliasing = new Aliasing(res.Aliasing, this.mAdapter, (Interfaces.AliasingBase)this);
+            this.mAliasing = new Aliasing(res.Aliasing, this.mAdapter, (AliasingBase)this);
 			res.OnSaveService();
 			// Custom sections are cleared before copying so that sections from the source replace
 			// the old ones rather than being merged.
@@ -504,7 +504,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 							// transform then receives a null stream.
 							if (Rcvr != null)
 							{
-								Rcvr.ProcessRequest(mName.ValueString, mSubj.ValueString, ref strReq, ref strResp);
+								Rcvr.ProcessRequest(mName.ValueString, mSubj.ValueString, ref strReq, out strResp);
 								RespMs = new MemoryStream(1000);
 								StreamWriter sw = new StreamWriter(RespMs);
 								sw.Write(strResp);

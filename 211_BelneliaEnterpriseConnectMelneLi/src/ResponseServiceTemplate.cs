@@ -200,7 +200,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			// A service created without a template gets a default service class; otherwise the
 			// class is taken from its template, which must be a ResponseServiceTemplate or the
 			// cast throws.
-			ServiceBase x = Service.Template;
+			ServiceBase x = (ServiceBase)Service.Template;
 			PopulateFlags (Service, x);
 			if (x==null){
 				mSvcCls = new ServiceClassProperty(this );

@@ -9,6 +9,7 @@ using System.ServiceProcess;
 using System.Configuration;
 using log4net;
 using Belnelia.EnterpriseConnect.MelneLio.Interfaces;
+using ServiceType = Belnelia.EnterpriseConnect.MelneLio.Interfaces.ServiceType;
 
 namespace Belnelia.EnterpriseConnect.MelneLio
 {
@@ -195,7 +196,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		/// <param name="reader">Configuration XMLTextReader</param>
 		internal void ProcessConfiguration(XmlReader reader)
 		{
-			GlobalVariables GVars = mAdapter.GlobalVariables;
+			GlobalVariableCollection GVars = mAdapter.GlobalVariables;
 
 			// A template is looked up only when mTmplName was set by the base class before
 			// parsing.

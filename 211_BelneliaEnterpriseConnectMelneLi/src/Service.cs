@@ -2162,7 +2162,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
 		private void ImportSeverityFlag(XmlReader reader, Adapter Adapter)
 		{
-			GlobalVariableMapping lgvMapping = mAdapter.GlobalVariables;
+			GlobalVariableCollection lgvMapping = mAdapter.GlobalVariables;
 
 			// If no Name element comes before Enabled, the flag for severity 0 is set.
 			LogSeverity lkey = 0;

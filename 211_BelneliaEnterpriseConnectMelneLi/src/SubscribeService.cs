@@ -136,7 +136,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio{
 		internal void ProcessConfiguration(XmlReader reader)
 		{
             //reference for Global Variable settings
-			GlobalVariablesProperty mGV = mAdapter.GlobalVariables;
+			GlobalVariableCollection mGV = mAdapter.GlobalVariables;
 			// When a template name is set, the template is looked up before the elements are read,
 			// so the template is already there for later checks such as Validate.
 			if (this.mTmplName != "")
@@ -485,10 +485,10 @@ namespace Belnelia.EnterpriseConnect.MelneLio{
 					MemoryStream Ms = e.MessageStream;
 				
 					//  Validate message against target schema.
-					mSubSchema.SchemaValidate(Ms);
+					mSubSchema.SchemaValidate(Ms, true);
 					
 					//  Transform message using the target transform.
-					mSubXform.Transform(ref Ms);
+					mSubXform.Transform(ref Ms, true);
 
 					//  Get Aliasing
                     Aliasing.SetAliasingFromMessage(Ms);

@@ -120,7 +120,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		/// <param name="reader">Xml reader of the configuration file pointing at the start of the template.</param>
 		internal void ProcessConfiguration(XmlReader reader)
 		{
-			GlobalVariablesCollection glblVars = mAdapter.GlobalVariables;
+			GlobalVariableCollection glblVars = mAdapter.GlobalVariables;
 
 			while (reader.Read())
 			{

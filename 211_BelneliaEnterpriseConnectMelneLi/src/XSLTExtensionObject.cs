@@ -27,7 +27,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
             mSvcType = Belnelia.EnterpriseConnect.MelneLio.Interfaces.ServiceType.XsltExtension;
 
-            Namespace ns = Adapter.GlobalVariables;
+            GlobalVariableCollection ns = Adapter.GlobalVariables;
 
             while (reader.Read())
             {

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib
+namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.CustomControl
 {
 	/// <summary>
 	/// Summary description for Validation.

@@ -7,7 +7,7 @@ namespace Belnelia.EnterpriseConnect.BPD.PrdBal {
     /// </summary>
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.belnelia.com/namespace/bpd/PrdBal")]
     [System.Xml.Serialization.XmlRootAttribute("ProductionBalanceProperties", Namespace="http://www.belnelia.com/namespace/bpd/PrdBal", IsNullable=false)]
-    public class ProductionBalanceProperties {
+    public partial class ProductionBalanceProperties {
         
         private Belnelia.EnterpriseConnect.BPD.Common.BusinessContext _businessContext;
         

@@ -1179,7 +1179,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel
 
         // the type of the adapter object from which the exception occurred
         private string mObjectType;
-        public AdapterPanelException(string objectName, string objectType, string message, Exception innerException) : base(message, innerException)
+        public AdapterPanelException(string objectName, string objectType, string message, Exception innerException = null) : base(message, innerException)
         {
             mObjectName = objectName;
             mObjectType = objectType;

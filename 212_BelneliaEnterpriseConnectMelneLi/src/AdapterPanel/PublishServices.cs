@@ -532,7 +532,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel
 				tabPageAliasing.Controls.Remove(aliasing1);
 				// The replacement control gets no Change handler from RegisterBaseChangeCallBacks,
 				// so edits in it do not mark the panel dirty.
-				aliasing1 = new Aliasing();
+				aliasing1 = new Belnelia.EnterpriseConnect.MelneLio.GuiLib.CustomControl.Aliasing();
 				tabPageAliasing.Controls.Add(this.aliasing1);
 				aliasing1.Dock = DockStyle.Fill;
 				aliasing1.Name = "aliasing1";

@@ -33,7 +33,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel
 		private ComboBox cboTransport;
         private TabPage tabPageAliasing;
         private Validation validation;
-        private Aliasing aliasing1;
+        private Belnelia.EnterpriseConnect.MelneLio.GuiLib.CustomControl.Aliasing aliasing1;
         private TabPage tabPageValidation;
         private TransportServiceCollection mTspc = null;
 
@@ -501,7 +501,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel
                     mBaseSecNum++;
                 }
                 tabPageAliasing.Controls.Remove(aliasing1);
-                aliasing1 = new Aliasing();
+                aliasing1 = new Belnelia.EnterpriseConnect.MelneLio.GuiLib.CustomControl.Aliasing();
                 tabPageAliasing.Controls.Add(aliasing1);
                 aliasing1.Dock = DockStyle.Fill;
                 aliasing1.Name = "aliasing1";

@@ -8,6 +8,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.CustomControl
 	using Belnelia.EnterpriseConnect.MelneLio.GuiLib.WinControl;
 	using Belnelia.EnterpriseConnect.MelneLio;
 	using Belnelia.EnterpriseConnect.MelneLio.Interfaces;
+	using DataGrid = Belnelia.EnterpriseConnect.MelneLio.GuiLib.WinControl.DataGrid;
+	using DataGridTextBoxColumn = Belnelia.EnterpriseConnect.MelneLio.GuiLib.WinControl.DataGridTextBoxColumn;
+	using DataGridBoolColumn = Belnelia.EnterpriseConnect.MelneLio.GuiLib.WinControl.DataGridBoolColumn;
 	
 	internal class Aliasing : UserControl, ICustomEditor
 	{

@@ -1,0 +1,44 @@
+using System.IO;
+using System.Xml.Serialization;
+using Belnelia.EnterpriseConnect.BPD.PrdPerf;
+using Xunit;
+
+namespace BelneLia.Suite.Tests
+{
+    public class EnterpriseConnectBpdTests
+    {
+        [Fact]
+        public void AProductionPerformanceDocumentIsSerialisedAndReadBack()
+        {
+            EquipmentActual pump = new EquipmentActual();
+            pump.EquipmentID = "P-101";
+            pump.EquipmentActualProperty = new EquipmentActualPropertyCollection();
+            pump.EquipmentActualProperty.Add(new EquipmentActualProperty { ID = "Speed" });
+            SegmentResponse segment = new SegmentResponse { ID = "S1" };
+            segment.EquipmentActual = new EquipmentActualCollection();
+            segment.EquipmentActual.Add(pump);
+            ProductionResponse response = new ProductionResponse { ID = "R1" };
+            response.SegmentResponse = new SegmentResponseCollection();
+            response.SegmentResponse.Add(segment);
+            ProductionPerformance doc = new ProductionPerformance
+            {
+                ProductionPerformanceBody = new ProductionPerformanceBody
+                {
+                    ProductionPerformanceDetails = new ProductionPerformanceDetails { ProductionResponse = new ProductionResponseCollection() }
+                }
+            };
+            doc.ProductionPerformanceBody.ProductionPerformanceDetails.ProductionResponse.Add(response);
+
+            XmlSerializer serializer = new XmlSerializer(typeof(ProductionPerformance));
+            StringWriter text = new StringWriter();
+            serializer.Serialize(text, doc);
+            ProductionPerformance read = (ProductionPerformance)serializer.Deserialize(new StringReader(text.ToString()));
+
+            ProductionResponse readResponse = read.ProductionPerformanceBody.ProductionPerformanceDetails.ProductionResponse[0];
+            Assert.Equal("R1", readResponse.ID);
+            EquipmentActual readPump = readResponse.SegmentResponse[0].EquipmentActual[0];
+            Assert.Equal("P-101", readPump.EquipmentID);
+            Assert.Equal("Speed", readPump.EquipmentActualProperty[0].ID);
+        }
+    }
+}
