@@ -38,6 +38,7 @@ namespace BelneLia.Visualisation.CommonShell
         AllViews = AllTopDown,
         Global = AllTopDown,
         Bubble = Parents,
+        Direct = Children,
         Broadcast = AllTopDown,
         AllViewsInCurrentScreen = AllTopDown,
         CreateInSpecificView = FirstOfParentsThenActiveWindow,

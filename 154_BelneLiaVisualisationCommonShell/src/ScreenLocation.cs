@@ -37,5 +37,7 @@ namespace BelneLia.Visualisation.CommonShell
         Right = DockedRight,
         FloatingTool = DockableFloating,
         FloatingOnlyUnpinned = FloatingOnly,
+        Remembered = TabbedDocument,
+        Center = FloatingOnly,
     }
 }

@@ -12,5 +12,9 @@ namespace BelneLia.Visualisation.CommonShell
         // The names the shell's main window uses for the same options.
         LookInThisWindow = CurrentWindow,
         LookInOtherWindows = AllWindows,
+        ReuseIfSameScreenTypeExists = AllWindows,
+        AddContent = CurrentWindow,
+        NewInBackground = None,
+        ReuseByFactoryKey = AllWindows,
     }
 }

@@ -29,6 +29,16 @@ namespace BelneLia.Exchange.Launcher
 
         Documentation =7,
 
-        Announcements = 8
+        Announcements = 8,
+
+        // Names used by the marketplace control.
+        Model = Models,
+        Learning = Training,
+        Tool = Tools,
+        Discuss = BlogsAndDiscussions,
+        ProductReleases = ProductUpdates,
+        DataComponent = 9,
+        Azure_Instances = 10,
+        Diagnostics_PowerAdvisor_Signature_Report = 11
     }
 }

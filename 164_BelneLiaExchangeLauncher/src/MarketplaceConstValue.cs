@@ -15,6 +15,11 @@ namespace BelneLia.Exchange.Launcher {
         ProcessManual = 6,
         DocumentSetELearning = 7,
         OnlineHelp = 8,
+        // Names used by the marketplace control.
+        KB = KnowledgeBase,
+        ProMan = ProcessManual,
+        BELNELIAProperty = 9,
+        Subscription = 10,
     }
     public enum UpdateType
     {
@@ -68,7 +73,26 @@ namespace BelneLia.Exchange.Launcher {
 		AspenEDRTemplateDocumentSet         = 34,
 		AspenCDNVideo                       = 35,
 		AspenTrainingVideo                  = 36,
-		AspenImage                          = 37
+		AspenImage                          = 37,
+		// Names used by the marketplace control.
+		None = UndefinedContenttype,
+		Image = AspenImage,
+		ProductApp = AspenApp,
+		EquipmentSelectionTool = AspenToolSelectionTool,
+		AbsorberCVRVSpace = 38,
+		ApplicationAddins = 39,
+		AspenTrainingDocSet = 40,
+		Aspen_Excel_Tool = 41,
+		Example = 42,
+		FluidPackage = 43,
+		IFrameTool = 44,
+		InstallationWizard = 45,
+		Knowledge = 46,
+		ProductSolution = 47,
+		Report = 48,
+		Template = 49,
+		WorkBook = 50,
+		eLearning_Course = 51,
     }
     /// <summary>
     /// UnDefined is 0, the default for an unset field, and each equipment kind keeps a fixed
@@ -138,6 +162,7 @@ namespace BelneLia.Exchange.Launcher {
 		Petrochemicals,	//3
 		Polymers,		//4
 		SpecialtyChemicalsAndPharmaceuticals,	//5
+		AdvancedProcessControl,	//6
 	}
 	#endregion ProcessBelneLia
 	#region ManifestComponentsType
@@ -188,7 +213,24 @@ namespace BelneLia.Exchange.Launcher {
 		LandingPage = 37,
 		Template = 38,
 		TrainingVideo = 39,
-		AspenCDNVideo = 40
+		AspenCDNVideo = 40,
+		// Names used by the marketplace control.
+		Image = AspenImage,
+		Document = AspenDocument,
+		Addin = 41,
+		ArtisanAttach = 42,
+		EnergyAnalysis = 43,
+		EnergyRecipe = 44,
+		EnergyTemplate = 45,
+		KnowledgeBase = 46,
+		ManifestContentFile = 47,
+		MathericaTemplateBook = 48,
+		PIMS = 49,
+		ReportRecipe = 50,
+		ReportTemplate = 51,
+		ResultSets = 52,
+		SourceTemplate = 53,
+		UIExtension = 54,
 	}
 	#endregion ManifestComponentsType
 	#region enums about actions
@@ -205,6 +247,12 @@ namespace BelneLia.Exchange.Launcher {
 		ViewKBArticle = 4,
 		DownloadKBAttachment = 5,
 		DownloadKBZip = 6,
+		// Names used by the marketplace control.
+		DetailsAction = ViewDetails,
+		ViewDocument = ViewDocumentation,
+		DownloadKBAttachments = DownloadKBAttachment,
+		OpenKBAttachments = 7,
+		ViewKBFullText = 8,
 	}
 	public enum MarketplaceSystemActions
 	{
@@ -221,6 +269,11 @@ namespace BelneLia.Exchange.Launcher {
 		CheckForUpdates = 6,		
 		Open = 7,
 		Remove = 8,
+		// Names used by the marketplace control.
+		MarketplaceSystemActionsViewDetails = ViewDetails,
+		OpenExchangeApp = Open,
+		RemoveExchangeApp = Remove,
+		Launch = 9,
 	}
 	#endregion enums about actions
 	public enum DetailSource
@@ -242,6 +295,24 @@ namespace BelneLia.Exchange.Launcher {
 		ProManBrowserViwer,
 		HelpView,
 		LearnAbout,
-		RelatedFeatures
+		RelatedFeatures,
+		// Names used by the marketplace control.
+		SearchResult = MainSearchResult,
+		FromDownload = DownloadHistory,
+		BrowserHistory = BrowseHistory,
+		BasicWebViewer = BrowseViewerScreen,
+		RichTextViewer = RtfViewerScreen,
+		SPDFViewer = SPDFViewerScreen,
+		LearnAboutNavigator = LearnAbout,
+		COMMON_CLASS = RelatedFeatures + 1,
+		Category,
+		EntityAttachment,
+		Kb,
+		KbRetriveView,
+		Knowledge_Base,
+		RecentView,
+		Search,
+		ViewInBrowser,
+		eLearning
 	}
 }

@@ -10,7 +10,7 @@ namespace BelneLia.Exchange.Launcher
     /// view launch context
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class StartContext : ICloneable
+    public partial class StartContext : ICloneable
     {
         #region search state
         /// <summary>

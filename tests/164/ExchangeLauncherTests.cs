@@ -1,0 +1,61 @@
+using System.Collections.Generic;
+using System.IO;
+using BelneLia.Exchange.AddIn;
+using BelneLia.Exchange.DynamicCore;
+using BelneLia.Exchange.DynamicCore.Model;
+using BelneLia.Exchange.Launcher;
+using Xunit;
+
+namespace BelneLia.Suite.Tests
+{
+    public class ExchangeLauncherTests
+    {
+        class Manifest : IMarketplaceManifest
+        {
+            public string Folder;
+            public EquipmentSelectionHelper EquipmentToolSelectionHelper { get { return null; } }
+            public string ContentType { get { return "App"; } }
+            public string DownloadFolder { get { return Folder; } }
+            public IEnumerable<string> EnumeratePart(ManifestComponentsType partType) { yield break; }
+            public bool DeleteFolder() { return false; }
+            public StartContext SearchStartContext { get; set; }
+            public DocItem Item { get { return null; } }
+            public AttachmentFileItem SelectedFileItem { get { return null; } }
+        }
+
+        static string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "exlaunch_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        [Fact]
+        public void ExchangeLauncher_PicksAddInModeForDocumentSetWithAddInPipeline()
+        {
+            string dir = NewFolder();
+            Directory.CreateDirectory(Path.Combine(dir, "AddIns", "Tool"));
+            File.WriteAllText(Path.Combine(dir, "AddIns", "Tool", "Tool.dll"), "");
+
+            var helper = new EquipmentSelectionHelper(new Manifest { Folder = dir }, null, new DocumentSetInfo(), 0, new List<byte[]>());
+
+            Assert.True(helper.IsIntegrated);
+            Assert.Equal(LaunchToolMode.ItegratedWithAddInSample, helper.LaunchMode);
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void ExchangeLauncher_UnzipsDownloadedPackage()
+        {
+            string src = NewFolder(), dest = NewFolder();
+            File.WriteAllText(Path.Combine(src, "model.bkp"), "flowsheet");
+            ExecutableHelper.CompressFiles(src, Path.Combine(dest, "pkg.zip"));
+
+            ExecutableHelper.UncompressIfAZipFile(dest);
+
+            Assert.Equal("flowsheet", File.ReadAllText(Path.Combine(dest, "model.bkp")));
+            Directory.Delete(src, true);
+            Directory.Delete(dest, true);
+        }
+    }
+}
