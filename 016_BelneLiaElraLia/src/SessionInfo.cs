@@ -10,7 +10,7 @@ namespace BelneLia.ElraLia
     /// <summary>
     /// The session class provides shared memory persisted for the life of the simulator session
     /// </summary>
-    public class SessionInfo
+    public partial class SessionInfo
     {
         /// <summary>
         /// Args class for the delegate invocation list

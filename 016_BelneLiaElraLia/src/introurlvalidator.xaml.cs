@@ -8,7 +8,6 @@ using System.ComponentModel;
 using BelneLia.ElraLia.Localization;
 using System.Security.Principal;
 using System.Runtime.Serialization.Json;
-using Metadata.Core;
 
 namespace BelneLia.ElraLia
 {

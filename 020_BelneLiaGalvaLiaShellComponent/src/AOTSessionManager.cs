@@ -1,6 +1,5 @@
 using BelneLia.GalvaLia.Infrastructure;
 using IS.Helper;
-using Microsoft.Practices.Composite.Commands;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using System;

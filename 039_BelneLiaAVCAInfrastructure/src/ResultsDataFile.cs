@@ -5,7 +5,6 @@ using System.IO;
 using System.Xml.Linq;
 using System.Windows;
 using System.Windows.Input;
-using BelneLia.AVCA.Domain;
 
 namespace BelneLia.AVCA.Infrastructure
 {

@@ -9,7 +9,7 @@ namespace Microsoft.Office.Interop.Excel
 
     public enum XlYesNoGuess { xlGuess = 0, xlYes = 1, xlNo = 2 }
 
-    public class Application
+    public partial class Application
     {
         /// <summary>The Excel instances started in this process, oldest first.</summary>
         public static readonly List<Application> Instances = new List<Application>();
@@ -25,7 +25,7 @@ namespace Microsoft.Office.Interop.Excel
         public string Version { get { return "16.0"; } }
     }
 
-    public class Workbooks : List<Workbook>
+    public partial class Workbooks : List<Workbook>
     {
         private readonly Application _app;
         internal Workbooks(Application app) { _app = app; }
@@ -38,7 +38,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Workbook
+    public partial class Workbook
     {
         internal Workbook(Application app)
         {
@@ -51,7 +51,7 @@ namespace Microsoft.Office.Interop.Excel
         public Sheets Worksheets { get; private set; }
     }
 
-    public class Sheets : List<Worksheet>
+    public partial class Sheets : List<Worksheet>
     {
         private readonly Workbook _wb;
         internal Sheets(Workbook wb) { _wb = wb; }
@@ -68,7 +68,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Worksheet
+    public partial class Worksheet
     {
         internal readonly Dictionary<Tuple<int, int>, Range> CellMap = new Dictionary<Tuple<int, int>, Range>();
 
@@ -92,7 +92,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Range
+    public partial class Range
     {
         private readonly Worksheet _ws;
 
@@ -120,7 +120,7 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        public object Value2 { get; set; }
+        public dynamic Value2 { get; set; }
         public string CommentText { get; private set; }
 
         public Comment AddComment(object text)
@@ -150,7 +150,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class ListObject
+    public partial class ListObject
     {
         public Range Range { get; internal set; }
         public object TableStyle { get; set; }

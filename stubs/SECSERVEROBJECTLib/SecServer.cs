@@ -11,7 +11,7 @@ namespace Interop.SECSERVEROBJECTLib
     }
 
     /// <summary>Usage-log interface of servers that record the display language.</summary>
-    public interface ISLMUsageLog2
+    public partial interface ISLMUsageLog2
     {
         void SetLanguage(string language);
     }

@@ -1,0 +1,8 @@
+// Stand-in for Microsoft.Office.Interop.Excel's Window: a workbook window and its caption.
+namespace Microsoft.Office.Interop.Excel
+{
+    public class Window
+    {
+        public string Caption { get; set; }
+    }
+}
