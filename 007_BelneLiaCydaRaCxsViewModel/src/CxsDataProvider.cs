@@ -248,7 +248,7 @@ namespace BelneLia.CydaRa.CxsViewModel
         /// <summary>
         /// Read a single value.
         /// </summary>
-        public object BatchGet(string path, string attribute, string units)
+        public object BatchGet(string path, string attribute, string units = null)
         {
             CxsBatchRequestData requests = new CxsBatchRequestData();
             requests.AddRequest(path, attribute, units);

@@ -13,7 +13,7 @@ namespace BelneLia.CydaRa.CxsViewModel
 
         protected override object InternalGetPropertyValue(ICxvViewDataContainer dataContainer, CxvPropertyWatch dependencies)
         {
-            return new CxvDescriptionPropertyDataV2(dataContainer, this);
+            return new ViewData.CxvDescriptionPropertyData(dataContainer, this, dependencies);
         }
 
         [DefaultValue(null)]

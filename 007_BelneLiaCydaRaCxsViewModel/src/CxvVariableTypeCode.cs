@@ -15,6 +15,11 @@ namespace BelneLia.CydaRa.CxsViewModel
         IdWithOptions,
         IdTwoLevel,
         IdThreeLevel,
-        RealId
+        RealId,
+        BasisOrBasisCollection,
+        Cases,
+        UnadjustedBasisOrBasisCollection,
+        BasisProduct,
+        BasisQuantity
     }
 }

@@ -14,7 +14,6 @@ using System.Linq;
 namespace BelneLia.CydaRa.CxsViewModel
 	{
 	using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
-	using BelneLia.CydaRa.CxsViewModel.Input;
 	using BelneLia.CydaRa.CxsViewModel.Internal;
 	using BelneLia.CydaRa.CxsViewModel.Properties;
 	using BelneLia.CydaRa.CxsViewModel.ViewData;

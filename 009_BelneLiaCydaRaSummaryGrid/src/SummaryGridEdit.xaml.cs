@@ -256,7 +256,7 @@ namespace BelneLia.CydaRa.SummaryGrid
 
             Infragistics.Windows.DataPresenter.XamDataGrid dg = ti.Content as Infragistics.Windows.DataPresenter.XamDataGrid;
             List<Infragistics.Windows.DataPresenter.DataRecord> dataToRemove = new List<Infragistics.Windows.DataPresenter.DataRecord>();
-            foreach (var dr in dg.SelectedItems.Records)                // this is not elegant, but there is an odd/bad interaction between the SelectedItems, Rows, Columns, and Cells
+            foreach (var dr in dg.SelectedItems.Records.OfType<Infragistics.Windows.DataPresenter.DataRecord>())                // this is not elegant, but there is an odd/bad interaction between the SelectedItems, Rows, Columns, and Cells
             {                                                           // collections, and if you do enough work to account for the interactions you still get odd behaviors like deletion
                 if (!dataToRemove.Contains(dr))                         // of rows that were not selected but were in the same column that had selected cells.  Proper behavior is to only
                     dataToRemove.Add(dr);                               // delete selected rows, selected cells, and full selected columns over their specific rows.

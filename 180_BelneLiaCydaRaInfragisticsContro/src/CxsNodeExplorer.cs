@@ -128,7 +128,7 @@ namespace BelneLia.CydaRa.InfragisticsControls
             _panelListView.Dock = DockStyle.Fill;
 
             _treeNavigator.HideSelection = false;
-            _treeNavigator.Override.SelectionType = SelectType.Single;
+            _treeNavigator.Override.SelectionType = Infragistics.Win.UltraWinTree.SelectType.Single;
             _treeNavigator.Override.NodeDoubleClickAction = NodeDoubleClickAction.ToggleExpansion;
          
             // CheckOnExpand shows the expander until the node is first expanded. Children are
@@ -156,7 +156,7 @@ namespace BelneLia.CydaRa.InfragisticsControls
             // The root group is an And, so new conditions added under it are combined with And by
             // default.
             _SearchExpression.Operator = CxsSearchExpressionOperator.And;
-            _treeSearchExpression.Override.SelectionType = SelectType.Single;
+            _treeSearchExpression.Override.SelectionType = Infragistics.Win.UltraWinTree.SelectType.Single;
             _treeSearchExpression.AfterActivate += new AfterNodeChangedEventHandler(_treeQueryNavigator_AfterActivate);
             _comboSearchOperator.LimitToList = true;
 
@@ -166,14 +166,12 @@ namespace BelneLia.CydaRa.InfragisticsControls
             foreach (CxsSearchExpressionOperator cxsOp in Enum.GetValues(typeof(CxsSearchExpressionOperator)))
                 switch (cxsOp)
                 {
-                    case CxsSearchExpressionOperator.Ge: _comboSearchOperator.Items.Add(cxsOp, ">="); break;
-                    case CxsSearchExpressionOperator.Le: _comboSearchOperator.Items.Add(cxsOp, "<="); break;
-                    case CxsSearchExpressionOperator.Gt: _comboSearchOperator.Items.Add(cxsOp, ">"); break;
-                    case CxsSearchExpressionOperator.Lt: _comboSearchOperator.Items.Add(cxsOp, "<"); break;
-                    case CxsSearchExpressionOperator.Eq: _comboSearchOperator.Items.Add(cxsOp, "=="); break;
-                    case CxsSearchExpressionOperator.Ne: _comboSearchOperator.Items.Add(cxsOp, "!="); break;
-                    case CxsSearchExpressionOperator.None: break;
-                    case CxsSearchExpressionOperator.Custom: break;
+                    case CxsSearchExpressionOperator.GreaterThanOrEqual: _comboSearchOperator.Items.Add(cxsOp, ">="); break;
+                    case CxsSearchExpressionOperator.LessThanOrEqual: _comboSearchOperator.Items.Add(cxsOp, "<="); break;
+                    case CxsSearchExpressionOperator.GreaterThan: _comboSearchOperator.Items.Add(cxsOp, ">"); break;
+                    case CxsSearchExpressionOperator.LessThan: _comboSearchOperator.Items.Add(cxsOp, "<"); break;
+                    case CxsSearchExpressionOperator.Equal: _comboSearchOperator.Items.Add(cxsOp, "=="); break;
+                    case CxsSearchExpressionOperator.NotEqual: _comboSearchOperator.Items.Add(cxsOp, "!="); break;
                     default: _comboSearchOperator.Items.Add(cxsOp, cxsOp.ToString()); break;
                 }
 
@@ -506,7 +504,7 @@ namespace BelneLia.CydaRa.InfragisticsControls
                         // A new condition starts as "Id == ?" so it is immediately valid for the
                         // property combo.
                         CxsSearchExpression newExpression = new CxsSearchExpression();
-                        newExpression.Operator = CxsSearchExpressionOperator.Eq;
+                        newExpression.Operator = CxsSearchExpressionOperator.Equal;
                         newExpression.TestProperty = "Id";
                         this.AddExpressionToNode(activeNode, newExpression);
                         break;

@@ -643,12 +643,12 @@ namespace BelneLia.CydaRa.InfragisticsControls
                   image = BelneLia.CydaRa.InfragisticsControls.Properties.Resources.LeafBoolean_16;
                   break;
                 }
-              case CxsNodeValueType.Enum:
+              case CxsNodeValueType.Enumeration:
                 {
                   image = BelneLia.CydaRa.InfragisticsControls.Properties.Resources.LeafEnum_16;
                   break;
                 }
-              case CxsNodeValueType.NoValue:
+              case CxsNodeValueType.None:
               case CxsNodeValueType.Unknown:
               default:
                 {

@@ -576,7 +576,7 @@ namespace BelneLia.CydaRa.CxsViewModel.Internal
             return string.Empty;
         }
 
-        public static string ReplaceSpecialChars(string str)
+        public static string ReplaceSpecialChars(this string str)
         {
             // Every character outside ASCII letters and digits, spaces included, becomes '_'. A
             // null str throws ArgumentNullException.
@@ -591,7 +591,7 @@ namespace BelneLia.CydaRa.CxsViewModel.Internal
             return false;
         }
 
-        public static XElement WriteDataToXElement(object data)
+        public static XElement WriteDataToXElement(this object data)
         {
             if (data == null)
                 return null;
@@ -631,7 +631,7 @@ namespace BelneLia.CydaRa.CxsViewModel.Internal
             }
             return node;
         }
-        internal static string ValueToStringRemoveXml(object value)
+        internal static string ValueToStringRemoveXml(this object value)
         {
             // Decodes the four entities and flattens newlines into spaces for one-line display.
             // "&amp;" is decoded first, so an encoded entity such as "&amp;lt;" becomes "<" and

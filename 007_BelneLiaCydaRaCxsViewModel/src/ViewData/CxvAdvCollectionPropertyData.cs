@@ -5,9 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Xml.Linq;
-using BelneLia.CydaRa.CxsViewModel.Commands;
 using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
-using BelneLia.CydaRa.CxsViewModel.DialogData;
 using BelneLia.CydaRa.CxsViewModel.Internal;
 using BelneLia.CydaRa.CxsViewModel.Properties;
 

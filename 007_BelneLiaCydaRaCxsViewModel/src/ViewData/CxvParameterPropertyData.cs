@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Data;
 using System.Xml.Linq;
-using BelneLia.CydaRa.CxsSchema;
 using BelneLia.CydaRa.CxsViewModel.Internal;
 
 namespace BelneLia.CydaRa.CxsViewModel.ViewData

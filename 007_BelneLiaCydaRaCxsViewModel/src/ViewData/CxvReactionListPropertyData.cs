@@ -386,7 +386,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                     if (rxn != null)
                     {
                         var rxnString = CxsConverter.ValueToString(rxn);
-                        if (_property.ReactionType != CxvReactionType.orr)
+                        if (_property.ReactionType != CxvReactionListProperty.eReactionType.Forward)
                         {
                             // For reaction types other than orr the arrow is shown as reversible.
                             rxnString = rxnString.Replace(" --> ", " <--> ");

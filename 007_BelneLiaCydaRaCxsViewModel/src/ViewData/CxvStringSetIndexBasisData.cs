@@ -1,4 +1,3 @@
-using BelneLia.CydaRa.CxsViewModel.ApplicationModel;
 
 namespace BelneLia.CydaRa.CxsViewModel.ViewData
 {

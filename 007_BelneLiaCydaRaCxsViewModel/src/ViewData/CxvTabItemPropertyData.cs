@@ -1,8 +1,5 @@
 using System;
-using BelneLia.CydaRa.CxsViewModel.ApplicationModel;
-using BelneLia.CydaRa.CxsViewModel.EditData;
 using BelneLia.CydaRa.CxsViewModel.Internal;
-using BelneLia.CydaRa.CxsViewModel.ProjectModel;
 
 namespace BelneLia.CydaRa.CxsViewModel.ViewData
 {

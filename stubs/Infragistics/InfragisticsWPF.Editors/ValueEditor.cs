@@ -10,7 +10,7 @@ using Infragistics.Windows.Editors.Events;
 
 namespace Infragistics.Windows.Editors
 {
-    public abstract class ValueEditor : Control
+    public abstract partial class ValueEditor : Control
     {
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(object), typeof(ValueEditor),
             new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((ValueEditor)d).OnValueChanged(e.OldValue, e.NewValue)));

@@ -109,6 +109,8 @@ namespace Infragistics.Windows.Ribbon
 
     public class ComboEditorTool : ComboBox, IRibbonTool
     {
+        public double EditAreaWidth { get { return Width; } set { Width = value; } }
+
         public static readonly DependencyProperty IdProperty = RibbonToolHelper.IdProperty.AddOwner(typeof(ComboEditorTool));
 
         public string Id { get { return (string)GetValue(IdProperty); } set { SetValue(IdProperty, value); } }

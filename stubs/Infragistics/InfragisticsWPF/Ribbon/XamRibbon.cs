@@ -31,6 +31,7 @@ namespace Infragistics.Windows.Ribbon
         public static void SetMaximumSize(DependencyObject d, RibbonToolSizingMode value) => d.SetValue(MaximumSizeProperty, value);
     }
 
+    [System.Windows.Markup.ContentProperty("RibbonGroups")]
     public class RibbonTabItem : TabItem
     {
         public ObservableCollection<RibbonGroup> RibbonGroups { get; } = new ObservableCollection<RibbonGroup>();

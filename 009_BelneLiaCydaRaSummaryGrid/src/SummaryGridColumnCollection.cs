@@ -1,0 +1,8 @@
+using System.Collections.ObjectModel;
+
+namespace BelneLia.CydaRa.SummaryGrid
+{
+    public class SummaryGridColumnCollection : ObservableCollection<SummaryGridColumn>
+    {
+    }
+}
