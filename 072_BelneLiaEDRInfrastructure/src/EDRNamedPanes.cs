@@ -1,6 +1,5 @@
 using System.Windows;
 using Microsoft.Practices.Composite.Events;
-using BelneLia.EDR.Resources;
 using BelneLia.Visualisation.CommonShell;
 
 namespace BelneLia.EDR.Infrastructure

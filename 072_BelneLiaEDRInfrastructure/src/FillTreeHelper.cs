@@ -4,7 +4,6 @@ using System.Xml.Linq;
 using BelneLia.Visualisation.CommonImages;
 using Microsoft.Practices.Composite.Events;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.Visualisation.CommonImages.Toolbar;
 
 namespace BelneLia.EDR.Infrastructure
 {

@@ -7,7 +7,6 @@ using System.Linq;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.CommonControls;
-using BelneLia.EDR.Infrastructure.CommonControls.TemperatureProfile.ViewModel;
 using System;
 
 namespace BelneLia.EDR.Infrastructure

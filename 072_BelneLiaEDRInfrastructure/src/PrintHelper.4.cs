@@ -7,16 +7,9 @@ using System.Windows.Markup;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Threading;
-using BelneLia.EDR.Functions;
 using BelneLia.EDR.Components.Configuration;
-using BelneLia.EDR.Components.Configuration.Entities;
 using BelneLia.EDR.Infrastructure.CommonControls;
-using ATVThermoInfo;
-using ATVCommonFunction;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using ATVInterfaces;
-using IExecuteSaveRuleEvaluation = BelneLia.EDR.Functions.IExecuteSaveRuleEvaluation;
-using BelneLia.EDR.Infrastructure.CommonControls.ChartingControl;
 using System.Printing;
 
 

@@ -1,7 +1,6 @@
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.Headers;
-using BelneLia.EDR.Resources;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;

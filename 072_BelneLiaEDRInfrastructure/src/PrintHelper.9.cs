@@ -4,13 +4,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using BelneLia.EDR.Infrastructure.Libraries;
 using BelneLia.EDR.Components;
-using BelneLia.EDR.Resources;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using BelneLia.Visualisation.CommonShell;
 using Microsoft.Practices.Composite.Presentation.Events;
-using BelneLia.Visualisation.Controls.EquationRenderer;
 using System.Windows.Xps;
 using System.Windows.Markup;
 using System.Windows.Xps.Serialization;
@@ -238,7 +234,8 @@ namespace BelneLia.EDR.Infrastructure
         public enum PrintOrientation
         {
             Portrait,
-            Landscape
+            Landscape,
+            Portrain = Portrait
         }
 
         public enum PagesPerPaper

@@ -10,31 +10,15 @@ namespace BelneLia.EDR.Infrastructure
     using System.Printing;
     using System.Windows.Xps;
     using System.Windows.Xps.Serialization;
-    using ATVInteropDB;
     using ATVInterfacesVB;
-    using ATVInterfaces;
     using ATVDataServer;
-    using ATVDB2Exchanger;
-    using BelneLia.EDR.Infrastructure.CommonControls.PFD.Enums;
-    using BelneLia.EDR.Reports.PlateFin;
-    using BelneLia.EDR.Reports.Fired;
-    using BelneLia.EDR.Infrastructure.TempData;
-    using DatabaseManager;
     using System.Windows.Resources;
     using Infragistics.Windows.DataPresenter;
-    using Infragistics.Windows.DataPresenter.ExcelExporter;
-    using Infragistics.Documents.Report.Document;
-    using Infragistics.Documents.Report.Document.Page;
-    using Infragistics.Documents.Report.Text;
-    using Infragistics.Documents.Excel;
     using Infragistics.Windows.DataPresenter.Events;
     using BelneLia.EDR.Infrastructure.CommonControls;
-    using BelneLia.EDR.Infrastructure.CommonControls.Security;
-    using Infragistics.Documents.Report;
     using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 
     using Microsoft.Win32;
-    using BelneLia.EDR.Reports.Costing;
 
     public static partial class PrintHelper
     {

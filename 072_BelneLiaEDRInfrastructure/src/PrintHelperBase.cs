@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Printing;
 using Microsoft.Practices.Unity;
-using BelneLia.Visualisation.CommonShell.Infrastructure;
 using DataGrid = System.Windows.Controls.DataGrid;
 using DataGridCell = System.Windows.Controls.DataGridCell;
 using DataGridTextColumn = System.Windows.Controls.DataGridTextColumn;
@@ -15,16 +14,8 @@ using Grid = System.Windows.Controls.Grid;
 using BelneLia.EDR.Resources.Localization;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
-using BelneLia.EDR.Infrastructure.Helpers;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.Headers;
-using Environment = BelneLia.EDR.Infrastructure.Helpers.Environment;
-using BelneLia.EDR.Infrastructure.Services.EDRApplicationServices;
-using BelneLia.EDR.Infrastructure.Databases;
-using BelneLia.EDR.Infrastructure.DatabaseQueryServices;
-using BelneLia.EDR.Infrastructure.EquationRenderer;
-using BelneLia.EDR.Resources.ValidationResultService;
-using BelneLia.EDR.Resources;
 namespace BelneLia.EDR.Infrastructure
 {
     public static partial class PrintHelper

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using BelneLia.EDR.Infrastructure.Controllers;
 
 namespace BelneLia.EDR.Infrastructure.BasicDataTypes
 {

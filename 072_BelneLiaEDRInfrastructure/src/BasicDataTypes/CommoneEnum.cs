@@ -10,7 +10,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
 
     public enum GridControlInfo
     {
-        LabelCtrl, NumericBoxCtrl, TextBoxCtrl, ComboBoxCtrl, MixtureCtrl
+        LabelCtrl, NumericBoxCtrl, TextBoxCtrl, ComboBoxCtrl, MixtureCtrl, UnknowCtrl
     }
 
     public enum EDROpenFileType

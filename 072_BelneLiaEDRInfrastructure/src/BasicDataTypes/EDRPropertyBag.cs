@@ -51,6 +51,14 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         /// <summary>
         /// Returns the text form of the stored value, or of the default when the key is missing.
         /// </summary>
+        /// <summary>
+        /// As above, with the type taken from the default value.
+        /// </summary>
+        public T ReadProperty<T>(string key, T defaultValue)
+        {
+            return ReadProperty<T>(key, (object)defaultValue);
+        }
+
         public string ReadProperty(string key, object defaultValue)
         {
             return m_sdProperties.ContainsKey(key) ? m_sdProperties[key].ToString() : defaultValue.ToString();

@@ -30,19 +30,22 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         Required,
         Disable,
         Calculated,
-        UserEntered
+        UserEntered,
+        Read
     }
 
     public enum DataType
     {
         IATVArray = 0,
-        IATVScalar
+        IATVScalar,
+        Real
     }
 
     public enum DataOrientation
     {
         DataInColumn = 0,
-        DataInRow
+        DataInRow,
+        Vertical = DataInColumn
     }
 
     /// <summary>

@@ -1,4 +1,3 @@
-using BelneLia.Common.BasicDataTypes;
 
 namespace BelneLia.EDR.Infrastructure.BasicDataTypes
 {

@@ -1,4 +1,3 @@
-using BelneLia.EDR.Infrastructure.Controller;
 
 
 namespace BelneLia.EDR.Infrastructure.BasicDataTypes

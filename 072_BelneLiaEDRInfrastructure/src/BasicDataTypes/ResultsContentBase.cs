@@ -5,8 +5,6 @@ using Microsoft.Practices.Composite.Events;
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;
-using BelneLia.EDR.Infrastructure.Utilities;
-using BelneLia.EDR.Infrastructure.GeneralServices;
 using ATVInterfacesVB;
 
 namespace BelneLia.EDR.Infrastructure.BasicDataTypes

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using BelneLia.EDR.Resources;
 
 namespace BelneLia.EDR.Infrastructure.CommonControls
 {

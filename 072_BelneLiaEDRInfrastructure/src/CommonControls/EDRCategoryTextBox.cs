@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using BelneLia.EDR.Infrastructure.CommonTools;
-using BelneLia.EDR.Infrastructure.Properties;
 using System;
 using System.Linq;
 using System.Windows.Controls.Primitives;

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls; 
 using System.Windows.Media;
-using BelneLia.Visualisation.Controls.Support.Wpf;
  
 namespace BelneLia.EDR.Infrastructure.CommonControls
 {

@@ -8,6 +8,8 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
         After,
         Before,
         None,
-        TwoSide
+        TwoSide,
+        Left = Before,
+        RightWithSpace = After
     }
 }

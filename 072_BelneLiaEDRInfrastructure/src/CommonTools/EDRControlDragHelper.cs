@@ -10,7 +10,6 @@ using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using Drawings.Drawings;
 using Infragistics.Windows.Editors;
 
 namespace BelneLia.EDR.Infrastructure.CommonTools

@@ -24,6 +24,11 @@ namespace BelneLia.EDR.Infrastructure.CommonTools
 		/// <param name="data">string to be parsed</param>
 		/// <param name="delimit">delimit character used</param>
 		/// <param name="trim">list of char to trim at each end</param>
+        public static List<String> ParseString(string data, string delimit, char trim)
+        {
+            return ParseString(data, delimit, new[] { trim });
+        }
+
         public static List<String> ParseString(string data, string delimit, char[] trim = null)
         {
 

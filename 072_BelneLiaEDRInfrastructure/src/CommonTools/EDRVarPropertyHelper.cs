@@ -6,7 +6,6 @@ using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids.ViewModels;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using CommonShell.Infrastructure.Wpf.TabbedDocumentUI;
 
 namespace BelneLia.EDR.Infrastructure.CommonTools
 {

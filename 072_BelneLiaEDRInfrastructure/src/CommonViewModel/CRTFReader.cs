@@ -9,13 +9,10 @@ using System.Windows.Media.Animation;
 
 
 using System.Data.SqlClient;
-using BelneLia.EDR.Infrastructure.Profiles;
 
 using System.ComponentModel;
 
-using BelneLia.EDR.BusinessServices.Global;
 using ATVInterfacesVB;
-using BelneLia.EDR.Infrastructure.Common;
 
 
 namespace BelneLia.EDR.Infrastructure.CommonViewModel

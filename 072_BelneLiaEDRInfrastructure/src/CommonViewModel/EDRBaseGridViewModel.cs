@@ -5,14 +5,9 @@ using System.ComponentModel;
 using System.Data;
 
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.ThirdParty.ComponentModel;
-using BelneLia.EDR.Dialog.UOM;
-using BelneLia.EDR.ThirdParty.ComponentModelUtils.CustomTypeDescriptors;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.CommonTools;
 using BelneLia.EDR.Infrastructure.Commands;
-using BelneLia.Visualisation.Controls.Support.Wpf;
-using BelneLia.EDR.Infrastructure.ControlTemplateSelectors;
 
 
 

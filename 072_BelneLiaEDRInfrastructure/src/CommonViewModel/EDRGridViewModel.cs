@@ -10,7 +10,6 @@ using Infragistics.Windows.DataPresenter;
 using System.Data;
 using BelneLia.EDR.Infrastructure.ErrorReporter;
 using System.Reflection;
-using BelneLia.EDR.Infrastructure.Resources;
 using BelneLia.EDR.Infrastructure.Commands;
 using System.Windows.Input;
 using BelneLia.EDR.Infrastructure.CommonControls;
@@ -869,7 +868,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
             }
 
             // One-based element index: the row in a vertical grid, the column in a horizontal one.
-            short Indx = (short)((this.GridOrientation == Orientation.Vertical) ? (this.CurEditCell.Coordinate.RowIndex + 1) : (this.CurEditCell.Coordinate.ColIndex + 1));
+            short Indx = (short)((this.GridOrientation == DataOrientation.Vertical) ? (this.CurEditCell.Coordinate.RowIndex + 1) : (this.CurEditCell.Coordinate.ColIndex + 1));
 
             foreach (var colInfo in this.WorkColumnsInfo)
             {
@@ -892,7 +891,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                 return;
             }
 
-            short Indx = (short)((this.GridOrientation == Orientation.Vertical) ? (this.CurEditCell.Coordinate.RowIndex + 1) : (this.CurEditCell.Coordinate.ColIndex + 1));
+            short Indx = (short)((this.GridOrientation == DataOrientation.Vertical) ? (this.CurEditCell.Coordinate.RowIndex + 1) : (this.CurEditCell.Coordinate.ColIndex + 1));
 
             foreach (var colInfo in this.WorkColumnsInfo)
             {
@@ -2287,7 +2286,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
 
             StringBuilder copyResult = new StringBuilder();
 
-            if (this.GridOrientation == Orientation.Vertical)
+            if (this.GridOrientation == DataOrientation.Vertical)
             {
                 param.SortCellByRow();
 
@@ -2589,7 +2588,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                 }
             }
             int setEndCol = colStart;
-            if (this.GridOrientation == Orientation.Vertical)
+            if (this.GridOrientation == DataOrientation.Vertical)
             {
                 param.SortCellByRow();
                 int insertRow = param.SelectedCells[0].RowIndex;

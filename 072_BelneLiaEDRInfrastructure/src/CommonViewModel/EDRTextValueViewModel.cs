@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.Helpers;
 using System.Windows;
 using System.Windows.Input;
 

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using ATVInterfacesVB;
 using DatabaseManager;
+using ATVInterfacesVB;
 
 namespace BelneLia.EDR.Infrastructure.DataAccess
 {

@@ -10,6 +10,7 @@ namespace BelneLia.EDR.Infrastructure.ErrorReporter
         Warning = 1,
         Error = 2,
         Debug = 3,
-        Exception = 4
+        Exception = 4,
+        Critical = Error
     }
 }

@@ -1,4 +1,3 @@
-using BelneLia.EDR.Resources;
 using BelneLia.EDR.Resources.Localization;
 using ATVInterfacesVB;
 using System.Collections.Generic;

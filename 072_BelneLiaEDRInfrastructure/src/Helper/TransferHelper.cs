@@ -123,6 +123,17 @@ namespace BelneLia.EDR.Infrastructure.Helper
     /// temperature arrays. The values are copied in pure SI, so the units of measure differ only in
     /// how they are shown.
     /// </summary>
+    private static void TransferTascToTeams(IATVApp sourceApp, IATVApp targetApp)
+    {
+      // Tasc and Teams share the names of the variables they both hold, so TransferData has
+      // copied them already; nothing is specific to this pair.
+    }
+
+    private static void TransferTeamsToTasc(IATVApp sourceApp, IATVApp targetApp)
+    {
+      // As for Tasc to Teams: the shared variables are copied by TransferData.
+    }
+
     private static void TransferDataFromTascPlate(IATVApp sourceApp, IATVApp targetApp)
     {
       // Both branches write the same values, so the unit-of-measure comparison does not change the

@@ -1,4 +1,3 @@
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Dialogs;
 
 namespace BelneLia.EDR.Infrastructure.Interfaces
 {

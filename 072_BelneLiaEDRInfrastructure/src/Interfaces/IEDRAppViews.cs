@@ -1,8 +1,6 @@
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.Events;
-using BelneLia.Visualisation.CommonImages.Wpf;
 using ATVInterfacesVB;
-using Drawings;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Ribbon;

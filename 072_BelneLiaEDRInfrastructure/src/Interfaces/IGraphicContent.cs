@@ -1,7 +1,5 @@
 using System.Windows.Input;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using BelneLia.Visualisation.Controls.Support.Commands;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using ATVInterfacesVB;
 
 namespace BelneLia.EDR.Infrastructure.Interfaces

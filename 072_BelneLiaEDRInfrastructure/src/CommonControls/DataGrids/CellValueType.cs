@@ -12,5 +12,9 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         szValueText = 4,
         Materials = 5,
         CheckBox = 6,
+        Value = szValue,
+        StringValue = szValue,
+        Null = szValue,
+        Numeric = szValue,
     }
 }

@@ -1,7 +1,4 @@
 using BelneLia.EDR.Infrastructure.CommonTools;
-using BelneLia.EDR.Infrastructure.CommonUtilities;
-using BelneLia.Visualisation.Controls.Support.Wpf;
-using BelneLia.Visualisation.Controls.Support.Wpf.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -749,7 +746,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
             return GetATVData(info, index);
         }
 
-        private static string GetATVData(DataInfo info, short index)
+        internal static string GetATVData(DataInfo info, short index)
         {
             ATVInterfacesVB.IATVApp app = info.Data.App;
 
@@ -1031,7 +1028,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
                     // separator may fail to parse, and then the cell is reported in bounds.
                     if (double.TryParse(value, out val))
                     {
-                        if (val > lower || val < upper)
+                        if (val < lower || val > upper)
                             return true;
                         return false;
                     }

@@ -1,7 +1,6 @@
 namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 {
     using BelneLia.EDR.Infrastructure.Interfaces;
-    using BelneLia.EDR.Infrastructure.Message;
     using System;
     using System.Collections.ObjectModel;
     using System.Windows;

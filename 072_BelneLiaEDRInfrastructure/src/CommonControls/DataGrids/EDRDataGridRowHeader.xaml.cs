@@ -8,7 +8,6 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Controls.Primitives;
-    using VbDataServer;
 
     /// <summary>
     /// Interaction logic for RowHeader.xaml

@@ -341,13 +341,13 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 
                 if (dataInfo.ValueType == CellValueType.StringValue || dataInfo.ValueType == CellValueType.szValueText)
                 {
-                    _ = this.ResultsDataGridStyles.NumericCellStyle;
-                    _ = this.ResultsDataGridStyles.NumericBoxCellStyle;
+                    _ = ResultsDataGridStyles.NumericCellStyle;
+                    _ = ResultsDataGridStyles.NumericBoxCellStyle;
                 }
                 else
                 {
-                    _ = this.ResultsDataGridStyles.TextCellStyle;
-                    _ = this.ResultsDataGridStyles.TextBoxCellStyle;
+                    _ = ResultsDataGridStyles.TextCellStyle;
+                    _ = ResultsDataGridStyles.TextBoxCellStyle;
                 }
 
                 if (HideEmptyColumns)
@@ -366,7 +366,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
                 };
 
                 col1.Width = dataInfo.Width;
-                col1.HeaderStyle = this.ResultsDataGridStyles.ColumnHeaderStyle;
+                col1.HeaderStyle = ResultsDataGridStyles.ColumnHeaderStyle;
                 col1.Visibility = visibility;
                 col1.SortMemberPath = col;
 
@@ -452,7 +452,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
                 var typeBuilder = this.BuildType(key, args);
                 // Every row type carries a Font property that holds the per-cell state dictionary
                 // used by GetCellStatus and CanUserSetCellData.
-                _ = RowDataBuilder.AddProperty(typeBuilder, "Font", typeof(Dictionary<string, CellFontStruct>), PropertyAttributes.None);
+                RowDataBuilder.AddProperty(typeBuilder, "Font", typeof(Dictionary<string, CellFontStruct>), PropertyAttributes.None);
 
                 this.DataType = typeBuilder.CreateType();
                 EDRDataGridControlViewModel.DynamicTypes.Add(key, this.DataType);

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
-using ATVInterfaces;
 using ATVInterfacesVB;
+
+using ATVDataServer;
 
 namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 {

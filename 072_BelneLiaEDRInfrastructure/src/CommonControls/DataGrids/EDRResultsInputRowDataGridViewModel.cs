@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using ATVInterfacesVB;
-using BelneLia.EDR.Infrastructure.Converters;
-using BelneLia.EDR.Infrastructure.Services;
 using BelneLia.EDR.Components.Configuration;
 
 namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids

@@ -1,7 +1,5 @@
 using System;
 using ATVInterfacesVB;
-using BelneLia.EDR.Infrastructure.Converters;
-using BelneLia.EDR.Infrastructure.Services;
 using BelneLia.EDR.Components.Configuration;
 
 namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids

@@ -11,8 +11,6 @@ using System.Windows;
 using System.Windows.Input;
 using System.Runtime.InteropServices;
 using ATVInterfacesVB;
-using ATVInterfaces;
-using BelneLia.EDR.Resources.Global;
 
 namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 {

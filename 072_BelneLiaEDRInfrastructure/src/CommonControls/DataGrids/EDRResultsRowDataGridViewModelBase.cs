@@ -2,7 +2,6 @@ using BelneLia.EDR.Infrastructure.CommonControls.DataGrids.ViewModels;
 using BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.Headers;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Events.ResultsDataGridEvents;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Events;
 using Microsoft.Practices.Composite.Events;
 using System;
 using System.Collections.Generic;
@@ -85,8 +84,8 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         #region Properties
 
         #region Protected
-        protected object[] PropertyGetters = null;
-        protected object[] PropertySetters = null;
+        protected dynamic[] PropertyGetters = null;
+        protected dynamic[] PropertySetters = null;
         protected Dictionary<string, object> _specialPropertyGetterActions = new Dictionary<string, object>();
         protected Dictionary<string, object> _specialPropertySetterActions = new Dictionary<string, object>();
 
@@ -332,14 +331,14 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 
         #region Public Methods
 
-        protected object GetSpecialPropertyGetter(string propName)
+        protected dynamic GetSpecialPropertyGetter(string propName)
         {
             // Only "Name" and "Description" are registered. Any other key throws
             // KeyNotFoundException.
             return _specialPropertyGetterActions[propName];
         }
 
-        protected object GetSpecialPropertySetter(string propName)
+        protected dynamic GetSpecialPropertySetter(string propName)
         {
             return _specialPropertySetterActions[propName];
         }

@@ -120,7 +120,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 			// the committed value.
 			base.OnExecutedCommitEdit(e);
 
-			viewModel.SetCellValue(cell.DataContext as BelneLia.EDR.Infrastructure.Events.EDRDataLoaderEvents.IOnPropertyChanged, header.ColumnNumber, true);
+			viewModel.SetCellValue(cell.DataContext as IOnPropertyChanged, header.ColumnNumber, true);
 		}
 
 		/// <summary>
@@ -159,14 +159,14 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 			//update status for cell
 			var viewModel = this.DataContext as EDRInputRowDataGridViewModel;
 			var header = cell.Column.Header as EDRDataGridColumnHeader;
-			viewModel.GetCellStatus(header.ColumnNumber, cell.DataContext as global::BelneLia.EDR.Infrastructure.Events.EDRDataLoaderEvents.IOnPropertyChanged);
+			viewModel.GetCellStatus(header.ColumnNumber, cell.DataContext as IOnPropertyChanged);
 			cell.Style = EDRDataGridHelper.GetDataGridCellStyle(cell.Column.SortMemberPath);
 		}
 
 		protected override void OnDataGridContextMenuOpened(object sender, System.EventArgs e)
 		{
 			EDRInputRowDataGridViewModel vm = this.DataContext as EDRInputRowDataGridViewModel;
-			IEnumerable<DataGridCellInfo> settableCells = this.SelectedCells.Where(x => vm.CanUserSetCellData(x.Item as BelneLia.EDR.Infrastructure.Events.EDRDataLoaderEvents.IOnPropertyChanged, x.Column.SortMemberPath));
+			IEnumerable<DataGridCellInfo> settableCells = this.SelectedCells.Where(x => vm.CanUserSetCellData(x.Item as IOnPropertyChanged, x.Column.SortMemberPath));
 			if (settableCells.Count() > 0)
 			{
 				Paste_MenuItem.IsEnabled = true;
@@ -226,7 +226,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 		private void CutMenuItem_PreviewMouseDown(object sender, MouseButtonEventArgs e)
 		{
 			EDRInputRowDataGridViewModel vm = this.DataContext as EDRInputRowDataGridViewModel;
-			IEnumerable<DataGridCellInfo> settableCells = this.SelectedCells.Where(x => vm.CanUserSetCellData(x.Item as BelneLia.EDR.Infrastructure.Events.EDRDataLoaderEvents.IOnPropertyChanged, x.Column.SortMemberPath));
+			IEnumerable<DataGridCellInfo> settableCells = this.SelectedCells.Where(x => vm.CanUserSetCellData(x.Item as IOnPropertyChanged, x.Column.SortMemberPath));
 			// Cut is all or nothing. The copy runs before the erase so the clipboard gets the
 			// values before they are cleared.
 			if (this.SelectedCells.Count != settableCells.Count())
@@ -243,10 +243,10 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 			foreach (DataGridCellInfo cell in this.SelectedCells)
 			{
 				//revert cells to original value
-				if (vm.CanUserSetCellData(cell.Item as BelneLia.EDR.Infrastructure.Events.EDRDataLoaderEvents.IOnPropertyChanged, cell.Column.SortMemberPath))
+				if (vm.CanUserSetCellData(cell.Item as IOnPropertyChanged, cell.Column.SortMemberPath))
 				{
-					vm.SetSourceItemPropertyValue(cell.Item as BelneLia.EDR.Infrastructure.Events.EDRDataLoaderEvents.IOnPropertyChanged, cell.Column.DisplayIndex, string.Empty);
-					vm.SetCellValue(cell.Item as BelneLia.EDR.Infrastructure.Events.EDRDataLoaderEvents.IOnPropertyChanged, cell.Column.DisplayIndex, false);
+					vm.SetSourceItemPropertyValue(cell.Item as IOnPropertyChanged, cell.Column.DisplayIndex, string.Empty);
+					vm.SetCellValue(cell.Item as IOnPropertyChanged, cell.Column.DisplayIndex, false);
 				}
 			}
 			// Data is checked, and the input change raised, once after all cells change.
@@ -276,11 +276,11 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 			int row = -1;
 			if (this.SelectedCells != null && this.SelectedCells.Count > 0)
 			{
-				row = vm.Source.IndexOf(this.SelectedCells[0].Item as BelneLia.EDR.Infrastructure.Events.EDRDataLoaderEvents.IOnPropertyChanged);
+				row = vm.Source.IndexOf(this.SelectedCells[0].Item as IOnPropertyChanged);
 			}
 			if (row == -1)
 			{
-				row = vm.Source.IndexOf(this.CurrentCell.Item as BelneLia.EDR.Infrastructure.Events.EDRDataLoaderEvents.IOnPropertyChanged);
+				row = vm.Source.IndexOf(this.CurrentCell.Item as IOnPropertyChanged);
 			}
 			foreach (string line in lines)
 			{

@@ -37,7 +37,8 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         {
             Clear();
 
-            int intVType = _info.Data.VType;
+            int intVType;
+            int.TryParse(_info.Data.VType, out intVType);
             // The language is passed in so the choices come back in the application's current
             // language.
             IATVList list = EDRControlHelper.GetList(_info.Data.App.ATVService as IATVService, _info.Data.App, _info.Data.VType, _info.Data.App.Language);

@@ -91,7 +91,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
             var viewModel = DataContext as EDRResultsColumnDataGridViewModel;
             // Row headers show the one-based position in Source, so the numbers stay with their
             // rows after sorting.
-            e.Row.Header = viewModel.Source.IndexOf(e.Row.Item as Utilities.IOnPropertyChanged) + 1;
+            e.Row.Header = viewModel.Source.IndexOf(e.Row.Item as IOnPropertyChanged) + 1;
         }
 
         #endregion

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids.ViewModels;
-using BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.Columns;
 using BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.Headers;
 using BelneLia.EDR.Infrastructure.Events.ResultsDataGridEvents;
 

@@ -4,8 +4,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using BelneLia.EDR.Infrastructure.CommonControls.ResultGrids;
 using System.Windows;
-using BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.ViewModels;
-using BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.ContextMenuServices;
 
 namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 {

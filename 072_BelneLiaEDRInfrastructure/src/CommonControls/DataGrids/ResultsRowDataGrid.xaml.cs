@@ -3,11 +3,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
-using Common.VIZ;
 using BelneLia.EDR.Infrastructure.CommonControls.ResultGrids;
 using BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.Headers;
-using BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.ViewModels;
-using BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.ContextMenuServices;
 
 namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 {
@@ -69,7 +66,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
             // Reapplies the same numeric or text style as CellCreatedEvent, chosen from the row
             // header's RowCellValueType.
             EDRDataGridRowHeader rowHeader = DataGridRow.GetRowContainingElement(cell).Header as EDRDataGridRowHeader;
-            if (rowHeader.RowCellValueType == RowCellValueType.Numeric)
+            if (rowHeader.RowCellValueType == CellValueType.Numeric)
             {
                 (cell.Content as TextBlock).Style = ResultsDataGridStyles.NumericCellStyle;
             }
@@ -126,7 +123,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
             DataGridCell cell = sender as DataGridCell;
 
             EDRDataGridRowHeader rowHeader = DataGridRow.GetRowContainingElement(cell).Header as EDRDataGridRowHeader;
-            if (rowHeader.RowCellValueType == RowCellValueType.Numeric)
+            if (rowHeader.RowCellValueType == CellValueType.Numeric)
             {
                 (cell.Content as TextBlock).Style = ResultsDataGridStyles.NumericCellStyle;
             }

@@ -6,7 +6,6 @@ using BelneLia.EDR.Infrastructure.Events.ResultsDataGridEvents;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Controls.Primitives;
-using BelneLia.EDR.Infrastructure.Views;
 
 namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 {

@@ -1,5 +1,4 @@
 using System;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 
 namespace BelneLia.EDR.Infrastructure.Events.NavigationTreeEvents
 {

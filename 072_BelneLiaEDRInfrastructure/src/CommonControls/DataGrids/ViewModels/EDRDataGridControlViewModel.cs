@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using System.Windows.Shapes;
 using BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.Headers;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Resources;
 using System.Collections; 
 
 namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids.ViewModels

@@ -1,8 +1,5 @@
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Infrastructure.CommonControls.Headers;
-using BelneLia.EDR.Infrastructure.CommonResources.TemplateSelectors;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.Converters;
 using BelneLia.EDR.Infrastructure.Events.ResultsDataGridEvents;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using ATVInterfacesVB;

@@ -76,20 +76,20 @@ namespace BelneLia.EDR.Modules.Defmats.ViewModels
 
         private readonly string[] _defMaterials = new string[]
         {
-            BelneLia.txt_DefMats1,
-            BelneLia.txt_DefMats2,
-            BelneLia.txt_DefMats3,
-            BelneLia.txt_DefMats4,
-            BelneLia.txt_DefMats5,
-            BelneLia.txt_DefMats6,
-            BelneLia.txt_DefMats7,
-            BelneLia.txt_DefMats8,
-            BelneLia.txt_DefMats9,
-            BelneLia.txt_DefMats10,
-            BelneLia.txt_DefMats11,
-            BelneLia.txt_DefMats12,
-            BelneLia.txt_DefMats13,
-            BelneLia.txt_DefMats14
+            DefMats.txt_DefMats1,
+            DefMats.txt_DefMats2,
+            DefMats.txt_DefMats3,
+            DefMats.txt_DefMats4,
+            DefMats.txt_DefMats5,
+            DefMats.txt_DefMats6,
+            DefMats.txt_DefMats7,
+            DefMats.txt_DefMats8,
+            DefMats.txt_DefMats9,
+            DefMats.txt_DefMats10,
+            DefMats.txt_DefMats11,
+            DefMats.txt_DefMats12,
+            DefMats.txt_DefMats13,
+            DefMats.txt_DefMats14
         };
         private string _baseFileName;
         private string _currentStandard;
@@ -456,7 +456,7 @@ namespace BelneLia.EDR.Modules.Defmats.ViewModels
             }
             catch
             {
-                MessageBox.Show(BelneLia.txt_MsgCannotSave + "\"" + fileName + "\"");
+                MessageBox.Show(DefMats.txt_MsgCannotSave + "\"" + fileName + "\"");
                 FileSystem.FileClose(fileID);
             }
         }
@@ -476,7 +476,7 @@ namespace BelneLia.EDR.Modules.Defmats.ViewModels
         {
             if (!hasClosed && this._shouldSave)
             {
-                if (MessageBox.Show(BelneLia.txt_SaveChanges, BelneLia.txt_MsgTitle, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+                if (MessageBox.Show(DefMats.txt_SaveChanges, DefMats.txt_MsgTitle, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                 {
                     SaveBase(_baseFileName);
                 }
@@ -495,7 +495,7 @@ namespace BelneLia.EDR.Modules.Defmats.ViewModels
                 MessageBox.Show(BelneLia.EDR.Resources.Localization.UtilityForms.No_Printer_Installed, "Contoso EDR");
                 return;
             }
-            if (MessageBox.Show(BelneLia.txt_WantPrintout, BelneLia.txt_MsgTitle, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+            if (MessageBox.Show(DefMats.txt_WantPrintout, DefMats.txt_MsgTitle, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
             {
                 frmPrint frmPrint = new frmPrint();
 
@@ -534,7 +534,7 @@ namespace BelneLia.EDR.Modules.Defmats.ViewModels
                     string text1 = designatorIndex.ToString() + "    " + this.Designators[designatorIndex - 1].DesName;
                     int Start = (64 - text1.Length) / 2 + 9;
                     StringType.MidStmtStr(ref strArray[2], Start, int.MaxValue, text1);
-                    string text2 = BelneLia.txt_Cylinder;
+                    string text2 = DefMats.txt_Cylinder;
                     if (!string.IsNullOrEmpty(text2))
                     {
                         StringType.MidStmtStr(ref strArray[4], 9, text2.Length, text2);
@@ -547,7 +547,7 @@ namespace BelneLia.EDR.Modules.Defmats.ViewModels
 
                     StringType.MidStmtStr(ref strArray[4], 68, int.MaxValue, ((float)this._defMats.GetValue(25 * (designatorIndex - 1))).ToString("#0.0"));
                     StringType.MidStmtStr(ref strArray[4], 73, int.MaxValue, "inches");
-                    StringType.MidStmtStr(ref strArray[5], 5, int.MaxValue, BelneLia.txt_DefaultMats);
+                    StringType.MidStmtStr(ref strArray[5], 5, int.MaxValue, DefMats.txt_DefaultMats);
                     for (int index = 1; index < 15; ++index)
                     {
                         string str = string.Empty;

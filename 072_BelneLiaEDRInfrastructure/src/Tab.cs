@@ -1,0 +1,71 @@
+using System.Windows;
+using BelneLia.EDR.Infrastructure.BasicDataTypes;
+
+namespace BelneLia.EDR.Infrastructure
+{
+    /// <summary>
+    /// One tab of a form: the view shown on it, the view model behind the view, its layout and
+    /// whether it is visible, enabled and complete.
+    /// </summary>
+    public class Tab : NotifiableBase
+    {
+        /// <summary>
+        /// On the command line this marks a validation run, which reads every variable of a tab.
+        /// </summary>
+        public static readonly string validationGUID = "{5B2E7C1A-3F0D-4E8B-9A61-2C4D8E7F9B30}";
+
+        private bool m_TabIsEnabled = true;
+        private Visibility m_TabVisibility = Visibility.Visible;
+        private bool m_IsComplete = true;
+
+        public Tab(FrameworkElement view, FormTabViewModelBase tabViewModel, TabItemLayouts layout)
+        {
+            View = view;
+            TabViewModel = tabViewModel;
+            Layout = layout;
+            if (view != null)
+            {
+                view.DataContext = tabViewModel;
+            }
+
+            if (tabViewModel != null)
+            {
+                tabViewModel.Tab = this;
+            }
+        }
+
+        public FrameworkElement View { get; private set; }
+
+        public FormTabViewModelBase TabViewModel { get; private set; }
+
+        public TabItemLayouts Layout { get; private set; }
+
+        public string TabCaption
+        {
+            get { return TabViewModel != null ? TabViewModel.TabCaption : string.Empty; }
+        }
+
+        public bool TabIsEnabled
+        {
+            get { return m_TabIsEnabled; }
+            set { m_TabIsEnabled = value; Notify("TabIsEnabled"); }
+        }
+
+        public Visibility TabVisibility
+        {
+            get { return m_TabVisibility; }
+            set { m_TabVisibility = value; Notify("TabVisibility"); }
+        }
+
+        public bool IsComplete
+        {
+            get { return m_IsComplete; }
+            set { m_IsComplete = value; Notify("IsComplete"); }
+        }
+
+        public override string ToString()
+        {
+            return TabCaption;
+        }
+    }
+}

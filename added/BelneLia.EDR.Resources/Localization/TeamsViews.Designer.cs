@@ -1,0 +1,57 @@
+namespace BelneLia.EDR.Resources.Localization
+{
+    using System.Globalization;
+    using System.Resources;
+
+    /// <summary>
+    /// A strongly-typed resource class for the localized strings of TeamsViews.
+    /// </summary>
+    public class TeamsViews
+    {
+        private static ResourceManager resourceMan;
+
+        internal TeamsViews()
+        {
+        }
+
+        public static ResourceManager ResourceManager
+        {
+            get
+            {
+                if (ReferenceEquals(resourceMan, null))
+                {
+                    resourceMan = new ResourceManager("BelneLia.EDR.Resources.Localization.TeamsViews", typeof(TeamsViews).Assembly);
+                }
+
+                return resourceMan;
+            }
+        }
+
+        public static CultureInfo Culture { get; set; }
+
+        public static string txb_Head
+        {
+            get { return ResourceManager.GetString("txb_Head", Culture); }
+        }
+
+        public static string txb_Shell
+        {
+            get { return ResourceManager.GetString("txb_Shell", Culture); }
+        }
+
+        public static string txb_TbSh
+        {
+            get { return ResourceManager.GetString("txb_TbSh", Culture); }
+        }
+
+        public static string txb_TubSh
+        {
+            get { return ResourceManager.GetString("txb_TubSh", Culture); }
+        }
+
+        public static string txb_Tubesheet
+        {
+            get { return ResourceManager.GetString("txb_Tubesheet", Culture); }
+        }
+    }
+}
