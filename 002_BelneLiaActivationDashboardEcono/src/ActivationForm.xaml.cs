@@ -1,7 +1,4 @@
-using BelneLia.ActivationDashboard.EconomicAnalysis.Common;
-using BelneLia.ActivationDashboard.Infrastructure.ScreenHandling;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.Visualisation.CommonShell.Infrastructure;
 using Infragistics.Windows.DockManager;
 using Microsoft.Practices.Unity;
 

@@ -6,7 +6,7 @@ namespace BelneLia.ActivationDashboard.Infrastructure.Contracts
     /// Represents a simple enumeration that allows the view-model to define if the
     /// view is opending or running
     /// </summary>
-    public enum DashboardState { Off = 0, On }
+    public enum DashboardState { Off = 0, On, NotInMode }
 
     /// <summary>
     /// Carries the requested dashboard state; a new instance defaults to Off.

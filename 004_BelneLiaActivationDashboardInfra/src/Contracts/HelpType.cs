@@ -8,6 +8,7 @@ namespace BelneLia.ActivationDashboard.Infrastructure.Contracts
         Equipment,
         Capital,
         Utility,
-        None
+        None,
+        EconomicsAnalysisAfterFirstUse
     }
 }

@@ -25,6 +25,14 @@ namespace BelneLia.ActivationDashboard.Infrastructure.Controls
         Text,
         TextWithWarning,
         TextWithCheckmark,
-        StaticText
+        StaticText,
+        Deviation,
+        PartialDeviation,
+        Default = None,
+        Progress = Text,
+        Completed = Done,
+        CompletedWithWarning = DonewithError,
+        Warning = TextWithWarning,
+        ErrorDeviation = NotReady
     }
 }
