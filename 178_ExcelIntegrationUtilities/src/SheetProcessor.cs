@@ -100,7 +100,7 @@ namespace ExcelIntegrationUtilities
         /// The equality test runs first, so a keyword that itself starts with that prefix still
         /// matches.
         /// </summary>
-        protected int SearchKeyword(string keyword, int startline, int columnIndex, string endKeywordStartWith)
+        protected int SearchKeyword(string keyword, int startline, int columnIndex, string stopPattern)
         {
             for (int i = startline; i <= m_rowMax; i++)
             {
@@ -113,7 +113,7 @@ namespace ExcelIntegrationUtilities
                         return i;
                     }
 
-                    if (valueInCell.StartsWith(endKeywordStartWith, StringComparison.OrdinalIgnoreCase))
+                    if (valueInCell.StartsWith(stopPattern, StringComparison.OrdinalIgnoreCase))
                     {
                         return -1;
                     }
@@ -124,12 +124,12 @@ namespace ExcelIntegrationUtilities
         }
 
         /// <summary>
-        /// Scans until the first cell starting with endKeywordStartWith and reports that row in
+        /// Scans until the first cell starting with stopPattern and reports that row in
         /// endIndex, or -1 if none. Returns the last keyword row before it, not the first.
         /// </summary>
-        protected int SearchKeyword(string keyword, int startline, int columnIndex, string endKeywordStartWith, out int endIndex)
+        protected int SearchKeyword(string keyword, int startline, int columnIndex, string stopPattern, out int outIndex)
         {
-            endIndex = -1;
+            outIndex = -1;
             int index = -1;
 
             for (int i = startline; i <= m_rowMax; i++)
@@ -142,9 +142,9 @@ namespace ExcelIntegrationUtilities
                     {
                         index = i;
                     }
-                    else if (valueInCell.StartsWith(endKeywordStartWith, StringComparison.OrdinalIgnoreCase))
+                    else if (valueInCell.StartsWith(stopPattern, StringComparison.OrdinalIgnoreCase))
                     {
-                        endIndex = i;
+                        outIndex = i;
                         break;
                     }
                 }

@@ -65,7 +65,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public string FullName { get; internal set; }
 
-        public object ActiveSheet
+        public dynamic ActiveSheet
         {
             get { return _activeSheet ?? Worksheets[1]; }
             internal set { _activeSheet = (Worksheet)value; }

@@ -498,7 +498,7 @@ namespace ExcelIntegrationUtilities.PublicResources
             return sb.ToString();
         }
 
-        public string GenerateSQLCommand(string sqlCommandType, string columns, string tableName, string condition, string updateColumnAndValue)
+        public string GenerateSQLCommand(string sqlCommandType, string columns, string tableName, string condition, string updateColumnAndValue = "")
         {
             StringBuilder sbCommand = new StringBuilder();
 

@@ -266,7 +266,7 @@ namespace ExcelIntegrationUtilities.PublicResources
 
         #region retrive data from model
 
-        protected string[] GetValidationData(String tableName, String columnName, String condition)
+        protected string[] GetValidationData(String tableName, String columnName, String condition = "")
         {
             System.Data.DataTable tagDataTable = null;
             string searchSQLCommand = m_dbProcessor.GenerateSQLCommand("SELECT ", columnName, tableName, condition, string.Empty);

@@ -10,7 +10,9 @@ namespace ExcelIntegrationUtilities.PublicResources
     public enum ModelType
     {
         ORION,
-        MBO
+        MBO,
+        APS = ORION,
+        OrionT = ORION
     }
 
     /// <summary>

@@ -15,7 +15,7 @@ namespace BelneLia.ASWXL.Helper
     /// method is released before the method returns, except objects that are handed back to the
     /// caller.
     /// </summary>
-    public static class ASWExcelExtensions
+    public static partial class ASWExcelExtensions
     {
         private static readonly double _cMinExcelVer = 12; 
         /// <summary>

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 using BelneLia.RALVODEX.Addin.WorkbookData;
-using Interop_APWIZARDLib;
+// using Interop_APWIZARDLib; (the wizard type library: none of its types is used here)
 
 namespace BelneLia.RALVODEX.Addin
 {

@@ -13,7 +13,7 @@ namespace BelneLia.RALVODEX.Addin.ExcelEvents
     /// Singleton that turns Excel application events into calls on Global.Application and tracks,
     /// per workbook name, whether the close prompt has already been answered.
     /// </summary>
-    public class ExcelAppEventHandler
+    public partial class ExcelAppEventHandler
     {
         private Excel.Application _xlApp;
         static ExcelAppEventHandler _instance = null;

@@ -1,0 +1,30 @@
+using ExcelIntegrationUtilities;
+using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace BelneLia.Suite.Tests
+{
+    public class ExcelIntegrationUtilitiesTests
+    {
+        [Fact]
+        public void SettingsSheetIsReadBetweenStartAndEnd()
+        {
+            var app = new Excel.Application();
+            Excel.Worksheet sheet = app.Workbooks.Add().Worksheets[1];
+            sheet.Name = "Settings";
+            string[] column1 = { "#START", "#Crude Inventory Reporting", "Inventory Reporting", "* Composition", "Composition", "#END" };
+            for (int i = 0; i < column1.Length; i++)
+                sheet.Cells[i + 1, 1].Value2 = column1[i];
+            sheet.Cells[3, 2].Value2 = "daily ";
+            sheet.Cells[4, 2].Value2 = "commented out";
+            sheet.Cells[5, 2].Value2 = "r";
+
+            var settings = new SettingsSheetProcessor(sheet);
+
+            Assert.True(settings.Process());
+            Assert.Equal("DAILY", settings.Settings.CI_Reporting);
+            Assert.Equal("R", settings.Settings.CI_Composition);
+            app.Quit();
+        }
+    }
+}
