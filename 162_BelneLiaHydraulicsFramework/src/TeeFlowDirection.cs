@@ -15,7 +15,8 @@ namespace BelneLia.Hydraulics.Framework
 		PressureDrivenNetwork,
 		ThroughRun,
 		BranchToRun,
-		RunToBranch
+		RunToBranch,
+		Branch
 	}
 
 }

@@ -16,6 +16,8 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// </summary>
         e7,
         Fifth = e5,
-        Seventh = e7
+        Seventh = e7,
+        Api526_6thEd,
+        Table520_RelievingAreaInSqInch
     }
 }

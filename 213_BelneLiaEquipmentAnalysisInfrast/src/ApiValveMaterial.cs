@@ -25,6 +25,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// ASTM-A351-CN7M Alloy 20
         /// </summary>
         Alloy20,
-        StainlessSteel = AusteniticStainless
+        StainlessSteel = AusteniticStainless,
+        CastIronBrassOrAll = 5
     }
 }

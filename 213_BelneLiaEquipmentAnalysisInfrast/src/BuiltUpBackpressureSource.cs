@@ -14,6 +14,8 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// </summary>
         Fixed = 2,
         Figure = PctOfSet,
-        UserSpecified = Fixed
+        UserSpecified = Fixed,
+        UseVariableBackpressure = 3,
+        SetPercent = PctOfSet
     }
 }

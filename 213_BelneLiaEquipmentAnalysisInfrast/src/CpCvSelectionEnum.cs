@@ -14,6 +14,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// </summary>
         SemiIdeal,
         IdealCpCv = Ideal,
-        SemiIdealCpCv = SemiIdeal
+        SemiIdealCpCv = SemiIdeal,
+        UseConstant
     }
 }

@@ -15,6 +15,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// <summary>
         /// The coefficient is calculated from the fluid package equation
         /// </summary>
-        Equation
+        Equation,
+        FixedCoefficient = Specified
     }
 }

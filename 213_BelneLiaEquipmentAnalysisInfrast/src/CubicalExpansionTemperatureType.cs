@@ -18,6 +18,8 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// <summary>
         /// A user specified temperature.
         /// </summary>
-        Manual
+        Manual,
+        EqualToOpSatTemp = Operating,
+        UseThePressureReliefTemp = Relief
     }
 }

@@ -142,6 +142,16 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         RefluxFailure = Reflux_Failure,
         SideRefluxFailure = Reflux_Failure_in_Side_Stream,
         ThermalExpansion = Thermal_Expansion,
-        UserDefined = User_Defined
+        UserDefined = User_Defined,
+        FlashInput,
+        Generic,
+        Gui,
+        HeatInput,
+        HeavyKeyInput,
+        LightKeyInput,
+        ManualInput,
+        RatedCapacity,
+        Squeeze,
+        ValveTrim
     }
 }

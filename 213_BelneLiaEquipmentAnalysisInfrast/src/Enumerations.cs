@@ -49,25 +49,25 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         SimulationSettings,
         ConnectedObject
     };
-    public enum RuptureDiskType { SolidMetal, Scored, FlatComposite, DomedComposite, ReverseActing, Graphite }
-    public enum RuptureDiskSpecificationType { Pressure, Percent }
-    public enum PressureReference { Absolute, Gauge }
-    public enum PressureDropCalculationType { LOverD, K }
+    public enum RuptureDiskType { SolidMetal, Scored, FlatComposite, DomedComposite, ReverseActing, Graphite, GraphiteGT1 = Graphite }
+    public enum RuptureDiskSpecificationType { Pressure, Percent, BasedOnPercentOfMaxBurstPressure, BasedOnPercentOfDesign = Percent }
+    public enum PressureReference { Absolute, Gauge, Gage = Gauge }
+    public enum PressureDropCalculationType { LOverD, K, Pipeline, CoeffND = K }
     public enum PsvType { Conventional, BalancedBellows, PilotOperated }
-    public enum SemiDynFlashType { PctVap, HeatFlow, FinalTemp, PercentVap = PctVap, FixedHeatInput = HeatFlow, FixedOutTemp = FinalTemp }
+    public enum SemiDynFlashType { PctVap, HeatFlow, FinalTemp, PercentVap = PctVap, FixedHeatInput = HeatFlow, FixedOutTemp = FinalTemp, FixedTemperatureChange }
     /// <summary>
     /// A flags enum, so values combine with bitwise or; All is ~0, which sets every bit, including
     /// bits for any types added later.
     /// </summary>
-    [Flags] public enum PipeElementType { None = 0, Segment = 1, Fitting = 2, Swage = 4, Tee = 8, All = ~0 }
-    public enum ReliefDeviceType { Psv, RuptureDisk, PSV = Psv, BDR = RuptureDisk }
-    public enum ProcessDataSource { Reference, Calculated, Specified }
-    public enum LineRatingFlowSpec { RatedArea, Required, Manual, Rated = RatedArea }
+    [Flags] public enum PipeElementType { None = 0, Segment = 1, Fitting = 2, Swage = 4, Tee = 8, All = ~0, SimplifiedSegment = 16, FittingSet = Fitting, PipeSegment = Segment }
+    public enum ReliefDeviceType { Psv, RuptureDisk, PSV = Psv, BDR = RuptureDisk, PressureSafetyValve = Psv, ConventionalPsv = Psv, ConventionalRuptureDisc = RuptureDisk, RD = RuptureDisk }
+    public enum ProcessDataSource { Reference, Calculated, Specified, UseDefinedProcessConditions, BasedOnOtherProcessData, UseDefaultValue, CalculateFromOperatingData = Calculated }
+    public enum LineRatingFlowSpec { RatedArea, Required, Manual, Rated = RatedArea, CalculateVolumeFromDesignFlow = 3 }
     public enum TeeFlowType { ConvergingFlow, DeadLeg, DivergingFlow }
     /// <summary>
     /// Who set a variable's value; Unspecified means nobody has set it.
     /// </summary>
-    public enum SpecifierType { User, Calculation, Default, Unspecified, UserSpecified = User, CalculatedResults = Calculation, Equation = Default, UnitConversion = Unspecified }
+    public enum SpecifierType { User, Calculation, Default, Unspecified, None = Unspecified, UserSpecified = User, CalculatedResults = Calculation, Equation = Default, UnitConversion = Unspecified, Unassigned = Unspecified, Unknown = Unspecified, InfluenceGroup = 4, AutoUpdate = 5 }
     /// <summary>
     /// Explicit values, with Elsewhere = -1 and Anywhere = 5; keep these numbers fixed if they are
     /// stored or compared as integers.
@@ -112,17 +112,37 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         API520_BothMarkedOrPunched = Mixed_3,
         API520_VErifiableTestData = Mixed_Direct,
         API520_Kr = KrMethod,
-        API520_NL_Liquid = NonCertifiedLiquid
+        API520_NL_Liquid = NonCertifiedLiquid,
+        API520_Metric,
+        API520_US,
+        DirectIntegration,
+        EN4126,
+        FmFactorMethod,
+        Gost34_347,
+        LowLiftGas,
+        NonHemMultiPhaseMethod,
+        NzsEn13445_TableA2,
+        OmegaMethod,
+        PSV,
+        SimpleMultiPhaseDesign,
+        SimplifiedLiquidDischargeEquation,
+        SimplifiedVaporDischargeEquation,
+        Sns_U47_e50_02,
+        ThreeKLiquidMethod,
+        Unassigned,
+        Kr = KrMethod
     }
     public enum ReliefOrificeSource
     {
         ApiStandard,
         BuiltIn,
-        User
+        User,
+        SystemDefault,
+        UserDefined = User
     }
     public enum eEquipmentType { Vessel_FireCalc, EquipmentBase }
     public enum eIterationCalcType { RLCFire }
-    public enum LineSizingMethod { Omega, Homogeneous, SinglePhase, Rigorous, Legacy = SinglePhase, Leung = Omega, MaxOmegaMethod = Omega, HomogeneousNonHEM = Homogeneous, ReDCorrelation = Rigorous }
+    public enum LineSizingMethod { Omega, Homogeneous, SinglePhase, Rigorous, Legacy = SinglePhase, Leung = Omega, MaxOmegaMethod = Omega, HomogeneousNonHEM = Homogeneous, ReDCorrelation = Rigorous, HemWithUpdate, OmegaMethod = Omega, HomogeneousFlow = Homogeneous, OmegaFlow = Omega, RigorousLineRating = Rigorous, SinglePhaseFlow = SinglePhase }
     /// <summary>
     /// Empty = -1 marks that no source is chosen; the members after it are numbered from 0.
     /// </summary>
@@ -136,7 +156,10 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Wetted,
         Rigorous,
         Calculated,
-        Manual = Specified
+        Manual = Specified,
+        FromControlValveFailure = 7,
+        FromFireHeating,
+        UseOperatingTemperature
     }
     public enum ReliefLoadCalculationType
     {
@@ -146,9 +169,19 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         TubeRupture,
         Fire,
         RefluxFailure,
-        ThermalExpansion
+        ThermalExpansion,
+        None,
+        FlashInput,
+        HeatInput,
+        HeavyKeyInput,
+        LightKeyInput,
+        Other,
+        Squeeze,
+        ValveTrim,
+        FireExposure = Fire,
+        NotCalculated = Trivial
     }
-    public enum ReliefDeviceConfigurationType { None, Cache }
+    public enum ReliefDeviceConfigurationType { None, Cache, SingleValve, ReliefDevices = Cache }
     /// <summary>
     /// Other = -1, so the named codes keep their numbers starting at 0.
     /// </summary>
@@ -160,14 +193,16 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         ASME_I,
         Asme1 = ASME_I,
         Asme8 = ASME_VIII,
-        Pd5500 = PD_5500
+        Pd5500 = PD_5500,
+        ASME = ASME_VIII
     }
     public enum StorageTankCalcCode
     {
         Api_650,
         Api_620,
         ApiUsc2119 = Api_620,
-        ApiPub2000 = Api_650
+        ApiPub2000 = Api_650,
+        ApiCodeForBottomsOrCombinedCases = 2
     }
     public enum StorageTankVentDevice
     {
@@ -182,6 +217,8 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         BlankSystem = BlanketingSystem,
         ManwayEmergVent = ManwayEmergencyVent,
         PressVacRelief = PressureAndVacuumRelief,
-        PressVacValve = PressureVacuumValve
+        PressVacValve = PressureVacuumValve,
+        EmergencyVent_ByOthers = 8,
+        PressureVacuumVent = PressureVacuumValve
     }
 }

@@ -31,6 +31,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         HastelloyC276,
         Inconel = InconelAlloy,
         Monel = MonelAlloy,
-        Nickel = NickelAlloy
+        Nickel = NickelAlloy,
+        Carbon = 6
     }
 }

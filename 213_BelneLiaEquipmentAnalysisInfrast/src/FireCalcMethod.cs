@@ -26,6 +26,9 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         FireWetted = FIREWetted,
         FireUnWetted = FIREUnwetted,
         API2521_Rigorous_TwoPhase = TwoPhaseRigorous,
-        API2521Rigorous_SinglePhase = SinglePhaseRigorous
+        API2521Rigorous_SinglePhase = SinglePhaseRigorous,
+        ApiNonLiquid = FIREUnwetted,
+        LatentHeat = FIREWetted,
+        StandardRigorousVapor = SinglePhaseRigorous
     }
 }

@@ -23,6 +23,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// Supercritical.
         /// </summary>
         Supercritical,
-        SupercriticalOrDefault = Supercritical
+        SupercriticalOrDefault = Supercritical,
+        Gas = Vapor
     }
 }

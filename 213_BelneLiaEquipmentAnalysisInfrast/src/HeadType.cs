@@ -19,6 +19,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// <summary>
         /// Flat plate
         /// </summary>
-        Flat
+        Flat,
+        HemiSpherical = Hemispherical
     }
 }

@@ -4,7 +4,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
     /// Assign replaces a single value; Append, Insert and Remove change a list of references;
     /// RemoveDeleted removes references whose target is being deleted.
     /// </summary>
-    public enum ReferenceUpdateType { Assign, Append, Insert, Remove, RemoveDeleted }
+    public enum ReferenceUpdateType { Assign, Append, Insert, Remove, RemoveDeleted, AddRange, Clear, DeleteTarget, RemoveChild, Update, ValueChanged, Add = Append, Delete = RemoveDeleted, Set = Assign }
     public interface IReferenceUpdate
     {
         ReferenceUpdateType UpdateType { get; }

@@ -51,9 +51,9 @@ namespace BelneLia.EquipmentAnalysis.Models
         public abstract bool IsEmpty { get; }
 
         public abstract IVariableSpecifier Source { get; }
-        public abstract void Reset(IVariableSpecifier specifier);
+        public abstract void Reset(IVariableSpecifier specifier = null);
 
-        public abstract void Clear(IVariableSpecifier specifier);
+        public abstract void Clear(IVariableSpecifier specifier = null);
 
         public abstract void AddAffectedProcessAction(IProcessAction action);
 

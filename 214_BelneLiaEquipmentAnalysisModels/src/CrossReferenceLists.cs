@@ -1,6 +1,5 @@
 using BelneLia.Adb.Acs;
 using BelneLia.EquipmentAnalysis.Infrastructure;
-using BelneLia.EquipmentAnalysis.Engine;
 using BelneLia.EquipmentAnalysis.Models;
 using System;
 using System.Xml.Serialization;

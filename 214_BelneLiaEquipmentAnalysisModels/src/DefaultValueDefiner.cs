@@ -2,7 +2,6 @@ using System;
 using BelneLia.Adb.Acs;
 using BelneLia.Adb.Interfaces;
 using BelneLia.EquipmentAnalysis.Infrastructure;
-using BelneLia.EquipmentAnalysis.Infrastructure.Logic;
 using BelneLia.EquipmentAnalysis.Models.Annotations;
 using BelneLia.EquipmentAnalysis.Resources;
 using System.ComponentModel;

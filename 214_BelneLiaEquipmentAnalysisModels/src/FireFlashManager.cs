@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BelneLia.Adb.Acs;
 using BelneLia.Adb.Interfaces;
-using BelneLia.Adb.Migration;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 
 namespace BelneLia.EquipmentAnalysis.Models

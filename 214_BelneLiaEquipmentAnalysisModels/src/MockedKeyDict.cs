@@ -106,6 +106,14 @@ namespace BelneLia.EquipmentAnalysis.Models
         }
         #endregion
         /// <summary>
+        /// Call after a value's key changed: the value moves from its old key to its new one.
+        /// </summary>
+        internal void KeyUpdated(TValue value)
+        {
+            _keyUpdated(ModelDict.Single(pair => ReferenceEquals(pair.Value, value)).Key, value);
+        }
+
+        /// <summary>
         /// Updates the key of value in the dictionary, throwing if the new key is already present.
         /// </summary>
         /// <param name="oldKey"></param>

@@ -466,7 +466,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         /// The magnitude is reset first, then the reference is copied from the default variable.
         /// With no default variable the current reference is kept.
         /// </summary>
-        public override void Reset(IVariableSpecifier specifier)
+        public override void Reset(IVariableSpecifier specifier = null)
         {
             _processPressureDifference.Reset(specifier);
             if (_defaultValueVar != null)
@@ -504,7 +504,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         /// relative to the new reference. The result is true if either the reference or the
         /// magnitude changed.
         /// </summary>
-        public bool Specify(Pressure value, IVariableSpecifier specifier)
+        public bool Specify(Pressure value, IVariableSpecifier specifier = null)
         {
             var change = PressureReference != value.Reference;
             PressureReference = value.Reference;

@@ -73,7 +73,7 @@ namespace BelneLia.EquipmentAnalysis.Models
             return true;
         }
 
-        public override void Reset(IVariableSpecifier specifier)
+        public override void Reset(IVariableSpecifier specifier = null)
         {
             // Resetting gives an empty array, which counts as invalid.
             Clear(specifier);

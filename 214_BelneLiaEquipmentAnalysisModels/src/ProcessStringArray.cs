@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using BelneLia.Adb.Acs;
-using BelneLia.Adb.Acs.Exceptions;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 
 namespace BelneLia.EquipmentAnalysis.Models
@@ -98,7 +97,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         /// <summary>
         /// Resetting a string array means emptying it. There is no default value to restore.
         /// </summary>
-        public override void Reset(IVariableSpecifier specifier)
+        public override void Reset(IVariableSpecifier specifier = null)
         {
             Clear(specifier);
         }

@@ -3,8 +3,6 @@ namespace BelneLia.EquipmentAnalysis.Models
 	using BelneLia.EquipmentAnalysis.Infrastructure;
 	using BelneLia.EquipmentAnalysis.Resources;
 	using System;
-	using Acsdm=Adb.Acs.Model.SpecEntry;
-	using Acsdo=Adb.Acs.Object;
 
 	/// <summary>
 	/// Generated Process Quantity KlePresentation object.

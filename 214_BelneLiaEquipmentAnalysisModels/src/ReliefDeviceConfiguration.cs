@@ -2,18 +2,11 @@ namespace BelneLia.EquipmentAnalysis.Models
 {
    using System;
    using System.Collections.Generic;
-   using Aspen.Collections;
    using BelneLia.Adb;
    using BelneLia.Adb.Acs;
    using BelneLia.Adb.Interfaces;
    using BelneLia.EquipmentAnalysis.Infrastructure;
-   using BelneLia.EquipmentAnalysis.Infrastructure.HydraulicGrade;
-   using BelneLia.EquipmentAnalysis.Models.Internal;
-   using BelneLia.EquipmentAnalysis.PressureReliefApp.Infrastructure;
    using BelneLia.EquipmentAnalysis.Resources;
-   using BelneLia.Hydraulics.Framework.FluidPackage;
-   using BelneLia.Hydraulics.Framework.Quantities;
-   using global::BelneLia.EquipmentAnalysis.Infrastructure.Services;
 
    /// <summary>
    /// Data model class to store the configuration of the relief devices
@@ -270,7 +263,7 @@ namespace BelneLia.EquipmentAnalysis.Models
          // for the notes.
          RatingNotes = new ProcessString(this, RdcDataModel.RatingNotes,
             new Guid(0x854A3801, 0x6bf0, 0x48d9, 0x96, 0xCA, 0x81, 0x35, 0x13, 0x77, 0x7c, 0x4f),
-            defaultValueDefiner: null);
+            defaultValueVar: null);
 
          // Create new reference objects
          _totalOrifice

@@ -5,17 +5,9 @@ namespace BelneLia.EquipmentAnalysis.Models
     using Adb;
     using Adb.Acs;
     using Adb.Interfaces;
-    using Aspen.ReliefSourcesModel;
-    using Infrastructure.Services;
     using Infrastructure;
-    using Infrastructure.Hydraulics;
     using EquipmentAnalysis.Infrastructure;
-    using Internal;
     using Resources;
-    using PressureReliefApp.Infrastructure;
-    using Hydraulics.Framework.FluidPackage;
-    using Hydraulics.Framework.Quantities;
-    using Aspen.Collections;
 
     /// <summary>
     /// Data model class to store a relief scenario: the sizing methods,

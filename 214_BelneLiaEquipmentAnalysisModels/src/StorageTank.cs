@@ -8,9 +8,7 @@ namespace BelneLia.EquipmentAnalysis.Models
     using BelneLia.Adb;
     using BelneLia.Adb.Acs;
     using BelneLia.Adb.Interfaces;
-    using BelneLia.EquipmentAnalysis.Engine;
     using BelneLia.EquipmentAnalysis.Infrastructure;
-    using BelneLia.EquipmentAnalysis.Models.ComObjects;
     using BelneLia.EquipmentAnalysis.Resources;
     using PSVSizingEngine;
 
@@ -689,7 +687,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                     double valueIn = this.InFlow.ValueIn(Units.m3_per_s);
                     this.InFlow.Specify(
                         value: valueIn,
-                        displayedUnits: Units.m3_per_h,
+                        uom: Units.m3_per_h,
                         specifier: this.InFlow.SpecifierType != SpecifierType.User 
                             ? (IVariableSpecifier)new CalculationSpecifier() 
                             : new UserSpecifier());
@@ -700,7 +698,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                     double valueIn = this.OutFlow.ValueIn(Units.m3_per_s);
                     this.OutFlow.Specify(
                         value: valueIn,
-                        displayedUnits: Units.m3_per_h,
+                        uom: Units.m3_per_h,
                         specifier: this.OutFlow.SpecifierType != SpecifierType.User
                             ? (IVariableSpecifier)new CalculationSpecifier()
                             : new UserSpecifier());
@@ -716,7 +714,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                     double valueIn = this.ThermalInBreath.ValueIn(Units.Sm3_per_h);
                     this.ThermalInBreath.Specify(
                         value: valueIn,
-                        displayedUnits: Units.Nm3_per_h,
+                        uom: Units.Nm3_per_h,
                         specifier: this.ThermalInBreath.SpecifierType != SpecifierType.User
                             ? (IVariableSpecifier)new CalculationSpecifier()
                             : new UserSpecifier());
@@ -727,7 +725,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                     double valueIn = this.ThermalOutBreath.ValueIn(Units.Sm3_per_h);
                     this.ThermalOutBreath.Specify(
                         value: valueIn,
-                        displayedUnits: Units.Nm3_per_h,
+                        uom: Units.Nm3_per_h,
                         specifier: this.ThermalOutBreath.SpecifierType != SpecifierType.User
                             ? (IVariableSpecifier)new CalculationSpecifier()
                             : new UserSpecifier());
@@ -738,7 +736,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                     double valueIn = this.InBreathing.ValueIn(Units.Sm3_per_h);
                     this.InBreathing.Specify(
                         value: valueIn,
-                        displayedUnits: Units.Nm3_per_h,
+                        uom: Units.Nm3_per_h,
                         specifier: this.InBreathing.SpecifierType != SpecifierType.User
                             ? (IVariableSpecifier)new CalculationSpecifier()
                             : new UserSpecifier());
@@ -749,7 +747,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                     double valueIn = this.OutBreathing.ValueIn(Units.Sm3_per_h);
                     this.OutBreathing.Specify(
                         value: valueIn,
-                        displayedUnits: Units.Nm3_per_h,
+                        uom: Units.Nm3_per_h,
                         specifier: this.OutBreathing.SpecifierType != SpecifierType.User
                             ? (IVariableSpecifier)new CalculationSpecifier()
                             : new UserSpecifier());
@@ -760,7 +758,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                     double valueIn = this.TotalInBreathing.ValueIn(Units.Sm3_per_h);
                     this.TotalInBreathing.Specify(
                         value: valueIn,
-                        displayedUnits: Units.Nm3_per_h,
+                        uom: Units.Nm3_per_h,
                         specifier: this.TotalInBreathing.SpecifierType != SpecifierType.User
                             ? (IVariableSpecifier)new CalculationSpecifier()
                             : new UserSpecifier());
@@ -771,7 +769,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                     double valueIn = this.TotalOutBreathing.ValueIn(Units.Sm3_per_h);
                     this.TotalOutBreathing.Specify(
                         value: valueIn,
-                        displayedUnits: Units.Nm3_per_h,
+                        uom: Units.Nm3_per_h,
                         specifier: this.TotalOutBreathing.SpecifierType != SpecifierType.User
                             ? (IVariableSpecifier)new CalculationSpecifier()
                             : new UserSpecifier());
@@ -782,7 +780,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                     double valueIn = this.CalculatedRelievingFlow.ValueIn(Units.Sm3_per_h);
                     this.CalculatedRelievingFlow.Specify(
                         value: valueIn,
-                        displayedUnits: Units.Nm3_per_h,
+                        uom: Units.Nm3_per_h,
                         specifier: this.CalculatedRelievingFlow.SpecifierType != SpecifierType.User
                             ? (IVariableSpecifier)new CalculationSpecifier()
                             : new UserSpecifier());
@@ -793,7 +791,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                     double valueIn = this.EvaporationRate.ValueIn(Units.Sm3_per_h);
                     this.EvaporationRate.Specify(
                         value: valueIn,
-                        displayedUnits: Units.Nm3_per_h,
+                        uom: Units.Nm3_per_h,
                         specifier: this.EvaporationRate.SpecifierType != SpecifierType.User
                             ? (IVariableSpecifier)new CalculationSpecifier()
                             : new UserSpecifier());
@@ -809,8 +807,8 @@ namespace BelneLia.EquipmentAnalysis.Models
                 // Runs even when the obsolete entry is empty; its ValueIn result is used as is.
                 this.NormalDeviceSetVacuumPressure.Specify(
                     value: this.NormalDeviceSetVacuumPressure_Obsolete.ValueIn(Units.bar),
-                    displayedUnits: Units.bar,
-                    referenceTo: PressureReference.Gauge,
+                    uom: Units.bar,
+                    pressureReference: PressureReference.Gauge,
                     specifier: this.NormalDeviceSetVacuumPressure_Obsolete.SpecifierType != SpecifierType.User
                         ? (IVariableSpecifier)new CalculationSpecifier()
                         : new UserSpecifier());

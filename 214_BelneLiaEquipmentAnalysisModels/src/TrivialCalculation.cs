@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using BelneLia.Adb.Acs;
 using BelneLia.Adb.Interfaces;
-using BelneLia.EngUnit;
 using BelneLia.EquipmentAnalysis.Infrastructure;
-using BelneLia.EquipmentAnalysis.Engine;
 
 namespace BelneLia.EquipmentAnalysis.Models
 {

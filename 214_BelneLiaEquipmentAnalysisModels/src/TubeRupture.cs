@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using BelneLia.Adb.Acs;
 using BelneLia.Adb.Interfaces;
-using BelneLia.EngUnit;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 
 namespace BelneLia.EquipmentAnalysis.Models

@@ -173,43 +173,43 @@ namespace BelneLia.EquipmentAnalysis.Models
         {
             /* PATTERN */            base.BoilerplateInitialize();
             /* PATTERN */
-                                     FireDescription = new ProcessString(this, FDataModel.FireDescription, id: Guid.ParseExact("EA0FF097-68AC-4BE2-947D-83FD133904E2", "D"));
-                                     CalculationMethod = new ProcessEnum<Infrastructure.FireCalcMethod>(this, FDataModel.CalculationMethod, id: Guid.ParseExact("B1156BF1-D4EB-4C56-9F84-435B4B217552", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_CalculationMethod);
-                                     IsAdequateDrainage = new ProcessBool(this, FDataModel.IsAdequateDrainage, id: Guid.ParseExact("47FE6BC6-3EB5-4A63-BF8C-C3D3247C51E3", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_IsAdequateDrainage);
-                                     InitialLatentHeatFraction = new ProcessFraction(this, FDataModel.InitialLatentHeatFraction, id: Guid.ParseExact("0EBF3E33-10AE-4FB3-BB85-417A6F7123D7", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_InitialLatentHeatFraction);
-                                     FinalLatentHeatFraction = new ProcessFraction(this, FDataModel.FinalLatentHeatFraction, id: Guid.ParseExact("A8462A0D-2DCA-4838-8580-FD190D45E690", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_FinalLatentHeatFraction);
-                                     MaxAllowedWallTemperature = new ProcessTemperature(this, FDataModel.MaxAllowedWallTemperature, id: Guid.ParseExact("83E37EE6-9CB0-412F-80D0-309670D5993A", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_MaxAllowedWallTemperature);
-                                     ExposedArea = new ProcessArea(this, FDataModel.ExposedArea, id: Guid.ParseExact("AFCB6B0F-D64F-4A69-8C13-72633ED7F820", "D"));
-                                     CalculatedHeatInput = new ProcessPower(this, FDataModel.CalculatedHeatInput, id: Guid.ParseExact("7BF8933D-2612-4430-986B-31C9CA6C8E81", "D"));
-                                     FluidLatentHeat = new ProcessSpecificEnergy(this, FDataModel.FluidLatentHeat, id: Guid.ParseExact("04239B18-5F93-473A-8B58-82124446A72B", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_FluidLatentHeat);
-                                     FluidTemperature = new ProcessTemperature(this, FDataModel.FluidTemperature, id: Guid.ParseExact("D72B74DC-E8F4-45B8-BACC-FB5189E336D0", "D"));
-                                     CalculateLatentHeat = new ProcessBool(this, FDataModel.CalculateLatentHeat, id: Guid.ParseExact("37185E56-0C6F-4B25-A5A6-5A9FD1B1905B", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_CalculateLatentHeat);
-                                     IncludeSensibleHeat = new ProcessBool(this, FDataModel.IncludeSensibleHeat, id: Guid.ParseExact("AFC1A14E-38E2-4CB1-BD06-2E3E2A00928E", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_IncludeSensibleHeat);
-                                     GasCorrectionFactor = new ProcessDouble(this, FDataModel.GasCorrectionFactor, id: Guid.ParseExact("65EFD515-C29A-4C7E-A39B-BAA227673132", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_GasCorrectionFactor);
-                                     UseIdealGasAssumption = new ProcessBool(this, FDataModel.UseIdealGasAssumption, id: Guid.ParseExact("9683D07F-F70C-4C95-9DFE-38F56B2CAD28", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_UseIdealGasAssumption);
-                                     WettedAreaExponent = new ProcessDouble(this, FDataModel.WettedAreaExponent, id: Guid.ParseExact("E8C756D0-0758-4D35-B3A6-A63332C8CD4A", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_WettedAreaExponent);
-                                     CalculateDisengagement = new ProcessBool(this, FDataModel.CalculateDisengagement, id: Guid.ParseExact("4C6BF340-0AB9-48CE-A1B9-664F4CC7CD6A", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_CalculateDisengagement);
-                                     VesselModel = new ProcessEnum<PSVSizingEngine.DisengagementVesselFlowModel>(this, FDataModel.VesselModel, id: Guid.ParseExact("D6BEEABC-D6DE-4E54-AD8E-E067787AE2CC", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_VesselModel);
-                                     DisengagementRegime = new ProcessEnum<PSVSizingEngine.DisengagementRegime>(this, FDataModel.DisengagementRegime, id: Guid.ParseExact("29F40F7E-BF58-48AE-A21B-8490E81EDA7A", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_DisengagementRegime);
-                                     C0ChurnTurbulent = new ProcessDouble(this, FDataModel.C0ChurnTurbulent, id: Guid.ParseExact("44EDC05C-3B80-49B5-9BD6-B11AAAD23BCB", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_C0ChurnTurbulent);
-                                     C0Bubbly = new ProcessDouble(this, FDataModel.C0Bubbly, id: Guid.ParseExact("7EFD28D0-6183-400F-92A5-1F570B1B5F85", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_C0Bubbly);
-                                     FullVesselArea = new ProcessArea(this, FDataModel.FullVesselArea, id: Guid.ParseExact("F3FFCAE0-0B6A-4731-9B65-AC3B5E9C9E65", "D"));
-                                     FullVesselHeatInput = new ProcessPower(this, FDataModel.FullVesselHeatInput, id: Guid.ParseExact("D14F8E88-F38E-411F-9E9B-21DBF13FA852", "D"));
-                                     HeatOfVaporizationAtSet = new ProcessSpecificEnergy(this, FDataModel.HeatOfVaporizationAtSet, id: Guid.ParseExact("E0AAAD8B-84C1-4711-811F-1907FF750768", "D"), processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_HeatOfVaporizationAtSet);
-                                     VaporGenerationRate = new ProcessMassFlow(this, FDataModel.VaporGenerationRate, id: Guid.ParseExact("B20916EE-F546-4A34-848A-696535FE17AD", "D"));
-                                     SuperficialVaporVelocity = new ProcessVelocity(this, FDataModel.SuperficialVaporVelocity, id: Guid.ParseExact("C36DBABB-99B2-409F-A152-A4C0CBDE615A", "D"));
-                                     CharacteristicBubbleRiseVelocity = new ProcessVelocity(this, FDataModel.CharacteristicBubbleRiseVelocity, id: Guid.ParseExact("24688E97-A9C3-402B-BE71-6382D774F05F", "D"));
-                                     DisengagementLiquidLevelForSwell = new ProcessDisplacement(this, FDataModel.DisengagementLiquidLevelForSwell, id: Guid.ParseExact("004CFB77-3E5B-4BAF-B5DC-4CFC18442577", "D"));
-                                     DisengagementLiquidLevelForEntrainment = new ProcessDisplacement(this, FDataModel.DisengagementLiquidLevelForEntrainment, id: Guid.ParseExact("7545AF88-6842-4827-BE1B-09AFFA60D7BB", "D"));
-                                     DisengagementLiquidLevel = new ProcessDisplacement(this, FDataModel.DisengagementLiquidLevel, id: Guid.ParseExact("15B8B12A-2B2A-405B-8E02-BDFC074AB77E", "D"));
-                                     IsTwoPhaseRelief = new ProcessBool(this, FDataModel.IsTwoPhaseRelief, id: Guid.ParseExact("35203F98-53B6-4761-9DEC-EEFC2ECDF72B", "D"));
-                                     InitialTwoPhaseVaporMassFraction = new ProcessFraction(this, FDataModel.InitialTwoPhaseVaporMassFraction, id: Guid.ParseExact("A8DEA292-F5FE-468B-BE7D-E0D8C7419C37", "D"));
-									 VaporReliefRate = new ProcessMassFlow(this, FDataModel.VaporReliefRate, id: Guid.ParseExact("96A1580A-BF50-4D74-9520-8DF57B24216F", "D"));
-									 VaporRequiredArea = new ProcessArea(this, FDataModel.VaporRequiredArea, id: Guid.ParseExact("EAF1E1DE-5355-4BDD-BE28-318FA2302B0F", "D"));
-									 TwoPhaseReliefRate = new ProcessMassFlow(this, FDataModel.TwoPhaseReliefRate, id: Guid.ParseExact("0C6DD409-D0CF-461A-A1F0-1C4EC8B408AD", "D"));
-									 TwoPhaseRequiredArea = new ProcessArea(this, FDataModel.TwoPhaseRequiredArea, id: Guid.ParseExact("77AEFA8B-4014-4D0D-8D63-57ABD8D39205", "D"));
-									 SelectedReliefSource = new ProcessEnum<Infrastructure.ProcessDataSource>(this, FDataModel.SelectedReliefSource, id: Guid.ParseExact("80C2DEEC-0420-41F5-B811-535A1CCD8095", "D"),processConfig: this.ModelRegistry.DefaultValueDefiner.Fire_SelectedReliefSource);
-									 SelectedRelief = new ProcessEnum<Infrastructure.FluidPhaseRegime>(this, FDataModel.SelectedRelief, id: Guid.ParseExact("B4F8B3E4-E9E2-4484-92D0-BDB63CBF4D1E", "D"));
+                                     FireDescription = new ProcessString(this, FDataModel.FireDescription, fieldIdent: Guid.ParseExact("EA0FF097-68AC-4BE2-947D-83FD133904E2", "D"));
+                                     CalculationMethod = new ProcessEnum<Infrastructure.FireCalcMethod>(this, FDataModel.CalculationMethod, fieldIdent: Guid.ParseExact("B1156BF1-D4EB-4C56-9F84-435B4B217552", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_CalculationMethod);
+                                     IsAdequateDrainage = new ProcessBool(this, FDataModel.IsAdequateDrainage, fieldIdent: Guid.ParseExact("47FE6BC6-3EB5-4A63-BF8C-C3D3247C51E3", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_IsAdequateDrainage);
+                                     InitialLatentHeatFraction = new ProcessFraction(this, FDataModel.InitialLatentHeatFraction, fieldIdent: Guid.ParseExact("0EBF3E33-10AE-4FB3-BB85-417A6F7123D7", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_InitialLatentHeatFraction);
+                                     FinalLatentHeatFraction = new ProcessFraction(this, FDataModel.FinalLatentHeatFraction, fieldIdent: Guid.ParseExact("A8462A0D-2DCA-4838-8580-FD190D45E690", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_FinalLatentHeatFraction);
+                                     MaxAllowedWallTemperature = new ProcessTemperature(this, FDataModel.MaxAllowedWallTemperature, fieldIdent: Guid.ParseExact("83E37EE6-9CB0-412F-80D0-309670D5993A", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_MaxAllowedWallTemperature);
+                                     ExposedArea = new ProcessArea(this, FDataModel.ExposedArea, fieldIdent: Guid.ParseExact("AFCB6B0F-D64F-4A69-8C13-72633ED7F820", "D"));
+                                     CalculatedHeatInput = new ProcessPower(this, FDataModel.CalculatedHeatInput, fieldIdent: Guid.ParseExact("7BF8933D-2612-4430-986B-31C9CA6C8E81", "D"));
+                                     FluidLatentHeat = new ProcessSpecificEnergy(this, FDataModel.FluidLatentHeat, fieldIdent: Guid.ParseExact("04239B18-5F93-473A-8B58-82124446A72B", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_FluidLatentHeat);
+                                     FluidTemperature = new ProcessTemperature(this, FDataModel.FluidTemperature, fieldIdent: Guid.ParseExact("D72B74DC-E8F4-45B8-BACC-FB5189E336D0", "D"));
+                                     CalculateLatentHeat = new ProcessBool(this, FDataModel.CalculateLatentHeat, fieldIdent: Guid.ParseExact("37185E56-0C6F-4B25-A5A6-5A9FD1B1905B", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_CalculateLatentHeat);
+                                     IncludeSensibleHeat = new ProcessBool(this, FDataModel.IncludeSensibleHeat, fieldIdent: Guid.ParseExact("AFC1A14E-38E2-4CB1-BD06-2E3E2A00928E", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_IncludeSensibleHeat);
+                                     GasCorrectionFactor = new ProcessDouble(this, FDataModel.GasCorrectionFactor, fieldIdent: Guid.ParseExact("65EFD515-C29A-4C7E-A39B-BAA227673132", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_GasCorrectionFactor);
+                                     UseIdealGasAssumption = new ProcessBool(this, FDataModel.UseIdealGasAssumption, fieldIdent: Guid.ParseExact("9683D07F-F70C-4C95-9DFE-38F56B2CAD28", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_UseIdealGasAssumption);
+                                     WettedAreaExponent = new ProcessDouble(this, FDataModel.WettedAreaExponent, fieldIdent: Guid.ParseExact("E8C756D0-0758-4D35-B3A6-A63332C8CD4A", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_WettedAreaExponent);
+                                     CalculateDisengagement = new ProcessBool(this, FDataModel.CalculateDisengagement, fieldIdent: Guid.ParseExact("4C6BF340-0AB9-48CE-A1B9-664F4CC7CD6A", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_CalculateDisengagement);
+                                     VesselModel = new ProcessEnum<PSVSizingEngine.DisengagementVesselFlowModel>(this, FDataModel.VesselModel, fieldIdent: Guid.ParseExact("D6BEEABC-D6DE-4E54-AD8E-E067787AE2CC", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_VesselModel);
+                                     DisengagementRegime = new ProcessEnum<PSVSizingEngine.DisengagementRegime>(this, FDataModel.DisengagementRegime, fieldIdent: Guid.ParseExact("29F40F7E-BF58-48AE-A21B-8490E81EDA7A", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_DisengagementRegime);
+                                     C0ChurnTurbulent = new ProcessDouble(this, FDataModel.C0ChurnTurbulent, fieldIdent: Guid.ParseExact("44EDC05C-3B80-49B5-9BD6-B11AAAD23BCB", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_C0ChurnTurbulent);
+                                     C0Bubbly = new ProcessDouble(this, FDataModel.C0Bubbly, fieldIdent: Guid.ParseExact("7EFD28D0-6183-400F-92A5-1F570B1B5F85", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_C0Bubbly);
+                                     FullVesselArea = new ProcessArea(this, FDataModel.FullVesselArea, fieldIdent: Guid.ParseExact("F3FFCAE0-0B6A-4731-9B65-AC3B5E9C9E65", "D"));
+                                     FullVesselHeatInput = new ProcessPower(this, FDataModel.FullVesselHeatInput, fieldIdent: Guid.ParseExact("D14F8E88-F38E-411F-9E9B-21DBF13FA852", "D"));
+                                     HeatOfVaporizationAtSet = new ProcessSpecificEnergy(this, FDataModel.HeatOfVaporizationAtSet, fieldIdent: Guid.ParseExact("E0AAAD8B-84C1-4711-811F-1907FF750768", "D"), defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_HeatOfVaporizationAtSet);
+                                     VaporGenerationRate = new ProcessMassFlow(this, FDataModel.VaporGenerationRate, fieldIdent: Guid.ParseExact("B20916EE-F546-4A34-848A-696535FE17AD", "D"));
+                                     SuperficialVaporVelocity = new ProcessVelocity(this, FDataModel.SuperficialVaporVelocity, fieldIdent: Guid.ParseExact("C36DBABB-99B2-409F-A152-A4C0CBDE615A", "D"));
+                                     CharacteristicBubbleRiseVelocity = new ProcessVelocity(this, FDataModel.CharacteristicBubbleRiseVelocity, fieldIdent: Guid.ParseExact("24688E97-A9C3-402B-BE71-6382D774F05F", "D"));
+                                     DisengagementLiquidLevelForSwell = new ProcessDisplacement(this, FDataModel.DisengagementLiquidLevelForSwell, fieldIdent: Guid.ParseExact("004CFB77-3E5B-4BAF-B5DC-4CFC18442577", "D"));
+                                     DisengagementLiquidLevelForEntrainment = new ProcessDisplacement(this, FDataModel.DisengagementLiquidLevelForEntrainment, fieldIdent: Guid.ParseExact("7545AF88-6842-4827-BE1B-09AFFA60D7BB", "D"));
+                                     DisengagementLiquidLevel = new ProcessDisplacement(this, FDataModel.DisengagementLiquidLevel, fieldIdent: Guid.ParseExact("15B8B12A-2B2A-405B-8E02-BDFC074AB77E", "D"));
+                                     IsTwoPhaseRelief = new ProcessBool(this, FDataModel.IsTwoPhaseRelief, fieldIdent: Guid.ParseExact("35203F98-53B6-4761-9DEC-EEFC2ECDF72B", "D"));
+                                     InitialTwoPhaseVaporMassFraction = new ProcessFraction(this, FDataModel.InitialTwoPhaseVaporMassFraction, fieldIdent: Guid.ParseExact("A8DEA292-F5FE-468B-BE7D-E0D8C7419C37", "D"));
+									 VaporReliefRate = new ProcessMassFlow(this, FDataModel.VaporReliefRate, fieldIdent: Guid.ParseExact("96A1580A-BF50-4D74-9520-8DF57B24216F", "D"));
+									 VaporRequiredArea = new ProcessArea(this, FDataModel.VaporRequiredArea, fieldIdent: Guid.ParseExact("EAF1E1DE-5355-4BDD-BE28-318FA2302B0F", "D"));
+									 TwoPhaseReliefRate = new ProcessMassFlow(this, FDataModel.TwoPhaseReliefRate, fieldIdent: Guid.ParseExact("0C6DD409-D0CF-461A-A1F0-1C4EC8B408AD", "D"));
+									 TwoPhaseRequiredArea = new ProcessArea(this, FDataModel.TwoPhaseRequiredArea, fieldIdent: Guid.ParseExact("77AEFA8B-4014-4D0D-8D63-57ABD8D39205", "D"));
+									 SelectedReliefSource = new ProcessEnum<Infrastructure.ProcessDataSource>(this, FDataModel.SelectedReliefSource, fieldIdent: Guid.ParseExact("80C2DEEC-0420-41F5-B811-535A1CCD8095", "D"),defaultValueVar: this.ModelRegistry.DefaultValueDefiner.Fire_SelectedReliefSource);
+									 SelectedRelief = new ProcessEnum<Infrastructure.FluidPhaseRegime>(this, FDataModel.SelectedRelief, fieldIdent: Guid.ParseExact("B4F8B3E4-E9E2-4484-92D0-BDB63CBF4D1E", "D"));
 
 									 // The children read and write the data model through these
 									 // delegates, so assigning Value also updates the stored
@@ -414,8 +414,8 @@ namespace BelneLia.EquipmentAnalysis.Models
 		public ProcessArea VaporRequiredArea { get; private set; }
 		public ProcessMassFlow TwoPhaseReliefRate { get; private set; }
 		public ProcessArea TwoPhaseRequiredArea { get; private set; }
-		public BelneLia.EquipmentAnalysis.Infrastructure.ProcessEnum<BelneLia.EquipmentAnalysis.Infrastructure.ProcessDataSource> SelectedReliefSource { get; private set; }
-		public BelneLia.EquipmentAnalysis.Infrastructure.ProcessEnum<BelneLia.EquipmentAnalysis.Infrastructure.FluidPhaseRegime> SelectedRelief { get; private set; }
+		public ProcessEnum<BelneLia.EquipmentAnalysis.Infrastructure.ProcessDataSource> SelectedReliefSource { get; private set; }
+		public ProcessEnum<BelneLia.EquipmentAnalysis.Infrastructure.FluidPhaseRegime> SelectedRelief { get; private set; }
 		#endregion
 
 

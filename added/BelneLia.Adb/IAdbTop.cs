@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace BelneLia.Adb.Interfaces
 {
     /// <summary>
@@ -5,5 +7,10 @@ namespace BelneLia.Adb.Interfaces
     /// </summary>
     public interface IAdbTop
     {
+        /// <summary>The live (not deleted) records of the database.</summary>
+        IEnumerable<IAdbRecord> Records { get; }
+
+        /// <summary>Adds a new, empty record of the given record type.</summary>
+        IAdbRecord CreateRecord(string recordType);
     }
 }

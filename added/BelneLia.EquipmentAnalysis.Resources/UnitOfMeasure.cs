@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 
@@ -8,7 +9,7 @@ namespace BelneLia.EquipmentAnalysis.Resources
     /// </summary>
     public class UnitOfMeasure : IUnitOfMeasure
     {
-        internal UnitOfMeasure(UnitType unitType, string symbol, double factor, double offset = 0)
+        protected internal UnitOfMeasure(UnitType unitType, string symbol, double factor, double offset = 0)
         {
             UnitType = unitType;
             Symbol = symbol;
@@ -37,11 +38,11 @@ namespace BelneLia.EquipmentAnalysis.Resources
     {
         private readonly List<IUnitOfMeasure> _units = new List<IUnitOfMeasure>();
 
-        internal UnitType(string name, IDimensionsDefinition dimensions, string innateSymbol)
+        internal UnitType(string name, IDimensionsDefinition dimensions, Func<UnitType, UnitOfMeasure> createInnateUnit)
         {
             Name = name;
             Dimensions = dimensions;
-            InnateUnit = new UnitOfMeasure(this, innateSymbol, 1);
+            InnateUnit = createInnateUnit(this);
         }
 
         public string Name { get; }

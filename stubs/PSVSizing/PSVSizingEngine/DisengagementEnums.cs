@@ -1,7 +1,7 @@
 // Stands in for the PSV sizing engine's fire two-phase disengagement inputs (PSVSizingEngine).
 namespace PSVSizingEngine
 {
-    public enum DisengagementRegime { Bubbly, ChurnTurbulent }
+    public enum DisengagementRegime { Bubbly, ChurnTurbulent, UseDefaultFirstPass }
 
     public enum DisengagementVesselFlowModel { WallBoiling, TotalBoiling, BubblyFlow }
 }
