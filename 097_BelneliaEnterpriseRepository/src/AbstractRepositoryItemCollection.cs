@@ -54,6 +54,17 @@ namespace Belnelia.Enterprise.Repository
 		#region items
 
 		public abstract int Count { get; }
+
+		/// <summary>
+		/// Copies the items into an array, starting at index.
+		/// </summary>
+		public virtual void CopyTo(Array array, int index)
+		{
+			foreach (object item in this)
+			{
+				array.SetValue(item, index++);
+			}
+		}
 		public abstract IEnumerator GetEnumerator();
 		public abstract void Clear();
 		public abstract IRepositoryItemBuilder CreateBuilder();

@@ -53,6 +53,12 @@ namespace Belnelia.Enterprise.Repository
         /// <param name="scale">The scale.</param>
         /// <param name="precision">The precision.</param>
         /// <param name="dbColumnFlags">The db column flags.</param>
+        public ObjectFieldDefinition(int index, ObjectTableDefinition tabelDefinition, string name, Type fieldType,
+            string columnName, SqlDbType dbType, int size, byte scale, byte precision)
+            : this(index, tabelDefinition, name, fieldType, columnName, dbType, size, scale, precision, 0)
+        {
+        }
+
         [System.CLSCompliant(false)]
         public ObjectFieldDefinition(int index, ObjectTableDefinition tabelDefinition, string name, Type fieldType,
             string columnName, SqlDbType dbType, int size, byte scale, byte precision, uint dbColumnFlags)

@@ -45,6 +45,11 @@ namespace Belnelia.Enterprise.Repository
 			get { return propertyName; }
 		}
 
+		/// <summary>
+		/// Why the property could not be evaluated; null when it could.
+		/// </summary>
+		public string EvaluationError { get; set; }
+
 		public Type PropertyType
 		{
 			get { return propertyType; }

@@ -329,6 +329,25 @@ namespace Belnelia.Enterprise.Repository
 
         #region IRepositoryItemBuilder Members
 
+        /// <summary>
+        /// The repository's ID generator for an item type; null when the builder has no repository.
+        /// </summary>
+        public IUniqueIDGenerator GetUniqueIDGenerator(Type itemType)
+        {
+            return idGeneratorFactory == null ? null : idGeneratorFactory.GetUniqueIDGenerator(itemType);
+        }
+
+        /// <summary>
+        /// Throws InvalidIDException for a negative ID; 0 stands for no reference.
+        /// </summary>
+        protected void CheckInvalidID(int id)
+        {
+            if (id < 0)
+            {
+                throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CheckInvalidID", new InvalidIDException(id));
+            }
+        }
+
         public void CreateIdentity()
         {
             // The generator is fetched lazily and only once for each builder. If the factory has

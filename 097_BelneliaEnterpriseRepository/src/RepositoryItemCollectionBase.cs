@@ -679,6 +679,19 @@ namespace Belnelia.Enterprise.Repository
 		/// <summary>
 		/// Recorded only when the collection is attached to a repository.
 		/// </summary>
+		/// <summary>
+		/// True when the items of this collection are of the given type.
+		/// </summary>
+		protected bool IsAssignableFrom(Type type)
+		{
+			return type != null && type.IsAssignableFrom(ItemType);
+		}
+
+		protected void AddItem(IRepositoryItem item)
+		{
+			AddItem(item, false);
+		}
+
 		protected void LogDeleteAt(ITimespanElement origItem, ITimespanElement newItem, DateTime time)
 		{
 			if (repository != null)

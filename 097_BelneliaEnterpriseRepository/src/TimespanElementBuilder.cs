@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections;
+using System.Collections.Generic;
 using log4net;
 using log4net.Core;
 
@@ -83,6 +84,14 @@ namespace Belnelia.Enterprise.Repository
 		/// <summary>
 		/// The timeline this element belongs to.
 		/// </summary>
+		/// <summary>
+		/// The timeline this element builder belongs to.
+		/// </summary>
+		protected TimespanBuilder TimespanBuilder
+		{
+			get { return timespanBuilder; }
+		}
+
 		public ITimespanBuilder Timespan
 		{
 			get { return timespanBuilder; }
@@ -136,6 +145,76 @@ namespace Belnelia.Enterprise.Repository
 		/// <summary>
 		/// A copy of this element builder, in the same timeline.
 		/// </summary>
+		/// <summary>
+		/// Takes the data of an item to change it from a time on. With timesFixed the item's own
+		/// times are kept.
+		/// </summary>
+		protected internal virtual ITimespanElementBuilder ModifyAt(ITimespanElement item, DateTime modifyTime, bool timesFixed)
+		{
+			Copy(item);
+			if (!timesFixed)
+			{
+				TimeBegin = AdjustTimeBegin(ValidateItemTime(item, modifyTime));
+			}
+			return this;
+		}
+
+		/// <summary>
+		/// Sets the writable properties named in the list to their values.
+		/// </summary>
+		protected virtual void GetInitialValues(Dictionary<string, object> valueList)
+		{
+			foreach (KeyValuePair<string, object> entry in valueList)
+			{
+				System.Reflection.PropertyInfo property = GetType().GetProperty(entry.Key);
+				if (property != null && property.CanWrite)
+				{
+					property.SetValue(this, entry.Value, null);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Adds a ReflectedProperty for each property at the end of a dotted property name.
+		/// </summary>
+		protected virtual void DescribeProperty(ArrayList propertyList, string propertyName)
+		{
+			Type type = GetType();
+			System.Reflection.PropertyInfo property = null;
+			foreach (string name in propertyName.Split('.'))
+			{
+				property = type.GetProperty(name);
+				if (property == null)
+				{
+					throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "DescribeProperty", new ArgumentException("Invalid Property Name. '" + type.Name + "." + name + "'"));
+				}
+				type = property.PropertyType;
+			}
+			foreach (System.Reflection.PropertyInfo p in type.GetProperties())
+			{
+				propertyList.Add(new ReflectedProperty(p.Name, p.PropertyType, p.CanRead, p.CanWrite));
+			}
+		}
+
+		/// <summary>
+		/// Finds a referenced item by type and ID through the repository, as the element current at
+		/// this builder's begin time. An ID of 0 means no reference and gives null.
+		/// </summary>
+		protected object Find(Type itemType, int itemID)
+		{
+			if (itemID == 0)
+			{
+				return null;
+			}
+			object obj = QueryProcessor == null ? null : QueryProcessor.Find(itemType, itemID);
+			if (obj == null)
+			{
+				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "Find", new QueryEvaluationException(new TypeQualifiedIdentifier(itemType, itemID)));
+			}
+			ITimespanElement element = obj is ITimespanElement ? ((ITimespanElement)obj).At(timeBegin) : null;
+			return element != null ? element : obj;
+		}
+
 		public abstract ITimespanElementBuilder Clone();
 
 		/// <summary>

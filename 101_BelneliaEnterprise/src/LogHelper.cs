@@ -50,6 +50,11 @@ namespace Belnelia.Enterprise
 			return exception;
 		}
 
+		public static T Throwing<T>(ILog log, Level level, T exception) where T : Exception
+		{
+			return Throwing(log, level, null, null, exception);
+		}
+
 		public static void Log(ILog log, Level level, string className, string methodName, object message, params object[] args)
 		{
 			Write(log, level, className, methodName, Format(message, args), message as Exception);

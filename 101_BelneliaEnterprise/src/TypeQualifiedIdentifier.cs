@@ -50,6 +50,14 @@ namespace Belnelia.Enterprise
         }
 
         /// <summary>
+        /// Identifies the item type as a whole, as component lookups by item type do (ID -1).
+        /// </summary>
+        public TypeQualifiedIdentifier(Type itemType) :
+            this(null, itemType, -1)
+        {
+        }
+
+        /// <summary>
         /// Values read back here are not checked against the constructor's rules.
         /// </summary>
         protected TypeQualifiedIdentifier(SerializationInfo info, StreamingContext context)

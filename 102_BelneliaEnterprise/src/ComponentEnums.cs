@@ -9,7 +9,8 @@ namespace Belnelia.Enterprise
 		/// Mixed covers more than one adapter type, and Uninitialized means the value has not been
 		/// determined yet.
 		/// </summary>
-		AdapterRdbms, AdapterXml, AdapterTibco, Mixed, Undefined, Uninitialized, Function
+		AdapterRdbms, AdapterXml, AdapterTibco, Mixed, Undefined, Uninitialized, Function,
+		RDBMS = AdapterRdbms, XmlFile = AdapterXml, File = AdapterXml
 	}
 
 	/// <summary>

@@ -43,7 +43,7 @@ namespace Belnelia.BELRELIO.DynamicData
 		/// </summary>
 		private object valueIDGenerator = null;
 
-		private IIdentity cachedUserIdentity = null;
+		private System.Security.Principal.IIdentity cachedUserIdentity = null;
 		private int currentUserID = 0;
 
 		/// <summary>

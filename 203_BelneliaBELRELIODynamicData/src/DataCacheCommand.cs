@@ -1,5 +1,4 @@
 using System;
-using Belnelia.BELRELIO.DynamicData.SqlQuery;
 using Belnelia.BELRELIO.DataDefinition;
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise;
-using Belnelia.Enterprise.Encoding;
 using Belnelia.BELRELIO.DynamicDataCache;
 
 using Belnelia.BELRELIO.DataDefinition;

@@ -6,7 +6,6 @@ using Belnelia.BELRELIO.DynamicData;
 using Belnelia.BELRELIO.DynamicDataCache;
 using Belnelia.BELRELIO.Class;
 using Belnelia.Enterprise;
-using Belnelia.Enterprise.Metadata;
 using Belnelia.Enterprise.Repository;
 using log4net;
 

@@ -1124,7 +1124,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
         public void ClearDataCache()
         {
-            LoggerUtils.Debug(logger, this, null, "ClearDataCache");
+            LoggerUtils.Debug(logger, this, null, "ClearDataCache", "");
             dataValueManager.Clear();
         }
 

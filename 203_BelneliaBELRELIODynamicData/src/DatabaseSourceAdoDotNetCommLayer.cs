@@ -4,7 +4,6 @@ using log4net;
 
 using Belnelia.BELRELIO.DataDefinition;
 using Belnelia.BELRELIO.DynamicDataCache;
-using Belnelia.BELRELIO.DynamicData.SqlQuery;
 using Belnelia.Enterprise;
 using Belnelia.BELRELIO.Class;
 using System.Data.SqlClient;

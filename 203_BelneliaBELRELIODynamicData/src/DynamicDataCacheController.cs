@@ -364,6 +364,41 @@ namespace Belnelia.BELRELIO.DynamicData
             }
         }
 
+        /// <summary>
+        /// Resolves a definition configured by name through the repository the name refers to and
+        /// caches the result under the same per-user key as GetResolvedProperty. Null when the name
+        /// leads to no repository or does not resolve; the caller then resolves the builder itself.
+        /// </summary>
+        private IResolvedProperty ResolveProperty(DataDefinitionBuilder builder, Hashtable repos)
+        {
+            bool stringFormat = false;
+            string[] identifierStrings = null;
+            string subIdentifier = null;
+            string propertyString = null;
+            IRepository repo = GetReferencedRepo(builder.Name, repos, ref stringFormat, ref identifierStrings, ref subIdentifier, ref propertyString);
+            if (repo == null)
+            {
+                return null;
+            }
+            ResolvedProperty resolvedPropertyBuilder = new ResolvedProperty();
+            resolvedPropertyBuilder.Name = builder.Name;
+            resolvedPropertyBuilder.StringFormatedIdentifier = stringFormat;
+            resolvedPropertyBuilder.IdentifierStrings = identifierStrings;
+            resolvedPropertyBuilder.SubIdentifier = subIdentifier;
+            resolvedPropertyBuilder.PropertyName = propertyString;
+            ((RepositoryBase)repo).ResolveProperty(resolvedPropertyBuilder);
+            if (!string.IsNullOrEmpty(resolvedPropertyBuilder.ResolveError))
+            {
+                return null;
+            }
+            IResolvedProperty resolvedProperty = resolvedPropertyBuilder.CreateResolvedProperty();
+            lock (resolvedPropertyList)
+            {
+                resolvedPropertyList[builder.Name + "_" + System.Environment.UserDomainName + "\\" + System.Environment.UserName] = resolvedProperty;
+            }
+            return resolvedProperty;
+        }
+
         private IRepository GetReferencedRepo(string propertyName, Hashtable repos, ref bool stringFormat, ref string[] identifierStrings, ref string subIdentifier, ref string propertyString)
         {
             IQuery query = null;

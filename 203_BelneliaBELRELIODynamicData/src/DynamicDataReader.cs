@@ -221,7 +221,7 @@ namespace Belnelia.BELRELIO.DynamicData
                                     // instead of throwing; that case is handled by the check
                                     // below. The out obj is the resolved item, which the
                                     // status-indicator branch reads from.
-                                    result = dynamicDataCacheController.ComponentServices.ParseIdentifier(repoList, dataDefinition.Name, time, out componentIdentifier, out parseResult, out obj);
+                                    result = dynamicDataCacheController.ComponentServices.ParseIdentifier(repoList, dataDefinition.Name, time, ref componentIdentifier, ref parseResult, ref obj);
                                 }
                                 catch (AccessDeniedException ex)
                                 {
@@ -365,7 +365,7 @@ namespace Belnelia.BELRELIO.DynamicData
                         String[] splitName = dataDefinition.Name.Split(at);
 
                         // History queries resolve at the pass time, not at a query time.
-                        result = dynamicDataCacheController.ComponentServices.ParseIdentifier(repoList, dataDefinition.Name, now, out componentIdentifier, out parseResult, out obj);
+                        result = dynamicDataCacheController.ComponentServices.ParseIdentifier(repoList, dataDefinition.Name, now, ref componentIdentifier, ref parseResult, ref obj);
 
                         // Check for a seam date timespan item
                         if (obj is ITimespanElement)
@@ -449,7 +449,7 @@ namespace Belnelia.BELRELIO.DynamicData
                         // The processor is created once and reused across reads until Close.
                         if (dataSourceProcessor == null)
                         {
-                            dataSourceProcessor = DataSourceProcessor.CreateDataSourceProcessor(dynamicDataCacheController, dataSourceDefinition) ;
+                            dataSourceProcessor = DataSourceProcessor.CreateDataSourceProcessor(dynamicDataCacheController, dataSourceDefinition, 0) ;
                             if (dataSourceProcessor != null)
                             {
                                 tagDefinitionFactory = new TagDefinitionFactory(dynamicDataCacheController.ComponentServices, repo, dataSourceDefinition);
@@ -741,7 +741,7 @@ namespace Belnelia.BELRELIO.DynamicData
                         String toParse = omrPrefix + "@" + parameter.ReferencedProperty;
                         try
                         {
-                            args[i++] = dynamicDataCacheController.ComponentServices.ParseIdentifier(repoList, toParse, DateTime.UtcNow, out componentIdentifier, out parseResult, out dataItem);
+                            args[i++] = dynamicDataCacheController.ComponentServices.ParseIdentifier(repoList, toParse, DateTime.UtcNow, ref componentIdentifier, ref parseResult, ref dataItem);
                         }
                         catch (Exception e)
                         {

@@ -97,7 +97,7 @@ namespace Belnelia.BELRELIO.DynamicData
                     if (!dataDef.IsDynamicData)
                     {
                         // Get the BELRELIO Values
-                        bool bSuccess = GetDynamicDataReader(0).AddBelrelioValueReference(dataDef);
+                        GetDynamicDataReader(0).AddBelrelioValueReference(dataDef);
                     }
                     else 
                     {

@@ -17,7 +17,6 @@ using BELRELIODataDefinition=Belnelia.BELRELIO.DataDefinition;
 using BELRELIODynamicDataCache=Belnelia.BELRELIO.DynamicDataCache;
 using BELRELIOClass=Belnelia.BELRELIO.Class;
 using log4net.Core;
-using Belnelia.Enterprise.Diagnostic;
 
 
 namespace Belnelia.BELRELIO.DynamicData

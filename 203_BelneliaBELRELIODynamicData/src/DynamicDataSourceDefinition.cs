@@ -733,6 +733,14 @@ namespace Belnelia.BELRELIO.DynamicData
 
 
 		/// <summary>
+		/// This source definition builds its references afresh on every call and keeps no cache
+		/// of them, so there is nothing to clear.
+		/// </summary>
+		public void ClearDynamicValueReferenceCache()
+		{
+		}
+
+		/// <summary>
 		/// Implements IDynamicDataSource.GetDynamicValue.
 		/// </summary>
 		/// <param name="dynamicValueReference"></param>

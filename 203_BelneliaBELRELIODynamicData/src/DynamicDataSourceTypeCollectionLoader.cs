@@ -3,8 +3,6 @@ using System.Data;
 using log4net;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
-using Belnelia.Enterprise.DbConnector;
-using Belnelia.BELRELIO.Hierarchy;
 using Belnelia.BELRELIO.DataDefinition;
 
 namespace Belnelia.BELRELIO.DynamicData

@@ -2,7 +2,6 @@ using System;
 using log4net;
 using log4net.Core;
 using Belnelia.Enterprise;
-using Belnelia.BELRELIO.Hierarchy;
 
 namespace Belnelia.BELRELIO.DynamicData
 {

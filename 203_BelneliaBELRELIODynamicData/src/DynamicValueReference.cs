@@ -7,7 +7,6 @@ using log4net;
 using log4net.Core;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
-using Belnelia.BELRELIO.Hierarchy;
 using Belnelia.BELRELIO.DataDefinition;
 using Belnelia.BELRELIO.Class;
 

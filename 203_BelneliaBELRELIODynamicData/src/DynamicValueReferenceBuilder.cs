@@ -2,7 +2,6 @@ using System;
 using log4net;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
-using Belnelia.BELRELIO.Hierarchy;
 using Belnelia.BELRELIO.DataDefinition;
 using Belnelia.BELRELIO.Class;
 

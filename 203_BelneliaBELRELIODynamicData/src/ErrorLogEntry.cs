@@ -1,7 +1,7 @@
 namespace Belnelia.BELRELIO.DynamicData
 {
     using System;
-    using DataDefinition;
+    using Belnelia.BELRELIO.DataDefinition;
 
     /// <summary>
     /// Immutable record of one read failure; every value is fixed at construction.

@@ -1,5 +1,4 @@
 using System;
-using Belnelia.BELRELIO.DynamicData.Sql;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Constraint;

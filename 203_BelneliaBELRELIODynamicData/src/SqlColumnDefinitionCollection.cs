@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Belnelia.BELRELIO.DynamicData.Sql;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository.Constraint;
 

@@ -148,7 +148,7 @@ namespace Belnelia.BELRELIO.DynamicData
                             // With no row, the Bad sample carries the requested time rather than
                             // the read time, and the status records the miss.
                             tagDef.StoreTagSample(at, BELRELIO.DataDefinition.QualityType.Bad, null);
-                            tagDef.Status = DataDefinition.DataValueStatus.ValueNotFound;
+                            tagDef.Status = Belnelia.BELRELIO.DataDefinition.DataValueStatus.ValueNotFound;
                             LoggerUtils.Debug(logger, "", "ReadValueAt", "TagDefinition ID: {0}. 'NO' Value read", tagDef.ID);  
                         }
                     }
@@ -257,7 +257,7 @@ namespace Belnelia.BELRELIO.DynamicData
                 else
                 {
                     tagDef.StoreTagSample(at, BELRELIO.DataDefinition.QualityType.Bad, null);
-                    tagDef.Status = DataDefinition.DataValueStatus.ValueNotFound;
+                    tagDef.Status = Belnelia.BELRELIO.DataDefinition.DataValueStatus.ValueNotFound;
                 }
             }
             catch (Exception ex)
@@ -306,7 +306,7 @@ namespace Belnelia.BELRELIO.DynamicData
                             // A miss is stored on the tag as well as returning null, and the
                             // caller may store more samples afterwards.
                             tagDef.StoreTagSample(at, BELRELIO.DataDefinition.QualityType.Bad, null);
-                            tagDef.Status = DataDefinition.DataValueStatus.ValueNotFound;
+                            tagDef.Status = Belnelia.BELRELIO.DataDefinition.DataValueStatus.ValueNotFound;
                             LoggerUtils.Debug(logger, "", "ReadValueAtOrBefore", "TagDefinition ID: {0}. 'NO' Value read", tagDef.ID);  
                         }
                     }
@@ -357,7 +357,7 @@ namespace Belnelia.BELRELIO.DynamicData
                         else
                         {
                             tagDef.StoreTagSample(at, BELRELIO.DataDefinition.QualityType.Bad, null);
-                            tagDef.Status = DataDefinition.DataValueStatus.ValueNotFound;
+                            tagDef.Status = Belnelia.BELRELIO.DataDefinition.DataValueStatus.ValueNotFound;
                             LoggerUtils.Debug(logger, "", "ReadValueAfter", "TagDefinition ID: {0}. 'NO' Value read", tagDef.ID);  
                         }
                     }

@@ -1,7 +1,6 @@
 using System;
     using System.Runtime.Serialization;
 using Belnelia.BELRELIO.Class;
-using Belnelia.BELRELIO.Hierarchy;
 using Belnelia.BELRELIO.DataDefinition;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise;

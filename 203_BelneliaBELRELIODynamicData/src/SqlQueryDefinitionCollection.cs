@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using log4net;
 using Belnelia.Enterprise.Repository;
-using Belnelia.Enterprise.Errors;
 using Belnelia.BELRELIO.Class;
 using Belnelia.BELRELIO.DynamicData;
 

@@ -172,7 +172,7 @@ namespace Belnelia.BELRELIO.DynamicData
 			{
 				// The controller is cached under both the requested type and its own controller
 				// type, so later lookups under either hit the cache.
-				IComponent component = componentSvcs.FindComponent(new TypeQualifiedIdentifier(componentType, 1));
+				IComponent component = (IComponent)componentSvcs.FindComponent(new TypeQualifiedIdentifier(componentType, 1));
 				IRepositoryController repoController = (IRepositoryController)component;
 
 				if (repoController != null)

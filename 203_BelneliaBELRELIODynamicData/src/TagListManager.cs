@@ -390,7 +390,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 			foreach (CombinedTagList combinedTagList in combinedTagLists)
 			{
-				if (combinedTagList.TestScheduleTime(currentTime, out nextTime) )
+				if (combinedTagList.TestScheduleTime(currentTime, ref nextTime) )
 				{
 					if (! combinedTagList.ReadActive)
 					{

@@ -3,6 +3,7 @@ namespace Belnelia.BELRELIO.DomainNamespace
 	using Belnelia.BELRELIO.Class;
 	using Belnelia.Enterprise.Repository;
 	using Belnelia.BELRELIO.Alias;
+	using Belnelia.Enterprise.Repository.Constraint;
 
 	/// <summary>
 	/// This interface represents a domain namespace type for aliasing purposes.

@@ -9,8 +9,6 @@ using log4net.Core;
 using Belnelia.BELRELIO.Class;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
-using Belnelia.Enterprise.Repository.Exceptions;
-using criteria = Belnelia.Enterprise.Repository.Criteria;
 using List = System.Collections.Generic;
 
 namespace Belnelia.BELRELIO.Calculation

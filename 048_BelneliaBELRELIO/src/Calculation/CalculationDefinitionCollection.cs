@@ -8,7 +8,6 @@ using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Query;
 using Belnelia.BELRELIO.Class;
-using Belnelia.BELRELIO.Class.UnitOfMeasure;
 using Belnelia.BELRELIO.Calculation.Engine;
 using System.Runtime.Serialization;
 

@@ -5,7 +5,6 @@ namespace Belnelia.BELRELIO.Calculation
     using Belnelia.BELRELIO.Class;
 	using Belnelia.Enterprise.Repository;
     using Belnelia.Enterprise;
-    using Belnelia.Enterprise.MarshalByRefObject;
     using log4net;
 	using System.Collections;
     using System.Security.Principal;

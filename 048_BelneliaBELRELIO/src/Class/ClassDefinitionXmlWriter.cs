@@ -69,7 +69,7 @@ namespace Belnelia.BELRELIO.Class
 		{
 			get
 			{
-				return ClassedItemXmlWriter.ClassNamespaceURI;
+				return base.ClassNamespaceURI;
 			}
 		}
 

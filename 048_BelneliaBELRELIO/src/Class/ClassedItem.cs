@@ -1173,7 +1173,7 @@ namespace Belnelia.BELRELIO.Class
 		/// Returns the class that is referenced by the reference attribute.
 		/// </summary>
 		/// <param name="referencedAttribute"></param>
-		protected IClassDefinition LookupReferenceClass(string referencedAttribute, ref string[] names)
+		protected IClassDefinition LookupReferenceClass(string referencedAttribute, out string[] names)
 		{
 			IClassDefinition cd = null;
 			char[] delims = new char[] {'.'};
@@ -1364,7 +1364,7 @@ namespace Belnelia.BELRELIO.Class
 				{
 					string[] names = null;
 					// now that this could be a reference attrbiute, lookup the class that it references
-					IClassDefinition classRef = LookupReferenceClass(cad.ReferencedAttribute, ref names);
+					IClassDefinition classRef = LookupReferenceClass(cad.ReferencedAttribute, out names);
 					// Only the class part of ReferencedAttribute is resolved. When that class is
 					// unknown, the attribute passes without a check.
 					if(classRef != null)

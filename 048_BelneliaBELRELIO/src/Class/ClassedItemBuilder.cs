@@ -14,7 +14,7 @@ namespace Belnelia.BELRELIO.Class
 	/// Use this as a base class for all of your Builders that wish to have the Persistance Class
 	/// functionality.
 	/// </summary>
-    public abstract class ClassedItemBuilder : DisplayedItemBuilder, IClassedItemBuilder
+    public abstract class ClassedItemBuilder : DisplayedItemBuilder, IClassedItemBuilder, IClassValueDataCacheBuilder
   {
   	//
   	// Instance Variables:

@@ -746,7 +746,7 @@ namespace Belnelia.BELRELIO.Class {
                             // requires a non-null list, even though ReportValidationError accepts
                             // null.
                             if (validationExceptions.Count == 0) {
-                                this.ValidateReflectedExpression(reflectedList, item, classAttributePath, validationExceptions);
+                                ValidateReflectedExpression(reflectedList, item, classAttributePath, validationExceptions);
 
                                 if (validationExceptions.Count == 0) {
                                     if (item != null) {

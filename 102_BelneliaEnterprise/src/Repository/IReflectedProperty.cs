@@ -20,5 +20,6 @@ namespace Belnelia.Enterprise.Repository
 		bool CanRead { get; }
 		bool CanWrite { get; }
 		DateTime ValueTime { get; }
+		string EvaluationError { get; }
 	}
 }

@@ -12,5 +12,8 @@ namespace Belnelia.Enterprise.Repository
 {
 	public interface IReflectedPropertyCategory : ICategory
 	{
+		Type ItemType { get; }
+		string PropertyName { get; }
+		object PropertyValue { get; }
 	}
 }

@@ -16,6 +16,7 @@ namespace Belnelia.Enterprise.Repository
 		ItemChangeLogEnable ChangeLogEnableMode { get; }
 		IRepository Clone();
 		IRepositoryItemCollection[] Collections { get; }
+		bool IsRepositoryDataStale { get; }
 		IRepositoryItemBuilder CreateBuilder(System.Type itemType);
 		ItemChangeLogState DefaultChangeLogState { get; }
 		IRepository Filter(IQuery filter);

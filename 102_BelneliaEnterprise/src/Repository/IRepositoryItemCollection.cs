@@ -13,6 +13,8 @@ namespace Belnelia.Enterprise.Repository
 	public interface IRepositoryItemCollection : IEnumerable
 	{
 		bool CanProcess(Type queryType, Type resultType);
+		void CopyTo(Array array, int index);
+		int Count { get; }
 		IRepositoryItemBuilder CreateBuilder();
 		IRepositoryItem Find(int ID);
 		IRepositoryItem Find(string name);

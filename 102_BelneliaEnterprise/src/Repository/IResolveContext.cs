@@ -13,5 +13,6 @@ namespace Belnelia.Enterprise.Repository
 	public interface IResolveContext
 	{
 		int GetIDForIdentifier(IIdentifier identifier);
+		object Find(IQuery query);
 	}
 }

@@ -8,7 +8,6 @@ using log4net;
 using log4net.Config;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
-using Belnelia.BELRELIO.Unit;
 using Belnelia.BELRELIO.Class;
 
 

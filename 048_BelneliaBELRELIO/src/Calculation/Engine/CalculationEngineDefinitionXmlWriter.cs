@@ -6,7 +6,6 @@ using log4net.Config;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.BELRELIO.DataDefinition;
-using Belnelia.BELRELIO.DataDefinition.Data;
 using Belnelia.BELRELIO.Class;
 
 

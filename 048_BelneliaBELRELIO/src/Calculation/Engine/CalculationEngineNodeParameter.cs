@@ -1,6 +1,5 @@
 #pragma warning disable 0184, 0435, 0436
 using System;
-using Belnelia.BELRELIO.Unit;
 using Belnelia.BELRELIO.Calculation;
 using Belnelia.BELRELIO.Class;
 using log4net;

@@ -1,0 +1,18 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using System.Runtime.Serialization;
+using Belnelia.Enterprise.Workspace;
+using Belnelia.Enterprise.Repository;
+
+using Belnelia.Enterprise.Repository.Query;
+namespace Belnelia.Enterprise.Repository
+{
+	public interface IGenericTimespanElementCollection : IGenericRepositoryItemCollection
+	{
+		ITimespanElement DeleteAt(ITimespanElement origItem, DateTime time);
+		ITimespanElementBuilder ModifyAt(ITimespanElement origItem, DateTime time);
+	}
+}

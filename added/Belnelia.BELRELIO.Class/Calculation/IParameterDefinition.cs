@@ -1,0 +1,33 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.Enterprise.Repository.Query;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.Calculation;
+using Belnelia.BELRELIO.Calculation.Engine;
+using Belnelia.BELRELIO.DataDefinition;
+using Belnelia.BELRELIO.UnitOfMeasure;
+using Belnelia.BELRELIO.DynamicData;
+using Belnelia.BELRELIO.DynamicDataCache;
+
+namespace Belnelia.BELRELIO.Calculation
+{
+	public interface IParameterDefinition : IIdentity
+	{
+		int ID { get; }
+		ParameterModes Mode { get; }
+		string DefaultValue { get; }
+		Guid Guid { get; }
+		bool CanOverride { get; }
+		DynamicDataBindingModes DynamicDataBindingMode { get; }
+		TypeCode DataType { get; }
+		bool ReflectedProperty { get; }
+		string Description { get; }
+		int Index { get; }
+		string Name { get; }
+	}
+}

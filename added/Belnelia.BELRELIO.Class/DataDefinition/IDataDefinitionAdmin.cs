@@ -1,0 +1,12 @@
+using System;
+
+namespace Belnelia.BELRELIO.DataDefinition
+{
+	/// <summary>
+	/// Service that creates data definition collections.
+	/// </summary>
+	public interface IDataDefinitionAdmin
+	{
+		IDataDefinitionCollection Create(string name, string description);
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.Enterprise.Repository.Query;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.Calculation;
+using Belnelia.BELRELIO.Calculation.Engine;
+using Belnelia.BELRELIO.DataDefinition;
+using Belnelia.BELRELIO.UnitOfMeasure;
+using Belnelia.BELRELIO.DynamicData;
+using Belnelia.BELRELIO.DynamicDataCache;
+
+namespace Belnelia.BELRELIO.DataDefinition
+{
+	public interface IDataDefinitionBuilder
+	{
+		int ExternalKey { get; set; }
+		void SetupBuilder(IDynamicDefinition dynamicDefinition);
+		void Clear();
+		IDataDefinition Create();
+		IIdentifier RepositoryItemIdentifier { get; set; }
+		Type ComponentType { get; set; }
+		string Name { get; set; }
+		int ID { get; }
+		bool IsResolved { get; }
+		TimeSpan SampleRate { get; set; }
+		IDataValueQuery DataValueQuery { get; set; }
+		string ResolveError { get; }
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.Enterprise.Repository.Query;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.Calculation;
+using Belnelia.BELRELIO.Calculation.Engine;
+using Belnelia.BELRELIO.DataDefinition;
+using Belnelia.BELRELIO.UnitOfMeasure;
+using Belnelia.BELRELIO.DynamicData;
+using Belnelia.BELRELIO.DynamicDataCache;
+
+namespace Belnelia.BELRELIO.DataDefinition
+{
+	public interface IDataFieldAttributeValue : IDataFieldAttribute
+	{
+		bool Required { get; }
+		string Description { get; }
+		object RawValue { get; }
+		String SeparatorToken { get; }
+		bool CanOverride { get; }
+		bool AutoFormatEnabled { get; }
+		String Value { get; }
+		string Name { get; }
+		TypeCode DataType { get; }
+		bool ReflectedProperty { get; }
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Data;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.Enterprise.Repository.Query;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.Calculation;
+using Belnelia.BELRELIO.Calculation.Engine;
+using Belnelia.BELRELIO.DataDefinition;
+using Belnelia.BELRELIO.UnitOfMeasure;
+using Belnelia.BELRELIO.DynamicData;
+using Belnelia.BELRELIO.DynamicDataCache;
+
+namespace Belnelia.BELRELIO.DynamicData
+{
+	public interface ISqlColumnDefinitionBuilder
+	{
+		ISqlColumnDefinition CreateColumnDefinition(ISqlColumnDefinitionCollection sqlColumnDefinitionCollection);
+		IComparable MinimumValue { get; set; }
+		int ID { get; }
+		string DefaultValue { get; set; }
+		void SetIdentity(int id, Guid guid);
+		void Clear();
+		void CreateIdentity();
+		IComparable MaximumValue { get; set; }
+		string Name { get; set; }
+		Guid Guid { get; }
+		TypeCode ValueType { get; set; }
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections;
+using System.IO;
+using Belnelia.Enterprise.Workspace;
+using Belnelia.BELRELIO.Calculation;
+using Belnelia.BELRELIO.Class;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.Enterprise.Repository.Query;
+using Xunit;
+
+namespace BelneLia.Suite.Tests
+{
+    public class BelrelioClassTests
+    {
+        private static readonly DateTime Begin = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+
+        // Opens a workspace whose class component reads an XML file, as a program does.
+        internal static ClassRepository OpenClassRepository()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "cls" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Classes.xml"),
+                "<ClassConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Class\" />");
+            File.WriteAllText(Path.Combine(dir, "Ws.xml"),
+                "<workspace><name>Ws</name><versionStrategy>Working</versionStrategy>" +
+                "<workspaceComponent><name>Classes</name><ID>" + Constants.DefaultComponentID + "</ID>" +
+                "<assemblyName>" + typeof(ClassRepositoryController).Assembly.GetName().Name + "</assemblyName>" +
+                "<classTypeName>" + typeof(ClassRepositoryController).FullName + "</classTypeName>" +
+                "<configurationSource>Classes.xml</configurationSource></workspaceComponent></workspace>");
+            Workspace workspace = new Workspace();
+            workspace.Setup(dir, "Ws.xml", "");
+            workspace.Initialize();
+            Assert.Null(workspace.InitializeException);
+            IRepositoryController controller = (IRepositoryController)workspace.Find(typeof(ClassRepositoryController));
+            return (ClassRepository)controller.GetRepository(AllItemQuery.CreateQuery());
+        }
+
+        private static IClassDefinition DefinePump(ClassRepository repository)
+        {
+            ClassDefinitionBuilder builder = new ClassDefinitionBuilder(repository);
+            builder.SetIdentity(501, Guid.NewGuid(), "Pump");
+            IClassAttributeDefinitionBuilder flow = builder.ClassAttributeDefinitions.Add();
+            flow.Name = "Flow";
+            flow.ValueType = typeof(double);
+            flow.QuantityTypeID = 7;
+            flow.DefaultUOMID = 71;
+            flow.MinimumValue = 0.0;
+            IClassAttributeDefinitionBuilder tag = builder.ClassAttributeDefinitions.Add();
+            tag.Name = "Tag";
+            tag.ValueType = typeof(string);
+            tag.Required = true;
+            return (IClassDefinition)builder.Create();
+        }
+
+        [Fact]
+        public void ClassWithAttributesAndUnitsIsDefinedAndReadBack()
+        {
+            ClassRepository repository = OpenClassRepository();
+            IClassDefinition pump = DefinePump(repository);
+            ((ClassDefinitionCollection)repository.Classes).Add(pump);
+
+            IClassDefinition found = (IClassDefinition)repository.Classes.Find("Pump");
+            Assert.Same(pump, found);
+            IClassAttributeDefinition flow = null;
+            foreach (IClassAttributeDefinition cad in found.ClassAttributeDefinitions)
+            {
+                if (cad.Name == "Flow") flow = cad;
+            }
+            Assert.NotNull(flow);
+            Assert.Equal(typeof(double), flow.ValueType);
+            Assert.Equal(71, flow.DefaultUOMID);
+            Assert.Equal(2, found.ClassAttributeDefinitions.Count);
+        }
+    }
+}
