@@ -90,7 +90,13 @@ namespace BelneLia.CydaRa
     EconAnalysisCompleted = 31,
     RunPostProcessingCompleted = 32,
     OptimizerStarted = 33,
-    OptimizerCompleted = 34
+    OptimizerCompleted = 34,
+
+    SimStarting = RunStarted,
+    SimCompleted = RunCompleted,
+    SimAborted = RunFailed,
+    SimInterrupted = RunPaused,
+    OtherAscEvent = Custom
   }
 
   public enum CxsNodeRefreshUnboundNodeAction

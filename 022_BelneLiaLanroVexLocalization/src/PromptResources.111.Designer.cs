@@ -1,42 +1,6 @@
 namespace BelneLia.LanroVex.Localization {
     public partial class PromptResources {
 
-        public static string FILEPNUM_343_Prompt_4 {
-            get {
-                return ResourceManager.GetString("FILEPNUM_343_Prompt_4", resourceCulture);
-            }
-        }
-        
-        public static string FILEPNUM_343_Prompt_5 {
-            get {
-                return ResourceManager.GetString("FILEPNUM_343_Prompt_5", resourceCulture);
-            }
-        }
-        
-        public static string FILEPNUM_343_Prompt_6 {
-            get {
-                return ResourceManager.GetString("FILEPNUM_343_Prompt_6", resourceCulture);
-            }
-        }
-        
-        public static string FILEPNUM_343_Prompt_7 {
-            get {
-                return ResourceManager.GetString("FILEPNUM_343_Prompt_7", resourceCulture);
-            }
-        }
-        
-        public static string FILEPNUM_343_Prompt_8 {
-            get {
-                return ResourceManager.GetString("FILEPNUM_343_Prompt_8", resourceCulture);
-            }
-        }
-        
-        public static string FILEPNUM_343_Prompt_9 {
-            get {
-                return ResourceManager.GetString("FILEPNUM_343_Prompt_9", resourceCulture);
-            }
-        }
-        
         public static string FILEPNUM_344 {
             get {
                 return ResourceManager.GetString("FILEPNUM_344", resourceCulture);

@@ -38,6 +38,7 @@ namespace BelneLia.Visualisation.CommonShell
         AllViews = AllTopDown,
         Global = AllTopDown,
         Bubble = Parents,
+        Bubbled = Parents,
         Direct = Children,
         Broadcast = AllTopDown,
         AllViewsInCurrentScreen = AllTopDown,
@@ -45,5 +46,9 @@ namespace BelneLia.Visualisation.CommonShell
         Bubbling = Parents,
         Local = Children,
         BubbleOnce = FirstOfParents,
+        BroadCast = AllTopDown,
+        GlobalBroadCast = AllTopDown,
+        Tunnel = ParentsThenChildren,
+        PingPong = ChildrenThenParents,
     }
 }

@@ -233,7 +233,7 @@ namespace BelneLia.LanroVex.Infrastructure
             }
 
             // Hard code to set PlotType to happ enum "STANDARD"
-            hquery.PlotType = PlotTypeEnum.STANDARD;
+            hquery.PlotType = (int)PlotTypeEnum.STANDARD;
 
             // Zero or negative Basis values leave the plot's basis unchanged.
             if (pwrPlotType.Basis > 0)
@@ -253,7 +253,7 @@ namespace BelneLia.LanroVex.Infrastructure
             }
             if (pwrPlotType.DefYAxisTitle != null && pwrPlotType.DefYAxisTitle.Length > 0)
             {
-                hquery.set_YAxisTitle(Type.Missing, pwrPlotType.DefYAxisTitle);
+                hquery[Type.Missing] = pwrPlotType.DefYAxisTitle;
             }
         }
 

@@ -1,5 +1,4 @@
 using BelneLia.CydaRa;
-using BelneLia.Engineering;
 using BelneLia.Engineering.CommonShellExtensions.Compability;
 using BelneLia.Visualisation.CommonShell;
 using Infragistics.Windows.DockManager;

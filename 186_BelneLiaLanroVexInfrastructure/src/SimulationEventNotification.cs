@@ -8,7 +8,6 @@ using BelneLia.LanroVex.Infrastructure.Events;
 using Microsoft.Practices.Composite.Logging;
 using Microsoft.Practices.Composite.UnityExtensions;
 using Microsoft.Practices.Unity;
-using BelneLia.LanroVex.Localization.Resources;
 using Microsoft.Practices.Composite.Events;
 
 namespace BelneLia.LanroVex.Infrastructure

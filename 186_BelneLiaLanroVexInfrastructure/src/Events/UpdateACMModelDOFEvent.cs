@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
-using BelneLia.Visualisation.Controls.Support.Wpf.Services.DocStatus;
 using BelneLia.Visualisation.CommonShell;
 
 namespace BelneLia.LanroVex.Infrastructure.Events

@@ -82,6 +82,9 @@ namespace Infragistics.Windows.Ribbon
         /// <summary>DropDown opens the menu on click; SplitMenu clicks the button part and opens the menu from its arrow.</summary>
         public MenuToolButtonType ButtonType { get; set; }
 
+        /// <summary>Whether the menu's drop-down is open.</summary>
+        public bool IsOpen { get { return IsSubmenuOpen; } set { IsSubmenuOpen = value; } }
+
         public static readonly DependencyProperty IdProperty = RibbonToolHelper.IdProperty.AddOwner(typeof(MenuTool));
         public static readonly DependencyProperty CaptionProperty = RibbonToolHelper.CaptionProperty.AddOwner(typeof(MenuTool));
         public static readonly DependencyProperty SmallImageProperty = RibbonToolHelper.SmallImageProperty.AddOwner(typeof(MenuTool));

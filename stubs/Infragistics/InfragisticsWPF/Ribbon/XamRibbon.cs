@@ -104,6 +104,9 @@ namespace Infragistics.Windows.Ribbon
         public string Theme { get { return (string)GetValue(ThemeProperty); } set { SetValue(ThemeProperty, value); } }
 
         public QuickAccessToolbarLocation QuickAccessToolbarLocation { get { return (QuickAccessToolbarLocation)GetValue(QuickAccessToolbarLocationProperty); } set { SetValue(QuickAccessToolbarLocationProperty, value); } }
+
+        /// <summary>The ribbon tool a quick access toolbar placeholder stands for; null for any other element.</summary>
+        public static FrameworkElement GetOriginalTool(DependencyObject tool) => (tool as QatPlaceholderTool)?.Target as FrameworkElement;
     }
 
     /// <summary>The window's content: the ribbon above the content.</summary>

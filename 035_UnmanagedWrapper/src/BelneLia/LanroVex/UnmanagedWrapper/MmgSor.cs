@@ -2,20 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BelneLia.Adb.Interfaces;
-using BelneLia.Aspen.MMUtil;
-using BelneLia.Aspen.Script;
-using BelneLia.Aspen.Samples;
-using BelneLia.Aspen.SimulationEngine;
-using BelneLia.Aspen.WinUI.Customize;
-using BelneLia.Aspen.WinUI.GenUtil.Interfaces;
-using BelneLia.Aspen.WinUI.ViewFramework;
-using BelneLia.Aspen.Interfaces;
-using BelneLia.Aspen.ActiveDoc.Interfaces;
-using BelneLia.Aspen.Script.EOUtil;
-using EOServer.Interfaces;
-using EODataset.Interfaces;
-using BelneLia.Aspen.Util;
-using BelneLia.Aspen.TaskLib;
 
 namespace BelneLia.LanroVex.UnmanagedWrapper
 {

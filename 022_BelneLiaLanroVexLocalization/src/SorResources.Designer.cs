@@ -1,0 +1,38 @@
+namespace BelneLia.LanroVex.Localization {
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    public partial class SorResources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal SorResources() {
+        }
+        
+        public static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if ((resourceMan == null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("BelneLia.LanroVex.Localization.SorResources", typeof(SorResources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
+        public static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        public static string _1253 {
+            get {
+                return ResourceManager.GetString("1253", resourceCulture);
+            }
+        }
+    }
+}
