@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using BelneLia.EDR.Components.Plot.Factories;
-using BelneLia.EDR.Calculations.VisualisationHelpers;
-using BelneLia.Visualisation.Controls.Utilities;
 using Microsoft.Practices.Composite.Presentation.Commands;
 
 namespace BelneLia.EDR.Components.Plot

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Resources;
+using Localization = BelneLia.EDR.Resources.Localization;
 using BelneLia.Visualisation.Controls.Plot;
 using System.Windows.Media;
 

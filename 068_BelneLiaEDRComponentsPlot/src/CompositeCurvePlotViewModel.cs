@@ -1,5 +1,6 @@
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Resources;
+using Localization = BelneLia.EDR.Resources.Localization;
 using BelneLia.Visualisation.Controls.Plot;
 using ATVInterfacesVB;
 using System.Windows.Media;

@@ -223,24 +223,24 @@ namespace BelneLia.EDR.Components.Print
 
             bool bSkipMargins = false;
 
-            PrintHelper.StartPrint();
+            Infrastructure.PrintHelper.StartPrint();
             var vm2 = DataContext as PrintResultsViewModel;
             if (vm2 != null)
             {
-                PrintHelper.EDRPrintHeader = vm2.TxtPageSection1;
-                PrintHelper.EDRPrintFooter = vm2.TxtPageFooter;
-                PrintHelper.EDRCaseVersion = vm2.TxtPageSection2;   // case version in print preview
+                Infrastructure.PrintHelper.EDRPrintHeader = vm2.TxtPageSection1;
+                Infrastructure.PrintHelper.EDRPrintFooter = vm2.TxtPageFooter;
+                Infrastructure.PrintHelper.EDRCaseVersion = vm2.TxtPageSection2;   // case version in print preview
 
-                PrintHelper.EDRFileFullPath = EDRFileFullPath;   // file path
+                Infrastructure.PrintHelper.EDRFileFullPath = EDRFileFullPath;   // file path
 
-                PrintHelper.EDRCheckPrintHeadings = vm2.IsPrintHeading;
-                PrintHelper.EDRCheckPrintFooter = vm2.IsPrintFooter;
-                PrintHelper.EDRLogoFilePath = vm2.LogoFilePath;
+                Infrastructure.PrintHelper.EDRCheckPrintHeadings = vm2.IsPrintHeading;
+                Infrastructure.PrintHelper.EDRCheckPrintFooter = vm2.IsPrintFooter;
+                Infrastructure.PrintHelper.EDRLogoFilePath = vm2.LogoFilePath;
 
-                PrintHelper.PrintFrame = vm2.IsPrintFrame;
-                PrintHelper.PrintLogo = vm2.IsPrintLogo;
+                Infrastructure.PrintHelper.PrintFrame = vm2.IsPrintFrame;
+                Infrastructure.PrintHelper.PrintLogo = vm2.IsPrintLogo;
 
-                PrintHelper.PrintPageNumber = vm2.IsPrintPageNumber;
+                Infrastructure.PrintHelper.PrintPageNumber = vm2.IsPrintPageNumber;
                 if (vm2.IsPrintPageNumber)
                 {
                     // PrintPagesFrom changes only when the text parses as an int. Empty text or a
@@ -248,35 +248,35 @@ namespace BelneLia.EDR.Components.Print
                     int pageNumberFrom = 0;
                     if (int.TryParse(vm2.TBPageNumberFrom, out pageNumberFrom))
                     {
-                        PrintHelper.PrintPagesFrom = pageNumberFrom;
+                        Infrastructure.PrintHelper.PrintPagesFrom = pageNumberFrom;
                     }
                 }
 
-                PrintHelper.PrintFileName = vm2.IsPrintFileName;
-                PrintHelper.PrintDateStamp = vm2.IsPrintDate;
-                PrintHelper.PrintTimeStamp = vm2.IsPrintTime;
+                Infrastructure.PrintHelper.PrintFileName = vm2.IsPrintFileName;
+                Infrastructure.PrintHelper.PrintDateStamp = vm2.IsPrintDate;
+                Infrastructure.PrintHelper.PrintTimeStamp = vm2.IsPrintTime;
 
                 if (_pd.PrintTicket.PageOrientation == System.Printing.PageOrientation.Portrait)
                 {
-                    PrintHelper.EDRPrintOrientation = Orientation.Portrait;
+                    Infrastructure.PrintHelper.EDRPrintOrientation = Orientation.Portrait;
                 }
                 else
                 {
-                    PrintHelper.EDRPrintOrientation = Orientation.Landscape;
+                    Infrastructure.PrintHelper.EDRPrintOrientation = Orientation.Landscape;
                 }
 
                 // A count other than 1, 2 or 4 leaves EDRPagesPerPaper unchanged.
                 if (vm2.PageCountInFrame == 1)
                 {
-                    PrintHelper.EDRPagesPerPaper = PrintHelper.PagesPerPaper.PP_1;
+                    Infrastructure.PrintHelper.EDRPagesPerPaper = Infrastructure.PrintHelper.PagesPerPaper.PP_1;
                 }
                 else if (vm2.PageCountInFrame == 2)
                 {
-                    PrintHelper.EDRPagesPerPaper = PrintHelper.PagesPerPaper.PP_2;
+                    Infrastructure.PrintHelper.EDRPagesPerPaper = Infrastructure.PrintHelper.PagesPerPaper.PP_2;
                 }
                 else if (vm2.PageCountInFrame == 4)
                 {
-                    PrintHelper.EDRPagesPerPaper = PrintHelper.PagesPerPaper.PP_4;
+                    Infrastructure.PrintHelper.EDRPagesPerPaper = Infrastructure.PrintHelper.PagesPerPaper.PP_4;
                 }
             }
 
@@ -316,7 +316,7 @@ namespace BelneLia.EDR.Components.Print
                         (form as IEDRPrintContent).PrintElements(m_fixedDocument, paperSize, physicalPageRect, pageMargins, bSkipMargins);
                 }
             }
-            PrintHelper.EndPrint();
+            Infrastructure.PrintHelper.EndPrint();
 
             if (dwData != null)
             {

@@ -15,7 +15,6 @@ using Microsoft.Practices.Unity;
 
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.Commands;
-using BelneLia.EDR.Infrastructure.ControlManager;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using ModuleInfra = BelneLia.EDR.Infrastructure;

@@ -1,8 +1,6 @@
 using Microsoft.Practices.Unity;
-using BelneLia.EDR.Components.TeamsPanel.Framework.ViewModel;
 using BelneLia.EDR.Components.TeamsPanel;
 using System.Windows;
-using BelneLia.EDR.Components.TeamsPanel.Framework.Converter;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 

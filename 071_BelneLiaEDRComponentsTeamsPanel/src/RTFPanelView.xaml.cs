@@ -1,7 +1,6 @@
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using ATVInterfacesVB;
 using System;
 using System.Windows;
@@ -248,54 +247,4 @@ namespace BelneLia.EDR.Components.TeamsPanel
         }
         #endregion Events
     }
-    #region RichText editor
-    /// <summary>
-    /// Create this class to Bind rtf panel data
-    /// </summary>
-    public class EDRRichTextBoxEx : RichTextBoxEx
-    {
-        public RTFPanelTabViewModel panelVM => this.ViewModel as RTFPanelTabViewModel;
-
-        private static void HtmlPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            // The new value is written only when the rich edit class is in use and the value is an
-            // RTFItem.
-            if (e.NewValue is RTFItem && RichTextBoxEx.RichEditClassName != string.Empty)
-            {
-                var box = ((d as EDRRichTextBoxEx).RTB);
-                var data = ((RTFItem)e.NewValue).Data;
-                // The write is skipped when the data is unchanged or null, so the editor keeps its
-                // current content and does not reload identical text.
-                if (box.RichTextData != data && data != null)
-                {
-                    box.RichTextData = data as string;
-                }
-            }
-        }
-
-        /// <summary>
-        /// RTF data dependency property
-        /// </summary>
-        public static readonly DependencyProperty DataProperty =
-            DependencyProperty.Register("Data",
-            typeof(RTFItem), typeof(EDRRichTextBoxEx),
-            new PropertyMetadata() { PropertyChangedCallback = HtmlPropertyChanged });
-
-        /// <summary>
-        /// Funtion to unsave rtf data
-        /// </summary>
-        public void SetRTFData()
-        {
-            var box = ((this as EDRRichTextBoxEx).RTB);
-            // This assumes the DataContext is an RTFItem. Any other type makes this cast throw.
-            var pData = ((RTFItem)this.DataContext).Data as string;
-            // This follows the same rule as HtmlPropertyChanged: null or unchanged data leaves the
-            // box as it is.
-            if (box.RichTextData != pData && pData != null)
-            {
-                box.RichTextData = pData;
-            }
-        }
-    }
-    #endregion RichText editor
 }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Windows.Input;
-using BelneLia.EDR.Components.TeamsPanel.Framework.Converter;
 using System.Drawing.Printing;
 using System.Printing;
 using System.IO;

@@ -21,6 +21,11 @@ namespace BelneLia.EDR.Infrastructure
     {
         #region Fields
 
+        /// <summary>
+        /// Set when a drawing has been copied to the clipboard; the copy command waits on it.
+        /// </summary>
+        public static readonly System.Threading.AutoResetEvent DrawingCopiedEvent = new System.Threading.AutoResetEvent(false);
+
         private readonly List<object> m_IncompleteItems = new List<object>();
         private IATVApp m_App;
         private string m_TabCaptionDefault = string.Empty;

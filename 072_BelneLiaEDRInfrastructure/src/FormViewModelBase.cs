@@ -128,11 +128,12 @@ namespace BelneLia.EDR.Infrastructure
 
         protected abstract void InitTabsInForm();
 
-        protected void AddTab(FrameworkElement view, FormTabViewModelBase viewModel, bool isVisible = true, TabItemLayouts tabitemLayouts = TabItemLayouts.Normal)
+        protected Tab AddTab(FrameworkElement view, FormTabViewModelBase viewModel, bool isVisible = true, TabItemLayouts tabitemLayouts = TabItemLayouts.Normal)
         {
             Tab tab = new Tab(view, viewModel, tabitemLayouts);
             tab.TabVisibility = isVisible ? Visibility.Visible : Visibility.Collapsed;
             TabsInForm.Add(tab);
+            return tab;
         }
 
         /// <summary>

@@ -235,14 +235,18 @@ namespace BelneLia.EDR.Infrastructure
         {
             Portrait,
             Landscape,
-            Portrain = Portrait
+            Portrain = Portrait,
+            portrait = Portrait
         }
 
         public enum PagesPerPaper
         {
             One,
+            PP_1 = One,
             Two,
-            Four
+            PP_2 = Two,
+            Four,
+            PP_4 = Four
         }
         /// <summary>
         /// Page numbers in the table of contents are shifted by this offset, and the setters are

@@ -63,6 +63,27 @@ namespace BelneLia.EDR.Infrastructure
             set { m_IsComplete = value; Notify("IsComplete"); }
         }
 
+        public System.Windows.Controls.UserControl TabContent
+        {
+            get { return View as System.Windows.Controls.UserControl; }
+        }
+
+        /// <summary>
+        /// Makes a tab that was never shown ready to print: its view model reads the application
+        /// again and becomes the view's data context.
+        /// </summary>
+        public void InitViewModel()
+        {
+            if (TabViewModel != null && TabViewModel.App != null)
+            {
+                TabViewModel.InitViewModel(TabViewModel.App);
+            }
+            if (View != null)
+            {
+                View.DataContext = TabViewModel;
+            }
+        }
+
         public override string ToString()
         {
             return TabCaption;

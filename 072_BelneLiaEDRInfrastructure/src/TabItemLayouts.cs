@@ -6,6 +6,9 @@ namespace BelneLia.EDR.Infrastructure
     public enum TabItemLayouts
     {
         Normal = 0,
-        Fill = 1
+        Fill = 1,
+        Zone2FillWidth = Fill,
+        DesiredWidthStretched = Fill, FullSize = Fill, Large = Fill, PictureTile = Fill, GRID = Fill,
+        NotSpecified = Normal, AlwaysShowTabName = Normal, WrapInScrollViewer = Normal, SimpleKIPlusIcon = Normal, TEXTBOX = Normal
     }
 }

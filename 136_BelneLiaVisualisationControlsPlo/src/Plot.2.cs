@@ -136,7 +136,9 @@ namespace BelneLia.Visualisation.Controls.Plot
 
         Text = TextLabel,
         Name = TextLabel,
-        StringArray = TextLabel
+        StringArray = TextLabel,
+        Real = Number,
+        RealValues = Number
     }
 
     /// <summary>
@@ -191,7 +193,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         Default = RectXY,
         None = RectXY,
         MultiScale = RectXMultiY,
-        Stacked = RectXStackedY
+        Stacked = RectXStackedY,
+        ThreeDAxes = ThreeDXYZ
     }
 
     /// <summary>
@@ -209,6 +212,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         Bubble = 6,
         HiLo = 7,
         HiLoAvg = 8,
+        Variant = Line,
+        SurfaceDataCollection = Surface,
         Point = Line,
         Value = Line,
         Name = Bar,
@@ -226,6 +231,7 @@ namespace BelneLia.Visualisation.Controls.Plot
     public enum SymbolStyle
     {
         None = 0x00,
+        NoSymbol = None,
 
         Circle = 0x01,
         Cross = 0x02,
@@ -255,6 +261,8 @@ namespace BelneLia.Visualisation.Controls.Plot
     {
         None,
         Solid,
+        SolidLine = Solid,
+        Polygon = Solid,
         Dot,
         Dash,
         Dashed = Dash,
@@ -285,7 +293,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         AbsoluteWithExplicitMinorDivisions = None,
         Auto = 0x01,
         Automatic = Auto,
-        AutoMargin = 0x03
+        AutoMargin = 0x03,
+        FullAxisScaling = Auto
     }
 
     /// <summary>
@@ -310,7 +319,10 @@ namespace BelneLia.Visualisation.Controls.Plot
         AxisLabel = Labels,
         AxisTitle = Title,
         Grid = MajorGridLines | MinorGridLines,
-        Cursor = MajorTicks | MinorTicks
+        Cursor = MajorTicks | MinorTicks,
+        Line = Edge,
+        MajorTickLine = MajorTicks,
+        TickMarks = MajorTicks | MinorTicks
     }
 
     public enum LabelOrientation

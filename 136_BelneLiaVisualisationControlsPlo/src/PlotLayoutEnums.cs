@@ -26,7 +26,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         Hide = NotVisible,
         BottomLeft = Bottom | Left,
         BottomCenter = Bottom | Centre,
-        BottomRight = Bottom | Right
+        BottomRight = Bottom | Right,
+        LeftMiddle = Left | Middle
     }
 
     /// <summary>

@@ -136,7 +136,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    public class Comment
+    public partial class Comment
     {
     }
 

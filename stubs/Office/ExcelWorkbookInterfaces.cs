@@ -80,7 +80,7 @@ namespace Microsoft.Office.Interop.Excel
             FullName = Convert.ToString(Filename);
         }
 
-        public void Close(object SaveChanges, object Filename, object RouteWorkbook)
+        public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null)
         {
             Application.Workbooks.Remove(this);
         }

@@ -1,7 +1,7 @@
 // Stand-in for Microsoft.Office.Interop.Excel's Window: a workbook window and its caption.
 namespace Microsoft.Office.Interop.Excel
 {
-    public class Window
+    public partial class Window
     {
         public string Caption { get; set; }
     }

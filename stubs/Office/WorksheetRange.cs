@@ -47,7 +47,7 @@ namespace Microsoft.Office.Interop.Excel
     public partial class Worksheet
     {
         /// <summary>The names defined on ranges of this sheet.</summary>
-        internal readonly Dictionary<string, Range> Names = new Dictionary<string, Range>(StringComparer.OrdinalIgnoreCase);
+        public readonly Names Names = new Names();
 
         public WorksheetRange Range { get { return new WorksheetRange(this); } }
 

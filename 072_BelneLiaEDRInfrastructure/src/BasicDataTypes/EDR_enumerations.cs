@@ -14,7 +14,15 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
     {
         NoCaption = 0,
         CaptionOnTop = 1,
-        CaptionOnLeft = 2
+        CaptionOnLeft = 2,
+
+        // Names the module views use for the same three styles.
+        None = NoCaption, NONE = NoCaption, none = NoCaption, Hide = NoCaption, Hidden = NoCaption, hidden = NoCaption, DontShowLabel = NoCaption, OnlyEditControl = NoCaption, CbNoBorderNoCaptions = NoCaption, TextOnly = NoCaption,
+        Above = CaptionOnTop, ABOVE = CaptionOnTop, Top = CaptionOnTop, Stacked = CaptionOnTop,
+        Left = CaptionOnLeft, LEFT = CaptionOnLeft, eLeft = CaptionOnLeft, CaptionLeft = CaptionOnLeft, CapOnLeft = CaptionOnLeft, BeforeControl = CaptionOnLeft, LabelTextbox = CaptionOnLeft, VisibilityRight = CaptionOnLeft,
+        Default = CaptionOnLeft, Normal = CaptionOnLeft, Regular = CaptionOnLeft, Visible = CaptionOnLeft, visible = CaptionOnLeft, Show = CaptionOnLeft, show_static = CaptionOnLeft, CaptionVisible = CaptionOnLeft,
+        CaptionVisibilityVisible = CaptionOnLeft, CaptionOn = CaptionOnLeft, Caption = CaptionOnLeft, CBCaption = CaptionOnLeft, WithCaption = CaptionOnLeft, Yes = CaptionOnLeft, Auto = CaptionOnLeft, ViewDefault = CaptionOnLeft,
+        DefaultColours = CaptionOnLeft, EDR = CaptionOnLeft, FixedCaption = CaptionOnLeft, Half = CaptionOnLeft, Short = CaptionOnLeft, visAutoWithTextBoxColor = CaptionOnLeft, Embedded = CaptionOnLeft, Text = CaptionOnLeft
     }
 
     /// <summary>
@@ -45,7 +53,9 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
     {
         DataInColumn = 0,
         DataInRow,
-        Vertical = DataInColumn
+        Vertical = DataInColumn,
+        Horizontal = DataInRow,
+        Rowise = DataInRow
     }
 
     /// <summary>

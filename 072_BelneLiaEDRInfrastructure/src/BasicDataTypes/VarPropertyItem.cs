@@ -10,7 +10,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
     /// One property-list row for a scalar or array variable. Its text fields are filled once in the
     /// constructor from the variable's current data.
     /// </summary>
-    public class VarPropertyItem : NotifiableBase
+    public partial class VarPropertyItem : NotifiableBase
     {
         #region Fields
         string _Caption = string.Empty;

@@ -11,7 +11,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
     {
         private static readonly Dictionary<IATVApp, Dictionary<string, EDRCheckBoxViewModel>> _InitializedViewModels = new Dictionary<IATVApp, Dictionary<string, EDRCheckBoxViewModel>>();
 
-        private EDRCheckBoxViewModel(IATVApp pApp, EDRPropertyBag propertyBag)
+        public EDRCheckBoxViewModel(IATVApp pApp, EDRPropertyBag propertyBag)
             : base(pApp, propertyBag)
         {
         }

@@ -51,6 +51,8 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
         /// </summary>
         public IATVScalar ScalarData { get; set; }
 
+        public IATVArray ArrayData { get; set; }
+
         public bool IsResult { get; set; }
 
         /// <summary>
@@ -88,6 +90,19 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
         {
             get { return m_IsEnabled; }
             set { m_IsEnabled = value; NotifyPropertyChanged("Enabled"); }
+        }
+
+        public void EnableControl(bool enable)
+        {
+            Enabled = enable;
+        }
+
+        private System.Windows.Visibility m_Visibility = System.Windows.Visibility.Visible;
+
+        public System.Windows.Visibility Visibility
+        {
+            get { return m_Visibility; }
+            set { m_Visibility = value; NotifyPropertyChanged("Visibility"); }
         }
 
         public virtual DataCompletenessStatus Status

@@ -38,6 +38,12 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
             }
 
             public string VariableName { get; private set; }
+
+            /// <summary>The event is raised only for a value that was emptied.</summary>
+            public bool IsEmpty
+            {
+                get { return true; }
+            }
         }
 
         #endregion Nested Types

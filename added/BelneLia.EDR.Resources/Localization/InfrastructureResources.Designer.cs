@@ -33,5 +33,15 @@ namespace BelneLia.EDR.Resources.Localization
         {
             get { return ResourceManager.GetString("Stream", Culture); }
         }
+
+        public static string PrintDialog
+        {
+            get { return ResourceManager.GetString("PrintDialog", Culture); }
+        }
+
+        public static string PrinterError
+        {
+            get { return ResourceManager.GetString("PrinterError", Culture); }
+        }
     }
 }

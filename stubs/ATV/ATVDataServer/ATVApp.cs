@@ -34,7 +34,7 @@ namespace ATVDataServer
 
         public event IATVApp.RunFinishedEventHandler RunFinished;
         public event IATVApp.UnitUpdatedEventHandler UnitUpdated;
-        public event Action CheckDataAction;
+        public Action CheckDataAction { get; set; }
 
         public string Name { get; private set; }
         public object ATVService { get { return service; } }
@@ -119,6 +119,16 @@ namespace ATVDataServer
             return service.GetDescription(Name, key, Language, isResult);
         }
 
+        public object GetCaptionByValue(string key, bool isResult)
+        {
+            return service.GetCaption(Name, key, Language, isResult);
+        }
+
+        public bool HasResults
+        {
+            get { return ((ATVScalars)ResultScalars).Any(s => !string.IsNullOrEmpty(s.szValue)); }
+        }
+
         public string GetLabel(string key)
         {
             return service.GetLabel(Name, key, Language);
@@ -167,6 +177,7 @@ namespace ATVDataServer
             {
                 handler();
             }
+            service.RaiseRunAppCompleted(this);
         }
 
         /// <summary>Switches the unit set and tells the unit selectors.</summary>

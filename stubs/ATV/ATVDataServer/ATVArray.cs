@@ -142,7 +142,7 @@ namespace ATVDataServer
         public object GetField(short index) { return get_szValues(index); }
         public void SetField(string value, short index) { Element(index).szValue = value; }
         public int GetSize() { return SizePerSet * Sets * Streams; }
-        public int GetNonEmptySize() { return elements.Count(e => !e.IsEmpty()); }
+        public short GetNonEmptySize() { return (short)elements.Count(e => !e.IsEmpty()); }
 
         /// <summary>The number of elements of the set up to the last one holding a value.</summary>
         public short GetValidSize(ref short dataSet)
@@ -227,6 +227,27 @@ namespace ATVDataServer
         public string get_szValues3(short index, short dataSet, short stream) { return get_szValues((short)Absolute(index, dataSet, stream)); }
         public void set_szValues3(short index, short dataSet, short stream, string value) { Element((short)Absolute(index, dataSet, stream)).szValue = value; }
         public void set_szValuesPureSI(short index, string value) { Element(index).szValuePureSI = value; }
+        public ATVIndexedValues szValues { get { return new ATVIndexedValues(get_szValues, (i, v) => SetField(v, i)); } }
+        public void Clear() { elements.Clear(); }
+        public void Clear(bool values, bool withCase) { Clear(); }
+
+        /// <summary>Sets the elements per set; elements past the new size go, new ones take the value given.</summary>
+        public void SetSize(short size, string value, bool withCase)
+        {
+            if (elements.Count > size)
+            {
+                elements.RemoveRange(size, elements.Count - size);
+            }
+
+            for (short i = (short)(elements.Count + 1); i <= size; i++)
+            {
+                ((ATVScalar)GetElement(i)).szValue = value;
+            }
+
+            SizePerSet = size;
+            NotifyControls();
+        }
+        public void SetValue(ref string value, ref short index) { SetField(value, index); }
 
         public void NotifyControls()
         {

@@ -66,6 +66,8 @@ namespace ATVDataServer
             set { uom = value ?? string.Empty; }
         }
 
+        public void SetField(string value) { szValue = value; }
+
         public string szValuePureSI
         {
             get

@@ -29,6 +29,7 @@ namespace ATVDataServer
         }
 
         public bool ConvertPQValue { get; set; }
+        public short Language { get; set; }
         public short StartUpMode { get; set; }
         public short VarDragDropType { get; set; }
         public int ExcelDropCount { get; set; }
@@ -108,6 +109,19 @@ namespace ATVDataServer
             }
         }
 
+        public event EventHandler<RunAppCompletedEventArgs> RunAppCompleted;
+        public void SetFormCaption(string formKey, string caption) { texts["F||" + formKey] = caption; }
+        public string GetFormCaption(string formKey, short unitSystem) { return Text("F", string.Empty, formKey, formKey); }
+
+        /// <summary>Tells the listeners that the application's run has finished.</summary>
+        public void RaiseRunAppCompleted(IATVApp app)
+        {
+            EventHandler<RunAppCompletedEventArgs> handler = RunAppCompleted;
+            if (handler != null)
+            {
+                handler(this, new RunAppCompletedEventArgs(app.Name));
+            }
+        }
         public string GetCaption(string appName, string key, int language, bool isResult = false) { return Text("C", appName, key, key); }
         public string GetDescription(string appName, string key, int language, bool isResult = false) { return Text("D", appName, key, string.Empty); }
         public string GetLabel(string appName, string key, int language) { return Text("L", appName, key, key); }
@@ -122,6 +136,7 @@ namespace ATVDataServer
             return item == null ? string.Empty : item.Item;
         }
 
+        public string GetFullFileName() { return Filename; }
         public string GetPath() { return AppDomain.CurrentDomain.BaseDirectory; }
         public object GetTempPath() { return Path.GetTempPath(); }
         public void DisplayHtmlHelpLink(string link) { LastHelpLink = link; }

@@ -48,6 +48,15 @@ namespace ATVInterfacesVB
             }
         }
 
+        public void SetRegistryValue(RegistryHive hive, string key, string name, object value, RegistryValueKind kind)
+        {
+            using (RegistryKey root = RegistryKey.OpenBaseKey(hive, RegistryView.Default))
+            using (RegistryKey sub = root.CreateSubKey(key))
+            {
+                sub.SetValue(name, value, kind);
+            }
+        }
+
         public string GetJaldevikString(string section, string name)
         {
             return GetRegistryValue(RegistryHive.CurrentUser, SettingsKey + "\\" + section, name) as string;

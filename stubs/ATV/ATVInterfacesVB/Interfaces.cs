@@ -17,7 +17,7 @@ namespace ATVInterfacesVB
         event UnitUpdatedEventHandler UnitUpdated;
 
         /// <summary>Raised after a data check has run.</summary>
-        event Action CheckDataAction;
+        Action CheckDataAction { get; set; }
 
         string Name { get; }
         object ATVService { get; }
@@ -44,6 +44,10 @@ namespace ATVInterfacesVB
         object GetCaption(ref string key, ref string isResult);
         object GetDescription(ref string key, bool isResult);
         object GetDescriptionByValue(string key, bool isResult);
+        object GetCaptionByValue(string key, bool isResult);
+
+        /// <summary>Whether the last run left results.</summary>
+        bool HasResults { get; }
         string GetLabel(string key);
         System.Collections.Generic.List<string> GetValueByComment(string comment);
         void AsyncCheckData(bool wait = false);
@@ -95,6 +99,7 @@ namespace ATVInterfacesVB
         IATVApp App { get; }
         object Control { get; }
         string szValue { get; set; }
+        void SetField(string value);
         string szValuePureSI { get; set; }
         double ValuePureSI { get; }
         string Text { get; set; }
@@ -130,7 +135,7 @@ namespace ATVInterfacesVB
         object Control { get; }
         IATVScalar Scalar { get; }
         string Uom { get; set; }
-        bool Enabled { get; }
+        bool Enabled { get; set; }
         bool Properties { get; }
         int Status { get; }
         bool IsComplete { get; }
@@ -148,7 +153,7 @@ namespace ATVInterfacesVB
         object GetField(short index);
         void SetField(string value, short index);
         int GetSize();
-        int GetNonEmptySize();
+        short GetNonEmptySize();
         short GetValidSize(ref short dataSet);
         short GetValidStreamSetSize(ref short stream, ref short dataSet);
         bool IsElementEmpty(short index);
@@ -189,23 +194,32 @@ namespace ATVInterfacesVB
         string get_szValues3(short index, short dataSet, short stream);
         void set_szValues3(short index, short dataSet, short stream, string value);
         void set_szValuesPureSI(short index, string value);
+        ATVIndexedValues szValues { get; }
+        void Clear();
+        void Clear(bool values, bool withCase);
+        void SetSize(short size, string value, bool withCase);
+        void SetValue(ref string value, ref short index);
     }
 
     /// <summary>The engine's services: units, option lists, captions, limits and help.</summary>
     public interface IATVService
     {
         bool ConvertPQValue { get; set; }
+        short Language { get; }
         short StartUpMode { get; set; }
         short VarDragDropType { get; set; }
         int ExcelDropCount { get; set; }
         bool AppTransferring { get; set; }
         bool IsDirty { get; set; }
         string Filename { get; }
+        string GetFullFileName();
         string VersionPub { get; }
         IATVApp GetAppByName(string name);
         IATVUOMCls GetUom(string quantityType);
         IATVList GetList(string listName, int language, ref bool loaded);
         void GetBound(ref string appName, ref string key, ref float lower, ref float upper, ref string uom);
+        event EventHandler<RunAppCompletedEventArgs> RunAppCompleted;
+        string GetFormCaption(string formKey, short unitSystem);
         string GetCaption(string appName, string key, int language, bool isResult = false);
         string GetDescription(string appName, string key, int language, bool isResult = false);
         string GetLabel(string appName, string key, int language);

@@ -32,6 +32,9 @@ namespace Microsoft.Office.Tools.Excel
 
         internal Workbook(XL.Workbook inner) { InnerObject = inner; }
 
+        /// <summary>The host item of an interop workbook, as a cast gives it in VSTO.</summary>
+        public static explicit operator Workbook(XL.Workbook workbook) { return new ApplicationFactory().GetVstoObject(workbook); }
+
         public XL.Workbook InnerObject { get; private set; }
         public string Name { get { return InnerObject.Name; } }
         public XL.Sheets Worksheets { get { return InnerObject.Worksheets; } }
@@ -45,6 +48,9 @@ namespace Microsoft.Office.Tools.Excel
             InnerObject = inner;
             Controls = new ControlCollection();
         }
+
+        /// <summary>The host item of an interop sheet, as a cast gives it in VSTO.</summary>
+        public static explicit operator Worksheet(XL.Worksheet worksheet) { return new ApplicationFactory().GetVstoObject(worksheet); }
 
         public XL.Worksheet InnerObject { get; private set; }
         public ControlCollection Controls { get; private set; }

@@ -8,6 +8,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         Result,
         Input,
         Temp,
-        Recap
+        Recap,
+        ARRAY_LONG = Input
     }
 }

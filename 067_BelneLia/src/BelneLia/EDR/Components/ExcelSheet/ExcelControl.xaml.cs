@@ -88,6 +88,14 @@ namespace BelneLia.EDR.Components.ExcelSheet
             }
         }
 
+        /// <summary>
+        /// The sheet is shown once the browser has loaded it.
+        /// </summary>
+        private void Browser_Navigated(object sender, System.Windows.Navigation.NavigationEventArgs e)
+        {
+            SetBrowserVisible(true);
+        }
+
         public void SetBrowserVisible(bool isVisible)
         {
             browser.Visibility = isVisible ? Visibility.Visible : Visibility.Hidden;
