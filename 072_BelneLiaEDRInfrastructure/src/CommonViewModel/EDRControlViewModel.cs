@@ -97,11 +97,11 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
             Enabled = enable;
         }
 
-        private System.Windows.Visibility m_Visibility = System.Windows.Visibility.Visible;
+        private object m_Visibility;
 
         public System.Windows.Visibility Visibility
         {
-            get { return m_Visibility; }
+            get { return m_Visibility == null ? System.Windows.Visibility.Visible : (System.Windows.Visibility)m_Visibility; }
             set { m_Visibility = value; NotifyPropertyChanged("Visibility"); }
         }
 
