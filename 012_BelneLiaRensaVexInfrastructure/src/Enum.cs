@@ -26,6 +26,10 @@ namespace BelneLia.RensaVex.Infrastructure
         UnitOnly = 14,
         Font = 15,
         EnumWithoutOptList = 16,
+        MonGetPlotData = Plot,
+        MonGetRerunComponentMatInfos = RTMatInfo,
+        MonDataValue = Real,
+        MonTextData = Text,
     }
     /// <summary>
     /// Values run 0 to 4 by position, so inserting or reordering members changes their integer

@@ -1,6 +1,5 @@
 using System;
 using System.Text.RegularExpressions;
-using BelneLia.Producer.Excel;
 using BelneLia.PME.ExcelAddin.Model;
 using Microsoft.Office.Interop.Excel;
 using BelneLia.PME.ProcessData;

@@ -11,7 +11,7 @@ namespace BelneLia.PME.ExcelAddin
     using BelneLia.PME.ProcessData;
     using Microsoft.Win32;
     using Excel = Microsoft.Office.Interop.Excel;
-    using AddinLogging;
+    using static AddinLogging;
     using System.Collections.Generic;
     using System.Text.RegularExpressions;
     using System.Reflection;

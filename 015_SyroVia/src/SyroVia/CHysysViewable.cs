@@ -3,8 +3,6 @@ using System.Runtime.InteropServices;
 using System.Data;
 using System.Text;
 using System.Net.NetworkInformation;
-using AdbComInterfaces;
-using AFAM.HysysHostWrapper;
 using BelneLia.RensaVex.Infrastructure;
 
 namespace SyroVia
@@ -563,6 +561,21 @@ namespace SyroVia
 				using (var monikerChar = new CHysStringToChar()) {
 					sbyte* monikerPtr = monikerChar.GetCharData(moniker);
 					Module1.SetHysysRealValue(m_handle, monikerPtr, rValue, true);
+				}
+			}
+		}
+		/// <summary>
+		/// Reads one value as text; the engine's buffer is copied and then freed.
+		/// </summary>
+		public virtual string GetTextValue (string moniker)
+		{
+			unsafe
+			{
+				using (var monikerChar = new CHysStringToChar()) {
+					sbyte* resultPtr = Module1.GetHysysTextValue(m_handle, monikerChar.GetCharData(moniker));
+					string result = CHysStringToChar.GetString(new IntPtr(resultPtr));
+					Module1.FreeHysysText (resultPtr);
+					return result;
 				}
 			}
 		}

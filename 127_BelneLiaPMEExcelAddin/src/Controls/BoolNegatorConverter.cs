@@ -24,8 +24,8 @@ namespace BelneLia.PME.ExcelAddin.Controls {
             // CheckBox.IsChecked; any other target type is rejected with a localized message.
             if(targetType != typeof(Boolean) && targetType != typeof(Nullable<Boolean>))
             {
-                string errMessage = BelneLia.PME.ExcelAddin.Controls.AddinResources.GetLocalizedString(
-                        BelneLia.PME.ExcelAddin.Controls.AddinResources.IDS_ERR_TARGET_NOT_BOOLEAN);
+                string errMessage = BelneLia.PME.ExcelAddin.AddinResources.GetLocalizedString(
+                        BelneLia.PME.ExcelAddin.AddinResources.IDS_ERR_TARGET_NOT_BOOLEAN);
                 throw new InvalidOperationException(errMessage);
             }
             // The value must be a boxed bool. A null or non-bool value throws here even when the

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using BelneLia.PME.ExcelAddin.Resources;
 using System.ComponentModel;
 using BelneLia.PME.ExcelAddin.ViewModel;
 

@@ -2,7 +2,6 @@ using System;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Core;
 using System.Windows.Forms;
-using RelationalAccess;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace BelneLia.PME.ExcelAddin.View

@@ -17,8 +17,8 @@ using BelneLia.PME.ExcelAddin.AspenProfit.Model;
 
 using BelneLia.SQLplus;
 
-using AddinLogging;
-using AddinResources;
+using static BelneLia.PME.ExcelAddin.AddinLogging;
+using static BelneLia.PME.ExcelAddin.AddinResources;
 using BelneLia.MES.CommonControls;
 
 namespace BelneLia.PME.ExcelAddin.AspenProfit.View
@@ -27,7 +27,7 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.View
     /// Sheet-side logic for the "Enter Prices" sheet: validates the entries, saves them through the
     /// view model and keeps per-plant price-confirmation state across calls.
     /// </summary>
-    public class ProfitAccountingView
+    public partial class ProfitAccountingView
     {
         static ProcessData.Manager m_manager = new ProcessData.Manager();
 

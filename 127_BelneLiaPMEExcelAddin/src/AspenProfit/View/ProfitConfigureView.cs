@@ -6,12 +6,11 @@ using MsgBox = System.Windows.Forms.MessageBox;
 using BelneLia.PME.ExcelAddin.AspenProfit.Model;
 using BelneLia.PME.ExcelAddin.AspenProfit.ViewModel;
 using BelneLia.PME.ProcessData;
-using BelneLia.SQLplus.DataProvider;
 using ProcessData = BelneLia.PME.ProcessData;
 
 namespace BelneLia.PME.ExcelAddin.AspenProfit.View
 {
-    public class ProfitConfigureView
+    public partial class ProfitConfigureView
     {
         #region Private memeber
         private static readonly string PROFIT_CONFIG_SHEETNAME = "Profit Configure";

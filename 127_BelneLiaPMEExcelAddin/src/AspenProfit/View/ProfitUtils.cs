@@ -1,4 +1,4 @@
-using AddinLogging;
+using static BelneLia.PME.ExcelAddin.AddinLogging;
 using Microsoft.Office.Interop.Excel;
 using System;
 using System.Collections.Generic;

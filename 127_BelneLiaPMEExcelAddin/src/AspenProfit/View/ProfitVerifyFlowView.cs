@@ -3,7 +3,6 @@ using BelneLia.PME.ExcelAddin.AspenProfit.ViewModel;
 using System;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Collections.Generic;
-using BelneLia.PME.DataProvider;
 using BelneLia.PME.ProcessData;
 using System.Windows;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using Microsoft.Office.Interop.Excel;
-using BelneLia.PME.ProcessData.Plugin.Common;
 using BelneLia.PME.ExcelAddin.IP21Config.View;
 using Microsoft.Office.Tools.Excel;
 using BelneLia.PME.ExcelAddin.View;

@@ -6,14 +6,13 @@ using System.Windows;
 using System.Diagnostics;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
-using BelneLia.PME.ExcelAddin.Utility;
 using BelneLia.PME.ExcelAddin.DataAccess;
 
 using BelneLia.PME.ExcelAddin.IP21Config.Model;
 
 namespace BelneLia.PME.ExcelAddin.IP21Config.Model
 {
-    internal class CurrentSession
+    internal partial class CurrentSession
     {
         private SQLplus.SQLplusConnection m_ip21Connection = null;
 

@@ -7,7 +7,7 @@ using BelneLia.SQLplus;
 
 namespace BelneLia.PME.ExcelAddin.IP21Config.Model
 {
-    class IP21ConfigTestingVerification
+    partial class IP21ConfigTestingVerification
     {
         /// <summary>
         /// Each failed mapping adds its own line, so all wrong headers are listed together; an

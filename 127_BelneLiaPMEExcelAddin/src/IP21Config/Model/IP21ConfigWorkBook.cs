@@ -431,7 +431,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                             formula1 = ip21RecordField.FieldFormatSelectDescriptions;
                             validationType = XlDVType.xlValidateList;
                         }
-                        else if (ip21RecordField.ChangeAbility == enumChangeAbility.FormReadOnly)
+                        else if (ip21RecordField.ChangeAbility == enumIP21ConfigFieldChangeability.FormReadOnly)
                         {
                             if (rangeToValidate.Value2 == null) 
                             {

@@ -17,7 +17,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
     /// constant value (ColumnIndex of -1).
     /// </summary>
     [Serializable]
-    public class IP21ConfigColumnMap
+    public partial class IP21ConfigColumnMap
     {
         public IP21ConfigColumnMap()
         {

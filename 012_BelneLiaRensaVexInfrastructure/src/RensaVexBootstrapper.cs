@@ -1,0 +1,54 @@
+using System;
+using Microsoft.Practices.Composite.Modularity;
+using Microsoft.Practices.Unity;
+using BelneLia.Visualisation.CommonShell;
+
+namespace BelneLia.RensaVex.Infrastructure
+{
+    /// <summary>
+    /// Start of the RensaVex client on the common shell: registers the RensaVex application and the
+    /// engine session services, and loads its modules. The summary grid screens module and the
+    /// SyroVia engine wrapper reference this assembly, so they are named by type name.
+    /// </summary>
+    public class RensaVexBootstrapper : CommonShellBootstrapper
+    {
+        public static RensaVexBootstrapper Start()
+        {
+            RensaVexBootstrapper bootstrapper = new RensaVexBootstrapper();
+            bootstrapper.Run();
+            bootstrapper.ShowMainWindow();
+            return bootstrapper;
+        }
+
+        protected override void ConfigureContainer()
+        {
+            base.ConfigureContainer();
+            Container.RegisterType<IShellApplication, RensaVexApplication>(new ContainerControlledLifetimeManager());
+            Container.RegisterInstance(typeof(IHysysAppSession), Activator.CreateInstance(Type.GetType("SyroVia.CHysysAppSession, SyroVia", true), false));
+            Container.RegisterType(typeof(IHysysViewableCreator), Type.GetType("SyroVia.CHysysViewableCreator, SyroVia", true), new ContainerControlledLifetimeManager());
+        }
+
+        protected override IModuleCatalog GetModuleCatalog()
+        {
+            return new ModuleCatalog()
+                .AddModule(typeof(BelneLia.CydaRa.CxsViewModel.CxsViewModelModule))
+                .AddModule(typeof(BelneLia.Visualisation.CommonShell.CommonScreens.Module))
+                .AddModule(typeof(BelneLia.HtmlHelp.HelpIntegration.HtmlHelpIntegrationModule))
+                .AddModule(typeof(BelneLia.RensaVex.Localization.LocalizationModule))
+                .AddModule("BelneLia.RensaVex.SummaryGrid.Screens", "BelneLia.RensaVex.SummaryGrid.Screens.SummaryGridScreensModule, BelneLia.RensaVex.SummaryGrid.Screens");
+        }
+    }
+
+    public class RensaVexApplication : CommonShellApplication
+    {
+        public RensaVexApplication(IUnityContainer container)
+            : base(container)
+        {
+        }
+
+        protected override Type ShellMainWindowType
+        {
+            get { return typeof(CommonShellWindow); }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.RensaVex.Localization;
+using Microsoft.Practices.Unity;
+using Xunit;
+
+namespace BelneLia.Suite.Tests
+{
+    public class RensaVexLocalizationTests
+    {
+        [Fact]
+        public void LocalizationModuleRegistersResourceProvider()
+        {
+            var container = new UnityContainer();
+            new LocalizationModule(container).Initialize();
+            var provider = container.Resolve<ICxvResourceProvider>();
+            Assert.IsType<HysysDefaultResourceProvider>(provider);
+            Assert.Null(provider.TryResolveResource("NoSuchKey"));
+        }
+    }
+}

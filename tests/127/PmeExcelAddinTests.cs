@@ -1,0 +1,71 @@
+using System;
+using System.Data;
+using System.Linq;
+using BelneLia.ADSA.Locator;
+using BelneLia.PME.ExcelAddin;
+using BelneLia.PME.ExcelAddin.DataAccess;
+using BelneLia.PME.ExcelAddin.IP21Config.Model;
+using BelneLia.PME.ExcelAddin.IP21Config.View;
+using BelneLia.SQLplus;
+using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
+
+namespace BelneLia.Suite.Tests
+{
+    public class PmeExcelAddinTests
+    {
+        [Fact]
+        public void PmeAddin_ConfiguresIP21Tags_AndLoadsThemIntoTheSheet()
+        {
+            // The IP.21 server: two analog tag records and the definition record that lists them.
+            SQLplusServer server = SQLplusServer.Start("ip21-pme-test");
+            DataTable definitions = server.Table("DEFINITIONDEF");
+            definitions.Columns.Add("MAP_RECORD");
+            definitions.Rows.Add("IP_AnalogDef", "IP_AnalogMap");
+            DataTable analog = server.Table("IP_AnalogDef");
+            analog.Columns.Add("IP_DESCRIPTION");
+            analog.Rows.Add("TI102", "Outlet temperature");
+            analog.Rows.Add("TI101", "Inlet temperature");
+            analog.Rows.Add("FI201", "Feed flow");
+            DsaLocatorClass.AddDataSource("PmeTestIP21", "ip21-pme-test", ADSA_Functions.CAT_ID_SQLP);
+
+            // Excel's part: load the add-in, start it and open a workbook.
+            var excel = new Excel.Application();
+            var addIn = new ThisAddIn(excel);
+            addIn.CreateRibbonExtensibilityObject();
+            addIn.ThisAddIn_Startup(excel, EventArgs.Empty);
+            excel.Workbooks.Open("Tags.xlsx");
+
+            // Configure: the target IP.21 and its schema (tag type IP_AnalogDef with NAME and IP_DESCRIPTION).
+            addIn.IP21Config.CurrentSession.TargetIP21 = "PmeTestIP21";
+            var schema = new IP21ConfigDatabaseSchema { SchemaName = "PmeTestIP21" };
+            var analogDef = new IP21DefinitionRecord { DefinitionRecordName = "IP_AnalogDef" };
+            analogDef.DefinitionRecordFields.Add(new IP21RecordField { FieldName = "NAME" });
+            analogDef.DefinitionRecordFields.Add(new IP21RecordField { FieldName = "IP_DESCRIPTION" });
+            schema.DefinitionRecords.Add(analogDef);
+            addIn.IP21Config.DatabaseSchemas.Add(schema);
+
+            // Manage Records: tags of type Real (IP_AnalogDef) named like "TI", loaded into the sheet.
+            using (var getTags = new frmIP21ConfigGetTags())
+            {
+                getTags.Reset();
+                getTags.cboType.SelectedIndex = 0;
+                Assert.Contains("Real (IP_AnalogDef)", getTags.cboDefinitionRecords.Items.Cast<object>());
+                getTags.cboDefinitionRecords.SelectedItem = "Real (IP_AnalogDef)";
+                getTags.txtRecordMask.Text = "TI";
+                getTags.btnOK_Click(null, EventArgs.Empty);
+            }
+
+            var sheet = (Excel.Worksheet)excel.ActiveSheet;
+            Func<int, int, object> cell = (r, c) => ((Excel.Range)sheet.Cells[r, c]).Value2;
+            Assert.Equal("NAME", cell(1, 1));
+            Assert.Equal("IP_DESCRIPTION", cell(1, 2));
+            Assert.Equal("TI101", cell(2, 1));
+            Assert.Equal("Inlet temperature", cell(2, 2));
+            Assert.Equal("TI102", cell(3, 1));
+            Assert.Null(cell(4, 1));
+            Assert.True(addIn.IP21Config.CurrentSession.WorkBook.IsActiveSheetMaintenanceTable);
+            SQLplusServer.Stop("ip21-pme-test");
+        }
+    }
+}
