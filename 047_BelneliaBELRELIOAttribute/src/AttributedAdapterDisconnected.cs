@@ -3,9 +3,7 @@ using System.Reflection;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.BELRELIO.Attribute;
-using Belnelia.BELRELIO.Attribute.Repository;
 using Belnelia.BELRELIO.Class;
-using Belnelia.BELRELIO.UOM.Plugin;
 namespace Belnelia.BELRELIO.Attribute
 {
 	// AttributedAdapter

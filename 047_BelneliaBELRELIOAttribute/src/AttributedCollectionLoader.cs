@@ -421,8 +421,8 @@ namespace Belnelia.BELRELIO.Attribute
             base.ModifyObject(updateController, changedObj);
 
             DateTime changeAt = changedObj.Time;
-            IAttributeValuesID prevAttribObj = (IAttributeValuesID)changedObj.PreviousItem.At(changeAt);
-            IAttributeValuesID attribObj = (IAttributeValuesID)changedObj.NewItem.At(changeAt);
+            IAttributeValuesID prevAttribObj = (IAttributeValuesID)((ITimespanElement)changedObj.PreviousItem).At(changeAt);
+            IAttributeValuesID attribObj = (IAttributeValuesID)((ITimespanElement)changedObj.NewItem).At(changeAt);
 
             int prevAttributeValuesID = prevAttribObj.AttributeValuesID;
             int attributeValuesID = attribObj.AttributeValuesID;
@@ -446,7 +446,7 @@ namespace Belnelia.BELRELIO.Attribute
         protected override void DeleteObject(RdbmsUpdateController updateController, IDeleteItemAt changedObj)
         {
             // This check applies only when the item being deleted is an attribute definition.
-            if ((changedObj.PreviousItem.At(changedObj.Time) as IAttributeDefinition != null) &&
+            if ((((ITimespanElement)changedObj.PreviousItem).At(changedObj.Time) as IAttributeDefinition != null) &&
                 AttributeValuesExist(updateController, changedObj))
             {
                 throw new DatabaseDeleteException("Can not delete attribute definition if there are definitions with attribute values of the same definition.");
@@ -484,7 +484,7 @@ namespace Belnelia.BELRELIO.Attribute
             // Attribute queries are built only for ordinary reads where some attribute values
             // exist. The same filter and version clause as the main read are reused so that both
             // result sets cover the same items.
-            if (!CalledFromIdentitiesReadAll && HaveAttributeValuesToRead(tableDefinitions.TimespanTable.Name))
+            if (!(query is IItemContentQuery && !((IItemContentQuery)query).AttributeValues) && HaveAttributeValuesToRead(tableDefinitions.TimespanTable.Name))
             {
                 System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
@@ -554,7 +554,7 @@ namespace Belnelia.BELRELIO.Attribute
             base.ProcessRecord(builder, reader, ref index);
 
             int objectID = builder.ID;
-            DateTime timeBeg = builder.TimeBegin;
+            DateTime timeBeg = ((ITimespanElementBuilder)builder).TimeBegin;
 
             // Since this is a child object, process all child items that belong to it.
             if (moreAttributeValues)

@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 using System.Text;
 using Belnelia.Enterprise;
+using Belnelia.Enterprise.Implementation;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Constraint;
 using Belnelia.BELRELIO.Class;
@@ -380,11 +381,11 @@ namespace Belnelia.BELRELIO.Attribute
                            {
                               // Only the first value with a matching ID is returned. If none
                               // matches, propertyValue is left as it was and CanRead is not set.
-                              propertyValue.CanRead = true;
+                              ((ReflectedPropertyValue)propertyValue).CanRead = true;
                               // GetType is called on the stored value, so a null value at a
                               // matching ID throws here.
-                              propertyValue.PropertyType = attributeValues[attrIdx].GetType();
-                              propertyValue.PropertyValue = attributeValues[attrIdx];
+                              ((ReflectedPropertyValue)propertyValue).PropertyType = attributeValues[attrIdx].GetType();
+                              ((ReflectedPropertyValue)propertyValue).PropertyValue = attributeValues[attrIdx];
                               break;
                            }
                         }
@@ -412,15 +413,15 @@ namespace Belnelia.BELRELIO.Attribute
                                     // Don't overwrite the null value in case it is more interesting than exception
                                     if (null != propertyValueObj) 
                                     {
-                                       propertyValue.CanRead = true;
-                                       propertyValue.PropertyType = propertyValueObj.GetType();
-                                       propertyValue.PropertyValue = propertyValueObj;
+                                       ((ReflectedPropertyValue)propertyValue).CanRead = true;
+                                       ((ReflectedPropertyValue)propertyValue).PropertyType = propertyValueObj.GetType();
+                                       ((ReflectedPropertyValue)propertyValue).PropertyValue = propertyValueObj;
                                     }
                                  }
                                  catch (Exception exception)
                                  {
                                     // Return exception object as the value, since we cannot access the value requested.
-                                    propertyValue.PropertyValue = exception;
+                                    ((ReflectedPropertyValue)propertyValue).PropertyValue = exception;
                                  }
                               }
                            }

@@ -112,6 +112,12 @@ namespace Belnelia.BELRELIO.Attribute
           set { attributeValues.AttributeValuesID = value; }
       }
 
+      // Lets the value collection draw its version number from this builder's generators.
+      internal new int CreateID(Type itemType)
+      {
+         return base.CreateID(itemType);
+      }
+
       /// <summary>
       /// Validates the attribute values to insure that they are currently valid for the attributed item.
       /// </summary>
@@ -191,11 +197,11 @@ namespace Belnelia.BELRELIO.Attribute
                         {
                            if (attrValue.AttributeDefinitionID == attrId)
                            {
-                              propertyValue.CanRead = true;
+                              ((ReflectedPropertyValue)propertyValue).CanRead = true;
                               // GetType is called on the value, so a null value with a matching ID
                               // throws here.
-                              propertyValue.PropertyType = attrValue.Value.GetType();
-                              propertyValue.PropertyValue = attrValue.Value;
+                              ((ReflectedPropertyValue)propertyValue).PropertyType = attrValue.Value.GetType();
+                              ((ReflectedPropertyValue)propertyValue).PropertyValue = attrValue.Value;
                               break;
                            }
                         }
@@ -215,19 +221,19 @@ namespace Belnelia.BELRELIO.Attribute
                               {
                                  try 
                                  {
-                                    object propertyValueObj = property.GetValue(propertyItem, TimespanElementBuilder.noArgs);
+                                    object propertyValueObj = property.GetValue(propertyItem, new object[0]);
                                     // Don't overwrite the null value in case it is more interesting than exception
                                     if (null != propertyValueObj) 
                                     {
-                                       propertyValue.CanRead = true;
-                                       propertyValue.PropertyType = propertyValueObj.GetType();
-                                       propertyValue.PropertyValue = propertyValueObj;
+                                       ((ReflectedPropertyValue)propertyValue).CanRead = true;
+                                       ((ReflectedPropertyValue)propertyValue).PropertyType = propertyValueObj.GetType();
+                                       ((ReflectedPropertyValue)propertyValue).PropertyValue = propertyValueObj;
                                     }
                                  }
                                  catch (Exception exception)
                                  {
                                     // Return exception object as the value, since we cannot access the value requested.
-                                    propertyValue.PropertyValue = exception;
+                                    ((ReflectedPropertyValue)propertyValue).PropertyValue = exception;
                                  }
                               }
                            }

@@ -32,7 +32,7 @@ namespace Belnelia.BELRELIO.Document {
 
     public class CachedDocument : ICachedDocument {
 
-        private DocumentAdmin docAdmin;
+        private IDocumentAdmin docAdmin;
         private int id;
         private string docKey;
         private int submittingHostID;
@@ -63,7 +63,7 @@ namespace Belnelia.BELRELIO.Document {
          *
          */
 
-        public CachedDocument(DocumentAdmin docAdmin, int id,
+        public CachedDocument(IDocumentAdmin docAdmin, int id,
             string docKey, int submittingHostID,
             int serviceID, DateTime submittedTime,
             CachedDocumentStatus documentStatus) {
@@ -231,14 +231,14 @@ namespace Belnelia.BELRELIO.Document {
 	 */
 
     public class CachedDocumentRetriever {
-        private DocumentAdmin docAdmin;
+        private IDocumentAdmin docAdmin;
         private AdoUtilities adoUtil;
 
 		/* FUNCTIONAL DESCRIPTION
 		 *
 		 *	Constructor
 		 */
-        public CachedDocumentRetriever(DocumentAdmin docAdmin) {
+        public CachedDocumentRetriever(IDocumentAdmin docAdmin) {
             this.docAdmin = docAdmin;
             // The utility is picked from the connection string. It supplies the parameter prefix
             // and the typed column readers used below.

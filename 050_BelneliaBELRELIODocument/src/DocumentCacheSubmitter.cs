@@ -11,9 +11,7 @@ using System.Collections.Generic;
 using System.Xml.XPath;
 using log4net;
 using log4net.Core;
-using Belnelia.BELRELIO.ClassManagement;
 using Belnelia.Enterprise;
-using Belnelia.Enterprise.Internal;
 using Belnelia.Enterprise.Repository;
 
 namespace Belnelia.BELRELIO.Document

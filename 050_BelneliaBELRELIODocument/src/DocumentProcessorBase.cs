@@ -1,5 +1,4 @@
 using System.Xml.Schema;
-using Belnelia.Enterprise.Configuration;
 using Belnelia.Enterprise;
 
 namespace Belnelia.BELRELIO.Document

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Data;
 using log4net;
 using Belnelia.Enterprise.Workspace;
-using Belnelia.Enterprise.Configuration;
 using System.IO;
 using Belnelia.Enterprise;
 

@@ -1,7 +1,6 @@
 using System;
 using log4net;
 using System.Collections;
-using Belnelia.Enterprise.Configuration;
 using System.Data;
 using Belnelia.Enterprise;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Belnelia.Enterprise.Configuration;
 
 namespace Belnelia.BELRELIO.Document
 {

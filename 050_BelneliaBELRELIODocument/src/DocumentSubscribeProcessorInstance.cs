@@ -3,7 +3,6 @@ using System.Collections;
 using System.Diagnostics;
 using log4net;
 using Belnelia.Enterprise;
-using Belnelia.Enterprise.Configuration;
 using System.Collections.Generic;
 using System.Data;
 using System.Threading;

@@ -5,7 +5,6 @@ using System.Text;
 using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Xsl;
-using Belnelia.Enterprise.Configuration;
 
 namespace Belnelia.BELRELIO.Document
 {

@@ -76,7 +76,7 @@ namespace Belnelia.BELRELIO.Document {
             // types go to the base collection.
             if ( typeof( IIdentifierID ).IsAssignableFrom( queryType)
                  || typeof( ITypeQualifiedIdentifier).IsAssignableFrom( queryType)
-                 || typeof( Enterprise.Repository.Query.ITimeTypeQualifiedIdentifier).IsAssignableFrom( queryType)) {
+                 || typeof( Enterprise.Repository.ITimeTypeQualifiedIdentifier).IsAssignableFrom( queryType)) {
                 if ( resultType == typeof( IProcessorDefinition))
                     return true;
             }

@@ -28,7 +28,12 @@ namespace Belnelia.BELRELIO.Document
 		/// <summary>
 		/// Document has successfully been processed by all listeners
 		/// </summary>
-		Complete
+		Complete,
+		// Names the document implementation (050) uses for the same values.
+		Undetermined = Submitted,
+		Cancelled = Rejected,
+		Error = ProcessingError,
+		Succeeded = Complete,
 	}
 
 }

@@ -18,6 +18,14 @@ namespace Belnelia.BELRELIO.Document
 		/// <summary>Not equal to</summary>
 		NE,
 		/// <summary>Between</summary>
-		Between
+		Between,
+		// Names the document implementation (050) uses for the same values.
+		Equal = EQ,
+		EqualTo = EQ,
+		LessThan = LT,
+		LessThanOrEqual = LE,
+		GreaterThan = GT,
+		GreaterThanOrEqual = GE,
+		NotEqual = NE
 		};
 }

@@ -36,5 +36,11 @@ namespace Belnelia.BELRELIO.Document
 		/// <summary>
 		/// Document has failed to process
 		/// </summary>
-		Failed };
+		Failed,
+		// Names the document implementation (050) uses for the same values.
+		Completed = Processed,
+		CompletedWithErrors = Failed,
+		InProcess = Processing,
+		Waiting = OnHold,
+	};
 }

@@ -20,6 +20,12 @@ namespace Belnelia.BELRELIO.Document
 		/// <summary>
 		/// Xml
 		/// </summary>
-		Xml 
+		Xml,
+		// Names the document implementation (050) uses for the same values.
+		Unspecified = Undefined,
+		Default = Undefined,
+		Snippet = Text,
+		Compressed = CompressedText,
+		Both = Xml 
 		};
 }

@@ -13,6 +13,7 @@ namespace Belnelia.BELRELIO.Document
 		/// Gets the host definition of the host running the  administration instance. 
 		/// </summary>
 		IHostDefinition ServiceHost { get; }
+		IDocumentRepository Repository { get; }
 		/// <summary>
 		/// Gets the service definitions for this document administration instance.
 		/// </summary>

@@ -11,5 +11,12 @@ namespace Belnelia.BELRELIO.Document
 		Subscriber,
 		Publisher,
 		RequestResponse,
+		// Names the document implementation (050) uses for the same values.
+		DataCollection = Subscriber,
+		SubscribeProcessor = Subscriber,
+		Server = Publisher,
+		PublishProcessor = Publisher,
+		RequestResponseProcessor = RequestResponse,
+
 	}
 }

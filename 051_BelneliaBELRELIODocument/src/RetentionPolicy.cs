@@ -6,6 +6,8 @@ namespace Belnelia.BELRELIO.Document
 		/// The underlying int values follow declaration order, so reordering changes them.
 		/// </summary>
 		Archive,
-		Transient
+		Transient,
+		// Names the document implementation (050) uses for the same values.
+		Default = Archive,
 	}
 }

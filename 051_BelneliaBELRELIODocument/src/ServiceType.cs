@@ -10,6 +10,14 @@ namespace Belnelia.BELRELIO.Document
 		/// </summary>
 		Subscribe,
 		Publish,
-		Response
+		Response,
+		// Names the document implementation (050) uses for the same values.
+		DocumentProcessor = Subscribe,
+		DataCollection = Subscribe,
+		Server = Publish,
+		DocumentReceiver = Publish,
+		Receiver = Publish,
+		RequestResponse = Response,
+		None = -1,
 	}
 }

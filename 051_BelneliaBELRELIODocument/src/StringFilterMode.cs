@@ -9,6 +9,11 @@ namespace Belnelia.BELRELIO.Document
 		Equals,
 		StartWith,
 		Contains,
-		EndsWith
+		EndsWith,
+		// Names the document implementation (050) uses for the same values.
+		DoNotFilter = None,
+		MatchTextBeginningsWithWildcardChars = StartWith,
+		MatchTextMiddlesWithWildcardChars = Contains,
+		MatchTextEndingsWithWildcardChars = EndsWith,
 	}
 }

@@ -10,6 +10,8 @@ namespace Belnelia.BELRELIO.Document
 		/// </summary>
 		UseDependancy,
 		Persist,
-		None
+		None,
+		// The processing order 050 sets by default (documents taken oldest first).
+		Ascending,
 	}
 }

@@ -97,5 +97,35 @@ namespace Belnelia.BELRELIO.Hierarchy
 				return 1;
 			}
 		}
+
+		// Element names of the hierarchy XML the XML file adapter reads and the writers write.
+		public const string ApplicableBELRELIOTypesTag = "ApplicableBELRELIOTypes";
+		public const string AttributesTag = "Attributes";
+		public const string BELRELIOKeyTag = "BELRELIOKey";
+		public const string BELRELIONodeDefinitionTag = "BELRELIONodeDefinition";
+		public const string BELRELIOObjectDefinitionTag = "BELRELIOObjectDefinition";
+		public const string ChildIDTag = "ChildID";
+		public const string ChildSortOrderTag = "ChildSortOrder";
+		public const string ClassDefinitionIDTag = "ClassDefinitionID";
+		public const string CollectionIDTag = "CollectionID";
+		public const string ComponentIDTag = "ComponentID";
+		public const string HierarchyLevelContentTypesTag = "HierarchyLevelContentTypes";
+		public const string HierarchyLevelIDTag = "HierarchyLevelID";
+		public const string HierarchyLevelParentIDsTag = "HierarchyLevelParentIDs";
+		public const string HierarchyNodeTag = "HierarchyNode";
+		public const string HierarchyNodeTypeTag = "HierarchyNodeType";
+		public const string ImageNameTag = "ImageName";
+		public const string ImageOpenNameTag = "ImageOpenName";
+		public const string InstanceIDTag = "InstanceID";
+		public const string IsComplexLevelTag = "IsComplexLevel";
+		public const string IsMixedTag = "IsMixed";
+		public const string LevelRootIDTag = "LevelRootID";
+		public const string NodeChildrenTag = "NodeChildren";
+		public const string ParentIDTag = "ParentID";
+		public const string QueryTag = "Query";
+		public const string ReferencedNodeIDTag = "ReferencedNodeID";
+		public const string SortIndexTag = "SortIndex";
+		public const string ToolTipURLTag = "ToolTipURL";
+
 	}
 }

@@ -20,5 +20,27 @@ namespace Belnelia.BELRELIO.Hierarchy
 		ClassHierarchyNode = 4,
 
 		DynamicNodeType = 5,
+
+		// Names the hierarchy implementation (160) uses for the same node types.
+		NODE_TYPE_EMPTY_NODE = EmptyNode,
+		HierarchyEmptyNode = EmptyNode,
+		FolderNode = EmptyNode,
+		Root = EmptyNode,
+		NODE_TYPE_IDENTIFIED = IdentifierNode,
+		HierarchyIdentifierNode = IdentifierNode,
+		CollectionNode = IdentifierNode,
+		Unmanaged = IdentifierNode,
+		NODE_TYPE_QUERY_REFERENCE = HierarchyReferenceNode,
+		NODE_TYPE_REFERENCE = HierarchyReferenceNode,
+		Reference = HierarchyReferenceNode,
+		ReferenceNode = HierarchyReferenceNode,
+		NODE_TYPE_QUERY = QueryNode,
+		Query = QueryNode,
+		ApplicabilityTemplate = QueryNode,
+		NODE_TYPE_CLASS = ClassHierarchyNode,
+		Class = ClassHierarchyNode,
+		ClassNode = ClassHierarchyNode,
+		ClassElement = ClassHierarchyNode,
+		DynamicClassDefinitionNode = DynamicNodeType,
 	}
 }

@@ -1,4 +1,5 @@
 using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Query;
 
 namespace Belnelia.BELRELIO.Hierarchy

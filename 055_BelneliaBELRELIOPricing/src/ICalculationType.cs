@@ -7,6 +7,13 @@ using Belnelia.Enterprise.Repository;
 namespace Belnelia.BELRELIO.Pricing
 {
 	/// <summary>
+	/// A calculation type: a named lookup item that price definitions refer to by ID.
+	/// </summary>
+	public interface ICalculationType : IRepositoryItem
+	{
+	}
+
+	/// <summary>
 	/// Builder for calculation types; items are assembled here and then created as immutable
 	/// ICalculationType values.
 	/// </summary>

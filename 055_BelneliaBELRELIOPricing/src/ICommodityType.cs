@@ -8,6 +8,13 @@ using Belnelia.Enterprise.Repository;
 namespace Belnelia.BELRELIO.Pricing
 {
 	/// <summary>
+	/// A commodity type: a named lookup item that price definitions refer to by ID.
+	/// </summary>
+	public interface ICommodityType : IClassedItem, IDisplayedItem, IDescribedItem
+	{
+	}
+
+	/// <summary>
 	/// Commodity types are built as classed, displayed and described items, unlike the plain
 	/// identity builders of the other lookup types.
 	/// </summary>

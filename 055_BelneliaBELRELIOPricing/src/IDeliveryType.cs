@@ -7,6 +7,13 @@ using Belnelia.Enterprise.Repository;
 namespace Belnelia.BELRELIO.Pricing
 {
 	/// <summary>
+	/// A delivery type: a named lookup item that price definitions refer to by ID.
+	/// </summary>
+	public interface IDeliveryType : IRepositoryItem
+	{
+	}
+
+	/// <summary>
 	/// Builder for delivery types as identity items stored in the repository.
 	/// </summary>
 	public interface IDeliveryTypeBuilder : IRepositoryItemBuilder, IIdentityBuilder

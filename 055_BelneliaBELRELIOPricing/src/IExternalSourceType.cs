@@ -7,6 +7,13 @@ using Belnelia.Enterprise.Repository;
 namespace Belnelia.BELRELIO.Pricing
 {
 	/// <summary>
+	/// A external source type: a named lookup item that price definitions refer to by ID.
+	/// </summary>
+	public interface IExternalSourceType : IRepositoryItem
+	{
+	}
+
+	/// <summary>
 	/// Builder for external source types, the lookup behind ExternalSourceID on price definitions.
 	/// </summary>
 	public interface IExternalSourceTypeBuilder : IRepositoryItemBuilder, IIdentityBuilder

@@ -7,6 +7,13 @@ using Belnelia.Enterprise.Repository;
 namespace Belnelia.BELRELIO.Pricing
 {
 	/// <summary>
+	/// A input type: a named lookup item that price definitions refer to by ID.
+	/// </summary>
+	public interface IInputType : IRepositoryItem
+	{
+	}
+
+	/// <summary>
 	/// Builder for input types, referenced by InputTypeID on price definitions.
 	/// </summary>
 	public interface IInputTypeBuilder : IRepositoryItemBuilder, IIdentityBuilder

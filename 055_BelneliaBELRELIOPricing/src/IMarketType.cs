@@ -7,6 +7,13 @@ using Belnelia.Enterprise.Repository;
 namespace Belnelia.BELRELIO.Pricing
 {
 	/// <summary>
+	/// A market type: a named lookup item that price definitions refer to by ID.
+	/// </summary>
+	public interface IMarketType : IRepositoryItem
+	{
+	}
+
+	/// <summary>
 	/// Builder for market types, referenced by MarketTypeID.
 	/// </summary>
 	public interface IMarketTypeBuilder : IRepositoryItemBuilder, IIdentityBuilder

@@ -1,8 +1,6 @@
 using System;
 
 using Belnelia.Enterprise;
-using Belnelia.Enterprise.Configuration;
-using Belnelia.Enterprise.Data;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Query;
 

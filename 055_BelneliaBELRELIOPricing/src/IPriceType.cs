@@ -7,6 +7,13 @@ using Belnelia.Enterprise.Repository;
 namespace Belnelia.BELRELIO.Pricing
 {
 	/// <summary>
+	/// A price type: a named lookup item that price definitions refer to by ID.
+	/// </summary>
+	public interface IPriceType : IRepositoryItem
+	{
+	}
+
+	/// <summary>
 	/// Builder for price types, referenced by PriceTypeID.
 	/// </summary>
 	public interface IPriceTypeBuilder : IRepositoryItemBuilder, IIdentityBuilder

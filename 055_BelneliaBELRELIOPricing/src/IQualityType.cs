@@ -7,6 +7,13 @@ using Belnelia.Enterprise.Repository;
 namespace Belnelia.BELRELIO.Pricing
 {
 	/// <summary>
+	/// A quality type: a named lookup item that price definitions refer to by ID.
+	/// </summary>
+	public interface IQualityType : IRepositoryItem
+	{
+	}
+
+	/// <summary>
 	/// Builder for quality types; price values refer to one through QualityTypeID.
 	/// </summary>
 	public interface IQualityTypeBuilder : IRepositoryItemBuilder, IIdentityBuilder

@@ -7,6 +7,13 @@ using Belnelia.Enterprise.Repository;
 namespace Belnelia.BELRELIO.Pricing
 {
 	/// <summary>
+	/// A range type: a named lookup item that price definitions refer to by ID.
+	/// </summary>
+	public interface IRangeType : IRepositoryItem
+	{
+	}
+
+	/// <summary>
 	/// Builder for range types, referenced by RangeID.
 	/// </summary>
 	public interface IRangeTypeBuilder : IRepositoryItemBuilder, IIdentityBuilder

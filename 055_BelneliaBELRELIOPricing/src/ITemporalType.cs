@@ -7,6 +7,13 @@ using Belnelia.Enterprise.Repository;
 namespace Belnelia.BELRELIO.Pricing
 {
 	/// <summary>
+	/// A temporal type: a named lookup item that price definitions refer to by ID.
+	/// </summary>
+	public interface ITemporalType : IClassedItem, IDisplayedItem, IDescribedItem
+	{
+	}
+
+	/// <summary>
 	/// Temporal types are classed, displayed and described items, like commodity types.
 	/// </summary>
 	public interface ITemporalTypeBuilder : IClassedItemBuilder, IDisplayedItemBuilder, IDescribedItemBuilder

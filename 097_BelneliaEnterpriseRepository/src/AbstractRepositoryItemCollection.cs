@@ -164,6 +164,18 @@ namespace Belnelia.Enterprise.Repository
 				IIdentifierID id = (IIdentifierID)query;
 				return Single(IsComponentID(id.ComponentID) || id.ComponentID == 0 ? Find(id.InstanceID) : null);
 			}
+			if (query is ITypeQualifiedIdentifier)
+			{
+				return Single(Find(((ITypeQualifiedIdentifier)query).ID));
+			}
+			if (query is ITypeQualifiedGuid)
+			{
+				return Single(Find(((ITypeQualifiedGuid)query).Guid));
+			}
+			if (query is ITypeQualifiedName)
+			{
+				return Single(Find(((ITypeQualifiedName)query).Name));
+			}
 			if (query is IRepositoryItemQuery && ((IRepositoryItemQuery)query).CanMatch(this))
 			{
 				ArrayList found = new ArrayList();

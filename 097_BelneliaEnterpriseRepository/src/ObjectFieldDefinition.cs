@@ -59,6 +59,18 @@ namespace Belnelia.Enterprise.Repository
         {
         }
 
+        public ObjectFieldDefinition(int index, ObjectTableDefinition tabelDefinition, string name, Type fieldType,
+            string columnName, SqlDbType dbType, int size)
+            : this(index, tabelDefinition, name, fieldType, columnName, dbType, size, 0, 0, 0)
+        {
+        }
+
+        public ObjectFieldDefinition(int index, ObjectTableDefinition tabelDefinition, string name, Type fieldType,
+            string columnName, SqlDbType dbType)
+            : this(index, tabelDefinition, name, fieldType, columnName, dbType, 0, 0, 0, 0)
+        {
+        }
+
         [System.CLSCompliant(false)]
         public ObjectFieldDefinition(int index, ObjectTableDefinition tabelDefinition, string name, Type fieldType,
             string columnName, SqlDbType dbType, int size, byte scale, byte precision, uint dbColumnFlags)

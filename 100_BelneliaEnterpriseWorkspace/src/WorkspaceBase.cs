@@ -299,15 +299,21 @@ namespace Belnelia.Enterprise.Workspace
 
 		public object FindComponent(IQuery query)
 		{
+			// A component is named by its identity, or by an identity query (the class component
+			// is looked up as IdentityQuery("", 130000, ...)).
 			IIdentity identity = query as IIdentity;
-			if (identity == null)
+			IIdentityQuery identityQuery = query as IIdentityQuery;
+			if (identity == null && identityQuery == null)
 				return null;
-			if (identity.ID != 0 && componentByID.ContainsKey(identity.ID))
-				return componentByID[identity.ID];
-			if (identity.Guid != Guid.Empty && componentByGuid.ContainsKey(identity.Guid))
-				return componentByGuid[identity.Guid];
-			if (identity.Name != null && componentByName.ContainsKey(identity.Name))
-				return componentByName[identity.Name];
+			int id = identity != null ? identity.ID : identityQuery.ID;
+			Guid guid = identity != null ? identity.Guid : identityQuery.Guid;
+			string name = identity != null ? identity.Name : identityQuery.Name;
+			if (id != 0 && componentByID.ContainsKey(id))
+				return componentByID[id];
+			if (guid != Guid.Empty && componentByGuid.ContainsKey(guid))
+				return componentByGuid[guid];
+			if (!string.IsNullOrEmpty(name) && componentByName.ContainsKey(name))
+				return componentByName[name];
 			return null;
 		}
 

@@ -83,8 +83,7 @@ namespace Belnelia.Enterprise
                             foreach(string token2 in tmp2.Split(';', ','))
                             {
                                 refs = token2.Trim();
-                                // Entries are deduplicated case-insensitively, and the lower-cased
-                                // form is what the compiler receives.
+                                // Entries are deduplicated case-insensitively.
                                 if(refs.Length > 0 && !refTable.Contains(refs.ToLower()))
                                 {
                                     // Names starting with "system." are left to the compiler.
@@ -116,7 +115,9 @@ namespace Belnelia.Enterprise
             options.GenerateInMemory = true;
             options.OutputAssembly = assemblyName;
 
-            foreach(string k in refTable.Keys)
+            // The names are passed as written: the lower-cased keys only deduplicate, and a file
+            // system that tells case apart would not find them.
+            foreach(string k in refTable.Values)
             {
                 options.ReferencedAssemblies.Add(k);
             }

@@ -13,5 +13,10 @@ namespace Belnelia.Enterprise
 		{
 			return LogHelper.Throwing(log, level, className, methodName, exception);
 		}
+
+		public static T Throwing<T>(this ILog log, Level level, string methodName, T exception) where T : Exception
+		{
+			return LogHelper.Throwing(log, level, null, methodName, exception);
+		}
 	}
 }

@@ -55,6 +55,11 @@ namespace Belnelia.Enterprise
 			return Throwing(log, level, null, null, exception);
 		}
 
+		public static T Throwing<T>(ILog log, string methodName, T exception) where T : Exception
+		{
+			return Throwing(log, Level.Info, null, methodName, exception);
+		}
+
 		public static void Log(ILog log, Level level, string className, string methodName, object message, params object[] args)
 		{
 			Write(log, level, className, methodName, Format(message, args), message as Exception);

@@ -10,7 +10,7 @@ namespace Belnelia.Enterprise
 		/// determined yet.
 		/// </summary>
 		AdapterRdbms, AdapterXml, AdapterTibco, Mixed, Undefined, Uninitialized, Function,
-		RDBMS = AdapterRdbms, XmlFile = AdapterXml, File = AdapterXml
+		RDBMS = AdapterRdbms, Rdbms = AdapterRdbms, XmlFile = AdapterXml, File = AdapterXml
 	}
 
 	/// <summary>
@@ -57,7 +57,7 @@ namespace Belnelia.Enterprise
 
 	public enum DatabaseExceptionType
 	{
-		Unknown, Deadlock
+		Unknown, Deadlock, NoData
 	}
 
 	public enum DefinitionActionType

@@ -5,7 +5,7 @@ namespace Belnelia.Enterprise
 	/// </summary>
 	public enum QueryOperators{ EQ, LT, LTE, GT, GTE, LIKE, IS, REGEX, ISNULL, ISNOTNULL,
 		// The names the repository's queries give the same operators.
-		EQUAL = EQ, Equal = EQ, EqualsQuery = EQ, LessThanQuery = LT, LessThanOrEqualQuery = LTE,
+		EQUAL = EQ, Equal = EQ, EqualsQuery = EQ, EqualsOperator = EQ, LessThanQuery = LT, LessThanOrEqualQuery = LTE,
 		GreaterThanQuery = GT, GreaterThanOrEqualQuery = GTE, StringMaskQuery = LIKE, IsAssignableFrom = IS,
 		RegularExpressonQuery = REGEX, NullQuery = ISNULL, NotNullQuery = ISNOTNULL }
 }

@@ -36,9 +36,9 @@ namespace Belnelia.BELRELIO.Hierarchy
 			base(componentSvcs, componentSpec, reader) 
 		{
 			// Content type categories and applicable BELRELIO types are resolved through the identifier
-			// converter, so the adapter refuses to start without one.
-			if (componentSvcs.IdentifierConverter == null)
-				throw LogHelper.Throwing(diagLog, log4net.Core.Level.Info, null, "Constructor", new ApplicationException("Could not obtain the identifier converter from component services."));
+			// converter when the file is read. It is not built here: building it asks every
+			// component for its collection IDs, and this controller answers with a new repository
+			// that asks for this adapter again before it is stored.
 		}
 
         // This internal method determines if a configurationName corresponds to a configuration that the Hierarchy component should recgnize
@@ -171,10 +171,10 @@ namespace Belnelia.BELRELIO.Hierarchy
 					
 					if (reader.LocalName == "ContentType") 
 					{
-						BELRELIOCategory category = new BELRELIOCategory();
+						Belnelia.BELRELIO.Class.BELRELIOCategory category = new Belnelia.BELRELIO.Class.BELRELIOCategory();
 						ReadCategory("ContentType", reader, category);
 
-                        IClassifyingCategory createdCategory = ClassDefinitionBuilder.CreateCategory(componentSvcs.IdentifierConverter, category.itemComponentID, category.itemCollectionID,
+                        ICategory createdCategory = ClassDefinitionBuilder.CreateCategory(componentSvcs.IdentifierConverter, category.itemComponentID, category.itemCollectionID,
                             category.classifierPropertyName, category.classifierPropertyValue, ClassRepository.AllItemCategory);
 						
 						builder.AddContentType(createdCategory);

@@ -8,6 +8,7 @@ using System.Runtime.Serialization;
 using System.Text;
 using System.Security.Permissions;
 using Belnelia.Enterprise;
+using Belnelia.Enterprise.Implementation;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Constraint;
 using Belnelia.Enterprise.Repository.Query;
@@ -599,7 +600,7 @@ namespace Belnelia.BELRELIO.Hierarchy
                if (converter != null)
                {
                   contentIID = (IIdentifierID)converter.Convert(
-                     new TypeQualifiedIdentifier(contentType, IdentifierType.IID),
+                     new TypeQualifiedIdentifier(contentType),
                      typeof(IIdentifierID));
                }
             }

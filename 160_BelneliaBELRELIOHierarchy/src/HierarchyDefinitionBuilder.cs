@@ -854,7 +854,7 @@ namespace Belnelia.BELRELIO.Hierarchy
 				if(converter != null)
 				{
 					itemIID = (IIdentifierID) converter.Convert
-						(new TypeQualifiedIdentifier(itemType, QueryResultType.Item), typeof(IIdentifierID));
+						(new TypeQualifiedIdentifier(itemType), typeof(IIdentifierID));
 				}
 			}
 			//no else clause - item base repository supports identifier types we don't know about but will figure out
@@ -1390,7 +1390,7 @@ namespace Belnelia.BELRELIO.Hierarchy
         /// </remarks>
         public Belnelia.BELRELIO.Hierarchy.IHierarchySortOrder CreateChildSortOrder(SortOrder sortOrder)
         {
-            return HierarchySortOrderFactory.CreateChildSortOrder(sortOrder);
+            return (IHierarchySortOrder)HierarchySortOrderFactory.CreateChildSortOrder(sortOrder);
         }
 
         /// <summary>
@@ -1410,7 +1410,7 @@ namespace Belnelia.BELRELIO.Hierarchy
         /// </remarks>
         public Belnelia.BELRELIO.Hierarchy.IHierarchySortOrder CreateDisplayNameSortOrder(SortOrder sortOrder, int localeID, int businessProcessID)
         {
-            return HierarchySortOrderFactory.CreateDisplayNameSortOrder(sortOrder, localeID, businessProcessID);
+            return (IHierarchySortOrder)HierarchySortOrderFactory.CreateDisplayNameSortOrder(sortOrder, localeID, businessProcessID);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
-using Belnelia.Enterprise.Repository.Algorithm;
 using Belnelia.BELRELIO.Hierarchy;
 
 namespace Belnelia.BELRELIO.Hierarchy

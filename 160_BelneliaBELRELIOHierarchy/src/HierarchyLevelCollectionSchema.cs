@@ -1,11 +1,8 @@
 using System;
 using Belnelia.Enterprise.Repository;
-using Belnelia.Enterprise.Repository.Algorithm;
-using Belnelia.Enterprise.Repository.Database;
 using Belnelia.Enterprise;
 using Belnelia.BELRELIO.Attribute;
 using System.Data;
-using Belnelia.Enterprise.Repository.Query.Translation;
 
 namespace Belnelia.BELRELIO.Hierarchy
 {

@@ -7,14 +7,10 @@ using CategoriesHolder = System.Collections.Generic.Dictionary<Belnelia.Enterpri
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Implementation;
-using Belnelia.Enterprise.Security;
 using Belnelia.BELRELIO.Attribute;
 using Belnelia.BELRELIO.Class;
-using Belnelia.BELRELIO.Attribute.Constraint;
-using Belnelia.BELRELIO.Hierarchy.Query;
 using Belnelia.Enterprise.Repository.Constraint;
 using Belnelia.Enterprise.Repository.Query;
-using Belnelia.BELRELIO.Class.Query;
 
 using log4net;
 using log4net.Core; 

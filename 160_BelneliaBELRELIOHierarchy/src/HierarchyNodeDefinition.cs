@@ -260,7 +260,7 @@ namespace Belnelia.BELRELIO.Hierarchy
 		{
 			IRepositoryItem item = (IRepositoryItem) this.hierarchy.Repository.Find (this.ContentIdentifier);
 			// Falls back to Name when the content is missing or not displayed.
-			if (item is IDisplayedItem) return ((IDisplayedItem) item).GetDisplayInformation (localeID, businessProcessID, true).Name;
+			if (item is DisplayedItem) return ((DisplayedItem) item).GetDisplayInformation (localeID, businessProcessID, true).Name;
 			return this.Name;
 		}
 

@@ -248,13 +248,13 @@ namespace Belnelia.BELRELIO.Hierarchy
 		public IIdentifier SetContentIdentifier(string identifier)
 		{
 			IIdentifier result = null;
-			string[] identifierData;
-			string idType;
-			string startIdentifier;
+			string[] identifierData = null;
+			string idType = null;
+			string startIdentifier = null;
 			bool idModulo;
 			// The extracted fields are expected in the order collection, item: index 1 names the
 			// collection and index 2 the item. The controller lookup below uses index 0.
-			idModulo = ReflectedAccessUtils.ExtractIdentifier(identifier, out identifierData, out idType, out startIdentifier);
+			idModulo = ReflectedAccessUtils.ExtractIdentifier(identifier, ref identifierData, ref idType, ref startIdentifier);
 			if (identifierData != null && identifierData.Length > 0)
 			{
 				string encoded = null;
@@ -271,8 +271,8 @@ namespace Belnelia.BELRELIO.Hierarchy
 				object id = null;
 				object version = null;
 				object def = null;
-				var controller = (IRepositoryController)((RepositoryBase)builder.QueryProcessor).Controller.ComponentServices
-										.ParseIdentifier(null, encoded, DateTime.UtcNow, out id, out version, out def);
+				var controller = (IRepositoryController)((ComponentBase)((RepositoryBase)builder.QueryProcessor).Controller).ComponentServices
+										.ParseIdentifier(null, encoded, DateTime.UtcNow, ref id, ref version, ref def);
 				if (controller != null)
 				{
 					IRepository repository = controller.GetRepository(null, true);
@@ -444,7 +444,7 @@ namespace Belnelia.BELRELIO.Hierarchy
 					// the generation count when read.
 					if (level != null && level.IsComplexLevel)
 					{
-						var controller = (IRepositoryController)((RepositoryBase)builder.QueryProcessor).Controller.ComponentServices
+						var controller = (IRepositoryController)((ComponentBase)((RepositoryBase)builder.QueryProcessor).Controller).ComponentServices
 											.FindComponent(ContentIdentifier);
 						if (controller != null)
 						{
@@ -877,7 +877,7 @@ namespace Belnelia.BELRELIO.Hierarchy
 			// This assumes a non-null content identifier. When the item is not an IDisplayedItem,
 			// the node's own name is returned instead.
 			var contentItem = (IRepositoryItem)this.builder.QueryProcessor.Find(this.ContentIdentifier);
-			var displayContent = contentItem as IDisplayedItem;
+			var displayContent = contentItem as DisplayedItem;
 			if (displayContent != null)
 				return displayContent.GetDisplayInformation(localeID, businessProcessID, true).Name;
 			return base.Name;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Query;
 
 namespace Belnelia.BELRELIO.Hierarchy

@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Query;
 
 

@@ -249,7 +249,7 @@ namespace Belnelia.BELRELIO.Hierarchy
 		public HierarchyLevelDefinition FindHierarchyByID(Int32 levelID, DateTime time)
 		{
 			// Searches the level collection and returns the version valid at the given time.
-			return (HierarchyLevelDefinition) hlc.Find(levelID).At(time);
+			return (HierarchyLevelDefinition) ((ITimespanElement)hlc.Find(levelID)).At(time);
 		}    
 
 		#endregion

@@ -53,7 +53,14 @@ public enum PortDirectionEnum
 	PortDefined,
 	PortUndefined,
 	Port = PortDefined,
-	PortFlow = PortVelocity
+	PortFlow = PortVelocity,
+        DestinationPort = PortUndefined + 1,
+        Inlet,
+        InternalPort,
+        NONE,
+        Outlet,
+        RIGHT,
+        SourcePort
 }
 #endregion	
 

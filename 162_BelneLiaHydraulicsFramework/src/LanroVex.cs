@@ -794,7 +794,8 @@ namespace BelneLia.Hydraulics.Framework
     public enum BleedPressureDrop
     {
         Fixed,
-        AsTee
+        AsTee,
+        UserSpecified = AsTee + 1
     }
 
 	[Guid("84127D01-03D1-4C25-A035-AB602C0B0EBB")]

@@ -24,6 +24,12 @@ namespace BelneLia.Hydraulics.PipeFittingServer
 		CraneHomogeneous,
 		LeeAngleVariant,
 		StaticPressureBalance,
-		TotalPressureBalance
+		TotalPressureBalance,
+        API_521 = TotalPressureBalance + 1,
+        BICPending,
+        Crane,
+        DowModifiedCrane,
+        KatharaToDownstream,
+        Miller
 	}
 }

@@ -90,7 +90,7 @@ namespace BelneLia.Hydraulics.PropertyUtilities
 		}
 	}
 
-	public enum PhaseType { UNKNOWN, Undefined, MIXEDPHASE, GAS, LIQUID, FREEWATER }
+	public enum PhaseType { UNKNOWN, Undefined, MIXEDPHASE, GAS, LIQUID, FREEWATER, CombinedLiquids = FREEWATER + 1, MixedPhase = MIXEDPHASE, VaporPhase = GAS, Vapor = GAS, LiquidPhase = LIQUID }
 
 	public enum PhaseEnum { Mixture = 0 }
 
@@ -109,6 +109,12 @@ namespace BelneLia.Hydraulics.PropertyUtilities
 		IRealValue Cp { get; }
 		IRealValue Conductivity { get; }
 		IRealValue MassFraction { get; }
+		IRealValue Enthalpy { get; }
+		IRealValue Entropy { get; }
+		IRealValue MolecularWeight { get; }
+		IRealValue MolarVapourFraction { get; }
+		IRealValue SurfaceTension { get; }
+		IRealValue SonicVelocity { get; }
 		int NumberOfCompounds { get; }
 		IComponent GetComponent(int index);
 		void AddComponent(IComponent component);
@@ -149,6 +155,12 @@ namespace BelneLia.Hydraulics.PropertyUtilities
 		public IRealValue Cp { get; } = new RealValue();
 		public IRealValue Conductivity { get; } = new RealValue();
 		public IRealValue MassFraction { get; } = new RealValue();
+		public IRealValue Enthalpy { get; } = new RealValue();
+		public IRealValue Entropy { get; } = new RealValue();
+		public IRealValue MolecularWeight { get; } = new RealValue();
+		public IRealValue MolarVapourFraction { get; } = new RealValue();
+		public IRealValue SurfaceTension { get; } = new RealValue();
+		public IRealValue SonicVelocity { get; } = new RealValue();
 		public RealValue[] ComponentMoleFractions { get; private set; } = new RealValue[0];
 		public RealValue[] ComponentMassFractions { get; private set; } = new RealValue[0];
 
@@ -180,7 +192,7 @@ namespace BelneLia.Hydraulics.PropertyUtilities
 
 		private IRealValue[] Scalars()
 		{
-			return new[] { Pressure, Temperature, Density, Viscosity, Cp, Conductivity, MassFraction };
+			return new[] { Pressure, Temperature, Density, Viscosity, Cp, Conductivity, MassFraction, Enthalpy, Entropy, MolecularWeight, MolarVapourFraction, SurfaceTension, SonicVelocity };
 		}
 
 		public virtual object Clone() { return new Phase(this); }
@@ -222,6 +234,9 @@ namespace BelneLia.Hydraulics.PropertyUtilities
 		int StreamID { get; set; }
 		int NumberOfPhases { get; set; }
 		IRealValue MassFlowrate { get; set; }
+		/// <summary>The liquids taken together, where a property package sets them.</summary>
+		IPhase CombinedLiquidPhase { get; set; }
+		object Clone();
 		IPhase GetPhaseByID(int id);
 		IPhase GetPhaseByType(PhaseType type);
 		void UpdateStreamByValue(IFlowStream refFlowStream);
@@ -249,6 +264,7 @@ namespace BelneLia.Hydraulics.PropertyUtilities
 
 		public int StreamID { get; set; }
 		public IRealValue MassFlowrate { get; set; } = new RealValue();
+		public IPhase CombinedLiquidPhase { get; set; }
 
 		/// <summary>Number of phases without the mixed phase.</summary>
 		public int NumberOfPhases
@@ -299,7 +315,12 @@ namespace BelneLia.Hydraulics.PropertyUtilities
 		}
 	}
 
-	public interface IPhysicalPropertyPackage { }
+	public interface IPhysicalPropertyPackage
+	{
+		double CalculateProperty(IFlowStream Stream, PropertyType RT, PhaseType PT, FlashType FT, double data1, double data2);
+		void FlashStream(IFlowStream Stream, FlashType FT, double data1, double data2);
+		void ReflashStreamWithSameComposition(IFlowStream Stream, FlashType FT, double data1, double data2);
+	}
 
 	public interface IAHPhysicalPropertyPackageBase : IPhysicalPropertyPackage
 	{
@@ -311,9 +332,8 @@ namespace BelneLia.Hydraulics.PropertyUtilities
 	/// <summary>
 	/// A property package that can use the Flarenet enthalpy method.
 	/// </summary>
-	public class AHPPPWithFlarenet : IAHPhysicalPropertyPackageBase
+	public abstract class AHPPPWithFlarenet : AHPhysicalPropertyPackageBase
 	{
-		public IMessageLog Log { get; set; }
 		public FlarenetEnthalpyMethodType EnthalpyMethod { get; set; }
 	}
 

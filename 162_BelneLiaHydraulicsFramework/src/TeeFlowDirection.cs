@@ -16,7 +16,10 @@ namespace BelneLia.Hydraulics.Framework
 		ThroughRun,
 		BranchToRun,
 		RunToBranch,
-		Branch
+		Branch,
+        BranchToInlet = Branch + 1,
+        BranchToOutlet,
+        OutletToBranch
 	}
 
 }

@@ -12,7 +12,9 @@ namespace BelneLia.Hydraulics.TeeJunctionMethodLib
 		Gardel,
 		MillerCharts,
 		StaticPressureBalance,
-		TotalPressureBalance
+		TotalPressureBalance,
+        Default = TotalPressureBalance + 1,
+        MillerChart
 	}
 
 	/// <summary>

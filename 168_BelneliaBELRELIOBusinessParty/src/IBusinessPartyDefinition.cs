@@ -1,16 +1,9 @@
 using System.Security.Principal;
 
 using Belnelia.Enterprise;
-using Belnelia.Enterprise.Query;
-using Belnelia.Enterprise.Container;
-using Belnelia.Enterprise.Connection;
-using Belnelia.Enterprise.ServerSocket;
-using Belnelia.Enterprise.Utility;
-using Belnelia.Enterprise.Historization;
 
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Query;
-using Belnelia.Enterprise.Repository.General;
 using Belnelia.Enterprise.Repository.Constraint;
 
 using Belnelia.BELRELIO.Class;

@@ -1,12 +1,8 @@
 using System.Security.Principal;
 
 using Belnelia.Enterprise;
-using Belnelia.Enterprise.Container;
-using Belnelia.Enterprise.Connection;
-using Belnelia.Enterprise.Utility;
 
 using Belnelia.Enterprise.Repository;
-using Belnelia.Enterprise.Repository.General;
 using Belnelia.Enterprise.Repository.Constraint;
 
 using Belnelia.BELRELIO.Class;

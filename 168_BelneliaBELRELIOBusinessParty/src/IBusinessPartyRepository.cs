@@ -2,7 +2,6 @@ using Belnelia.Enterprise;
 
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Query;
-using Belnelia.Enterprise.Repository.General;
 
 using Belnelia.BELRELIO.Class;
 

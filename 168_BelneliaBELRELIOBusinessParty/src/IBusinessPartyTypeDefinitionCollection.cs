@@ -3,12 +3,8 @@ using System.Runtime.CompilerServices;
 using System.Security.Principal;
 
 using Belnelia.Enterprise;
-using Belnelia.Enterprise.Container;
-using Belnelia.Enterprise.Connection;
-using Belnelia.Enterprise.Utility;
 
 using Belnelia.Enterprise.Repository;
-using Belnelia.Enterprise.Repository.General;
 
 using Belnelia.BELRELIO.Class;
 

@@ -16,6 +16,8 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Figure = PctOfSet,
         UserSpecified = Fixed,
         UseVariableBackpressure = 3,
-        SetPercent = PctOfSet
+        SetPercent = PctOfSet,
+        Percent = 4,
+        Value = 5
     }
 }

@@ -15,6 +15,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         SemiIdeal,
         IdealCpCv = Ideal,
         SemiIdealCpCv = SemiIdeal,
-        UseConstant
+        UseConstant,
+        CalculateFromGeneralPropertyMethod = UseConstant + 1
     }
 }

@@ -16,6 +16,14 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// The coefficient is calculated from the fluid package equation
         /// </summary>
         Equation,
-        FixedCoefficient = Specified
+        FixedCoefficient = Specified,
+        AvgDensities = Equation + 1,
+        Dynamic,
+        NotSelected,
+        Peng_Robinson_generic,
+        Rigorous,
+        Simulator_Generic,
+        UseLiquidProperties,
+        UserInput
     }
 }

@@ -20,6 +20,10 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// </summary>
         Manual,
         EqualToOpSatTemp = Operating,
-        UseThePressureReliefTemp = Relief
+        UseThePressureReliefTemp = Relief,
+        NotSelected = Manual + 1,
+        OperatingTemperature,
+        RelievingTemperature,
+        UserInput
     }
 }

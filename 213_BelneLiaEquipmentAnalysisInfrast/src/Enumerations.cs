@@ -47,22 +47,26 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         LineSizing,
         IterationResult,
         SimulationSettings,
-        ConnectedObject
+        ConnectedObject,
+        AnalysisCaseResults = ConnectedObject + 1,
+        DB_PRDConstraints,
+        PRDConstraintsData,
+        PrdConstraintsDefinition
     };
-    public enum RuptureDiskType { SolidMetal, Scored, FlatComposite, DomedComposite, ReverseActing, Graphite, GraphiteGT1 = Graphite }
+    public enum RuptureDiskType { SolidMetal, Scored, FlatComposite, DomedComposite, ReverseActing, Graphite, GraphiteGT1 = Graphite, ForwardActing = Graphite + 1, ForwardActingMultipleDisc, ForwardActingScored, ReverseActingMultipleDisc, ReverseActingUnsupportedBuckling }
     public enum RuptureDiskSpecificationType { Pressure, Percent, BasedOnPercentOfMaxBurstPressure, BasedOnPercentOfDesign = Percent }
-    public enum PressureReference { Absolute, Gauge, Gage = Gauge }
-    public enum PressureDropCalculationType { LOverD, K, Pipeline, CoeffND = K }
-    public enum PsvType { Conventional, BalancedBellows, PilotOperated }
-    public enum SemiDynFlashType { PctVap, HeatFlow, FinalTemp, PercentVap = PctVap, FixedHeatInput = HeatFlow, FixedOutTemp = FinalTemp, FixedTemperatureChange }
+    public enum PressureReference { Absolute, Gauge, Gage = Gauge, A = Gauge + 1, G, g }
+    public enum PressureDropCalculationType { LOverD, K, Pipeline, CoeffND = K, Correlation = Pipeline + 1, UseFittingCoeffA, UseFittingCoeffB, UserSpecifiedCoefficient }
+    public enum PsvType { Conventional, BalancedBellows, PilotOperated, BalancePiston = PilotOperated + 1, Pressure, Proportional, Rupture, RuptureDisk, SafetyValve, BalanceBellows = BalancedBellows, Balanced = BalancedBellows, Balanced_Bellows = BalancedBellows, ConventionalValve = Conventional, Pilot = PilotOperated, Pilot_Operated = PilotOperated }
+    public enum SemiDynFlashType { PctVap, HeatFlow, FinalTemp, PercentVap = PctVap, FixedHeatInput = HeatFlow, FixedOutTemp = FinalTemp, FixedTemperatureChange, ADIABATIC = FixedTemperatureChange + 1, IsoEnthalpic, PctVapAsRequired, TempAsRequired, UserHeatFlow, UserSpecifiedPercentVapor }
     /// <summary>
     /// A flags enum, so values combine with bitwise or; All is ~0, which sets every bit, including
     /// bits for any types added later.
     /// </summary>
-    [Flags] public enum PipeElementType { None = 0, Segment = 1, Fitting = 2, Swage = 4, Tee = 8, All = ~0, SimplifiedSegment = 16, FittingSet = Fitting, PipeSegment = Segment }
-    public enum ReliefDeviceType { Psv, RuptureDisk, PSV = Psv, BDR = RuptureDisk, PressureSafetyValve = Psv, ConventionalPsv = Psv, ConventionalRuptureDisc = RuptureDisk, RD = RuptureDisk }
-    public enum ProcessDataSource { Reference, Calculated, Specified, UseDefinedProcessConditions, BasedOnOtherProcessData, UseDefaultValue, CalculateFromOperatingData = Calculated }
-    public enum LineRatingFlowSpec { RatedArea, Required, Manual, Rated = RatedArea, CalculateVolumeFromDesignFlow = 3 }
+    [Flags] public enum PipeElementType { None = 0, Segment = 1, Fitting = 2, Swage = 4, Tee = 8, All = ~0, SimplifiedSegment = 16, FittingSet = Fitting, PipeSegment = Segment, Straight_pipe = 32 }
+    public enum ReliefDeviceType { Psv, RuptureDisk, PSV = Psv, BDR = RuptureDisk, PressureSafetyValve = Psv, ConventionalPsv = Psv, ConventionalRuptureDisc = RuptureDisk, RD = RuptureDisk, BucklingPinReliefDevice = RuptureDisk + 1, BurstPiecePrd, BurstingPin, ControlValve, Controlled, ConventionalReliefValve, Gauge, POSRD, RG, ReliefValve, Rupture, SafetyRelief, SafetyReliefValve, Simple, Spring_Operated, Valve, PRV = Psv, RuptureDisc = RuptureDisk, Rupture_Disk = RuptureDisk, SYSTYPE_RUPTDISK = RuptureDisk, SYSTYPE_VALVE = Psv, psv = Psv, rd = RuptureDisk }
+    public enum ProcessDataSource { Reference, Calculated, Specified, UseDefinedProcessConditions, BasedOnOtherProcessData, UseDefaultValue, CalculateFromOperatingData = Calculated, APModel = UseDefaultValue + 1, EnergyFlow, Local, Rigorous, Selected, Software, StreamPress, StreamTemp, Transport, Vendor, Auto = Calculated, Automatic = Calculated, ByUser = Specified, Calc = Calculated, CalculateExternally = Calculated, CalculatedFromAPI520 = Calculated, ConnectedToUpstream = Reference, DefaultBasis = UseDefaultValue, FromUser = Specified, Input = Specified, LinkToReference = Reference, Manual = Specified, PSVSizing = Calculated, PSV_CALCULATED = Calculated, ProcessSimulator = Reference, Provided = Specified, ReferenceData = Reference, Simulation = Reference, Stream = Reference, USER_DEFINED = Specified, User = Specified, UserInput = Specified, UserOverridden = Specified, UserProvided = Specified, UserSpecified = Specified, fromProcess = Reference, fromUser = Specified }
+    public enum LineRatingFlowSpec { RatedArea, Required, Manual, Rated = RatedArea, CalculateVolumeFromDesignFlow = 3, Calculated = 4, RatedOrUpratedFlow = 5, Rated_Flow = 6, RatingLimitingScenario = 7, Relieving = 8, RelievingCondition = 9, RelievingFlow = 10, SpecifiedFlow = 11, Specified_Flow = 12, UpratedFlow = 13, Uprated_Flow = 14, V0yr = 15 }
     public enum TeeFlowType { ConvergingFlow, DeadLeg, DivergingFlow }
     /// <summary>
     /// Who set a variable's value; Unspecified means nobody has set it.
@@ -130,7 +134,97 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Sns_U47_e50_02,
         ThreeKLiquidMethod,
         Unassigned,
-        Kr = KrMethod
+        Kr = KrMethod,
+        API111 = Unassigned + 1,
+        API526_06,
+        API526_5,
+        API526_Current,
+        APIGasOnly,
+        APIHomogeneousNonEquilibrium,
+        APITwoPhase,
+        APIVaporLiquidEquilibrium,
+        API_SteamRD,
+        APPsvDynamic,
+        ASME_Alt_Method,
+        Api520_Dynamic,
+        Api521_Water,
+        AspenCSet,
+        CCPS_2022_Subcritical,
+        CCPS_2022_Supercritical,
+        CLiqInLiqOut,
+        CLiquid,
+        CLiquidDippingLeg,
+        CalcMulti,
+        Cf,
+        CoefficientOnly,
+        CompressedMixture,
+        CompressibleVapLiquidMix,
+        CompressibleVapLiquidPhaseCombinedMix,
+        ControlValve,
+        Custom,
+        DIERS_Liquid,
+        DIERS_Vapor,
+        DIGULESCU,
+        Direct,
+        FEMScreeningMomentum,
+        FireCalcAPI521,
+        FisherKR,
+        FisherVLF,
+        FlushValveApi527CircularOrifice,
+        FullLiftApi520CircularOrifice,
+        FullLiftApi526EquationCircularOrifice,
+        GRAES,
+        Gas,
+        HEMSimsTwoPhase,
+        HtriGasLiquid,
+        HtriVapor,
+        Hybrid_Sonic,
+        ISO4126,
+        IncompressibleLiquid,
+        IncompressibleLiquidApi520,
+        IncompressibleLiquidCircularOrifice,
+        IncompressibleLiquidPartialFlashing,
+        Kr_BelneLia,
+        LiquidVaporDirect,
+        Liquid_Subcooled,
+        Machiels,
+        MixedA,
+        MixedAAndB2011,
+        MixedB,
+        MixedC,
+        MixedModel_DIERS_Method,
+        MixedModel_Kemeny_Method,
+        MixedModel_Omega_Method,
+        Mixed_A_B,
+        Mixed_A_B_C,
+        Mixed_C,
+        Mixed_D,
+        Mixed_DIERS_Hydraulics,
+        Multiphase,
+        NBII_Liquid_Application_I,
+        Napier,
+        None,
+        OrificeArea,
+        RupDiscDynamicFragmentation,
+        SeatTightnessApi527CircularOrifice,
+        SimpleHEM,
+        Steam_Modified,
+        Stream,
+        TwoPhaseCorrectedDynamicApi520CircularOrifice,
+        TwoPhaseHyperbolicModel,
+        TwoPhaseNormaApi520CircularOrifice,
+        VapInt,
+        VesselJetFire,
+        API_Liquid = Liquid,
+        API_Vapour = Vapor,
+        Api520_Liquid = Liquid,
+        Api520_Steam = Steam,
+        Api520_Vapor = Vapor,
+        ApiLiquid = Liquid,
+        Direct_Integration = DirectIntegration,
+        MixedDirect = Mixed_Direct,
+        SteamRelief = Steam,
+        VaporRelief = Vapor
     }
     public enum ReliefOrificeSource
     {
@@ -142,7 +236,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
     }
     public enum eEquipmentType { Vessel_FireCalc, EquipmentBase }
     public enum eIterationCalcType { RLCFire }
-    public enum LineSizingMethod { Omega, Homogeneous, SinglePhase, Rigorous, Legacy = SinglePhase, Leung = Omega, MaxOmegaMethod = Omega, HomogeneousNonHEM = Homogeneous, ReDCorrelation = Rigorous, HemWithUpdate, OmegaMethod = Omega, HomogeneousFlow = Homogeneous, OmegaFlow = Omega, RigorousLineRating = Rigorous, SinglePhaseFlow = SinglePhase }
+    public enum LineSizingMethod { Omega, Homogeneous, SinglePhase, Rigorous, Legacy = SinglePhase, Leung = Omega, MaxOmegaMethod = Omega, HomogeneousNonHEM = Homogeneous, ReDCorrelation = Rigorous, HemWithUpdate, OmegaMethod = Omega, HomogeneousFlow = Homogeneous, OmegaFlow = Omega, RigorousLineRating = Rigorous, SinglePhaseFlow = SinglePhase, LinearInterpolation = HemWithUpdate + 1, CalculationOFF, CompressibleGas, Darcy, GpaBackPressure, Incompressible, PSVFriction, Use_Hydraulics_For_Line_Sizing, Use_Perrys_Incompressible_List_Length, Zero }
     /// <summary>
     /// Empty = -1 marks that no source is chosen; the members after it are numbered from 0.
     /// </summary>
@@ -159,7 +253,27 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Manual = Specified,
         FromControlValveFailure = 7,
         FromFireHeating,
-        UseOperatingTemperature
+        UseOperatingTemperature,
+        AutoCalculate = 8,
+        BubblePoint = 9,
+        CalcNormalOperatorConditions = 10,
+        CalculatedForFire = 11,
+        CalculatedReliefTemperature = 12,
+        Constant = 13,
+        Fixed = 14,
+        HTPropPkg = 15,
+        LastCalculatedValue = 16,
+        MIX_CALCD_TEMP = 17,
+        Process = 18,
+        ProcessVaporFraction = 19,
+        ReliefTempSourceUserSpecifiedTemp = 20,
+        Stream = 21,
+        TemperatureVapor = 22,
+        UDTemp = 23,
+        UseVF = 24,
+        UserInputVFrac = 25,
+        UserSpecified = 26,
+        VaporFractionValue = 27
     }
     public enum ReliefLoadCalculationType
     {
@@ -202,7 +316,8 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Api_620,
         ApiUsc2119 = Api_620,
         ApiPub2000 = Api_650,
-        ApiCodeForBottomsOrCombinedCases = 2
+        ApiCodeForBottomsOrCombinedCases = 2,
+        API650 = Api_650
     }
     public enum StorageTankVentDevice
     {

@@ -14,6 +14,17 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// Subcritical flow
         /// </summary>
         Subcritical,
-        SubCritical = Subcritical
+        SubCritical = Subcritical,
+        CAPACITY = Subcritical + 1,
+        HEAD,
+        Headered,
+        Homogeneous,
+        Normal,
+        Rated,
+        Sonic,
+        SubSonic,
+        SuperSonic,
+        TwoPhase,
+        Vapor
     }
 }

@@ -24,6 +24,18 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// </summary>
         Supercritical,
         SupercriticalOrDefault = Supercritical,
-        Gas = Vapor
+        Gas = Vapor,
+        AqueousPhaseInSystem = Supercritical + 1,
+        Compressed,
+        HEM,
+        LiquidOnly,
+        Mixed,
+        Multiphase,
+        SinglePhase,
+        Unknown,
+        UserSpecified,
+        VaporLiquid,
+        VaporOnly,
+        SuperCritical = Supercritical
     }
 }

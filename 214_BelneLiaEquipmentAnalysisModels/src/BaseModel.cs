@@ -15,7 +15,7 @@ namespace BelneLia.EquipmentAnalysis.Models
     /// </summary>
     public abstract class BaseModel : ReferencedReferenceHolder, IBaseModel, INotifyPropertyChanged
     {
-        internal AcsSeBaseModel DataModel { get; private set; }
+        public AcsSeBaseModel DataModel { get; private set; }
         object IBaseModel.DataModel => DataModel;
 
         protected BaseModel(ModelRegistry modelRegistry, AcsSeBaseModel dataModel)
@@ -130,7 +130,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         /// Copies through every property holding a process variable on the source; with
         /// onlyUserSpecified set, values from other specifiers are skipped.
         /// </summary>
-        public virtual void CopyFrom(BaseModel model, bool onlyUserSpecified)
+        public virtual void CopyFrom(BaseModel model, bool onlyUserSpecified = false)
         {
             foreach (var improp in GetType().GetProperties())
             {

@@ -499,6 +499,11 @@ namespace BelneLia.EquipmentAnalysis.Models
             return Value.ValueIn(uom, pressureReference);
         }
 
+        /// <summary>The value in the unit, read against the unit's own reference (gauge for barg).</summary>
+        public double ValueIn(PressureUnit uom) => ValueIn(uom, Units.ReferenceOf(uom));
+
+        public bool Specify(double value, PressureUnit uom, IVariableSpecifier specifier = null) => Specify(value, uom, Units.ReferenceOf(uom), specifier);
+
         /// <summary>
         /// The reference is switched before the magnitude is written, so the difference is taken
         /// relative to the new reference. The result is true if either the reference or the

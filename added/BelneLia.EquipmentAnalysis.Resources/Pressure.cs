@@ -34,6 +34,10 @@ namespace BelneLia.EquipmentAnalysis.Resources
         }
 
         public static Pressure Absolute(double value, PressureUnit unit) => new Pressure(value, unit, PressureReference.Absolute);
+        public static Pressure Gauge(double value, PressureUnit unit) => new Pressure(value, unit, PressureReference.Gauge);
+
+        /// <summary>The ambient pressure (see Ambient).</summary>
+        public static Pressure AmbientPressure => Ambient;
 
         public PressureReference Reference { get; }
 

@@ -77,6 +77,9 @@ namespace BelneLia.EquipmentAnalysis.Resources
 
         public bool Equals(T other) => !ReferenceEquals(other, null) && InnateValue.Equals(other.InnateValue);
 
+        /// <summary>True when the values differ beyond the default tolerances of MyMath.ValuesDiffer.</summary>
+        public bool DiffersFrom(T other) => ReferenceEquals(other, null) || MyMath.ValuesDiffer(InnateValue, other.InnateValue);
+
         public override bool Equals(object obj) => obj is T other && Equals(other);
 
         public override int GetHashCode() => InnateValue.GetHashCode();

@@ -6,7 +6,7 @@ namespace BelneLia.EquipmentAnalysis.Resources
     /// <summary>
     /// The units by name. Every unit of every unit type is in List.
     /// </summary>
-    public static class Units
+    public static partial class Units
     {
         public static readonly ScalarUnit One = (ScalarUnit)UnitTypes.Scalar.InnateUnit;
         public static readonly ScalarUnit Percent = new ScalarUnit(UnitTypes.Scalar, "%", 0.01);

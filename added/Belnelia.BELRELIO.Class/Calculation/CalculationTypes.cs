@@ -16,9 +16,13 @@ using Belnelia.BELRELIO.DynamicDataCache;
 
 namespace Belnelia.BELRELIO.Calculation
 {
+	// A calculation is either C# code compiled into its group (the default) or a step run by an
+	// external calculation engine; the builder shows code only for the first, and the code
+	// generator emits it for CSharpCode, so the two names are one kind.
 	public enum CalculationTypes
 	{
 		InLine,
-		CSharpCode
+		External,
+		CSharpCode = InLine
 	}
 }

@@ -45,7 +45,7 @@ namespace Belnelia.BELRELIO.Class
 		public static string DataType { get { return "DataType"; } }
 		private static readonly Guid defaultComponentGuid = new Guid("{B5CFE997-8E3D-5360-B898-687011DFD0FF}");
 		public static Guid DefaultComponentGuid { get { return defaultComponentGuid; } }
-		public static int DefaultComponentID { get { return 30000; } }
+		public static int DefaultComponentID { get { return 130000; } }
 		public static string DefaultComponentName { get { return "Class"; } }
 		public static string DefaultValue { get { return "DefaultValue"; } }
 		public static string Description { get { return "Description"; } }

@@ -97,11 +97,19 @@ namespace ATVAcolDrawings
 
         public string DrawingName { get; set; }
 
+        private IATVApp _app;
+
         public void SetApp(IATVApp app)
         {
-            if (app != null)
+            _app = app;
+            Refresh();
+        }
+
+        public void Refresh()
+        {
+            if (_app != null)
             {
-                _drawing.Draw(app);
+                _drawing.Draw(_app);
             }
         }
 

@@ -1,0 +1,13 @@
+using System;
+using System.Collections;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.UOM;
+
+namespace Belnelia.BELRELIO.Attribute
+{
+	public interface IAttributeRepositoryController : IClassedItemController
+	{
+	}
+}

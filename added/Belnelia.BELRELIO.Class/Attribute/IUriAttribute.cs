@@ -1,0 +1,16 @@
+using System;
+using System.Collections;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.UOM;
+
+namespace Belnelia.BELRELIO.Attribute
+{
+	public interface IUriAttribute
+	{
+		Uri EvaluatedResult { get; }
+		Uri GetUri();
+		string GetString();
+	}
+}

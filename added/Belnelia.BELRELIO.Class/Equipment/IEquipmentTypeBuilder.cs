@@ -1,0 +1,14 @@
+using System;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.Attribute;
+using Belnelia.BELRELIO.Location;
+
+namespace Belnelia.BELRELIO.Equipment
+{
+	public interface IEquipmentTypeBuilder : IClassedItemBuilder
+	{
+		IEquipmentType CreateEquipmentType();
+	}
+}

@@ -1,0 +1,11 @@
+using Belnelia.BELRELIO.Attribute;
+
+namespace Belnelia.BELRELIO.Location
+{
+	/// <summary>
+	/// A location: an attributed item that equipment and commodity prices refer to by ID.
+	/// </summary>
+	public interface ILocationDefinition : IAttributedItem
+	{
+	}
+}

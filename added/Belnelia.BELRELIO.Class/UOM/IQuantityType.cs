@@ -1,0 +1,14 @@
+using System;
+using System.Collections;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.UOM;
+
+namespace Belnelia.BELRELIO.UOM
+{
+	public interface IQuantityType : IDisplayedItem
+	{
+		IUOM[] ListUOMs();
+	}
+}

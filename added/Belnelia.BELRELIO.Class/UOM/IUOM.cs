@@ -1,0 +1,16 @@
+using System;
+using System.Collections;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.UOM;
+
+namespace Belnelia.BELRELIO.UOM
+{
+	public interface IUOM : IDisplayedItem
+	{
+		int PureQuantityTypeID { get; }
+		double ConvertToBaseUOM(double value);
+		double ConvertFromBaseUOM(double baseValue);
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for Infragistics.Windows.DataPresenter.HeaderPrefixArea: the corner cell left of the field headers.
+using System.Windows.Controls;
+
+namespace Infragistics.Windows.DataPresenter
+{
+    public class HeaderPrefixArea : Control
+    {
+    }
+}

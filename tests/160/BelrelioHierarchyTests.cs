@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using Belnelia.BELRELIO.Hierarchy;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.Enterprise.Repository.Query;
+using Belnelia.Enterprise.Workspace;
+using Xunit;
+
+namespace BelneLia.Suite.Tests
+{
+    public class BelrelioHierarchyTests
+    {
+        // Opens a workspace whose hierarchy component reads an XML file, as a program does.
+        private static HierarchyRepository OpenHierarchyRepository()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "hier" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Hierarchies.xml"),
+                "<HierarchyConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Hierarchy\" />");
+            File.WriteAllText(Path.Combine(dir, "Ws.xml"),
+                "<workspace><name>Ws</name><versionStrategy>Working</versionStrategy>" +
+                "<workspaceComponent><name>Hierarchies</name><ID>" + Constants.DefaultComponentID + "</ID>" +
+                "<assemblyName>" + typeof(HierarchyRepositoryController).Assembly.GetName().Name + "</assemblyName>" +
+                "<classTypeName>" + typeof(HierarchyRepositoryController).FullName + "</classTypeName>" +
+                "<configurationSource>Hierarchies.xml</configurationSource></workspaceComponent></workspace>");
+            Workspace workspace = new Workspace();
+            workspace.Setup(dir, "Ws.xml", "");
+            workspace.Initialize();
+            Assert.Null(workspace.InitializeException);
+            IRepositoryController controller = (IRepositoryController)workspace.Find(typeof(IHierarchyController));
+            return (HierarchyRepository)controller.GetRepository(AllItemQuery.CreateQuery());
+        }
+
+        [Fact]
+        public void HierarchyIsBuiltAndItsChildrenSortedByName()
+        {
+            HierarchyRepository repository = OpenHierarchyRepository();
+            HierarchyDefinitionBuilder builder = new HierarchyDefinitionBuilder(repository);
+            builder.SetIdentity(701, Guid.NewGuid(), "Site");
+            builder.AddNode("Plant", null, HierarchyNodeType.EmptyNode);
+            builder.AddNode("Pumps", "Plant", HierarchyNodeType.EmptyNode);
+            builder.AddNode("Boilers", "Plant", HierarchyNodeType.EmptyNode);
+            builder.AddNode("Compressors", "Plant", HierarchyNodeType.EmptyNode);
+            builder.ChildSortOrder = SortOrder.NameAscending;
+            IHierarchyDefinition site = builder.CreateHierarchyDefinition();
+
+            IHierarchyNodeDefinition[] units = site.RootNode.ChildNodes;
+            Assert.Equal(new[] { "Boilers", "Compressors", "Pumps" }, Array.ConvertAll(units, n => n.Name));
+            Assert.Equal("Plant.Compressors", units[1].Path);
+
+            IHierarchyNodeDefinition[] byNameDescending = site.RootNode.SortedChildNodes(site.CreateChildSortOrder(SortOrder.NameDescending));
+            Assert.Equal(new[] { "Pumps", "Compressors", "Boilers" }, Array.ConvertAll(byNameDescending, n => n.Name));
+        }
+    }
+}
