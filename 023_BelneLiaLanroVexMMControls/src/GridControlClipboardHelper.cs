@@ -9,7 +9,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.Engineering.GridControls;
 using BelneLia.Engineering.GridControls.EventArgs;
 using BelneLia.Engineering.GridControls.Internal;
-using BelneLia.Engineering.GridControls.Internal.Extensions;
 using BelneLia.WpfControls.Engineering;
 
 

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Visibility;
 using BelneLia.LanroVex.MMControls;
 using Adb = BelneLia.Adb.Interfaces;
 using Infragistics.Windows.Editors;

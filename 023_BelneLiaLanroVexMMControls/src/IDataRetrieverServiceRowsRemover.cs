@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Visibility;
 using BelneLia.LanroVex.MMControls;
 
 

@@ -1,6 +1,5 @@
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsViewModel.Visibility;
 
 namespace BelneLia.LanroVex.MMControls
 {

@@ -2,7 +2,6 @@ namespace BelneLia.LanroVex.MMControls {
 	using System.Windows;
 	using System.Windows.Controls;
 	using BelneLia.Adb.Interfaces;
-	using BelneLia.LanroVex.Utilities.Math.Constants;
 	using Adb = BelneLia.Adb.Interfaces;
 
 	/// <summary>

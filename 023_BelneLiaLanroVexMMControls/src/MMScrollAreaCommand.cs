@@ -11,7 +11,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 
-using BelneLia.Engineering.MC.Contract.MCViewModel;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel.ViewData;

@@ -12,7 +12,6 @@ namespace BelneLia.LanroVex.MMControls
     using System.Text;
 
     using BelneLia.WpfControls.Engineering;
-    using BelneLia.WpfControls.ScopeExplorer;
     using System.Windows.Resources;
     using System.Windows.Data;
     using System.Windows.Controls.Primitives;

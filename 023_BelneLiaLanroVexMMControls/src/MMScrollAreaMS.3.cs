@@ -18,7 +18,6 @@ using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.Engineering.GridControls;
 using BelneLia.Engineering.GridControls.Bindings;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.WpfControls.Engineering.Controls;
 
 namespace BelneLia.LanroVex.MMControls
 {

@@ -13,7 +13,6 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Automation.Peers;
 
-using Infragistics.Controls.Menus;
 using Infragistics.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
@@ -21,16 +20,12 @@ using Infragistics.Windows.DataPresenter.Events;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Composite.Events;
 
-using BelneLia.WpfControls.Engineering.ContextMenu;
 
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls.Ads.ViewModelProperties;
 using BelneLia.LanroVex.MMControls.Plotting;
-using BelneLia.LanroVex.MMControls.Panel;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.Visualisation.Controls.Common;
-using BelneLia.LanroVex.MMControls.AttachAdapters;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using BelneLia.Engineering.GridControls;
 using BelneLia.Visualisation.Controls.Support.AutomationPeers;
@@ -39,12 +34,9 @@ using GridDataColumn = BelneLia.Engineering.GridControls.DataColumn;
 using GridDataRow = BelneLia.Engineering.GridControls.DataRow;
 using GridDataTable = BelneLia.Engineering.GridControls.DataTable;
 using GridDataCellInfo = BelneLia.Engineering.GridControls.DataCellInfo;
-using GridLengthType = BelneLia.Engineering.GridControls.LengthType;
-using GridSelectionChangedEventArgs = BelneLia.Engineering.GridControls.SelectionChangedEventArgs;
 using GridBindingDataColumn = BelneLia.Engineering.GridControls.Bindings.BindingDataColumn;
 using GridBindingDataRow = BelneLia.Engineering.GridControls.Bindings.BindingDataRow;
 using GridBindingDataTable = BelneLia.Engineering.GridControls.Bindings.BindingDataTable;
-using GridBindingDataCell = BelneLia.Engineering.GridControls.Bindings.BindingDataCell;
 
 namespace BelneLia.LanroVex.MMControls
 {

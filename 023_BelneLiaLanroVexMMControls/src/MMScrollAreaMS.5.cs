@@ -13,24 +13,17 @@ using System.Windows.Interop;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.ViewModelData;
 using BelneLia.LanroVex.MMControls.Properties;
 using BelneLia.Engineering.GridControls;
 using BelneLia.Engineering.GridControls.EventArgs;
 using BelneLia.Engineering.GridControls.Bindings;
-using BelneLia.Engineering.GridControls.Commands;
 using BelneLia.Engineering.GridControls.Internal;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Infrastructure;
-using BelneLia.Visualisation.CommonShell.Wpf.Services;
-using BelneLia.Visualisation.Controls.Tools;
 using BelneLia.InContextGuidance;
 using BelneLia.InContextGuidance.Widgets;
 using BelneLia.WpfControls.Engineering;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
-using BelneLia.WpfControls.Engineering.Utility;
-using BelneLia.CxsDataViewModel;
 using System.Collections;
 
 namespace BelneLia.LanroVex.MMControls

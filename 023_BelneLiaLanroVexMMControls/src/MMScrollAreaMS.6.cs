@@ -16,8 +16,6 @@ using BelneLia.Engineering.GridControls.Internal;
 using BelneLia.InContextGuidance.CfsNet;
 using Microsoft.Practices.Unity;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.Engineering.BelneLia.VisualFramework.Simulator.Shell;
-using BelneLia.Engineering.LanroVexUIForms;
 using BelneLia.LanroVex;
 
 namespace BelneLia.LanroVex.MMControls

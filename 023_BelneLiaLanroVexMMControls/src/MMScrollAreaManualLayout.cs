@@ -13,7 +13,6 @@ using System.Collections;
 using System.Windows.Data;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.CydaRa.CxsSimulation;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -49,7 +48,7 @@ namespace BelneLia.LanroVex.MMControls
             BindingOperations.SetBinding(DataGrid, DataPresenterBase.DataSourceProperty, new Binding("MMRecords") { Source = this });
         }
 
-        protected override void SetFieldWidthMode(BelneLia.CydaRa.CxsSimulation.FieldSizeMode mode)
+        protected override void SetFieldWidthMode(FieldSizeMode mode)
         {
             base.SetFieldWidthMode(mode);
             foreach (MMScrollAreaColumn colUI in this.MMColumns)

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using Infragistics.Controls.Grids;
 using Infragistics.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
@@ -12,15 +11,11 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
-using BelneLia.LanroVex.MMController;
-using BelneLia.LanroVex.MMController.Utils;
-using BelneLia.Engineering.GridControls.GridControls.UIGridControls;
 using BelneLia.WpfControls.Engineering;
 using System.Windows.Media;
 using Microsoft.CSharp.RuntimeBinder;
 using Binding = System.Windows.Data.Binding;
 using System.Windows.Markup;
-using BelneLia.WpfControls.Engineering.EditUnit;
 
 namespace BelneLia.LanroVex.MMControls
 {

@@ -15,7 +15,6 @@ using System;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using System.Linq;
 using System.ComponentModel;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 
 namespace BelneLia.EDR.Modules.GeneralScreens
 {

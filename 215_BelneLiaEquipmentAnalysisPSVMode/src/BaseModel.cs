@@ -21,7 +21,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
     /// Base for models that hold unit-aware values in Properties, keyed by property name; TModel is
     /// the data model the detail form works on.
     /// </summary>
-    public class BaseModel<TModel> : BelneLia.EquipmentAnalysis.Infrastructure.BindableBase, IBaseModel where TModel : IBaseModel
+    public class BaseModel<TModel> : BelneLia.EquipmentAnalysis.Infrastructure.BindableBase, IBaseModel where TModel : BelneLia.EquipmentAnalysis.Infrastructure.IBaseModel
     {
         //' 'Includes all of the methods and variables used by the extended models.
 
@@ -170,6 +170,9 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 return _datapath;
             }
         }
+        /// <summary>The simulator's navigation names for PSVs, scenarios and tanks.</summary>
+        public ISimPSVNavigationStrings PSVNavigationStrings => Simulator.PSVNavigationStrings;
+
         public ISimMsgDictionary Simulator
         {
             get
@@ -361,13 +364,13 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 {
                     var updatedScenario = ((PrdConstraintsDefinition)System.Convert.ChangeType(Model, typeof(PrdConstraintsDefinition))).ReliefScenario;
                     var updatedRequirement = updatedScenario.PressureProtectionRequirement;
-                    object modelBeingUpdated = ((IBaseModel)updatedScenario).DataModel;
-                    object updatedModel = ((IBaseModel)updatedRequirement).DataModel;
+                    object modelBeingUpdated = ((BelneLia.EquipmentAnalysis.Infrastructure.IBaseModel)updatedScenario).DataModel;
+                    object updatedModel = ((BelneLia.EquipmentAnalysis.Infrastructure.IBaseModel)updatedRequirement).DataModel;
                     ea.GetEvent<ScenarioCalculationCompletedEvent>().Publish(new ScenarioCalculationCompletedEventArgs(modelBeingUpdated, updatedModel));
                 }
                 else if (Model is BelneLia.EquipmentAnalysis.Models.StorageTank) // Tank gets it's own notification
                 {
-                    var tankKey = ((IBaseModel)(BelneLia.EquipmentAnalysis.Models.StorageTank)System.Convert.ChangeType(Model, typeof(BelneLia.EquipmentAnalysis.Models.StorageTank))).DataModel;
+                    var tankKey = ((BelneLia.EquipmentAnalysis.Infrastructure.IBaseModel)(BelneLia.EquipmentAnalysis.Models.StorageTank)System.Convert.ChangeType(Model, typeof(BelneLia.EquipmentAnalysis.Models.StorageTank))).DataModel;
                     ea.GetEvent<TankCalculationCompletedEvent>().Publish(new TankCalculationCompletedEventArgs(tankKey));
                 }
             }
@@ -437,6 +440,25 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 retValue = System.Convert.ToDouble(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(Properties[propName].GetValue(), null, "ValueIn", new object[] { uom }, null, null, null));
             }
             return retValue;
+        }
+
+        /// <summary>
+        /// Writes the value into the property's process variable whether or not it changed: a pressure against the
+        /// reference, another quantity in the unit, anything else as is. byUser marks it user specified, else calculated.
+        /// </summary>
+        protected bool ForceSetProperty<T>(string propName, T value, IUnitOfMeasure uom, bool byUser, PressureReference? pressureReference)
+        {
+            AbstractProcessVariable pv;
+            return Properties.TryGetValue(propName, out pv) && ForceSetProperty(pv, value, uom, byUser, pressureReference);
+        }
+
+        protected bool ForceSetProperty<T>(AbstractProcessVariable pv, T value, IUnitOfMeasure uom, bool byUser, PressureReference? pressureReference)
+        {
+            IVariableSpecifier specifier = byUser ? (IVariableSpecifier)new UserSpecifier() : new CalculationSpecifier();
+            if (pressureReference.HasValue && pv is ProcessPressure)
+                return ((ProcessPressure)pv).Specify(System.Convert.ToDouble(value), (PressureUnit)uom, pressureReference.Value, specifier);
+            object[] args = uom != null ? new object[] { value, uom, specifier } : new object[] { value, specifier };
+            return System.Convert.ToBoolean(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(pv, null, "Specify", args, null, null, null));
         }
 
         /// <summary>
@@ -606,6 +628,15 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             return retValue;
         }
         
+        /// <summary>
+        /// Deletes the data model this model works on; subclasses first drop what they own.
+        /// </summary>
+        public virtual void Delete()
+        {
+            if (_model != null)
+                _model.Delete();
+        }
+
         public virtual void TellSimulatorForgetMessages()
         {
             string command;

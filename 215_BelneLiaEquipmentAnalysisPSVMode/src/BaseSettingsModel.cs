@@ -22,6 +22,9 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// direction as a change. Returns whether the value differed, even if Specify then declined
         /// it.
         /// </summary>
+        /// <summary>The name of the calling property (its setter passes it on to SetPreferencesValue).</summary>
+        protected static string GetPropertyName([CallerMemberName] string propertyName = null) => propertyName;
+
         protected bool SetPreferencesValue<TValue>(IProcessVar<TValue> prop, TValue value, bool notify = false, [CallerMemberName] string propertyName = null)
         {
             var oldValue = prop.Value;

@@ -8,7 +8,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
     /// of BaseModel, so each property is only as durable as its key string below.
     /// </summary>
     public class EquipmentBaseModel<TModel> : BaseModel<TModel> 
-        where TModel : IBaseModel
+        where TModel : BelneLia.EquipmentAnalysis.Infrastructure.IBaseModel
     {
         #region Public methods
 

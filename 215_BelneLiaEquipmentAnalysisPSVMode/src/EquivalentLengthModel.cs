@@ -1,8 +1,8 @@
+using Microsoft.VisualBasic.CompilerServices;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Infrastructure.Events;
 using Microsoft.Practices.Unity;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,7 +6,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
     /// <summary>
     /// Base Interface for main PSV property sets. This interface is model independent.
     /// </summary>
-    public interface IBaseModel
+    public interface IBaseModel : System.ComponentModel.INotifyPropertyChanged
     {
         /// <summary>
         /// Gets the owner of this property model 

@@ -4,9 +4,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
     using BelneLia.EquipmentAnalysis.Models;
     using Microsoft.Practices.Unity;
     using System;
-    using static BelneLia.EquipmentAnalysis.Infrastructure.Communications;
 
-    public abstract class IterationResultModel<TModel> : BaseModel<TModel> where TModel : IBaseModel
+    public abstract class IterationResultModel<TModel> : BaseModel<TModel> where TModel : BelneLia.EquipmentAnalysis.Infrastructure.IBaseModel
     {
         /// <summary>
         /// These strings are the stored keys; renaming them breaks reading results saved under the

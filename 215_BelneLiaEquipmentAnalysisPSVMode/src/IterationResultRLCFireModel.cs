@@ -5,7 +5,6 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
     using BelneLia.EquipmentAnalysis.Resources;
     using Microsoft.Practices.Unity;
     using System.Collections.Generic;
-    using static BelneLia.EquipmentAnalysis.Infrastructure.Communications;
 
     public class IterationResultRLCFireModel : IterationResultModel<FireCalculationIteration>
     {
@@ -69,43 +68,43 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         public double IterTime
         {
-            get { return GetProperty(s_IterTime, Units.min); }
+            get { return GetProperty<double>(s_IterTime, Units.min); }
             set { SetProperty(s_IterTime, value, true, Units.min); }
         }
 
         public double Temperature
         {
-            get { return GetProperty(s_Temperature, Units.C); }
+            get { return GetProperty<double>(s_Temperature, Units.C); }
             set { SetProperty(s_Temperature, value, true, Units.C); }
         }
 
         public double Density
         {
-            get { return GetProperty(s_Density, Units.kg_per_m3); }
+            get { return GetProperty<double>(s_Density, Units.kg_per_m3); }
             set { SetProperty(s_Density, value, true, Units.kg_per_m3); }
         }
 
         public double Enthalpy
         {
-            get { return GetProperty(s_Enthalpy, Units.kJ_per_kg); }
+            get { return GetProperty<double>(s_Enthalpy, Units.kJ_per_kg); }
             set { SetProperty(s_Enthalpy, value, true, Units.kJ_per_kg); }
         }
 
         public double Entropy
         {
-            get { return GetProperty(s_Entropy, Units.kJ_per_kg_K); }
+            get { return GetProperty<double>(s_Entropy, Units.kJ_per_kg_K); }
             set { SetProperty(s_Entropy, value, true, Units.kJ_per_kg_K); }
         }
 
         public double WettedSurfaceArea
         {
-            get { return GetProperty(s_WettedSurfaceArea, Units.m2); }
+            get { return GetProperty<double>(s_WettedSurfaceArea, Units.m2); }
             set { SetProperty(s_WettedSurfaceArea, value, true, Units.m2); }
         }
 
         public double HeatInput
         {
-            get { return GetProperty(s_HeatInput, Units.kJ_per_h); }
+            get { return GetProperty<double>(s_HeatInput, Units.kJ_per_h); }
             set { SetProperty(s_HeatInput, value, true, Units.kJ_per_h); }
         }
 
@@ -113,25 +112,25 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         {
             // Total heat flow is stored as an energy in kcal, not as a rate like HeatInput in
             // kJ/h.
-            get { return GetProperty(s_TotalHeatFlow, Units.kcal); }
+            get { return GetProperty<double>(s_TotalHeatFlow, Units.kcal); }
             set { SetProperty(s_TotalHeatFlow, value, true, Units.kcal); }
         }
 
         public double VaporMassFlow
         {
-            get { return GetProperty(s_VaporMassFlow, Units.kg_per_h); }
+            get { return GetProperty<double>(s_VaporMassFlow, Units.kg_per_h); }
             set { SetProperty(s_VaporMassFlow, value, true, Units.kg_per_h); }
         }
 
         public double VaporVolFlow
         {
-            get { return GetProperty(s_VaporVolFlow, Units.m3_per_h); }
+            get { return GetProperty<double>(s_VaporVolFlow, Units.m3_per_h); }
             set { SetProperty(s_VaporVolFlow, value, true, Units.m3_per_h); }
         }
 
         public double MassFlux
         {
-            get { return GetProperty(s_MassFlux, Units.kg_per_cm2_h); }
+            get { return GetProperty<double>(s_MassFlux, Units.kg_per_cm2_h); }
             set { SetProperty(s_MassFlux, value, true, Units.kg_per_cm2_h); }
         }
 
@@ -139,13 +138,13 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         {
             // The area is in cm2 to match the flux in kg/(cm2 h); for example, 500 kg/h over 10
             // cm2 gives 50 kg/(cm2 h).
-            get { return GetProperty(s_Area, Units.cm2); }
+            get { return GetProperty<double>(s_Area, Units.cm2); }
             set { SetProperty(s_Area, value, true, Units.cm2); }
         }
 
         public double PctVap
         {
-            get { return GetProperty(s_PctVap, Units.Percent); }
+            get { return GetProperty<double>(s_PctVap, Units.Percent); }
             set { SetProperty(s_PctVap, value, true, Units.Percent); }
         }
 

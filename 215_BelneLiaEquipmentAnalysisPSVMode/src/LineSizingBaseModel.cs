@@ -1,3 +1,4 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Linq;
 using Microsoft.Practices.Unity;
@@ -8,7 +9,6 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
     using BelneLia.EquipmentAnalysis.Models;
     using BelneLia.EquipmentAnalysis.Resources;
     using Microsoft.VisualBasic;
-    using Microsoft.VisualBasic.CompilerServices;
 
     /// <summary>
     /// A base class for line sizing models which provide common functionality and defines model notification mechanism.

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BelneLia.EquipmentAnalysis.PSVModelLibrary;
 using BelneLia.EquipmentAnalysis.Infrastructure; //for EnumString, CreationProperties
 using BelneLia.EquipmentAnalysis.Models;
-using BelneLia.EquipmentAnalysis.Engine; //for BaseModel
 
 using BelneLia.EquipmentAnalysis.Resources; //for DoubleRepresentation
 using BelneLia.EquipmentAnalysis.PSVControlResources; //for FormResource, UnitConversion, PipeSizeDataService
@@ -16,7 +15,6 @@ using Microsoft.Practices.Unity;
 
 
 using PSVSizingEngine;
-using PSVMessage = PSVSizingEngine.Message;
 using BelneLia.Hydraulics.Framework;
 using BelneLia.Hydraulics.PropertyUtilities;
 using BelneLia.Hydraulics.TeeJunctionMethodLib;
@@ -25,6 +23,8 @@ using BelneLia.Hydraulics.PipeFittingServer;
 using BelneLia.Hydraulics.FluidFlowInterfaceAndEnum;
 using BelneLia.Hydraulics.Data;
 
+using PipeSegment = BelneLia.Hydraulics.Framework.PipeSegment;
+using Swage = BelneLia.Hydraulics.Framework.Swage;
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary {
   internal class LineSizingPipe:
   LineSizingBaseModel<Pipe>,
@@ -136,7 +136,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary {
       }
       set
       {
-        SetPropertyDirect<double>(Model.EquivalentLength, value, unitType: Units.m);
+        SetPropertyDirect<double>(Model.EquivalentLength, value, uom: Units.m);
       }
     }
 
@@ -148,7 +148,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary {
       }
       set
       {
-        SetPropertyDirect<double>(Model.ActualLength, value, unitType: Units.m);
+        SetPropertyDirect<double>(Model.ActualLength, value, uom: Units.m);
       }
     }
 
@@ -160,7 +160,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary {
       }
       set
       {
-        SetPropertyDirect<double>(Model.ElevationChange, value, unitType: Units.m);
+        SetPropertyDirect<double>(Model.ElevationChange, value, uom: Units.m);
       }
     }
 
@@ -172,7 +172,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary {
       }
       set
       {
-        SetPropertyDirect<double>(Model.Roughness, value, unitType: Units.inch);
+        SetPropertyDirect<double>(Model.Roughness, value, uom: Units.inch);
       }
     }
 

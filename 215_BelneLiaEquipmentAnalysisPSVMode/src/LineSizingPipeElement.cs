@@ -5,6 +5,8 @@ using BelneLia.Hydraulics.Framework;
 using Microsoft.Practices.Unity;
 using System;
 
+using PipeSegment = BelneLia.EquipmentAnalysis.Models.PipeSegment;
+using Swage = BelneLia.EquipmentAnalysis.Models.Swage;
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {
     internal class LineSizingPipeElement : LineSizingBaseModel<PipeElement>, ILineSizingPipeElement

@@ -1,3 +1,4 @@
+using Microsoft.VisualBasic.CompilerServices;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Models;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
@@ -5,7 +6,6 @@ using BelneLia.EquipmentAnalysis.Resources;
 using BelneLia.Visualisation.CommonShell;
 using Microsoft.Practices.Unity;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;

@@ -1,3 +1,4 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -5,7 +6,6 @@ using Microsoft.Practices.Unity;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Practices.Composite.Events;
 
 using BelneLia.EquipmentAnalysis.Infrastructure;
@@ -15,7 +15,6 @@ using BelneLia.EquipmentAnalysis.Resources;
 using models = BelneLia.EquipmentAnalysis.Models;
 using _SYSTYPE = BelneLia.EquipmentAnalysis.Infrastructure.ReliefDeviceType;
 using System.Windows;
-using PropertyUtilities;
 using BelneLia.EquipmentAnalysis.Infrastructure.Events;
 using BelneLia.ABE.SafetyPlugin.Infrastructure.Events;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
@@ -534,9 +533,9 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
         }
 
-        public string get_FullName()
+        public string FullName
         {
-            return PRDSystemName;
+            get { return PRDSystemName; }
         }
 
         public _SYSTYPE SystemType
@@ -615,7 +614,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 var orig = DesignTemp;
                 if (value != orig)
                 {
-                    SetProperty(s_DesTemp, value, units: Units.C);
+                    SetProperty(s_DesTemp, value, uom: Units.C);
                 }
             }
         }
@@ -801,7 +800,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 double temp = this[true];
                 if (!ValuesAreClose(value, temp))
                 {
-                    SetProperty(s_OperTemp, value, units: Units.C);
+                    SetProperty(s_OperTemp, value, uom: Units.C);
                 }
             }
         }

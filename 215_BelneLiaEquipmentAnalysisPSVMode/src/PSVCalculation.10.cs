@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 
 using PSVSizingEngine;
-using SSUnitOp;
 using BelneLia.EquipmentAnalysis.Resources;
 using BelneLia.EquipmentAnalysis.Infrastructure;
-using PSVSizingEngine.CV.Gas;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
@@ -65,14 +63,14 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             if (vesselModel.FIREArea_IsCalculated)
             {
                 // Get TotalVolume
-                vesselModel.set_FIREExposedVolume(false, FireScenario.TotalVolume(vesselModel.FIREVesselType, vesselModel.get_FIREDiameter(true), vesselModel.get_FIREHeight(true), vesselModel.FIREHeadType));
+                vesselModel.FIREExposedVolume = FireScenario.TotalVolume(vesselModel.FIREVesselType, vesselModel.FIREDiameter, vesselModel.FIREHeight, vesselModel.FIREHeadType);
 
-                var oex = vesselModel.get_FIREExposedVolume(true);
+                var oex = vesselModel.FIREExposedVolume;
                 var odens = mPPPFluid.OverallDensity();
             }
             else
             {
-                double dTotVol = vesselModel.get_FIREExposedVolume(true);
+                double dTotVol = vesselModel.FIREExposedVolume;
                 // get liquid density
                 double dLiquidDens = mPPPFluid.OverallDensity();
             }
@@ -191,7 +189,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
                 //  total back pressure
                 double dInitTotBackkPa = ValveUtilities.CalcTotBackPress(SuperImpConstBackkPa, SuperImpVarbackPress_kPa, VarbackPress_kPa);
-                double coeffF_old = vesselModel.get_FIRECoeff_F(false);
+                double coeffF_old = vesselModel.FIRECoeff_F;
 
                 // Runs steps 2 to iNumIter + 1, so exactly iNumIter heating steps follow the
                 // baseline row.
@@ -206,9 +204,9 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     // Liquid level 0 and the count 1 are passed as constants, so the same exposed
                     // area is computed on every step.
                     eStatus = CalculateIndividualExposedArea(ref wetSurfArea, vesselModel.FIREArea_IsCalculated, vesselModel.FIREVesselType, vesselModel.FIREAdditionalAreaPct,
-                        vesselModel.get_FIREFlameHeight(true), vesselModel.FIREUOMFlameHeight, vesselModel.get_FIREHeight(true), vesselModel.FIREUOMHeight,
-                        vesselModel.get_FIREVesselElevation(true), vesselModel.FIREUOMVesselElevation, 0, vesselModel.FIREUOMLiqLevel, vesselModel.get_FIREDiameter(true),
-                        vesselModel.FIREUOMDiameter, vesselModel.get_FIREExposedArea(true), vesselModel.FIREUOMExposedArea, 1, heightType, ref strMsg);
+                        vesselModel.FIREFlameHeight, vesselModel.FIREUOMFlameHeight, vesselModel.FIREHeight, vesselModel.FIREUOMHeight,
+                        vesselModel.FIREVesselElevation, vesselModel.FIREUOMVesselElevation, 0, vesselModel.FIREUOMLiqLevel, vesselModel.FIREDiameter,
+                        vesselModel.FIREUOMDiameter, vesselModel.FIREExposedArea, vesselModel.FIREUOMExposedArea, 1, heightType, ref strMsg);
 
                     if (eStatus == CalculationStatusEnum.CalculationFailed)
                     {
@@ -263,7 +261,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
                     }
                     
-                    coeffF_new = vesselModel.get_FIRECoeff_F(false);
+                    coeffF_new = vesselModel.FIRECoeff_F;
                     double dHeatInput = 0;
                     eStatus = FireScenario.FireHeatInput(ref dHeatInput, myVM.FIREDrainage, false, ref coeffF_new, vesselModel.FIREInsThermCond,
                     vesselModel.FIREInsThk, mPPPFluid.Temperature(), iterModel.WettedSurfaceArea, 1, myVM.get_FIREWettedAreaExponent(true), ref strMsg);
@@ -296,7 +294,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     // should use vapor density average instead of liquid for Force time add up 
                     double vaporDensAve = (1 / iterModel.Density + (1 / iterModel.Density - dDpdh)) / 2.0;
 
-                    var iterTime = vesselModel.get_FIREExposedVolume(true) / vaporDensAve;
+                    var iterTime = vesselModel.FIREExposedVolume / vaporDensAve;
                     var tmpIterTime = myVM.FIREIterationList[x-2].IterTime;
                     // Time accumulates across steps: the previous row's time plus this step's
                     // share, with heat input divided by 60.
@@ -328,7 +326,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                         string kbMsg="";
                         // Kb is recomputed on each step because the critical pressure depends on
                         // this step's specific heat ratio.
-                        dKb = ValveUtilities.CalculateKb(valveType: valveType, SetPressure_kPaG: SetPress_kPaA, Overpressure_pct: OverPress_pct, Atm_Pressure_kPaA: AmbPress_bar, total_Back_Pressure_kPaG: myVM.get_TotBackPress(true), relPress_kPaG: RelPress_kPa, CritPress: CritPress, strMsg: ref kbMsg);
+                        dKb = ValveUtilities.CalculateKb(valveType: valveType, SetPressure_kPaG: SetPress_kPaA, Overpressure_pct: OverPress_pct, Atm_Pressure_kPaA: AmbPress_bar, total_Back_Pressure_kPaG: myVM.get_TotBackPress(true), relPress_kPaG: RelPress_kPa, CritPress: CritPress, strMsg: out kbMsg);
                     }
                     else
                     {
@@ -371,12 +369,12 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 myVM.set_RelTemp(false, myVM.FIREIterationList[iPeakArea_i - 1].Temperature);
                 // Exposed area and relief temperature are taken from the peak row, not the last
                 // step.
-                vesselModel.set_FIREExposedArea(false, myVM.FIREIterationList[iPeakArea_i - 1].WettedSurfaceArea);
-                myVM.set_FIREExposedArea(false, vesselModel.get_FIREExposedArea(false));
+                vesselModel.FIREExposedArea = myVM.FIREIterationList[iPeakArea_i - 1].WettedSurfaceArea;
+                myVM.set_FIREExposedArea(false, vesselModel.FIREExposedArea);
 
                 // flag as peak
                 myVM.FIREIterationList[iPeakArea_i - 1].IsMaxIteration = true;
-                vesselModel.set_FIRECoeff_F(false, coeffF_old);
+                vesselModel.FIRECoeff_F = coeffF_old;
 
                 double dPropMAnFlow = myVM.FIREIterationList[iPeakArea_i - 1].VaporMassFlow;
                 // Noise uses the peak mass flow and the properties stored at the peak.
@@ -394,7 +392,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 // peak flow back.
                 if (myVM.IsRatingCalc == false)
                 {
-                    vesselModel.set_FIRECalcRelFlow(false, dPropMAnFlow);
+                    vesselModel.FIRECalcRelFlow = dPropMAnFlow;
                     myVM.set_RelievingFlow(true, dPropMAnFlow);
                 }
                 return;

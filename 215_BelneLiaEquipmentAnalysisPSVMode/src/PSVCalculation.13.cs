@@ -1,3 +1,4 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -5,8 +6,6 @@ using System.Runtime.CompilerServices;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Models;
 using PSVSizingEngine;
-using Microsoft.VisualBasic.CompilerServices;
-using PSVPiping;
 using BelneLia.EquipmentAnalysis.PSVModelLibrary;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
@@ -526,16 +525,16 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 {
                     // Area and volume are reset only when calculated, so user-entered vessel areas
                     // survive.
-                    vessel.set_FIREExposedArea(false, Double.NaN);
-                    vessel.set_FIREExposedVolume(false, Double.NaN);
+                    vessel.FIREExposedArea = Double.NaN;
+                    vessel.FIREExposedVolume = Double.NaN;
                 }
                 // The F coefficient is cleared only for the ApiNewAbsorption_Burnout method, and
                 // only when it was calculated, so an entered F survives.
                 if (myVM.FIRECalculationType == FireCalcMethod.ApiNewAbsorption_Burnout
                     && vessel.FIRECoeff_F_IsCalculated)
-                    vessel.set_FIRECoeff_F(false, Double.NaN);
-                vessel.set_FIRECalcHeatInput(false, Double.NaN);
-                vessel.set_FIRECalcRelFlow(false, Double.NaN);
+                    vessel.FIRECoeff_F = Double.NaN;
+                vessel.FIRECalcHeatInput = Double.NaN;
+                vessel.FIRECalcRelFlow = Double.NaN;
             }
         }
 

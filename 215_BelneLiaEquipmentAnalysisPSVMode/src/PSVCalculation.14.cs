@@ -1,22 +1,10 @@
-using BelneLia.EquipmentAnalysis.BALLibrary.PropertyUtilityServices;
+using BelneLia.EquipmentAnalysis.Resources;
 using BelneLia.EquipmentAnalysis.Infrastructure;
-using BelneLia.EquipmentAnalysis.Infrastructure.Services.CalculationEngine;
-using BelneLia.EquipmentAnalysis.Infrastructure.Services.Unit;
-using BelneLia.EquipmentAnalysis.Model.Utilities.BLTransferModels.CommonModels;
-using BelneLia.EquipmentAnalysis.Model.Utilities.BLTransferModels.PSVReliefLoad;
-using BelneLia.EquipmentAnalysis.Models.CylinderCalcModel;
-using BelneLia.EquipmentAnalysis.Models.DesignData;
-using BelneLia.EquipmentAnalysis.PSVSystemModel;
 using PSVSizingEngine;
 using System;
 using System.Linq;
-using KCV = BelneLia.EquipmentAnalysis.Infrastructure.BALCalcVariablesConstants;
 using KPS = BelneLia.EquipmentAnalysis.PSVControlResources.FormResource;
-using MyMath = BelneLia.EquipmentAnalysis.Resources.MyMath;
-using MyVAR = BelneLia.EquipmentAnalysis.Infrastructure.Services.Common.VariableTypeService;
-using Prop = BelneLia.EquipmentAnalysis.BALLibrary.PropertyUtilityServices.Property;
 using PSVModelLib = BelneLia.EquipmentAnalysis.PSVModelLibrary.PSVScenarioModel;
-using UtilComServ = BelneLia.EquipmentAnalysis.Infrastructure.Services.Common.VariableUtility;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {
@@ -86,7 +74,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
       // nonzero; the geometry checks apply only when the area is calculated.
       if (!vessel.FIREArea_IsCalculated) // Not Calculated Area
       {
-        if (double.IsNaN(vessel.get_FIREExposedArea(true)) || vessel.get_FIREExposedArea(true) == 0f)
+        if (double.IsNaN(vessel.FIREExposedArea) || vessel.FIREExposedArea == 0f)
         {
 
           // Add Warning Message: Exposed Area is missing and not calculated
@@ -95,7 +83,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
           return myReady;
         }
 
-        if (myVM.FIRECalculationType == FireCalcMethod.CAPEOpen && (double.IsNaN(vessel.get_FIREExposedVolume(true)) || vessel.get_FIREExposedVolume(true) == 0f))
+        if (myVM.FIRECalculationType == FireCalcMethod.CAPEOpen && (double.IsNaN(vessel.FIREExposedVolume) || vessel.FIREExposedVolume == 0f))
         {
           // Add Warning Message: Exposed Volume is missing and not calculated
           MessageHandler(PSVMessage.MessageLevelEnum.LevelWarning, string.Format(KPS.FIREExposedVolumeMissing, vn.ToString()));
@@ -108,20 +96,20 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         // Check vessel geometry.  Need diameter or Height, and elevation.
         // If diameter or height is not checked, turn on indicator for calculated exposed area
-        if (vessel.get_FIREDiameter(true) == 0f | (vessel.FIREVesselType != VesselTypeEnum.Spherical && vessel.get_FIREHeight(true) == 0))
+        if (vessel.FIREDiameter == 0f | (vessel.FIREVesselType != VesselTypeEnum.Spherical && vessel.FIREHeight == 0))
         {
           MessageHandler(PSVMessage.MessageLevelEnum.LevelWarning, string.Format(KPS.FIRECalcAreaZero, vn.ToString()));
-          vessel.set_FIREExposedArea(isUS: false, 0);
-          vessel.set_FIRECalcRelFlow(isUS: true, 0);
-          myVM.set_TotalReliefLoad(isUS: true, 0);
-          vessel.set_FIRECalcHeatInput(isUS: false, 0);
+          vessel.FIREExposedArea = 0;
+          vessel.FIRECalcRelFlow = 0;
+          myVM.set_TotalReliefLoad(notify: true, 0);
+          vessel.FIRECalcHeatInput = 0;
           myReady = false;
           return myReady;
         }
 
         // If geometry is checked, then check for missing arguments
         // Diameter
-        if (double.IsNaN(vessel.get_FIREDiameter(true)))
+        if (double.IsNaN(vessel.FIREDiameter))
         {
           MessageHandler(PSVMessage.MessageLevelEnum.LevelWarning, string.Format(KPS.FIREDiameter, vss[vn - 1]));
           myReady = false;
@@ -129,7 +117,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         }
 
         // Height
-        if (double.IsNaN(vessel.get_FIREHeight(true)) && vessel.FIREVesselType != VesselTypeEnum.Spherical)
+        if (double.IsNaN(vessel.FIREHeight) && vessel.FIREVesselType != VesselTypeEnum.Spherical)
         {
           MessageHandler(PSVMessage.MessageLevelEnum.LevelWarning, string.Format(KPS.FIREHeight, vss[vn - 1]));
           myReady = false;
@@ -137,7 +125,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         }
 
         // Vessel elevation check
-        if (double.IsNaN(vessel.get_FIREVesselElevation(true)))
+        if (double.IsNaN(vessel.FIREVesselElevation))
         {
           MessageHandler(PSVMessage.MessageLevelEnum.LevelWarning, string.Format(KPS.FIREVesselElevation, vss[vn - 1]));
           myReady = false;
@@ -145,7 +133,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         }
 
         // Flame Height
-        if (double.IsNaN(vessel.get_FIREFlameHeight(true)))
+        if (double.IsNaN(vessel.FIREFlameHeight))
         {
           MessageHandler(PSVMessage.MessageLevelEnum.LevelWarning, string.Format(KPS.FIREFlameHeight, vss[vn - 1]));
           myReady = false;
@@ -153,7 +141,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         }
 
         // Flame height is less that vessel elevation
-        if (vessel.get_FIREFlameHeight(true) < vessel.get_FIREVesselElevation(true))
+        if (vessel.FIREFlameHeight < vessel.FIREVesselElevation)
         {
           MessageHandler(PSVMessage.MessageLevelEnum.LevelWarning, string.Format(KPS.FIREFlameLow, vn.ToString()));
           myReady = false;
@@ -183,7 +171,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             return myReady;
           }
         }
-        else if (double.IsNaN(vessel.get_FIRECoeff_F(false)) || vessel.get_FIRECoeff_F(false) == 0f)
+        else if (double.IsNaN(vessel.FIRECoeff_F) || vessel.FIRECoeff_F == 0f)
         {
           MessageHandler(PSVMessage.MessageLevelEnum.LevelWarning, string.Format(KPS.FIRECoeff_F, vss[vn - 1]));
           myReady = false;
@@ -197,11 +185,11 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
           var VesselLevel = 0.0;
           if (Vassel_Type == VesselTypeEnum.Horizontal | Vassel_Type == VesselTypeEnum.Spherical)
           {
-            VesselLevel = vessel.get_FIREDiameter(true);
+            VesselLevel = vessel.FIREDiameter;
           }
           else
           {
-            VesselLevel = vessel.get_FIREHeight(true);
+            VesselLevel = vessel.FIREHeight;
           }
 
           if (vessel.FIREArea_IsCalculated)
@@ -209,7 +197,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // The liquid level is compared with the diameter for horizontal and spherical vessels
             // and with the height otherwise. The over-limit test runs before the NaN test, so a
             // NaN level falls through to its own message.
-            if (MyMath.ValueExceeds(vessel.get_FIRELiqLevel(true), VesselLevel, 1e-12, 1e-12))
+            if (MyMath.ValueExceeds(vessel.FIRELiqLevel, VesselLevel, 1e-12, 1e-12))
             {
               var Vessel_CharLngth = "";
               if (Vassel_Type == VesselTypeEnum.Horizontal | Vassel_Type == VesselTypeEnum.Spherical)
@@ -225,13 +213,13 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
               myReady = false;
               return myReady;
             }
-            else if (double.IsNaN(vessel.get_FIRELiqLevel(true)))
+            else if (double.IsNaN(vessel.FIRELiqLevel))
             {
               MessageHandler(PSVMessage.MessageLevelEnum.LevelWarning, string.Format(KPS.FireLiqLevelNan, vn.ToString()));
               myReady = false;
               return myReady;
             }
-            else if (vessel.get_FIRELiqLevel(true) == 0)
+            else if (vessel.FIRELiqLevel == 0)
             {
               MessageHandler(PSVMessage.MessageLevelEnum.LevelWarning, string.Format(KPS.FIRELiqLevelMissing, vn.ToString()));
               myReady = false;

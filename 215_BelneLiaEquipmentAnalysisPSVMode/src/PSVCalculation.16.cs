@@ -41,7 +41,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			}
 			
 			// Performs a relief temperature calc if necessary.
-			if (myVM.RelTempSource == ReliefTemperatureSource.CalculatedReliefTemperature) {
+			if (myVM.get_RelTempSource() == ReliefTemperatureSource.CalculatedReliefTemperature) {
                 // Relief temperature is recalculated only when one of its inputs changes or the
                 // call is forced. Every missing input is reported before the calculation is
                 // skipped.
@@ -49,12 +49,12 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 {
                     bool hasErrors = false;
                     myVM.ClearScenarioMessages(PSVMessage.MessageLocationEnum.LocationFlowCalc);
-					if (double.IsNaN(myVM.VaporFraction))
+					if (double.IsNaN(myVM.get_VaporFraction()))
 					{
 						myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelWarning, FormResource.NoVaporFraction, PSVMessage.MessageLocationEnum.LocationFlowCalc);
                         hasErrors = true;
                     }
-					if (double.IsNaN(myVM.SetPress))
+					if (double.IsNaN(myVM.get_SetPress()))
 					{						
 						myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelWarning, FormResource.SetPress, PSVMessage.MessageLocationEnum.LocationFlowCalc);
 						hasErrors = true;
@@ -65,7 +65,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 						myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelWarning, FormResource.AtmPress, PSVMessage.MessageLocationEnum.LocationFlowCalc);
 						hasErrors = true;
 					}
-					if (double.IsNaN(myVM.OverPress))
+					if (double.IsNaN(myVM.get_OverPress()))
 					{						
 						myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelWarning, FormResource.OverPress, PSVMessage.MessageLocationEnum.LocationFlowCalc);
 						hasErrors = true;
@@ -171,12 +171,12 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
 			IsReady = IsCommonOrificeSizingReady(MessageHandler);
 			// A negative or NaN relieving flow blocks sizing; zero is allowed.
-			if (myVM.RelievingFlow < 0 | double.IsNaN(myVM.RelievingFlow)) {
+			if (myVM.get_RelievingFlow() < 0 | double.IsNaN(myVM.get_RelievingFlow())) {
 				MessageHandler.Invoke(PSVMessage.MessageLevelEnum.LevelWarning, FormResource.RelFlow);
 				IsReady = false;
 			}
 			// Kc is required only when a rupture disk is present.
-			if (myVM.RuptDisk & double.IsNaN(myVM.Coeff_Kc)) {
+			if (myVM.RuptDisk & double.IsNaN(myVM.get_Coeff_Kc())) {
 				MessageHandler.Invoke(PSVMessage.MessageLevelEnum.LevelWarning, FormResource.Coeff_Kc);
 				IsReady = false;
 			}
@@ -219,10 +219,10 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			// ORIFICE SIZE CALCULATION METHOD FOR LIQUIDS, SUPERCRITICAL FLUIDS, and NON-CERTIFIED FLUIDS (DOUBLE PHASE INDIVIDUALLY
 			// AND TWO PHASE INFINITE HOMOG)
 
-			Rel_Flow_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMRelievingFlow, UnitStrings.MassFlow_lbh, myVM.RelievingFlow, "MassFlow");
+			Rel_Flow_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMRelievingFlow, UnitStrings.MassFlow_lbh, myVM.get_RelievingFlow(), "MassFlow");
 
 			// Terminate calculation if Relief Rate is negative
-			if (myVM.RelievingFlow >= 0) {
+			if (myVM.get_RelievingFlow() >= 0) {
 				// Dividing by the capacity uncertainty factor raises the required flow when the
 				// factor is below one. For example, 9000 lb/h with a factor of 0.9 sizes for 10000
 				// lb/h.
@@ -236,23 +236,23 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			// the relief-condition values.
 			CalculateLiquidReliefProperties(PSVMessage.MessageLocationEnum.LocationOrificeCalc);
 
-			if (myVM.SpecGravity > 0) {
-				selGravity = myVM.SpecGravity;
+			if (myVM.get_SpecGravity() > 0) {
+				selGravity = myVM.get_SpecGravity();
             } else {
 				myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, FormResource.NoSG, PSVMessage.MessageLocationEnum.LocationOrificeCalc);
 				return;
 			}
 
-			if (myVM.RelViscosity > 0) {
-				selViscosity = myVM.RelViscosity;
+			if (myVM.get_RelViscosity() > 0) {
+				selViscosity = myVM.get_RelViscosity();
             } else {
 				myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, FormResource.NoFV, PSVMessage.MessageLocationEnum.LocationOrificeCalc);
 				return;
 			}
 
-            ATM_P_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMAtmPress, UnitStrings.AbsPressure_psiA, myVM.AtmPress, "AbsolutePressure");
+            ATM_P_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.get_UOMAtmPress(), UnitStrings.AbsPressure_psiA, myVM.AtmPress, "AbsolutePressure");
 
-            double SetPress_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSetPress, UnitStrings.GaugePressure_psiG, myVM.SetPress, "GaugePressure");
+            double SetPress_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.get_UOMSetPress(), UnitStrings.GaugePressure_psiG, myVM.get_SetPress(), "GaugePressure");
 
             // A gauge set pressure above minus atmospheric means a positive absolute set pressure.
             // For example, 100 psig plus 14.7 psia gives V_SP of 114.7 psia. A NaN set pressure
@@ -267,16 +267,16 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 				return;
 			}
 
-			OverP = myVM.OverPress;
+			OverP = myVM.get_OverPress();
 
 			SupImpConstBackP_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSuperImpConstBackPress, UnitStrings.AbsPressure_psiA, myVM.SuperImpConstBackPress, "AbsolutePressure");
 
 			SupImpVarBackP_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSuperImpVarBackPress, UnitStrings.DeltaPressure_psi, myVM.SuperImpVarBackPress, "DeltaPressure");
 
-			BuiltupBackP_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMBuiltupBackPress, UnitStrings.DeltaPressure_psi, myVM.BuiltupBackPress, "DeltaPressure");
+			BuiltupBackP_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMBuiltupBackPress, UnitStrings.DeltaPressure_psi, myVM.get_BuiltupBackPress(), "DeltaPressure");
 
-			if (myVM.Coeff_Kd > 0) {
-				Kd = myVM.Coeff_Kd;
+			if (myVM.get_Coeff_Kd() > 0) {
+				Kd = myVM.get_Coeff_Kd();
             } else {
 				myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, FormResource.NoKd, PSVMessage.MessageLocationEnum.LocationOrificeCalc);
 				return;
@@ -318,8 +318,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // Kc applies only when a rupture disk is combined with a device that is not itself a
             // rupture disk. In every other case Kc is 1, which has no effect.
             if ((myVM.PRDType != ReliefDeviceType.RuptureDisk) & myVM.RuptDisk) {
-				if (myVM.Coeff_Kc > 0) {
-					Kc = myVM.Coeff_Kc;
+				if (myVM.get_Coeff_Kc() > 0) {
+					Kc = myVM.get_Coeff_Kc();
                 } else {
 					myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, FormResource.NoKc, PSVMessage.MessageLocationEnum.LocationOrificeCalc);
 					return;
@@ -361,16 +361,16 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // conversion.
             backpressureInHysysUnits = ConvertToHysysUnits("AbsolutePressure", Tot_BackP_System, UnitStrings.AbsPressure_psi, 14.7, "psi");
 
-			temperatureInHysysUnits = myVM.RelTemp;
+			temperatureInHysysUnits = myVM.get_RelTemp();
 			// This overwrites the raw RelTemp assigned just above with its converted value.
-			temperatureInHysysUnits = ConvertToHysysUnits("Temperature", myVM.RelTemp, myVM.UOMRelTemp, 14.7, "psi");
+			temperatureInHysysUnits = ConvertToHysysUnits("Temperature", myVM.get_RelTemp(), myVM.get_UOMRelTemp(), 14.7, "psi");
 
 			// Flashing at relief temperature and total back pressure shows whether the liquid
 			// vaporizes across the device. The warning is raised only when the relieving vapor
 			// fraction xo is zero. A failed flash only warns and does not stop the sizing.
 			if (PhysicalPropPkgFluid.TPFlash(temperatureInHysysUnits, backpressureInHysysUnits)) {
 				//MPPCSPTVAPORMASSFRAC
-				if (PhysicalPropPkgFluid.VaporFraction() > 0 & myVM.xo == 0) {
+				if (PhysicalPropPkgFluid.VaporFraction() > 0 & myVM.get_xo() == 0) {
 					myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelWarning, FormResource.PRD_LiquidFlash, PSVMessage.MessageLocationEnum.LocationOrificeCalc);
                 }
             } else {
@@ -458,12 +458,12 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
 			IsReady = true;
 
-			if (myVM.RelievingFlow < 0 | double.IsNaN(myVM.RelievingFlow)) {
+			if (myVM.get_RelievingFlow() < 0 | double.IsNaN(myVM.get_RelievingFlow())) {
 				MessageHandler.Invoke(PSVMessage.MessageLevelEnum.LevelWarning, FormResource.RelFlow);
 				IsReady = false;
 			}
 
-			if (myVM.RuptDisk & double.IsNaN(myVM.Coeff_Kc)) {
+			if (myVM.RuptDisk & double.IsNaN(myVM.get_Coeff_Kc())) {
 				MessageHandler.Invoke(PSVMessage.MessageLevelEnum.LevelWarning, FormResource.Coeff_Kc);
 				IsReady = false;
 			}
@@ -478,12 +478,12 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			}
 
 			// Kp is required only when its option is not fromUser.
-			if (myVM.Coeff_Kp_opt != ProcessDataSource.fromUser && double.IsNaN(myVM.Coeff_Kp)) {
+			if (myVM.Coeff_Kp_opt != ProcessDataSource.fromUser && double.IsNaN(myVM.get_Coeff_Kp())) {
 				MessageHandler.Invoke(PSVMessage.MessageLevelEnum.LevelWarning, FormResource.Coeff_Kp);
 				IsReady = false;
 			}
 
-			if (myVM.Coeff_Kd <= 0d) {
+			if (myVM.get_Coeff_Kd() <= 0d) {
 				MessageHandler.Invoke(PSVMessage.MessageLevelEnum.LevelWarning, FormResource.NoKd);
 				IsReady = false;
 			}
@@ -501,18 +501,18 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
 			bool IsReady;
 
-			double Rel_Flow_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMRelievingFlow, UnitStrings.MassFlow_lbh, myVM.RelievingFlow, "MassFlow");
+			double Rel_Flow_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMRelievingFlow, UnitStrings.MassFlow_lbh, myVM.get_RelievingFlow(), "MassFlow");
 			if (Rel_Flow_Metric < 0 | double.IsNaN(Rel_Flow_Metric)) {
 				MessageHandler.Invoke(PSVMessage.MessageLevelEnum.LevelError, FormResource.NoRelFlow);
                 IsReady = false;
-            } else if (myVM.SpecGravity <= 0 | double.IsNaN(myVM.SpecGravity)) {
+            } else if (myVM.get_SpecGravity() <= 0 | double.IsNaN(myVM.get_SpecGravity())) {
 				MessageHandler.Invoke(PSVMessage.MessageLevelEnum.LevelError, FormResource.NoSG);
 				IsReady = false;
-            } else if (myVM.RelViscosity <= 0 | double.IsNaN(myVM.RelViscosity)) {
+            } else if (myVM.get_RelViscosity() <= 0 | double.IsNaN(myVM.get_RelViscosity())) {
 				MessageHandler.Invoke(PSVMessage.MessageLevelEnum.LevelError, FormResource.NoFV);
 				IsReady = false;
 			} else {
-				double SetPress_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSetPress, UnitStrings.GaugePressure_psiG, myVM.SetPress, "GaugePressure");
+				double SetPress_Metric = UnitConversion.ConvertToDefaultDisplayValue(myVM.get_UOMSetPress(), UnitStrings.GaugePressure_psiG, myVM.get_SetPress(), "GaugePressure");
 
                 // A zero or NaN set pressure is tested before a negative one, so each gets its own
                 // message.

@@ -1,5 +1,4 @@
 using Microsoft.VisualBasic;
-using PropertyUtilities;
 using System;
 using System.Collections.Generic;
 using BelneLia.EquipmentAnalysis.Infrastructure;

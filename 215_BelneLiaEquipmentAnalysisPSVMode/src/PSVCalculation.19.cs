@@ -2,14 +2,10 @@ using PSVSizingEngine;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Models;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
-using BelneLia.EquipmentAnalysis.Types;
 using System;
 using System.Linq;
-using FluidFlowInterfaceAndEnum;
-using BelneLia.EquipmentAnalysis.Engine;
 using System.IO.Compression;
 using MolecularWeight = System.Double;
-using BelneLia.Visualisation.CommonShell.Infrastructure;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {

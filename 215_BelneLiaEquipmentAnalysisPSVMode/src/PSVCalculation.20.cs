@@ -11,6 +11,7 @@ using BelneLia.Hydraulics.Data;
 using BelneLia.Hydraulics.PropertyUtilities;
 using BelneLia.Hydraulics.HTFSMethodLib;
 
+using PropertyType = BelneLia.Hydraulics.PropertyUtilities.PropertyType;
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {
 	/// <summary>

@@ -5,7 +5,6 @@ using BelneLia.Hydraulics.Data;
 using BelneLia.Hydraulics.PropertyUtilities;
 using BelneLia.Hydraulics.TeeJunctionMethodLib;
 using BelneLia.Hydraulics.SSNetworkSolver;
-using BelneLia.EquipmentAnalysis.Engine;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using System.Diagnostics;
@@ -15,6 +14,7 @@ using BelneLia.EquipmentAnalysis.Models;
 using Microsoft.Practices.Unity;
 using PSVSizingEngine;
 
+using PipeSegment = BelneLia.Hydraulics.Framework.PipeSegment;
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {
     public partial class PSVCalculation: IDisposable

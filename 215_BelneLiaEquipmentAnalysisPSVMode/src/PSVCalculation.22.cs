@@ -1,20 +1,12 @@
+using Microsoft.VisualBasic.CompilerServices;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using System;
 using System.Windows.Forms;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
-using BelneLia.Hydraulics.SSSteadyStateUnits;
-using BelneLia.Hydraulics.Framework.Info;
 using BelneLia.Hydraulics.Framework;
 using BelneLia.Hydraulics.SSNetworkSolver;
-using PipeFittingServer;
-using BelneLia.Hydraulics.Engine;
-using FluidFlowInterfaceAndEnum;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
-using Microsoft.VisualBasic.CompilerServices;
 using System.Windows;
 using PSVSizingEngine;
-using BelneLia.Hydraulics.Framework.Utility;
-using BelneLia.Hydraulics.Framework.Data;
 using Microsoft.Practices.Unity;
 using System.Xml.Schema;
 using System.Windows.Controls;
@@ -217,7 +209,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     }
 
             // Over Pressure
-            OverPres = myVM.get_OverPress(recalculate: true);
+            OverPres = myVM.get_OverPress(DoChainUpdates: true);
             SuperimpConstBP = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSuperImpConstBackPress, UnitStrings.AbsPressure_psiA, myVM.SuperImpConstBackPress, "AbsolutePressure");
             SuperImpVarBP = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSuperImpVarBackPress, UnitStrings.DeltaPressure_psi, myVM.SuperImpVarBackPress, "DeltaPressure");
             double Buil1 = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMBuiltupBackPress, UnitStrings.DeltaPressure_psi, myVM.get_BuiltupBackPress(recalculate: true), "DeltaPressure");

@@ -16,11 +16,11 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         public void CalculateVaporLineSizingConstraints()
         {
             // Convert the VM's values to the default display units
-            double pATmVal = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMAtmPress(true), UnitStrings.AbsPressure_barA, myVM.AtmPress, "AbsolutePressure");
-            double pPressVal = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSetPress(true), UnitStrings.GaugePressure_barG, myVM.SetPress(true), "GaugePressure");
+            double pATmVal = UnitConversion.ConvertToDefaultDisplayValue(myVM.get_UOMAtmPress(true), UnitStrings.AbsPressure_barA, myVM.AtmPress, "AbsolutePressure");
+            double pPressVal = UnitConversion.ConvertToDefaultDisplayValue(myVM.get_UOMSetPress(true), UnitStrings.GaugePressure_barG, myVM.get_SetPress(true), "GaugePressure");
             double pSICBPVal = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSuperImpConstBackPress, UnitStrings.AbsPressure_barA, myVM.SuperImpConstBackPress, "AbsolutePressure");
             double pSIVBPVal = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSuperImpVarBackPress, UnitStrings.DeltaPressure_bar, myVM.SuperImpVarBackPress, "DeltaPressure");
-            double pBBP = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMBuiltupBackPress, UnitStrings.DeltaPressure_bar, myVM.BuiltupBackPress(true), "DeltaPressure");
+            double pBBP = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMBuiltupBackPress, UnitStrings.DeltaPressure_bar, myVM.get_BuiltupBackPress(true), "DeltaPressure");
             double pInPDrop = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMPDrop, UnitStrings.DeltaPressure_bar, myVM.InPDrop, "DeltaPressure");
             double pOutPDrop = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMPDrop, UnitStrings.DeltaPressure_bar, myVM.OutPDrop, "DeltaPressure");
             double pOutExitVel = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMOutExitVel, UnitStrings.Velocity_ms, myVM.OutExitVel, "Velocity");
@@ -45,7 +45,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // backpressure. The constant part is absolute, so atmospheric pressure is subtracted
             // to bring the sum to gauge. For example, 2 barG - (1.5 barA + 0.2 bar - 1.013 barA) =
             // 1.313 bar.
-            double pOutMaxPDropLimit = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMMaxAllowBP, UnitStrings.GaugePressure_barG, myVM.MaxAllowBP(true), "GaugePressure") - (pSICBPVal + pSIVBPVal - pATmVal);
+            double pOutMaxPDropLimit = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMMaxAllowBP, UnitStrings.GaugePressure_barG, myVM.get_MaxAllowBP(true), "GaugePressure") - (pSICBPVal + pSIVBPVal - pATmVal);
             myVM.OutMaxPDrop = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.DeltaPressure_bar, myVM.UOMMaxPDrop, pOutMaxPDropLimit, "DeltaPressure");
 
             // The status is captured before any messages are added. Only a status that was
@@ -81,7 +81,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     bOutletBackPressureOk = false;
                     string displayUnit = DefaultUnits.Instance.DPDisplayUnit;
                     var pressureDropDeltaDisplay = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.DeltaPressure_bar, displayUnit, pOutPDrop, "DeltaPressure");
-                    var backBuildBackPressureDisplay = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMBuiltupBackPress, displayUnit, myVM.BuiltupBackPress(true), "DeltaPressure");
+                    var backBuildBackPressureDisplay = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMBuiltupBackPress, displayUnit, myVM.get_BuiltupBackPress(true), "DeltaPressure");
                     myVM.AddLineSizingConstraintMessage(PSVMessage.MessageLevelEnum.LevelWarning, string.Format(FormResource.CalcPDrop, pressureDropDeltaDisplay, displayUnit,
                         backBuildBackPressureDisplay, displayUnit), PSVMessage.MessageLocationEnum.LocationLineSizingConstraints);
                     
@@ -124,7 +124,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     bOutletBackPressureOk = false;
                     string displayUnit = DefaultUnits.Instance.DPDisplayUnit;
                     var pressureDropDeltaDisplay = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.DeltaPressure_bar, displayUnit, pOutPDrop, "DeltaPressure");
-                    var backBuildBackPressureDisplay = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMBuiltupBackPress, displayUnit, myVM.BuiltupBackPress(true), "DeltaPressure");
+                    var backBuildBackPressureDisplay = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMBuiltupBackPress, displayUnit, myVM.get_BuiltupBackPress(true), "DeltaPressure");
                     myVM.AddLineSizingConstraintMessage(PSVMessage.MessageLevelEnum.LevelWarning, string.Format(FormResource.CalcPDrop, pressureDropDeltaDisplay, displayUnit,
                         backBuildBackPressureDisplay, displayUnit), PSVMessage.MessageLocationEnum.LocationLineSizingConstraints);
                 }
@@ -150,7 +150,6 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         #region AddMessageDelegate
         public delegate void AddMessageDelegate(PSVMessage.MessageLevelEnum level, string message);
-        public delegate void RanCalculationsEventHandler();
         #endregion
 
         protected enum ExpectedPhase

@@ -1,8 +1,7 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PropertyUtilities;
-using Microsoft.VisualBasic.CompilerServices;
 using System.Windows.Forms;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using BelneLia.EquipmentAnalysis.Infrastructure;

@@ -1,20 +1,13 @@
 using System;
 using System.Windows;
 
-using BelneLia.EquipmentAnalysis.ModelsInterface;
 using BelneLia.EquipmentAnalysis.Models;
 using BelneLia.EquipmentAnalysis.Resources;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
-using BelneLia.EquipmentAnalysis.Infrastructure.Types;
 
-using PSVEnvironmentInterfaceLib;
-using PSVContainerCtrlLib;
 using PSVSizingEngine;
-using PSVMessage;
 using System.Windows.Interop;
-using BelneLia.CydaRa.CxsLanroVexReader;
-using BelneLia.CydaRa.CxsVariableReader;
 
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary

@@ -1,3 +1,4 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,7 +10,6 @@ using BelneLia.EquipmentAnalysis.Resources;
 using static BelneLia.EquipmentAnalysis.PSVControlResources.UnitStrings;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {
@@ -264,7 +264,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 {
                     foreach (KeyValuePair<string, CalculationStatusEnum> msgItem in calcMsgs)
                     {
-                        myVM.AddScenarioMessage(msgItem.Value, msgItem.Key,
+                        myVM.AddScenarioMessage((PSVMessage.MessageLevelEnum)msgItem.Value, msgItem.Key,
                             PSVMessage.MessageLocationEnum.LocationFlowCalc);
                     }
                 }
@@ -516,10 +516,10 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     if (itemVM.FIREArea_IsCalculated == true)
                     {
                         CalculationStatusEnum areaStatus = CalculateIndividualExposedArea(ref retArea, itemVM.FIREArea_IsCalculated,
-                            itemVM.FIREVesselType, itemVM.FIREAdditionalAreaPct, itemVM.get_FIREFlameHeight(true), Length_m,
-                            itemVM.get_FIREHeight(true), Length_m, itemVM.get_FIREVesselElevation(true),
-                            Length_m, 0, Length_m, itemVM.get_FIREDiameter(true),
-                            Length_m, itemVM.get_FIREExposedArea(true), Area_m2,
+                            itemVM.FIREVesselType, itemVM.FIREAdditionalAreaPct, itemVM.FIREFlameHeight, Length_m,
+                            itemVM.FIREHeight, Length_m, itemVM.FIREVesselElevation,
+                            Length_m, 0, Length_m, itemVM.FIREDiameter,
+                            Length_m, itemVM.FIREExposedArea, Area_m2,
                             checked((short)(itemVM.Index + 1)), //index is from 0
                             itemVM.FIREHeadType, ref returnMsg);
                         if (areaStatus == CalculationStatusEnum.CalculationError)
@@ -528,13 +528,13 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                         }
                         else
                         {
-                            itemVM.set_FIREExposedArea(false, retArea);
+                            itemVM.FIREExposedArea = retArea;
                         }
                     }
 
                     // Entries that are not calculated still add their entered exposed area, so the
                     // total mixes calculated and user-entered areas.
-                    calcArea = calcArea + itemVM.get_FIREExposedArea(true);
+                    calcArea = calcArea + itemVM.FIREExposedArea;
                 }
                 myVM.set_FIREExposedArea(false, calcArea);
             }

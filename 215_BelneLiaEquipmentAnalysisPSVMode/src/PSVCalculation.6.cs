@@ -1,11 +1,6 @@
-using CommonComponents;
-using HHT = HTFSMethodLib;
 using PSV = PSVSizingEngine;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using PSVSizingEngine;
-using static BelneLia.EquipmentAnalysis.Models.PSVScenarioModel;
-using static BelneLia.EquipmentAnalysis.Infrastructure.EANConstants;
-using PSVSSUnitOp;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary

@@ -2,19 +2,10 @@ using System;
 using System.Collections.Generic;
 using BelneLia.EquipmentAnalysis.Resources;
 using BelneLia.EquipmentAnalysis.Infrastructure;
-using BelneLia.EquipmentAnalysis.Models.Orifice;
-using BelneLia.EquipmentAnalysis.Models.Orifice.Engineering;
-using BelneLia.EquipmentAnalysis.Models.Orifice.ViewModel;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using System.Windows;
-using BelneLia.EquipmentAnalysis.Models.Strainers;
-using BelneLia.BelneLiaLogging;
 using System.Security.Cryptography;
-using PSVGraphParser.PSVCurveResourcesNS;
-using PhysicalProperty;
-using PhysicalProperty.HydrocarbonCurve;
 using PSVSizingEngine;
-using BelneLia.EquipmentAnalysis.AutoUpdateResources;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {
@@ -262,8 +253,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     // Vertical vessels and spheres use their diameter as the characteristic
                     // height. Other vessel types use their height.
                     double characteristicHeight = (vessel.FIREVesselType == VesselTypeEnum.VerticalVessel || vessel.FIREVesselType == VesselTypeEnum.Sphere)
-                                                ? vessel.get_FIREDiameter(true)
-                                                : vessel.get_FIREHeight(true);
+                                                ? vessel.FIREDiameter
+                                                : vessel.FIREHeight;
 
                     // Exposed area is an input only when the vessel area is user-specified.
                     // Otherwise VesselCalculations returns it, and it is stored at the full-vessel
@@ -277,11 +268,11 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                                                                  vessel.FIREVesselType, true, myVM.FIREDrainage,
                                                                  vessel.FIREArea_IsCalculated, vessel.FIREAdditionalAreaPct > 0.0,
                                                                  (short)1,
-                                                                 vessel.get_FIREFlameHeight(true), vessel.get_FIREHeight(true),
-                                                                 vessel.get_FIREVesselElevation(true), characteristicHeight,
-                                                                 vessel.get_FIREDiameter(true), vessel.FIREAdditionalAreaPct,
+                                                                 vessel.FIREFlameHeight, vessel.FIREHeight,
+                                                                 vessel.FIREVesselElevation, characteristicHeight,
+                                                                 vessel.FIREDiameter, vessel.FIREAdditionalAreaPct,
                                                                  myVM.get_FireDisengagementHeatOfVaporizationAtSet(true),
-                                                                 vessel.get_FIRECoeff_F(false),
+                                                                 vessel.FIRECoeff_F,
                                                                  vessel.FIREHeadType,
                                                                  myVM.get_FIREWettedAreaExponent(true),
                                                                  ref message);
@@ -314,8 +305,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                             = FireScenario.CalculateDisengagement(ref superficialVelocity, ref bubbleRise, ref swellLevel, ref entrainmentLevel,
                                                                   ref liquidLevel, ref isTwoPhaseRelief, ref twoPhaseFraction,
                                                                   ref twoPhaseInitialVaporMassFraction,
-                                                                  vessel.FIREVesselType, vessel.FIREHeadType, vessel.get_FIREDiameter(true),
-                                                                  vessel.get_FIREHeight(true), vessel.get_FIRELiqLevel(true),
+                                                                  vessel.FIREVesselType, vessel.FIREHeadType, vessel.FIREDiameter,
+                                                                  vessel.FIREHeight, vessel.FIRELiqLevel,
                                                                   myVM.get_FireDisengagementVaporGenerationRate(true),
                                                                   myVM.get_FireDisengagementVaporDensity(true),
                                                                   myVM.get_FireDisengagementLiquidDensity(true),
@@ -437,17 +428,17 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
                                     calcStatus = FireScenario.CalculateDisengagementTwoPhaseRequirement(ref deltaArea, ref twoPhaseRelief, ref vaporFraction, ref deltaT,
                                                                                      PhysicalPropPkgFluid, setGauge, setPres, backpressure,
-                                                                                     vessel.FIREVesselType, vessel.FIREHeadType, vessel.get_FIREDiameter(true),
-                                                                                     vessel.get_FIREHeight(true), vessel.get_FIREVesselElevation(true),
-                                                                                     vessel.get_FIRELiqLevel(true),
-                                                                                     vessel.get_FIREFlameHeight(true), vessel.FIREAdditionalAreaPct,
+                                                                                     vessel.FIREVesselType, vessel.FIREHeadType, vessel.FIREDiameter,
+                                                                                     vessel.FIREHeight, vessel.FIREVesselElevation,
+                                                                                     vessel.FIRELiqLevel,
+                                                                                     vessel.FIREFlameHeight, vessel.FIREAdditionalAreaPct,
                                                                                      myVM.FIREDrainage, myVM.get_FIREWettedAreaExponent(true),
                                                                                      myVM.get_FIRELatHeat_Opt(true), myVM.get_FireDisengagementHeatOfVaporizationAtSet(true),
-                                                                                     vessel.FIRECoeff_F_IsCalculated, vessel.get_FIRECoeff_F(false),
+                                                                                     vessel.FIRECoeff_F_IsCalculated, vessel.FIRECoeff_F,
                                                                                      insThermCond, insThk,
                                                                                      myVM.FireDisengagementRegime.GetValueOrDefault(),
                                                                                      myVM.FireDisengagementVesselFlowModel.GetValueOrDefault(),
-                                                                                     myVM.FireSelectedC0, myVM.ValveType ?? false,
+                                                                                     myVM.FireSelectedC0, myVM.ValveType ?? PsvType.Conventional,
                                                                                      myVM.Coeff_kb_opt == ProcessDataSource.UserInput,
                                                                                      myVM.get_Coeff_kb(true), myVM.get_Coeff_Kc(true),
                                                                                      kMixedPhase, myVM.get_Coeff_Kv(true),

@@ -45,7 +45,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			// in unchanged.
 			if (!vessel.FIREArea_IsCalculated)
 			{
-				FIRECalcArea = vessel.get_FIREExposedArea(true);
+				FIRECalcArea = vessel.FIREExposedArea;
 			}
 
 			#region "Calc fire heat input and vapor generated, update total"
@@ -63,8 +63,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 				}
 			}
 
-			PSVSizingEngine.FIREHeadTypeEnum FIREHeadType = vessel.FIREHeadType;
-			retStatus = PSVSizingEngine.FireScenario.VesselCalculations(ref FIREHeatInput, ref FIRERelFlow, ref FIRECalcArea, vessel.FIREVesselType, true, myVM.FIREDrainage, vessel.FIREArea_IsCalculated, AddlAreaUsed, VesselNumber, vessel.get_FIREFlameHeight(true), vessel.get_FIREHeight(true), vessel.get_FIREVesselElevation(true), vessel.get_FIRELiqLevel(true), vessel.get_FIREDiameter(true), vessel.FIREAdditionalAreaPct, myVM.get_FIREFluidLatHeat(true), vessel.get_FIRECoeff_F(false), FIREHeadType, myVM.get_FIREWettedAreaExponent(true), ref returnMsg);
+			PSVSizingEngine.FIREHeadTypeEnum FIREHeadType = (PSVSizingEngine.FIREHeadTypeEnum)vessel.FIREHeadType;
+			retStatus = PSVSizingEngine.FireScenario.VesselCalculations(ref FIREHeatInput, ref FIRERelFlow, ref FIRECalcArea, vessel.FIREVesselType, true, myVM.FIREDrainage, vessel.FIREArea_IsCalculated, AddlAreaUsed, VesselNumber, vessel.FIREFlameHeight, vessel.FIREHeight, vessel.FIREVesselElevation, vessel.FIRELiqLevel, vessel.FIREDiameter, vessel.FIREAdditionalAreaPct, myVM.get_FIREFluidLatHeat(true), vessel.FIRECoeff_F, FIREHeadType, myVM.get_FIREWettedAreaExponent(true), ref returnMsg);
 			if (retStatus == PSVSizingEngine.CalculationStatusEnum.EngineFatalError)
 			{
 				functionReturnValue = retStatus;
@@ -73,17 +73,17 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
 			// Results are stored on the vessel before the sign check. A negative area is therefore
 			// still stored, while flow and heat input are then overwritten with NaN.
-			vessel.set_FIREExposedArea(false, FIRECalcArea);
-			vessel.set_FIRECalcRelFlow(false, FIRERelFlow);
-			vessel.set_FIRECalcHeatInput(false, FIREHeatInput);
+			vessel.FIREExposedArea = FIRECalcArea;
+			vessel.FIRECalcRelFlow = FIRERelFlow;
+			vessel.FIRECalcHeatInput = FIREHeatInput;
 
 			// A negative area only sets the message and blanks flow and heat input. The engine
 			// status is still returned, and the scenario totals are left untouched.
 			if (FIRECalcArea < 0)
 			{
 				returnMsg = string.Format("{0} {1}", FormResource.FIREExposedAreaNegative, VesselNumber);
-                vessel.set_FIRECalcRelFlow(false, double.NaN);
-                vessel.set_FIRECalcHeatInput(false, double.NaN);
+                vessel.FIRECalcRelFlow = double.NaN;
+                vessel.FIRECalcHeatInput = double.NaN;
 			}
 			else
 			{
@@ -121,7 +121,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			// NaN and the call ends as fatal, so callers never read a stale F.
 			if (vessel1.FIREInsThermCond == 0 | vessel1.FIREInsThk == 0)
 			{
-				vessel1.set_FIRECoeff_F(false, double.NaN);
+				vessel1.FIRECoeff_F = double.NaN;
 				functionReturnValue = PSVSizingEngine.CalculationStatusEnum.EngineFatalError;
 				returnMsg = FormResource.FIREThkK;
 				return functionReturnValue;
@@ -137,12 +137,12 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			functionReturnValue = PSVSizingEngine.FireScenario.Calculate_F(ref FIRECoeffF, FIREInsThermCond, myrelTemp, FIREInsThk, vesselNumber, ref returnMsg);
 			if (functionReturnValue == PSVSizingEngine.CalculationStatusEnum.EngineFatalError)
 			{
-				vessel1.set_FIRECoeff_F(false, double.NaN);
+				vessel1.FIRECoeff_F = double.NaN;
 				return functionReturnValue;
 			}
 			else
 			{
-				vessel1.set_FIRECoeff_F(false, FIRECoeffF);
+				vessel1.FIRECoeff_F = FIRECoeffF;
 			}
 
 			return functionReturnValue;
@@ -305,7 +305,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			double dVesselArea = 0;
 			int iMaxFlow = 0;
 			int jMaxFlow = 0;
-			double dLiqLevel = FIREvessel.get_FIRELiqLevel(true);
+			double dLiqLevel = FIREvessel.FIRELiqLevel;
 
 			double dWettedSurfaceArea = 0;
 			double dTotalVaporMass = 0;
@@ -313,7 +313,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			bool bLiqVapDone = false;
 			// For horizontal vessels the diameter is the vertical extent compared with the liquid
 			// level.
-			double dHeight = (FIREvessel.FIREVesselType == PSVSizingEngine.VesselTypeEnum.HorizontalDevice | FIREvessel.FIREVesselType == PSVSizingEngine.VesselTypeEnum.HorizontalUndergroundDevice) ? FIREvessel.get_FIREDiameter(true) : FIREvessel.get_FIREHeight(true);
+			double dHeight = (FIREvessel.FIREVesselType == PSVSizingEngine.VesselTypeEnum.HorizontalDevice | FIREvessel.FIREVesselType == PSVSizingEngine.VesselTypeEnum.HorizontalUndergroundDevice) ? FIREvessel.FIREDiameter : FIREvessel.FIREHeight;
 			double totalVolume = 0;
 			double liquidVapourRatio = 0;
 			PSVSizingEngine.VesselTypeEnum vesselType = FIREvessel.FIREVesselType;
@@ -355,7 +355,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
 			// An all-liquid feed with a vessel extent above the liquid level ends the calculation
 			// with a warning only.
-			if (PSVDictionaries.GetPhaseFromVaporFraction(mPPPFluid.VaporFraction()) == FluidPhaseRegime.Liquid && MyMath.ValueExceeds(dHeight, FIREvessel.get_FIRELiqLevel(true), LIQUID_LEVEL_ROUNDOFF, LIQUID_LEVEL_TOLERANCE))
+			if (PSVDictionaries.GetPhaseFromVaporFraction(mPPPFluid.VaporFraction()) == FluidPhaseRegime.Liquid && MyMath.ValueExceeds(dHeight, FIREvessel.FIRELiqLevel, LIQUID_LEVEL_ROUNDOFF, LIQUID_LEVEL_TOLERANCE))
 			{
 				if (vesselType == PSVSizingEngine.VesselTypeEnum.HorizontalDevice | vesselType == PSVSizingEngine.VesselTypeEnum.HorizontalUndergroundDevice)
 				{
@@ -388,7 +388,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 				EraseFireResults(true);
 				// Every early exit restores the liquid level saved at entry, because the steps
 				// below may change it.
-				FIREvessel.set_FIRELiqLevel(false, dLiqLevel);
+				FIREvessel.FIRELiqLevel = dLiqLevel;
 				return;
 			}
 
@@ -397,7 +397,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			{
 				myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, sErrorString, PSVMessage.MessageLocationEnum.LocationFlowCalc);
 				EraseFireResults(true);
-				FIREvessel.set_FIRELiqLevel(false, dLiqLevel);
+				FIREvessel.FIRELiqLevel = dLiqLevel;
 				return;
 			}
 
@@ -409,7 +409,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			{
 				myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, sErrorString, PSVMessage.MessageLocationEnum.LocationFlowCalc);
 				EraseFireResults(true);
-				FIREvessel.set_FIRELiqLevel(false, dLiqLevel);
+				FIREvessel.FIRELiqLevel = dLiqLevel;
 				return;
 			}
 
@@ -421,7 +421,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			{
 				myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, FormResource.NoLiquidInventory, PSVMessage.MessageLocationEnum.LocationFlowCalc);
 				EraseFireResults(true);
-				FIREvessel.set_FIRELiqLevel(false, dLiqLevel);
+				FIREvessel.FIRELiqLevel = dLiqLevel;
 				return;
 			}
 			mPPPFluid.TPFlashLiquid(Liqtemp, dPressInPSIA);
@@ -437,7 +437,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			double HeatInput = 0;
 			double LatentHeat = 0;
 
-			double U_Coeff_F = FIREvessel.get_FIRECoeff_F(false);
+			double U_Coeff_F = FIREvessel.FIRECoeff_F;
 
 			int iter = 1;
 			double TotalVapor = 0;
@@ -460,7 +460,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 				{
 					myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, sErrorString, PSVMessage.MessageLocationEnum.LocationFlowCalc);
 					EraseFireResults(true);
-					FIREvessel.set_FIRELiqLevel(false, dLiqLevel);
+					FIREvessel.FIRELiqLevel = dLiqLevel;
 					return;
 				}
 				else if (retVal == PSVSizingEngine.CalculationStatusEnum.EngineWarning)
@@ -476,7 +476,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 				{
 					myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, string.Format(FormResource.FIREMaxIterTempRelTemp, Liqtemp), PSVMessage.MessageLocationEnum.LocationFlowCalc);
 					EraseFireResults(true);
-					FIREvessel.set_FIRELiqLevel(false, dLiqLevel);
+					FIREvessel.FIRELiqLevel = dLiqLevel;
 					return;
 				}
 
@@ -510,11 +510,11 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			else if (retVal == PSVSizingEngine.CalculationStatusEnum.EngineFatalError)
 			{
 				myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, sErrorString, PSVMessage.MessageLocationEnum.LocationFlowCalc);
-				FIREvessel.set_FIRELiqLevel(false, dLiqLevel);
+				FIREvessel.FIRELiqLevel = dLiqLevel;
 				return;
 			}
 
-			FIREvessel.set_FIREExposedArea(false, dWettedSurfaceArea);
+			FIREvessel.FIREExposedArea = dWettedSurfaceArea;
 			myVM.set_FIREExposedArea(false, dWettedSurfaceArea);
             while (TerminationCondition(myVM.FIRETypeOfFlash, iter, jMaxFlow, TotalVapor))
 			{
@@ -564,7 +564,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 					if (!(status) || double.IsNaN(mPPPFluid.Temperature()))
 					{
 						myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, FormResource.FIREMaxIterFlashFailed, PSVMessage.MessageLocationEnum.LocationFlowCalc);
-						FIREvessel.set_FIRELiqLevel(false, dLiqLevel);
+						FIREvessel.FIRELiqLevel = dLiqLevel;
 						return;
 					}
 
@@ -577,7 +577,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 						{
 							myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, sErrorString, PSVMessage.MessageLocationEnum.LocationFlowCalc);
 							EraseFireResults(true);
-							FIREvessel.set_FIRELiqLevel(false, dLiqLevel);
+							FIREvessel.FIRELiqLevel = dLiqLevel;
 							return;
 						}
 						else if (retVal == PSVSizingEngine.CalculationStatusEnum.EngineWarning)
@@ -587,11 +587,11 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 						// Both branches load F into LatentHeat, which FireHeatInput receives by
 						// ref. The value from the step with the largest area is kept in U_Coeff_F
 						// and written back to the vessel at the end.
-						LatentHeat = FIREvessel.get_FIRECoeff_F(false);
+						LatentHeat = FIREvessel.FIRECoeff_F;
 					}
 					else
 					{
-						LatentHeat = FIREvessel.get_FIRECoeff_F(false);
+						LatentHeat = FIREvessel.FIRECoeff_F;
 					}
 
 					if (mPPPFluid.VaporFraction() == 0.0)
@@ -621,7 +621,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 					else if (retVal == PSVSizingEngine.CalculationStatusEnum.EngineFatalError)
 					{
 						myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, sErrorString, PSVMessage.MessageLocationEnum.LocationFlowCalc);
-						FIREvessel.set_FIRELiqLevel(false, dLiqLevel);
+						FIREvessel.FIRELiqLevel = dLiqLevel;
 						return;
 					}
 
@@ -755,7 +755,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 						if (retVal == PSVSizingEngine.CalculationStatusEnum.EngineFatalError)
 						{
 							myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, sErrorString, PSVMessage.MessageLocationEnum.LocationFlowCalc);
-							FIREvessel.set_FIRELiqLevel(false, dLiqLevel);
+							FIREvessel.FIRELiqLevel = dLiqLevel;
 							return;
 						}
 						else if (retVal == PSVSizingEngine.CalculationStatusEnum.EngineWarning)
@@ -786,9 +786,9 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 				myVM.set_FIRENumberOfFlashes(false, iter - 1);
 			}
 
-			myVM.set_FIREExposedArea(false, FIREvessel.get_FIREExposedArea(true));
-			FIREvessel.set_FIRELiqLevel(false, dLiqLevel);
-			FIREvessel.set_FIRECoeff_F(false, U_Coeff_F);
+			myVM.set_FIREExposedArea(false, FIREvessel.FIREExposedArea);
+			FIREvessel.FIRELiqLevel = dLiqLevel;
+			FIREvessel.FIRECoeff_F = U_Coeff_F;
 
 			// The index is zero-based, while iMaxFlow counts from 1.
 			if (myVM.FIREIterationList[iMaxFlow - 1].VaporMassFlow == 0)
@@ -811,7 +811,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 				myVM.FIREIterationList[iMaxFlow - 1].IsMaxIteration = true;
 
 				//set calcRelFlow in FireVesselList view model
-				FIREvessel.set_FIRECalcRelFlow(false, myVM.FIREIterationList[iMaxFlow - 1].VaporMassFlow);
+				FIREvessel.FIRECalcRelFlow = myVM.FIREIterationList[iMaxFlow - 1].VaporMassFlow;
 
 				myVM.set_RelievingFlow(true, myVM.FIREIterationList[iMaxFlow - 1].VaporMassFlow);
 			}

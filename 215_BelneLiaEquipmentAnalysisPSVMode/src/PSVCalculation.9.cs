@@ -53,10 +53,10 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 				VesselTypeEnum calcType = _Vessel.FIREVesselType;
 				bool hasInsulated = false;
 
-				double VesselHeight = UnitConversion.ConvertToDefaultDisplayValue(_Vessel.FIREUOMFlameHeight, UnitStrings.Length_m, _Vessel.get_FIREFlameHeight(true), "Length");
-				double VesselLength = UnitConversion.ConvertToDefaultDisplayValue(_Vessel.FIREUOMHeight, UnitStrings.Length_m, _Vessel.get_FIREHeight(true), "Length");
-				double VesselDiameter = UnitConversion.ConvertToDefaultDisplayValue(_Vessel.FIREUOMDiameter, UnitStrings.Length_m, _Vessel.get_FIREDiameter(true), "Length");
-				double VesselElevation = UnitConversion.ConvertToDefaultDisplayValue(_Vessel.FIREUOMVesselElevation, UnitStrings.Length_m, _Vessel.get_FIREVesselElevation(true), "Length");
+				double VesselHeight = UnitConversion.ConvertToDefaultDisplayValue(_Vessel.FIREUOMFlameHeight, UnitStrings.Length_m, _Vessel.FIREFlameHeight, "Length");
+				double VesselLength = UnitConversion.ConvertToDefaultDisplayValue(_Vessel.FIREUOMHeight, UnitStrings.Length_m, _Vessel.FIREHeight, "Length");
+				double VesselDiameter = UnitConversion.ConvertToDefaultDisplayValue(_Vessel.FIREUOMDiameter, UnitStrings.Length_m, _Vessel.FIREDiameter, "Length");
+				double VesselElevation = UnitConversion.ConvertToDefaultDisplayValue(_Vessel.FIREUOMVesselElevation, UnitStrings.Length_m, _Vessel.FIREVesselElevation, "Length");
 				double VesselAdditionalArea = _Vessel.FIREAdditionalAreaPct;
 
 				double LiquidLevel = VesselLength;
@@ -75,7 +75,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 				}
 
 				//get partial volume
-				double LevelBound = UnitConversion.ConvertToDefaultDisplayValue(_Vessel.FIREUOMLiqLevel, UnitStrings.Length_m, _Vessel.get_FIRELiqLevel(true), "Length");
+				double LevelBound = UnitConversion.ConvertToDefaultDisplayValue(_Vessel.FIREUOMLiqLevel, UnitStrings.Length_m, _Vessel.FIRELiqLevel, "Length");
 
 				// Mass divided by liquid density gives a volume in m3, despite the variable name.
 				double TotalVaporMass = LiquidMass / LiquidMassDensity;
@@ -101,7 +101,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 					// calculation did not fail.
 					if (ret != CalculationStatusEnum.CalculationStatusError)
 					{
-						_Vessel.set_FIRELiqLevel(false, CalcLevel);
+						_Vessel.FIRELiqLevel = CalcLevel;
 					}
 				}
 			}
@@ -128,7 +128,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			double LiquidMassDenisty = mPPPFluid.LiquidMassDensity();
 			double VaporMassDenisty = mPPPFluid.VaporMassDensity();
 			double FluidMassDensity = mPPPFluid.OverallDensity();
-			double LiquidLevel = Vessel.get_FIRELiqLevel(true);
+			double LiquidLevel = Vessel.FIRELiqLevel;
 			CalculationStatusEnum ret = CalculationStatusEnum.CalculationStatusOK;
 
 			// If there is no vapor density, a flash at vapor fraction 0.001 supplies one, and the
@@ -153,7 +153,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			double TotalVaporMoles = TotalVaporMass / mPPPFluid.LiquidMolecularWeight();
 
 			//kg
-			double TotalLiquidMass = (Math.Abs(FireScenario.TotalVolume(Vessel.FIREVesselType, Vessel.get_FIREDiameter(true), Vessel.get_FIREHeight(true), Vessel.FIREHeadType) - pTotalVaporVolume)) * VaporMassDenisty;
+			double TotalLiquidMass = (Math.Abs(FireScenario.TotalVolume(Vessel.FIREVesselType, Vessel.FIREDiameter, Vessel.FIREHeight, Vessel.FIREHeadType) - pTotalVaporVolume)) * VaporMassDenisty;
 			//mol
 
 			double TotalLiquidMoles = TotalLiquidMass / mPPPFluid.VaporMolecularWeight();
@@ -170,7 +170,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			}
 
 			//used in blowdown etc
-			double TotalVesselVolume = FireScenario.TotalVolume(Vessel.FIREVesselType, Vessel.get_FIREDiameter(true), Vessel.get_FIREHeight(true), Vessel.FIREHeadType);
+			double TotalVesselVolume = FireScenario.TotalVolume(Vessel.FIREVesselType, Vessel.FIREDiameter, Vessel.FIREHeight, Vessel.FIREHeadType);
 
 			InitMass = TotalVaporMass + TotalLiquidMass;
 
@@ -218,7 +218,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			{
 				// Each evaluation re-flashes mPPPFluid. After a successful return, the fluid is
 				// left at the last temperature tried.
-				relTemp = PSVSizingEngine.RootFinder.RootFinder(rootFunction, rootInitial, rootLBound, rootUBound, rootInc, rootPso, rootLServed);
+				relTemp = PSVSizingEngine.RootFinder.FindRoot(rootFunction, rootInitial, rootLBound, rootUBound, rootInc, rootPso, rootLServed);
 			}
 			catch (PSVSizingEngine.RootFinder.RootFailedException)
 			{
@@ -239,8 +239,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 		{
 			Vessel_FireCalcModel _Vessel = myVM.FIREVesselList.ElementAt(0);
 			//vessel dims
-			double Diameter = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.Length_m, _Vessel.FIREUOMDiameter, _Vessel.get_FIREDiameter(true), "Length");
-			double Length = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.Length_m, _Vessel.FIREUOMHeight, _Vessel.get_FIREHeight(true), "Length");
+			double Diameter = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.Length_m, _Vessel.FIREUOMDiameter, _Vessel.FIREDiameter, "Length");
+			double Length = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.Length_m, _Vessel.FIREUOMHeight, _Vessel.FIREHeight, "Length");
 			return PSVSizingEngine.FireScenario.PartialVolume(vesselType, headType, Length, Diameter, liquidLevel);
 		}
 
@@ -415,7 +415,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 					{
 						break;
 					}
-					ret = PSVSizingEngine.VaporRelief.CalculateReliefUnwettedFire(ref pRelFlow_kg, UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.Temp_C, UnitStrings.Temp_R, pReliefTemp, "TankTemperature"), ReliefPress_psiA, Diameter, Height, UnitConversion.ConvertToDefaultDisplayValue(_Vessel.FIREUOMExposedArea, UnitStrings.Area_ft2, _Vessel.get_FIREExposedArea(true), "Area"), RelMolWeight, SpecHeatRatio, ref message);
+					ret = PSVSizingEngine.VaporRelief.CalculateReliefUnwettedFire(ref pRelFlow_kg, UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.Temp_C, UnitStrings.Temp_R, pReliefTemp, "TankTemperature"), ReliefPress_psiA, Diameter, Height, UnitConversion.ConvertToDefaultDisplayValue(_Vessel.FIREUOMExposedArea, UnitStrings.Area_ft2, _Vessel.FIREExposedArea, "Area"), RelMolWeight, SpecHeatRatio, ref message);
 
 					if (ret == CalculationStatusEnum.CalculationStatusError)
 					{
@@ -433,7 +433,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 					totalFlow += pRelFlow_kg;
 					if (!myVM.IsRatingCalc)
 					{
-						_Vessel.set_FIRECalcRelFlow(false, pRelFlow_kg);
+						_Vessel.FIRECalcRelFlow = pRelFlow_kg;
 					}
 				}
 

@@ -1,3 +1,4 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,9 +7,6 @@ using BelneLia.Hydraulics.Framework;
 using BelneLia.Hydraulics.PropertyUtilities;
 using BelneLia.Hydraulics.SSNetworkSolver;
 
-using Microsoft.VisualBasic.CompilerServices;
-using BelneLia.EquipmentAnalysis.PSVSummaryResults;
-using BelneLia.EquipmentAnalysis.OutletStreamResult;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
@@ -17,7 +15,6 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
     {
         private PSVScenarioModel myVM;
 
-        public delegate void RanCalculationsEventHandler();
 
         private RanCalculationsEventHandler RanCalculationsEvent;
         // reference to PPP fluid object

@@ -1,6 +1,6 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 
 using System.Runtime.InteropServices;
 using System.Windows;

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 
-using PipeFittingServer;
 
 using PSVSizingEngine;
-using PSVMethodLib;
 
-using PropertyUtilities;
 
 using BelneLia.Hydraulics.Framework;
 using BelneLia.Hydraulics.PropertyUtilities;

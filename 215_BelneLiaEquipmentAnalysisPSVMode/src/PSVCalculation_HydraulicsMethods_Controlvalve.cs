@@ -1,27 +1,17 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System.Collections.Generic;
 
-using PSVHelperMethod;
 
-using TechPRD;
-using PipeFittingServer;
 using PSVSizingEngine;
-using PSVMethodLib;
-using PropertyUtilities;
 
-using Microsoft.VisualBasic.CompilerServices;
-using Infrastructure.SP_Interface;
 
 using BelneLia.Hydraulics.Framework;
 using BelneLia.Hydraulics.PropertyUtilities;
-using BelneLia.Hydraulics.SSUnitOp;
 using BelneLia.Hydraulics.SSNetworkSolver;
-using BelneLia.EquipmentAnalysis.PSVSummaryResults;
-using BelneLia.EquipmentAnalysis.OutletStreamResult;
 using BelneLia.EquipmentAnalysis.Models;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 
 using BelneLia.Hydraulics.FluidFlowInterfaceAndEnum;
-using PropertyUtilities95;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {

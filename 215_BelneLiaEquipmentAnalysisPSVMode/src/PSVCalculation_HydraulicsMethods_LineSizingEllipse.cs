@@ -1,22 +1,16 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System.Collections.Generic;
 
 using PSVSizingEngine;
-using PSVMethodLib;
-using Infrastructure.SP_Interface;
 
 using BelneLia.Hydraulics.Framework;
 using BelneLia.Hydraulics.PropertyUtilities;
-using BelneLia.Hydraulics.SSUnitOp;
 using BelneLia.Hydraulics.SSNetworkSolver;
-using BelneLia.EquipmentAnalysis.PSVSummaryResults;
-using BelneLia.EquipmentAnalysis.OutletStreamResult;
 using BelneLia.EquipmentAnalysis.Models;
 
-using PipeFittingServer;
 
 using BelneLia.Hydraulics.FluidFlowInterfaceAndEnum;
 
-using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary

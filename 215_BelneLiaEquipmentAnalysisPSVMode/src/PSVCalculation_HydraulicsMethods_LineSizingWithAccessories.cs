@@ -1,32 +1,20 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System.Collections.Generic;
 
-using Microsoft.VisualBasic.CompilerServices;
-using PipeFittingServer;
-using PSVHelperMethod;
 
-using TechPRD;
-using PropertyUtilities;
 using PSVSizingEngine;
-using PSVMethodLib;
-using Infrastructure.SP_Interface;
 
 using BelneLia.Hydraulics.Framework;
 using BelneLia.Hydraulics.PropertyUtilities;
-using BelneLia.Hydraulics.SSUnitOp;
 using BelneLia.Hydraulics.SSNetworkSolver;
-using BelneLia.EquipmentAnalysis.PSVSummaryResults;
-using BelneLia.EquipmentAnalysis.OutletStreamResult;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 
 using Microsoft.Practices.Unity;
 using BelneLia.EquipmentAnalysis.Models;
 
-using BelneLia.EquipmentAnalysis.Infrastructure.Services;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using System.Windows.Forms;
-using BelneLia.EquipmentAnalysis.Engine;
 using BelneLia.EquipmentAnalysis.Resources;
-using PropertyUtilities95;
 
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary

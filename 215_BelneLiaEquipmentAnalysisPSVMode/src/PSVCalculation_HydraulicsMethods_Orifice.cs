@@ -1,27 +1,17 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System.Collections.Generic;
 
-using PipeFittingServer;
-using PSVHelperMethod;
 
-using TechPRD;
-using PropertyUtilities;
 using PSVSizingEngine;
-using PSVMethodLib;
-using Infrastructure.SP_Interface;
 
 using BelneLia.Hydraulics.Framework;
 using BelneLia.Hydraulics.PropertyUtilities;
-using BelneLia.Hydraulics.SSUnitOp;
 using BelneLia.Hydraulics.SSNetworkSolver;
-using BelneLia.EquipmentAnalysis.PSVSummaryResults;
-using BelneLia.EquipmentAnalysis.OutletStreamResult;
 using BelneLia.EquipmentAnalysis.Models;
 
-using Microsoft.VisualBasic.CompilerServices;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 
 using BelneLia.Hydraulics.FluidFlowInterfaceAndEnum;
-using TechPRD.PhysicalPropertyPackage;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {
@@ -52,13 +42,13 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// <summary>
         /// Vapour sizing inputs; noise distance and the Cp/Cv choice affect vapour results only.
         /// </summary>
-        private static List<string> WAVOSProperties = new List<string>() {PSVScenarioModel.s_RelievingFlow, PSVScenarioModel.s_UOMRelievingFlow,
+        private List<string> WAVOSProperties => new List<string>() {myVM.s_RelievingFlow, myVM.s_UOMRelievingFlow,
         PSVScenarioModel.s_FIREWetted, PSVScenarioModel.s_NoiseDistance, PSVScenarioModel.s_CpCvSelection};
 
         /// <summary>
         /// Liquid sizing inputs. The list is non-critical, with Kp added.
         /// </summary>
-        private static List<string> WALOSProperties = new List<string> {PSVScenarioModel.s_RelievingFlow, PSVScenarioModel.s_UOMRelievingFlow, PSVScenarioModel.s_Coeff_kw_opt, PSVScenarioModel.s_RuptDisk, PSVScenarioModel.s_Api520Part1Edition};
+        private List<string> WALOSProperties => new List<string> {myVM.s_RelievingFlow, myVM.s_UOMRelievingFlow, PSVScenarioModel.s_Coeff_kw_opt, PSVScenarioModel.s_RuptDisk, PSVScenarioModel.s_Api520Part1Edition};
 
         /// <summary>
         /// A HashSet is used here for fast membership tests during property change checks.
@@ -72,13 +62,13 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// These two-phase method lists differ only by the non-flashing option; the MD list also
         /// carries the relief conditions.
         /// </summary>
-        private static List<string> WAMABProperties = new List<string> { PSVScenarioModel.s_RelievingFlow, PSVScenarioModel.s_UOMRelievingFlow,
+        private List<string> WAMABProperties => new List<string> { myVM.s_RelievingFlow, myVM.s_UOMRelievingFlow,
         PSVScenarioModel.s_opt_150_Less, PSVScenarioModel.s_opt_150_Plus, PSVScenarioModel.s_opt_Non_Flash, PSVScenarioModel.s_RuptDisk};
 
-        private static List<string> WAMCProperties = new List<string> {PSVScenarioModel.s_RelievingFlow, PSVScenarioModel.s_UOMRelievingFlow,
+        private List<string> WAMCProperties => new List<string> {myVM.s_RelievingFlow, myVM.s_UOMRelievingFlow,
         PSVScenarioModel.s_opt_150_Less, PSVScenarioModel.s_opt_150_Plus, PSVScenarioModel.s_RuptDisk};
 
-        private static List<string> WAMDProperties = new List<string> {PSVScenarioModel.s_RelievingFlow, PSVScenarioModel.s_UOMRelievingFlow,
+        private List<string> WAMDProperties => new List<string> {myVM.s_RelievingFlow, myVM.s_UOMRelievingFlow,
         PSVScenarioModel.s_Coeff_Kv, PSVScenarioModel.s_RuptDisk,
         PSVScenarioModel.s_SetPress, PSVScenarioModel.s_UOMSetPress, PSVScenarioModel.s_AtmPress, PSVScenarioModel.s_UOMAtmPress, PSVScenarioModel.s_OverPress,
         PSVScenarioModel.s_RelTemp, PSVScenarioModel.s_UOMRelTemp};

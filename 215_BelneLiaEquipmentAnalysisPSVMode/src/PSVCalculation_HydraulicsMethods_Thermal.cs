@@ -1,22 +1,14 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System.Collections.Generic;
 
 using PSVSizingEngine;
-using PSVMethodLib;
 
-using PropertyUtilities;
-using PSVHelperMethod;
-using Microsoft.VisualBasic.CompilerServices;
 
 using BelneLia.Hydraulics.Framework;
 using BelneLia.Hydraulics.PropertyUtilities;
-using BelneLia.Hydraulics.SSUnitOp;
 using BelneLia.Hydraulics.SSNetworkSolver;
-using BelneLia.EquipmentAnalysis.PSVSummaryResults;
-using BelneLia.EquipmentAnalysis.OutletStreamResult;
 using BelneLia.EquipmentAnalysis.Models;
 
-using TechPRD;
-using Infrastructure.SP_Interface;
 
 using BelneLia.Hydraulics.FluidFlowInterfaceAndEnum;
 

@@ -1,8 +1,8 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
-using Microsoft.VisualBasic.CompilerServices;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary

@@ -1,10 +1,9 @@
+using Microsoft.VisualBasic.CompilerServices;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Models;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using BelneLia.EquipmentAnalysis.Resources;
-using BelneLia.EquipmentAnalysis.Simulator;
 using Microsoft.Practices.Unity;
-using Microsoft.VisualBasic.CompilerServices;
 using PSVSizingEngine;
 using BelneLia.CydaRa;
 using System;
@@ -63,15 +62,15 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // Non-short-circuit "&" calls IsAllowedName even when the scenario already has a name.
             // A scenario with no name takes an allowed name directly, without the uniqueness check
             // or the messager call.
-            if (string.IsNullOrEmpty(value: this.ScenarioName) & this.IsAllowedName(newName: newName))
+            if (string.IsNullOrEmpty(value: this.ScenarioName) & this.IsAllowedName(name: newName))
             {
-                this.SetProperty<string>(propertyName: this.s_ScenarioName, value: newName, notify: true, uom: (IUnitOfMeasure)null, byUser: true);
+                this.SetProperty<string>(s_ScenarioName, newName, notify: true, uom: (IUnitOfMeasure)null, byUser: true);
             }
             else if (!this.ScenarioNameIsUnique(name: newName))
             {
                 MessageBox.Show(PSVControlResources.FormResource.ScenarioNameErrorPrompt_NotUnique, PSVControlResources.FormResource.PSVSizing, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
-            else if (!this.IsAllowedName(newName: newName))
+            else if (!this.IsAllowedName(name: newName))
             {
                 MessageBox.Show(PSVControlResources.FormResource.ScenarioNameErrorPrompt_NONASCII, PSVControlResources.FormResource.PSVSizing, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
@@ -86,7 +85,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 }
                 if (flag)
                 {
-                    this.SetProperty<string>(propertyName: this.s_ScenarioName, value: newName, notify: true, uom: (IUnitOfMeasure)null, byUser: true);
+                    this.SetProperty<string>(s_ScenarioName, newName, notify: true, uom: (IUnitOfMeasure)null, byUser: true);
                     // The fluid data path is rebuilt from ScenarioNodeKey, which includes the
                     // scenario name, so it must be refreshed after the name is stored.
                     this.UpdateFluidDataPath();
@@ -110,7 +109,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         public string Fluid
         {
             get => ((ProcessVar<string, string>) this.Model.ReliefScenario.ReliefDescription.StreamName).Value;
-            set => this.SetProperty<string>(propertyName: this.s_Fluid, value: value, notify: true, uom: (IUnitOfMeasure)null, byUser: true);
+            set => this.SetProperty<string>(s_Fluid, value, notify: true, uom: (IUnitOfMeasure)null, byUser: true);
         }
 
         [SpecialName]
@@ -121,7 +120,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         {
             // Values within 1e-9, absolute or relative, count as unchanged, so writing back the
             // same flow sets nothing and raises no events.
-            if (!MyMath.ValuesDiffer(num1: this.get_RelFlow(notify: true), num2: value, absTol: 1E-09, relTol: 1E-09))
+            if (!MyMath.ValuesDiffer(this.get_RelFlow(notify: true), value, 1E-09, 1E-09))
             {
                 return;
             }
@@ -130,12 +129,12 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // branches store the value in kg/h.
             if (this.IsRatingCalc)
             {
-                this.SetProperty<double>(propertyName: "RelFlow", value: value, notify: notify, uom: (IUnitOfMeasure)BelneLia.EquipmentAnalysis.Resources.Units.kg_per_h, byUser: true);
+                this.SetProperty<double>("RelFlow", value, notify: notify, uom: (IUnitOfMeasure)BelneLia.EquipmentAnalysis.Resources.Units.kg_per_h, byUser: true);
                 this.ScenarioDataChangedEvent?.Invoke();
             }
             else
             {
-                this.SetProperty<double>(propertyName: "RelFlow", value: value, notify: notify, uom: (IUnitOfMeasure)BelneLia.EquipmentAnalysis.Resources.Units.kg_per_h, byUser: true);
+                this.SetProperty<double>("RelFlow", value, notify: notify, uom: (IUnitOfMeasure)BelneLia.EquipmentAnalysis.Resources.Units.kg_per_h, byUser: true);
             }
         }
 
@@ -153,8 +152,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         [SpecialName]
         public void set_RelTemp([Optional] [DefaultParameterValue(true)] bool notify, double value)
         {
-            this.SetProperty<double>(propertyName: this.s_Reltemp, value: value, notify: notify, uom: (IUnitOfMeasure)BelneLia.EquipmentAnalysis.Resources.Units.C, byUser: true);
-            this.RaiseScenarioModelPropertyChangedEvent(propGroupName: (string)null, propertyName: "RelTemp");
+            this.SetProperty<double>(s_Reltemp, value, notify: notify, uom: (IUnitOfMeasure)BelneLia.EquipmentAnalysis.Resources.Units.C, byUser: true);
+            this.RaiseScenarioModelPropertyChangedEvent(name: (string)null, propertyName: "RelTemp");
         }
 
         [SpecialName]
@@ -164,7 +163,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         public void set_RelTempSource([Optional] [DefaultParameterValue(true)] bool notify, ReliefTemperatureSource value)
         {
             ReliefTemperatureSource temperatureSource = this.get_RelTempSource(notify: true);
-            if (!this.SetProperty<ReliefTemperatureSource?>(propertyName: this.s_RelTempSource, value: new ReliefTemperatureSource?(value), notify: false, uom: (IUnitOfMeasure)null, byUser: true))
+            if (!this.SetProperty<ReliefTemperatureSource?>(s_RelTempSource, new ReliefTemperatureSource?(value), notify: false, uom: (IUnitOfMeasure)null, byUser: true))
             {
                 return;
             }
@@ -181,7 +180,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             {
                 return;
             }
-            this.NotifyPropertyChanged(propertyName: this.s_RelTempSource);
+            this.NotifyPropertyChanged(propertyName: s_RelTempSource);
         }
 
         [SpecialName]
@@ -193,19 +192,19 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // Fire vessels are created before the source is stored, when the emergency type and
             // the new source call for them. A missing emergency type is passed as its default
             // value.
-            if (this.NeedFireVessels(scenarioType: this.EmergencyType.GetValueOrDefault(), source: value))
+            if (this.NeedFireVessels(emergencyType: this.EmergencyType.GetValueOrDefault(), source: value))
             {
                 this.CreateFireVessels(processType: 1);
             }
             // Leaving the EnergyFlow source also resets the relief temperature source.
             if (this.get_RelFlowSource(notify: true) == ProcessDataSource.EnergyFlow & this.get_RelFlowSource(notify: true) != value)
             {
-                this.SetProperty<ProcessDataSource?>(propertyName: this.s_RelFlowSource, value: new ProcessDataSource?(value), notify: notify, uom: (IUnitOfMeasure)null, byUser: true);
+                this.SetProperty<ProcessDataSource?>(s_RelFlowSource, new ProcessDataSource?(value), notify: notify, uom: (IUnitOfMeasure)null, byUser: true);
                 this.ResetRelTempSource(notify: notify);
             }
             else
             {
-                this.SetProperty<ProcessDataSource?>(propertyName: this.s_RelFlowSource, value: new ProcessDataSource?(value), notify: notify, uom: (IUnitOfMeasure)null, byUser: true);
+                this.SetProperty<ProcessDataSource?>(s_RelFlowSource, new ProcessDataSource?(value), notify: notify, uom: (IUnitOfMeasure)null, byUser: true);
             }
             double reliefingFlow = double.NaN;
             // The flow is re-checked after every source change. It starts as NaN so the check
@@ -338,8 +337,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // Both the relief temperature and the gauge relief pressure are converted to the flash
             // package's units before any branch runs. Temperature uses a fixed 14.7 psi
             // atmosphere, while pressure uses the model's own atmospheric pressure and unit.
-            double Tso = PSVCalculation.ConvertToHysysUnits(unitType: "Temperature", value: this.get_RelTemp(notify: true), sourceUOM: this.get_UOMRelTemp(notify: true), atmPress: 14.7, atmPressUOM: "psi");
-            double Pso = PSVCalculation.ConvertToHysysUnits(unitType: "GaugePressure", value: this.get_RelPress(notify: true), sourceUOM: this.get_UOMSetPress(notify: true), atmPress: this.AtmPress, atmPressUOM: this.get_UOMAtmPress(notify: true));
+            double Tso = PSVCalculation.ConvertToHysysUnits(UnitType: "Temperature", value: this.get_RelTemp(notify: true), sourceUOM: this.get_UOMRelTemp(notify: true), atmPress: 14.7, atmPressUOM: "psi");
+            double Pso = PSVCalculation.ConvertToHysysUnits(UnitType: "GaugePressure", value: this.get_RelPress(notify: true), sourceUOM: this.get_UOMSetPress(notify: true), atmPress: this.AtmPress, atmPressUOM: this.get_UOMAtmPress(notify: true));
             bool flag = false;
             // Non-short-circuit "|" means get_RelPress is evaluated even when the fluid is null,
             // so the getter must not depend on the fluid.
@@ -414,7 +413,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // first Vapor result be saved.
             if (!((ProcessVar<FluidPhaseRegime?, int?>) this.Model.ReliefScenario.ReliefLoad.Phase).Value.HasValue || phaseRegime != this.EPhaseRegime)
             {
-                if (this.SetProperty<FluidPhaseRegime?>(propertyName: this.s_Phase, value: new FluidPhaseRegime?(phaseRegime), notify: notify, uom: (IUnitOfMeasure)null, byUser: true))
+                if (this.SetProperty<FluidPhaseRegime?>(s_Phase, new FluidPhaseRegime?(phaseRegime), notify: notify, uom: (IUnitOfMeasure)null, byUser: true))
                 {
                     // A phase change can make the current sizing method invalid and changes the
                     // discharge coefficient, so both are refreshed, but only when SetProperty
@@ -433,7 +432,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         [SpecialName]
         public void set_OpPhase([Optional] [DefaultParameterValue(true)] bool notify, FluidPhaseRegime value)
         {
-            if (this.SetProperty<FluidPhaseRegime?>(propertyName: this.s_OpPhase, value: new FluidPhaseRegime?(value), notify: notify, uom: (IUnitOfMeasure)null, byUser: true) && notify)
+            if (this.SetProperty<FluidPhaseRegime?>(s_OpPhase, new FluidPhaseRegime?(value), notify: notify, uom: (IUnitOfMeasure)null, byUser: true) && notify)
             {
                 this.RaiseScenarioDataChanged();
             }
@@ -458,13 +457,13 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         {
             // The property is set without notification so that the sizing model type is validated
             // and properties re-registered before listeners hear of the change.
-            if (this.SetProperty<OrificeSizingMethod?>(propertyName: this.s_OrificeCalcModel, value: new OrificeSizingMethod?(value), notify: false, uom: (IUnitOfMeasure)null, byUser: true))
+            if (this.SetProperty<OrificeSizingMethod?>(s_OrificeCalcModel, new OrificeSizingMethod?(value), notify: false, uom: (IUnitOfMeasure)null, byUser: true))
             {
                 this.Model.ValidateOrificeSizingModelType();
                 this.RegisterProperties();
                 if (notify)
                 {
-                    this.NotifyPropertyChanged(propertyName: this.s_OrificeCalcModel);
+                    this.NotifyPropertyChanged(propertyName: s_OrificeCalcModel);
                 }
             }
         }
@@ -476,15 +475,15 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         public void set_VaporFraction([Optional] [DefaultParameterValue(true)] bool notify, double value)
         {
             // NaN is stored as a Fraction, and readers use NaN to mean "no vapour fraction".
-            this.SetProperty<Fraction>(propertyName: this.s_VaporFraction, value: Fraction.FromNumber(number: value), notify: notify, uom: (IUnitOfMeasure)null, byUser: true);
-            this.RaiseScenarioModelPropertyChangedEvent(propGroupName: (string)null, propertyName: this.s_VaporFraction);
+            this.SetProperty<Fraction>(s_VaporFraction, Fraction.FromNumber(number: value), notify: notify, uom: (IUnitOfMeasure)null, byUser: true);
+            this.RaiseScenarioModelPropertyChangedEvent(name: (string)null, propertyName: s_VaporFraction);
         }
 
         [SpecialName]
         public double get_SpecHeatRatio(bool notify = true, bool byUser = false)   => this.Model.ReliefScenario.ReliefLoad.Fluid.SpecificHeatRatio.Number;
 
         [SpecialName]
-        public void set_SpecHeatRatio([Optional] [DefaultParameterValue(true)] bool notify, [Optional] [DefaultParameterValue(false)] bool byUser, double value)   => this.SetProperty<Fraction>(propertyName: this.s_SpecHeatRatio, value: Fraction.FromNumber(number: value), notify: notify, uom: (IUnitOfMeasure)null, byUser: byUser);
+        public void set_SpecHeatRatio([Optional] [DefaultParameterValue(true)] bool notify, [Optional] [DefaultParameterValue(false)] bool byUser, double value)   => this.SetProperty<Fraction>(s_SpecHeatRatio, Fraction.FromNumber(number: value), notify: notify, uom: (IUnitOfMeasure)null, byUser: byUser);
         
         [SpecialName]
         public string get_UOMAtmPress(bool notify = true)

@@ -1,10 +1,7 @@
-using BelneLia.EquipmentAnalysis.Engine;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Models;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using BelneLia.EquipmentAnalysis.Resources;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Interface;
-using BelneLia.Visualisation.CommonShell.Wpf.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -46,7 +43,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         #region Pressure Accessors
         public double get_RelMolWeight(bool notify = true, bool byUser = false) => this.Model.ReliefScenario.ReliefLoad.Fluid.MolarMass.ValueIn(Units.kg_per_kmol);
-        public void set_RelMolWeight(bool notify = true, bool byUser = false, double value = double.NaN) => this.SetProperty(s_RelMolWeight, value, notify, byUser: byUser, propertyUnit: Units.kg_per_kmol);
+        public void set_RelMolWeight(bool notify = true, bool byUser = false, double value = double.NaN) => this.SetProperty(s_RelMolWeight, value, notify, byUser: byUser, uom: Units.kg_per_kmol);
 
         public double get_RelVapMolWeight(bool notify = true, bool byUser = false) => this.Model.ReliefScenario.ReliefLoad.Fluid.VaporMolarMass.ValueIn(Units.kg_per_kmol);
         public void set_RelVapMolWeight(bool notify = true, bool byUser = false, double value = double.NaN) => this.SetProperty(value, notify, Units.kg_per_kmol, byUser, null, "RelVapMolWeight");
@@ -58,7 +55,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         public void set_RelDensity(bool notify = true, bool byUser = false, double value = double.NaN) => this.SetProperty(value, notify, Units.kg_per_m3, byUser, null, "RelDensity");
 
         public double get_RelViscosity(bool notify = true, bool byUser = false) => this.Model.ReliefScenario.ReliefLoad.Fluid.DynamicViscosity.ValueIn(Units.cP);
-        public void set_RelViscosity(bool notify = true, bool byUser = false, double value = double.NaN) => this.SetProperty(s_RelViscosity, value, notify, byUser: byUser, propertyUnit: Units.cP);
+        public void set_RelViscosity(bool notify = true, bool byUser = false, double value = double.NaN) => this.SetProperty(s_RelViscosity, value, notify, byUser: byUser, uom: Units.cP);
         #endregion
 
         #region Unit of Measurement Accessors
@@ -107,7 +104,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // While the scenario is being deleted or has no relief scenario, NaN is returned
             // before UpdateReliefPressure is reached, so nothing is recalculated on a half-removed
             // model.
-            if (IsBeingDeleted || ReferenceEquals(Model.ReliefScenario, null))
+            if (((Referenceable)this.Model).IsBeingDeleted || ReferenceEquals(Model.ReliefScenario, null))
                 return double.NaN;
             var t1 = this.get_OverPress() / 100.0;
             var t2 = get_SetPress();
@@ -155,7 +152,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             get => this.Model.SuperimposedVariableBackpressure.ValueIn(Units.bar);
             set
             {
-                this.SetProperty(s_SuperImpVarBackPress, value, propertyUnit: Units.bar);
+                this.SetProperty(s_SuperImpVarBackPress, value, uom: Units.bar);
                 // The total backpressure includes the superimposed variable part, so it is
                 // recalculated after each change.
                 CalculateTotBackPress();
@@ -182,7 +179,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 // explicitly set false in case it was true from calc
                 Model.UseCaseConfigBuiltUpBackpressure.Specify(false, new UserSpecifier());
 
-                this.SetProperty(s_BuiltupBackPress, value, notify, propertyUnit: Units.bar);
+                this.SetProperty(s_BuiltupBackPress, value, notify, uom: Units.bar);
             }
             // The total backpressure depends on the built-up part, so it is recalculated on both
             // branches.
@@ -208,7 +205,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // ScenarioDataChangedEvent) runs only when the area actually changes.
             if (get_CalcOrifice() != value)
             {
-                this.SetProperty(s_CalcOrifice, value, notify, propertyUnit: Units.cm2);
+                this.SetProperty(s_CalcOrifice, value, notify, uom: Units.cm2);
                 SendBackValues();
                 CheckOrificeSelection();
                 ScenarioDataChangedEvent?.Invoke();

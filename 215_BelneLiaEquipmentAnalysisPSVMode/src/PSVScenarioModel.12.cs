@@ -1,8 +1,8 @@
+using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Runtime.InteropServices;
 using BelneLia.EquipmentAnalysis.Models;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using BelneLia.EquipmentAnalysis.Infrastructure;
@@ -30,7 +30,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // The manual flag follows the Kb source option: a Manual source marks the stored value
             // as user-entered.
             var manual = Coeff_kb_opt == ProcessDataSource.Manual;
-            SetProperty(s_Coeff_kb, value, notify, manual: manual);
+            SetProperty(s_Coeff_kb, value, notify, byUser: manual);
         }
 
         public double Coeff_kw
@@ -44,7 +44,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             set
             {
                 var manual = Coeff_kw_opt == ProcessDataSource.Manual;
-                SetProperty(s_Coeff_kw, value, manual: manual);
+                SetProperty(s_Coeff_kw, value, byUser: manual);
             }
         }
 
@@ -64,7 +64,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         internal void set_Coeff_Kn([Optional, DefaultParameterValue(true)] bool notify, double value)
         {
             // Always stored as non-manual, so Kn is handled as a calculated value only.
-            SetProperty(value, notify, manual: false, propertyName: "Coeff_Kn");
+            SetProperty(value, notify, byUser: false, propName: "Coeff_Kn");
         }
 
         public double get_Coeff_Ksh(bool notify = true)
@@ -83,7 +83,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         public void set_Coeff_Ksh([Optional, DefaultParameterValue(true)] bool notify, double value)
         {
             var manual = Coeff_Ksh_opt == ProcessDataSource.Manual;
-            SetProperty(s_Coeff_Ksh, value, notify, manual: manual);
+            SetProperty(s_Coeff_Ksh, value, notify, byUser: manual);
         }
         public double get_Coeff_Kv(bool notify = true)
         {
@@ -103,7 +103,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // is treated as a calculated value.
             var manual = get_OrificeCalcModel() != OrificeSizingMethod.SeatTightnessApi527CircularOrifice &&
                          get_OrificeCalcModel() != OrificeSizingMethod.FlushValveApi527CircularOrifice;
-            SetProperty(s_Coeff_Kv, value, notify, manual: manual);
+            SetProperty(s_Coeff_Kv, value, notify, byUser: manual);
         }
 
         public ProcessDataSource Coeff_kb_opt
@@ -133,7 +133,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         public void set_Coeff_C([Optional, DefaultParameterValue(true)] bool notify, double value)
         {
             // C is always stored as manual, whatever the source options.
-            SetProperty(s_Coeff_C, value, notify, manual: true);
+            SetProperty(s_Coeff_C, value, notify, byUser: true);
         }
 
         public ProcessDataSource Coeff_Kp_opt
@@ -144,7 +144,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 return sizingModel?.KpSource.Value ?? ProcessDataSource.Manual;
             }
 
-            set => SetProperty((ProcessDataSource?)value, propertyName: "Coeff_Kp_opt");
+            set => SetProperty((ProcessDataSource?)value, propName: "Coeff_Kp_opt");
         }
 
         public double get_Coeff_Kp(bool notify = true)
@@ -163,7 +163,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         public void set_Coeff_Kp([Optional, DefaultParameterValue(true)] bool notify, double value)
         {
             var manual = Coeff_Kp_opt == ProcessDataSource.Manual;
-            SetProperty(value, notify, manual: manual, propertyName: "Coeff_Kp");
+            SetProperty(value, notify, byUser: manual, propName: "Coeff_Kp");
         }
 
         private string s_PhaseSpecific_Coeff_Kd
@@ -273,7 +273,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 return Model.DetailedReliefDevice == null ? double.NaN :
                     Math.Round(Model.DetailedReliefDevice.InletFlangeNominalDiameter.ValueIn(Units.inch), 3);
             }
-            set { SetProperty(s_ValveInSize, value, manual: true, uom: Units.inch); }
+            set { SetProperty(s_ValveInSize, value, byUser: true, uom: Units.inch); }
         }
 
         public double ValveOutSize
@@ -283,7 +283,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 return Model.DetailedReliefDevice == null ? double.NaN :
                     Math.Round(Model.DetailedReliefDevice.OutletFlangeNominalDiameter.ValueIn(Units.inch), 3);
             }
-            set { SetProperty(s_ValveOutSize, value, manual: true, uom: Units.inch); }
+            set { SetProperty(s_ValveOutSize, value, byUser: true, uom: Units.inch); }
         }
 
         public string ValveName
@@ -394,7 +394,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             {
                 // Line sizing is reset before the sizing case is reassigned, whichever value is
                 // set.
-                set_IsLineSizingCalculated(false);
+                set_IsLineSizingCalculated(value: false);
                 if (value)
                 {
                     PRDSystem.SetSizingCaseModel(this);
@@ -501,7 +501,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         {
 
             // Always stored as non-manual, in bar gauge.
-            SetProperty(s_TotBackPress, value, notify, uom: Units.bar, manual: false, propReference: PressureReference.Gauge);
+            SetProperty(s_TotBackPress, value, notify, uom: Units.bar, byUser: false, pressureReference: PressureReference.Gauge);
         }
         public string UOMTotBackPress
         {
@@ -524,13 +524,13 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         public void set_Noise([Optional, DefaultParameterValue(true)] bool notify, double value)
         {
-            SetProperty(s_Noise, value, notify, manual: true);
+            SetProperty(s_Noise, value, notify, byUser: true);
         }
 
         public double NoiseDistance
         {
             get { return Model.OrificeSizing.NoiseDistance.ValueIn(Units.m); }
-            set { SetProperty(s_NoiseDistance, value, manual: true, uom: Units.m); }
+            set { SetProperty(s_NoiseDistance, value, byUser: true, uom: Units.m); }
         }
 
         public string UOMNoiseDistance
@@ -545,7 +545,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         {
             // Returns NaN while the model is being deleted rather than reading its sizing data.
             get { return Model.IsBeingDeleted ? double.NaN : Model.OrificeSizing.ReactionForces.ValueIn(Units.N); }
-            set { SetProperty(s_ReactForces, value, manual: true, uom: Units.N); }
+            set { SetProperty(s_ReactForces, value, byUser: true, uom: Units.N); }
         }
         public string UOMReactForces
         {

@@ -11,7 +11,6 @@ using UOM = BelneLia.EquipmentAnalysis.Resources.Units;
 
 using UIUnits = BelneLia.EquipmentAnalysis.PSVControlResources.UnitStrings;
 
-using BelneLia.EquipmentAnalysis.Engine;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {
@@ -50,7 +49,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // nothing. It is passed with isDirectSpec false, so it is not marked as a user
             // specification.
             if (Model.OrificeSizing is PsvOrificeSizing )
-                this.SetProperty(s_MaxAllowBP, value, notify, UOM.bar, isDirectSpec: false, pressureReference: PressureReference.Gauge);
+                this.SetProperty(s_MaxAllowBP, value, notify, UOM.bar, byUser: false, pressureReference: PressureReference.Gauge);
         }
 
         public string UOMMaxAllowBP => UIUnits.GaugePressure_barG;
@@ -141,7 +140,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         public void set_V_vo([Optional, DefaultParameterValue(true)] bool notify, [Optional, DefaultParameterValue(false)] bool byUser, double value)
         {
-            this.SetProperty(s_V_vo, value, notify, UOM.m3_per_kg, isDirectSpec: byUser);
+            this.SetProperty(s_V_vo, value, notify, UOM.m3_per_kg, byUser: byUser);
         }
 
         public string UOM_V_vo => UIUnits.MassVolume_m3kg;
@@ -153,7 +152,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         public void set_V_lo([Optional, DefaultParameterValue(true)] bool notify, [Optional, DefaultParameterValue(false)] bool byUser, double value)
         {
-            this.SetProperty(s_V_lo, value, notify, UOM.m3_per_kg, isDirectSpec: byUser);
+            this.SetProperty(s_V_lo, value, notify, UOM.m3_per_kg, byUser: byUser);
         }
 
         public string UOM_V_lo => UIUnits.MassVolume_m3kg;
@@ -165,7 +164,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         public void set_vo([Optional, DefaultParameterValue(true)] bool notify, [Optional, DefaultParameterValue(false)] bool byUser, double value)
         {
-            this.SetProperty(s_vo, value, notify, UOM.m3_per_kg, isDirectSpec: byUser);
+            this.SetProperty(s_vo, value, notify, UOM.m3_per_kg, byUser: byUser);
         }
 
         public string UOM_vo => UIUnits.MassVolume_m3kg;
@@ -177,7 +176,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         public void set_h_vlo([Optional, DefaultParameterValue(true)] bool notify, [Optional, DefaultParameterValue(false)] bool byUser, double value)
         {
-            this.SetProperty(s_h_vlo, value, notify, UOM.kJ_per_kg, isDirectSpec: byUser);
+            this.SetProperty(s_h_vlo, value, notify, UOM.kJ_per_kg, byUser: byUser);
         }
 
         public string UOM_h_vlo => UIUnits.MassEnthalpy_kJkg;
@@ -189,7 +188,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         public void set_Cp([Optional, DefaultParameterValue(true)] bool notify, [Optional, DefaultParameterValue(false)] bool byUser, double value)
         {
-            this.SetProperty(s_Cp, value, notify, UOM.kcal_per_kg_C, isDirectSpec: byUser);
+            this.SetProperty(s_Cp, value, notify, UOM.kcal_per_kg_C, byUser: byUser);
         }
 
         public string UOM_Cp => UIUnits.Cp_SI;
@@ -319,7 +318,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         public void set_h_vls([Optional, DefaultParameterValue(true)] bool notify, [Optional, DefaultParameterValue(false)] bool byUser, double value)
         {
-            this.SetProperty(s_h_vls, value, notify, UOM.kJ_per_kg, isDirectSpec: byUser);
+            this.SetProperty(s_h_vls, value, notify, UOM.kJ_per_kg, byUser: byUser);
         }
 
         public string UOM_h_vls => UIUnits.MassEnthalpy_kJkg;

@@ -1,12 +1,11 @@
+using Microsoft.VisualBasic.CompilerServices;
 using BelneLia.EquipmentAnalysis.Models;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Resources;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic;
-using BelneLia.EquipmentAnalysis.Engine;
 using System.Windows;
 using System.Runtime.InteropServices;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
@@ -102,7 +101,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         public void AssignMaxAllowedBackPressure(bool notify = true)
         {
-            PSVSizingEngine.ValveTypeEnum valveType = ValveType.GetValueOrDefault();
+            PSVSizingEngine.ValveTypeEnum valveType = (PSVSizingEngine.ValveTypeEnum)ValveType.GetValueOrDefault();
             // The back pressure limit is computed on absolute pressures and converted back to
             // gauge by subtracting atmospheric pressure.
             double evalSetPress = get_SetPress(true) + AtmPress;
@@ -140,7 +139,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         }
         public void set_CalcRDDiam([Optional, DefaultParameterValue(true)] bool notify, double value)
         {
-            SetProperty(s_CalcRDDiam, value, notify,unit: Units.cm);
+            SetProperty(s_CalcRDDiam, value, notify,uom: Units.cm);
         }
         // This is a read-only property that returns the string corresponding to the unit of measure for the Calculated Rupture Disk Diameter
         public string UOMCalcRDDiam

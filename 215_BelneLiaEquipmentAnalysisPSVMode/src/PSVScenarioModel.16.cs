@@ -8,10 +8,8 @@ using BelneLia.EquipmentAnalysis.Models;
 
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using BelneLia.EquipmentAnalysis.Resources;
-using BelneLia.EquipmentAnalysis.Resources.Reports;
 
 using PSVSizingEngine;
-using FluidFlowInterfaceAndEnum;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {
@@ -167,7 +165,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // The sizing steps and the display table are cleared together so the two lists never
             // differ in length.
             orifice.ClearSteps();
-            this.s_DirectIntegrationSteps = new List<IterationResultDirectIntegrationStep>();
+            s_DirectIntegrationSteps = new List<IterationResultDirectIntegrationStep>();
         }
         #endregion
 

@@ -9,7 +9,6 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
     using Infrastructure;
     using Models;
     using Resources;
-    using PSVControlResources = BelneLia.EquipmentAnalysis.PSVControlResources.PSVControlStrings;
     using UnitStrings = BelneLia.EquipmentAnalysis.PSVControlResources.UnitStrings;
 
     public partial class PSVScenarioModel : BaseModel<PrdConstraintsDefinition>

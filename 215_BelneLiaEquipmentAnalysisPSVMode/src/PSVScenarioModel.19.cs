@@ -3,17 +3,10 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Threading;
-using BelneLia.EquipmentAnalysis.CommonResources;
-using BelneLia.EquipmentAnalysis.Engine;
 using BelneLia.EquipmentAnalysis.Infrastructure;
-using BelneLia.EquipmentAnalysis.Infrastructure.LanroVexPlugin;
 using BelneLia.EquipmentAnalysis.Models;
-using BelneLia.EquipmentAnalysis.Models.Exceptions;
-using BelneLia.EquipmentAnalysis.PRV2DModeling;
-using BelneLia.EquipmentAnalysis.PSV;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using BelneLia.EquipmentAnalysis.Resources;
-using BelneLia.EquipmentAnalysis.Resources.SafetyExceptions;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {

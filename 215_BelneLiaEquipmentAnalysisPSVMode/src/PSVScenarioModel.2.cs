@@ -1,5 +1,4 @@
 using System;
-using BelneLia.EquipmentAnalysis.Engine;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Resources;
 using BelneLia.EquipmentAnalysis.Models;

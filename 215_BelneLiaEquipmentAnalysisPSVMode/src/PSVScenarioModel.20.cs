@@ -168,7 +168,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             {
                 // The flow coefficient getter depends on this flag, so its change is announced
                 // even though SetProperty only announces the flag itself.
-                this.SetProperty(s_TRTubeToShell, value);
+                this.SetProperty<bool>(s_TRTubeToShell, value, true);
                 NotifyPropertyChanged(s_TRFlowCoefficient);
             }
         }
@@ -384,7 +384,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 // Read and written as gauge pressure in bar; the setter does not notify.
                 return vflObj.ReliefFluid.VaporPressure.ValueIn(Units.bar, PressureReference.Gauge);
             }
-            set { this.SetProperty(s_VFLVapPress_Rel, value, true, Units.bar, notify: false, pressureReference: PressureReference.Gauge); }
+            set { this.SetProperty(s_VFLVapPress_Rel, value, notify: false, uom: Units.bar, byUser: true, pressureReference: PressureReference.Gauge); }
         }
 
         public double VFLCritPress_Rel
@@ -396,7 +396,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     return double.NaN;
                 return vflObj.ReliefFluid.CriticalPressure.ValueIn(Units.bar, PressureReference.Gauge);
             }
-            set { this.SetProperty(s_VFLCritPress_Rel, value, true, Units.bar, notify: false, pressureReference: PressureReference.Gauge); }
+            set { this.SetProperty(s_VFLCritPress_Rel, value, notify: false, uom: Units.bar, byUser: true, pressureReference: PressureReference.Gauge); }
         }
 
         public double VFLInletPress_rel

@@ -26,7 +26,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                SetProperty(s_VFInletTemp_Rel, value, userSpecified: true, uom: Units.C);
+                SetProperty(s_VFInletTemp_Rel, value, byUser: true, uom: Units.C);
             }
         }
         public ProcessDataSource VFInletTemp_RelSource
@@ -92,7 +92,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                SetProperty(s_VFInletPress_rel, value, userSpecified: true, uom: Units.bar, pressureReference: PressureReference.Gauge);
+                SetProperty(s_VFInletPress_rel, value, byUser: true, uom: Units.bar, pressureReference: PressureReference.Gauge);
             }
         }
 
@@ -158,7 +158,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // Compressibility is written as not user-specified, unlike the other inputs here.
             set
             {
-                SetProperty(s_VFCompress_Rel, value, userSpecified: false);
+                SetProperty(s_VFCompress_Rel, value, byUser: false);
             }
         }
         #endregion
@@ -200,7 +200,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                SetProperty(s_VFFlowToProc, value, userSpecified: true, uom: Units.kg_per_h);
+                SetProperty(s_VFFlowToProc, value, byUser: true, uom: Units.kg_per_h);
             }
         }
 
@@ -231,7 +231,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                SetProperty(s_VFCalcMassFlow, value, userSpecified: true, uom: Units.kg_per_h);
+                SetProperty(s_VFCalcMassFlow, value, byUser: true, uom: Units.kg_per_h);
             }
         }
         #endregion
@@ -248,7 +248,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                SetProperty(s_CVFDELTA_PAllowabl, value, userSpecified: true, uom: Units.bar);
+                SetProperty(s_CVFDELTA_PAllowabl, value, byUser: true, uom: Units.bar);
             }
         }
         #endregion
@@ -425,7 +425,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                SetProperty(s_CVFOpenFrac, Fraction.FromNumber(value), userSpecified: true);
+                SetProperty(s_CVFOpenFrac, Fraction.FromNumber(value), byUser: true);
             }
         }
         #endregion
@@ -447,7 +447,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                SetProperty(s_CVFValveTypeOpenin, value, userSpecified: true);
+                SetProperty(s_CVFValveTypeOpenin, value, byUser: true);
             }
         }
         #endregion
@@ -463,7 +463,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                SetProperty(s_VFCV_100, value, userSpecified: true);
+                SetProperty(s_VFCV_100, value, byUser: true);
             }
         }
         /// <summary>
@@ -497,7 +497,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                SetProperty(s_CVFCg, value, userSpecified: true);
+                SetProperty(s_CVFCg, value, byUser: true);
             }
         }
 
@@ -530,7 +530,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // change.
             set
             {
-                SetProperty(s_CVFC1, value, userSpecified: true);
+                SetProperty(s_CVFC1, value, byUser: true);
                 UpdateCvCg();
             }
         }
@@ -547,7 +547,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                SetProperty(s_CVFKm, value, userSpecified: true);
+                SetProperty(s_CVFKm, value, byUser: true);
             }
         }
         #endregion CVFKm
@@ -563,7 +563,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                SetProperty(s_CVFFp, value, userSpecified: true);
+                SetProperty(s_CVFFp, value, byUser: true);
             }
         }
         #endregion
@@ -579,7 +579,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                SetProperty(s_CVFXt, value, userSpecified: true);
+                SetProperty(s_CVFXt, value, byUser: true);
             }
         }
         #endregion
@@ -595,7 +595,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                SetProperty(s_CVFKc, value, userSpecified: true);
+                SetProperty(s_CVFKc, value, byUser: true);
             }
         }
         #endregion

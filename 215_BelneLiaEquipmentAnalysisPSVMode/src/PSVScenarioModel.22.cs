@@ -74,15 +74,15 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 var relfluid = temp.ReliefFluid;
                 // This getter has a side effect: when the stored absolute relief pressure differs
                 // from RelPress, it writes RelPress back before returning it.
-                if ((relfluid.Pressure.Value.PressureDifference(PressureReference.Absolute)).DiffersFrom(new PressureDifference(RelPress, Units.bar)))
+                if ((relfluid.Pressure.Value.PressureDifference(PressureReference.Absolute)).DiffersFrom(new PressureDifference(get_RelPress(), Units.bar)))
                 {
                     // Stored as absolute bar so that the comparison above, also done in absolute
                     // bar, settles after one write.
-                    SetProperty(s_VFOutletPress, RelPress, true, Units.bar, true, PressureReference.Absolute);
+                    SetProperty(s_VFOutletPress, get_RelPress(), true, Units.bar, true, PressureReference.Absolute);
                 }
                 // Returns RelPress even when the write above is skipped, so the result always
                 // follows RelPress and never the stored value.
-                return RelPress;
+                return get_RelPress();
             }
         }
 

@@ -105,13 +105,13 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// The plot properties are read-only passthroughs of scenario values, paired with fixed
         /// unit labels (barg, °C, bara).
         /// </summary>
-        public double PL2SetPress { get { return SetPress; } }
+        public double PL2SetPress { get { return get_SetPress(); } }
         public string PL2UOMSetPress { get { return UnitStrings.GaugePressure_barG; } }
-        public double PL2OverPress { get { return OverPress; } }
+        public double PL2OverPress { get { return get_OverPress(); } }
         public PsvType? PL2ValveType { get { return ValveType; } }
-        public double PL2RelievingTemp { get { return RelTemp; } }
+        public double PL2RelievingTemp { get { return get_RelTemp(); } }
         public string PL2UOMRelievingTemp { get { return UnitStrings.Temp_C; } }
-        public double PL2BackPress { get { return TotBackPress; } }
+        public double PL2BackPress { get { return get_TotBackPress(); } }
         public string PL2UOMBackPress { get { return UnitStrings.AbsPressure_barA; } }
         // General ongoing info:
         public double PL2_In_VapQual { get { return (!(this.LineRating != null && this.LineRating is HomogeneousLineRating)) ? double.NaN : ((HomogeneousLineRating)this.LineRating).InletVaporQuality.Number; } set { this.SetProperty(s_PL2_In_VapQual, Fraction.FromNumber(value)); } }

@@ -470,7 +470,6 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         #region Events
 
-        public delegate void ScenarioDataChangedEventHandler(object sender, ScenarioDataChangedEventArgs e);
 
        
         public event ScenarioDataChangedEventHandler ScenarioDataChanged
@@ -480,7 +479,6 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         }
 
 
-        public delegate void ValveSetPressChangedEventHandler(object sender, ValveSetPressChangedEventArgs e);
 
 
         public event ValveSetPressChangedEventHandler ValveSetPressChanged

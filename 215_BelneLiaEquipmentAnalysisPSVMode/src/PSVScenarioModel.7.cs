@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 
-using BelneLia.EquipmentAnalysis.Engine;
 using BelneLia.EquipmentAnalysis.Models;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.Hydraulics.Framework;

@@ -1,20 +1,8 @@
 using BelneLia.CydaRa;
-using BelneLia.Common.Utilities;
-using BelneLia.EquipmentAnalysis.AspenUnit;
-using BelneLia.EquipmentAnalysis.DataAccess.Schemas;
-using BelneLia.EquipmentAnalysis.EditControl;
 using BelneLia.EquipmentAnalysis.Infrastructure;
-using BelneLia.EquipmentAnalysis.Infrastructure.DataGridHelpers;
 using BelneLia.EquipmentAnalysis.Infrastructure.Events;
-using BelneLia.EquipmentAnalysis.Infrastructure.Modal;
-using BelneLia.EquipmentAnalysis.Infrastructure.SimulatorAPI;
-using BelneLia.EquipmentAnalysis.Infrastructure.StartPage;
 using BelneLia.EquipmentAnalysis.Models;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
-using BelneLia.EquipmentAnalysis.PSVControlResources.AGCStrings;
-using BelneLia.EquipmentAnalysis.PSVControlResources.Messages;
-using BelneLia.EquipmentAnalysis.PSVControlResources.Output;
-using BelneLia.EquipmentAnalysis.PSVControlResources.PSVControlResources;
 using BelneLia.EquipmentAnalysis.Resources;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
@@ -30,7 +18,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Simulator;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {

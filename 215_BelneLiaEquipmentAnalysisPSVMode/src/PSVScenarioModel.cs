@@ -1,36 +1,16 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.EquipmentAnalysis.Infrastructure;
-using BelneLia.EquipmentAnalysis.Infrastructure.BusinessLogic;
-using BelneLia.EquipmentAnalysis.Infrastructure.Engine.Interfaces;
 using BelneLia.EquipmentAnalysis.Infrastructure.Events;
-using BelneLia.EquipmentAnalysis.Infrastructure.LineSizing;
-using BelneLia.EquipmentAnalysis.Infrastructure.LineSizing.Interfaces;
-using BelneLia.EquipmentAnalysis.Infrastructure.MeshPartitioning;
-using BelneLia.EquipmentAnalysis.Infrastructure.Properties;
-using BelneLia.EquipmentAnalysis.Infrastructure.ThirdParty;
-using BelneLia.EquipmentAnalysis.Infrastructure.Utilities;
-using BelneLia.EquipmentAnalysis.Infrastructure.Validation;
 using BelneLia.EquipmentAnalysis.Models;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
-using BelneLia.EquipmentAnalysis.PSVModelLibrary.UnitConversion;
 using BelneLia.EquipmentAnalysis.Resources;
 using BelneLia.Hydraulics.Framework;
-using BelneLia.Hydraulics.Framework.Logger;
-using BelneLia.Hydraulics.Framework.Properties;
-using BelneLia.Hydraulics.Framework.Resources;
-using BelneLia.Hydraulics.Framework.Tasks;
-using BelneLia.Hydraulics.Framework.Unit;
-using BelneLia.Hydraulics.Framework.Utilities;
-using FluidCalculationsCS;
-using HTFSMethodLib;
 using PSVSizingEngine;
-using PSVSizingEngine.UI;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
-using UnitOpType = PSVSizingEngine.SHARED_FUNCTIONS.UnitOperationType;
 
 namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 {
@@ -39,473 +19,86 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
     /// </summary>
     public partial class PSVScenarioModel : BaseModel<BelneLia.EquipmentAnalysis.Models.PrdConstraintsDefinition>, IDisposable, ISubject, INamedModel
     {
-        /// <summary>
-        /// Normal diameter selected for user input
-        /// </summary>
-        public string s_InND;
-        /// <summary>
-        /// Schedule for inlet nozzle
-        /// </summary>
-        public string s_InSch;
-        /// <summary>
-        /// Normal diameter selected for user input
-        /// </summary>
-        public string s_OutND;
-        /// <summary>
-        /// Schedule for outlet nozzle
-        /// </summary>
-        public string s_OutSch;
-        /// <summary>
-        /// Inlet inside diameter. hidden on UI
-        /// </summary>
-        public string s_InID;
-        /// <summary>
-        /// Outlet inside diameter. hidden on UI
-        /// </summary>
-        public string s_OutID;
-        /// <summary>
-        /// UOM roughness
-        /// </summary>
-        public string s_UOMRough;
-        /// <summary>
-        /// Inlet pipe roughness
-        /// </summary>
-        public string s_InRough;
-        /// <summary>
-        /// Outlet pipe roughness
-        /// </summary>
-        public string s_OutRough;
-        /// <summary>
-        /// UOM equiv. length
-        /// </summary>
-        protected string s_UOMEquivLength;
-        /// <summary>
-        /// EquivLength of inlet elbows
-        /// </summary>
-        public string s_InEquivLength;
-        /// <summary>
-        /// EquivLength of outlet elbows
-        /// </summary>
-        public string s_OutEquivLength;
-        /// <summary>
-        /// UOM PDrop
-        /// </summary>
-        protected string s_UOMPDrop;
-        /// <summary>
-        /// hiden on UI. PDrop for inlet nozzle
-        /// </summary>
-        public string s_InPDrop;
-        /// <summary>
-        /// hidden on UI. PDrop for outlet nozzle
-        /// </summary>
-        public string s_OutPDrop;
-        /// <summary>
-        /// UOM MaxPDrop
-        /// </summary>
-        protected string s_UOMMaxPDrop;
-        /// <summary>
-        /// Hidden on UI. Max PDrop for inlet nozzle
-        /// </summary>
-        public string s_InMaxPDrop;
-        /// <summary>
-        /// Hidden on UI.  Max Pdrop for outlet nozzle
-        /// </summary>
-        public string s_OutMaxPDrop;
-        /// <summary>
-        /// UOM calc velocity
-        /// </summary>
-        public string s_UOMCalcVel;
-        /// <summary>
-        /// Calculated inlet velocity
-        /// </summary>
-        public string s_InCalcVel;
-        /// <summary>
-        /// Calculated outlet velocity
-        /// </summary>
-        public string s_OutCalcVel;
-        /// <summary>
-        /// UOM of outlet exit velocity
-        /// </summary>
-        public string s_UOMOutExitVel;
-        /// <summary>
-        /// Exit velocity of outlet
-        /// </summary>
-        public string s_OutExitVel;
-        /// <summary>
-        /// UOM of outlet crit veloctiy
-        /// </summary>
-        public string s_UOMOutCritVel;
-        /// <summary>
-        /// Critical velocity of outlet
-        /// </summary>
-        public string s_OutCritVel;
-        /// <summary>
-        /// UOM of uprated flow
-        /// </summary>
-        public string s_UOMUpratedFlow;
 
         /// <summary>
         /// Const key whose value equals its identifier without the prefix. Being const, its value
         /// is copied into every caller at compile time.
         /// </summary>
-        protected const string s_LineSizingMethod = "LineSizingMethod";
-        /// <summary>
-        /// Public mutable field; any code can overwrite it directly without going through a
-        /// property.
-        /// </summary>
-        public string s_CalcMassFlowrate;
-        /// <summary>
-        /// Hydraulics Message for Sizing summary & Calculated Actual Mass Flow Rate
-        /// </summary>
-        public string s_RDLineSizing;
-        /// <summary>
-        /// Critical pressure 
-        /// </summary>
-        public string s_LineSizingCriticalPressure;
-
-
-
-
-
-        /// <summary>
-        /// Session 2 : Scenario 
-        /// NominalDiam In
-        /// </summary>
-        protected string s_Ph2InND;
-
-        /// <summary>
-        /// Session2:Scenario
-        /// Schedule In
-        /// </summary>
-        protected string s_Ph2InSch;
-
-        /// <summary>
-        /// Session2: Scenario
-        /// </summary>
-        protected string s_Ph2InID;
-
-        /// <summary>
-        /// K in: Svg 2
-        /// </summary>
-        protected string s_Ph2InK_In;
-
-        /// <summary>
-        /// Session2:Sceanario
-        /// Entrance formula
-        /// </summary>
-        protected string s_Ph2InK_Entrance;
-
-        /// <summary>
-        /// Session2: Scenario
-        /// Equiv length In
-        /// </summary>
-        protected string s_Ph2InEquivLength;
-
-        /// <summary>
-        /// seesion2:Scenario
-        /// UOM Equiv Length
-        /// </summary>
-        protected string s_Ph2InUOMEquivLength;
-
-        /// <summary>
-        /// Session:2
-        /// Outlet Nominal Diameter
-        /// </summary>
-        protected string s_Ph2OutND;
-
-        /// <summary>
-        /// session 2 :Scenario
-        /// outlet Schedule
-        /// </summary>
-        protected string s_Ph2OutSch;
-
-        /// <summary>
-        /// session2: Scenario 
-        /// Outlet inside diameter
-        /// </summary>
-        protected string s_Ph2OutID;
-
-        /// <summary>
-        /// session 2 : Scenario 
-        /// Outlet Equivsalent length
-        /// </summary>
-        protected string s_Ph2OutEquivLength;
-
-        /// <summary>
-        /// Session2:Scenario
-        /// Uoutlet Units of Measurement for EquivLength
-        /// </summary>
-        protected string s_Ph2OutUOMEquivLength;
-
-        /// <summary>
-        /// Session2: Scenario
-        /// Outlet Flow Type
-        /// </summary>
-        protected string s_Ph2OutTypeFlow;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2StreamNumb;
-
-        /// <summary>
-        /// Phase 2: scenario 
-        /// </summary>
-        protected string s_PL2SetPress;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2UOMSetPress;
-
-        /// <summary>
-        /// Phase2: Scenario
-        /// </summary>
-        protected string s_PL2OverPress;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2ValveType;
-
-        /// <summary>
-        /// Phase 2 : Scenario
-        /// </summary>
-        protected string s_PL2RelievingTemp;
-
-        /// <summary>
-        /// Pase2 : Scenario 
-        /// </summary>
-        protected string s_PL2UOMRelievingTemp;
-
-        /// <summary>
-        /// Phase 2 : Senario 
-        /// </summary>
-        protected string s_PL2BackPress;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2UOMBackPress;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2_In_VapQual;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2_In_LiqDens;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// Units of measures assigned to liquid density
-        /// </summary>
-        protected string s_PL2UOM_In_LiqDens;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// gas density
-        /// </summary>
-        protected string s_PL2_In_GasDens;
-
-        /// <summary>
-        /// Phase2 : Scenario
-        /// Units of measures assigned to Gas density
-        /// </summary>
-        protected string s_PL2UOM_In_GasDens;
-
-        /// <summary>
-        /// Phase 2 : Scenario
-        /// </summary>
-        protected string s_PL2_In_LiqFluidVisc;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2UOM_In_LiqFluidVisc;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2_In_GasFluidVisc;
-
-        /// <summary>
-        /// Phase 2 : Scenario
-        /// </summary>
-        protected string s_PL2UOM_In_GasFluidVisc;
-
-        /// <summary>
-        /// Phase2 : Scenario 
-        /// </summary>
-        protected string s_PL2_Out_VapQual;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2_Out_LiqDens;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2UOM_Out_LiqDens;
-
-        /// <summary>
-        /// Phase2: Scenario 
-        /// </summary>
-        protected string s_PL2_Out_GasDens;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2UOM_Out_GasDens;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2_Out_LiqFluidVisc;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2UOM_Out_LiqFluidVisc;
-
-        /// <summary>
-        /// Phase2: Scenario 
-        /// </summary>
-        protected string s_PL2_Out_GasFluidVisc;
-
-        /// <summary>
-        /// Phase 2: Scenario
-        /// </summary>
-        protected string s_PL2UOM_Out_GasFluidVisc;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2UOM_Rough;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2UOM_EquivLength;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2UOM_Flow;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2UOM_PDrop;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2UOM_AvgVel;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2UOM_RhoV2;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2_In_ND;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2_In_Sch;
-
-        /// <summary>
-        /// Phase 2: Scenario
-        /// </summary>
-        protected string s_PL2_In_ID;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2_In_Rough;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2_In_EquivLength;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2_In_FLow;
-
-        /// <summary>
-        /// Phase2: Scenario 
-        /// </summary>
-        protected string s_PL2_In_AvgVel;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2_In_RhoV2;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2_Out_ND;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2_Out_Sch;
-
-        /// <summary>
-        /// Phase2: Senario 
-        /// </summary>
-        protected string s_PL2_Out_ID;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2_Out_Rough;
-
-        /// <summary>
-        /// Phase 2 : Scenario 
-        /// </summary>
-        protected string s_PL2_Out_EquivLength;
-
-        /// <summary>
-        /// Phase 2 : Scenario
-        /// </summary>
-        protected string s_PL2_Out_FLow;
-
-        /// <summary>
-        /// Phase2: Scenario
-        /// </summary>
-        protected string s_PL2_Out_AvgVel;
-
-        /// <summary>
-        /// Phase 2: Scenario 
-        /// </summary>
-        protected string s_PL2_Out_RhoV2;
-
-
-        /// <summary>
-        /// Line Sizing Message Collection, for Hydraulics messages
-        /// </summary>
-        private PSVMessageCollection mLineSizingMessages;
+        internal const string s_LineSizingMethod = "LineSizingMethod";
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
 
         /// <summary>
         /// Tells whether line sizing is ready to be calculated or not
         /// </summary>
         private bool _IsLineSizingReady;
 
-        /// <summary>
-        /// UOM for Line sizing critical pressure
-        /// </summary>
-        private string _UOMLineSizingCriticalPressure;
 
 
 
@@ -532,26 +125,9 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// </summary>
         protected int mRefSplitCount;
 
-        /// <summary>
-        /// For variables whose default behavior is to refer to Master, 
-        /// this hold the Master PSVRDLScenarioModel objected
-        /// </summary>
-        protected PSVScenarioModel mRefMasterScenarioModel;
 
-        /// <summary>
-        /// Hold Master SetPressure
-        /// </summary>
-        protected double mRefSetPressure;
 
-        /// <summary>
-        /// Hold Master RelievingPress
-        /// </summary>
-        protected double mRefRelPressure;
 
-        /// <summary>
-        /// Hold Master Over Pressure
-        /// </summary>
-        protected double mRefOrigOverP;
 
         /// <summary>
         /// Calculation class instance.
@@ -571,7 +147,6 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// <summary>
         /// Delegate for handling data changed event.
         /// </summary>
-        public delegate void ScenarioDataChangedEventHandler(object sender, EventArgs e);
         /// <summary>
         /// Data changed event.
         /// </summary>
@@ -580,7 +155,6 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// <summary>
         /// Delegate to handle Valve Set Press changed event.
         /// </summary>
-        public delegate void ValveSetPressChangedEventHandler(object sender, EventArgs e);
         /// <summary>
         /// Event to raise whenever valve set press changed.
         /// </summary>
@@ -596,7 +170,6 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// <summary>
         /// Delegate to handle Calc Equiv length changed event.
         /// </summary>
-        public delegate void CalcEquivLengthCheckChangedEventHandler(object sender, EventArgs e);
         /// <summary>
         /// Raised when Calc Equiv length is changed.
         /// </summary>
@@ -605,7 +178,6 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// <summary>
         /// Delegate to handle valve dimension changed event
         /// </summary>
-        public delegate void ValveDimensionsChangedEventHandler(object sender, EventArgs e);
         /// <summary>
         /// Event to raise when valve dimension changed
         /// </summary>
@@ -614,7 +186,6 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// <summary>
         /// Delegate to handle calc method changed event 
         /// </summary>
-        public delegate void LineSizingMethodChangingEventHandler(object sender, System.ComponentModel.CancelEventArgs e);
         /// <summary>
         /// Event to raise before calc method is changed
         /// </summary>
@@ -623,11 +194,10 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// <summary>
         /// Delegate to to handle orifice method changed event
         /// </summary>
-        public delegate void OrificeMethodChangingEventHandler(object sender, System.ComponentModel.CancelEventArgs e);
         /// <summary>
         /// Event to raise before orifice method is changed ie, before Auto selected or selected.
         /// </summary>
-        public event OrificeMethodChangingEventHandler OrificeMethodChangingEvent = delegate { };
+        private event OrificeMethodChangingEventHandler OrificeMethodChangingEvent = delegate { };
 
         /// <summary>
         /// property to store pressure drop values at inlet per api 520 & 521
@@ -664,20 +234,12 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// </summary>
         protected bool _hasLineSizingCriticalPressureProperty;
 
-        /// <summary>
-        /// Stores output of FindRelieving Flow for FIRE case iterations
-        /// </summary>
-        protected List<IterationResultRLCFireModel> s_FIREIterationList;
 
         /// <summary>
         /// Stores vessel list of FIRE vessels when requested for combined pool fire or Aggregated pool fire
         /// </summary>
         protected IReadOnlyList<Vessel_FireCalcModel> s_FIREVesselList;
 
-        /// <summary>
-        /// Stores step results for each step in integration step
-        /// </summary>
-        protected List<IterationResultDirectIntegrationStep> s_DirectIntegrationSteps;
 
         /// <summary>
         /// Action for ambient changes; stored per scenario and null until set.
@@ -731,564 +293,50 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// </summary>
         private EventHandler<PropertyEventArgs> ScenarioModelPropertyChangedEvent;
 
-        /// <summary>
-        /// Operating phase of fluid - used for reports only
-        /// </summary>
-        protected string s_OpPhase;
-        /// <summary>
-        /// Vapor Fraction after valve sizing before back pressure - used for reports only 
-        /// </summary>
-        protected string s_VaporFraction;
-        /// <summary>
-        /// Equipment location prefix 
-        /// </summary>
-        protected string s_Prefix;
 
-        /// <summary>
-        /// Variable no longer used
-        /// </summary>
-        protected string s_Name;
 
-        /// <summary>
-        /// Name of the scenario or if no name defined, series & index
-        /// </summary>
-        protected string s_Item;
 
-        /// <summary>
-        /// Equipment location suffix  
-        /// </summary>
-        protected string s_Suffix;
 
-        /// <summary>
-        /// Scenario name
-        /// </summary>
-        protected string s_ScenarioName;
 
-        /// <summary>
-        /// PRV PRD Scenario description
-        /// </summary>
-        protected string s_Service;
 
-        /// <summary>
-        /// Fluid definition
-        /// </summary>
-        protected string s_Fluid;
 
-        /// <summary>
-        /// Atmospheric pressure
-        /// </summary>
-        protected string s_Atmpress;
 
         /// <summary>
         /// Relief flow rate
         /// </summary>
         internal const string s_Relflow = "RelFlow";
 
-        /// <summary>
-        /// Temperature of relieving fluid
-        /// </summary>
-        protected string s_Reltemp;
 
-        /// <summary>
-        /// Source of relief temperature
-        /// </summary>
-        protected string s_RelTempSource;
 
-        /// <summary>
-        /// Vapor Fraction used when finding relieving temperature
-        /// </summary>
-        protected string s_RelTempVF;
 
-        /// <summary>
-        /// Source of relief flow 
-        /// </summary>
-        protected string s_RelFlowSource;
 
-        /// <summary>
-        /// Relieving phase
-        /// </summary>
-        protected string s_Phase;
 
-        /// <summary>
-        /// Calculation model for compressible flow
-        /// </summary>
-        protected string s_OrificeCalcModel;
 
-        /// <summary>
-        /// Specific heat ratio
-        /// </summary>
-        protected string s_SpecHeatRatio;
 
-        /// <summary>
-        /// Units of measure for atmospheric pressure
-        /// </summary>
-        protected string s_UOMAtmPress;
 
-        /// <summary>
-        /// Temp used to store value entered by user
-        /// </summary>
-        protected string s_UOMAtmPressRel;
 
-        /// <summary>
-        /// Units of measure for operating pressure
-        /// </summary>
-        protected string s_UOMOperPress;
 
-        /// <summary>
-        /// Operating temperature
-        /// </summary>
-        protected string s_OperTemp;
-        /// <summary>
-        /// Units of measure for operating temperature
-        /// </summary>
-        protected string s_UOMOperTemp;
-        /// <summary>
-        /// FIRE Case of Fire/No Fire
-        /// </summary>
-        protected string s_FireCase;
 
-        /// <summary>
-        /// Paired in naming with s_FireCase; stored as a string.
-        /// </summary>
-        protected string s_NoFire;
-        /// <summary>
-        /// Units of measure for relief temperature
-        /// </summary>
-        protected string s_UOMRelTemp;
-        /// <summary>
-        /// Molecular weight
-        /// </summary>
-        protected string s_RelMolWeight;
-        /// <summary>
-        /// Relief compressibility
-        /// </summary>
-        protected string s_RelCompress;
-        /// <summary>
-        /// Relief viscosity
-        /// </summary>
-        protected string s_RelViscosity;
-        /// <summary>
-        /// Units of measure for relief viscosity
-        /// </summary>
-        protected string s_UOMRelViscosity;
-        /// <summary>
-        /// Units of measure for relief flow
-        /// </summary>
-        protected string s_UOMRelFlow;
-        /// <summary>
-        /// Set pressure
-        /// </summary>
-        protected string s_SetPress;
-        /// <summary>
-        /// Units of measure for set pressure
-        /// </summary>
-        protected string s_UOMSetPress;
-        /// <summary>
-        /// Temp used to store value entered by user
-        /// </summary>
-        protected string s_UOMSetPressRel;
-        /// <summary>
-        /// Over pressure
-        /// </summary>
-        protected string s_OverPress;
-        /// <summary>
-        /// Used to determine if custom override pressure is used
-        /// </summary>
-        protected string s_UseCustomOverpressure;
-        /// <summary>
-        /// Constant superimposed back pressure
-        /// </summary>
-        protected string s_SuperImpConstBackPress;
-        /// <summary>
-        /// Units of measure for constant superimposed back pressure
-        /// </summary>
-        protected string s_UOMSuperImpConstBackPress;
 
-        /// <summary>
-        /// Variable superimposed back pressure
-        /// </summary>
-        protected string s_SuperImpVarBackPress;
 
-        /// <summary>
-        /// Units of measure for variable superimposed back pressure
-        /// </summary>
-        protected string s_UOMSuperImpVarBackPress;
 
-        /// <summary>
-        /// Built up back pressure
-        /// </summary>
-        protected string s_BuiltupBackPress;
 
-        /// <summary>
-        /// Units of measure for built up back pressure
-        /// </summary>
-        protected string s_UOMBuiltupBackPress;
 
-        /// <summary>
-        /// Orifice calculated
-        /// </summary>
-        protected string s_CalcOrifice;
 
-        /// <summary>
-        /// Units of measure for orifice calculated
-        /// </summary>
-        protected string s_UOMCalcOrifice;
 
-        /// <summary>
-        /// Units of measure for select orifice
-        /// </summary>
-        protected string s_UOMSelectOrifice;
 
-        /// <summary>
-        /// Valve type
-        /// </summary>
-        protected string s_ValveType;
 
-        /// <summary>
-        /// Coefficient of discharge for liquid - only valid for discharge coefficient method hardcoded
-        /// </summary>
-        protected string s_Coeff_LD_Liquid;
-        /// <summary>
-        /// Coefficient of discharge for vapor - only valid for discharge coefficient method hardcoded
-        /// </summary>
-        protected string s_Coeff_LD_Vapor;
-        /// <summary>
-        /// Coefficient of discharge for mixed - only valid for discharge coefficient method hardcoded
-        /// </summary>
-        protected string s_Coeff_LD_Mixed;
-        /// <summary>
-        /// Coefficient of discharge
-        /// </summary>
-        protected string s_Coeff_Kd;
-        /// <summary>
-        /// Liquid Coefficient of discharge
-        /// </summary>
-        protected string s_Coeff_Kd_liquid;
-        /// <summary>
-        /// 2-Ph Coefficient of discharge
-        /// </summary>
-        protected string s_Coeff_Kd_2ph;
-        /// <summary>
-        /// 2-Ph Coefficient of discharge (Undisturbed/No Flow)
-        /// </summary>
-        protected string s_Coeff_Kd_2ph_B;
-        /// <summary>
-        /// Coefficient of discharge, assumed by user
-        /// </summary>
-        protected string s_RDCoeff_Kd;
-        /// <summary>
-        /// Backpressure correction factor
-        /// </summary>
-        protected string s_Coeff_kb;
-        /// <summary>
-        /// Overpressure correction factor
-        /// </summary>
-        protected string s_Coeff_Ksh;
-        /// <summary>
-        /// Coefficient to be used in orifice area calculations.
-        /// </summary>
-        protected string s_Coeff_kb_opt;
-        /// <summary>
-        /// Friction factor used for certain fittings
-        /// </summary>
-        protected string s_Coeff_C;
-        /// <summary>
-        /// Relief flow type
-        /// </summary>
-        protected string s_TypeFlow;
-        /// <summary>
-        /// Valve inlet nominal size
-        /// </summary>
-        protected string s_ValveInSize;
-        /// <summary>
-        /// Valve outlet flange size
-        /// </summary>
-        protected string s_ValveOutSize;
-        /// <summary>
-        /// Valve outlet nominal size
-        /// </summary>
-        protected string s_ValveDesignation;
-        /// <summary>
-        /// Calculation notes used for ASME Calc method only
-        /// </summary>
-        protected string s_CalcNotes;
-        /// <summary>
-        /// Valve inlet flange rating
-        /// </summary>
-        protected string s_ValveInRating;
-        /// <summary>
-        /// Valve outlet flange rating
-        /// </summary>
-        protected string s_ValveOutRating;
-        /// <summary>
-        /// Rupture Disk flag
-        /// </summary>
-        protected string s_RLS_Flag;
-        /// <summary>
-        /// checks if its sizing scenario or rating scenario
-        /// </summary>
-        protected string s_IsSizingCase;
-        /// <summary>
-        /// Convention back pressure
-        /// </summary>
-        protected string s_ConvBackPress;
-        /// <summary>
-        /// Balanced bellow back pressure
-        /// </summary>
-        protected string s_BalancedBackPress;
-        /// <summary>
-        /// Pilot operated back pressure    
-        /// </summary>
-        protected string s_PilotBackPress;
-        /// <summary>
-        /// Maximum allowed IN pressure drop
-        /// </summary>
-        protected string s_InMaxPDropLimit;
-        /// <summary>
-        /// Average OUT velocity
-        /// </summary>
-        protected string s_OutAvgVel;
-        /// <summary>
-        /// Maximum allowed exit velocity of fluid
-        /// </summary>
-        protected string s_OutExitVelLimit;
-        /// <summary>
-        /// Spare valve used for calculation
-        /// </summary>
-        protected string s_SpareValve;
-        /// <summary>
-        /// A data status of the scenario if it contains all necessary data or not to perform calculation
-        /// </summary>
-        protected string s_DataStatus;
-        /// <summary>
-        /// Calculation check flag
-        /// </summary>
-        protected string s_ELCalcFlag;
-        /// <summary>
-        /// UOM of RhoV2
-        /// </summary>
-        protected string s_UOMRhoV2;
-        /// <summary>
-        /// Rho v2 of inlet
-        /// </summary>
-        protected string s_InRhoV2;
-        /// <summary>
-        /// Rho v2 of outlet
-        /// </summary>
-        protected string s_OutRhoV2;
-        /// <summary>
-        /// Percent the calc orifice to select orifice
-        /// </summary>
-        protected string s_PercOrificeUsed;
-        /// <summary>
-        /// Total back pressure
-        /// </summary>
-        protected string s_TotBackPress;
-        /// <summary>
-        /// UOM for total back pressure
-        /// </summary>
-        protected string s_UOMTotBackPress;
-        /// <summary>
-        /// Design temperature of valve outlet
-        /// </summary>
-        protected string s_DesTemp;
-        /// <summary>
-        /// UOM for design temperature
-        /// </summary>
-        protected string s_UOMDesTemp;
-        /// <summary>
-        /// Estimated maximum IN reaction forces
-        /// </summary>
-        protected string s_Noise;
-        /// <summary>
-        /// Distance from the valve to the ground for noise calc
-        /// </summary>
-        protected string s_NoiseDistance;
-        /// <summary>
-        /// UOM for distance from valve to ground
-        /// </summary>
-        protected string s_UOMNoiseDistance;
-        /// <summary>
-        /// Calculated reaction forces
-        /// </summary>
-        protected string s_ReactForces;
-        /// <summary>
-        /// UOM for reaction forces
-        /// </summary>
-        protected string s_UOMReactForces;
-        /// <summary>
-        /// Valve material
-        /// </summary>
-        protected string s_ValveMaterial;
-        /// <summary>
-        /// Wall temperature of valve
-        /// </summary>
-        protected string s_WallTemp;
-        /// <summary>
-        /// UOM for wall temperature
-        /// </summary>
-        protected string s_UOMWallTemp;
-        /// <summary>
-        /// Determines if vapor or mixed is wet/flash
-        /// </summary>
-        protected string s_Wet_Option;
-        /// <summary>
-        /// Lambda value of the fluid
-        /// </summary>
-        protected string s_FluidLambda;
-        /// <summary>
-        /// Maximum allowed backpressure for a safety valve
-        /// </summary>
-        protected string s_MaxAllowBP;
-        /// <summary>
-        /// UOM maximum allowed BP
-        /// </summary>
-        protected string s_UOMMaxAllowBP;
 
         /// <summary>
         /// Selected Capacity
         /// </summary>
         internal const string s_SelCapacity = "SelCapacity";
 
-        /// <summary>
-        /// UOM of SelectedCapacity
-        /// </summary>
-        protected string s_UOMSelCapacity;
-        /// <summary>
-        /// Fluid Specific Gravity
-        /// </summary>
-        protected string s_SpecGravity;
-        /// <summary>
-        /// Coefficient for the relieving capacity of a rupture disk with nozzle
-        /// </summary>
-        protected string s_Coeff_kw_opt;
-        /// <summary>
-        /// Overpressure correction factor used in conjuction with Coeff_kw_opt
-        /// </summary>
-        protected string s_Coeff_Ksh_opt;
-        /// <summary>
-        /// Not used
-        /// </summary>
-        protected string s_UOMExpArea;
-        /// <summary>
-        /// Not used
-        /// </summary>
-        protected string s_ExpArea;
-        /// <summary>
-        /// Not used
-        /// </summary>
-        protected string s_OperPress;
 
-        /// <summary>
-        /// Vapor fraction
-        /// </summary>
-        protected string s_xo;
-        /// <summary>
-        /// UOM for vapor enthalpy
-        /// </summary>
-        protected string s_UOM_V_vo;
-        /// <summary>
-        /// vapor enthalpy
-        /// </summary>
-        protected string s_V_vo;
-        /// <summary>
-        /// UOM for liquid enthalpy
-        /// </summary>
-        protected string s_UOM_V_lo;
-        /// <summary>
-        /// liquid enthalpy
-        /// </summary>
-        protected string s_V_lo;
-        /// <summary>
-        /// UOM for sonic veloicty
-        /// </summary>
-        protected string s_UOM_vo;
-        /// <summary>
-        /// sonic velocity
-        /// </summary>
-        protected string s_vo;
-        /// <summary>
-        /// UOM for vaporization enthalpy
-        /// </summary>
-        protected string s_UOM_h_vlo;
-        /// <summary>
-        /// vaporization enthalpy
-        /// </summary>
-        protected string s_h_vlo;
-        /// <summary>
-        /// UOM for heat capacity
-        /// </summary>
-        protected string s_UOM_Cp;
-        /// <summary>
-        /// Value paired with the unit in s_UOM_Cp.
-        /// </summary>
-        protected string s_Cp;
-        /// <summary>
-        /// UOM for two-phase mass velocity
-        /// </summary>
-        protected string s_UOM_v9;
-        /// <summary>
-        /// two-phase mass velocity
-        /// </summary>
-        protected string s_v9;
-        /// <summary>
-        /// Omega
-        /// </summary>
-        protected string s_Omega;
-        /// <summary>
-        /// Kinetic-Nonequilibrium Factor
-        /// </summary>
-        protected string s_Eta_c;
         /// <summary>
         /// Const key used by name; the value is the plain string "MassFlux".
         /// </summary>
         internal const string s_MassFlux = "MassFlux";
-        /// <summary>
-        /// These two-phase inputs are kept as strings; each s_UOM_ field holds the unit for the
-        /// field that follows it.
-        /// </summary>
-        protected string s_UpstrPress;
-        protected string s_UOM_Ps;
-        protected string s_Ps;
-        protected string s_UOM_V_vs;
-        protected string s_V_vs;
-        protected string s_UOM_V_ls;
-        protected string s_V_ls;
-        protected string s_UOM_h_vls;
-        protected string s_h_vls;
-        /// <summary>
-        /// Density Liquid
-        /// </summary>
-        protected string s_UOM_Rho_l9;
-        /// <summary>
-        /// Value paired with the unit in s_UOM_Rho_l9.
-        /// </summary>
-        protected string s_Rho_l9;
-        /// <summary>
-        /// Value without a unit field of its own.
-        /// </summary>
-        protected string s_Y_go;
-        protected string s_UOM_V_vgo;
-        protected string s_V_vgo;
-        protected string s_UOM_P_vo;
-        protected string s_P_vo;
-        /// <summary>
-        /// Four related values, none with a unit field.
-        /// </summary>
-        protected string s_Eta_vc;
-        protected string s_Eta_v;
-        protected string s_Eta_gc;
-        protected string s_Eta_g;
-        /// <summary>
-        /// Option flags stored as strings.
-        /// </summary>
-        protected string s_opt_150_Less;
-        protected string s_opt_150_Plus;
-        protected string s_opt_Non_Flash;
-        /// <summary>
-        /// Stored as a string flag.
-        /// </summary>
-        protected string s_CalcEquivLength;
 
         /// <summary>
         /// Stores whether rating calculation is selected
@@ -1305,71 +353,23 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// </summary>
         internal const string s_FluidDischarge = "FluidDischarge";
 
-        /// <summary>
-        /// Units of measure for critical pressure, for API - 520
-        /// </summary>
-        public string s_UOMCriticalPressure;
 
-        /// <summary>
-        /// Critical pressure for all models
-        /// </summary>
-        public string s_CriticalPressure;
 
         /// <summary>
         /// Relieving pressure of the fluid
         /// </summary>
         internal const string s_RelPress = "RelPress";
 
-        /// <summary>
-        /// Scenario message collection
-        /// </summary>
-        private PSVMessageCollection mScenarioMessages;
 
         /// <summary>
         /// Private handler field with no default value, so it is null until assigned and needs a
         /// null check before invoking.
         /// </summary>
         private PhaseChangedEventHandler PhaseChangedEvent;
-        /// <summary>
-        /// Calculated and selected rupture disk diameters are each paired with a separate
-        /// unit-of-measure string.
-        /// </summary>
-        protected string s_CalcRDDiam;                      ///< Calculated RD diameter
-        protected string s_UOMCalcRDDiam;                   ///< Units of measure for calculated RD diameter
-        protected string s_SelRDDiam;                       ///< Selected RD diameter
-        protected string s_UOMSelRDDiam;                    ///< Units of measure for selected RD diameter 
-        protected string s_CapUncertFact;                   ///< Capacity uncertainty factor
-        protected string s_UseDefaultCapUncertFact;         ///< Whether to use default capacity uncertainty factor
-        /// <summary>
-        /// Stored as a string like the other scenario inputs; no numeric parsing happens here.
-        /// </summary>
-        protected string s_RDLOverD;
-        protected string s_LOverDByUser;
-        /// <summary>
-        /// Size list used by the list-of-sizes feature; null until filled.
-        /// </summary>
-        private List<double> _RDSizes; // store rd sizes for list of size functionality        
 
-        /// <summary>
-        /// Observer list for ISubject; it is null until created, so it must exist before observers
-        /// are added or notified.
-        /// </summary>
-        private IList<IObserver> _observers;
 
-        protected string s_BOScenarioDescr;                 ///< PRV Bellows PRD Scenario description
-        protected string s_BORelievingFlow;                 ///< PRV Bellows PRD Relief flow rate
-        protected string s_BOUOMRelievingFlow;              ///< PRV Bellows PRD units of measure for relief flow rate
 
-        protected string s_CWFScenarioDescr;                ///< Cooling water failure Scenario description
-        protected string s_CWFRelievingFlow;                ///< Cooling water failure Relief flow rate
-        protected string s_CWFUOMRelievingFlow;             ///< Cooling water failure units of measure for relief flow rate
 
-        protected string s_FFScenarioDescr;                 ///< Fired heater Scenario description
-        protected string s_FFDesRate;                       ///< Fired heater Design rate
-        protected string s_FFUOMDesRate;                    ///< Fired heater units of measure for design rate
-        protected string s_FFPercent;                       ///< Fired heater percentage value
-        protected string s_FFRelievingFlow;                 ///< Fired heater Relief flow rate
-        protected string s_FFUOMRelievingFlow;              ///< Fired heater units of measure for relief flow rate
 
         /// <summary>
         /// Private handler field, null until assigned; guard it before invoking.
@@ -1380,144 +380,45 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// Fire keys are consts whose values repeat the identifier without the prefix. Adding one
         /// means keeping that pattern so the name lookup matches.
         /// </summary>
-        protected const string s_FIREScenarioDescr = "FIREScenarioDescr";                               ///< Fire Scenario description
-        protected const string s_FIRECalcMethod = "FIRECalcMethod";                                     ///< Fire Calculation method
-        protected const string s_FIREDrainage = "FIREDrainage";                                         ///< Fire drainage presence or absence flag
-        protected const string s_FIREExposedArea = "FIREExposedArea";                                   ///< Fire exposed wetted area
-        protected const string s_FIRECalcHeatInput = "FIRECalcHeatInput";                               ///< Fire calculation heat input
-        protected const string s_FIRECalcRelFlow = "FIRECalcRelFlow";                                   ///< Fire calculation relief flow
-        protected const string s_FIREFluidLatHeat = "FIREFluidLatHeat";                                 ///< Fire fluid latent heat
-        protected const string s_FIRELatHeat_Opt = "FIRELatHeat_Opt";                                   ///< Fire latent heat option
-        protected const string s_FIREFluidTemp = "FIREFluidTemp";                                       ///< Fire relieving fluid temperature
-        protected const string s_FIRENumberOfFlashes = "FIRENumberOfFlashes";                           ///< Fire number of flashes
-        protected const string s_FIREWallTemp = "FIREWallTemp";                                         ///< Fire vapor space vessel wall temperature
-        protected const string s_FIREInitialLatentHeatPercent = "FIREInitialLatentHeatPercent";         ///< Fire initial latent heat percent
-        protected const string s_FIREFinalLatentHeatPercent = "FIREFinalLatentHeatPercent";             ///< Fite final latent heat percent
-        protected const string s_FIREMaxIterTemp = "FIREMaxIterTemp";                                   ///< Fire maximum temperature iteration
-        protected const string s_FIREDeltaT = "FIREDeltaT";                                             ///< Fire change in temperature
-        protected const string s_FIREUserPctVap = "FIREUserPctVap";                                     ///< Fire user percent vaporized
-        protected const string s_FIREUserHeatFlow = "FIREUserHeatFlow";                                 ///< Fire user set heat flow
-        protected const string s_FIRETypeOfFlash = "FIRETypeOfFlash";                                   ///< Fire type of flash
-        protected const string s_FIREVaryWettedSA = "FIREVaryWettedSA";                                 ///< Fire vary wetted surface flag
-        protected const string s_FIREIncludeSensibleHeat = "FIREIncludeSensibleHeat";                   ///< Fire include sensible heat flag
-        protected const string s_FIREGasCorrectionFactor = "FIREGasCorrectionFactor";                   ///< Fire gas correction factor
-        protected const string s_FIREUseIdealGasAssumption = "FIREUseIdealGasAssumption";               ///< Fire use Ideal Gas assumption for correction factor
-        protected const string s_FIREUOMExposedArea = "FIREUOMExposedArea";                             ///< Fire units of measure for exposed wetted area
-        protected const string s_FIREUOMCalcHeatInput = "FIREUOMCalcHeatInput";                         ///< Fire units of measure for heat input calculation
-        protected const string s_FIREUOMCalcRelFlow = "FIREUOMCalcRelFlow";                             ///< Fire units of measure for fire calculation relief flow
-        protected const string s_FIREUOMFluidLatHeat = "FIREUOMFluidLatHeat";                           ///< Fire units of measure for fluid latent heat
-        protected const string s_FIREUOMWallTemp = "FIREUOMWallTemp";                                   ///< Fire units of measure for wall temperature
-        protected const string s_FIREUOMFluidTemp = "FIREUOMFluidTemp";                                 ///< Fire units of measure for fluid temperature        
+        internal const string s_FIREScenarioDescr = "FIREScenarioDescr";                               ///< Fire Scenario description
+        internal const string s_FIRECalcMethod = "FIRECalcMethod";                                     ///< Fire Calculation method
+        internal const string s_FIREDrainage = "FIREDrainage";                                         ///< Fire drainage presence or absence flag
+        internal const string s_FIREExposedArea = "FIREExposedArea";                                   ///< Fire exposed wetted area
+        internal const string s_FIRECalcHeatInput = "FIRECalcHeatInput";                               ///< Fire calculation heat input
+        internal const string s_FIRECalcRelFlow = "FIRECalcRelFlow";                                   ///< Fire calculation relief flow
+        internal const string s_FIREFluidLatHeat = "FIREFluidLatHeat";                                 ///< Fire fluid latent heat
+        internal const string s_FIRELatHeat_Opt = "FIRELatHeat_Opt";                                   ///< Fire latent heat option
+        internal const string s_FIREFluidTemp = "FIREFluidTemp";                                       ///< Fire relieving fluid temperature
+        internal const string s_FIRENumberOfFlashes = "FIRENumberOfFlashes";                           ///< Fire number of flashes
+        internal const string s_FIREWallTemp = "FIREWallTemp";                                         ///< Fire vapor space vessel wall temperature
+        internal const string s_FIREInitialLatentHeatPercent = "FIREInitialLatentHeatPercent";         ///< Fire initial latent heat percent
+        internal const string s_FIREFinalLatentHeatPercent = "FIREFinalLatentHeatPercent";             ///< Fite final latent heat percent
+        internal const string s_FIREMaxIterTemp = "FIREMaxIterTemp";                                   ///< Fire maximum temperature iteration
+        internal const string s_FIREDeltaT = "FIREDeltaT";                                             ///< Fire change in temperature
+        internal const string s_FIREUserPctVap = "FIREUserPctVap";                                     ///< Fire user percent vaporized
+        internal const string s_FIREUserHeatFlow = "FIREUserHeatFlow";                                 ///< Fire user set heat flow
+        internal const string s_FIRETypeOfFlash = "FIRETypeOfFlash";                                   ///< Fire type of flash
+        internal const string s_FIREVaryWettedSA = "FIREVaryWettedSA";                                 ///< Fire vary wetted surface flag
+        internal const string s_FIREIncludeSensibleHeat = "FIREIncludeSensibleHeat";                   ///< Fire include sensible heat flag
+        internal const string s_FIREGasCorrectionFactor = "FIREGasCorrectionFactor";                   ///< Fire gas correction factor
+        internal const string s_FIREUseIdealGasAssumption = "FIREUseIdealGasAssumption";               ///< Fire use Ideal Gas assumption for correction factor
+        internal const string s_FIREUOMExposedArea = "FIREUOMExposedArea";                             ///< Fire units of measure for exposed wetted area
+        internal const string s_FIREUOMCalcHeatInput = "FIREUOMCalcHeatInput";                         ///< Fire units of measure for heat input calculation
+        internal const string s_FIREUOMCalcRelFlow = "FIREUOMCalcRelFlow";                             ///< Fire units of measure for fire calculation relief flow
+        internal const string s_FIREUOMFluidLatHeat = "FIREUOMFluidLatHeat";                           ///< Fire units of measure for fluid latent heat
+        internal const string s_FIREUOMWallTemp = "FIREUOMWallTemp";                                   ///< Fire units of measure for wall temperature
+        internal const string s_FIREUOMFluidTemp = "FIREUOMFluidTemp";                                 ///< Fire units of measure for fluid temperature        
         /// <summary>
         /// The last fire key; same naming rule as the others in this group.
         /// </summary>
-        protected const string s_FIRECalcOrificeAtEachT = "FIRECalcOrificeAtEachT";                     ///< Fire calculcate orifice area at each time step flag
+        internal const string s_FIRECalcOrificeAtEachT = "FIRECalcOrificeAtEachT";                     ///< Fire calculcate orifice area at each time step flag
 
-        protected string s_GENScenarioDescr;                ///< General Scenario description
-        protected string s_GENRelievingFlow;                ///< General Relief flow rate
-        protected string s_GENUOMRelievingFlow;             ///< General units of measure for relief flow rate
 
-        protected string s_GPFScenarioDescr;                ///< Gas Failure description
-        protected string s_GPFRelievingFlow;                ///< Gas Failure Relief flow rate
-        protected string s_GPFUOMRelievingFlow;             ///< Gas Failure units of measure for relief flow rate
 
-        protected string s_RFScenarioDescr;                 ///< Reflux/High level Scenario description
-        protected string s_RFDesRate;                       ///< Reflux/High level Design rate
-        protected string s_RFUOMDesRate;                    ///< Reflux/High level units of measure for design rate
-        protected string s_RFSafMult;                       ///< Reflux/High level safety multiple
-        protected string s_RFRelievingFlow;                 ///< Reflux/High level Relief flow rate
-        protected string s_RFUOMRelievingFlow;              ///< Reflux/High level units of measure for relief flow rate
 
-        protected string s_TEScenarioDescr;                 ///< Thermal Expansion Scenario description
-        protected string s_TEHeatInput;                     ///< Thermal Expansion heat input
-        protected string s_TEUOMHeatInput;                  ///< Thermal Expansion units of measure for heat input
-        protected string s_TESpecGravity;                   ///< Thermal Expansion specific gravity
-        protected string s_TECp;                            ///< Thermal Expansion heat capacity
-        protected string s_TEUOMCp;                         ///< Thermal Expansion units of measure for heat capacity 
-        protected string s_TERelievingFlow;                 ///< Thermal Expansion relief flow rate
-        protected string s_TEUOMRelievingFlow;              ///< Thermal Expansion units of measure for relief flow rate
-        /// <summary>
-        /// Despite the comment, this field holds a unit-of-measure string; the coefficient key is
-        /// s_TECoeff_B.
-        /// </summary>
-        protected string s_TEUOMCoeff_B;                   ///< Thermal Expansion coefficient
 
-        protected string s_TRScenarioDescr;                 ///< Tube Rupture Scenario description
-        protected string s_TRTubeToShell;                   ///< Tube Rupture Relief flow rate
-        protected string s_TROperPress;                     ///< Tube Rupture operating pressure
-        protected string s_TRUOMOperPress;                  ///< Tube Rupture units of measure for operating pressure
-        protected string s_TROperTemp;                      ///< Tube Rupture operating temperature
-        protected string s_TRUOMOperTemp;                   ///< Tube Rupture units of measure for operating temperature
-        protected string s_TROverPress;                     ///< Tube Rupture overpressure
-        protected string s_TRID;                            ///< Tube Rupture ID of the tube
-        protected string s_TRUOMID;                         ///< Tube Rupture units of measure for tube ID
-        protected string s_TRCompress;                      ///< Tube Rupture compressibility (fraction)
-        protected string s_TRTypeFlow;                      ///< Tube Rupture type of flow
-        protected string s_TRMolWeight;                     ///< Tube Rupture molecular weight
-        protected string s_TRSpecHeatRatio;                 ///< Tube Rupture specific heat ratio
-        protected string s_TRSpecGravity;                   ///< Tube Rupture specific gravity
-        protected string s_TRVaporRatio;                    ///< Tube Rupture vapor quality
-        protected string s_TRRelievingFlow;                 ///< Tube Rupture relief flow rate
-        protected string s_TRUOMRelievingFlow;              ///< Tube Rupture units of measure for relief flow rate
-        protected string s_TRFlowCoefficient;               ///< Tube Rupture flow coefficient
-        protected string s_TROperPressSource;               ///< Tube Rupture is operating pressure source defined
-        protected string s_TROperTempSource;                ///< Tube Rupture is operating temperature source defined
-        protected string s_TROperPhase;                     ///< Tube Rupture Operating phase
-        protected string s_TRChokePressure;                 ///< Calculated choke pressure
-        protected string s_TRChokeTemperature;              ///< Calculated choke tempearture
-        protected string s_TRChokePhase;                    ///< Choke relieving phase
-        protected string s_TRDeltaP;                        ///< Delta pressure at location
-        protected string s_TRVaporDensity;                  ///< Vapor density at location
-        protected string s_TRLiquidDensity;                 ///< Liquid density at location
 
-        protected string s_VFLScenarioDescr;                ///< Valve Failed Liquid Scenario description
-        protected string s_VFLCVUnknown;                    ///< Whether to keep CV unknown - Liquid
-        protected string s_VFLCVKnown;                      ///< Whether to use CV to find flow - Liquid
-        protected string s_VFLDesRate_L;                    ///< Design Rate gas - Liquid
-        protected string s_VFLUOMDesRate_L;                 ///< Units of measure for Design Rate gas - Liquid
-        protected string s_VFLInletPress_L;                 ///< Inlet Pressure gas - Liquid
-        protected string s_VFLUOMInletPress_L;              ///< Units of measure for Inlet Pressure gas - Liquid
-        protected string s_VFLDiffPress_L;                  ///< Differential Pressure gas - Liquid
-        protected string s_VFLUOMDiffPress_L;               ///< Units of measure for differential Pressure gas
-        /// <summary>
-        /// Specific Gravity
-        /// </summary>
-        protected string s_VFLSpecGravity;
-        /// <summary>
-        /// Vap Pressure
-        /// </summary>
-        protected string s_VFLVapPress;
-        /// <summary>
-        /// Unit string for s_VFLVapPress.
-        /// </summary>
-        protected string s_VFLUOMVapPress;
-        protected string s_VFLCritPress;
-        protected string s_VFLUOMCritPress;
-        protected string s_VFLCoeff_Kv_L;
-        protected string s_VFLTypeFlow_L;
-        protected string s_VFLCalcCV_L;
 
-        protected string s_VFLSpecGravity_Rel;      ///< Specific gravity - Relief
-        protected string s_VFLVapPress_Rel;         ///< Vap Pressure - Relief
-        protected string s_VFLUOMVapPress_Rel;
-        protected string s_VFLCritPress_Rel;
-        protected string s_VFLUOMCritPress_Rel;
-        protected string s_VFLInletPress_rel;       ///< Inlet pressure - Relief
-        protected string s_VFLUOMInletPress_Rel;    ///< Units of measure for Inlet Pressure
-        protected string s_VFLSetPress;             ///< Set Pressure
-        protected string s_VFLUOMSetPress;          ///< Units of measure for Set Pressure
-        protected string s_VFLOverPress;            ///< Overpressure
-        protected string s_VFLCVRatio;              ///< CV ratio
-        /// <summary>
-        /// Stored as a string with no description; paired in naming with s_VFCV_100.
-        /// </summary>
-        protected string s_VFLCV_100;
-        protected string s_VFLCoeff_Kv_Rel;         ///< Valve Capacity Coefficient
-        protected string s_VFLTypeFlow_Rel;         ///< Type of Flow Rel
-        protected string s_VFLFlowToProc;           ///< Flow to Process
-        protected string s_VFLUOMFlowToProc;        ///< Units of measure for Flow to Process
-        protected string s_VFLRelievingFlow;        ///< Relieving Flow
-        protected string s_VFLUOMRelievingFlow;     ///< Units of measure for Flow
 
         /// <summary>
         /// Private const, so it is only usable inside this class, unlike the protected VF keys
@@ -1530,74 +431,74 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// The Vapor keys hold names, not data. Each value is the identifier with the "s_" prefix
         /// removed.
         /// </summary>
-        protected const string s_VFScenarioDescr = "VFScenarioDescr";                       ///< Valve Failed Vapor Scenario description 
-        protected const string s_VFCVUnknown = "VFCVUnknown";                               ///< Whether to keep CV unknown - Vapor
-        protected const string s_VFCVKnown = "VFCVKnown";                                   ///< Whether to use CV to find flow - Vapor
+        internal const string s_VFScenarioDescr = "VFScenarioDescr";                       ///< Valve Failed Vapor Scenario description 
+        internal const string s_VFCVUnknown = "VFCVUnknown";                               ///< Whether to keep CV unknown - Vapor
+        internal const string s_VFCVKnown = "VFCVKnown";                                   ///< Whether to use CV to find flow - Vapor
         /// <summary>
         /// Key with no description; the value is simply the identifier without the prefix.
         /// </summary>
-        protected const string s_VFCV_Gas = "VFCV_Gas";
-        protected const string s_VFCV_Liquid = "VFCV_Liquid";
-        protected const string s_VFDesRate = "VFDesRate";                                   ///< Design Rate gas - Vapor
-        protected const string s_VFUOMDesRate = "VFUOMDesRate";                             ///< Units of measure for Design Rate gas - Vapor
-        protected const string s_VFMolWeight = "VFMolWeight";                               ///< Molecular Weight gas - Vapor
-        protected const string s_VFInletTemp = "VFInletTemp";                               ///< Inlet Temperature gas - Vapor
-        protected const string s_VFUOMInletTemp = "VFUOMInletTemp";                         ///< Units of measure for Inlet Temperature gas - Vapor
-        protected const string s_VFInletPress = "VFInletPress";                             ///< Inlet Pressure gas - Vapor
-        protected const string s_VFUOMInletPress = "VFUOMInletPress";                       ///< Units of measure for Inlet Pressure gas
-        protected const string s_VFDiffPress = "VFDiffPress";                               ///< Differential Pressure gas
-        protected const string s_VFUOMDiffPress = "VFUOMDiffPress";                         ///< Units of measure for differential Pressure gas
-        protected const string s_VFCompress = "VFCompress";                                 ///< Compressibility gas
-        protected const string s_VFCoeff_Kv = "VFCoeff_Kv";                                 ///< Valve Capacity Coefficient
-        protected const string s_VFTypeFlow = "VFTypeFlow";                                 ///< Type of Flow
-        protected const string s_VFCalcCV = "VFCalcCV";                                     ///< Calc CV
-        protected const string s_VFDesRate_L = "VFDesRate_L";                               ///< Design Rate gas - Liquid
-        protected const string s_VFUOMDesRate_L = "VFUOMDesRate_L";                         ///< Units of measure for Design Rate gas - Liquid
-        protected const string s_VFInletPress_L = "VFInletPress_L";                         ///< Inlet Pressure gas - Liquid
-        protected const string s_VFUOMInletPress_L = "VFUOMInletPress_L";                   ///< Units of measure for Inlet Pressure gas - Liquid
-        protected const string s_VFDiffPress_L = "VFDiffPress_L";                           ///< Differential Pressure gas - Liquid
-        protected const string s_VFUOMDiffPress_L = "VFUOMDiffPress_L";                     ///< Units of measure for differential Pressure gas
-        protected const string s_VFSpecGravity = "VFSpecGravity";                           ///< Specific Gravity
-        protected const string s_VFVapPress = "VFVapPress";                                 ///< Vap Pressure
-        protected const string s_VFUOMVapPress = "VFUOMVapPress";
-        protected const string s_VFCritPress = "VFCritPress";
-        protected const string s_VFUOMCritPress = "VFUOMCritPress";
-        protected const string s_VFCoeff_Kv_L = "VFCoeff_Kv_L";                             ///< Valve Capacity Coefficient
-        protected const string s_VFTypeFlow_L = "VFTypeFlow_L";                             ///< Type of Flow
-        protected const string s_VFCalcCV_L = "VFCalcCV_L";                                 ///< Calc CV
-        protected const string s_VFMolWeight_Rel = "VFMolWeight_Rel";                       ///< Molecular Weight - Relief
-        protected const string s_VFInletTemp_Rel = "VFInletTemp_Rel";                       ///< Inlet temperature - Relief
-        protected const string s_VFInletTemp_RelSource = "VFInletTemp_RelSource";           ///< Inlet temperature source - Relief
-        protected const string s_VFUOMInletTemp_Rel = "VFUOMInletTemp_Rel";                 ///< Units of measure for Inlet Temperature
-        protected const string s_VFInletPress_rel = "VFInletPress_rel";                     ///< Inlet pressure - Relief
-        protected const string s_VFInletPress_RelSource = "VFInletPress_RelSource";         ///< Inlet Pressure Source - Relief
-        protected const string s_VFUOMInletPress_Rel = "VFUOMInletPress_Rel";               ///< Units of measure for Inlet Pressure
-        protected const string s_VFCompress_Rel = "VFCompress_Rel";                         ///< Compressibility - Relief
-        protected const string s_VFSetPress = "VFSetPress";                                 ///< Set Pressure
-        protected const string s_VFUOMSetPress = "VFUOMSetPress";                           ///< Units of measure for Set Pressure
-        protected const string s_VFOverPress = "VFOverPress";                               ///< Overpressure
-        protected const string s_VFCVRatio = "VFCVRatio";                                   ///< CV ratio
-        protected const string s_VFCV_100 = "VFCV_100";
-        protected const string s_VFCoeff_Kv_Rel = "VFCoeff_Kv_Rel";                         ///< Valve Capacity Coefficient
-        protected const string s_VFTypeFlow_Rel = "VFTypeFlow_Rel";                         ///< Type of Flow Rel
-        protected const string s_VFFlowToProc = "VFFlowToProc";                             ///< Flow to Process
-        protected const string s_VFUOMFlowToProc = "VFUOMFlowToProc";                       ///< Units of measure for Flow to Process
-        protected const string s_VFRelievingFlow = "VFRelievingFlow";                       ///< Relieving Flow
-        protected const string s_VFUOMRelievingFlow = "VFUOMRelievingFlow";                 ///< Units of measure for Flow
-        protected const string s_VFInletPhase = "VFInletPhase";                             ///< Inlet Phase
-        protected const string s_VFOutletTemp = "VFOutletTemp";                             ///< Outlet Temp
-        protected const string s_VFOutletPress = "VFOutletPress";                           ///< Outlet Pressure
-        protected const string s_VFOutletPhase = "VFOutletPhase";                           ///< Outlet Phase
+        internal const string s_VFCV_Gas = "VFCV_Gas";
+        internal const string s_VFCV_Liquid = "VFCV_Liquid";
+        internal const string s_VFDesRate = "VFDesRate";                                   ///< Design Rate gas - Vapor
+        internal const string s_VFUOMDesRate = "VFUOMDesRate";                             ///< Units of measure for Design Rate gas - Vapor
+        internal const string s_VFMolWeight = "VFMolWeight";                               ///< Molecular Weight gas - Vapor
+        internal const string s_VFInletTemp = "VFInletTemp";                               ///< Inlet Temperature gas - Vapor
+        internal const string s_VFUOMInletTemp = "VFUOMInletTemp";                         ///< Units of measure for Inlet Temperature gas - Vapor
+        internal const string s_VFInletPress = "VFInletPress";                             ///< Inlet Pressure gas - Vapor
+        internal const string s_VFUOMInletPress = "VFUOMInletPress";                       ///< Units of measure for Inlet Pressure gas
+        internal const string s_VFDiffPress = "VFDiffPress";                               ///< Differential Pressure gas
+        internal const string s_VFUOMDiffPress = "VFUOMDiffPress";                         ///< Units of measure for differential Pressure gas
+        internal const string s_VFCompress = "VFCompress";                                 ///< Compressibility gas
+        internal const string s_VFCoeff_Kv = "VFCoeff_Kv";                                 ///< Valve Capacity Coefficient
+        internal const string s_VFTypeFlow = "VFTypeFlow";                                 ///< Type of Flow
+        internal const string s_VFCalcCV = "VFCalcCV";                                     ///< Calc CV
+        internal const string s_VFDesRate_L = "VFDesRate_L";                               ///< Design Rate gas - Liquid
+        internal const string s_VFUOMDesRate_L = "VFUOMDesRate_L";                         ///< Units of measure for Design Rate gas - Liquid
+        internal const string s_VFInletPress_L = "VFInletPress_L";                         ///< Inlet Pressure gas - Liquid
+        internal const string s_VFUOMInletPress_L = "VFUOMInletPress_L";                   ///< Units of measure for Inlet Pressure gas - Liquid
+        internal const string s_VFDiffPress_L = "VFDiffPress_L";                           ///< Differential Pressure gas - Liquid
+        internal const string s_VFUOMDiffPress_L = "VFUOMDiffPress_L";                     ///< Units of measure for differential Pressure gas
+        internal const string s_VFSpecGravity = "VFSpecGravity";                           ///< Specific Gravity
+        internal const string s_VFVapPress = "VFVapPress";                                 ///< Vap Pressure
+        internal const string s_VFUOMVapPress = "VFUOMVapPress";
+        internal const string s_VFCritPress = "VFCritPress";
+        internal const string s_VFUOMCritPress = "VFUOMCritPress";
+        internal const string s_VFCoeff_Kv_L = "VFCoeff_Kv_L";                             ///< Valve Capacity Coefficient
+        internal const string s_VFTypeFlow_L = "VFTypeFlow_L";                             ///< Type of Flow
+        internal const string s_VFCalcCV_L = "VFCalcCV_L";                                 ///< Calc CV
+        internal const string s_VFMolWeight_Rel = "VFMolWeight_Rel";                       ///< Molecular Weight - Relief
+        internal const string s_VFInletTemp_Rel = "VFInletTemp_Rel";                       ///< Inlet temperature - Relief
+        internal const string s_VFInletTemp_RelSource = "VFInletTemp_RelSource";           ///< Inlet temperature source - Relief
+        internal const string s_VFUOMInletTemp_Rel = "VFUOMInletTemp_Rel";                 ///< Units of measure for Inlet Temperature
+        internal const string s_VFInletPress_rel = "VFInletPress_rel";                     ///< Inlet pressure - Relief
+        internal const string s_VFInletPress_RelSource = "VFInletPress_RelSource";         ///< Inlet Pressure Source - Relief
+        internal const string s_VFUOMInletPress_Rel = "VFUOMInletPress_Rel";               ///< Units of measure for Inlet Pressure
+        internal const string s_VFCompress_Rel = "VFCompress_Rel";                         ///< Compressibility - Relief
+        internal const string s_VFSetPress = "VFSetPress";                                 ///< Set Pressure
+        internal const string s_VFUOMSetPress = "VFUOMSetPress";                           ///< Units of measure for Set Pressure
+        internal const string s_VFOverPress = "VFOverPress";                               ///< Overpressure
+        internal const string s_VFCVRatio = "VFCVRatio";                                   ///< CV ratio
+        internal const string s_VFCV_100 = "VFCV_100";
+        internal const string s_VFCoeff_Kv_Rel = "VFCoeff_Kv_Rel";                         ///< Valve Capacity Coefficient
+        internal const string s_VFTypeFlow_Rel = "VFTypeFlow_Rel";                         ///< Type of Flow Rel
+        internal const string s_VFFlowToProc = "VFFlowToProc";                             ///< Flow to Process
+        internal const string s_VFUOMFlowToProc = "VFUOMFlowToProc";                       ///< Units of measure for Flow to Process
+        internal const string s_VFRelievingFlow = "VFRelievingFlow";                       ///< Relieving Flow
+        internal const string s_VFUOMRelievingFlow = "VFUOMRelievingFlow";                 ///< Units of measure for Flow
+        internal const string s_VFInletPhase = "VFInletPhase";                             ///< Inlet Phase
+        internal const string s_VFOutletTemp = "VFOutletTemp";                             ///< Outlet Temp
+        internal const string s_VFOutletPress = "VFOutletPress";                           ///< Outlet Pressure
+        internal const string s_VFOutletPhase = "VFOutletPhase";                           ///< Outlet Phase
         /// <summary>
         /// The identifier reads CalcMassFlow but the value is "VFMassFlowCalc". Lookups must use
         /// the value, not the identifier.
         /// </summary>
-        protected const string s_VFCalcMassFlow = "VFMassFlowCalc";                         ///< Mass flow rate
+        internal const string s_VFCalcMassFlow = "VFMassFlowCalc";                         ///< Mass flow rate
         /// <summary>
         /// The identifier ends in "Allowabl" but the value ends in "Allowable". The value is what
         /// gets matched.
         /// </summary>
-        protected const string s_CVFDELTA_PAllowabl = "CVFDELTA_PAllowable";                ///< Allowable Pressure Drop
+        internal const string s_CVFDELTA_PAllowabl = "CVFDELTA_PAllowable";                ///< Allowable Pressure Drop
         /// <summary>
         /// Internal const flag key; visible across the assembly, not just to derived types.
         /// </summary>
@@ -1607,41 +508,41 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         internal const string s_CVFIsCritical = "CVFIsCritical";
         internal const string s_CVFIsNormal = "CVFIsNormal";
         internal const string s_CVFVapEqnDominant = "CVFVapEqnDominant";
-        protected const string s_CVFValveMakerVal = "CVFValveMakerVal";
-        protected const string s_CVFValveTypeVal = "CVFValveTypeVal";
-        protected const string s_CVFOpenFrac = "CVFOpenFrac";
+        internal const string s_CVFValveMakerVal = "CVFValveMakerVal";
+        internal const string s_CVFValveTypeVal = "CVFValveTypeVal";
+        internal const string s_CVFOpenFrac = "CVFOpenFrac";
         /// <summary>
         /// The identifier ends in "Openin" but the value ends in "Opening".
         /// </summary>
-        protected const string s_CVFValveTypeOpenin = "CVFValveTypeOpening";
-        protected const string s_CVFCg = "CVFCg";
-        protected const string s_CVFC1 = "CVFC1";
-        protected const string s_CVFKm = "CVFKm";
-        protected const string s_CVFF1 = "CVFF1";
-        protected const string s_CVFFp = "CVFFp";
-        protected const string s_CVFXt = "CVFXt";
-        protected const string s_CVFKc = "CVFKc";
-        protected const string s_CVFLiquidDensity = "CVFLiquidDensity";
-        protected const string s_CVFLiquidMW = "CVFLiquidMW";
-        protected const string s_CVFVaporDensity = "CVFVaporDensity";
-        protected const string s_CVFVaporMW = "CVFVaporMW";
-        protected const string s_CVFTotalDensity = "CVFTotalDensity";
-        protected const string s_CVFVaporFrac = "CVFVaporFrac";
+        internal const string s_CVFValveTypeOpenin = "CVFValveTypeOpening";
+        internal const string s_CVFCg = "CVFCg";
+        internal const string s_CVFC1 = "CVFC1";
+        internal const string s_CVFKm = "CVFKm";
+        internal const string s_CVFF1 = "CVFF1";
+        internal const string s_CVFFp = "CVFFp";
+        internal const string s_CVFXt = "CVFXt";
+        internal const string s_CVFKc = "CVFKc";
+        internal const string s_CVFLiquidDensity = "CVFLiquidDensity";
+        internal const string s_CVFLiquidMW = "CVFLiquidMW";
+        internal const string s_CVFVaporDensity = "CVFVaporDensity";
+        internal const string s_CVFVaporMW = "CVFVaporMW";
+        internal const string s_CVFTotalDensity = "CVFTotalDensity";
+        internal const string s_CVFVaporFrac = "CVFVaporFrac";
         /// <summary>
         /// The identifier ends in "Press" but the value ends in "Pressure".
         /// </summary>
-        protected const string s_CVFDownstreamPress = "CVFDownstreamPressure";
-        protected const string s_CVFVaporPressure = "CVFVaporPressure";
-        protected const string s_CVFCpCv = "CVFCpCv";
-        protected const string s_CVFcpfac = "CVFcpfac";
+        internal const string s_CVFDownstreamPress = "CVFDownstreamPressure";
+        internal const string s_CVFVaporPressure = "CVFVaporPressure";
+        internal const string s_CVFCpCv = "CVFCpCv";
+        internal const string s_CVFcpfac = "CVFcpfac";
         /// <summary>
         /// The identifier ends in "Ch" but the value is the full "CVFModelLiqValveChoking".
         /// </summary>
-        protected const string s_CVFModelLiqValveCh = "CVFModelLiqValveChoking";
-        protected const string s_CVFIsISAStd = "CVFIsISAStd";
-        protected const string s_CVFDoRigorousCalc = "CVFDoRigorousCalc";
-        protected const string s_CVFDoRigorousCpCv = "CVFDoRigorousCpCv";
-        protected const string s_CVFCalcCvFromCg = "CVFCalcCvFromCg";
+        internal const string s_CVFModelLiqValveCh = "CVFModelLiqValveChoking";
+        internal const string s_CVFIsISAStd = "CVFIsISAStd";
+        internal const string s_CVFDoRigorousCalc = "CVFDoRigorousCalc";
+        internal const string s_CVFDoRigorousCpCv = "CVFDoRigorousCpCv";
+        internal const string s_CVFCalcCvFromCg = "CVFCalcCvFromCg";
 
 
 

@@ -5,10 +5,10 @@ using System.Windows.Forms;
 using IExcel = Microsoft.Office.Interop.Excel;
 using System.Xml.Serialization;
 using System.Xml.XPath;
-using BelneLia.ASWXL.CTPWrappers;
 using Microsoft.Win32;
 using System.Windows.Threading;
 using BelneLia.CydaRa;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 namespace BelneLia.ASWXL
 {
@@ -71,6 +71,17 @@ namespace BelneLia.ASWXL
         /// After is always the negation of Before; there is no state that is neither.
         /// </summary>
         public bool After { get { return !_before; } }
+    }
+
+    /// <summary>
+    /// Reports the table range that the selection moved into (null when it left every table).
+    /// </summary>
+    public class ASWXLTableSelectEventArgs : ASWXLRangeEventArgs
+    {
+        public ASWXLTableSelectEventArgs(Range range)
+            : base(range)
+        {
+        }
     }
 
     public class RangePreviewCalculateEventArgs : System.EventArgs

@@ -14,7 +14,6 @@ using System.CodeDom;
 using System.CodeDom.Compiler;  
 using Xceed.Zip;
 using Xceed.FileSystem;
-using ASWXL;
 
 namespace BelneLia.ASWXL
 {

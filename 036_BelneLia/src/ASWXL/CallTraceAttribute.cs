@@ -6,7 +6,7 @@ using System.Security.Permissions;
 using System.Runtime.Remoting.Activation; 
 using System.Runtime.Remoting.Messaging;
 using log4net;
-using log4net.spi;
+using log4net.Core;
 
 namespace BelneLia.ASWXL
 {

@@ -5,7 +5,7 @@ namespace BelneLia.ASWXL
 	/// <summary>
 	/// Typed collection contract over Guid values, mirroring ICollection without boxing.
 	/// </summary>
-	public interface IGuidCollection
+	public interface IGuidCollection : System.Collections.ICollection
 	{
 		int Count { get; }
 		bool IsSynchronized { get; }
@@ -16,7 +16,7 @@ namespace BelneLia.ASWXL
 		IGuidEnumerator GetEnumerator();
 	}
 
-	public interface IGuidEnumerator
+	public interface IGuidEnumerator : System.Collections.IEnumerator
 	{
 		Guid Current { get; }
 

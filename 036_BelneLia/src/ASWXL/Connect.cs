@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using log4net;
 using stdole;
-using BelneLia.ASWXL.ExcelEvents;
-using BelneLia.ASWXL.Utilities;
 
 namespace BelneLia.ASWXL
 {

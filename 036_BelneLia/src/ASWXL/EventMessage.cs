@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using log4net.spi;
+using log4net.Core;
 
 namespace BelneLia.ASWXL
 {

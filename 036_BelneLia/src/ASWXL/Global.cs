@@ -18,7 +18,6 @@ using System.CodeDom;
 using System.CodeDom.Compiler;
 using Xceed.Zip;
 using Xceed.FileSystem;
-using ASWXL;
 using BelneLia.ASWXL;
 
 #pragma warning disable 0219 // Disable the 'variable assigned but not used' warning

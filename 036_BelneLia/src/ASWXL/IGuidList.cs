@@ -6,7 +6,7 @@ namespace BelneLia.ASWXL
     /// Typed list of Guid values that mirrors the members of IList, so callers get Guid without
     /// casting from object.
     /// </summary>
-    public interface IGuidList : IGuidCollection
+    public interface IGuidList : IGuidCollection, System.Collections.IList
     {
         bool IsFixedSize { get ; }
         bool IsReadOnly { get ; }

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Read-only view over Guid and WeakReference pairs that copies them out or enumerates them.
     /// </summary>
-    public interface IGuidWeakReferenceCollection
+    public interface IGuidWeakReferenceCollection : System.Collections.ICollection
     {
         int Count { get ; }
         bool IsSynchronized { get ; }

@@ -6,7 +6,7 @@ namespace BelneLia.ASWXL
     /// Maps a Guid to a WeakReference, so a target held only here can still be collected; check
     /// that it is alive before use.
     /// </summary>
-    public interface IGuidWeakReferenceDictionary : IGuidWeakReferenceCollection
+    public interface IGuidWeakReferenceDictionary : IGuidWeakReferenceCollection, System.Collections.IDictionary
     {
         bool IsFixedSize { get ; }
         bool IsReadOnly { get ; }

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Index-ordered list of Guid and WeakReference pairs, as opposed to the keyed dictionary.
     /// </summary>
-    public interface IGuidWeakReferenceList : IGuidWeakReferenceCollection
+    public interface IGuidWeakReferenceList : IGuidWeakReferenceCollection, System.Collections.IList
     {
         bool IsFixedSize { get ; }
         bool IsReadOnly { get ; }

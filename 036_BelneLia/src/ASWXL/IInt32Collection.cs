@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Read-only view of int values with CopyTo and a typed enumerator.
     /// </summary>
-    public interface IInt32Collection
+    public interface IInt32Collection : System.Collections.ICollection
     {
         int Count { get ; }
         bool IsSynchronized { get ; }

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Read-only view of int-to-int entries that can be copied or enumerated.
     /// </summary>
-    public interface IInt32Int32Collection
+    public interface IInt32Int32Collection : System.Collections.ICollection
     {
         int Count { get ; }
         bool IsSynchronized { get ; }

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Dictionary from int keys to int values, with typed views of its keys and values.
     /// </summary>
-    public interface IInt32Int32Dictionary : IInt32Int32Collection
+    public interface IInt32Int32Dictionary : IInt32Int32Collection, System.Collections.IDictionary
     {
         bool IsFixedSize { get ; }
         bool IsReadOnly { get ; }

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Index-ordered list of IntToIntEntry items, as opposed to the keyed dictionary.
     /// </summary>
-    public interface IInt32Int32List : IInt32Int32Collection
+    public interface IInt32Int32List : IInt32Int32Collection, System.Collections.IList
     {
         bool IsFixedSize { get ; }
         bool IsReadOnly { get ; }

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Typed list of int values that mirrors the members of IList.
     /// </summary>
-    public interface IInt32List : IInt32Collection
+    public interface IInt32List : IInt32Collection, System.Collections.IList
     {
         bool IsFixedSize { get ; }
         bool IsReadOnly { get ; }

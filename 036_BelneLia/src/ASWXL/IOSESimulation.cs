@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Aspen.Adsim.Fnd;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
 using System.ComponentModel;

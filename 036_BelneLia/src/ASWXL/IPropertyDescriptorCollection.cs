@@ -5,7 +5,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Read-only view of PropertyDescriptor items with CopyTo and a typed enumerator.
     /// </summary>
-    public interface IPropertyDescriptorCollection
+    public interface IPropertyDescriptorCollection : System.Collections.ICollection
     {
         int Count { get ; }
         bool IsSynchronized { get ; }

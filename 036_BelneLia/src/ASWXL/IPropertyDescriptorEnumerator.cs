@@ -5,7 +5,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Typed enumerator over PropertyDescriptor items.
     /// </summary>
-    public interface IPropertyDescriptorEnumerator
+    public interface IPropertyDescriptorEnumerator : System.Collections.IEnumerator
     {
         PropertyDescriptor Current { get ; }
 

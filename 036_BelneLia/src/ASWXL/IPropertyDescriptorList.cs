@@ -6,7 +6,7 @@ namespace BelneLia.ASWXL
     /// Typed list of PropertyDescriptor items that mirrors the members of IList, so callers avoid
     /// casts.
     /// </summary>
-    public interface IPropertyDescriptorList : IPropertyDescriptorCollection
+    public interface IPropertyDescriptorList : IPropertyDescriptorCollection, System.Collections.IList
     {
         bool IsFixedSize { get ; }
         bool IsReadOnly { get ; }

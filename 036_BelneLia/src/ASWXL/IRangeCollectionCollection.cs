@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Read-only view of UnionRangeCollection items with CopyTo and a typed enumerator.
     /// </summary>
-    public interface IRangeCollectionCollection
+    public interface IRangeCollectionCollection : System.Collections.ICollection
     {
         int Count { get ; }
         bool IsSynchronized { get ; }

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Typed enumerator over UnionRangeCollection items.
     /// </summary>
-    public interface IRangeCollectionEnumerator
+    public interface IRangeCollectionEnumerator : System.Collections.IEnumerator
     {
         UnionRangeCollection Current { get ; }
 

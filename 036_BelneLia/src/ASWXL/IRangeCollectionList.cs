@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Index-ordered list of UnionRangeCollection items that mirrors the members of IList.
     /// </summary>
-    public interface IRangeCollectionList : IRangeCollectionCollection
+    public interface IRangeCollectionList : IRangeCollectionCollection, System.Collections.IList
     {
         bool IsFixedSize { get ; }
         bool IsReadOnly { get ; }

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Read-only view of IVariable items with CopyTo and a typed enumerator.
     /// </summary>
-    public interface IVariableCollection
+    public interface IVariableCollection : System.Collections.ICollection
     {
         int Count { get ; }
         bool IsSynchronized { get ; }

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Typed enumerator over IVariable items.
     /// </summary>
-    public interface IVariableEnumerator
+    public interface IVariableEnumerator : System.Collections.IEnumerator
     {
         IVariable Current { get ; }
 

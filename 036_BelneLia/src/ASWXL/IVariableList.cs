@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Typed list of IVariable items that mirrors the members of IList.
     /// </summary>
-    public interface IVariableList : IVariableCollection
+    public interface IVariableList : IVariableCollection, System.Collections.IList
     {
         bool IsFixedSize { get ; }
         bool IsReadOnly { get ; }

@@ -5,7 +5,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Read-only view of WeakReference items; each target may already have been collected.
     /// </summary>
-    public interface IWeakReferenceCollection
+    public interface IWeakReferenceCollection : System.Collections.ICollection
     {
         int Count { get ; }
         bool IsSynchronized { get ; }

@@ -5,7 +5,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Typed enumerator over WeakReference items.
     /// </summary>
-    public interface IWeakReferenceEnumerator
+    public interface IWeakReferenceEnumerator : System.Collections.IEnumerator
     {
         WeakReference Current { get ; }
 

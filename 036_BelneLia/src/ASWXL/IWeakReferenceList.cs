@@ -5,7 +5,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Typed list of WeakReference items; check IsAlive before using a Target.
     /// </summary>
-    public interface IWeakReferenceList : IWeakReferenceCollection
+    public interface IWeakReferenceList : IWeakReferenceCollection, System.Collections.IList
     {
         bool IsFixedSize { get ; }
         bool IsReadOnly { get ; }

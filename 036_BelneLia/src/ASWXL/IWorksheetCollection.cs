@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Read-only view of Worksheet items with CopyTo and a typed enumerator.
     /// </summary>
-    public interface IWorksheetCollection
+    public interface IWorksheetCollection : System.Collections.ICollection
     {
         int Count { get ; }
         bool IsSynchronized { get ; }

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Typed enumerator over Worksheet items.
     /// </summary>
-    public interface IWorksheetEnumerator
+    public interface IWorksheetEnumerator : System.Collections.IEnumerator
     {
         Worksheet Current { get ; }
 

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Typed list of Worksheet items that mirrors the members of IList.
     /// </summary>
-    public interface IWorksheetList : IWorksheetCollection
+    public interface IWorksheetList : IWorksheetCollection, System.Collections.IList
     {
         bool IsFixedSize { get ; }
         bool IsReadOnly { get ; }

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Read-only view of worksheet and range-collection pairs.
     /// </summary>
-    public interface IWorksheetRangeCollectionCollection
+    public interface IWorksheetRangeCollectionCollection : System.Collections.ICollection
     {
         int Count { get ; }
         bool IsSynchronized { get ; }

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Maps each worksheet to its UnionRangeCollection, so there is one collection per sheet key.
     /// </summary>
-    public interface IWorksheetRangeCollectionDictionary : IWorksheetRangeCollectionCollection
+    public interface IWorksheetRangeCollectionDictionary : IWorksheetRangeCollectionCollection, System.Collections.IDictionary
     {
         bool IsFixedSize { get ; }
         bool IsReadOnly { get ; }

@@ -3,7 +3,7 @@ namespace BelneLia.ASWXL
     /// <summary>
     /// Index-ordered list of SheetRangePair items, as opposed to the keyed dictionary.
     /// </summary>
-    public interface IWorksheetRangeCollectionList : IWorksheetRangeCollectionCollection
+    public interface IWorksheetRangeCollectionList : IWorksheetRangeCollectionCollection, System.Collections.IList
     {
         bool IsFixedSize { get ; }
         bool IsReadOnly { get ; }

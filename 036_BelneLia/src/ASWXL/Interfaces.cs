@@ -65,7 +65,7 @@ namespace BelneLia.ASWXL
 	/// <summary>
 	/// Adds case export to the simulation contract it inherits.
 	/// </summary>
-	public interface IASWSimulation : OmniTech.Interfaces.IOSESimulation
+	public interface IASWSimulation : IOSESimulation
 	{
 		void ExportCaseToFile(string filePath);
 	}

@@ -3,7 +3,7 @@ using System.Text;
 using System.Reflection;
 
 using log4net;
-using log4net.spi;
+using log4net.Core;
 
 using BelneLia.ASWXL;
 

@@ -16,7 +16,6 @@ namespace BelneLia.ASWXL
 	using BelneLia.ASWXL.ZALDETIA;
     using BelneLia.ASWXL.Commands;
     using BelneLia.ASWXL.Controllers;
-    using BelneLia.ASWXL.DataSets;
     using BelneLia.ASWXL.Tools;
     using BelneLia.Win32;
     using DevExpress.Utils;

@@ -16,7 +16,7 @@ namespace BelneLia.ASWXL
     using Microsoft.Win32;
     using log4net;
 using log4net.Appender;
-using log4net.spi;
+using log4net.Core;
 
     /// <summary>
     /// Links a nav bar item to a content control, which is created lazily on first activation. The
@@ -427,10 +427,10 @@ using log4net.spi;
                 Level newLevel = Global.Application.Events.CurrentLevel;
                 // OFF and levels below WARN show no icon. Levels from WARN up to below ERROR show
                 // image 1. ERROR and above show image 2.
-                if (newLevel < log4net.spi.Level.WARN || newLevel == log4net.spi.Level.OFF ) {
+                if (newLevel < log4net.Core.Level.WARN || newLevel == log4net.Core.Level.OFF ) {
                     _item.SmallImageIndex = -1;
                 }
-                else if (newLevel < log4net.spi.Level.ERROR) {
+                else if (newLevel < log4net.Core.Level.ERROR) {
                     _item.SmallImageIndex = 1;
                 }
                 else {

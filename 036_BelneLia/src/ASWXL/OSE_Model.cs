@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using BelneLia.ASWXL.Controls.ComponentModel.Design;
 
 
 namespace BelneLia.ASWXL 

@@ -11,6 +11,7 @@ namespace BelneLia.ASWXL
         ExcludeNone = 0,
         ExcludeNormal = 1,
         ExcludeClipboard = 2,
+        SaveCopyAs = 4,
         ExcludeAll = -1,
     }
 }

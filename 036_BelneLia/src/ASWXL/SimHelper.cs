@@ -9,7 +9,6 @@ using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Text;
-using BelneLia.ASWXL.CTPWrappers;
 
 using BelneLia.CydaRa;
 

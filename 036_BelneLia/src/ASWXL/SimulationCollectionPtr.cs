@@ -6,8 +6,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
 using System.Drawing.Design;
 using Microsoft.Office.Interop.Excel;
-using BelneLia.ASWXL.Editors;
-using BelneLia.ASWXL.UndoRedo;
 using log4net;
 
 namespace BelneLia.ASWXL

@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters;
 
 using BelneLia.ASWXL.Collections;
-using BelneLia.Data;
 
 namespace BelneLia.ASWXL {
 	/// <summary>

@@ -14,13 +14,10 @@ using Xceed.FileSystem;
 using log4net;
 using Msft = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
-using BelneLia.ASWXL.Events;
 using BelneLia.ASWXL;
-using BelneLia.ASWXL.Editors;
 using BelneLia.ASWXL.Collections;
 using BelneLia.ASWXL.ZALDETIA;
 using BelneLia.Reflection;
-using BelneLia.ASWXL.Batch;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 
-namespace BelneLia.RALVALIO
+namespace BelneLia.ASWXL
 {
     /// <summary>
     /// Define a collection of resource identifiers some of which might not be available depending upon

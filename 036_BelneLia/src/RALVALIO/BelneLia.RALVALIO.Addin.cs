@@ -14,13 +14,13 @@ using DevExpress;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraNavBar;
 using Excel = Microsoft.Office.Interop.Excel;
-using BelneLia.RALVALIO.Forms;
-using BelneLia.RALVALIO.Tools;
-using BelneLia.RALVALIO.CustomTaskPanes;
+using BelneLia.ASWXL.Forms;
+using BelneLia.ASWXL.Tools;
+using BelneLia.ASWXL.CustomTaskPanes;
 
 using Microsoft.Office.Core;
 
-namespace BelneLia.RALVALIO
+namespace BelneLia.ASWXL
 {
     internal class LogNavItemController : NavItemController
     {
@@ -129,15 +129,15 @@ namespace BelneLia.RALVALIO
             // The icon is only refreshed while the log page is not active. While it is showing,
             // level changes are suspended.
             if (Active || _sim == null) return;
-            log4net.spi.Level level = _sim.Events.CurrentLevel;
+            log4net.Core.Level level = _sim.Events.CurrentLevel;
             // Below WARN, or OFF, shows no icon. WARN up to ERROR shows icon 1, and ERROR or above
             // shows icon 2.
-            if (level < log4net.spi.Level.WARN
-               || level == log4net.spi.Level.OFF) // OFF (i.e. an empty log) is also proper.
+            if (level < log4net.Core.Level.WARN
+               || level == log4net.Core.Level.OFF) // OFF (i.e. an empty log) is also proper.
             {
                 _item.SmallImageIndex = -1;
             }
-            else if (level < log4net.spi.Level.ERROR)
+            else if (level < log4net.Core.Level.ERROR)
             {
                 _item.SmallImageIndex = 1;
             }
@@ -423,7 +423,7 @@ namespace BelneLia.RALVALIO
 
         private static string _ActionProgId = "!<RALVALIOAddinLoader.Connect.V12.0>";
 
-        private static RALVALIOApp _app = null;
+        private static ASWXLApp _app = null;
         private static Version _osversion = null;
         private static Version _xlver = null;
         private static int _initcount = 0;
@@ -448,8 +448,8 @@ namespace BelneLia.RALVALIO
                 AppDomain.CurrentDomain.TypeResolve += new ResolveEventHandler(CurrentDomain_TypeResolve);
                 Config.Initialize();
             }
-            DevExpress.XtraGrid.Localization.GridLocalizer.Active = new BelneLia.RALVALIO.Tools.DevExpress_GridLocalizer();
-            DevExpress.XtraEditors.Controls.Localizer.Active = new BelneLia.RALVALIO.Tools.DevExpress_Localizer();
+            DevExpress.XtraGrid.Localization.GridLocalizer.Active = new BelneLia.ASWXL.Tools.DevExpress_GridLocalizer();
+            DevExpress.XtraEditors.Controls.Localizer.Active = new BelneLia.ASWXL.Tools.DevExpress_Localizer();
         }
 
         public static void Uninitialize()
@@ -514,7 +514,7 @@ namespace BelneLia.RALVALIO
         {
             if (_app == null)
             {
-                _app = RALVALIOApp.CreateApplication();
+                _app = ASWXLApp.CreateApplication();
             }
             // xlobj must be an Excel Application. Any other object leaves app null, and the next
             // line throws.
@@ -694,7 +694,7 @@ namespace BelneLia.RALVALIO
             }
         }
 
-        public static RALVALIOApp Application
+        public static ASWXLApp Application
         {
             [System.Diagnostics.DebuggerStepThrough()]
             get

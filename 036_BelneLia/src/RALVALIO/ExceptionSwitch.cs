@@ -1,6 +1,6 @@
 using System.Diagnostics;
 
-namespace BelneLia.RALVALIO
+namespace BelneLia.ASWXL
 {
     /// <summary>
     /// Defines a switch specifically for exception level trace settings.

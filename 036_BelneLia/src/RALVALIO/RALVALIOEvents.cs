@@ -1,7 +1,7 @@
 using System;
 using ExcelInterop = Microsoft.Office.Interop.Excel;
 
-namespace BelneLia.RALVALIO
+namespace BelneLia.ASWXL
 {
 	/// <summary>
 	/// Class WorkbookSaveEventArgs

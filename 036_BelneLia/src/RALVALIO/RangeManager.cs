@@ -14,17 +14,17 @@ using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.Excel;
 
 using BelneLia.Reflection;
-using BelneLia.BravilioCxs;
 
 using log4net;
-using log4net.spi;
+using log4net.Core;
 
-using BelneLia.RALVALIO.Forms;
-using BelneLia.RALVALIO.Commands;
-using BelneLia.RALVALIO.Data;
+using BelneLia.ASWXL.Forms;
+using BelneLia.ASWXL.Commands;
+using BelneLia.ASWXL.Data;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 // Active Workbook Builder Excel
-namespace BelneLia.RALVALIO
+namespace BelneLia.ASWXL
 {
     /// <summary>
     /// Manage the special ranges.
@@ -182,7 +182,7 @@ namespace BelneLia.RALVALIO
                             {
                                 // Listeners get one begin and one end event for the whole batch,
                                 // not one per sheet.
-                                SheetCalculate.Invoke(this, new RALVALIOSheetCalculateEventArgs(sheets, true));
+                                SheetCalculate.Invoke(this, new ASWXLSheetCalculateEventArgs(sheets, true));
                             }
 
                             foreach (string sh in sheets)
@@ -192,7 +192,7 @@ namespace BelneLia.RALVALIO
 
                             if (SheetCalculate != null)
                             {
-                                SheetCalculate.Invoke(this, new RALVALIOSheetCalculateEventArgs(sheets, false));
+                                SheetCalculate.Invoke(this, new ASWXLSheetCalculateEventArgs(sheets, false));
                             }
                         }
                     }
@@ -337,12 +337,12 @@ namespace BelneLia.RALVALIO
         /// <summary>
         /// Raised when the selection changes on a sheet of the owner workbook.
         /// </summary>
-		public event RALVALIORangeSelectEventHandler SelectionChange;
+		public event ASWXLRangeSelectEventHandler SelectionChange;
 
         /// <summary>
         /// Raised before and after the special ranges of a sheet are calculated.
         /// </summary>
-		public event RALVALIOSheetCalculateEventHandler SheetCalculate;
+		public event ASWXLSheetCalculateEventHandler SheetCalculate;
 
         public bool Intersects(Microsoft.Office.Interop.Excel.Range range)
         {
@@ -617,7 +617,7 @@ namespace BelneLia.RALVALIO
 			}
 
 			// Raised even when nothing overlaps; foundRange and selection are then both null.
-			SelectionChange.Invoke(this, new RALVALIORangeSelectEventArgs(foundRange, range, selection));
+			SelectionChange.Invoke(this, new ASWXLRangeSelectEventArgs(foundRange, range, selection));
         }
 
 		internal void RaiseCalculate(string sheet)
@@ -672,7 +672,7 @@ namespace BelneLia.RALVALIO
             Global.Application.SuspendCalculations++;
             if (SheetCalculate != null)
             {
-                SheetCalculate.Invoke(this, new RALVALIOSheetCalculateEventArgs(sheet, true));
+                SheetCalculate.Invoke(this, new ASWXLSheetCalculateEventArgs(sheet, true));
             }
 
             try
@@ -684,7 +684,7 @@ namespace BelneLia.RALVALIO
             {
                 if (SheetCalculate != null)
                 {
-                    SheetCalculate.Invoke(this, new RALVALIOSheetCalculateEventArgs(sheet, false));
+                    SheetCalculate.Invoke(this, new ASWXLSheetCalculateEventArgs(sheet, false));
                 }
                 
                 Global.Application.SuspendCalculations--;

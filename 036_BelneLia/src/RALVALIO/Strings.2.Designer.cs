@@ -1,4 +1,4 @@
-namespace BelneLia.RALVALIO {
+namespace BelneLia.ASWXL {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>

@@ -1,4 +1,4 @@
-namespace BelneLia.RALVALIO {
+namespace BelneLia.ASWXL {
     using System;
     
     

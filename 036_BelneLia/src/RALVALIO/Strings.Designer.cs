@@ -1,4 +1,4 @@
-namespace BelneLia.RALVALIO {
+namespace BelneLia.ASWXL {
     public partial class Strings {
         
         public static string DataRowWrapperTagVariable_Value___DisplayName {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace BelneLia.RALVALIO
+namespace BelneLia.ASWXL
 {
     /// <summary>
     /// Serves as wrapper to a native window handle.

@@ -5,7 +5,7 @@ using System.Resources;
 using System.Xml;
 using System.Text;
 
-namespace BelneLia.RALVALIO
+namespace BelneLia.ASWXL
 {
     /// <summary>
     /// Looks up replacement texts for chosen element and attribute names in a ResourceManager, or

@@ -12,7 +12,6 @@ using BelneLia.Exchange.DynamicCore;
 using BelneLia.Exchange.Resource;
 using WCFSearchProxyService.Solr.Query;
 using WCFSearchProxyService.Solr.Query.Parameters;
-using WCFSearchProxyService.Solr.Query.Sort;
 using WCFSearchProxyService.Solr.Results;
 
 namespace BelneLia.Exchange.MarketplaceControlWpf.Controls

@@ -5,7 +5,6 @@ namespace BelneLia.LanroVex.MMControls.Ads.Controls
     using System.Windows.Media.Animation;
     using System.Windows.Automation.Peers;
     using System.Windows.Controls;
-    using Belnelia.EngineeringModel.AppApi;
     using BelneLia.Engineering.GridControls;
     using BelneLia.LanroVex.MMControls.CompositeEvents;
 

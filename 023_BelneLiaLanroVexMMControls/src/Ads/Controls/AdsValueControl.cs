@@ -5,15 +5,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using BelneLia.Adb.AdsAccessor;
-using BelneLia.CydaRa.CxsSchema;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMControls.ADS.Data;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
-using BelneLia.LanroVex.ResultViewer;
 using BelneLia.Engineering.GridControls.Internal;
-using BelneLia.Visualisation.Common.Logging;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.WpfControls.Internal;
 
 namespace BelneLia.LanroVex.MMControls.Ads.Controls
 {

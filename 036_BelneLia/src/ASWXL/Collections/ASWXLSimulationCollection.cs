@@ -11,7 +11,7 @@ namespace BelneLia.ASWXL.Collections
 	/// </summary>
 	[Serializable]
 	[Persistable(Flags=PersistType.DeclaredOnly)]
-	[System.ComponentModel.TypeConverter(typeof(Browseable.SimulationCollectionTypeConverter))]
+	[System.ComponentModel.TypeConverter(typeof(SimulationCollectionConverter))]
 	public class ASWXLSimulationCollection: SimulationCollection
 	{
 		/// <summary>

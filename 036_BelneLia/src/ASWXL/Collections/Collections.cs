@@ -12,7 +12,7 @@ namespace BelneLia.ASWXL.Collections
     /// <summary>
     /// Represents a collection of objects.
     /// </summary>
-    public interface IObjectCollection
+    public interface IObjectCollection : System.Collections.ICollection
     {
         /// <summary>
         /// Returns the number of elements in this object.
@@ -45,7 +45,7 @@ namespace BelneLia.ASWXL.Collections
     /// <summary>
     /// Provides enumerator support for <see cref="IGuidObjectCollection"/> implementations.
     /// </summary>
-    public interface IGuidObjectEnumerator
+    public interface IGuidObjectEnumerator : System.Collections.IDictionaryEnumerator
     {
         /// <summary>
         /// Gets the current entry in the collection.
@@ -84,7 +84,7 @@ namespace BelneLia.ASWXL.Collections
     /// Represents an indexed collection of GUIDs and objects associated with those GUIDs
     /// </para>
     /// </summary>
-    public interface IGuidObjectCollection
+    public interface IGuidObjectCollection : System.Collections.ICollection
     {
         /// <summary>
         /// Returns the number of entries in this collection.
@@ -117,7 +117,7 @@ namespace BelneLia.ASWXL.Collections
     /// <summary>
     /// Provides enumerator support for IStringObjectList implementations.
     /// </summary>
-    public interface IStringObjectEnumerator
+    public interface IStringObjectEnumerator : System.Collections.IDictionaryEnumerator
     {
         /// <summary>
         /// Gets the current entry in the collection.
@@ -155,7 +155,7 @@ namespace BelneLia.ASWXL.Collections
     /// Collection of string-keyed entries; unlike the GUID collection, its entries use
     /// ObjectStringEntry rather than a pair type.
     /// </summary>
-    public interface IStringObjectCollection
+    public interface IStringObjectCollection : System.Collections.ICollection
     {
         /// <summary>
         /// Returns the number of entries in this collection.
@@ -188,7 +188,7 @@ namespace BelneLia.ASWXL.Collections
     /// <summary>
     /// Provides enumerator support for IObjectList implementations.
     /// </summary>
-    public interface IObjectEnumerator
+    public interface IObjectEnumerator : System.Collections.IEnumerator
     {
         /// <summary>
         /// Gets the current entry in the collection.
@@ -210,7 +210,7 @@ namespace BelneLia.ASWXL.Collections
     /// <summary>
     /// Provides enumerator support for IStringList implementations.
     /// </summary>
-    public interface IStringEnumerator
+    public interface IStringEnumerator : System.Collections.IEnumerator
     {
         /// <summary>
         /// Gets the current entry in the collection.
@@ -232,7 +232,7 @@ namespace BelneLia.ASWXL.Collections
     /// <summary>
     /// Indexed list of objects.
     /// </summary>
-    public interface IObjectList : IObjectCollection
+    public interface IObjectList : IObjectCollection, System.Collections.IList
     {
         /// <summary>
         /// True when Add, Insert, Remove and RemoveAt cannot change Count, though the indexer
@@ -290,7 +290,7 @@ namespace BelneLia.ASWXL.Collections
     /// Ordered list of string-keyed entries, mirroring IObjectList member for member so callers can
     /// treat both alike.
     /// </summary>
-    public interface IStringObjectList : IStringObjectCollection
+    public interface IStringObjectList : IStringObjectCollection, System.Collections.IList
     {
         bool IsFixedSize
         {
@@ -327,7 +327,7 @@ namespace BelneLia.ASWXL.Collections
     /// <summary>
     /// Ordered list of GUID-keyed pairs, addressed by position rather than by GUID.
     /// </summary>
-    public interface IGuidObjectList : IGuidObjectCollection {
+    public interface IGuidObjectList : IGuidObjectCollection, System.Collections.IList {
         bool IsFixedSize
         {
             get;
@@ -360,7 +360,7 @@ namespace BelneLia.ASWXL.Collections
     /// Map from GUID to object; unlike IGuidObjectList, entries are addressed by key, not by
     /// position.
     /// </summary>
-    public interface IGuidObjectDictionary : IGuidObjectCollection
+    public interface IGuidObjectDictionary : IGuidObjectCollection, System.Collections.IDictionary
     {
         /// <summary>
         /// Indicates whether the IGuidObjectDictionary has a fixed size.
@@ -422,7 +422,7 @@ namespace BelneLia.ASWXL.Collections
     /// <summary>
     /// Collection of strings.
     /// </summary>
-    public interface IStringCollection {
+    public interface IStringCollection : System.Collections.ICollection {
         /// <summary>
         /// Read-only view of strings, with no indexer and no mutators, so holders can only count,
         /// copy or enumerate.

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using BelneLia.ASWXL.Data.ParentTableController;
+using static BelneLia.ASWXL.Data.ParentTableController;
 
 using log4net;
 using Microsoft.Office.Interop.Excel;

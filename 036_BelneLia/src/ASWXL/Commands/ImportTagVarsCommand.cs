@@ -7,9 +7,8 @@ using log4net;
 using Microsoft.Office.Interop.Excel;
 
 using BelneLia.ASWXL;
-using BelneLia.ASWXL.Cells;
 using BelneLia.ASWXL.Data;
-using BelneLia.ASWXL.Data.ParentTableController;
+using static BelneLia.ASWXL.Data.ParentTableController;
 using BelneLia.ASWXL.Forms;
 
 using BelneLia.ASWXL.Common;

@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using log4net;
-using log4net.spi;
+using log4net.Core;
 using Microsoft.Office.Interop.Excel;
 using BelneLia.ASWXL;
 using BelneLia.ASWXL.Common;

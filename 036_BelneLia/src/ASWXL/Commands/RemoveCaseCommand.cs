@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using BelneLia.ASWXL.Data;
-using BelneLia.ASWXL.Data.ASWXLDataTableAdapters;
 
 namespace BelneLia.ASWXL.Commands
 {

@@ -1,5 +1,3 @@
-using BelneLia.ASWXL.Actions;
-using BelneLia.ASWXL.Core;
 using Microsoft.VisualBasic;
 using System;
 using System.Reflection;

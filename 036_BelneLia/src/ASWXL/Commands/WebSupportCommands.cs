@@ -4,15 +4,9 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 using BelneLia.ASWXL.Data;
-using BelneLia.ASWXL.Data.ASWXLDataTableAdapters;
 using BelneLia.CydaRa;
 using BelneLia.ASWXL.ZALDETIA;
 using Excel = Microsoft.Office.Interop.Excel;
-using BelneLia.WinControls;
-using ExcelAddIn;
-using ASWWorkbookPage = BelneLia.ASWWebControls.ASWWorkbookPage;
-using ASWBrowserControl = BelneLia.ASWWebControls.ASWBrowserControl;
-using ASWDownloadEventArgs = BelneLia.ASWWebControls.ASWDownloadEventArgs;
 
 namespace BelneLia.ASWXL.Commands
 {

@@ -5,7 +5,7 @@ using BelneLia.ASWXL;
 using BelneLia.ASWXL.Tools;
 using BelneLia.Reflection;
 using BelneLia.ASWXL.Data;
-using BelneLia.ASWXL.Data.ParentTableController;
+using static BelneLia.ASWXL.Data.ParentTableController;
 using log4net;
 using System.Reflection;
 

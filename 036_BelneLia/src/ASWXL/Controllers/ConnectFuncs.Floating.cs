@@ -5,10 +5,7 @@ using BelneLia.ASWXL;
 using BelneLia.ASWXL.Collections;
 using BelneLia.ASWXL.Controllers;
 using BelneLia.ASWXL.Data;
-using BelneLia.ASWXL.Props;
 using BelneLia.ASWXL.Tools;
-using BelneLia.ASWXL.Units;
-using BelneLia.ASWXL.CTPWrappers;
 using BelneLia.CydaRa;
 using BelneLia.Reflection;
 using Microsoft.Office.Core;
@@ -515,7 +512,7 @@ namespace BelneLia.ASWXL.Controllers {
                         // before the range tests; otherwise OFF would land in the error branch and
                         // ALL in the info branch. With this order INFO shows the info image, WARN
                         // the warning image, and ERROR or FATAL the error image.
-                        if (sim.Events.CurrentLevel == log4net.spi.Level.ALL || sim.Events.CurrentLevel == log4net.spi.Level.OFF)
+                        if (sim.Events.CurrentLevel == log4net.Core.Level.ALL || sim.Events.CurrentLevel == log4net.Core.Level.OFF)
                         {
                             /*
                              * No current logging level set
@@ -524,7 +521,7 @@ namespace BelneLia.ASWXL.Controllers {
                             COMUtil.SetProperty(ob, log, "FaceId", faceId);
                             tooltipText = Global.GetString("MsgLog", Global.TgtResStr.misc, "ViewSimulationMsgsControl");
                         }
-                        else if (sim.Events.CurrentLevel < log4net.spi.Level.WARN)
+                        else if (sim.Events.CurrentLevel < log4net.Core.Level.WARN)
                         {
                             /*
                              * Information messages
@@ -533,7 +530,7 @@ namespace BelneLia.ASWXL.Controllers {
                             COMUtil.SetProperty(ob, log, "FaceId", faceId);
                             tooltipText = Global.GetString("MsgLogNewInfoMsg", Global.TgtResStr.misc, "ViewSimulationMsgsControl");
                         }
-                        else if (sim.Events.CurrentLevel < log4net.spi.Level.ERROR)
+                        else if (sim.Events.CurrentLevel < log4net.Core.Level.ERROR)
                         {
                             /*
                              * Display warning button image

@@ -5,11 +5,11 @@ using BelneLia.ASWXL;
 using BelneLia.ASWXL.Tools;
 using BelneLia.Reflection;
 using BelneLia.ASWXL.Data;
-using BelneLia.ASWXL.Data.ParentTableController;
-using BelneLia.ASWXL.Data.ModelVarTableController;
-using BelneLia.ASWXL.Data.ProfileModelVarTableController;
-using BelneLia.ASWXL.Data.ScenarioStudyTableController;
-using BelneLia.ASWXL.Data.TagVarTableController;
+using static BelneLia.ASWXL.Data.ParentTableController;
+using static BelneLia.ASWXL.Data.ModelVarTableController;
+using static BelneLia.ASWXL.Data.ProfileModelVarTableController;
+using static BelneLia.ASWXL.Data.ScenarioStudyTableController;
+using static BelneLia.ASWXL.Data.TagVarTableController;
 using log4net;
 using System.Reflection;
 

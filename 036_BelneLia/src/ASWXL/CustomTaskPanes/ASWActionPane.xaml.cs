@@ -1,10 +1,9 @@
 using System.Windows;
 using BelneLia.ASWXL.Commands;
 using BelneLia.ASWXL.Data;
-using BelneLia.ASWXL.WPFGroupTable.Addin;
-using BelneLia.Modeler.Workbook.Objects;
 using System.Windows.Controls;
 using System;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 namespace BelneLia.ASWXL.CustomTaskPanes
 {
@@ -81,7 +80,7 @@ namespace BelneLia.ASWXL.CustomTaskPanes
         /// Any change to the active simulation can change which commands can execute, so the whole
         /// button state is rebuilt.
         /// </summary>
-        private void Active_Changed(object sender, BelneLia.Modeler.Workbook.Objects.ISimulationEventArgs e)
+        private void Active_Changed(object sender, ISimulationEventArgs e)
         {
             Update();
         }

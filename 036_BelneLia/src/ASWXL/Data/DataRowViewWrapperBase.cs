@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.ComponentModel;
-using BelneLia.Properties;
-using BelneLia.Data;
 
 namespace BelneLia.ASWXL.Data
 {

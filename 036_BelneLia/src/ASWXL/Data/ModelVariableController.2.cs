@@ -14,7 +14,6 @@ using Microsoft.Office.Interop.Excel;
 using log4net;
 
 using BelneLia.ASWXL.Collections;
-using BelneLia.ASWXL.CTPWrappers;
 
 #endregion Using directives
 

@@ -14,13 +14,7 @@ using BelneLia.ASWXL;
 using BelneLia.ASWXL.Forms;
 using BelneLia.ASWXL.Common;
 using BelneLia.ASWXL.Controls;
-using BelneLia.ASWXL.Controls.Arguments;
-using BelneLia.ASWXL.Controls.TreeLayout;
-using BelneLia.ASWXL.Controls.UploadAssistant;
-using BelneLia.ASWXL.Path;
-using BelneLia.ASWXL.XSD.WorkbookDefinition;
 using BelneLia.ASWXL.ZALDETIA;
-using BelneLia.ASWXL.XSD;
 using BelneLia.Reflection;
 using System.Xml.Serialization;
 

@@ -12,10 +12,7 @@ using Microsoft.Office.Interop.Excel;
 using log4net;
 using log4net.Config;
 
-using BelneLia.Data;
 using BelneLia.ASWXL;
-using BelneLia.ASWXL.Variables;
-using BelneLia.ASWXL.Models;
 using BelneLia.ASWXL.Collections;
 
 

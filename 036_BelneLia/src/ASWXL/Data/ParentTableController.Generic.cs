@@ -1,5 +1,4 @@
-using ASWXLCommon;
-using ASWXLData;
+using static BelneLia.ASWXL.Data.ASWXLData;
 using System;
 using System.Collections;
 using System.Collections.Generic;

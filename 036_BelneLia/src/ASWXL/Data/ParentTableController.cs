@@ -8,11 +8,8 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using BelneLia.ASWXL.Analytics;
-using BelneLia.ASWXL.CTPWrappers;
 using BelneLia.ASWXL.Data;
 using BelneLia.ASWXL.Forms;
-using BelneLia.Utility;
 
 using Xceed.Zip;
 

@@ -1,7 +1,6 @@
 using System;
 using BelneLia.ASWXL.Collections;
 using BelneLia.ASWXL.Data;
-using BelneLia.Common;
 using BelneLia.Reflection;
 using System.Collections;
 using System.Collections.Generic;

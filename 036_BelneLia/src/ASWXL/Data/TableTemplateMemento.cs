@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Excel = Microsoft.Office.Interop.Excel;
-using StylePersist = BelneLia.ASWXL.Data.XPerienceStyleAssist;
+using StylePersist = BelneLia.ASWXL.Data.StylePersist;
 
 namespace BelneLia.ASWXL.Data
 {

@@ -5,8 +5,6 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 using Microsoft.Office.Interop.Excel;
 using System.Data;
-using BelneLia.DataBrowser;
-using BelneLia.CtpWrap;
 
 namespace BelneLia.ASWXL.Data
 {

@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
 using log4net.Appender;
-using log4net.spi;
-using BelneLia.Data;
+using log4net.Core;
 using BelneLia.Win32;
 using System.ComponentModel;
 

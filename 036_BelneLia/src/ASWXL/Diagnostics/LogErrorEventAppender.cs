@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using log4net.Appender;
-using log4net.spi;
-using BelneLia.Data;
+using log4net.Core;
 using BelneLia.Win32;
-using BelneLia.Presentation;
 
 namespace BelneLia.ASWXL.Diagnostics
 {

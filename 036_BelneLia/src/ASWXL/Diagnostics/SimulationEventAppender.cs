@@ -2,8 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using log4net.Appender;
-using log4net.spi;
-using BelneLia.Data;
+using log4net.Core;
 
 namespace BelneLia.ASWXL.Diagnostics
 {

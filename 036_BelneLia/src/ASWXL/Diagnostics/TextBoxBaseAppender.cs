@@ -3,9 +3,8 @@ using System.Collections;
 using System.Windows.Forms;
 using log4net.Appender;
 using log4net.Layout;
-using log4net.spi;
-using log4net.helpers;
-using BelneLia.Data;
+using log4net.Core;
+using log4net.Util;
 
 namespace BelneLia.ASWXL.Diagnostics
 {

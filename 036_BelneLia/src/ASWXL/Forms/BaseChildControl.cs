@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using BelneLia.Win32;
-using aspenApi = BelneLia.Aspen;
-using aspenCxs = BelneLia.Aspen.CxsInterface;
 using BelneLia.ASWXL.Data;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Data;

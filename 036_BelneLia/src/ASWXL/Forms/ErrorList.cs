@@ -7,7 +7,7 @@ using BelneLia.Win32;
 using System.Drawing;
 using System.Threading;
 using BelneLia.ASWXL.Collections;
-using log4net.spi;
+using log4net.Core;
 
 namespace BelneLia.ASWXL.Forms
 {

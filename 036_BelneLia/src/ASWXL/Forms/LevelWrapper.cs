@@ -1,5 +1,5 @@
 using System;
-using log4net.spi;
+using log4net.Core;
 
 namespace BelneLia.ASWXL.Forms {
   /// <summary>

@@ -14,13 +14,11 @@ using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using BelneLia.ASWXL.Data;
-using BelneLia.ASWXL.Data.ASWXLDataTableAdapters;
 using DevExpress.XtraEditors;
 using System.Xml.XPath;
 using Microsoft.Win32;
 using System.Drawing;
 using DevExpress.XtraVerticalGrid;
-using BelneLia.ASWXL.SafeNativeMethods;
 
 namespace BelneLia.ASWXL.Forms
 {

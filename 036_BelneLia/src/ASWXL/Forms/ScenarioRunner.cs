@@ -5,7 +5,6 @@ using System.Text;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using BelneLia.CydaRa;
-using BelneLia.ASWXL.CTPWrappers;
 using BelneLia.ASWXL.ZALDETIA;
 namespace BelneLia.ASWXL.Forms
 {
@@ -362,7 +361,7 @@ namespace BelneLia.ASWXL.Forms
                 {
                     string sStartingscenario = Global.GetString("StartingScenario", Global.TgtResStr.misc, "RunScenarioDialog", new string[] { GetScenarioLabel(index) }); 
                    
-                    _Simulation.LogMessage(sStartingscenario, log4net.spi.Level.INFO);
+                    _Simulation.LogMessage(sStartingscenario, log4net.Core.Level.INFO);
                     try
                     {
                         RunWorkbookMacro(ScenarioMacro.BeforeSetInputs);
@@ -652,7 +651,7 @@ namespace BelneLia.ASWXL.Forms
                         string sCompletedscenario = Global.GetString("CompletedScenario", Global.TgtResStr.log, this,new string[]{GetScenarioLabel(index)});
                                         
                        
-                        _Simulation.LogMessage(sCompletedscenario, log4net.spi.Level.INFO);
+                        _Simulation.LogMessage(sCompletedscenario, log4net.Core.Level.INFO);
                     }
                     return;
                     

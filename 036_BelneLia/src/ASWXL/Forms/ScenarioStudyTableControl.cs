@@ -17,7 +17,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList.Columns;
 
-using BelneLia.ASWXL.Data.ASWXLDataTableAdapters;
 
 
 namespace BelneLia.ASWXL.Forms

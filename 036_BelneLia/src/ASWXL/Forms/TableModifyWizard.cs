@@ -14,9 +14,9 @@ using BelneLia.Win32;
 using BelneLia.ASWXL.Controls;
 using BelneLia.ASWXL.Data;
 
-using NaturalStringComparer = BelneLia.ASWXL.Collections.NaturalStringComparer;
-using PropertyDescriptorComparer = BelneLia.ASWXL.Collections.PropertyDescriptorComparer;
-using PrimitiveToPropertyComparer = BelneLia.ASWXL.Collections.PrimitiveToPropertyComparer;
+using NaturalStringComparer = BelneLia.ASWXL.NaturalStringComparer;
+using PropertyDescriptorComparer = BelneLia.ASWXL.PropertyDescriptorComparer;
+using PrimitiveToPropertyComparer = BelneLia.ASWXL.PrimitiveToPropertyComparer;
 
 /// <summary>
 /// Dialog for changing a table already placed on a sheet. Rows are kept as VariableIds on the

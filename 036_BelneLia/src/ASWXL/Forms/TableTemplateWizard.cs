@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using BelneLia.ASWXL.Data;
 using BelneLia.ASWXL.Forms;
-using BelneLia.ASWXL.XLEvents;
 
 
 namespace BelneLia.ASWXL.Forms

@@ -15,19 +15,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Card;
 
 using BelneLia.ASWXL;
-using BelneLia.ASWXL.CTPWrappers;
-using BelneLia.ASWXL.Charting;
-using BelneLia.ASWXL.ChangeNotify;
-using BelneLia.ASWXL.Config;
-using BelneLia.ASWXL.ControlRelation;
+using static BelneLia.ASWXL.Config;
 using BelneLia.ASWXL.Data;
-using BelneLia.ASWXL.ExcelRuntime;
-using BelneLia.ASWXL.ExceptionHandling;
-using BelneLia.ASWXL.Exe;
-using BelneLia.ASWXL.Licensing;
-using BelneLia.ASWXL.UndoRedo;
-using BelneLia.ASWXL.UsernameList;
-using BelneLia.ASWXLaddin;
 
 namespace BelneLia.ASWXL.Forms
 {

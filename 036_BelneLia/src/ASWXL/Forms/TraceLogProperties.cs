@@ -288,10 +288,10 @@ namespace BelneLia.ASWXL.Forms
 		private void TraceLogProperties_Load(object sender, System.EventArgs e)
 		{
 			ILoggerRepository rep = LogManager.GetLoggerRepository(System.Reflection.Assembly.GetExecutingAssembly());
-			log4net.spi.LevelCollection levels = rep.LevelMap.AllLevels;
+			log4net.Core.LevelCollection levels = rep.LevelMap.AllLevels;
 			// sort the levels
 			ArrayList sortedLevels = new ArrayList(levels.Count);
-			foreach (log4net.spi.Level level in levels)
+			foreach (log4net.Core.Level level in levels)
 			{
 				sortedLevels.Add(new LevelWrapper(level));
 			}

@@ -7,7 +7,6 @@ using log4net;
 
 using BelneLia;
 using BelneLia.Reflection;
-using BelneLia.ASWXL.Resources;
 using BelneLia.ASWXL.Commands;
 using XLC = Microsoft.Office.Core;
 

@@ -9,8 +9,6 @@ using log4net;
 using System.Xml.Schema;
 
 using BelneLia.Reflection;
-using BelneLia.ASWXL.Training;
-using BelneLia.ASWXL.Resources;
 using BelneLia.ASWXL.Commands;
 
 namespace BelneLia.ASWXL.Tools

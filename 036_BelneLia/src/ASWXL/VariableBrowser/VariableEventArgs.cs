@@ -5,7 +5,7 @@ namespace BelneLia.ASWXL.VariableBrowser
     /// <summary>
     /// Event data carrying one variable, for VariableSelected and DoubleClickOnVariable.
     /// </summary>
-    public class VariableEventArgs : EventArgs
+    public partial class VariableEventArgs : EventArgs
     {
         public VariableEventArgs(IVariable variable)
         {

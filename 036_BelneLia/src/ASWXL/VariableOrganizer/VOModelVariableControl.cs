@@ -15,9 +15,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-using BelneLia.ASWXL.VOUtilities;
 using BelneLia.ASWXL.Data;
-using BelneLia.ASWXL.Data.ASWXLData;
+using static BelneLia.ASWXL.Data.ASWXLData;
 using BelneLia.ASWXL.Collections;
 using BelneLia.ASWXL.VariableBrowser;
 

@@ -6,8 +6,8 @@ using System.Security;
 using System.Runtime.InteropServices;
 
 using BelneLia.ASWXL.Collections;
-using BelneLia.BravilioCxs;
 using BelneLia.ASWXL.Data;
+using BelneLia.CydaRa;
 
 namespace BelneLia.ASWXL.ZALDETIA
 {
@@ -398,12 +398,12 @@ namespace BelneLia.ASWXL.ZALDETIA
             return result;
         }
 
-        protected bool CanLogMessage(log4net.spi.Level errorLevel)
+        protected bool CanLogMessage(log4net.Core.Level errorLevel)
         {
             return ZALDETIASimulation.CanLogMessage(errorLevel);
         }
 
-        protected void LogMessage(string msg, log4net.spi.Level errorLevel)
+        protected void LogMessage(string msg, log4net.Core.Level errorLevel)
         {
             ZALDETIASimulation.LogMessage(msg, errorLevel);
         }
@@ -657,7 +657,7 @@ namespace BelneLia.ASWXL.ZALDETIA
         /// empty. Splitting on "\r\n" also yields empty lines, and each of those becomes an item
         /// with empty fields. For example "A\tfirst\r\nB" gives 3 items.
         /// </summary>
-        internal static BelneLia.ASWXL.Data.OptionListItem[] GetOptions(string list)
+        internal static BelneLia.ASWXL.ZALDETIA.OptionListItem[] GetOptions(string list)
         {
             string[] optionarr = list.Split(new Char[] { '\r', '\n' });
             OptionListItem[] optionprops = new OptionListItem[optionarr.Length];
@@ -752,7 +752,7 @@ namespace BelneLia.ASWXL.ZALDETIA
                 }
                 catch (Exception ex)
                 {
-                    if (CanLogMessage(log4net.spi.Level.ERROR))
+                    if (CanLogMessage(log4net.Core.Level.ERROR))
                     {
                         LogException(string.Format("Exception while populating children for {0}.", Path), ex);
                     }

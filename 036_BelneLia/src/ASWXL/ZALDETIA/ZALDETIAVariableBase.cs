@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Threading;
-using BelneLia.ASWXL.Constants;
 using System.Reflection;
 using BelneLia.CydaRa;
-using Aspen.Simulation.Helpers;
 
 namespace BelneLia.ASWXL.ZALDETIA
 {

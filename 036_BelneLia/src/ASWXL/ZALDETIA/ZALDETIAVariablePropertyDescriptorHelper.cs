@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Xml;
 
 using System.Text.RegularExpressions;
-using BelneLia.ASWXL.ZALDETIA.Properties;
 using BelneLia.ASWXL.Collections;
 using StringDictionary = BelneLia.ASWXL.Collections.StringDictionary;
 

@@ -1,6 +1,6 @@
 using System;
 
-namespace BelneLia.RALVALIO.Collections
+namespace BelneLia.ASWXL.Collections
 {
     /// <summary>
     /// Mutable value type; the setters change only this copy, never an entry held in a map.

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 
-namespace BelneLia.RALVALIO.Collections
+namespace BelneLia.ASWXL.Collections
 {
     /// <summary>
     /// Guid-keyed map over a non-generic Hashtable. Typed members box each Guid; the IDictionary

@@ -1,7 +1,6 @@
-using BelneLia.Utilities;
-using BelneLia.RALVALIO.Forms;
+using BelneLia.ASWXL.Forms;
 
-namespace BelneLia.RALVALIO.Commands
+namespace BelneLia.ASWXL.Commands
 {
 	/// <summary>
 	/// Base for commands that run only when the active workbook grants the command's Feature;

@@ -2,17 +2,14 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 
-using BelneLia.Utilities;
 
-using BelneLia.RALVALIO.Data;
-using BelneLia.RALVALIO.Data.ModelVariableTableController;
-using BelneLia.RALVALIO.Data.ProfileModelVariableTableController;
-using BelneLia.RALVALIO.Data.Tag2ModelTableController;
-using BelneLia.RALVALIO.Data.TagVariableTableController;
-using BelneLia.RALVALIO.Data.ScenarioStudyTableController;
-using BelneLia.RALVALIO.Forms;
+using BelneLia.ASWXL.Data;
+using static BelneLia.ASWXL.Data.Tag2ModelTableController;
+using static BelneLia.ASWXL.Data.ScenarioStudyTableController;
+using BelneLia.ASWXL.Forms;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
-namespace BelneLia.RALVALIO.Commands
+namespace BelneLia.ASWXL.Commands
 {
 	public class DeleteRowsCommand : BaseButtonCommand
 	{
@@ -27,7 +24,7 @@ namespace BelneLia.RALVALIO.Commands
 
 			try
 			{
-				BelneLia.RALVALIO.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
+				BelneLia.ASWXL.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
 
 				if ( parentWorkBook != null )
 				{
@@ -51,7 +48,7 @@ namespace BelneLia.RALVALIO.Commands
 									Range range = ranges[ rangeIdx ];
 									IRangeOwner rangeOwner = range.RangeOwner;
 
-									BelneLia.RALVALIO.Data.ParentTableController.TableWrapper tableWrapperObject = rangeOwner as BelneLia.RALVALIO.Data.ParentTableController.TableWrapper;
+									BelneLia.ASWXL.Data.ParentTableController.TableWrapper tableWrapperObject = rangeOwner as BelneLia.ASWXL.Data.ParentTableController.TableWrapper;
 									if ( tableWrapperObject != null )
 									{
 										// Only the part of the selection inside this table is
@@ -122,7 +119,7 @@ namespace BelneLia.RALVALIO.Commands
 			{
 				TableType table = TableType.None;
 
-				BelneLia.RALVALIO.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
+				BelneLia.ASWXL.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
 
 				if ( parentWorkBook != null )
 				{

@@ -1,17 +1,14 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using BelneLia.Utilities;
-using BelneLia.RALVALIO.Collections;
-using BelneLia.RALVALIO.Data;
-using BelneLia.RALVALIO.Data.ModelVariableTableController;
-using BelneLia.RALVALIO.Data.ProfileModelVariableTableController;
-using BelneLia.RALVALIO.Data.Tag2ModelTableController;
-using BelneLia.RALVALIO.Data.TagVariableTableController;
-using BelneLia.RALVALIO.Data.ScenarioStudyTableController;
-using BelneLia.RALVALIO.Forms;
+using BelneLia.ASWXL.Collections;
+using BelneLia.ASWXL.Data;
+using static BelneLia.ASWXL.Data.Tag2ModelTableController;
+using static BelneLia.ASWXL.Data.ScenarioStudyTableController;
+using BelneLia.ASWXL.Forms;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
-namespace BelneLia.RALVALIO.Commands
+namespace BelneLia.ASWXL.Commands
 {
 	public class DeleteTableCommand : BaseButtonCommand
 	{
@@ -26,7 +23,7 @@ namespace BelneLia.RALVALIO.Commands
 
 			try
 			{
-				BelneLia.RALVALIO.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
+				BelneLia.ASWXL.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
 				if ( parentWorkBook != null )
 				{
 					Microsoft.Office.Interop.Excel.Range selRange = Global.Application.UnderlyingObject.Selection as Microsoft.Office.Interop.Excel.Range;
@@ -42,9 +39,9 @@ namespace BelneLia.RALVALIO.Commands
 							// rangeOwner keeps the last range's owner after the loop, and its Tag
 							// alone picks the controller that removes every collected table.
 							rangeOwner = ranges[ rangeIdx ].RangeOwner;
-							if ( rangeOwner is BelneLia.RALVALIO.Data.ParentTableController.TableWrapper )
+							if ( rangeOwner is BelneLia.ASWXL.Data.ParentTableController.TableWrapper )
 							{
-								dataRows.Add( ( ( BelneLia.RALVALIO.Data.ParentTableController.TableWrapper ) rangeOwner ).DataRow );
+								dataRows.Add( ( ( BelneLia.ASWXL.Data.ParentTableController.TableWrapper ) rangeOwner ).DataRow );
 							}
 						}
 						// With one table the dedicated dialog is shown; Yes also deletes the
@@ -165,7 +162,7 @@ namespace BelneLia.RALVALIO.Commands
 			{
 				TableType table = TableType.None;
 
-				BelneLia.RALVALIO.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
+				BelneLia.ASWXL.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
 
 				if ( parentWorkBook != null )
 				{

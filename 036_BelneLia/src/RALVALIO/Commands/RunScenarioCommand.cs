@@ -1,11 +1,11 @@
 using System;
 
-using BelneLia.Utilities;
 
-using BelneLia.RALVALIO.Data.ScenarioStudyTableController;
-using BelneLia.RALVALIO.Forms;
+using static BelneLia.ASWXL.Data.ScenarioStudyTableController;
+using BelneLia.ASWXL.Forms;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
-namespace BelneLia.RALVALIO.Commands
+namespace BelneLia.ASWXL.Commands
 {
 	public class RunScenarioCommand : BaseButtonCommand
 	{
@@ -33,7 +33,7 @@ namespace BelneLia.RALVALIO.Commands
 			// leaves the workbook unchanged and shows nothing.
 			try
 			{
-				BelneLia.RALVALIO.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
+				BelneLia.ASWXL.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
 
 				if ( parentWorkBook != null )
 				{

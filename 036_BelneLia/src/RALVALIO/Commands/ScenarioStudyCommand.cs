@@ -1,6 +1,6 @@
-using BelneLia.RALVALIO.Forms;
+using BelneLia.ASWXL.Forms;
 
-namespace BelneLia.RALVALIO.Commands
+namespace BelneLia.ASWXL.Commands
 {
 	public class ScenarioStudyCommand : BaseButtonCommand
 	{

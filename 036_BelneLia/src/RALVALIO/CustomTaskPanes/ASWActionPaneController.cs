@@ -1,8 +1,9 @@
 using Microsoft.Office.Core;
-using RALVALIOApp;
 using System;
+using static BelneLia.ASWXL.ASWXLApp;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
-namespace BelneLia.RALVALIO.CustomTaskPanes
+namespace BelneLia.ASWXL.CustomTaskPanes
 {
     public partial class ASWActionPaneController
     {

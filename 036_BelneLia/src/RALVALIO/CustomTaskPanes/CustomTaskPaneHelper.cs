@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows;
-using BelneLia.RALVALIO;
+using BelneLia.ASWXL;
 using Microsoft.Office.Core;
-using RALVALIOApp;
+using static BelneLia.ASWXL.ASWXLApp;
 
-namespace BelneLia.RALVALIO.CustomTaskPanes
+namespace BelneLia.ASWXL.CustomTaskPanes
 {
     /// <summary>
     /// Keeps at most one Office task pane per string ID and owns its COM reference.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-namespace BelneLia.RALVALIO.Data
+namespace BelneLia.ASWXL.Data
 {
     /// <summary>
     /// Maps one source column onto a profile or scenario attribute; its cell style is saved

@@ -2,12 +2,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Text;
-using BelneLia.RALVALIO.Collections;
-using BelneLia.RALVALIO.Exceptions;
+using BelneLia.ASWXL.Collections;
 using System.Collections;
-using BelneLia.RALVALIO.Extensions;
 
-namespace BelneLia.RALVALIO.Data
+namespace BelneLia.ASWXL.Data
 {
     /// <summary>
     /// Base for builders that expose the attribute columns of a child table in the owner workbook's

@@ -6,16 +6,12 @@ using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
-using BelneLia.RALVALIO.Collections;
-using BelneLia.RALVALIO.CTPWrappers;
-using BelneLia.RALVALIO.Data;
-using BelneLia.RALVALIO.DataProperties;
-using BelneLia.RALVALIO.UIControls;
-using BelneLia.RALVALIO.Variables;
+using BelneLia.ASWXL.Collections;
+using BelneLia.ASWXL.Data;
 using Excel = Microsoft.Office.Interop.Excel;
 using Office = Microsoft.Office.Core;
 
-namespace BelneLia.RALVALIO.Data
+namespace BelneLia.ASWXL.Data
 {
     public abstract partial class ParentTableController : BaseTableController
     {
@@ -202,7 +198,7 @@ namespace BelneLia.RALVALIO.Data
                     if (range.Cells.Count > 1)
                     {
                         int styleId = (int)tableRow["InnerBorder"];
-                        RALVALIOData.BorderStyleRow styleRow = Owner.DataSet.BorderStyle[styleId];
+                        ASWXLData.BorderStyleRow styleRow = Owner.DataSet.BorderStyle[styleId];
                         Excel.XlLineStyle lineStyle = (Excel.XlLineStyle)Enum.Parse(typeof(Excel.XlLineStyle), styleRow.LineStyle);
                         if(lineStyle != Excel.XlLineStyle.xlLineStyleNone)
                         {
@@ -304,7 +300,7 @@ namespace BelneLia.RALVALIO.Data
                     if (range.Cells.Count > 1)
                     {
                         int styleId = (int)tableRow["InnerBorder"];
-                        RALVALIOData.BorderStyleRow styleRow = Owner.DataSet.BorderStyle[styleId];
+                        ASWXLData.BorderStyleRow styleRow = Owner.DataSet.BorderStyle[styleId];
                         Excel.XlLineStyle lineStyle = (Excel.XlLineStyle)Enum.Parse(typeof(Excel.XlLineStyle), styleRow.LineStyle);
                         if(lineStyle != Excel.XlLineStyle.xlLineStyleNone)
                         {
@@ -395,7 +391,7 @@ namespace BelneLia.RALVALIO.Data
             try
             {
                 int styleId = (int)tableRow["BorderAround"];
-                RALVALIOData.BorderStyleRow styleRow = Owner.DataSet.BorderStyle[styleId];
+                ASWXLData.BorderStyleRow styleRow = Owner.DataSet.BorderStyle[styleId];
                 Excel.XlLineStyle lineStyle = (Excel.XlLineStyle)Enum.Parse(typeof(Excel.XlLineStyle), styleRow.LineStyle);
                 if(lineStyle != Excel.XlLineStyle.xlLineStyleNone)
                 {
@@ -434,7 +430,7 @@ namespace BelneLia.RALVALIO.Data
                 {
                     tableValueArray = BuildValueArray(tableRow, lower, lengths, null);
                 }
-                RALVALIOApp app = Global.Application;
+                ASWXLApp app = Global.Application;
                 // The counter is decremented in the finally block, so screen updates are resumed
                 // even when writing or styling throws.
                 ++app.SuspendScreenUpdates;
@@ -490,7 +486,7 @@ namespace BelneLia.RALVALIO.Data
                 }
                 finally
                 {
-                    RALVALIOApp app1 = Global.Application;
+                    ASWXLApp app1 = Global.Application;
                     --app1.SuspendScreenUpdates;
                 }
             }
@@ -1146,11 +1142,11 @@ namespace BelneLia.RALVALIO.Data
                 // is recorded in the owner's recover flags.
                 if (_tables.Count != ParentDataTable.Rows.Count)
                 {
-                    Owner.RecoverState |= RALVALIODataController.RecoverFlags.Attempted;
+                    Owner.RecoverState |= ASWXLDataController.RecoverFlags.Attempted;
                     RecoverTables();
                     if (_tables.Count != ParentDataTable.Rows.Count)
                     {
-                        Owner.RecoverState |= RALVALIODataController.RecoverFlags.Failed;
+                        Owner.RecoverState |= ASWXLDataController.RecoverFlags.Failed;
                     }
                     // After any recovery attempt the cleanup runs regardless of the stored
                     // version.

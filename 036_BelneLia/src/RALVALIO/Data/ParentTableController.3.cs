@@ -6,26 +6,20 @@ using System.Runtime.Serialization;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using log4net;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
-namespace BelneLia.RALVALIO.Data
+namespace BelneLia.ASWXL.Data
 {
     /* ParentTableController is the parent of all kinds of DataTableControllers. Besides containing a data table, it defines and
      * presents a wrapper class (TableWrapper) and maintains a hashtable linking DataTable row IDs with TWs.
      **/
 
-    [Serializable()]
-    [Persistable(Flags = PersistType.DeclaredOnly)]
-    [CallTrace(CallTraceOptions.Both)]
     public abstract partial class ParentTableController : BaseTableController
     {
-        [Persistable(Flags = PersistType.InitializeNew)]
-        private Hashtable _tables;              // a hashtable whose key is the row ID and values are the wrappers created
 
-        public abstract TableWrapper CreateTableWrapper(Workbook owner, Excel.Range range, ParentTableController controller, int ID);
 
         // note: the datarows must all have the id column in the datatable.
 
-        public virtual DataTable ParentDataTable { get { return null; } }
 
 
         private void RecoverTables()
@@ -100,7 +94,6 @@ namespace BelneLia.RALVALIO.Data
             private string _disconnectedAddressToCleanUp = string.Empty;
 
             private Array cachedRangeValues;
-            private static readonly ILog log = ASMessageLogManager.GetLogger(typeof(TableWrapper), Global.TgtResStr.log, "TableWrapper");
 
             #region Construction/Initialization
 

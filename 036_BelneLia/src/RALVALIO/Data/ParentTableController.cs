@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
-using RALVALIOData;
-using BelneLia.RALVALIO.ZALDETIA;
-using BelneLia.RALVALIO.Forms;
+using static BelneLia.ASWXL.Data.ASWXLData;
+using BelneLia.ASWXL.ZALDETIA;
+using BelneLia.ASWXL.Forms;
 using System.Collections;
-namespace BelneLia.RALVALIO.Data
+namespace BelneLia.ASWXL.Data
 {
 	public abstract partial class ParentTableController : BaseTableController
 	{
@@ -75,7 +75,7 @@ namespace BelneLia.RALVALIO.Data
 					try
 					{
 						System.Data.DataRow rw = wb.DataSetController.ModelVariableController.DataTable.Rows.Find(id);
-						if (rw != null && rw is RALVALIOData.ModelVariableRow && !string.IsNullOrEmpty((rw as ModelVariableRow).Path))
+						if (rw != null && rw is ASWXLData.ModelVariableRow && !string.IsNullOrEmpty((rw as ModelVariableRow).Path))
 						{
 							existingPaths.Add((rw as ModelVariableRow).Path);
 						}
@@ -130,7 +130,7 @@ namespace BelneLia.RALVALIO.Data
 					// The stored path may be a moniker, so it is converted first. The original
 					// text is kept when conversion yields nothing, and the converted path is what
 					// the rest of the method matches on.
-					string[] changedPaths = (wb.ActiveSimulation as BelneLia.RALVALIO.ZALDETIA.ZALDETIASimulation).CxsCase.ConvertMonikersToPaths(new string[] { path });
+					string[] changedPaths = (wb.ActiveSimulation as BelneLia.ASWXL.ZALDETIA.ZALDETIASimulation).CxsCase.ConvertMonikersToPaths(new string[] { path });
 					if (changedPaths != null && changedPaths.Length > 0 && !string.IsNullOrWhiteSpace(changedPaths[0]))
 						path = changedPaths[0];
 				}
@@ -191,8 +191,8 @@ namespace BelneLia.RALVALIO.Data
 				return null;
 			}
 
-			BelneLia.CydaRa.CxsCase cxsCase = (wb.ActiveSimulation as BelneLia.RALVALIO.ZALDETIA.ZALDETIASimulation).CxsCase;
-			Hashtable variablesInfo = (wb.ActiveSimulation as BelneLia.RALVALIO.ZALDETIA.ZALDETIASimulation).BindToPaths(pathsToFindInSim.ToArray(), true);
+			BelneLia.CydaRa.CxsCase cxsCase = (wb.ActiveSimulation as BelneLia.ASWXL.ZALDETIA.ZALDETIASimulation).CxsCase;
+			Hashtable variablesInfo = (wb.ActiveSimulation as BelneLia.ASWXL.ZALDETIA.ZALDETIASimulation).BindToPaths(pathsToFindInSim.ToArray(), true);
 
 			ICollection pathsFound = variablesInfo.Keys;
 
@@ -803,7 +803,7 @@ namespace BelneLia.RALVALIO.Data
 			/// Opens the modify wizard for table id. When clipboard data is given, its row IDs are
 			/// appended without duplicates and the row tab is shown first.
 			/// </summary>
-			public void SelectTable(int id, RALVALIOVariableClipboardFormat data)
+			public void SelectTable(int id, ASWXLVariableClipboardFormat data)
 		{
 			// If they can't use the modify table feature, hide these options.
 			if (!Owner.Workbook.CanAccessFeature(ModifyTableFeature))

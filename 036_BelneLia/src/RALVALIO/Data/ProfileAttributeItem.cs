@@ -1,4 +1,4 @@
-namespace BelneLia.RALVALIO.Data
+namespace BelneLia.ASWXL.Data
 {
     /// <summary>
     /// Attribute item tied to a profile by ProfileID.

@@ -1,4 +1,4 @@
-namespace BelneLia.RALVALIO.Data
+namespace BelneLia.ASWXL.Data
 {
     /// <summary>
     /// Attribute item tied to a scenario; the column type is fixed at construction and read-only.

@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using System.ComponentModel;
 using System;
 
-namespace BelneLia.RALVALIO.Data
+namespace BelneLia.ASWXL.Data
 {
     /// <summary>
     /// Substitution variable shown in a property grid; the ICustomTypeDescriptor members wrap each

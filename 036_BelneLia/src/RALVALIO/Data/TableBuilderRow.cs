@@ -1,9 +1,7 @@
 using System.Windows.Forms;
-using BelneLia.RALVALIO.Collections;
-using BelneLia.RALVALIO.Exceptions;
-using BelneLia.RALVALIO.Extensions;
+using BelneLia.ASWXL.Collections;
 
-namespace BelneLia.RALVALIO.Data
+namespace BelneLia.ASWXL.Data
 {
     /// <summary>
     /// Links a row offset to a table id.

@@ -6,9 +6,9 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
-using BelneLia.RALVALIO.Data;
+using BelneLia.ASWXL.Data;
 
-namespace BelneLia.RALVALIO.Forms
+namespace BelneLia.ASWXL.Forms
 {
 	public partial class ManageTemplatesDialog
 	{

@@ -7,9 +7,9 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using BelneLia.RALVALIO.Data;
+using BelneLia.ASWXL.Data;
 
-namespace BelneLia.RALVALIO.Forms
+namespace BelneLia.ASWXL.Forms
 {
     partial class ModelVariableControl
     {
@@ -22,12 +22,12 @@ namespace BelneLia.RALVALIO.Forms
         private DevExpress.XtraBars.BarButtonItem btnImport;
         private DevExpress.XtraBars.BarButtonItem btnExport;
         private DevExpress.XtraBars.BarSubItem barFile;
-        private BelneLia.RALVALIO.VariableOrganizer.VOModelVariableControl VOMVarCtrl;
+        private BelneLia.ASWXL.VariableOrganizer.VOModelVariableControl VOMVarCtrl;
         private DevExpress.XtraBars.BarButtonItem btnImportFromXmlFile;
         private DevExpress.XtraBars.BarButtonItem btnExportToXmlFile;
         private DevExpress.XtraBars.BarButtonItem btnFindandReplace;
         private DevExpress.XtraBars.BarButtonItem btnCheckLinks;
-        private BelneLia.RALVALIO.Forms.MVOPages.FindReplace findReplaceControl;
+        private BelneLia.ASWXL.Forms.MVOPages.FindReplace findReplaceControl;
         private DevExpress.XtraEditors.Repository.PersistentRepository persistentRepository1;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox simpleComboBox;
         private MenuItem findRangeMenuItem;
@@ -51,7 +51,7 @@ namespace BelneLia.RALVALIO.Forms
             {
                 components.Dispose();
             }
-            this.VOMVarCtrl.VariableContextMenuChanged -= new BelneLia.RALVALIO.VariableOrganizer.VOModelVariableControl.VariableContextMenuChangedHandler(this.VOMVarCtrl_VariableContextMenuChanged); 
+            this.VOMVarCtrl.VariableContextMenuChanged -= new BelneLia.ASWXL.VariableOrganizer.VOModelVariableControl.VariableContextMenuChangedHandler(this.VOMVarCtrl_VariableContextMenuChanged); 
             
             base.Dispose(disposing);
         }
@@ -74,11 +74,11 @@ namespace BelneLia.RALVALIO.Forms
             this.btnExportToXmlFile = new DevExpress.XtraBars.BarButtonItem();
             this.btnFindandReplace = new DevExpress.XtraBars.BarButtonItem();
             this.btnCheckLinks = new DevExpress.XtraBars.BarButtonItem();
-            this.findReplaceControl = new BelneLia.RALVALIO.Forms.MVOPages.FindReplace();
+            this.findReplaceControl = new BelneLia.ASWXL.Forms.MVOPages.FindReplace();
             this.findReplaceControl.Visible = false;
             this.persistentRepository1 = new DevExpress.XtraEditors.Repository.PersistentRepository();
             this.simpleComboBox = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-            this.VOMVarCtrl = new BelneLia.RALVALIO.VariableOrganizer.VOModelVariableControl();
+            this.VOMVarCtrl = new BelneLia.ASWXL.VariableOrganizer.VOModelVariableControl();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPictureEdit1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.simpleComboBox)).BeginInit();
@@ -257,7 +257,7 @@ namespace BelneLia.RALVALIO.Forms
             this.VOMVarCtrl.ModelVariableController = null;
             this.VOMVarCtrl.Name = "VOMVarCtrl";
             this.VOMVarCtrl.TabIndex = 8;
-            this.VOMVarCtrl.VariableContextMenuChanged += new BelneLia.RALVALIO.VariableOrganizer.VOModelVariableControl.VariableContextMenuChangedHandler(this.VOMVarCtrl_VariableContextMenuChanged);
+            this.VOMVarCtrl.VariableContextMenuChanged += new BelneLia.ASWXL.VariableOrganizer.VOModelVariableControl.VariableContextMenuChangedHandler(this.VOMVarCtrl_VariableContextMenuChanged);
            
             // findReplaceControl
             // 

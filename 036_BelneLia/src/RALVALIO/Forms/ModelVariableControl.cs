@@ -10,13 +10,13 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using BelneLia.RALVALIO.Data;
+using BelneLia.ASWXL.Data;
 using BelneLia.Win32;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using Excel = Microsoft.Office.Interop.Excel;
-namespace BelneLia.RALVALIO.Forms
+namespace BelneLia.ASWXL.Forms
 {
     /// <summary>
     /// Represents the user interface for viewing and editing the model variables
@@ -59,8 +59,8 @@ namespace BelneLia.RALVALIO.Forms
         {
             Bitmap newImage = null;
             Bitmap newImageLocked = null;
-            string resName = "BelneLia.RALVALIO.Resources.MiscImages.unit_16_b.gif";
-            string resNameLocked = "BelneLia.RALVALIO.Resources.MiscImages.unit_16_d_b.gif";
+            string resName = "BelneLia.ASWXL.Resources.MiscImages.unit_16_b.gif";
+            string resNameLocked = "BelneLia.ASWXL.Resources.MiscImages.unit_16_d_b.gif";
 
             try
             {
@@ -168,7 +168,7 @@ namespace BelneLia.RALVALIO.Forms
 
         // Just cast the data set controller as a ModelVariableController, because we
         // know that's what it'll be in this control
-        protected override BelneLia.RALVALIO.Data.ChildTableController ChildTableController
+        protected override BelneLia.ASWXL.Data.ChildTableController ChildTableController
         {
             get
             {
@@ -663,10 +663,10 @@ namespace BelneLia.RALVALIO.Forms
             {
                 return;
             }
-            BelneLia.RALVALIO.Data.RALVALIOData.ModelVariableRow[] mvRows = this.VOMVarCtrl.GetAllRows();
+            BelneLia.ASWXL.Data.ASWXLData.ModelVariableRow[] mvRows = this.VOMVarCtrl.GetAllRows();
             if (mvRows != null && mvRows.Length > 0)
             {
-                foreach (BelneLia.RALVALIO.Data.RALVALIOData.ModelVariableRow row in mvRows)
+                foreach (BelneLia.ASWXL.Data.ASWXLData.ModelVariableRow row in mvRows)
                 {
                     bool foundValidSim = false;
 
@@ -675,7 +675,7 @@ namespace BelneLia.RALVALIO.Forms
                     // missing path or failed verification leaves it bad.
                     foreach (ISimulation sim in sims)
                     {
-                        BelneLia.RALVALIO.ZALDETIA.ZALDETIASimulation asisim = sim as BelneLia.RALVALIO.ZALDETIA.ZALDETIASimulation;
+                        BelneLia.ASWXL.ZALDETIA.ZALDETIASimulation asisim = sim as BelneLia.ASWXL.ZALDETIA.ZALDETIASimulation;
                         if (asisim != null && row.IsSimulationNull() == false && asisim.Name == row.Simulation)
                         {
                             BelneLia.CydaRa.CxsCase cxsCase = asisim.CxsCase;
@@ -818,7 +818,7 @@ namespace BelneLia.RALVALIO.Forms
             this.VOMVarCtrl.ExportVariables();
         }
 
-        private void VOMVarCtrl_VariableContextMenuChanged(object sender, BelneLia.RALVALIO.VariableOrganizer.VariableContextMenuEventArgs e)
+        private void VOMVarCtrl_VariableContextMenuChanged(object sender, BelneLia.ASWXL.VariableOrganizer.VariableContextMenuEventArgs e)
         {
             AddMenuItems(e.VarContextMenu);
         }
@@ -922,7 +922,7 @@ namespace BelneLia.RALVALIO.Forms
         {
 
             bool sameSims = true;
-            BelneLia.RALVALIO.Data.ModelVariableController modelVarController = this.ChildTableController as BelneLia.RALVALIO.Data.ModelVariableController;
+            BelneLia.ASWXL.Data.ModelVariableController modelVarController = this.ChildTableController as BelneLia.ASWXL.Data.ModelVariableController;
             if (modelVarController != null)
             {
                 ISimulation oldSim = null;
@@ -959,19 +959,19 @@ namespace BelneLia.RALVALIO.Forms
         {
             Workbook wb = this.ActiveWorkbook;
 
-            RALVALIOVariableClipboardFormat cf = this.gridHelper.BuildClipboardData();
+            ASWXLVariableClipboardFormat cf = this.gridHelper.BuildClipboardData();
 
             if (cf != null)
             {
                 if (!AreSelectedVarsFromSameSimulation(cf.rows))
                     return;
 
-                BelneLia.RALVALIO.Data.ModelVariableController modelVarController = this.ChildTableController as BelneLia.RALVALIO.Data.ModelVariableController;
+                BelneLia.ASWXL.Data.ModelVariableController modelVarController = this.ChildTableController as BelneLia.ASWXL.Data.ModelVariableController;
 
 
                 if (modelVarController != null)
                 {
-                    BelneLia.RALVALIO.Data.ProfileModelVarTableController profilemvController = modelVarController.ProfileModelVarTableController as BelneLia.RALVALIO.Data.ProfileModelVarTableController;
+                    BelneLia.ASWXL.Data.ProfileModelVarTableController profilemvController = modelVarController.ProfileModelVarTableController as BelneLia.ASWXL.Data.ProfileModelVarTableController;
                     // The profile controller can refuse creation, and then nothing is hidden and
                     // no range is asked for.
                     if (profilemvController != null && profilemvController.CanCreateProfileTable() == false)
@@ -1057,7 +1057,7 @@ namespace BelneLia.RALVALIO.Forms
         {
             Workbook wb = this.ActiveWorkbook;
 
-            RALVALIOVariableClipboardFormat cf = this.gridHelper.BuildClipboardData();
+            ASWXLVariableClipboardFormat cf = this.gridHelper.BuildClipboardData();
 
             if (cf != null)
             {
@@ -1111,7 +1111,7 @@ namespace BelneLia.RALVALIO.Forms
                         }
                         else
                         {
-                            BelneLia.RALVALIO.Data.ModelVariableController modelVarController = this.ChildTableController as BelneLia.RALVALIO.Data.ModelVariableController;
+                            BelneLia.ASWXL.Data.ModelVariableController modelVarController = this.ChildTableController as BelneLia.ASWXL.Data.ModelVariableController;
 
                             if (modelVarController != null)
                             {

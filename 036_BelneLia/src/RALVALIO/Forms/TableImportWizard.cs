@@ -2,11 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Forms;
-using BelneLia.RALVALIO.Collections;
-using BelneLia.RALVALIO.Data;
+using BelneLia.ASWXL.Collections;
+using BelneLia.ASWXL.Controls;
+using BelneLia.ASWXL.Data;
 using BelneLia.Win32;
 
-namespace BelneLia.RALVALIO.Forms
+namespace BelneLia.ASWXL.Forms
 {
     public class TableImportWizard : System.Windows.Forms.Form
     {
@@ -201,7 +202,7 @@ namespace BelneLia.RALVALIO.Forms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TableImportWizard));
             this.imgButtons = new System.Windows.Forms.ImageList(this.components);
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.listColumns = new BelneLia.RALVALIO.Forms.BindingListView();
+            this.listColumns = new BelneLia.ASWXL.Controls.BindingListView();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.hasHeadersCheckBox = new System.Windows.Forms.CheckBox();
             this.hasTitleCheckBox = new System.Windows.Forms.CheckBox();

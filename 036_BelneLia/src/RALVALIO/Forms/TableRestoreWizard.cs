@@ -4,11 +4,12 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.ComponentModel;
 
-using BelneLia.RALVALIO;
-using BelneLia.RALVALIO.Data;
-using Global = BelneLia.RALVALIO.Global;
+using BelneLia.ASWXL;
+using BelneLia.ASWXL.Data;
+using Global = BelneLia.ASWXL.Global;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
-namespace BelneLia.RALVALIO.Forms
+namespace BelneLia.ASWXL.Forms
 {
 	public class TableRestoreWizard : Form
 	{
@@ -328,7 +329,7 @@ namespace BelneLia.RALVALIO.Forms
             }
         }
 
-        public BelneLia.RALVALIO.Data.ModifyTableBuilder TableBuilder
+        public BelneLia.ASWXL.Data.ModifyTableBuilder TableBuilder
         {
             get
             { 

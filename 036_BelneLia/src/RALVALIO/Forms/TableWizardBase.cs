@@ -10,12 +10,12 @@ using System.Reflection;
 using BelneLia.Reflection;
 using BelneLia.Win32;
 
-using BelneLia.RALVALIO.Collections;
-using BelneLia.RALVALIO.Controls;
-using BelneLia.RALVALIO.Data;
+using BelneLia.ASWXL.Collections;
+using BelneLia.ASWXL.Controls;
+using BelneLia.ASWXL.Data;
 using Excel = Microsoft.Office.Interop.Excel;
 
-namespace BelneLia.RALVALIO.Forms
+namespace BelneLia.ASWXL.Forms
 {
     /// <summary>
     /// Summary description for TableWizard.
@@ -925,10 +925,10 @@ namespace BelneLia.RALVALIO.Forms
             this.tabControl = new System.Windows.Forms.TabControl();
             this.tablePage = new System.Windows.Forms.TabPage();
             this.tableSettingsGroup = new System.Windows.Forms.GroupBox();
-            this.btnDefineTableStyle = new BelneLia.RALVALIO.Controls.ImageButton();
-            this.cboTitleStyle = new BelneLia.RALVALIO.Forms.TableWizardBase.StyleComboBox();
+            this.btnDefineTableStyle = new BelneLia.ASWXL.Controls.ImageButton();
+            this.cboTitleStyle = new BelneLia.ASWXL.Forms.TableWizardBase.StyleComboBox();
             this.lblTitleStyle = new System.Windows.Forms.Label();
-            this.cboTableStyle = new BelneLia.RALVALIO.Forms.TableWizardBase.StyleComboBox();
+            this.cboTableStyle = new BelneLia.ASWXL.Forms.TableWizardBase.StyleComboBox();
             this.lblTableStyle = new System.Windows.Forms.Label();
             this.bestFitCheckBox = new System.Windows.Forms.CheckBox();
             this.checkTitle = new System.Windows.Forms.CheckBox();
@@ -939,10 +939,10 @@ namespace BelneLia.RALVALIO.Forms
             this.formatLabel = new System.Windows.Forms.Label();
             this.comboBorders = new System.Windows.Forms.ComboBox();
             this.borderLabel = new System.Windows.Forms.Label();
-            this.cboHeadingStyle = new BelneLia.RALVALIO.Forms.TableWizardBase.StyleComboBox();
+            this.cboHeadingStyle = new BelneLia.ASWXL.Forms.TableWizardBase.StyleComboBox();
             this.lblHeadingStyle = new System.Windows.Forms.Label();
-            this.btnDefineTitleStyle = new BelneLia.RALVALIO.Controls.ImageButton();
-            this.btnDefineHeadingStyle = new BelneLia.RALVALIO.Controls.ImageButton();
+            this.btnDefineTitleStyle = new BelneLia.ASWXL.Controls.ImageButton();
+            this.btnDefineHeadingStyle = new BelneLia.ASWXL.Controls.ImageButton();
             this.insideBorderComboBox = new System.Windows.Forms.ComboBox();
             this.insideBorderLabel = new System.Windows.Forms.Label();
             this.mergeTitleCheckBox = new System.Windows.Forms.CheckBox();
@@ -951,16 +951,16 @@ namespace BelneLia.RALVALIO.Forms
             this.overrideLabel = new System.Windows.Forms.Label();
             this.columnsPage = new System.Windows.Forms.TabPage();
             this.btnAddBlank = new System.Windows.Forms.Button();
-            this.downButton = new BelneLia.RALVALIO.Controls.ImageButton();
-            this.upButton = new BelneLia.RALVALIO.Controls.ImageButton();
+            this.downButton = new BelneLia.ASWXL.Controls.ImageButton();
+            this.upButton = new BelneLia.ASWXL.Controls.ImageButton();
             this.propertiesLabel = new System.Windows.Forms.Label();
-            this.listColumns = new BelneLia.RALVALIO.Forms.BindingListView();
+            this.listColumns = new BelneLia.ASWXL.Controls.BindingListView();
             this.columnLabel = new System.Windows.Forms.Label();
             this.propertyBrowser = new System.Windows.Forms.PropertyGrid();
             this.removeButton = new System.Windows.Forms.Button();
             this.addDownButton = new System.Windows.Forms.Button();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.tabErrorProvider = new BelneLia.RALVALIO.Controls.TabErrorProvider(this.components);
+            this.tabErrorProvider = new BelneLia.ASWXL.Controls.TabErrorProvider(this.components);
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnFinish = new System.Windows.Forms.Button();
             this.bottomLine = new System.Windows.Forms.GroupBox();
@@ -1252,7 +1252,7 @@ namespace BelneLia.RALVALIO.Forms
             // tabErrorProvider
             // 
             this.tabErrorProvider.ContainerControl = this;
-            this.tabErrorProvider.CompletionStatusChanged += new BelneLia.RALVALIO.Controls.ExtenderPropertyEventHandler(this.tabErrorProvider_CompletionStatusChanged);
+            this.tabErrorProvider.CompletionStatusChanged += new BelneLia.ASWXL.Controls.ExtenderPropertyEventHandler(this.tabErrorProvider_CompletionStatusChanged);
             // 
             // btnCancel
             // 

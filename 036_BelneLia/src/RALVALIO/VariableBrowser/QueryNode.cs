@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using BelneLia.CydaRa;
 
-namespace BelneLia.RALVALIO.VariableBrowser
+namespace BelneLia.ASWXL.VariableBrowser
 {
 	public class QueryNode : TreeNode
 	{

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace BelneLia.RALVALIO.VariableOrganizer
+namespace BelneLia.ASWXL.VariableOrganizer
 {
 	/// <summary>
 	/// Carries the context menu to show for a variable; the menu is exposed read-only.

@@ -409,7 +409,7 @@ namespace BelneLia.Utilities.ObjectCopy
   [System.Runtime.InteropServices.Guid("41BDA054-F9A1-4C90-BD5A-45AA03D7B444")]
   [System.Runtime.InteropServices.ComVisible(true)]
   [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
-  public class ObjectCopyWrapper : IObjectCopyWrapper
+  public partial class ObjectCopyWrapper : IObjectCopyWrapper
   {
     private BelneLia.LanroVex.Happ.IHNode m_currentNode;
     private string m_nodeType;

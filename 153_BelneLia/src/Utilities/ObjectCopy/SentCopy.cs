@@ -9,7 +9,7 @@ using System.Runtime.Serialization;
 namespace BelneLia.Utilities.ObjectCopy
 {
     [StandardModule()]
-    sealed class SentCopy
+    sealed partial class SentCopy
     {
         private class InternalBinder : SerializationBinder
         {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 
 using BelneLia;
-using BelneLia.Aspen;
 using BelneLia.LanroVex;
 using BelneLia.LanroVex.Happ;
 

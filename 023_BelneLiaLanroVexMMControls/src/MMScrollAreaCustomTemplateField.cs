@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace BelneLia.LanroVex.MMControls
+{
+    /// <summary>
+    /// A column whose cells use a data template given in XAML.
+    /// </summary>
+    public class MMScrollAreaCustomTemplateField : MMScrollAreaField
+    {
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for DevExpress.XtraVerticalGrid: the property grid as the WinForms PropertyGrid.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraVerticalGrid
+{
+    public class PropertyGridControl : PropertyGrid
+    {
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraVerticalGrid.Editors
+{
+    public class PropertyGridEditor { }
+}
