@@ -1,7 +1,4 @@
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.DialogServices;
-using BelneLia.EDR.Modules.Common.Converter;
-using BelneLia.EDR.Modules.GeneralScreens.Converter;
 using Microsoft.Practices.Unity;
 using System;
 

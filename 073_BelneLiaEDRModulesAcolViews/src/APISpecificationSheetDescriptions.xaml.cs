@@ -1,6 +1,5 @@
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.DialogServices;
 using Microsoft.Practices.Unity;
 using System;
 using System.Windows;

@@ -1,8 +1,5 @@
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.DialogServices;
-using BelneLia.EDR.Modules.Common.Converter;
-using BelneLia.EDR.Modules.GeneralScreens.Converter;
 using Microsoft.Practices.Unity;
 using System;
 using System.Windows;

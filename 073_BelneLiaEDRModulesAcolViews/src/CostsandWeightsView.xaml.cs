@@ -8,7 +8,6 @@ using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.Visualisation.Controls.Plot;
 using System.Windows.Markup;
-using BelneLia.EDR.Components.Common;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.EDR.Infrastructure.CommonControls;
 

@@ -5,9 +5,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Modules.AcolViews.ViewModelDataHelper;
-using BelneLia.Visualisation.Controls.Wpf;
-using BelneLia.Visualisation.Infrastructure;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.EDR.Modules.AcolViews

@@ -2,8 +2,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Modules.AcolViews.ViewModelDataHelper;
-using BelneLia.Visualisation.Infrastructure;
 
 namespace BelneLia.EDR.Modules.AcolViews
 {

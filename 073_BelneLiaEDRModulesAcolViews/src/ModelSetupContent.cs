@@ -6,16 +6,12 @@ using Infragistics.Windows.Ribbon;
 using BelneLia.EDR.Resources;
 using BelneLia.EDR.Resources.Localization;
 using System.Windows;
-using _3DInterfaceGen;
 using Infragistics.Shared;
-using Infragistics.Controls.Charts;
 using Infragistics.Windows.DockManager;
 using System.IO;
-using Infragistics.Controls.Menus;
 using System.Windows.Controls;
 using Infragistics.Windows.Controls;
 using BelneLia.EDR.Infrastructure.Controls;
-using BelneLia.EDR.Infrastructure.ViewInterfaces;
 namespace BelneLia.EDR.Modules.AcolViews
 {
     /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 
 using BelneLia.EDR.Infrastructure.CommonControls;
-using BelneLia.EDR.Infrastructure.Metadata;
 using BelneLia.EDR.Infrastructure.Interfaces;
 
 namespace BelneLia.EDR.Modules.AcolViews

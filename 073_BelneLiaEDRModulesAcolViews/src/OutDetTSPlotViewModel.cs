@@ -6,7 +6,6 @@ using Microsoft.Practices.Unity ;
 using Microsoft.Practices.Composite.Presentation.Events ;
 using Microsoft.Practices.Composite.Events ;
 using BelneLia.EDR.Infrastructure.Events ;
-using BelneLia.EDR.Modules.AcolViews.TabViewModels ;
 
 namespace BelneLia.EDR.Modules.AcolViews
 {

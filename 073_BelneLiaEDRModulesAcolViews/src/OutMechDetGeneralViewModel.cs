@@ -1,7 +1,6 @@
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
 

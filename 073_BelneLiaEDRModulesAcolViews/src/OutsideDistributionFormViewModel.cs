@@ -1,9 +1,10 @@
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel;
+using static BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel;
 using BelneLia.EDR.Infrastructure.Events.ResultsDataGridEvents;
 using System;
 using System.Windows.Controls;
 
+using ValueChangedEventArgs = BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel.ValueChangedEventArgs;
 namespace BelneLia.EDR.Modules.AcolViews
 {
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Controls;
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Infrastructure.BaseTypes.Data;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Events;
@@ -10,7 +9,6 @@ using BelneLia.EDR.Modules.PropertiesViews;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
 
-using ATVAcolShellLib;
 
 namespace BelneLia.EDR.Modules.AcolViews
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.EventAggregator.Services;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure;
 

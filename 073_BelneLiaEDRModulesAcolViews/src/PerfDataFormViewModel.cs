@@ -1,5 +1,4 @@
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Infrastructure.Models;
 using System.Windows.Controls;
 
 namespace BelneLia.EDR.Modules.AcolViews

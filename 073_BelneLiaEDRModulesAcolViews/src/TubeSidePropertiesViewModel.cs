@@ -2,7 +2,6 @@ using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Events;
-using BelneLia.EDR.Infrastructure.CommonEnums;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Modules.PropertiesViews;
 using System;

@@ -7,8 +7,6 @@ using BelneLia.EDR.Infrastructure.CommonTools;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.MvvmInfrastructure;
 using System;
 using System.Collections.Generic;
 using Microsoft.Practices.Composite.Events;
@@ -17,7 +15,6 @@ using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
 using System.Threading.Tasks;
 using BelneLia.EDR.Modules.Common;
-using BelneLia.EDR.Modules.Common.TubeLayoutViews;
 
 namespace BelneLia.EDR.Modules.EnseaViews
 {

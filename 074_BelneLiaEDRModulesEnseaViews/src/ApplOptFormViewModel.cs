@@ -6,7 +6,6 @@ using Microsoft.Practices.Composite.Events;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.Visualisation.CommonShell.Wpf;
 
 namespace BelneLia.EDR.Modules.EnseaViews
 {

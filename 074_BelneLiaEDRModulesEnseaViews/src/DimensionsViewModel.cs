@@ -6,6 +6,8 @@ using BelneLia.EDR.Infrastructure.CommonViewModel;
 using Microsoft.Practices.Unity;
 using System;
 using System.Windows;
+using ValueChangedEventArgs = BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel.ValueChangedEventArgs;
+using ValueIsEmptyEventArgs = BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel.ValueIsEmptyEventArgs;
 namespace BelneLia.EDR.Modules.EnseaViews
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using BelneLia.EDR.Infrastructure;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.MvvmInfrastructure;
 using ATVInterfacesVB;
 
 namespace BelneLia.EDR.Modules.EnseaViews

@@ -1,5 +1,4 @@
 using BelneLia.EDR.Infrastructure;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.MvvmInfrastructure;
 
 namespace BelneLia.EDR.Modules.EnseaViews
 {

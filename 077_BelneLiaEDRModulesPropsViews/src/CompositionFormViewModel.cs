@@ -9,6 +9,7 @@ using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Components;
 using BelneLia.EDR.Components.UtilityForms;
 
+using ValueChangedEventArgs = BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel.ValueChangedEventArgs;
 namespace BelneLia.EDR.Modules.PropsViews
 {
     #region CompositionForm
@@ -128,7 +129,7 @@ namespace BelneLia.EDR.Modules.PropsViews
         {
             if (coord.RowIndex + 1 > 0)
             {
-                short size = this._Symb.GetSize();
+                short size = (short)this._Symb.GetSize();
                 if (size > 1)
                 {
                     _CompositionVM.DeleteRowEnabled = true;
@@ -616,7 +617,7 @@ namespace BelneLia.EDR.Modules.PropsViews
         private void SetInteraction(bool isRefresh)
         {
             string text = "StrBuff";
-            short size = this._StrBuff.GetSize();
+            short size = (short)this._StrBuff.GetSize();
             // An empty StrBuff means there are no component labels, so the previous grid binding
             // is kept.
             if (size == 0)
@@ -638,7 +639,7 @@ namespace BelneLia.EDR.Modules.PropsViews
         private void SetNRTL(bool isRefresh)
         {
             string text = "StrBuff";
-            short size = this._StrBuff.GetSize();
+            short size = (short)this._StrBuff.GetSize();
             if (size == 0)
             {
                 return;
@@ -655,7 +656,7 @@ namespace BelneLia.EDR.Modules.PropsViews
         }
         private void SetUniquac(bool isRefresh)
         {
-            short size = this._StrBuff.GetSize();
+            short size = (short)this._StrBuff.GetSize();
             if (size == 0)
             {
                 return;

@@ -130,7 +130,7 @@ namespace BelneLia.EDR.Modules.PropsViews
 
             // The grid type is shared with the temperature-limits tab. Only the column set passed
             // in pArgs differs.
-            grdLimitLiquidVapor = new Tempratures.OutTempLimFormViewModel.TempLimColumnDataGridViewModel(pArgs, App);
+            grdLimitLiquidVapor = new OutTempLimFormViewModel.TempLimColumnDataGridViewModel(pArgs, App);
 
         }
 

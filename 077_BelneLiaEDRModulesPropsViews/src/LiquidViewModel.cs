@@ -141,7 +141,7 @@ namespace BelneLia.EDR.Modules.PropsViews
 
             // Uses the same grid type as the temperature-limits tab. Only the column set passed in
             // pArgs differs.
-            grdLimitLiquid = new Tempratures.OutTempLimFormViewModel.TempLimColumnDataGridViewModel(pArgs, App);
+            grdLimitLiquid = new OutTempLimFormViewModel.TempLimColumnDataGridViewModel(pArgs, App);
 
         }
 

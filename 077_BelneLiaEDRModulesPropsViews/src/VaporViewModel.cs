@@ -141,7 +141,7 @@ namespace BelneLia.EDR.Modules.PropsViews
 
             // Uses the same grid type as the temperature-limits tab. Only the column set passed in
             // pArgs differs.
-            grdLimitVapor = new Tempratures.OutTempLimFormViewModel.TempLimColumnDataGridViewModel(pArgs, App);
+            grdLimitVapor = new OutTempLimFormViewModel.TempLimColumnDataGridViewModel(pArgs, App);
 
         }
 

@@ -6,6 +6,7 @@ using System.Windows;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 
+using ValueIsEmptyEventArgs = BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel.ValueIsEmptyEventArgs;
 namespace BelneLia.EDR.Modules.TeamscViews
 {
     /// <summary>

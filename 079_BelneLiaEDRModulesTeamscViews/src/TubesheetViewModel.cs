@@ -1,6 +1,6 @@
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.CommonControl;
+using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using Microsoft.Practices.Unity;
 using System.Windows;

@@ -4,6 +4,7 @@ using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 
+using ValueIsEmptyEventArgs = BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel.ValueIsEmptyEventArgs;
 namespace BelneLia.EDR.Modules.TeamscViews
 {
 	/// <summary>

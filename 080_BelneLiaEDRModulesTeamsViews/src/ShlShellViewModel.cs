@@ -5,6 +5,8 @@ using BelneLia.EDR.Infrastructure.ViewModels;
 using Microsoft.Practices.Unity;
 using static BelneLia.EDR.Infrastructure.BasicDataTypes;
 
+using ValueChangedEventArgs = BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel.ValueChangedEventArgs;
+using ValueIsEmptyEventArgs = BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel.ValueIsEmptyEventArgs;
 namespace BelneLia.EDR.Modules.TeamsViews
 {
     /// <summary>

@@ -8,6 +8,8 @@ using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Modules.Common;
 using Microsoft.Practices.Composite.Events;
 
+using ValueChangedEventArgs = BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel.ValueChangedEventArgs;
+using ValueIsEmptyEventArgs = BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel.ValueIsEmptyEventArgs;
 namespace BelneLia.EDR.Modules.TeamsViews
 {
 	/// <summary>

@@ -7,7 +7,6 @@ using BelneLia.EDR.Components.Plot;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Modules.AcolViews.TabViewModels;
 using System;
 using System.Windows;
 using System.Windows.Automation;
