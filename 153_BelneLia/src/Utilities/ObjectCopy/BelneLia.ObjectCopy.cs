@@ -34,13 +34,13 @@ namespace BelneLia.Utilities.ObjectCopy
         // NotTPSAR rather than the values from the last node.
         m_TPSARHost = TPSARCls.TPSARHostEnum.Unknown;
         m_TPSARType = TPSARCls.TPSARTypeEnum.NotTPSAR;
-        string sNodeType = iHMain.AttributeValue[BelneLia.LanroVex.Happ.IHNodeAttributeId.HAPP_ATT_NODE_TYPE];
+        string sNodeType = Conversions.ToString(iHMain.get_AttributeValue((short)BelneLia.LanroVex.Happ.IHNodeAttributeId.HAPP_ATT_NODE_TYPE));
         // The host block normally sits two levels above the node. A "Sections" node is nested
         // deeper, so it climbs five levels instead.
         BelneLia.LanroVex.Happ.IHNode iHParent = iHMain.FindNode("..\\..");
         if (sNodeType == "Sections")
           iHParent = iHMain.FindNode("..\\..\\..\\..\\..");
-        string sHostName = iHParent.AttributeValue[BelneLia.LanroVex.Happ.IHNodeAttributeId.HAPP_ATT_NODE_NAME];
+        string sHostName = Conversions.ToString(iHParent.get_AttributeValue((short)BelneLia.LanroVex.Happ.IHNodeAttributeId.HAPP_ATT_NODE_NAME));
         // Attribute 6 holds the block model type. An empty value means a PetroFrac stripper, which
         // is recognised below by its parent node.
         string stype = Conversions.ToString(iHParent.get_AttributeValue(6));
@@ -75,7 +75,7 @@ namespace BelneLia.Utilities.ObjectCopy
               if (stype == "")
               {
                 BelneLia.LanroVex.Happ.IHNode NodeMaster = iHParent.FindNode("..");
-                string sMasterNodeType = NodeMaster.AttributeValue[BelneLia.LanroVex.Happ.IHNodeAttributeId.HAPP_ATT_NODE_TYPE];
+                string sMasterNodeType = Conversions.ToString(NodeMaster.get_AttributeValue((short)BelneLia.LanroVex.Happ.IHNodeAttributeId.HAPP_ATT_NODE_TYPE));
                 // A stripper is only recognised when its parent node type is "Strippers". Any
                 // other empty-type node keeps the host as Unknown.
                 if ((sMasterNodeType ?? "") == "Strippers")

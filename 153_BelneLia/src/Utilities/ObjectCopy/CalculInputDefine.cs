@@ -27,7 +27,7 @@ namespace BelneLia.Utilities.ObjectCopy
                 // it.
                 SentCopy.SGInitialize(ref sentGroup, ref argName);
 
-                var inputElements = iHMain.Elements["Input"].Elements;
+                var inputElements = iHMain.Elements.get_Item("Input").Elements;
 
                 // Copy the stuff in the "Input" section
                 foreach (short childSection in arrSecID)
@@ -40,23 +40,23 @@ namespace BelneLia.Utilities.ObjectCopy
                         // First copy the category
                         ref SentCopy.SGSENTENCE aLocal1 = ref sentGroup.sentences[i];
                         argName = "OPT_CATEG";
-                        var argInputVariable = inputElements["OPT_CATEG"];
+                        var argInputVariable = inputElements.get_Item("OPT_CATEG");
                         k = SentCopy.SGAddVariable(ref aLocal1, ref argName, ref argInputVariable);
 
                         // Next copy the variable type
                         ref SentCopy.SGSENTENCE aLocal2 = ref sentGroup.sentences[i];
                         argName = "FVN_VARTYPE";
-                        argInputVariable = inputElements["FVN_VARTYPE"];
+                        argInputVariable = inputElements.get_Item("FVN_VARTYPE");
                         k = SentCopy.SGAddVariable(ref aLocal2, ref argName, ref argInputVariable);
 
                         // Store EO variable info
                         ref SentCopy.SGSENTENCE aLocal3 = ref sentGroup.sentences[i];
                         argName = "FVN_EO_NAME";
-                        argInputVariable = inputElements["FVN_EO_NAME"];
+                        argInputVariable = inputElements.get_Item("FVN_EO_NAME");
                         k = SentCopy.SGAddVariable(ref aLocal3, ref argName, ref argInputVariable);
                         ref SentCopy.SGSENTENCE aLocal4 = ref sentGroup.sentences[i];
                         argName = "FVN_DESCRIPT";
-                        argInputVariable = inputElements["FVN_DESCRIPT"];
+                        argInputVariable = inputElements.get_Item("FVN_DESCRIPT");
                         k = SentCopy.SGAddVariable(ref aLocal4, ref argName, ref argInputVariable);
 
                         // Store prompt parameters
@@ -69,7 +69,7 @@ namespace BelneLia.Utilities.ObjectCopy
                             {
                                 ref SentCopy.SGSENTENCE aLocal5 = ref sentGroup.sentences[i];
                                 ref var aLocal6 = ref prompts[j].Text;
-                                argInputVariable = inputElements[prompts[j].Variable];
+                                argInputVariable = inputElements.get_Item(prompts[j].Variable);
                                 // The prompt Text, not its Variable, is the name stored on the
                                 // clipboard, and the paste matches on that same Text.
                                 k = SentCopy.SGAddVariable(ref aLocal5, ref aLocal6, ref argInputVariable);
@@ -78,47 +78,47 @@ namespace BelneLia.Utilities.ObjectCopy
                     }
 
                     // Copy the READ_VARS table
-                    var rowProducts = inputElements["READ_VAR"].Elements;
+                    var rowProducts = inputElements.get_Item("READ_VAR").Elements;
                     int rowProductCount = rowProducts.Count;
                     if (rowProductCount > 0)
                     {
                         int iterLocal2 = rowProductCount - 1;
                         for (i = 0; i <= iterLocal2; ++i)
                         {
-                            var argValue = rowProducts[i].Value;
+                            var argValue = rowProducts.get_Item(i).get_Value();
                             if (Operators.ConditionalCompareObjectEqual(argValue, Variable, false))
                             {
                                 j = SentCopy.SGAddSentence(ref sentGroup, "READ-VARS", i, null, null);
                                 ref SentCopy.SGSENTENCE aLocal7 = ref sentGroup.sentences[j];
                                 argName = "READ-VAR";
-                                var argInputVariable = inputElements["READ_VAR"];
+                                var argInputVariable = inputElements.get_Item("READ_VAR");
                                 k = SentCopy.SGAddVariable(ref aLocal7, ref argName, ref argInputVariable);
                             }
                         }
                     }
 
                     // Copy the WRITE_VARS table
-                    rowProducts = inputElements["WRITE_VAR"].Elements;
+                    rowProducts = inputElements.get_Item("WRITE_VAR").Elements;
                     rowProductCount = rowProducts.Count;
                     if (rowProductCount > 0)
                     {
                         int iterLocal3 = rowProductCount - 1;
                         for (i = 0; i <= iterLocal3; ++i)
                         {
-                            var argValue1 = rowProducts[i].Value;
+                            var argValue1 = rowProducts.get_Item(i).get_Value();
                             if (Operators.ConditionalCompareObjectEqual(argValue1, Variable, false))
                             {
                                 j = SentCopy.SGAddSentence(ref sentGroup, "WRITE-VARS", i, null, null);
                                 ref SentCopy.SGSENTENCE aLocal8 = ref sentGroup.sentences[j];
                                 argName = "WRITE-VAR";
-                                var argInputVariable = inputElements["WRITE_VAR"];
+                                var argInputVariable = inputElements.get_Item("WRITE_VAR");
                                 k = SentCopy.SGAddVariable(ref aLocal8, ref argName, ref argInputVariable);
                             }
                         }
                     }
 
                     // Copy the STEP table
-                    rowProducts = inputElements["STEP"].Elements;
+                    rowProducts = inputElements.get_Item("STEP").Elements;
                     rowProductCount = rowProducts.Count;
                     if (rowProductCount > 0)
                     {
@@ -127,7 +127,7 @@ namespace BelneLia.Utilities.ObjectCopy
                         {
                             // STEP rows are tested by their label in column 0 rather than by
                             // value.
-                            var argValue2 = rowProducts.Label(0, i);
+                            var argValue2 = rowProducts.get_Label(0, i);
                             if (Operators.ConditionalCompareObjectEqual(argValue2, Variable, false))
                             {
                                 // STEP rows are written under the sentence name "TEAR-VARS", and
@@ -136,7 +136,7 @@ namespace BelneLia.Utilities.ObjectCopy
                                 j = SentCopy.SGAddSentence(ref sentGroup, "TEAR-VARS", RuntimeHelpers.GetObjectValue(Variable), null, null);
                                 ref SentCopy.SGSENTENCE aLocal9 = ref sentGroup.sentences[j];
                                 argName = "STEP";
-                                var argInputVariable = inputElements["STEP"];
+                                var argInputVariable = inputElements.get_Item("STEP");
                                 k = SentCopy.SGAddVariable(ref aLocal9, ref argName, ref argInputVariable);
                             }
                         }
@@ -178,8 +178,8 @@ namespace BelneLia.Utilities.ObjectCopy
                 if (!SentCopy.SGLoadFromClipboard(ref sentGroup))
                     return string.Empty;
 
-                var inputElements = iHMain.Elements["Input"].Elements;
-                var fvnVarType = inputElements["FVN_VARTYPE"];
+                var inputElements = iHMain.Elements.get_Item("Input").Elements;
+                var fvnVarType = inputElements.get_Item("FVN_VARTYPE");
                 var fvnRowElements = fvnVarType.Elements;
                 int i;
                 // A negative afterSection appends after the last row; any other value is the
@@ -233,7 +233,7 @@ namespace BelneLia.Utilities.ObjectCopy
                             {
                                 if (-1 == fvnRowElements.get_LabelLocation(Conversions.ToString(aLocal1.id[id]), 0))
                                 {
-                                    fvnRowElements.set_Label(0, rowCount, Variable: Conversions.ToString(aLocal1.id[id]));
+                                    fvnRowElements.set_Label(0, rowCount, Label: Conversions.ToString(aLocal1.id[id]));
                                 }
                             }
 
@@ -251,28 +251,28 @@ namespace BelneLia.Utilities.ObjectCopy
                             {
                                 ref SentCopy.SGSENTENCE aLocal2 = ref sentGroup.sentences[sentenceIndex];
                                 ref SentCopy.SGVARIABLE aLocal3 = ref aLocal1.variables[varLoc];
-                                var variableRM = inputElements["OPT_CATEG"];
+                                var variableRM = inputElements.get_Item("OPT_CATEG");
                                 SentCopy.SGStoreVariable(ref aLocal2, ref aLocal3, ref variableRM);
                             }
                             else if (Operators.CompareString(sName, "FVN_VARTYPE", false) == 0)
                             {
                                 ref SentCopy.SGSENTENCE aLocal2 = ref sentGroup.sentences[sentenceIndex];
                                 ref SentCopy.SGVARIABLE aLocal3 = ref aLocal1.variables[varLoc];
-                                var variableRM = inputElements["FVN_VARTYPE"];
+                                var variableRM = inputElements.get_Item("FVN_VARTYPE");
                                 SentCopy.SGStoreVariable(ref aLocal2, ref aLocal3, ref variableRM);
                             }
                             else if (Operators.CompareString(sName, "FVN_EO_NAME", false) == 0)
                             {
                                 ref SentCopy.SGSENTENCE aLocal2 = ref sentGroup.sentences[sentenceIndex];
                                 ref SentCopy.SGVARIABLE aLocal3 = ref aLocal1.variables[varLoc];
-                                var variableRM = inputElements["FVN_EO_NAME"];
+                                var variableRM = inputElements.get_Item("FVN_EO_NAME");
                                 SentCopy.SGStoreVariable(ref aLocal2, ref aLocal3, ref variableRM);
                             }
                             else if (Operators.CompareString(sName, "FVN_DESCRIPT", false) == 0)
                             {
                                 ref SentCopy.SGSENTENCE aLocal2 = ref sentGroup.sentences[sentenceIndex];
                                 ref SentCopy.SGVARIABLE aLocal3 = ref aLocal1.variables[varLoc];
-                                var variableRM = inputElements["FVN_DESCRIPT"];
+                                var variableRM = inputElements.get_Item("FVN_DESCRIPT");
                                 SentCopy.SGStoreVariable(ref aLocal2, ref aLocal3, ref variableRM);
                             }
                             else
@@ -287,7 +287,7 @@ namespace BelneLia.Utilities.ObjectCopy
                                     {
                                         ref SentCopy.SGSENTENCE aLocal2 = ref sentGroup.sentences[sentenceIndex];
                                         ref SentCopy.SGVARIABLE aLocal3 = ref aLocal1.variables[varLoc];
-                                        var variableRM = inputElements[prompts[j].Variable];
+                                        var variableRM = inputElements.get_Item(prompts[j].Variable);
                                         SentCopy.SGStoreVariable(ref aLocal2, ref aLocal3, ref variableRM);
                                         break;
                                     }
@@ -298,7 +298,7 @@ namespace BelneLia.Utilities.ObjectCopy
                     else if (Operators.CompareString(aLocal1.name, "READ-VARS", false) == 0
                         & sentGroup.version == 1)
                     {
-                        var readVarRowElements = inputElements["READ_VAR"].Elements;
+                        var readVarRowElements = inputElements.get_Item("READ_VAR").Elements;
                         // READ-VARS rows always go at the end of READ_VAR, whatever afterSection
                         // says.
                         i = readVarRowElements.Count;
@@ -318,7 +318,7 @@ namespace BelneLia.Utilities.ObjectCopy
                             aLocal1.id[id] = rowCount;
                             readVarRowElements.InsertRow(0, rowCount);
                             // The label is "#" plus the row index, so row 3 is labelled "#3".
-                            readVarRowElements.set_Label(0, rowCount, Variable: "#" + Conversions.ToString(rowCount));
+                            readVarRowElements.set_Label(0, rowCount, Label: "#" + Conversions.ToString(rowCount));
                         }
 
                         int varCount = aLocal1.nvars;
@@ -326,14 +326,14 @@ namespace BelneLia.Utilities.ObjectCopy
                         {
                             ref SentCopy.SGSENTENCE aLocal2 = ref sentGroup.sentences[sentenceIndex];
                             ref SentCopy.SGVARIABLE aLocal3 = ref aLocal1.variables[varLoc];
-                            var variableRM = inputElements["READ_VAR"];
+                            var variableRM = inputElements.get_Item("READ_VAR");
                             SentCopy.SGStoreVariable(ref aLocal2, ref aLocal3, ref variableRM);
                         }
                     }
                     else if (Operators.CompareString(aLocal1.name, "WRITE-VARS", false) == 0
                         & sentGroup.version == 1)
                     {
-                        var writeVarRowElements = inputElements["WRITE_VAR"].Elements;
+                        var writeVarRowElements = inputElements.get_Item("WRITE_VAR").Elements;
                         // WRITE-VARS rows always go at the end of WRITE_VAR, whatever afterSection
                         // says.
                         i = writeVarRowElements.Count;
@@ -353,7 +353,7 @@ namespace BelneLia.Utilities.ObjectCopy
                             aLocal1.id[id] = rowCount;
 
                             writeVarRowElements.InsertRow(0, rowCount);
-                            writeVarRowElements.set_Label(0, rowCount, Variable: "#" + Conversions.ToString(rowCount));
+                            writeVarRowElements.set_Label(0, rowCount, Label: "#" + Conversions.ToString(rowCount));
                         }
 
                         int varCount = aLocal1.nvars;
@@ -361,14 +361,14 @@ namespace BelneLia.Utilities.ObjectCopy
                         {
                             ref SentCopy.SGSENTENCE aLocal2 = ref sentGroup.sentences[sentenceIndex];
                             ref SentCopy.SGVARIABLE aLocal3 = ref aLocal1.variables[varLoc];
-                            var variableRM = inputElements["WRITE_VAR"];
+                            var variableRM = inputElements.get_Item("WRITE_VAR");
                             SentCopy.SGStoreVariable(ref aLocal2, ref aLocal3, ref variableRM);
                         }
                     }
                     else if (Operators.CompareString(aLocal1.name, "TEAR-VARS", false) == 0
                         & sentGroup.version == 1)
                     {
-                        var rowRowElements = inputElements["STEP"].Elements;
+                        var rowRowElements = inputElements.get_Item("STEP").Elements;
                         i = rowRowElements.Count;
                         int iter1lim = Conversions.ToInteger(aLocal1.nids);
                         for (int id = 1; id <= iter1lim; ++id)
@@ -390,7 +390,7 @@ namespace BelneLia.Utilities.ObjectCopy
                                 if (-1 == rowRowElements.get_LabelLocation(Conversions.ToString(aLocal1.id[id]), 0))
                                 {
                                     rowRowElements.InsertRow(0, rowCount);
-                                    rowRowElements.set_Label(0, rowCount, Variable: Conversions.ToString(aLocal1.id[id]));
+                                    rowRowElements.set_Label(0, rowCount, Label: Conversions.ToString(aLocal1.id[id]));
                                 }
                             }
 

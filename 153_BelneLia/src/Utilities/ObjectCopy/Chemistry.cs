@@ -277,7 +277,7 @@ namespace BelneLia.Utilities.ObjectCopy
                 BelneLia.LanroVex.Happ.IHNodeCol nCol = nodeCol.get_Item(sent.id[1]).Elements;
                 // A label location of -1 means the label is absent. It is written at position
                 // nCol[0], which is the current element count and so just past the last element.
-                if (nCol.get_LabelLocation(label) == -1)
+                if (nCol.get_LabelLocation(label, 0) == -1)
                 {
                     nCol.set_Label(0, nCol[0], Missing.Value, label);
                     sent.id[2] = label;
@@ -403,7 +403,7 @@ namespace BelneLia.Utilities.ObjectCopy
                         // check secondary id
                         string label = Conversions.ToString(sent.id[2]);
                         BelneLia.LanroVex.Happ.IHNodeCol nCol = col.get_Item(sent.id[1]).Elements;
-                        if (nCol.get_LabelLocation(label) == -1)
+                        if (nCol.get_LabelLocation(label, 0) == -1)
                         {
                             nCol.set_Label(0, nCol[0], Missing.Value, label);
                             // The label is written back into the group entry itself, because sent

@@ -30,9 +30,9 @@ namespace BelneLia.Utilities.ObjectCopy
                 string tmpString = "SpecGroups";
                 SentCopy.SGInitialize(ref cs, ref tmpString);
 
-                var Elements = iHMain.Elements["Input", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements;
-                var sgspElems = Elements["SG_SPEC", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements;
-                var enabledElems = Elements["ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements;
+                var Elements = iHMain.Elements.get_Item("Input", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements;
+                var sgspElems = Elements.get_Item("SG_SPEC", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements;
+                var enabledElems = Elements.get_Item("ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements;
 
                 nsec = sgspElems.Count;
                 label = "";
@@ -44,7 +44,7 @@ namespace BelneLia.Utilities.ObjectCopy
                     isec = (int)i_reg;
                     // The fixed order of label, ENABLED, COMMENT and count is what PasteSpecGroups
                     // expects. Changing it here means changing the parser too.
-                    label = label + Elements["ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements.get_Label(0, isec, Type.Missing) + "\r" + "ENABLED" + "\t" + Conversions.ToString(Elements["ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing].get_Value(Type.Missing)) + "\r" + "COMMENT" + "\t" + Conversions.ToString(Elements["COMMENT", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing].get_Value(Type.Missing)) + "\r";
+                    label = label + Elements.get_Item("ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Label(0, isec, Type.Missing) + "\r" + "ENABLED" + "\t" + Conversions.ToString(Elements.get_Item("ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing).get_Value(Type.Missing)) + "\r" + "COMMENT" + "\t" + Conversions.ToString(Elements.get_Item("COMMENT", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing).get_Value(Type.Missing)) + "\r";
 
                     // When the model has no SG_SPEC entries, a count of 0 is written so the paste
                     // side still finds a count line.
@@ -52,26 +52,26 @@ namespace BelneLia.Utilities.ObjectCopy
                     {
                         // Element [0] of the group's SG_SPEC list is used as its row count. For
                         // example, 3 gives rows 0 to 2.
-                        ispec = sgspElems[isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[0];
+                        ispec = sgspElems.get_Item(isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements[0];
                         label = label + Conversions.ToString(ispec) + "\r";
                         var loopTo = checked(ispec - 1);
                         for (is_Renamed = 0; is_Renamed <= loopTo; is_Renamed++)
                         {
-                            var sgspecElems = Elements["SG_SPEC", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements;
-                            var sgspecElems_isec = sgspecElems[isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing];
+                            var sgspecElems = Elements.get_Item("SG_SPEC", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements;
+                            var sgspecElems_isec = sgspecElems.get_Item(isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                             var getlabel = sgspecElems_isec.Elements.get_Label(0, is_Renamed, Type.Missing);
 
-                            sg_spec = Conversions.ToString(sgspecElems_isec.Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].get_Value(Type.Missing));
+                            sg_spec = Conversions.ToString(sgspecElems_isec.Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).get_Value(Type.Missing));
 
-                            sg_value = Conversions.ToString(Elements["SG_VALUE", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].get_Value(Type.Missing));
+                            sg_value = Conversions.ToString(Elements.get_Item("SG_VALUE", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).get_Value(Type.Missing));
 
-                            sg_physqty = Conversions.ToString(Elements["SG_PHYS_QTY", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].get_Value(Type.Missing));
+                            sg_physqty = Conversions.ToString(Elements.get_Item("SG_PHYS_QTY", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).get_Value(Type.Missing));
 
-                            sg_uom = Conversions.ToString(Elements["SG_UOM", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].get_Value(Type.Missing));
+                            sg_uom = Conversions.ToString(Elements.get_Item("SG_UOM", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).get_Value(Type.Missing));
 
-                            sg_lower = Conversions.ToString(Elements["SG_LOWER", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].get_Value(Type.Missing));
+                            sg_lower = Conversions.ToString(Elements.get_Item("SG_LOWER", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).get_Value(Type.Missing));
 
-                            sg_upper = Conversions.ToString(Elements["SG_UPPER", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].get_Value(Type.Missing));
+                            sg_upper = Conversions.ToString(Elements.get_Item("SG_UPPER", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(isec, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).get_Value(Type.Missing));
                             // Seven fields per row, matching f1 to f7 on paste: label, spec,
                             // value, physical quantity, unit, lower, upper. An embedded tab or CR
                             // in any value would shift the fields on paste.
@@ -137,14 +137,14 @@ namespace BelneLia.Utilities.ObjectCopy
                 if ((SentCopy.SGLoadFromClipboard(ref cs) == false))
                     return "";
 
-                Input = iHMain.Elements["Input", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements;
+                Input = iHMain.Elements.get_Item("Input", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements;
 
                 // A negative afterSection puts new groups after the last existing one, using
                 // ENABLED element [0] as the row count. Otherwise they are inserted at the given
                 // row.
                 if (afterSection < 0)
                 {
-                    irow = Input["ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[0];
+                    irow = Input.get_Item("ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements[0];
                 }
                 else
                 {
@@ -157,7 +157,7 @@ namespace BelneLia.Utilities.ObjectCopy
                 if (nfields > 0L)
                 {
 
-                    Input["ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing].HoldNotifies(true);
+                    Input.get_Item("ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing).HoldNotifies(true);
                     int start = 1;
                     ix = start;
                     // ix runs past the text, or becomes non-positive, once the last group has been
@@ -171,7 +171,7 @@ namespace BelneLia.Utilities.ObjectCopy
                         if (jx > 0)
                         {
                             label = Strings.Mid(tempVariable, ix, jx - ix);
-                            icol = Input["ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements.get_LabelLocation(label, 0);
+                            icol = Input.get_Item("ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_LabelLocation(label, 0);
                             var joldlabel = label;
                             var jcounter = 0;
                             // Existing labels are never overwritten. "CP" plus a counter is
@@ -186,19 +186,19 @@ namespace BelneLia.Utilities.ObjectCopy
                                     label = joldlabel + jnewlabel;
                                 else
                                     label = joldlabel.Substring(0, checked(8 - jnewlabel.Length)) + jnewlabel;
-                                icol = Input["ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements.get_LabelLocation(label, 0);
+                                icol = Input.get_Item("ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_LabelLocation(label, 0);
                             }
                             // Each pasted group gets a new row at irow. irow then advances so that
                             // several groups keep their copied order.
-                            Input["ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements.InsertRow(0, irow);
+                            Input.get_Item("ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.InsertRow(0, irow);
                             if (Information.Err().Number == 0)
                             {
                                 // An empty label leaves the inserted row unlabelled and addresses
                                 // it by position instead.
                                 if (!(Operators.CompareString(label, "", false) == 0))
                                 {
-                                    Input["ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements.set_Label(0, irow, 1, label);
-                                    is_Renamed = Input["ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements.get_LabelLocation(label, 0);
+                                    Input.get_Item("ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.set_Label(0, irow, 1, label);
+                                    is_Renamed = Input.get_Item("ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_LabelLocation(label, 0);
                                 }
                                 else
                                 {
@@ -222,7 +222,7 @@ namespace BelneLia.Utilities.ObjectCopy
                                 if (jx > 0)
                                 {
                                     label = Strings.Mid(tempVariable, ix, jx - ix);
-                                    Input[field, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].set_Value(Type.Missing, label);
+                                    Input.get_Item(field, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).set_Value(Type.Missing, label);
                                 }
                                 ix = checked(jx + 1);
                             }
@@ -236,7 +236,7 @@ namespace BelneLia.Utilities.ObjectCopy
                                 if (jx > 0)
                                 {
                                     label = Strings.Mid(tempVariable, ix, jx - ix);
-                                    Input[field, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].set_Value(Type.Missing, label);
+                                    Input.get_Item(field, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).set_Value(Type.Missing, label);
                                 }
                                 ix = checked(jx + 1);
                             }
@@ -252,12 +252,12 @@ namespace BelneLia.Utilities.ObjectCopy
                                 {
                                     // All six SG_* collections are taken for the group's row index
                                     // is_Renamed, so they must be indexed the same way as ENABLED.
-                                    sgspec = Input["SG_SPEC", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements;
-                                    sgvalue = Input["SG_VALUE", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements;
-                                    sgphysqty = Input["SG_PHYS_QTY", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements;
-                                    sguom = Input["SG_UOM", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements;
-                                    sglower = Input["SG_LOWER", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements;
-                                    sgupper = Input["SG_UPPER", Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].Elements;
+                                    sgspec = Input.get_Item("SG_SPEC", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements;
+                                    sgvalue = Input.get_Item("SG_VALUE", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements;
+                                    sgphysqty = Input.get_Item("SG_PHYS_QTY", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements;
+                                    sguom = Input.get_Item("SG_UOM", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements;
+                                    sglower = Input.get_Item("SG_LOWER", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements;
+                                    sgupper = Input.get_Item("SG_UPPER", Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).Elements;
 
                                     var loopTo4 = checked(nrows - 1);
                                     for (icol = 0; icol <= loopTo4; icol++)
@@ -326,19 +326,19 @@ namespace BelneLia.Utilities.ObjectCopy
                                             {
                                                 sgspec.set_Label(0, is_Renamed, 1, f1);
                                                 if (!(Operators.CompareString(f2, "", false) == 0))
-                                                    sgspec[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].set_Value(Type.Missing, f2);
+                                                    sgspec.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).set_Value(Type.Missing, f2);
                                                 // Empty fields are not written, so the new row keeps
                                                 // whatever value the model gives it by default.
                                                 if (!(Operators.CompareString(f3, "", false) == 0))
-                                                    sgvalue[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].set_Value(Type.Missing, f3);
+                                                    sgvalue.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).set_Value(Type.Missing, f3);
                                                 if (!(Operators.CompareString(f4, "", false) == 0))
-                                                    sgphysqty[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].set_Value(Type.Missing, f4);
+                                                    sgphysqty.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).set_Value(Type.Missing, f4);
                                                 if (!(Operators.CompareString(f5, "", false) == 0))
-                                                    sguom[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].set_Value(Type.Missing, f5);
+                                                    sguom.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).set_Value(Type.Missing, f5);
                                                 if (!(Operators.CompareString(f6, "", false) == 0))
-                                                    sglower[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].set_Value(Type.Missing, f6);
+                                                    sglower.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).set_Value(Type.Missing, f6);
                                                 if (!(Operators.CompareString(f7, "", false) == 0))
-                                                    sgupper[is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing].set_Value(Type.Missing, f7);
+                                                    sgupper.get_Item(is_Renamed, Type.Missing, Type.Missing, Type.Missing, Type.Missing).set_Value(Type.Missing, f7);
                                             }
                                         }
                                     }
@@ -359,7 +359,7 @@ namespace BelneLia.Utilities.ObjectCopy
                     }//Ends off while loop
                     // Notifications were held while rows and values were written, and are released
                     // here once every group is pasted.
-                    Input["ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing].HoldNotifies(false);
+                    Input.get_Item("ENABLED", Type.Missing, Type.Missing, Type.Missing, Type.Missing).HoldNotifies(false);
                 }
             }
             catch (Exception exc)

@@ -194,6 +194,16 @@ namespace BelneLia.Utilities.ObjectCopy
     }
 
     /// <summary>
+    /// Empties the collection and lets go of it; the caller makes a new one when it needs it.
+    /// </summary>
+    public static void NullMyCol(ref Collection col)
+    {
+      if (col != null)
+        col.Clear();
+      col = null;
+    }
+
+    /// <summary>
     /// Looks only at the first nItems entries of arrSecID, which must hold at least that many. When
     /// nItems is 0 it returns false without touching the array.
     /// </summary>

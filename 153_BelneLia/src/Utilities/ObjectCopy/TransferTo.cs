@@ -40,8 +40,8 @@ namespace BelneLia.Utilities.ObjectCopy
 			string sName = "VARY";
 			SentCopy.SGInitialize(ref SG, ref sName);
 
-			iHC = iHMain.Elements["Input"].Elements;
-			iHSent = iHC["VARY_VARTYPE"].Elements;
+			iHC = iHMain.Elements.get_Item("Input").Elements;
+			iHSent = iHC.get_Item("VARY_VARTYPE").Elements;
 
 			// loop through the VARY ids
 			foreach (short id in arrSecID)
@@ -57,11 +57,11 @@ namespace BelneLia.Utilities.ObjectCopy
 				{
 					// add the variables
 					sName = "OPT_CATEG";
-					iHNode = iHC["OPT_CATEG"];
+					iHNode = iHC.get_Item("OPT_CATEG");
 					j = SentCopy.SGAddVariable(ref SG.sentences[k], ref sName, ref iHNode);
 					// add the variable VARY_VARTYPE
 					sName = "VARY_VARTYPE";
-					iHNode = iHC["VARY_VARTYPE"];
+					iHNode = iHC.get_Item("VARY_VARTYPE");
 					j = SentCopy.SGAddVariable(ref SG.sentences[k], ref sName, ref iHNode);
 
 					// retrieve the resulting variables
@@ -76,7 +76,7 @@ namespace BelneLia.Utilities.ObjectCopy
                         // under its prompt Text.
                         if (string.Compare(Prompts[l].Text, "Sentence:") != 0)
                         {
-                            iHNode = iHC[Prompts[l].Variable];
+                            iHNode = iHC.get_Item(Prompts[l].Variable);
                             j = SentCopy.SGAddVariable(ref SG.sentences[k], ref Prompts[l].Text, ref iHNode);
                         }
 					}

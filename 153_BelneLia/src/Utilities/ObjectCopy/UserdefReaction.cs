@@ -47,11 +47,11 @@ namespace BelneLia.Utilities.ObjectCopy
 				mstrPasteUserdefSentences = "";
 
 				// get the REACTIONS collection
-				iHInput = iHMain.Elements["Input"].Elements;
-				iHR = iHInput["REACTYPE"];
+				iHInput = iHMain.Elements.get_Item("Input").Elements;
+				iHR = iHInput.get_Item("REACTYPE");
 				iHRC = iHR.Elements;
-				iHCoef = iHInput["COEF"].Elements;
-				iHCoef1 = iHInput["COEF1"].Elements;
+				iHCoef = iHInput.get_Item("COEF").Elements;
+				iHCoef1 = iHInput.get_Item("COEF1").Elements;
 				// initialize sentence copy structures
 				SG = default(SentCopy.SENTGROUP);
 				string sName = "REACTION";
@@ -126,7 +126,7 @@ namespace BelneLia.Utilities.ObjectCopy
 						for (n = 1; n <= sections; n++) {
 							s = SG.sentences[k].variables[n].name;
 							if (Convert.ToString(s) == "REACTYPE") {
-								iHNd = iHInput["REACTYPE"];
+								iHNd = iHInput.get_Item("REACTYPE");
 								SentCopy.SGStoreVariable(ref SG.sentences[k], ref SG.sentences[k].variables[n], ref iHNd);
 							}
 						}
@@ -138,7 +138,7 @@ namespace BelneLia.Utilities.ObjectCopy
 						// COEF row.
 						if (Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectGreater(SG.sentences[k].nids, 1, false)) {
 							LabelIDs = (object[]) SG.sentences[k].id[2];
-							iHC = iHCoef[SG.sentences[k].id[1]].Elements;
+							iHC = iHCoef.get_Item(SG.sentences[k].id[1]).Elements;
 							if (Information.IsArray(LabelIDs))
 							{
 								if (iHC.get_LabelLocation(Convert.ToString(LabelIDs[Information.LBound(LabelIDs, 1)]), 0) == -1)
@@ -170,7 +170,7 @@ namespace BelneLia.Utilities.ObjectCopy
 						for (n = 1; n <= sections; n++) {
 							s = SG.sentences[k].variables[n].name;
 							if (Convert.ToString(s) == "COEF") {
-								iHNd = iHInput["COEF"];
+								iHNd = iHInput.get_Item("COEF");
 								SentCopy.SGStoreVariable(ref SG.sentences[k], ref SG.sentences[k].variables[n], ref iHNd);
 							}
 						}
@@ -180,7 +180,7 @@ namespace BelneLia.Utilities.ObjectCopy
 					if (Convert.ToString(SG.sentences[k].name) == "STOIC1") {
 						if (Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectGreater(SG.sentences[k].nids, 1, false)) {
 							LabelIDs = (object[]) SG.sentences[k].id[2];
-							iHC = iHCoef1[SG.sentences[k].id[1]].Elements;
+							iHC = iHCoef1.get_Item(SG.sentences[k].id[1]).Elements;
 							if (Information.IsArray(LabelIDs))
 							{
 								if (iHC.get_LabelLocation(Convert.ToString(LabelIDs[Information.LBound(LabelIDs, 1)]), 0) == -1)
@@ -207,7 +207,7 @@ namespace BelneLia.Utilities.ObjectCopy
 						for (n = 1; n <= sections; n++) {
 							s = SG.sentences[k].variables[n].name;
 							if (Convert.ToString(s) == "COEF1") {
-								iHNd = iHInput["COEF1"];
+								iHNd = iHInput.get_Item("COEF1");
 								SentCopy.SGStoreVariable(ref SG.sentences[k], ref SG.sentences[k].variables[n], ref iHNd);
 							}
 						}
