@@ -279,15 +279,6 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 
 
 
-	public interface IAxisRender
-	{
-		IGraphAxis						Axis			{ get; }
-		Visual							Visual			{ get; }
-
-		void			Refresh();
-	}
-
-
 	public interface IGraphAxes
 	{
 		PlotAxesStyle						Style					{ get; }

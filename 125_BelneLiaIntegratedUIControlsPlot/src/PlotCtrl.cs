@@ -1659,7 +1659,7 @@ namespace BelneLia.IntegratedUI.Controls.Plot
                     XPathDocument xPathDoc = new XPathDocument(reader);
                     XPathNavigator xPath = xPathDoc.CreateNavigator();
 
-                    string error = PlotSupport.ReadFromXml(this._plot, xPath);
+                    PlotSupport.ReadFromXml(this._plot, xPath);
                 }
                 // The plot is redrawn after import whatever ReadFromXml reported.
                 Refresh();

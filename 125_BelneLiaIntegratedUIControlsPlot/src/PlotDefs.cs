@@ -107,23 +107,6 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 	
 	
 
-	/// <summary>
-	/// Front is zero, so it cannot be detected with a bitwise AND or HasFlag, because
-	/// HasFlag(Front) is true for every value. Test for it with equality.
-	/// </summary>
-	[Flags]		public enum AnnotationZOrder
-	{
-		Front						= 0,
-		Back						= 1
-	}
-
-    [Flags] public enum AnnotationRelativeTo
-    {
-        GraphArea                   = 0x00000001,
-        AxisArea                    = 0x00000002,
-        RenderArea                  = 0x00000004
-    }
-
     /// <summary>
     /// This is a flags enum, so IGraphAxisAnnotator.SupportedDataTypes can list several types at
     /// once, for example Number | ElapsedTime = 5. IGraphAxisAnnotator.DataType is then expected to
@@ -138,20 +121,6 @@ namespace BelneLia.IntegratedUI.Controls.Plot
         TextLabel                   = 0x00000008
 
     }
-
-
-	public enum	AnnotationPositionType
-	{
-		Graph						= 0,
-		Axes						= 1
-	}
-
-
-	public enum	ChildAxisLayout
-	{
-		Overlap						= 0,
-		Spread						= 1
-	}
 
 
 	/// <summary>
@@ -203,13 +172,6 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 	}
 
 
-	public enum	GraphTitlePosition
-	{
-		None						= 0,
-		Top							= 1,
-		Bottom						= 2
-	}
-
     public enum LabelOrientation
     {
         Horizontal                  = 0,
@@ -246,6 +208,8 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 		/// </summary>
 		ShapeMask					= 15,
 		Filled						= 0x0010
+		,FilledCircle				= Circle | Filled,
+		FilledTriangleDown			= TriangleDown | Filled
 	}
 
 	public enum	LineStyle
@@ -270,14 +234,34 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 	}
 
 
+	/// <summary>
+	/// How an annotation was last placed: at a relative point, or at data values on two axes or
+	/// on the axes of a series.
+	/// </summary>
 	public struct RAnnotationPositionInfo
 	{
-		public Point				RequestedPosition	{ get; set; }
-		public AnnotationRelativeTo	RequestedType		{ get; set; }
-        public PlotAxisID			XAxisMapping    	{ get; set; }
-		public PlotAxisID			YAxisMapping    	{ get; set; }
-		public PlotAxisID			ZAxisMapping    	{ get; set; }
-        public AnnotationZOrder     ZOrder              { get; set; }
+		public RAnnotationPositionInfo(Point relativePos, AnnotationRelativeTo relativeTo) : this()
+		{
+			RelativePos = relativePos;
+			RelativeTo = relativeTo;
+		}
+		public RAnnotationPositionInfo(object xValue, object yValue, PlotAxisID xMapping, PlotAxisID yMapping) : this()
+		{
+			XValue = xValue; YValue = yValue; XMapping = xMapping; YMapping = yMapping;
+			RelativeTo = AnnotationRelativeTo.Axes;
+		}
+		public RAnnotationPositionInfo(object xValue, object yValue, IDataSeries dataSeries) : this()
+		{
+			XValue = xValue; YValue = yValue; DataSeries = dataSeries;
+			RelativeTo = AnnotationRelativeTo.Axes;
+		}
+		public Point				RelativePos			{ get; private set; }
+		public AnnotationRelativeTo	RelativeTo			{ get; private set; }
+		public object				XValue				{ get; private set; }
+		public object				YValue				{ get; private set; }
+		public PlotAxisID			XMapping			{ get; private set; }
+		public PlotAxisID			YMapping			{ get; private set; }
+		public IDataSeries			DataSeries			{ get; private set; }
 	}
 
 
