@@ -3,7 +3,7 @@ using BelneLia.Hydraulics.PropertyUtilities;
 
 namespace BelneLia.Hydraulics.HTFSMethodLib
 {
-	public static class HTFSUtility
+	public static partial class HTFSUtility
 	{
 		public static double RadsToDegrees(double radians) { return radians * 180.0 / Math.PI; }
 	}

@@ -95,7 +95,7 @@ public class PipeSegment: UnitOp, IUnitOp, IPipeSegment, IPointValueSet, IPointV
 		/// Fully defined constructor
 		/// </summary>
 		public PipeSegment(int NCells, double Length, double Height, double InternalDiameter,
-			double Roughness, double InternalTemperature) 
+			double Roughness, double InternalTemperature = 0) 
 		{
 			length = new RealValueWithEvent();
 			// The length is erased right after creation and is then given the Length argument

@@ -82,5 +82,6 @@ namespace BelneLia.Hydraulics.Data
 		public int Count { get { return items.Count; } }
 		public void Add(IProperty property) { items.Add(property); }
 		public IProperty GetItem(int index) { return items[index]; }
+		public IProperty this[int index] { get { return items[index]; } }
 	}
 }

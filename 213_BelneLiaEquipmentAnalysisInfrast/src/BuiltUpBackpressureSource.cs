@@ -15,6 +15,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Fixed = 2,
         Figure = PctOfSet,
         UserSpecified = Fixed,
+        UserDefined = Fixed,
         UseVariableBackpressure = 3,
         SetPercent = PctOfSet,
         Percent = 4,

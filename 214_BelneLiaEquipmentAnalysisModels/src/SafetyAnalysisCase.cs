@@ -52,6 +52,9 @@ namespace BelneLia.EquipmentAnalysis.Models
         /// <summary>The API 526 edition whose orifice tables the active case uses.</summary>
         public static Api526Ed? ActiveApi526Edition { get; private set; }
 
+        /// <summary>The API 526 valve tables the active case's orifice designations are looked up in.</summary>
+        public static ApiTables ActiveApiTables { get; } = new ApiTables();
+
         public static void UpdateApiTables(Api526Ed edition)
         {
             ActiveApi526Edition = edition;

@@ -81,7 +81,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             string uniqueOrificeName = SafetyAnalysisCase.ActiveConfiguration.GetUniqueOrificeName();
                                                 // The new orifice is always a PSV orifice, so it is
                                                 // added only to the PSV list.
-                                                DetailedReliefDevice detailedReliefDevice = SafetyAnalysisCase.ActiveConfiguration.CreatePsvOrifice(uniqueOrificeName);
+                                                DetailedReliefDevice detailedReliefDevice = SafetyAnalysisCase.ActiveConfiguration.CreatePsvOrifice(uniqueOrificeName, null, null);
                                                 OrificeSpecModel orificeSpecModel = new OrificeSpecModel(unityContainer);
             orificeSpecModel.Initialize(detailedReliefDevice.ReliefOrifice, detailedReliefDevice);
             // Appended at the end rather than at its sorted position; order by area returns only

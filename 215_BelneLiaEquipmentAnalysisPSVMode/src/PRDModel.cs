@@ -437,7 +437,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
 		public void UpdateSystemSetPressure(double newSetPressure_barG)
 		{
-			PRDSystem.UpdateSystemSetPressures(newSetPressure_barG);
+			PRDSystem.UpdateSystemSetPressures(newSetPressure_barG, true);
 		}
 
 		public double OperPress
@@ -550,7 +550,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     // Check
                     if (updateSystem)
                     {
-                        this.PRDSystem.UpdatePRDSetPressures(updateDevices: false, lockDevicesWithUserSpecifiedSetPressures: false);
+                        this.PRDSystem.UpdatePRDSetPressures(false, false);
                         CalculateAllScenarios("SetPress");
                     }
                 }

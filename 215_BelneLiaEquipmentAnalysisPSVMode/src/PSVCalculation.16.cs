@@ -23,7 +23,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			// If the overpressure or set pressure have not been supplied by the user
 			// they are set to the design pressure.
 
-			if (myVM.PRDSystem.DesPressSource == ProcessDataSource.fromProcess & myVM.PRDSystem.OverallPRDModel.IsSetPressFromDesign)
+			if (myVM.PRDSystem.DesPressSource == ProcessDataSource.fromProcess & myVM.PRDSystem.OverallPRDModel.get_IsSetPressFromDesign())
 			{
 				double designPress = double.NaN;
 				myVM.PRDSystem.VerifyDesignPress(ref designPress, true);

@@ -196,7 +196,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
             // Validation mode sends messages straight to the line-sizing list through the
             // callback. The status and the message are also returned and handled just below.
-            exitStatus = myVM.OwnerPRD.InletPipe.AddPipeToHydraulicsNetwork(myVM, rating, Network, NetworkSolver, hydrPkg, hydrStr, null, -1, ref inletSpool, ref inletSpoolOpPortIndex, ref inOrifice, ref inOrificeInIndex, overrideIndex: false, validationMode: true, (PSVMessage.MessageLevelEnum level, string msg) => myVM.AddLineSizingMessage(level, msg, PSVMessage.MessageLocationEnum.LocationLineSizing), ref message);
+            exitStatus = myVM.OwnerPRD.InletPipe.AddPipeToHydraulicsNetwork(myVM, rating, Network, NetworkSolver, hydrPkg, hydrStr, null, -1, ref inletSpool, ref inletSpoolOpPortIndex, ref inOrifice, ref inOrificeInIndex, asInlet: false, isExactFlangeDiameter: true, (PSVMessage.MessageLevelEnum level, string msg) => myVM.AddLineSizingMessage(level, msg, PSVMessage.MessageLocationEnum.LocationLineSizing), ref message);
             //Abort calculation if validation mode used and there are critical errors
             if (exitStatus == CalculationStatusEnum.Exception)
             {
@@ -261,7 +261,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
             // The message is not cleared between calls, so a leftover value from an earlier
             // builder may still be present here.
-            exitStatus = myVM.OwnerPRD.OutletPipe.AddPipeToHydraulicsNetwork(myVM, rating, Network, NetworkSolver, hydrPkg, hydrStr, inOrifice2, inOrificeOutIndex2, ref outletFirstSpool, ref outletFirstSpoolOpPortIndex, ref outOrifice, ref outOrificeInIndex, overrideIndex: false, validationMode: true, (PSVMessage.MessageLevelEnum level, string msg) => myVM.AddLineSizingMessage(level, msg, PSVMessage.MessageLocationEnum.LocationLineSizing), ref message);
+            exitStatus = myVM.OwnerPRD.OutletPipe.AddPipeToHydraulicsNetwork(myVM, rating, Network, NetworkSolver, hydrPkg, hydrStr, inOrifice2, inOrificeOutIndex2, ref outletFirstSpool, ref outletFirstSpoolOpPortIndex, ref outOrifice, ref outOrificeInIndex, asInlet: false, isExactFlangeDiameter: true, (PSVMessage.MessageLevelEnum level, string msg) => myVM.AddLineSizingMessage(level, msg, PSVMessage.MessageLocationEnum.LocationLineSizing), ref message);
             //Abort calculation if validation mode used and there are critical errors
             if (exitStatus == CalculationStatusEnum.Exception)
             {

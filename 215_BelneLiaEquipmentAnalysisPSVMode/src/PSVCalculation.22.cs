@@ -36,10 +36,10 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             pipe = new PipeSegmentSS();
             pipeSegment.SolverUnitOp = pipe;
 
-            pipe.UnitOpSolverData.GetItem(0).Value = 11; // To set the NumberOfPoints in the String/MH solver element
-            pipe.AccelerationMethod = enumAccelerationMethod.eNoAcceleration;
-            pipe.UnitOpSolverData.GetItem(1).Value = (int)enumAccelerationMethod.eNoAcceleration;
-            pipe.UnitOpSolverData.GetItem(3).Value = (int)enumWallFrictionFactorCorrelation.eChen;
+            ((BelneLia.Hydraulics.Data.IEnumProperty)pipe.UnitOpSolverData.GetItem(0)).Value = 11; // To set the NumberOfPoints in the String/MH solver element
+            pipe.AccelerationMethod = (int)enumAccelerationMethod.eNoAcceleration;
+            ((BelneLia.Hydraulics.Data.IEnumProperty)pipe.UnitOpSolverData.GetItem(1)).Value = (int)enumAccelerationMethod.eNoAcceleration;
+            ((BelneLia.Hydraulics.Data.IEnumProperty)pipe.UnitOpSolverData.GetItem(3)).Value = (int)enumWallFrictionFactorCorrelation.eChen;
 
 
             pipe.InitialiseUnitOp(pipeSegment);
@@ -212,7 +212,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             OverPres = myVM.get_OverPress(DoChainUpdates: true);
             SuperimpConstBP = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSuperImpConstBackPress, UnitStrings.AbsPressure_psiA, myVM.SuperImpConstBackPress, "AbsolutePressure");
             SuperImpVarBP = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSuperImpVarBackPress, UnitStrings.DeltaPressure_psi, myVM.SuperImpVarBackPress, "DeltaPressure");
-            double Buil1 = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMBuiltupBackPress, UnitStrings.DeltaPressure_psi, myVM.get_BuiltupBackPress(recalculate: true), "DeltaPressure");
+            double Buil1 = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMBuiltupBackPress, UnitStrings.DeltaPressure_psi, myVM.get_BuiltupBackPress(true), "DeltaPressure");
 
             if (myVM.get_Coeff_Kd(true) >0 )
                 Kd = myVM.get_Coeff_Kd(true);
@@ -541,7 +541,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // Here the superimposed variable back pressure is passed to the engine as the built-up
             // back pressure argument, next to the real built-up value Buil1.
             BuilUpBP = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSuperImpVarBackPress, UnitStrings.DeltaPressure_bar, myVM.SuperImpVarBackPress, "DeltaPressure");
-            double Buil1 = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMBuiltupBackPress, UnitStrings.DeltaPressure_bar, myVM.get_BuiltupBackPress(recalculate: true), "DeltaPressure");
+            double Buil1 = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMBuiltupBackPress, UnitStrings.DeltaPressure_bar, myVM.get_BuiltupBackPress(true), "DeltaPressure");
 
             if (myVM.get_RelViscosity(true, false) > 0.0)
             {

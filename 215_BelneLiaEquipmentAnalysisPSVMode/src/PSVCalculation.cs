@@ -83,7 +83,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             {
                 if ((myVM.FireIsTwoPhaseRelief))
                 {
-                    return myVM.get_FireSelectedRelief(true, true).GetValueOrDefault() != VesselStatus.VaporOnly;
+                    return myVM.get_FireSelectedRelief(true, true).GetValueOrDefault() != FluidPhaseRegime.Vapor;
                 }
                 return false;
             }

@@ -53,7 +53,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// <summary>
         /// A HashSet is used here for fast membership tests during property change checks.
         /// </summary>
-        private static HashSet<string> WANCLOSProperties = new HashSet<string> {PSVScenarioModel.s_RelievingFlow, PSVScenarioModel.s_UOMRelievingFlow,
+        private HashSet<string> WANCLOSProperties => new HashSet<string> {myVM.s_RelievingFlow, myVM.s_UOMRelievingFlow,
             PSVScenarioModel.s_Coeff_kw_opt, PSVScenarioModel.s_RuptDisk, PSVScenarioModel.s_Coeff_Kp_opt, PSVScenarioModel.s_Api520Part1Edition};
 
         private static List<string> WASOSProperties = new List<string> { PSVScenarioModel.s_Coeff_Ksh_opt, PSVScenarioModel.s_NoiseDistance };

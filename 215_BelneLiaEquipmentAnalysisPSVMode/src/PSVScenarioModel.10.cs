@@ -78,7 +78,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             {
                 // The host simulator must accept the new name before the model stores it. A
                 // refused rename shows the same non-ASCII prompt as a name that is not allowed.
-                bool flag = this.uContainer.Resolve<IPSVMessager>().SetScenarioName(ScenarioNodeKey: this.ScenarioNodeKey, Name: newName);
+                bool flag = this.uContainer.Resolve<IPSVMessager>().SetScenarioName(this.ScenarioNodeKey, newName);
                 if (!flag)
                 {
                     MessageBox.Show(PSVControlResources.FormResource.ScenarioNameErrorPrompt_NONASCII, PSVControlResources.FormResource.PSVSizing, MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -153,7 +153,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         public void set_RelTemp([Optional] [DefaultParameterValue(true)] bool notify, double value)
         {
             this.SetProperty<double>(s_Reltemp, value, notify: notify, uom: (IUnitOfMeasure)BelneLia.EquipmentAnalysis.Resources.Units.C, byUser: true);
-            this.RaiseScenarioModelPropertyChangedEvent(name: (string)null, propertyName: "RelTemp");
+            this.RaiseScenarioModelPropertyChangedEvent((string)null, "RelTemp");
         }
 
         [SpecialName]
@@ -180,7 +180,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             {
                 return;
             }
-            this.NotifyPropertyChanged(propertyName: s_RelTempSource);
+            this.NotifyPropertyChanged(s_RelTempSource);
         }
 
         [SpecialName]
@@ -192,9 +192,9 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // Fire vessels are created before the source is stored, when the emergency type and
             // the new source call for them. A missing emergency type is passed as its default
             // value.
-            if (this.NeedFireVessels(emergencyType: this.EmergencyType.GetValueOrDefault(), source: value))
+            if (this.NeedFireVessels(this.EmergencyType.GetValueOrDefault(), value))
             {
-                this.CreateFireVessels(processType: 1);
+                this.CreateFireVessels(1);
             }
             // Leaving the EnergyFlow source also resets the relief temperature source.
             if (this.get_RelFlowSource(notify: true) == ProcessDataSource.EnergyFlow & this.get_RelFlowSource(notify: true) != value)
@@ -209,7 +209,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             double reliefingFlow = double.NaN;
             // The flow is re-checked after every source change. It starts as NaN so the check
             // fills in the value.
-            this.VerifyRelievingFlow(kgh: ref reliefingFlow, notify: notify);
+            this.VerifyRelievingFlow(ref reliefingFlow, notify);
         }
 
         public bool RelFlowCanBeCalculated
@@ -319,7 +319,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     _ = ((ProcessVar<FluidPhaseRegime?, int?>) this.Model.ReliefScenario.ReliefLoad.Phase).Value;
                     if (!this.UpdateReliefPhase(notify: true))
                     {
-                        ((ProcessVar<FluidPhaseRegime?, int?>) this.Model.ReliefScenario.ReliefLoad.Phase).Clear(spec: (IVariableSpecifier) new CalculationSpecifier());
+                        ((ProcessVar<FluidPhaseRegime?, int?>) this.Model.ReliefScenario.ReliefLoad.Phase).Clear((IVariableSpecifier) new CalculationSpecifier());
                     }
                     nullable1 = ((ProcessVar<FluidPhaseRegime?, int?>) this.Model.ReliefScenario.ReliefLoad.Phase).Value;
                 }
@@ -337,8 +337,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // Both the relief temperature and the gauge relief pressure are converted to the flash
             // package's units before any branch runs. Temperature uses a fixed 14.7 psi
             // atmosphere, while pressure uses the model's own atmospheric pressure and unit.
-            double Tso = PSVCalculation.ConvertToHysysUnits(UnitType: "Temperature", value: this.get_RelTemp(notify: true), sourceUOM: this.get_UOMRelTemp(notify: true), atmPress: 14.7, atmPressUOM: "psi");
-            double Pso = PSVCalculation.ConvertToHysysUnits(UnitType: "GaugePressure", value: this.get_RelPress(notify: true), sourceUOM: this.get_UOMSetPress(notify: true), atmPress: this.AtmPress, atmPressUOM: this.get_UOMAtmPress(notify: true));
+            double Tso = PSVCalculation.ConvertToHysysUnits("Temperature", this.get_RelTemp(true), this.get_UOMRelTemp(true), 14.7, "psi");
+            double Pso = PSVCalculation.ConvertToHysysUnits("GaugePressure", this.get_RelPress(true), this.get_UOMSetPress(true), this.AtmPress, this.get_UOMAtmPress(true));
             bool flag = false;
             // Non-short-circuit "|" means get_RelPress is evaluated even when the fluid is null,
             // so the getter must not depend on the fluid.
@@ -357,7 +357,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // the selected relief is not Vapor; otherwise it gives Vapor.
             if (this.EmergencyType.GetValueOrDefault() == EmergScenarioType.ExternalFireApi && this.get_RelFlowSource(notify: true) == ProcessDataSource.EnergyFlow)
             {
-                if (this.FireIsTwoPhaseRelief && this.get_FireSelectedRelief(notify: true, fireLiqMassFluxAPI520: true).GetValueOrDefault() != FluidPhaseRegime.Vapor)
+                if (this.FireIsTwoPhaseRelief && this.get_FireSelectedRelief(true, true).GetValueOrDefault() != FluidPhaseRegime.Vapor)
                 {
                     phaseRegime = FluidPhaseRegime.TwoPhase;
                 }
@@ -395,7 +395,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
                     // A flash can report success but still leave a NaN temperature, so both are
                     // checked before its vapour fraction is trusted.
-                    if (!this.mPPPFluid.TPFlash(Temperature: Tso, Pressure: Pso) || double.IsNaN(this.mPPPFluid.Temperature()))
+                    if (!this.mPPPFluid.TPFlash(Tso, Pso) || double.IsNaN(this.mPPPFluid.Temperature()))
                     {
                         return false;
                     }
@@ -406,7 +406,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 {
                     return false;
                 }
-                phaseRegime = PSVDictionaries.GetPhaseFromVaporFraction(VaporFraction: num);
+                phaseRegime = PSVDictionaries.GetPhaseFromVaporFraction(num);
             }
             // The phase is written when none is stored yet, or when it differs from EPhaseRegime.
             // EPhaseRegime reads an unset phase as Vapor, so the HasValue test is what lets a
@@ -445,8 +445,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // bar atmosphere. The flash result is not checked before its vapour fraction is read.
             this.mPPPFluid.ResetFluid();
             double pressure = Pressure.Gauge(this.OperPress, BelneLia.EquipmentAnalysis.Resources.Units.bar).ValueIn(BelneLia.EquipmentAnalysis.Resources.Units.kPa, PressureReference.Absolute);
-            this.mPPPFluid.TPFlash(Temperature: this.OperTemp, Pressure: pressure);
-            this.set_OpPhase(notify: notify, value: PSVDictionaries.GetPhaseFromVaporFraction(VaporFraction: this.mPPPFluid.VaporFraction()));
+            this.mPPPFluid.TPFlash(this.OperTemp, pressure);
+            this.set_OpPhase(notify, PSVDictionaries.GetPhaseFromVaporFraction(this.mPPPFluid.VaporFraction()));
         }
 
         [SpecialName]
@@ -463,7 +463,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 this.RegisterProperties();
                 if (notify)
                 {
-                    this.NotifyPropertyChanged(propertyName: s_OrificeCalcModel);
+                    this.NotifyPropertyChanged(s_OrificeCalcModel);
                 }
             }
         }
@@ -476,7 +476,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         {
             // NaN is stored as a Fraction, and readers use NaN to mean "no vapour fraction".
             this.SetProperty<Fraction>(s_VaporFraction, Fraction.FromNumber(number: value), notify: notify, uom: (IUnitOfMeasure)null, byUser: true);
-            this.RaiseScenarioModelPropertyChangedEvent(name: (string)null, propertyName: s_VaporFraction);
+            this.RaiseScenarioModelPropertyChangedEvent((string)null, s_VaporFraction);
         }
 
         [SpecialName]

@@ -303,7 +303,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                             case OrificeSizingMethod.Api520_Steam:
                             case OrificeSizingMethod.Custom:
                             case OrificeSizingMethod.Api520_Dynamic:
-                                Kb = ValveUtilities.CalculateKb(type, p1, get_OverPress(convert: true), AtmPress,
+                                Kb = ValveUtilities.CalculateKb(type, p1, get_OverPress(true), AtmPress,
                                     totalBackPressure, errorVal, CriticalPressure, out warningMessage);
                                 break;
                             case OrificeSizingMethod.HtriVapor:

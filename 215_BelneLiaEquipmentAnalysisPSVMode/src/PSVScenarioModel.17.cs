@@ -171,7 +171,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // Moving to Vapor while an area model other than ExistingDevice or a line sizing
             // method other than CalculationOFF is active asks listeners first; a handler that sets
             // stop cancels the change before anything is stored.
-            if (value == FireCalcMethod.Vapor && (get_AreaCalcModelActive() != AreaCalcModel.ExistingDevice || get_LineSizingMethod() != LineSizingMethod.CalculationOFF))
+            if (value == FireCalcMethod.Vapor && (!IsRatingCalc || get_LineSizingMethod() != LineSizingMethod.CalculationOFF))
             {
                 bool stop = false;
                 this.LineSizingMethodChangingEvent?.Invoke(ref stop);
@@ -492,7 +492,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // listeners are then told the vessel count changed.
             foreach (var fireVessel in FIREVesselList.Skip(1))
             {
-                fireVessel[false, PropertyType.Input] = false;
+                fireVessel[false] = false;
             }
 
             FireVesselCountChangedEvent?.Invoke();

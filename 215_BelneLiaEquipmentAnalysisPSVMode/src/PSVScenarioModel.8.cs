@@ -386,7 +386,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             if (IsRatingCalc)
             {
                 // Update the overpressure just in case opening pressure is changing because of user action
-                UpdateOverpressurePct((EmergencyType.GetValueOrDefault()), notifyGUI: notify);
+                UpdateOverpressurePct((EmergencyType.GetValueOrDefault()), notify: notify);
             }
             else
             {
@@ -606,7 +606,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             else
             {
-                UpdateOverpressurePct(selectedSce, origSce.Value, notifyGUI: notify, doChangeAction: doChainOverpressureUpdates);
+                UpdateOverpressurePct(selectedSce, origSce.Value, notify, doChainOverpressureUpdates);
             }
 
             // The ReliefPhase is a function of the PRDSystem op phase, the Emergency Type, and operating

@@ -192,7 +192,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             {
                 // Although the Legacy Integrator may be setting this directly at the ModelObject level (core)
                 // We need to surface the property as a child node of the scenario model object in Core
-                SetProperty(s_ScenarioDesc, value, appendTrackingEntry: true);
+                SetProperty(s_ScenarioDesc, value, true);
             }
         }
 
@@ -336,7 +336,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             else
             {
                 string key = ScenarioNodeKey + "." + PSVNavigationStrings.ScenarioIsDirty;
-                CxsCaseHelper.MyDataProvider.BatchSet(key, "value", value: value);
+                CxsCaseHelper.MyDataProvider.BatchSet(key, "value", null, value);
             }
         }
 

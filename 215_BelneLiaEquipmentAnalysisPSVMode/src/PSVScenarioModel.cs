@@ -424,7 +424,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// Private const, so it is only usable inside this class, unlike the protected VF keys
         /// below.
         /// </summary>
-        private const string s_VFMassFlowCalcMethod = "VFMassFlowCalcMethod";
+        internal const string s_VFMassFlowCalcMethod = "VFMassFlowCalcMethod";
 
 
         /// <summary>

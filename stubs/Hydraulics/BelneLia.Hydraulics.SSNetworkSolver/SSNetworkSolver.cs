@@ -9,7 +9,7 @@ using BelneLia.Hydraulics.PropertyUtilities;
 
 namespace BelneLia.Hydraulics.SSNetworkSolver
 {
-    public class SSNetworkSolver : CSolverSS
+    public partial class SSNetworkSolver : CSolverSS
     {
         public override string SolverName => "SSNetworkSolver";
 

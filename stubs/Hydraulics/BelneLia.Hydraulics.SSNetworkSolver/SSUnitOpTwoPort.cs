@@ -5,7 +5,7 @@ using BelneLia.Hydraulics.Framework;
 
 namespace BelneLia.Hydraulics.SSNetworkSolver
 {
-    public class SSUnitOpTwoPort : UnitOpSolver
+    public partial class SSUnitOpTwoPort : UnitOpSolver
     {
         public override void Solve() { }
 
