@@ -24,7 +24,9 @@ namespace BelneLia.LanroVex.AddInContracts
     {
         UNDEFINED,
         ABE_EXPLORER,
-        ABE_MAPPER
+        ABE_MAPPER,
+        ASPEN_EDR = ABE_EXPLORER,
+        ASPEN_MAPPER = ABE_MAPPER
     }
 
     public interface IABEIntegration

@@ -39,5 +39,8 @@ namespace BelneLia.Visualisation.CommonShell
         FloatingOnlyUnpinned = FloatingOnly,
         Remembered = TabbedDocument,
         Center = FloatingOnly,
+        Current = TabbedDocument,
+        Primary = TabbedDocument,
+        Default = TabbedDocument,
     }
 }

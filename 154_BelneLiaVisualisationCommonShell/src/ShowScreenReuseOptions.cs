@@ -16,5 +16,9 @@ namespace BelneLia.Visualisation.CommonShell
         AddContent = CurrentWindow,
         NewInBackground = None,
         ReuseByFactoryKey = AllWindows,
+        ReuseCreated = AllWindows,
+        ShowDiffParamsInUniqueTab = AllWindows,
+        AtLocation = CurrentWindow,
+        ForceCreateNew = None,
     }
 }

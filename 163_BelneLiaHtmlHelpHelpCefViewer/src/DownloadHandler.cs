@@ -5,7 +5,7 @@ namespace BelneLia.HtmlHelp.HelpCefViewer
     /// <summary>
     /// Download handler set on the help browser; downloads keep the browser's default handling.
     /// </summary>
-    internal class DownloadHandler : IDownloadHandler
+    internal partial class DownloadHandler : IDownloadHandler
     {
     }
 }

@@ -9,7 +9,7 @@ namespace BelneLia.HtmlHelp.HelpCefViewer
     /// Tells the host about every help page the browser moves to. The browser asks on its own thread,
     /// so the notification is passed through the owner form to the UI thread when one is set.
     /// </summary>
-    internal class RequestHandler : IRequestHandler
+    internal partial class RequestHandler : IRequestHandler
     {
         private Form myOwnerForm;
         private HelpTopicNotifyExtern HelpLinkNotifyExtern;

@@ -5,7 +5,7 @@ using System.Net.WebSockets;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
-using static ConnectionUtils;
+using static BelneLia.ABE.SafetyPlugin.ConnectionUtils;
 
 namespace BelneLia.ABE.SafetyPlugin {
   /// <summary> A connection with a server that will allow sending notification that a file has been save to the performance, and that plugins should start recreating the workspace </summary>

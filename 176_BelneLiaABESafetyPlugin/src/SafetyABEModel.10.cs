@@ -21,25 +21,6 @@ namespace BelneLia.ABE.SafetyPlugin
 {
   public sealed partial class SafetyABEModel : ISafetyPluginModel
   {
-    public async Task SelectCase(string selectedCase)
-    {
-      // Throws KeyNotFoundException if the name is not among the last cases read from the server;
-      // the case id is stored before CurrentCase changes.
-      var caseId = _lastServerCasesByName[selectedCase];
-      _topRecord.AbeCaseId = caseId;
-      _savedCaseId = caseId;
-
-      CurrentCase = selectedCase;
-
-      // Data is pushed only while linked; in any other state the selection is just recorded for
-      // later transfers.
-      if (CurrentState == CurrentStateEnum.LinkEnabled)
-      {
-        await _TransferAll();
-        _RepeatActiveSafetyObjectChanged();
-      }
-    }
-
     /// <summary>
     /// Disconnects using the default "Disconnected" status text
     /// </summary>
@@ -163,32 +144,6 @@ namespace BelneLia.ABE.SafetyPlugin
 
       // Throws if _savedCaseId has no value, which only SelectCase sets here.
       await ABEMessaging.RunRuleAsync(_activeChannel, "PsvScenarioDeviceAssociation", _savedCaseId.Value);
-    }
-
-    private async Task _TransferOneSystem(AcsSePressureProtectionRequirement ppr, bool runPostTransferRule = true)
-    {
-      MappingInfo mapInfo;
-      if(!_currentAdsMapping.TryGetValue(((AcsBaseRecord)ppr).Record, out mapInfo))
-      {
-        throw new InvalidOperationException($"Attempting to transfer {ppr.Name.VarValue} but no mapping found.");
-      }
-
-      MappableObject systemInfo;
-      // The mapping can point at a workspace object no longer in the last server list, so both
-      // lookups fail loudly rather than transferring to a missing id.
-      if(!_lastServerSystemsByOid.TryGetValue(mapInfo.WorkspaceObjectId.Value, out systemInfo))
-      {
-        throw new InvalidOperationException($"Attempting to map system {ppr.Name.VarValue} but no valid mapping exists.");
-      }
-
-      var xElemSystem = _theAdapter.TransformOnePrdSystem(ppr);
-      var attrsSystem = XmlAttributeWriter.ConvertXmlToAttributeList(xElemSystem);
-      await ABEMessaging.TransferDatashareDataAsync(_activeChannel, "PressureReliefSystem", "PsvAdsPrdSystem", systemInfo.Id, _savedCaseId, attrsSystem);
-
-      if(runPostTransferRule)
-      {
-        await ABEMessaging.RunRuleAsync(_activeChannel, "PsvScenarioDeviceAssociation", _savedCaseId.Value);
-      }
     }
 
     private async Task _TransferOneTank(AcsSeStorageTank tank)

@@ -701,18 +701,6 @@ namespace BelneLia.ABE.SafetyPlugin
         /// </summary>
         private Queue<EventArgs> _pendingOperations = new Queue<EventArgs>();
 
-        /// <summary>
-        /// Execute all pending operations in the queue, accumulated (could be zero)
-        /// while the mapper was running.
-        /// </summary>
-        async Task _ProcessPendingOperations()
-        {
-            // An empty queue returns at once.
-            if (_pendingOperations.Count == 0)
-            {
-                return;
-            }
-        }
         #endregion
 
         #region Internal stuff not part of ISafetyPluginModel

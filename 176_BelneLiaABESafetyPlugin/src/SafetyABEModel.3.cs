@@ -37,84 +37,6 @@ namespace BelneLia.ABE.SafetyPlugin
     #region Methods
 
     /// <summary>
-    /// Update a scenario on the server.
-    /// </summary>
-    /// <param name="ReliefScenarioRecord">Type is AcsSeReliefScenario.</param>
-    /// <param name="OwnerSystemRecord">Type is AcsSePressureProtectionRequirement.</param>
-    private async Task _ExecuteUpdateScenario(object ReliefScenarioRecord, object OwnerSystemRecord)
-    {
-      if (ReliefScenarioRecord is AcsSeReliefScenario reliefScenario &&
-          OwnerSystemRecord is AcsSePressureProtectionRequirement ownerSystem)
-      {
-        await _activeChannel.UpdateServerScenario(reliefScenario, ownerSystem
-          , (key, _) =>
-          {
-            // The server OID map is refreshed for every key the channel reports as changed.
-            _lastServerMappedOids[key] = _activeChannel.MapClientToServerOids(_activeConnection.Workset, key);
-          });
-      }
-      else
-      {
-        throw new ArgumentException(null);
-      }
-    }
-
-    /// <summary>
-    /// Update a PRD on the server.
-    /// </summary>
-    /// <param name="e">The event args.</param>
-    private async Task _ExecuteUpdateSystem(SystemUpdatedEventArgs e)
-    {
-      AcsSePressureProtectionRequirement systemRecord = (AcsSePressureProtectionRequirement)e.ChangedSystemRecord;
-      await _activeChannel.UpdateServerAcsSystem(systemRecord, e.Owner, e.UpdateSource == UpdateSource.RibbonPlugin
-        , async (key, _) =>
-      {
-        _lastServerMappedOids[key] = _activeChannel.MapClientToServerOids(_activeConnection.Workset, key);
-        if (_lastSafetyObjectChanged != null
-          && object.ReferenceEquals(_lastSafetyObjectChanged.OwnerSystemRecord.Record, key))
-        {
-          // The cached selection is rebuilt with the updated record placed first. This assumes the
-          // owner is stored at index 0.
-          System.Collections.Generic.List<object> presentObjects = _lastSafetyObjectChanged.ObjectRecords.ToList();
-          presentObjects[0] = systemRecord;
-          _lastSafetyObjectChanged = new ActiveSafetyObjectChangedEventArgs(presentObjects, systemRecord);
-        }
-        // A datasheet is created only for updates that did not come from the ribbon.
-        if (e.UpdateSource != UpdateSource.RibbonPlugin)
-        {
-          CreateDatasheetAndGetMappings(systemRecord, out AcsSePressureProtectionRequirement nothing);
-        }
-      });
-    }
-
-    /// <summary>
-    /// Update a tank on the server.
-    /// </summary>
-    /// <param name="TankRecord">Type is AcsSeTankRecord.</param>
-    private async Task _ExecuteUpdateTank(object TankRecord)
-    {
-      if (TankRecord is AcsSeStorageTank tank)
-      {
-        await _activeChannel.UpdateServerTankSystem(tank, async (key, _) =>
-        {
-          _lastServerMappedOids[key] = _activeChannel.MapClientToServerOids(_activeConnection.Workset, key);
-          if (_lastSafetyObjectChanged != null
-          && object.ReferenceEquals(_lastSafetyObjectChanged.OwnerSystemRecord.Record, key))
-          {
-            System.Collections.Generic.List<object> presentObjects = _lastSafetyObjectChanged.ObjectRecords.ToList();
-            presentObjects[0] = tank;
-            _lastSafetyObjectChanged = new ActiveSafetyObjectChangedEventArgs(presentObjects, tank);
-          }
-          CreateDatasheetAndGetMappings(tank, out AcsSePressureProtectionRequirement nothing);
-        });
-      }
-      else
-      {
-        throw new ArgumentException(null);
-      }
-    }
-
-    /// <summary>
     /// Handle when a scenario calculation has completed.
     /// </summary>
     /// <param name="e">The event args.</param>
@@ -767,35 +689,6 @@ namespace BelneLia.ABE.SafetyPlugin
     public bool IsWorkspaceOpen => 
       CurrentState == CurrentStateEnum.LinkDisabled || CurrentState == CurrentStateEnum.LinkEnabled;
 
-    public async Task OpenWorkspace(string workspaceName)
-    {
-      JObject jsonSettings = new JObject();
-
-      await _activeConnection.Workset.ChangeWorksetContextAsync(workspaceName);
-      // The rename-abbreviate setting is stored as an empty string.
-      _activeConnection.Workset.SetAdsSetting(RenameAbbreviateSettingOffKey, string.Empty);
-      _activeConnection.Workset.SetAdsSetting(BelneLia.ABE.SafetyPlugin.Resources.Properties.Resources.UnitConversionP策SettingKey, BelneLia.ABE.SafetyPlugin.Resources.Properties.Resources.Imperial_EB);
-
-      jsonSettings[BelneLia.ABE.SafetyPlugin.Resources.Properties.Resources.PressureSideUnitsKey] =
-        ReportingUnitsHandlers.GetReportingUnitsForControl("BelneLia", 144, "psi", BelneLia.Unit.UnitOpsUnits.ReportingUnitsControl.PRDs_MOP_ReliefMemberPressure, "stk", 2);
-      jsonSettings[BelneLia.ABE.SafetyPlugin.Resources.Properties.Resources.TemperatureSideUnitsKey] =
-        ReportingUnitsHandlers.GetReportingUnitsForControl("BelneLia", 144, "degF", BelneLia.Unit.UnitOpsUnits.ReportingUnitsControl.PRDs_MPAT_ReliefMemberTemperature, "DEG", 0);
-      jsonSettings[BelneLia.ABE.SafetyPlugin.Resources.Properties.Resources.LevelSideUnitsKey] =
-        ReportingUnitsHandlers.GetReportingUnitsForControl("BelneLia", 144, "in", BelneLia.Unit.UnitOpsUnits.ReportingUnitsControl.PRDs_MOP_GNRouteSegmentElevationChange, "stk", 2);
-      jsonSettings[BelneLia.ABE.SafetyPlugin.Resources.Properties.Resources.MolWeightSideUnitsKey] =
-        ReportingUnitsHandlers.GetReportingUnitsForControl("BelneLia", 144, "lb/lbmol", BelneLia.Unit.UnitOpsUnits.ReportingUnitsControl.PRDs_MPAT_ReliefMemberMolecularWeight, "stk", 6);
-      jsonSettings[BelneLia.ABE.SafetyPlugin.Resources.Properties.Resources.ViscositySideUnitsKey] =
-        ReportingUnitsHandlers.GetReportingUnitsForControl("BelneLia", 144, "cP", BelneLia.Unit.UnitOpsUnits.ReportingUnitsControl.PRDs_MPAT_ReliefMemberViscosity, "stk", 3);
-
-      // Unit choices for each quantity are stored together as one JSON setting on the workset.
-      await _activeConnection.Workset.SetAdsSettingAsync(CaseUnitSystemSettingsKey, jsonSettings.ToString(), CancellationToken.None); 
-
-      CurrentWorkspace = workspaceName;
-      SetState(CurrentStateEnum.Connected, "Server Connection opened", $"Workspace {CurrentWorkspace} selected");
-
-      await _GetCasesAndSelectCurrent();     
-    }
-
     public async Task CreateAndOpenWorkspace(string workspaceName)
     {
       if (workspaceName == null)
@@ -871,63 +764,6 @@ namespace BelneLia.ABE.SafetyPlugin
       _NotifyPropertyChanged("AvailableCases");
 
       await _GetCasesAndSelectCurrent();
-    }
-
-    public async Task EnableLiveLink()
-    {
-      if (!IsWorkspaceOpen)
-      {
-        throw new InvalidOperationException("Cannot enable live link without having open a live connection/workspace.");
-      }
-
-      if (CurrentState == CurrentStateEnum.LinkEnabled)
-      {
-        return;
-      }
-
-      // The link endpoint is reset only when enabling succeeded, because disabling the link
-      // replaces the token source.
-      if (await _TryEnableLiveLinkImpl())
-      {
-        // Reactivate .NET/ADB<->JS link. Needed because we must artificially replace the CTS that allows the link to work.
-        _activeConnection.SetActiveLinksWorkspace(_activeConnection.Workset.Name, _activeChannel.PluginRecord.GetAdbChildRecordId(AcsFields.ItemParent, 
-          AcsFieldNameConstants.AcsSePlugInWorkspaceSettings.Root.Name));
-
-      }
-    }
-
-    private async Task<bool> _TryEnableLiveLinkImpl()
-    {
-      // Overriding actions preventing the opening of a case
-      if (!(await _CanAutoTransfer()))
-      {
-        _DisableLiveLink(true, false,
-          Resources.Properties.Resources.ExternallyEditedSystems,
-          Resources.Properties.Resources.ExternallyEditedSystemsDetails);
-
-        // Interrupt the connection attempt
-        return false;
-      }
-
-      // Default transfer action: all eligible systems undergo transfer
-      await _TransferAll();
-
-      await _activeChannel.RenewCaseData();
-
-      // Enable link only if we didn't reactivate the CTS due to last case query
-      if (!_cts.IsCancellationRequested)
-      {
-        _IsLinkDisableRequested = false;
-        _SetState(CurrentStateEnum.LinkEnabled, null, null);        
-      }
-
-      // A disable requested while enabling is applied after the state change.
-      if (_IsLinkDisableRequested)
-      {
-        _DisableLiveLink(true);
-      }
-
-      return true;
     }
 
     public void DisableLiveLink() => _DisableLiveLink(true);
@@ -1057,25 +893,6 @@ namespace BelneLia.ABE.SafetyPlugin
       return cases;
     }
 
-    private async Task _GetCasesAndSelectCurrent()
-    {
-      IEnumerable<Case> Cases = await _GetCases();
-      _UpdateActiveCasesList(Cases.Select(c => c.Name), true);
-
-      // When the queried case is no longer listed, an unrecognised name is passed to SelectCase so
-      // CurrentCase is set to Case Not Opened.
-      if (Array.Exists(Cases.ToArray(), c => c.AdbId == _activeChannel.QueriedCaseWrapper.AdbId))
-      {
-        CurrentCase = _activeChannel.QueriedCaseWrapper.Name;
-      } 
-      else
-      {
-        await SelectCase("return_to_cases_list");
-      }
-
-      _NotifyPropertyChanged("AvailableCases");
-    }
-
     public async Task SelectCase(string selectedCase)
     {
       if (!IsWorkspaceOpen)
@@ -1112,50 +929,7 @@ namespace BelneLia.ABE.SafetyPlugin
       await _Disconnect();
     }
 
-    private async Task _Disconnect(string newStatus = null)
-    {
-      if(_activeConnection != null)
-      {
-        _activeConnection.ErrorHandler.ClearAllErrorTable();
-      }     
-
-      // _activeConnection is used here without a null check, unlike the guard above.
-      _activeConnection.UnregisterForNotifications(serverEvents);
-
-      _DisableLiveLink(false);
-      await _activeChannel.Workset.UnregisterForWorksetFlushNotificationsAsync(CancellationToken.None);
-      _activeConnection.UnregisterForNotifications(workspaceEvents);
-
-      await _activeConnection.CloseAsync(CancellationToken.None);
-      _activeConnection = null;
-      // _cts is nulled after the non-strict disable, so later code that reads _cts must run only
-      // after a new connection has been opened.
-      _cts = null;
-
-      _ClearAvailableDatasheetsList();
-      // The cache cleanup task is not awaited.
-      _CachePolicies.ClearPolicies().ConfigureAwait(continueOnCapturedContext: false);
-
-      _ClearActiveCasesList();
-      _ClearActiveWorkspacesList();
-
-      SetState(CurrentStateEnum.Closed, newStatus);
-    }
-
     private async void _DisconnectFireAndForget(string newStatus = null) => await _Disconnect(newStatus).ConfigureAwait(false);
-
-    /// <summary>
-    /// Close the model instance and dispose its prerequisites
-    /// </summary>
-    private async void Dispose(bool disposing)
-    {
-      if (disposing)
-      {
-        _DisconnectFireAndForget();
-
-        AcsInitialization.Cleanup();
-      }
-    }
 
     public void Dispose()
     {
@@ -1240,20 +1014,6 @@ namespace BelneLia.ABE.SafetyPlugin
         _RepeatActiveSafetyObjectChanged();
         _RequestReissueActiveSafetyObject();
       }          
-    }
-
-    private async Task _TransferOneTank(AcsSeStorageTank tank)
-    {
-      AcsSeStorageTank newTank = await _activeChannel.ExportAcsTankRecordToServer(tank, out IAdbRecord oldTank,
-          changedRecord => _lastServerMappedOids[changedRecord.Record] = _activeChannel.MapClientToServerOids(_activeConnection.Workset, changedRecord.Record));
-
-      if (newTank != null)
-      {
-        await _UpdateAssociationOnServer(newTank, tank, true);
-
-        // Since they are separate datasheets for Tank, preventing the failed association removal
-        await CreateDatasheetAndGetMappings(newTank, out AcsSePressureProtectionRequirement nothing);
-      }         
     }
 
     private async Task<bool> _CanAutoTransfer()

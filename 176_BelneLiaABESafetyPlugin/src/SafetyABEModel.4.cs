@@ -57,8 +57,8 @@ using Args = DXE.Infrastructure.Core.ObjectChangeArgs.ObjectChangeArgs;
 using BelneLia.Data;
 using BelneLia.Adb.Acs;
 using System.Linq;
-using MappingADS = System.Tuple<string, SafetyObjectType, System.Guid, string, int?>;
-using MappingADBModel = System.Tuple<string, SafetyObjectType, System.Guid>;
+using MappingADS = System.Tuple<string, BelneLia.ABE.SafetyPlugin.SafetyObjectType, System.Guid, string, int?>;
+using MappingADBModel = System.Tuple<string, BelneLia.ABE.SafetyPlugin.SafetyObjectType, System.Guid>;
 using System.Threading.Tasks;
 using System.IO;
 
@@ -66,25 +66,6 @@ namespace BelneLia.ABE.SafetyPlugin
 {
     public sealed partial class SafetyABEModel : ISafetyPluginModel, INotifyPropertyChanged, IDisposable
     {
-        private async Task _UpdateMappedOidsForObject(AcsSeBaseModel record,
-            AcsSePressureProtectionRequirement parentSystem,
-            object refRecord = null)
-        {
-
-            // Both refreshes start before either is awaited, so the system and tank lists are
-            // fetched concurrently; awaiting each only when still incomplete skips the await for a
-            // task that already finished.
-            var retrievingSysData = _RefreshServerSystemData();
-            var retrievingTankData = _RefreshServerTankData();
-
-            if (!retrievingSysData.IsCompleted) await retrievingSysData;
-            if (!retrievingTankData.IsCompleted) await retrievingTankData;
-
-            // The returned task is not awaited, so this method can complete before the lookup and
-            // mapping finish, and any exception from the lookup stays on the discarded task.
-            var ignored = _GetOidForObject(record, parentSystem, refRecord);
-        }
-
         /// <summary>
         /// Resolves the server object id for a relief system, a relief device assembly (reached
         /// directly or through a loss-of-containment record) or a storage tank, and maps the
@@ -619,31 +600,6 @@ namespace BelneLia.ABE.SafetyPlugin
                 this.adsName = adsName;
                 this.adsType = adsType;
             }
-        }
-
-        /// <summary>
-        /// Rebuilds all three system caches from one server reply. ToDictionary throws on duplicate
-        /// names or ids, and the earlier caches are then kept.
-        /// </summary>
-        private async Task _RefreshServerSystemData()
-        {
-            var prdSystems = await ABEMessaging.GetObjectsByClassAsync(_activeChannel, "PressureReliefSystem", "PsvAdsPrdSystem");
-
-            _lastServerSystems = prdSystems.ToDictionary(x => x.DbName);
-            _lastServerSystemsByOid = prdSystems.ToDictionary(x => x.Id);
-            _lastServerSystemOids = new HashSet<int>(prdSystems.Select(x => x.Id));
-        }
-
-        /// <summary>
-        /// Same rebuild for storage tanks, with the same duplicate-key rule.
-        /// </summary>
-        private async Task _RefreshServerTankData()
-        {
-            var storagetanks = await ABEMessaging.GetObjectsByClassAsync(_activeChannel, "LowPressureTank", "PsvAdsStorageTank");
-
-            _lastServerTanks = storagetanks.ToDictionary(x => x.DbName);
-            _lastServerTanksByOid = storagetanks.ToDictionary(x => x.Id);
-            _lastServerTankOids = new HashSet<int>(storagetanks.Select(x => x.Id));
         }
 
     }

@@ -171,18 +171,6 @@ namespace BelneLia.ABE.SafetyPlugin
             }
         }
 
-        private async Task _ExecuteCompleteScenarioCalculation(ScenarioCalculationCompletedEventArgs e)
-        {
-            // Update the scenario's tags
-            await _ExecuteUpdateScenario(e.ReliefScenarioRecord, e.OwnerSystemRecord);
-        }
-
-        private async Task _ExecuteChangeScenarioCalcMethod(ScenarioCalculationMethodChangedEventArgs e)
-        {
-            // Update the scenario's tags
-            await _ExecuteUpdateScenario(e.ScenarioRecord,e.OwnerSystemRecord);
-        }
-
         /// <summary>
         /// Shared by the scenario calculation and method-change handlers. The whole owner system is
         /// transferred, not only the scenario; the scenario record itself is never read.

@@ -320,18 +320,6 @@ namespace BelneLia.ABE.SafetyPlugin
             }
         }
 
-        async Task<IEnumerable<Case>> _GetCases()
-        {
-            var cases = await ABEMessaging.GetAvailableCasesAsync(this._activeChannel);
-
-            // ToDictionary throws on a duplicate key, so two server cases sharing a name or an ID
-            // fail the whole fetch.
-            this._lastServerCasesByName = cases.ToDictionary(x => x.CaseName, x => x.ID);
-            this._lastServerCasesById = cases.ToDictionary(x => x.ID, x => x.CaseName);
-
-            return cases;
-        }
-
         async Task _GetCasesAndSelectCurrent()
         {
             var cases = await this._GetCases();

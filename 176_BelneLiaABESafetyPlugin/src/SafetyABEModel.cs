@@ -58,15 +58,10 @@ namespace BelneLia.ABE.SafetyPlugin
         public event EventHandler<MappingInfoEventArgs> MappingAdded;
         public event EventHandler<MappingInfoEventArgs> MappingChanged;
 
-        public event EventHandler<MappingInfoEventArgs> MappingRemoved;
-
         // Event fired when the mappings are bulk updated e.g. see ABE-3001. This is somewhat unnatural in this data model
         // as mapping state is derived, rather than stored on the server, so we expose this to ABE.UI2 as an
         // explicit 'Mapping changed bulk' event.
         public event EventHandler MappingChangedBulk;
-
-        // Event fired when the contents of current worksheet are changed.
-        public event PropertyChangedEventHandler PropertyChanged;
 
         // Event signaling that our connection is about to be opened (so the UI can clear out the workspace combo)
         public event EventHandler ConnectionOpening;

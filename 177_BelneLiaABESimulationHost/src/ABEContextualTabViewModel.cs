@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using System.Windows.Threading;
 using System.Reflection;
 using System.Collections.ObjectModel;
-using AdbComInterfaces;
 using System.Windows.Input;
 using System.Windows;
 using BelneLia.Visualisation.CommonShell;
@@ -19,7 +18,6 @@ using System.Threading.Tasks;
 using System.ComponentModel;
 using System.Net;
 using System.Net.Security;
-using ADSFileHandler;
 using BelneLia.ABE.SimulationHost.Properties;
 using BelneLia.Visualisation.Controls.Support.Commands;
 using Microsoft.Practices.Composite.Events;
@@ -30,13 +28,11 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using Newtonsoft.Json;
 using BelneLia.ABE.SimulationHost.Resources;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using Microsoft.Practices.Unity;
 using BelneLia.HtmlHelp.HelpInfrastructure;
 using BelneLia.HtmlHelp.HelpIntegration;
 using System.Windows.Automation;
 using System.Windows.Automation.Peers;
-using ADSFileHandler.EnumerationsForManaged;
 
 namespace BelneLia.ABE.SimulationHost
 {

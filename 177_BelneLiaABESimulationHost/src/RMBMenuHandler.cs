@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Interop;
 using CefSharp;
 using System.Resources;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.ModuleManagement;
 using System.Windows.Controls;
 
 namespace BelneLia.ABE.SimulationHost

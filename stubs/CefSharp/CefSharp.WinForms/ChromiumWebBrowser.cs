@@ -102,6 +102,8 @@ namespace CefSharp.WinForms
             public void GoBack() => _control.Back();
 
             public void GoForward() => _control.Forward();
+
+            public IBrowserHost GetHost() => new BrowserHost();
         }
 
         private class Request : IRequest
@@ -112,6 +114,8 @@ namespace CefSharp.WinForms
             }
 
             public string Url { get; private set; }
+
+            public System.Collections.Specialized.NameValueCollection Headers { get; set; } = new System.Collections.Specialized.NameValueCollection();
         }
     }
 }

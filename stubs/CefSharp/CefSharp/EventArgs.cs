@@ -33,6 +33,16 @@ namespace CefSharp
     public class TitleChangedEventArgs : EventArgs { }
     public class FrameLoadStartEventArgs : EventArgs { }
     public class FrameLoadEndEventArgs : EventArgs { }
-    public class LoadErrorEventArgs : EventArgs { }
+    public class LoadErrorEventArgs : EventArgs
+    {
+        public LoadErrorEventArgs(CefErrorCode errorCode, string failedUrl)
+        {
+            ErrorCode = errorCode;
+            FailedUrl = failedUrl;
+        }
+
+        public CefErrorCode ErrorCode { get; private set; }
+        public string FailedUrl { get; private set; }
+    }
     public class StatusMessageEventArgs : EventArgs { }
 }

@@ -26,6 +26,7 @@ namespace CefSharp
     {
         void GoBack();
         void GoForward();
+        IBrowserHost GetHost();
     }
 
     public interface IFrame
@@ -35,6 +36,7 @@ namespace CefSharp
     public interface IRequest
     {
         string Url { get; }
+        System.Collections.Specialized.NameValueCollection Headers { get; set; }
     }
 
     public class JavascriptResponse

@@ -25,6 +25,7 @@ namespace Infragistics.Windows.Ribbon
         public static readonly DependencyProperty CaptionProperty = DependencyProperty.RegisterAttached("Caption", typeof(string), typeof(RibbonToolHelper), new FrameworkPropertyMetadata(null));
         public static readonly DependencyProperty SmallImageProperty = DependencyProperty.RegisterAttached("SmallImage", typeof(ImageSource), typeof(RibbonToolHelper), new FrameworkPropertyMetadata(null));
         public static readonly DependencyProperty LargeImageProperty = DependencyProperty.RegisterAttached("LargeImage", typeof(ImageSource), typeof(RibbonToolHelper), new FrameworkPropertyMetadata(null));
+        public static readonly DependencyProperty SizingModeProperty = DependencyProperty.RegisterAttached("SizingMode", typeof(RibbonToolSizingMode), typeof(RibbonToolHelper), new FrameworkPropertyMetadata(RibbonToolSizingMode.ImageAndTextNormal));
     }
 
     public class ButtonTool : Button, IRibbonTool
@@ -75,6 +76,7 @@ namespace Infragistics.Windows.Ribbon
     {
         DropDown,
         SplitMenu,
+        Segmented,
     }
 
     public class MenuTool : MenuItem, IRibbonTool
@@ -110,7 +112,7 @@ namespace Infragistics.Windows.Ribbon
         public string Id { get { return (string)GetValue(IdProperty); } set { SetValue(IdProperty, value); } }
     }
 
-    public class ComboEditorTool : ComboBox, IRibbonTool
+    public partial class ComboEditorTool : ComboBox, IRibbonTool
     {
         public double EditAreaWidth { get { return Width; } set { Width = value; } }
 
