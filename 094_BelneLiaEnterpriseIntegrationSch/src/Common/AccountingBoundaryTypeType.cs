@@ -17,6 +17,8 @@ namespace BelneLia.Enterprise.Integration.Schemas.Common
         [XmlEnum(Name="Event")]
         Event,
         [XmlEnum(Name="Daily")]
-        Daily
+        Daily,
+        [XmlEnum(Name="Body")]
+        Body
     }
 }

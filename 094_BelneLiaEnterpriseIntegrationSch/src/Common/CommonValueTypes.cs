@@ -21,11 +21,22 @@ namespace BelneLia.Enterprise.Integration.Schemas.Common
     [Serializable, XmlType(TypeName="DateTimeRangeType", Namespace="http://www.belnelia.com/namespace/bpd/2008/Common")]
     public class DateTimeRangeType
     {
+        private UTCDateTimeType fromDateTime;
+        private UTCDateTimeType toDateTime;
+
         [XmlElement(ElementName="StartDT", Form=XmlSchemaForm.Qualified, Namespace="http://www.belnelia.com/namespace/bpd/2008/Common")]
-        public DateTime StartDateTime { get; set; }
+        public UTCDateTimeType FromDateTime
+        {
+            get { return this.fromDateTime ?? (this.fromDateTime = new UTCDateTimeType()); }
+            set { this.fromDateTime = value; }
+        }
 
         [XmlElement(ElementName="EndDT", Form=XmlSchemaForm.Qualified, Namespace="http://www.belnelia.com/namespace/bpd/2008/Common")]
-        public DateTime EndDateTime { get; set; }
+        public UTCDateTimeType ToDateTime
+        {
+            get { return this.toDateTime ?? (this.toDateTime = new UTCDateTimeType()); }
+            set { this.toDateTime = value; }
+        }
     }
 
     /// <summary>

@@ -183,6 +183,8 @@ namespace BelneLia.Enterprise.Integration.Schemas.Common
         /// </summary>
         [System.Xml.Serialization.XmlEnumAttribute("Other")]
         Other, 
+        Float = @float,
+        StringType = @string,
     }
 
     /// <summary>
@@ -206,6 +208,9 @@ namespace BelneLia.Enterprise.Integration.Schemas.Common
         
         [System.Xml.Serialization.XmlEnumAttribute("OnOrAfter")]
         OnOrAfter, 
+        
+        [System.Xml.Serialization.XmlEnumAttribute("Start")]
+        Start,
     }
 
     /// <summary>
@@ -251,6 +256,7 @@ namespace BelneLia.Enterprise.Integration.Schemas.Common
         
         [System.Xml.Serialization.XmlEnumAttribute("Approved")]
         Approved, 
+        Preliminary = Provisional,
     }
 
     [System.Serializable]
@@ -267,6 +273,9 @@ namespace BelneLia.Enterprise.Integration.Schemas.Common
         
         [System.Xml.Serialization.XmlEnumAttribute("Utility")]
         Utility, 
+        
+        [System.Xml.Serialization.XmlEnumAttribute("EquipmentRevenue")]
+        EquipmentRevenue,
     }
 
     /// <summary>
@@ -324,6 +333,12 @@ namespace BelneLia.Enterprise.Integration.Schemas.Common
         
         [System.Xml.Serialization.XmlEnumAttribute("Transportation")]
         Transportation, 
+        
+        [System.Xml.Serialization.XmlEnumAttribute("Others")]
+        Others,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("MarginalValue")]
+        MarginalValue,
     }
 
     [System.Serializable]
@@ -334,6 +349,9 @@ namespace BelneLia.Enterprise.Integration.Schemas.Common
         
         [System.Xml.Serialization.XmlEnumAttribute("Price")]
         Price, 
+        
+        [System.Xml.Serialization.XmlEnumAttribute("Revenue")]
+        Revenue,
     }
 
     /// <summary>
@@ -363,6 +381,9 @@ namespace BelneLia.Enterprise.Integration.Schemas.Common
         
         [System.Xml.Serialization.XmlEnumAttribute("Reconciled")]
         Reconciled, 
+        
+        [System.Xml.Serialization.XmlEnumAttribute("Other")]
+        Other,
     }
 
     /// <summary>
@@ -386,6 +407,16 @@ namespace BelneLia.Enterprise.Integration.Schemas.Common
         
         [System.Xml.Serialization.XmlEnumAttribute("CardinalQuantity")]
         CardinalQuantity, 
+        
+        [System.Xml.Serialization.XmlEnumAttribute("Capacity")]
+        Capacity,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("Quantity")]
+        Quantity,
+        Mass = MassQuantity,
+        Volume = VolumeQuantity,
+        MassFlow = MassRate,
+        VolumeFlow = VolumeRate,
     }
 
     /// <summary>

@@ -26,6 +26,9 @@ namespace BelneLia.Enterprise.Integration.Schemas.Header
         
         [System.Xml.Serialization.XmlEnumAttribute("ScheduledMovements")]
         ScheduledMovements, 
+        
+        [System.Xml.Serialization.XmlEnumAttribute("Domain")]
+        Domain,
     }
 
     /// <summary>

@@ -10,7 +10,6 @@ using Belnelia.EnterpriseConnect.BPD.Header;
 using Belnelia.EnterpriseConnect.BPD.Common;
 using Belnelia.EnterpriseConnect.MelneLio;
 using Belnelia.EnterpriseConnect.MelneLio.Interfaces;
-using Belnelia.EnterpriseConnect.MelneLio.Pims.Interface;
 using Belnelia.EnterpriseConnect.MelneLio.PIMS.CommonComponents;
 
 namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
@@ -134,7 +133,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                 ir.BPDHeader.SenderInformation = new Belnelia.EnterpriseConnect.BPD.Header.SenderInformation();
                 ir.BPDHeader.SenderInformation.Sender = "AtPIMSAdapter";
                 ir.BPDHeader.SenderInformation.SenderDocumentID = bpdHeaderCapabilityRequest.SenderInformation.SenderDocumentID;
-                ir.BPDHeader.SenderInformation.SenderPublishDateTime = new DateTimeType();                
+                ir.BPDHeader.SenderInformation.SenderPublishDateTime = new Belnelia.EnterpriseConnect.BPD.Common.DateTimeType();                
                 ir.BPDHeader.SenderInformation.SenderPublishDateTime.Value = System.Xml.XmlConvert.ToString(System.DateTime.UtcNow, "yyyy-MM-ddTHH:mm:ss") + "Z";
 
                 ir.BPDHeader.Security = new Belnelia.EnterpriseConnect.BPD.Common.Security();

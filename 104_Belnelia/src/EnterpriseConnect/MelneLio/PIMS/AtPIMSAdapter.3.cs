@@ -87,9 +87,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
         foreach (DataRow tempRow in 
           dsTemp.Tables["Variables"].Rows)
         {
-          this.m_strPimsSolution = 
+          m_strPimsSolution = 
             solutionID = tempRow["SOLUTION"].ToString();
-          this.m_strPimsCase = 
+          m_strPimsCase = 
             caseID = tempRow["CASE"].ToString();
           try
           {
@@ -207,18 +207,18 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
         // each pass to stay aligned with modelNames.
         foreach (string mID in modelIDs)
         {
-          this.m_strPimsModel =
+          m_strPimsModel =
             modelID = mID;
 
           // In publish-all mode, only the model whose name equals the requested location is
           // flagged as global. The string comparison is case-sensitive.
           if (publishAll && modelNames[modelIndex].Equals(location))
           {
-            this.m_globalModel = true;
+            m_globalModel = true;
           }
           else
           {
-            this.m_globalModel = false;
+            m_globalModel = false;
           }
 
           logging.OutputMe("fillHeaderInformation");
@@ -310,7 +310,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
 
           supplyChain.Header.SenderInformation.Sender = "AtPIMSAdapter";
           supplyChain.Header.SenderInformation.SenderDocumentID = tempHeader.SenderInformation.SenderDocumentID;
-          supplyChain.Header.SenderInformation.SenderPublishDateTime.DateTimeQualifier = DateTimeQualifierType.Start;
+          supplyChain.Header.SenderInformation.SenderPublishDateTime.DateTimeQualifier = BelneLia.Enterprise.Integration.Schemas.Common.DateTimeQualifierType.Start;
           supplyChain.Header.SenderInformation.SenderPublishDateTime.UTCOffset = TimeZone.CurrentTimeZone.GetUtcOffset(TimeZone.CurrentTimeZone.ToLocalTime(DateTime.UtcNow)).ToString();
           supplyChain.Header.SenderInformation.SenderPublishDateTime.TimeZone = TimeZone.CurrentTimeZone.ToString();
           supplyChain.Header.SenderInformation.SenderPublishDateTime.DaylightSavingsFlag = DateTime.UtcNow.IsDaylightSavingTime();
@@ -321,7 +321,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
 
           supplyChain.Header.BusinessContext = new BusinessContextTypeType();
 
-          supplyChain.Header.BusinessContext.ApprovalState = DocumentApprovalStateType.Preliminary;
+          supplyChain.Header.BusinessContext.ApprovalState = BelneLia.Enterprise.Integration.Schemas.Common.DocumentApprovalStateType.Preliminary;
           supplyChain.Header.BusinessContext.BusinessContextID = solutionID;
           supplyChain.Header.BusinessContext.BusinessSubContextID = caseID;
           supplyChain.Header.BusinessContext.BusinessContextType = BusinessContextTypeEnumType.Domain;
@@ -1106,7 +1106,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
 
             FacilityType newV_FacilityType = (FacilityType)Activator.CreateInstance(typeof(FacilityType));
             newV_FacilityType.FacilityID = (m_bUseOdm) ? (m_cdmWrapper.getCDMIDFromAppName(modelNames[modelIndex].ToString(), AtPIMSAdapter.OdmComponent.Equipment.ToString(), m_strPIMSBPCAlias).ToString()) : (modelNames[modelIndex].ToString());
-            logging.OutputMe("2368:Period " + newV_PeriodType.PeriodID + " - " + this.m_strPIMSBPCAlias + " InventoryActivities Count: " + tempObj.m_InventoryActivities.Count.ToString());
+            logging.OutputMe("2368:Period " + newV_PeriodType.PeriodID + " - " + m_strPIMSBPCAlias + " InventoryActivities Count: " + tempObj.m_InventoryActivities.Count.ToString());
             if (tempObj.m_InventoryActivities.Count >= 1)
             {
               newV_FacilityType.InventoryItems = new InventoryInformationType();
@@ -1258,7 +1258,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
               }
               catch (System.Exception)
               {
-                supplyItemWrk.MaterialID = this.m_strPIMSBPCAlias + "," + "Material" + "," + utlId + "," + "Supply Utility Activity";
+                supplyItemWrk.MaterialID = m_strPIMSBPCAlias + "," + "Material" + "," + utlId + "," + "Supply Utility Activity";
                 this.HelperAddToMissingItems(supplyItemWrk.MaterialID, supplyItemWrk.MaterialID);
                 continue;
               }
@@ -1372,7 +1372,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
               }
               catch (System.Exception)
               {
-                demItemWrk.MaterialID = this.m_strPIMSBPCAlias + "," + "Material" + "," + utlId + "," + "Demand Utility Activity";
+                demItemWrk.MaterialID = m_strPIMSBPCAlias + "," + "Material" + "," + utlId + "," + "Demand Utility Activity";
                 this.HelperAddToMissingItems(demItemWrk.MaterialID, demItemWrk.MaterialID);
                 continue;
               }
@@ -1473,7 +1473,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                     }
                     catch (System.Exception)
                     {
-                      equipmentItemModel.EquipmentID = this.m_strPIMSBPCAlias + "," + "Equipment" + "," + tempCapac.m_tag + "," + "SPECIALCAPACITY Activity";
+                      equipmentItemModel.EquipmentID = m_strPIMSBPCAlias + "," + "Equipment" + "," + tempCapac.m_tag + "," + "SPECIALCAPACITY Activity";
                       this.HelperAddToMissingItems(equipmentItemModel.EquipmentID, equipmentItemModel.EquipmentID);
                       continue;
                     }
@@ -1572,7 +1572,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                 }
                 catch (System.Exception)
                 {
-                  equipmentItemModel.Description.Value = equipmentItemModel.EquipmentID = this.m_strPIMSBPCAlias + "," + "Equipment" + "," + tempEqpt.m_equipID + "," + "Equip Capacity Activity";
+                  equipmentItemModel.Description.Value = equipmentItemModel.EquipmentID = m_strPIMSBPCAlias + "," + "Equipment" + "," + tempEqpt.m_equipID + "," + "Equip Capacity Activity";
                   this.HelperAddToMissingItems(equipmentItemModel.Description.Value, equipmentItemModel.Description.Value);    
                   continue;
                 }
@@ -1634,7 +1634,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
             }
             logging.OutputMe(
               "Period " + newV_PeriodType.PeriodID + " - " +
-              this.m_strPIMSBPCAlias + " BlendActivities Count: " + 
+              m_strPIMSBPCAlias + " BlendActivities Count: " + 
               tempObj.m_BlendActivities.Count);
             if (tempObj.m_BlendActivities.Count >= 1)
             {
@@ -1699,7 +1699,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                             MaterialPropertyType blendMaterialConsumedItemPropertyModel = new MaterialPropertyType();
                             blendMaterialConsumedItemPropertyModel.PropertyID = zIDString;
                             blendMaterialConsumedItemPropertyModel.Comment = tempMatProp.m_materialPropName;
-                            blendMaterialConsumedItemPropertyModel.Quantity.DataType = DataTypeType.Float;
+                            blendMaterialConsumedItemPropertyModel.Quantity.DataType = BelneLia.Enterprise.Integration.Schemas.Common.DataTypeType.Float;
                             blendMaterialConsumedItemPropertyModel.Quantity.Value = tempMatProp.m_materialPropValue.ToString();
                             lookupName = ("unitless");
                             // Properties are published with the "unitless" unit. A property whose
@@ -1780,7 +1780,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                               MaterialPropertyType blendMaterialProducedItemPropertyModel = new MaterialPropertyType();
                               blendMaterialProducedItemPropertyModel.PropertyID = zIDString;
                               blendMaterialProducedItemPropertyModel.Comment = tempMatProp.m_materialPropName;
-                              blendMaterialProducedItemPropertyModel.Quantity.DataType = DataTypeType.Float;
+                              blendMaterialProducedItemPropertyModel.Quantity.DataType = BelneLia.Enterprise.Integration.Schemas.Common.DataTypeType.Float;
                               blendMaterialProducedItemPropertyModel.Quantity.Value = tempMatProp.m_materialPropValue.ToString();
                               lookupName = ("unitless");
                               if (HelperTryGetOdmId(tempMat.m_materialID, lookupName, AtPIMSAdapter.OdmComponent.UOM, m_strPIMSBPCAlias, ref zIDString))
@@ -1826,7 +1826,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
               newV_FacilityType.BlendActivities = null;
             }
             logging.OutputMe("Period " + newV_PeriodType.PeriodID + " - " + 
-              this.m_strPIMSBPCAlias + " EconomicActivities Count: " +
+              m_strPIMSBPCAlias + " EconomicActivities Count: " +
               tempObj.m_EconomicActivities.Count.ToString());
             if (tempObj.m_EconomicActivities.Count >= 1)
             {
@@ -1845,7 +1845,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
               }
               catch (System.Exception)
               {
-                economicItemModel.Description.Value = this.m_strPIMSBPCAlias + "," + "Generic (KPIType)" + "," + tempEco.m_ecoID + "," + "Economic Activity";
+                economicItemModel.Description.Value = m_strPIMSBPCAlias + "," + "Generic (KPIType)" + "," + tempEco.m_ecoID + "," + "Economic Activity";
                 this.HelperAddToMissingItems(economicItemModel.Description.Value, economicItemModel.Description.Value);
                 continue;
               }
@@ -1870,7 +1870,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
               newV_PeriodType.EconomicItems = null;
             }
             logging.OutputMe("Period " + newV_PeriodType.PeriodID + " - " + 
-              this.m_strPIMSBPCAlias + " SupplyActivities Count: " +
+              m_strPIMSBPCAlias + " SupplyActivities Count: " +
               tempObj.m_SupplyActivities.Count.ToString());
             // Material supply items share the SupplyItems section with utility supply items. A new
             // section is created only when the utility pass left none.
@@ -1893,7 +1893,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                 }
                 catch (System.Exception)
                 {
-                  supplyItemModel.MaterialID = this.m_strPIMSBPCAlias + "," + "Material" + "," + tempHolder.m_materialID + "," + "Supply Activity";
+                  supplyItemModel.MaterialID = m_strPIMSBPCAlias + "," + "Material" + "," + tempHolder.m_materialID + "," + "Supply Activity";
                   this.HelperAddToMissingItems(supplyItemModel.MaterialID, supplyItemModel.MaterialID);
                   continue;
                 }
@@ -1932,7 +1932,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                     }
                     catch (System.Exception)
                     {
-                      tempMove.DestinationID = this.m_strPIMSBPCAlias + "," + "Equipment" + "," + tempHolder.m_destinationID + ","+tempHolder.m_materialID;
+                      tempMove.DestinationID = m_strPIMSBPCAlias + "," + "Equipment" + "," + tempHolder.m_destinationID + ","+tempHolder.m_materialID;
                       this.HelperAddToMissingItems(tempMove.DestinationID, tempMove.DestinationID);
                       continue;
                     }
@@ -1949,7 +1949,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                     }
                     catch
                     {
-                      tempMove.SourceID = this.m_strPIMSBPCAlias + "," + "Equipment" + "," + tempHolder.m_sourceID + "," + tempHolder.m_materialID;
+                      tempMove.SourceID = m_strPIMSBPCAlias + "," + "Equipment" + "," + tempHolder.m_sourceID + "," + tempHolder.m_materialID;
                       this.HelperAddToMissingItems(tempMove.SourceID, tempMove.SourceID);
                       continue;
                     }
@@ -2018,7 +2018,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
               newV_FacilityType.SupplyItems = null;
             }
             logging.OutputMe("Period " + newV_PeriodType.PeriodID + " - " +
-              this.m_strPIMSBPCAlias + " DemandActivities Count: " +
+              m_strPIMSBPCAlias + " DemandActivities Count: " +
               tempObj.m_DemandActivities.Count.ToString());
             // Material demand items go into the same section as utility demand items.
             if (tempObj.m_DemandActivities.Count >= 1 && 
@@ -2038,7 +2038,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                 }
                 catch (System.Exception)
                 {
-                  demandItemModel.MaterialID = this.m_strPIMSBPCAlias + "," + "Material" + "," + tempHolder.m_materialID + "," + "Demand Activity";
+                  demandItemModel.MaterialID = m_strPIMSBPCAlias + "," + "Material" + "," + tempHolder.m_materialID + "," + "Demand Activity";
                   this.HelperAddToMissingItems(demandItemModel.MaterialID, demandItemModel.MaterialID);
                   continue;
                 }
@@ -2062,7 +2062,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                 }
                 catch (System.Exception)
                 {
-                  tempMove.SourceID = this.m_strPIMSBPCAlias + "," + "Equipment" + "," + tempHolder.m_sourceID + "," + tempHolder.m_materialID;
+                  tempMove.SourceID = m_strPIMSBPCAlias + "," + "Equipment" + "," + tempHolder.m_sourceID + "," + tempHolder.m_materialID;
                   this.HelperAddToMissingItems(tempMove.SourceID, tempMove.SourceID);
                   continue;
                 }
@@ -2081,7 +2081,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                 }
                 catch (System.Exception)
                 {
-                  tempMove.DestinationID = this.m_strPIMSBPCAlias + "," + "Equipment" + "," + tempHolder.m_destinationID + "," + tempHolder.m_materialID;
+                  tempMove.DestinationID = m_strPIMSBPCAlias + "," + "Equipment" + "," + tempHolder.m_destinationID + "," + tempHolder.m_materialID;
                   this.HelperAddToMissingItems(tempMove.DestinationID, tempMove.DestinationID);
                   continue;
                 }
@@ -2154,7 +2154,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
               newV_FacilityType.DemandItems = null;
             }
             logging.OutputMe("Period " + newV_PeriodType.PeriodID + " - "+
-              this.m_strPIMSBPCAlias + " TransferActivities Count: " +
+              m_strPIMSBPCAlias + " TransferActivities Count: " +
               tempObj.m_TransferActivities.Count.ToString());
             // Transfers are attached to the period, not to the facility.
             if (tempObj.m_TransferActivities.Count >= 1)
@@ -2174,7 +2174,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                 }
                 catch (System.Exception)
                 {
-                  transferItemModel.MaterialID = this.m_strPIMSBPCAlias + "," + "Material" + "," + tempHolder.m_materialID + "," + "Transfer Activity";
+                  transferItemModel.MaterialID = m_strPIMSBPCAlias + "," + "Material" + "," + tempHolder.m_materialID + "," + "Transfer Activity";
                   this.HelperAddToMissingItems(transferItemModel.MaterialID, transferItemModel.MaterialID);
                   continue;
                 }
@@ -2208,7 +2208,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                   }
                   catch (System.Exception)
                   {
-                    tempMove.SourceID = this.m_strPIMSBPCAlias + "," + "Equipment" + "," + tempHolder.m_sourceID + "," + tempHolder.m_materialID;
+                    tempMove.SourceID = m_strPIMSBPCAlias + "," + "Equipment" + "," + tempHolder.m_sourceID + "," + tempHolder.m_materialID;
                     this.HelperAddToMissingItems(tempMove.SourceID, tempMove.SourceID);
                     continue;
                   }
@@ -2227,7 +2227,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                   }
                   catch (System.Exception)
                   {
-                    tempMove.DestinationID = this.m_strPIMSBPCAlias + "," + "Equipment" + "," + tempHolder.m_destinationID + "," + tempHolder.m_materialID;
+                    tempMove.DestinationID = m_strPIMSBPCAlias + "," + "Equipment" + "," + tempHolder.m_destinationID + "," + tempHolder.m_materialID;
                     this.HelperAddToMissingItems(tempMove.DestinationID, tempMove.DestinationID);
                     continue;
                   }
@@ -2240,7 +2240,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                   }
                   catch (System.Exception)
                   {
-                    tempMove.MovementID = this.m_strPIMSBPCAlias + "," + "Generic (TransferType)" + "," + tempHolder.m_xferID + "," + tempHolder.m_materialID;
+                    tempMove.MovementID = m_strPIMSBPCAlias + "," + "Generic (TransferType)" + "," + tempHolder.m_xferID + "," + tempHolder.m_materialID;
                     this.HelperAddToMissingItems(tempMove.MovementID, tempMove.MovementID);
                     continue;
                   }
@@ -2309,7 +2309,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
         logging.OutputMe("Finished All models: count = " + modelIndex.ToString());
         // Missing items are gathered across every model and written out once, before
         // serialization.
-        logging.OutputMe("Output Missing Items - Count: " + this.htMissingItems.Count + "; for the itemized list, see the file " + this.m_MissingItemsFilename);
+        logging.OutputMe("Output Missing Items - Count: " + this.htMissingItems.Count + "; for the itemized list, see the file " + m_MissingItemsFilename);
         this.HelperOutputMissingItems();
 
         // The whole supply chain is serialized once after the model loop. Validation happens

@@ -15,7 +15,6 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
     using BelneLia.Enterprise.Integration.Schemas;
     using BelneLia.Enterprise.Integration.Schemas.Common;
     using BelneLia.Enterprise.Integration.MasterData.Tools;
-    using BelneLia.Enterprise.Integration.MasterData.Service.DataContracts;
 
     public partial class AtPIMSAdapter : IAtPIMSAdapter, IAtAppMsgReceive, IAtMonitorApp
     {
@@ -212,7 +211,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                         }
 
                         materialProperty.Comment = item2.m_materialPropName;
-                        materialProperty.Quantity.DataType = DataTypeType.StringType;
+                        materialProperty.Quantity.DataType = BelneLia.Enterprise.Integration.Schemas.Common.DataTypeType.StringType;
                         // Every property value is sent as a string, whatever its numeric type.
                         materialProperty.Quantity.Value = item2.m_materialPropValue.ToString();
 
@@ -325,7 +324,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                         }
 
                         materialProperty.Comment = item2.m_materialPropName;
-                        materialProperty.Quantity.DataType = DataTypeType.StringType;
+                        materialProperty.Quantity.DataType = BelneLia.Enterprise.Integration.Schemas.Common.DataTypeType.StringType;
                         materialProperty.Quantity.Value = item2.m_materialPropValue.ToString();
                         strOriginalStr = "unitless";
                         if (HelperTryGetOdmId(item.m_materialID, strOriginalStr, OdmComponent.UOM, m_strPIMSBPCAlias, ref strEntityCDMID))
@@ -382,7 +381,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                         continue;
                     }
                     materialProperty.Comment = materialProp.m_materialPropName;
-                    materialProperty.Quantity.DataType = DataTypeType.StringType;
+                    materialProperty.Quantity.DataType = BelneLia.Enterprise.Integration.Schemas.Common.DataTypeType.StringType;
                     materialProperty.Quantity.Value = materialProp.m_materialPropValue.ToString();
                     strOriginalStr = "unitless";
                     // Unlike the material methods, the "unitless" UOM lookup is keyed by the

@@ -212,29 +212,29 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                 InventoryRequest requestInventory      = new InventoryRequest();
 
                 #region build inventory request
-                requestInventory.BPDHeader                                  = new BPDHeader();
-                requestInventory.BPDHeader.DomainNamespace                  = new DomainNamespace();
+                requestInventory.BPDHeader                                  = new Belnelia.EnterpriseConnect.BPD.Header.BPDHeader();
+                requestInventory.BPDHeader.DomainNamespace                  = new Belnelia.EnterpriseConnect.BPD.Header.DomainNamespace();
                 requestInventory.BPDHeader.DomainNamespace.NamespaceID      = requestBPDHeader.DomainNamespace.NamespaceID;
                 requestInventory.BPDHeader.DomainNamespace.ConfigurationVersion= requestBPDHeader.DomainNamespace.ConfigurationVersion;
-                requestInventory.BPDHeader.SenderInformation                = new SenderInformation();
+                requestInventory.BPDHeader.SenderInformation                = new Belnelia.EnterpriseConnect.BPD.Header.SenderInformation();
                 requestInventory.BPDHeader.SenderInformation.Sender         = "AtPIMSAdapter";
                 requestInventory.BPDHeader.SenderInformation.SenderDocumentID = requestBPDHeader.SenderInformation.SenderDocumentID;
-                requestInventory.BPDHeader.SenderInformation.SenderPublishDateTime  = new DateTimeType();
+                requestInventory.BPDHeader.SenderInformation.SenderPublishDateTime  = new Belnelia.EnterpriseConnect.BPD.Common.DateTimeType();
                 // The publish time is taken in UTC and marked with a trailing "Z".
                 requestInventory.BPDHeader.SenderInformation.SenderPublishDateTime.Value = XmlConvert.ToString(DateTime.UtcNow, "yyyy-MM-ddTHH:mm:ss") + "Z";
-                requestInventory.BPDHeader.Security                         = new Security();
+                requestInventory.BPDHeader.Security                         = new Belnelia.EnterpriseConnect.BPD.Common.Security();
                 requestInventory.BPDHeader.Security.OriginalSourceContext   = requestBPDHeader.Security.OriginalSourceContext;
                 requestInventory.BPDHeader.Security.PublisherContext        = requestBPDHeader.Security.PublisherContext;
                 requestInventory.InventoryRequestBody                       = new InventoryRequestBody();
                 requestInventory.InventoryRequestBody.InventoyRequestProperties = new InventoyRequestProperties();
-                requestInventory.InventoryRequestBody.InventoyRequestProperties.BusinessContext = new BusinessContext();
+                requestInventory.InventoryRequestBody.InventoyRequestProperties.BusinessContext = new Belnelia.EnterpriseConnect.BPD.Common.BusinessContext();
                 requestInventory.InventoryRequestBody.InventoyRequestProperties.BusinessContext.Location = m_cdmWrapper.getCDMIDFromAppName(strLocationAppName, "Location", m_strPIMSBPCAlias).ToString();
                 requestInventory.InventoryRequestBody.InventoryRequestDetails = new InventoryRequestDetails();
-                requestInventory.InventoryRequestBody.InventoryRequestDetails.RequestedPeriod = new RequestedPeriodCollection();
-                requestInventory.InventoryRequestBody.InventoryRequestDetails.RequestedPeriod.Add(new RequestedPeriod());
+                requestInventory.InventoryRequestBody.InventoryRequestDetails.RequestedPeriod = new Belnelia.EnterpriseConnect.BPD.Common.RequestedPeriodCollection();
+                requestInventory.InventoryRequestBody.InventoryRequestDetails.RequestedPeriod.Add(new Belnelia.EnterpriseConnect.BPD.Common.RequestedPeriod());
                 requestInventory.InventoryRequestBody.InventoryRequestDetails.RequestedPeriod[0].PeriodID = "1";
-                requestInventory.InventoryRequestBody.InventoryRequestDetails.RequestedPeriod[0].DateTimeRange = new DateTimeRange();
-                requestInventory.InventoryRequestBody.InventoryRequestDetails.RequestedPeriod[0].DateTimeRange.FromDateTime = new DateTimeType();
+                requestInventory.InventoryRequestBody.InventoryRequestDetails.RequestedPeriod[0].DateTimeRange = new Belnelia.EnterpriseConnect.BPD.Common.DateTimeRange();
+                requestInventory.InventoryRequestBody.InventoryRequestDetails.RequestedPeriod[0].DateTimeRange.FromDateTime = new Belnelia.EnterpriseConnect.BPD.Common.DateTimeType();
                 // The requested date has no time part and is sent as midnight with a "Z" suffix,
                 // although it was built from a plain local date.
                 requestInventory.InventoryRequestBody.InventoryRequestDetails.RequestedPeriod[0].DateTimeRange.FromDateTime.Value = XmlConvert.ToString(dtInventoryDateRequested, "yyyy-MM-ddTHH:mm:ss") + "Z";

@@ -45,7 +45,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
             /// </summary>
             Mass = 0,
             Volume = 1,
-            Unknown = 999
+            Unknown = 999,
+            M = Mass,
+            LIQUID_VOLUME = Volume
         };
 
         // PIMS ODM DayType

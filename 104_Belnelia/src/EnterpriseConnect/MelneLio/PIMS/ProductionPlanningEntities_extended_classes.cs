@@ -1,8 +1,6 @@
 using System;
 using System.Xml;
 using System.Xml.Serialization;
-using Belnelia.EnterpriseConnect.MelneLio.SDK;
-using Belnelia.EnterpriseConnect.MelneLio.Pims.Interface;
 
 namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
 {

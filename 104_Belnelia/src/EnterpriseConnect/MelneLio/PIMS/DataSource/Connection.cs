@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using Belnelia.EnterpriseConnect.BPD.Utilities;
 
 namespace Belnelia.EnterpriseConnect.MelneLio.PIMS.DataSource
 {
@@ -12,7 +11,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS.DataSource
             /// <summary>
             /// NotSet is 3, not 0, so a default DbType field reads as Access.
             /// </summary>
-            Access = 0, SQLServer = 1, Oracle = 2, NotSet = 3
+            Access = 0, SQLServer = 1, Oracle = 2, NotSet = 3, PIMS_DEFAULT = 4, Mdb_archive = 5
         }
         public Connection()
         {
