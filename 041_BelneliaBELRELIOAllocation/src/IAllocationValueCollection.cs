@@ -9,5 +9,6 @@ namespace Belnelia.BELRELIO.Allocation
 	/// </summary>
 	public interface IAllocationValueCollection : IRepositoryItemCollection
 	{
+		void Add(IAllocationValue allocationValue);
 	}
 }

@@ -42,5 +42,7 @@ namespace Belnelia.BELRELIO.Hierarchy
 		ClassNode = ClassHierarchyNode,
 		ClassElement = ClassHierarchyNode,
 		DynamicClassDefinitionNode = DynamicNodeType,
+		// Names the bulk loader uses.
+		Folder = EmptyNode, Reg = IdentifierNode, Configured = DynamicNodeType, Content = 6, Transactional = 7,
 	}
 }

@@ -10,5 +10,8 @@ namespace Belnelia.Enterprise.Repository
 		/// </summary>
 		DocumentOrder,
 		ProcessingOrder,
+		// The bulk loader's ID modes: new IDs (the import's IDs are ignored), the import's pre-assigned IDs, or either.
+		NewIds, PreAssigned, DoNotCare,
+		IdIgnored = NewIds,
 	}
 }

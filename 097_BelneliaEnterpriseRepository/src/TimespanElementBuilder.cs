@@ -13,7 +13,7 @@ namespace Belnelia.Enterprise.Repository
 	/// Create builds the <see cref="Timespan"/> and one element from each element builder.
 	/// </summary>
 	[Serializable]
-	public abstract class TimespanElementBuilder : RepositoryItemBuilder, ITimespanElementBuilder
+	public abstract partial class TimespanElementBuilder : RepositoryItemBuilder, ITimespanElementBuilder
 	{
 		private static readonly ILog diagnosticLog = LogManager.GetLogger(typeof(TimespanElementBuilder));
 
@@ -87,7 +87,7 @@ namespace Belnelia.Enterprise.Repository
 		/// <summary>
 		/// The timeline this element builder belongs to.
 		/// </summary>
-		protected TimespanBuilder TimespanBuilder
+		public TimespanBuilder TimespanBuilder
 		{
 			get { return timespanBuilder; }
 		}

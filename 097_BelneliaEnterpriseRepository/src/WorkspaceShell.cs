@@ -74,6 +74,46 @@ namespace Belnelia.Enterprise.Repository
 			get{ return initException; }
 		}
 
+		/// <summary>
+		/// Loads a shell (controller and repository) for each repository controller of the
+		/// reference workspace and joins the repositories. Runs on its own thread for the bulk
+		/// loader, so a failure is kept in InitializeException rather than thrown.
+		/// </summary>
+		public void Initialize()
+		{
+			try
+			{
+				foreach( DictionaryEntry de in referenceWs.ComponentNameList )
+				{
+					IRepositoryController controller = de.Value as IRepositoryController;
+					if( controller == null )
+					{
+						continue;
+					}
+					IRepository repo = controller.GetRepository( null );
+					ControllerShell shell = new ControllerShell( controller, repo );
+					lock( repos )
+					{
+						repos[de.Key] = repo;
+						controllers[de.Key] = shell;
+						componentByID[shell.ID] = shell;
+						componentByGuid[shell.Guid] = shell;
+						componentByName[shell.Name] = shell;
+					}
+				}
+				JoinRepos();
+			}
+			catch( Exception ex )
+			{
+				initException = ex;
+			}
+		}
+
+		public IIdentifierConverter IdentifierConverter
+		{
+			get { return new IdentifierConverter(componentByID); }
+		}
+
 		public void JoinRepos()
 		{
 			IRepository[] repoList = RepoList;

@@ -66,6 +66,9 @@ namespace Belnelia.Enterprise
 		/// The combined members choose between adding and updating depending on whether the item
 		/// already exists.
 		/// </summary>
-		Add, Modify, Replace, AddOrModify, AddOrReplace, Validate, None
+		Add, Modify, Replace, AddOrModify, AddOrReplace, Validate, None,
+		// The bulk loader's actions.
+		Create, Insert, Update, CreateOrModify, Remove, Merge, Merge_Excluding_Nested, Unknown,
+		Synch, SynchModify, SetData, SetSynch, ImportReference, UserManual
 	}
 }

@@ -5,7 +5,9 @@ namespace Belnelia.Enterprise
 		/// <summary>
 		/// In Manual mode IDs are supplied by the caller and recorded with RegisterAssignedID.
 		/// </summary>
-		Normal, Manual
+		Normal, Manual,
+		// The bulk loader's names: IDs handed out automatically as items need them, or assigned freely by the caller.
+		Auto = Normal, OnTheFly = Normal, FreeIDAssignement = Manual
 	}
 
 	public interface IUniqueIdentityGeneration

@@ -14,5 +14,8 @@ namespace Belnelia.Enterprise.Repository
 	{
 		DateTime TimeLastChanged { get; }
 		int UserIDLastChanged { get; }
+		IUserDefinition UserLastChanged { get; }
+		// An audited element has one creation time, whether reached as element or as auditable.
+		new DateTime TimeCreated { get; }
 	}
 }

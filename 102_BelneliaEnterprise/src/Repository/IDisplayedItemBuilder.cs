@@ -14,5 +14,10 @@ namespace Belnelia.Enterprise.Repository
 	{
 		void AddDisplayInformation(int localeID, int businessProcessID, string name, string description);
 		IDisplayInformation[] GetAllDisplayInformation();
+		IDisplayInformation GetDisplayInformation(int localeID, int businessProcessID);
+		void ModifyDisplayInformation(int localeID, int businessProcessID, string name, string description);
+		void Remove(int localeID, int businessProcessID);
+		IDisplayNameMetaDataBuilder CreateDisplayMetaDataBuilder(ArrayAction arrayAction, DisplayNameDeletePolicy deletePolicy);
+		void AddDisplayMetaData(IDisplayNameMetaData displayMetaData);
 	}
 }

@@ -31,5 +31,7 @@ namespace Belnelia.Enterprise.Repository
 		void Join(JoinedProcessorActions action, IQueryProcessor[] others);
 		IRepositoryChange[] PendingChanges { get; }
 		IValuesCollection[] ValueCollections { get; }
+		void Update();
+		IIdentifierConverter IdentifierConverter { get; }
 	}
 }

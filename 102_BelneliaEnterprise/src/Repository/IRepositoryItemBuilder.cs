@@ -12,5 +12,6 @@ namespace Belnelia.Enterprise.Repository
 {
 	public interface IRepositoryItemBuilder : IIdentityBuilder
 	{
+		IBuilderResolveStatus ResolveBuilder(IResolveContext resolveContext);
 	}
 }

@@ -27,5 +27,7 @@ namespace Belnelia.Enterprise.Repository
 		bool IsFixed { get; }
 		Type ItemType { get; }
 		string Name { get; }
+		IUniqueIdentityGenerator CollectionIdGenerator { get; }
+		ValidationException[] Validate(IRepositoryItem item, int maxErrors);
 	}
 }

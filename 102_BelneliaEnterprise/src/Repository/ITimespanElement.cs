@@ -20,5 +20,6 @@ namespace Belnelia.Enterprise.Repository
 		DateTime TimeEnd { get; }
 		DateTime[] TransitionTimes { get; }
 		int VersionID { get; }
+		DateTime TimeCreated { get; }
 	}
 }

@@ -15,5 +15,6 @@ namespace Belnelia.Enterprise.Repository
 		ITimespanElementBuilder Clone();
 		DateTime TimeBegin { get; set; }
 		DateTime TimeEnd { get; set; }
+		void ClearTimespanElementData();
 	}
 }

@@ -19,6 +19,7 @@ namespace Belnelia.Enterprise.Workspace
 		object Find(IQuery query);
 		IAsyncRequestStatus AsyncRequest(string XMLRequest);
 		System.Collections.IDictionary ComponentNameList { get; }
+		IIdentifierConverter IdentifierConverter { get; }
 		DataSet AssemblyAttributes();
 		Type LookupControllerType(Type itemType);
 		System.Type LookupItemType(string componentTypeName);

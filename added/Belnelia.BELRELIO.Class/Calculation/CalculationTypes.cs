@@ -23,6 +23,8 @@ namespace Belnelia.BELRELIO.Calculation
 	{
 		InLine,
 		External,
-		CSharpCode = InLine
+		CSharpCode = InLine,
+		Code = InLine,
+		EngineCalcStep = External
 	}
 }

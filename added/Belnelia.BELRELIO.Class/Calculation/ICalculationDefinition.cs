@@ -33,5 +33,6 @@ namespace Belnelia.BELRELIO.Calculation
 		IParameterDefinitionCollection ParameterDefinitions { get; }
 		bool ComplexCSharpCode { get; }
 		ICalculationExecuter GetExecuter();
+		Belnelia.BELRELIO.Calculation.Engine.ICalculationEngineDefinition CalculationEngine { get; }
 	}
 }

@@ -31,5 +31,7 @@ namespace Belnelia.BELRELIO.Calculation
 		string Name { get; set; }
 		void Clear();
 		void SetIdentity(int id, System.Guid guid);
+		void ClearData();
+		void CreateIdentity();
 	}
 }

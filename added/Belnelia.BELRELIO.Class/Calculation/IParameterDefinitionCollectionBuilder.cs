@@ -22,5 +22,9 @@ namespace Belnelia.BELRELIO.Calculation
 		IParameterDefinitionBuilder Add();
 		void Add(IParameterDefinitionBuilder parameterDefinitionBuilder);
 		IParameterDefinitionBuilder CreateParameterDefinitionBuilder();
+		void MoveParameterDown(int index);
+		void MoveParameterUp(int index);
+		bool RemoveParameterDefinition(int id);
+		IParameterDefinitionBuilder Find(string name);
 	}
 }

@@ -23,6 +23,7 @@ namespace Belnelia.BELRELIO.Class
 		MatchAll,
 		MatchFirst,
 		UseIndex,
-		IndividualIndex
+		IndividualIndex,
+		ArrayIndex = INDEX
 	}
 }

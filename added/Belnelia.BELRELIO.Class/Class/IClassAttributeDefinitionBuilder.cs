@@ -40,5 +40,9 @@ namespace Belnelia.BELRELIO.Class
 		int ID { get; }
 		string DefaultValue { get; set; }
 		bool IsArray { get; set; }
+		IClassAttributeDefinition LookupReferencedAttribute();
+		IClassAttributeMetaDataBuilder ClassAttributeMetaDataBuilder { get; }
+		void Clear();
+		void SetIdentity(int ID, Guid guid);
 	}
 }

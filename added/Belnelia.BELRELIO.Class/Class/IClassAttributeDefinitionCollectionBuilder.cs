@@ -22,5 +22,6 @@ namespace Belnelia.BELRELIO.Class
 		IClassAttributeDefinitionBuilder Add(IClassAttributeDefinitionBuilder classAttributeDefinitionBuilder);
 		IClassAttributeDefinitionBuilder CreateClassAttributeDefinitionBuilder();
 		IClassAttributeDefinitionCollection CreateClassAttributeDefinitionCollection(IClassDefinition classDefinition);
+		IClassAttributeDefinitionBuilder Modify(int classAttributeDefinitionID);
 	}
 }

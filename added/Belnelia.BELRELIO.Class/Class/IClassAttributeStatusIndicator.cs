@@ -25,5 +25,6 @@ namespace Belnelia.BELRELIO.Class
 		IStatusIndicatorValueDefinitionCollection StatusIndicatorValues { get; }
 		TypeCode InputValueType { get; }
 		ClassAttributeStatusIndicatorType IndicatorType { get; }
+		string MetaData { get; }
 	}
 }

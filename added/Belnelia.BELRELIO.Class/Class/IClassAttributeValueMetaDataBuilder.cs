@@ -19,5 +19,9 @@ namespace Belnelia.BELRELIO.Class
 	public interface IClassAttributeValueMetaDataBuilder
 	{
 
+		IClassAttributeValueMetaDataInstanceBuilder AddClassAttributeValue();
+		IClassValueMetaDataBuilder AddReferencedClass();
+		int ArraySize { get; set; }
+		bool DeleteValue { get; set; }
 	}
 }

@@ -19,5 +19,16 @@ namespace Belnelia.BELRELIO.Class
 	public interface IClassAttributeValueMetaDataInstanceBuilder
 	{
 
+		ArrayAction ArrayAction { get; set; }
+		void ArrayElementSelection(ClassValueArraySelectionPolicy arraySelectionPolicy, string arrayElementSelectionValue);
+		int ArraySelectionIndex { get; }
+		ClassValueArraySelectionPolicy ArraySelectionPolicy { get; }
+		string ArraySelectionValue { get; }
+		IIdentifier DynamicDataSourceIdentifier { get; set; }
+		IIdentifier DynamicDataSubSourceIdentifier { get; set; }
+		IIdentifier UnitOfMeasureIdentifier { get; set; }
+		string ValueIdentifierItemType { get; set; }
+		string ValueIdentifierType { get; set; }
+		string ValueString { get; set; }
 	}
 }

@@ -24,5 +24,7 @@ namespace Belnelia.BELRELIO.Class
 		IClassAttributeDefinitionCollectionBuilder ClassAttributeDefinitions { get; }
 		string ImageOpenName { get; set; }
 		ICategory[] ApplicableCategories { get; set; }
+		IClassDefinition CreateClassDefinition();
+		IClassAttributeDefinitionCollectionBuilder ReferenceClassAttributeDefinitions { get; }
 	}
 }

@@ -20,5 +20,7 @@ namespace Belnelia.BELRELIO.Class
 	{
 		IClassDefinition[] GetApplicableClasses( IClassedItemBuilder builder);
 		IClassDefinition[] GetApplicableClasses( IClassedItem item);
+		IClassDefinitionBuilder ModifyAt(IClassDefinition origItem, DateTime endTime);
+		void Replace(IClassDefinition oldClass, IClassDefinition newClass);
 	}
 }

@@ -25,5 +25,6 @@ namespace Belnelia.BELRELIO.Class
 		IClassValueBuilder Add(string classDefinitionName);
 		IClassValueBuilder Modify(int classDefinitionID);
 		IClassValueBuilder Modify(string classDefinitionName);
+		void Delete(int classDefinitionID);
 	}
 }

@@ -19,5 +19,12 @@ namespace Belnelia.BELRELIO.Class
 	public interface IClassValueMetaDataBuilder
 	{
 
+		IClassAttributeValueMetaDataBuilder AddClassAttribute(string classAttributeName);
+		IClassValueMetaData CreateClassValueMetaData();
+		ArrayAction ArrayAction { get; set; }
+		string ArraySelectionKey { get; }
+		ClassValueArraySelectionPolicy ArraySelectionPolicy { get; }
+		string ArraySelectionValue { get; }
+		void SetArraySelectionPolicy(ClassValueArraySelectionPolicy arraySelectionPolicy, string arraySelectionKey, string arraySelectionValue);
 	}
 }

@@ -19,5 +19,7 @@ namespace Belnelia.BELRELIO.Class
 	public interface IClassedItemBuilder : IDisplayedItemBuilder
 	{
 		IClassValueCollectionBuilder ClassValues { get; }
+		IClassValueMetaDataBuilder CreateClassValueMetaDataBuilder(IIdentifier query);
+		void AddClassValueMetaData(IClassValueMetaData classValueMetaData);
 	}
 }

@@ -16,7 +16,7 @@ using Belnelia.BELRELIO.DynamicDataCache;
 
 namespace Belnelia.BELRELIO.Class
 {
-	public interface IDynamicDataSourceDefinitionCollection : IEnumerable
+	public interface IDynamicDataSourceDefinitionCollection : IClassedItemCollection
 	{
 
 	}

@@ -27,5 +27,6 @@ namespace Belnelia.BELRELIO.DynamicData
 		IDataFieldAttribute[] DataFieldAttributes(System.Int32 communicationTypeID);
 		IDataFieldAttribute[] DataFieldAttributes(System.Int32 subDataSourceID, System.Int32 communicationTypeID);
 		void ClearDynamicValueReferenceCache();
+		IDynamicDataSourceType DynamicDataSourceType { get; }
 	}
 }

@@ -20,5 +20,6 @@ namespace Belnelia.BELRELIO.DynamicData
 	{
 		ISqlParameterDefinition PrimaryKeyParameter { get; }
 		int PrimaryKeyColumnID { get; }
+		ISqlColumnDefinition PrimaryKeyColumn { get; }
 	}
 }

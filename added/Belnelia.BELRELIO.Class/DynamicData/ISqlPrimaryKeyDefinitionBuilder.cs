@@ -22,5 +22,6 @@ namespace Belnelia.BELRELIO.DynamicData
 		int PrimaryKeyColumnID { get; set; }
 		ISqlColumnDefinitionBuilder PrimaryKeyColumn { get; set; }
 		ISqlPrimaryKeyDefinitionBuilder Clone();
+		void Clear();
 	}
 }

@@ -20,5 +20,7 @@ namespace Belnelia.BELRELIO.DynamicData
 	{
 		int Count { get; }
 		ISqlPrimaryKeyDefinitionCollection CreatePrimaryKeyDefinitionCollection(ISqlTableDefinition sqlTableDefinition);
+		ISqlPrimaryKeyDefinitionBuilder Add(ISqlPrimaryKeyDefinitionBuilder sqlPrimaryKeyDefinitionBuilder);
+		ISqlPrimaryKeyDefinitionBuilder CreateSqlPrimaryKeyDefinitionBuilder();
 	}
 }

@@ -16,7 +16,7 @@ using Belnelia.BELRELIO.DynamicDataCache;
 
 namespace Belnelia.BELRELIO.DynamicData
 {
-	public interface ISqlQueryDefinitionCollection : IEnumerable
+	public interface ISqlQueryDefinitionCollection : IClassedItemCollection
 	{
 
 	}

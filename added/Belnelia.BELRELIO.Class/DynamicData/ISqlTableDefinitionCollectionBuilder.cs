@@ -22,5 +22,6 @@ namespace Belnelia.BELRELIO.DynamicData
 		ISqlTableDefinitionBuilder Add(ISqlTableDefinitionBuilder sqlTableDefinitionBuilder);
 		ISqlTableDefinitionBuilder Add();
 		ISqlTableDefinitionCollection CreateSqlTableDefinitionCollection(ISqlQueryDefinition sqlQueryDefinition);
+		ISqlTableDefinitionBuilder Find(string name);
 	}
 }

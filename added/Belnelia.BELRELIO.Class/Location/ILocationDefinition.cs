@@ -7,5 +7,7 @@ namespace Belnelia.BELRELIO.Location
 	/// </summary>
 	public interface ILocationDefinition : IAttributedItem
 	{
+		int LocationTypeID { get; }
+		ILocationType LocationType { get; }
 	}
 }

@@ -10,6 +10,10 @@ namespace Belnelia.BELRELIO.UOM
 	public interface IUOM : IDisplayedItem
 	{
 		int PureQuantityTypeID { get; }
+		IQuantityType PureQuantityType { get; }
+		double Factor { get; }
+		double Offset { get; }
+		int ConversionType { get; }
 		double ConvertToBaseUOM(double value);
 		double ConvertFromBaseUOM(double baseValue);
 	}

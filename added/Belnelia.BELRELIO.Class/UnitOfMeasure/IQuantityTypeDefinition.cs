@@ -19,5 +19,9 @@ namespace Belnelia.BELRELIO.UnitOfMeasure
 	public interface IQuantityTypeDefinition : IDisplayedItem
 	{
 		IUnitOfMeasureDefinition[] MemberUnitOfMeasures { get; }
+		IUnitOfMeasureDefinition BaseUnitOfMeasure { get; }
+		IUnitOfMeasureDefinition DefaultUnitOfMeasure { get; }
+		string Formula { get; }
+		IQuantityTypeDefinition[] DerivedQuantityTypes { get; }
 	}
 }

@@ -19,6 +19,7 @@ namespace Belnelia.BELRELIO.UnitOfMeasure
 	public interface IUnitOfMeasureDefinition : IDisplayedItem
 	{
 		int QuantityTypeID { get; }
+		IQuantityTypeDefinition QuantityType { get; }
 		double ConvertToBaseUnitOfMeasure(double value);
 		double ConvertFromBaseUnitOfMeasure(double baseValue);
 	}

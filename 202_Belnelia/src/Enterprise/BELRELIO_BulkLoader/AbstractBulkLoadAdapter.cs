@@ -1,7 +1,6 @@
 namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 {
 	using Belnelia.Enterprise.Workspace;
-	using Belnelia.Enterprise.Security;
 	using Belnelia.Enterprise.Repository;
 	using System;
 	using System.Xml;

@@ -3,9 +3,7 @@ using Belnelia.BELRELIO.Alias;
 using Belnelia.BELRELIO.DataDefinition;
 using Belnelia.BELRELIO.DomainNamespace;
 using Belnelia.BELRELIO.Attribute;
-using Belnelia.BELRELIO.Case;
 using Belnelia.BELRELIO.Document;
-using Belnelia.BELRELIO.Product;
 using Belnelia.BELRELIO.Material;
 using Belnelia.BELRELIO.Class;
 using Belnelia.BELRELIO.Allocation;
@@ -19,6 +17,7 @@ using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Workspace;
 using System.Xml;
+using IAliasDefinition = Belnelia.BELRELIO.Alias.IAliasDefinition;
 
 namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 {
@@ -76,7 +75,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 
             // The aliased item must exist in the repository; if it is missing the whole export of
             // this definition fails with InvalidOperationException.
-            IRepositoryItem ri = this.repo.Find( def.BELRELIOIdentifier );
+            IRepositoryItem ri = (IRepositoryItem)this.repo.Find( def.BELRELIOIdentifier );
 
             if (ri != null)
             {

@@ -6,7 +6,6 @@ using Belnelia.BELRELIO.UOM;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using System.Xml;
-using Belnelia.BELRELIO.View;
 using Belnelia.Enterprise.Workspace;
 using Belnelia.BELRELIO;
 

@@ -7,7 +7,6 @@ using Belnelia.BELRELIO.UOM;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using System.Xml;
-using Belnelia.BELRELIO.View;
 using Belnelia.Enterprise.Workspace;
 using Belnelia.BELRELIO;
 
@@ -62,7 +61,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
                         {
                             // An identifier value is written as the referenced item's formatted
                             // name and type, so the item must be resolvable in this repository.
-                            IRepositoryItem ri = this.repo.Find((IIdentifier)av.Value);
+                            IRepositoryItem ri = (IRepositoryItem)this.repo.Find((IIdentifier)av.Value);
                             if (ri != null)
                             {
                                 Type t = AbstractBulkLoader.ObjectItemTypeLookup(ri);

@@ -1,7 +1,6 @@
 using System;
 using Belnelia.BELRELIO;
 using Belnelia.BELRELIO.DomainNamespace;
-using Belnelia.BELRELIO.View;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Workspace;
 using Belnelia.Enterprise.Repository;

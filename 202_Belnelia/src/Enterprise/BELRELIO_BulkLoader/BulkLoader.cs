@@ -31,6 +31,7 @@ using Belnelia.BELRELIO.Pricing;
 using Belnelia.BELRELIO.Property;
 using Belnelia.BELRELIO.UOM;
 using Belnelia.BELRELIO.UnitOfMeasure;
+using ErrorEventHandler = Belnelia.BELRELIO.BulkLoad.Transaction.ErrorEventHandler;
 
 namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 {

@@ -1,6 +1,5 @@
 using System;
 using BELRELIO = Belnelia.BELRELIO;
-using BELRELIOBulkload = Belnelia.BELRELIO.Bulkload;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Workspace;
 

@@ -2,7 +2,6 @@ using System;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Workspace;
 using BELRELIO = Belnelia.BELRELIO;
-using BELRELIOBulkload = Belnelia.BELRELIO.Bulkload;
 
 namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 {

@@ -74,19 +74,6 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 			return hasAssocData;
 		}
 
-        public virtual int RetrieveActiveProjectID(int classValueID )
-        {
-           
-            // The cast assumes Find returns an IClassValue for this ID; a missing value would fail
-            // on the ProjectID read.
-            var classValue=(IClassValue)repo.Find(typeof(IClassValue), classValueID);
-            // Both branches return the bulk loader process project ID, since the first only runs
-            // when the two are equal.
-            if (classValue.ProjectID == bulkloaderProcess.ProjectID)
-                return classValue.ProjectID;
-            else
-                return bulkloaderProcess.ProjectID;
-        }
 
 		/// <summary>
 		/// Writes the related data, including the class values, to the xmlwriter
@@ -186,6 +173,41 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 						throw new ItemNotFoundException("Class Attribute Definition Not Found.");
 				}
 			}
+		}
+
+		/// <summary>
+		/// Writes one class attribute value: its full attribute name, the value under an element
+		/// named for its type (an identifier as the referenced item's name and type), and its unit
+		/// of measure when it has one.
+		/// </summary>
+		private void WriteClassAttributeValue(XmlWriter writer, string attributeName, IClassAttributeValue classAttributeValue, object value)
+		{
+			writer.WriteStartElement("ClassAttributeValue", NameSpace);
+			WriteItemValue(writer, "AttributeName", NameSpace, attributeName);
+			if (value is string)
+				WriteItemValue(writer, "StringValue", NameSpace, XmlConvertToString(value));
+			else if (value is int)
+				WriteItemValue(writer, "IntegerValue", NameSpace, XmlConvertToString(value));
+			else if (value is double)
+				WriteItemValue(writer, "DoubleValue", NameSpace, XmlConvertToString(value));
+			else if (value is bool)
+				WriteItemValue(writer, "BooleanValue", NameSpace, XmlConvertToString(value));
+			else if (value is DateTime)
+				WriteItemValue(writer, "DateTimeValue", NameSpace, XmlConvertToString(value));
+			else if (value is IIdentifier)
+			{
+				IRepositoryItem ri = (IRepositoryItem)this.repo.Find((IIdentifier)value);
+				if (ri == null)
+					throw new ItemNotFoundException("Referenced Item Not Found. " + value.ToString());
+				WriteItemValue(writer, "IdentifierValue", NameSpace, this.FormatedItemName(ObjectItemTypeLookup(ri), ri));
+				WriteItemValue(writer, "ReferenceTo", NameSpace, ItemTypeLookup(ri.GetType()));
+			}
+			else
+				WriteItemValue(writer, "StringValue", NameSpace, XmlConvertToString(value));
+
+			if (classAttributeValue.UnitOfMeasure != null)
+				WriteItemValue(writer, "UnitOfMeasure", NameSpace, this.FormatedItemName(typeof(Belnelia.BELRELIO.UnitOfMeasure.IUnitOfMeasureDefinition), classAttributeValue.UnitOfMeasure));
+			writer.WriteEndElement();
 		}
 
 		public IClassDefinition LookupClassDefinition(int classDefinitionID)

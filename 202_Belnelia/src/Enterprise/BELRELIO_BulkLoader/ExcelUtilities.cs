@@ -4,6 +4,7 @@ using System.Threading;
 using System.Globalization;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using Excel = Belnelia.Enterprise.Interop.Excel;
 
 namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 {

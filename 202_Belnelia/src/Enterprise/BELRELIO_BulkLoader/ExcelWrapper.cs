@@ -126,7 +126,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 
 		public Hashtable GetWorksheets() {
 			WorkProc proc = new WorkProc( this._GetWorksheets );
-			WorkItem PreparedRequest = this.Enqueue( proc, null );
+			WorkItem PreparedRequest = this.Enqueue( proc, (object)null );
 
 			if ( WaitForResult( PreparedRequest ) is Hashtable ) {
 				return (Hashtable) PreparedRequest.Results;
@@ -258,7 +258,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 		public bool DisableCellChangeEvent() {
 
 			WorkProc proc = new WorkProc( this.DisableCellChangeEvent );
-			WorkItem preparedRequest = Enqueue( proc, null );
+			WorkItem preparedRequest = Enqueue( proc, (object)null );
 
 			object retVal = WaitForResult( preparedRequest );
 

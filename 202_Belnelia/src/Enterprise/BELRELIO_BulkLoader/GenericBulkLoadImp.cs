@@ -4,10 +4,8 @@ using System.Xml.Schema;
 
 // BELRELIO files
 //-This Requires an assembly reference to the belnelia.belrelio.allocation_Interface.dll
-using imp_Bulkload = Belnelia.BELRELIO.Bulkload;
 using Excel = Belnelia.Enterprise.Interop.Excel;
 using Belnelia.BELRELIO.Attribute;
-using Belnelia.BELRELIO.GlobalFunctions;
 using Belnelia.Enterprise.Workspace;
 using Belnelia.Enterprise.Repository;
 using Belnelia.BELRELIO.Document;

@@ -5,7 +5,6 @@ using System.Xml.Schema;
 //-This Requires an assembly reference to the belnelia.belrelio.allocation_Interface.dll
 using Excel = Belnelia.Enterprise.Interop.Excel;
 using Belnelia.BELRELIO.Attribute;
-using Belnelia.BELRELIO.GlobalFunctions;
 using Belnelia.BELRELIO.GlobalData;
 using Belnelia.Enterprise.Repository;
 

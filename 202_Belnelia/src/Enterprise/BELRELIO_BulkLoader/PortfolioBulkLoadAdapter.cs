@@ -3,7 +3,6 @@ using System.Security;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Workspace;
-using Belnelia.BELRELIO.Session;
 using Belnelia.BELRELIO.User;
 using Belnelia.BELRELIO.Version;
 using Belnelia.BELRELIO.Document;

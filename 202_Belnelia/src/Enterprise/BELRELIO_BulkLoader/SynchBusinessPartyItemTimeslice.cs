@@ -6,7 +6,6 @@ using log4net.Core;
 
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
-using Belnelia.Enterprise.Repository.Databinding;
 
 using Belnelia.BELRELIO.BusinessParty;
 

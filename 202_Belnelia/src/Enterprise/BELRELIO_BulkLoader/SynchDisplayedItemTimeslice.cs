@@ -6,7 +6,6 @@ using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using log4net;
 using log4net.Core;
-using Belnelia.BELRELIO.Utility;
 
 namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 {

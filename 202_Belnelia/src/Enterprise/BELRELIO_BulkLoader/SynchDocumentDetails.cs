@@ -9,9 +9,7 @@ using Belnelia.BELRELIO.Document;
 using Belnelia.BELRELIO.Generic;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
-using Belnelia.BELRELIO.Utility;
 
-using ItemTimesliceKey = Belnelia.Enterprise.ITypedQuery;
 
 namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 {

@@ -5,7 +5,6 @@ using log4net;
 using log4net.Core;
 
 using Belnelia.Enterprise.Repository;
-using Belnelia.BELRELIO.Utility;
 
 namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 {

@@ -326,7 +326,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 		/// <summary>
 		/// Performs the synch document processing.
 		/// </summary>
-        public Belnelia.BELRELIO.Document.SynchDocumentInstanceStateEnum ProcessDocument()
+        public SynchDocumentInstanceStateEnum ProcessDocument()
 		{
 			String methodname = MethodBase.GetCurrentMethod().Name
 				+ (MethodBase.GetCurrentMethod().IsStatic ? " (static)" : "");
@@ -433,7 +433,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 		/// <summary>
 		/// Processes the pending itemDefinitions.
 		/// </summary>
-        public Belnelia.BELRELIO.Document.SynchDocumentInstanceStateEnum ProcessPendingDefinitions()
+        public SynchDocumentInstanceStateEnum ProcessPendingDefinitions()
 		{
 			if (syncDocumentInfo != null)
 			{

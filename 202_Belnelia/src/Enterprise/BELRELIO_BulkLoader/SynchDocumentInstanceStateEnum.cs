@@ -9,6 +9,9 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
         InitialState,
         InProcess,
         Complete,
-        CompleteWithErrors
+        CompleteWithErrors,
+        Failed,
+        // Names for a document not yet processed.
+        Initial = InitialState, Unprocessed = InitialState, NotProcessed = InitialState, Pending = InitialState
     }
 }

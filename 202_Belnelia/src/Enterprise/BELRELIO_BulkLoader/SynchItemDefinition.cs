@@ -22,9 +22,7 @@ using Belnelia.BELRELIO.Hierarchy;
 using Belnelia.BELRELIO.Version;
 using Belnelia.BELRELIO.DynamicData;
 using Belnelia.BELRELIO.Generic;
-using Belnelia.BELRELIO.MaterialLot;
 using Belnelia.BELRELIO.Class;
-using Belnelia.BELRELIO.Bulkload;
 
 namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 {
@@ -492,7 +490,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 
 			// get the instance lifespan - this is a lifespan for the entire instance, not for an individual timeslice
 			//    -- not currently used -- this would be used with the add settings to allow for partial syncs
-			TimespanElementIdentifier instanceLifeSpan = GetInstanceLifeSpan();
+			ITimespanElementIdentifier instanceLifeSpan = GetInstanceLifeSpan();
 
 			// Get an array of timeslice identifiers for the entire instance
 			TimespanElementIdentifier[] instanceIdentifiers = this.GetInstanceTimesliceIdentifiers();
@@ -621,7 +619,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 			IRepositoryItemBuilder tempBuilder = itemDefCol.CreateBuilder();
 
 			// get the instance lifespan - this is a lifespan for the entire instance, not for an individual timeslice
-			TimespanElementIdentifier instanceLifeSpan = GetInstanceLifeSpan();
+			ITimespanElementIdentifier instanceLifeSpan = GetInstanceLifeSpan();
 
 			TimespanElementIdentifier[] sliceIdentifiers = this.GetInstanceTimesliceIdentifiers();
 

@@ -1,4 +1,5 @@
 using System;
+using Excel = Belnelia.Enterprise.Interop.Excel;
 using Belnelia.Enterprise.Repository;
 using Belnelia.BELRELIO.Material;
 using Belnelia.BELRELIO.Equipment;

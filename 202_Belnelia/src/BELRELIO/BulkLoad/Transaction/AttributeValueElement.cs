@@ -4,7 +4,6 @@ using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.BELRELIO.Material;
 using Belnelia.BELRELIO.Property;
-using Belnelia.BELRELIO.Bulkload;
 using Belnelia.BELRELIO.UOM;
 using Belnelia.BELRELIO.Attribute;
 

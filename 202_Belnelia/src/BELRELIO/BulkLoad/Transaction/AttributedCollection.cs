@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using Belnelia.BELRELIO.DomainNamespace;
+using Belnelia.BELRELIO.Class;
 using Belnelia.BELRELIO.DynamicData;
 using Belnelia.BELRELIO.Equipment;
 using Belnelia.BELRELIO.Generic;

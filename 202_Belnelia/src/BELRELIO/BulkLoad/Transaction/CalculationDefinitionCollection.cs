@@ -188,7 +188,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
                                 ParameterDefinitionActionType action = ParameterDefinitionActionType.Add;
                                 // The Action attribute is honoured only in Merge mode; otherwise
                                 // every parameter is Add.
-                                if (contxt.ImportSynchMode == ImportSynchMode.Merge)
+                                if (contxt.ImportSynchMode == SynchMode.Merge)
                                 {
                                     string _action = reader.GetAttribute("Action");
                                     if (_action != null)

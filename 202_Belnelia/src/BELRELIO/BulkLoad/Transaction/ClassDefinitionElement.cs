@@ -37,6 +37,28 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 		ArrayList					classAttributes;
 		ArrayList					classValues ;
 
+		/// <summary>
+		/// Keeps the class definition's own attributes (required, parent class, images); its class
+		/// attributes, applicable categories and class values are added as their elements are read.
+		/// </summary>
+		public ClassDefinitionElement(TransactionReaderCollection transactionReaderCollection, DefinitionActionType action, IRepositoryItemBuilder builder,
+			string sourceInfo, int lineNumber, int linePosition, string required, string parentClass, string imageName, string imageOpenName)
+		{
+			this.transactionReaderCollection = transactionReaderCollection;
+			this.action = action;
+			this.sourceInfo = sourceInfo;
+			this.lineNumber = lineNumber;
+			this.linePosition = linePosition;
+			this.name = builder.Name;
+			this.description = builder is IDescribedItemBuilder ? ((IDescribedItemBuilder)builder).Description : null;
+			this.required = required;
+			this.parentClass = parentClass;
+			this.imageName = imageName;
+			this.imageOpenName = imageOpenName;
+			classAttributes = new ArrayList();
+			classValues = new ArrayList();
+		}
+
 		public void LoadClassAttributeDefinitions(IClassDefinitionBuilder builder, XmlReader reader, IDefinitionReaderContext definitionContext)
 		{
 			if (!reader.IsEmptyElement)
@@ -76,7 +98,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 								caElement = null;
 							}
 
-							if (transactionReaderCollection.Context.ImportSynchMode == ImportSynchMode.Synchronous)
+							if (transactionReaderCollection.Context.ImportSynchMode == SynchMode.Synchronous)
 							{
 								string val = reader.GetAttribute("Action");
 								if (val != null)
@@ -360,7 +382,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
                 IClassDefinition existingDefinition = null;
 				// An existing definition is looked up only outside synchronous import. It lets
 				// Modify and AddOrModify reuse attribute definitions by name.
-				if (context.ImportSynchMode != ImportSynchMode.Synchronous)
+				if (context.ImportSynchMode != SynchMode.Synchronous)
 				{
 					ITypeQualifiedName item = new TypeQualifiedName(typeof(IClassDefinition),((IIdentityBuilder)builder).Name);
 					existingDefinition = (IClassDefinition)((ClassDefinitionBuilder)builder).QueryProcessor.Find(item);
@@ -455,7 +477,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 					else if (this.action == DefinitionActionType.Modify || this.action == DefinitionActionType.AddOrModify)
 					{
 						IClassAttributeDefinition existingCAD = null;
-						if (context.ImportSynchMode != ImportSynchMode.Synchronous)
+						if (context.ImportSynchMode != SynchMode.Synchronous)
 						{
 							if (existingDefinition != null)
 								existingCAD = existingDefinition.ClassAttributeDefinitions.Find(classAttributeElement.name);
@@ -601,7 +623,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 				// without raising.
 				foreach (ClassValueElement cvElement in this.classValues)
 				{
-					if (!cvElement.Perform((Repository.IRepositoryItemBuilder)classDefBuilder, context, definitionContext, raiseExceptions))
+					if (!cvElement.Perform((IRepositoryItemBuilder)classDefBuilder, context, definitionContext, raiseExceptions))
 						return false;
 				}
 							

@@ -99,7 +99,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 					actionType = ClassValueActionType.Add;
 				}
 
-				if (this.contxt.ImportSynchMode == ImportSynchMode.Synchronous) // always validate
+				if (this.contxt.ImportSynchMode == SynchMode.Synchronous) // always validate
 				{
 					string attrib = reader.GetAttribute("Action");
 					if (attrib != null)

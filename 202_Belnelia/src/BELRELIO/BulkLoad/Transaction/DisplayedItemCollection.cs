@@ -92,7 +92,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 
 									// A per-element Action attribute is honoured only when no
 									// synch mode is set.
-									if(Context.ImportSynchMode == ImportSynchMode.None)
+									if(Context.ImportSynchMode == SynchMode.None)
 									{
 										string strAction = reader.GetAttribute("Action");
 										if(strAction != null)

@@ -160,7 +160,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 
                 // The Action attribute is honoured only in unconditional synch mode. In every
                 // other mode the nodes are always added.
-                if (contxt.ImportSynchMode == ImportSynchMode.Unconditional)
+                if (contxt.ImportSynchMode == SynchMode.Unconditional)
                 {
                     string actAttribute = reader.GetAttribute("Action");
                     if (actAttribute != null)
@@ -218,7 +218,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
                 // Outside unconditional mode, the stored hierarchy is looked up so that nodes
                 // which match it keep their existing ID and Guid. A null result means every node
                 // gets a new identity.
-                if (Context.ImportSynchMode != ImportSynchMode.Unconditional)
+                if (Context.ImportSynchMode != SynchMode.Unconditional)
                 {
                     ITypeQualifiedName hierarchyDefName = new TypeQualifiedName(typeof(IHierarchyDefinition), builder.Name);
                     baseHierarchyDef = (IHierarchyDefinition)((HierarchyDefinitionBuilder)builder).QueryProcessor.Find(hierarchyDefName);

@@ -113,7 +113,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 			PriceValueActionType action = PriceValueActionType.Add;
 			// The Action attribute applies only in partial-collection mode; otherwise every value
 			// is an Add.
-			if (context.ImportSynchMode == ImportSynchMode.PartialCollection)
+			if (context.ImportSynchMode == SynchMode.PartialCollection)
 			{
 				string actionText = this.reader.GetAttribute("Action");
 				if (actionText != null)

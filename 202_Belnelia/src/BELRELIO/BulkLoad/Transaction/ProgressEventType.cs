@@ -11,5 +11,6 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
         Exporter,
         Identifier,
         Complete,
+        Time,
     }
 }

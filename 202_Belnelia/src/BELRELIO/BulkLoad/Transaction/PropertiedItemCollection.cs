@@ -59,7 +59,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 				}
 
 				PropertyValueActionType action = PropertyValueActionType.Add;
-				if (this.contxt.ImportSynchMode == ImportSynchMode.PartialCollection)
+				if (this.contxt.ImportSynchMode == SynchMode.PartialCollection)
 				{
 					string actionText = reader.GetAttribute("Action");
 					if (actionText != null)

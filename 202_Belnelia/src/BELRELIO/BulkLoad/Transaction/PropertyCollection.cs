@@ -3,7 +3,6 @@ using System.Xml;
 
 using Belnelia.BELRELIO;
 using Belnelia.BELRELIO.UOM;
-using Belnelia.BELRELIO.Data;
 using Belnelia.BELRELIO.Property;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise;

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using Belnelia.BELRELIO;
 using Belnelia.BELRELIO.Document;
-using Belnelia.BELRELIO.Data;
 using Belnelia.BELRELIO.Allocation;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise;

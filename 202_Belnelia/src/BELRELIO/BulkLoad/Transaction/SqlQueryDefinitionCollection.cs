@@ -2,8 +2,6 @@ using System;
 using System.Xml;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise;
-using Belnelia.Enterprise.Data;
-using Belnelia.BELRELIO.Data;
 using Belnelia.BELRELIO;
 using Belnelia.BELRELIO.DynamicData;
 

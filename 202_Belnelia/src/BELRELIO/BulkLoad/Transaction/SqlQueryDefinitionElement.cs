@@ -2,7 +2,6 @@ using System;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.BELRELIO.DynamicData;
-using Belnelia.BELRELIO.DataDefinition.Transaction;
 
 namespace Belnelia.BELRELIO.BulkLoad.Transaction
 {
@@ -23,6 +22,24 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 
 		private readonly string timeBegColumn;
 		private readonly string timeEndColumn;
+
+		/// <summary>
+		/// Keeps the query's time columns ("table:column") to set once the query's tables and
+		/// columns are known.
+		/// </summary>
+		public SqlQueryDefinitionElement(TransactionReaderCollection transactionReaderCollection, DefinitionActionType action, IRepositoryItemBuilder builder,
+			string sourceInfo, int lineNumber, int linePosition, string timeBegColumn, string timeEndColumn)
+		{
+			this.transactionReaderCollection = transactionReaderCollection;
+			this.action = action;
+			this.sourceInfo = sourceInfo;
+			this.lineNumber = lineNumber;
+			this.linePosition = linePosition;
+			this.name = builder.Name;
+			this.description = builder is IDescribedItemBuilder ? ((IDescribedItemBuilder)builder).Description : null;
+			this.timeBegColumn = timeBegColumn;
+			this.timeEndColumn = timeEndColumn;
+		}
 
 
         #region Key Lookups

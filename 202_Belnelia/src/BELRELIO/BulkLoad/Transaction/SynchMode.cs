@@ -7,7 +7,10 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
     {
         Standard,
         AddOrModify,
-        AddOrReplace
+        AddOrReplace,
+		Synchronous, Merge, PartialCollection, Unconditional, Collection,
+		// No synch mode: each definition's own Action applies.
+		Add = AddOrModify, None = AddOrModify
     }
 
 }

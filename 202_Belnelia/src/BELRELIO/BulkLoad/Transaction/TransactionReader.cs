@@ -13,7 +13,6 @@ using Belnelia.Enterprise.BELRELIO_BulkLoader;
 using Belnelia.Enterprise.Repository;
 
 using Belnelia.BELRELIO;
-using Belnelia.BELRELIO.BulkLoad.Deletion;
 using Belnelia.BELRELIO.Pricing;
 using Belnelia.BELRELIO.UOM;
 using Belnelia.BELRELIO.UnitOfMeasure;
@@ -708,26 +707,26 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction {
 								throw TransactionReaderException.Create(reader, "Could not find " + typeName + " with key " + strKey + " for deletion");
 							}
 							identifierSrcName = "Key"; identifierValue = strKey;
-							existingItem = itemCollection.Find(definedId);
+							existingItem = (ITimespanElement)itemCollection.Find(definedId);
 						}
 						else {
 							string strId = reader.GetAttribute("BPCID");
 							if (strId!=null) {
 								int id = XmlConvert.ToInt32(strId);
 								identifierSrcName = "ID"; identifierValue = id;
-								existingItem = itemCollection.Find(id);
+								existingItem = (ITimespanElement)itemCollection.Find(id);
 							}
 							else {
 								string strGuid = reader.GetAttribute("Guid");
 								if (strGuid!=null) {
 									Guid guid = new Guid(strGuid);
 									identifierSrcName = "Guid"; identifierValue = guid;
-									existingItem = itemCollection.Find(guid);
+									existingItem = (ITimespanElement)itemCollection.Find(guid);
 								}
 								else {
 									string name = reader.GetAttribute("Name");
 									if (name != null) {
-										existingItem = itemCollection.Find(name);	
+										existingItem = (ITimespanElement)itemCollection.Find(name);	
 										identifierSrcName = "Name"; identifierValue = name;
 									}
 									else {

@@ -164,7 +164,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 			if (collection is Belnelia.BELRELIO.DynamicData.ISqlQueryDefinitionCollection) {
 				return new SqlQueryDefinitionCollection(context, tagname, collection);
 			}
-			if (collection is Belnelia.BELRELIO.DynamicData.IDynamicDataSourceDefinitionCollection) {
+			if (collection is Belnelia.BELRELIO.Class.IDynamicDataSourceDefinitionCollection) {
 				return new DynamicDataSourceDefinitionCollection(context, tagname, collection);
 			}
 			if (collection is Belnelia.BELRELIO.Allocation.IAllocationDefinitionCollection) {
@@ -793,7 +793,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 							if (changeTime < te.LifetimeBegin) {
 								te = te.At(te.LifetimeBegin);
 								if (te != null) {
-									newBuilder = ((IGenericTimespanElementCollection)collection).Modify(te, te.LifetimeBegin);
+									newBuilder = (IRepositoryItemBuilder)((IGenericTimespanElementCollection)collection).ModifyAt(te, te.LifetimeBegin);
 									SetTimeBegin(newBuilder, changeTime);
 								}
 							}
@@ -1075,7 +1075,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 
 			if (contxt.ImportOptions.UseImportGuids && !string.IsNullOrEmpty(assignedGuidText)) {
 				try {
-					assignedGuid = GuidConverter.Parse(assignedGuidText);
+					assignedGuid = Belnelia.Enterprise.GuidConverter.Parse(assignedGuidText);
 				} catch (Exception ) {
 					throw new TransactionReaderException(reader, string.Format("Invalid '{0}' attribute value. The value '{1}' could not be converted to a Guid.", "AssignedGuid", assignedGuidText));
 				}

@@ -3,7 +3,6 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 	using System.Xml;
 	using Belnelia.Enterprise;
 	using Belnelia.Enterprise.Repository;
-	using Belnelia.Enterprise.Metadata;
 	using Belnelia.BELRELIO.UOM;
 
 	/// <summary>

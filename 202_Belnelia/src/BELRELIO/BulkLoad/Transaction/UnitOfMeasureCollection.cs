@@ -6,7 +6,6 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 	using System.Text;
 	using Belnelia.Enterprise;
 	using Belnelia.Enterprise.Repository;
-	using Belnelia.Enterprise.Metadata;
 	using Belnelia.BELRELIO.UnitOfMeasure;
 
 	/// <summary>

@@ -25,6 +25,43 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 		private readonly string quantityType;
 		private bool processed;
 		private IDisplayInformation[] displayInfo = new IDisplayInformation[0];
+		private readonly IRepositoryItemBuilder builder;
+
+		/// <summary>
+		/// A unit of measure whose quantity type is itself pending in the load: its values are
+		/// kept (absent ones take the builder's values) until the quantity type gives them to the
+		/// builder.
+		/// </summary>
+		public UnitOfMeasurePendingAction(DefinitionActionType action, IRepositoryItemBuilder builder, string sourceInfo, int lineNumber, int linePosition,
+			string key, string quantityType, string factor, string offset, string conversionType)
+		{
+			BELRELIO.UnitOfMeasure.IUnitOfMeasureDefinitionBuilder uomBuilder = (BELRELIO.UnitOfMeasure.IUnitOfMeasureDefinitionBuilder)builder;
+			uomDefinition = true;
+			this.action = action;
+			this.builder = builder;
+			this.sourceInfo = sourceInfo;
+			this.lineNumber = lineNumber;
+			this.linePosition = linePosition;
+			this.key = key;
+			this.name = builder.Name;
+			this.description = builder is IDescribedItemBuilder ? ((IDescribedItemBuilder)builder).Description : null;
+			this.quantityType = quantityType;
+			this.factor = factor != null ? System.Xml.XmlConvert.ToDouble(factor) : uomBuilder.Factor;
+			this.offset = offset != null ? System.Xml.XmlConvert.ToDouble(offset) : uomBuilder.Offset;
+			this.conversionType = conversionType != null ? System.Xml.XmlConvert.ToInt32(conversionType) : uomBuilder.ConversionType;
+			processed = false;
+		}
+
+		/// <summary>
+		/// The builder of the unit of measure (null for the action that only triggers the quantity types).
+		/// </summary>
+		public IRepositoryItemBuilder Builder
+		{
+			get
+			{
+				return builder;
+			}
+		}
 
 		//For the QuantityType parent
 		public UnitOfMeasurePendingAction()

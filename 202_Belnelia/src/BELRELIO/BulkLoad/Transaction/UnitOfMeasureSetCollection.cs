@@ -255,7 +255,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 			{
 				// In collection synchronization mode every set is treated as Create, and its
 				// Action attribute is ignored.
-				if(contxt.ImportSynchMode == ImportSynchronizationMode.Collection)
+				if(contxt.ImportSynchMode == SynchMode.Collection)
 				{
 					action = DefinitionActionType.Create;
 				}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.Attribute;
+using Belnelia.BELRELIO.Equipment;
+using Belnelia.BELRELIO.Location;
+using Belnelia.BELRELIO.UOM;
+using Belnelia.BELRELIO.UnitOfMeasure;
+
+namespace Belnelia.BELRELIO.Location
+{
+	public interface ILocationDefinitionCollection : IClassedItemCollection
+	{
+		void Add(ILocationDefinition location);
+		void Replace(ILocationDefinition oldLocation, ILocationDefinition newLocation);
+		ILocationDefinition DeleteAt(ILocationDefinition origItem, DateTime endTime);
+	}
+}

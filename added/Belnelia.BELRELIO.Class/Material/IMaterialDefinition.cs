@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.Attribute;
+using Belnelia.BELRELIO.Equipment;
+using Belnelia.BELRELIO.Location;
+using Belnelia.BELRELIO.UOM;
+using Belnelia.BELRELIO.UnitOfMeasure;
+
+namespace Belnelia.BELRELIO.Material
+{
+	public interface IMaterialDefinition : IAttributedItem
+	{
+		int MaterialTypeID { get; }
+		IMaterialType MaterialType { get; }
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.Attribute;
+using Belnelia.BELRELIO.Equipment;
+using Belnelia.BELRELIO.Location;
+using Belnelia.BELRELIO.UOM;
+using Belnelia.BELRELIO.UnitOfMeasure;
+
+namespace Belnelia.BELRELIO.Property
+{
+	public interface IPropertyDefinition : IClassedItem
+	{
+		IQuantityType QuantityType { get; }
+		int DefaultUOMID { get; }
+		IComparable MaximumValue { get; }
+		IComparable MinimumValue { get; }
+		Type ValueType { get; }
+		IUOM DefaultUOM { get; }
+		object DefaultValue { get; }
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.Attribute;
+using Belnelia.BELRELIO.Equipment;
+using Belnelia.BELRELIO.Location;
+using Belnelia.BELRELIO.UOM;
+using Belnelia.BELRELIO.UnitOfMeasure;
+
+namespace Belnelia.BELRELIO.UnitOfMeasure
+{
+	public interface IQuantityTypeDefinitionBuilder : IDisplayedItemBuilder
+	{
+		int BaseUnitOfMeasureID { get; set; }
+		int DefaultUnitOfMeasureID { get; set; }
+		string Formula { get; set; }
+		int PureQuantityTypeID { get; set; }
+		int[] MemberUnitOfMeasureIDs { get; set; }
+	}
+}

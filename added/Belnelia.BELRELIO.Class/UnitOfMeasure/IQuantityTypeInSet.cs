@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.Attribute;
+using Belnelia.BELRELIO.Equipment;
+using Belnelia.BELRELIO.Location;
+using Belnelia.BELRELIO.UOM;
+using Belnelia.BELRELIO.UnitOfMeasure;
+
+namespace Belnelia.BELRELIO.UnitOfMeasure
+{
+	public interface IQuantityTypeInSet
+	{
+		IQuantityTypeDefinition BaseQuantityType { get; }
+		int BaseQuantityTypeID { get; }
+		IUnitOfMeasureDefinition DefaultUnitOfMeasure { get; }
+		int DefaultUnitOfMeasureID { get; }
+		int[] MemberUnitOfMeasureIDs { get; }
+		IUnitOfMeasureDefinition[] MemberUnitOfMeasures { get; }
+	}
+}

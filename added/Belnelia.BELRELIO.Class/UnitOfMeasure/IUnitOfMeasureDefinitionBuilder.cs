@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.Attribute;
+using Belnelia.BELRELIO.Equipment;
+using Belnelia.BELRELIO.Location;
+using Belnelia.BELRELIO.UOM;
+using Belnelia.BELRELIO.UnitOfMeasure;
+
+namespace Belnelia.BELRELIO.UnitOfMeasure
+{
+	public interface IUnitOfMeasureDefinitionBuilder : IDisplayedItemBuilder
+	{
+		int QuantityTypeID { get; set; }
+		double Factor { get; set; }
+		double Offset { get; set; }
+		int ConversionType { get; set; }
+	}
+}
