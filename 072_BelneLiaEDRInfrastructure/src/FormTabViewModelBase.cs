@@ -84,21 +84,26 @@ namespace BelneLia.EDR.Infrastructure
 
         public string TabCaption
         {
-            get
-            {
-                if (App != null && !string.IsNullOrEmpty(TabCaptionKey))
-                {
-                    string key = TabCaptionKey;
-                    bool isResult = false;
-                    string caption = App.GetCaption(ref key, ref isResult) as string;
-                    if (!string.IsNullOrEmpty(caption))
-                    {
-                        return caption;
-                    }
-                }
+            get { return GetTabCaption(App); }
+        }
 
-                return TabCaptionDefault;
+        /// <summary>
+        /// The caption the application gives TabCaptionKey, else TabCaptionDefault.
+        /// </summary>
+        public string GetTabCaption(IATVApp app)
+        {
+            if (app != null && !string.IsNullOrEmpty(TabCaptionKey))
+            {
+                string key = TabCaptionKey;
+                bool isResult = false;
+                string caption = app.GetCaption(ref key, ref isResult) as string;
+                if (!string.IsNullOrEmpty(caption))
+                {
+                    return caption;
+                }
             }
+
+            return TabCaptionDefault;
         }
 
         /// <summary>

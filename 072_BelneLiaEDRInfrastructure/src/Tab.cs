@@ -17,6 +17,7 @@ namespace BelneLia.EDR.Infrastructure
         private bool m_TabIsEnabled = true;
         private Visibility m_TabVisibility = Visibility.Visible;
         private bool m_IsComplete = true;
+        private Visibility m_TearOffVisibility = Visibility.Visible;
 
         public Tab(FrameworkElement view, FormTabViewModelBase tabViewModel, TabItemLayouts layout)
         {
@@ -55,6 +56,15 @@ namespace BelneLia.EDR.Infrastructure
         {
             get { return m_TabVisibility; }
             set { m_TabVisibility = value; Notify("TabVisibility"); }
+        }
+
+        /// <summary>
+        /// Whether the tab offers to be torn off into its own window.
+        /// </summary>
+        public Visibility TearOffVisibility
+        {
+            get { return m_TearOffVisibility; }
+            set { m_TearOffVisibility = value; Notify("TearOffVisibility"); }
         }
 
         public bool IsComplete

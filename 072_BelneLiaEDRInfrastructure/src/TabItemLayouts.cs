@@ -9,6 +9,6 @@ namespace BelneLia.EDR.Infrastructure
         Fill = 1,
         Zone2FillWidth = Fill,
         DesiredWidthStretched = Fill, FullSize = Fill, Large = Fill, PictureTile = Fill, GRID = Fill,
-        NotSpecified = Normal, AlwaysShowTabName = Normal, WrapInScrollViewer = Normal, SimpleKIPlusIcon = Normal, TEXTBOX = Normal
+        NotSpecified = Normal, AlwaysShowTabName = Normal, WrapInScrollViewer = Normal, SimpleKIPlusIcon = Normal, TEXTBOX = Normal, Scrollable = Normal, AlwaysOnScreen = Normal
     }
 }

@@ -64,7 +64,9 @@ namespace BelneLia.Visualisation.Controls.Plot
         Axis,
         Normal = Data,
         Line = Axis,
-        ValueX = Axis
+        ValueX = Axis,
+        Vertical = Axis,
+        Cross = Axis
     }
 
     public enum PlotSelectedElementType
@@ -174,6 +176,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         Bottom = X,
         Left = Y,
         ZoomableXAxis = XMask,
+        BottomFirst = X,
+        LeftFirst = Y,
     }
 
 
@@ -241,6 +245,12 @@ namespace BelneLia.Visualisation.Controls.Plot
         Square = 0x06,
         TriangleUp = 0x07,
         TriangleDown = 0x08,
+        Star = 0x09,
+        Tee = 0x0A,
+        LongTee = 0x0B,
+        Hexagon = 0x0C,
+        Arrow = 0x0D,
+        Triangle = TriangleUp,
 
         /// <summary>
         /// Covers values 0x00 to 0x0F, so there is room for shape numbers up to 15 before they
@@ -322,7 +332,10 @@ namespace BelneLia.Visualisation.Controls.Plot
         Cursor = MajorTicks | MinorTicks,
         Line = Edge,
         MajorTickLine = MajorTicks,
-        TickMarks = MajorTicks | MinorTicks
+        TickMarks = MajorTicks | MinorTicks,
+        Label = Labels,
+        MajorGrid = MajorGridLines,
+        MinorGrid = MinorGridLines
     }
 
     public enum LabelOrientation

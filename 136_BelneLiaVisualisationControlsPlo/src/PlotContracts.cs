@@ -19,6 +19,7 @@ namespace BelneLia.Visualisation.Controls.Plot
         IGraphLayout GraphLayout { get; }
         bool Is3D { get; }
         IDataSeries NewDataSeries();
+        void DeleteDataSeries(IDataSeries dataSeries);
         IGraphScooter NewScooter();
         IGraphSlice NewSlice();
         IGraphScooterCollection ScooterCollection { get; }
@@ -37,6 +38,7 @@ namespace BelneLia.Visualisation.Controls.Plot
         object AxisGroup { get; set; }
         IAxisRanges AxisRanges { get; }
         IPlotDataSource DataSource { get; set; }
+        object Tag { get; set; }
         PlotDataSourceType DataSourceType { get; set; }
         IDataPoint ExtensionPoint { get; set; }
         Brush FillBrush { get; set; }

@@ -27,7 +27,13 @@ namespace BelneLia.Visualisation.Controls.Plot
         BottomLeft = Bottom | Left,
         BottomCenter = Bottom | Centre,
         BottomRight = Bottom | Right,
-        LeftMiddle = Left | Middle
+        LeftMiddle = Left | Middle,
+        LeftAnchored = Left,
+        CenterAnchored = Centre,
+        RightAnchored = Right,
+        TopAnchored = Top,
+        MiddleAnchored = Middle,
+        BottomAnchored = Bottom
     }
 
     /// <summary>
@@ -53,7 +59,9 @@ namespace BelneLia.Visualisation.Controls.Plot
         RightMiddle = VerticalMask | BottomOrRightMask | 0x02,
         RightBottom = VerticalMask | BottomOrRightMask | 0x03,
 
-        WithAxisLabel = TopMiddle
+        WithAxisLabel = TopMiddle,
+        GraphTop = TopMiddle,
+        NoTitle = NotVisible
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 using BelneLia.EDR.Components.UtilityForms;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
+using BelneLia.EDR.Infrastructure.CommonTools;
 using ATVInterfacesVB;
 using System;
 using System.Windows;

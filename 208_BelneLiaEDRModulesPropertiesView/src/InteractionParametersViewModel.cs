@@ -2,7 +2,6 @@ using System;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.Enums;
 using BelneLia.EDR.Infrastructure;
 using Microsoft.Practices.Unity;
 using BelneLia.EDR.Modules.PropertiesViews.ControlViewModels;

@@ -3,7 +3,6 @@ using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.Enums;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonTools;
 using Microsoft.Practices.Unity;

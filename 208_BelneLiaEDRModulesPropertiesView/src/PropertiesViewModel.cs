@@ -5,9 +5,6 @@ using BelneLia.EDR.Infrastructure.CommonTools;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Modules.PropertiesViews.ControlViewModels;
 using Microsoft.Practices.Unity;
-using BelneLia.EDR.Infrastructure.EventAggregation.WPF;
-using BelneLia.EDR.Infrastructure.EventAggregation.WPF.CashedEvents;
-using BelneLia.EDR.Infrastructure.Enums;
 
 namespace BelneLia.EDR.Modules.PropertiesViews
 {

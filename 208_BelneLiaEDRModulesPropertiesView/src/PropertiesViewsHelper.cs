@@ -16,13 +16,12 @@ using Microsoft.Practices.Unity;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
 using BelneLia.HtmlHelp.HelpIntegration;
-using BelneLia.HtmlHelp.HelpIntegration.Factory;
 
 #endregion
 
 namespace BelneLia.EDR.Modules.PropertiesViews
 {
-	public class PropertiesViewsHelper
+	public partial class PropertiesViewsHelper
 	{
 		#region public members definition
 

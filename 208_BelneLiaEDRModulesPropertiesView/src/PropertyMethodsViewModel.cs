@@ -1,8 +1,8 @@
 using BelneLia.EDR.Components.UtilityForms.Base;
+using RelayCommand = BelneLia.EDR.Infrastructure.CommonViewModel.RelayCommand;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Events;
-using BelneLia.EDR.Infrastructure.Services;
 using BelneLia.EDR.Modules.PropertiesViews.ControlViewModels;
 using Microsoft.Practices.Unity;
 using System;
@@ -160,8 +160,8 @@ namespace BelneLia.EDR.Modules.PropertiesViews
 
         public override void LoadLanguage(ATVInterfacesVB.IATVApp pApp)
         {
-            JaldevikPropHeader = App.ATVService.GetLabel(App.Name, "JALDEVIKDatabank", App.Language);
-            AspenPropHeader = App.ATVService.GetLabel(App.Name, "CalvoVanDatabank", App.Language);
+            JaldevikPropHeader = (App.ATVService as ATVInterfacesVB.IATVService).GetLabel(App.Name, "JALDEVIKDatabank", App.Language);
+            AspenPropHeader = (App.ATVService as ATVInterfacesVB.IATVService).GetLabel(App.Name, "CalvoVanDatabank", App.Language);
             ThermoAdvancedOptCaption = PropertiesViewsHelper.GetCaption("Advanced (Check this box to specify individual pahse models)", App.Language);
             ThermoVaporPhaseModelCaption = PropertiesViewsHelper.GetCaption("Vapour Phase Model", App.Language);
             ThermoLiquidPhaseModelCaption = PropertiesViewsHelper.GetCaption("Liquid Phase Model", App.Language);

@@ -22,7 +22,8 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         Left = CaptionOnLeft, LEFT = CaptionOnLeft, eLeft = CaptionOnLeft, CaptionLeft = CaptionOnLeft, CapOnLeft = CaptionOnLeft, BeforeControl = CaptionOnLeft, LabelTextbox = CaptionOnLeft, VisibilityRight = CaptionOnLeft,
         Default = CaptionOnLeft, Normal = CaptionOnLeft, Regular = CaptionOnLeft, Visible = CaptionOnLeft, visible = CaptionOnLeft, Show = CaptionOnLeft, show_static = CaptionOnLeft, CaptionVisible = CaptionOnLeft,
         CaptionVisibilityVisible = CaptionOnLeft, CaptionOn = CaptionOnLeft, Caption = CaptionOnLeft, CBCaption = CaptionOnLeft, WithCaption = CaptionOnLeft, Yes = CaptionOnLeft, Auto = CaptionOnLeft, ViewDefault = CaptionOnLeft,
-        DefaultColours = CaptionOnLeft, EDR = CaptionOnLeft, FixedCaption = CaptionOnLeft, Half = CaptionOnLeft, Short = CaptionOnLeft, visAutoWithTextBoxColor = CaptionOnLeft, Embedded = CaptionOnLeft, Text = CaptionOnLeft
+        DefaultColours = CaptionOnLeft, EDR = CaptionOnLeft, FixedCaption = CaptionOnLeft, Half = CaptionOnLeft, Short = CaptionOnLeft, visAutoWithTextBoxColor = CaptionOnLeft, Embedded = CaptionOnLeft, Text = CaptionOnLeft,
+        UomOnly = NoCaption
     }
 
     /// <summary>

@@ -25,6 +25,9 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
     public enum PropertyViewTypes
     {
         Composition,
-        Property
+        Property,
+        Physical = Property,
+        PropertyView = Property,
+        CompositionView = Composition
     }
 }

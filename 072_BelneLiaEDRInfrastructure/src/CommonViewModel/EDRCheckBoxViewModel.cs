@@ -16,6 +16,11 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
         {
         }
 
+        /// <summary>
+        /// Raised when the box is checked or unchecked.
+        /// </summary>
+        public event System.EventHandler<ValueChangedEventArgs> Click;
+
         public bool IsChecked
         {
             get { return TextValue == "1"; }
@@ -23,8 +28,13 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
             {
                 if (value != IsChecked)
                 {
+                    string oldValue = TextValue;
                     WriteValue(value ? "1" : "0", true);
                     NotifyPropertyChanged("IsChecked");
+                    if (Click != null)
+                    {
+                        Click(this, new ValueChangedEventArgs(oldValue, TextValue));
+                    }
                 }
             }
         }

@@ -11,6 +11,9 @@ namespace BelneLia.EDR.Infrastructure.ErrorReporter
         Error = 2,
         Debug = 3,
         Exception = 4,
-        Critical = Error
+        Critical = Error,
+        Info = Information,
+        LogOnly = Information,
+        Confirmation = Warning
     }
 }

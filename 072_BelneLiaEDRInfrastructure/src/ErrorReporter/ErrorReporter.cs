@@ -8,7 +8,7 @@ namespace BelneLia.EDR.Infrastructure.ErrorReporter
 	/// Central reporting point: each message can go to a message box, the console and the log,
 	/// chosen separately per call.
 	/// </summary>
-	public class ErrorReporter
+	public partial class ErrorReporter
 	{
 		/// <summary>
 		/// Default console filter: debug output is hidden, and everything else is shown.

@@ -1,6 +1,5 @@
 using BelneLia.EDR.ATVThermoInfo;
 using BelneLia.EDR.Infrastructure.ErrorReporter;
-using ATVInterfaces;
 using ATVInterfacesVB;
 using System;
 using System.Collections.Generic;

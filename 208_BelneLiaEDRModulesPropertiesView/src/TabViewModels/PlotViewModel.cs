@@ -16,7 +16,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.TabViewModels
     /// Builds the graph for one stream. It plots the ticked x and y variables, with one line per
     /// non-empty pressure reference, and publishes the result through MyGraph.
     /// </summary>
-    public class PlotViewModel : INotifyPropertyChanged
+    public partial class PlotViewModel : INotifyPropertyChanged
     {
 
         #region Property Graph and Collection of Points

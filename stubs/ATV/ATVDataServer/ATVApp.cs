@@ -8,7 +8,7 @@ using ATVInterfacesVB;
 
 namespace ATVDataServer
 {
-    public class ATVApp : IATVApp
+    public partial class ATVApp : IATVApp
     {
         private readonly ATVService service;
         private int helpId;
@@ -119,7 +119,7 @@ namespace ATVDataServer
             return service.GetDescription(Name, key, Language, isResult);
         }
 
-        public object GetCaptionByValue(string key, bool isResult)
+        public string GetCaptionByValue(string key, bool isResult)
         {
             return service.GetCaption(Name, key, Language, isResult);
         }
@@ -249,7 +249,7 @@ namespace ATVDataServer
     }
 
     /// <summary>Arrays by name; a name not held gives null.</summary>
-    public class ATVArrays : IATVArrays
+    public partial class ATVArrays : IATVArrays
     {
         private readonly Dictionary<string, IATVArray> items = new Dictionary<string, IATVArray>(StringComparer.OrdinalIgnoreCase);
 
@@ -271,7 +271,7 @@ namespace ATVDataServer
         public IEnumerator GetEnumerator() { return items.Values.GetEnumerator(); }
     }
 
-    public class ATVObjects : IATVObjects
+    public partial class ATVObjects : IATVObjects
     {
         private readonly Dictionary<string, IATVObject> items = new Dictionary<string, IATVObject>();
 

@@ -7,7 +7,7 @@ using ATVInterfacesVB;
 
 namespace ATVDataServer
 {
-    public class ATVArray : IATVArray
+    public partial class ATVArray : IATVArray
     {
         /// <summary>The kinds of array (Category).</summary>
         public static class Categories

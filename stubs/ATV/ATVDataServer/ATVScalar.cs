@@ -7,7 +7,7 @@ using ATVInterfacesVB;
 
 namespace ATVDataServer
 {
-    public class ATVScalar : IATVScalar
+    public partial class ATVScalar : IATVScalar
     {
         private readonly List<object> controls = new List<object>();
         private string value = string.Empty;

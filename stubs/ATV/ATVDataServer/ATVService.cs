@@ -8,7 +8,7 @@ using ATVInterfacesVB;
 
 namespace ATVDataServer
 {
-    public class ATVService : IATVService
+    public partial class ATVService : IATVService
     {
         public enum StartUpModes
         {

@@ -6,7 +6,7 @@ using System.Collections;
 namespace ATVInterfacesVB
 {
     /// <summary>One application (case) of the engine: its variables by name.</summary>
-    public interface IATVApp
+    public partial interface IATVApp
     {
         delegate void RunFinishedEventHandler();
 
@@ -26,7 +26,7 @@ namespace ATVInterfacesVB
         short UomSet { get; set; }
         bool IsDirty { get; set; }
         string RunID { get; }
-        short NumberOfStreams { get; }
+        short NumberOfStreams { get; set; }
         IATVObjects Objects { get; }
         IATVScalars Scalars { get; }
         IATVArrays Arrays { get; }
@@ -44,7 +44,7 @@ namespace ATVInterfacesVB
         object GetCaption(ref string key, ref string isResult);
         object GetDescription(ref string key, bool isResult);
         object GetDescriptionByValue(string key, bool isResult);
-        object GetCaptionByValue(string key, bool isResult);
+        string GetCaptionByValue(string key, bool isResult);
 
         /// <summary>Whether the last run left results.</summary>
         bool HasResults { get; }
@@ -70,7 +70,7 @@ namespace ATVInterfacesVB
     }
 
     /// <summary>The arrays of an application, by name.</summary>
-    public interface IATVArrays : IEnumerable
+    public partial interface IATVArrays : IEnumerable
     {
         IATVArray this[object name] { get; }
         int Count { get; }
@@ -79,7 +79,7 @@ namespace ATVInterfacesVB
     }
 
     /// <summary>Objects an application keeps besides its variables.</summary>
-    public interface IATVObjects
+    public partial interface IATVObjects
     {
         IATVObject this[string name] { get; }
     }
@@ -90,7 +90,7 @@ namespace ATVInterfacesVB
     }
 
     /// <summary>One value of the engine with its unit, state and the controls showing it.</summary>
-    public interface IATVScalar
+    public partial interface IATVScalar
     {
         string VName { get; }
         string VType { get; }
@@ -124,7 +124,7 @@ namespace ATVInterfacesVB
     }
 
     /// <summary>An array of the engine: elements by index, in sets of SizePerSet, sets in streams.</summary>
-    public interface IATVArray
+    public partial interface IATVArray
     {
         string VName { get; }
         string Name { get; }
@@ -202,7 +202,7 @@ namespace ATVInterfacesVB
     }
 
     /// <summary>The engine's services: units, option lists, captions, limits and help.</summary>
-    public interface IATVService
+    public partial interface IATVService
     {
         bool ConvertPQValue { get; set; }
         short Language { get; }

@@ -1,20 +1,20 @@
 // Stand-in for BelneLia.EDR.ATVThermoInfo.ATVInfoContainer: the thermodynamic model files an application's stream uses,
-// by kind ("VaporFile", "LiquidFile"...); a kind not set reads as empty.
+// by kind ("VaporFile", "LiquidFile"...) and their list positions ("VaporIdx"...); a kind not set reads as empty.
 using System.Collections.Generic;
 
 namespace BelneLia.EDR.ATVThermoInfo
 {
-    public class ATVInfoContainer
+    public partial class ATVInfoContainer
     {
         public ModelNames myModelName { get; } = new ModelNames();
 
-        public class ModelNames
+        public partial class ModelNames
         {
-            private readonly Dictionary<string, string> names = new Dictionary<string, string>();
+            private readonly Dictionary<string, object> names = new Dictionary<string, object>();
 
-            public string this[string kind]
+            public object this[string kind]
             {
-                get { string name; return names.TryGetValue(kind, out name) ? name : string.Empty; }
+                get { object name; return names.TryGetValue(kind, out name) ? name : string.Empty; }
                 set { names[kind] = value ?? string.Empty; }
             }
         }

@@ -3,7 +3,7 @@ using System.Windows.Input;
 
 namespace Infragistics.Windows.DataPresenter
 {
-    public static class DataPresenterCommands
+    public static partial class DataPresenterCommands
     {
         public static readonly RoutedCommand CellLeft = new RoutedCommand("CellLeft", typeof(DataPresenterCommands));
         public static readonly RoutedCommand CellRight = new RoutedCommand("CellRight", typeof(DataPresenterCommands));
@@ -13,6 +13,11 @@ namespace Infragistics.Windows.DataPresenter
 
         internal static bool Execute(DataPresenterBase grid, RoutedCommand command)
         {
+            if (command == Copy || command == Paste || command == FixRecordTop || command == UnfixRecord)
+            {
+                return Execute(grid, command, null);
+            }
+
             Cell cell = grid.ActiveCell;
             if (cell == null)
             {

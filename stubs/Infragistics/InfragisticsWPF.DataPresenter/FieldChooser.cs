@@ -5,7 +5,7 @@ using System.Windows.Controls;
 
 namespace Infragistics.Windows.DataPresenter
 {
-    public class FieldChooser : Control
+    public partial class FieldChooser : Control
     {
         public ObservableCollection<FieldChooserFilter> FieldFilters { get; } = new ObservableCollection<FieldChooserFilter>();
         public ObservableCollection<FieldChooserGroup> FieldGroups { get; } = new ObservableCollection<FieldChooserGroup>();

@@ -6,16 +6,16 @@ using System.Windows.Controls;
 
 namespace Infragistics.Windows.DataPresenter
 {
-    public class FieldLayout
+    public partial class FieldLayout
     {
         public FieldLayout()
         {
-            Fields = new FieldCollection();
+            Fields = new FieldCollection { Owner = this };
             Settings = new FieldLayoutSettings();
             FieldSettings = new FieldSettings();
         }
 
-        public FieldCollection Fields { get; private set; }
+        public FieldCollection Fields { get; set; }
 
         public FieldLayoutSettings Settings { get; set; }
 
@@ -29,7 +29,7 @@ namespace Infragistics.Windows.DataPresenter
     }
 
     /// <summary>The sizes a field ends up with once laid out (its set sizes here).</summary>
-    public class FieldItem : DependencyObject
+    public partial class FieldItem : DependencyObject
     {
         public double LabelWidthResolved { get { return ResolvedSettings.LabelWidth; } }
 
@@ -42,7 +42,7 @@ namespace Infragistics.Windows.DataPresenter
         internal virtual FieldSettings ResolvedSettings { get { return new FieldSettings(); } }
     }
 
-    public class Field : FieldItem
+    public partial class Field : FieldItem
     {
         public static readonly DependencyProperty LabelProperty = DependencyProperty.Register("Label", typeof(object), typeof(Field));
 
@@ -72,8 +72,6 @@ namespace Infragistics.Windows.DataPresenter
 
         internal override FieldSettings ResolvedSettings { get { return Settings; } }
 
-        public object Tag { get; set; }
-
         public Visibility Visibility { get; set; }
 
         public FieldLength Width { get; set; }
@@ -82,11 +80,11 @@ namespace Infragistics.Windows.DataPresenter
     }
 
     /// <summary>A field not bound to a property of the records, e.g. a group header above fields.</summary>
-    public class UnboundField : Field
+    public partial class UnboundField : Field
     {
     }
 
-    public class FieldCollection : Collection<Field>
+    public partial class FieldCollection : Collection<Field>
     {
         public Field this[string name]
         {
@@ -107,6 +105,7 @@ namespace Infragistics.Windows.DataPresenter
         protected override void InsertItem(int index, Field item)
         {
             base.InsertItem(index, item);
+            item.Owner = Owner;
             for (int i = 0; i < Count; i++)
             {
                 this[i].Index = i;
@@ -114,7 +113,7 @@ namespace Infragistics.Windows.DataPresenter
         }
     }
 
-    public struct FieldLength
+    public partial struct FieldLength
     {
         public FieldLength(double value)
             : this()

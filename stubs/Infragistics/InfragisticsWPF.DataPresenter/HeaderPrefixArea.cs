@@ -3,7 +3,7 @@ using System.Windows.Controls;
 
 namespace Infragistics.Windows.DataPresenter
 {
-    public class HeaderPrefixArea : Control
+    public partial class HeaderPrefixArea : Control
     {
     }
 }

@@ -10,7 +10,7 @@ namespace Infragistics.Windows.DataPresenter
 
     public enum CellClickAction { Default, EnterEditModeIfAllowed, SelectCell, SelectRecord }
 
-    public enum AllowFieldMoving { Default, No, Yes, WithinLogicalRow, WithinLogicalColumn }
+    public enum AllowFieldMoving { Default, No, Yes, WithinLogicalRow, WithinLogicalColumn, NotAllowed = No }
 
     public enum DataRecordSizingMode { Default, Fixed, IndividuallySizable, SizedToContentAndFixed, SizedToContentAndIndividuallySizable }
 

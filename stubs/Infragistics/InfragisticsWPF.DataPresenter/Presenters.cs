@@ -4,7 +4,7 @@ using System.Windows.Controls;
 
 namespace Infragistics.Windows.DataPresenter
 {
-    public class CellValuePresenter : ContentControl
+    public partial class CellValuePresenter : ContentControl
     {
         public Field Field { get; set; }
 
@@ -50,7 +50,7 @@ namespace Infragistics.Windows.DataPresenter
         }
     }
 
-    public class LabelPresenter : DataItemPresenter
+    public partial class LabelPresenter : DataItemPresenter
     {
         public Field Field { get; set; }
     }

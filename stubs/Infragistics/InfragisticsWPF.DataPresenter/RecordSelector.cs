@@ -4,7 +4,7 @@ using System.Windows.Controls;
 
 namespace Infragistics.Windows.DataPresenter
 {
-    public class RecordSelector : Control
+    public partial class RecordSelector : Control
     {
         public Record Record { get; set; }
 

@@ -6,7 +6,7 @@ using System.Reflection;
 
 namespace Infragistics.Windows.DataPresenter
 {
-    public class Record
+    public partial class Record
     {
         internal Record(DataPresenterBase dataPresenter, FieldLayout fieldLayout, int index)
         {
@@ -28,7 +28,7 @@ namespace Infragistics.Windows.DataPresenter
         public System.Windows.Visibility Visibility { get; set; }
     }
 
-    public class DataRecord : Record
+    public partial class DataRecord : Record
     {
         internal DataRecord(DataPresenterBase dataPresenter, FieldLayout fieldLayout, object dataItem, int index)
             : base(dataPresenter, fieldLayout, index)
@@ -55,7 +55,7 @@ namespace Infragistics.Windows.DataPresenter
         }
     }
 
-    public class RecordCollection : Collection<Record>
+    public partial class RecordCollection : ObservableCollection<Record>
     {
     }
 
@@ -83,7 +83,7 @@ namespace Infragistics.Windows.DataPresenter
         }
     }
 
-    public class Cell
+    public partial class Cell
     {
         internal Cell(DataRecord record, Field field)
         {

@@ -12,7 +12,7 @@ using Infragistics.Windows.DataPresenter.Events;
 
 namespace Infragistics.Windows.DataPresenter
 {
-    public class DataPresenterBase : Control
+    public partial class DataPresenterBase : Control
     {
         public static readonly DependencyProperty DataSourceProperty = DependencyProperty.Register(
             "DataSource", typeof(IEnumerable), typeof(DataPresenterBase), new FrameworkPropertyMetadata(null, OnDataSourceChanged));
@@ -62,6 +62,7 @@ namespace Infragistics.Windows.DataPresenter
 
                 if (activeCell != null)
                 {
+                    OnCellDeactivating(new CellDeactivatingEventArgs(activeCell));
                     activeCell.IsActive = false;
                 }
 
@@ -69,6 +70,7 @@ namespace Infragistics.Windows.DataPresenter
                 if (activeCell != null)
                 {
                     activeCell.IsActive = true;
+                    OnCellActivated(new CellActivatedEventArgs(activeCell));
                 }
             }
         }
@@ -144,6 +146,7 @@ namespace Infragistics.Windows.DataPresenter
         private static void OnDataSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             ((DataPresenterBase)d).LoadRecords(e.NewValue as IEnumerable);
+            ((DataPresenterBase)d).OnDataSourceChanged(new RoutedPropertyChangedEventArgs<IEnumerable>(e.OldValue as IEnumerable, e.NewValue as IEnumerable));
         }
 
         private void LoadRecords(IEnumerable source)
@@ -160,12 +163,15 @@ namespace Infragistics.Windows.DataPresenter
                 FieldLayout layout = new FieldLayout();
                 fieldLayouts.Add(layout);
                 OnFieldLayoutInitializing(new FieldLayoutInitializingEventArgs(layout));
+                OnFieldLayoutInitialized(new FieldLayoutInitializedEventArgs(layout));
             }
 
             int index = 0;
             foreach (object item in source)
             {
-                records.Add(new DataRecord(this, fieldLayouts[0], item, index++));
+                DataRecord record = new DataRecord(this, fieldLayouts[0], item, index++);
+                records.Add(record);
+                OnInitializeRecord(new InitializeRecordEventArgs(record));
             }
         }
 
@@ -174,13 +180,13 @@ namespace Infragistics.Windows.DataPresenter
             public SelectedItemHolder()
             {
                 Records = new Collection<Record>();
-                Fields = new Collection<Field>();
+                Fields = new ObservableCollection<Field>();
                 Cells = new Collection<Cell>();
             }
 
             public Collection<Record> Records { get; private set; }
 
-            public Collection<Field> Fields { get; private set; }
+            public ObservableCollection<Field> Fields { get; private set; }
 
             public Collection<Cell> Cells { get; private set; }
         }

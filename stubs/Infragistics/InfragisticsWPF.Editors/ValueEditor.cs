@@ -84,7 +84,7 @@ namespace Infragistics.Windows.Editors
         protected virtual void OnEditModeStarted(EditModeStartedEventArgs args) { EditModeStarted?.Invoke(this, args); }
         protected virtual void OnEditModeEnding(EditModeEndingEventArgs args) { EditModeEnding?.Invoke(this, args); }
         protected virtual void OnEditModeEnded(EditModeEndedEventArgs args) { EditModeEnded?.Invoke(this, args); }
-        protected virtual void OnEditModeValidationError(EditModeValidationErrorEventArgs args) { EditModeValidationError?.Invoke(this, args); }
+        protected virtual void OnEditModeValidationError(EditModeValidationErrorEventArgs args) { EditModeValidationError?.Invoke(this, args); args.RoutedEvent = EditModeValidationErrorEvent; RaiseEvent(args); }
 
         protected virtual void OnValueChanged(object oldValue, object newValue)
         {

@@ -133,6 +133,7 @@ namespace Infragistics.Windows.Editors
 
         protected virtual void OnSelectedItemChanged(object previousValue, object currentValue)
         {
+            RaiseEvent(new RoutedPropertyChangedEventArgs<object>(previousValue, currentValue, SelectedItemChangedEvent));
             if (!_syncing)
                 SyncValue(currentValue ?? Text);
         }

@@ -3,7 +3,7 @@ using System.Windows.Controls;
 
 namespace Infragistics.Windows.Editors
 {
-    public class XamTextEditor : TextBox
+    public partial class XamTextEditor : TextBox
     {
     }
 

@@ -9,6 +9,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         Input,
         Temp,
         Recap,
-        ARRAY_LONG = Input
+        ARRAY_LONG = Input,
+        ARRAYSTRING = Input, Inlet = Input, PropertyArray = Input, PhysicalProperty = Input, MultiComponent_Mole = Input
     }
 }

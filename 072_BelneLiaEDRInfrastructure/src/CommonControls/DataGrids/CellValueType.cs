@@ -16,5 +16,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         StringValue = szValue,
         Null = szValue,
         Numeric = szValue,
+        String = szValue,
+        List = ListValue,
     }
 }

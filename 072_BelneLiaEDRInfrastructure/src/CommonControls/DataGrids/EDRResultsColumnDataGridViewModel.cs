@@ -195,6 +195,24 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         }
 
         /// <summary>
+        /// Points the columns at another stream; arrays with fewer streams keep theirs.
+        /// </summary>
+        public void ChangeStream(short newStream)
+        {
+            foreach (DataInfo info in ATVArrayData.Values)
+            {
+                if (info.Data == null || newStream > info.Data.Streams)
+                {
+                    continue;
+                }
+
+                info.StreamNumber = newStream;
+            }
+
+            UpdateData(true);
+        }
+
+        /// <summary>
         /// Converts the stored values of the column's array to the unit its selector shows.
         /// </summary>
         public virtual void ChangeColumnUOM(int i)

@@ -3,7 +3,7 @@ using System.Windows;
 
 namespace Infragistics.Windows.DataPresenter.Events
 {
-    public class EditModeStartingEventArgs : RoutedEventArgs
+    public partial class EditModeStartingEventArgs : RoutedEventArgs
     {
         public EditModeStartingEventArgs(Cell cell) { Cell = cell; }
         public Cell Cell { get; private set; }

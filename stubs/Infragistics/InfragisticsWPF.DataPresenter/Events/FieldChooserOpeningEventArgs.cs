@@ -3,7 +3,7 @@ using System.Windows;
 
 namespace Infragistics.Windows.DataPresenter.Events
 {
-    public class FieldChooserOpeningEventArgs : RoutedEventArgs
+    public partial class FieldChooserOpeningEventArgs : RoutedEventArgs
     {
         public FieldChooserOpeningEventArgs(FieldChooser fieldChooser) { FieldChooser = fieldChooser; }
         public FieldChooser FieldChooser { get; private set; }

@@ -1,0 +1,45 @@
+// Stand-in for the Infragistics.Windows.DataPresenter record state the MM scroll areas read: fixed at the top,
+// nesting depth (records of this grid are top-level), resolved visibility, index among the visible records;
+// expanding and collapsing all records (flat records have nothing to expand).
+using System.Linq;
+using System.Windows;
+
+namespace Infragistics.Windows.DataPresenter
+{
+    public partial class Record
+    {
+        public bool IsFixed { get; internal set; }
+
+        public int NestingDepth { get { return 0; } }
+
+        public Visibility VisibilityResolved { get { return Visibility; } }
+    }
+
+    public partial class DataRecord
+    {
+        /// <summary>The position among the visible records of the grid, -1 when hidden.</summary>
+        public int VisibleIndex
+        {
+            get
+            {
+                if (VisibilityResolved != Visibility.Visible)
+                {
+                    return -1;
+                }
+
+                return DataPresenter.Records.Where(r => r.VisibilityResolved == Visibility.Visible).ToList().IndexOf(this);
+            }
+        }
+    }
+
+    public partial class RecordCollection
+    {
+        public void ExpandAll(bool recursive)
+        {
+        }
+
+        public void CollapseAll(bool recursive)
+        {
+        }
+    }
+}
