@@ -1302,6 +1302,8 @@ namespace BelneLia.WpfControls.DiagramEditor
         /// the path's start or up to its end. With both null, every pin is replaced. Existing pin
         /// overlays are removed first, because they refer to pins that may be deleted.
         /// </summary>
+        public void UpdatePins(PointCollection newPins) { UpdatePins(null, null, newPins); }
+
         public void UpdatePins(ConnectorPin fromNode, ConnectorPin toNode, PointCollection newPoints)
         {
             if (newPoints == null)

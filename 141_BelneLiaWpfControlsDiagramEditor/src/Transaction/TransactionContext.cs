@@ -3,7 +3,7 @@ using BelneLia.WpfControls.DiagramEditor.Utility;
 
 namespace BelneLia.WpfControls.DiagramEditor.Transaction
 {
-    public class TransactionContext : IDisposable
+    public partial class TransactionContext : IDisposable
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="T:TransactionContext"/> class.
