@@ -1,12 +1,9 @@
-using AdbLon;
 using BelneLia.Adb.Interfaces;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Models;
-using BelneLia.EquipmentAnalysis.Models.Helpers;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using BelneLia.EquipmentAnalysis.PSVDatabase;
-using BelneLia.EquipmentAnalysis.PSVDatabase.PSVDB;
-using BelneLia.EquipmentAnalysis.PSVSizingEngine;
+using static BelneLia.EquipmentAnalysis.PSVDatabase.PSVDB;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -183,7 +183,7 @@ namespace BelneLia.EquipmentAnalysis.DataMigration
 		{
 			base.InstantiateCustomFields();
 
-			InletPhaseRegime = CreateProtoProperty("VFInletPhase", TranslateEnum.FluidPhaseRegime.Enum);
+			InletPhaseRegime = CreateProtoProperty<FluidPhaseRegime?, string>("VFInletPhase", TranslateEnum.FluidPhaseRegime.Enum);
 			// Pressures are stored as gauge values in bar and temperatures in degrees C. For
 			// example, a stored 5.0 becomes 5 bar gauge, not absolute.
 			InletPressure = CreateProtoProperty("VFInletPress_rel", d => Pressure.Gauge(d, Units.bar));
@@ -196,10 +196,10 @@ namespace BelneLia.EquipmentAnalysis.DataMigration
 			ReliefCompressibility = CreateProtoProperty("VFCompress_Rel", d => d);
 			ReliefTemperature = CreateProtoProperty("VFOutletTemp", d => new Temperature(d, Units.C));
 			ReliefPressure = CreateProtoProperty("VFOutletPress", d => Pressure.Gauge(d, Units.bar));
-			ReliefPhaseRegime = CreateProtoProperty("VFOutletPhase", TranslateEnum.FluidPhaseRegime.Enum);
+			ReliefPhaseRegime = CreateProtoProperty<FluidPhaseRegime?, string>("VFOutletPhase", TranslateEnum.FluidPhaseRegime.Enum);
 			// This rebinds TypeFlow to the same stored column with the VFFlowType translator,
 			// replacing any instance made in InstantiateBoilerplateFields if that ran earlier.
-			TypeFlow = CreateProtoProperty("VFTypeFlow", TranslateEnum.VFFlowType.Enum);
+			TypeFlow = CreateProtoProperty<FlowType?, string>("VFTypeFlow", TranslateEnum.VFFlowType.Enum);
 		}
 
 		/// <summary>
@@ -254,6 +254,11 @@ namespace BelneLia.EquipmentAnalysis.DataMigration
 		private ProtoProperty<T, TU> CreateProtoProperty<T, TU>(string storedName, Func<TU, T> fromStoredValueMethod)
 		{
 			return new ProtoProperty<T, TU>(DB, ReliefLoadKey, storedName, fromStoredValueMethod);
+		}
+
+		private ProtoProperty<T, double> CreateProtoProperty<T>(string storedName, Func<double, T> fromStoredValueMethod)
+		{
+			return CreateProtoProperty<T, double>(storedName, fromStoredValueMethod);
 		}
 
 		#region Properties

@@ -1,4 +1,3 @@
-using ASPENPSVAPPLICATIONSERVICEBULKLib;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Models;
 using BelneLia.EquipmentAnalysis.PSVDatabase;

@@ -74,7 +74,7 @@ namespace BelneLia.EquipmentAnalysis.DataMigration
                 else if (prevLineSizingMethod == LineSizingMethod.ReliefLoadUnderRelief)
                 {
                     // we always used, and continue to use, the relief load
-                    lineModel.LineRatingFlowSpec.Specify(LineRatingFlowSpec.DeviceCapacity);
+                    lineModel.LineRatingFlowSpec.Specify(Infrastructure.LineRatingFlowSpec.DeviceCapacity);
                 }
                 else if (lineModel.UpratedFlow.IsEmpty)
                 {
@@ -82,7 +82,7 @@ namespace BelneLia.EquipmentAnalysis.DataMigration
                     if (versionLoaded < 30 && prevLineSizingMethod == LineSizingMethod.BlockedOutletUnderRelief)
                     {
                         // 2.4 and earlier sometimes had empty upratedflow, and would use relief load in that case
-                        lineModel.LineRatingFlowSpec.Specify(LineRatingFlowSpec.DeviceCapacity);
+                        lineModel.LineRatingFlowSpec.Specify(Infrastructure.LineRatingFlowSpec.DeviceCapacity);
                     }
                     else
                     {
@@ -124,27 +124,27 @@ namespace BelneLia.EquipmentAnalysis.DataMigration
                                 // Fire, vapour phase or vapour orifice sizing map the shared flow
                                 // to device capacity; any other case maps it to the relieving
                                 // rate.
-                                lineModel.LineRatingFlowSpec.Specify(LineRatingFlowSpec.DeviceCapacity);
+                                lineModel.LineRatingFlowSpec.Specify(Infrastructure.LineRatingFlowSpec.DeviceCapacity);
                             }
                             else
                             {
-                                lineModel.LineRatingFlowSpec.Specify(LineRatingFlowSpec.RelievingRate);
+                                lineModel.LineRatingFlowSpec.Specify(Infrastructure.LineRatingFlowSpec.RelievingRate);
                             }
                         }
                         else if (Math.Abs(prdOrificeFlow - upratedflow) < tolerance)
                         {
-                            lineModel.LineRatingFlowSpec.Specify(LineRatingFlowSpec.RelievingRate);
+                            lineModel.LineRatingFlowSpec.Specify(Infrastructure.LineRatingFlowSpec.RelievingRate);
                         }
                         else if (Math.Abs(prdFlow - upratedflow) < tolerance)
                         {
-                            lineModel.LineRatingFlowSpec.Specify(LineRatingFlowSpec.DeviceCapacity);
+                            lineModel.LineRatingFlowSpec.Specify(Infrastructure.LineRatingFlowSpec.DeviceCapacity);
                         }
                         else
                         {
                             // Neither device value is within tolerance of the stored uprated flow,
                             // so the old line flow cannot be explained by the device and is kept
                             // as a user value.
-                            lineModel.LineRatingFlowSpec.Specify(LineRatingFlowSpec.UserSpecified);
+                            lineModel.LineRatingFlowSpec.Specify(Infrastructure.LineRatingFlowSpec.UserSpecified);
                         }
                     }
                 }

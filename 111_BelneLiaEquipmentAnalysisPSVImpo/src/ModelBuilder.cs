@@ -1,6 +1,7 @@
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.PSVModelLibrary;
 using System;
+using IBaseModel = BelneLia.EquipmentAnalysis.PSVModelLibrary.IBaseModel;
 
 namespace BelneLia.EquipmentAnalysis.PSVImport
 {

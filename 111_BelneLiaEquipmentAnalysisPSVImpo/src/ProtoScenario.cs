@@ -4,10 +4,8 @@ using System;
 using Microsoft.Practices.Unity;
 using System.Data;
 using BelneLia.EquipmentAnalysis.PSVModelLibrary;
-using DB = BelneLia.EquipmentAnalysis.PSVModelLibrary.DBManager;
 using UnitStrings = BelneLia.EquipmentAnalysis.PSVControlResources.UnitStrings;
 using BelneLia.EquipmentAnalysis.Infrastructure;
-using V32 = BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using System.Windows.Forms;
 using PSVModelLibrary;
 

@@ -2,6 +2,7 @@ using BelneLia.CydaRa;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.PSVModelLibrary;
 using System;
+using IBaseModel = BelneLia.EquipmentAnalysis.PSVModelLibrary.IBaseModel;
 using System.Linq;
 using System.Reflection;
 

@@ -18,6 +18,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Fifth = e5,
         Seventh = e7,
         Api526_6thEd,
-        Table520_RelievingAreaInSqInch
+        Table520_RelievingAreaInSqInch,
+        FourthOrEarly
     }
 }

@@ -26,6 +26,6 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// </summary>
         Alloy20,
         StainlessSteel = AusteniticStainless,
-        CastIronBrassOrAll = 5
+        CastIronBrassOrAll = 5, Chrome = ChromeMoly, NickelOrCopper = NickelCopper
     }
 }

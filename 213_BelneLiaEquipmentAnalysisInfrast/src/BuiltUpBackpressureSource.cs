@@ -19,6 +19,6 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         UseVariableBackpressure = 3,
         SetPercent = PctOfSet,
         Percent = 4,
-        Value = 5
+        Value = 5, Default = 6, Connected = 7
     }
 }

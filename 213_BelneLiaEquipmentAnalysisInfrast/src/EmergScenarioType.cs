@@ -189,6 +189,6 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         CONTROL_VALVE_FAILURE = Control_Valve_Failure,
         COOLING_WATER_FAILURE = Cooling_Water_Failure,
         FIRE = Fire,
-        THERMAL_EXPANSION = ThermalExpansion
+        THERMAL_EXPANSION = ThermalExpansion, AbnormalFlowthroughValve = Abnormal_Flow_through_Valve, AbnormalHeatorVaporInput = Abnormal_Heat_or_Vapor_Input, AccumulationofNonCondensables = Accumulation_of_Non_Condensables, BlockedInFiredHeater = Blocked_In_Fired_Heater, ColdSideofExchangerBlockedIn = Cold_Side_of_Exchanger_Blocked, ControlValveFailure = Control_Valve_Failure, CoolantFailureotherthanCW = Coolant_Failure, CoolingWaterFailure = Cooling_Water_Failure, ExchangerTubeRupture = Exch_Tube_Rupture, FailureofAutomaticControls = Failure_of_Automatic_Controls, FireHeatingVaporizing = Fire, GeneralPowerFailure = General_Power_Failure, InadvertentLossofSegregation = Inadvertent_Loss_of_Segregation, LocalPowerFailure = Local_Power_Failure, LossofAbsorbent = Loss_of_Absorbent, LossofHeat = Loss_of_Heat, PressureSurgeorInternalExplosion = Pressure_Surge_or_Internal_Explosion, RefluxFailureSideStream = Reflux_Failure_in_Side_Stream
     }
 }

@@ -10,7 +10,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         private readonly Dictionary<T, string> _enumStringPairs;
         private readonly string _emptyText;
         private readonly bool _isLimited;
-        public EnumTranslator(Dictionary<T, string> pairs, string emptyText, bool isLimited = true)
+        public EnumTranslator(Dictionary<T, string> pairs, string emptyText = null, bool isLimited = true)
         {
             _enumStringPairs = pairs;
             _emptyText = emptyText;

@@ -51,22 +51,24 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         AnalysisCaseResults = ConnectedObject + 1,
         DB_PRDConstraints,
         PRDConstraintsData,
-        PrdConstraintsDefinition
+        PrdConstraintsDefinition,
+        DEFAULTS = SimulationSettings, TANK = Utility, PRDSYSTEM = PRDSystem, PRDSys = PRDSystem, EQUIPMENT = Equipment, LINESIZING = LineSizing,
+        LoadDefinition = ReliefLoad, RELIEVINGSCENARIO = ReliefLoad, ORIFICECALC = OrificeCalc, OrificeCalculation = OrificeCalc
     };
-    public enum RuptureDiskType { SolidMetal, Scored, FlatComposite, DomedComposite, ReverseActing, Graphite, GraphiteGT1 = Graphite, ForwardActing = Graphite + 1, ForwardActingMultipleDisc, ForwardActingScored, ReverseActingMultipleDisc, ReverseActingUnsupportedBuckling }
-    public enum RuptureDiskSpecificationType { Pressure, Percent, BasedOnPercentOfMaxBurstPressure, BasedOnPercentOfDesign = Percent }
+    public enum RuptureDiskType { SolidMetal, Scored, FlatComposite, DomedComposite, ReverseActing, Graphite, GraphiteGT1 = Graphite, ForwardActing = Graphite + 1, ForwardActingMultipleDisc, ForwardActingScored, ReverseActingMultipleDisc, ReverseActingUnsupportedBuckling, ForwardActingDomedComposite = DomedComposite, ForwardActingFlatComposite = FlatComposite, ForwardActingSolidMetal = SolidMetal }
+    public enum RuptureDiskSpecificationType { Pressure, Percent, BasedOnPercentOfMaxBurstPressure, BasedOnPercentOfDesign = Percent, Percentage = Percent }
     public enum PressureReference { Absolute, Gauge, Gage = Gauge, A = Gauge + 1, G, g }
     public enum PressureDropCalculationType { LOverD, K, Pipeline, CoeffND = K, Correlation = Pipeline + 1, UseFittingCoeffA, UseFittingCoeffB, UserSpecifiedCoefficient }
     public enum PsvType { Conventional, BalancedBellows, PilotOperated, BalancePiston = PilotOperated + 1, Pressure, Proportional, Rupture, RuptureDisk, SafetyValve, BalanceBellows = BalancedBellows, Balanced = BalancedBellows, Balanced_Bellows = BalancedBellows, ConventionalValve = Conventional, Pilot = PilotOperated, Pilot_Operated = PilotOperated }
-    public enum SemiDynFlashType { PctVap, HeatFlow, FinalTemp, PercentVap = PctVap, FixedHeatInput = HeatFlow, FixedOutTemp = FinalTemp, FixedTemperatureChange, ADIABATIC = FixedTemperatureChange + 1, IsoEnthalpic, PctVapAsRequired, TempAsRequired, UserHeatFlow, UserSpecifiedPercentVapor }
+    public enum SemiDynFlashType { PctVap, HeatFlow, FinalTemp, PercentVap = PctVap, FixedHeatInput = HeatFlow, FixedOutTemp = FinalTemp, FixedTemperatureChange, ADIABATIC = FixedTemperatureChange + 1, IsoEnthalpic, PctVapAsRequired, TempAsRequired, UserHeatFlow, UserSpecifiedPercentVapor, Temperature = FinalTemp, PercVaporized = PctVap }
     /// <summary>
     /// A flags enum, so values combine with bitwise or; All is ~0, which sets every bit, including
     /// bits for any types added later.
     /// </summary>
     [Flags] public enum PipeElementType { None = 0, Segment = 1, Fitting = 2, Swage = 4, Tee = 8, All = ~0, SimplifiedSegment = 16, FittingSet = Fitting, PipeSegment = Segment, Straight_pipe = 32 }
-    public enum ReliefDeviceType { Psv, RuptureDisk, PSV = Psv, BDR = RuptureDisk, PressureSafetyValve = Psv, ConventionalPsv = Psv, ConventionalRuptureDisc = RuptureDisk, RD = RuptureDisk, BucklingPinReliefDevice = RuptureDisk + 1, BurstPiecePrd, BurstingPin, ControlValve, Controlled, ConventionalReliefValve, Gauge, POSRD, RG, ReliefValve, Rupture, SafetyRelief, SafetyReliefValve, Simple, Spring_Operated, Valve, PRV = Psv, RuptureDisc = RuptureDisk, Rupture_Disk = RuptureDisk, SYSTYPE_RUPTDISK = RuptureDisk, SYSTYPE_VALVE = Psv, psv = Psv, rd = RuptureDisk }
-    public enum ProcessDataSource { Reference, Calculated, Specified, UseDefinedProcessConditions, BasedOnOtherProcessData, UseDefaultValue, CalculateFromOperatingData = Calculated, APModel = UseDefaultValue + 1, EnergyFlow, Local, Rigorous, Selected, Software, StreamPress, StreamTemp, Transport, Vendor, Auto = Calculated, Automatic = Calculated, ByUser = Specified, Calc = Calculated, CalculateExternally = Calculated, CalculatedFromAPI520 = Calculated, ConnectedToUpstream = Reference, DefaultBasis = UseDefaultValue, FromUser = Specified, Input = Specified, LinkToReference = Reference, Manual = Specified, PSVSizing = Calculated, PSV_CALCULATED = Calculated, ProcessSimulator = Reference, Provided = Specified, ReferenceData = Reference, Simulation = Reference, Stream = Reference, USER_DEFINED = Specified, User = Specified, UserInput = Specified, UserOverridden = Specified, UserProvided = Specified, UserSpecified = Specified, fromProcess = Reference, fromUser = Specified }
-    public enum LineRatingFlowSpec { RatedArea, Required, Manual, Rated = RatedArea, CalculateVolumeFromDesignFlow = 3, Calculated = 4, RatedOrUpratedFlow = 5, Rated_Flow = 6, RatingLimitingScenario = 7, Relieving = 8, RelievingCondition = 9, RelievingFlow = 10, SpecifiedFlow = 11, Specified_Flow = 12, UpratedFlow = 13, Uprated_Flow = 14, V0yr = 15 }
+    public enum ReliefDeviceType { Psv, RuptureDisk, PSV = Psv, BDR = RuptureDisk, PressureSafetyValve = Psv, ConventionalPsv = Psv, ConventionalRuptureDisc = RuptureDisk, RD = RuptureDisk, BucklingPinReliefDevice = RuptureDisk + 1, BurstPiecePrd, BurstingPin, ControlValve, Controlled, ConventionalReliefValve, Gauge, POSRD, RG, ReliefValve, Rupture, SafetyRelief, SafetyReliefValve, Simple, Spring_Operated, Valve, PRV = Psv, RuptureDisc = RuptureDisk, Rupture_Disk = RuptureDisk, SYSTYPE_RUPTDISK = RuptureDisk, SYSTYPE_VALVE = Psv, psv = Psv, rd = RuptureDisk, APIorifice = Psv, BlastDisk = RuptureDisk, PRD = Valve + 1 }
+    public enum ProcessDataSource { Reference, Calculated, Specified, UseDefinedProcessConditions, BasedOnOtherProcessData, UseDefaultValue, CalculateFromOperatingData = Calculated, APModel = UseDefaultValue + 1, EnergyFlow, Local, Rigorous, Selected, Software, StreamPress, StreamTemp, Transport, Vendor, Auto = Calculated, Automatic = Calculated, ByUser = Specified, Calc = Calculated, CalculateExternally = Calculated, CalculatedFromAPI520 = Calculated, ConnectedToUpstream = Reference, DefaultBasis = UseDefaultValue, FromUser = Specified, Input = Specified, LinkToReference = Reference, Manual = Specified, PSVSizing = Calculated, PSV_CALCULATED = Calculated, ProcessSimulator = Reference, Provided = Specified, ReferenceData = Reference, Simulation = Reference, Stream = Reference, USER_DEFINED = Specified, User = Specified, UserInput = Specified, UserOverridden = Specified, UserProvided = Specified, UserSpecified = Specified, fromProcess = Reference, fromUser = Specified, Model = Vendor + 1, From_ReliefValveSpecs }
+    public enum LineRatingFlowSpec { RatedArea, Required, Manual, Rated = RatedArea, CalculateVolumeFromDesignFlow = 3, Calculated = 4, RatedOrUpratedFlow = 5, Rated_Flow = 6, RatingLimitingScenario = 7, Relieving = 8, RelievingCondition = 9, RelievingFlow = 10, SpecifiedFlow = 11, Specified_Flow = 12, UpratedFlow = 13, Uprated_Flow = 14, V0yr = 15, DeviceCapacity = RatedArea, RelievingRate = Required, UserSpecified = Manual, ConnectedDevice = V0yr + 1 }
     public enum TeeFlowType { ConvergingFlow, DeadLeg, DivergingFlow }
     /// <summary>
     /// Who set a variable's value; Unspecified means nobody has set it.
@@ -224,7 +226,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Direct_Integration = DirectIntegration,
         MixedDirect = Mixed_Direct,
         SteamRelief = Steam,
-        VaporRelief = Vapor
+        VaporRelief = Vapor, Mixed_A = MixedA, Mixed_B = MixedB, VapourOrGas = Vapor, ApiForApproval = VesselJetFire + 1, ApiForCertification, ApiStandard, ConventionalSafetyValve, DynaFlow, FmForApproval, LiquidDbyW, ReliefValveAPI, StchMixedDirect, StchUserDefined, TwoPhaseDIERS, TwoPhaseDIERSHeat, VaporRatioDbyW, VerifyOrificeArea, FlowResistance
     }
     public enum ReliefOrificeSource
     {
@@ -236,7 +238,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
     }
     public enum eEquipmentType { Vessel_FireCalc, EquipmentBase }
     public enum eIterationCalcType { RLCFire }
-    public enum LineSizingMethod { Omega, Homogeneous, SinglePhase, Rigorous, Legacy = SinglePhase, Leung = Omega, MaxOmegaMethod = Omega, HomogeneousNonHEM = Homogeneous, ReDCorrelation = Rigorous, HemWithUpdate, OmegaMethod = Omega, HomogeneousFlow = Homogeneous, OmegaFlow = Omega, RigorousLineRating = Rigorous, SinglePhaseFlow = SinglePhase, LinearInterpolation = HemWithUpdate + 1, CalculationOFF, CompressibleGas, Darcy, GpaBackPressure, Incompressible, PSVFriction, Use_Hydraulics_For_Line_Sizing, Use_Perrys_Incompressible_List_Length, Zero }
+    public enum LineSizingMethod { Omega, Homogeneous, SinglePhase, Rigorous, Legacy = SinglePhase, Leung = Omega, MaxOmegaMethod = Omega, HomogeneousNonHEM = Homogeneous, ReDCorrelation = Rigorous, HemWithUpdate, OmegaMethod = Omega, HomogeneousFlow = Homogeneous, OmegaFlow = Omega, RigorousLineRating = Rigorous, SinglePhaseFlow = SinglePhase, LinearInterpolation = HemWithUpdate + 1, CalculationOFF, CompressibleGas, Darcy, GpaBackPressure, Incompressible, PSVFriction, Use_Hydraulics_For_Line_Sizing, Use_Perrys_Incompressible_List_Length, Zero, OnePhase = SinglePhase, OneFluidSinglePhaseDensity = SinglePhase, TwoFluidHomogeneous = Homogeneous, TwoFluidOmega = Omega, BlockedOutletUnderRelief = Zero + 1, DynaFlow, ExistingPipe, Fluid, Isothermal, ReliefLoadUnderRelief }
     /// <summary>
     /// Empty = -1 marks that no source is chosen; the members after it are numbered from 0.
     /// </summary>
@@ -273,7 +275,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         UseVF = 24,
         UserInputVFrac = 25,
         UserSpecified = 26,
-        VaporFractionValue = 27
+        VaporFractionValue = 27, Entered = VaporFractionValue + 1, LatentHeat, UserTemperature
     }
     public enum ReliefLoadCalculationType
     {
@@ -308,7 +310,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Asme1 = ASME_I,
         Asme8 = ASME_VIII,
         Pd5500 = PD_5500,
-        ASME = ASME_VIII
+        ASME = ASME_VIII, ASMEI = ASME_I, ASMEVIII = ASME_VIII, PD5500 = PD_5500
     }
     public enum StorageTankCalcCode
     {
@@ -317,7 +319,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         ApiUsc2119 = Api_620,
         ApiPub2000 = Api_650,
         ApiCodeForBottomsOrCombinedCases = 2,
-        API650 = Api_650
+        API650 = Api_650, API620 = Api_620
     }
     public enum StorageTankVentDevice
     {
@@ -334,6 +336,6 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         PressVacRelief = PressureAndVacuumRelief,
         PressVacValve = PressureVacuumValve,
         EmergencyVent_ByOthers = 8,
-        PressureVacuumVent = PressureVacuumValve
+        PressureVacuumVent = PressureVacuumValve, PilotOperatedPressRelief = PilotOperated, PVReliefDevice = PressureAndVacuumRelief
     }
 }

@@ -32,6 +32,6 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Inconel = InconelAlloy,
         Monel = MonelAlloy,
         Nickel = NickelAlloy,
-        Carbon = 6
+        Carbon = 6, InconelAlloy600 = InconelAlloy, MonelAlloy400 = MonelAlloy, NickelAlloy200 = NickelAlloy, StainlessSteel316 = Stainless316
     }
 }

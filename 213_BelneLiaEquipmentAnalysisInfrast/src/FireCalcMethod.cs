@@ -59,6 +59,6 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Unwetted,
         UnwettedHighDrainage,
         Vapor,
-        Wetted
+        Wetted, Supercritical = Wetted + 1, SemiDynamicFlash, Birk_API
     }
 }

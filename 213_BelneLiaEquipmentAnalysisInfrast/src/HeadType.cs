@@ -20,6 +20,6 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// Flat plate
         /// </summary>
         Flat,
-        HemiSpherical = Hemispherical
+        HemiSpherical = Hemispherical, Ellipsoidal_2_1 = Ellipsoidal, SphericalOrHemispherical = Hemispherical
     }
 }

@@ -494,7 +494,7 @@ namespace BelneLia.EquipmentAnalysis.Models
             return _processPressureDifference.RemoveAffectedProcessAction(action);
         }
 
-        public double ValueIn(PressureUnit uom, PressureReference pressureReference)
+        public double ValueIn(IUnitOfMeasure uom, PressureReference pressureReference)
         {
             return Value.ValueIn(uom, pressureReference);
         }

@@ -28,6 +28,7 @@ namespace BelneLia.EquipmentAnalysis.Resources
         public static readonly SpecificEnergyUnit kJ_per_kg = new SpecificEnergyUnit(UnitTypes.SpecificEnergy, "kJ/kg", 1000);
         public static readonly SpecificEnergyUnit m2_per_s2 = (SpecificEnergyUnit)UnitTypes.SpecificEnergy.InnateUnit;
         public static readonly SpecificEnergyPerTemperatureUnit kJ_per_kg_K = new SpecificEnergyPerTemperatureUnit(UnitTypes.SpecificEnergyPerTemperature, "kJ/kg/K", 1000);
+        public static readonly SpecificEnergyPerTemperatureUnit J_per_kg_K = new SpecificEnergyPerTemperatureUnit(UnitTypes.SpecificEnergyPerTemperature, "J/kg/K", 1);
         public static readonly SpecificEnergyPerTemperatureUnit kcal_per_kg_C = new SpecificEnergyPerTemperatureUnit(UnitTypes.SpecificEnergyPerTemperature, "kcal/kg/C", 4184);
         public static readonly ThermalConductivityUnit kcal_per_m_h_C = new ThermalConductivityUnit(UnitTypes.ThermalConductivity, "kcal/m/h/C", 4184.0 / 3600);
 
