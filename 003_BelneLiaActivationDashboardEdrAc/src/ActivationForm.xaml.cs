@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
-using BelneLia.ActivationDashboard.Infrastructure.Helpers;
 using System.Linq;
 using System.ComponentModel;
 using System.Windows.Shapes;
@@ -227,7 +226,7 @@ namespace BelneLia.ActivationDashboard.EdrActivation
       };
       result.Items.Add( new MenuItem()
       {
-        Header = Resources.Copy,
+        Header = Properties.Resources.Copy,
         InputGestureText = "",
         Command = ApplicationCommands.Copy,
         CommandTarget = this.datagrid,

@@ -13,7 +13,8 @@ namespace BelneLia.ActivationDashboard.EdrActivation
         Warning,
         Error,
         Advise,
-        CalcError
+        CalcError,
+        Hidden
     }
     
 }

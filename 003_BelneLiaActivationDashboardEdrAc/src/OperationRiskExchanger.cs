@@ -1,9 +1,5 @@
-using Belnelia.ExchangerDesign.Infrastructure.Contracts;
 
 using BelneLia.ActivationDashboard.Infrastructure.Contracts;
-using BelneLia.ActivationDashboard.Infrastructure.GlobalProperty;
-using BelneLia.ActivationDashboard.Model;
-using BelneLia.EDR.Integration.Contracts;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
 using Microsoft.Win32;

@@ -11,16 +11,9 @@ using Microsoft.Practices.Composite.Presentation.Commands;
 using Microsoft.Practices.Composite;
 
 using BelneLia.ActivationDashboard.Infrastructure.Contracts;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Interfaces;
-using BelneLia.ActivationDashboard.Infrastructure.Interfaces;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 
-using EdrIntegration;
-using Aspen.ED.Infrastructure;
 using BelneLia.ActivationDashboard.EdrActivation.Views;
 
-using Aspen.Exchanger.EdrIntegration.DataProvider;
-using Aspen.Exchanger.EdrIntegration;
 
 namespace BelneLia.ActivationDashboard.EdrActivation
 {

@@ -35,7 +35,10 @@ namespace BelneLia.RensaVex.Infrastructure
                 .AddModule(typeof(BelneLia.Visualisation.CommonShell.CommonScreens.Module))
                 .AddModule(typeof(BelneLia.HtmlHelp.HelpIntegration.HtmlHelpIntegrationModule))
                 .AddModule(typeof(BelneLia.RensaVex.Localization.LocalizationModule))
-                .AddModule("BelneLia.RensaVex.SummaryGrid.Screens", "BelneLia.RensaVex.SummaryGrid.Screens.SummaryGridScreensModule, BelneLia.RensaVex.SummaryGrid.Screens");
+                .AddModule("BelneLia.RensaVex.SummaryGrid.Screens", "BelneLia.RensaVex.SummaryGrid.Screens.SummaryGridScreensModule, BelneLia.RensaVex.SummaryGrid.Screens")
+                // The activation dashboard: its item factory first, then the items that register with it.
+                .AddModule("BelneLia.ActivationDashboard.Infrastructure.Module", typeof(BelneLia.ActivationDashboard.Infrastructure.Module).AssemblyQualifiedName)
+                .AddModule("BelneLia.ActivationDashboard.EdrActivation.Module", typeof(BelneLia.ActivationDashboard.EdrActivation.Module).AssemblyQualifiedName, "BelneLia.ActivationDashboard.Infrastructure.Module");
         }
     }
 
@@ -49,6 +52,20 @@ namespace BelneLia.RensaVex.Infrastructure
         protected override Type ShellMainWindowType
         {
             get { return typeof(CommonShellWindow); }
+        }
+
+        /// <summary>
+        /// Each main window shows the activation dashboard above its screens; the panel is built on the
+        /// window's first activation, after the dashboard modules have registered their items.
+        /// </summary>
+        protected override void OnShellMainWindowActivated(object sender, EventArgs e)
+        {
+            base.OnShellMainWindowActivated(sender, e);
+            CommonShellWindow window = sender as CommonShellWindow;
+            if (window != null && window.ContentHost != null && window.ContentHost.ActivationContent == null)
+            {
+                window.ContentHost.ActivationContent = new BelneLia.ActivationDashboard.Infrastructure.DashboardItems.DashboardPanel(Container);
+            }
         }
     }
 }

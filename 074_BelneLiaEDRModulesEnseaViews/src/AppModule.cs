@@ -1,6 +1,6 @@
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Modules.GeneralScreens;
-using BelneLia.EDR.Modules.GeneralScreens.DataService;
+using NavigationTreeEvents = BelneLia.EDR.Infrastructure.Events.NavigationTreeEvents;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonTools;
@@ -250,7 +250,7 @@ namespace BelneLia.EDR.Modules.EnseaViews
         public static bool IsLayoutExists(ATVInterfacesVB.IATVApp pApp)
         {
             bool isLayoutExists = true;
-            ATVInterfacesVB.IATVResultScalar mResultScalar;
+            ATVInterfacesVB.IATVScalar mResultScalar;
 
             // TubeToTubeXDist is filled only by a run, so an empty value means no layout has been
             // computed yet.

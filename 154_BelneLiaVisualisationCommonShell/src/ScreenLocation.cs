@@ -42,5 +42,6 @@ namespace BelneLia.Visualisation.CommonShell
         Current = TabbedDocument,
         Primary = TabbedDocument,
         Default = TabbedDocument,
+        NewTab = TabbedDocument,
     }
 }

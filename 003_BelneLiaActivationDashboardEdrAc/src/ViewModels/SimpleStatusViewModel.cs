@@ -4,7 +4,6 @@ using System.Windows.Input;
 using Infragistics.Shared;
 using Microsoft.Practices.Unity;
 using BelneLia.ActivationDashboard.Infrastructure.Contracts;
-using BelneLia.ActivationDashboard.Infrastructure.Helpers;
 
 
 namespace BelneLia.ActivationDashboard.EdrActivation.ViewModels

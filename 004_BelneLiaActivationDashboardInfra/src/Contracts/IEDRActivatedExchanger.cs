@@ -8,7 +8,9 @@ namespace BelneLia.ActivationDashboard.Infrastructure.Contracts
     /// <summary>
     /// Set of predefined conversion options to convert the associated exchanger
     /// </summary>
-    public enum EDRConvertOptions : short { ConvertToSimple = -1, ConvertToRigorous = 1, ConvertToSizeRigorous, ConvertToSpecifyRigorous }
+    public enum EDRConvertOptions : short { ConvertToSimple = -1, ConvertToRigorous = 1, ConvertToSizeRigorous, ConvertToSpecifyRigorous,
+        // Names of the dashboard version: a plain conversion or removal, and options that a revert adds.
+        None = 0, DirectConversion = ConvertToRigorous, DirectRemoval = ConvertToSimple, CloseDrawing = 0x100, ResetEquipmentInUpload = 0x200, AskForcommit = 0x400 }
 
 	/// <summary>
 	/// This interface provides a contract for clients to read

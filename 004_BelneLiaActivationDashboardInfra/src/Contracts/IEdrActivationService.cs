@@ -12,7 +12,9 @@ namespace BelneLia.ActivationDashboard.Infrastructure.Contracts
     /// <summary>
     /// Numeric values match ApplicationType, so a cast between the two keeps the same simulator.
     /// </summary>
-    public enum Simulator { LanroVex = 0, RensaVex = 1 }
+    public enum Simulator { LanroVex = 0, RensaVex = 1,
+        // Names of the dashboard version: RensaVex walks container lists, LanroVex matches container prefixes; DYNSIM is reported by no agent here.
+        Hysys = RensaVex, Aspen = RensaVex, Lanrovex = LanroVex, PRO_II = LanroVex, DYNSIM = 100 }
     /// <summary>
     /// This interface provides a contract for manipulating
     /// Exchanger information within a Simulator.

@@ -16,6 +16,7 @@ namespace Infragistics.Windows.DataPresenter
 
         protected virtual void OnInitializeRecord(InitializeRecordEventArgs args)
         {
+            InitializeRecord?.Invoke(this, args);
         }
 
         protected virtual void OnFieldLayoutInitialized(FieldLayoutInitializedEventArgs args)

@@ -1,7 +1,7 @@
 // Stand-in for Infragistics.Windows.DataPresenter.ExpandableFieldRecord: the record of an expandable (child band) field.
 namespace Infragistics.Windows.DataPresenter
 {
-    public class ExpandableFieldRecord : Record
+    public partial class ExpandableFieldRecord : Record
     {
         internal ExpandableFieldRecord(DataPresenterBase dataPresenter, FieldLayout fieldLayout, int index, DataRecord parentDataRecord)
             : base(dataPresenter, fieldLayout, index)

@@ -32,6 +32,15 @@ namespace Infragistics.Windows.DataPresenter
 
         public FixedFieldLocation FixedLocation { get; set; }
 
+        /// <summary>The type of the field's values.</summary>
+        public Type DataType { get; set; }
+
+        /// <summary>A field of a list type (not text) expands into child records.</summary>
+        public bool IsExpandableResolved
+        {
+            get { return DataType != null && DataType != typeof(string) && typeof(IEnumerable).IsAssignableFrom(DataType); }
+        }
+
         public Visibility VisibilityResolved { get { return Visibility; } }
 
         public CellContentAlignment CellContentAlignmentResolved
@@ -94,8 +103,6 @@ namespace Infragistics.Windows.DataPresenter
 
         public BindingMode BindingMode { get; set; }
 
-        public Type DataType { get; set; }
-
         public HorizontalAlignment? HorizontalContentAlignment { get; set; }
     }
 
@@ -106,7 +113,13 @@ namespace Infragistics.Windows.DataPresenter
         /// <summary>The grid that shows records of this layout.</summary>
         public DataPresenterBase DataPresenter { get; internal set; }
 
-        public ObservableCollection<FieldSortDescription> SortedFields { get; } = new ObservableCollection<FieldSortDescription>();
+        public FieldSortDescriptionCollection SortedFields { get; } = new FieldSortDescriptionCollection();
+
+        /// <summary>Whether every second record is highlighted: the layout's setting, else the grid's, else yes.</summary>
+        public bool HighlightAlternateRecordsResolved
+        {
+            get { return Settings.HighlightAlternateRecords ?? (DataPresenter != null ? DataPresenter.FieldLayoutSettings.HighlightAlternateRecords : null) ?? true; }
+        }
     }
 
     public partial class FieldCollection
@@ -139,6 +152,14 @@ namespace Infragistics.Windows.DataPresenter
         public bool IsAbsolute { get { return UnitType == FieldLengthUnitType.Pixel; } }
 
         public bool IsStar { get { return UnitType == FieldLengthUnitType.Star; } }
+
+        public static bool operator ==(FieldLength a, FieldLength b) { return a.Value == b.Value && a.UnitType == b.UnitType; }
+
+        public static bool operator !=(FieldLength a, FieldLength b) { return !(a == b); }
+
+        public override bool Equals(object obj) { return obj is FieldLength && this == (FieldLength)obj; }
+
+        public override int GetHashCode() { return Value.GetHashCode() ^ (int)UnitType; }
     }
 
     public partial class FieldSettings
@@ -182,6 +203,24 @@ namespace Infragistics.Windows.DataPresenter
         public int Row { get; private set; }
         public int ColumnSpan { get; private set; }
         public int RowSpan { get; private set; }
+    }
+
+    /// <summary>The sort order of a field layout: its fields, first sorted first.</summary>
+    public class FieldSortDescriptionCollection : ObservableCollection<FieldSortDescription>
+    {
+        /// <summary>True when the records are sorted by the field.</summary>
+        public bool Contains(Field field)
+        {
+            foreach (FieldSortDescription description in this)
+            {
+                if (description.Field == field)
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
     }
 
     /// <summary>Sorting of the records by one field.</summary>

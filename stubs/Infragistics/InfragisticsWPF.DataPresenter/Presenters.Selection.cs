@@ -10,7 +10,11 @@ namespace Infragistics.Windows.DataPresenter
     {
         public DataPresenterBase DataPresenter { get { return Record != null ? Record.DataPresenter : null; } }
 
-        public bool IsSelected { get { return Cell != null && Cell.IsSelected; } }
+        public bool IsSelected
+        {
+            get { return Cell != null && Cell.IsSelected; }
+            set { if (Cell != null) Cell.IsSelected = value; }
+        }
 
         public bool IsFieldSelected { get { return Field != null && Field.IsSelected; } }
 

@@ -43,3 +43,17 @@ namespace Infragistics.Windows.DataPresenter
         }
     }
 }
+
+namespace Infragistics.Windows.DataPresenter
+{
+    public partial class ExpandableFieldRecord
+    {
+        private readonly RecordCollection childRecords = new RecordCollection();
+
+        /// <summary>The record whose field this record expands.</summary>
+        public DataRecord ParentRecord { get { return ParentDataRecord; } }
+
+        /// <summary>The records of the expanded field's list.</summary>
+        public RecordCollection ChildRecords { get { return childRecords; } }
+    }
+}

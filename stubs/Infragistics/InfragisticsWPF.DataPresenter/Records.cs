@@ -114,7 +114,7 @@ namespace Infragistics.Windows.DataPresenter
             set
             {
                 PropertyInfo property = GetProperty();
-                if (property != null && property.CanWrite)
+                if (property != null && property.CanWrite && !Record.DataPresenter.RaiseCellUpdating(this, value))
                 {
                     property.SetValue(Record.DataItem, value, null);
                     Record.DataPresenter.RaiseCellChanged(this);

@@ -38,6 +38,7 @@ namespace Infragistics.Windows.Ribbon
     }
 
     /// <summary>Tabs shown only while their context applies.</summary>
+    [System.Windows.Markup.ContentProperty("Tabs")]
     public class ContextualTabGroup : FrameworkContentElement
     {
         public static readonly DependencyProperty IsVisibleProperty = DependencyProperty.Register("IsVisible", typeof(bool), typeof(ContextualTabGroup), new FrameworkPropertyMetadata(true));

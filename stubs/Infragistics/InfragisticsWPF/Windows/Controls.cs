@@ -5,7 +5,7 @@ using System.Windows.Media;
 
 namespace Infragistics.Windows.Controls
 {
-    public class XamTabControl : TabControl
+    public partial class XamTabControl : TabControl
     {
         public static readonly DependencyProperty PostTabItemContentProperty = DependencyProperty.Register("PostTabItemContent", typeof(object), typeof(XamTabControl));
 
@@ -14,7 +14,7 @@ namespace Infragistics.Windows.Controls
     }
 
     /// <summary>A floating window's content (floating dock panes live in one).</summary>
-    public class ToolWindow : ContentControl
+    public partial class ToolWindow : ContentControl
     {
         /// <summary>The ToolWindow that holds the element, or null.</summary>
         public static ToolWindow GetToolWindow(DependencyObject element)
