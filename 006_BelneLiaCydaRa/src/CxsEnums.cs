@@ -26,6 +26,11 @@ namespace BelneLia.CydaRa
 
     Off = 1,
     On = 2,
+
+    // Names the ASWXL add-in (036) uses for the same values.
+    csoffAutoSolveValue = Off,
+    csRecalculateAutoSolveValue = On,
+    csAlwaysSolveAutoSolveValue = On,
   }
 
   public enum CxsMessageFilterBy
@@ -146,7 +151,12 @@ namespace BelneLia.CydaRa
   public enum CxsRemotingOption
   {
     InProcess = 0,
-    RemoteService = 1
+    RemoteService = 1,
+
+    // Names the ASWXL add-in (036) uses.
+    RunCaseLocally = InProcess,
+    RunCaseRemotely = RemoteService,
+    Mandatory = RemoteService
   }
 
   public enum CxsSearchExpressionOperator
@@ -174,7 +184,12 @@ namespace BelneLia.CydaRa
     Like,
     IsOneOf,
     Between,
-    IsNull
+    IsNull,
+
+    // Names the ASWXL add-in (036) uses.
+    StringContains = Contains,
+    StringStartsWith = StartsWith,
+    StringEndsWith = EndsWith
   }
 
   public static class CxsSolverNodeConstants
@@ -226,6 +241,16 @@ namespace BelneLia.CydaRa
     Failed = 3,
     Completed = 4,
     Paused = 5,
+
+    // Names the ASWXL add-in (036) uses for the same states.
+    csrNoRun = Idle,
+    csrRunRequested = Running,
+    csrRunFailed = Failed,
+    // 036's scenario runner also names a failure apart from a failed run (same message); the
+    // engine itself reports Failed.
+    csrFailed = 6,
+    csrPassed = Completed,
+    csrPausePending = Paused,
   }
 
 }

@@ -13,5 +13,8 @@ namespace BelneLia.CydaRa
 		/// </summary>
 		InvalidPath,       //!< Either the path does not exist, or it does not end in a valid extension for the specified host.
 		InvalidUnits,      //!< Invalid Unit Set specified
+		NoError = Valid,   // names the ASWXL add-in (036) uses
+		OK = Valid,
+		Success = Valid,
 	};
 } // namespace BelneLia.CydaRa

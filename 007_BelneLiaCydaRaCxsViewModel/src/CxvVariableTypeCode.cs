@@ -20,6 +20,16 @@ namespace BelneLia.CydaRa.CxsViewModel
         Cases,
         UnadjustedBasisOrBasisCollection,
         BasisProduct,
-        BasisQuantity
+        BasisQuantity,
+        // How a variable of a flowsheet model is exposed (its role rather than its data type).
+        Owned,
+        Result,
+        ISL,
+        CanBeInput,
+        CanBeOutput,
+        FlowsheetVariable,
+        ConnectedCurveProperty,
+        ConnectedPairCurve,
+        ConnectedTripleCurve
     }
 }

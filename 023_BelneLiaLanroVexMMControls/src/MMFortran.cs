@@ -237,7 +237,7 @@ namespace BelneLia.LanroVex.MMControls
             {
                 // Falls back to the plain title when the "main" parameter is missing, empty, or
                 // has no dot.
-                string shortName = Resources.DefinedVariableList;
+                string shortName = Properties.Resources.DefinedVariableList;
                 CxvParameter mainParameter = unityContainer.Resolve<CxvSharedParameters>().Parameters.Find("main");
                 if (mainParameter != null && !string.IsNullOrEmpty(mainParameter.Value as string))
                 {
@@ -246,7 +246,7 @@ namespace BelneLia.LanroVex.MMControls
                     {
                         // The title uses the last two dot-separated parts of "main"; for example,
                         // "a.b.c" gives "b" and "c".
-                        shortName = string.Format(Resources.DefinedVariableListFor, mainValues[mainValues.Count() - 2], mainValues[mainValues.Count() - 1]);
+                        shortName = string.Format(Properties.Resources.DefinedVariableListFor, mainValues[mainValues.Count() - 2], mainValues[mainValues.Count() - 1]);
                     }
                 }
                 DisplayFormEventArgs args = new DisplayFormEventArgs()
@@ -320,7 +320,7 @@ namespace BelneLia.LanroVex.MMControls
         /// <summary>
         /// One command instance is shared; MMFortranLine binds this same command.
         /// </summary>
-        private static readonly RoutedUICommand _variableListCommand = new RoutedUICommand(Resources.VariableList, "Variable List", typeof(MMFortran));
+        private static readonly RoutedUICommand _variableListCommand = new RoutedUICommand(Properties.Resources.VariableList, "Variable List", typeof(MMFortran));
 
         #endregion
     }

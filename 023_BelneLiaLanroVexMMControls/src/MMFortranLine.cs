@@ -166,14 +166,14 @@ namespace BelneLia.LanroVex.MMControls
             IUnityContainer unityContainer = this.GetValue(MMViewModelContainer.UnityContainerProperty) as IUnityContainer;
             if (unityContainer != null)
             {
-                string shortName = Resources.DefinedVariableList;
+                string shortName = Properties.Resources.DefinedVariableList;
                 CxvParameter mainParameter = unityContainer.Resolve<CxvSharedParameters>().Parameters.Find("main");
                 if (mainParameter != null && !string.IsNullOrEmpty(mainParameter.Value as string))
                 {
                     string[] mainValues = (mainParameter.Value as string).Split('.');
                     if (mainValues.Count() > 1)
                     {
-                        shortName = string.Format(Resources.DefinedVariableListFor, mainValues[mainValues.Count() - 2], mainValues[mainValues.Count() - 1]);
+                        shortName = string.Format(Properties.Resources.DefinedVariableListFor, mainValues[mainValues.Count() - 2], mainValues[mainValues.Count() - 1]);
                     }
                 }
                 DisplayFormEventArgs args = new DisplayFormEventArgs()

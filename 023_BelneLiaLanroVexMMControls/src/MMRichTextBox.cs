@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Documents;
 
 namespace BelneLia.LanroVex.MMControls
 {
@@ -11,6 +12,13 @@ namespace BelneLia.LanroVex.MMControls
         static MMRichTextBox()
         {
             DefaultStyleKeyProperty.OverrideMetadata(typeof(MMRichTextBox), new FrameworkPropertyMetadata(typeof(MMRichTextBox)));
+        }
+
+        /// <summary>The document as plain text; setting it replaces the document with one paragraph.</summary>
+        public string Text
+        {
+            get { return new TextRange(Document.ContentStart, Document.ContentEnd).Text.TrimEnd('\r', '\n'); }
+            set { Document = new FlowDocument(new Paragraph(new Run(value ?? string.Empty))); }
         }
     }
 }

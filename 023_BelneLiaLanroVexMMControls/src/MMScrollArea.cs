@@ -1175,7 +1175,7 @@ namespace BelneLia.LanroVex.MMControls
         /// </summary>
         internal void DeleteSelectedField() {
             if (this.DataContext == null) { return; }
-            AesMessageBoxResult result = AesMessageBox.Show(Resources.strConfirmDeleteField, Resources.strDeleteColumn, AesMessageBoxButton.YesNo,
+            AesMessageBoxResult result = AesMessageBox.Show(Properties.Resources.strConfirmDeleteField, Properties.Resources.strDeleteColumn, AesMessageBoxButton.YesNo,
                                                             AesMessageBoxImage.Question);
             if ((result == AesMessageBoxResult.No) || (result == AesMessageBoxResult.Cancel)) {
                 return;
@@ -3215,6 +3215,10 @@ namespace BelneLia.LanroVex.MMControls
         public string GetName() {
             return this.Name;
         }
+        /// <summary>
+        /// Whether the tab page may build an adhoc plot from this scroll area; true unless a form turns it off.
+        /// </summary>
+        public bool Plotable { get; set; } = true;
         #endregion
 
         #region Proxy row and column

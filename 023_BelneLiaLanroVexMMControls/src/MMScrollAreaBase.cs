@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using Infragistics.Windows.DataPresenter;
@@ -14,7 +15,7 @@ namespace BelneLia.LanroVex.MMControls
     /// that wires the grid's events to overridable handlers, keeps the MM enabled state and the field sizing.
     /// </summary>
     [TemplatePart(Name = "PART_DataGrid", Type = typeof(XamDataGrid))]
-    public abstract class MMScrollAreaBase : Control, IDisposable
+    public abstract partial class MMScrollAreaBase : Control, IDisposable
     {
         public static readonly DependencyProperty IsMMEnabledProperty =
             DependencyProperty.Register("IsMMEnabled", typeof(bool), typeof(MMScrollAreaBase), new FrameworkPropertyMetadata(true));
@@ -154,6 +155,16 @@ namespace BelneLia.LanroVex.MMControls
         {
             if (cell != null && !cell.Field.IsReadOnly)
                 cell.Value = null;
+        }
+
+        /// <summary>Clears the grid's selection: selected records, fields and cells.</summary>
+        public virtual void ClearSelection()
+        {
+            if (DataGrid == null)
+                return;
+            DataGrid.SelectedItems.Records.Clear();
+            DataGrid.SelectedItems.Fields.Clear();
+            DataGrid.SelectedItems.Cells.Clear();
         }
 
         /// <summary>Clears the selected cells (or, unless cellOnly, the selected records' cells too).</summary>

@@ -21,6 +21,7 @@ using BelneLia.WpfControls.Engineering;
 using System.IO;
 using BelneLia.Engineering.GridControls.Internal;
 using System.Xml.Resolvers;
+using Infragistics.Windows;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors.Events;

@@ -1,3 +1,4 @@
+using System.Windows.Input;
 using System.Windows;
 
 namespace BelneLia.LanroVex.MMControls
@@ -7,5 +8,9 @@ namespace BelneLia.LanroVex.MMControls
     /// </summary>
     public class MMScrollAreaEOBrowseField : MMScrollAreaValueField
     {
+        /// <summary>The command of the cells' browse button.</summary>
+        public ICommand BrowseCommand { get; set; }
+
+        public Visibility BrowseVisibility { get; set; } = Visibility.Visible;
     }
 }

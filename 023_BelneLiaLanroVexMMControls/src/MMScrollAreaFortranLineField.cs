@@ -7,5 +7,7 @@ namespace BelneLia.LanroVex.MMControls
     /// </summary>
     public class MMScrollAreaFortranLineField : MMScrollAreaValueField
     {
+        /// <summary>The cells offer the lines of a Fortran file to choose from.</summary>
+        public bool NeedItemsSource { get; set; }
     }
 }

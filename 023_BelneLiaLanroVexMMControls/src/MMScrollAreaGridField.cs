@@ -7,5 +7,12 @@ namespace BelneLia.LanroVex.MMControls
     /// </summary>
     public class MMScrollAreaGridField : MMScrollAreaField
     {
+        private readonly MMScrollAreaFieldCollection _MMFields = new MMScrollAreaFieldCollection();
+
+        /// <summary>The fields of the grid inside each cell.</summary>
+        public MMScrollAreaFieldCollection MMFields
+        {
+            get { return _MMFields; }
+        }
     }
 }

@@ -7,5 +7,18 @@ namespace BelneLia.LanroVex.MMControls
     /// </summary>
     public class MMScrollAreaHeaderOnlyField : MMScrollAreaField
     {
+        private MMScrollAreaFieldCollection _MMFields = new MMScrollAreaFieldCollection();
+
+        /// <summary>The fields under the header.</summary>
+        public MMScrollAreaFieldCollection MMFields
+        {
+            get { return _MMFields; }
+        }
+
+        /// <summary>Gives a clone its own, empty, list of sub-fields.</summary>
+        internal void ResetMMFields()
+        {
+            _MMFields = new MMScrollAreaFieldCollection();
+        }
     }
 }

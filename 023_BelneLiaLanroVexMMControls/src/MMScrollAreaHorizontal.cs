@@ -1,4 +1,5 @@
 using System.Windows;
+using BelneLia.CydaRa.CxsViewModel.ViewData;
 
 namespace BelneLia.LanroVex.MMControls
 {
@@ -11,5 +12,17 @@ namespace BelneLia.LanroVex.MMControls
         {
             DefaultStyleKeyProperty.OverrideMetadata(typeof(MMScrollAreaHorizontal), new FrameworkPropertyMetadata(typeof(MMScrollAreaHorizontal)));
         }
+
+        /// <summary>The vector the records come from (the grid's data source).</summary>
+        public CxvVectorPropertyData DataSource
+        {
+            get { return DataGrid == null ? null : DataGrid.DataSource as CxvVectorPropertyData; }
+        }
+
+        /// <summary>A units row stands above the values, so record positions are one less than grid rows.</summary>
+        public bool IsUnitsVisible { get; set; }
+
+        /// <summary>The user may insert a field (a record of the vector) from the context menu.</summary>
+        public bool AllowUserInsertField { get; set; } = true;
     }
 }

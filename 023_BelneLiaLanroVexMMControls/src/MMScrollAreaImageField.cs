@@ -1,3 +1,4 @@
+using System.Windows.Media;
 using System.Windows;
 
 namespace BelneLia.LanroVex.MMControls
@@ -7,5 +8,13 @@ namespace BelneLia.LanroVex.MMControls
     /// </summary>
     public class MMScrollAreaImageField : MMScrollAreaField
     {
+        /// <summary>Path, from the record, of the image source.</summary>
+        public string ImageSourcePath { get; set; }
+
+        public double ImageWidth { get; set; } = double.NaN;
+
+        public double ImageHeight { get; set; } = double.NaN;
+
+        public Stretch ImageStretch { get; set; } = Stretch.Uniform;
     }
 }

@@ -761,6 +761,22 @@ namespace BelneLia.LanroVex.MMControls
             return Name;
         }
 
+        /// <summary>
+        /// Whether the tab page may build an adhoc plot from this scroll area; true unless a form turns it off.
+        /// </summary>
+        public bool Plotable { get; set; } = true;
+
+        /// <summary>
+        /// True when a selected cell lies in a visible column.
+        /// </summary>
+        bool IMMScrollAreaPlot.HasSelectedFields
+        {
+            get
+            {
+                return DataGrid != null && DataGrid.TotalSelectedCells.Any(cell => cell.Column != null && cell.Column.Visibility == Visibility.Visible);
+            }
+        }
+
         public Dictionary<int, string> GetVisibleFieldInfo()
         {
             Dictionary<int, string> dic = new Dictionary<int, string>();

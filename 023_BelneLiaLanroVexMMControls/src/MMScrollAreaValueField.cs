@@ -1,3 +1,4 @@
+using System.Windows.Controls;
 using System.Windows;
 using BelneLia.WpfControls.Engineering;
 
@@ -13,5 +14,14 @@ namespace BelneLia.LanroVex.MMControls
 
         /// <summary>How the cell's editor masks its input.</summary>
         public virtual AesMaskOption Mask { get; set; }
+
+        /// <summary>The casing typed text is turned into.</summary>
+        public CharacterCasing CharacterCasing { get; set; }
+
+        /// <summary>The casing the value is shown in.</summary>
+        public AesDisplayedCase DisplayedCase { get; set; }
+
+        /// <summary>Copied text of the cells is trimmed of surrounding blanks.</summary>
+        public bool TrimCopy { get; set; }
     }
 }

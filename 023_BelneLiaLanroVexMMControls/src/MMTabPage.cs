@@ -1742,6 +1742,18 @@ namespace BelneLia.LanroVex.MMControls
             base.DisposeViewModel();
         }
 
+        /// <summary>
+        /// Drops the binding this page gave its inner page (IsOuterTabItemAccessible), so the inner page no longer holds this one.
+        /// </summary>
+        private void RemoveDefaultBindings()
+        {
+            MMTabPage page = Content as MMTabPage;
+            if (page != null && BindingOperations.GetBinding(page, MMTabItem.IsOuterTabItemAccessibleProperty) != null)
+            {
+                BindingOperations.ClearBinding(page, MMTabItem.IsOuterTabItemAccessibleProperty);
+            }
+        }
+
         #endregion // Close and Dispose
 
         #region Shell Adhoc Plot Support

@@ -64,6 +64,11 @@ namespace BelneLia.WpfControls.Engineering
         /// <summary>
         /// Description with arbitrary width string
         /// </summary>
-        Description
+        Description,
+        NoMask = None,
+        String = None,
+        Utf16 = None,
+        Float = Double,
+        ValidASCII = AsciiChar
     }
 }

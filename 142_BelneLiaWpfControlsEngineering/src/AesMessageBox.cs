@@ -16,7 +16,7 @@ namespace BelneLia.WpfControls.Engineering
     /// Shows a message box with the buttons, icon and default button given; with showHelp it also offers a Help button
     /// that opens the topic of the help file.
     /// </summary>
-    public static class AesMessageBox
+    public static partial class AesMessageBox
     {
         public static AesMessageBoxResult Show(string text, string caption, AesMessageBoxButton button, AesMessageBoxImage image,
             bool showHelp, MessageBoxDefaultButton defaultButton, string helpFile, int helpContextId)

@@ -10,7 +10,7 @@ namespace BelneLia.WpfControls.Engineering
     /// The value editor inside the engineering edit controls: its keys and its text are checked against Mask (and
     /// MaxLength), text that fails the mask is not taken as the value, and read-only editors still run cut, copy and paste.
     /// </summary>
-    public class AesXamValueEdit : ValueEditor
+    public partial class AesXamValueEdit : ValueEditor
     {
         public static readonly DependencyProperty MaskProperty =
             DependencyProperty.Register("Mask", typeof(AesMaskOption), typeof(AesXamValueEdit), new FrameworkPropertyMetadata(AesMaskOption.None));

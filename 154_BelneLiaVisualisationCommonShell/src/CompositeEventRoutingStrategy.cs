@@ -50,5 +50,9 @@ namespace BelneLia.Visualisation.CommonShell
         GlobalBroadCast = AllTopDown,
         Tunnel = ParentsThenChildren,
         PingPong = ChildrenThenParents,
+        Ancestors = Parents,
+        OriginatorAndAncestors = ChildrenThenParents,
+        Descendants = AllTopDown,
+        Siblings = AllTopDown,
     }
 }

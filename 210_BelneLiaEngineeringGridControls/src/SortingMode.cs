@@ -9,6 +9,7 @@ namespace BelneLia.Engineering.GridControls
         AllowSingleColumnSorting,
         AllowMultipleColumnsSorting,
         NoSorting = NotAllowed,
-        DoNotSortByHeader = NotAllowed
+        DoNotSortByHeader = NotAllowed,
+        MultiColumn = AllowMultipleColumnsSorting
     }
 }

@@ -1142,7 +1142,7 @@ namespace BelneLia.LanroVex.MMControls.Plotting
 
                     // A Cross scooter at value 0 linked to the first left axis marks Y = 0.
                     zlScooter.LinkedAxisId = PlotAxisID.LeftFirst;
-                    zlScooter.LineStyle = LineStyle.Solid;
+                    zlScooter.LineStyle = BelneLia.Visualisation.Controls.Plot.LineStyle.Solid;
                     zlScooter.LineWidth = ZeroLineWidth;
                     zlScooter.LineColour = ZeroLineColor;
                     zlScooter.ScooterType = ScooterType.Cross;
@@ -1185,7 +1185,7 @@ namespace BelneLia.LanroVex.MMControls.Plotting
                     // The tracker is linked to the bottom axis, so its fractional position is
                     // along X.
                     tkScooter.LinkedAxisId = PlotAxisID.BottomFirst;
-                    tkScooter.LineStyle = LineStyle.Solid;
+                    tkScooter.LineStyle = BelneLia.Visualisation.Controls.Plot.LineStyle.Solid;
                     tkScooter.LineWidth = TrackerLineWidth;
                     tkScooter.LineColour = TrackerLineColor;
                     tkScooter.ScooterType = ScooterType.Vertical;

@@ -7,6 +7,7 @@ namespace BelneLia.LanroVex.MMControls.Plotting
     {
         Plot = 0,
         Table = 1,
-        FacePlate = 2
+        FacePlate = 2,
+        Tabular = Table
     }
 }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Windows;
 using System.Windows.Media;
 
 namespace BelneLia.LanroVex.MMControls.Plotting
@@ -8,13 +9,16 @@ namespace BelneLia.LanroVex.MMControls.Plotting
     /// </summary>
     public class SpecPlotFontAttributes : INotifyPropertyChanged
     {
-        private string _fontFamily;
+        private FontFamily _fontFamily;
+        private FontStyle? _fontStyle;
+        private FontWeight? _fontWeight;
+        private TextDecorationCollection _textDecorations;
         private Color _fontColor = Colors.Black;
         private double _fontSize = 9;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public string FontFamily
+        public FontFamily FontFamily
         {
             get { return _fontFamily; }
             set { _fontFamily = value; OnPropertyChanged("FontFamily"); }
@@ -30,6 +34,24 @@ namespace BelneLia.LanroVex.MMControls.Plotting
         {
             get { return _fontSize; }
             set { _fontSize = value; OnPropertyChanged("FontSize"); }
+        }
+
+        public FontStyle? FontStyle
+        {
+            get { return _fontStyle; }
+            set { _fontStyle = value; OnPropertyChanged("FontStyle"); }
+        }
+
+        public FontWeight? FontWeight
+        {
+            get { return _fontWeight; }
+            set { _fontWeight = value; OnPropertyChanged("FontWeight"); }
+        }
+
+        public TextDecorationCollection TextDecorations
+        {
+            get { return _textDecorations; }
+            set { _textDecorations = value; OnPropertyChanged("TextDecorations"); }
         }
 
         private void OnPropertyChanged(string name)
