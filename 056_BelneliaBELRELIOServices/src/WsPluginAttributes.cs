@@ -7,7 +7,7 @@ namespace Belnelia.BELRELIO.Services
 	/// classes.
 	/// </summary>
 	[AttributeUsage(AttributeTargets.Class, Inherited=true)]
-	public sealed class WsPluginClassAttribute : Attribute
+	public sealed class WsPluginClassAttribute : System.Attribute
 	{
 		public WsPluginClassAttribute()
 		{
@@ -18,7 +18,7 @@ namespace Belnelia.BELRELIO.Services
 	/// Marks a method that a web-service plugin exposes, along with the metadata shown to callers.
 	/// </summary>
 	[AttributeUsage(AttributeTargets.Method, Inherited=true)]
-	public sealed class WsPluginMethodAttribute : Attribute
+	public sealed class WsPluginMethodAttribute : System.Attribute
 	{
 		String description;
 		String argumentDetails;

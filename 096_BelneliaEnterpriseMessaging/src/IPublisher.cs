@@ -3,7 +3,7 @@ namespace Belnelia.Enterprise.Messaging
 	/// <summary>
 	/// Summary description for IPublisher.
 	/// </summary>
-	public interface IPublisher
+	public interface IPublisher : IPubSub
 	{
 		/// <summary>
 		/// The subject alias selects the target.

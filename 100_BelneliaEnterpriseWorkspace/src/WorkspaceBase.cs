@@ -42,6 +42,7 @@ namespace Belnelia.Enterprise.Workspace
 		private bool disconnected;
 		private Exception initializeException;
 		private int lastCookie;
+		private bool initializeDone;
 
 		protected WorkspaceBase()
 		{
@@ -148,21 +149,30 @@ namespace Belnelia.Enterprise.Workspace
 				loadStatus = loadStatus + e.Message + "\n";
 				diagnosticLog.Error("Workspace initialization failed", e);
 			}
+			lock (clients) initializeDone = true;
 			foreach (IWorkspaceClientConnection client in ClientConnections())
 			{
 				client.OnWorkspaceInitialization(initializeException != null, loadStatus);
 			}
 		}
 
+		/// <summary>
+		/// A client connecting after Initialize has ended is told its outcome at once.
+		/// </summary>
 		public IWorkspace Connect(IWorkspaceClient workspaceClient, ref int cookie)
 		{
+			WorkspaceClientConnection connection;
+			bool done;
 			lock (clients)
 			{
 				cookie = ++lastCookie;
-				WorkspaceClientConnection connection = new WorkspaceClientConnection(this, workspaceClient, cookie);
+				connection = new WorkspaceClientConnection(this, workspaceClient, cookie);
 				clients[cookie] = connection;
-				return connection;
+				done = initializeDone;
 			}
+			if (done && workspaceClient != null)
+				connection.OnWorkspaceInitialization(initializeException != null, loadStatus);
+			return connection;
 		}
 
 		public void Close(int cookie)

@@ -7,7 +7,10 @@ namespace Belnelia.Enterprise
 	//  states are always necessary.
 	public enum SchemaState{ Current, Beta, NeedsUpgrade, DoesNotExist, NotUpgradable, Future,
 		// The database wizard's names for the same states.
-		UpgradeRequired = NeedsUpgrade, NotCreated = DoesNotExist }
+		UpgradeRequired = NeedsUpgrade, NotCreated = DoesNotExist,
+		// The workspace admin's names (DataBaseConfig.GetDbSchemaState, the admin form).
+		Success = Current, UpgradeNeeded = NeedsUpgrade, NeedsUpgraded = NeedsUpgrade, Unknown = DoesNotExist,
+		TooFarAheadNotSupportedByThisRelease = Future, TooFarBehindNotSupportedByUpgrade = NotUpgradable, UpgradedButNotCommitted = Beta }
 
 	/// <summary>
 	/// Comparing ExpectedVersion with DbVersion, and ExpectedViewVersion with ViewVersion, gives

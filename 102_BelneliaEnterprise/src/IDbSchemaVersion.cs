@@ -15,7 +15,9 @@ namespace Belnelia.Enterprise
 		/// <summary>
 		/// Members run from least to most access, so code that compares them depends on this order.
 		/// </summary>
-		NoAccess, ReadOnly, ReadWrite, None = NoAccess, Full = ReadWrite
+		NoAccess, ReadOnly, ReadWrite, None = NoAccess, Full = ReadWrite,
+		// The workspace admin's name for a database whose access was not read.
+		Undefined = NoAccess
 	}
 	public interface IDbSchemaVersion
 	{

@@ -121,7 +121,7 @@ namespace Belnelia.BELRELIO.VersionPublish
 
                     if (this.ws != null)
                     {
-                        this.queryProcessor = this.ws.QueryProcessor;
+                        this.queryProcessor = ((IComponentServices)this.ws).QueryProcessor;
 
                         string cstring = ((WorkspaceClientConnection)ws).ConnectionString;
                         if (!string.IsNullOrEmpty(cstring))

@@ -2002,7 +2002,7 @@ namespace Belnelia.BELRELIO.VersionPublish
                                     var verrors = equipRepo.EquipmentTypes.Validate(equipType, 50);
                                     if (verrors == null || verrors.Length == 0)
                                     {
-                                        equipRepo.EquipmentTypes.Add(equipType);
+                                        equipRepo.EquipmentTypes.Add((IEquipmentType)equipType);
                                         count++;
                                     }
                                 }

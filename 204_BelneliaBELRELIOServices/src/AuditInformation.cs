@@ -39,6 +39,10 @@ namespace Belnelia.BELRELIO.Services
 			{
 				return this.Comments;
 			}
+			set
+			{
+				this.Comments = value;
+			}
 		}
 
 		[XmlIgnore, SoapIgnore]
@@ -93,6 +97,10 @@ namespace Belnelia.BELRELIO.Services
 			{
 				return this.SuppliedApplicationName;
 			}
+			set
+			{
+				this.SuppliedApplicationName = value;
+			}
 		}
 
 		[XmlIgnore, SoapIgnore]
@@ -101,6 +109,10 @@ namespace Belnelia.BELRELIO.Services
 			get
 			{
 				return this.SuppliedMachineName;
+			}
+			set
+			{
+				this.SuppliedMachineName = value;
 			}
 		}
 
@@ -111,6 +123,18 @@ namespace Belnelia.BELRELIO.Services
 			{
 				return this.SuppliedUserName;
 			}
+			set
+			{
+				this.SuppliedUserName = value;
+			}
+		}
+
+		void IChangeLogAuditInformation.AddSignatureToken(string token)
+		{
+			string[] tokens = new string[this.SignatureTokens.Length + 1];
+			this.SignatureTokens.CopyTo(tokens, 0);
+			tokens[tokens.Length - 1] = token;
+			this.SignatureTokens = tokens;
 		}
 		#endregion
 	}

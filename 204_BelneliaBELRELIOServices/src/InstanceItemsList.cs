@@ -179,7 +179,7 @@ namespace Belnelia.BELRELIO.Services
     /// collection's ItemType fits it. Parsed and optimized queries are cached in queries by
     /// ItemType, so each type is built once per FilterItems call.
     /// </summary>
-    ATR.IRepositoryItem TestIsMatch(Hashtable queries, ATQ.IQueryDefinition query, ATR.IRepositoryItem item)
+    ATR.IRepositoryItem TestIsMatch(Hashtable queries, ATR.IQueryDefinition query, ATR.IRepositoryItem item)
     {
       if (item is ATR.TimespanElement)
       {
@@ -230,7 +230,7 @@ namespace Belnelia.BELRELIO.Services
     /// hierarchyName + path, type and ID. Nodes without a ContentIdentifier are skipped, but their
     /// children are still visited. An identifier that resolves to no item throws.
     /// </summary>
-    public void AddChildrenNodesTags(Dictionary<string, SelectedItem> itemList, ATH.IHierarchyNodeDefinition node, string hierarchyName, Hashtable queries, ATQ.IQueryDefinition query)
+    public void AddChildrenNodesTags(Dictionary<string, SelectedItem> itemList, ATH.IHierarchyNodeDefinition node, string hierarchyName, Hashtable queries, ATR.IQueryDefinition query)
     {
       if (node.ChildNodes.Length != 0)
       {
@@ -286,7 +286,7 @@ namespace Belnelia.BELRELIO.Services
     /// <param name="itemList"></param>
     /// <param name="query"></param>
     /// <param name="timestamp"></param>
-    public void FilterItems(Dictionary<string, SelectedItem> itemList, ATQ.IQueryDefinition query, DateTime timestamp)
+    public void FilterItems(Dictionary<string, SelectedItem> itemList, ATR.IQueryDefinition query, DateTime timestamp)
     {
       ATQ.ITextQuery textQuery = null;
 

@@ -2,6 +2,7 @@ namespace Belnelia.BELRELIO.Services
 {
 	using System;
 	using Belnelia.Enterprise;
+	using Belnelia.Enterprise.Repository;
 	using Belnelia.Enterprise.Repository.Query;
 	using System.Runtime.CompilerServices;
 	using System.Xml.Serialization;

@@ -5,7 +5,6 @@ using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Query;
 using Belnelia.Enterprise.Workspace;
-using Belnelia.Enterprise.Workspace.Query;
 
 
 namespace Belnelia.BELRELIO.Services

@@ -33,5 +33,7 @@ namespace Belnelia.Enterprise.Repository
 		IValuesCollection[] ValueCollections { get; }
 		void Update();
 		IIdentifierConverter IdentifierConverter { get; }
+		IRepositoryQueryFactory QueryFactory { get; }
+		ValidationException[] ValidateChanges(int maxErrors);
 	}
 }

@@ -35,5 +35,6 @@ namespace Belnelia.BELRELIO.Calculation
 		TypeCode DataType { get; }
 		bool ReflectedProperty { get; set; }
 		bool IsReadOnly { get; }
+		object ReflectedPropertyValue { get; }
 	}
 }

@@ -27,6 +27,7 @@ namespace Belnelia.BELRELIO.Calculation
 		MarshalInput,
 		MarshalReturn,
 		Output,
-		MarshalInOut
+		MarshalInOut,
+		InputOnly = Input
 	}
 }

@@ -18,6 +18,8 @@ namespace Belnelia.BELRELIO.Class
 {
 	public enum ClassAttributeStatusIndicatorType
 	{
-		Deadband
+		Deadband,
+		Range,
+		State
 	}
 }

@@ -21,5 +21,8 @@ namespace Belnelia.BELRELIO.Class
 		IClassAttributeDefinition Find(int ID);
 		IClassAttributeDefinition Find(String name);
 		int Count { get; }
+		String FindClassAttributeType(IClassDefinition classDef);
+		String FindCalculationClassAttribute(Belnelia.BELRELIO.Calculation.ICalculationDefinition calcDef);
+		String FindClassAttributeUom(Belnelia.BELRELIO.UnitOfMeasure.IUnitOfMeasureDefinition uom);
 	}
 }

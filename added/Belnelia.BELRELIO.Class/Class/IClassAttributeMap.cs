@@ -20,5 +20,6 @@ namespace Belnelia.BELRELIO.Class
 	{
 		int LookupUniqueID(int classDefinitionID, int classAttributeDefinitionID, int parentClass);
 		IClassAttributeMapInfo[] GetClassAttributeMapInfo(int parentClass);
+		IClassAttributeMapInfo LookupClassAttributeMapInfo(int uniqueID);
 	}
 }

@@ -21,5 +21,6 @@ namespace Belnelia.BELRELIO.Class
 		int CalculationDefinitionID { get; }
 		IParameterValueBuilder ReturnValue { get; }
 		IParameterValueCollection ParameterValues { get; }
+		bool IsProperty { get; }
 	}
 }

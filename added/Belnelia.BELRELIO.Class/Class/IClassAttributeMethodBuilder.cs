@@ -19,5 +19,7 @@ namespace Belnelia.BELRELIO.Class
 	public interface IClassAttributeMethodBuilder : IClassAttributeValueBuilder, IClassValueBuilderBase
 	{
 
+		IParameterValueBuilder ReturnValue { get; }
+		IParameterValueCollection ParameterValues { get; }
 	}
 }

@@ -21,5 +21,6 @@ namespace Belnelia.BELRELIO.Class
 		int Count { get; }
 		int Index { get; set; }
 		void SetCapacity(int size);
+		object[] ValueArray { get; }
 	}
 }

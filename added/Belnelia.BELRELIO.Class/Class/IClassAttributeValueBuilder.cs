@@ -24,5 +24,8 @@ namespace Belnelia.BELRELIO.Class
 		int UnitOfMeasureID { get; set; }
 		IUnitOfMeasureDefinition UnitOfMeasure { get; set; }
 		IClassAttributeDefinition ClassAttributeDefinition { get; set; }
+		IClassDefinition ClassDefinition { get; }
+		int ClassDefinitionID { get; }
+		long ParentHashCode { get; }
 	}
 }

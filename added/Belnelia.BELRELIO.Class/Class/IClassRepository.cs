@@ -22,5 +22,6 @@ namespace Belnelia.BELRELIO.Class
 		ICalculationDefinitionCollection CalculationDefinitions { get; }
 		IClassDefinitionCollection Classes { get; }
 		ICalculationEngineDefinitionCollection CalculationEngineDefinitions { get; }
+		ICategoryHierarchy GetCategories(Type itemType);
 	}
 }

@@ -19,5 +19,7 @@ namespace Belnelia.BELRELIO.Class
 	public interface IClassValue2
 	{
 
+		int ValueIndex { get; }
+		IClassAttributeValueCollection ClassAttributeValues { get; }
 	}
 }

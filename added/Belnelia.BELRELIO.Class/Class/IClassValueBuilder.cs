@@ -23,5 +23,7 @@ namespace Belnelia.BELRELIO.Class
 		IClassDefinition ClassDefinition { get; set; }
 		IClassValue CreateClassValue();
 		int SortIndex { get; }
+		IClassAttributeDefinition ContainerClassAttributeDefinition { get; }
+		int RootClassDefinitionID { get; }
 	}
 }

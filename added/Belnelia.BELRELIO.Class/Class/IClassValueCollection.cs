@@ -22,5 +22,6 @@ namespace Belnelia.BELRELIO.Class
 		IClassValue Find(IClassDefinition classDef);
 		IClassValue Find(int classID);
 		IClassValue Find(string className);
+		IClassAttributeValue FindClassValueAsItem(IRepositoryItem item);
 	}
 }

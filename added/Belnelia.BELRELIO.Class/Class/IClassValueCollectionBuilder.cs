@@ -26,5 +26,6 @@ namespace Belnelia.BELRELIO.Class
 		IClassValueBuilder Modify(int classDefinitionID);
 		IClassValueBuilder Modify(string classDefinitionName);
 		void Delete(int classDefinitionID);
+		int Count { get; }
 	}
 }

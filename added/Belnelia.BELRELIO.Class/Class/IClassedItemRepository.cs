@@ -19,5 +19,12 @@ namespace Belnelia.BELRELIO.Class
 	public interface IClassedItemRepository : IRepository
 	{
 
+		IDataDefinitionCollection CreateDataDefinitionCollection(string name, string description, IQuery query, string[] classFilter);
+		void AddDataDefinitionCollection(IDataDefinitionCollection dataDefinitionCollection);
+		bool RemoveDataDefinitionCollection(IDataDefinitionCollection dataDefinitionCollection);
+		IDataDefinitionCollection[] FindDataDefinitionCollections(string filter);
+		IDataDefinitionCollection FindDataDefinitionCollection(int id);
+		IDataDefinitionCollection[] DataDefinitionCollections { get; }
+		void RequestDataDefinitionCollectionData(bool asyncRequest);
 	}
 }

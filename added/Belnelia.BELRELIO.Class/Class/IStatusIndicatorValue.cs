@@ -22,5 +22,6 @@ namespace Belnelia.BELRELIO.Class
 		IUriValue DetailsUri { get; }
 		string ImageName { get; }
 		string Description { get; }
+		object RawValue { get; }
 	}
 }

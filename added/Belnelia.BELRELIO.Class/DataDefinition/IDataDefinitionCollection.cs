@@ -41,5 +41,8 @@ namespace Belnelia.BELRELIO.DataDefinition
 		int Count { get; }
 		IDataDefinitionBulkBuilder CreateBulkBuilder();
 		Guid Guid { get; }
+		IDataDefinition[] FindMultiple(String nameFilter);
+		void Clear();
+		void ClearDataCache();
 	}
 }

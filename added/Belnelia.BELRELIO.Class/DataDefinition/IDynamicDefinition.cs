@@ -20,6 +20,7 @@ namespace Belnelia.BELRELIO.DataDefinition
 	{
 		string DynamicDataSourceDefinitionName { get; }
 		string ToXmlString();
+		string ToString(string format);
 		string Identifier { get; }
 		int SubDataSourceDefinitionID { get; }
 		string DataReferenceString { get; }

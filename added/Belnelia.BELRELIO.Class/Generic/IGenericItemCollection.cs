@@ -16,5 +16,6 @@ namespace Belnelia.BELRELIO.Generic
 		void Add(IGenericItem item);
 		void Replace(IGenericItem oldItem, IGenericItem newItem);
 		IGenericItem DeleteAt(IGenericItem origItem, DateTime endTime);
+		IGenericItemBuilder CreateGenericItemBuilder();
 	}
 }

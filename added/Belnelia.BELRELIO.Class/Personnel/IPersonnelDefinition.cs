@@ -22,5 +22,6 @@ namespace Belnelia.BELRELIO.Personnel
 		string FirstName { get; }
 		string MiddleName { get; }
 		string LastName { get; }
+		string FullDomainUserName { get; }
 	}
 }

@@ -22,5 +22,7 @@ namespace Belnelia.BELRELIO.UnitOfMeasure
 		IQuantityTypeDefinition QuantityType { get; }
 		double ConvertToBaseUnitOfMeasure(double value);
 		double ConvertFromBaseUnitOfMeasure(double baseValue);
+		DateTime LifetimeBegin { get; }
+		DateTime LifetimeEnd { get; }
 	}
 }

@@ -14,6 +14,13 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 		CompletedWithError,
 		InfrastructureError,
 		ActivityTimedOut,
-		Exited
+		Exited,
+
+		// Names the synchronisation target service (157) uses for the same states; both error
+		// names mean CompletedWithError, which covers exceptions and validation errors alike.
+		Queued = Started,
+		Finished = Completed,
+		FinishedWithErrors = CompletedWithError,
+		FinishedWithValidationErrors = CompletedWithError
 	}
 }

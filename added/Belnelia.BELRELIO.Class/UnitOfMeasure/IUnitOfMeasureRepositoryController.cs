@@ -1,0 +1,8 @@
+using Belnelia.Enterprise.Repository;
+
+namespace Belnelia.BELRELIO.UnitOfMeasure
+{
+	public interface IUnitOfMeasureRepositoryController : IRepositoryController
+	{
+	}
+}
