@@ -43,7 +43,8 @@ namespace BelneLia.Exchange.MarketplaceControlWpf
     public enum Invoker
     {
         Launch,
-        ViewInNewTab
+        ViewInNewTab,
+        Auto, User, Details, Download, SecondTabPage, FromLaunchActionItem, FromViewInNewTabItem
     }
 
     public delegate void DataLoadStatusChangedEventHandler(object sender, EventLoadStatusExtArgs e);

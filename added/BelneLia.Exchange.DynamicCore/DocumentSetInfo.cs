@@ -3,7 +3,7 @@ namespace BelneLia.Exchange.DynamicCore
     /// <summary>
     /// A document set of the exchange: one search result with its files, product and licence terms.
     /// </summary>
-    public class DocumentSetInfo
+    public partial class DocumentSetInfo
     {
         public string GUID { get; set; }
         public string Title { get; set; }
