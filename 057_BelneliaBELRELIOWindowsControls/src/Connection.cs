@@ -325,6 +325,14 @@ namespace Belnelia.BELRELIO.Windows.Controls
 			}
 		}
 
+		/// <summary>
+		/// The directory of this machine's workspace aliases.
+		/// </summary>
+		public IDirectory GetDirectory()
+		{
+			return new Enterprise.Workspace.Connection().GetDirectory("");
+		}
+
 		[Browsable(false)]
 		public IConnection ConnectionObject
 		{

@@ -191,7 +191,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
 			{
 				result = false;
 			}
-			if (typeof(IAliasDefinition).IsAssignableFrom(itemType))
+			if (typeof(Belnelia.BELRELIO.Alias.IAliasDefinition).IsAssignableFrom(itemType))
 			{
 				result = false;
 			}
@@ -673,7 +673,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
 							{
 								item = (IRepositoryItem)newItemBuilder.Create();
 
-								collection.Add(item);
+								((IGenericRepositoryItemCollection)collection).Add(item);
 
 								// The item is added to the collection first and then the
 								// repository is saved; ItemUpdated fires only after both succeed.
@@ -886,7 +886,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
 								item = (IRepositoryItem)newItemBuilder.Create();
 							
 								// Replaces oldItem in place and then saves the repository.
-								collection.Replace(oldItem, item);
+								((IGenericRepositoryItemCollection)collection).Replace(oldItem, item);
 							
 								UpdateRepository(repository);
 

@@ -20,7 +20,6 @@ namespace Belnelia.BELRELIO.Windows.Controls {
     using Belnelia.BELRELIO.Material.Lot;
 	using Belnelia.BELRELIO.Personnel;
 	using Belnelia.BELRELIO.Pricing;
-	using Belnelia.BELRELIO.Pricing.ContractDetails;
 	using Belnelia.BELRELIO.Portfolio;
 	using Belnelia.BELRELIO.Property;
     using Belnelia.BELRELIO.Services;
@@ -28,9 +27,6 @@ namespace Belnelia.BELRELIO.Windows.Controls {
     using Belnelia.BELRELIO.Version;
 	using Belnelia.BELRELIO.DomainNamespace;
 	using Belnelia.Enterprise.Workspace;
-	using Belnelia.Enterprise.Workspace.Dataflow;
-	using Belnelia.Enterprise.Workspace.Dataflow.EntryPoints.Actions;
-	using Belnelia.Enterprise.WorkspaceAdmin;
     using Belnelia.BELRELIO.WorkspaceAdmin;
 	using Belnelia.BELRELIO.Attribute;
     using log4net;

@@ -25,7 +25,6 @@ using Belnelia.BELRELIO.Calculation;
 using Belnelia.BELRELIO.Alias;
 using Belnelia.BELRELIO.Allocation;
 using Belnelia.BELRELIO.Property;
-using Belnelia.Enterprise.Repository.AttributeServices;
 
 namespace Belnelia.BELRELIO.Windows.Controls
 {

@@ -752,7 +752,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
 		{
 			try
 			{
-				liveValueLicenseAssistant = new BelneLia.Globalization.LicenseAssistant();
+				liveValueLicenseAssistant = new BelneLia.Globalization.LicenseAssistantClass();
 			}
 			catch (Exception ex)
 			{
@@ -778,11 +778,11 @@ namespace Belnelia.BELRELIO.Windows.Controls
 				try
 				{
 					LiveValueLicenseAssistant.GetStateInfo(System.Threading.Thread.CurrentThread.CurrentCulture.LCID,
-														   out state,
-														   out hint,
-														   out daysLeft,
-														   out licenseStatus,
-														   out sender);
+														   ref state,
+														   ref hint,
+														   ref daysLeft,
+														   ref licenseStatus,
+														   ref sender);
 
 					licensed = licenseStatus == BelneLia.Globalization.atFunctionalityEnum.atFunctionalityFull;
 				}

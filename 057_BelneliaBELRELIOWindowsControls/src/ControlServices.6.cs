@@ -24,10 +24,7 @@ using Belnelia.BELRELIO.Alias;
 using Belnelia.BELRELIO.BusinessParty;
 using Belnelia.BELRELIO.UnitOfMeasure;
 using Belnelia.BELRELIO.Portfolio;
-using Belnelia.BELRELIO.Modeling;
 using Calc = Belnelia.BELRELIO.Calculation;
-using PriceCat = Belnelia.BELRELIO.Pricing.Category;
-using Belnelia.BELRELIO.Pricing.Base;
 using Belnelia.BELRELIO.Generic;
 using Locale = Belnelia.BELRELIO.Locale;
 

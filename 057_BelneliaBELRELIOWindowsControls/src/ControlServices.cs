@@ -632,7 +632,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
 					// element does not exist at the active date, modify it from its own begin time
 					modifyDate = element.TimeBegin;
 				}
-				return ((IGenericTimespanElementCollection)collection).Modify( element, modifyDate );
+				return ((IGenericTimespanElementCollection)collection).ModifyAt( element, modifyDate );
 			}
 		}
 
@@ -737,7 +737,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
 					tryCount++;
 					try
 					{
-						rtValue = this.AlternateWorkspace.ParseIdentifier( cache, identifier, activeDate, out nameValue, out versionValue, out dateValue );
+						rtValue = ((IComponentServices)this.AlternateWorkspace).ParseIdentifier( (Hashtable)cache, identifier, activeDate, ref nameValue, ref versionValue, ref dateValue );
 					}
 					catch(ArgumentException exc)
 					{

@@ -6,26 +6,17 @@ using System.Windows.Forms;
 
 using Belnelia.BELRELIO.Equipment;
 using Belnelia.BELRELIO.Location;
-using Belnelia.BELRELIO.DAL;
 using Belnelia.BELRELIO.Document;
-using Belnelia.BELRELIO.DocumentMgr;
 using Belnelia.BELRELIO.Pricing;
 using Belnelia.BELRELIO.Property;
 using Belnelia.BELRELIO.Material;
-using Belnelia.BELRELIO.MaterialMgr.Lot;
-using Belnelia.BELRELIO.ClassMgr;
 using Belnelia.BELRELIO.Portfolio;
 using Belnelia.BELRELIO.Hierarchy;
 using Belnelia.BELRELIO.Class;
 using Belnelia.BELRELIO.BusinessParty;
-using Belnelia.BELRELIO.BusinessPartyMgr;
-using Belnelia.BELRELIO.MasterBDGeneric;
-using Belnelia.BELRELIO.MasterBDGenericMgr;
 using Belnelia.BELRELIO.Alias;
-using Belnelia.BELRELIO.AliasMgr;
 
 using Belnelia.Enterprise.Workspace;
-using Belnelia.Enterprise.Exceptions;
 using Belnelia.BELRELIO.UnitOfMeasure;
 
 
@@ -207,7 +198,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                         {
 
 							//Get the default workspace alias in Alias configuration file
-							IAliasDefinition tmpIAliasDefintion = aliasCfg.GetDefaultWorkspace();
+							Belnelia.Enterprise.Workspace.IAliasDefinition tmpIAliasDefintion = aliasCfg.GetDefaultWorkspace();
 
 							//if there is workspace defined in alias configuration file
 							if (tmpIAliasDefintion != null)

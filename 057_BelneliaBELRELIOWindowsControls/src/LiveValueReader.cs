@@ -591,7 +591,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                 // otherwise their raw string form is shown.
                 if (liveValue is IIdentifier && this.controlServices != null)
                 {
-                    IIdentity item = this.controlServices.ParseIdentifier(liveValue.ToString());
+                    IIdentity item = this.controlServices.ParseIdentifier(liveValue.ToString()) as IIdentity;
                     if (item != null && item is IRepositoryItem)
                     {
                         value = (item as IRepositoryItem).Name;

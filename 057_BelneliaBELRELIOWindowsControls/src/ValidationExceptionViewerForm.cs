@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Belnelia.Enterprise;
-using Belnelia.Enterprise.Base;
 using Belnelia.Enterprise.Repository;
 
 namespace Belnelia.BELRELIO.Windows.Controls

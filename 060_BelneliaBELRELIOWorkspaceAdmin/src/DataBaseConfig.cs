@@ -373,13 +373,13 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 			}
 		}
 
-		public ISchemaStateInfo GetDbSchemaState()
+		public Belnelia.Enterprise.ISchemaStateInfo GetDbSchemaState()
 		{
-			ISchemaStateInfo dbSchemaStateInfo = null;
+			Belnelia.Enterprise.ISchemaStateInfo dbSchemaStateInfo = null;
 			
 			if (this.State)
 			{
-				SchemaState schemaState = SchemaState.Unknown;
+				Belnelia.Enterprise.SchemaState schemaState = Belnelia.Enterprise.SchemaState.Unknown;
                 string openedVersion = null;
 
                 try
@@ -402,11 +402,11 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
                         // treated as ahead.
                         if (openedVersion.CompareTo(CURRENT_SCHEMA_VERSION) > 0)
                         {
-                            schemaState = SchemaState.TooFarAheadNotSupportedByThisRelease;
+                            schemaState = Belnelia.Enterprise.SchemaState.TooFarAheadNotSupportedByThisRelease;
                         }
                         else if (openedVersion == CURRENT_SCHEMA_VERSION)
                         {
-                            schemaState = SchemaState.Success;
+                            schemaState = Belnelia.Enterprise.SchemaState.Success;
                         }
                         else if (openedVersion.Equals("4.3.0")
                             || openedVersion.Equals("5.0.0")
@@ -417,16 +417,16 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
                             || openedVersion.Equals("8.7.0")
                             || openedVersion.Equals("9.0.0"))
                         {
-                            schemaState = SchemaState.UpgradeNeeded;
+                            schemaState = Belnelia.Enterprise.SchemaState.UpgradeNeeded;
                         }
                         else
                         {
-                            schemaState = SchemaState.TooFarBehindNotSupportedByUpgrade;
+                            schemaState = Belnelia.Enterprise.SchemaState.TooFarBehindNotSupportedByUpgrade;
                         }
                     }
                     else
                     {
-                        schemaState = SchemaState.UpgradedButNotCommitted;
+                        schemaState = Belnelia.Enterprise.SchemaState.UpgradedButNotCommitted;
                     }
                 }
 
@@ -440,7 +440,7 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
                 // tell when only the views need rebuilding.
                 IOdmViewController viewCtrl = new OdmViewController(workspaceAlias, dbConnectionString);
 
-                dbSchemaStateInfo = new SchemaStateInfo(schemaState, CURRENT_SCHEMA_VERSION, openedVersion, dbschemaVersionAccess, viewCtrl.ViewVersion, viewCtrl.CurrentViewVersion);
+                dbSchemaStateInfo = new Belnelia.Enterprise.SchemaStateInfo(schemaState, CURRENT_SCHEMA_VERSION, openedVersion, dbschemaVersionAccess, viewCtrl.ViewVersion, viewCtrl.CurrentViewVersion);
 			}
 
 			return dbSchemaStateInfo;

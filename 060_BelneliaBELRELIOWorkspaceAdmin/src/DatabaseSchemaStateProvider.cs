@@ -28,7 +28,7 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 			}
 		}
 
-		public ISchemaStateInfo SchemaStateInfo
+		public Belnelia.Enterprise.ISchemaStateInfo SchemaStateInfo
 		{
 			get 
 			{ 

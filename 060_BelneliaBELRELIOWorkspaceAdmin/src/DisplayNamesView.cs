@@ -3,7 +3,6 @@ using System.Text;
 
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
-using Belnelia.Enterprise.Repository.DisplayNames;
 
 namespace Belnelia.BELRELIO.WorkspaceAdmin
 {

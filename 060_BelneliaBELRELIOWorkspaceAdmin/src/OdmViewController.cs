@@ -489,6 +489,28 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 		}
 
 		/// <summary>
+		/// Empties the lookup table and writes the rows of every class definition of the workspace again.
+		/// </summary>
+		public bool RePopulateClassStructureLookupTable()
+		{
+			IDbConnection dbConn = this.adoUtil.OpenDbConnection();
+			DeleteCurrentRecords(dbConn);
+			if (ws == null)
+			{
+				ReportErrorMessage("Error populating 'AtBelrelioClassStructureLookup' table: no workspace is open.", null);
+				return false;
+			}
+
+			AddStatusMessage("-- Populating 'AtBelrelioClassStructureLookup' table");
+			IDbCommand dbCmd = CreateInsertCommand(dbConn);
+			foreach (IClassDefinition cd in (System.Collections.IEnumerable)ws.Find(typeof(IClassDefinition)))
+			{
+				AddClassStructure(dbCmd, cd, cd, cd, "", "", "");
+			}
+			return true;
+		}
+
+		/// <summary>
 		/// Failures are recorded in Errors rather than thrown.
 		/// </summary>
 		private void DeleteCurrentRecords(IDbConnection dbConn)

@@ -368,7 +368,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 			else return domain;
 		}
 
-		private DataSet CreateAliasValuesDataset(IAliasDefinition aliasDef)
+		private DataSet CreateAliasValuesDataset(Belnelia.BELRELIO.Alias.IAliasDefinition aliasDef)
 		{
 			IIdentifier[] aliasIds	= aliasDef.Aliases;
 

@@ -8,7 +8,6 @@ using System.Data;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Workspace;
 using Belnelia.Enterprise.Repository;
-using Belnelia.Enterprise.Windows.Forms;
 
 using Belnelia.BELRELIO.Alias;
 using Belnelia.BELRELIO.DomainNamespace;

@@ -6,7 +6,6 @@ using BELRELIO = Belnelia.BELRELIO;
 using Enterprise = Belnelia.Enterprise;
 using Repository = Belnelia.Enterprise.Repository;
 
-using Reference = Belnelia.BELRELIO.Reference;
 using Alias = Belnelia.BELRELIO.Alias;
 using Attribute = Belnelia.BELRELIO.Attribute;
 using Class = Belnelia.BELRELIO.Class;

@@ -2,7 +2,7 @@
 // There is no licence server here: every checkout is refused (unlicensed, print-only functionality).
 namespace BelneLia.Globalization
 {
-    public enum atApplicationEnum { atApplicationMMDM = 0 }
+    public enum atApplicationEnum { atApplicationMMDM = 0, atApplicationMMDM_RTV }
 
     public enum atLicenseStateEnum
     {
@@ -26,6 +26,7 @@ namespace BelneLia.Globalization
     {
         void set_Property(string name, object value);
         void CheckOutScript(atApplicationEnum application, bool loadWcf);
+        void CheckIn();
         void GetStateInfo(int lcid, ref atLicenseStateEnum state, ref string description, ref int timeRemaining, ref atFunctionalityEnum functionality, ref string warningMessage);
     }
 
@@ -36,6 +37,10 @@ namespace BelneLia.Globalization
         }
 
         public void CheckOutScript(atApplicationEnum application, bool loadWcf)
+        {
+        }
+
+        public void CheckIn()
         {
         }
 
