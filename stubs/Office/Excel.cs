@@ -108,6 +108,7 @@ namespace Microsoft.Office.Interop.Excel
         public Worksheet Worksheet { get { return _ws; } }
 
         /// <summary>The cell at a one-based row and column inside this range.</summary>
+        [System.Runtime.CompilerServices.IndexerName("Cell")]
         public Range this[object row, object column]
         {
             get

@@ -33,7 +33,7 @@ namespace Microsoft.Office.Interop.Excel
     }
 
     /// <summary>The borders of a range or style, one per XlBordersIndex.</summary>
-    public class Borders : IEnumerable
+    public partial class Borders : IEnumerable
     {
         private readonly Dictionary<XlBordersIndex, Border> _items = new Dictionary<XlBordersIndex, Border>();
 
@@ -69,26 +69,26 @@ namespace Microsoft.Office.Interop.Excel
         public string Name { get; }
         public string NameLocal { get; set; }
         public bool BuiltIn { get; }
-        public object AddIndent { get; set; } = false;
+        public bool AddIndent { get; set; } = false;
         public Borders Borders { get; } = new Borders();
         public Font Font { get; } = new Font();
         public Interior Interior { get; } = new Interior();
-        public object FormulaHidden { get; set; } = false;
+        public bool FormulaHidden { get; set; } = false;
         public object HorizontalAlignment { get; set; }
-        public object VerticalAlignment { get; set; }
-        public object IncludeAlignment { get; set; } = true;
-        public object IncludeBorder { get; set; } = true;
-        public object IncludeFont { get; set; } = true;
-        public object IncludeNumber { get; set; } = true;
-        public object IncludePatterns { get; set; } = true;
-        public object IncludeProtection { get; set; } = true;
-        public object Locked { get; set; } = true;
-        public object NumberFormat { get; set; } = "General";
-        public object NumberFormatLocal { get; set; } = "General";
-        public object Orientation { get; set; }
-        public object ReadingOrder { get; set; }
-        public object ShrinkToFit { get; set; } = false;
-        public object WrapText { get; set; } = false;
+        public XlVAlign VerticalAlignment { get; set; } = XlVAlign.xlVAlignBottom;
+        public bool IncludeAlignment { get; set; } = true;
+        public bool IncludeBorder { get; set; } = true;
+        public bool IncludeFont { get; set; } = true;
+        public bool IncludeNumber { get; set; } = true;
+        public bool IncludePatterns { get; set; } = true;
+        public bool IncludeProtection { get; set; } = true;
+        public bool Locked { get; set; } = true;
+        public string NumberFormat { get; set; } = "General";
+        public string NumberFormatLocal { get; set; } = "General";
+        public XlOrientation Orientation { get; set; } = XlOrientation.xlHorizontal;
+        public int ReadingOrder { get; set; }
+        public bool ShrinkToFit { get; set; } = false;
+        public bool WrapText { get; set; } = false;
         public void Delete() { Owner?.Remove(this); }
         internal Styles Owner { get; set; }
     }

@@ -35,6 +35,7 @@ namespace Microsoft.Office.Interop.Excel
         WorksheetRanges Range { get; }
         Hyperlinks Hyperlinks { get; }
         ListObjects ListObjects { get; }
+        object ChartObjects(object Index);
         void Copy(object Before, object After);
         void Activate();
     }

@@ -21,6 +21,7 @@ namespace Microsoft.Office.Interop.Excel
         public Range EntireColumn { get { return new Range(_ws, 1, Column, int.MaxValue, ColumnsCount); } }
 
         /// <summary>The n-th cell (one-based), counting along rows first.</summary>
+        [System.Runtime.CompilerServices.IndexerName("Cell")]
         public Range this[object index]
         {
             get

@@ -9,7 +9,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public partial class Range
     {
-        private readonly Border _borders = new Border();
+        private readonly Borders _borders = new Borders();
         private readonly Validation _validation = new Validation();
 
         public double Left { get { return (Column - 1) * 48.0; } }
@@ -59,7 +59,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public dynamic Locked { get; set; } = true;
 
-        public Border Borders { get { return _borders; } }
+        public Borders Borders { get { return _borders; } }
 
         public Validation Validation { get { return _validation; } }
 

@@ -78,10 +78,21 @@ namespace BelneLia.ASWXL
     /// </summary>
     public class ASWXLTableSelectEventArgs : ASWXLRangeEventArgs
     {
+        private BelneLia.ASWXL.Data.HitTestInfo _info = new BelneLia.ASWXL.Data.HitTestInfo();
         public ASWXLTableSelectEventArgs(Range range)
             : base(range)
         {
         }
+        public ASWXLTableSelectEventArgs(Range range, BelneLia.ASWXL.Data.HitTestInfo info, IExcel.Range excelRange)
+            : base(range)
+        {
+            _info = info;
+            ExcelRange = excelRange;
+        }
+        /// <summary>The Excel cells selected.</summary>
+        public IExcel.Range ExcelRange { get; private set; }
+        /// <summary>The part of the table that the selection hit.</summary>
+        public BelneLia.ASWXL.Data.HitTestInfo Info { get { return _info; } }
     }
 
     public class RangePreviewCalculateEventArgs : System.EventArgs

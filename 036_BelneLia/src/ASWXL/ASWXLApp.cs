@@ -418,10 +418,10 @@ namespace BelneLia.ASWXL
 				throw new ArgumentNullException("excelApp");
 			}
 
-			if(LogManager.GetLoggerRepository() is log4net.Repository.Hierarchy.Hierarchy) {
-				log4net.Repository.Hierarchy.Hierarchy rootLogger = (log4net.Repository.Hierarchy.Hierarchy) LogManager.GetLoggerRepository();
-				rootLogger.ConfigurationResetEvent += new log4net.Repository.LoggerRepositoryConfigurationResetEventHandler(rootLogger_ConfigurationResetEvent);
-				rootLogger.ConfigurationChangedEvent += new log4net.Repository.Hierarchy.HierarchyConfigurationChangedEventHandler(rootLogger_ConfigurationChangedEvent);
+			if(LogManager.GetRepository() is log4net.Repository.Hierarchy.Hierarchy) {
+				log4net.Repository.Hierarchy.Hierarchy rootLogger = (log4net.Repository.Hierarchy.Hierarchy) LogManager.GetRepository();
+				rootLogger.ConfigurationReset += new log4net.Repository.LoggerRepositoryConfigurationResetEventHandler(rootLogger_ConfigurationResetEvent);
+				rootLogger.ConfigurationChanged += new log4net.Repository.LoggerRepositoryConfigurationChangedEventHandler(rootLogger_ConfigurationChangedEvent);
 				_logAppender = rootLogger.Root.GetAppender("EventLogAppender") as EventLogAppender;
 				if(_logAppender != null) _logAppender.LogEvent += new LoggingEventHandler(LogAppender_LogEvent);				
 			}
@@ -668,10 +668,10 @@ namespace BelneLia.ASWXL
 			RaiseBeforeClose(EventArgs.Empty);
 
 			// Unbind event handlers...
-			if(LogManager.GetLoggerRepository() is log4net.Repository.Hierarchy.Hierarchy) {
-				log4net.Repository.Hierarchy.Hierarchy rootLogger = (log4net.Repository.Hierarchy.Hierarchy) LogManager.GetLoggerRepository();
-				rootLogger.ConfigurationResetEvent -= new log4net.Repository.LoggerRepositoryConfigurationResetEventHandler(rootLogger_ConfigurationResetEvent);
-				rootLogger.ConfigurationChangedEvent -= new log4net.Repository.Hierarchy.HierarchyConfigurationChangedEventHandler(rootLogger_ConfigurationChangedEvent);
+			if(LogManager.GetRepository() is log4net.Repository.Hierarchy.Hierarchy) {
+				log4net.Repository.Hierarchy.Hierarchy rootLogger = (log4net.Repository.Hierarchy.Hierarchy) LogManager.GetRepository();
+				rootLogger.ConfigurationReset -= new log4net.Repository.LoggerRepositoryConfigurationResetEventHandler(rootLogger_ConfigurationResetEvent);
+				rootLogger.ConfigurationChanged -= new log4net.Repository.LoggerRepositoryConfigurationChangedEventHandler(rootLogger_ConfigurationChangedEvent);
 			}
 			Log.StatusTextChanged -= new CustomStatusTextHandler(Log_StatusTextChanged);
 
@@ -1243,7 +1243,7 @@ namespace BelneLia.ASWXL
 		public Excel.Workbook GetOpenWbFromName(string wbName)
 		{
 			Excel.Workbook wb = null;
-			foreach (Excel.Workbook w in Global.Application.UnderlyingObject.Application.Workbooks)
+			foreach (Excel.Workbook w in Global.Application.UnderlyingObject.Workbooks)
 			{
 				if (string.Compare(w.Name, wbName, true) == 0)
 				{
@@ -1700,8 +1700,8 @@ namespace BelneLia.ASWXL
 
 		private void rootLogger_ConfigurationResetEvent(object sender, EventArgs e)
 		{
-			if(LogManager.GetLoggerRepository() is log4net.Repository.Hierarchy.Hierarchy) {
-				log4net.Repository.Hierarchy.Hierarchy rootLogger = (log4net.Repository.Hierarchy.Hierarchy) LogManager.GetLoggerRepository();
+			if(LogManager.GetRepository() is log4net.Repository.Hierarchy.Hierarchy) {
+				log4net.Repository.Hierarchy.Hierarchy rootLogger = (log4net.Repository.Hierarchy.Hierarchy) LogManager.GetRepository();
 				if(_logAppender != null)
 					_logAppender.LogEvent -= new LoggingEventHandler(LogAppender_LogEvent);
 				_logAppender = rootLogger.Root.GetAppender("EventLogAppender") as EventLogAppender;
@@ -1712,8 +1712,8 @@ namespace BelneLia.ASWXL
 
 		private void rootLogger_ConfigurationChangedEvent(object sender, EventArgs e)
 		{
-			if(LogManager.GetLoggerRepository() is log4net.Repository.Hierarchy.Hierarchy) {
-				log4net.Repository.Hierarchy.Hierarchy rootLogger = (log4net.Repository.Hierarchy.Hierarchy) LogManager.GetLoggerRepository();
+			if(LogManager.GetRepository() is log4net.Repository.Hierarchy.Hierarchy) {
+				log4net.Repository.Hierarchy.Hierarchy rootLogger = (log4net.Repository.Hierarchy.Hierarchy) LogManager.GetRepository();
 				if(_logAppender != null)
 					_logAppender.LogEvent -= new LoggingEventHandler(LogAppender_LogEvent);
 				_logAppender = rootLogger.Root.GetAppender("EventLogAppender") as EventLogAppender;

@@ -637,7 +637,7 @@ namespace BelneLia.ASWXL
                     {
                         // get_Value is used here rather than Value2; only the exact text "H" gives
                         // a horizontal table, any other non-blank text gives vertical.
-                        string headerOrientation = cell.get_Offset(0, 11).get_Value().ToString();
+                        string headerOrientation = cell.get_Offset(0, 11).Value.ToString();
 
                         if (!String.IsNullOrWhiteSpace(headerOrientation))
                         {

@@ -135,13 +135,13 @@ namespace BelneLia.ASWXL
 		public CallTraceFilterAttribute() 
 		{
 			_options = CallTraceOptions.Default;	// Default is Post
-			_threshold = Level.FINE;
+			_threshold = Level.Fine;
 		}
 
 		public CallTraceFilterAttribute(CallTraceOptions options)
 		{
 			_options = options;
-			_threshold = Level.FINE;
+			_threshold = Level.Fine;
 		}
 
 		public CallTraceFilterAttribute(CallTraceOptions options, Level threshold)
@@ -209,7 +209,7 @@ namespace BelneLia.ASWXL
             // By default both the PreProcess bit and the Default bit are set, and only methods are
             // traced, not accessors or events.
             _options = CallTraceOptions.PreProcess | CallTraceOptions.Default;
-			_threshold = Level.FINE;
+			_threshold = Level.Fine;
 			_flags = CallTraceBindingFlags.Method;
 		}
 
@@ -217,7 +217,7 @@ namespace BelneLia.ASWXL
 		public CallTraceAttribute(CallTraceOptions options) : base("CallTrace")
 		{
 			_options = options;
-			_threshold = Level.FINE;
+			_threshold = Level.Fine;
 			_flags = CallTraceBindingFlags.Method;
 		}
 
@@ -405,7 +405,7 @@ namespace BelneLia.ASWXL
 			if (bPre && bPost)
 				sb.Insert(0, "> ");
 			if (bPre)
-				log.Logger.Log(log.GetType().FullName, _prop.Threshold, sb.ToString(), null);
+				log.Logger.Log(log.GetType(), _prop.Threshold, sb.ToString(), null);
 
 			// Call through
 			IMessage retMsg = NextSink.SyncProcessMessage(msg);
@@ -433,7 +433,7 @@ namespace BelneLia.ASWXL
 							retType.IsPrimitive ? retVal.ToString() : retVal.GetHashCode().ToString());
 					}
 				}
-				log.Logger.Log(log.GetType().FullName, _prop.Threshold, sb.ToString(), null);
+				log.Logger.Log(log.GetType(), _prop.Threshold, sb.ToString(), null);
 			}
 
 			return retMsg;

@@ -104,7 +104,7 @@ namespace BelneLia.ASWXL
 			// Appenders are removed after Common.Config shuts down so its final messages can still
 			// be logged.
 			Common.Config.Uninitialize();
-			ILoggerRepository r = LogManager.GetLoggerRepository(Assembly.GetExecutingAssembly());
+			ILoggerRepository r = LogManager.GetRepository(Assembly.GetExecutingAssembly());
 			Hierarchy h = r as Hierarchy;
 			if (h != null)
 			{

@@ -170,7 +170,7 @@ namespace BelneLia.ASWXL
 		void IASWManagedAddin.OnOpenASWWorkbook(object workbook)
 		{
 			// A non-Workbook argument is passed on as null.
-			Global.Application.OnOpenASWWorkbook(workbook as Workbook);
+			Global.Application.OnOpenASWWorkbook(workbook as Microsoft.Office.Interop.Excel.Workbook);
 		}
 
 		/// <summary>

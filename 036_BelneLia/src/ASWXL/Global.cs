@@ -19,6 +19,7 @@ using System.CodeDom.Compiler;
 using Xceed.Zip;
 using Xceed.FileSystem;
 using BelneLia.ASWXL;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 #pragma warning disable 0219 // Disable the 'variable assigned but not used' warning
 

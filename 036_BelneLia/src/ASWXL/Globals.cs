@@ -109,6 +109,8 @@ namespace BelneLia.ASWXL
 		EndUser		= 1,
 		Developer	= 2,
 		Default		= EndUser | Developer,
-		All			= EndUser | Developer
+		All			= EndUser | Developer,
+		// The name another version of the add-in uses.
+		Normal		= Default
 	}
 }

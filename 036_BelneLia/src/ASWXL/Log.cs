@@ -127,7 +127,7 @@ namespace BelneLia.ASWXL
 			{
 				// The first argument names the type log4net treats as the caller boundary when it
 				// works out location info.
-				log.Logger.Log(log.GetType().FullName, level, entering, null);
+				log.Logger.Log(log.GetType(), level, entering, null);
 			}
 		}
 
@@ -157,13 +157,13 @@ namespace BelneLia.ASWXL
 						{
 							typeAndMethod, parameterString
 						});
-				log.Logger.Log(log.GetType().FullName, level, entering, null);
+				log.Logger.Log(log.GetType(), level, entering, null);
 			}
 		}
 
 		public static void MethodVerbose(ILoggerWrapper log, MemberInfo mi, String message)
 		{
-			if (log.Logger.IsEnabledFor(Level.VERBOSE))
+			if (log.Logger.IsEnabledFor(Level.Verbose))
 			{
                 String typeAndMethod = String.Format("{0}.{1}", mi.ReflectedType.Name, mi.Name);
 
@@ -175,13 +175,13 @@ namespace BelneLia.ASWXL
                     {
                         typeAndMethod, message
                     });
-                log.Logger.Log(log.GetType().FullName, Level.VERBOSE, entering, null);
+                log.Logger.Log(log.GetType(), Level.Verbose, entering, null);
             }
 		}
 
 		public static void MethodVerbose(ILoggerWrapper log, MemberInfo mi)
 		{
-			if (log.Logger.IsEnabledFor(Level.VERBOSE))
+			if (log.Logger.IsEnabledFor(Level.Verbose))
 			{
 				String typeAndMethod = String.Format("{0}.{1}", mi.ReflectedType.Name, mi.Name);
 
@@ -193,7 +193,7 @@ namespace BelneLia.ASWXL
 					{
 						typeAndMethod
 					});
-				log.Logger.Log(log.GetType().FullName, Level.VERBOSE, entering, null);
+				log.Logger.Log(log.GetType(), Level.Verbose, entering, null);
 			}
 		}
 
@@ -236,40 +236,40 @@ namespace BelneLia.ASWXL
 						mi.Name,
 						"[" + String.Join(", ", stringList) + "]"
 					});
-				log.Logger.Log(log.GetType().FullName, level, exceptionText, e);
+				log.Logger.Log(log.GetType(), level, exceptionText, e);
 			}
 		}
 
 		public static bool IsVerboseEnabled(ILoggerWrapper log)
 		{
-			return log.Logger.IsEnabledFor(Level.VERBOSE);
+			return log.Logger.IsEnabledFor(Level.Verbose);
 		}
 
         public static void Verbose(ILoggerWrapper log, Object message)
         {
             // There is no level check here. Callers can test IsVerboseEnabled first to avoid
             // building an expensive message.
-            log.Logger.Log(log.GetType().FullName, Level.VERBOSE, message, null);
+            log.Logger.Log(log.GetType(), Level.Verbose, message, null);
         }
 
         public static void Verbose(ILoggerWrapper log, Object message, Exception t)
         {
-            log.Logger.Log(log.GetType().FullName, Level.VERBOSE, message, t);
+            log.Logger.Log(log.GetType(), Level.Verbose, message, t);
         }
 
 		public static bool IsFinestEnabled(ILoggerWrapper log)
 		{
-			return log.Logger.IsEnabledFor(Level.FINEST);
+			return log.Logger.IsEnabledFor(Level.Finest);
 		}
 
 		public static void Finest(ILoggerWrapper log, Object message)
 		{
-			log.Logger.Log(log.GetType().FullName, Level.FINEST, message, null);
+			log.Logger.Log(log.GetType(), Level.Finest, message, null);
 		}
 
 		public static void Finest(ILoggerWrapper log, Object message, Exception t)
 		{
-			log.Logger.Log(log.GetType().FullName, Level.FINEST, message, t);
+			log.Logger.Log(log.GetType(), Level.Finest, message, t);
 		}
 
 		/// <summary>

@@ -221,7 +221,7 @@ namespace BelneLia.ASWXL
                     if (Group.NavBar.Items != null) {
                         Group.NavBar.Items.Remove(it.Item);
                     }
-                    it.Dispose();
+                    it.Dispose(true);
                 }
                 _logItems.Clear();
 

@@ -427,10 +427,10 @@ using log4net.Core;
                 Level newLevel = Global.Application.Events.CurrentLevel;
                 // OFF and levels below WARN show no icon. Levels from WARN up to below ERROR show
                 // image 1. ERROR and above show image 2.
-                if (newLevel < log4net.Core.Level.WARN || newLevel == log4net.Core.Level.OFF ) {
+                if (newLevel < log4net.Core.Level.Warn || newLevel == log4net.Core.Level.Off ) {
                     _item.SmallImageIndex = -1;
                 }
-                else if (newLevel < log4net.Core.Level.ERROR) {
+                else if (newLevel < log4net.Core.Level.Error) {
                     _item.SmallImageIndex = 1;
                 }
                 else {

@@ -92,7 +92,7 @@ namespace BelneLia.ASWXL
             {
                 value = m.Attribute.Default;
                 Type type = MemberType(m.Info);
-                if (value != null && !type.IsInstanceOfType(value)) value = Convert.ChangeType(value, Nullable.GetUnderlyingType(type) ?? type);
+                if (value != null && !type.IsInstanceOfType(value)) value = System.Convert.ChangeType(value, Nullable.GetUnderlyingType(type) ?? type);
                 return true;
             }
             return false;
@@ -117,6 +117,9 @@ namespace BelneLia.ASWXL
 
         public static void Deserialize(object obj, SerializationInfo info, StreamingContext context)
         {
+            PersistContext persistContext = context.Context as PersistContext;
+            if (persistContext != null && obj is IPostSerializationCallback)
+                persistContext.AddPostSerializationCallback((IPostSerializationCallback)obj);
             Hashtable saved = new Hashtable();
             foreach (SerializationEntry e in info)
                 saved[e.Name] = e.Value;

@@ -21,6 +21,24 @@ namespace BelneLia.ASWXL
         public PersistContextStates Context { get; private set; }
         public int SaveCount { get; private set; }
 
+        private readonly System.Collections.Generic.List<IPostSerializationCallback> _callbacks = new System.Collections.Generic.List<IPostSerializationCallback>();
+
+        /// <summary>Remembers an object restored in this context, to be called once the whole graph is read.</summary>
+        public void AddPostSerializationCallback(IPostSerializationCallback callback)
+        {
+            _callbacks.Add(callback);
+        }
+
+        /// <summary>Calls the objects restored in this context that still need it, once each.</summary>
+        public void RaisePostSerializationCallbacks()
+        {
+            IPostSerializationCallback[] callbacks = _callbacks.ToArray();
+            _callbacks.Clear();
+            foreach (IPostSerializationCallback callback in callbacks)
+                if (callback.NeedCallback)
+                    callback.OnPostSerialization();
+        }
+
         public void Dispose()
         {
             Root = null;

@@ -38,6 +38,9 @@ namespace BelneLia.ASWXL
     /// <param name="t"></param>
     /// <param name="name"></param>
     /// <param name="reverse"></param>
+    public PropertyComparer( Type t, string name ) : this( t, name, false ) {
+    }
+
     public PropertyComparer( Type t, string name, bool reverse ) : this( t.GetProperty( name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance|BindingFlags.GetProperty|BindingFlags.SetProperty), reverse ) {
     }
     

@@ -19,6 +19,8 @@ namespace BelneLia.ASWXL.Ranges
 		public event RangeEventHandler Change;
 		public event EventHandler Calculate;
 		public event EventHandler<RangePreviewCalculateEventArgs> PreviewCalculate;
+		/// <summary>Raised when UpdateAddress finds the range at another address.</summary>
+		public event EventHandler AddressChange;
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="Range"/> class and adds it to the workbook's ranges.
@@ -41,6 +43,12 @@ namespace BelneLia.ASWXL.Ranges
 		public Workbook Workbook
 		{
 			get { return _workbook; }
+		}
+
+		/// <summary>The values of the cells (Value2 of the Excel range).</summary>
+		public object Value
+		{
+			get { return _range == null ? null : _range.Value2; }
 		}
 
 		public IRangeOwner RangeOwner
@@ -91,7 +99,26 @@ namespace BelneLia.ASWXL.Ranges
 		/// </summary>
 		public void UpdateAddress()
 		{
+			string old = _address;
 			_address = _range == null ? string.Empty : RangeManager.GetAddress(_range, true);
+			if (old != _address && AddressChange != null)
+				AddressChange(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Writes a value into the cell at the zero-based row and column offset inside the range;
+		/// returns false when the cell already held it (or lies outside the range).
+		/// </summary>
+		public bool SetValueOffset(int rowOffset, int columnOffset, object value)
+		{
+			if (_range == null || rowOffset < 0 || columnOffset < 0 || rowOffset >= _range.Rows.Count || columnOffset >= _range.Columns.Count)
+				return false;
+			ExcelInterop.Range cell = _range.Cells[rowOffset + 1, columnOffset + 1] as ExcelInterop.Range;
+			object old = cell.Value2;
+			if (Equals(old, value) || (old != null && value != null && old.ToString() == value.ToString()))
+				return false;
+			cell.Value2 = value;
+			return true;
 		}
 
 		/// <summary>
@@ -125,6 +152,7 @@ namespace BelneLia.ASWXL.Ranges
 			Change = null;
 			Calculate = null;
 			PreviewCalculate = null;
+			AddressChange = null;
 			_range = null;
 			_rangeOwner = null;
 		}

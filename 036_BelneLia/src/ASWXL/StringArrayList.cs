@@ -13,6 +13,10 @@ namespace BelneLia.ASWXL
         {
         }
 
+        public StringArrayList(int capacity) : base(capacity)
+        {
+        }
+
         public StringArrayList(IEnumerable<string> collection) : base(collection)
         {
         }

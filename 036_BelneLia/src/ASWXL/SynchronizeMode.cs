@@ -11,5 +11,7 @@ namespace BelneLia.ASWXL
         None = 0,
         ReceiveOnly = 2,
         SendAndReceive,
+        // The name another version of the add-in uses.
+        Full = SendAndReceive,
     }
 }

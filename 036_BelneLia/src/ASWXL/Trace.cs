@@ -67,6 +67,8 @@ namespace BelneLia.ASWXL
 		/// <summary>
 		/// Levels are ordered, so higher values mean more verbose handling.
 		/// </summary>
-		DebugBreak = 3
+		DebugBreak = 3,
+		// The name another version of the add-in uses.
+		Break = DebugBreak
 	}
 }

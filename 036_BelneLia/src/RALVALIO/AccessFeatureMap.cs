@@ -65,7 +65,7 @@ namespace BelneLia.ASWXL
                 }
                 else
                 {
-                    doc.Load(new StringReader(Properties.Resources.AccessFeatureMap));
+                    doc.Load(new StringReader(BelneLia.ASWXL.Properties.Resources.AccessFeatureMap));
                 }
 
                 Initialize(doc);

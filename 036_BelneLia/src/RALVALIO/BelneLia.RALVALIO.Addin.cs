@@ -132,12 +132,12 @@ namespace BelneLia.ASWXL
             log4net.Core.Level level = _sim.Events.CurrentLevel;
             // Below WARN, or OFF, shows no icon. WARN up to ERROR shows icon 1, and ERROR or above
             // shows icon 2.
-            if (level < log4net.Core.Level.WARN
-               || level == log4net.Core.Level.OFF) // OFF (i.e. an empty log) is also proper.
+            if (level < log4net.Core.Level.Warn
+               || level == log4net.Core.Level.Off) // OFF (i.e. an empty log) is also proper.
             {
                 _item.SmallImageIndex = -1;
             }
-            else if (level < log4net.Core.Level.ERROR)
+            else if (level < log4net.Core.Level.Error)
             {
                 _item.SmallImageIndex = 1;
             }
@@ -485,7 +485,7 @@ namespace BelneLia.ASWXL
             {
                 // Control id 18 on the worksheet menu bar is looked up. A disabled control is read
                 // as the cell being in edit mode.
-                CommandBarControl aswControl = Application.UnderlyingObject.CommandBars[WB_MENU_BAR_NAME].FindControl(
+                Microsoft.Office.Core.CommandBarControl aswControl = Application.UnderlyingObject.CommandBars[WB_MENU_BAR_NAME].FindControl(
                     MsoControlType.msoControlButton,
                     18,
                     Type.Missing,
@@ -519,7 +519,7 @@ namespace BelneLia.ASWXL
             // xlobj must be an Excel Application. Any other object leaves app null, and the next
             // line throws.
             Excel.Application app = xlobj as Excel.Application;
-            Excel.Application xlapp = app.Application;
+            Excel.Application xlapp = app;
             _osversion = System.Environment.OSVersion.Version;
             // The Excel version string is parsed here. Every later startup, shutdown and add-in
             // event passes this value on.
@@ -915,13 +915,13 @@ namespace BelneLia.ASWXL
             return GetString(key, objClass);
         }
 
-        public static string GetString(string key, Global.TgtResStr resType, Object obj, String[] extraInfo)
+        public static string GetString(string key, Global.TgtResStr resType, Object obj, params String[] extraInfo)
         {
             String objClass = obj.GetType().Name;
             return GetString(key, resType, objClass, extraInfo);
         }
 
-        public static string GetString(string key, Global.TgtResStr resType, string objType, String[] extraInfo)
+        public static string GetString(string key, Global.TgtResStr resType, string objType, params String[] extraInfo)
         {
             StringBuilder add = new StringBuilder();
             if (extraInfo != null)

@@ -50,6 +50,8 @@ namespace DevExpress.Utils
     /// <summary>Holds the images a control hands out by index.</summary>
     public class ImageCollection : Component
     {
+        public System.Drawing.Color TransparentColor { get { return _list.TransparentColor; } set { _list.TransparentColor = value; } }
+
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public ImageList.ImageCollection Images { get { return _list.Images; } }

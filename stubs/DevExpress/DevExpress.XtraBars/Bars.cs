@@ -80,6 +80,10 @@ namespace DevExpress.XtraBars
 
     public class BarButtonItem : BarItem
     {
+        public bool ActAsDropDown { get; set; }
+        public System.ComponentModel.Component DropDownControl { get; set; }
+        public bool DropDownEnabled { get; set; } = true;
+
         public BarButtonStyle ButtonStyle { get; set; }
         private bool _down;
         public bool Down { get { return _down; } set { if (_down != value) { _down = value; DownChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } } }
@@ -156,10 +160,18 @@ namespace DevExpress.XtraBars
     public class BarSubItem : BarLinksHolder { }
 
     /// <summary>The texts of a list item.</summary>
-    public class Strings : System.Collections.Specialized.StringCollection { }
+    public class Strings : System.Collections.Specialized.StringCollection
+    {
+        public void AddRange(object[] items) { foreach (object i in items) Add(System.Convert.ToString(i)); }
+    }
 
     public class BarListItem : BarItem
     {
+        public event EventHandler GetItemData;
+        public event EventHandler Popup;
+        /// <summary>Opens the list: its items are fetched, then it pops up.</summary>
+        public void OnPopup() { GetItemData?.Invoke(this, EventArgs.Empty); Popup?.Invoke(this, EventArgs.Empty); }
+
         public Strings Strings { get; } = new Strings();
         public int ItemIndex { get; set; } = -1;
         public bool ShowChecks { get; set; }
@@ -169,6 +181,8 @@ namespace DevExpress.XtraBars
 
     public class BarOptions
     {
+        public bool DisableClose { get; set; }
+
         public bool DrawDragBorder { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
         public bool UseWholeRow { get; set; }
@@ -180,6 +194,11 @@ namespace DevExpress.XtraBars
     /// <summary>A toolbar, menu bar or status bar of a BarManager.</summary>
     public class Bar
     {
+        private System.Collections.Generic.List<BarItemLink> _merged = new System.Collections.Generic.List<BarItemLink>();
+        /// <summary>Shows the other bar's links on this one until UnMerge.</summary>
+        public void Merge(Bar bar) { if (bar == null) return; foreach (BarItemLink l in bar.ItemLinks) { ItemLinks.Add(l); _merged.Add(l); } }
+        public void UnMerge() { foreach (BarItemLink l in _merged) ItemLinks.Remove(l); _merged.Clear(); }
+
         public Bar() { LinksPersistInfo = new LinksInfo(ItemLinks); }
         public Bar(BarManager manager, string name, BarDockStyle dockStyle, BarOptionFlags options, Rectangle floatRect, object floatSize, Point offset, int dockRow, BarCanDockStyle canDock)
             : this()

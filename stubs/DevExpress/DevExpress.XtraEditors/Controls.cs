@@ -16,6 +16,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, DevExpress.Utils.HorzAlignment imageAlignment, System.Drawing.Image image, DevExpress.Utils.KeyShortcut shortcut, string toolTip) { Kind = kind; Caption = caption; Image = image; }
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; }
         public System.Drawing.Image Image { get; set; }

@@ -40,11 +40,22 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    public class SplitGroupPanel : Panel { }
+    public class SplitGroupPanel : Panel
+    {
+        public int MinSize { get; set; }
+        public bool ShowCaption { get; set; }
+        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+    }
 
     /// <summary>Two panels side by side, over the WinForms split container.</summary>
     public class SplitContainerControl : SplitContainer
     {
+        /// <summary>The two sides: group panels filling the split container's own panels.</summary>
+        public new SplitGroupPanel Panel1 { get; } = new SplitGroupPanel { Dock = DockStyle.Fill };
+        public new SplitGroupPanel Panel2 { get; } = new SplitGroupPanel { Dock = DockStyle.Fill };
+        public SplitContainerControl() { base.Panel1.Controls.Add(Panel1); base.Panel2.Controls.Add(Panel2); }
+        public System.Drawing.Rectangle SplitterBounds { get { return SplitterRectangle; } }
+
         public SplitFixedPanel FixedPanel { get; set; }
         public bool Horizontal { get { return Orientation == Orientation.Vertical; } set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
         public int SplitterPosition { get { return SplitterDistance; } set { SplitterDistance = value; } }
@@ -65,8 +76,23 @@ namespace DevExpress.XtraEditors
         public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
     }
 
+    /// <summary>A drop-down list editor over the items of its repository item.</summary>
+    public class ComboBoxEdit : ButtonEdit
+    {
+        public new RepositoryItemComboBox Properties { get; } = new RepositoryItemComboBox();
+        public ComboBoxEdit() { Properties.OwnerEdit = this; }
+        private int _selectedIndex = -1;
+        public int SelectedIndex
+        {
+            get { return _selectedIndex; }
+            set { _selectedIndex = value; EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; Properties.OnSelectedIndexChanged(this); }
+        }
+    }
+
     public class ButtonEdit : TextEdit
     {
+        public event ButtonPressedEventHandler ButtonClick { add { Properties.ButtonClick += value; } remove { Properties.ButtonClick -= value; } }
+
         public new RepositoryItemButtonEdit Properties { get; } = new RepositoryItemButtonEdit();
     }
 
@@ -82,6 +108,10 @@ namespace DevExpress.XtraEditors
 
     public class SpinEdit : NumericUpDown
     {
+        public RepositoryItemSpinEdit Properties { get; } = new RepositoryItemSpinEdit();
+        public bool EnterMoveNextControl { get; set; }
+        public event EventHandler EditValueChanged { add { ValueChanged += value; } remove { ValueChanged -= value; } }
+
         public object EditValue { get { return Value; } set { Value = Convert.ToDecimal(value); } }
     }
 
@@ -93,12 +123,16 @@ namespace DevExpress.XtraEditors
     /// <summary>Radio buttons for the items in Properties.Items; EditValue is the chosen item's value.</summary>
     public class RadioGroup : Panel
     {
+        /// <summary>Raised when EditValue picks another item.</summary>
+        public event EventHandler SelectedIndexChanged;
+        public void OnSelectedIndexChanged() { SelectedIndexChanged?.Invoke(this, EventArgs.Empty); }
+
         public RadioGroupProperties Properties { get; } = new RadioGroupProperties();
         public object EditValue { get; set; }
         public int SelectedIndex
         {
             get { return Properties.Items.FindIndex(i => Equals(i.Value, EditValue)); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
+            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; OnSelectedIndexChanged(); }
         }
     }
 

@@ -22,6 +22,9 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public AppearanceObject Style { get { return Appearance; } }
+
         public int MaxLength { get; set; }
     }
 
@@ -45,7 +48,13 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
     {
-        public System.Collections.ObjectModel.Collection<object> Items { get; } = new ComboBoxItemCollection();
+        public bool AutoComplete { get; set; } = true;
+        /// <summary>The editor showing this item, while one does.</summary>
+        public DevExpress.XtraEditors.ComboBoxEdit OwnerEdit { get; set; }
+        public event EventHandler SelectedIndexChanged;
+        public void OnSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); }
+
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
     }
 
     public class ComboBoxItemCollection : System.Collections.ObjectModel.Collection<object>
@@ -55,6 +64,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemLookUpEdit : RepositoryItemPopupBase
     {
+        public int DropDownRows { get; set; } = 7;
+
         public object DataSource { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
@@ -80,7 +91,18 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemImageEdit : RepositoryItemPopupBase
     {
+        public bool ShowMenu { get; set; } = true;
+
         public PictureSizeMode SizeMode { get; set; }
+    }
+
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit, ISupportInitialize
+    {
+        public decimal Increment { get; set; } = 1;
+        public decimal MaxValue { get; set; }
+        public decimal MinValue { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem>

@@ -50,6 +50,8 @@ namespace DevExpress.XtraGrid
     /// <summary>Shows its data source through its main view.</summary>
     public class GridControl : Panel, IPrintable, ISupportInitialize
     {
+        public BaseView DefaultView { get { return MainView; } }
+
         private object _dataSource;
         private BaseView _mainView;
         private DevExpress.XtraGrid.Registrator.InfoCollection _registrators;
@@ -93,6 +95,12 @@ namespace DevExpress.XtraGrid.Columns
 {
     public class GridColumn
     {
+        /// <summary>Index of the column's field in the data source's columns, -1 for an unbound column.</summary>
+        public int ColumnHandle { get { System.Data.DataView dv = (View == null ? null : View.DataSource) as System.Data.DataView; System.Data.DataTable t = dv != null ? dv.Table : (View == null ? null : View.DataSource) as System.Data.DataTable; return t == null ? -1 : t.Columns.IndexOf(FieldName); } }
+        public RepositoryItem RealColumnEdit { get { return ColumnEdit; } }
+        public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
+        public int GetBestWidth() { return Math.Max(Width, 8 * Math.Max((Caption ?? FieldName ?? "").Length, 4)); }
+
         public string Name { get; set; }
         public string Caption { get; set; }
         public string FieldName { get; set; }
@@ -113,11 +121,15 @@ namespace DevExpress.XtraGrid.Columns
 
     public class AppearanceObjectEx : AppearanceObject { }
 
+    public class GridColumnReadOnlyCollection : System.Collections.Generic.List<GridColumn> { }
+
     public class OptionsColumn
     {
+        public bool AllowSize { get; set; } = true;
+
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowSort { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean AllowSort { get; set; } = DevExpress.Utils.DefaultBoolean.Default;
         public bool AllowGroup { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
@@ -127,6 +139,9 @@ namespace DevExpress.XtraGrid.Columns
 
     public class GridColumnCollection : Collection<GridColumn>
     {
+        /// <summary>Adds a new, unbound column.</summary>
+        public GridColumn Add() { GridColumn c = new GridColumn(); Add(c); return c; }
+
         private readonly BaseView _view;
         public GridColumnCollection(BaseView view) { _view = view; }
         public void AddRange(GridColumn[] columns) { foreach (GridColumn c in columns) Add(c); }

@@ -50,6 +50,8 @@ namespace DevExpress.XtraNavBar
 
     public class NavBarItemLink
     {
+        public string ItemName { get { return Item.Name; } }
+
         public NavBarItemLink(NavBarItem item) { Item = item; item.Links.Add(this); }
         public NavBarItem Item { get; }
         public NavBarGroup Group { get; internal set; }
@@ -67,8 +69,16 @@ namespace DevExpress.XtraNavBar
         protected override void InsertItem(int index, NavBarItemLink item) { item.Group = _group; base.InsertItem(index, item); }
     }
 
+    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
+
+    public class NavPaneOptions { public int ExpandedWidth { get; set; } }
+
     public class NavBarGroup : NavElement
     {
+        public NavBarGroupStyle GroupStyle { get; set; }
+        /// <summary>The links of visible items.</summary>
+        public System.Collections.Generic.List<NavBarItemLink> VisibleItemLinks { get { System.Collections.Generic.List<NavBarItemLink> l = new System.Collections.Generic.List<NavBarItemLink>(); foreach (NavBarItemLink k in ItemLinks) if (k.Visible) l.Add(k); return l; } }
+
         public NavBarGroup() { ItemLinks = new NavItemLinkCollection(this); }
         public NavBarGroup(string caption) : this() { Caption = caption; }
         public NavItemLinkCollection ItemLinks { get; }
@@ -99,6 +109,11 @@ namespace DevExpress.XtraNavBar
     /// <summary>The bar; clicking a link presses it, selects it and raises LinkClicked.</summary>
     public class NavBarControl : Panel, ISupportInitialize
     {
+        public bool AllowSelectedLink { get; set; }
+        public string ContentButtonHint { get; set; }
+        public bool EachGroupHasSelectedLink { get; set; }
+        public NavPaneOptions OptionsNavPane { get; } = new NavPaneOptions();
+
         private NavBarItemLink _selected;
         public NavBarControl() { Groups = new NavGroupCollection(this); Items = new NavItemCollection(this); }
         public NavGroupCollection Groups { get; }

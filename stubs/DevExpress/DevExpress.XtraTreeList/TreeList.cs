@@ -49,17 +49,50 @@ namespace DevExpress.XtraTreeList
 
     public class TreeListOptionsView { public bool ShowColumns { get; set; } = true; public bool ShowIndicator { get; set; } = true; public bool ShowHorzLines { get; set; } = true; public bool ShowVertLines { get; set; } = true; public bool ShowRoot { get; set; } = true; public bool ShowButtons { get; set; } = true; }
     public class TreeListOptionsSelection { public bool MultiSelect { get; set; } public bool EnableAppearanceFocusedCell { get; set; } = true; }
-    public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; public bool DragNodes { get; set; } public bool ImmediateEditor { get; set; } = true; }
+    public class TreeListOptionsBehavior { public bool PopulateServiceColumns { get; set; } public bool Editable { get; set; } = true; public bool DragNodes { get; set; } public bool ImmediateEditor { get; set; } = true; }
 
     /// <summary>Holds the nodes and columns; the focused node and the selection are kept here.</summary>
+    public class TreeListAppearanceCollection { public DevExpress.Utils.AppearanceObject FocusedCell { get; } = new DevExpress.Utils.AppearanceObject(); }
+
+    public class TreeListViewInfo
+    {
+        private readonly TreeList _tree;
+        internal TreeListViewInfo(TreeList tree) { _tree = tree; }
+        /// <summary>How many rows fit in the control.</summary>
+        public int VisibleRowCount { get { return Math.Max(1, _tree.Height / 18); } }
+    }
+
+    /// <summary>The selected nodes.</summary>
+    public class TreeListMultiSelection : List<TreeListNode> { }
+
     public class TreeList : Panel, ISupportInitialize
     {
+        public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
+        public TreeListViewInfo ViewInfo { get { return new TreeListViewInfo(this); } }
+        /// <summary>Index of the first node shown at the top (this stand-in does not scroll).</summary>
+        public int TopVisibleNodeIndex { get; set; }
+        public void SetFocusedNode(TreeListNode node) { FocusedNode = node; }
+        /// <summary>Position of the node among the nodes shown (expanded parents only), or -1.</summary>
+        public int GetVisibleIndexByNode(TreeListNode node) { int i = 0; return VisibleIndex(Nodes, node, ref i); }
+        private static int VisibleIndex(TreeListNodes nodes, TreeListNode node, ref int i)
+        {
+            foreach (TreeListNode n in nodes)
+            {
+                if (n == node) return i;
+                i++;
+                if (n.Expanded) { int r = VisibleIndex(n.Nodes, node, ref i); if (r >= 0) return r; }
+            }
+            return -1;
+        }
+
+        public object DataSource { get; set; }
+
         private TreeListNode _focused;
         private int _nextId;
         public TreeList() { Nodes = new TreeListNodes(this, null); Columns = new TreeListColumnCollection(this); }
         public TreeListNodes Nodes { get; }
         public TreeListColumnCollection Columns { get; }
-        public List<TreeListNode> Selection { get; } = new List<TreeListNode>();
+        public TreeListMultiSelection Selection { get; } = new TreeListMultiSelection();
         public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
         public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
@@ -73,6 +106,8 @@ namespace DevExpress.XtraTreeList
         public event BeforeExpandEventHandler BeforeExpand;
         public event BeforeCollapseEventHandler BeforeCollapse;
         public event CellValueChangedEventHandler CellValueChanged;
+        /// <summary>Raised while a cell edit is pending, before the value is stored.</summary>
+        public event CellValueChangedEventHandler CellValueChanging;
         public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
 
         public TreeListNode FocusedNode
@@ -128,6 +163,8 @@ namespace DevExpress.XtraTreeList.Columns
 {
     public class TreeListColumn
     {
+        public System.Drawing.StringAlignment ImageAlignment { get; set; }
+
         public string Name { get; set; }
         public string Caption { get; set; }
         public string FieldName { get; set; }
@@ -145,7 +182,7 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeList TreeList { get; internal set; }
     }
 
-    public class TreeListOptionsColumn { public bool AllowEdit { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowFocus { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowMove { get; set; } = true; public bool AllowSize { get; set; } = true; }
+    public class TreeListOptionsColumn { public bool FixedWidth { get; set; } public bool AllowEdit { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowFocus { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowMove { get; set; } = true; public bool AllowSize { get; set; } = true; }
 
     public class TreeListColumnCollection : Collection<TreeListColumn>
     {

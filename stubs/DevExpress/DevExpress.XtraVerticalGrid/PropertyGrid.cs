@@ -6,9 +6,16 @@ namespace DevExpress.XtraVerticalGrid
     public class PropertyGridControl : PropertyGrid
     {
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public PropertyGridOptionsView OptionsView { get; } = new PropertyGridOptionsView();
+        public System.IServiceProvider ServiceProvider { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
+}
+
+namespace DevExpress.XtraVerticalGrid
+{
+    public class PropertyGridOptionsView { public bool ShowRootCategories { get; set; } = true; }
 }
 
 namespace DevExpress.XtraVerticalGrid.Editors

@@ -53,7 +53,7 @@ namespace Microsoft.Office.Core
         }
     }
 
-    public class CommandBarComboBox : CommandBarControl
+    public partial class CommandBarComboBox : CommandBarControl
     {
         private readonly List<string> _items = new List<string>();
         public int ListIndex { get; set; }

@@ -4,7 +4,7 @@ using System.IO;
 
 namespace Xceed.FileSystem
 {
-    public abstract class AbstractFile
+    public abstract class AbstractFile : FileSystemItem
     {
         public abstract string Name { get; set; }
         public abstract string FullName { get; }

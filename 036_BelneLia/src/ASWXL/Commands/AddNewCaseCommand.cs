@@ -20,7 +20,7 @@ namespace BelneLia.ASWXL.Commands
 			{
 				exampleFilesDirectory = Global.Application.ActiveWorkbook.WorkingDirectory;
 			}
-			BelneLia.ASWXL.Data.ISimulation newSimulation = BelneLia.ASWXL.Data.Simulation.SimulationFactoryManager.BrowseForSimulation(exampleFilesDirectory, ref filename, Global.ExcelWin);
+			BelneLia.ASWXL.ISimulation newSimulation = BelneLia.ASWXL.SimulationFactoryManager.BrowseForSimulation(exampleFilesDirectory, ref filename, Global.ExcelWin);
 			if (newSimulation != null)
 			{
 				// The simulation's own file name is kept when present; otherwise the path chosen

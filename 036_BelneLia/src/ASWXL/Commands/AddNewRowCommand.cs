@@ -27,7 +27,7 @@ namespace BelneLia.ASWXL.Commands
           
           if (wk.RangeManager.Intersects(sel))
           {
-            BelneLia.ASWXL.Data.Range[] rcol = wk.RangeManager.GetIntersections(sel);
+            BelneLia.ASWXL.Ranges.Range[] rcol = wk.RangeManager.GetIntersections(sel);
             if (rcol.Length >= 1)
             {
               // Stays false unless at least one intersected range is owned by a TableWrapper; only
@@ -35,8 +35,8 @@ namespace BelneLia.ASWXL.Commands
               bool bValid = false;
               for (int i = 0; i < rcol.Length; i++)
               {
-                BelneLia.ASWXL.Data.Range o = (BelneLia.ASWXL.Data.Range)rcol[i];
-                BelneLia.ASWXL.Data.IRangeOwner owner = o.RangeOwner;
+                BelneLia.ASWXL.Ranges.Range o = (BelneLia.ASWXL.Ranges.Range)rcol[i];
+                BelneLia.ASWXL.IRangeOwner owner = o.RangeOwner;
                 BelneLia.ASWXL.Data.ParentTableController.TableWrapper wrapper = owner as BelneLia.ASWXL.Data.ParentTableController.TableWrapper;
                 if (wrapper != null)
                 {
@@ -99,11 +99,11 @@ namespace BelneLia.ASWXL.Commands
           Microsoft.Office.Interop.Excel.Range sel = (Global.Application.UnderlyingObject.Selection as Microsoft.Office.Interop.Excel.Range); 
           if (wk.RangeManager.Intersects(sel)) 
           { 
-            BelneLia.ASWXL.Data.Range[] rcol = wk.RangeManager.GetIntersections(sel); 
+            BelneLia.ASWXL.Ranges.Range[] rcol = wk.RangeManager.GetIntersections(sel); 
             for (int i = 0; i < rcol.Length; i++) 
             { 
-              BelneLia.ASWXL.Data.Range o = (BelneLia.ASWXL.Data.Range)rcol[i]; 
-              BelneLia.ASWXL.Data.IRangeOwner owner = o.RangeOwner; 
+              BelneLia.ASWXL.Ranges.Range o = (BelneLia.ASWXL.Ranges.Range)rcol[i]; 
+              BelneLia.ASWXL.IRangeOwner owner = o.RangeOwner; 
               // A range with no owner ends the scan, and the feature falls back to base.Feature.
               if (owner == null) 
               { 

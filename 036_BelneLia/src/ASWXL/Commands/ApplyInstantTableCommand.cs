@@ -12,7 +12,7 @@ namespace BelneLia.ASWXL.Commands
 			Workbook workbook = Global.Application.ActiveWorkbook;
 			if (workbook != null)
 			{
-				BelneLia.ASWXL.Data.ISimulation simulation = Global.Application.ActiveWorkbook.ActiveSimulation;
+				BelneLia.ASWXL.ISimulation simulation = Global.Application.ActiveWorkbook.ActiveSimulation;
 				// The dialog needs a live simulation, so a missing or inactive one stops here with
 				// a warning.
 				if (simulation == null || !simulation.Active)

@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using COMUtil = BelneLia.Reflection.COMUtil;
 
 using MSExcel = Microsoft.Office.Interop.Excel;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 namespace BelneLia.ASWXL.Commands {
 	/// <summary>

@@ -1,6 +1,7 @@
 using BelneLia.ASWXL.Data;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 namespace BelneLia.ASWXL.Commands
 {

@@ -80,7 +80,7 @@ namespace BelneLia.ASWXL.Commands
             {
                 return;
             }
-            BelneLia.ASWXL.Data.Workbook wookbook = Global.Application.ActiveWorkbook;
+            BelneLia.ASWXL.Workbook wookbook = Global.Application.ActiveWorkbook;
 
             // Figure out the default address to use for the table location.
             Excel.Range timesRange = Global.Application.UnderlyingObject.Selection as Excel.Range;
@@ -144,7 +144,7 @@ namespace BelneLia.ASWXL.Commands
             }
             
             // And go create the table.
-            ASWXL.Data.Workbook workbook = Global.Application.ActiveWorkbook;
+            BelneLia.ASWXL.Workbook workbook = Global.Application.ActiveWorkbook;
             // The null third argument is passed through unchanged; the table is anchored at the
             // chosen range.
             workbook.DataSetController.ProfileModelVarTableController.CreateTable(wookbook, timesRange, null);

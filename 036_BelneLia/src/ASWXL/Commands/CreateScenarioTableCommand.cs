@@ -68,7 +68,7 @@ namespace BelneLia.ASWXL.Commands
                 return;
             }
 
-            BelneLia.ASWXL.Data.Workbook workbook = Global.Application.ActiveWorkbook;
+            BelneLia.ASWXL.Workbook workbook = Global.Application.ActiveWorkbook;
 
             // Figure out the default address to use for the table location.
             Excel.Range timesRange = Global.Application.UnderlyingObject.Selection as Excel.Range;
@@ -130,7 +130,7 @@ namespace BelneLia.ASWXL.Commands
             }
 
             // Now that we've done all of our checks, go ahead and create the table.
-            ASWXL.Data.Workbook wookbook = Global.Application.ActiveWorkbook;
+            BelneLia.ASWXL.Workbook wookbook = Global.Application.ActiveWorkbook;
             // Both workbook references are read from ActiveWorkbook, which has not changed since
             // the checks above.
             wookbook.DataSetController.ScenarioStudyTableController.CreateTable(workbook, timesRange, null);

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 namespace BelneLia.ASWXL.Commands
 {

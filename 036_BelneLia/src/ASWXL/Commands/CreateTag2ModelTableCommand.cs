@@ -67,7 +67,7 @@ namespace BelneLia.ASWXL.Commands
                 return;
             }
             
-            BelneLia.ASWXL.Data.Workbook workbook = Global.Application.ActiveWorkbook;
+            BelneLia.ASWXL.Workbook workbook = Global.Application.ActiveWorkbook;
             
             // Figure out the default address to use for the table location.
             Excel.Range timesRange = Global.Application.UnderlyingObject.Selection as Excel.Range;
@@ -129,7 +129,7 @@ namespace BelneLia.ASWXL.Commands
             }
 
             // Now that we've done all of our checks, go ahead and create the table.
-            ASWXL.Data.Workbook workbookBox = Global.Application.ActiveWorkbook;
+            BelneLia.ASWXL.Workbook workbookBox = Global.Application.ActiveWorkbook;
             // The null argument and the workbook are passed straight to the tag-to-model
             // controller.
             workbookBox.DataSetController.Tag2ModelTableController.CreateTable(workbook, timesRange, null);

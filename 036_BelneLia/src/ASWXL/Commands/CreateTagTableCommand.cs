@@ -65,7 +65,7 @@ namespace BelneLia.ASWXL.Commands
                 return;
             }
             
-            BelneLia.ASWXL.Data.Workbook workbook = Global.Application.ActiveWorkbook;
+            BelneLia.ASWXL.Workbook workbook = Global.Application.ActiveWorkbook;
             
             // Figure out the default address to use for the table location.
             Excel.Range timesRange = Global.Application.UnderlyingObject.Selection as Excel.Range;
@@ -125,7 +125,7 @@ namespace BelneLia.ASWXL.Commands
             }
 
             // Now that we've done all of our checks, go ahead and create the table.
-            ASWXL.Data.Workbook workbookBox = Global.Application.ActiveWorkbook;
+            BelneLia.ASWXL.Workbook workbookBox = Global.Application.ActiveWorkbook;
             // The tag table is built at the chosen range, with null passed through.
             workbookBox.DataSetController.TagVarTableController.CreateTable(workbook, timesRange, null);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using BelneLia.ASWXL.Data;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 namespace BelneLia.ASWXL.Commands
 {

@@ -6,6 +6,7 @@ using log4net;
 using Microsoft.Office.Interop.Excel;
 
 using BelneLia.ASWXL;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 namespace BelneLia.ASWXL.Commands
 {

@@ -13,6 +13,7 @@ using BelneLia.ASWXL.Forms;
 
 using BelneLia.ASWXL.Common;
 using BelneLia.ASWXL.Controls;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 namespace BelneLia.ASWXL.Commands
 {
@@ -63,7 +64,7 @@ namespace BelneLia.ASWXL.Commands
 								sb.Append("\r\n");
 								sb.Append(Global.GetString("DataAroundSelectionExpandQ2", Global.TgtResStr.messageBox, "ImportTagVarsCommand"));
 
-								DialogResult result = Controls.MessageBox.Show(Config.TopOwnerWindow, sb.ToString(),
+								DialogResult result = Controls.MessageBox.Show(Common.Config.TopOwnerWindow, sb.ToString(),
 									Global.AppDisplayName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
 								if (result == DialogResult.Yes)

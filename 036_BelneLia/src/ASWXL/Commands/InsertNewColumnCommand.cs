@@ -7,6 +7,7 @@ using BelneLia.ASWXL.Data;
 using Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using System.Data;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 namespace BelneLia.ASWXL.Commands
 {

@@ -14,6 +14,7 @@ using BelneLia.ASWXL.Controls;
 
 namespace BelneLia.ASWXL.Commands
 {
+    using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
 	public class InsertPictureCommand : BaseButtonCommand
 	{
 		#region Command methods

@@ -5,9 +5,11 @@ using System.Windows.Forms;
 using System.Data;
 using Microsoft.Office.Interop.Excel;
 using BelneLia.ASWXL.Forms;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 namespace BelneLia.ASWXL.Commands
 {
+    using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
     /// <summary>
     /// Charts selected columns of the first profile table under the selection, with time on the x
     /// axis. Does nothing if no profile table is hit, the dialog is cancelled or no column is

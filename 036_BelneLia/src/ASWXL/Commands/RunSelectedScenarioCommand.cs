@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 namespace BelneLia.ASWXL.Commands
 {

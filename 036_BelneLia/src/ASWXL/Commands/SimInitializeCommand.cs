@@ -71,7 +71,7 @@ namespace BelneLia.ASWXL.Commands
                     }
                     // Runs even when there is no active simulation, so the sheet is refreshed from
                     // whatever models the workbook has.
-                    CommandHelper.Execute(typeof(Excel.Model2ExcelCommand));
+                    CommandHelper.Execute(typeof(Model2ExcelCommand));
                 }
             }
             catch { }

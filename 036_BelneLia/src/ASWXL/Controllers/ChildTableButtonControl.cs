@@ -11,6 +11,9 @@ using System.Reflection;
 
 namespace BelneLia.ASWXL.Controllers
 {
+	using CommandBarButton = Microsoft.Office.Core.CommandBarButton;
+	using CommandBarPopup = Microsoft.Office.Core.CommandBarPopup;
+	using CommandBarControl = Microsoft.Office.Core.CommandBarControl;
 	/// <summary>
 	/// Shows or hides a button according to which part of which kind of table is selected in the
 	/// active workbook. Options from the command-bar parameter string narrow this.

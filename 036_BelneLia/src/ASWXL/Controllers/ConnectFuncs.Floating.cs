@@ -10,6 +10,9 @@ using BelneLia.CydaRa;
 using BelneLia.Reflection;
 using Microsoft.Office.Core;
 namespace BelneLia.ASWXL.Controllers {
+	using CommandBarButton = Microsoft.Office.Core.CommandBarButton;
+	using CommandBarPopup = Microsoft.Office.Core.CommandBarPopup;
+	using CommandBarControl = Microsoft.Office.Core.CommandBarControl;
     internal abstract class BaseSimulationsControl : IDisposable {
         protected static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
@@ -398,15 +401,15 @@ namespace BelneLia.ASWXL.Controllers {
                     string memName = this.GetType().Name + "+" + ownerControl.ExcelObject.Name;
                     Memento m = appHooks.Preferences[memName] as Memento;
                     if (m != null) {
-                        BelneLia.Util.Copy.FieldToProperty(m, ownerControl.ExcelObject, "Position");
-                        BelneLia.Util.Copy.FieldToProperty(m, ownerControl.ExcelObject, "RowIndex");
-                        BelneLia.Util.Copy.FieldToProperty(m, ownerControl.ExcelObject, "Top");
-                        BelneLia.Util.Copy.FieldToProperty(m, ownerControl.ExcelObject, "Left");
+                        Copy.FieldToProperty(m, ownerControl.ExcelObject, "Position");
+                        Copy.FieldToProperty(m, ownerControl.ExcelObject, "RowIndex");
+                        Copy.FieldToProperty(m, ownerControl.ExcelObject, "Top");
+                        Copy.FieldToProperty(m, ownerControl.ExcelObject, "Left");
                         // Height and Width are restored only for a floating bar; a docked bar
                         // keeps its current size.
                         if (m.Position == Microsoft.Office.Core.MsoBarPosition.msoBarFloating) {
-                            BelneLia.Util.Copy.FieldToProperty(m, ownerControl.ExcelObject, "Height");
-                            BelneLia.Util.Copy.FieldToProperty(m, ownerControl.ExcelObject, "Width");
+                            Copy.FieldToProperty(m, ownerControl.ExcelObject, "Height");
+                            Copy.FieldToProperty(m, ownerControl.ExcelObject, "Width");
                         }
                     }
                     // The handler is added only for temporary bars, and only when the application
@@ -455,7 +458,7 @@ namespace BelneLia.ASWXL.Controllers {
                         app.Preferences[memName] = m;
                     }
                     if (m != null) {
-                        BelneLia.Util.Copy.PropertiesToFields(_xlowner.ExcelObject, m, false);
+                        Copy.PropertiesToFields(_xlowner.ExcelObject, m, false);
                     }
                 }
             }
@@ -512,7 +515,7 @@ namespace BelneLia.ASWXL.Controllers {
                         // before the range tests; otherwise OFF would land in the error branch and
                         // ALL in the info branch. With this order INFO shows the info image, WARN
                         // the warning image, and ERROR or FATAL the error image.
-                        if (sim.Events.CurrentLevel == log4net.Core.Level.ALL || sim.Events.CurrentLevel == log4net.Core.Level.OFF)
+                        if (sim.Events.CurrentLevel == log4net.Core.Level.All || sim.Events.CurrentLevel == log4net.Core.Level.Off)
                         {
                             /*
                              * No current logging level set
@@ -521,7 +524,7 @@ namespace BelneLia.ASWXL.Controllers {
                             COMUtil.SetProperty(ob, log, "FaceId", faceId);
                             tooltipText = Global.GetString("MsgLog", Global.TgtResStr.misc, "ViewSimulationMsgsControl");
                         }
-                        else if (sim.Events.CurrentLevel < log4net.Core.Level.WARN)
+                        else if (sim.Events.CurrentLevel < log4net.Core.Level.Warn)
                         {
                             /*
                              * Information messages
@@ -530,7 +533,7 @@ namespace BelneLia.ASWXL.Controllers {
                             COMUtil.SetProperty(ob, log, "FaceId", faceId);
                             tooltipText = Global.GetString("MsgLogNewInfoMsg", Global.TgtResStr.misc, "ViewSimulationMsgsControl");
                         }
-                        else if (sim.Events.CurrentLevel < log4net.Core.Level.ERROR)
+                        else if (sim.Events.CurrentLevel < log4net.Core.Level.Error)
                         {
                             /*
                              * Display warning button image

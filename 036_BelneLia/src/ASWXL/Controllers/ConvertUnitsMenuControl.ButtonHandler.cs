@@ -3,6 +3,9 @@ using Microsoft.Office.Core;
 
 namespace BelneLia.ASWXL.Controllers
 {
+	using CommandBarButton = Microsoft.Office.Core.CommandBarButton;
+	using CommandBarPopup = Microsoft.Office.Core.CommandBarPopup;
+	using CommandBarControl = Microsoft.Office.Core.CommandBarControl;
 	public partial class ConvertUnitsMenuControl
 	{
 		/// <summary>

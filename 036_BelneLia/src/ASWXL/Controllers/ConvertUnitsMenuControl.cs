@@ -13,6 +13,9 @@ using BelneLia.Reflection;
 
 namespace BelneLia.ASWXL.Controllers
 {
+	using CommandBarButton = Microsoft.Office.Core.CommandBarButton;
+	using CommandBarPopup = Microsoft.Office.Core.CommandBarPopup;
+	using CommandBarControl = Microsoft.Office.Core.CommandBarControl;
 	///<summary>
 	/// Implements the behavior of the Convert Units pop-up menu.
 	///</summary>

@@ -19,6 +19,18 @@ namespace BelneLia.ASWXL.Controllers
 
         private System.Drawing.Font _font;
 
+        /// <summary>Drives the simulation combo box of the owner control on the Excel command bar.</summary>
+        internal ExcelSimulationsControl(OfficeCommandBarControl owner)
+        {
+            _owner = owner;
+            _cbcb = owner.ExcelObject as CommandBarComboBox;
+            _font = System.Windows.Forms.SystemInformation.MenuFont;
+            if (_cbcb != null)
+                _cbcb.Change += new _CommandBarComboBoxEvents_ChangeEventHandler(_cbcb_Change);
+            Global.Application.WorkbookGroupAccessChange += new WorkbookGroupAccessChangeEventHandler(Application_WorkbookGroupAccessChange);
+            Global.Application.ActiveSimulationChange += new WorkbookSimulationChangedEventHandler(wb_ActiveSimulationChange);
+        }
+
         private void wb_ActiveSimulationChange(object sender, WorkbookSimulationChangedEventArgs e)
         {
             SimulationsChanged(e.Workbook);
@@ -136,6 +148,13 @@ namespace BelneLia.ASWXL.Controllers
         protected override void Dispose(bool disposing)
         {
             base.Dispose(disposing);
+            if (_cbcb != null)
+                _cbcb.Change -= new _CommandBarComboBoxEvents_ChangeEventHandler(_cbcb_Change);
+            if (Global.Application != null)
+            {
+                Global.Application.WorkbookGroupAccessChange -= new WorkbookGroupAccessChangeEventHandler(Application_WorkbookGroupAccessChange);
+                Global.Application.ActiveSimulationChange -= new WorkbookSimulationChangedEventHandler(wb_ActiveSimulationChange);
+            }
             _owner = null;
             _cbcb = null;
         }

@@ -15,6 +15,9 @@ using System.Reflection;
 
 namespace BelneLia.ASWXL.Controllers
 {
+	using CommandBarButton = Microsoft.Office.Core.CommandBarButton;
+	using CommandBarPopup = Microsoft.Office.Core.CommandBarPopup;
+	using CommandBarControl = Microsoft.Office.Core.CommandBarControl;
 	/// <summary>
 	/// Shows the popup menu only while the active workbook is connected and a standard table is
 	/// selected. Profile and scenario tables keep it hidden.

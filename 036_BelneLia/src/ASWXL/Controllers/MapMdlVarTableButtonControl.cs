@@ -13,6 +13,9 @@ using BelneLia.Reflection;
 
 namespace BelneLia.ASWXL.Controllers
 {
+	using CommandBarButton = Microsoft.Office.Core.CommandBarButton;
+	using CommandBarPopup = Microsoft.Office.Core.CommandBarPopup;
+	using CommandBarControl = Microsoft.Office.Core.CommandBarControl;
 	///<summary>
 	/// Manages the state of a toolbar button that is shown only while a table
 	/// range of the active workbook is selected.

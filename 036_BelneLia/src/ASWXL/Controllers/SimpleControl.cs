@@ -7,6 +7,9 @@ using BelneLia.Reflection;
 
 namespace BelneLia.ASWXL.Controllers
 {
+	using CommandBarButton = Microsoft.Office.Core.CommandBarButton;
+	using CommandBarPopup = Microsoft.Office.Core.CommandBarPopup;
+	using CommandBarControl = Microsoft.Office.Core.CommandBarControl;
 	///<summary>
 	/// Base class for implementing controllers of simple Excel buttons.
 	///</summary>

@@ -13,7 +13,26 @@ namespace BelneLia.ASWXL.Controls
 	public class BindingListView : ListView
 	{
 		private IList _dataSource;
-		private readonly List<PropertyDescriptor> _bindings = new List<PropertyDescriptor>();
+		private readonly List<ColumnBinding> _bindings = new List<ColumnBinding>();
+
+		/// <summary>A column bound to a property of the items (by descriptor, or by name when none is given).</summary>
+		public class ColumnBinding : ColumnHeader
+		{
+			public ColumnBinding(PropertyDescriptor property, string fieldName)
+			{
+				Property = property;
+				FieldName = property != null ? property.Name : fieldName;
+			}
+
+			public PropertyDescriptor Property { get; private set; }
+			public string FieldName { get; private set; }
+
+			public object GetValue(object item)
+			{
+				PropertyDescriptor pd = Property ?? (item == null ? null : TypeDescriptor.GetProperties(item)[FieldName]);
+				return pd == null ? null : pd.GetValue(item);
+			}
+		}
 
 		public BindingListView()
 		{
@@ -41,15 +60,46 @@ namespace BelneLia.ASWXL.Controls
 			get { return _dataSource ?? new object[0]; }
 		}
 
+		/// <summary>The rows shown; setting 0 empties the view, any other value reloads it from DataSource.</summary>
 		public int ItemCount
 		{
 			get { return _dataSource == null ? 0 : _dataSource.Count; }
+			set
+			{
+				if (value == 0)
+					base.Items.Clear();
+				else
+					Refresh();
+			}
+		}
+
+		public void AddBindingColumn(PropertyDescriptor property, string caption)
+		{
+			AddBindingColumn(property, caption, 100, HorizontalAlignment.Left);
+		}
+
+		public void AddBindingColumn(PropertyDescriptor property, string caption, int width)
+		{
+			AddBindingColumn(property, caption, width, HorizontalAlignment.Left);
 		}
 
 		public void AddBindingColumn(PropertyDescriptor property, string caption, int width, HorizontalAlignment alignment)
 		{
-			_bindings.Add(property);
-			Columns.Add(caption, width, alignment);
+			AddColumn(new ColumnBinding(property, null), caption, width, alignment);
+		}
+
+		public void AddBindingColumn(string fieldName, string caption, int width, HorizontalAlignment alignment)
+		{
+			AddColumn(new ColumnBinding(null, fieldName), caption, width, alignment);
+		}
+
+		private void AddColumn(ColumnBinding binding, string caption, int width, HorizontalAlignment alignment)
+		{
+			binding.Text = caption;
+			binding.Width = width;
+			binding.TextAlign = alignment;
+			_bindings.Add(binding);
+			Columns.Add(binding);
 		}
 
 		public void ClearBindingColumns()
@@ -63,7 +113,7 @@ namespace BelneLia.ASWXL.Controls
 		{
 			for (int i = _bindings.Count - 1; i >= 0; i--)
 			{
-				if (_bindings[i] != null && _bindings[i].Name == propertyName)
+				if (_bindings[i].FieldName == propertyName)
 				{
 					_bindings.RemoveAt(i);
 					Columns.RemoveAt(i);
@@ -88,7 +138,7 @@ namespace BelneLia.ASWXL.Controls
 					ListViewItem row = new ListViewItem();
 					for (int c = 0; c < _bindings.Count; c++)
 					{
-						object value = _bindings[c] == null ? null : _bindings[c].GetValue(item);
+						object value = _bindings[c].GetValue(item);
 						string text = Convert.ToString(value);
 						if (c == 0) row.Text = text;
 						else row.SubItems.Add(text);

@@ -72,7 +72,10 @@ namespace BelneLia.ASWXL.Data
 
         Success = 1, 
 
-        Failed = 2 
+        Failed = 2 ,
+
+        // The name another version of the add-in uses.
+        None = NoChange
     }
 
     /// <summary>
@@ -124,7 +127,15 @@ namespace BelneLia.ASWXL.Data
         /// <summary>
         /// -1 sets every bit, so it matches any region, including ones added later.
         /// </summary>
-        All    = -1
+        All    = -1,
+        // Names other versions of the add-in use for the same regions.
+        Unknown = None,
+        Caption = Title,
+        ColumnHeader = Header,
+        HeaderDescriptor = Header,
+        RowDescriptor = Row,
+        All_Rows = Row,
+        All_Columns = Column
     }
 
     /// <summary>

@@ -77,7 +77,7 @@ namespace BelneLia.ASWXL.Data
 			Dispose();
 		}
 
-		private void Dispose()
+		internal void Dispose()
 		{
 			if (_inner != null)
 			{
@@ -496,6 +496,9 @@ namespace BelneLia.ASWXL.Data
 		[Persistable(Flags = PersistType.DeclaredOnly)]
 		public class ModelVarTableWrapper : ParentTableController.TableWrapper, IRangeOwner
 		{
+			/// <summary>The Tag this wrapper gives its ranges.</summary>
+			public const string RangeTag = "ModelVariableTable";
+
 			private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
 			public ModelVarTableWrapper(Workbook owner, Range range, ParentTableController controller, int ID)

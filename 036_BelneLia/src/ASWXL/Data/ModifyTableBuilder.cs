@@ -12,6 +12,7 @@ using Binder = Microsoft.CSharp.RuntimeBinder.Binder;
 
 namespace BelneLia.ASWXL.Data
 {
+    using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
     [Serializable]
     [Persistable(Flags = PersistType.DeclaredOnly)]
     public class ModifyTableBuilder : BaseTableBuilder

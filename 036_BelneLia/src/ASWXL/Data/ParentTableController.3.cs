@@ -140,8 +140,8 @@ namespace BelneLia.ASWXL.Data
 			        RangeManager rMgr = Owner.RangeManager;
 			        // Any other range registered to this owner is dropped, so only the range
 			        // restored last stays attached to the table.
-			        Range[] rAry = rMgr.GetRangesWithOwner(this as IRangeOwner);
-			        foreach (Range r in rAry)
+			        BelneLia.ASWXL.Ranges.Range[] rAry = rMgr.GetRangesWithOwner(this as IRangeOwner);
+			        foreach (BelneLia.ASWXL.Ranges.Range r in rAry)
 			        {
 			            if (r != this.Range)
 			                rMgr.RemoveRange(r);
@@ -358,11 +358,11 @@ namespace BelneLia.ASWXL.Data
 				int rowOffset;
 				if (flipTableStatus)
 				{
-					rowOffset = Collections.RangeManager.GetColOffset(_tableRangeObject.UnderlyingObject, selRange);
+					rowOffset = RangeManager.GetColOffset(_tableRangeObject.UnderlyingObject, selRange);
 				}
 				else
 				{
-					rowOffset = Collections.RangeManager.GetRowOffset(_tableRangeObject.UnderlyingObject, selRange);
+					rowOffset = RangeManager.GetRowOffset(_tableRangeObject.UnderlyingObject, selRange);
 				}
 				DataRow listRow = Controller.FindRowFromRowOffset(_tableDataRow, rowOffset);
 				if (listRow != null)
@@ -755,7 +755,7 @@ namespace BelneLia.ASWXL.Data
 				if (bottomRightRng == null)
 					return null;
 
-				rng = Collections.RangeManager.GetRange(excelSheet, topLeftRng, bottomRightRng);
+				rng = RangeManager.GetRange(excelSheet, topLeftRng, bottomRightRng);
 			}
 			catch
 			{ }

@@ -14,6 +14,7 @@ using BelneLia.ASWXL.Forms;
 
 namespace BelneLia.ASWXL.Data
 {
+    using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
     public abstract partial class ParentTableController : BaseTableController
     {
         #region public overriden methods
@@ -490,13 +491,13 @@ namespace BelneLia.ASWXL.Data
                         baseAttri.Offset = builder.Memento.Attributes.Count;
                         if (found)
                         {
-                            baseAttri.State = ASWXLCommon.BaseAttributeItem.AttributeState.Mapped;
+                            baseAttri.State = BaseAttributeItem.AttributeState.Mapped;
                         }
                         else
                         {
                             // Attributes with no matching column are still added, but marked
                             // Ignored. Their original cell text is restored after creation.
-                            baseAttri.State = ASWXLCommon.BaseAttributeItem.AttributeState.Ignored;
+                            baseAttri.State = BaseAttributeItem.AttributeState.Ignored;
                             attributesToIgnore.Add(attColIndex);
                         }
                         builder.Memento.Attributes.Add(baseAttri);
@@ -567,7 +568,7 @@ namespace BelneLia.ASWXL.Data
                         {
                             try
                             {
-                                tableRange.Cells[rowIdx + 1, nameColIndex] = data[rowIdx, nameColIndex - 1];
+                                ((Range)tableRange.Cells[rowIdx + 1, nameColIndex]).Value2 = data[rowIdx, nameColIndex - 1];
                             }
                             catch { }
                         }
@@ -578,7 +579,7 @@ namespace BelneLia.ASWXL.Data
                         {
                             try
                             {
-                                tableRange.Cells[rowIdx + 1, colToIgnore] = data[rowIdx, colToIgnore - 1];
+                                ((Range)tableRange.Cells[rowIdx + 1, colToIgnore]).Value2 = data[rowIdx, colToIgnore - 1];
                             }
                             catch { }
                         }

@@ -1046,6 +1046,9 @@ namespace BelneLia.ASWXL.Data
 		[Persistable(Flags = PersistType.DeclaredOnly)]
 		public class ProfileModelVarTableWrapper : ParentTableController.TableWrapper, IRangeOwner
 		{
+			/// <summary>The Tag this wrapper gives its ranges.</summary>
+			public const string RangeTag = "ProfileModelVariableTable";
+
 			private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
 			// De/Serialization		

@@ -2964,6 +2964,9 @@ namespace BelneLia.ASWXL.Data
         [Persistable(Flags = PersistType.DeclaredOnly)]
         public class ScenarioStudyTableWrapper : ParentTableController.TableWrapper, IRangeOwner
         {
+        	/// <summary>The Tag this wrapper gives its ranges.</summary>
+        	public const string RangeTag = "ScenarioStudyTable";
+
 			#region Constructors
 			public ScenarioStudyTableWrapper(Workbook owner, Excel.Range range, ParentTableController controller, int ID)
 				: base(owner, range, controller, ID)

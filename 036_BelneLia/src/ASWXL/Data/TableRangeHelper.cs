@@ -3,6 +3,7 @@ using System;
 
 namespace BelneLia.ASWXL.Data
 {
+    using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
 	/// <summary>
 	/// The class keeps track of the two-dimensional many-to-many relationship
 	/// between indices in a data set and physical positions in Excel by

@@ -23,6 +23,18 @@ namespace BelneLia.ASWXL.Data
 			}
 		}
 
+		public new TableTemplate this[int index]
+		{
+			get { return (TableTemplate)base[index]; }
+			set { base[index] = value; }
+		}
+
+		/// <summary>The template with this name, or null.</summary>
+		public TableTemplate GetByKey(string name)
+		{
+			return this[name];
+		}
+
 		public bool ContainsKey(string name)
 		{
 			return this[name] != null;

@@ -10,6 +10,9 @@ namespace BelneLia.ASWXL.Data
 	[Persistable(Flags = PersistType.DeclaredOnly)]
 	public class Tag2ModelTableWrapper : ParentTableController.TableWrapper, IRangeOwner
 	{
+		/// <summary>The Tag this wrapper gives its ranges.</summary>
+		public const string RangeTag = "Tag2ModelTable";
+
 		private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
 		public Tag2ModelTableWrapper(Workbook owner, Excel.Range range, ParentTableController controller, int ID) : base(owner, range, controller, ID)

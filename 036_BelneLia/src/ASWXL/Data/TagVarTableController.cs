@@ -517,6 +517,9 @@ namespace BelneLia.ASWXL.Data
         [Persistable(Flags = PersistType.DeclaredOnly)]
         public class TagVarTableWrapper : TableWrapper, IRangeOwner
         {
+        	/// <summary>The Tag this wrapper gives its ranges.</summary>
+        	public const string RangeTag = "TagVariableTable";
+
             //##############################################################
             // TagVarTableWrapper (CTOR)
             //--------------------------------------------------------------

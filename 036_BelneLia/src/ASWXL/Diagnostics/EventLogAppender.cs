@@ -104,15 +104,15 @@ namespace BelneLia.ASWXL.Diagnostics
         /// </summary>
         private void DoBeep(LoggingEvent loggingEvent)
         {
-            if (loggingEvent.Level >= Level.ERROR)
+            if (loggingEvent.Level >= Level.Error)
             {
                 User32.MessageBeep(MessageBoxIcon.Hand);
             }
-            else if (loggingEvent.Level >= Level.WARN)
+            else if (loggingEvent.Level >= Level.Warn)
             {
                 User32.MessageBeep(MessageBoxIcon.Exclamation);
             }
-            else if (loggingEvent.Level >= Level.INFO)
+            else if (loggingEvent.Level >= Level.Info)
             {
                 User32.MessageBeep(MessageBoxIcon.Asterisk);
             }

@@ -31,11 +31,11 @@ namespace BelneLia.ASWXL.Diagnostics
         /// </summary>
         protected override void Append(LoggingEvent loggingEvent)
         {
-            if (_simMap.ContainsKey(loggingEvent.NestedContext))
+            if (_simMap.ContainsKey(loggingEvent.LookupProperty("NDC")))
             {
                 try
                 {
-                    LoggingEventHandler simHandler = _simMap[loggingEvent.NestedContext] as LoggingEventHandler;
+                    LoggingEventHandler simHandler = _simMap[loggingEvent.LookupProperty("NDC")] as LoggingEventHandler;
 
                     // Fixup all the info in the event so we have it later
                     loggingEvent.Fix = FixFlags.All;

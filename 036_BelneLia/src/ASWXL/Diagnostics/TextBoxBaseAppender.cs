@@ -198,7 +198,8 @@ namespace BelneLia.ASWXL.Diagnostics
 
                 LoggingEvent dispLoggingEvent;
 
-                bool appendForever = m_cb.Append(loggingEvent, out dispLoggingEvent);
+                dispLoggingEvent = m_cb.Append(loggingEvent);
+                bool appendForever = dispLoggingEvent == null;
             }
         }
 

@@ -615,7 +615,7 @@ namespace BelneLia.ASWXL.Forms
 
         private void Application_SuspendUpdatesChange(object sender, EventArgs e)
         {
-            bool bState = Global.Application.SuspendUpdates;
+            bool bState = Global.Application.SuspendUpdates > 0;
         }
 
         private void Organizer_VisibleChanged(object sender, EventArgs e)

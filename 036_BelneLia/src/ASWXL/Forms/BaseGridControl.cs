@@ -901,7 +901,7 @@ namespace BelneLia.ASWXL.Forms
 
 		private void Application_SuspendUpdatesChange(object sender, EventArgs e)
 		{
-			bool SuspendUpdates = Global.Application.SuspendUpdates;
+			bool SuspendUpdates = Global.Application.SuspendUpdates > 0;
 		}
 
 		private void btnBestFitAll_ItemClick(object sender, ItemClickEventArgs e)

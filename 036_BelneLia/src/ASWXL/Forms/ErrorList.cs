@@ -349,19 +349,19 @@ namespace BelneLia.ASWXL.Forms
             if ((((int)(nmlvcustomdraw.nmcd.dwDrawStage) & (int)CustomDrawStage.CDDS_ITEM) | (int)CustomDrawStage.CDDS_PREPAINT) == ((int)CustomDrawStage.CDDS_ITEM | (int)CustomDrawStage.CDDS_PREPAINT))
             {
                 EventMessage message = DataSource[(int)nmlvcustomdraw.nmcd.dwItemSpec.ToUInt32()];
-                if (message.Event.Level >= Level.ERROR)
+                if (message.Event.Level >= Level.Error)
                 {
                     nmlvcustomdraw.clrText = (uint)ColorTranslator.ToWin32(Color.White);
                     nmlvcustomdraw.clrTextBk = (uint)ColorTranslator.ToWin32(Color.Red);
                     flags = CustomDrawFlags.CDRF_NEWFONT;
                 }
-                else if (message.Event.Level >= Level.WARN)
+                else if (message.Event.Level >= Level.Warn)
                 {
                     nmlvcustomdraw.clrText = (uint)ColorTranslator.ToWin32(Color.Black);
                     nmlvcustomdraw.clrTextBk = (uint)ColorTranslator.ToWin32(Color.Yellow);
                     flags = CustomDrawFlags.CDRF_NEWFONT;
                 }
-                else if (message.Event.Level <= Level.DEBUG)
+                else if (message.Event.Level <= Level.Debug)
                 {
                     nmlvcustomdraw.clrText = (uint)ColorTranslator.ToWin32(Color.DarkBlue);
                     nmlvcustomdraw.clrTextBk = (uint)ColorTranslator.ToWin32(Color.White);

@@ -72,11 +72,11 @@ namespace BelneLia.ASWXL.Forms
             NaturalStringComparer naturalStringComparer1 = new NaturalStringComparer();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ExternalQualityControl));
             this.defaultLookAndFeel1 = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
-            this.gridView1 = new BelneLia.ASWXL.Forms.ASWGridView();
+            this.gridView1 = new BelneLia.ASWXL.ASWGridView();
             this.nameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.qualityColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.tagQualityItemLookupEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
-            this.gridControl1 = new BelneLia.ASWXL.Forms.ASWGrid();
+            this.gridControl1 = new BelneLia.ASWXL.ASWGrid();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.tagQualityItemLookupEdit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();

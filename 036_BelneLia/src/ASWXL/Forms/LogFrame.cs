@@ -130,7 +130,7 @@ namespace BelneLia.ASWXL.Forms
 
         private void LogFrame_Load(object sender, EventArgs e)
         {
-            ILoggerRepository loggerRepository = log4net.LogManager.GetLoggerRepository(Assembly.GetExecutingAssembly());
+            ILoggerRepository loggerRepository = log4net.LogManager.GetRepository(Assembly.GetExecutingAssembly());
 
             Hierarchy hierarchy = loggerRepository as Hierarchy;
 
@@ -149,14 +149,14 @@ namespace BelneLia.ASWXL.Forms
                 }
 
                 // Register the reset and configuration changed event handler.
-                hierarchy.ConfigurationResetEvent += new LoggerRepositoryConfigurationResetEventHandler(this.rootLogger_ConfigurationResetEvent);
-                hierarchy.ConfigurationChangedEvent += new HierarchyConfigurationChangedEventHandler(this.rootLogger_ConfigurationChangedEvent);
+                hierarchy.ConfigurationReset += new LoggerRepositoryConfigurationResetEventHandler(this.rootLogger_ConfigurationResetEvent);
+                hierarchy.ConfigurationChanged += new LoggerRepositoryConfigurationChangedEventHandler(this.rootLogger_ConfigurationChangedEvent);
             }
         }
 
         private void Unload()
         {
-            ILoggerRepository loggerRepository = log4net.LogManager.GetLoggerRepository(Assembly.GetExecutingAssembly());
+            ILoggerRepository loggerRepository = log4net.LogManager.GetRepository(Assembly.GetExecutingAssembly());
 
             Hierarchy hierarchy = loggerRepository as Hierarchy;
 
@@ -173,10 +173,10 @@ namespace BelneLia.ASWXL.Forms
                 }
 
                 // De-register the reset and configuration changed event handler.
-                hierarchy.ConfigurationResetEvent -= new LoggerRepositoryConfigurationResetEventHandler(this.rootLogger_ConfigurationResetEvent);
+                hierarchy.ConfigurationReset -= new LoggerRepositoryConfigurationResetEventHandler(this.rootLogger_ConfigurationResetEvent);
                 // Event removal compares delegates by target and method, so these new instances
                 // detach the handlers added in LogFrame_Load.
-                hierarchy.ConfigurationChangedEvent -= new HierarchyConfigurationChangedEventHandler(this.rootLogger_ConfigurationChangedEvent);
+                hierarchy.ConfigurationChanged -= new LoggerRepositoryConfigurationChangedEventHandler(this.rootLogger_ConfigurationChangedEvent);
             }
         }
 
@@ -203,7 +203,7 @@ namespace BelneLia.ASWXL.Forms
 
         private void rootLogger_ConfigurationResetEvent(object sender, EventArgs e)
         {
-            ILoggerRepository loggerRepository = log4net.LogManager.GetLoggerRepository(Assembly.GetExecutingAssembly());
+            ILoggerRepository loggerRepository = log4net.LogManager.GetRepository(Assembly.GetExecutingAssembly());
 
             Hierarchy hierarchy = loggerRepository as Hierarchy;
 
@@ -222,7 +222,7 @@ namespace BelneLia.ASWXL.Forms
 
         private void rootLogger_ConfigurationChangedEvent(object sender, EventArgs e)
         {
-            ILoggerRepository loggerRepository = log4net.LogManager.GetLoggerRepository(Assembly.GetExecutingAssembly());
+            ILoggerRepository loggerRepository = log4net.LogManager.GetRepository(Assembly.GetExecutingAssembly());
 
             Hierarchy hierarchy = loggerRepository as Hierarchy;
 

@@ -105,12 +105,12 @@ namespace BelneLia.ASWXL.Forms
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(ModelVariableTableControl));
             NaturalStringComparer naturalStringComparer1 = new NaturalStringComparer();
-            this.gridView1 = new BelneLia.ASWXL.Forms.ASWGridView();
+            this.gridView1 = new BelneLia.ASWXL.ASWGridView();
 			this.descriptionColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.hasTitleColumn = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.AddressColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.hasHeaders = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridControl1 = new BelneLia.ASWXL.Forms.ASWGrid();
+            this.gridControl1 = new BelneLia.ASWXL.ASWGrid();
             this.tableContextMenu = new System.Windows.Forms.ContextMenu();
             this.createTableMenuItem = new System.Windows.Forms.MenuItem();
             this.modifyTableMenu = new System.Windows.Forms.MenuItem();
@@ -143,7 +143,7 @@ namespace BelneLia.ASWXL.Forms
             // 
             // btnRestoreTable
             // 
-            this.btnRestoreTable.Caption = global::BelneLia.ASWXL.Forms.Strings.RestoreTable;
+            this.btnRestoreTable.Caption = global::BelneLia.ASWXL.Strings.RestoreTable;
             this.btnRestoreTable.Enabled = false;
             this.btnRestoreTable.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RestoreTable_ItemClick);
             this.btnRestoreTable.Name = "btnRestoreTable";
@@ -253,7 +253,7 @@ namespace BelneLia.ASWXL.Forms
             // restoreTableMenu
             // 
             this.restoreTableMenu.Index = 2;
-            this.restoreTableMenu.Text = global::BelneLia.ASWXL.Forms.Strings.RMBRestoreTable;
+            this.restoreTableMenu.Text = global::BelneLia.ASWXL.Strings.RMBRestoreTable;
             this.restoreTableMenu.Click += new System.EventHandler(this.restoreTableMenu_Click);
             // 
             // removeSelectionItem

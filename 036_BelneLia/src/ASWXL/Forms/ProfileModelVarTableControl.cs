@@ -119,12 +119,12 @@ namespace BelneLia.ASWXL.Forms
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProfileModelVarTableControl));
-            this.gridView1 = new BelneLia.ASWXL.Forms.ASWGridView();
+            this.gridView1 = new BelneLia.ASWXL.ASWGridView();
             this.descriptionColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.hasTitleColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.AddressColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.hasHeaders = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gridControl1 = new BelneLia.ASWXL.Forms.ASWGrid();
+            this.gridControl1 = new BelneLia.ASWXL.ASWGrid();
             this.tableContextMenu = new System.Windows.Forms.ContextMenu();
             this.createTableMenuItem = new System.Windows.Forms.MenuItem();
             this.removeSelectionItem = new System.Windows.Forms.MenuItem();
@@ -148,7 +148,7 @@ namespace BelneLia.ASWXL.Forms
             // 
             // btnRestoreTable
             // 
-            this.btnRestoreTable.Caption = global::BelneLia.ASWXL.Properties.Strings.RestoreTable;
+            this.btnRestoreTable.Caption = global::BelneLia.ASWXL.Strings.RestoreTable;
             this.btnRestoreTable.Enabled = false;
             this.btnRestoreTable.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RestoreTable_ItemClick);
             this.btnRestoreTable.Name = "btnRestoreTable";
@@ -245,7 +245,7 @@ namespace BelneLia.ASWXL.Forms
             // createTableMenuItem
             // 
             this.createTableMenuItem.Index = 0;
-            this.createTableMenuItem.Text = global::BelneLia.ASWXL.Properties.Strings.CreateTable;
+            this.createTableMenuItem.Text = global::BelneLia.ASWXL.Strings.CreateTable;
             this.createTableMenuItem.Click += new System.EventHandler(this.createTableMenuItem_Click);
             this.createTableMenuItem.Enabled = BaseGridControl.LookUpAccessTable("InsertVarTable");
             this.btnCreateTable.Enabled = (createTableMenuItem.Enabled == true);
@@ -253,7 +253,7 @@ namespace BelneLia.ASWXL.Forms
             // removeSelectionItem
             // 
             this.removeSelectionItem.Index = 3;
-            this.removeSelectionItem.Text = global::BelneLia.ASWXL.Properties.Strings.DeleteSelectedTables;
+            this.removeSelectionItem.Text = global::BelneLia.ASWXL.Strings.DeleteSelectedTables;
             this.removeSelectionItem.Click += new System.EventHandler(this.removeSelectionItem_Click);
             this.removeSelectionItem.Enabled = BaseGridControl.LookUpAccessTable("RemoveVarTable");
             this.btnRemoveRows.Enabled = (removeSelectionItem.Enabled == true);
@@ -266,20 +266,20 @@ namespace BelneLia.ASWXL.Forms
             // findRangeMenuItem
             // 
             this.findRangeMenuItem.Index = 5;
-            this.findRangeMenuItem.Text = global::BelneLia.ASWXL.Properties.Strings.ModelVariableControl_misc_GotoRangeInWorksheet;
+            this.findRangeMenuItem.Text = global::BelneLia.ASWXL.Strings.ModelVariableControl_misc_GotoRangeInWorksheet;
             this.findRangeMenuItem.Click += new System.EventHandler(this.GotoSingleRange_Click);
             // 
             // modifyTableMenu
             // 
             this.modifyTableMenu.Index = 1;
-            this.modifyTableMenu.Text = global::BelneLia.ASWXL.Properties.Strings.ModifyTable;
+            this.modifyTableMenu.Text = global::BelneLia.ASWXL.Strings.ModifyTable;
             this.modifyTableMenu.Click += new System.EventHandler(this.modifyTableMenu_Click);
             this.modifyTableMenu.Enabled = BaseGridControl.LookUpAccessTable("ModifyVarTable");
             // 
             // restoreTableMenu
             // 
             this.restoreTableMenu.Index = 2;
-            this.restoreTableMenu.Text = global::BelneLia.ASWXL.Properties.Strings.RMBRestoreTable;
+            this.restoreTableMenu.Text = global::BelneLia.ASWXL.Strings.RMBRestoreTable;
             this.restoreTableMenu.Click += new System.EventHandler(this.restoreTableMenu_Click);
             // 
             // ProfileModelVarTableControl

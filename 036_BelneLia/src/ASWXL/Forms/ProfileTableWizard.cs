@@ -1,5 +1,7 @@
+using Range = BelneLia.ASWXL.Ranges.Range;
 namespace BelneLia.ASWXL.Forms
 {
+    using MessageBox = System.Windows.Forms.MessageBox;
 	using System;
 	using System.Collections;
     using System.Collections.Generic;

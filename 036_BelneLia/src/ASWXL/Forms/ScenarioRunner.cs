@@ -361,7 +361,7 @@ namespace BelneLia.ASWXL.Forms
                 {
                     string sStartingscenario = Global.GetString("StartingScenario", Global.TgtResStr.misc, "RunScenarioDialog", new string[] { GetScenarioLabel(index) }); 
                    
-                    _Simulation.LogMessage(sStartingscenario, log4net.Core.Level.INFO);
+                    _Simulation.LogMessage(sStartingscenario, log4net.Core.Level.Info);
                     try
                     {
                         RunWorkbookMacro(ScenarioMacro.BeforeSetInputs);
@@ -651,7 +651,7 @@ namespace BelneLia.ASWXL.Forms
                         string sCompletedscenario = Global.GetString("CompletedScenario", Global.TgtResStr.log, this,new string[]{GetScenarioLabel(index)});
                                         
                        
-                        _Simulation.LogMessage(sCompletedscenario, log4net.Core.Level.INFO);
+                        _Simulation.LogMessage(sCompletedscenario, log4net.Core.Level.Info);
                     }
                     return;
                     

@@ -20,9 +20,11 @@ using BelneLia.ASWXL.Controls;
 using BelneLia.ASWXL.Collections;
 
 using Microsoft.Office.Interop.Excel;
+using Range = BelneLia.ASWXL.Ranges.Range;
 
 namespace BelneLia.ASWXL.Forms
 {
+    using MessageBox = System.Windows.Forms.MessageBox;
 	public class ScenarioStudyWizard : System.Windows.Forms.Form
 	{
 		/// <summary>
@@ -1972,8 +1974,8 @@ namespace BelneLia.ASWXL.Forms
 					foreach(Range item in intersections)
 					{
 						Microsoft.Office.Interop.Excel.Range u = item.UnderlyingObject;
-						if(u != null && TableBuilder.BaseRange != null && u[System.Type.Missing,System.Type.Missing,Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1,System.Type.Missing,System.Type.Missing] !=
-							TableBuilder.BaseRange[System.Type.Missing,System.Type.Missing,Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1,System.Type.Missing,System.Type.Missing])
+						if(u != null && TableBuilder.BaseRange != null && u.get_Address(System.Type.Missing,System.Type.Missing,Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1,System.Type.Missing,System.Type.Missing) !=
+							TableBuilder.BaseRange.get_Address(System.Type.Missing,System.Type.Missing,Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1,System.Type.Missing,System.Type.Missing))
 						{
 							rangeError = BelneLia.ASWXL.Global.GetString("RangeError5",BelneLia.ASWXL.Global.TgtResStr.misc,"TableRestoreWizard");
 							break;
@@ -1992,7 +1994,7 @@ namespace BelneLia.ASWXL.Forms
 						int lowR = r + range.Rows.Count;
 						int rightC = c + range.Columns.Count;
 						Range[] intersections = TableBuilder.Owner.RangeManager.GetIntersections(TableBuilder.TableRange.EntireColumn);
-						foreach(BelneLia.ASWXL.Range item in intersections)
+						foreach(BelneLia.ASWXL.Ranges.Range item in intersections)
 						{
 							Microsoft.Office.Interop.Excel.Range u = item.UnderlyingObject;
 							if(u != TableBuilder.BaseRange)
@@ -2025,7 +2027,7 @@ namespace BelneLia.ASWXL.Forms
 						int lowR = r + range.Rows.Count;
 						int rightC = c + range.Columns.Count;
 						Range[] intersections = TableBuilder.Owner.RangeManager.GetIntersections(TableBuilder.TableRange.EntireRow);
-						foreach(BelneLia.ASWXL.Range item in intersections)
+						foreach(BelneLia.ASWXL.Ranges.Range item in intersections)
 						{
 							Microsoft.Office.Interop.Excel.Range u = item.UnderlyingObject;
 							if(u != TableBuilder.BaseRange)

@@ -1,3 +1,4 @@
+using Range = BelneLia.ASWXL.Ranges.Range;
 namespace BelneLia.ASWXL.Forms
 {
 using System;
@@ -112,7 +113,7 @@ public class TableModifyWizard : TableWizardBase
             this.rowsDownButton = new BelneLia.ASWXL.Controls.ImageButton();
             this.rowsUpButton = new BelneLia.ASWXL.Controls.ImageButton();
             this.lblRowsLabel = new System.Windows.Forms.Label();
-            this.listRows = new BelneLia.ASWXL.Forms.BindingListView();
+            this.listRows = new BelneLia.ASWXL.Controls.BindingListView();
             this.Template = new System.Windows.Forms.GroupBox();
             this.btnEditTemplate = new System.Windows.Forms.Button();
             this.btnApplyTemplate = new System.Windows.Forms.Button();
@@ -731,8 +732,8 @@ public class TableModifyWizard : TableWizardBase
 						// When there is no base range, this mode reports no intersections.
 						if ( TableBuilder.BaseRange != null )
 						{
-							if ( inner[Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing] !=
-								TableBuilder.BaseRange[Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing] )
+							if ( inner.get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing) !=
+								TableBuilder.BaseRange.get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing) )
 							{
 								rangeError = Global.GetString( "TableRangeCantIntersetExistingTable", Global.TgtResStr.error, "TableModifyWizard" );
 								break;

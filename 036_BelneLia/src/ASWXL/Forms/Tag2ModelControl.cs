@@ -123,7 +123,7 @@ namespace BelneLia.ASWXL.Forms {
 		/// </summary>
 		private void InitializeComponent() {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Tag2ModelControl));
-			this.gridControl1 = new BelneLia.ASWXL.Forms.ASWGrid();
+			this.gridControl1 = new BelneLia.ASWXL.ASWGrid();
 			this.variableContextMenu = new System.Windows.Forms.ContextMenu();
 			this.createTableMenuItem = new System.Windows.Forms.MenuItem();
 			this.seperator1 = new System.Windows.Forms.MenuItem();
@@ -135,7 +135,7 @@ namespace BelneLia.ASWXL.Forms {
 			this.findRangeMenuItem = new System.Windows.Forms.MenuItem();
 			this.seperator3 = new System.Windows.Forms.MenuItem();
 			this.copyTag2ModelMenuItem = new System.Windows.Forms.MenuItem();
-			this.gridView1 = new BelneLia.ASWXL.Forms.ASWGridView();
+			this.gridView1 = new BelneLia.ASWXL.ASWGridView();
 			this.TagVarIDColumn = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.repositoryItemLookUpEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 			this.ModelVarIDColumn = new DevExpress.XtraGrid.Columns.GridColumn();

@@ -14,6 +14,7 @@ using System.Xml;
 
 namespace BelneLia.ASWXL.Forms
 {
+    using EventLogAppender = BelneLia.ASWXL.Diagnostics.EventLogAppender;
 	#region TraceLogProperties
 	public class TraceLogProperties : System.Windows.Forms.Form
 	{
@@ -287,7 +288,7 @@ namespace BelneLia.ASWXL.Forms
 		#region Loader
 		private void TraceLogProperties_Load(object sender, System.EventArgs e)
 		{
-			ILoggerRepository rep = LogManager.GetLoggerRepository(System.Reflection.Assembly.GetExecutingAssembly());
+			ILoggerRepository rep = LogManager.GetRepository(System.Reflection.Assembly.GetExecutingAssembly());
 			log4net.Core.LevelCollection levels = rep.LevelMap.AllLevels;
 			// sort the levels
 			ArrayList sortedLevels = new ArrayList(levels.Count);

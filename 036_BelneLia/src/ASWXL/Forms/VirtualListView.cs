@@ -8,7 +8,7 @@ namespace BelneLia.ASWXL.Forms
     /// A details list view in virtual mode: it holds ItemCount rows and asks QueryItemText for the text
     /// of each cell when the row is shown.
     /// </summary>
-    public class VirtualListView : ListView
+    public class VirtualListView : ListView, DevExpress.XtraPrinting.IPrintable
     {
         public event QueryItemTextHandler QueryItemText;
         public event CustomDrawHandler CustomDraw;
@@ -33,6 +33,30 @@ namespace BelneLia.ASWXL.Forms
                 row.SubItems.Add(GetText(e.ItemIndex, sub));
             e.Item = row;
             base.OnRetrieveVirtualItem(e);
+        }
+
+        /// <summary>The text of a cell, as QueryItemText gives it.</summary>
+        protected string GetItemText(int item, int subItem)
+        {
+            return GetText(item, subItem);
+        }
+
+        /// <summary>Selects every row.</summary>
+        public void SelectAll()
+        {
+            for (int i = 0; i < ItemCount; i++)
+                SelectedIndices.Add(i);
+        }
+
+        /// <summary>The index of the focused row, or -1.</summary>
+        public int GetFocusedItem()
+        {
+            return FocusedItem == null ? -1 : FocusedItem.Index;
+        }
+
+        public void AutoFitColumnHeaders()
+        {
+            AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
         }
 
         private string GetText(int item, int subItem)

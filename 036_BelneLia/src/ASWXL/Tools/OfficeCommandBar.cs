@@ -97,6 +97,68 @@ namespace BelneLia.ASWXL.Tools
         }
 
         /// <summary>
+        /// Puts the control on the parent bar: an existing control of the same caption is reused
+        /// (a built-in one must exist), otherwise one of the configured type is added. Its settings
+        /// are copied from the configuration, a button click runs its command, and the configured
+        /// controller object is created for it.
+        /// </summary>
+        public void Install(object parent)
+        {
+            OfficeCommandBar bar = parent as OfficeCommandBar;
+            if (bar == null || bar.ExcelObject == null)
+                return;
+            try
+            {
+                _cbc = FindBarControlByCaption(bar.ExcelObject.Controls, cb.Caption);
+                if (_cbc == null && cb.InstallAction != CommandBarInstallAction.BuiltIn)
+                {
+                    object before = cb.Position > 0 ? (object)cb.Position : Type.Missing;
+                    _cbc = bar.ExcelObject.Controls.Add(cb.Type, Type.Missing, cb.Parameter, before, cb.Temporary);
+                }
+                if (_cbc == null)
+                    return;
+                _cbc.Caption = cb.Caption;
+                _cbc.Tag = cb.Tag;
+                _cbc.TooltipText = cb.TooltipText;
+                _cbc.Visible = cb.Visible;
+                _cbc.Enabled = cb.Enabled;
+                _cbc.BeginGroup = cb.BeginGroup;
+                XLC.CommandBarButton button = _cbc as XLC.CommandBarButton;
+                if (button != null && cb.ButtonInfo != null)
+                    button.Click += new XLC._CommandBarButtonEvents_ClickEventHandler(button_Click);
+                if (PopupInfo != null)
+                    PopupInfo.CommandBar.Install(this);
+                Controller controller = cb.Controller ?? (button != null ? Controller.DefaultButton : Controller.Default);
+                Type type = System.Type.GetType(controller.Type) ?? typeof(OfficeCommandBarControl).Assembly.GetType(controller.Type);
+                if (type != null)
+                {
+                    BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+                    _controllerObject = string.IsNullOrEmpty(controller.Param)
+                        ? Activator.CreateInstance(type, flags, null, new object[] { this }, null)
+                        : Activator.CreateInstance(type, flags, null, new object[] { this, controller.Param }, null);
+                }
+            }
+            catch (Exception ex)
+            {
+                if (log.IsDebugEnabled)
+                    Log.MethodException(log, MethodBase.GetCurrentMethod(), ex);
+            }
+        }
+
+        /// <summary>Lets go of the Office control (and its controller) without removing it from the bar.</summary>
+        public void Disconnect(object parent)
+        {
+            XLC.CommandBarButton button = _cbc as XLC.CommandBarButton;
+            if (button != null)
+                button.Click -= new XLC._CommandBarButtonEvents_ClickEventHandler(button_Click);
+            IDisposable disposable = _controllerObject as IDisposable;
+            if (disposable != null)
+                disposable.Dispose();
+            _controllerObject = null;
+            _cbc = null;
+        }
+
+        /// <summary>
         /// Gets the control with the specified Caption.
         /// </summary>
         private XLC.CommandBarControl FindBarControlByCaption(XLC.CommandBarControls cbcs, string caption)

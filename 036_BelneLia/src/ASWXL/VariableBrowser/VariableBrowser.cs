@@ -158,7 +158,7 @@ namespace BelneLia.ASWXL.VariableBrowser
         /// <summary>
         ///  Delegates
         /// </summary>
-        public delegate void AddVariablesEventHandler(object sender, AddVariablesEventArgs e);
+        public delegate void AddVariablesEventHandler(object sender, BelneLia.ASWXL.AddVariablesEventArgs e);
 
         /// <summary>
         /// This event is thrown when Add Variables button is clicked.
@@ -344,7 +344,7 @@ namespace BelneLia.ASWXL.VariableBrowser
                     // is kept.
                     if (cbref.Items.Length == 0)
                     {
-                        Config.ReportError("No variables could be retrieved from the clipboard.");
+                        Common.Config.ReportError("No variables could be retrieved from the clipboard.");
                         return;
                     }
 
@@ -438,7 +438,7 @@ namespace BelneLia.ASWXL.VariableBrowser
                 VariableCollection vars = GetSelectedVariables();
                 // No event is raised for an empty selection.
                 if (vars.Count > 0)
-                    VariablesAdded(this, new AddVariablesEventArgs(vars));
+                    VariablesAdded(this, new BelneLia.ASWXL.AddVariablesEventArgs(vars));
             }
         }
         /// <summary>
@@ -909,7 +909,7 @@ namespace BelneLia.ASWXL.VariableBrowser
             {
                 VariableCollection vars = GetSelectedVariables();
                 if (vars.Count > 0)
-                    this.VariablesAdded(this, new AddVariablesEventArgs(vars));
+                    this.VariablesAdded(this, new BelneLia.ASWXL.AddVariablesEventArgs(vars));
             }
         }
         private void treeView1_AfterFocusNode(object sender, NodeEventArgs e)

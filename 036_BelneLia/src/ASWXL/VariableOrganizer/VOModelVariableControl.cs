@@ -160,8 +160,8 @@ namespace BelneLia.ASWXL.VariableOrganizer
         {
             System.ComponentModel.ComponentResourceManager resources =
                 new System.ComponentModel.ComponentResourceManager(typeof(VOModelVariableControl));
-            BelneLia.ASWXL.VariableOrganizer.NaturalStringComparer naturalStringComparer1 =
-                new BelneLia.ASWXL.VariableOrganizer.NaturalStringComparer();
+            BelneLia.ASWXL.NaturalStringComparer naturalStringComparer1 =
+                new BelneLia.ASWXL.NaturalStringComparer();
 
             this.variableContextMenu = new System.Windows.Forms.ContextMenu();
             this.addMenuItem = new System.Windows.Forms.MenuItem();
@@ -174,8 +174,8 @@ namespace BelneLia.ASWXL.VariableOrganizer
             this.menuItemSeparator1 = new System.Windows.Forms.MenuItem();
             this.menuImportVars = new System.Windows.Forms.MenuItem();
             this.exportVarsMenuItem = new System.Windows.Forms.MenuItem();
-            this.gridControl = new BelneLia.ASWXL.VariableOrganizer.ASWGrid();
-            this.gridView = new BelneLia.ASWXL.VariableOrganizer.ASWGridView();
+            this.gridControl = new BelneLia.ASWXL.ASWGrid();
+            this.gridView = new BelneLia.ASWXL.ASWGridView();
             this.nameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.descriptionColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.valueColumn = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -2156,7 +2156,7 @@ namespace BelneLia.ASWXL.VariableOrganizer
 
             int[] iModelVarIDs = null;
 
-            string MsgCaption = BelneLia.ASWXL.VOUtilities.Global.AppDisplayName;
+            string MsgCaption = BelneLia.ASWXL.Global.AppDisplayName;
 
             // If nothing is selected, ask the users if they want to update units for all variables
             if (iSelVarIds == null || iSelVarIds.Length == 0)

@@ -752,7 +752,7 @@ namespace BelneLia.ASWXL.ZALDETIA
                 }
                 catch (Exception ex)
                 {
-                    if (CanLogMessage(log4net.Core.Level.ERROR))
+                    if (CanLogMessage(log4net.Core.Level.Error))
                     {
                         LogException(string.Format("Exception while populating children for {0}.", Path), ex);
                     }

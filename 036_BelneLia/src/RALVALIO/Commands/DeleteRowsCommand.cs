@@ -24,7 +24,7 @@ namespace BelneLia.ASWXL.Commands
 
 			try
 			{
-				BelneLia.ASWXL.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
+				BelneLia.ASWXL.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
 
 				if ( parentWorkBook != null )
 				{
@@ -119,7 +119,7 @@ namespace BelneLia.ASWXL.Commands
 			{
 				TableType table = TableType.None;
 
-				BelneLia.ASWXL.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
+				BelneLia.ASWXL.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
 
 				if ( parentWorkBook != null )
 				{
@@ -140,7 +140,7 @@ namespace BelneLia.ASWXL.Commands
 							// feature.
 							switch ( rangeOwner.Tag )
 							{
-								case ModelVariableTableWrapper.RangeTag:
+								case ModelVarTableController.ModelVarTableWrapper.RangeTag:
 									{
 										table = TableType.Variable;
 										break;
@@ -150,7 +150,7 @@ namespace BelneLia.ASWXL.Commands
 										table = TableType.Scenario;
 										break;
 									}
-								case TagVariableTableWrapper.RangeTag:
+								case TagVarTableController.TagVarTableWrapper.RangeTag:
 									{
 										table = TableType.Tag;
 										break;
@@ -160,7 +160,7 @@ namespace BelneLia.ASWXL.Commands
 										table = TableType.Tag2Model;
 										break;
 									}
-								case ProfileModelVariableTableWrapper.RangeTag:
+								case ProfileModelVarTableController.ProfileModelVarTableWrapper.RangeTag:
 									{
 										table = TableType.Profile;
 										break;

@@ -23,7 +23,7 @@ namespace BelneLia.ASWXL.Commands
 
 			try
 			{
-				BelneLia.ASWXL.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
+				BelneLia.ASWXL.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
 				if ( parentWorkBook != null )
 				{
 					Microsoft.Office.Interop.Excel.Range selRange = Global.Application.UnderlyingObject.Selection as Microsoft.Office.Interop.Excel.Range;
@@ -55,12 +55,12 @@ namespace BelneLia.ASWXL.Commands
 
 								if ( rangeOwner != null )
 								{
-									if ( rangeOwner.Tag == ModelVariableTableWrapper.RangeTag )
+									if ( rangeOwner.Tag == ModelVarTableController.ModelVarTableWrapper.RangeTag )
 									{
 										Global.Application.ActiveWorkbook.DataSetController.ModelVarTableController.RemoveTables( dataRows.ToArray(), deleteDataRange );
 									}
 									else
-										if ( rangeOwner.Tag == ProfileModelVariableTableWrapper.RangeTag )
+										if ( rangeOwner.Tag == ProfileModelVarTableController.ProfileModelVarTableWrapper.RangeTag )
 										{
 											Global.Application.ActiveWorkbook.DataSetController.ProfileModelVarTableController.RemoveTables( dataRows.ToArray(), deleteDataRange );
 										}
@@ -70,7 +70,7 @@ namespace BelneLia.ASWXL.Commands
 												Global.Application.ActiveWorkbook.DataSetController.ScenarioStudyTableController.RemoveTables( dataRows.ToArray(), deleteDataRange );
 											}
 											else
-												if ( rangeOwner.Tag == TagVariableTableWrapper.RangeTag )
+												if ( rangeOwner.Tag == TagVarTableController.TagVarTableWrapper.RangeTag )
 												{
 													Global.Application.ActiveWorkbook.DataSetController.TagVarTableController.RemoveTables( dataRows.ToArray(), deleteDataRange );
 												}
@@ -102,12 +102,12 @@ namespace BelneLia.ASWXL.Commands
 									// Unlike the single-table branch, rangeOwner is not checked
 									// for null here; a null owner throws and the catch below
 									// swallows it, so nothing is removed.
-									if ( rangeOwner.Tag == ModelVariableTableWrapper.RangeTag )
+									if ( rangeOwner.Tag == ModelVarTableController.ModelVarTableWrapper.RangeTag )
 									{
 										Global.Application.ActiveWorkbook.DataSetController.ModelVarTableController.RemoveTables( dataRows.ToArray(), deleteDataRange );
 									}
 									else
-										if ( rangeOwner.Tag == ProfileModelVariableTableWrapper.RangeTag )
+										if ( rangeOwner.Tag == ProfileModelVarTableController.ProfileModelVarTableWrapper.RangeTag )
 										{
 											Global.Application.ActiveWorkbook.DataSetController.ProfileModelVarTableController.RemoveTables( dataRows.ToArray(), deleteDataRange );
 										}
@@ -117,7 +117,7 @@ namespace BelneLia.ASWXL.Commands
 												Global.Application.ActiveWorkbook.DataSetController.ScenarioStudyTableController.RemoveTables( dataRows.ToArray(), deleteDataRange );
 											}
 											else
-												if ( rangeOwner.Tag == TagVariableTableWrapper.RangeTag )
+												if ( rangeOwner.Tag == TagVarTableController.TagVarTableWrapper.RangeTag )
 												{
 													Global.Application.ActiveWorkbook.DataSetController.TagVarTableController.RemoveTables( dataRows.ToArray(), deleteDataRange );
 												}
@@ -162,7 +162,7 @@ namespace BelneLia.ASWXL.Commands
 			{
 				TableType table = TableType.None;
 
-				BelneLia.ASWXL.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
+				BelneLia.ASWXL.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
 
 				if ( parentWorkBook != null )
 				{
@@ -182,7 +182,7 @@ namespace BelneLia.ASWXL.Commands
 
 							switch ( rangeOwner.Tag )
 							{
-								case ModelVariableTableWrapper.RangeTag:
+								case ModelVarTableController.ModelVarTableWrapper.RangeTag:
 									{
 										table = TableType.Variable;
 										break;
@@ -192,7 +192,7 @@ namespace BelneLia.ASWXL.Commands
 										table = TableType.Scenario;
 										break;
 									}
-								case TagVariableTableWrapper.RangeTag:
+								case TagVarTableController.TagVarTableWrapper.RangeTag:
 									{
 										table = TableType.Tag;
 										break;
@@ -202,7 +202,7 @@ namespace BelneLia.ASWXL.Commands
 										table = TableType.Tag2Model;
 										break;
 									}
-								case ProfileModelVariableTableWrapper.RangeTag:
+								case ProfileModelVarTableController.ProfileModelVarTableWrapper.RangeTag:
 									{
 										table = TableType.Profile;
 										break;

@@ -33,7 +33,7 @@ namespace BelneLia.ASWXL.Commands
 			// leaves the workbook unchanged and shows nothing.
 			try
 			{
-				BelneLia.ASWXL.Data.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
+				BelneLia.ASWXL.Workbook parentWorkBook = Global.Application.ActiveWorkbook;
 
 				if ( parentWorkBook != null )
 				{

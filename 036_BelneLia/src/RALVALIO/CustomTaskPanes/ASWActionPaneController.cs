@@ -94,6 +94,19 @@ namespace BelneLia.ASWXL.CustomTaskPanes
         /// The order matters: detach the event, release this reference, clear the field, then
         /// remove the helper's entry.
         /// </summary>
+        /// <summary>Creates the table action pane (the ASWActionPane control) docked on the right, hidden until shown.</summary>
+        private void CreateTableActionTaskPane()
+        {
+            if (this._TableActionPane != null || Global.CTPHelper == null)
+                return;
+            this._TableActionPane = Global.CTPHelper.CreateTaskPane(_ctpID, Global.AppDisplayName, new ASWActionPane(), false);
+            if (this._TableActionPane != null)
+            {
+                _taskPaneVisibilityChanged = new Microsoft.Office.Core._CustomTaskPaneEvents_VisibleStateChangeEventHandler(_taskPane_VisibilityChange);
+                this._TableActionPane.VisibleStateChange += _taskPaneVisibilityChanged;
+            }
+        }
+
         private void DestroyTableActionTaskPane()
         {
             if (this._TableActionPane != null)

@@ -79,7 +79,10 @@ namespace BelneLia.ASWXL.Data
             /// </summary>
             Unknown = -1,
             Ignored = 0,
-            Mapped
+            Mapped,
+            // Names other versions of the add-in use for a mapped attribute.
+            Active = Mapped,
+            Included = Mapped
         }
     }
 

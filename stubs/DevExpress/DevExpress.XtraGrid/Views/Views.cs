@@ -45,6 +45,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class ColumnViewOptionsView
     {
+        public bool ShowDetailButtons { get; set; } = true;
+
         public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
@@ -56,7 +58,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public class ColumnViewOptionsSelection { public bool MultiSelect { get; set; } public bool EnableAppearanceFocusedCell { get; set; } = true; }
     public class ColumnViewOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } }
-    public class ColumnViewOptionsCustomization { public bool AllowGroup { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowSort { get; set; } = true; }
+    public class ColumnViewOptionsCustomization { public bool AllowColumnMoving { get; set; } = true; public bool AllowGroup { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowSort { get; set; } = true; }
     public class ColumnViewOptionsDetail { public bool SmartDetailExpand { get; set; } = true; public bool EnableMasterViewMode { get; set; } = true; public bool AllowZoomDetail { get; set; } = true; }
 
     /// <summary>A view of a grid control's data source.</summary>
@@ -68,6 +70,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler DataSourceChanged;
         internal protected virtual void OnDataSourceChanged() { DataSourceChanged?.Invoke(this, EventArgs.Empty); }
         public virtual void RefreshData() { }
+        public virtual object GetRow(int rowHandle) { return null; }
         public void BeginInit() { }
         public void EndInit() { }
         public void BeginUpdate() { }
@@ -112,7 +115,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int RowCount { get { return Rows.Count; } }
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
-        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? Rows[rowHandle] : null; }
+        public override object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? Rows[rowHandle] : null; }
         public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
         public object GetFocusedRow() { return GetRow(_focused); }
         public int FocusedRowHandle
@@ -163,7 +166,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
     }
 
-    public class GridColumnReadOnlyCollection : List<GridColumn> { }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -182,8 +184,50 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
 
     /// <summary>Rows and columns; group rows are not kept, so no row handle is a group row.</summary>
+    public class GridViewMenuOptions { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; }
+
     public class GridView : ColumnView
     {
+        public event System.Windows.Forms.KeyEventHandler KeyDown;
+        public event System.Windows.Forms.KeyPressEventHandler KeyPress;
+        public event EventHandler ColumnFilterChanged;
+        public void RaiseKeyDown(System.Windows.Forms.KeyEventArgs e) { KeyDown?.Invoke(this, e); }
+        public void RaiseKeyPress(System.Windows.Forms.KeyPressEventArgs e) { KeyPress?.Invoke(this, e); }
+        public void RaiseColumnFilterChanged() { ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+
+        public GridViewMenuOptions OptionsMenu { get; } = new GridViewMenuOptions();
+        /// <summary>Raised when the view is clicked.</summary>
+        public event EventHandler Click;
+        public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
+        /// <summary>The column chooser while it is open.</summary>
+        public System.Windows.Forms.Form CustomizationForm { get; private set; }
+        /// <summary>Opens the column chooser: a list of the columns, checked when visible.</summary>
+        public void ColumnsCustomization()
+        {
+            System.Windows.Forms.Form form = new System.Windows.Forms.Form { Text = "Customization", Width = 220, Height = 300 };
+            System.Windows.Forms.CheckedListBox list = new System.Windows.Forms.CheckedListBox { Dock = System.Windows.Forms.DockStyle.Fill, CheckOnClick = true };
+            foreach (GridColumn c in Columns) list.Items.Add(c.Caption ?? c.FieldName, c.Visible);
+            list.ItemCheck += delegate(object s, System.Windows.Forms.ItemCheckEventArgs e) { Columns[e.Index].Visible = e.NewValue == System.Windows.Forms.CheckState.Checked; };
+            form.Controls.Add(list);
+            form.FormClosed += delegate { CustomizationForm = null; };
+            CustomizationForm = form;
+            form.Show();
+        }
+        public void ClearGrouping() { GroupedColumns.Clear(); }
+        public void ClearSorting() { foreach (GridColumn c in Columns) c.SortOrder = DevExpress.Data.ColumnSortOrder.None; }
+        /// <summary>What is under a point; this view lays nothing out, so it is never a row.</summary>
+        public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(System.Drawing.Point pt) { return new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo(); }
+        /// <summary>The row shown at a position (rows are not grouped, so the same number).</summary>
+        public int GetVisibleRowHandle(int rowVisibleIndex) { return rowVisibleIndex; }
+
+        /// <summary>Raised while a cell edit is pending, before the value is stored.</summary>
+        public event CellValueChangedEventHandler CellValueChanging;
+        public void RaiseCellValueChanging(int rowHandle, GridColumn column, object value) { CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value)); }
+        /// <summary>The columns grouped on (this view does not group).</summary>
+        public GridColumnReadOnlyCollection GroupedColumns { get; } = new GridColumnReadOnlyCollection();
+        public void SetRowExpanded(int rowHandle, bool expanded) { }
+        public void SetFocusedValue(object value) { if (FocusedColumn != null) SetRowCellValue(FocusedRowHandle, FocusedColumn, value); }
+
         public GridView() { }
         public GridView(GridControl grid) { GridControl = grid; }
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
@@ -223,8 +267,11 @@ namespace DevExpress.XtraGrid.Views.Layout
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
+    public enum GridHitTest { None, Row, RowCell, EmptyRow, Column, GroupPanel }
+
     public class GridHitInfo
     {
+        public GridHitTest HitTest { get { return InRowCell ? GridHitTest.RowCell : InRow ? GridHitTest.Row : GridHitTest.EmptyRow; } }
         public int RowHandle { get; set; } = DevExpress.XtraGrid.Views.Base.ColumnView.InvalidRowHandle;
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
         public bool InRow { get { return RowHandle >= 0; } }
@@ -251,6 +298,22 @@ namespace DevExpress.XtraGrid.Registrator
 namespace DevExpress.XtraGrid.Menu
 {
     public class GridViewMenu { }
+
+    /// <summary>The images of the grid's column and group panel menus (plain 16x16 squares here).</summary>
+    public static class GridMenuImages
+    {
+        public static DevExpress.Utils.ImageCollection Column { get; } = Make(12);
+        public static DevExpress.Utils.ImageCollection GroupPanel { get; } = Make(12);
+
+        private static DevExpress.Utils.ImageCollection Make(int count)
+        {
+            DevExpress.Utils.ImageCollection images = new DevExpress.Utils.ImageCollection();
+            images.ImageSize = new System.Drawing.Size(16, 16);
+            for (int i = 0; i < count; i++)
+                images.Images.Add(new System.Drawing.Bitmap(16, 16));
+            return images;
+        }
+    }
 }
 
 namespace DevExpress.XtraGrid.Localization
