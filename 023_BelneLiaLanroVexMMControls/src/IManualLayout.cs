@@ -10,6 +10,6 @@ namespace BelneLia.LanroVex.MMControls
         /// </summary>
         MMScrollAreaRecordCollection MMRecords { get; }
         XamDataGrid DataGrid { get; }
-        ValueEditor ActiveEditor { get; set; }
+        System.Windows.Controls.Control ActiveEditor { get; set; }
     }
 }

@@ -127,7 +127,7 @@ namespace BelneLia.LanroVex.MMControls
         {
             // Reports only the base value source, so a value from a style setter or template is
             // not counted as inherited.
-            DependencyPropertyValueSource pvs = DependencyPropertyHelper.GetValueSource(d, dp);
+            ValueSource pvs = DependencyPropertyHelper.GetValueSource(d, dp);
             return (pvs.BaseValueSource == BaseValueSource.Inherited);
         }
 

@@ -2258,7 +2258,7 @@ namespace BelneLia.LanroVex.MMControls
         private void DataGrid_EditModeStarting(object sender, Infragistics.Windows.DataPresenter.Events.EditModeStartingEventArgs e) {
             _currentEditor = e.Editor;
             // if combo has no list to select, cancel the combo edit mode.
-            AesXamComboEdit combo = e.Editor as AesXamComboEdit;
+            AesXamComboEdit combo = (object)e.Editor as AesXamComboEdit;
             if ((combo != null) && (combo.ItemsSource == null)) {
                 e.Cancel = true;
             }

@@ -1373,23 +1373,23 @@ namespace BelneLia.LanroVex.MMControls
 
               // EDT-1788 - get the cell editor exclusively from CellValuePresenter
               // EDT-2612 - decided not to use Utilities.GetDescendantFromType because it's slow
-              var editor = CellValuePresenter.FromCell(cell);
+              var cellEditor = CellValuePresenter.FromCell(cell);
 
               // usually because the dataclass isn't yet instantiated, users can still paste anywhere in the model
-              if (editor == null)
+              if (cellEditor == null)
               {
                 // Invoke waits on an empty action at Loaded priority, which lets pending layout
                 // run so the cell's presenter can be created. Then the lookup is tried once more.
                 sab.Dispatcher.Invoke(new Action(() => { }), System.Windows.Threading.DispatcherPriority.Loaded);
-                editor = CellValuePresenter.FromCell(cell);
+                cellEditor = CellValuePresenter.FromCell(cell);
               }
 
-              if (editor != null)
+              if (cellEditor != null)
               {
-                if (editor.Editor is AesXamValueEdit || editor.Editor is AesXamComboEdit)
+                if (cellEditor.Editor is AesXamValueEdit || cellEditor.Editor is AesXamComboEdit)
                 {
                   {
-                    bool canExecute = ApplicationCommands.Paste.CanExecute(value == null ? string.Empty : value, editor.Editor);
+                    bool canExecute = ApplicationCommands.Paste.CanExecute(value == null ? string.Empty : value, cellEditor.Editor);
                     // AllowPaste is looked up by the value's position i within the row, not by the
                     // target field idx.
                     if (sa.MMFields.Count > i)
@@ -1413,8 +1413,8 @@ namespace BelneLia.LanroVex.MMControls
                     // Empty values, and values aimed at read-only editors, are skipped without
                     // reporting.
                     if (canExecute)
-                      ApplicationCommands.Paste.Execute(value == null ? string.Empty : value, editor.Editor);
-                    else if (!string.IsNullOrEmpty(value) && !editor.Editor.IsReadOnly)
+                      ApplicationCommands.Paste.Execute(value == null ? string.Empty : value, cellEditor.Editor);
+                    else if (!string.IsNullOrEmpty(value) && !cellEditor.Editor.IsReadOnly)
                     {
                       provider.BatchPasteError();
                     }

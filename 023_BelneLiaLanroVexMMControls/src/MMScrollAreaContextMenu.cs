@@ -1003,7 +1003,7 @@ namespace BelneLia.LanroVex.MMControls
 
             foreach (MMScrollAreaContextMenuItem cmi in sa.ContextMenuItems)
             {
-                if (cmi.Visibility == State.Enabled)
+                if (cmi.Visibility == Visibility.Visible)
                 {
                     // Custom items get no CommandBinding here, so their commands must be handled
                     // along the route or carry their own logic.

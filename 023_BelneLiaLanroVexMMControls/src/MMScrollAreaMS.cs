@@ -26,6 +26,14 @@ namespace BelneLia.LanroVex.MMControls
         #region Methods
 
         /// <summary>
+        /// Monikers of every cell of the grid, as for a select-all copy.
+        /// </summary>
+        private Collection<string> GenerateSelectAllCXSPaths()
+        {
+            return new MMScrollAreaMSClipboard().GetMonikersForCopyVariables(this);
+        }
+
+        /// <summary>
         /// Returns the CXS values for the selected cell data contents.
         /// </summary>
         public Collection<string> GetSelectedCellCopyValuesCXS(bool generateCXSPathsFromFields = false)

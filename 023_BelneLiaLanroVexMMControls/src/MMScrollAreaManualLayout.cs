@@ -197,6 +197,23 @@ namespace BelneLia.LanroVex.MMControls
             }
         }
 
+        /// <summary>
+        /// Inserts one unbound grid field per MM field, starting at the given field index.
+        /// </summary>
+        private void AddFields(IList<MMScrollAreaField> fields, int startingIndex)
+        {
+            var gridFields = this.DataGrid.DefaultFieldLayout.Fields;
+            int index = Math.Max(0, Math.Min(startingIndex, gridFields.Count));
+            foreach (MMScrollAreaField field in fields)
+            {
+                UnboundField dataField = new UnboundField { Name = field.FieldName, Label = field.Label };
+                field.Field = dataField;
+                field.InitField();
+                (dataField as FieldItem).Tag = field;
+                gridFields.Insert(index++, dataField);
+            }
+        }
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public MMScrollAreaColumnCollection MMColumns
         {
@@ -468,7 +485,7 @@ namespace BelneLia.LanroVex.MMControls
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public ValueEditor ActiveEditor { get; set; } // Surfacing the property to avoid breaking changes.
+        public Control ActiveEditor { get; set; } // Surfacing the property to avoid breaking changes.
 
         MMScrollAreaColumnCollection _MMColumns = new MMScrollAreaColumnCollection();
         MMScrollAreaRecordCollection _MMRecords = new MMScrollAreaRecordCollection();

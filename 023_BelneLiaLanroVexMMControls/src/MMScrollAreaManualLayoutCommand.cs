@@ -858,7 +858,7 @@ namespace BelneLia.LanroVex.MMControls
                     if (selectedCell != null)
                     {
                         CellValuePresenter cellValue = CellValuePresenter.FromCell(selectedCell);
-                        ValueEditor mmEdit = null;
+                        System.Windows.Controls.Control mmEdit = null;
                         if (cellValue != null)
                         {
                             CxvVariableData vData = null;
@@ -900,11 +900,11 @@ namespace BelneLia.LanroVex.MMControls
                                     }
                                     // Variables exposed as input-only are reported as not
                                     // editable, even when their editor is.
-                                    return mmEdit != null && !mmEdit.IsReadOnly && mmEdit.IsEnabled && (vData == null || (vData.ResolvedExposeAs != InputOnlyExposeAs));
+                                    return mmEdit != null && !Internal.EditorModeHelper.IsReadOnly(mmEdit) && mmEdit.IsEnabled && (vData == null || (vData.ResolvedExposeAs != InputOnlyExposeAs));
                                 }
                             }
                         }
-                        isEditable = mmEdit != null && !mmEdit.IsReadOnly && mmEdit.IsEnabled;
+                        isEditable = mmEdit != null && !Internal.EditorModeHelper.IsReadOnly(mmEdit) && mmEdit.IsEnabled;
                     }
                 }
             }

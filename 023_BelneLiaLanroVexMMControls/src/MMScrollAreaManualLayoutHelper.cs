@@ -275,13 +275,13 @@ namespace BelneLia.LanroVex.MMControls
         /// <summary>
         /// Checks condition and if true, do entering edit mode 
         /// </summary>
-        internal static bool StartEditModeInValueEditor(ValueEditor valueEdit, IManualLayout sa, KeyEventArgs e)
+        internal static bool StartEditModeInValueEditor(System.Windows.Controls.Control valueEdit, IManualLayout sa, KeyEventArgs e)
         {
             // Editors that are hidden, collapsed, read-only or disabled never become the active
             // editor.
             if (valueEdit == null ||
                valueEdit.Visibility != Visibility.Visible ||
-               valueEdit.IsReadOnly ||
+               Internal.EditorModeHelper.IsReadOnly(valueEdit) ||
                !valueEdit.IsEnabled)
             {
                 return false;
@@ -289,7 +289,7 @@ namespace BelneLia.LanroVex.MMControls
 
             // An editor already editing is left alone and reported as false, so callers try the
             // next candidate.
-            if (valueEdit.IsInEditMode)
+            if (Internal.EditorModeHelper.IsInEditMode(valueEdit))
             {
                 return false;
             }
@@ -298,7 +298,7 @@ namespace BelneLia.LanroVex.MMControls
             // focus already see the new editor.
             sa.ActiveEditor = valueEdit;
             valueEdit.Focus();
-            valueEdit.StartEditMode();
+            Internal.EditorModeHelper.StartEditMode(valueEdit);
             e.Handled = true;
 
             return true;
@@ -491,10 +491,10 @@ namespace BelneLia.LanroVex.MMControls
                 }
                 else
                 {
-                    ValueEditor oldActiveEditor = ml.ActiveEditor;
+                    System.Windows.Controls.Control oldActiveEditor = ml.ActiveEditor;
                     if (oldActiveEditor != null)
                     {
-                        if (!oldActiveEditor.IsInEditMode)
+                        if (!Internal.EditorModeHelper.IsInEditMode(oldActiveEditor))
                         {
                             MMScrollAreaContextMenu.OnCellContextMenuOpening(cvp, null);
                             e.Handled = true;
@@ -506,7 +506,7 @@ namespace BelneLia.LanroVex.MMControls
                             {
                                 // Commits the old edit before the menu opens so the menu acts on
                                 // saved values.
-                                oldActiveEditor.EndEditMode(true, false);
+                                Internal.EditorModeHelper.EndEditMode(oldActiveEditor, true, false);
                                 MMScrollAreaContextMenu.OnCellContextMenuOpening(cvp, null);
                                 e.Handled = true;
                             }

@@ -1,4 +1,3 @@
-using BelneLia.EquipmentAnalysis.Infrastructure.UI;
 using BelneLia.EquipmentAnalysis.PSVModelLibrary;
 using Microsoft.Practices.Unity;
 using System;

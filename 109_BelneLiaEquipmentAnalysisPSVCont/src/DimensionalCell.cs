@@ -2,6 +2,7 @@ using Infragistics.Windows.DataPresenter;
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.Windows;
+using Cell = BelneLia.EquipmentAnalysis.PSVControlLibrary.DataMatrix.Cell;
 
 namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 {

@@ -142,7 +142,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         /// </summary>
         private static bool PasteCommandCanExecute(CellValuePresenter paramater)
         {
-            Cell cell = (Cell)paramater.Value;
+            DataMatrix.Cell cell = (DataMatrix.Cell)paramater.Value;
             return ((XamDataGrid)paramater.DataPresenter).SelectedItems.Count() == 1 && cell.IsEnabled && !cell.IsReadOnly && !string.IsNullOrEmpty(Clipboard.GetText());
         }
 
@@ -158,7 +158,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             // "12.5\t3" the value is "12.5".
             var value = values[0];
             double doubleVal;
-            Cell cell = (Cell)paramater.Value;
+            DataMatrix.Cell cell = (DataMatrix.Cell)paramater.Value;
             // Numeric text is stored as a double so numeric cells get a number; anything else is
             // stored as the raw string, e.g. "abc".
             if (double.TryParse(value, out doubleVal))

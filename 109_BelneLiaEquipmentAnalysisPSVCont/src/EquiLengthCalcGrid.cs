@@ -9,18 +9,12 @@ using BelneLia.ABE.SafetyPlugin.Infrastructure;
 using BelneLia.Hydraulics.Framework;
 using System.Windows.Controls;
 using System.Reflection;
-using Infragistics.Windows.Controls.Events;
 using Infragistics.Windows.DataPresenter;
-using PipeFittingServer;
 using Infragistics.Windows.Editors;
 using BelneLia.EquipmentAnalysis.PSVModelLibrary;
-using BelneLia.EquipmentAnalysis.PSVModelLibrary.ViewModel;
-using BelneLia.EquipmentAnalysis.PSVControlLibrary.Properties;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Models;
-using BelneLia.EquipmentAnalysis.Models.Model;
 using System.Windows.Threading;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using System.Windows.Forms;
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Microsoft.Practices.Unity;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Infrastructure.Events;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
@@ -15,7 +14,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using System.ComponentModel;
 using Infragistics.Windows.Editors.Events;
 using System.Windows;
-using Infragistics.Windows.Selection;
 using System.Windows.Input;
 using System.Windows.Controls;
 

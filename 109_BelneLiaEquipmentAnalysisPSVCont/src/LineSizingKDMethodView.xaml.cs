@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using IBaseModel = BelneLia.EquipmentAnalysis.Infrastructure.IBaseModel;
 
 namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 {

@@ -5,7 +5,6 @@ using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using BelneLia.EquipmentAnalysis.PSVModelLibrary;
 using Microsoft.Practices.Unity;
-using BelneLia.EquipmentAnalysis.PSVModelLibrary.LegacyDataSchema;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -12,7 +12,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
     {
         #region Constructors
 
-        private OrificeSizeSettingControl ctrl;
+        private OrificeSizeSettingsView ctrl;
         private IPsvCase psvcase;
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
             // The control comes from the case by key rather than being constructed here; the cast
             // fails if another control type is registered under OrificeSizeSetting.
-            ctrl = (OrificeSizeSettingControl)PSVCase.GetUserControl(PSVctrlIDs.OrificeSizeSetting, key);
+            ctrl = (OrificeSizeSettingsView)PSVCase.GetUserControl(PSVctrlIDs.OrificeSizeSetting, key);
             ctrl.Initialize();
             this.Content = ctrl;
             // KeyUp is attached here rather than in the constructor, so Escape only closes a

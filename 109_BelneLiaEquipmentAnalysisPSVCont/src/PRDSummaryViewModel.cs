@@ -1,6 +1,5 @@
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Themes;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
@@ -11,8 +10,7 @@ using BelneLia.EquipmentAnalysis.Infrastructure.Events;
 using BelneLia.EquipmentAnalysis.Models;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using BelneLia.EquipmentAnalysis.PSVModelLibrary;
-using BelneLia.EquipmentAnalysis.PSVModelLibrary.PSVMessage;
-using Simulator;
+using static BelneLia.EquipmentAnalysis.PSVModelLibrary.PSVMessage;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -3,7 +3,6 @@ using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.PSVControlLibrary;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using BelneLia.EquipmentAnalysis.PSVModelLibrary;
-using BelneLia.ABE.SafetyPlugin.Infrastructure.Contract;
 
 
 namespace BelneLia.EquipmentAnalysis.PSVControlLibrary

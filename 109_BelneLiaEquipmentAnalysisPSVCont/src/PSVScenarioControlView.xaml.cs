@@ -22,10 +22,10 @@ using BelneLia.EquipmentAnalysis.PSVModelLibrary;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Editors.Events;
 using Infragistics.Windows.Controls;
-using Infragistics.Windows.Controls.Events;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using Infragistics.Windows.Selection;
+using EditModeEndedEventArgs = Infragistics.Windows.DataPresenter.Events.EditModeEndedEventArgs;
+using EditModeEndingEventArgs = Infragistics.Windows.DataPresenter.Events.EditModeEndingEventArgs;
 
 using Microsoft.Practices.Unity;
 using Microsoft.VisualBasic;
@@ -185,7 +185,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         /// <summary>
         /// Matches the model event signature; the sender is ignored.
         /// </summary>
-        public void DoRefresh(IBaseModel sender)
+        public void DoRefresh(BelneLia.EquipmentAnalysis.PSVModelLibrary.IBaseModel sender)
         {
             DoRefresh();
         }

@@ -7,7 +7,6 @@ using BelneLia.EquipmentAnalysis.Infrastructure;
 using Microsoft.VisualBasic;
 using System.Threading;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
-using Simulator;
 using PSVSizingEngine;
 using BelneLia.EquipmentAnalysis.Resources;
 using BelneLia.Hydraulics.Framework;

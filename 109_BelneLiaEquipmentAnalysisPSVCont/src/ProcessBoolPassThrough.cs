@@ -11,7 +11,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
     {
         public ProcessBoolPassThrough(TVM vm,
             Expression<Func<TVM, bool>> prop,
-            SpecifierType specifierType,
+            SpecifierType specifierType = SpecifierType.Input,
             params Func<bool?, bool>[] validations) :
                 base(vm, prop, specifierType, validations)
         {

@@ -17,7 +17,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         public ProcessDataSourceFromBool(TVM vm,
             Expression<Func<TVM, bool>> prop,
-            SpecifierType specifierType,
+            SpecifierType specifierType = SpecifierType.Input,
             params Func<ProcessDataSource?, bool>[] validations) :
                 base(vm, prop, specifierType, validations)
         {

@@ -21,7 +21,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             SpecifierType specifierType,
             List<string> list,
             Func<string,T?> converter,
-            T defaultValue,
+            T defaultValue = default(T),
             params Func<T?,bool>[] validations) :
                 base(vm, prop, specifierType,validations)
         {

@@ -20,8 +20,8 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         public ProcessEnumPassThrough(TVM vm, 
             Expression<Func<TVM, T>> prop, 
-            SpecifierType specifierType,
-            T defaultValue,
+            SpecifierType specifierType = SpecifierType.Input,
+            T defaultValue = default(T),
             params Func<T?,bool>[] validations) :
                 base(vm, prop, specifierType,validations)
         {

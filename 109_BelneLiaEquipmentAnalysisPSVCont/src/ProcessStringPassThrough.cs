@@ -13,7 +13,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
     {
         public ProcessStringPassThrough(TVM vm, 
             Expression<Func<TVM, string>> prop, 
-            SpecifierType specifierType,
+            SpecifierType specifierType = SpecifierType.Input,
             params Func<string,bool>[] validations) :
                 base(vm, prop, specifierType,validations)
         {

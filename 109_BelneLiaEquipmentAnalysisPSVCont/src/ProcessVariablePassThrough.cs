@@ -5,11 +5,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Text;
-using BelneLia.EquipmentAnalysis.Controls.ExtendedControls;
-using BelneLia.EquipmentAnalysis.Controls.InputParameterControls;
-using BelneLia.EquipmentAnalysis.Controls.VariableSpecifierControl;
 using BelneLia.EquipmentAnalysis.Models;
-using BelneLia.EquipmentAnalysis.Controls.EnggResources;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using System.Runtime.CompilerServices;
 using System.Globalization;
@@ -69,7 +65,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             }
         }
 
-        public ProcessVariablePassThrough(TVM vm, Expression<Func<TVM, TU>> prop, SpecifierType specifierType, params Func<T, bool>[] validations)
+        public ProcessVariablePassThrough(TVM vm, Expression<Func<TVM, TU>> prop, SpecifierType specifierType = SpecifierType.Input, params Func<T, bool>[] validations)
         {
             this.vm = vm;
             var member = prop.Body as MemberExpression;
@@ -145,7 +141,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
     public class ProcessVarPassThrough<TVM, T> : ProcessVariablePassThrough<TVM, T, T> where TVM : BaseViewModel
     {
         public ProcessVarPassThrough(TVM vm, Expression<Func<TVM, T>> prop, 
-            SpecifierType specifierType, params Func<T, bool>[] validations)
+            SpecifierType specifierType = SpecifierType.Input, params Func<T, bool>[] validations)
             : base(vm, prop, specifierType, validations)
         {
         }

@@ -1,6 +1,5 @@
 using Microsoft.Practices.Unity;
 using BelneLia.EquipmentAnalysis.Infrastructure.Events;
-using BelneLia.EquipmentAnalysis.PSVModelLibrary.PSVModels.BaseModels;
 using Microsoft.Practices.Composite.Events;
 using System.Windows;
 using System.Windows.Controls;

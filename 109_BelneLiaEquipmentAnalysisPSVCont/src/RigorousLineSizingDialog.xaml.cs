@@ -10,7 +10,7 @@ using BelneLia.EquipmentAnalysis.PSVModelLibrary;
 using BelneLia.EquipmentAnalysis.PSVControlResources.Converters;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
-using BooleanToVisibilityConverter = BelneLia.EquipmentAnalysis.PSVControlResources.Converters.BooleanToVisibilityConverter;
+using BooleanToVisibilityConverter = System.Windows.Controls.BooleanToVisibilityConverter;
 
 namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 {

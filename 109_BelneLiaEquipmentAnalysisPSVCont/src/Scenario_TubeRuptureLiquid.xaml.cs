@@ -2,12 +2,12 @@
 #pragma warning disable 1591
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
-using Infragistics.Windows.Controls.Events;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
+using EditModeEndedEventArgs = Infragistics.Windows.DataPresenter.Events.EditModeEndedEventArgs;
+using EditModeEndingEventArgs = Infragistics.Windows.DataPresenter.Events.EditModeEndingEventArgs;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Editors.Events;
-using Infragistics.Windows.Selection;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,7 +6,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 {
     public class ValveNameWindow : System.Windows.Window
     {
-        PRDName ctrl;
+        ValveNameView ctrl;
         Severities myOwner;
         public ValveNameWindow()
         {
@@ -29,7 +29,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             // and myOwner stay null; Closed then skips the owner notification and Loaded skips the
             // focus call.
             if (myCtrl is ErrCtrl) { this.Content = myCtrl; return; }
-            ctrl = myCtrl as PRDName;
+            ctrl = myCtrl as ValveNameView;
             // NodeKey must be set before ctrl.Initialize runs, which may read it.
             ctrl.NodeKey = nodeKey;
             ctrl.Initialize();

@@ -33,6 +33,8 @@ namespace BelneLia.Engineering.GridControls
         /// <summary>
         /// Default type: not specified
         /// </summary>
-        Default = Unknown
+        Default = Unknown,
+
+        None = Unknown
     }
 }

@@ -198,7 +198,7 @@ namespace BelneLia.Engineering.GridControls
         public bool AllowSelectAll { get; set; } = true;
         public bool AllowSelectColumn { get; set; } = true;
         public bool SkipReadonlyCellsWhenNavigation { get; set; }
-        public bool IsMultilineAllowedInCell { get; set; }
+        public bool IsMultilineAllowedInCell { get => (bool)GetValue(IsMultilineAllowedInCellProperty); set => SetValue(IsMultilineAllowedInCellProperty, value); }
         public bool SupressSelectionChangedEvent { get; set; }
         /// <summary>An extra button of the column chooser: its text and command.</summary>
         public Tuple<string, ICommand> ReservedColumnChooserCommand { get; set; }

@@ -23,6 +23,10 @@ namespace BelneLia.Engineering.GridControls
         /// <summary>
         /// Mode is set to <see cref="IncludeHeader"/> when multiple cells, a column, or multiple columns are selected. If only an individual cell has focus and mode is copied to the Clipboard, the header is included.
         /// </summary>
-        IncludeHeaderOnlyWhenColumnSelected
+        IncludeHeaderOnlyWhenColumnSelected,
+
+        RowAndColumns = IncludeHeaderOnlyWhenColumnSelected,
+
+        CopyAsCellValue = ExcludeHeader
     }
 }

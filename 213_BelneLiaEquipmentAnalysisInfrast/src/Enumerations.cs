@@ -34,7 +34,10 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         ctrlPSVValveSettings,
         ctrlPSVValveName,
         ctrlTankManager,
-        ctrlPreferenceManager
+        ctrlPreferenceManager,
+        OrificeSizeSetting = ctrlPSVOrificeSizeSettings,
+        PSVctrlIDs_PRDName = ctrlPSVValveName,
+        PreferenceManager = ctrlPreferenceManager
     }
     public enum eRecordType
     {
@@ -73,7 +76,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
     /// <summary>
     /// Who set a variable's value; Unspecified means nobody has set it.
     /// </summary>
-    public enum SpecifierType { User, Calculation, Default, Unspecified, None = Unspecified, UserSpecified = User, CalculatedResults = Calculation, Equation = Default, UnitConversion = Unspecified, Unassigned = Unspecified, Unknown = Unspecified, InfluenceGroup = 4, AutoUpdate = 5 }
+    public enum SpecifierType { User, Calculation, Default, Unspecified, None = Unspecified, UserSpecified = User, CalculatedResults = Calculation, Equation = Default, UnitConversion = Unspecified, Unassigned = Unspecified, Unknown = Unspecified, InfluenceGroup = 4, AutoUpdate = 5, Input = User, Calculated = Calculation }
     /// <summary>
     /// Explicit values, with Elsewhere = -1 and Anywhere = 5; keep these numbers fixed if they are
     /// stored or compared as integers.

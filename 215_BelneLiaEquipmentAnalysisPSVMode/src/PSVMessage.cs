@@ -23,7 +23,10 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             LevelUninitialized = -1,
             LevelOK = 0,
             LevelWarning = 1,
-            LevelError = 2
+            LevelError = 2,
+            Ok = LevelOK,
+            Warning = LevelWarning,
+            Error = LevelError
         }
 
         public enum MessageLocationEnum

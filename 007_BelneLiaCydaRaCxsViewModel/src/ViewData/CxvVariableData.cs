@@ -120,6 +120,18 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             }
         }
 
+        /// <summary>
+        ///   The row of the units table for the dimension; 0 when the dimension is not a row number.
+        /// </summary>
+        public int UnitRow
+        {
+            get
+            {
+                int row;
+                return int.TryParse(Dimension, out row) ? row : 0;
+            }
+        }
+
         public string Dimension
         {
             get

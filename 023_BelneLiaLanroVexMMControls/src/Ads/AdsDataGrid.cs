@@ -46,7 +46,7 @@ namespace BelneLia.LanroVex.MMControls.Ads
         /// <summary>The CXS path of the data in a cell, kept in the cell's tag; null when the cell has none.</summary>
         public string GetCellCxsDataPath(DataCellInfo info)
         {
-            var package = info?.Row?[info.Column]?.Tag as NewCellDataPackage;
+            var package = info.Row?[info.Column]?.Tag as NewCellDataPackage;
             return package?.CxsPath;
         }
     }

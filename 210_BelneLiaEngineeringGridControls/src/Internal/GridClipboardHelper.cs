@@ -54,6 +54,9 @@ namespace BelneLia.Engineering.GridControls.Internal
         {
             // Pasting needs a selection and at least one target cell that can take the data;
             // read-only grids or empty clipboard data yield false.
+            var checkArgs = new GridControlCanPasteEventArgs(data, gc, null);
+            gc.OnCanPasteChecking(checkArgs);
+            if (checkArgs.CanPaste) { return true; }
             if (gc.HasSelection && CanPasteFromClipboard(gc.DataSource, gc.SelectedRows, gc.SelectedColumns, gc.TotalOrderedSelectedCells, data)) { return true; }
 
             return false;
@@ -71,6 +74,7 @@ namespace BelneLia.Engineering.GridControls.Internal
             var pasteCellInfos = pasteInfo.ConvertPastingTarget(gc);
 
             //fill values first
+            gc.OnBatchCellDataUpdateStarted();
             foreach (var cellInfo in pasteCellInfos)
             {
                 if (CanPasteToCell(cellInfo.CellInfo, cellInfo.Text))
@@ -78,6 +82,7 @@ namespace BelneLia.Engineering.GridControls.Internal
                     PasteTextToCell(gc, cellInfo.CellInfo.Data, cellInfo.Text);
                 }
             }
+            gc.OnBatchCellDataUpdateEnded();
 
             // In full-row mode the existing row selection already covers the pasted cells, so it
             // is left untouched.

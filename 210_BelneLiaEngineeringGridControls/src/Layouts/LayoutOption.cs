@@ -19,6 +19,12 @@ namespace BelneLia.Engineering.GridControls.Layouts
         /// <summary>
         /// All must be extended whenever a new option is added, or restoring with All will skip it.
         /// </summary>
+        Column = ColumnVisibility | ColumnDisplayIndex,
+        Width = ColumnWidth,
+        Group = SortedColumns,
+        Indent = FilterHeaderVisibility,
+        VirtualGroup = Selection,
+        MiscSettings = ColumnFilter,
         All = Selection | SortedColumns | FilterHeaderVisibility | ColumnVisibility | ColumnDisplayIndex | ColumnWidth | ColumnFilter
     }
 }

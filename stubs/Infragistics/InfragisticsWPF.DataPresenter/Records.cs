@@ -101,7 +101,7 @@ namespace Infragistics.Windows.DataPresenter
 
         public bool IsInEditMode { get; private set; }
 
-        public System.Type EditorType { get { return Field.Settings.EditorType; } }
+        public System.Type EditorType { get { return _editorType ?? Field.Settings.EditorType; } set { _editorType = value; } }
 
         /// <summary>The data item's property named by the field.</summary>
         public object Value

@@ -175,7 +175,7 @@ namespace Infragistics.Windows.DataPresenter
             }
         }
 
-        public class SelectedItemHolder
+        public partial class SelectedItemHolder
         {
             public SelectedItemHolder()
             {

@@ -1,7 +1,7 @@
 // Stand-in for Infragistics.Windows.Editors.ValueConstraint: limits an editor's value (here its text length).
 namespace Infragistics.Windows.Editors
 {
-    public class ValueConstraint
+    public partial class ValueConstraint
     {
         /// <summary>The most characters the text may have; 0 means no limit.</summary>
         public int MaxLength { get; set; }

@@ -45,6 +45,7 @@ namespace Infragistics.Windows.Editors
             if (!_isInEditMode && !IsReadOnly)
             {
                 _isInEditMode = true;
+                OriginalValue = Value;
                 OnEditModeStarted(new EditModeStartedEventArgs(this));
             }
             return _isInEditMode;

@@ -49,7 +49,7 @@ namespace Infragistics.Windows.Editors
         protected override void OnLostKeyboardFocus(KeyboardFocusChangedEventArgs e)
         {
             base.OnLostKeyboardFocus(e);
-            _isInEditMode = false;
+            EndEditMode(true, false);
         }
     }
 }

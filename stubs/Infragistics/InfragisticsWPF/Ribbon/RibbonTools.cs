@@ -98,7 +98,7 @@ namespace Infragistics.Windows.Ribbon
         public ImageSource LargeImage { get { return (ImageSource)GetValue(LargeImageProperty); } set { SetValue(LargeImageProperty, value); } }
     }
 
-    public class TextEditorTool : TextBox, IRibbonTool
+    public partial class TextEditorTool : TextBox, IRibbonTool
     {
         public static readonly DependencyProperty IdProperty = RibbonToolHelper.IdProperty.AddOwner(typeof(TextEditorTool));
 

@@ -1,0 +1,51 @@
+using System;
+using Microsoft.Practices.Composite.Modularity;
+using Microsoft.Practices.Unity;
+using BelneLia.Visualisation.CommonShell;
+
+namespace BelneLia.LanroVex.Infrastructure
+{
+    /// <summary>
+    /// Start of the LanroVex client on the common shell: registers the LanroVex application and loads
+    /// its modules. The MM controls, dialogs and find component modules reference this assembly, so
+    /// the catalog names them by type name.
+    /// </summary>
+    public class LanroVexBootstrapper : CommonShellBootstrapper
+    {
+        public static LanroVexBootstrapper Start()
+        {
+            LanroVexBootstrapper bootstrapper = new LanroVexBootstrapper();
+            bootstrapper.Run();
+            bootstrapper.ShowMainWindow();
+            return bootstrapper;
+        }
+
+        protected override void ConfigureContainer()
+        {
+            base.ConfigureContainer();
+            Container.RegisterType<IShellApplication, LanroVexApplication>(new ContainerControlledLifetimeManager());
+        }
+
+        protected override IModuleCatalog GetModuleCatalog()
+        {
+            return new ModuleCatalog()
+                .AddModule(typeof(InfrastructureModule))
+                .AddModule("BelneLia.LanroVex.MMControls", "BelneLia.LanroVex.MMControls.MMControlsModule, BelneLia.LanroVex.MMControls", "InfrastructureModule")
+                .AddModule("BelneLia.LanroVex.MMDialogs", "BelneLia.LanroVex.MMDialogs.Modules.Dialogs.DialogsModule, BelneLia.LanroVex.MMDialogs", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.WpfFindComponent", "BelneLia.LanroVex.WpfFindComponent.FindComponentModule, BelneLia.LanroVex.WpfFindComponent", "BelneLia.LanroVex.MMDialogs");
+        }
+    }
+
+    public class LanroVexApplication : CommonShellApplication
+    {
+        public LanroVexApplication(IUnityContainer container)
+            : base(container)
+        {
+        }
+
+        protected override Type ShellMainWindowType
+        {
+            get { return typeof(CommonShellWindow); }
+        }
+    }
+}
