@@ -6,26 +6,20 @@ using DownloadLogService;
 using System.Windows;
 using BelneLia.Exchange.DynamicCore;
 using System.Windows.Controls;
-using MarketplaceBLL;
 using System.Windows.Media.Animation;
 using System.Windows.Media;
 using WCFSearchProxyService.Solr.Query;
 using BelneLia.Exchange.Launcher;
 using BelneLia.Exchange.MarketplaceControlWpf.Controls;
 using BelneLia.Exchange.Resource;
-using DataAccess;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using BelneLia.Exchange.Downloader;
-using CommonExchangeSO;
 using System.Windows.Controls.Primitives;
-using MarketPlaceServices;
 using BelneLia.Exchange.MarketplaceControlWpf.InternalImpl;
 using BelneLia.Exchange.MarketplaceControlWpf.BrowseHistory;
-using BelneLia.Exchange.MarketplaceControlWpf.Tools;
 using System.Web;
 using Microsoft.Win32;
-using BelneLia.Exchange.KBClient;
 
 namespace BelneLia.Exchange.MarketplaceControlWpf
 {

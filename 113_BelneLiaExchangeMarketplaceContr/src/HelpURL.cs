@@ -14,8 +14,6 @@ using BelneLia.Exchange.MarketplaceControlWpf.Screens;
 using BelneLia.Exchange.MarketplaceControlWpf.InternalImpl;
 using BelneLia.Exchange.MarketplaceControlWpf.Controls;
 using System.Windows.Controls;
-using Search;
-using BelneLia.Exchange.Downloader.Solr;
 
 namespace BelneLia.Exchange.MarketplaceControlWpf
 {

@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 using BelneLia.Exchange.Downloader;
-using BelneLia.Exchange.Export.ExchangeDTO;
 using BelneLia.Exchange.Launcher;
 using BelneLia.Exchange.MarketplaceControlWpf.BrowseHistory;
-using BelneLia.Exchange.ProMan.Browser;
 namespace BelneLia.Exchange.MarketplaceControlWpf
 {
     //Marketplace  internal aciton

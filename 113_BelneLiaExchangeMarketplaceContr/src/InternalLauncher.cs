@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using BelneLia.Exchange.Downloader;
-using BelneLia.Exchange.ProMan.Browser; 
-using BelneLia.Exchange.Export.Manifest.Dto;
 using BelneLia.Exchange.Launcher;
 using BelneLia.Exchange.MarketplaceControlWpf.InternalImpl;
 using BelneLia.Exchange.Resource;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BelneLia.Exchange.SearchServiceClient;
 using WCFSearchProxyService.Solr.Query;
 namespace BelneLia.Exchange.MarketplaceControlWpf
 {

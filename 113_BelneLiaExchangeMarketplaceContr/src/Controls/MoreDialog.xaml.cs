@@ -12,7 +12,6 @@ using System.Threading;
 using BelneLia.Exchange.Resource;
 using BelneLia.Exchange.Downloader;
 using WCFSearchProxyService.Solr.Results;
-using BelneLia.HtmlHelp.Search;
 
 namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
 {

@@ -1,6 +1,5 @@
 using System;
 using BelneLia.Exchange.Downloader;
-using BelneLia.Exchange.KBClient;
 using BelneLia.Exchange.DynamicCore;
 using BelneLia.Exchange.MarketplaceControlWpf.Properties;
 using BelneLia.Exchange.DynamicCore.Model;

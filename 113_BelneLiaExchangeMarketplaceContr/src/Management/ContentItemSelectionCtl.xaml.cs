@@ -27,21 +27,15 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Management
     using System.Windows.Media.TextFormatting;
     using System.Windows.Shapes;
 
-    using BelneLia.Exchange.KB.Queries.Results;
-    using BelneLia.Exchange.DownloadLogClient;
     using BelneLia.Exchange.Launcher;
     using BelneLia.Exchange.MarketplaceControlWpf.Controls;
     using BelneLia.Exchange.DynamicCore;
-    using BelneLia.Exchange.KBClient;
     using BelneLia.Exchange.Downloader;
     using BelneLia.Exchange.Resource;
-    using BelneLia.Exchange.SearchServiceClient;
     using Button = System.Windows.Controls.Button;
-    using ButtonInfo = BelneLia.Exchange.Downloader.ButtonInfo;
     using CheckBox = System.Windows.Controls.CheckBox;
     using ComboBox = System.Windows.Controls.ComboBox;
     using MouseEventArgs = System.Windows.Input.MouseEventArgs;
-    using PtFields = BelneLia.Exchange.Downloader.PtFields;
     using RadioButton = System.Windows.Controls.RadioButton;
     using UserControl = System.Windows.Controls.UserControl;
     using WCFSearchProxyService.Solr.Query;

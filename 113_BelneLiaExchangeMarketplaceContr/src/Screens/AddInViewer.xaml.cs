@@ -16,11 +16,9 @@ using BelneLia.Exchange.MarketplaceControlWpf.Controls;
 using Microsoft.Practices.Composite.Events;
 using Path = System.IO.Path;
 using System.Collections.Generic;
-using BelneLia.Exchange.SearchServiceClient;
 using System.Threading;
 using System.Windows.Shapes;
 using System.Windows.Markup;
-using BelneLia.Exchange.KBClient;
 
 namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
 {

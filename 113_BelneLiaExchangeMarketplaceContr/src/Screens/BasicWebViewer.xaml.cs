@@ -14,7 +14,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using Microsoft.Practices.Unity;
-using BelneLia.Exchange.MarketplaceControlWpf.Adorners;
 using System.Threading.Tasks;
 
 

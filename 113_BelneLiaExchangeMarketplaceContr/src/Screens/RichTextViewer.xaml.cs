@@ -1,12 +1,9 @@
 using BelneLia.Exchange.Downloader;
 using BelneLia.Exchange.DynamicCore;
 using BelneLia.Exchange.DynamicCore.Model;
-using BelneLia.Exchange.DynamicCore.UI;
 using BelneLia.Exchange.Launcher;
-using BelneLia.Exchange.Marketplace.Client.Domain;
 using BelneLia.Exchange.MarketplaceControlWpf.BrowseHistory;
 using BelneLia.Exchange.MarketplaceControlWpf.Controls;
-using BelneLia.Exchange.MarketplaceControlWpf.ViewModels;
 using BelneLia.Exchange.Resource;
 using BelneLia.Exchange.WinClientAuthenticationUtil;
 using DownloadLogService;
@@ -22,7 +19,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Threading;
-using BelneLia.Exchange.KBClient;
 using System.Windows.Documents;
 using System.Windows.Forms;
 namespace BelneLia.Exchange.MarketplaceControlWpf.Screens

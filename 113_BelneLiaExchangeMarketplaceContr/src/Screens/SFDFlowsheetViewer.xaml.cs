@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using BelneLia.Exchange.DynamicCore;
 using BelneLia.Exchange.Launcher;
-using BelneLia.Exchange.MarketplaceControlWpf.WindowsFormsIntegration;
 using BelneLia.Exchange.Downloader;
 using BelneLia.Exchange.PMCVGenerator;
 using Microsoft.Practices.Composite.Events;

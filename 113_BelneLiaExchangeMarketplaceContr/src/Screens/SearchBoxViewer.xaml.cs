@@ -14,10 +14,8 @@ using Microsoft.Practices.Composite.Logging;
 using WCFSearchProxyService.Solr.Results;
 using System.Windows.Controls;
 using BelneLia.Exchange.Resource;
-using BelneLia.Exchange.Util;
 using Microsoft.Practices.Composite.Presentation.Events;
 using System.Windows.Media.Effects;
-using BelneLia.Exchange.DownloadLogClient;
 using UserControl = System.Windows.Controls.UserControl;
 
 namespace BelneLia.Exchange.MarketplaceControlWpf.Screens {

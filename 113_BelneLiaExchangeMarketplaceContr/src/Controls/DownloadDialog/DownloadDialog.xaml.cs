@@ -8,12 +8,11 @@ using System.Threading;
 using BelneLia.HtmlHelp.HelpInfrastructure;
 using BelneLia.Exchange.DynamicCore;
 using BelneLia.Exchange.Downloader;
+using SPServiceHelper = BelneLia.Exchange.Downloader.SPServiceHelper;
 using BelneLia.Exchange.MarketplaceControlWpf.InternalImpl;
 using BelneLia.Exchange.Launcher;
 using BelneLia.Exchange.Resource;
-using BelneLia.Exchange.KBClient;
 using System.Collections.ObjectModel;
-using BelneLia.Exchange.SearchServiceClient;
 using System.Web;
 
 namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DownloadDialog

@@ -3,7 +3,6 @@ using BelneLia.Exchange.DynamicCore.Model;
 using BelneLia.Exchange.Downloader;
 using BelneLia.Exchange.Launcher;
 using BelneLia.Exchange.MarketplaceControlWpf.Screens;
-using BelneLia.Exchange.PMCVGenerator;
 using BelneLia.Exchange.Resource;
 using BelneLia.Exchange.WinClientAuthenticationUtil;
 using System;
@@ -18,7 +17,6 @@ using System.Windows.Media.Effects;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using DownloadLogService;
-using BelneLia.Exchange.MarketplaceControlWpf.Controls.Modal;
 using System.IO;
 
 namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.HistoryListView
@@ -130,7 +128,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.HistoryListView
                 if (null == this._PageInfoBrowseLog)
                 {
                     _PageInfoBrowseLog = new PageInfo();
-                    _PageInfoBrowseLog.PageOffset = MarketplaceControlWpf.Properties.Settings.Default.HistoryPageSize;
+                    _PageInfoBrowseLog.PageOffset = Properties.Settings.Default.HistoryPageSize;
                     _PageInfoBrowseLog.Start = 0;
                     _PageInfoBrowseLog.TotalRecordCount = 0;
                 }

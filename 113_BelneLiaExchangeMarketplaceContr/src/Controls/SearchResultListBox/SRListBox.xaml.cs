@@ -13,12 +13,10 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.SearchResultListBox
     using System.Windows.Input;
     using Launcher;
     using BelneLia.Exchange.Downloader;
-    using Models;
     using BelneLia.Exchange.Resource;
     using BelneLia.Exchange.MarketplaceControlWpf.Properties;
     using BelneLia.Exchange.DynamicCore.Model;
 
-    using Grids;
     using Downloader;
     using DynamicCore;
     using System.Windows.Data;

@@ -9,7 +9,6 @@ using BelneLia.Exchange.Downloader;
 using System.Windows.Input;
 using BelneLia.Exchange.Launcher;
 using BelneLia.Exchange.Resource;
-using BelneLia.Exchange.Downloader.DownloadLogClient;
 using BelneLia.Exchange.DynamicCore.Model;
 using BelneLia.Exchange.DynamicCore;
 
