@@ -34,6 +34,7 @@ namespace Belnelia.Enterprise.Workspace
 		private string securityProviderClassType = "";
 		private string messagingConfigurationPath = "";
 		private bool subscribeFlag;
+		private string belrelioWebServiceUrl = "";
 
 		public WorkspaceSpecification()
 		{
@@ -63,6 +64,7 @@ namespace Belnelia.Enterprise.Workspace
 			securityProviderClassType = source.SecurityProviderClassType;
 			messagingConfigurationPath = source.MessagingConfigurationPath;
 			subscribeFlag = source.SubscribeFlag;
+			belrelioWebServiceUrl = source.BelrelioWebServiceUrl;
 		}
 
 		/// <summary>
@@ -120,6 +122,7 @@ namespace Belnelia.Enterprise.Workspace
 					case "securityProviderAssemblyName": securityProviderAssemblyName = reader.ReadString().Trim(); break;
 					case "securityProviderClassType": securityProviderClassType = reader.ReadString().Trim(); break;
 					case "messagingConfigurationPath": messagingConfigurationPath = reader.ReadString().Trim(); break;
+					case "belrelioWebServiceUrl": belrelioWebServiceUrl = reader.ReadString().Trim(); break;
 					case "subscribeFlag": subscribeFlag = XmlConvert.ToBoolean(reader.ReadString().Trim().ToLower()); break;
 					case "configurationAttributes":
 						ComponentSpecification.DeserializeConfigurationAttributes(true, configurationAttributes, reader);
@@ -133,6 +136,40 @@ namespace Belnelia.Enterprise.Workspace
 						break;
 				}
 			}
+		}
+
+		/// <summary>
+		/// Writes the elements Deserialize reads; the configuration attribute values are XML fragments and are written raw.
+		/// </summary>
+		public void Serialize(XmlWriter writer)
+		{
+			writer.WriteStartElement("workspace");
+			writer.WriteElementString("name", name);
+			writer.WriteElementString("defaultPath", defaultPath);
+			writer.WriteElementString("defaultSource", defaultSource);
+			writer.WriteElementString("versionStrategy", versionStrategy);
+			writer.WriteElementString("versionPath", versionPath);
+			writer.WriteElementString("versionMajor", XmlConvert.ToString(versionMajor));
+			writer.WriteElementString("versionMinor", XmlConvert.ToString(versionMinor));
+			writer.WriteElementString("versionRelease", XmlConvert.ToString(versionRelease));
+			writer.WriteElementString("versionBranch", XmlConvert.ToString(versionBranch));
+			writer.WriteElementString("publishedVersionRootPath", publishedVersionRootPath);
+			writer.WriteElementString("securityProviderAssemblyName", securityProviderAssemblyName);
+			writer.WriteElementString("securityProviderClassType", securityProviderClassType);
+			writer.WriteElementString("messagingConfigurationPath", messagingConfigurationPath);
+			writer.WriteElementString("belrelioWebServiceUrl", belrelioWebServiceUrl);
+			writer.WriteElementString("subscribeFlag", XmlConvert.ToString(subscribeFlag));
+			writer.WriteStartElement("configurationAttributes");
+			foreach (DictionaryEntry attribute in configurationAttributes)
+			{
+				writer.WriteRaw(Convert.ToString(attribute.Value));
+			}
+			writer.WriteEndElement();
+			foreach (ComponentSpecification component in componentList.Values)
+			{
+				component.Serialize(writer, this);
+			}
+			writer.WriteEndElement();
 		}
 
 		private void ParseVersionStrategyType()
@@ -166,5 +203,6 @@ namespace Belnelia.Enterprise.Workspace
 		public string SecurityProviderClassType { get { return securityProviderClassType; } set { securityProviderClassType = value; } }
 		public string MessagingConfigurationPath { get { return messagingConfigurationPath; } set { messagingConfigurationPath = value; } }
 		public bool SubscribeFlag { get { return subscribeFlag; } set { subscribeFlag = value; } }
+		public string BelrelioWebServiceUrl { get { return belrelioWebServiceUrl; } set { belrelioWebServiceUrl = value; } }
 	}
 }

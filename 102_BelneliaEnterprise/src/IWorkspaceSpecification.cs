@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Xml;
 
 namespace Belnelia.Enterprise.Workspace
 {
@@ -40,5 +41,11 @@ namespace Belnelia.Enterprise.Workspace
 
 		string MessagingConfigurationPath { get; set; }
 		bool SubscribeFlag { get; set; }
+		string BelrelioWebServiceUrl { get; set; }
+
+		/// <summary>
+		/// Writes the specification in the form Deserialize reads.
+		/// </summary>
+		void Serialize(XmlWriter writer);
 	}
 }

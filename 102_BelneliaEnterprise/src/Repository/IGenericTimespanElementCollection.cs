@@ -13,6 +13,7 @@ namespace Belnelia.Enterprise.Repository
 	public interface IGenericTimespanElementCollection : IGenericRepositoryItemCollection
 	{
 		ITimespanElement DeleteAt(ITimespanElement origItem, DateTime time);
+		ITimespanElement DeleteAt(ITimespanElement origItem, DateTime time, ItemChangeLogState changeLogEntryState, IChangeLogAuditInformation changeLogAuditInfo);
 		ITimespanElementBuilder ModifyAt(ITimespanElement origItem, DateTime time);
 	}
 }

@@ -13,5 +13,6 @@ namespace Belnelia.Enterprise.Repository
 	public interface IReflectedItem
 	{
 		IReflectedPropertyValue[] ReflectedRead(IReflectedProperty[] properties);
+		IReflectedProperty[] ReflectedProperties(string[] propertyNames);
 	}
 }

@@ -16,5 +16,6 @@ namespace Belnelia.Enterprise.Repository
 	public interface IReflectedPropertyValue : IReflectedProperty
 	{
 		object PropertyValue { get; }
+		string RawPropertyName { get; }
 	}
 }

@@ -35,5 +35,6 @@ namespace Belnelia.Enterprise.Repository
 		IIdentifierConverter IdentifierConverter { get; }
 		IRepositoryQueryFactory QueryFactory { get; }
 		ValidationException[] ValidateChanges(int maxErrors);
+		void MarkModifiedItems(IRepository repo, List<int[]> idenlist, List<object[]> auditElems);
 	}
 }

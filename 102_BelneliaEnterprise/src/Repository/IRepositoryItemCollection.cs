@@ -10,7 +10,7 @@ using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Query;
 namespace Belnelia.Enterprise.Repository
 {
-	public interface IRepositoryItemCollection : IEnumerable
+	public interface IRepositoryItemCollection : IEnumerable, IIdentity
 	{
 		bool CanProcess(Type queryType, Type resultType);
 		void CopyTo(Array array, int index);
@@ -29,5 +29,6 @@ namespace Belnelia.Enterprise.Repository
 		string Name { get; }
 		IUniqueIdentityGenerator CollectionIdGenerator { get; }
 		ValidationException[] Validate(IRepositoryItem item, int maxErrors);
+		IRepositoryItemCollectionAt At(DateTime time);
 	}
 }

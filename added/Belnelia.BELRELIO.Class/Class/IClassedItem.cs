@@ -27,5 +27,6 @@ namespace Belnelia.BELRELIO.Class
 		bool SupportsClass(string classDefinition);
 		object ClassValueFind(string path);
 		int[] AppliedClasses { get; }
+		object[] ClassValueFilter(string pathFilter);
 	}
 }

@@ -29,5 +29,8 @@ namespace Belnelia.BELRELIO.DataDefinition
 		TimeSpan SampleRate { get; }
 		IDataValueQuery DataValueQuery { get; }
 		bool ConfiguredByName { get; }
+		bool IsValid { get; }
+		string ErrorMessage { get; }
+		IIdentifier RepositoryItemIdentifier { get; }
 	}
 }

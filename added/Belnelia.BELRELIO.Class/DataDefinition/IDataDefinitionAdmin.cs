@@ -8,5 +8,6 @@ namespace Belnelia.BELRELIO.DataDefinition
 	public interface IDataDefinitionAdmin
 	{
 		IDataDefinitionCollection Create(string name, string description);
+		void Remove(Guid guid);
 	}
 }

@@ -16,7 +16,7 @@ using Belnelia.BELRELIO.DynamicDataCache;
 
 namespace Belnelia.BELRELIO.DataDefinition
 {
-	public interface IDataDefinitionCollection : IEnumerable
+	public interface IDataDefinitionCollection : IEnumerable, IDisposable
 	{
 		IDataValueCollection Request();
 		IDataValueCollection Request(DateTime valueTime);
@@ -44,5 +44,12 @@ namespace Belnelia.BELRELIO.DataDefinition
 		IDataDefinition[] FindMultiple(String nameFilter);
 		void Clear();
 		void ClearDataCache();
+		event UpdateEventDel onUpdate;
+		DateTime NextScheduledRead { get; }
+		void StartUpdate();
+		void StopUpdate();
+		int Remove(IDataDefinition dataDefinition);
+		IDataValueQuery DataValueQuery { get; set; }
+		void Close();
 	}
 }

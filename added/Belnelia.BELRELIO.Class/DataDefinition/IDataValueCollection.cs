@@ -19,5 +19,7 @@ namespace Belnelia.BELRELIO.DataDefinition
 	public interface IDataValueCollection : IEnumerable
 	{
 		int Count { get; }
+		IDataValue Find(int ID);
+		IDataValue Find(IDataDefinition dataDefinition);
 	}
 }

@@ -16,7 +16,7 @@ using Belnelia.BELRELIO.DynamicDataCache;
 
 namespace Belnelia.BELRELIO.DataDefinition
 {
-	public interface IDynamicDefinition
+	public interface IDynamicDefinition : IQuery
 	{
 		string DynamicDataSourceDefinitionName { get; }
 		string ToXmlString();

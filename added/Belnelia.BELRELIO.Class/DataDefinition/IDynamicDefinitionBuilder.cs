@@ -19,5 +19,10 @@ namespace Belnelia.BELRELIO.DataDefinition
 	public interface IDynamicDefinitionBuilder
 	{
 
+		void Clear();
+		int DynamicDataSourceDefinitionID { get; set; }
+		string DataReferenceString { get; set; }
+		Type ValueType { get; set; }
+		IDynamicDefinition Create();
 	}
 }

@@ -33,6 +33,8 @@ namespace Belnelia.BELRELIO.DataDefinition
 		AutoUpdatePending,
 		pending,
 		active,
-		AutoUpdateSuspended
+		AutoUpdateSuspended,
+		Active = active,
+		Unsubscribed = NotSubscribed
 	}
 }

@@ -23,5 +23,8 @@ namespace Belnelia.BELRELIO.DynamicData
 		void AddOrModifyValue(object newValue , DateTime timeValid , DateTime timeExpired , int quality);
 		IDynamicDataSourceDefinition DynamicDataSourceDefinition { get; }
 		IDataFieldAttributeValue[] DataFieldAttributeValues(int communicationTypeID);
+		void AddValue(object newValue, DateTime timeValid, DateTime timeExpired, int quality);
+		void ModifyValue(object newValue, DateTime timeValid, DateTime timeExpired, int quality);
+		void DeleteValue(DateTime timeValid);
 	}
 }

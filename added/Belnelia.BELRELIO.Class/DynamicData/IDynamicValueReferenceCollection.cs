@@ -19,5 +19,6 @@ namespace Belnelia.BELRELIO.DynamicData
 	public interface IDynamicValueReferenceCollection : IEnumerable
 	{
 
+		IRepositoryItem Find(IQuery query);
 	}
 }

@@ -14,7 +14,7 @@ using Belnelia.BELRELIO.UnitOfMeasure;
 using Belnelia.BELRELIO.DynamicData;
 using Belnelia.BELRELIO.DynamicDataCache;
 
-namespace Belnelia.BELRELIO.DynamicData
+namespace Belnelia.BELRELIO.DataDefinition
 {
 	public delegate void UpdateEventDel(UpdateEventStatus status, IDataValueCollection values);
 }

@@ -17,5 +17,6 @@ namespace Belnelia.BELRELIO.Generic
 		void Replace(IGenericItem oldItem, IGenericItem newItem);
 		IGenericItem DeleteAt(IGenericItem origItem, DateTime endTime);
 		IGenericItemBuilder CreateGenericItemBuilder();
+		IGenericItemBuilder ModifyAt(IGenericItem origItem, DateTime endTime);
 	}
 }

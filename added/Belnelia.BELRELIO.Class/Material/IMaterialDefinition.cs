@@ -15,5 +15,6 @@ namespace Belnelia.BELRELIO.Material
 	{
 		int MaterialTypeID { get; }
 		IMaterialType MaterialType { get; }
+		Belnelia.BELRELIO.Property.IPropertyValueCollection PropertyValues { get; }
 	}
 }

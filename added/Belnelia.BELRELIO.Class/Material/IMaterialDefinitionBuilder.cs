@@ -15,5 +15,7 @@ namespace Belnelia.BELRELIO.Material
 	{
 		int MaterialTypeID { get; set; }
 		string MaterialTypeName { get; set; }
+		Belnelia.BELRELIO.Property.IPropertyValueCollectionBuilder PropertyValues { get; }
+		IMaterialDefinition CreateMaterialDefinition();
 	}
 }

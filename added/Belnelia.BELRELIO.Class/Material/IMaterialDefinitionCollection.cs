@@ -16,5 +16,7 @@ namespace Belnelia.BELRELIO.Material
 		void Add(IMaterialDefinition material);
 		void Replace(IMaterialDefinition oldMaterial, IMaterialDefinition newMaterial);
 		IMaterialDefinition DeleteAt(IMaterialDefinition origItem, DateTime endTime);
+		IMaterialDefinitionBuilder CreateMaterialDefinitionBuilder();
+		void Remove(IMaterialDefinition material);
 	}
 }

@@ -19,5 +19,6 @@ namespace Belnelia.BELRELIO.Property
 		IComparable MaximumValue { get; set; }
 		IComparable MinimumValue { get; set; }
 		Type ValueType { get; set; }
+		IPropertyDefinition CreatePropertyDefinition();
 	}
 }

@@ -13,5 +13,7 @@ namespace Belnelia.BELRELIO.Property
 {
 	public interface IPropertyDefinitionCollection : IClassedItemCollection
 	{
+		IPropertyDefinitionBuilder CreatePropertyDefinitionBuilder();
+		void Add(IPropertyDefinition propertyDefinition);
 	}
 }

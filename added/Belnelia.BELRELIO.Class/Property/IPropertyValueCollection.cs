@@ -14,5 +14,6 @@ namespace Belnelia.BELRELIO.Property
 	public interface IPropertyValueCollection : ICollection
 	{
 		IPropertyValue Find(int propertyDefinitionID);
+		IPropertyValue Find(IPropertyDefinition propertyDefinition);
 	}
 }

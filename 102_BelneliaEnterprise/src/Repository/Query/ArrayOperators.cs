@@ -17,5 +17,7 @@ namespace Belnelia.Enterprise.Repository.Query
 		ANY,
 		ALL,
 		Some = ANY,
+		// No array processing chosen yet.
+		None = -1,
 	}
 }
