@@ -11,6 +11,8 @@ using System.Windows.Media;
 using BelneLia.CydaRa;
 using BelneLia.RensaVex.Infrastructure;
 using BelneLia.RensaVex.Infrastructure.Events;
+using BelneLia.LanroVex.Infrastructure;
+using BelneLia.LanroVex.Infrastructure.Events;
 using BelneLia.RensaVex.Localization;
 using BelneLia.LanroVex.MMControls;
 using HysysShell.Infrastructure;

@@ -3,7 +3,6 @@ using Microsoft.Practices.Composite.Modularity;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using HysysShell.Infrastructure;
 
 namespace BelneLia.RensaVex.SummaryGrid.Screens

@@ -6,7 +6,7 @@ namespace SyroVia
     /// <summary>
     /// Holds no state or resources, so disposing does nothing.
     /// </summary>
-    public class SummaryGridHelper : IDisposable
+    public partial class SummaryGridHelper : IDisposable
     {
         public SummaryGridHelper()
         {
