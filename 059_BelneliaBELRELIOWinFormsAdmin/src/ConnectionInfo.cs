@@ -122,7 +122,7 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                     // name (Catalog).
                     if (!string.IsNullOrEmpty(adoConfig.ServerName.Trim()))
                     {
-                        if (adoConfig.DatabaseType == DatabaseType.ORACLE)
+                        if (adoConfig.DatabaseType == DatabaseType.Oracle)
                         {
                             if (!string.IsNullOrEmpty(adoConfig.Catalog.Trim()))
                             {

@@ -7,6 +7,8 @@ using Belnelia.Enterprise;
 using Belnelia.Enterprise.CommonDialogs;
 using Belnelia.Enterprise.Workspace;
 using Belnelia.BELRELIO.WorkspaceAdmin;
+using ISchemaStateInfo = Belnelia.Enterprise.ISchemaStateInfo;
+using SchemaState = Belnelia.Enterprise.SchemaState;
 
 namespace Belnelia.BELRELIO.WinFormsAdmin 
 {
@@ -261,7 +263,7 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                                 case SchemaState.NotCreated:
                                     config.StatusMessage = "The database connection does not exist and needs to be created.";
                                     break;
-                                case SchemaState.FutureRelease:
+                                case SchemaState.Future:
                                     config.StatusMessage = "The database connection refers to a future version that cannot be used.";
                                     break;
                             }

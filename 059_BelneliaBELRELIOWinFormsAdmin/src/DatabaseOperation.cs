@@ -29,7 +29,7 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
         /// <summary>
         /// database content type for creating the database
         /// </summary>
-        private DatabaseContentType dbContentType = DatabaseContentType.DatabaseContentTypeAll;
+        private DatabaseContentType dbContentType = DatabaseContentType.Empty;
         /// <summary>
         /// Constructor for sample and default
         /// </summary>
@@ -63,11 +63,11 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
             {
                 // Only the All and Default values are tested; any other content type creates the
                 // sample database.
-                if (dbContentType == DatabaseContentType.DatabaseContentTypeAll)
+                if (dbContentType == DatabaseContentType.Empty)
                 {
                     dbConfig.Create();
                 }
-                else if (dbContentType == DatabaseContentType.DatabaseContentTypeDefault)
+                else if (dbContentType == DatabaseContentType.Default)
                 {
                     dbConfig.CreateDefaultDB();
                 }

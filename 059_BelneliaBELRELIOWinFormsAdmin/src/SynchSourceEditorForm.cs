@@ -73,23 +73,23 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
 		/// </summary>
 		private Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption GetImportTimeEnum(int selectedIndex)
 		{
-			Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption result = Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.BeginTimeOfDefinition;
+			Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption result = Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.BeginTime;
 			switch (selectedIndex)
 			{
 				case 1:
-					result = Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.MidnightLocal;
+					result = Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.CurrentDayAtMidnight;
 					break;
 				case 2:
-					result = Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.LastRunTime;
+					result = Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.CurrentTime;
 					break;
 				case 3:
-					result = Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.ExportTime;
+					result = Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.SourceExportTime;
 					break;
 				case 4:
-					result = Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.DefaultTime;
+					result = Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.Default;
 					break;
 				default:
-					result = Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.BeginTimeOfDefinition;
+					result = Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.BeginTime;
 					break;
 			}
 			return result;
@@ -114,16 +114,16 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
 			int result = 0;
 			switch (importTimeOption)
 			{
-				case Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.BeginTimeOfDefinition:
+				case Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.BeginTime:
 					result = 0;
 					break;
-				case Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.MidnightLocal:
+				case Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.CurrentDayAtMidnight:
 					result = 1;
 					break;
-				case Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.LastRunTime:
+				case Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.CurrentTime:
 					result = 2;
 					break;
-				case Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.ExportTime:
+				case Belnelia.BELRELIO.VersionPublish.SynchImportTimeOption.SourceExportTime:
 					result = 3;
 					break;
 				default:

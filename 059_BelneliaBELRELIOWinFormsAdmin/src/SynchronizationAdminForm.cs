@@ -919,7 +919,7 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                 FindOrCreateSubItem(item, "LastError").Text = target.LastError;
 
                 //  Set the ImageKey by its imageList key
-                if (target.Status == VersionPublish.TargetForSourceState.Approved)
+                if (target.Status == VersionPublish.TargetForSourceState.Ready)
                 {
                   //  Images do not display using TargetForSourceState name 
                   item.ImageKey = "Approved";

@@ -40,9 +40,9 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
 
             // If the stored mode matches none of the three values, no change-tracking radio button
             // is checked.
-            radioButtonChangeTrackingNone.Checked = (settingChangeTrackingMode == ChangeLogMode.Disabled);
-            radioButtonChangeTrackingIncr.Checked = (settingChangeTrackingMode == ChangeLogMode.LogUpdate);
-            radioButtonChangeTrackingOnly.Checked = (settingChangeTrackingMode == ChangeLogMode.LogFinalVersion);
+            radioButtonChangeTrackingNone.Checked = (settingChangeTrackingMode == ChangeLogMode.Off);
+            radioButtonChangeTrackingIncr.Checked = (settingChangeTrackingMode == ChangeLogMode.IncrementalPublish);
+            radioButtonChangeTrackingOnly.Checked = (settingChangeTrackingMode == ChangeLogMode.Audit);
 
             checkBoxEnableSingleItemPublish.Checked = settingSingleItemIncrementalPublishEnabled;
 
@@ -830,9 +830,9 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                 if (this.configParams != null)
                 {
                     if (taskFlags.enableAuditAndComplianceLogging)
-                        this.configParams.AuditTrailMode = Belnelia.BELRELIO.WorkspaceAdmin.AuditTrailMode.Enabled;
+                        this.configParams.AuditTrailMode = Belnelia.BELRELIO.WorkspaceAdmin.AuditTrailMode.On;
                     else
-                        this.configParams.AuditTrailMode = Belnelia.BELRELIO.WorkspaceAdmin.AuditTrailMode.Disabled;
+                        this.configParams.AuditTrailMode = Belnelia.BELRELIO.WorkspaceAdmin.AuditTrailMode.Off;
 
                     msgs += String.Format("\n  {0} audit and compliance logging for mMDM.", taskFlags.enableAuditAndComplianceLogging ? "Enabled" : "Disabled");
                 }
@@ -856,7 +856,7 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                 if (this.configParams != null)
                 {
                     if (taskFlags.enableMultiTimeslices)
-                        this.configParams.TimeSliceMode = Belnelia.BELRELIO.WorkspaceAdmin.TimeSliceMode.Multi;
+                        this.configParams.TimeSliceMode = Belnelia.BELRELIO.WorkspaceAdmin.TimeSliceMode.Multiple;
                     else
                         this.configParams.TimeSliceMode = Belnelia.BELRELIO.WorkspaceAdmin.TimeSliceMode.Single;
 
@@ -882,9 +882,9 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                 if (this.configParams != null)
                 {
                     if (taskFlags.enableExplicitBulkloadIdAssignment)
-                        this.configParams.BulkloadIdAssignmentMode = Belnelia.BELRELIO.WorkspaceAdmin.BulkloadIdAssignmentMode.Explicit;
+                        this.configParams.BulkloadIdAssignmentMode = Belnelia.BELRELIO.WorkspaceAdmin.BulkloadIdAssignmentMode.DocumentOrder;
                     else
-                        this.configParams.BulkloadIdAssignmentMode = Belnelia.BELRELIO.WorkspaceAdmin.BulkloadIdAssignmentMode.Implicit;
+                        this.configParams.BulkloadIdAssignmentMode = Belnelia.BELRELIO.WorkspaceAdmin.BulkloadIdAssignmentMode.ProcessingOrder;
 
                     msgs += String.Format("\n  {0} explicit Bulkload ID assignment mode for mMDM.", taskFlags.enableExplicitBulkloadIdAssignment ? "Enabled" : "Disabled");
                 }
@@ -910,9 +910,9 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                     if (this.configParams != null)
                     {
                         if (taskFlags.enableInstanceSecurity)
-                            this.configParams.InstanceSecurityMode = Belnelia.BELRELIO.WorkspaceAdmin.InstanceSecurityMode.Enabled;
+                            this.configParams.InstanceSecurityMode = Belnelia.BELRELIO.WorkspaceAdmin.InstanceSecurityMode.On;
                         else
-                            this.configParams.InstanceSecurityMode = Belnelia.BELRELIO.WorkspaceAdmin.InstanceSecurityMode.Disabled;
+                            this.configParams.InstanceSecurityMode = Belnelia.BELRELIO.WorkspaceAdmin.InstanceSecurityMode.Off;
 
                         msgs += String.Format("\n  {0}  Instance security for mMDM.", taskFlags.enableInstanceSecurity ? "Enabled" : "Disabled");
                     }

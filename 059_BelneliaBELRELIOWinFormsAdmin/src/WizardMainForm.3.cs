@@ -9,11 +9,9 @@ using System.Xml;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Workspace;
 
-using Belnelia.Training.DataAccess;
 
 using BelneLia.HtmlHelp.StrongNameInvoke;
 using Belnelia.BELRELIO.WorkspaceAdmin;
-using Belnelia.BELRELIO.WorkspaceAdmin.Diagnostics;
 namespace Belnelia.BELRELIO.WinFormsAdmin
 {
 	public partial class WizardMainForm : Form
@@ -45,12 +43,12 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                         {
                             if (taskFlags.enableSecurity)
                             {
-                                configParams.SecurityMode = SecurityMode.Aspen;
+                                configParams.SecurityMode = SecurityMode.On;
                                 securityEnabled = true;
                             }
                             else
                             {
-                                configParams.SecurityMode = SecurityMode.Inactive;
+                                configParams.SecurityMode = SecurityMode.Off;
                                 securityEnabled = false;
                             }
                             changes += string.Format("\n  {0}  AFW security for mMDM.",
@@ -113,17 +111,17 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                     string modeName = ".";
                     if (taskFlags.enableChangeTrackingIncr)
                     {
-                        configParams.ChangeLogMode = ChangeLogMode.FullWithIncremental;
+                        configParams.ChangeLogMode = ChangeLogMode.IncrementalPublish;
                         modeName = " with incremental publishing.";
                     }
                     else if (taskFlags.enableChangeTrackingOnly)
                     {
-                        configParams.ChangeLogMode = ChangeLogMode.AuditOnly;
+                        configParams.ChangeLogMode = ChangeLogMode.Audit;
                         modeName = " with auditing only.";
                     }
                     else
                     {
-                        configParams.ChangeLogMode = ChangeLogMode.Inactive;
+                        configParams.ChangeLogMode = ChangeLogMode.Off;
                     }
                     changes += string.Format("\n  {0} change tracking for mMDM{1}",
                              taskFlags.disableChangeTracking ? "Disabled" : "Enabled",
@@ -141,11 +139,11 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                 {
                     if (taskFlags.enableSingleIncrementalPublish)
                     {
-                        configParams.IncrementalPublishMode = IncrementalPublishMode.Enabled;
+                        configParams.IncrementalPublishMode = IncrementalPublishMode.Single;
                     }
                     else
                     {
-                        configParams.IncrementalPublishMode = IncrementalPublishMode.Disabled;
+                        configParams.IncrementalPublishMode = IncrementalPublishMode.Multiple;
                     }
                     changes += string.Format("\n  {0} single document incremental publish mode for mMDM.",
                                              taskFlags.enableSingleIncrementalPublish ? "Enabled" : "Disabled");

@@ -11,7 +11,7 @@ using Timer = System.Windows.Forms.Timer;
 
 using Belnelia.Enterprise.CommonDialogs;
 using Belnelia.BELRELIO.WorkspaceAdmin;
-using Belnelia.BELRELIO.VersionPublisher;
+using Belnelia.BELRELIO.VersionPublish;
 using System.Web.Services.Protocols;
 
 namespace Belnelia.BELRELIO.WinFormsAdmin

@@ -26,7 +26,7 @@ namespace BelneLia.Afw.ASPENSECURITYLib
         int CacheRefreshInterval { get; }
     }
 
-    public interface ISecManager
+    public partial interface ISecManager
     {
         IAuthorization Authorization { get; }
 
@@ -37,7 +37,7 @@ namespace BelneLia.Afw.ASPENSECURITYLib
         eCheckAccessRes CheckUserAccess(string objectName, object permission, string userName);
     }
 
-    public class SecManagerClass : ISecManager
+    public partial class SecManagerClass : ISecManager
     {
         private class AuthorizationSettings : IAuthorization
         {

@@ -1,0 +1,97 @@
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using Belnelia.BELRELIO.WinFormsAdmin;
+using Xunit;
+
+namespace BelneLia.Suite.Tests
+{
+    public class WizardMainFormTests
+    {
+        private static object Call(WizardMainForm form, string name, params object[] args)
+        {
+            return typeof(WizardMainForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        private static T Field<T>(WizardMainForm form, string name)
+        {
+            return (T)typeof(WizardMainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void SecurityCheckFailsWithoutTheAfwSecurityService()
+        {
+            using (WizardMainForm form = new WizardMainForm())
+            {
+                Assert.False((bool)Call(form, "ValidateSecurity"));
+                Assert.Contains("AFW Security Client Service is not running", Field<string>(form, "securityValidationReport"));
+            }
+        }
+
+        [Fact]
+        public void WizardStepsThroughTheSubscribePagesAndWritesTheWorkspaceConfiguration()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "wizard059_" + System.Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(path, "<workspace><workspaceComponent>Belnelia.BELRELIO</workspaceComponent></workspace>");
+            try
+            {
+                using (WizardMainForm form = new WizardMainForm())
+                {
+                    // Choose-task page, then the subscribe method page and the web server page.
+                    Field<CheckBox>(form, "checkBoxTaskConfigSub").Checked = true;
+                    Field<RadioButton>(form, "radioButtonSubMethodWebService").Checked = true;
+                    Field<TextBox>(form, "textBoxSubWebServiceUrl").Text = "mdmserver";
+                    Field<TextBox>(form, "textBoxSubWebServicePollingInterval").Text = "30";
+
+                    TaskFlags tasks = (TaskFlags)Call(form, "EvaluateTasks", true);
+                    Assert.True(tasks.enableSubMessagingViaWebSvc);
+                    Assert.False(tasks.enableSubMessagingViaPubSub);
+
+                    string changes = (string)Call(form, "ExecuteWorkspaceSubscribeTasks", path, tasks);
+                    Assert.Contains("Enabled subscribing via web service messaging.", changes);
+
+                    // The wizard reads the written workspace file back as its subscribe settings.
+                    WorkspaceMessagingInfo info = new WorkspaceMessagingInfo();
+                    Call(form, "GetWorkspaceInfo", path, info);
+                    Assert.True(info.versionUpdatePollEnableFlag);
+                    Assert.Equal("mdmserver", info.belrelioWebServiceUrl);
+                    Assert.Equal(30, info.versionUpdatePollInterval);
+                }
+                XmlDocument doc = new XmlDocument();
+                doc.Load(path);
+                Assert.Equal("30000", doc.SelectSingleNode("//versionUpdatePollInterval").InnerText);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void DisablingWebServiceSubscribingRemovesItsElements()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "wizard059_" + System.Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(path, "<workspace><workspaceComponent>x</workspaceComponent><belrelioWebServiceUrl>s</belrelioWebServiceUrl><versionUpdatePollEnableFlag>true</versionUpdatePollEnableFlag><versionUpdatePollInterval>5000</versionUpdatePollInterval></workspace>");
+            try
+            {
+                using (WizardMainForm form = new WizardMainForm())
+                {
+                    WorkspaceMessagingInfo subscribing = Field<WorkspaceMessagingInfo>(form, "settingsSubscribing");
+                    Call(form, "GetWorkspaceInfo", path, subscribing);
+                    Field<CheckBox>(form, "checkBoxTaskConfigSub").Checked = true;
+                    Field<RadioButton>(form, "radioButtonSubMethodDisable").Checked = true;
+
+                    TaskFlags tasks = (TaskFlags)Call(form, "EvaluateTasks", true);
+                    Assert.True(tasks.disableSubMessagingViaWebSvc);
+                    Call(form, "ExecuteWorkspaceSubscribeTasks", path, tasks);
+                }
+                Assert.DoesNotContain("versionUpdatePollEnableFlag", File.ReadAllText(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+    }
+}
