@@ -10,7 +10,7 @@ namespace BelneLia.EDR.Infrastructure
         /// </summary>
         /// <param name="obj"> default is Null, is the command parameter, not used now</param>
         /// <returns></returns>
-        public static bool GetExecutableForFileOpened(object obj)
+        public static bool GetExecutableForFileOpened(object obj = null)
         {
             // The research network app never allows file-save commands, whatever the file and
             // global-operation flags say.
@@ -28,7 +28,7 @@ namespace BelneLia.EDR.Infrastructure
         /// </summary>
         /// <param name="obj"> is the command parameter, must be a string</param>
         /// <returns></returns>
-        public static bool CalledFromScriptWithArg(object obj)
+        public static bool CalledFromScriptWithArg(this object obj)
         {
             // Exact type test: only a non-null string counts as a script argument.
             if (obj == null || obj.GetType() != typeof(string))

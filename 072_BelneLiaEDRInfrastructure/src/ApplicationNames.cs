@@ -39,6 +39,13 @@ namespace BelneLia.EDR.Infrastructure
         public const string Hetran = "Hetran";
         public const string Aerotran = "Aerotran";
         public const string CoilWound = "CoilWound";
+        // the same keys under the names the shell document uses
+        public const string TascAppName = Tasc;
+        public const string AcolAppName = Acol;
+        public const string ApleAppName = Aple;
+        public const string FireAppName = Fire;
+        public const string PlateFinAppName = PlateFin;
+        public const string CoilWoundAppName = CoilWound;
 
         // title after shortcut
         public const string TascDispName = "Shell & Tube";

@@ -65,6 +65,9 @@ namespace BelneLia.EDR.Infrastructure
 
         public IEventAggregator EventAggregator { get; private set; }
 
+        /// <summary>The form this tab was added to.</summary>
+        public FormViewModelBase FormViewModel { get; internal set; }
+
         public IATVApp App
         {
             get { return m_App; }

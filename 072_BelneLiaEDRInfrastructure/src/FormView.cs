@@ -29,6 +29,16 @@ namespace BelneLia.EDR.Infrastructure
 
         public string FormName { get; private set; }
 
+        /// <summary>The tab page of the selected tab.</summary>
+        public object SelectedTab
+        {
+            get
+            {
+                TabControl tabs = (TabControl)Content;
+                return tabs.ItemContainerGenerator.ContainerFromItem(tabs.SelectedItem);
+            }
+        }
+
         private static DataTemplate CreateContentTemplate()
         {
             FrameworkElementFactory presenter = new FrameworkElementFactory(typeof(ContentPresenter));

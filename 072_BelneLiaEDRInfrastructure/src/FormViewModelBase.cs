@@ -90,9 +90,12 @@ namespace BelneLia.EDR.Infrastructure
         /// <summary>
         /// True when every tab of the form is complete.
         /// </summary>
+        private bool? m_IsComplete;
+
         public bool IsComplete
         {
-            get { return TabsInForm.All(t => t.IsComplete); }
+            get { return m_IsComplete ?? TabsInForm.All(t => t.IsComplete); }
+            set { m_IsComplete = value; }
         }
 
         #endregion Properties
@@ -133,6 +136,7 @@ namespace BelneLia.EDR.Infrastructure
             Tab tab = new Tab(view, viewModel, tabitemLayouts);
             tab.TabVisibility = isVisible ? Visibility.Visible : Visibility.Collapsed;
             TabsInForm.Add(tab);
+            if (viewModel != null) viewModel.FormViewModel = this;
             return tab;
         }
 

@@ -9,6 +9,6 @@ namespace BelneLia.EDR.Infrastructure
         Fill = 1,
         Zone2FillWidth = Fill,
         DesiredWidthStretched = Fill, FullSize = Fill, Large = Fill, PictureTile = Fill, GRID = Fill,
-        NotSpecified = Normal, AlwaysShowTabName = Normal, WrapInScrollViewer = Normal, SimpleKIPlusIcon = Normal, TEXTBOX = Normal, Scrollable = Normal, AlwaysOnScreen = Normal
+        NotSpecified = Normal, AlwaysShowTabName = Normal, Horizontal = Normal, Vertical = Normal, WrapInScrollViewer = Normal, SimpleKIPlusIcon = Normal, TEXTBOX = Normal, Scrollable = Normal, AlwaysOnScreen = Normal
     }
 }

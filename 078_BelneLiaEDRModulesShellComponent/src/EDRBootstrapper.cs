@@ -43,6 +43,7 @@ namespace BelneLia.EDR.Modules.ShellComponents
                 .AddModule(typeof(BelneLia.HtmlHelp.HelpIntegration.HtmlHelpIntegrationModule))
                 .AddModule(typeof(SehllComponentModule))
                 .AddModule(typeof(BelneLia.EDR.Modules.GeneralScreens.GeneralScreensModule))
+                .AddModule("BelneLia.EDR.Modules.AcolViews", "BelneLia.EDR.Modules.AcolViews.AcolModule, BelneLia.EDR.Modules.AcolViews")
                 .AddModule("BelneLia.EDR.Modules.EnseaViews", "BelneLia.EDR.Modules.EnseaViews.EnseaModule, BelneLia.EDR.Modules.EnseaViews")
                 .AddModule("BelneLia.EDR.Modules.PropsViews", "BelneLia.EDR.Modules.PropsViews.PropsModule, BelneLia.EDR.Modules.PropsViews")
                 .AddModule("BelneLia.EDR.Modules.TeamscViews", "BelneLia.EDR.Modules.TeamscViews.TeamscModule, BelneLia.EDR.Modules.TeamscViews")

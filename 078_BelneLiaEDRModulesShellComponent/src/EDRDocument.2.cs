@@ -27,28 +27,16 @@ using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.Events.NavigationTreeEvents;
 using Microsoft.Practices.Composite.Events;
 using ATVInterfacesVB;
-using BelneLia.EDR.Components.UtilityForms.SearchVariable;
-using ATVInterfaces;
 using Microsoft.Practices.Composite.Presentation.Events;
-using BelneLia.EDR.Components.MenuV71;
 using Microsoft.Practices.Composite.Presentation.Commands;
-using BelneLia.EDR.Drawing.Events;
-using netO = Aspen.CfsNet.ObjectModel;
-using BelneLia.EDR.Modules.PartTemplates.HeatExchange;
-using BelneLia.EDR.Modules.PartTemplates;
 using BelneLia.EDR.Infrastructure.ErrorReporter;
-using BelneLia.EDR.Infrastructure.ErrorReporter.Interfaces;
+using BelneLia.EDR.Drawing.Events;
+using WorkItem = BelneLia.Visualisation.CommonShell.IShellMainWindow;
 using BelneLia.EDR.Modules.GeneralScreens;
 using BelneLia.EDR.Infrastructure.Commands;
 using BelneLia.EDR.Components.Configuration;
 using BelneLia.EDR.Components.UtilityForms;
-using BelneLia.EDR.Modules.PSF.Helper.Interface;
-using BelneLia.Visualisation.CommonShell.Infrastructure;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Controls;
-using BelneLia.Visualisation.ServiceLocation;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.EDR.Modules.DrawingPartTemplates;
-using BelneLia.EDR.Modules.ExportDrawing.ExportWorkspace;
 
 namespace BelneLia.EDR.Modules.ShellComponents
 {
@@ -827,9 +815,9 @@ namespace BelneLia.EDR.Modules.ShellComponents
             
             if (param != null
                 && param.NewFormViewModel != null
-                && param.NewFormViewModel.AtvApp != null)
+                && param.NewFormViewModel.App != null)
             {
-                string curAppName = param.NewFormViewModel.AtvApp.Name;
+                string curAppName = param.NewFormViewModel.App.Name;
                 if (ApplicationNames.CurrentAppName != curAppName)
                 {
                     ApplicationNames.CurrentAppName = curAppName;

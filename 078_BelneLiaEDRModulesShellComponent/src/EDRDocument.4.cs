@@ -11,7 +11,6 @@ using BelneLia.EDR.Infrastructure.Commands;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.Visualisation.Controls.Support.Commands;
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Drawing.Shapes;
 using BelneLia.EDR.Resources.Localization;
 using BelneLia.EDR.Infrastructure.Helper;
 using Microsoft.Practices.Unity;

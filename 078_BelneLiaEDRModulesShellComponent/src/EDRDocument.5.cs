@@ -4,7 +4,6 @@ namespace BelneLia.EDR.Modules.ShellComponents
     using System.ComponentModel;
     using System.Linq;
     using ATVInterfacesVB;
-    using Infragistics.Windows.Ribbon.Events;
     using Microsoft.Practices.Unity;
     using BelneLia.Visualisation.CommonShell;
     using Microsoft.Practices.Composite.Events;

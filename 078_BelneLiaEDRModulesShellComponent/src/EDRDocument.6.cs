@@ -2,7 +2,6 @@ using System;
 using Microsoft.Practices.Unity;
 using System.IO;
 using System.Xml.Serialization;
-using BelneLia.Visualisation.CommonShell.Application;
 using BelneLia.Visualisation.Controls.Support.Commands;
 using BelneLia.Visualisation.CommonShell;
 using System.Windows;
@@ -18,14 +17,13 @@ using System.ComponentModel;
 using Microsoft.Win32;
 using System.Reflection;
 using ATVInterfacesVB;
+using ATVInventor;
 using BelneLia.EDR.Components.ExcelExport;
 using BelneLia.EDR.Components.Configuration;
 using BelneLia.EDR.Components.Print;
 using System.Windows.Threading;
 using BelneLia.InContextGuidance.CfsNet;
-using ATVInventor;
 using System.Linq;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 
 namespace BelneLia.EDR.Modules.ShellComponents
 {

@@ -1,15 +1,13 @@
 using BelneLia.EDR.Components.UtilityForms;
 using BelneLia.EDR.Components.UtilityForms.ChemDBMaintenance;
+using BelneLia.EDR.Modules.Primetal.XAMLViews;
+using BelneLia.EDR.Modules.ShellComponents.Views;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.Commands;
-using BelneLia.EDR.Infrastructure.Enums;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Modules.Common.Utilities;
 using BelneLia.EDR.Modules.Defmats.Views;
 using BelneLia.EDR.Modules.NewCost.ViewModels;
 using BelneLia.EDR.Modules.NewCost.Views;
-using BelneLia.EDR.Modules.Primetal.XAMLViews;
-using BelneLia.EDR.Modules.ShellComponents.Views;
 using BelneLia.EDR.Resources.Localization;
 using BelneLia.Visualisation.CommonShell;
 using BelneLia.Visualisation.Controls.Plot;

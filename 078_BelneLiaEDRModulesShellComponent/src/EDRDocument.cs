@@ -16,8 +16,6 @@ using BelneLia.Visualisation.Controls.Support.Commands;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Infrastructure.Regions;
-using BelneLia.EDR.Infrastructure.Views;
 using Microsoft.Practices.Composite.Events;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
@@ -26,7 +24,6 @@ using BelneLia.EDR.Infrastructure.Commands;
 using BelneLia.EDR.Components.Configuration;
 using BelneLia.EDR.Infrastructure.Events.NavigationTreeEvents;
 using Microsoft.Practices.Unity;
-using BelneLia.EDR.Infrastructure.ViewModels;
 using BelneLia.EDR.Components.UtilityForms;
 using BelneLia.EDR.Modules.GeneralScreens;
 using BelneLia.EDR.Drawing;
@@ -104,7 +101,6 @@ namespace BelneLia.EDR.Modules.ShellComponents
         private EDRCommand<string> _ExportDXFCommand;
         private EDRCommand<string> _ExportInventorCommand;
         private EDRCommand<string> _ExportWordCommand;
-        private RelayActionCommand<object> _nextCommand;
         private EDRCommand<string> _PreviousFormCommand;
         private EDRCommand<string> _NextFormCommand;
 

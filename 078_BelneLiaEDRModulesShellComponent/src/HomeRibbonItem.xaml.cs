@@ -12,19 +12,14 @@ using System.Windows.Media.Animation;
 using Infragistics.Windows.Controls;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Ribbon;
-using BelneLia.EDR.Modules.GeneralScreens.Utilities;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.DockManagerSupport;
-using BelneLia.EDR.Infrastructure.CustomControl;
-using BelneLia.EDR.Infrastructure.Model;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Resources.Localization;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.EDR.Resources;
 
 using System.Windows.Controls.Primitives;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 
 
 namespace BelneLia.EDR.Modules.ShellComponents
@@ -170,12 +165,12 @@ namespace BelneLia.EDR.Modules.ShellComponents
                 else if (runModeButtons.Count() > 0)
                 {
                     //to remove if panel has already buttons from another screen.
-                    if (LogicalTreeHelper.GetParent(runModeButtons.Items[0] as ButtonTool) != null)
+                    if (LogicalTreeHelper.GetParent(runModeButtons.Items[0] as RadioButtonTool) != null)
                     {
                         // A WPF element can have only one parent, so adding a button that is still
                         // parented elsewhere throws. Its old panel is cleared first. Only the
                         // first item is checked, which assumes all items share one parent.
-                        if (LogicalTreeHelper.GetParent(runModeButtons.Items[0] as ButtonTool) is ToolVerticalWrapPanel p)
+                        if (LogicalTreeHelper.GetParent(runModeButtons.Items[0] as RadioButtonTool) is ToolVerticalWrapPanel p)
                         {
                             p.Children.Clear();
                         }
@@ -184,9 +179,9 @@ namespace BelneLia.EDR.Modules.ShellComponents
 
                     // The visual parent is cleared as well, in case it differs from the logical
                     // one.
-                    if (VisualTreeHelper.GetParent(runModeButtons.Items[0] as ButtonTool) != null)
+                    if (VisualTreeHelper.GetParent(runModeButtons.Items[0] as RadioButtonTool) != null)
                     {
-                        if (VisualTreeHelper.GetParent(runModeButtons.Items[0] as ButtonTool) is ToolVerticalWrapPanel p)
+                        if (VisualTreeHelper.GetParent(runModeButtons.Items[0] as RadioButtonTool) is ToolVerticalWrapPanel p)
                         {
                             p.Children.Clear();
                         }                   
@@ -196,7 +191,7 @@ namespace BelneLia.EDR.Modules.ShellComponents
 
                 for (int index = 0; index < runModeButtons.Count(); index++)
                 {
-                    ButtonTool btn = runModeButtons.Items[index];
+                    RadioButtonTool btn = runModeButtons.Items[index];
                     try
                     {
                         RunModeButtonGroup.Children.Add(btn);

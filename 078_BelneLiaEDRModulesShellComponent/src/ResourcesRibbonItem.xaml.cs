@@ -1,6 +1,5 @@
 using Infragistics.Windows.Ribbon;
 
-using BelneLia.EDR.Infrastructure.Model;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 
 namespace BelneLia.EDR.Modules.ShellComponents

@@ -5,17 +5,11 @@ using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Composite.Presentation.Events;
 using BelneLia.Visualisation.CommonShell;
 
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Requests;
 using System.Collections.Concurrent;
 
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.RunConfig;
-using BelneLia.EDR.Infrastructure.Model;
-using BelneLia.EDR.Infrastructure.Navigation;
-using BelneLia.EDR.Modules.GeneralScreens.Utilities;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Infrastructure.Resources;
 
 namespace BelneLia.EDR.Modules.ShellComponents
 {

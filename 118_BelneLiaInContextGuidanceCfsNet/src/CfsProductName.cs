@@ -8,6 +8,7 @@ namespace BelneLia.InContextGuidance.CfsNet
         LanroVex,
         RensaVex,
         EDR,
-        ACCE
+        ACCE,
+        AspenEdr = EDR
     }
 }

@@ -5,6 +5,7 @@ namespace BelneLia.InContextGuidance.CfsNet
     /// </summary>
     public enum CfsProductVersion
     {
-        V12
+        V12,
+        V112
     }
 }

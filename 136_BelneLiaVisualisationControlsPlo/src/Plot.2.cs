@@ -140,7 +140,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         Name = TextLabel,
         StringArray = TextLabel,
         Real = Number,
-        RealValues = Number
+        RealValues = Number,
+        Textual = TextLabel,
     }
 
     /// <summary>
@@ -178,6 +179,11 @@ namespace BelneLia.Visualisation.Controls.Plot
         ZoomableXAxis = XMask,
         BottomFirst = X,
         LeftFirst = Y,
+        Primary = X,
+        Primary2 = Y,
+        SecondaryLinearX = X2,
+        SecondaryLinearY = Y2,
+        ZAxis = Z,
     }
 
 
@@ -198,7 +204,13 @@ namespace BelneLia.Visualisation.Controls.Plot
         None = RectXY,
         MultiScale = RectXMultiY,
         Stacked = RectXStackedY,
-        ThreeDAxes = ThreeDXYZ
+        ThreeDAxes = ThreeDXYZ,
+        Bounded = RectXY,
+        Frame = RectXY,
+        Logarithmic = RectXY,
+        XAxis = RectXY,
+        X2Axis = Rect2XY,
+        ZAxis = ThreeDXYZ,
     }
 
     /// <summary>
@@ -221,7 +233,9 @@ namespace BelneLia.Visualisation.Controls.Plot
         Point = Line,
         Value = Line,
         Name = Bar,
-        X1Y = Bar
+        X1Y = Bar,
+        Category = Bar,
+        XPlot = Line,
     }
 
     /// <summary>
@@ -264,7 +278,9 @@ namespace BelneLia.Visualisation.Controls.Plot
         FilledDiamond = Diamond | Filled,
         FilledSquare = Square | Filled,
         FilledTriangleUp = TriangleUp | Filled,
-        FilledTriangleDown = TriangleDown | Filled
+        FilledTriangleDown = TriangleDown | Filled,
+        Ellipse = Circle,
+        Rectangle = Square,
     }
 
     public enum LineStyle
@@ -335,7 +351,9 @@ namespace BelneLia.Visualisation.Controls.Plot
         TickMarks = MajorTicks | MinorTicks,
         Label = Labels,
         MajorGrid = MajorGridLines,
-        MinorGrid = MinorGridLines
+        MinorGrid = MinorGridLines,
+        GridLines = Grid,
+        TickLabels = Labels,
     }
 
     public enum LabelOrientation
@@ -343,7 +361,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         Horizontal,
         Vertical,
         HorizontalSlant,
-        VerticalSlant
+        VerticalSlant,
+        Rotated = Vertical,
     }
 
     /// <summary>
@@ -366,7 +385,8 @@ namespace BelneLia.Visualisation.Controls.Plot
 
         Symbols = Symbol,
         PointLabels = Label,
-        Bars = Fill
+        Bars = Fill,
+        TracePoint = Symbol,
     }
 
 

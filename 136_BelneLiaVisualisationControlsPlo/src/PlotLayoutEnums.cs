@@ -33,7 +33,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         RightAnchored = Right,
         TopAnchored = Top,
         MiddleAnchored = Middle,
-        BottomAnchored = Bottom
+        BottomAnchored = Bottom,
+        AtPosition = Floating,
     }
 
     /// <summary>
@@ -61,7 +62,8 @@ namespace BelneLia.Visualisation.Controls.Plot
 
         WithAxisLabel = TopMiddle,
         GraphTop = TopMiddle,
-        NoTitle = NotVisible
+        NoTitle = NotVisible,
+        AxisCentreInverted = BottomMiddle,
     }
 
     /// <summary>
@@ -92,7 +94,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         Overlay,
         StaggeredOverlay,
         Stack,
-        SideBySide
+        SideBySide,
+        Stacked = Stack,
     }
 
     /// <summary>
@@ -103,7 +106,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         PreAxes,
         PreData,
         PreScooters,
-        PostScooters
+        PostScooters,
+        Top = PostScooters,
     }
 
     /// <summary>

@@ -20,5 +20,7 @@ namespace BelneLia.Visualisation.CommonShell
         ShowDiffParamsInUniqueTab = AllWindows,
         AtLocation = CurrentWindow,
         ForceCreateNew = None,
+        Always = AllWindows,
+        UpdateExisting = AllWindows,
     }
 }

@@ -7,7 +7,6 @@ using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Modules.PropertiesViews;
 using Microsoft.Practices.Unity;
-using BelneLia.EDR.Infrastructure.CommonControls.DataGrids.Support;
 using BelneLia.EDR.Components.DatabaseManager;
 
 

@@ -5,7 +5,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Modules.GeneralScreens.UOM;
 
 namespace BelneLia.EDR.Modules.PlateViews
 {

@@ -14,7 +14,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using BelneLia.EDR.Resources.Localization;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 
 namespace BelneLia.EDR.Modules.PlateViews
 {   

@@ -17,6 +17,7 @@ using BelneLia.EDR.Infrastructure.ErrorReporter;
 using BelneLia.EDR.Components.UtilityForms;
 using BelneLia.EDR.Components.UtilityForms.SearchPlateDB;
 using DatabaseManager;
+using ValueChangedEventArgs = BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel.ValueChangedEventArgs;
 
 namespace BelneLia.EDR.Modules.PlateViews
 {

@@ -1,8 +1,6 @@
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.EDR.Modules.GeneralScreens;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
-using BelneLia.Visualisation.CommonShell.Wpf;
 using ATV = ATVInterfacesVB;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Modularity;

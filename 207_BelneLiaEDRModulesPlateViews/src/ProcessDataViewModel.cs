@@ -6,7 +6,6 @@ using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.Resources;
 
 
 namespace BelneLia.EDR.Modules.PlateViews

@@ -23,7 +23,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         Default = CaptionOnLeft, Normal = CaptionOnLeft, Regular = CaptionOnLeft, Visible = CaptionOnLeft, visible = CaptionOnLeft, Show = CaptionOnLeft, show_static = CaptionOnLeft, CaptionVisible = CaptionOnLeft,
         CaptionVisibilityVisible = CaptionOnLeft, CaptionOn = CaptionOnLeft, Caption = CaptionOnLeft, CBCaption = CaptionOnLeft, WithCaption = CaptionOnLeft, Yes = CaptionOnLeft, Auto = CaptionOnLeft, ViewDefault = CaptionOnLeft,
         DefaultColours = CaptionOnLeft, EDR = CaptionOnLeft, FixedCaption = CaptionOnLeft, Half = CaptionOnLeft, Short = CaptionOnLeft, visAutoWithTextBoxColor = CaptionOnLeft, Embedded = CaptionOnLeft, Text = CaptionOnLeft,
-        UomOnly = NoCaption
+        UomOnly = NoCaption, Dynamic = CaptionOnLeft, LongCaption = CaptionOnLeft, Left_CaptionOnly = CaptionOnLeft
     }
 
     /// <summary>
@@ -56,7 +56,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         DataInRow,
         Vertical = DataInColumn,
         Horizontal = DataInRow,
-        Rowise = DataInRow
+        Rowise = DataInRow, RowMajor = DataInRow
     }
 
     /// <summary>

@@ -14,6 +14,7 @@ namespace BelneLia.EDR.Infrastructure.ErrorReporter
         Critical = Error,
         Info = Information,
         LogOnly = Information,
-        Confirmation = Warning
+        Confirmation = Warning,
+        HyperLink = Error
     }
 }

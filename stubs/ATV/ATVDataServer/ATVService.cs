@@ -17,7 +17,7 @@ namespace ATVDataServer
             WhatIf = 4,
         }
 
-        private readonly Dictionary<string, ATVApp> apps = new Dictionary<string, ATVApp>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, IATVApp> apps = new Dictionary<string, IATVApp>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, ATVUOMCls> units = new Dictionary<string, ATVUOMCls>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, ATVList> lists = new Dictionary<string, ATVList>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, string> texts = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
@@ -41,7 +41,7 @@ namespace ATVDataServer
         /// <summary>The last help topic asked for.</summary>
         public string LastHelpLink { get; private set; }
 
-        public IEnumerable<ATVApp> Apps { get { return apps.Values; } }
+        public Dictionary<string, IATVApp> Apps { get { return apps; } }
 
         /// <summary>Defines the units of a quantity: value in SI = factor * value + offset; the first unit is SI.</summary>
         public void DefineUnits(string quantityType, string[] names, double[] factors, double[] offsets = null)
@@ -74,7 +74,7 @@ namespace ATVDataServer
 
         public IATVApp GetAppByName(string name)
         {
-            ATVApp app;
+            IATVApp app;
             return apps.TryGetValue(name ?? string.Empty, out app) ? app : null;
         }
 

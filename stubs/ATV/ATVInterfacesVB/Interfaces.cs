@@ -211,7 +211,7 @@ namespace ATVInterfacesVB
         int ExcelDropCount { get; set; }
         bool AppTransferring { get; set; }
         bool IsDirty { get; set; }
-        string Filename { get; }
+        string Filename { get; set; }
         string GetFullFileName();
         string VersionPub { get; }
         IATVApp GetAppByName(string name);

@@ -12,5 +12,8 @@ namespace ATVInterfacesVB
         }
 
         public string AppName { get; private set; }
+
+        /// <summary>Whether the run status ends with the run.</summary>
+        public bool CloseStatusForm { get; set; }
     }
 }

@@ -6,7 +6,7 @@ using System.Text.RegularExpressions;
 
 namespace DatabaseManager
 {
-    public class DatabaseHelper2
+    public partial class DatabaseHelper2
     {
         private static readonly DatabaseHelper2 instance = new DatabaseHelper2();
         private readonly DataSet tables = new DataSet("EDR");

@@ -10,6 +10,6 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         Temp,
         Recap,
         ARRAY_LONG = Input,
-        ARRAYSTRING = Input, Inlet = Input, PropertyArray = Input, PhysicalProperty = Input, MultiComponent_Mole = Input
+        ARRAYSTRING = Input, Inlet = Input, PropertyArray = Input, PhysicalProperty = Input, MultiComponent_Mole = Input, Variant = Input, STR = Input, Real = Input
     }
 }

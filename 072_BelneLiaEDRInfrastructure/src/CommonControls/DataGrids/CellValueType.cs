@@ -18,5 +18,6 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         Numeric = szValue,
         String = szValue,
         List = ListValue,
+        Input = szValue, STR_NPS = Text, Double = szValue, HyperLink = Text,
     }
 }

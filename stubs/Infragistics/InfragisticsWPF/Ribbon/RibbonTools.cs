@@ -58,6 +58,9 @@ namespace Infragistics.Windows.Ribbon
     {
         public static readonly DependencyProperty IdProperty = RibbonToolHelper.IdProperty.AddOwner(typeof(RadioButtonTool));
         public static readonly DependencyProperty CaptionProperty = RibbonToolHelper.CaptionProperty.AddOwner(typeof(RadioButtonTool));
+        public static readonly DependencyProperty SmallImageProperty = RibbonToolHelper.SmallImageProperty.AddOwner(typeof(RadioButtonTool));
+
+        public ImageSource SmallImage { get { return (ImageSource)GetValue(SmallImageProperty); } set { SetValue(SmallImageProperty, value); } }
 
         public string Id { get { return (string)GetValue(IdProperty); } set { SetValue(IdProperty, value); } }
         public string Caption { get { return (string)GetValue(CaptionProperty); } set { SetValue(CaptionProperty, value); } }

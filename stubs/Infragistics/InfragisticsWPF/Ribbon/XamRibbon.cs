@@ -29,6 +29,10 @@ namespace Infragistics.Windows.Ribbon
         public static RibbonToolSizingMode GetMaximumSize(DependencyObject d) => (RibbonToolSizingMode)d.GetValue(MaximumSizeProperty);
 
         public static void SetMaximumSize(DependencyObject d, RibbonToolSizingMode value) => d.SetValue(MaximumSizeProperty, value);
+
+        public static readonly DependencyProperty MinimumSizeProperty = DependencyProperty.RegisterAttached("MinimumSize", typeof(RibbonToolSizingMode), typeof(RibbonGroup), new FrameworkPropertyMetadata(RibbonToolSizingMode.ImageOnly));
+
+        public static void SetMinimumSize(DependencyObject d, RibbonToolSizingMode value) => d.SetValue(MinimumSizeProperty, value);
     }
 
     [System.Windows.Markup.ContentProperty("RibbonGroups")]
