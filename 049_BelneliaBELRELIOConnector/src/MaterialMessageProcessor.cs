@@ -85,7 +85,7 @@ namespace Belnelia.BELRELIO.Connector
                                                                                          typeof(IMaterialDefinition),
                                                                                          externalMaterialDefinition.Name);
 
-            IAliasDefinition alias = (IAliasDefinition)aliases.Find(aliasQuery);
+            Belnelia.BELRELIO.Alias.IAliasDefinition alias = (Belnelia.BELRELIO.Alias.IAliasDefinition)aliases.Find(aliasQuery);
 
             if (alias != null)
             {

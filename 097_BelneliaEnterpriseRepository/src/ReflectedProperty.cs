@@ -96,6 +96,14 @@ namespace Belnelia.Enterprise.Repository
 	[Serializable]
 	public class ReflectedPropertyValue : ReflectedProperty, IReflectedPropertyValue
 	{
+		/// <summary>
+		/// The name as it was asked for.
+		/// </summary>
+		public string RawPropertyName
+		{
+			get { return PropertyName; }
+		}
+
 		private object propertyValue;
 
 		public ReflectedPropertyValue(string propertyName, Type propertyType, bool canRead, bool canWrite, object propertyValue)

@@ -67,6 +67,26 @@ namespace Belnelia.Enterprise.Repository
 		}
 
 		/// <summary>
+		/// DeleteAt that records the change log state and audit information with the change.
+		/// </summary>
+		public virtual ITimespanElement DeleteAt(ITimespanElement origItem, DateTime time, ItemChangeLogState changeLogEntryState, IChangeLogAuditInformation changeLogAuditInfo)
+		{
+			if (origItem == null)
+			{
+				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "DeleteAt", new ArgumentNullException("origItem"));
+			}
+			TimespanElementBuilder builder = CreateTimespanElementBuilder();
+			builder.Copy(origItem);
+			builder.TimeEnd = time;
+			builder.ChangeLogEntryState = changeLogEntryState;
+			builder.ChangeLogAuditInformation = changeLogAuditInfo;
+			ITimespanElement newItem = (ITimespanElement)builder.Create();
+			ReplaceItem(origItem, newItem, true);
+			LogDeleteAt(origItem, newItem, time);
+			return newItem;
+		}
+
+		/// <summary>
 		/// Returns a builder holding a copy of an item that takes effect from a time on.
 		/// </summary>
 		public virtual ITimespanElementBuilder ModifyAt(ITimespanElement origItem, DateTime time)

@@ -149,6 +149,39 @@ namespace Belnelia.BELRELIO.Services
 			return null;
 		}
 
+		/// <summary>
+		/// Writes the values into the definition's builder (made from the item when there is none yet) and marks it
+		/// Modified, so CommitChanges saves it. Value names may carry the leading '!' that GetValues takes.
+		/// </summary>
+		public void SetValues(string stringIdentifier, IPublicValue[] values)
+		{
+			DefinitionHolder holder = null;
+			definitionList.TryGetValue(stringIdentifier, out holder);
+
+			if (holder == null || !holder.ManagedExternally)
+			{
+				IRepositoryItem item = (holder != null) ? holder.RepositoryItem : GetRealDefinition(stringIdentifier);
+				if (item == null)
+					throw new ArgumentException("Definition not found. '" + stringIdentifier + "'");
+
+				holder = new DefinitionHolder(item, true);
+				definitionList[stringIdentifier] = holder;
+			}
+
+			if (holder.RepositoryItemBuilder == null)
+			{
+				holder.RepositoryCollection = repoProvider.GetCollection(holder.RepositoryItem.RepositoryItemType);
+				holder.RepositoryItemBuilder = repoProvider.GetBuilder(holder.RepositoryCollection, holder.RepositoryItem);
+			}
+
+			IReflectedPropertyWriteValue[] writeValues = new IReflectedPropertyWriteValue[values.Length];
+			for (int i = 0; i < values.Length; i++)
+				writeValues[i] = new ReflectedPropertyWriteValue(values[i].Name.TrimStart('!'), values[i].RawValue, null);
+
+			((RepositoryItemBuilder)holder.RepositoryItemBuilder).ReflectedWrite(writeValues);
+			holder.Modified = true;
+		}
+
 		private IRepositoryItem GetRealDefinition(string stringIdentifier)
 		{
 			object value = repoProvider.ParseIdentifier(stringIdentifier);

@@ -214,7 +214,7 @@ namespace Belnelia.BELRELIO.Services
 			string propertyName = null;
 			string propertyIdent = "";
 
-			stringFormat = ReflectedAccessUtils.ExtractIdentifier(identifier, out names, out subident, out propertyName);
+			stringFormat = ReflectedAccessUtils.ExtractIdentifier(identifier, ref names, ref subident, ref propertyName);
 
 			if (subident != null && subident.Length > 0)
 			{

@@ -402,6 +402,133 @@ namespace Belnelia.BELRELIO.Services {
 			ModifyWithRetry(itemsToModify, changeLogAuditInfo, true, username);
 		}
 
+        /// <summary>
+        /// Adds each item to the collection its CollectionIdentifier names, with its values written through the
+        /// item builder, and returns the new items' identifiers in the order given.
+        /// </summary>
+        public string[] Add(IItemAdd[] itemsToAdd, IChangeLogAuditInformation changeLogAuditInfo) {
+            VerifyWsOpen();
+            if (itemsToAdd == null) {
+                return null;
+            }
+
+            string[] result = new string[itemsToAdd.Length];
+            Hashtable repos = new Hashtable();
+            lock (changeLock) {
+                for (int i = 0; i < itemsToAdd.Length; i++) {
+                    object repo = null;
+                    object collection = null;
+                    object repoItem = null;
+                    DateTime timeAt = TimeFormater.TruncateTime(itemsToAdd[i].Timestamp);
+                    ParseIdentifier(repos, itemsToAdd[i].CollectionIdentifier, timeAt, ref repo, ref collection, ref repoItem);
+                    if (!(collection is IGenericRepositoryItemCollection)) {
+                        throw new System.InvalidOperationException("Collection Not Found. '" + itemsToAdd[i].CollectionIdentifier + "'");
+                    }
+
+                    IRepositoryItemBuilder builder = ((IRepositoryItemCollection)collection).CreateBuilder();
+                    builder.CreateIdentity();
+                    TimespanElementBuilder timespanBuilder = builder as TimespanElementBuilder;
+                    if (timespanBuilder != null) {
+                        timespanBuilder.TimeBegin = timeAt;
+                        timespanBuilder.ChangeLogAuditInformation = changeLogAuditInfo;
+                    }
+                    ((RepositoryItemBuilder)builder).ReflectedWrite(CreateWriteValues(itemsToAdd[i].ItemValues, null));
+                    IRepositoryItem newItem = (IRepositoryItem)builder.Create();
+                    ((IGenericRepositoryItemCollection)collection).Add(newItem);
+                    result[i] = newItem.CreateIdentifier().ToString();
+                }
+
+                foreach (IRepository repository in repos.Values) {
+                    repository.Update();
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Applies the changes; when an item was replaced by someone else between the read and the write, the
+        /// items are read again and the changes applied once more (retry), else the error passes on.
+        /// </summary>
+        private void ModifyWithRetry(IItemChange[] itemsToModify, IChangeLogAuditInformation changeLogAuditInfo, bool retry, string username) {
+            try {
+                ModifyItems(itemsToModify, changeLogAuditInfo, username);
+            }
+            catch (ReplaceMismatchException exc) {
+                if (!retry) {
+                    throw;
+                }
+                diagnosticLog.Info("Modify retried after a replace mismatch: " + exc.Message);
+                ModifyWithRetry(itemsToModify, changeLogAuditInfo, false, username);
+            }
+        }
+
+        private void ModifyItems(IItemChange[] itemsToModify, IChangeLogAuditInformation changeLogAuditInfo, string username) {
+            VerifyWsOpen();
+            if (itemsToModify == null) {
+                return;
+            }
+
+            Hashtable repos = new Hashtable();
+            bool securityEnabled = CheckSecurityEnabled();
+            lock (changeLock) {
+                foreach (IItemChange change in itemsToModify) {
+                    object repo = null;
+                    object collection = null;
+                    object repoItem = null;
+                    DateTime timeAt = TimeFormater.TruncateTime(change.Timestamp);
+                    object item = ParseIdentifier(repos, change.InstanceIdentifier, timeAt, ref repo, ref collection, ref repoItem);
+                    if (item == null) {
+                        throw new System.ArgumentException("Invalid Instance Identifier. '" + change.InstanceIdentifier + "'");
+                    }
+                    if (securityEnabled && !IsSystemAdmin(username)) {
+                        RoleGroupType role = ReadAccessPolicy((IClassedItem)item, username);
+                        if (role != RoleGroupType.Admin && role != RoleGroupType.Write) {
+                            throw new System.ArgumentException("You do not have the rights to modify this object");
+                        }
+                    }
+                    if (!(item is ITimespanElement) || !(collection is IGenericTimespanElementCollection)) {
+                        throw new System.ArgumentException("Invalid Instance Type. '" + change.InstanceIdentifier + "' :: '" + item.GetType().FullName + "'");
+                    }
+
+                    IGenericTimespanElementCollection timespanCollection = (IGenericTimespanElementCollection)collection;
+                    ITimespanElementBuilder builder = timespanCollection.ModifyAt((ITimespanElement)item, timeAt);
+                    if (builder is TimespanElementBuilder) {
+                        ((TimespanElementBuilder)builder).ChangeLogAuditInformation = changeLogAuditInfo;
+                    }
+                    ((RepositoryItemBuilder)builder).ReflectedWrite(CreateWriteValues(change.ItemValuesNew, change.ItemValuesValidate));
+                    timespanCollection.Replace((IRepositoryItem)item, (IRepositoryItem)builder.Create());
+                }
+
+                foreach (IRepository repository in repos.Values) {
+                    repository.Update();
+                }
+            }
+        }
+
+        /// <summary>
+        /// One write value per item value (its array when it has one), checked against the validate value of the same name.
+        /// </summary>
+        private static IReflectedPropertyWriteValue[] CreateWriteValues(IItemValue[] values, IItemValue[] validateValues) {
+            if (values == null) {
+                return new IReflectedPropertyWriteValue[0];
+            }
+
+            IReflectedPropertyWriteValue[] result = new IReflectedPropertyWriteValue[values.Length];
+            for (int i = 0; i < values.Length; i++) {
+                object validationValue = null;
+                if (validateValues != null) {
+                    foreach (IItemValue validate in validateValues) {
+                        if (validate != null && validate.Name == values[i].Name) {
+                            validationValue = (validate.ValueArray != null) ? (object)validate.ValueArray : validate.Value;
+                        }
+                    }
+                }
+                object value = (values[i].ValueArray != null) ? (object)values[i].ValueArray : values[i].Value;
+                result[i] = new ReflectedPropertyWriteValue(values[i].Name, value, validationValue);
+            }
+            return result;
+        }
+
         public void Delete(string[] instanceIdentifiers, DateTime[] timestamps, string username = " ") {
             Delete(instanceIdentifiers, timestamps, (IChangeLogAuditInformation)null, username);
         }
@@ -900,7 +1027,7 @@ namespace Belnelia.BELRELIO.Services {
 					IClassAttributeValueBuilder targetAttr = bundle.ClassAttributeValues.Find("Personnel") as IClassAttributeValueBuilder;
 					IClassAttributeValueArrayBuilder arrBuilderControl = (IClassAttributeValueArrayBuilder)targetAttr;
 					int ind = 0;
-					foreach (PersonnelDefinition user in personrepo.PersonnelDefinitions)
+					foreach (IPersonnelDefinition user in personrepo.PersonnelDefinitions)
 					{
 						if (user.FullDomainUserName.ToLower() == username.ToLower())
 						{
@@ -1031,7 +1158,7 @@ namespace Belnelia.BELRELIO.Services {
             IEquipmentRepository equipRepo = (IEquipmentRepository)euipRepo.GetRepository(null) as IEquipmentRepository;
             if (EquipmentOnlyFlag == false)
             {
-                foreach (PersonnelDefinition user in personnelRepo.PersonnelDefinitions)
+                foreach (IPersonnelDefinition user in personnelRepo.PersonnelDefinitions)
                 {
                     if (user.FullDomainUserName.ToLower() == username.ToLower())
                     {
@@ -1168,7 +1295,7 @@ namespace Belnelia.BELRELIO.Services {
                     }
                     foreach (IGenericItem soloRole in roleGroups)
                     {
-                        GenericItem role = (GenericItem)soloRole;
+                        IGenericItem role = soloRole;
                         if (role.ItemCategory.CategoryName == AdminRole)
                         {
                             itemType = RoleGroupType.Admin;
@@ -3599,7 +3726,7 @@ namespace Belnelia.BELRELIO.Services {
                                     aliasItemSet.OdmItemIdentifier = odmItem.CreateIdentifier();
 
                                     // Check for implicit aliases first
-                                    IAliasDefinition aliasDef = aliasResolver.LookupAliasDefinitionForIdentifier(aliasItemSet.OdmItemIdentifier);
+                                    Belnelia.BELRELIO.Alias.IAliasDefinition aliasDef = aliasResolver.LookupAliasDefinitionForIdentifier(aliasItemSet.OdmItemIdentifier);
                                     if (aliasDef != null) {
                                         IAliasInformation aliasInfo = aliasResolver.GetAliasInformation(aliasDef, dns.ID);
                                         if ((aliasInfo != null) && (aliasInfo.FromDomainNamespaceAliasData.AliasValues.Length > 0)) {
