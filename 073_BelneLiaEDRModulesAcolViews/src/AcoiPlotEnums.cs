@@ -4,7 +4,8 @@ namespace BelneLia.EDR.Modules.AcolViews
     public enum eStream
     {
         Outside = 0,
-        Inside = 1
+        Inside = 1,
+        Tubeside = Inside
     }
 
     /// <summary>How a plot detail averages its values: per tube row or per pass.</summary>

@@ -6,7 +6,6 @@ using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.EDR.Modules.GeneralScreens;
-using BelneLia.EDR.Modules.GeneralScreens.GenPlot;
 using ATVInterfacesVB;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;

@@ -142,6 +142,7 @@ namespace BelneLia.Visualisation.Controls.Plot
         Real = Number,
         RealValues = Number,
         Textual = TextLabel,
+        Linear = Number,
     }
 
     /// <summary>
@@ -160,6 +161,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         Y2 = 0x08,
         Z = 0x10,
         Z2 = 0x20,
+        MajorDataAxis = X,
+        MinorDataAxis = Y,
 
         /// <summary>
         /// XMask, YMask and ZMask are the bitwise ORs of each axis pair (0x01|0x02, 0x04|0x08,

@@ -16,7 +16,7 @@ namespace BelneLia.EDR.Modules.Common
     /// picked design the path item and reruns the case. An application gives the result variables
     /// (<see cref="_Variables"/>, comma separated), their group headings (<see cref="_GridHeading"/>) and the grid.
     /// </summary>
-    public abstract class OptimizationPathViewModelBase : FormTabViewModelBase
+    public abstract class OptimizationPathViewModelBase : FixedReportViewModel
     {
         protected string _FirstRatioVariable;
         protected string _SecondRatioVariable;

@@ -6,9 +6,22 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
     /// <summary>
     /// String-keyed store of arbitrary values, with a caller-supplied default for missing keys.
     /// </summary>
-    public class EDRPropertyBag
+    public class EDRPropertyBag : System.Collections.IEnumerable
     {
         #region Methods
+        /// <summary>
+        /// Collection-initializer form of WriteProperty.
+        /// </summary>
+        public void Add(string key, object value)
+        {
+            WriteProperty(key, value);
+        }
+
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            return m_sdProperties.GetEnumerator();
+        }
+
         /// <summary>
         /// Adds the key or overwrites it, so the last write wins.
         /// </summary>

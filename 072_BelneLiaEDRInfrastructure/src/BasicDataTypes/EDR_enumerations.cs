@@ -56,7 +56,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         DataInRow,
         Vertical = DataInColumn,
         Horizontal = DataInRow,
-        Rowise = DataInRow, RowMajor = DataInRow
+        Rowise = DataInRow, RowMajor = DataInRow, RowWise = DataInRow, Columnwise = DataInColumn
     }
 
     /// <summary>

@@ -183,6 +183,15 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
         }
 
         /// <summary>
+        /// Registers the control for completeness reporting to the given tab.
+        /// </summary>
+        public void RegisterTabCompleteness(FormTabViewModelBase tab)
+        {
+            TabViewModel = tab;
+            RegisterTabCompleteness();
+        }
+
+        /// <summary>
         /// Reloads the options from the engine and shows the stored one.
         /// </summary>
         public void Refresh()

@@ -186,6 +186,15 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
         }
 
         /// <summary>
+        /// Registers the control for completeness reporting to the given tab.
+        /// </summary>
+        public void RegisterTabCompleteness(FormTabViewModelBase tab)
+        {
+            TabViewModel = tab;
+            RegisterTabCompleteness();
+        }
+
+        /// <summary>
         /// From now on the tab of the control is told whether the control's input is complete.
         /// </summary>
         public void RegisterTabCompleteness()

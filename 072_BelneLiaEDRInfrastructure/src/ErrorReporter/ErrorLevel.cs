@@ -15,6 +15,7 @@ namespace BelneLia.EDR.Infrastructure.ErrorReporter
         Info = Information,
         LogOnly = Information,
         Confirmation = Warning,
-        HyperLink = Error
+        HyperLink = Error,
+        High = Error
     }
 }

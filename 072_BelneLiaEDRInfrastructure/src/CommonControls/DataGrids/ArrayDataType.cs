@@ -10,6 +10,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         Temp,
         Recap,
         ARRAY_LONG = Input,
-        ARRAYSTRING = Input, Inlet = Input, PropertyArray = Input, PhysicalProperty = Input, MultiComponent_Mole = Input, Variant = Input, STR = Input, Real = Input
+        ARRAYSTRING = Input, Inlet = Input, PropertyArray = Input, PhysicalProperty = Input, MultiComponent_Mole = Input, Variant = Input, STR = Input, Real = Input,
+        INPUT = Input, InputOnly = Input, InputEditableByRow = Input, AllRows = Input, Numeric = Input, Double = Input, FLOAT64 = Input, ShortArray = Input, General = Input, Output = Result
     }
 }

@@ -19,5 +19,6 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         String = szValue,
         List = ListValue,
         Input = szValue, STR_NPS = Text, Double = szValue, HyperLink = Text,
+        TEXT = Text, STRING = szValue, PickList = ListValue, DropDown = ListValue, Combo = ListValue, CheckBoxList = CheckBox,
     }
 }
