@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using static Module1;
 
 namespace BelneLia.LanroVex.UnmanagedWrapper;
 
