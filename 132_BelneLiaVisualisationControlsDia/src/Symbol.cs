@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media;
-using BelneLia.Visualisation.Controls.DiagramEditor.Commands;
 using BelneLia.Visualisation.Controls.DiagramEditor.Anchors;
 using BelneLia.Visualisation.Controls.DiagramEditor.ElementServices;
 using BelneLia.Visualisation.Controls.DiagramEditor.Overlays;
@@ -13,7 +12,6 @@ using BelneLia.Visualisation.Controls.Support;
 using BelneLia.Visualisation.Controls.DiagramEditor.WpfSilverlightSupport;
 using BelneLia.Visualisation.Controls.DiagramEditor.Designers;
 using BelneLia.Visualisation.Controls.DiagramEditor.Helpers;
-using BelneLia.Visualisation.Controls.DiagramEditor.Serializer;
 using BelneLia.Visualisation.Controls.DiagramEditor.Transaction;
 
 namespace BelneLia.Visualisation.Controls.DiagramEditor

@@ -468,7 +468,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Helpers
         /// <param name="line">line object.</param>
         /// <param name="rect">Rect object.</param>
         /// <returns>true if a line is intersected a Rect, otherwise false.</returns>
-        internal static bool IsIntersected(Line line, Rect rect)
+        internal static bool IsIntersected(this Line line, Rect rect)
         {
             if (line == null)
             {
@@ -571,7 +571,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Helpers
         /// <param name="p">Point object.</param>
         /// <param name="q">Point object.</param>
         /// <returns>distance value of two Points.</returns>
-        public static double EuclideanDistance(Point p, Point q)
+        public static double EuclideanDistance(this Point p, Point q)
         {
             if (double.IsNaN(p.X) || double.IsNaN(p.Y))
             {
@@ -928,7 +928,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Helpers
         /// <param name="p">First point to compare.</param>
         /// <param name="q">Second point to compare.</param>
         /// <returns>true in case if points are equal, otherwise - false.</returns>
-        public static bool AreRoughlyEqual(Point p, Point q)
+        public static bool AreRoughlyEqual(this Point p, Point q)
         {
             return AreRoughlyEqual(p.X, q.X) && AreRoughlyEqual(p.Y, q.Y);
         }

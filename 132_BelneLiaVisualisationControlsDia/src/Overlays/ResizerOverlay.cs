@@ -5,7 +5,6 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using Media = System.Windows.Media;
-using BelneLia.Visualisation.Controls.DiagramEditor.Widgets;
 
 using BelneLia.Visualisation.Controls.DiagramEditor.ElementServices;
 using BelneLia.Visualisation.Controls.DiagramEditor.Transaction;
