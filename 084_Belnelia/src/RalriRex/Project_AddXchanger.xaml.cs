@@ -1,7 +1,7 @@
 using Belnelia.EnergyAnalysis.ClassLibrary;
 using Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
 using Belnelia.EnergyAnalysis.UserInterface;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using System;
 using System.Collections.Generic;

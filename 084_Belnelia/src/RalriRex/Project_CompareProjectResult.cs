@@ -13,7 +13,7 @@ namespace RalriRex
     using Belnelia.EnergyAnalysis.UserInterface;
     using Infragistics.Windows.DataPresenter;
     using Microsoft.Practices.Unity;
-    using PrismPractiseMMControls;
+    using BelneLia.LanroVex.MMControls;
 
     /// <summary>
     /// Interaction logic for Project_CompareProjectResult.xaml

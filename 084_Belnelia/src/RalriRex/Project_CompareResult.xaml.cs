@@ -2,7 +2,7 @@ using Belnelia.EnergyAnalysis.ClassLibrary;
 using Belnelia.EnergyAnalysis.ClassLibrary.Converts;
 using Belnelia.EnergyAnalysis.UserInterface;
 using Microsoft.Practices.Unity;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

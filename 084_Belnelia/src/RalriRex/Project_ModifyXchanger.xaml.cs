@@ -7,7 +7,6 @@ using System.Windows;
 using Belnelia.EnergyAnalysis.ClassLibrary;
 using Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
 using Belnelia.EnergyAnalysis.UserInterface;
-using Belnelia.EnergyAnalysis.UserInterface.ViewModels;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Infragistics.Windows.DataPresenter.Events;

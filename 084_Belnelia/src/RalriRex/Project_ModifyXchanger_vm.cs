@@ -16,7 +16,7 @@ namespace RalriRex
     /// View model for the modify-exchanger page. The enabled flag is static, so it is shared by
     /// every instance.
     /// </summary>
-    class Project_ModifyXchanger_vm : PrismPractiseMMControls.MMViewModel
+    class Project_ModifyXchanger_vm : BelneLia.LanroVex.MMControls.MMViewModel
     {
         static bool _isUpdateEnabled = false;
         public string ConstraintsTableTitle

@@ -22,7 +22,7 @@ namespace RalriRex
     using Microsoft.Practices.Composite.Presentation.Events;
     using Microsoft.Practices.Unity;
 
-    using PrismPractiseMMControls;
+    using BelneLia.LanroVex.MMControls;
 
     /// <summary>
     /// Representing User Interface logic of the Relocate Heat Exchanger Page

@@ -18,6 +18,9 @@ namespace RalriRex
     using Infragistics.Windows.DataPresenter.Events;
     using Infragistics.Windows.Editors;
     using Infragistics.Windows.Editors.Events;
+    using EditModeStartingEventArgs = Infragistics.Windows.Editors.Events.EditModeStartingEventArgs;
+    using EditModeEndingEventArgs = Infragistics.Windows.Editors.Events.EditModeEndingEventArgs;
+    using EditModeStartedEventArgs = Infragistics.Windows.DataPresenter.Events.EditModeStartedEventArgs;
     using Microsoft.Practices.Composite.Events;
     using Microsoft.Practices.Composite.Presentation.Commands;
     using Microsoft.Practices.Unity;
@@ -28,7 +31,7 @@ namespace RalriRex
     /// <summary>
     /// Interaction logic for Project_SavingPotentials.xaml
     /// </summary>
-    public partial class Project_SavingPotentials : PrismPractiseMMControls.MMTabPage, IPersistent
+    public partial class Project_SavingPotentials : BelneLia.LanroVex.MMControls.MMTabPage, IPersistent
     {
 
         #region Dependency properties

@@ -4,25 +4,20 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
 using System.Reflection;
-using Belnelia.EnergyAnalysis.DataAccessLib;
 using Belnelia.EnergyAnalysis.UserInterface;
 using Belnelia.EnergyAnalysis.UserInterface.ItemPages;
 using Microsoft.Practices.Composite.Events;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Composite.Regions;
 using Microsoft.Practices.Unity;
-using Microsoft.Practices.ServiceLocation;
 using System.Windows.Threading;
 using System.Xml.XPath;
 using Infragistics.Windows.DataPresenter;
 using Belnelia.EnergyAnalysis.ClassLibrary;
 using Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
-using Belnelia.EnergyAnalysis.ClassLibrary.DataAccessLib;
-using Belnelia.EnergyAnalysis.ClassLibrary.Analysis;
 using Belnelia.EnergyAnalysis.ClassLibrary.Converts;
-using Belnelia.EnergyAnalysis.ClassLibrary.Events;
 using System.Text.RegularExpressions;
 
 

@@ -2,9 +2,8 @@ using System;
 using System.Collections.ObjectModel;
 using Belnelia.EnergyAnalysis.ClassLibrary;
 using System.Windows.Controls;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using Microsoft.Practices.Unity;
-using Belnelia.EnergyAnalysis.UserInterface.Launchers;
 
 namespace RalriRex {
     /// <summary>

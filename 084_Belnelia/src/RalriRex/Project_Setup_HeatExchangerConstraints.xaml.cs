@@ -3,16 +3,14 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using Microsoft.Practices.Unity;
 
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
-using Belnelia.EnergyAnalysis.ClassLibrary.BLL.EnumTypes;
-using Belnelia.EnergyAnalysis.ClassLibrary.DAL.Translators;
+using BelneLia.Visualisation.CommonShell;
 
 namespace RalriRex
 {
     /// <summary>
     /// Interaction logic for Project_Setup_HeatExchangerConstraints.xaml
     /// </summary>
-    public partial class Project_Setup_HeatExchangerConstraints : PrismPractiseMMControls.MMTabPage
+    public partial class Project_Setup_HeatExchangerConstraints : BelneLia.LanroVex.MMControls.MMTabPage
     {
         #region Constructors
         public Project_Setup_HeatExchangerConstraints() : base()

@@ -19,7 +19,7 @@ using Infragistics.Windows.Editors;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 
 namespace RalriRex
 {

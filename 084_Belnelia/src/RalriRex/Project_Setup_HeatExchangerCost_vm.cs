@@ -13,7 +13,7 @@ using Belnelia.EnergyAnalysis.UserInterface;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 
 #endregion //
 

@@ -14,7 +14,7 @@ using Belnelia.EnergyAnalysis.ClassLibrary.Converts;
 using Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
 using Belnelia.EnergyAnalysis.UserInterface;
 using Belnelia.EnergyAnalysis.UserInterface.ApplicationWrapper;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using Microsoft.Practices.Unity;

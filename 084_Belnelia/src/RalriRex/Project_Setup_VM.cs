@@ -12,7 +12,7 @@ using Belnelia.EnergyAnalysis.ClassLibrary.Converts;
 using Belnelia.EnergyAnalysis.UserInterface.ApplicationWrapper;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Composite.Presentation.Commands;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 
 namespace RalriRex
 {

@@ -10,7 +10,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using DataEngine = Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
 
 namespace RalriRex

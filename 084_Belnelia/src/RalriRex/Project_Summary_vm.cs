@@ -12,15 +12,12 @@ using DATARECORD = Infragistics.Windows.DataPresenter.DataRecord;
 using Expander = Infragistics.Windows.Editors.XamExpandablePane;
 using EXPANDERPRESENTATIONMODE = Infragistics.Windows.Editors.ExpandablePanePresentationMode;
 using Microsoft.Practices.Composite.Presentation.Events;
-using Microsoft.Practices.ServiceLocation;
 using System.Windows.Threading;
 using System.Globalization;
-using Belnelia.EnergyAnalysis.DataAccessLib;
 using Belnelia.EnergyAnalysis.UserInterface;
 using Belnelia.EnergyAnalysis.UserInterface.ItemPages;
 using Belnelia.EnergyAnalysis.ClassLibrary;
 using Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
-using Belnelia.EnergyAnalysis.ClassLibrary.Analysis;
 using Belnelia.EnergyAnalysis.ClassLibrary.Converts;
 
 namespace RalriRex
@@ -29,7 +26,7 @@ namespace RalriRex
     /// View model for the project summary panel. The three cached totals start at zero and keep
     /// their last values until Update loads a new scenario.
     /// </summary>
-    class Project_Summary_vm : PrismPractiseMMControls.MMViewModel
+    class Project_Summary_vm : BelneLia.LanroVex.MMControls.MMViewModel
     {
         double _newArea = 0.0;
         double _capitalCost = 0.0;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Controls;
 using System.ComponentModel;
-using Belnelia.EnergyAnalysis.UserInterface.Launchers;
 
 namespace RalriRex
 {

@@ -1,5 +1,5 @@
 using System.Windows;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 
 
 namespace RalriRex

@@ -9,7 +9,7 @@ namespace Infragistics.Windows.DataPresenter
             set { if (Cell != null) Cell.IsActive = value; }
         }
 
-        public bool IsInEditMode
+        public override bool IsInEditMode
         {
             get { return Cell != null && Cell.IsInEditMode; }
         }

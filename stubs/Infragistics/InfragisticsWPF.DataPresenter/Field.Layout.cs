@@ -227,7 +227,8 @@ namespace Infragistics.Windows.DataPresenter
     public class FieldSortDescription
     {
         public Field Field { get; set; }
-        public string FieldName { get { return Field != null ? Field.Name : null; } }
+        private string _fieldName;
+        public string FieldName { get { return Field != null ? Field.Name : _fieldName; } set { _fieldName = value; } }
         public ListSortDirection Direction { get; set; }
     }
 }

@@ -72,7 +72,6 @@ namespace Infragistics.Windows.DataPresenter
 
         internal override FieldSettings ResolvedSettings { get { return Settings; } }
 
-        public Visibility Visibility { get; set; }
 
         public FieldLength Width { get; set; }
 

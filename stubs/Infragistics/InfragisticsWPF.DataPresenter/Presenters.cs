@@ -4,7 +4,7 @@ using System.Windows.Controls;
 
 namespace Infragistics.Windows.DataPresenter
 {
-    public partial class CellValuePresenter : ContentControl
+    public partial class CellValuePresenter : Infragistics.Windows.Editors.ValuePresenter
     {
         public Field Field { get; set; }
 

@@ -130,6 +130,7 @@ namespace Infragistics.Windows.DataPresenter
         internal void StartEditMode()
         {
             IsInEditMode = true;
+            Record.DataPresenter.RaiseEditModeStarted(this);
         }
 
         private PropertyInfo GetProperty()

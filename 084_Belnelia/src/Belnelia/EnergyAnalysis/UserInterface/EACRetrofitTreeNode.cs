@@ -4,7 +4,7 @@ using BelneLia.Visualisation.CommonShell;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using System;
 using System.Linq;
 using System.Collections.Generic;

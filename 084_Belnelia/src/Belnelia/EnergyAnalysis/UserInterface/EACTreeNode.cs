@@ -5,7 +5,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Microsoft.Practices.Unity;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using Microsoft.Practices.Composite.Events;
 using System.Text.RegularExpressions;
 using EACConst = Belnelia.EnergyAnalysis.ClassLibrary.Constants;

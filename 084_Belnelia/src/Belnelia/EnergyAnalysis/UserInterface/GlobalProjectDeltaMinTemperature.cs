@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Belnelia.EnergyAnalysis.ClassLibrary;
 using Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
-using Belnelia.EnergyAnalysis.Common;
 using Microsoft.Practices.Unity;
 
 namespace Belnelia.EnergyAnalysis.UserInterface

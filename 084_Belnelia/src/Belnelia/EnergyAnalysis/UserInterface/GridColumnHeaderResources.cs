@@ -4,11 +4,7 @@ using Microsoft.Practices.Unity;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
-using BelneLia.Data;
-using Belnelia.EnergyAnalysis.DataAccess;
-using Belnelia.EnergyAnalysis.BusinessObjects;
 using BelneLia.LanroVex.MMControls.Plotting;
-using SWConfigurationServices1;
 using System.ServiceModel.Description;
 using System.ServiceModel.Web;
 using System.ServiceModel;
@@ -17,7 +13,6 @@ using OxyPlot;
 using OxyPlot.Series;
 using OxyPlot.Axes;
 using BelneLia.ActivationDashboard.Infrastructure;
-using BelneLia.CydaRa.CxsViewModelDataAccess;
 using System.Linq.Expressions;
 
 namespace Belnelia.EnergyAnalysis.UserInterface

@@ -246,7 +246,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface
         /// </summary>
         static void XamDataGrid_ClipboardCopying(object sender, ClipboardCopyingEventArgs e)
         {
-            var tabPage = Utilities.GetAncestorFromType(sender as DependencyObject, typeof(PrismPractiseMMControls.MMTabPage), true) as PrismPractiseMMControls.MMTabPage;
+            var tabPage = Utilities.GetAncestorFromType(sender as DependencyObject, typeof(BelneLia.LanroVex.MMControls.MMTabPage), true) as BelneLia.LanroVex.MMControls.MMTabPage;
             if (tabPage != null)
             {
                 tabPage.OnXamDataGridClipboardCopying(sender, e);

@@ -2,7 +2,7 @@ using Belnelia.EnergyAnalysis.ClassLibrary;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using BelneLia.ActivationDashboard.Infrastructure.Contracts;
 using System;
 using System.Collections;
@@ -14,7 +14,7 @@ using System.Threading;
 using System.ComponentModel;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Styles;
+using BelneLia.Visualisation.CommonShell;
 
 namespace Belnelia.EnergyAnalysis.UserInterface
 {

@@ -8,7 +8,6 @@ using Microsoft.Practices.Composite.Presentation.Commands;
 using Microsoft.Practices.Unity;
 using System.Linq;
 using System.Collections.ObjectModel;
-using Belnelia.EnergyAnalysis.Common;
 using Belnelia.EnergyAnalysis.ClassLibrary;
 using System.Globalization;
 using Belnelia.EnergyAnalysis.ClassLibrary.Converts;
@@ -16,9 +15,9 @@ using System.Text.RegularExpressions;
 using Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
 using System.Windows;
 using System.Windows.Input;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Events;
+using BelneLia.Visualisation.CommonShell;
+using BelneLia.LanroVex.MMControls;
 using Microsoft.Practices.Composite.Events;
-using Belnelia.EnergyAnalysisCommon;
 
 namespace Belnelia.EnergyAnalysis.UserInterface
 {

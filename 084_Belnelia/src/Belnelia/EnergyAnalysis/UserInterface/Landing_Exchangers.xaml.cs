@@ -12,9 +12,9 @@ using Belnelia.EnergyAnalysis.ClassLibrary;
 using BelneLia.ActivationDashboard.Infrastructure.Contracts;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using Microsoft.Practices.Unity;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 
-using MessageBox = PrismPractiseMMControls.MMMessageBox;
+using MessageBox = BelneLia.LanroVex.Infrastructure.MMMessageBox;
 using Microsoft.Practices.Composite.Events;
 using Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
 

@@ -11,7 +11,7 @@ using Microsoft.Practices.Unity;
 using Microsoft.Practices.Composite.Events;
 
 using System.ComponentModel;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using Belnelia.EnergyAnalysis.UserInterface;
 using Belnelia.EnergyAnalysis.ClassLibrary;
 using Microsoft.Practices.Composite.Presentation.Events;

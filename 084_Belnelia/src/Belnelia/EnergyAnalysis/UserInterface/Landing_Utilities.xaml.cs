@@ -3,7 +3,7 @@ using Infragistics.Windows.Editors;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -10,7 +10,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface
     /// <summary>
     /// Landing view model with no state of its own; all behaviour comes from MMViewModel.
     /// </summary>
-    class Landing_ViewModel:PrismPractiseMMControls.MMViewModel
+    class Landing_ViewModel:BelneLia.LanroVex.MMControls.MMViewModel
     {
         public Landing_ViewModel()
             : base()

@@ -1,15 +1,14 @@
 using System.Runtime.CompilerServices;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.Visualisation.Common.Presentation;
 
 using Microsoft.Practices.Composite.Modularity;
 using Microsoft.Practices.Unity;
+using Dependency = Microsoft.Practices.Unity.DependencyAttribute;
 using Belnelia.EnergyAnalysis.UserInterface.ApplicationWrapper;
 using Belnelia.EnergyAnalysis.UserInterface;
 using System.Windows.Threading;
 using System.Windows;
 using Belnelia.EnergyAnalysis.ClassLibrary.Converts;
-using Belnelia.EnergyAnalysis.UserInterface.Controls;
 
 namespace Belnelia.EnergyAnalysis.UserInterface
 {

@@ -345,14 +345,14 @@ namespace Belnelia.EnergyAnalysis.UserInterface
                     CreateDefaultTreeView(true);
                     return;
                 }
-                if (!PrismPractiseMMControls.MMViewModelContainer.bIsBackground)
+                if (!BelneLia.LanroVex.MMControls.MMViewModelContainer.bIsBackground)
                 {
                     (SelectedNode ?? Children[0].Children[0]).IsSelected = true;
                 }
                 return;
             }
             EACTreeNode node = FindNode(nodeKey, Children);
-            if (node != null && !PrismPractiseMMControls.MMViewModelContainer.bIsBackground)
+            if (node != null && !BelneLia.LanroVex.MMControls.MMViewModelContainer.bIsBackground)
             {
                 node.IsSelected = false;
                 node.IsSelected = true;

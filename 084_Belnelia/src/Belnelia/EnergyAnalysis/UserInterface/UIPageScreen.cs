@@ -1,7 +1,7 @@
 using BelneLia.LanroVex.MMControls;
 using BelneLia.Visualisation.CommonShell;
 using Microsoft.Practices.Unity;
-using PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

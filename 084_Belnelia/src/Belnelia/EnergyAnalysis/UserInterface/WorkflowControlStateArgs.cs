@@ -10,7 +10,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface
         /// <summary>
         /// Default value is 'WorkflowControl.UnKnow'.
         /// </summary>
-        [DefaultValue(WorkflowControl.UnKnow)]
+        [DefaultValue(WorkflowControl.Unknow)]
         public WorkflowControl ControlType;
         /// <summary>
         /// object.

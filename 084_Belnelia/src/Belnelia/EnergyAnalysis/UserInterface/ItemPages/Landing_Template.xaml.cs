@@ -1,13 +1,13 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using PractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using System.Collections.ObjectModel;
 using Belnelia.EnergyAnalysis.ClassLibrary;
 using Infragistics.Windows.Controls;
 using BelneLia.ActivationDashboard.Infrastructure.Contracts;
-using PrismPractiseMMControls;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
+using BelneLia.LanroVex.MMControls;
+using BelneLia.Visualisation.CommonShell;
 using Microsoft.Practices.Unity;
 
 namespace Belnelia.EnergyAnalysis.UserInterface.ItemPages

@@ -1,4 +1,3 @@
-using Belnelia.EnergyAnalysis.UserInterface.Resources;
 
 namespace Belnelia.EnergyAnalysis.UserInterface.ItemPages
 {

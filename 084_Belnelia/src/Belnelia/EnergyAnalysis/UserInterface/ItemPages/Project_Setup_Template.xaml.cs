@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
-using PractiseMMControls;
+using BelneLia.LanroVex.MMControls;
 using Belnelia.EnergyAnalysis.ClassLibrary;
-using PrismPractiseMMControls;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
+using BelneLia.LanroVex.MMControls;
+using BelneLia.Visualisation.CommonShell;
 using Microsoft.Practices.Unity;
 using RalriRex;
 
