@@ -9,6 +9,7 @@ namespace BelneLia.LanroVex.Infrastructure
     public enum MMMessageBoxButton
     {
         OK = MessageBoxButton.OK,
+        Ok = OK,
         OKCancel = MessageBoxButton.OKCancel,
         AbortRetryIgnore = 2,
         YesNoCancel = MessageBoxButton.YesNoCancel,
@@ -16,7 +17,10 @@ namespace BelneLia.LanroVex.Infrastructure
         RetryCancel = 5,
         YesAllNoAll = 13,
         YesAllNo = 14,
-        YesNoAll = 15
+        YesNoAll = 15,
+        YesNoOther = 16,
+        OtherNo = 17,
+        CancelTryContinue = 18
     }
 
     /// <summary>

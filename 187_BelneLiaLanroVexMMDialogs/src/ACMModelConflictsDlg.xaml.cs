@@ -8,7 +8,6 @@ using BelneLia.LanroVex.Infrastructure;
 using BelneLia.LanroVex.Localization;
 using Microsoft.Practices.Unity;
 using System.Windows.Input;
-using BelneLia.LanroVex.Infrastructure.Messaging;
 
 namespace BelneLia.LanroVex.MMDialogs
 {

@@ -143,7 +143,7 @@ namespace BelneLia.LanroVex.MMDialogs
                         return 0;
 
                     MMMessageBox.Show(TormedorResources.UnknownFormatDoc, MMVersionHelper.MVGetI18nProductNameM(), MMMessageBoxButton.OK,
-                        MMMessageBoxImage.Information, swapActiveAndMainWindow: false, 1, "tormedor.chm", -1);
+                        MMMessageBoxImage.Information, false, 1, "tormedor.chm", -1);
                     break;
                 case "EditPaste":
                     break;
@@ -1412,7 +1412,7 @@ namespace BelneLia.LanroVex.MMDialogs
             // The MMMessageBoxResult is returned as its underlying integer, so the native caller
             // must use the same numbering.
             return (int)MMMessageBox.Show(strMsg, MMVersionHelper.MVGetI18nProductNameM(), mButton,
-                mIcon, swapActiveAndMainWindow: false, 1, "tormedor.chm", -1);
+                mIcon, false, 1, "tormedor.chm", -1);
         }
 
         public int ShowResultsInconsistentDlg()

@@ -14,7 +14,7 @@ namespace BelneLia.LanroVex.MMDialogs
         /// UnDefine skips validation on OK. Other values are passed to IDHelper.ValidateID as their
         /// int value.
         /// </summary>
-        public enum IDType { UnDefine = -1, ID = 0, Prefix = 1, Suffix = 2 };
+        public enum IDType { UnDefine = -1, ID = 0, Prefix = 1, Suffix = 2, PropertyData = 3 };
         private IDType _idtype;
         private bool _bMHeatX;
 

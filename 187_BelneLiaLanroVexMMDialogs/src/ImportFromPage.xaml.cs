@@ -70,12 +70,12 @@ namespace BelneLia.LanroVex.MMDialogs
         {
             if ((Container as EOExportWzd).CppCode.m_nHier != 0)
             {
-                CppCode.m_strPrompt = Localization.WpfMMDialogResources.EoVariableMsg3;
+                CppCode.m_strPrompt = BelneLia.LanroVex.Localization.WpfMMDialogResources.EoVariableMsg3;
                 CppCode.m_nHier = 1;
             }
             else
             {
-                CppCode.m_strPrompt = Localization.WpfMMDialogResources.EoVariableMsg4;
+                CppCode.m_strPrompt = BelneLia.LanroVex.Localization.WpfMMDialogResources.EoVariableMsg4;
                 CppCode.m_nHier = 0;
             }
             CppCode.OnShow();

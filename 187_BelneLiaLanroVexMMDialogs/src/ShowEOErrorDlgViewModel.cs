@@ -58,7 +58,7 @@ namespace BelneLia.LanroVex.MMDialogs
             }
             catch (IOException ex)
             {
-                MMMessageBox.Show(ex.Message, "", MMMessageBoxButton.OK, MMMessageBoxImage.Error, false, MMMessageBoxResult.OK, "tormedor.chm", -1);
+                MMMessageBox.Show(ex.Message, "", MMMessageBoxButton.OK, MMMessageBoxImage.Error, false, (int)MMMessageBoxResult.OK, "tormedor.chm", -1);
                 return false;
             }
             // The temp file is deleted after a successful read but kept when reading fails, since
@@ -112,7 +112,7 @@ namespace BelneLia.LanroVex.MMDialogs
             }
             catch (IOException ex)
             {
-                MMMessageBox.Show(ex.Message, "", MMMessageBoxButton.OK, MMMessageBoxImage.Error, false, MMMessageBoxResult.OK, "tormedor.chm", -1);
+                MMMessageBox.Show(ex.Message, "", MMMessageBoxButton.OK, MMMessageBoxImage.Error, false, (int)MMMessageBoxResult.OK, "tormedor.chm", -1);
                 return false;
             }
             // A non-empty object id is put into the localized title through string.Format.

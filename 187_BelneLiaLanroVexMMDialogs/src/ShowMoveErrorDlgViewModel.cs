@@ -45,7 +45,7 @@ namespace BelneLia.LanroVex.MMDialogs
             }
             catch (IOException ex)
             {
-                MMMessageBox.Show(ex.Message, "", MMMessageBoxButton.OK, MMMessageBoxImage.Error, false, MMMessageBoxResult.OK, "tormedor.chm", -1);
+                MMMessageBox.Show(ex.Message, "", MMMessageBoxButton.OK, MMMessageBoxImage.Error, false, (int)MMMessageBoxResult.OK, "tormedor.chm", -1);
                 return false;
             }
 

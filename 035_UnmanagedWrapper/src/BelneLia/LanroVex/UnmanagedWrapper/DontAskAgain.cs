@@ -3,7 +3,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
     /// <summary>
     /// Has no state or behaviour beyond construction.
     /// </summary>
-    public class DontAskAgain
+    public partial class DontAskAgain
     {
         public DontAskAgain()
         { }

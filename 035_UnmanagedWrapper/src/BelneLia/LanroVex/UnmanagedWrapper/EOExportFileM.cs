@@ -8,7 +8,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
     /// Page model for the wizard's file step, bound by WPF through INotifyPropertyChanged; every
     /// setter raises a change event even when the value is unchanged.
     /// </summary>
-    public class EOExportFileM : INotifyPropertyChanged
+    public partial class EOExportFileM : INotifyPropertyChanged
     {
         private string m_m_strFilename;
 

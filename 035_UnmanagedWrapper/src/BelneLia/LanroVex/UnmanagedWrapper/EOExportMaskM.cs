@@ -7,7 +7,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
     /// Page model holding one checkbox per variable attribute to export; each flag corresponds to a
     /// VMask bit, for example m_maskUpper to VMASK_UPPER.
     /// </summary>
-    public class EOExportMaskM : INotifyPropertyChanged
+    public partial class EOExportMaskM : INotifyPropertyChanged
     {
         private bool m_m_maskAB;
 

@@ -5,7 +5,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
     /// <summary>
     /// Shared state for the export/import wizard; each page keeps a back-reference to it.
     /// </summary>
-    public class EOExportWzdM
+    public partial class EOExportWzdM
     {
         public string m_strObj;
 

@@ -3,6 +3,6 @@ namespace BelneLia.LanroVex.UnmanagedWrapper;
 /// <summary>
 /// Holds no members.
 /// </summary>
-public class IDHelper
+public partial class IDHelper
 {
 }

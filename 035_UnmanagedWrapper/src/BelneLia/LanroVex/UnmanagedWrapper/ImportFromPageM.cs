@@ -9,7 +9,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
     /// Page model for choosing the source of an import: it builds a tree from the wizard's queried
     /// block paths.
     /// </summary>
-    public class ImportFromPageM : INotifyPropertyChanged
+    public partial class ImportFromPageM : INotifyPropertyChanged
     {
         public virtual event PropertyChangedEventHandler PropertyChanged;
 

@@ -4,7 +4,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
     /// The engine's version strings: the internal build number and the suite version (as "V12.2").
     /// A null native string comes back as "".
     /// </summary>
-    public class MMVersionHelper
+    public partial class MMVersionHelper
     {
         public unsafe static string MVGetVersionStringM()
         {

@@ -9,7 +9,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
     /// Static wrappers over the engine's flag queries and setters. Most pass an int straight
     /// through.
     /// </summary>
-    public class MmgSor
+    public partial class MmgSor
     {
         public MmgSor() { }
 

@@ -3,7 +3,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
     /// <summary>
     /// Empty public type with no members.
     /// </summary>
-    public class MoleStructCompressor
+    public partial class MoleStructCompressor
     {
     }
 }
