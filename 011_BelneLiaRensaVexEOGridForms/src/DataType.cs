@@ -19,6 +19,11 @@ namespace BelneLia.RensaVex.EOGridForms
         AcmEqn,
         CustomStreamSummary,
         End,
-        
+        // ACM data kinds, numbered after End so the values above keep their numbers.
+        ACMAssay,
+        ACMComponent,
+        ACMReaction,
+        ACMSet,
+        HyVariable = Variable,
     };
 }

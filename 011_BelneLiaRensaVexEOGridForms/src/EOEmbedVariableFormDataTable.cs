@@ -612,7 +612,7 @@ namespace BelneLia.RensaVex.EOGridForms
             return DataRow.CreateDataCell(cellValue.Value,
                                           cellValue.IsReadOnly,
                                           cellValue.ItemsSource,
-                                          cellValue.IsComboBox ? CellUIType.ComboBoxUI : CellUIType.Default,
+                                          cellValue.IsComboBox ? CellUIType.ComboBox : CellUIType.Unknown,
                                           cellValue,
                                           bkg,
                                           fd.DefaultDataType,

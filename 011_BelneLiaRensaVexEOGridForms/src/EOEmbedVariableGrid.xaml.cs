@@ -70,7 +70,7 @@ namespace BelneLia.RensaVex.EOGridForms
 
         public EOEmbedVariableGrid()
         {
-            ViewModelType = typeof(EOEmbedVariableGridViewModel);
+            ViewModel = new EOEmbedVariableGridViewModel();
             InitializeComponent();
         }
 

@@ -16,6 +16,7 @@ using BelneLia.RensaVex.EOGridData;
 using BelneLia.RensaVex.EOGridForms.Data;
 using BelneLia.RensaVex.Infrastructure;
 using BelneLia.RensaVex.Infrastructure.Events;
+using NavigationGroupKeys = BelneLia.LanroVex.Infrastructure.NavigationGroupKeys;
 
 namespace BelneLia.RensaVex.EOGridForms
 {
@@ -154,7 +155,7 @@ namespace BelneLia.RensaVex.EOGridForms
        void Case_Message(object sender, CxsMessageEventArgs e)
        {
            foreach( CxsMessage message in e.Messages ) {
-               if( message.MessageType == CxsMessageType.Information ) {
+               if( message.MessageType == CxsMessageType.GeneralInformation ) {
                    // Only integration-step information messages refresh the data, and only while
                    // the view is loaded.
                    if (message.Text.StartsWith("Integration step ") && !IsUnloaded) {
@@ -365,7 +366,7 @@ namespace BelneLia.RensaVex.EOGridForms
                }
                foreach ( var column in dataTable.Columns ) {
                   // A row copy takes only visible columns, not the whole table.
-                  if ( column.Visibility == ColumnVisibility.Visible ) {
+                  if ( column.Visibility == Visibility.Visible ) {
                      var eovdc = column as EOVariableDataColumn;
                      if ( eovdc != null ) {
                         var cellValue = rowData[ eovdc.WrapperFieldIndex ];

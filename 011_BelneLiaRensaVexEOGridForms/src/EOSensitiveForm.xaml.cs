@@ -10,7 +10,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Runtime.InteropServices;
-using BelneLia.VisualisationControls.Support.Wpf.Regions.Views;
 
 namespace BelneLia.RensaVex.EOGridForms
 {
@@ -36,7 +35,7 @@ namespace BelneLia.RensaVex.EOGridForms
 
         public EOSensitiveForm()
         {
-            ViewModelType = typeof(EOSensitiveFormViewModel);
+            ViewModel = new EOSensitiveFormViewModel();
             InitializeComponent();
         }
         #region Methods

@@ -7,7 +7,6 @@ using System.Collections.ObjectModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Windows;
-using BelneLia.RensaVex.EOGridData.DataTransfers;
 using Microsoft.Practices.Unity;
 using BelneLia.RensaVex.Infrastructure.Events;
 using Microsoft.Practices.Composite.Events;

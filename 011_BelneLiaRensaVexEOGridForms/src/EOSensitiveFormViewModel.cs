@@ -1,18 +1,13 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.RensaVex.EOGridData;
-using BelneLia.RensaVex.EOGridData.Core;
 using BelneLia.RensaVex.Infrastructure;
 using BelneLia.Engineering.GridControls;
 using BelneLia.Engineering.GridControls.EventArgs;
-using BelneLia.VisualisationControls.Support.Wpf;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using System.Windows.Input;
 using Microsoft.Practices.Unity;
 using BelneLia.RensaVex.Localization;
-using BelneLia.VisualisationControls.Support.Wpf.Regions.Views;
-using BelneLia.LanroVex.SimulationAppCore.Base;
-using BelneLia.RensaVex.Infrastructure.Helpers;
 
 namespace BelneLia.RensaVex.EOGridForms
 {

@@ -16,14 +16,10 @@ using BelneLia.Engineering.GridControls.EventArgs;
 using BelneLia.Engineering.GridControls.Internal;
 using BelneLia.Engineering.GridControls.Layouts;
 using BelneLia.RensaVex.EOGridData;
-using BelneLia.RensaVex.EOGridData.Wrapper;
 using BelneLia.RensaVex.Infrastructure;
 using BelneLia.RensaVex.Infrastructure.Events;
-using BelneLia.RensaVex.Infrastructure.Extension;
-using BelneLia.RensaVex.Infrastructure.Ribbon;
 using BelneLia.RensaVex.Localization;
 using BelneLia.Visualisation.Controls.Support.Commands;
-using BelneLia.Visualisation.Infrastructure;
 
 namespace BelneLia.RensaVex.EOGridForms
 {
@@ -134,7 +130,7 @@ namespace BelneLia.RensaVex.EOGridForms
 
         public EOVariableForm()
         {
-            ViewModelType = typeof(EOVariableFormViewModel);
+            ViewModel = new EOVariableFormViewModel();
             this.InitializeComponent();
         }
 

@@ -3,6 +3,7 @@ using System.Linq;
 using BelneLia.RensaVex.Infrastructure;
 using BelneLia.Engineering.GridControls;
 using BelneLia.RensaVex.EOGridData;
+using CaseFileSettings = BelneLia.LanroVex.Infrastructure.CaseFileSettings;
 using BelneLia.CydaRa.CxsViewModel;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.Composite.Events;
@@ -188,8 +189,8 @@ namespace BelneLia.RensaVex.EOGridForms
                 {
                     return true;
                 }
-                if (table.ParentViewModel.DataType == EOGridData.DataType.AcmVariable ||
-                    table.ParentViewModel.DataType == EOGridData.DataType.HyVariable)
+                if (table.ParentViewModel.DataType == EOGridForms.DataType.AcmVariable ||
+                    table.ParentViewModel.DataType == EOGridForms.DataType.HyVariable)
                 {
                     return true;
                 }
@@ -206,8 +207,8 @@ namespace BelneLia.RensaVex.EOGridForms
                 {
                     return true;
                 }
-                if (table.ParentViewModel.DataType == EOGridData.DataType.AcmVariable ||
-                    table.ParentViewModel.DataType == EOGridData.DataType.HyVariable)
+                if (table.ParentViewModel.DataType == EOGridForms.DataType.AcmVariable ||
+                    table.ParentViewModel.DataType == EOGridForms.DataType.HyVariable)
                 {
                     return true;
                 }
@@ -313,13 +314,13 @@ namespace BelneLia.RensaVex.EOGridForms
     }
 
     /// <summary>
-    /// The event is routed with the BubbledTunnel strategy, set in the constructor.
+    /// The event is routed parents first, then children; set in the constructor.
     /// </summary>
     public class EOVariableFormSettingsSavedEvent : Visualisation.CommonShell.RoutedCompositePresentationEvent<EOVariableFormSettingsSavedEventArgs>
     {
         public EOVariableFormSettingsSavedEvent()
         {
-            this.RoutingStrategy = Visualisation.CommonShell.CompositeEventRoutingStrategy.BubbledTunnel;
+            this.RoutingStrategy = Visualisation.CommonShell.CompositeEventRoutingStrategy.ParentsThenChildren;
         }
     }
 }

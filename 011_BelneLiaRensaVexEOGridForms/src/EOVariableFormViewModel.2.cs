@@ -8,6 +8,7 @@ using BelneLia.RensaVex.EOGridForms.Dialogs;
 using BelneLia.RensaVex.Infrastructure;
 using BelneLia.RensaVex.EOGridData;
 using BelneLia.RensaVex.Infrastructure.Events;
+using NavigationGroupKeys = BelneLia.LanroVex.Infrastructure.NavigationGroupKeys;
 using StyleSheetInfo = BelneLia.RensaVex.EOGridData.StyleSheetInfo;
 using SheetType = BelneLia.RensaVex.EOGridData.SheetType;
 using SheetView = BelneLia.RensaVex.EOGridData.SheetView;
@@ -129,7 +130,7 @@ namespace BelneLia.RensaVex.EOGridForms
     {
       foreach (BelneLia.CydaRa.CxsMessage item in e.Messages)
       {
-        if (item.MessageType == CxsMessageType.RuntimeMessage)
+        if (item.MessageType == CxsMessageType.GeneralInformation)
         {
           // Only runtime messages starting with "Integration step " trigger a refresh, so the
           // grids update once per reported step during a run.

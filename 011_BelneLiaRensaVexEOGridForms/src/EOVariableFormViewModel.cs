@@ -1,21 +1,9 @@
-using BelneLia.RensaVex.Controls;
 using BelneLia.RensaVex.EOGridData;
-using BelneLia.RensaVex.EOGridData.Interfaces;
-using BelneLia.RensaVex.Infrastructure.Contracts;
 using BelneLia.RensaVex.Infrastructure.Events;
 using BelneLia.RensaVex.Localization;
-using BelneLia.RensaVex.RibbonUtilities.Commands;
-using BelneLia.RensaVex.RibbonUtilities.RibbonGalleries;
-using BelneLia.RensaVex.Services.Contracts;
-using BelneLia.RensaVex.Utilities;
-using BelneLia.RensaVex.Utilities.Contracts;
-using BelneLia.RensaVex.Utilities.Dialogs.Contracts;
-using BelneLia.RensaVex.Utilities.Dialogs.CxsViewModels;
-using BelneLia.RensaVex.Utilities.Local;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.Engineering.GridControls;
 using BelneLia.Engineering.GridControls.Layouts;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using Infragistics.Windows.Ribbon;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
@@ -781,14 +769,14 @@ namespace BelneLia.RensaVex.EOGridForms
                 value: cellValue.Value,
                 isReadOnly: cellValue.IsReadOnly,
                 itemsSource: cellValue.ItemsSource,
-                type: cellValue.IsComboBox == true ? CellUIType.ComboBox : CellUIType.Default,
+                editorType: cellValue.IsComboBox == true ? CellUIType.ComboBox : CellUIType.Unknown,
                 tag: cellValue,
                 background: bg,
-                defaultType: fd.DefaultDataType,
+                valueType: fd.DefaultDataType,
                 topRightWarningTooltip: cellValue.TopRightWarningTooltip,
                 bottomRightWarningTooltip: cellValue.BottomRightWarningTooltip,
-                horizontalTextAlignment: null,
-                tooltip: null,
+                contentHorizontalAlignment: null,
+                mask: null,
                 margin: null,
                 foreground: fg);
         }

@@ -41,6 +41,12 @@ namespace BelneLia.RensaVex.Infrastructure
         InputViews,
         OutputViews,
         Object,
-        Status
+        Status,
+        // Names the EO grid forms use for the same three filters.
+        ShowAll = AllViews,
+        ShowInput = InputViews,
+        ShowResult = OutputViews,
+        ShowModifiedOnly = InputViews,
+        ShowUnmodifiedOnly = OutputViews
     }
 }

@@ -36,6 +36,9 @@ namespace BelneLia.RensaVex.Infrastructure
                 .AddModule(typeof(BelneLia.HtmlHelp.HelpIntegration.HtmlHelpIntegrationModule))
                 .AddModule(typeof(BelneLia.RensaVex.Localization.LocalizationModule))
                 .AddModule("BelneLia.RensaVex.SummaryGrid.Screens", "BelneLia.RensaVex.SummaryGrid.Screens.SummaryGridScreensModule, BelneLia.RensaVex.SummaryGrid.Screens")
+                // The EO grid forms register their pages in the MM forms catalog of the MM controls module.
+                .AddModule("BelneLia.LanroVex.MMControls.MMControlsModule", "BelneLia.LanroVex.MMControls.MMControlsModule, BelneLia.LanroVex.MMControls")
+                .AddModule("EOGridFormsModule", "BelneLia.LanroVex.EOGridForms.EOGridFormsModule, BelneLia.RensaVex.EOGridForms", "BelneLia.LanroVex.MMControls.MMControlsModule")
                 // The activation dashboard: its item factory first, then the items that register with it.
                 .AddModule("BelneLia.ActivationDashboard.Infrastructure.Module", typeof(BelneLia.ActivationDashboard.Infrastructure.Module).AssemblyQualifiedName)
                 .AddModule("BelneLia.ActivationDashboard.EdrActivation.Module", typeof(BelneLia.ActivationDashboard.EdrActivation.Module).AssemblyQualifiedName, "BelneLia.ActivationDashboard.Infrastructure.Module");

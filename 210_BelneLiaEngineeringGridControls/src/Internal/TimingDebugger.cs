@@ -6,7 +6,7 @@ namespace BelneLia.Engineering.GridControls.Internal
     /// <summary>
     /// Times nested blocks of work and writes each block's name and duration to the debug output (debug builds only).
     /// </summary>
-    internal static class TimingDebugger
+    public static class TimingDebugger
     {
         [System.ThreadStatic]
         private static Stack<KeyValuePair<string, Stopwatch>> _blocks;

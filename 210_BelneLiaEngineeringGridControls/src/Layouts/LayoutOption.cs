@@ -25,6 +25,25 @@ namespace BelneLia.Engineering.GridControls.Layouts
         Indent = FilterHeaderVisibility,
         VirtualGroup = Selection,
         MiscSettings = ColumnFilter,
-        All = Selection | SortedColumns | FilterHeaderVisibility | ColumnVisibility | ColumnDisplayIndex | ColumnWidth | ColumnFilter
+        // Names the EO grid forms use.
+        ColumnInfo = ColumnVisibility | ColumnDisplayIndex,
+        ColumnWidths = ColumnWidth,
+        ColumnRelativeIndex = ColumnDisplayIndex,
+        ColumnHidden = ColumnVisibility,
+        GroupBy = SortedColumns,
+        SortCriteria = SortedColumns,
+        Filter = FilterHeaderVisibility | ColumnFilter,
+        NavigateOption = Selection,
+        CurrentRows = Selection,
+        ApplyFilterLayout = SortedColumns | FilterHeaderVisibility | ColumnFilter,
+        ApplyStructureLayout = ColumnVisibility | ColumnDisplayIndex | ColumnWidth,
+        // The grid keeps no row layout, and run mode restores no more than the user settings.
+        RowHeight = None,
+        RowHidden = None,
+        RowDetailHeight = None,
+        RowDetailHidden = None,
+        Run = None,
+        All = Selection | SortedColumns | FilterHeaderVisibility | ColumnVisibility | ColumnDisplayIndex | ColumnWidth | ColumnFilter,
+        UserSettings = All
     }
 }
