@@ -124,7 +124,9 @@ namespace BelneLia.Exchange.MarketplaceControlWpf
         DwonloadHistory = 1,
         BrowseHistory = 2,
         SearchResult = 3,
-        Login = 4
+        Login = 4,
+        /// <summary>The query selector of the ribbon's contextual tab.</summary>
+        QuerySelector = 5
     }
 
     /// <summary>

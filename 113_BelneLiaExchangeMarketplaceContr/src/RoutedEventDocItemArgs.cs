@@ -18,7 +18,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf
         public bool IsDownLoadAll { get; set; }
         public Invoker ViewSource { get; set; }
         /// <summary>Set by the handler when the download did not go ahead.</summary>
-        public bool IsCanceled { get; set; }
+        public bool? IsCanceled { get; set; }
     }
 
     /// <summary>
@@ -45,5 +45,9 @@ namespace BelneLia.Exchange.MarketplaceControlWpf
     {
         public LogItemEntity CurrentLogItem { get; set; }
         public bool IsFromLogHistory { get; set; }
+        /// <summary>The list the request comes from.</summary>
+        public object DetailedOwner { get; set; }
+        /// <summary>Manifest component the action is for.</summary>
+        public string CurrentComponent { get; set; }
     }
 }

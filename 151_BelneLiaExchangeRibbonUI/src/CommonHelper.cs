@@ -1,4 +1,5 @@
 using BelneLia.Visualisation.Controls.Support;
+using Infragistics.Windows;
 using Infragistics.Windows.Ribbon;
 using System.Windows;
 

@@ -545,7 +545,7 @@ namespace BelneLia.Exchange.RibbonUI
         {
             foreach (Window win in System.Windows.Application.Current.Windows)
             {
-                Helper.CommonHelper.ActiveExchageTab(win,false);
+                CommonHelper.ActiveExchageTab(win,false);
             }
         }
 
@@ -554,7 +554,7 @@ namespace BelneLia.Exchange.RibbonUI
 
             foreach (Window win in System.Windows.Application.Current.Windows)
             {
-                Helper.CommonHelper.ActiveExchageTab(win, false);
+                CommonHelper.ActiveExchageTab(win, false);
             }
         }
     }

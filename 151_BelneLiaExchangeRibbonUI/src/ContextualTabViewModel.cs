@@ -7,7 +7,6 @@ using BelneLia.Exchange.Launcher;
 using BelneLia.Visualisation.Controls.Support.Commands;
 using BelneLia.Exchange.Downloader;
 using BelneLia.Exchange.DynamicCore;
-using BelneLia.Exchange.SearchServiceClient;
 
 namespace BelneLia.Exchange.RibbonUI
 {

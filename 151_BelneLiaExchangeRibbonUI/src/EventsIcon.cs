@@ -4,7 +4,6 @@ using System.Net.NetworkInformation;
 using BelneLia.Exchange.Downloader;
 using BelneLia.Exchange.DynamicCore;
 using BelneLia.Exchange.Launcher;
-using BelneLia.Exchange.SearchServiceClient;
 
 namespace BelneLia.Exchange.RibbonUI
 {

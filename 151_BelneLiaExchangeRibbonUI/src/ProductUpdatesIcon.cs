@@ -4,7 +4,7 @@ using System.Globalization;
 using BelneLia.Exchange.RibbonUI.Properties;
 using BelneLia.Exchange.Launcher;
 using BelneLia.Exchange.Downloader;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
+using BelneLia.Visualisation.CommonShell;
 
 namespace BelneLia.Exchange.RibbonUI
 {

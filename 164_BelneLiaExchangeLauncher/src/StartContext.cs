@@ -25,7 +25,12 @@ namespace BelneLia.Exchange.Launcher
             eLearningHelpURL,
             SearchHelpURL,
             LookupHelpURL,
-            CheckConnectionWindow
+            CheckConnectionWindow,
+            // Names used by the marketplace control's help links.
+            CheckConnection = CheckConnectionWindow,
+            DoSearch_Normal = eLearningHelpURL,
+            DoSearch_Includegroups = SearchHelpURL,
+            DoSearch_Lookup = LookupHelpURL
         }
         #endregion
 

@@ -18,7 +18,7 @@ namespace BelneLia.AlbeDex.Infrastructure
         /// Binds both ScaleX and ScaleY to the screen's Zoom, so zoom is always uniform; TwoWay
         /// writes scale changes back to Zoom.
         /// </summary>
-        public static void BindScreenZoomToScaleTransform(ScreenContentControl screen)
+        public static void BindScreenZoomToScaleTransform(this ScreenContentControl screen)
         {
             string strErr = string.Empty;
             try

@@ -5,7 +5,6 @@ using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using BelneLia.Visualisation.CommonImages;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.Visualisation.CommonShell.Infrastructure;
 using BelneLia.Visualisation.Controls.Support.Commands;
 using BelneLia.AlbeDex.Infrastructure;
 

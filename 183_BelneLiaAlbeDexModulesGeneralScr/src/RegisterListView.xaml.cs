@@ -9,7 +9,6 @@ using System.IO;
 using System.Windows.Controls.Primitives;
 using System.Windows.Automation.Peers;
 using System.Windows.Automation.Provider;
-using BelneLia.Exchange.MarketplaceControlWpf.Logic;
 using BelneLia.Exchange.MarketplaceControlWpf;
 using BelneLia.Exchange.MarketplaceControlWpf.Screens;
 using BelneLia.Exchange.Launcher;

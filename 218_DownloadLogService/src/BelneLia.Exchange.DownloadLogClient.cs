@@ -1719,6 +1719,10 @@ namespace DownloadLogService {
         /// </summary>
         [System.Runtime.Serialization.EnumMemberAttribute()]
         RelatedFeatures = 12,
+        
+        // Names used by the marketplace control's viewers.
+        Documentset = BrowserView,
+        RichTextViewer = RtfView,
     }
     
     /// <summary>
@@ -1771,6 +1775,10 @@ namespace DownloadLogService {
         /// </summary>
         [System.Runtime.Serialization.EnumMemberAttribute()]
         DownloadKBZip = 6,
+        
+        // Names used by the marketplace control's viewers.
+        View = ViewDocumentation,
+        OpenFromSearch = ViewKBArticle,
     }
     
     /// <summary>
@@ -1799,6 +1807,9 @@ namespace DownloadLogService {
         /// </summary>
         [System.Runtime.Serialization.EnumMemberAttribute()]
         PlaintString = 2,
+        
+        /// <summary>A Base64 form body posted as a data stream.</summary>
+        DataStream = Base64String,
     }
     
     /// <summary>

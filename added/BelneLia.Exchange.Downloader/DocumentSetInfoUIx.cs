@@ -7,7 +7,7 @@ namespace BelneLia.Exchange.Downloader
     /// <summary>
     /// A document set as the marketplace screens show it: the set's info plus what the screens keep about it.
     /// </summary>
-    public partial class DocumentSetInfoUIx : DocumentSetInfo
+    public partial class DocumentSetInfoUIx : DocItem
     {
         public DocumentSetInfoUIx()
         {

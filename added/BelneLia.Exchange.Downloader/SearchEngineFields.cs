@@ -3,7 +3,7 @@ namespace BelneLia.Exchange.Downloader
     /// <summary>The fields of the exchange search index that the marketplace reads, sorts and filters on.</summary>
     public enum SolrFields
     {
-        Author, ContentType, FamilyCode, FamilyName, ForumType, FormularID, GUID, KeyConceptKeywords, Keyword, LiteratureType,
+        Author, Category, ContentType, Date, FamilyCode, FamilyName, ForumType, FormularID, GUID, KeyConceptKeywords, Keyword, LiteratureType,
         MillID, ObjectId, OtherMetaData, Popularity, PRODUCT, PRODUCTVERSION, ProductFamilies, RelativeUrl, Relevance,
         SOLR_SOURCECONTENTTYPE, SourceType, TechnologyField, ToolsType, TrainingType, UploadDate, VendorID
     }

@@ -23,7 +23,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
     /// Interaction logic for BasicWebViewer.xaml
     /// </summary>
     /// 
-    public partial class BasicWebViewer : UserControl, IContentViewer, IUserControlViewState
+    public partial class BasicWebViewer : UserControl, IContentViewer, IUserControlViewState, IViewDetails
     {
         #region Fields
         private string _Videofile;
@@ -107,7 +107,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
             WebView.IsLoadingChangedCallBack = new Action<string, string>(IsLoadingChangedEvent);
 
             //loading...
-            var myLoadAnimation = new MarketplaceControlWpf.Controls.LoadAnimation();
+            var myLoadAnimation = new global::BelneLia.Exchange.MarketplaceControlWpf.Controls.LoadAnimation();
             myLoadAnimation.Height = 150; myLoadAnimation.Width = 200;
             myLoadAnimation.ToolTip = Resource.ResourceLoader.LoadString("Loading") + "...";
             // The web view shows this control while a page loads. The adorner's control below is
@@ -115,7 +115,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
             WebView.SetLoadingControl(myLoadAnimation);
 
             //searching...
-            myLoadAnimation = new MarketplaceControlWpf.Controls.LoadAnimation();
+            myLoadAnimation = new global::BelneLia.Exchange.MarketplaceControlWpf.Controls.LoadAnimation();
             myLoadAnimation.Height = 150; myLoadAnimation.Width = 200;
             myLoadAnimation.ToolTip = Resource.ResourceLoader.LoadString("Message_Searching") + "...";
             _add.LoadingUI = myLoadAnimation;

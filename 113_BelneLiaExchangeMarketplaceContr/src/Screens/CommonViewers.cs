@@ -15,7 +15,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
     /// <summary>
     /// What the viewers share: the action buttons of a document set and the conversions of actions into attachments.
     /// </summary>
-    public class CommonViewers
+    public partial class CommonViewers
     {
         private readonly IViewDetails _Details;
         private readonly Grid _UpperRightGrid;

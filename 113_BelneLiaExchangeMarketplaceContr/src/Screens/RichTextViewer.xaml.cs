@@ -26,7 +26,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
     /// <summary>
     /// RichTextViewer.xaml 的交互逻辑
     /// </summary>
-    public partial class RichTextViewer : System.Windows.Controls.UserControl, IContentViewer
+    public partial class RichTextViewer : System.Windows.Controls.UserControl, IContentViewer, IViewDetails
     {
         #region fields
         private Dictionary<string, object> _dicViewStateList;

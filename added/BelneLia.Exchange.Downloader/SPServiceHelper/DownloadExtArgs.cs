@@ -1,7 +1,9 @@
 using System;
 
-namespace BelneLia.Exchange.Downloader.SPServiceHelper
+namespace BelneLia.Exchange.Downloader
 {
+    public static partial class SPServiceHelper
+    {
     /// <summary>
     /// Progress of a document set download; a TotalFileCount of 0 marks the connecting step.
     /// </summary>
@@ -14,4 +16,5 @@ namespace BelneLia.Exchange.Downloader.SPServiceHelper
         public int CurrentDownloadingFileNumber { get; set; }
         public long CurrentDownloadedFileSize { get; set; }
     }
+}
 }

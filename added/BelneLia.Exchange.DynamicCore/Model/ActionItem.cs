@@ -19,7 +19,7 @@ namespace BelneLia.Exchange.DynamicCore.Model
         public enum DataSourceType
         {
             HTFS, KB, KnowledgeBase, KnowledgeBaseOnline, PlantView, ProMan, EntityAttachment, ServerCustomizedPath, URLAction,
-            knowledgeBase = KnowledgeBase
+            knowledgeBase = KnowledgeBase, KnowledgeBase_Attachment
         }
 
         /// <summary>
@@ -42,9 +42,12 @@ namespace BelneLia.Exchange.DynamicCore.Model
         public string UniqueID { get; set; }
         public string DisplayName { get; set; }
         public string ToolTip { get; set; }
-        public Image Image32x32 { get; set; }
+        public Bitmap Image32x32 { get; set; }
+        public Bitmap Image16x16 { get; set; }
         public ActionBehavior Behavior { get; set; }
         public ActionControl ControlType { get; set; }
+        /// <summary>Place of the action in its list.</summary>
+        public int Order { get; set; }
         /// <summary>The document set the action works on.</summary>
         public DocumentSetInfo Info { get; set; }
         public AttachmentFileItem SelectedAttachedFile { get; set; }

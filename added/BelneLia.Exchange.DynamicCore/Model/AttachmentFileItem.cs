@@ -20,6 +20,9 @@ namespace BelneLia.Exchange.DynamicCore.Model
         public string GarnishedContentType { get; set; }
         /// <summary>True when the host application runs the file itself.</summary>
         public bool IsMainLaunchFileRunByHost { get; set; }
+        /// <summary>Id of the file in the system it comes from (e.g. a training course) and its rank there.</summary>
+        public string ExternalID { get; set; }
+        public string Rank { get; set; }
 
         public string WriteXml()
         {

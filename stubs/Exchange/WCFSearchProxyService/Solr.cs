@@ -33,7 +33,7 @@ namespace WCFSearchProxyService.Solr
 namespace WCFSearchProxyService.Solr.Results
 {
     /// <summary>A search answer: the page of hits and the total.</summary>
-    public class SolrResponse
+    public partial class SolrResponse
     {
         public int TotalResults { get; set; }
         public int Start { get; set; }

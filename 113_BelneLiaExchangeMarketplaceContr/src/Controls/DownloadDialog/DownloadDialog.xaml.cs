@@ -422,7 +422,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DownloadDialog
         private void RenameFiles(string localFolderPath, ref ObservableCollection<ListFile> displayList)
         {
             // special logic to handle local ExchangeCreation naming of files
-            string manifestPath = localFolderPath + Path.DirectorySeparatorChar + BelneLia.Exchange.DynamicCore.Manifest.MANIFEST_FILENAME;
+            string manifestPath = localFolderPath + Path.DirectorySeparatorChar + BelneLia.Exchange.Downloader.Manifest.MANIFEST_FILENAME;
             if (File.Exists(manifestPath))
             {
                 Manifest manifest = ManifestHelper.ParseManifest(manifestPath);

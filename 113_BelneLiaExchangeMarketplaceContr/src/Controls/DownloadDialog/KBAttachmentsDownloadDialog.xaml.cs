@@ -15,7 +15,7 @@ using BelneLia.Exchange.DynamicCore;
 using System.IO;
 using BelneLia.Exchange.Launcher;
 using BelneLia.Exchange.WinClientAuthenticationUtil;
-using BelneLia.Exchange.Downloader.SPServiceHelper;
+using static BelneLia.Exchange.Downloader.SPServiceHelper;
 using BelneLia.Exchange.MarketplaceControlWpf.InternalImpl;
 using System.Security;
 using System.Windows.Threading;
@@ -830,7 +830,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DownloadDialog
                 string InfoLoggingActionString = ResourceLoader.LoadString("Error");
                 string InfoLoggingStatusString = ResourceLoader.LoadString("Error_UpdateRemote");
 
-                ManifestXml = new Exchange.DynamicCore.Manifest();
+                ManifestXml = new Exchange.Downloader.Manifest();
                 if(!this._IsDownLoadZip)
                 {
 

@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
+using BelneLia.Exchange.Downloader;
 using BelneLia.Exchange.Resource;
 using BelneLia.Exchange.WinClientAuthenticationUtil;
 using WCFSearchProxyService;

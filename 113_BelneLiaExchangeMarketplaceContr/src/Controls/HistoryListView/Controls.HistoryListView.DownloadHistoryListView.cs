@@ -633,7 +633,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.HistoryListView
                     // for one. In that case the launcher action does not run.
                     if (selectedFile == null && docInfo.ContentTypeDynamicSet.LaunchAction.ViewInNewTabPara.ViewPurpose == ViewPurpose.NeedNewTab)
                     {
-                        var eventArgs = new BelneLia.Exchange.MarketplaceControlWpf.Launcher.RoutedEventDownloadLBExtArgs();
+                        var eventArgs = new BelneLia.Exchange.MarketplaceControlWpf.RoutedEventDownloadLBExtArgs();
                         eventArgs.CurrentFileInfo = docInfo;
                         eventArgs.DetailsControl = null;
                         eventArgs.AttachedDocumentItem = CommonViewers.CopyFileItemToDocumentItem(docInfo.GetViewArticleAction(), null, docInfo);

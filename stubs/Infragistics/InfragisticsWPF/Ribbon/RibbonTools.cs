@@ -146,7 +146,7 @@ namespace Infragistics.Windows.Ribbon
     {
     }
 
-    public class XamRibbonScreenTip : ToolTip
+    public partial class XamRibbonScreenTip : ToolTip
     {
         public static readonly DependencyProperty HeaderProperty = DependencyProperty.Register("Header", typeof(object), typeof(XamRibbonScreenTip));
 

@@ -36,7 +36,7 @@ namespace Infragistics.Windows.Ribbon
     }
 
     [System.Windows.Markup.ContentProperty("RibbonGroups")]
-    public class RibbonTabItem : TabItem
+    public partial class RibbonTabItem : TabItem
     {
         public ObservableCollection<RibbonGroup> RibbonGroups { get; } = new ObservableCollection<RibbonGroup>();
     }
@@ -77,7 +77,7 @@ namespace Infragistics.Windows.Ribbon
     {
     }
 
-    public class XamRibbon : Control
+    public partial class XamRibbon : Control
     {
         public static readonly DependencyProperty IsMinimizedProperty = DependencyProperty.Register("IsMinimized", typeof(bool), typeof(XamRibbon), new FrameworkPropertyMetadata(false));
         public static readonly DependencyProperty ThemeProperty = DependencyProperty.Register("Theme", typeof(string), typeof(XamRibbon), new FrameworkPropertyMetadata(null));
