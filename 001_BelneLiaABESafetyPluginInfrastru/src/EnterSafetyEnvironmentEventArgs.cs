@@ -13,5 +13,9 @@ namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
         {
             AdbTop = adbTop;
         }
+
+        public Guid InstanceId { get; set; }
+        public int WorkListIndex { get; set; }
+        public int CaseId { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using BelneLia.Adb.Acs;
 
 namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
 {
@@ -25,5 +26,9 @@ namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
             _reliefScenarioRecord = reliefScenarioRecord;
             _ownerSystemRecord = ownerSystemRecord;
         }
+
+        public AcsSeReliefScenario CalculatedScenario => ReliefScenarioRecord as AcsSeReliefScenario;
+        public AcsSePressureProtectionRequirement OwnerSystem => OwnerSystemRecord as AcsSePressureProtectionRequirement;
+        public AcsSeBaseModel CalculationResult { get; set; }
     }
 }

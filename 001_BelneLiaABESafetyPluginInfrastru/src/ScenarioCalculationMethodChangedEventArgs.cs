@@ -1,4 +1,5 @@
 using System;
+using BelneLia.Adb.Acs;
 
 namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
 {
@@ -26,5 +27,8 @@ namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
             _reliefScenarioRecord = reliefScenarioRecord;
             _ownerSystemRecord = ownerSystemRecord;
         }
+
+        public AcsSeReliefScenario ScenarioRecord => ReliefScenarioRecord as AcsSeReliefScenario;
+        public AcsSePressureProtectionRequirement OwnerSystem => OwnerSystemRecord as AcsSePressureProtectionRequirement;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using BelneLia.Adb.Acs;
 
 namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
 {
@@ -9,5 +10,9 @@ namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
     public class SizingCaseChangedEventArgs : EventArgs
     {
         public object PrdSystemRecord { get; set; }
+
+        public AcsSePressureProtectionRequirement OwnerSystem => PrdSystemRecord as AcsSePressureProtectionRequirement;
+        public AcsSePressureProtectionRequirement SubOwnerSystem { get; set; }
+        public AcsSeBaseModel SelectedScenario { get; set; }
     }
 }

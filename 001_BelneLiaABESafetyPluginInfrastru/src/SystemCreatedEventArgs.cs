@@ -17,5 +17,8 @@ namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
         {
             _newSystemRecord = newSystemRecord;
         }
+
+        public object CreatedSystemRecord => NewSystemRecord;
+        public object Owner { get; set; }
     }
 }

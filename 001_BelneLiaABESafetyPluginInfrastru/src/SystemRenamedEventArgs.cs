@@ -1,4 +1,5 @@
 using System;
+using BelneLia.Adb.Acs;
 
 namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
 {
@@ -25,5 +26,9 @@ namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
             _systemRecord = systemRecord;
             _oldSystemName = oldSystemName;
         }
+
+        public AcsSeBaseModel RenamedSystemRecord => SystemRecord as AcsSeBaseModel;
+        public AcsSeBaseModel OriginalSystemRecord { get; set; }
+        public object Owner { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using BelneLia.Adb.Acs;
 
 namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
 {
@@ -17,5 +18,9 @@ namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
         {
             _tankRecord = tankRecord;
         }
+
+        public AcsSeStorageTank Tank => TankRecord as AcsSeStorageTank;
+        public AcsSeBaseModel CalculationResults { get; set; }
+        public AcsSePressureProtectionRequirement OwnerSystem { get; set; }
     }
 }

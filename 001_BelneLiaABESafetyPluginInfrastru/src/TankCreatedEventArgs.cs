@@ -17,5 +17,7 @@ namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
         {
             _newTankRecord = newTankRecord;
         }
+
+        public object CreatedTankRecord => NewTankRecord;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using BelneLia.Adb.Acs;
 
 namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
 {
@@ -25,5 +26,9 @@ namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
             _tankRecord = tankRecord;
             _oldTankName = oldTankName;
         }
+
+        public AcsSeBaseModel RenamedTankRecord => TankRecord as AcsSeBaseModel;
+        public AcsSeBaseModel OriginalTankRecord { get; set; }
+        public object Owner { get; set; }
     }
 }

@@ -53,6 +53,6 @@ namespace BelneLia.Visualisation.CommonShell
         Ancestors = Parents,
         OriginatorAndAncestors = ChildrenThenParents,
         Descendants = AllTopDown,
-        Siblings = AllTopDown,
+        Siblings = AllTopDown, BroadcastToHierarchy = AllTopDown
     }
 }

@@ -43,5 +43,7 @@ namespace BelneLia.Visualisation.CommonShell
         Primary = TabbedDocument,
         Default = TabbedDocument,
         NewTab = TabbedDocument,
+        SizeToContent = FloatingOnly,
+        Floating = DockableFloating, Float = DockableFloating
     }
 }

@@ -22,5 +22,8 @@ namespace BelneLia.Visualisation.CommonShell
         ForceCreateNew = None,
         Always = AllWindows,
         UpdateExisting = AllWindows,
+        Replace = AllWindows,
+        TabNamesMatch = AllWindows,
+        CreateNew = None, CreateNewScreen = None, Open = AllWindows, Reuse = AllWindows, ReuseIfAvailable = AllWindows, ShowTabInActiveWindow = CurrentWindow
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BelneLia.Adb.Acs;
-using BelneLia.DataQuery.Acs;
 
 namespace BelneLia.ABE.SafetyPlugin
 {
@@ -11,13 +10,13 @@ namespace BelneLia.ABE.SafetyPlugin
     /// The argument is checked here, outside the iterator, so a null array throws at the call
     /// rather than on the first enumeration.
     /// </summary>
-    public static IEnumerable<T> AsEnumerable<T, U>(this ReferenceArray<U, T> array) where T : AcsBaseRecord, new()
+    public static IEnumerable<T> AsEnumerable<T, U>(this ReferenceArray<U, T> array) where T : AcsRecord, new()
     {
       if (array == null)
         throw new ArgumentNullException("array");
       return _AsEnumerableImpl(array);
     }
-    private static IEnumerable<T> _AsEnumerableImpl<T, U>(this ReferenceArray<U, T> array) where T : AcsBaseRecord, new()
+    private static IEnumerable<T> _AsEnumerableImpl<T, U>(this ReferenceArray<U, T> array) where T : AcsRecord, new()
     {
       // The length is read once. Elements added during enumeration are not visited.
       int length = array.Length;
@@ -33,7 +32,8 @@ namespace BelneLia.ABE.SafetyPlugin
     public enum ReliefDeviceType
     {
       Psv = 0,
-      RuptureDisk = 1
+      RuptureDisk = 1,
+      Bursting = RuptureDisk
     }
 
     public enum OrificeSizingMethod
@@ -46,7 +46,8 @@ namespace BelneLia.ABE.SafetyPlugin
       Mixed_3 = 5,
       Mixed_Direct = 6,
       KrMethod = 7,
-      NonCertifiedLiquid = 8
+      NonCertifiedLiquid = 8,
+      None = -1
     }
 
     public enum ControlValveSizingSource
@@ -62,7 +63,8 @@ namespace BelneLia.ABE.SafetyPlugin
       Omega = 0,
       Homogeneous = 1,
       SinglePhase = 2,
-      Rigorous = 3
+      Rigorous = 3,
+      None = -1
     }
 
     public enum ReliefLoadCalculationType
@@ -81,7 +83,8 @@ namespace BelneLia.ABE.SafetyPlugin
       FIREWetted = 0,
       FIREUnwetted = 1,
       TwoPhaseRigorous = 2,
-      SinglePhaseRigorous = 3
+      SinglePhaseRigorous = 3,
+      API521 = FIREWetted
     }
   }
 }

@@ -63,12 +63,12 @@ namespace BelneLia.ABE.SafetyPlugin {
       try
       {
         await _ws.ConnectAsync(webSocketUri, cancellationToken);
-        ResponseCommand openChannelResponse = await SendMessageAndReceiveResponseAsync(_ws, new SessionCommand("OpenChannel", "initial", guidAnySessionId), cancellationToken);
+        ResponseCommand openChannelResponse = await ConnectionUtils.SendMessageAndReceiveResponseAsync(_ws, new SessionCommand("OpenChannel", "initial", guidAnySessionId), cancellationToken);
         _channelId = openChannelResponse.ChannelID;
 
         // get the right exchange and route
-        XDocument lookupXml = await SendMessageAndReceiveResponseAsXmlAsync(_ws, new LookupCommand(_channelId), cancellationToken, namespacesOfMessageTypes: null, removeNamespace: false);
-        LookupResultMessage lookupResultMessage = DeserializeAspenMessage<LookupResultMessage>(lookupXml);
+        XDocument lookupXml = await ConnectionUtils.SendMessageAndReceiveResponseAsXmlAsync(_ws, new LookupCommand(_channelId), cancellationToken);
+        LookupResultMessage lookupResultMessage = ConnectionUtils.DeserializeAspenMessage<LookupResultMessage>(lookupXml);
         // Only the first entry whose name matches the configured service is used; later matches
         // are ignored.
         var lookupResult = lookupResultMessage.LookupResult.FirstOrDefault(x => x.name == SystemEnvironment.EnterpriseServerServiceName());
@@ -158,7 +158,7 @@ namespace BelneLia.ABE.SafetyPlugin {
 
       try
       {
-        ResponseCommand response = await ReceiveMessageAsync<ResponseCommand>(_ws, cancellationToken);
+        ResponseCommand response = await ConnectionUtils.ReceiveMessageAsync<ResponseCommand>(_ws, cancellationToken);
         return response.Message;
       }
       catch (OperationCanceledException)

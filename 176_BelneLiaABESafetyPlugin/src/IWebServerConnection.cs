@@ -40,7 +40,8 @@ namespace BelneLia.ABE.SafetyPlugin
     public enum SafetyObjectType
     {
         PrdSystem,
-        Tank
+        Tank,
+        System = PrdSystem
     }
 
     /// <summary>
@@ -58,7 +59,9 @@ namespace BelneLia.ABE.SafetyPlugin
         [System.Xml.Serialization.XmlEnum("3")]
         Checked,
         [System.Xml.Serialization.XmlEnum("4")]
-        Issued
+        Issued,
+        // Creation states of a datasheet the server offers for an object.
+        NotCreated, Null, NotStarted, Started, Pending, Completed, Finished, Confirmed
     }
 
     public enum CurrentStateEnum
@@ -73,6 +76,10 @@ namespace BelneLia.ABE.SafetyPlugin
         RenameInProgress,
         MappingInProgress,
         ConnectInProgress,
-        DisconnectInProgress
+        DisconnectInProgress,
+        Connected = ConnectionOpen,
+        NotConnected = Disconnected,
+        Closed = Disconnected,
+        Uninitialized = NotInSafetyEnvironment
     }
 }

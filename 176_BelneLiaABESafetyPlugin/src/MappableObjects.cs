@@ -30,6 +30,12 @@ namespace BelneLia.ABE.SafetyPlugin
         public string DbName { get; set; } = string.Empty;
         [XmlAttribute]
         public string ClassDisplayName { get; set; } = string.Empty;
+        [XmlAttribute]
+        public string AbeSpecificType { get; set; } = string.Empty;
+
+        // The name the object is known and mapped by.
+        public string Name => DbName;
+        public string NameForMapping => DbName;
     }
 
     public class MappableObjects

@@ -1,7 +1,6 @@
 using BelneLia.ABE.SafetyPlugin.Views;
 using BelneLia.HtmlHelp.HelpInfrastructure;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.Visualisation.CommonShell.Infrastructure;
 using Microsoft.Practices.Composite.Logging;
 using Microsoft.Practices.Composite.Modularity;
 using Microsoft.Practices.Unity;

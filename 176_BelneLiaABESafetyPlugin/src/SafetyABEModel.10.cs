@@ -1,6 +1,3 @@
-using BelneLia.ABE.SafetyPlugin.Enumerations;
-using BelneLia.ABE.SafetyPlugin.Exceptions;
-using BelneLia.ABE.SafetyPlugin.EventArgClasses;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -10,9 +7,7 @@ using System.Threading.Tasks;
 
 using BelneLia.Adb;
 using BelneLia.Adb.Acs;
-using BelneLia.Visualisation.Common.Infrastructure.Wpf.Utilities;
 using Microsoft.Practices.Composite.Events;
-using ConnectionUtils = BelneLia.EquipmentAnalysis.Infrastructure.Communication.Utilities;
 using BelneLia.ABE.SafetyPlugin.Infrastructure.Events;
 using BelneLia.ABE.SafetyPlugin.XmlHelpers;
 using BelneLia.ABE.SafetyPlugin.Views;
@@ -34,7 +29,7 @@ namespace BelneLia.ABE.SafetyPlugin
     /// returns the model to the Disconnected state
     /// </summary>
     /// <param name="newStatus">Custom status text to replace the default "Disconnected" text</param>
-    private async Task _Disconnect(string newStatus)
+    private async Task _Disconnect(string newStatus = null)
     {
       // Guards against re-entry: Disconnect is async void and can be fired again (or by Dispose)
       // while the logout and close awaits are still pending.
@@ -149,7 +144,7 @@ namespace BelneLia.ABE.SafetyPlugin
     private async Task _TransferOneTank(AcsSeStorageTank tank)
     {
       MappingInfo mapInfo;
-      if(!_currentAdsMapping.TryGetValue(((AcsBaseRecord)tank).Record, out mapInfo))
+      if(!_currentAdsMapping.TryGetValue(((AcsRecord)tank).Record, out mapInfo))
       {
         throw new InvalidOperationException($"Attempting to transfer {tank.TankItem.VarValue} but no mapping found.");
       }

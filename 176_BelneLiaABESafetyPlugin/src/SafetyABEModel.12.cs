@@ -1,5 +1,3 @@
-using AdbComInterfaces;
-using BelneLia.ABE.SafetyPlugin.AdsAdapter;
 using BelneLia.ABE.SafetyPlugin.Infrastructure;
 using BelneLia.ABE.SafetyPlugin.Resources;
 using BelneLia.ABE.SafetyPlugin.XmlHelpers;
@@ -156,7 +154,7 @@ namespace BelneLia.ABE.SafetyPlugin
             var candidateMatch = enumeratedMatches.Current;
             if (enumeratedMatches.MoveNext()) // found more datasheet candidates than we anticipated
             {
-                _DisableLiveLink(false, true, Status.MultipleCandidateObjects, null);
+                _DisableLiveLink(false, true, Resources.Status.MultipleCandidateObjects, null);
                 return null;
             }
             return candidateMatch.Id;

@@ -9,20 +9,13 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Net;
 using BelneLia.ABE.SafetyPlugin.Infrastructure.Events;
-using BelneLia.Adb.Adoi;
 using BelneLia.Adb.Acs;
-using BelneLia.Adb.Adoi.ObjectInterface;
 using BelneLia.Adb.Interfaces;
-using BelneLia.Adb.Ube;
 using BelneLia.ABE.SafetyPlugin.XmlHelpers;
-using BelneLia.Visualisation.CommonShell.Wpf;
-using BelneLia.Visualisation.CommonShell.Wpf.Events;
-using BelneLia.Visualisation.Controls.Support.Wpf.Windows;
 using BelneLia.ABE.SafetyPlugin.Resources;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;
-using BelneLia.ABE.SafetyPlugin.Infrastructure.Utilities;
 
 
 namespace BelneLia.ABE.SafetyPlugin
@@ -260,6 +253,13 @@ namespace BelneLia.ABE.SafetyPlugin
             remove { fi -= value; }
         }
 
+        // Handler stores of the events above.
+        private PropertyChangedEventHandler fj;
+        private EventHandler fk;
+        private EventHandler fl;
+        private EventHandler<MappingInfoEventArgs> fh;
+        private EventHandler fi;
+
         /// <summary>
         /// Update mapping for all workspace objects
         /// </summary>
@@ -337,6 +337,11 @@ namespace BelneLia.ABE.SafetyPlugin
             // state notification arrives.
             CurrentState = newState;
         }
+
+        void SetState(CurrentStateEnum newState, string newStatus = null, string newStatusDetail = null) => _SetState(newState, newStatus, newStatusDetail);
+
+        // Shows a new status and detail and keeps the current state.
+        void SetStateNone(string newStatus, string newStatusDetail = null) => _SetState(CurrentState, newStatus, newStatusDetail);
 
         /// <summary>
         /// Maps each value of CurrentStatus enumeration to its corresponding default Status value
@@ -563,7 +568,7 @@ namespace BelneLia.ABE.SafetyPlugin
                 // ... handle workspace selection ...
                 string requestedWorkspace = _availableWorkspaces[e.WorkListIndex];
                 // The create-new entry returns here, before the workspace or the case is changed.
-                if (requestedWorkspace == WorkspaceCollectionExtensions.CreateNew)
+                if (requestedWorkspace == Resources.Ribbon.CreateNew)
                 {
                     return;
                 }
@@ -604,7 +609,7 @@ namespace BelneLia.ABE.SafetyPlugin
                 {
                     // Other failures are logged first, then reported the same way as a
                     // cancellation.
-                    Log.Exception(@"Problem when attempting to open SafetyLink Connection", ex);
+                    Logging.LogExceptionStackTrace(Logging.Logger, ex, @"Problem when attempting to open SafetyLink Connection");
                     _SetState(CurrentStateEnum.NotConnected, Resources.Status.NotConnected, ex.Message);
 
                     MessageBox.Show(ex.Message, Resources.Caption.ConnectionTrouble, MessageBoxButton.OK, MessageBoxImage.Error);

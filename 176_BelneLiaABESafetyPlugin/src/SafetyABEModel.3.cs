@@ -1,12 +1,4 @@
-using AspenDataShareCS;
-using AspenDataShareCS.AsyncQueries;
-using BelneLia.Abe.Services.Aspen.Entities.ADB.PRD;
-using BelneLia.ABE.SafetyPlugin.AdsAdapter;
-using BelneLia.ABE.SafetyPlugin.ConfigurationCleaners;
-using BelneLia.ABE.SafetyPlugin.Helpers;
 using BelneLia.ABE.SafetyPlugin.Infrastructure.Events;
-using BelneLia.ABE.SafetyPlugin.Infrastructure.RibbonTransfer;
-using BelneLia.ABE.SafetyPlugin.Transfer;
 using BelneLia.Adb;
 using BelneLia.Adb.Acs;
 using BelneLia.Adb.Interfaces;
@@ -21,7 +13,6 @@ using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
-using BelneLia.Adb.UnitOps.Interfaces;
 
 namespace BelneLia.ABE.SafetyPlugin
 {
@@ -928,8 +919,6 @@ namespace BelneLia.ABE.SafetyPlugin
     {
       await _Disconnect();
     }
-
-    private async void _DisconnectFireAndForget(string newStatus = null) => await _Disconnect(newStatus).ConfigureAwait(false);
 
     public void Dispose()
     {

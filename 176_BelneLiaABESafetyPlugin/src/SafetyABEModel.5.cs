@@ -8,7 +8,6 @@ using BelneLia.Adb.Acs;
 using BelneLia.Adb.Interfaces;
 using BelneLia.ABE.SafetyPlugin.Infrastructure.Events;
 using BelneLia.ABE.SafetyPlugin.Infrastructure;
-using BelneLia.ABE.SafetyPlugin.Mapping;
 using BelneLia.ABE.SafetyPlugin.Resources;
 
 
@@ -83,7 +82,7 @@ namespace BelneLia.ABE.SafetyPlugin
         {
             PushProcessing(null);
 
-            await _Disconnect();
+            await _Disconnect(reason as string);
 
             PopProcessing();
 
@@ -271,10 +270,10 @@ namespace BelneLia.ABE.SafetyPlugin
                             if (_lastServerSystems.ContainsKey(map.SafetyObjectName))
                             {
                                 CurrentState = oldState;
-                                _DisableLiveLink(EnterSafetyEnvironment: false,
-                                                 keepStatusMessage: true,
-                                                 statusMessageShort: Resources.Status.NewItemNameConflictShort,
-                                                 statusMessageLong: string.Format(Resources.Status.NewItemNameConflict,
+                                _DisableLiveLink(keepDisabled: false,
+                                                 strict: true,
+                                                 newStatus: Resources.Status.NewItemNameConflictShort,
+                                                 newStatusDetail: string.Format(Resources.Status.NewItemNameConflict,
                                                                                   Resources.Status.NewItemSystem,
                                                                                   map.SafetyObjectName));
                                 CanEnableLink = false;
@@ -288,10 +287,10 @@ namespace BelneLia.ABE.SafetyPlugin
                             if (_lastServerTanks.ContainsKey(map.SafetyObjectName))
                             {
                                 CurrentState = oldState;
-                                _DisableLiveLink(EnterSafetyEnvironment: false,
-                                                 keepStatusMessage: true,
-                                                 statusMessageShort: Resources.Status.NewItemNameConflictShort,
-                                                 statusMessageLong: string.Format(Resources.Status.NewItemNameConflict,
+                                _DisableLiveLink(keepDisabled: false,
+                                                 strict: true,
+                                                 newStatus: Resources.Status.NewItemNameConflictShort,
+                                                 newStatusDetail: string.Format(Resources.Status.NewItemNameConflict,
                                                                                   Resources.Status.NewItemTank,
                                                                                   map.SafetyObjectName));
                                 CanEnableLink = false;

@@ -10,7 +10,6 @@ using Microsoft.Practices.Composite.Logging;
 using Microsoft.Practices.Composite.Presentation.Events;
 
 using BelneLia.Adb.Acs;
-using BelneLia.ABE.SafetyPlugin.AdsAdapter;
 using BelneLia.ABE.SafetyPlugin.Infrastructure;
 using BelneLia.ABE.SafetyPlugin.Infrastructure.Events;
 

@@ -1,11 +1,7 @@
 namespace BelneLia.ABE.SafetyPlugin
 {
-    using AdbComInterfaces;
-    using BelneLia.ABE.SafetyPlugin.AdsAdapter;
     using BelneLia.ABE.SafetyPlugin.Resources;
     using BelneLia.ABE.SafetyPlugin.XmlHelpers;
-    using BelneLia.Visualisation.CommonShellWpf.Infrastructure;
-    using BelneLia.Visualisation.CommonShellWpf.Service;
     using Microsoft.Practices.Composite.Logging;
     using Microsoft.Practices.Composite.Presentation.Events;
     using Newtonsoft.Json;

@@ -1,7 +1,6 @@
 using BelneLia.Adb;
 using BelneLia.Adb.Acs;
 using BelneLia.Adb.Interfaces;
-using BelneLia.ABE.SafetyPlugin.AdsAdapter;
 using BelneLia.ABE.SafetyPlugin.Infrastructure;
 using BelneLia.ABE.SafetyPlugin.Infrastructure.Events;
 using BelneLia.HtmlHelp.HelpInfrastructure;
@@ -68,6 +67,18 @@ namespace BelneLia.ABE.SafetyPlugin
 
         // Event signaling that our connection is now open (so the UI can repopulate the workspace combo)
         public event EventHandler ConnectionOpened;
+
+        // Event signaling that the server connection is about to change (entry, or a changed server URL)
+        public event EventHandler ConnectionChanging;
+
+        // Event signaling that the connection was closed
+        public event EventHandler Disconnected;
+
+        // Event signaling that the open workspace is about to be closed
+        public event EventHandler WorkspaceClosing;
+
+        // Event signaling that a mapping made by creating the object on the server was accepted
+        public event EventHandler<MappingInfoEventArgs> MappingChangeAccepted;
 
         #region Current Connection State
 
@@ -376,7 +387,7 @@ namespace BelneLia.ABE.SafetyPlugin
             {
                 // The three collections are replaced only after the await succeeds. If the fetch
                 // throws, the catch nulls them, so later lookups fail until a refresh succeeds.
-                var serverSystems = await _theAdapter.GetAllPrdSystemsAsync();
+                var serverSystems = await _theAdapter.GetAllPrdSystemsAsync(_activeChannel);
                 _lastServerSystems = new Dictionary<string, MappableObject>();
                 _lastServerSystemsByOid = new Dictionary<int, MappableObject>();
                 _lastServerSystemOids = new HashSet<int>();
@@ -410,7 +421,7 @@ namespace BelneLia.ABE.SafetyPlugin
             {
                 // This mirrors _RefreshServerSystemData for tanks, with the same null-on-failure
                 // rule.
-                var serverTanks = await _theAdapter.GetAllStorageTanksAsync();
+                var serverTanks = await _theAdapter.GetAllStorageTanksAsync(_activeChannel);
                 _lastServerTanks = new Dictionary<string, MappableObject>();
                 _lastServerTanksByOid = new Dictionary<int, MappableObject>();
                 _lastServerTankOids = new HashSet<int>();
@@ -538,6 +549,22 @@ namespace BelneLia.ABE.SafetyPlugin
             return true;
         }
 
+        // A new object's name clashes when the server already has an object of that name that is mapped to
+        // another of the case's objects; the user then has to resolve the mapping.
+        private async Task<bool> _IsNewSystemInClash(string systemName)
+        {
+            await _RefreshServerSystemData();
+            return _lastServerSystems.TryGetValue(systemName, out MappableObject sys)
+                && _currentAdsMapping.Values.Any(m => m.SafetyObjectType == SafetyObjectType.PrdSystem && m.WorkspaceObjectId == sys.Id);
+        }
+
+        private async Task<bool> _IsNewTankInClash(string tankName)
+        {
+            await _RefreshServerTankData();
+            return _lastServerTanks.TryGetValue(tankName, out MappableObject tank)
+                && _currentAdsMapping.Values.Any(m => m.SafetyObjectType == SafetyObjectType.Tank && m.WorkspaceObjectId == tank.Id);
+        }
+
         // Help ABE.SP2 with auto-mapping new tanks. See _CanAutoMapNewSystem for general explanation
         // of the problem.
         private async Task<bool> _CanAutoMapNewTank(AcsSeStorageTank tank)
@@ -591,7 +618,7 @@ namespace BelneLia.ABE.SafetyPlugin
 
             if (needsEvent)
             {
-                MappingRemoved?.Invoke(this, new MappingInfoEventArgs(changedMapping));
+                fh?.Invoke(this, new MappingInfoEventArgs(changedMapping));
             }
 
             // Handle a blank or newly created ADS that has no AbeEquipmentTable [ABE-5098]

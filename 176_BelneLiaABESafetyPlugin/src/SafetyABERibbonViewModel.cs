@@ -1,7 +1,4 @@
-using BelneLia.ABE.SafetyPlugin.Capabilities.ServiceInfoService;
-using BelneLia.ABE.SafetyPlugin.Datasheets;
 using BelneLia.ABE.SafetyPlugin.Infrastructure.Events;
-using BelneLia.ABE.SafetyPlugin.Infrastructure.Events.Arguments;
 using BelneLia.ABE.SafetyPlugin.Views;
 using BelneLia.EquipmentAnalysis.Infrastructure.Events;
 using BelneLia.Visualisation.CommonShell;

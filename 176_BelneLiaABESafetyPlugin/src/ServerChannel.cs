@@ -4,7 +4,7 @@ using System.Linq;
 using System.Net.WebSockets;
 using System.Threading;
 using System.Threading.Tasks;
-using BelneLia.ABE.SafetyPlugin.ConnectionUtils;
+using static BelneLia.ABE.SafetyPlugin.ConnectionUtils;
 using BelneLia.ABE.SafetyPlugin.Views;
 using Microsoft.Practices.Composite.Logging;
 using Newtonsoft.Json;

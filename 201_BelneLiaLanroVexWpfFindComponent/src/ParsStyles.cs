@@ -1,6 +1,5 @@
 using BelneLia.LanroVex.Infrastructure;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.LanroVex.WpfFindComponent

@@ -312,6 +312,17 @@ namespace BelneLia.ABE.SafetyPlugin.Views
             public Dictionary<int, AdsData> SeStorageTanks => _seStorageTanks;
             #endregion
 
+            public NodeData(string guid, IEnumerable<object> sePPRs, IEnumerable<object> seStorageTanks)
+            {
+                _guid = guid;
+                _sePPRs = _ToAdsData(sePPRs);
+                _seStorageTanks = _ToAdsData(seStorageTanks);
+            }
+
+            // Keys are the items' positions in the order given.
+            private static Dictionary<int, AdsData> _ToAdsData(IEnumerable<object> items) =>
+                (items ?? Enumerable.Empty<object>()).Select((item, i) => new { item, i }).ToDictionary(x => x.i, x => new AdsData(x.item));
+
             public class AdsData
             {
                 private readonly object _data;

@@ -28,6 +28,9 @@ namespace BelneLia.Adb.Acs
         /// <summary>The record, or null when there is none or it was deleted.</summary>
         public IAdbRecord Record => _record == null || _record.IsDeleted ? null : _record;
 
+        /// <summary>The database that holds the record.</summary>
+        public IAdbTop Top => Record?.Top;
+
         public void Delete() => _record?.Delete();
 
         protected T Get<T>([CallerMemberName] string field = null)

@@ -1,0 +1,8 @@
+using System;
+
+namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
+{
+    public class ClearAllMappingsEventArgs : EventArgs
+    {
+    }
+}
