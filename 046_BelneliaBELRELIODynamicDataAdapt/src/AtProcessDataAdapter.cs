@@ -7,6 +7,7 @@ using Belnelia.BELRELIO.DynamicData;
 
 using BelneLia.ProcessData;
 using BelneLia.ProcessData.Samples;
+using HistoryQuery = BelneLia.ProcessData.HistoryQuery;
 
 using Belnelia.BELRELIO.DynamicDataCache;
 using Belnelia.BELRELIO.DataDefinition;
@@ -1172,7 +1173,7 @@ namespace Belnelia.BELRELIO.DynamicDataAdapters.AtProcessDataAdapter
 				// is uninitialized."
 				ds = sources.Item(connectionName);
 
-                LoggerUtils.Debug(ddLogger_Adapter, null, "Connect", "this.ds.Status = {0}.", ds.StatusString);
+                LoggerUtils.Debug(ddLogger_Adapter, (string)null, "Connect", "this.ds.Status = {0}.", ds.StatusString);
 				
 				// Set only after the lookup succeeds. A failed Connect leaves IsInitialized false
 				// and rethrows the logged exception.

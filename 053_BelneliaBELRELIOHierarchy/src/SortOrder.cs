@@ -38,6 +38,8 @@ namespace Belnelia.BELRELIO.Hierarchy
 		Default = None,
 		Unordered = None,
 		NODE_ID_ASCENDING = None,
+		// The name the tree viewer's designer code (058) uses.
+		Name = ByNodeNameAscending,
 		User = Undefined,
 		NameAscending = ByNodeNameAscending,
 		NODE_NAME_ASCENDING = ByNodeNameAscending,

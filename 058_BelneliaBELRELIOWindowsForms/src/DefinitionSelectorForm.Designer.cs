@@ -11,16 +11,13 @@ namespace Belnelia.BELRELIO.Windows.Forms
     using System.Collections;
     using System.Collections.Specialized;
 
-    using Belnelia.BELRELIO.Help;
     using Belnelia.BELRELIO.Hierarchy;
     using Belnelia.BELRELIO.Services;
-    using Belnelia.BELRELIO.Repository;
-    using Belnelia.BELRELIO.Definition;
-    using Belnelia.BELRELIO.Utilities;
-    using Belnelia.BELRELIO.Enterprise;
     using Belnelia.BELRELIO.Windows.Controls;
     using Belnelia.Enterprise.Workspace;
     using Belnelia.Enterprise.Repository;
+    using Connection = Belnelia.BELRELIO.Windows.Controls.Connection;
+    using ServicesRepositoryItemIdentifier = Belnelia.Enterprise.IIdentifier;
 
     public class DefinitionSelectorForm : System.Windows.Forms.Form
     {

@@ -18,6 +18,8 @@ using Belnelia.Enterprise.Repository;
 using Belnelia.BELRELIO;
 using Belnelia.BELRELIO.DomainNamespace;
 using Belnelia.BELRELIO.Alias;
+using Belnelia.Enterprise.BELRELIO_BulkLoader;
+using IAliasDefinition = Belnelia.BELRELIO.Alias.IAliasDefinition;
 
 #endregion
 
@@ -366,6 +368,30 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 				return domain;
 			}
 			else return domain;
+		}
+
+		/// <summary>
+		/// One row per alias definition of the selected item type; column 0 is the ID that the
+		/// grid handlers read back as the key into currentAliasHashList.
+		/// </summary>
+		private DataSet CreateAliasDefDataset(Hashtable aliasDefinitions)
+		{
+			DataSet defDataSet = new DataSet("AliasDefinitions");
+			DataTable defTable = new DataTable("Definitions");
+			defTable.Columns.Add("ID", typeof(Int32));
+			defTable.Columns.Add("Name");
+			defTable.Columns.Add("AliasCount", typeof(Int32));
+			defDataSet.Tables.Add(defTable);
+
+			foreach(IAliasDefinition aliasDef in aliasDefinitions.Values)
+			{
+				DataRow row = defTable.NewRow();
+				row["ID"] = aliasDef.ID;
+				row["Name"] = aliasDef.Name;
+				row["AliasCount"] = aliasDef.Aliases == null ? 0 : aliasDef.Aliases.Length;
+				defTable.Rows.Add(row);
+			}
+			return defDataSet;
 		}
 
 		private DataSet CreateAliasValuesDataset(Belnelia.BELRELIO.Alias.IAliasDefinition aliasDef)

@@ -10,6 +10,8 @@ using Belnelia.Enterprise.Workspace;
 using Belnelia.Enterprise.Repository;
 
 using Belnelia.BELRELIO.Alias;
+using Belnelia.Enterprise.BELRELIO_BulkLoader;
+using IAliasDefinition = Belnelia.BELRELIO.Alias.IAliasDefinition;
 using Belnelia.BELRELIO.DomainNamespace;
 
 namespace Belnelia.BELRELIO.WorkspaceForms

@@ -7,6 +7,7 @@ using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.BELRELIO.Allocation;
 using Belnelia.Enterprise.Workspace;
+using Belnelia.Enterprise.BELRELIO_BulkLoader;
 
 namespace Belnelia.BELRELIO.WorkspaceForms
 {

@@ -7,6 +7,7 @@ using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Workspace;
 using Belnelia.BELRELIO.Attribute;
+using Belnelia.Enterprise.BELRELIO_BulkLoader;
 
 namespace Belnelia.BELRELIO.WorkspaceForms
 {

@@ -322,7 +322,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 			classDefTable.Columns.Add(id);
 			ds.Tables.Add(classDefTable);
 
-			IRepositoryItemCollection classes = ((IRepositoryItemCollection)((IClassRepository)repo).Classes).At(atTime);
+			IRepositoryItemCollectionAt classes = ((IRepositoryItemCollection)((IClassRepository)repo).Classes).At(atTime);
 
 			foreach (IClassDefinition classDef in classes)
 			{

@@ -9,6 +9,7 @@ using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Workspace;
 using Belnelia.Enterprise;
 using Belnelia.BELRELIO.Pricing;
+using Belnelia.Enterprise.BELRELIO_BulkLoader;
 
 namespace Belnelia.BELRELIO.WorkspaceForms
 {
@@ -67,7 +68,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 
 			// This repository is built with no query and is only handed to the name and
 			// description query dialogs. The grid uses queryPriceRepo.
-			priceRepo = priceController.GetRepository(null);
+			priceRepo = (IPriceRepository)priceController.GetRepository(null);
 
 			queryList = new ArrayList();
 
@@ -612,7 +613,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 				{
 					// The queried repository is kept for the time-slice list and the price values
 					// dialog.
-					queryPriceRepo = priceController.GetRepository(query);
+					queryPriceRepo = (IPriceRepository)priceController.GetRepository(query);
 					Belnelia.BELRELIO.Pricing.ICommodityPriceDefinitionCollection commodityPrices = queryPriceRepo.CommodityPrices;
 					DataSet dataset = commodityPrices.GetDataSet(null);
 					BindDataSet(dataset, 0);

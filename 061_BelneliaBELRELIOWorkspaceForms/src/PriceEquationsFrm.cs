@@ -18,6 +18,7 @@ using Belnelia.BELRELIO.DataDefinition;
 using Belnelia.BELRELIO.Allocation;
 using Belnelia.BELRELIO.Pricing;
 using Belnelia.BELRELIO.UOM;
+using Belnelia.Enterprise.BELRELIO_BulkLoader;
 
 
 namespace Belnelia.BELRELIO.WorkspaceForms
@@ -706,7 +707,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 			DateTime timeslice = (DateTime)((ComboBoxDataObject)TimeSliceFld.SelectedItem).Item;
 			if (priceEquRepo !=null)
 			{
-				IRepositoryItemCollection tmp = priceEquRepo.PriceEquations.At(timeslice);
+				IRepositoryItemCollectionAt tmp = priceEquRepo.PriceEquations.At(timeslice);
 				DataSet priceEquDS =  tmp.GetDataSet(null);
 				BindDataSet( priceEquDS, 0 );
 			}

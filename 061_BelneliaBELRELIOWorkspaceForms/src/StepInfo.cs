@@ -16,7 +16,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 		private object[] items;
 		private string currentRefString;
 
-		public StepInfo(string stepName, int stepNumber, int[] ids, string[] selections, object[] items, 
+		public StepInfo(string stepName, int stepNumber, int[] ids, string[] selections, Array items, 
 			string currentRefString)
 		{
 			// Null arrays throw NullReferenceException here, not ArgumentException; equal lengths
@@ -27,7 +27,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 			this.stepName = stepName;
 			this.stepNumber = stepNumber;
 			this.ids = ids;
-			this.items = items;
+			this.items = (object[])items;
 			this.selections = selections;
 			this.currentRefString = currentRefString;
 		}

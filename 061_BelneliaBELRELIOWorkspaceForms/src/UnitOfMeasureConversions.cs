@@ -8,6 +8,7 @@ using Belnelia.Enterprise.Workspace;
 using Belnelia.Enterprise.Repository;
 using Belnelia.BELRELIO.UnitOfMeasure;
 using Belnelia.BELRELIO.UOM;
+using Belnelia.Enterprise.BELRELIO_BulkLoader;
 
 namespace Belnelia.BELRELIO.WorkspaceForms
 {

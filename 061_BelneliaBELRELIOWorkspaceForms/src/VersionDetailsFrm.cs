@@ -135,7 +135,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 
 			foreach (IRepositoryController component in ws.ComponentNameList.Values)
 			{
-				IRepositoryItemCollectionColl itemCollections = component.GetRepository(noQuery).Collections;
+				IRepositoryItemCollection[] itemCollections = component.GetRepository(noQuery).Collections;
 
 				foreach (IRepositoryItemCollection itemCollection in itemCollections)
 				{

@@ -43,6 +43,14 @@ namespace Belnelia.Enterprise.Repository.Constraint
 			get { return property; }
 		}
 
+		/// <summary>
+		/// The name of the constrained property, or null when it is not known.
+		/// </summary>
+		public string PropertyName
+		{
+			get { return property == null ? null : property.Name; }
+		}
+
 		private static IIdentifier CreateIdentifier(IIdentifierFactory identifierFactory, object item)
 		{
 			return (identifierFactory == null || item == null) ? null : identifierFactory.CreateIdentifier(item);

@@ -24,6 +24,7 @@ namespace Belnelia.BELRELIO.Calculation
 		InLine,
 		External,
 		CSharpCode = InLine,
+		CSharp = InLine,
 		Code = InLine,
 		EngineCalcStep = External
 	}

@@ -19,5 +19,6 @@ namespace Belnelia.BELRELIO.Calculation
 	public interface ICalculationDefinitionCollection : IClassedItemCollection
 	{
 		int Count { get; }
+		string GenerateCode(int calculationGroupID);
 	}
 }

@@ -28,6 +28,7 @@ namespace Belnelia.BELRELIO.Calculation
 		MarshalReturn,
 		Output,
 		MarshalInOut,
-		InputOnly = Input
+		InputOnly = Input,
+		Normal = Input
 	}
 }

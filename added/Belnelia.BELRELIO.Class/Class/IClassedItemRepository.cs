@@ -26,5 +26,6 @@ namespace Belnelia.BELRELIO.Class
 		IDataDefinitionCollection FindDataDefinitionCollection(int id);
 		IDataDefinitionCollection[] DataDefinitionCollections { get; }
 		void RequestDataDefinitionCollectionData(bool asyncRequest);
+		void RemoveAllDataDefinitionCollections();
 	}
 }

@@ -32,6 +32,10 @@ namespace Belnelia.BELRELIO.DataDefinition
 		BadConfig,
 		NotFound,
 		InvalidOrMissingDataQuery,
-		ValueNotFound
+		ValueNotFound,
+		Bad = Error,
+		Uncertain,
+		Canceled,
+		Pending
 	}
 }

@@ -18,6 +18,6 @@ namespace Belnelia.BELRELIO.DataDefinition
 {
 	public interface IBrowser
 	{
-
+		IBrowsedItem[] Browse(string filter, int maxItems);
 	}
 }

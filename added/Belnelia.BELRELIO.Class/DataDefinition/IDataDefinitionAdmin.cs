@@ -9,5 +9,6 @@ namespace Belnelia.BELRELIO.DataDefinition
 	{
 		IDataDefinitionCollection Create(string name, string description);
 		void Remove(Guid guid);
+		void Remove(int ID);
 	}
 }

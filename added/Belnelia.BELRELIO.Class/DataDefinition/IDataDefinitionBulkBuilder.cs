@@ -18,6 +18,10 @@ namespace Belnelia.BELRELIO.DataDefinition
 {
 	public interface IDataDefinitionBulkBuilder
 	{
-
+		bool AcceptPartialList { get; set; }
+		IDataValueQuery DataValueQuery { get; set; }
+		int Add(string name, TimeSpan sampleRate, IDataValueQuery dataValueQuery);
+		int Add(IDynamicDefinition dynamicDefinition, TimeSpan sampleRate, IDataValueQuery dataValueQuery, IIdentifier repositoryItemIdentifier);
+		IDataDefinition[] CreateDataDefinitions();
 	}
 }

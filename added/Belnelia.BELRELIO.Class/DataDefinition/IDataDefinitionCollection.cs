@@ -48,6 +48,10 @@ namespace Belnelia.BELRELIO.DataDefinition
 		DateTime NextScheduledRead { get; }
 		void StartUpdate();
 		void StopUpdate();
+		void SuspendUpdate();
+		void ResumeUpdate();
+		IDataValueCollection DataValues(Boolean valuesFromLastUpdateOnly);
+		IBrowser Browser(int dataSourceID);
 		int Remove(IDataDefinition dataDefinition);
 		IDataValueQuery DataValueQuery { get; set; }
 		void Close();

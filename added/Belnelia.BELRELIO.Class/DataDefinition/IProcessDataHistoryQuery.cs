@@ -22,6 +22,16 @@ namespace Belnelia.BELRELIO.DataDefinition
 		bool Outsiders { get; }
 		int MaxPoints { get; }
 		int HistoryType { get; }
+		string FieldName { get; }
+		int Period { get; }
+		int PeriodUnits { get; }
+		int Start { get; }
+		int Method { get; }
+		int Step { get; }
+		int Anchor { get; }
+		bool Stepped { get; }
+		bool Extraplolate { get; }
+		bool DsAdjust { get; }
 		DateTime EndTime { get; }
 	}
 }

@@ -20,6 +20,7 @@ namespace Belnelia.BELRELIO.DynamicData
 	{
 		IRepositoryItem SubDataSource(System.Int32 subDataSourceID);
 		System.Int32 DynamicDataSourceTypeID { get; }
+		Type SourceType { get; }
 		IDataFieldAttributeValue[] DataFieldAttributeValues(System.Int32 communicationTypeID);
 		IDataFieldAttributeValue[] DataFieldAttributeValues(System.Int32 subDataSourceID, System.Int32 communicationTypeID);
 		IDynamicDataCommunicationLayer[] CommunicationLayers { get; }

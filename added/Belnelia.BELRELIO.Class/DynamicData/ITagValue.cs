@@ -18,6 +18,9 @@ namespace Belnelia.BELRELIO.DynamicData
 {
 	public interface ITagValue
 	{
-
+		ITagDefinition TagDefinition { get; }
+		object Value { get; }
+		DateTime ValueTime { get; }
+		void AddErrorMessage(string errorMessage);
 	}
 }

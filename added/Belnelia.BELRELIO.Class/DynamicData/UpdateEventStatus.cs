@@ -19,6 +19,7 @@ namespace Belnelia.BELRELIO.DynamicData
 	public enum UpdateEventStatus
 	{
 		SubscriptionStopped,
-		ValuesReceived
+		ValuesReceived,
+		Success = ValuesReceived
 	}
 }

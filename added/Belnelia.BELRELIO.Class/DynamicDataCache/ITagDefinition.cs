@@ -22,6 +22,9 @@ namespace Belnelia.BELRELIO.DynamicDataCache
 		ISample CurrentSample { get; }
 		IDataValueQuery DataValueQuery { get; }
 		DataValueStatus Status { get; set; }
+		DateTime LastScanTime { get; set; }
+		Type ValueType { get; }
+		IDataFieldAttributeValue Attribute(string attributeName);
 		Int32[] ReferencedExternalKeys { get; }
 		void StoreErrorLogEntry(DateTime time, string source, string errorMessage);
 		void StoreTagSample(DateTime time, QualityType quality, Object sampleValue);

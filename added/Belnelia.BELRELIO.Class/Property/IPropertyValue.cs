@@ -15,6 +15,7 @@ namespace Belnelia.BELRELIO.Property
 	{
 		IPropertyDefinition PropertyDefinition { get; }
 		int PropertyDefinitionID { get; }
+		string Name { get; }
 		object Value { get; }
 		IComparable MaximumValue { get; }
 		IComparable MinimumValue { get; }

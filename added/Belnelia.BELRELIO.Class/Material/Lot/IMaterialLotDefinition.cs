@@ -16,6 +16,8 @@ namespace Belnelia.BELRELIO.Material.Lot
 	{
 		double ActualQuantity { get; }
 		IMaterialSubLotDefinition[] AllMaterialSubLots();
+		IMaterialSubLotDefinition[] MaterialSubLots();
+		double CalculatedQuantity();
 		IEquipmentDefinition LocationEquipment { get; }
 		int LocationEquipmentID { get; }
 		IMaterialDefinition Material { get; }

@@ -21,6 +21,7 @@ namespace Belnelia.BELRELIO.Material.Lot
 		IMaterialLotDefinition MaterialLot { get; }
 		IMaterialSubLotDefinition ParentSubLot { get; }
 		int ParentSubLotID { get; }
+		IMaterialSubLotDefinition[] MaterialSubLots();
 		IQuantityTypeDefinition QuantityType { get; }
 		IMaterialLotStatusDefinition Status { get; }
 		int StatusID { get; }
