@@ -202,7 +202,7 @@ namespace BelneLia.EDR.Infrastructure
         /// <summary>
         /// Records whether a form of the application is enabled and tells the navigation tree.
         /// </summary>
-        public static void UpdateFormEnabledStatus(IATVApp pApp, IEventAggregator eventAggregator, string formName, bool status)
+        public static void UpdateFormEnabledStatus(IATVApp pApp, IEventAggregator eventAggregator, string formName, bool isEnabled)
         {
             if (pApp == null || string.IsNullOrEmpty(formName))
             {
@@ -214,10 +214,10 @@ namespace BelneLia.EDR.Infrastructure
                 FormEnabledStatus.Add(pApp, new Dictionary<string, bool>());
             }
 
-            FormEnabledStatus[pApp][formName] = status;
+            FormEnabledStatus[pApp][formName] = isEnabled;
             if (eventAggregator != null)
             {
-                eventAggregator.GetEvent<UpdateNodeIsEnabledEvent>().Publish(new UpdateNodeIsEnabledEventArgs(formName, status));
+                eventAggregator.GetEvent<UpdateNodeIsEnabledEvent>().Publish(new UpdateNodeIsEnabledEventArgs(formName, isEnabled));
             }
         }
 

@@ -7,6 +7,7 @@ namespace BelneLia.EDR.Infrastructure
     {
         Normal = 0,
         Fill = 1,
+        WithoutGrid = Normal, Diagram = Fill, Advanced = Normal,
         Zone2FillWidth = Fill,
         DesiredWidthStretched = Fill, FullSize = Fill, Large = Fill, PictureTile = Fill, GRID = Fill,
         NotSpecified = Normal, AlwaysShowTabName = Normal, Horizontal = Normal, Vertical = Normal, WrapInScrollViewer = Normal, SimpleKIPlusIcon = Normal, TEXTBOX = Normal, Scrollable = Normal, AlwaysOnScreen = Normal

@@ -263,7 +263,7 @@ namespace BelneLia.EDR.Modules.AcolViews
         /// </summary>
         protected override short GetSize()
         {
-            return App.ResultArrays[ArPrDrTube].GetSize();
+            return (short)App.ResultArrays[ArPrDrTube].GetSize();
         }
 
         /// <summary>

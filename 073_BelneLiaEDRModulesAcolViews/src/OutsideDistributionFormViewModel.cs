@@ -87,7 +87,7 @@ namespace BelneLia.EDR.Modules.AcolViews
             this.SetInitInfo(alogBund);
             // The row count is taken from the buffer size, so any value over 12 has already been
             // capped at this point.
-            alogBund = this._StrBuff.GetSize();
+            alogBund = (short)this._StrBuff.GetSize();
             // When either dimension is zero, no grid is built and the element arrays are left
             // untouched.
             if (alogBund == 0 || acrBund == 0)

@@ -1,12 +1,8 @@
 using Microsoft.Practices.Unity;
-using Ifx;
-using BelneLia.EDR.CalcEngine;
-using IfxInterfaces;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.Settings;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using ATVInterfacesVB;

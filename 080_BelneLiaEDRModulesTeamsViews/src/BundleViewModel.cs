@@ -1,5 +1,4 @@
 using BelneLia.EDR.Infrastructure;
-using IfxInterfaces;
 using Microsoft.Practices.Unity;
 using ATVInterfacesVB;
 

@@ -1,7 +1,6 @@
 using System;
 using BelneLia.EDR.Infrastructure;
 using System.ComponentModel.Composition;
-using BelneLia.EDR.Modules.Teams.GUI;
 
 namespace BelneLia.EDR.Modules.TeamsViews
 {

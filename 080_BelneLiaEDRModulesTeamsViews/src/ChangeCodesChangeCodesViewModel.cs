@@ -3,7 +3,6 @@ using BelneLia.EDR.Infrastructure;
 using Microsoft.Practices.Unity;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using ATVUtilityWPF;
 
 namespace BelneLia.EDR.Modules.TeamsViews
 {

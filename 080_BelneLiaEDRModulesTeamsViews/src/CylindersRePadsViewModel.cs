@@ -4,7 +4,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Components.Configuration;
-using BelneLia.EDR.Modules.TeamsViews.Pipe;
 using ATVInterfacesVB;
 
 namespace BelneLia.EDR.Modules.TeamsViews

@@ -49,14 +49,14 @@ namespace BelneLia.EDR.Modules.TeamsViews
             #region DesignLoads
             try
             {
-                EDRPropertyBag propBag = new EDRPropertyBag();
-                propBag.WriteProperty("TabViewModel", this);
-                propBag.WriteProperty("Variable", "DesignLoads");
-                propBag.WriteProperty("ElementInArray", 0);
-                propBag.WriteProperty("CaptionVisibility", CBCaptionStyle.VisibilityRight);
+                EDRPropertyBag comboBag = new EDRPropertyBag();
+                comboBag.WriteProperty("TabViewModel", this);
+                comboBag.WriteProperty("Variable", "DesignLoads");
+                comboBag.WriteProperty("ElementInArray", 0);
+                comboBag.WriteProperty("CaptionVisibility", CBCaptionStyle.VisibilityRight);
                 // ImageHeight 0 gives the combo box no image area.
-                propBag.WriteProperty("ImageHeight", 0);
-                this.DesignLoads = EDRComboBoxViewModel.GetEDRComboBoxViewModel(pApp, propBag);
+                comboBag.WriteProperty("ImageHeight", 0);
+                this.DesignLoads = EDRComboBoxViewModel.GetEDRComboBoxViewModel(pApp, comboBag);
             }
             catch
             { }

@@ -5,10 +5,8 @@ using ATVInterfacesVB;
 
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.CellValueValidation;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.CommonViewModel.Validators;
 using BelneLia.EDR.Infrastructure.Events;
 
 using Microsoft.Practices.Composite.Presentation.Events;

@@ -4,7 +4,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.Events.NavigationTreeEvents;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.CellValueValidation;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 
 using ATVInterfacesVB;

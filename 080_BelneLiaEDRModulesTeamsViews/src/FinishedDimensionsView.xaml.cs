@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using ATVInterfacesVB;
+using CommonViewModel = BelneLia.EDR.Infrastructure.CommonViewModel;
 
 namespace BelneLia.EDR.Modules.TeamsViews
 {

@@ -6,6 +6,7 @@ using System.Windows;
 using System.Collections.Generic;
 using System;
 using ATVInterfacesVB;
+using CommonViewModel = BelneLia.EDR.Infrastructure.CommonViewModel;
 
 namespace BelneLia.EDR.Modules.TeamsViews
 {

@@ -1,7 +1,6 @@
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.Composite.Events;
 using System.Collections.Generic;
 using System.Windows;
 

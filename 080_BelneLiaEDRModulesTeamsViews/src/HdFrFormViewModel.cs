@@ -1,7 +1,5 @@
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Infrastructure.CommonDataInterface;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.Composite.Events;
 using System;
 using System.Windows;
 using TeamsViewsLocalization = BelneLia.EDR.Resources.Localization.TeamsViews;

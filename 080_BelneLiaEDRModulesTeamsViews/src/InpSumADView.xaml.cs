@@ -2,7 +2,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Infrastructure.ViewModelInterface;
 using BelneLia.EDR.Resources;
 using ATVInterfacesVB;
 using System;

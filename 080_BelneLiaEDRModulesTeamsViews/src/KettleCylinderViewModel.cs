@@ -3,13 +3,9 @@ using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using System.Collections.Generic;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.EDRDocument;
 using System.Windows;
 using BelneLia.EDR.Infrastructure.Commands;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.InterfacesVB;
-using BelneLia.EDR.InterfacesVB.TagDefinitions;
-using BelneLia.EDR.Infrastructure.UndoRedo;
 
 namespace BelneLia.EDR.Modules.TeamsViews
 {

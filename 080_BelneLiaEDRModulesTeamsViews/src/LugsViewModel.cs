@@ -3,8 +3,6 @@ using BelneLia.EDR.Infrastructure;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.Services;
-using BelneLia.EDR.Modules.Interfaces;
 
 namespace BelneLia.EDR.Modules.TeamsViews
 {

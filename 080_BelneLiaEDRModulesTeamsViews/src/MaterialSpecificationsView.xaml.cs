@@ -3,7 +3,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using System.Windows.Controls;
-using BelneLia.EDR.Infrastructure.CommonControls.DBGridLookupDialogs;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using System.Windows.Markup;
 

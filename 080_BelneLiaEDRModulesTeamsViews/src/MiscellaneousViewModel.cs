@@ -3,9 +3,6 @@ using BelneLia.EDR.Infrastructure.Events;
 using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.EDRCommon;
-using BelneLia.EDR.Infrastructure.Extentions;
-using BelneLia.EDR.Infrastructure.EngineInterface;
 
 namespace BelneLia.EDR.Modules.TeamsViews
 {

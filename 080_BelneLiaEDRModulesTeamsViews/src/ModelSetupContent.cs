@@ -1,5 +1,4 @@
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.Ribbon;
 using BelneLia.EDR.Resources;
 using Infragistics.Windows.Ribbon;
 using Infragistics.Windows.Controls;

@@ -1,5 +1,4 @@
 using BelneLia.EDR.Infrastructure;
-using FIN = BelneLia.EDR.Infrastructure.DictionaryResources;
 
 namespace BelneLia.EDR.Modules.TeamsViews
 {

@@ -1,6 +1,5 @@
 using BelneLia.EDR.Infrastructure;
 using System.Windows.Controls;
-using FIN = BelneLia.EDR.Infrastructure.DictionaryResources;
 using BelneLia.EDR.Modules.TeamsViews.TabViewModels;
 
 namespace BelneLia.EDR.Modules.TeamsViews

@@ -25,7 +25,7 @@ namespace BelneLia.EDR.Modules.TeamsViews {
 
 		#region Overrides
 		protected override void InitTabsInForm() {
-			UserControl OutDetailsView = new OutDetailsView();
+			UserControl OutDetailsView = new BelneLia.EDR.Modules.TeamsViews.OutDetailsView();
 			// The tab view model receives the variable name, so the name must be set before
 			// InitTabsInForm runs.
 			FormTabViewModelBase OutDetailsViewModel = new OutDetailsViewModel(this.VariableName, UnitContainer);

@@ -8,8 +8,8 @@ namespace BelneLia.EDR.Modules.TeamsViews {
 	/// </summary>
 	public class OutMAWPFormViewModel : FormViewModelBase {
 		protected override void InitTabsInForm() {
-			UserControl MaximumAllowableWorkingPressuresView = new MaximumAllowableWorkingPressuresView();
-			FormTabViewModelBase MaximumAllowableWorkingPressuresViewModel = new MaximumAllowableWorkingPressuresViewModel(UnitContainer);
+			UserControl MaximumAllowableWorkingPressuresView = new BelneLia.EDR.Modules.TeamsViews.MaximumAllowableWorkingPressuresView();
+			FormTabViewModelBase MaximumAllowableWorkingPressuresViewModel = new BelneLia.EDR.Modules.TeamsViews.MaximumAllowableWorkingPressuresViewModel(UnitContainer);
 			AddTab(MaximumAllowableWorkingPressuresView, MaximumAllowableWorkingPressuresViewModel, true, TabItemLayouts.GRID);
 		}
 	}

@@ -3,7 +3,6 @@ using BelneLia.EDR.Components.Configuration;
 using PrintSettingsHelper = BelneLia.EDR.Components.Print.PrintHelper;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using Infragistics.Controls.Grids;
 using Infragistics.Windows.DataPresenter;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using System;

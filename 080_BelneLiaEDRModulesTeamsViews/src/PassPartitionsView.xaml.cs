@@ -9,7 +9,6 @@ using System.Windows.Media.Effects;
 using System.Windows.Media.Animation;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.Converter;
-using BelneLia.EDR.Infrastructure.Extensions;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.Interfaces;
 

@@ -4,7 +4,6 @@ using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using System.Windows.Controls.Primitives;
 using BelneLia.EDR.Infrastructure.Converter;
-using BelneLia.EDR.Infrastructure.Behaviors;
 using System.Windows.Automation;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure;

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
-using BelneLia.EDR.Infrastructure.Extensions;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Interfaces;

@@ -1,9 +1,8 @@
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Events;
-using BelneLia.EDR.Infrastructure.ViewModels;
 using Microsoft.Practices.Unity;
-using static BelneLia.EDR.Infrastructure.BasicDataTypes;
+using BelneLia.EDR.Infrastructure.BasicDataTypes;
 
 using ValueChangedEventArgs = BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel.ValueChangedEventArgs;
 using ValueIsEmptyEventArgs = BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel.ValueIsEmptyEventArgs;

@@ -1,8 +1,7 @@
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.ViewModels;
 using Microsoft.Practices.Unity;
-using static BelneLia.EDR.Infrastructure.BasicDataTypes;
+using BelneLia.EDR.Infrastructure.BasicDataTypes;
 
 namespace BelneLia.EDR.Modules.TeamsViews
 {

@@ -1,9 +1,6 @@
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Infrastructure.PageCalculationSettings;
-using BelneLia.EDR.Infrastructure.PageCalculationSettings.Interfaces;
-using BelneLia.EDR.Infrastructure.PageCalculationSettings.ScreenObjects;
 using System;
 using System.CodeDom.Compiler;
 using System.Windows;

@@ -6,9 +6,6 @@ using System.Windows.Documents;
 using BelneLia.EDR.Infrastructure;
 using System.Collections.Generic;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Infrastructure.PageCalculationSettings;
-using BelneLia.EDR.Infrastructure.PageCalculationSettings.Interfaces;
-using BelneLia.EDR.Infrastructure.PageCalculationSettings.ScreenObjects;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 

@@ -1,9 +1,5 @@
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Infrastructure.FrameWork;
 using Microsoft.Practices.Unity;
-using BelneLia.EDR.Infrastructure.BeamManager;
-using BelneLia.EDR.STDrawings;
-using BelneLia.EDR.Infrastructure.Document;
 using System.Windows.Controls;
 
 namespace BelneLia.EDR.Modules.TeamsViews

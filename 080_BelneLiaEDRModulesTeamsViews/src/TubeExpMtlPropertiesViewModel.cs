@@ -1,6 +1,5 @@
 using Microsoft.Practices.Unity;
 using ATVInterfacesVB;
-using ATVUtilityWPF;
 
 using BelneLia.EDR.Components.Configuration;
 using BelneLia.EDR.Infrastructure;

@@ -5,7 +5,6 @@ using BelneLia.EDR.Components.Configuration;
 using BelneLia.EDR.Components.TeamsPanel;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using ATVUtilityWPF;
 using System.Windows;
 
 namespace BelneLia.EDR.Modules.TeamsViews

@@ -7,7 +7,6 @@ using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.Enums;
 
 namespace BelneLia.EDR.Modules.TeamsViews
 {

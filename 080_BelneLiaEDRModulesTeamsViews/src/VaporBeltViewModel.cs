@@ -3,7 +3,6 @@ using BelneLia.EDR.Infrastructure;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.Enums;
 
 namespace BelneLia.EDR.Modules.TeamsViews
 {

@@ -1,5 +1,4 @@
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Infrastructure.Ribbon;
 using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;

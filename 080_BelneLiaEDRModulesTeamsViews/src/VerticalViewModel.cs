@@ -4,7 +4,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using Microsoft.Practices.Unity;
-using ATVUtilityWPF;
 
 namespace BelneLia.EDR.Modules.TeamsViews
 {

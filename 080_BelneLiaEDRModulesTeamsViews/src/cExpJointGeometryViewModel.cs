@@ -1,9 +1,6 @@
 using BelneLia.EDR.Infrastructure;
-using Ifx;
-using IfxInterfaces;
 using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.Settings;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using ATVInterfacesVB;
 

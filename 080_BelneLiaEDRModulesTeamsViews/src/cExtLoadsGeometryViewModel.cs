@@ -1,12 +1,8 @@
 using BelneLia.EDR.Infrastructure;
-using Ifx;
-using IfxInterfaces;
 using Microsoft.Practices.Unity;
 using System.Windows.Media;
-using BelneLia.EDR.CalcEngine;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.Settings;
 using ATVInterfacesVB;
 
 namespace BelneLia.EDR.Modules.TeamsViews

@@ -1,7 +1,6 @@
 using System.Windows;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.Settings;
 
 using Microsoft.Practices.Unity;
 using ATVInterfacesVB;

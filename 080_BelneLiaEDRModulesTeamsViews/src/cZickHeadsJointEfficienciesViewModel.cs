@@ -1,7 +1,6 @@
 using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Utility;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Components.Configuration;
 using ATVInterfacesVB;

@@ -4,7 +4,6 @@ using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Infrastructure.Models.Interfaces;
 using BelneLia.EDR.Modules.PropertiesViews;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;

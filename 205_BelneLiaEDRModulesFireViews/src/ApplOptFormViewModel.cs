@@ -4,8 +4,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.Events.NavigationTreeEvents;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using ATVInterfacesVB;
-using ATVDiagramIF;
-using BelneLia.EDR.Modules.Common.Chart;
 using Microsoft.Practices.Unity;
 using System.Windows;
 

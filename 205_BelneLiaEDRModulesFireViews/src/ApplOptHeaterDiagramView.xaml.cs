@@ -4,8 +4,6 @@ using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.EDR.Modules.GeneralScreens;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
-using BelneLia.Visualisation.CommonShell.Wpf;
 using Microsoft.Practices.Composite;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using Microsoft.Practices.Unity;

@@ -1,9 +1,7 @@
 using BelneLia.EDR.Infrastructure.CommonControls;
-using BelneLia.EDR.Infrastructure.Constants;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using ATVFireDiagram;
 using ATVInterfacesVB;
 using Microsoft.Practices.Composite.Presentation.Commands;

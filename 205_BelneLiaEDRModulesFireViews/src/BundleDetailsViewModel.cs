@@ -3,6 +3,7 @@ using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.Events;
+using ResultsDataGridEvents = BelneLia.EDR.Infrastructure.Events.ResultsDataGridEvents;
 using BelneLia.Visualisation.CommonShell;
 using Microsoft.Practices.Unity;
 using System.Collections.Generic;

@@ -2,8 +2,6 @@ using System.Management.Instrumentation;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using ATVInterfacesVB;
-using ATVDiagramIF;
-using BelneLia.EDR.Modules.Common.Chart;
 using Microsoft.Practices.Unity;
 using System.Windows;
 

@@ -1,5 +1,4 @@
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Modules.GeneralScreens.DesignConditionsView;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
 

@@ -3,17 +3,11 @@ using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Modules.GeneralScreens.DesignConditionsView;
-using BelneLia.EDR.Modules.GeneralScreens.EquipementSizeView;
-using BelneLia.EDR.Modules.FireViews.FireView;
 using BelneLia.EDR.Infrastructure.DataAccess;
 using BelneLia.EDR.Modules.GeneralScreens;
-using BelneLia.EDR.Modules.GeneralScreens.SectionAndVariables;
 using BelneLia.EDR.Infrastructure.Events;
-using BelneLia.EDR.Infrastructure.Services;
 using System.Windows;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Infrastructure.CommonScreens;
 
 
 namespace BelneLia.EDR.Modules.FireViews

@@ -3,20 +3,14 @@ using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Modules.GeneralScreens.DesignConditionsView;
-using BelneLia.EDR.Modules.GeneralScreens.EquipementSizeView;
-using BelneLia.EDR.Modules.FireViews.FireView;
 using BelneLia.EDR.Infrastructure.DataAccess;
 using System;
 using System.Collections.Generic;
 using BelneLia.EDR.Modules.GeneralScreens;
-using BelneLia.EDR.Modules.GeneralScreens.SectionAndVariables;
 using BelneLia.EDR.Infrastructure.Events;
-using BelneLia.EDR.Infrastructure.Services;
 using System.Windows;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using System.Windows.Input;
-using BelneLia.EDR.Infrastructure.CommonScreens;
 
 namespace BelneLia.EDR.Modules.FireViews
 {

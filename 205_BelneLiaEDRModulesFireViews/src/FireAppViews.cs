@@ -177,7 +177,7 @@ namespace BelneLia.EDR.Modules.FireViews
             oStream_NameArray.Clear(true, false);
             // The result array is sized to the full input size, but only the non-empty prefix is
             // copied. The remaining slots keep "".
-            oStream_NameArray.SetSize(oStrm_NameArray.GetSize(), "", true);
+            oStream_NameArray.SetSize((short)oStrm_NameArray.GetSize(), "", true);
             for (short i = 1; i <= oStrm_NameArray.GetNonEmptySize(); i++)
             {
                 oStream_NameArray.set_szValues(i, oStrm_NameArray.get_szValues(i));

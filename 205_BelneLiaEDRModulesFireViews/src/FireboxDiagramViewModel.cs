@@ -2,16 +2,11 @@ using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Modules.GeneralScreens.DesignConditionsView;
-using BelneLia.EDR.Modules.GeneralScreens.EquipementSizeView;
-using BelneLia.EDR.Modules.FireViews.FireView;
 using BelneLia.EDR.Infrastructure.DataAccess;
 using BelneLia.EDR.Modules.GeneralScreens;
 using ATVFireDiagram;
 using BelneLia.EDR.Infrastructure.Events;
-using BelneLia.EDR.Modules.GeneralScreens.SectionAndVariables;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Modules.GeneralScreens.PlotPropertiesView;
 using BelneLia.Visualisation.CommonShell;
 using System.Windows;
 

@@ -5,11 +5,9 @@ using BelneLia.EDR.Infrastructure;
 using System.Resources;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.CommonControls;
-using BelneLia.EDR.ApplicationServices.Enumerations;
 using System.Windows.Documents;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using Microsoft.Practices.Composite.Events;
-using BelneLia.EDR.Infrastructure.Services;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 
 namespace BelneLia.EDR.Modules.FireViews

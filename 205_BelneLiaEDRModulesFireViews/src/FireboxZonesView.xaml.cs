@@ -1,14 +1,11 @@
 using System.Windows;
 using System.Windows.Controls;
-using BelneLia.EDR.ApplicationServices.Enumerations;
-using BelneLia.EDR.ApplicationServices.Services;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Regions;
-using BelneLia.EDR.Infrastructure.Services;
 using BelneLia.EDR.Infrastructure.Interfaces;
 
 namespace BelneLia.EDR.Modules.FireViews

@@ -7,9 +7,7 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.DataMapping;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Modules.FireViewModels;
 
 namespace BelneLia.EDR.Modules.FireViews
 {

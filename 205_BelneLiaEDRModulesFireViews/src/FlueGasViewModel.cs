@@ -3,13 +3,10 @@ using Microsoft.Practices.Unity;
 
 using ATVInterfacesVB;
 
-using BelneLia.EDR.Modules.FireViews.Views.Tabs.Heater;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
-using BelneLia.EDR.Modules.FireViews.Commands;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Modules.FireViews.LayoutDefinitions;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 
@@ -61,7 +58,7 @@ namespace BelneLia.EDR.Modules.FireViews {
                 // ElementInArray 0 binds the control to the first element of the named variable.
                 prop.WriteProperty("ElementInArray", 0);
                 prop.WriteProperty("CaptionVisibility", CBCaptionStyle.PQ);
-                prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.HorizontalAlignment.Left);
+                prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.ControlHorizontalAlignment.Left);
                 Gas_FlowRate = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, prop);
             }
             catch { }
@@ -73,7 +70,7 @@ namespace BelneLia.EDR.Modules.FireViews {
 				prop.WriteProperty("Variable", "Gas_InletTemperature");
 				prop.WriteProperty("ElementInArray", 0);
 				prop.WriteProperty("CaptionVisibility", CBCaptionStyle.PQ);
-				prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.HorizontalAlignment.Left);
+				prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.ControlHorizontalAlignment.Left);
 				Gas_InletTemperature = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, prop);
 			}
 			catch { }
@@ -85,7 +82,7 @@ namespace BelneLia.EDR.Modules.FireViews {
 				prop.WriteProperty("Variable", "Gas_InletPressure");
 				prop.WriteProperty("ElementInArray", 0);
 				prop.WriteProperty("CaptionVisibility", CBCaptionStyle.PQ);
-				prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.HorizontalAlignment.Left);
+				prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.ControlHorizontalAlignment.Left);
 				Gas_InletPressure = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, prop);
 			}
 			catch { }
@@ -97,7 +94,7 @@ namespace BelneLia.EDR.Modules.FireViews {
 				prop.WriteProperty("Variable", "Gas_BridgeWallTemperature");
 				prop.WriteProperty("ElementInArray", 0);
 				prop.WriteProperty("CaptionVisibility", CBCaptionStyle.PQ);
-				prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.HorizontalAlignment.Left);
+				prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.ControlHorizontalAlignment.Left);
 				Gas_BridgeWallTemperature = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, prop);
 			}
 			catch { }
@@ -109,7 +106,7 @@ namespace BelneLia.EDR.Modules.FireViews {
 				prop.WriteProperty("Variable", "Gas_FoulingResistance");
 				prop.WriteProperty("ElementInArray", 0);
 				prop.WriteProperty("CaptionVisibility", CBCaptionStyle.PQ);
-				prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.HorizontalAlignment.Left);
+				prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.ControlHorizontalAlignment.Left);
 				Gas_FoulingResistance = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, prop);
 			}
 			catch { }
@@ -121,7 +118,7 @@ namespace BelneLia.EDR.Modules.FireViews {
 				prop.WriteProperty("Variable", "Gas_AmbientTemperature");
 				prop.WriteProperty("ElementInArray", 0);
 				prop.WriteProperty("CaptionVisibility", CBCaptionStyle.PQ);
-				prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.HorizontalAlignment.Left);
+				prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.ControlHorizontalAlignment.Left);
 				Gas_AmbientTemperature = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, prop);
 			}
 			catch { }

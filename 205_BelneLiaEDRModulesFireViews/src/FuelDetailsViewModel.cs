@@ -2,13 +2,10 @@ using Microsoft.Practices.Unity;
 
 using ATVInterfacesVB;
 
-using BelneLia.EDR.Modules.FireViews.Views.Tabs.Heater;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
-using BelneLia.EDR.Modules.FireViews.Commands;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Modules.FireViews.LayoutDefinitions;
 
 namespace BelneLia.EDR.Modules.FireViews {
     /// <summary>

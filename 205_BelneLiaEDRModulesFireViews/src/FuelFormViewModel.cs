@@ -27,7 +27,7 @@ namespace BelneLia.EDR.Modules.FireViews
 			var propertyBag = new EDRPropertyBag();
 			propertyBag.WriteProperty("Variable", "CalcType_NumProcStreams");
 			// Watches the number of process streams, which sets the shape of the fuel grids.
-			_numStreams = new EDRScalarNotifyViewModel(AtvApp, propertyBag);
+			_numStreams = new EDRScalarNotifyViewModel(_App, propertyBag);
 
 			_numStreams.ItemChanged += _numStreams_ItemChanged;
 		}

@@ -7,7 +7,6 @@ using ATVInterfacesVB;
 
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
-using BelneLia.EDR.Modules.FireViews.Commands;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
@@ -65,7 +64,7 @@ namespace BelneLia.EDR.Modules.FireViews {
 				prop.WriteProperty("ElementInArray", 0);
 				prop.WriteProperty("CaptionWidth", 5000);
 				prop.WriteProperty("CaptionVisibility", CBCaptionStyle.PQ);
-				prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.HorizontalAlignment.Left);
+				prop.WriteProperty("Alignment", EDR.Infrastructure.BasicDataTypes.ControlHorizontalAlignment.Left);
 				Fuel_AtomisingSteamTemperature = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, prop);
 			}
 			catch { }

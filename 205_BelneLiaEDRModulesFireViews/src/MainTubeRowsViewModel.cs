@@ -1,7 +1,6 @@
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.FormTabDataStoreInterfaces;
 using BelneLia.EDR.Modules.PropertiesViews;
 using Microsoft.Practices.Unity;
 

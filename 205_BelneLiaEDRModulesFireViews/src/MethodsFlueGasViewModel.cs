@@ -1,8 +1,6 @@
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Infrastructure.FormTabDataStoreInterfaces;
-using BelneLia.EDR.Infrastructure.PCDB;
 using BelneLia.EDR.Resources;
 using Microsoft.Practices.Unity;
 

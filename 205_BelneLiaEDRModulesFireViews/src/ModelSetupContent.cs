@@ -4,6 +4,7 @@ using Microsoft.Practices.Composite.Events;
 
 using Infragistics.Windows.Ribbon;
 using BelneLia.EDR.Resources;
+using Localization = BelneLia.EDR.Resources.Localization;
 using ATVInterfacesVB;
 
 

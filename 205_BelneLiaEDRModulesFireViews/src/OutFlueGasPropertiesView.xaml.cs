@@ -1,5 +1,4 @@
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Infrastructure.CommonStrings;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using System;

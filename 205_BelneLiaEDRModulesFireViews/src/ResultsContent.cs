@@ -3,6 +3,7 @@ using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using Microsoft.Practices.Composite.Events;
 using Infragistics.Windows.Ribbon;
 using BelneLia.EDR.Resources;
+using Localization = BelneLia.EDR.Resources.Localization;
 using ATVInterfacesVB;
 
 

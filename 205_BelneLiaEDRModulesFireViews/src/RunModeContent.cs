@@ -4,12 +4,12 @@ using BelneLia.EDR.Components.UtilityForms;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Resources;
+using Localization = BelneLia.EDR.Resources.Localization;
 using BelneLia.EDR.Resources.Localization;
 using ATVInterfacesVB;
 using Infragistics.Windows.Ribbon;
 using Microsoft.Practices.Unity;
 using RadioButtonTool = Infragistics.Windows.Ribbon.RadioButtonTool;
-using XamScreenTip = Infragistics.Windows.Controls.XamScreenTip;
 
 namespace BelneLia.EDR.Modules.FireViews
 {

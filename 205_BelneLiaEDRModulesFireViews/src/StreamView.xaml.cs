@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Automation;
-using BelneLia.EDR.Infrastructure.ViewModels;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.EDR.Infrastructure;
 using System.Windows.Documents;
 using System.Windows.Markup;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Infrastructure.CommonDataModel;
 using BelneLia.EDR.Infrastructure.CommonControls;
-using BelneLia.EDR.Infrastructure.CommonControls.Converters;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 
 namespace BelneLia.EDR.Modules.FireViews

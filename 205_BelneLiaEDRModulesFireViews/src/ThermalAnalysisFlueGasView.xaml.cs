@@ -4,11 +4,8 @@ using System.Windows;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Infrastructure.CommonControls.Converters;
-using BelneLia.EDR.Infrastructure.ViewModels;
 using System.Windows.Automation;
 using System.Windows.Markup;
-using BelneLia.EDR.Infrastructure.CommonDataModel;
 
 namespace BelneLia.EDR.Modules.FireViews
 {

@@ -3,9 +3,6 @@ using System.Windows;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Infrastructure.ViewModels;
-using BelneLia.EDR.Infrastructure.CommonDataModel;
-using BelneLia.EDR.Infrastructure.CommonControls.Converters;
 
 namespace BelneLia.EDR.Modules.FireViews
 {

@@ -2,10 +2,7 @@ using System.Windows.Controls;
 using System.Windows;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
-using BelneLia.EDR.Infrastructure.CommonControls.Converters;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Infrastructure.CommonDataModel;
-using BelneLia.EDR.Infrastructure.ViewModels;
 
 namespace BelneLia.EDR.Modules.FireViews
 {

@@ -91,7 +91,7 @@ namespace BelneLia.EDR.Modules.FireViews
             {
                 // With a view model present, the title uses this stream's entry in the Strm_Name
                 // array, for example "Stream Properties 2 : Feed".
-                mStreamName = mFixedReportViewModel.App.Arrays["Strm_Name"].szValues(m_streamNum);
+                mStreamName = mFixedReportViewModel.App.Arrays["Strm_Name"].szValues[m_streamNum];
             }
             PrintHelper.PrintElements(elements, headers, "Stream Properties " + m_streamNum + " : " + mStreamName, fixedDocument,
                 paperSize, printableArea, margin, extraInfo);

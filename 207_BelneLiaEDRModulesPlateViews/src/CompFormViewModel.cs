@@ -1,4 +1,5 @@
 using BelneLia.EDR.Infrastructure;
+using BelneLia.EDR.Modules.PropertiesViews;
 
 namespace BelneLia.EDR.Modules.PlateViews
 {

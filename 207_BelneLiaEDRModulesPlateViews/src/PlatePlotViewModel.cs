@@ -89,6 +89,43 @@ namespace BelneLia.EDR.Modules.PlateViews
 
         #endregion
 
+        /// <summary>
+        /// Reads the plot lists from the property bag, offers them as X and Y options (a caption
+        /// given in the bag names its option) and plots the first pair.
+        /// </summary>
+        public PlatePlotViewModel(IATVApp pApp, EDRPropertyBag propertyBag)
+        {
+            mApp = pApp;
+            service = pApp.ATVService as IATVService;
+            plotsViewPropertyBag = propertyBag;
+            m_Stream = 1;
+            RGBColours = new Color[] { Colors.Black, Colors.Blue, Colors.Red, Colors.Cyan, Colors.Green, Colors.Magenta, Color.FromRgb(128, 46, 0), Color.FromRgb(128, 128, 128), Colors.Yellow };
+            XVariableClass = new PlotItemsClass(true);
+            YVariableClass = new PlotItemsClass(true);
+            ReadProperties(propertyBag);
+            AddCheckItems(XVariableClass, m_XVariables, m_XCaptions);
+            AddCheckItems(YVariableClass, m_YVariables, m_YCaptions);
+            XVariableClass.CheckItemsCollection.IsCheckedChanged += XVariables_IsCheckChanged;
+            YVariableClass.CheckItemsCollection.IsCheckedChanged += YVariables_IsCheckChanged;
+            RefreshPlots();
+        }
+
+        private void AddCheckItems(PlotItemsClass items, string[] variables, string[] captions)
+        {
+            for (int i = 0; variables != null && i < variables.Length; i++)
+            {
+                PlotCheckItem item = new PlotCheckItem();
+                SetCheckItem(variables[i], item);
+                if (captions != null && i < captions.Length && !string.IsNullOrEmpty(captions[i]))
+                {
+                    item.Caption = captions[i];
+                }
+
+                item.IsChecked = i == 0;
+                items.CheckItemsCollection.Add(item);
+            }
+        }
+
         #region IDisposible Implementation
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace BelneLia.EDR.Modules.PlateViews {
         public override void Initialize() {
             // One localized string serves as both the button caption and the tip header, so the
             // two always match.
-            _CheckPerformance.Caption = _CheckPerformanceTip.Header = Localization.Btn_CheckPerformance;
+            _CheckPerformanceTip.Header = _CheckPerformance.Caption = Localization.Btn_CheckPerformance;
             _CheckPerformanceTip.FooterSeparatorVisibility = Visibility.Collapsed;
             _CheckPerformanceTip.Content = Localization.Ribbon_CheckPerformance_plate;
             _CheckPerformance.ToolTip = _CheckPerformanceTip;
@@ -59,7 +59,7 @@ namespace BelneLia.EDR.Modules.PlateViews {
             // Buttons appear in the order they are added: performance, spec sheet, geometry,
             // profiles.
             Add(_CheckPerformance);
-            _ReviewSpecSheet.Caption = _ReviewSpecSheetTip.Header = Localization.Btn_ReviewSpecSheet;
+            _ReviewSpecSheetTip.Header = _ReviewSpecSheet.Caption = Localization.Btn_ReviewSpecSheet;
             _ReviewSpecSheetTip.FooterSeparatorVisibility = Visibility.Collapsed;
             _ReviewSpecSheetTip.Content = Localization.Ribbon_ReviewSpecSheet_acol;
             _ReviewSpecSheet.ToolTip = _ReviewSpecSheetTip;
@@ -71,7 +71,7 @@ namespace BelneLia.EDR.Modules.PlateViews {
             RibbonGroup.SetMaximumSize(_ReviewSpecSheet, RibbonToolSizingMode.ImageAndTextLarge);
             RibbonGroup.SetMinimumSize(_ReviewSpecSheet, RibbonToolSizingMode.ImageAndTextLarge);
             Add(_ReviewSpecSheet);
-            _VerifyGeometry.Caption = _VerifyGeometryTip.Header = Localization.Btn_VerifyGeometry;
+            _VerifyGeometryTip.Header = _VerifyGeometry.Caption = Localization.Btn_VerifyGeometry;
             _VerifyGeometryTip.FooterSeparatorVisibility = Visibility.Collapsed;
             _VerifyGeometryTip.Content = Localization.Ribbon_VerifyGeometry_plate;
             _VerifyGeometry.ToolTip = _VerifyGeometryTip;
@@ -83,7 +83,7 @@ namespace BelneLia.EDR.Modules.PlateViews {
             RibbonGroup.SetMaximumSize(_VerifyGeometry, RibbonToolSizingMode.ImageAndTextLarge);
             RibbonGroup.SetMinimumSize(_VerifyGeometry, RibbonToolSizingMode.ImageAndTextLarge);
             Add(_VerifyGeometry);
-            _ReviewProfiles.Caption = _ReviewProfilesTip.Header = Localization.Btn_ReviewProfiles;
+            _ReviewProfilesTip.Header = _ReviewProfiles.Caption = Localization.Btn_ReviewProfiles;
             _ReviewProfilesTip.FooterSeparatorVisibility = Visibility.Collapsed;
             _ReviewProfilesTip.Content = Localization.Ribbon_ReviewProfiles_plate;
             _ReviewProfiles.ToolTip = _ReviewProfilesTip;

@@ -15,6 +15,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         NoCaption = 0,
         CaptionOnTop = 1,
         CaptionOnLeft = 2,
+        TextBlock = CaptionOnLeft, FULL = CaptionOnLeft, CBAbove = CaptionOnTop, LeftAligned = CaptionOnLeft, HorizontalLeft = CaptionOnLeft, PQ = CaptionOnLeft, Shown = CaptionOnLeft, AlwaysShowCaption = CaptionOnLeft, Eng = CaptionOnLeft,
 
         // Names the module views use for the same three styles.
         None = NoCaption, NONE = NoCaption, none = NoCaption, Hide = NoCaption, Hidden = NoCaption, hidden = NoCaption, DontShowLabel = NoCaption, OnlyEditControl = NoCaption, CbNoBorderNoCaptions = NoCaption, TextOnly = NoCaption,

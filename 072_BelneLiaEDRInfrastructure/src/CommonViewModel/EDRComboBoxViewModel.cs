@@ -14,7 +14,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
     /// variable (or the list named by "List"), and choosing one stores the option's key in the
     /// variable. Instances are shared per application and key.
     /// </summary>
-    public class EDRComboBoxViewModel : EDRControlViewModel
+    public partial class EDRComboBoxViewModel : EDRControlViewModel
     {
         #region Nested Types
 

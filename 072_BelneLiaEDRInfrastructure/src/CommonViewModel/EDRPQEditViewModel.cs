@@ -12,7 +12,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
     /// its unit. Choosing another unit converts the stored value into it (or, when the engine
     /// does not convert values, only relabels the value with the new unit).
     /// </summary>
-    public class EDRPQEditViewModel : EDREditViewModel
+    public partial class EDRPQEditViewModel : EDREditViewModel
     {
         #region Fields
 

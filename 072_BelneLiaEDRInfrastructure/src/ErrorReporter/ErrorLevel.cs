@@ -16,6 +16,7 @@ namespace BelneLia.EDR.Infrastructure.ErrorReporter
         LogOnly = Information,
         Confirmation = Warning,
         HyperLink = Error,
-        High = Error
+        High = Error,
+        UserError = Warning
     }
 }

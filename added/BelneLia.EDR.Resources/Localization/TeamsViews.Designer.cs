@@ -53,5 +53,30 @@ namespace BelneLia.EDR.Resources.Localization
         {
             get { return ResourceManager.GetString("txb_Tubesheet", Culture); }
         }
+
+        public static string txtb_KettleCylinder
+        {
+            get { return ResourceManager.GetString("txtb_KettleCylinder", Culture); }
+        }
+
+        public static string txtb_SmallDiameterCylinder
+        {
+            get { return ResourceManager.GetString("txtb_SmallDiameterCylinder", Culture); }
+        }
+
+        public static string txtb_LargeDiameterCylinder
+        {
+            get { return ResourceManager.GetString("txtb_LargeDiameterCylinder", Culture); }
+        }
+
+        public static string us_Exchanger
+        {
+            get { return ResourceManager.GetString("us_Exchanger", Culture); }
+        }
+
+        public static string us_PressureVessel
+        {
+            get { return ResourceManager.GetString("us_PressureVessel", Culture); }
+        }
     }
 }

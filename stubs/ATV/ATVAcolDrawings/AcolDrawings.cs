@@ -77,7 +77,7 @@ namespace ATVAcolDrawings
     using ATVInterfacesVB;
     using BelneLia.EDR.Infrastructure.Events;
 
-    public class AcolDrawings : UserControl, IDisposable
+    public partial class AcolDrawings : UserControl, IDisposable
     {
         private readonly ACDrawings _drawing = new ACDrawings();
         private double _zoom = 1;

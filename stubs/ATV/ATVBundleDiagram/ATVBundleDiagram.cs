@@ -59,7 +59,7 @@ namespace ATVBundleDiagram
     using ATVInterfacesVB;
     using BelneLia.EDR.Infrastructure.Events;
 
-    public class ATVBundleDiagram : UserControl, IDisposable
+    public partial class ATVBundleDiagram : UserControl, IDisposable
     {
         private readonly BundleDiagram _diagram = new BundleDiagram();
         private IATVApp _app;

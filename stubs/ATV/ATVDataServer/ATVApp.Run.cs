@@ -26,6 +26,7 @@ namespace ATVDataServer
         {
             IsStopped = false;
             Status = 1;
+            StartRun();
             service.RaiseRunStarted(this);
             Status = 0;
             FinishRun();

@@ -226,7 +226,7 @@ namespace ATVDataServer
     }
 
     /// <summary>Scalars by name; a name not held gives null.</summary>
-    public class ATVScalars : IATVScalars, IEnumerable<IATVScalar>
+    public partial class ATVScalars : IATVScalars, IEnumerable<IATVScalar>
     {
         private readonly Dictionary<string, IATVScalar> items = new Dictionary<string, IATVScalar>(StringComparer.OrdinalIgnoreCase);
 

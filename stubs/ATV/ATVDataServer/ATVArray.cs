@@ -37,7 +37,7 @@ namespace ATVDataServer
         }
 
         public string VName { get; private set; }
-        public string VType { get; private set; }
+        public string VType { get; set; }
         public string Name { get { return VName; } }
         public short Category { get; private set; }
         public int HelpID { get; private set; }

@@ -5,7 +5,7 @@ using ATVInterfacesVB;
 
 namespace ATVDataServer
 {
-    public class ATVList : IATVList
+    public partial class ATVList : IATVList
     {
         private readonly List<ATVListItem> items = new List<ATVListItem>();
 

@@ -36,7 +36,7 @@ namespace ATVInterfacesVB
         bool EnableRun { get; }
         bool IsComplete { get; }
         bool IsConnectedToSimulators { get; }
-        bool IsMatch { get; }
+        bool IsMatch { get; set; }
         int Status { get; }
         int ResultStatus { get; }
         IATVEngine Engine { get; }

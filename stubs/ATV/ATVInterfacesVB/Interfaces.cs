@@ -63,7 +63,7 @@ namespace ATVInterfacesVB
     }
 
     /// <summary>The scalars of an application, by name.</summary>
-    public interface IATVScalars : IEnumerable
+    public partial interface IATVScalars : IEnumerable
     {
         IATVScalar this[object name] { get; }
         int Count { get; }
@@ -114,9 +114,9 @@ namespace ATVInterfacesVB
         void AddControl(object control);
         void RemoveControl(object control);
         void ConvertUom(string unit);
-        object GetValue(string unit, bool convert = true);
+        object GetValue(string unit = "", bool convert = true);
         object get_Value(string unit = "");
-        void set_Value(string unit, object value);
+        void set_Value(string unit, object newValue);
         IATVListItem get_ListValue(short language);
         bool IsEmpty();
         void SetEmpty();
@@ -128,7 +128,7 @@ namespace ATVInterfacesVB
     {
         string VName { get; }
         string Name { get; }
-        string VType { get; }
+        string VType { get; set; }
         short Category { get; }
         int HelpID { get; }
         IATVApp App { get; }
@@ -247,7 +247,7 @@ namespace ATVInterfacesVB
     }
 
     /// <summary>The options of a list variable, by key.</summary>
-    public interface IATVList : IEnumerable
+    public partial interface IATVList : IEnumerable
     {
         int Count { get; }
         IATVListItem this[object key] { get; }

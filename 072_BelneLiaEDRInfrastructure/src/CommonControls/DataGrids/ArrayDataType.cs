@@ -9,8 +9,11 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         Input,
         Temp,
         Recap,
+        FreeTextArray = Input, PQView = Input, StreamsArray = Input, FromIndex = Input, ListData = Input, TotalRecords = Input, DimStream = Input, EDRComboData = Input, NonArray = Input, Caption = Input, DimCBank = Input,
         ARRAY_LONG = Input,
         ARRAYSTRING = Input, Inlet = Input, PropertyArray = Input, PhysicalProperty = Input, MultiComponent_Mole = Input, Variant = Input, STR = Input, Real = Input,
-        INPUT = Input, InputOnly = Input, InputEditableByRow = Input, AllRows = Input, Numeric = Input, Double = Input, FLOAT64 = Input, ShortArray = Input, General = Input, Output = Result
+        INPUT = Input, InputOnly = Input, InputEditableByRow = Input, AllRows = Input, Numeric = Input, Double = Input, FLOAT64 = Input, ShortArray = Input, General = Input, Output = Result,
+        ATVVariant = Input, ArrDataReal = Input, ArrayRow = Input, ComponentGridData = Input, DblArray = Input, EDRString = Input, JaggedArray = Input, OnlyOneVector = Input, Row = Input,
+        Single = Input, String = Input, StringArray = Input, StringType = Input, UserTextLocked = Input, Vector = Input, VectorZeroBased = Input
     }
 }

@@ -12,6 +12,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         szValueText = 4,
         Materials = 5,
         CheckBox = 6,
+        ComboBoxInt = ListValue, Information = Text, UOMWithLabel = szValue, Option = ListValue, OptionsList = ListValue, Combobox = ListValue, IntCombo = ListValue, PQComboBox = ListValue, Enum_Mix = ListValue, VMStaticText = Text, Calculation = Text, NonNegativeIntValue = szValue, UOM_Free = szValue, Boolean = CheckBox,
         Value = szValue,
         StringValue = szValue,
         Null = szValue,
@@ -20,5 +21,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         List = ListValue,
         Input = szValue, STR_NPS = Text, Double = szValue, HyperLink = Text,
         TEXT = Text, STRING = szValue, PickList = ListValue, DropDown = ListValue, Combo = ListValue, CheckBoxList = CheckBox,
+        Basic = szValue, Integer = szValue, Scalar = szValue, ValueOnly = szValue, UnLocked = szValue, TextBox = szValue, TextBoxBrowser = szValue, WideString = szValue, ReadOnlyString = szValue, ResultsDouble = szValue, ResultsString = szValue,
+        Caption = Text, EDRText = Text, Memo = Text, SmartLabel = Text, TextCell = Text, ComboBox = ListValue, ComboboxCellValue = ListValue, SelectableComboBox = ListValue, BoolCheck = CheckBox, Checkbox = CheckBox, IncludeCheckBox = CheckBox,
     }
 }

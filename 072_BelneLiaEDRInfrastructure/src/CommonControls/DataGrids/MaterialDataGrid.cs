@@ -9,7 +9,7 @@ using System.Windows.Controls;
 
 namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 {
-    public class MaterialDataGrid : InputColumnDataGrid
+    public partial class MaterialDataGrid : InputColumnDataGrid
     {
 
         /// <summary>

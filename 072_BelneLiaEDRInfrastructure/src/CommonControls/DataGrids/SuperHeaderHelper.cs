@@ -23,7 +23,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         /// <param name="gColDef">
         /// Associated grid column
         /// </param>
-        public static void BindGridColumnWidthToDataGridColumnWidth(DataGridColumn dgCol, ColumnDefinition gColDef)
+        public static void BindGridColumnWidthToDataGridColumnWidth(this DataGridColumn dgCol, ColumnDefinition gColDef)
         {
             Binding boundColumnWidth = new Binding()
             {
@@ -43,7 +43,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         /// </summary>
         /// <param name="dg">Datagrid</param>
         /// <param name="gColDef">Associated grid column</param>
-        public static void BindGridColumnWidthToDataGridRowHeaderWidth(DataGrid dg, ColumnDefinition gColDef)
+        public static void BindGridColumnWidthToDataGridRowHeaderWidth(this DataGrid dg, ColumnDefinition gColDef)
         {
             Binding boundColumnWidth = new Binding()
             {

@@ -5,11 +5,11 @@ namespace BelneLia.EDR.Infrastructure.Events.NavigationTreeEvents
 {
     public class UpdateTabIsEnabledEventArgs : EventArgs
     {
-        public UpdateTabIsEnabledEventArgs(string formNodeKey, int tabIndex, bool isEnabled)
+        public UpdateTabIsEnabledEventArgs(string formName, int tabIndex, bool isEnabled)
         {
-            // The tab index is counted within the form identified by formNodeKey, so both values
+            // The tab index is counted within the form identified by formName, so both values
             // are needed to locate a tab.
-            this.FormNodeKey = formNodeKey;
+            this.FormNodeKey = formName;
             this.IsEnabled = isEnabled;
             this.TabIndex = tabIndex;
         }
