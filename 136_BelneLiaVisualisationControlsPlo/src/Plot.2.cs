@@ -143,6 +143,7 @@ namespace BelneLia.Visualisation.Controls.Plot
         RealValues = Number,
         Textual = TextLabel,
         Linear = Number,
+        Column = TextLabel,
     }
 
     /// <summary>
@@ -187,6 +188,11 @@ namespace BelneLia.Visualisation.Controls.Plot
         SecondaryLinearX = X2,
         SecondaryLinearY = Y2,
         ZAxis = Z,
+        Axis1 = X,
+        Axis4 = Y,
+        XAxis1 = X,
+        YAxis1 = Y,
+        BottomInner = X,
     }
 
 
@@ -214,6 +220,10 @@ namespace BelneLia.Visualisation.Controls.Plot
         XAxis = RectXY,
         X2Axis = Rect2XY,
         ZAxis = ThreeDXYZ,
+        Enclosed = RectXY,
+        RectangularBorder = RectXY,
+        MirrorAndScale = RectXY,
+        BoxedWithAxes = RectXY,
     }
 
     /// <summary>
@@ -239,6 +249,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         X1Y = Bar,
         Category = Bar,
         XPlot = Line,
+        Real = Line,
+        Column = Bar,
     }
 
     /// <summary>
@@ -284,6 +296,7 @@ namespace BelneLia.Visualisation.Controls.Plot
         FilledTriangleDown = TriangleDown | Filled,
         Ellipse = Circle,
         Rectangle = Square,
+        Fixed5 = FilledCircle,
     }
 
     public enum LineStyle
@@ -296,7 +309,10 @@ namespace BelneLia.Visualisation.Controls.Plot
         Dash,
         Dashed = Dash,
         DashDot,
-        DashDotDot
+        DashDotDot,
+        DashDoubleDot = DashDotDot,
+        NoLine = None,
+        DefaultFillStyle = Solid,
     }
 
     /// <summary>
@@ -323,7 +339,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         Auto = 0x01,
         Automatic = Auto,
         AutoMargin = 0x03,
-        FullAxisScaling = Auto
+        FullAxisScaling = Auto,
+        Linear = None,
     }
 
     /// <summary>
@@ -357,6 +374,30 @@ namespace BelneLia.Visualisation.Controls.Plot
         MinorGrid = MinorGridLines,
         GridLines = Grid,
         TickLabels = Labels,
+        MajorTickmarks = MajorTicks,
+        MinorTickmarks = MinorTicks,
+        MajorGridlinesVisible = MajorGridLines,
+        MinorGridlinesVisible = MinorGridLines,
+        Ticks = MajorTicks | MinorTicks,
+        Scale = Labels,
+        AxisScaleVisible = Labels,
+        DataLabelsVisible = Labels,
+        LeftAxisInsideLabels = Labels,
+        RightAxisInsideLabels = Labels,
+        TopAxisInsideLabels = Labels,
+        BottomAxisInsideLabels = Labels,
+        LeftTitle = Title,
+        RightTitle = Title,
+        TopTitle = Title,
+        BottomAxis = Edge,
+        TopOuterAxis = Edge,
+        TopInnerAxis = Edge,
+        BottomOuterAxis = Edge,
+        BottomInnerAxis = Edge,
+        RightOuterAxis = Edge,
+        RightInnerAxis = Edge,
+        PlotArea = 0x0080,
+        ZeroLineCentre = 0x0100,
     }
 
     public enum LabelOrientation
@@ -390,6 +431,7 @@ namespace BelneLia.Visualisation.Controls.Plot
         PointLabels = Label,
         Bars = Fill,
         TracePoint = Symbol,
+        DataLabelsVisible = Label,
     }
 
 

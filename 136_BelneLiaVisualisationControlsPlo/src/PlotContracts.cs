@@ -73,6 +73,7 @@ namespace BelneLia.Visualisation.Controls.Plot
         Color SymbolColour { get; set; }
         double SymbolScale { get; set; }
         SymbolStyle SymbolStyle { get; set; }
+        PlotPen SymbolPen { get; }
         bool Visible { get; set; }
     }
 

@@ -35,6 +35,13 @@ namespace BelneLia.Visualisation.Controls.Plot
         MiddleAnchored = Middle,
         BottomAnchored = Bottom,
         AtPosition = Floating,
+        Center = Centre,
+        Mid = Middle,
+        TopLeftInside = Top | Left | Inside,
+        TopCenter = Top | Centre,
+        MiddleRight = Middle | Right,
+        MiddleLeft = Middle | Left,
+        GraphTopRight = Top | Right,
     }
 
     /// <summary>
@@ -96,6 +103,7 @@ namespace BelneLia.Visualisation.Controls.Plot
         Stack,
         SideBySide,
         Stacked = Stack,
+        Grouped = SideBySide,
     }
 
     /// <summary>
@@ -108,6 +116,9 @@ namespace BelneLia.Visualisation.Controls.Plot
         PreScooters,
         PostScooters,
         Top = PostScooters,
+        AboveChart = PostScooters,
+        Anteground = PostScooters,
+        OverPlotLine405 = PostScooters,
     }
 
     /// <summary>
@@ -146,6 +157,11 @@ namespace BelneLia.Visualisation.Controls.Plot
         Zoom = 0x0080,
         Pan = 0x0100,
         PlotStatistics = 0x0200,
-        All = Copy | Print | ZoomReset | Scooters | Properties | XmlExport | XmlImport | Zoom | Pan | PlotStatistics
+        All = Copy | Print | ZoomReset | Scooters | Properties | XmlExport | XmlImport | Zoom | Pan | PlotStatistics,
+        CopyPlot = Copy,
+        PrintPlot = Print,
+        Export = XmlExport,
+        Information = PlotStatistics,
+        ProcessRequestEvent = 0x0400,
     }
 }

@@ -32,7 +32,8 @@ namespace BelneLia.LanroVex.Infrastructure
                 .AddModule(typeof(InfrastructureModule))
                 .AddModule("BelneLia.LanroVex.MMControls", "BelneLia.LanroVex.MMControls.MMControlsModule, BelneLia.LanroVex.MMControls", "InfrastructureModule")
                 .AddModule("BelneLia.LanroVex.MMDialogs", "BelneLia.LanroVex.MMDialogs.Modules.Dialogs.DialogsModule, BelneLia.LanroVex.MMDialogs", "BelneLia.LanroVex.MMControls")
-                .AddModule("BelneLia.LanroVex.WpfFindComponent", "BelneLia.LanroVex.WpfFindComponent.FindComponentModule, BelneLia.LanroVex.WpfFindComponent", "BelneLia.LanroVex.MMDialogs");
+                .AddModule("BelneLia.LanroVex.WpfFindComponent", "BelneLia.LanroVex.WpfFindComponent.FindComponentModule, BelneLia.LanroVex.WpfFindComponent", "BelneLia.LanroVex.MMDialogs")
+                .AddModule("BelneLia.ColumnAnalysis.UserInterfaces.Module", "BelneLia.ColumnAnalysis.UserInterfaces.Module, BelneLia.ColumnAnalysis.UserInterfaces", "InfrastructureModule");
         }
     }
 

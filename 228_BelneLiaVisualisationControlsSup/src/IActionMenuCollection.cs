@@ -15,5 +15,9 @@ namespace BelneLia.Visualisation.Controls.Support
     public interface IActionMenuCollection<TSelectedItem> : IList<ActionMenu<TSelectedItem>>, IActionMenuCollection
     {
         new int Count { get; }
+
+        new ActionMenu<TSelectedItem> this[int index] { get; set; }
+
+        new void Add(ActionMenu<TSelectedItem> item);
     }
 }

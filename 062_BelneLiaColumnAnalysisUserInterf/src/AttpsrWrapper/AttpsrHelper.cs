@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 
-using BelneLia.ColumnAnalysis.UserInterfaces.Diagram;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 
 namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper

@@ -1,4 +1,3 @@
-using BelneLia.ColumnAnalysis.UserInterfaces.ColumnGeometries;
 using System.Xml.Serialization;
 
 namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType

@@ -194,7 +194,11 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         ///  use packing subroutine durin rating
         /// </summary>
-        PackRatingWithUserSubroutine = 8
+        PackRatingWithUserSubroutine = 8,
+        /// <summary>
+        /// A stage in no section (a dump location), the same as None.
+        /// </summary>
+        DumpLocation = None
     }
     /// <summary>
     /// run option 
@@ -216,7 +220,20 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         ///  Do not update when running ,but updatae to refresh
         /// </summary>
-        NoButForcedUpdate = 4
+        NoButForcedUpdate = 4,
+        /// <summary>
+        /// Names used by the analyzer model and the simulator providers: a full run updates
+        /// always, a partial run depending on modified input.
+        /// </summary>
+        Full = Always,
+        Partial = Depends,
+        RunAlways = Always,
+        Auto = Depends,
+        UpdateDefaults = NoButForcedUpdate,
+        /// <summary>
+        ///  update the defaults with balanced downcomers
+        /// </summary>
+        DownCommerBalanced = 5
     }
 
     /// <summary>
@@ -829,7 +846,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         /// Design Capacity Factor, only valid for rating
         /// </summary>
-        DesignCapacityFactor = 1
+        DesignCapacityFactor = 1,
+        FloodingApproach = ApproachToMaxCapacity,
+        ByFlooding = ApproachToMaxCapacity,
     }
    
     /// <summary>
@@ -845,7 +864,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         /// Packing section height
         /// </summary>
-        SectionPackHeight = 1
+        SectionPackHeight = 1,
+        SectionHETP = HETP,
     }
 
     /// <summary>
@@ -1283,8 +1303,23 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         /// Custom tray
         /// </summary>
-        CUSTOM =15
-
+        CUSTOM =15,
+        BubbleCap = BUBBLE_CAP,
+        Sieve = SIEVE,
+        NutterDisc = NUTTER_BDP,
+        NutterDome = NUTTER_BDH,
+        GlitschV1 = BALLAST_V1,
+        GlitschV4 = BALLAST_V4,
+        KochFlexitrayA0 = FLEX_AO,
+        KochFlexitrayA14 = FLEX_A14,
+        KochFlexitrayA16 = FLEX_A16,
+        KochFlexitrayA18 = FLEX_A18,
+        KochFlexitrayT0 = FLEX_TO,
+        KochFlexitrayT14 = FLEX_T14,
+        KochFlexitrayT16 = FLEX_T16,
+        KochFlexitrayT18 = FLEX_T18,
+        KochFlexitrayS = FLEX_S,
+        CustomTray = CUSTOM,
     }
 
     /// <summary>
@@ -1428,6 +1463,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         /// Zero-based line kinds for packing plots; keep the numbers stable.
         /// </summary>
+        Unknown = -1,
         MinimumLiquidRate = 0,
         MaximumLiquidRate = 1,
         FloodLine = 2,
@@ -1469,7 +1505,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
     {
         Exponential = 0,
         FixedDecimalPoint = 1,
-        SignificantFigures = 2
+        SignificantFigures = 2,
+        ScientificNotation = Exponential,
     }
    
     /// <summary>
@@ -1513,7 +1550,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         HydraulicPlotsRibbon_Mass=0,
         FlowBasisLiquidVolume=1,          
         FlowBasisLiquidMassFluxTArea=2,   
-        FlowBasisLiquidVolumeTArea=3      
+        FlowBasisLiquidVolumeTArea=3,
+        FlowBasisLiquidMass = HydraulicPlotsRibbon_Mass,
+        FlowBasisLiquidMassFlow = HydraulicPlotsRibbon_Mass,
     }
 
     /// <summary>
@@ -1527,7 +1566,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         FlowBasisVaporBArea=2,
         FlowBasisVaporNetArea=3,
         FlowBasisVaporCSBArea=4,
-        FlowBasisVaporCSNetArea=5
+        FlowBasisVaporCSNetArea=5,
+        FlowBasisVaporMass = HydraulicPlotsRibbon_Mass,
+        FlowBasisVaporMassFlow = HydraulicPlotsRibbon_Mass,
     }
 
     /// <summary>
@@ -1537,7 +1578,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
     {
         HydraulicPlotsRibbon_Mass=0,
         FlowBasisLiquidVolume=1,
-        CLLiquidSuperficialVelocity=2
+        CLLiquidSuperficialVelocity=2,
+        MassBasisLiquidFlow = HydraulicPlotsRibbon_Mass,
     }
 
     /// <summary>
@@ -1547,7 +1589,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
     {
         HydraulicPlotsRibbon_Mass=0,
         FlowBasisVaporVolume=1,
-        CsDensityCorrectedVaporSuperficialVelocity=2
+        CsDensityCorrectedVaporSuperficialVelocity=2,
+        MassBasisVaporFlow = HydraulicPlotsRibbon_Mass,
     }
 
     /// <summary>

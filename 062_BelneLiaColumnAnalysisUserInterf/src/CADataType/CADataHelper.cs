@@ -23,6 +23,11 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <param name="input"></param>
         /// <returns></returns>
 
+        public static XmlDocument SerializeToXml<T>(T input)
+        {
+            return SerializeToXml((Object)input);
+        }
+
         public static XmlDocument SerializeToXml(Object input)
         {
             // serializer for the type of the input object

@@ -13,6 +13,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
     {
         private VariableStatusEnum _VariableStatus = VariableStatusEnum.Notset;
         private bool _IsHighlighted;
+        private bool _IsEnabled = true;
 
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
@@ -29,6 +30,13 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         {
             get { return _IsHighlighted; }
             set { _IsHighlighted = value; OnPropertyChanged("IsHighlighted"); }
+        }
+
+        /// <summary>False when the value does not apply in the current setup.</summary>
+        public bool IsEnabled
+        {
+            get { return _IsEnabled; }
+            set { _IsEnabled = value; OnPropertyChanged("IsEnabled"); }
         }
 
         public abstract bool IsEmpty();
@@ -70,6 +78,12 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
 
         public QuantityTypeEnum QuantityType { get; set; }
 
+        /// <summary>The value, or null when it is empty.</summary>
+        public double? NullableValue
+        {
+            get { return IsEmpty() ? (double?)null : _Value; }
+        }
+
         public double Value
         {
             get { return _Value; }
@@ -79,6 +93,34 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         public override bool IsEmpty()
         {
             return VariableHelper.IsEmpty(_Value);
+        }
+
+        /// <summary>The value converted from base (SI) units to the simulator's display unit.</summary>
+        public double GetDisplayValue(Contracts.ISimulatorCADataProvider provider, Contracts.ApplicationType applicationType)
+        {
+            if (IsEmpty() || provider == null || QuantityType == QuantityTypeEnum.None)
+            {
+                return _Value;
+            }
+            return provider.GetDisplayValue(QuantityType, _Value, provider.GetSIUnit(QuantityType));
+        }
+
+        /// <summary>
+        /// The value converted from base (SI) units to the simulator's display unit and formatted,
+        /// followed by that unit; empty when no value is set.
+        /// </summary>
+        public string GetDisplayValueWithUnit(Contracts.ISimulatorCADataProvider provider, string format, Contracts.ApplicationType applicationType)
+        {
+            if (IsEmpty())
+            {
+                return string.Empty;
+            }
+            if (provider == null || QuantityType == QuantityTypeEnum.None)
+            {
+                return _Value.ToString(format, CultureInfo.CurrentCulture);
+            }
+            double display = GetDisplayValue(provider, applicationType);
+            return string.Format(CultureInfo.CurrentCulture, "{0} {1}", display.ToString(format, CultureInfo.CurrentCulture), provider.GetDisplayUnit(QuantityType));
         }
 
         protected override string ValueText { get { return _Value.ToString(CultureInfo.InvariantCulture); } }
@@ -111,6 +153,10 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
 
         public CAIntegerVariable(int value) { _Value = value; }
 
+        public CAIntegerVariable(string propertyName, int value) : this(value) { PropertyName = propertyName; }
+
+        public static explicit operator int(CAIntegerVariable variable) { return variable.Value; }
+
         public int Value
         {
             get { return _Value; }
@@ -124,6 +170,26 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         {
             get { return _EnumString; }
             set { _EnumString = value; OnPropertyChanged("EnumString"); }
+        }
+
+        /// <summary>The enum the integer code belongs to, where the code is read as an enum.</summary>
+        public Type EnumType { get; set; }
+
+        /// <summary>The option names valid for the code, in code order.</summary>
+        public System.Collections.Generic.List<string> EnumOptions { get; set; }
+
+        /// <summary>The option name of the code: EnumString, else the EnumType member name, else null.</summary>
+        public string GetEnumStringValue()
+        {
+            if (IsEnum)
+            {
+                return _EnumString;
+            }
+            if (EnumType != null && !IsEmpty() && Enum.IsDefined(EnumType, _Value))
+            {
+                return Enum.GetName(EnumType, _Value);
+            }
+            return null;
         }
 
         public override bool IsEmpty()

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using ColumnAnalysis.ModelData;
 
 namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
 {

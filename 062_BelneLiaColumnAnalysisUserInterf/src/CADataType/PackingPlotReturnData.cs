@@ -1,10 +1,7 @@
-using BelneLia.ColumnAnalysis.UserInterfaces.AspenPropertyService.DataTypes.Property;
 using BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.ColumnAnalysis.UserInterfaces.Message;
 using BelneLia.ColumnAnalysis.UserInterfaces.Properties;
-using BelneLia.ColumnAnalysis.VisModel.TreeData.Modules;
-using BelneLia.ColumnAnalysis.VisModel.TreeData.Trays;
 using System;
 using System.Collections.Generic;
 using System.Linq;

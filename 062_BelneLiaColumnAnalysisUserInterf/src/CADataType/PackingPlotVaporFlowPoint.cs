@@ -1,4 +1,3 @@
-using ColumnAnalysis.ModelData.Common;
 
 namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
 {

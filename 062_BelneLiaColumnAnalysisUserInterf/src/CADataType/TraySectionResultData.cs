@@ -1,4 +1,3 @@
-using Aspen.Framework.Common.CTDataVariable;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using Microsoft.Practices.Unity;
 using System;

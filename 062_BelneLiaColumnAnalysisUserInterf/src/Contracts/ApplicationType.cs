@@ -10,6 +10,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Contracts
         /// 2 match SimulatorType.
         /// </summary>
         Uninitialized = 0,
+        None = Uninitialized,
         LanroVex = 1,
         RensaVex = 2,
         AspenAnalytics = 3

@@ -1,4 +1,3 @@
-using BelneLia.ColumnAnalysis.UserInterfaces.Common;
 using BelneLia.ColumnAnalysis.UserInterfaces.Controls.Primitive;
 using BelneLia.ColumnAnalysis.UserInterfaces.Controls.Trays;
 using BelneLia.ColumnAnalysis.UserInterfaces.Controls.TrayTypes;

@@ -1,11 +1,8 @@
-using BelneLia.Visualisation.CommonShell.Infrastructure;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
-using BelneLia.ColumnAnalysis.UserInterfaces.CommunicationPackage;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using BelneLia.ColumnAnalysis.UserInterfaces.Export;
 using BelneLia.ColumnAnalysis.UserInterfaces.Properties;
 using BelneLia.ColumnAnalysis.UserInterfaces.Report;
-using BelneLia.ColumnAnalysis.UserInterfaces.ViewModels;
 using Microsoft.Practices.Unity;
 using System.Windows;
 using System.ComponentModel;

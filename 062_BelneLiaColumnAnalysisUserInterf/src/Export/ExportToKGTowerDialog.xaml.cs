@@ -1,7 +1,5 @@
-using BelneLia.Visualisation.CommonShell.Infrastructure;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
-using BelneLia.ColumnAnalysis.UserInterfaces.PluginExtensionPoints;
 using Microsoft.Practices.Unity;
 using System;
 using System.Windows;

@@ -1,10 +1,6 @@
 using BelneLia.Visualisation.Controls.Support.Commands;
-using BelneLia.Visualisation.CommonShell.Esm;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
-using BelneLia.ColumnAnalysis.UserInterfaces.Commands;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
-using BelneLia.ColumnAnalysis.UserInterfaces.Helpers;
-using BelneLia.ColumnAnalysis.UserInterfaces.PluginExtensionPoints;
 using BelneLia.ColumnAnalysis.UserInterfaces.Properties;
 using Microsoft.Practices.Unity;
 using System;

@@ -95,15 +95,15 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Report
 
 				if (trayType == InternalsTypeEnum.Sieve)
 				{
-					AppendVariableIntoPVUTable(result, ReportResources.Report_DPCM_CH_WeepCalculationMethod, GetEnumText(sd.WeepCalculationMethod.Value));
+					AppendVariableIntoPVUTable(result, ReportResources.Report_DPCM_CH_WeepCalculationMethod, GetEnumText<WeepCalculationMethodEnum>(sd.WeepCalculationMethod.Value));
 				}
 				if (trayType == InternalsTypeEnum.Bubble_Cap || trayType == InternalsTypeEnum.Sieve)
 				{
-					AppendVariableIntoPVUTable(result, ReportResources.Report_DPCM_CH_FloodingCalculationMethod, GetEnumText(sd.FloodingCalculationMethod.Value));
+					AppendVariableIntoPVUTable(result, ReportResources.Report_DPCM_CH_FloodingCalculationMethod, GetEnumText<FloodingCalculationMethodSieveEnum>(sd.FloodingCalculationMethod.Value));
 				}
 				if (trayType == InternalsTypeEnum.Bubble_Cap || trayType == InternalsTypeEnum.Sieve)
 				{
-					AppendVariableIntoPVUTable(result, ReportResources.Report_DPCM_CH_MaximumDowncomerLoadingMethod, GetEnumText(sd.MaximumDowncomerLoadingMethod.Value));
+					AppendVariableIntoPVUTable(result, ReportResources.Report_DPCM_CH_MaximumDowncomerLoadingMethod, GetEnumText<MaximumDowncomerLoadingMethodEnum>(sd.MaximumDowncomerLoadingMethod.Value));
 				}
 
 				AppendVariableIntoPVUTable(result, ReportResources.Report_DPCM_DryPressureDropMultiplier, sd.DryDPMultiplier);

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.Data;
 using UiResources = BelneLia.ColumnAnalysis.UserInterfaces.Properties.Resources;
 using ReportResources = BelneLia.ColumnAnalysis.UserInterfaces.Properties.ReportResources;
-using BelneLia.ColumnAnalysis.UserInterfaces.Calculation.Contracts;
-using BelneLia.ColumnAnalysis.UserInterfaces.UIDataTransform;
 
 namespace BelneLia.ColumnAnalysis.UserInterfaces.Report
 {

@@ -5,7 +5,6 @@ using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using BelneLia.ColumnAnalysis.UserInterfaces.Properties;
 using Microsoft.Practices.Unity;
-using BelneLia.ColumnAnalysis.UserInterfaces.TrayHydraulicVisualization;
 
 namespace BelneLia.ColumnAnalysis.UserInterfaces.Report
 {

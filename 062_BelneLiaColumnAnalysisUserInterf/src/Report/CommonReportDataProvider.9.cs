@@ -12,9 +12,6 @@ using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using BelneLia.ColumnAnalysis.UserInterfaces.Properties;
-using BelneLia.ColumnAnalysis.UserInterfaces.TrayDesign;
-using BelneLia.ColumnAnalysis.UserInterfaces.UserControls.Grid;
-using Infragistics.Documents.Report.Table;
 using Microsoft.Practices.Unity;
 using BelneLia.ColumnAnalysis.UserInterfaces.Screens;
 using BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots;

@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using BelneLia.ColumnAnalysis.UserInterfaces.Chart;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
-using BelneLia.ColumnAnalysis.UserInterfaces.Application;
 using Microsoft.Practices.Unity;
 using BelneLia.ColumnAnalysis.UserInterfaces.Properties;
-using BelneLia.ColumnAnalysis.UserInterfaces.Util;
 using BelneLia.ColumnAnalysis.UserInterfaces.Report;
 using System.Windows.Threading;
-using BelneLia.Visualisation.CommonShell.Infrastructure;
-using BelneLia.ColumnAnalysis.UserInterfaces.Converters;
 
 namespace BelneLia.ColumnAnalysis.UserInterfaces.Report
 {

@@ -1,7 +1,7 @@
 // Stand-in for Infragistics.Windows.Editors.XamNumericEditor: the masked editor for numbers.
 namespace Infragistics.Windows.Editors
 {
-    public class XamNumericEditor : XamMaskedEditor
+    public partial class XamNumericEditor : XamMaskedEditor
     {
     }
 }

@@ -14,7 +14,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
     /// <summary>
     /// Static helper class for hydraulic diagrams
     /// </summary>
-    public class DiagramHelper
+    public static class DiagramHelper
     {
         /// <summary>
         /// Convert the RenderTargetBitmap to System Drawing Image
@@ -45,7 +45,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
         /// <param name="source"></param>
         /// <param name="txb"></param>
         /// <returns></returns>
-        public static RenderTargetBitmap GetSelfBitMapSource(object source, TextBlock txb)
+        public static RenderTargetBitmap GetSelfBitMapSource(this object source, TextBlock txb)
         {
 
             // The gap and DPI stay at 0 and 96 when the source is already a bitmap.

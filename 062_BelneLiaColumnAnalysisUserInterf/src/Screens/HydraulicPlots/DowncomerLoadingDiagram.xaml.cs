@@ -214,7 +214,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
                     // The printed image is sized to the whole user control, which also includes
                     // the caption and status rows, so it may scale differently from the rendered
                     // bitmap.
-                    Image imagePlot = new Image { Source = bms, Width = ActualWidth, Height = ActualHeight };
+                    System.Windows.Controls.Image imagePlot = new System.Windows.Controls.Image { Source = bms, Width = ActualWidth, Height = ActualHeight };
 
                     printDialog.PrintVisual(imagePlot, ViewModel.Title);
                 }

@@ -168,7 +168,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
             // Only TextEditorTool senders are handled; any other sender falls through and the key
             // press goes on as normal.
             var editor = sender as TextEditorTool;
-            if (editor != null && e.Key == Key.Return )
+            if (editor != null && e.Key == System.Windows.Input.Key.Return )
             {
                 // Commits the typed axis value when Enter is pressed, so it takes effect without
                 // moving focus away from the box.

@@ -1,9 +1,6 @@
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using BelneLia.ColumnAnalysis.UserInterfaces.Properties;
-using BelneLia.ColumnAnalysis.UserInterfaces.Screens.CustomWindows;
-using BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots.Diagram;
-using BelneLia.ColumnAnalysis.UserInterfaces.Screens.Misc;
 using Microsoft.Practices.Unity;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Microsoft.Practices.Unity;
-using BelneLia.ColumnAnalysis.Interfaces;
 using BelneLia.ColumnAnalysis.UserInterfaces.Properties;
 
 

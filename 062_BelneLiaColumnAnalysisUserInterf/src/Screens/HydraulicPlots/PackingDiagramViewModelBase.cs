@@ -4,12 +4,10 @@ using System.Collections.Generic;
 using System.Linq;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 
-using BelneLia.ColumnAnalysis.UserInterfaces.CDataInterfaces;
 using System.Windows.Media;
 using BelneLia.Visualisation.Controls.Plot;
-using BelneLia.ColumnAnalysis.UserInterfaces.Common;
 using BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper;
-using BelneLia.ColumnAnalysis.UserInterfaces.CADataType.PackingPlotReturnData;
+using static BelneLia.ColumnAnalysis.UserInterfaces.CADataType.PackingPlotReturnData;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Shapes;

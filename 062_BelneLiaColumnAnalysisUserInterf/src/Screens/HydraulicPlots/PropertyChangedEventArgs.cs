@@ -1,4 +1,3 @@
-using BelneLia.ColumnAnalysis.UserInterfaces.Extensions;
 using System;
 
 namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots

@@ -3,15 +3,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using BelneLia.ColumnAnalysis.UserInterfaces.Dtos;
-using BelneLia.ColumnAnalysis.UserInterfaces.Services;
 using BelneLia.Visualisation.Controls.Plot;
 using BelneLia.ColumnAnalysis.UserInterfaces.Controls;
 using System.Windows.Input;
 using BelneLia.Visualisation.Controls.Support;
 using System.Windows.Controls.Primitives;
-using BelneLia.ColumnAnalysis.UserInterfaces.Screens.OperatingConditions;
-using BelneLia.ColumnAnalysis.UserInterfaces.Models;
 using BelneLia.ColumnAnalysis.UserInterfaces.Properties;
 
 namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
@@ -171,7 +167,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
                 RenderTargetBitmap bmp = DiagramHelper.GetSelfBitMapSource(_sectionViewTabs, _columnNameTextBlock);
                 if (bmp != null)
                 {
-                    Image root = new Image()
+                    System.Windows.Controls.Image root = new System.Windows.Controls.Image()
                     {
                         Source = bmp,
                         Width = grid.ActualWidth,

@@ -1,10 +1,4 @@
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
-using BelneLia.ColumnAnalysis.UserInterfaces.CommandOption;
-using BelneLia.ColumnAnalysis.UserInterfaces.CommonResource;
-using BelneLia.ColumnAnalysis.UserInterfaces.CommonResource.Infragistics;
-using BelneLia.ColumnAnalysis.UserInterfaces.GlobalSetting;
-using BelneLia.ColumnAnalysis.UserInterfaces.Setting;
-using BelneLia.ColumnAnalysis.UserInterfaces.Util;
 using BelneLia.Visualisation.Controls.Plot;
 using Infragistics.Windows.DockManager;
 using Infragistics.Windows.Ribbon;
@@ -15,8 +9,6 @@ using System.Printing;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
-using static BelneLia.ColumnAnalysis.UserInterfaces.CommandOption.GraphCommandPanelImp;
-using static BelneLia.ColumnAnalysis.UserInterfaces.CommandOption.GraphCommandPanelImp.PlotRangeData;
 
 namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 
-using BelneLia.ColumnAnalysis.UserInterfaces.ApplicationModules.HydraulicPlots.Model;
 using BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.Visualisation.Controls.Plot;
@@ -352,7 +351,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
         {
             AxesOptions axes = new AxesOptions();
 
-            CASectionResultDataBase trayResultData = trayData.ReturnData;
+            var trayResultData = trayData.ReturnData;
 
             List<double> IndexZero_MaxValue = null;
             List<double> IndexZero_MinValue = null;

@@ -1,0 +1,84 @@
+using System.Collections.Generic;
+using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
+using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
+using BelneLia.ColumnAnalysis.UserInterfaces.Export;
+using Xunit;
+
+namespace BelneLia.Suite.Tests
+{
+    public class ColumnAnalysisDataModelTests
+    {
+        private static CAStage Stage(int number, double value)
+        {
+            CAStage stage = new CAStage();
+            stage.StageNum.Value = number;
+            foreach (CARealVariable v in new[] { stage.MassFlowLiquid, stage.MassFlowVapor, stage.DensityLiquid, stage.DensityVapor, stage.ViscosityLiquid,
+                stage.ViscosityVapor, stage.SurfaceTension, stage.MoleWeightLiquid, stage.MoleWeightVapor })
+            {
+                v.Value = value;
+            }
+            return stage;
+        }
+
+        [Fact]
+        public void TraySectionReportsTheFirstMissingInput()
+        {
+            CATraySectionData section = new CATraySectionData(null);
+            Assert.Equal("StartStage", section.CheckRequiredData());
+
+            section.StartStage.Value = 2;
+            section.EndingStage.Value = 9;
+            Assert.Equal("TraySpacing", section.CheckRequiredData());
+
+            section.TraySpacing.Value = 0.6;
+            section.NumberofPasses.Value = 1;
+            Assert.True(section.IsDataReady());
+        }
+
+        [Fact]
+        public void TraySectionsDifferingInAWeirAreNotEqual()
+        {
+            CASieveTraySectionData first = new CASieveTraySectionData(null);
+            CASieveTraySectionData second = new CASieveTraySectionData(null);
+            Assert.Equal(first, second);
+
+            second.Weirs[1].Height.Value = 0.05;
+            Assert.NotEqual(first, second);
+        }
+
+        [Fact]
+        public void AreaUnderDowncomersFlagIsKeptAsEngineInteger()
+        {
+            CATraySectionData section = new CATraySectionData(null) { AreaUnderDCAsBubblingArea = true };
+
+            Assert.Equal(1, section.AreaUnderDCAsBubblingAreaIntValue.Value);
+        }
+
+        [Fact]
+        public void KGTowerExportWritesKnownStagesAndFlagsMissingOnes()
+        {
+            ColumnInternalsData column = new ColumnInternalsData { FullColumnName = "B1" };
+            column.Stages.Add(Stage(3, 2.5));
+            List<string> content = new List<string>();
+            int errorType = 0;
+
+            bool complete = new KGTowerExport(null).ValidateExportToKGFile(column, new CAOption("Opt1", "Opt1Key"), new List<int> { 4, 3 }, content, false, false, ref errorType);
+
+            Assert.False(complete);
+            Assert.Equal(1, errorType);
+            Assert.Equal(3, content.Count);
+            Assert.StartsWith("3\t2.5\t", content[2]);
+        }
+
+        [Fact]
+        public void KGTowerExportRefusesMultiDowncomerTrays()
+        {
+            ColumnInternalsData column = new ColumnInternalsData();
+            column.Stages.Add(Stage(1, 1));
+            int errorType = 0;
+
+            Assert.False(new KGTowerExport(null).ValidateExportToKGFile(column, null, new List<int> { 1 }, new List<string>(), true, false, ref errorType));
+            Assert.Equal(2, errorType);
+        }
+    }
+}
