@@ -87,6 +87,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 return simulator;
             }
         }
+        /// <summary>The simulator's navigation names and commands.</summary>
+        protected ISimPSVNavigationStrings PSVNavigationStrings => Simulator.PSVNavigationStrings;
+        protected ISimPSVCommands PSVCommands => Simulator.PSVCommands;
 
         /// <summary>
         /// The first call creates and initializes the settings model and registers it as a

@@ -71,7 +71,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         /// </summary>
         private static void AllowSelectAllChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ValueEditor valueEditor = d as XamTextEditor;
+            var valueEditor = d as XamTextEditor;
             if (valueEditor is not null)
             {
                 if ((bool)e.NewValue)
@@ -85,16 +85,16 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             }
             else
             {
-                valueEditor = d as XamNumericEditor;
-                if (valueEditor is not null)
+                var numericEditor = d as XamNumericEditor;
+                if (numericEditor is not null)
                 {
                     if ((bool)e.NewValue)
                     {
-                        valueEditor.EditModeStarted += SelectAllXamNumericEditorHandler;
+                        numericEditor.EditModeStarted += SelectAllXamNumericEditorHandler;
                     }
                     else
                     {
-                        valueEditor.EditModeStarted -= SelectAllXamNumericEditorHandler;
+                        numericEditor.EditModeStarted -= SelectAllXamNumericEditorHandler;
                     }
                 }
             }

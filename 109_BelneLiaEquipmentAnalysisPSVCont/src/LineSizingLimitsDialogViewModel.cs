@@ -80,7 +80,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         /// <summary>
         /// This is false when no scenario has been set, so the rows stay visible.
         /// </summary>
-        public bool IsHomogeneousLineSizing => mLineSizingCalculation?.GetLineSizingMethod() == Homogeneous;
+        public bool IsHomogeneousLineSizing => mLineSizingCalculation?.get_LineSizingMethod() == Homogeneous;
 
         /// <summary>
         /// The setters raise no change notification, so a binding that has already read the value

@@ -234,7 +234,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 var element = _lineSizingPipeElement;
                 var nominalDiameter = element.NominalDiameter;
-                this.SetValue(ref nominalDiameter, value);
+                this.SetValue(ref nominalDiameter, value, nameof(ND));
                 element.NominalDiameter = nominalDiameter;
                 this.OnNDChanged();
             }
@@ -383,7 +383,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 var element = _lineSizingPipeElement;
                 var quantity = element.Quantity;
-                this.SetValue(ref quantity, value);
+                this.SetValue(ref quantity, value, nameof(Quantity));
                 element.Quantity = quantity;
             }
         }

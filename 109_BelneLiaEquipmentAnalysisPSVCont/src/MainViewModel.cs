@@ -1577,7 +1577,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         /// Index is zero-based here, unlike the VesselN accessors below. A missing list entry reads
         /// as inactive.
         /// </summary>
-        public bool get_FireVesselActive(int index) => mPSVModel.FIREVesselList.ElementAtOrDefault(index)?.get_FIREVesselActive(false) ?? false;
+        public bool get_FireVesselActive(int index) => mPSVModel.FIREVesselList.ElementAtOrDefault(index)?[false] ?? false;
         private void set_FireVesselActive(int index, bool value)
         {// empty
         }
@@ -1595,7 +1595,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                     return new double[0];
                 }
                 return from v in mPSVModel.FIREVesselList
-                       select v.get_FIRECalcRelFlow(true);
+                       select v.FIRECalcRelFlow;
             }
         }
 
@@ -1606,7 +1606,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         public double get_FireCalcRelFlowVesselN(int index)
         {
             if (mPSVModel.FIREVesselList == null) return double.NaN;
-            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.get_FIRECalcRelFlow(true) ?? double.NaN;
+            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.FIRECalcRelFlow ?? double.NaN;
         }
         /// <summary>
         /// Setter for a one-based index. An index out of range is ignored. The list itself must not
@@ -1617,7 +1617,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             var vesselViewModel = mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1);
             if (vesselViewModel != null)
             {
-                vesselViewModel.set_FIRECalcRelFlow(true, value);
+                vesselViewModel.FIRECalcRelFlow = value;
             }
         }
         #endregion FireCalcRelFlow array
@@ -1633,14 +1633,14 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                     return new bool[0];
                 }
                 return from v in mPSVModel.FIREVesselList
-                       select v.get_FIRECalcHeatInput(true);
+                       select v.FIRECalcHeatInput;
             }
         }
 
         public double get_FireCalcHeatInputVesselN(int index)
         {
             if (mPSVModel.FIREVesselList == null) return double.NaN;
-            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.get_FIRECalcHeatInput(true) ?? double.NaN;
+            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.FIRECalcHeatInput ?? double.NaN;
         }
 
         public void set_FireCalcHeatInputVesselN(int index, double value)
@@ -1648,7 +1648,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             var vesselViewModel = mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1);
             if (vesselViewModel != null)
             {
-                vesselViewModel.set_FIRECalcHeatInput(true, value);
+                vesselViewModel.FIRECalcHeatInput = value;
             }
         }
         #endregion FireCalcHeatInput array
@@ -1704,14 +1704,14 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                     return new double[0];
                 }
                 return from v in mPSVModel.FIREVesselList
-                       select v.get_FIREExposedArea(true);
+                       select v.FIREExposedArea;
             }
         }
 
         public double get_FireExposedAreaVesselN(int index)
         {
             if (mPSVModel.FIREVesselList == null) return double.NaN;
-            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.get_FIREExposedArea(true) ?? double.NaN;
+            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.FIREExposedArea ?? double.NaN;
         }
 
         public void set_FireExposedAreaVesselN(int index, double value)
@@ -1719,7 +1719,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             var vesselViewModel = mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1);
             if (vesselViewModel != null)
             {
-                vesselViewModel.set_FIREExposedArea(true, value);
+                vesselViewModel.FIREExposedArea = value;
             }
         }
 
@@ -1736,14 +1736,14 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                     return new double[0];
                 }
                 return from v in mPSVModel.FIREVesselList
-                       select v.get_FIREExposedVolume(true);
+                       select v.FIREExposedVolume;
             }
         }
 
         public double get_FireExposedVolumeVesselN(int index)
         {
             if (mPSVModel.FIREVesselList == null) return double.NaN;
-            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.get_FIREExposedVolume(true) ?? double.NaN;
+            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.FIREExposedVolume ?? double.NaN;
         }
 
         public void set_FireExposedVolumeVesselN(int index, double value)
@@ -1751,7 +1751,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             var vesselViewModel = mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1);
             if (vesselViewModel != null)
             {
-                vesselViewModel.set_FIREExposedVolume(true, value);
+                vesselViewModel.FIREExposedVolume = value;
             }
         }
 
@@ -1835,13 +1835,13 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                     return new double[0];
                 }
                 return from v in mPSVModel.FIREVesselList
-                       select v.get_FIREDiameter(true);
+                       select v.FIREDiameter;
             }
         }
         public double get_FireDiameterVesselN(int index)
         {
             if (mPSVModel.FIREVesselList == null) return double.NaN;
-            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.get_FIREDiameter(true) ?? double.NaN;
+            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.FIREDiameter ?? double.NaN;
         }
         public void set_FireDiameterVesselN(int index, double value)
         {
@@ -1850,7 +1850,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 using (new WaitCursorOverride())
                 {
-                    vesselViewModel.set_FIREDiameter(true, value);
+                    vesselViewModel.FIREDiameter = value;
                 }
             }
         }
@@ -1869,13 +1869,13 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 }
 
                 return from v in mPSVModel.FIREVesselList
-                       select v.get_FIREHeight(true);
+                       select v.FIREHeight;
             }
         }
         public double get_FireTanTanVesselN(int index)
         {
             if (mPSVModel.FIREVesselList == null) return double.NaN;
-            return mPSVModel.FIREVesselList.ElementAtOrDefault(index-1)?.get_FIREHeight(true) ?? double.NaN;
+            return mPSVModel.FIREVesselList.ElementAtOrDefault(index-1)?.FIREHeight ?? double.NaN;
         }
 
         public void set_FireTanTanVesselN(int index, double value)
@@ -1885,7 +1885,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 using (new WaitCursorOverride())
                 {
-                    vesselViewModel.set_FIREHeight(true, value);
+                    vesselViewModel.FIREHeight = value;
                 }
             }
         }
@@ -1904,13 +1904,13 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 }
 
                 return from v in mPSVModel.FIREVesselList
-                       select v.get_FIRELiqLevel(true);
+                       select v.FIRELiqLevel;
             }
         }
         public double get_FireLiquidLevelVesselN(int index)
         {
             if (mPSVModel.FIREVesselList == null) return double.NaN;
-            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.get_FIRELiqLevel(true) ?? double.NaN;
+            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.FIRELiqLevel ?? double.NaN;
         }
 
         public void set_FireLiquidLevelVesselN(int index, double value)
@@ -1920,7 +1920,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 using (new WaitCursorOverride())
                 {
-                    vesselViewModel.set_FIRELiqLevel(true, value);
+                    vesselViewModel.FIRELiqLevel = value;
                 }
             }
         }
@@ -1938,14 +1938,14 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                     return new double[0];
                 }
                 return from v in mPSVModel.FIREVesselList
-                       select v.get_FIREVesselElevation(true);
+                       select v.FIREVesselElevation;
             }
         }
 
         public double get_FireElevationVesselN(int index)
         {
             if (mPSVModel.FIREVesselList == null) return double.NaN;
-            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.get_FIREVesselElevation(true) ?? double.NaN;
+            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.FIREVesselElevation ?? double.NaN;
         }
 
         public void set_FireElevationVesselN(int index, double value)
@@ -1955,7 +1955,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 using (new WaitCursorOverride())
                 {
-                    vesselViewModel.set_FIREVesselElevation(true, value);
+                    vesselViewModel.FIREVesselElevation = value;
                 }
             }
         }
@@ -1973,13 +1973,13 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                     return new double[0];
                 }
                 return from v in mPSVModel.FIREVesselList
-                       select v.get_FIREFlameHeight(true);
+                       select v.FIREFlameHeight;
             }
         }
         public double get_FireFlameHeightVesselN(int index)
         {
             if (mPSVModel.FIREVesselList == null) return double.NaN;
-            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.get_FIREFlameHeight(true) ?? double.NaN;
+            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.FIREFlameHeight ?? double.NaN;
         }
         public void set_FireFlameHeightVesselN(int index, double value)
         {
@@ -1988,7 +1988,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 using (new WaitCursorOverride())
                 {
-                    vesselViewModel.set_FIREFlameHeight(true, value);
+                    vesselViewModel.FIREFlameHeight = value;
                 }
             }
         }
@@ -2078,14 +2078,14 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                     return new double[0];
                 }
                 return from v in mPSVModel.FIREVesselList
-                       select v.get_FIRECoeff_F(false);
+                       select v.FIRECoeff_F;
             }
         }
 
         public double get_FireEnvFactorVesselN(int index)
         {
             if (mPSVModel.FIREVesselList == null) return double.NaN;
-            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.get_FIRECoeff_F(false) ?? double.NaN;
+            return mPSVModel.FIREVesselList.ElementAtOrDefault(index - 1)?.FIRECoeff_F ?? double.NaN;
         }
 
         public void set_FireEnvFactorVesselN(int index, double value)
@@ -2095,7 +2095,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 using (new WaitCursorOverride())
                 {
-                    vesselViewModel.set_FIRECoeff_F(false, value);
+                    vesselViewModel.FIRECoeff_F = value;
                 }
             }
         }
@@ -2358,7 +2358,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                     // length of the list.
                     _FireVesselCount
                         = (from v in mPSVModel.FIREVesselList
-                           where v.get_FIREVesselActive(false)
+                           where v[false]
                            select v).Count();
                 }
                 // Gives 0 while nothing is cached and the model has no vessel list.
@@ -2383,14 +2383,14 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                         {
                             // Index i is zero-based and runs up to the old count minus one. A
                             // count above the list's length would index past the end of the list.
-                            this.mPSVModel.FIREVesselList[i].set_FIREVesselActive(true, false);
+                            this.mPSVModel.FIREVesselList[i][true] = false;
                         }
                     }
                     else
                     {
                         for (int i = oldValue; i <= value - 1; i++)
                         {
-                            this.mPSVModel.FIREVesselList[i].set_FIREVesselActive(true, true);
+                            this.mPSVModel.FIREVesselList[i][true] = true;
                         }
                     }
 

@@ -166,7 +166,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             _availableOrifices.Clear();            
 
             //Add standard orifice
-            foreach (OrificeSpecModel item in _orificeSizeModel.AvailableOrifices(ReliefDeviceType.ReliefValve))
+            foreach (OrificeSpecModel item in _orificeSizeModel[ReliefDeviceType.ReliefValve])
             {                
                  OrificeSpecViewModel vM = uContainer.Resolve<OrificeSpecViewModel>();
                  vM.Initialize(item);

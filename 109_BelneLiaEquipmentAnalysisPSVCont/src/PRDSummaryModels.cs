@@ -161,10 +161,10 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             { 
                 // Changing one split can change IsFlowSplitNormalized and CapPer. That is why all
                 // columns are raised, not just this one.
-                _summaryvm.SetFlowSplit(_prdvm.Index, value);
+                _summaryvm.set_FlowSplit(_prdvm.Index, value);
                 NotifyAllPropertyChanged();
             }
-            get { return _summaryvm.GetFlowSplit(_prdvm.Index); }
+            get { return _summaryvm.get_FlowSplit(_prdvm.Index); }
         }
 
         public bool IsFlowSplitNormalized
@@ -215,7 +215,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                            // Only positive diameters are converted from cm. Zero or negative
                            // values go to FormatOrificeValue unchanged.
                            if (dValue > 0)
-                                dValue = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.DomSmallLengthCm, DefaultUnits.Instance.SmallLength2DisplayUnit, dValue, UnitTypes.SmallLength2);
+                                dValue = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.SmallLength2_cm, DefaultUnits.Instance.SmallLength2DisplayUnit, dValue, UnitTypes.SmallLength2);
 
                             return double.Parse(Format.FormatOrificeValue(dValue));   
                         }
@@ -317,7 +317,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                     else
                         dValue = _prdvm.SizingCaseModel.RatedFlow;
 
-                    string displayRatedFlowValue = Format.FormatNumber(UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.DomMassFlowRateKgH, DefaultUnits.Instance.MassFlowDisplayUnit, dValue, UnitTypes.MassFlow));
+                    string displayRatedFlowValue = Format.FormatNumber(UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.MassFlow_kgh, DefaultUnits.Instance.MassFlowDisplayUnit, dValue, UnitTypes.MassFlow));
                     // A formatted result equal to str_Empty maps to NaN instead of being parsed.
                     if (displayRatedFlowValue == FormResource.str_Empty)
                         return Double.NaN;
@@ -335,7 +335,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 // The capacity from the summary is multiplied by 100 for display, so 0.85 shows as
                 // 85.
-                return _summaryvm.GetRatedFlowCapacity(_prdvm.Index) * 100;
+                return _summaryvm.get_RatedFlowCapacity(_prdvm.Index) * 100;
             }
         }
         /// <summary>
@@ -441,7 +441,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
                 // Spare rows keep their set pressure increase in a separate store in the summary,
                 // keyed by the same device Index.
-                _summaryvm.SetSpareSetPressureIncrease(_prdvm.Index, value);
+                _summaryvm.set_SpareSetPressureIncrease(_prdvm.Index, value);
                 // Only the increase and the resulting set pressure are raised. The other cells are
                 // not refreshed by this edit.
                 NotifyPropertyChanged("SetPreInc");
@@ -449,7 +449,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             }
             get
             {
-                return _summaryvm.GetSpareSetPressureIncrease(_prdvm.Index);
+                return _summaryvm.get_SpareSetPressureIncrease(_prdvm.Index);
             }
         }
 

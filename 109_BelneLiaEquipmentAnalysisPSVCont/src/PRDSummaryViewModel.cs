@@ -253,7 +253,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 				}
 				else
 				{
-					empty = AspenCxs.CxsConverter.ValueToString(RuntimeHelpers.GetObjectValue(CxsCaseHelper.MyDataProvider.BatchGet(pSVProtectedUO, "value", null)));
+					empty = BelneLia.CydaRa.CxsConverter.ValueToString(RuntimeHelpers.GetObjectValue(CxsCaseHelper.MyDataProvider.BatchGet(pSVProtectedUO, "value", null)));
 					if (empty.ToLower().StartsWith("feederblock"))
 					{
 						result = FormResource.str_Empty;
@@ -276,7 +276,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 		{
 			get
 			{
-				return UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.Temp_C, DefaultUnits.Instance.TempDisplayUnit, mPRDSystemModel.get_OperTemp(true), "Temperature");
+				return UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.Temp_C, DefaultUnits.Instance.TempDisplayUnit, mPRDSystemModel[true], "Temperature");
 			}
 			set
 			{
@@ -285,9 +285,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 				// value that has not really changed from writing to the model or raising any
 				// notices.
 				double num = UnitConversion.ConvertToDefaultDisplayValue(DefaultUnits.Instance.TempDisplayUnit, UnitStrings.Temp_C, value, "Temperature");
-				if (!Common.IsSameValue(mPRDSystemModel.get_OperTemp(true), num))
+				if (!Common.IsSameValue(mPRDSystemModel[true], num))
 				{
-					mPRDSystemModel.set_OperTemp(true, num);
+					mPRDSystemModel[true] = num;
 					if (DeTempSource == 2)
 					{
 						NotifyPropertyChanged("DesignTemp");

@@ -69,7 +69,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             get
             {
                 return UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.GaugePressure_barG,
-                    DefaultUnits.Instance.GaugePressDisplayUnit, mPRDModel.SetPressure, CxsPropertyID.GaugePressure);                
+                    DefaultUnits.Instance.GaugePressDisplayUnit, mPRDModel[true], CxsPropertyID.GaugePressure);                
             }
 
             set
@@ -109,7 +109,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         {
             get
             {
-                return UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.MassFlow_kgh, DefaultUnits.Instance.MassFlowDisplayUnit, mPRDModel.RelFlow, CxsPropertyID.MassFlow);
+                return UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.MassFlow_kgh, DefaultUnits.Instance.MassFlowDisplayUnit, mPRDModel.get_SizingCaseRelFlow(true), CxsPropertyID.MassFlow);
             }
             set
             {
@@ -124,7 +124,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
                     // The check is against the device's own RelFlow, but the write goes to the
                     // sizing case, so the device value presumably follows from the case.
-                    if (!Common.IsSameValue(cValue, mPRDModel.RelFlow))
+                    if (!Common.IsSameValue(cValue, mPRDModel.get_SizingCaseRelFlow(true)))
                     {
                         var sizingCaseModel = mPRDModel.GetSizingCaseModel();
                         sizingCaseModel.RelFlow = cValue;

@@ -26,6 +26,7 @@ using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using EditModeEndedEventArgs = Infragistics.Windows.DataPresenter.Events.EditModeEndedEventArgs;
 using EditModeEndingEventArgs = Infragistics.Windows.DataPresenter.Events.EditModeEndingEventArgs;
+using EditModeStartingEventArgs = Infragistics.Windows.DataPresenter.Events.EditModeStartingEventArgs;
 
 using Microsoft.Practices.Unity;
 using Microsoft.VisualBasic;

@@ -275,7 +275,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         private void OverrideStreamCommandExecute(object obj)
         {
             // It only apply for LanroVex
-            string nodeIsNewStream = ScenarioNodeKey + "." + BelneLia.EquipmentAnalysis.Simulator.PSVNavigationStrings.ScenarioOverrideStream;
+            string nodeIsNewStream = ScenarioNodeKey + "." + Simulator.PSVNavigationStrings.ScenarioOverrideStream;
             bool IsNewStream = false;
             if (String.Equals(Host, "LANROVEX"))
             {

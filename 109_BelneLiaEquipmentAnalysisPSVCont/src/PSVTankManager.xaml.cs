@@ -259,14 +259,14 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             // leaves the grid empty.
             TankData.Clear();
 
-            List<TankModel> currTanks = m_PSVCase.GetAllTankModels();
+            List<TankModel> currTanks = (List<TankModel>)m_PSVCase.GetAllTankModels();
             foreach (TankModel currTank in currTanks)
             {
                 var tempTankData = new PSVTankData();
                 tempTankData.Name = currTank.TankName;
                 // The grid key is rebuilt from the model's legacy key, tagged as a Tank record.
                 tempTankData.Key = new PSVDBKey(eRecordType.Tank, currTank.LegacyKey);
-                tempTankData.NodePath = currTank.DataPath;
+                tempTankData.NodePath = currTank.Datapath;
                 tempTankData.Status = currTank.TankMessages;
                 // The model's message level is stored as its integer value.
                 tempTankData.StatusLevel = (int)currTank.TankMessageLevel;

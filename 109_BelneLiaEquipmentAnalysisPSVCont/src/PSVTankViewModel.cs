@@ -65,7 +65,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 {
                     mPSVTankModel.TankName = value;
                     // DataPath is read after the rename, so the node key follows the renamed path.
-                    _tankNodeKey = mPSVTankModel.DataPath;
+                    _tankNodeKey = mPSVTankModel.Datapath;
                     NotifyOnlyPropertyChanged("TankName");
                 }
             }
@@ -810,7 +810,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 {
                     // The getter has a side effect here. It reads the host's reference stream on
                     // every read and copies it into Fluid, so the model follows the host.
-                    string referenceStreamParameter = mPSVTankModel.DataPath + "." + PSVNavigationStrings.TankRefStream;
+                    string referenceStreamParameter = mPSVTankModel.Datapath + "." + PSVNavigationStrings.TankRefStream;
                     selectedStream = BelneLia.CydaRa.CxsConverter.ValueToString(CxsCaseHelper.MyDataProvider.BatchGet(referenceStreamParameter, "value", null));
                     mPSVTankModel.Fluid = selectedStream;
                 }

@@ -14,6 +14,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
     /// </summary>
     public class PTPhaseDataGridItem : INotifyPropertyChanged
     {
+        public enum enPTPhaseType { pressure = 1, temperature = 2, phase = 3 }
         private PropertyChangedEventHandler PropertyChangedEvent;
         private MainViewModel _vm;
         private int _index;
@@ -32,7 +33,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         private double _maxValue;
         private Infragistics.Windows.Editors.ValueConstraint _valueConstraint;
 
-        public PTPhaseDataGridItem(MainViewModel vm, int index)
+        public PTPhaseDataGridItem(MainViewModel vm, enPTPhaseType index)
         {
             _isValueValid = true;
             _hasComboBox = true;
@@ -43,7 +44,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             _maxValue = 1e36d;
             _valueConstraint = new Infragistics.Windows.Editors.ValueConstraint();
             _vm = vm;
-            _index = index;
+            _index = (int)index;
         }
 
         public event PropertyChangedEventHandler PropertyChanged

@@ -19,6 +19,8 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
     /// </summary>
     public class PreferencesManagerViewModel : BaseViewModel
     {
+        /// <summary>The tabs of the preferences window, in the order the XAML lists them.</summary>
+        public enum PreferencesTab { DefaultTab, VapTab, CoeffTab, MABPTab, OrificeTab, PipingTab }
         // Variables bound to page
         #region Variables
 
@@ -251,13 +253,13 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         {
             get
             {
-                return TranslateUiStrings.CpCvSelection.StringValue(mPSVSettings.get_CpCvSelection());
+                return TranslateUiStrings.CpCvSelection.StringValue(mPSVSettings[true]);
             }
             set
             {
                 // A string that does not map to an enum value falls back to the enum's default
                 // value rather than failing.
-                mPSVSettings.set_CpCvSelection(TranslateUiStrings.CpCvSelection.Enum(value).GetValueOrDefault());
+                mPSVSettings[true] = TranslateUiStrings.CpCvSelection.Enum(value).GetValueOrDefault();
             }
         }
 

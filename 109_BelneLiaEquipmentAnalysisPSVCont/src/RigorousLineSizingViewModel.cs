@@ -379,7 +379,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         /// </summary>
         private List<ComboBoxDataItem> GetComboBoxDataItemList<TEnum>() where TEnum : struct
         {
-            var Translator = TranslateUiStrings.GetEnumTranslator<TEnum>(null);
+            var Translator = TranslateUiStrings.GetEnumTranslator<TEnum>();
             var ComboBoxDataItemList = new List<ComboBoxDataItem>();
             for (int i = 0; i <= Translator.EnumValues.Count - 1; i++)
             {

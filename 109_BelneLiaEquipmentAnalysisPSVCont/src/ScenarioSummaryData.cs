@@ -47,6 +47,12 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             NotifyPropertyChanged("MessageLevel");
         }
 
+        /// <summary>The sizing case of the PRD changed: the row's sizing-case mark is shown anew.</summary>
+        public void UpdateSizing()
+        {
+            NotifyPropertyChanged("IsSizingCase");
+        }
+
         public void CleanEvent()
         {
             if (_scenarioModel != null)

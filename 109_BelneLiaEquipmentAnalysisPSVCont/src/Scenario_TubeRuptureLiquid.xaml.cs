@@ -6,6 +6,7 @@ using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using EditModeEndedEventArgs = Infragistics.Windows.DataPresenter.Events.EditModeEndedEventArgs;
 using EditModeEndingEventArgs = Infragistics.Windows.DataPresenter.Events.EditModeEndingEventArgs;
+using EditModeStartingEventArgs = Infragistics.Windows.DataPresenter.Events.EditModeStartingEventArgs;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Editors.Events;
 using Microsoft.VisualBasic.CompilerServices;
@@ -196,7 +197,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             }
         }
 
-        public void Cell_EditModeValidationError(object sender, EditModeValidationErrorEventArgs e)
+        public void Cell_EditModeValidationError(object sender, Infragistics.Windows.Editors.Events.EditModeValidationErrorEventArgs e)
         {
         }
 

@@ -2,6 +2,7 @@ using Infragistics.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
+using Infragistics.Windows.Selection;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -135,8 +135,8 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             // Each pass-through is given the current Vm and a lambda naming one of its properties.
             // The expression identifies which process data field the wrapper reads and writes, so
             // the lambda must stay a simple member access of the right type.
-            _service = new ProcessVarPassThrough<PSVTankViewModel, string>(Vm, vm => vm.Service);
-            _fluidName = new ProcessVarPassThrough<PSVTankViewModel, string>(Vm, vm => vm.HostStream);
+            _service = new ProcessStringPassThrough<PSVTankViewModel>(Vm, vm => vm.Service);
+            _fluidName = new ProcessStringPassThrough<PSVTankViewModel>(Vm, vm => vm.HostStream);
             // This list-backed enum reads the selection as an index (CalcCodeAsIndex). The
             // available choices come from Vm.TankDesignCode at the moment this line runs, and the
             // display text comes from the translated resource strings.
@@ -187,7 +187,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             // The vent device type is stored as an enum on Vm but passed as an int index. The cast
             // to int assumes the StorageTankVentDevice values line up with the positions in
             // NormDevTypeSource.
-            _normalDeviceType = new ProcessEnumFromListPassThrough<PSVTankViewModel, StorageTankVentDevice>(Vm, vm => (int)vm.NormDevTypeAsEnum, SpecifierType.Input, Vm.NormDevTypeSource, PSVControlResources.TranslateUiStrings.StorageTankVentDevice.Enum);
+            _normalDeviceType = new ProcessEnumFromListPassThrough<PSVTankViewModel, StorageTankVentDevice>(Vm, vm => (int)vm.NormDevTypeAsEnum, SpecifierType.Input, Vm.NormDevTypeSource.ToList(), PSVControlResources.TranslateUiStrings.StorageTankVentDevice.Enum);
             // Vent set pressures use gauge reference with a millibar override. Tank vent settings
             // are small pressures, and millibar keeps the numbers readable; for example 0.02 bar
             // shows as 20 mbar.
@@ -198,11 +198,11 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             _normalVenting = new ProcessBoolPassThrough<PSVTankViewModel>(Vm, vm => vm.NormVent);
 
             _emergencyVenting = new ProcessBoolPassThrough<PSVTankViewModel>(Vm, vm => vm.EmergVent);
-            _emergencyDeviceItem = new ProcessVarPassThrough<PSVTankViewModel, string>(Vm, vm => vm.EmergName);
+            _emergencyDeviceItem = new ProcessStringPassThrough<PSVTankViewModel>(Vm, vm => vm.EmergName);
             // The emergency device type uses the same enum-to-index mapping and translated strings
             // as the normal device, but its choices come from EmergDevTypeSource, so the two lists
             // can differ.
-            _emergencyDeviceType = new ProcessEnumFromListPassThrough<PSVTankViewModel, StorageTankVentDevice>(Vm, vm => (int)vm.EmergDevTypeAsEnum, SpecifierType.Input, Vm.EmergDevTypeSource, PSVControlResources.TranslateUiStrings.StorageTankVentDevice.Enum);
+            _emergencyDeviceType = new ProcessEnumFromListPassThrough<PSVTankViewModel, StorageTankVentDevice>(Vm, vm => (int)vm.EmergDevTypeAsEnum, SpecifierType.Input, Vm.EmergDevTypeSource.ToList(), PSVControlResources.TranslateUiStrings.StorageTankVentDevice.Enum);
             _emergencyDeviceSetPressure = new ProcessPressurePassThrough<PSVTankViewModel>(Vm, vm => vm.EmergDevSetPress, SpecifierType.Input, PressureReference.Gauge, UnitsException.Millibar);
             _emergencyDeviceGasTemperature = new ProcessQuantityPassThrough<PSVTankViewModel, Temperature>(Vm, vm => vm.EmergDevGasTemp);
             _emergencyDeviceGasMolecularWeight = new ProcessQuantityPassThrough<PSVTankViewModel, MolarMass>(Vm, vm => vm.EmergDevGasMolWeight);
@@ -252,7 +252,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             // This getter builds a new pass-through on every read instead of returning _service.
             // Each binding that reads Service gets its own wrapper instance, and the getter works
             // even before Vm has been set.
-            get { return new ProcessVarPassThrough<PSVTankViewModel, string>(Vm, vm => vm.Service); }
+            get { return new ProcessStringPassThrough<PSVTankViewModel>(Vm, vm => vm.Service); }
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             // An error control is shown as the whole content and the method returns early, so ctrl
             // and myOwner stay null; Closed then skips the owner notification and Loaded skips the
             // focus call.
-            if (myCtrl is ErrCtrl) { this.Content = myCtrl; return; }
+            if (myCtrl is ErrorMessageControl) { this.Content = myCtrl; return; }
             ctrl = myCtrl as ValveNameView;
             // NodeKey must be set before ctrl.Initialize runs, which may read it.
             ctrl.NodeKey = nodeKey;

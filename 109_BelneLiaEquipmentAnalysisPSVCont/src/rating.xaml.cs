@@ -1438,7 +1438,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         /// </summary>
         private void MulValveConfiguration_Grid_EditModeStarting(object sender, Infragistics.Windows.DataPresenter.Events.EditModeStartingEventArgs e)
         {
-            if (e.Editor is Infragistics.Windows.Editors.XamTextEditor && ((Infragistics.Windows.Editors.XamTextEditor)e.Editor).IsReadOnly)
+            if (e.Editor is Infragistics.Windows.Editors.XamTextEditor && ((Infragistics.Windows.Editors.XamTextEditor)(object)e.Editor).IsReadOnly)
             {
                 e.Cancel = true;
             }

@@ -27,7 +27,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlResources
             return Path.Combine(Path.GetDirectoryName(typeof(ResourceHelper).Assembly.Location), fileName);
         }
 
-        public static ImageSource ToImageSource(Icon icon)
+        public static ImageSource ToImageSource(this Icon icon)
         {
             using (var stream = new MemoryStream())
             {

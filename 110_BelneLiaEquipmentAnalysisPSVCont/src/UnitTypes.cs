@@ -9,5 +9,6 @@ namespace BelneLia.EquipmentAnalysis.PSVControlResources
         public const string MassFlow = "MassFlow";
         public const string SmallArea = "SmallArea";
         public const string SmallLength = "SmallLength";
+        public const string SmallLength2 = "SmallLength2";
     }
 }

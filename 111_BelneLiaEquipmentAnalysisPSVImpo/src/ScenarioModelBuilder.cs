@@ -118,29 +118,29 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
         protected void transferOrificeCalcVars()
         {
             RealScenario.EmergencyType = PSVDictionaries.LookUpEmergScenarioEnum(ProtoScenario.EmergencyType.TranslateScenarioType());
-            RealScenario.SetRelTempSource(true, ReliefTemperatureSource.SpecifiedTemp);
-            RealScenario.SetRelTemp(true, ProtoScenario.RelTemp);
+            RealScenario.set_RelTempSource(true, ReliefTemperatureSource.SpecifiedTemp);
+            RealScenario.set_RelTemp(true, ProtoScenario.RelTemp);
             RealScenario.SpecifiedOverpressurePct = ProtoScenario.OverPress;
             RealScenario.SuperImpVarBackPress = ProtoScenario.SuperImpVarBackPress;
-            RealScenario.SetBuiltupBackPress(true, ProtoScenario.BuiltupBackPress);
-            RealScenario.SetOrificeCalcModel(true, ProtoScenario.OrificeCalcMethod.TranslateCalculationMethod());
+            RealScenario.set_BuiltupBackPress(true, ProtoScenario.BuiltupBackPress);
+            RealScenario.set_OrificeCalcModel(true, ProtoScenario.OrificeCalcMethod.TranslateCalculationMethod());
             RealScenario.IsSizingCase = ProtoScenario.DS_Flag;
             RealScenario.CalcNotes = ProtoScenario.CalcNotes;
             RealScenario.NoiseDistance = ProtoScenario.NoiseDistance;
-            RealScenario.SetCoeff_kb(true, ProtoScenario.Coeff_kb);
+            RealScenario.set_Coeff_kb(true, ProtoScenario.Coeff_kb);
             // Only the exact text "Calculated" means lookup; anything else, including empty, is
             // taken as user input.
             RealScenario.Coeff_kb_opt = ProtoScenario.Coeff_kb_opt == "Calculated" ? ProcessDataSource.Lookup : ProcessDataSource.UserInput;
-            RealScenario.SetCoeff_Kv(true, ProtoScenario.Coeff_Kv);
+            RealScenario.set_Coeff_Kv(true, ProtoScenario.Coeff_Kv);
             RealScenario.Coeff_kw = ProtoScenario.Coeff_kw;
             RealScenario.Coeff_kw_opt = ProtoScenario.Coeff_kw_opt == "Calculated" ? ProcessDataSource.Lookup : ProcessDataSource.UserInput;
-            RealScenario.SetCoeff_Ksh(true, ProtoScenario.Coeff_Ksh);
+            RealScenario.set_Coeff_Ksh(true, ProtoScenario.Coeff_Ksh);
             RealScenario.Coeff_Ksh_opt = ProtoScenario.Coeff_Ksh_opt == "Calculated" ? ProcessDataSource.Lookup : ProcessDataSource.UserInput;
         }
 
         protected void transferDischargeCoeff()
         {
-            OrificeSizingMethod currMethod = RealScenario.GetOrificeCalcModel(true);
+            OrificeSizingMethod currMethod = RealScenario.get_OrificeCalcModel(true);
             double kd;
             // Each method takes the Kd for its phase model; any method not listed falls back to
             // the two-phase B coefficient.
@@ -158,7 +158,7 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
             else
                 kd = ProtoScenario.Coeff_kd_2ph_B;
 
-            RealScenario.SetCoeff_Kd(true, kd);
+            RealScenario.set_Coeff_Kd(true, kd);
 
         }
 
@@ -228,7 +228,7 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
 
         private void TransferRelievingFlow()
         {
-            OrificeSizingMethod currentCalcMethod = RealScenario.GetOrificeCalcModel(true);
+            OrificeSizingMethod currentCalcMethod = RealScenario.get_OrificeCalcModel(true);
             switch (RealScenario.EmergencyType)
             {
                 case EmergScenarioType.FireExternal:
@@ -238,15 +238,15 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
                         // as user input.
                         if (currentCalcMethod == OrificeSizingMethod.APISection5_IncompressibleApproach || currentCalcMethod == OrificeSizingMethod.APISection5_AppendixB_HeterogenousApproach)
                         {
-                            RealScenario.SetRelFlowSource(true, ProcessDataSource.Lookup);
+                            RealScenario.set_RelFlowSource(true, ProcessDataSource.Lookup);
                             RealScenario.FFScenarioDescr = ProtoScenario.FFScenarioDescr;
                             RealScenario.FFDesRate = ProtoScenario.FFDesRate;
                             RealScenario.FFPercent = ProtoScenario.FFPercent;
                         }
                         else
                         {
-                            RealScenario.SetRelFlowSource(true, ProcessDataSource.UserInput);
-                            RealScenario.SetRelievingFlow(true, ProtoScenario.RelFlow);
+                            RealScenario.set_RelFlowSource(true, ProcessDataSource.UserInput);
+                            RealScenario.set_RelievingFlow(true, ProtoScenario.RelFlow);
                         }
                         break;
                     }
@@ -254,15 +254,15 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
                     {
                         if (currentCalcMethod== OrificeSizingMethod.APISection5_IncompressibleApproach)
                         {
-                            RealScenario.SetRelFlowSource(true, ProcessDataSource.Lookup);
+                            RealScenario.set_RelFlowSource(true, ProcessDataSource.Lookup);
                             RealScenario.RFScenarioDescr = ProtoScenario.RFScenarioDescr;
                             RealScenario.RFDesRate = ProtoScenario.RFDesRate;
                             RealScenario.RFSafMult = ProtoScenario.RFSafMult;
                         }
                         else
                         {
-                            RealScenario.SetRelFlowSource(true, ProcessDataSource.UserInput);
-                            RealScenario.SetRelievingFlow(true, ProtoScenario.RelFlow);
+                            RealScenario.set_RelFlowSource(true, ProcessDataSource.UserInput);
+                            RealScenario.set_RelievingFlow(true, ProtoScenario.RelFlow);
                         }
                         break;
                     }
@@ -274,24 +274,24 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
                         // approach; other methods use the stored flow.
                         if (currentCalcMethod == OrificeSizingMethod.APISection5_AppendixB_VesselApproach)
                         {
-                            RealScenario.SetRelFlowSource(true, ProcessDataSource.Lookup);
+                            RealScenario.set_RelFlowSource(true, ProcessDataSource.Lookup);
                             RealScenario.TEScenarioDescr = ProtoScenario.TEScenarioDescr;
                             RealScenario.TEHeatInput = ProtoScenario.TEHeatInput;
-                            RealScenario.SetTECoeff_B(true, ProtoScenario.TECoeff_B); 
+                            RealScenario.set_TECoeff_B(true, ProtoScenario.TECoeff_B); 
 
                         }
                         else
                         {
-                            RealScenario.SetRelFlowSource(true, ProcessDataSource.UserInput);
-                            RealScenario.SetRelievingFlow(true, ProtoScenario.RelFlow);
+                            RealScenario.set_RelFlowSource(true, ProcessDataSource.UserInput);
+                            RealScenario.set_RelievingFlow(true, ProtoScenario.RelFlow);
                         }
                         break;
                     }
                 default:
                     {
                         // Every other scenario type always takes the relieving flow as user input.
-                        RealScenario.SetRelFlowSource(true,  ProcessDataSource.UserInput);
-                        RealScenario.SetRelievingFlow(true, ProtoScenario.RelFlow);
+                        RealScenario.set_RelFlowSource(true,  ProcessDataSource.UserInput);
+                        RealScenario.set_RelievingFlow(true, ProtoScenario.RelFlow);
                         break;
                     }
             }

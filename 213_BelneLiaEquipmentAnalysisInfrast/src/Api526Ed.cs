@@ -19,6 +19,6 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Seventh = e7,
         Api526_6thEd,
         Table520_RelievingAreaInSqInch,
-        FourthOrEarly
+        FourthOrEarly, E5 = e5, E7 = e7
     }
 }

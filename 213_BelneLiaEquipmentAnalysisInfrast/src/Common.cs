@@ -6,7 +6,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
     {
         public enum TreeViewOperation
         {
-            Locate, Add, Delete, Reload
+            Locate, Add, Delete, Reload, ClickNode
         }
         public const string hysysUOPath = "appModel.FlowSheetObjects.UnitOps";
         public const string hysysStreamPath = "appModel.FlowSheetObjects.Streams";

@@ -16,6 +16,6 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         IdealCpCv = Ideal,
         SemiIdealCpCv = SemiIdeal,
         UseConstant,
-        CalculateFromGeneralPropertyMethod = UseConstant + 1
+        CalculateFromGeneralPropertyMethod = UseConstant + 1, EstimateByPsv, UserInputPsv
     }
 }

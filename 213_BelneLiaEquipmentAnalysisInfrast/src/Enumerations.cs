@@ -37,7 +37,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         ctrlPreferenceManager,
         OrificeSizeSetting = ctrlPSVOrificeSizeSettings,
         PSVctrlIDs_PRDName = ctrlPSVValveName,
-        PreferenceManager = ctrlPreferenceManager
+        PreferenceManager = ctrlPreferenceManager, ConstraintMgmtSummaryControl = ctrlPSVSummaryForm, ConstraintMgmtControl = ctrlMain, InputSummaryControl = ctrlPSVOrificeSizeSettings, StorageTankControl = ctrlTankVent, TankConsolidationManager = ctrlTankManager, ValveName = ctrlPSVValveName, Preferences = ctrlPreferenceManager, PRDSummary = ConstraintMgmtSummaryControl, PsvScenario = ConstraintMgmtControl, PSVTank = StorageTankControl, PSV_TankManager = TankConsolidationManager, SafetyTankManager = TankConsolidationManager, idPRDSummary = ConstraintMgmtSummaryControl, idPSVSummary = ConstraintMgmtSummaryControl, PSVSummaryScreen = ConstraintMgmtSummaryControl, PSVScenarioScreen = ConstraintMgmtControl, ScenarioDetailView = ConstraintMgmtControl, PSVTankScreen = StorageTankControl, StorageTankView = StorageTankControl, idStorageTank = StorageTankControl, PSVManager = ctrlPreferenceManager + 1, PSVStorageTankListScreen, PSV_TankSummary, PSV_Worksheet, TankBlockedOutletReport, idRelieveScenario_DrainVolumeType
     }
     public enum eRecordType
     {
@@ -56,22 +56,22 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         PRDConstraintsData,
         PrdConstraintsDefinition,
         DEFAULTS = SimulationSettings, TANK = Utility, PRDSYSTEM = PRDSystem, PRDSys = PRDSystem, EQUIPMENT = Equipment, LINESIZING = LineSizing,
-        LoadDefinition = ReliefLoad, RELIEVINGSCENARIO = ReliefLoad, ORIFICECALC = OrificeCalc, OrificeCalculation = OrificeCalc
+        LoadDefinition = ReliefLoad, RELIEVINGSCENARIO = ReliefLoad, ORIFICECALC = OrificeCalc, OrificeCalculation = OrificeCalc, Tank = Utility, eRT_DB_Input = PRDSystem, PressureProtectionRequirement = PRDSystem, StorageTank = Utility, Scenario = ReliefLoad, PsvCalculation = PRDSystem, TankCalculation = Utility, PsvScenario = ReliefLoad, PSV = PRDSystem, valve = PRDSystem, EmTankRecord = Utility, TankType = Utility, ScenarioRecord = ReliefLoad, scenario = ReliefLoad, CaseDataType = PrdConstraintsDefinition + 1, psvLibrary, SystemWideScenarioType
     };
     public enum RuptureDiskType { SolidMetal, Scored, FlatComposite, DomedComposite, ReverseActing, Graphite, GraphiteGT1 = Graphite, ForwardActing = Graphite + 1, ForwardActingMultipleDisc, ForwardActingScored, ReverseActingMultipleDisc, ReverseActingUnsupportedBuckling, ForwardActingDomedComposite = DomedComposite, ForwardActingFlatComposite = FlatComposite, ForwardActingSolidMetal = SolidMetal }
     public enum RuptureDiskSpecificationType { Pressure, Percent, BasedOnPercentOfMaxBurstPressure, BasedOnPercentOfDesign = Percent, Percentage = Percent }
     public enum PressureReference { Absolute, Gauge, Gage = Gauge, A = Gauge + 1, G, g }
     public enum PressureDropCalculationType { LOverD, K, Pipeline, CoeffND = K, Correlation = Pipeline + 1, UseFittingCoeffA, UseFittingCoeffB, UserSpecifiedCoefficient }
     public enum PsvType { Conventional, BalancedBellows, PilotOperated, BalancePiston = PilotOperated + 1, Pressure, Proportional, Rupture, RuptureDisk, SafetyValve, BalanceBellows = BalancedBellows, Balanced = BalancedBellows, Balanced_Bellows = BalancedBellows, ConventionalValve = Conventional, Pilot = PilotOperated, Pilot_Operated = PilotOperated }
-    public enum SemiDynFlashType { PctVap, HeatFlow, FinalTemp, PercentVap = PctVap, FixedHeatInput = HeatFlow, FixedOutTemp = FinalTemp, FixedTemperatureChange, ADIABATIC = FixedTemperatureChange + 1, IsoEnthalpic, PctVapAsRequired, TempAsRequired, UserHeatFlow, UserSpecifiedPercentVapor, Temperature = FinalTemp, PercVaporized = PctVap }
+    public enum SemiDynFlashType { PctVap, HeatFlow, FinalTemp, PercentVap = PctVap, FixedHeatInput = HeatFlow, FixedOutTemp = FinalTemp, FixedTemperatureChange, ADIABATIC = FixedTemperatureChange + 1, IsoEnthalpic, PctVapAsRequired, TempAsRequired, UserHeatFlow, UserSpecifiedPercentVapor, Temperature = FinalTemp, PercVaporized = PctVap, Enthalpy = HeatFlow, PctVaporized = PctVap }
     /// <summary>
     /// A flags enum, so values combine with bitwise or; All is ~0, which sets every bit, including
     /// bits for any types added later.
     /// </summary>
-    [Flags] public enum PipeElementType { None = 0, Segment = 1, Fitting = 2, Swage = 4, Tee = 8, All = ~0, SimplifiedSegment = 16, FittingSet = Fitting, PipeSegment = Segment, Straight_pipe = 32 }
-    public enum ReliefDeviceType { Psv, RuptureDisk, PSV = Psv, BDR = RuptureDisk, PressureSafetyValve = Psv, ConventionalPsv = Psv, ConventionalRuptureDisc = RuptureDisk, RD = RuptureDisk, BucklingPinReliefDevice = RuptureDisk + 1, BurstPiecePrd, BurstingPin, ControlValve, Controlled, ConventionalReliefValve, Gauge, POSRD, RG, ReliefValve, Rupture, SafetyRelief, SafetyReliefValve, Simple, Spring_Operated, Valve, PRV = Psv, RuptureDisc = RuptureDisk, Rupture_Disk = RuptureDisk, SYSTYPE_RUPTDISK = RuptureDisk, SYSTYPE_VALVE = Psv, psv = Psv, rd = RuptureDisk, APIorifice = Psv, BlastDisk = RuptureDisk, PRD = Valve + 1 }
-    public enum ProcessDataSource { Reference, Calculated, Specified, UseDefinedProcessConditions, BasedOnOtherProcessData, UseDefaultValue, CalculateFromOperatingData = Calculated, APModel = UseDefaultValue + 1, EnergyFlow, Local, Rigorous, Selected, Software, StreamPress, StreamTemp, Transport, Vendor, Auto = Calculated, Automatic = Calculated, ByUser = Specified, Calc = Calculated, CalculateExternally = Calculated, CalculatedFromAPI520 = Calculated, ConnectedToUpstream = Reference, DefaultBasis = UseDefaultValue, FromUser = Specified, Input = Specified, LinkToReference = Reference, Manual = Specified, PSVSizing = Calculated, PSV_CALCULATED = Calculated, ProcessSimulator = Reference, Provided = Specified, ReferenceData = Reference, Simulation = Reference, Stream = Reference, USER_DEFINED = Specified, User = Specified, UserInput = Specified, UserOverridden = Specified, UserProvided = Specified, UserSpecified = Specified, fromProcess = Reference, fromUser = Specified, Model = Vendor + 1, From_ReliefValveSpecs }
-    public enum LineRatingFlowSpec { RatedArea, Required, Manual, Rated = RatedArea, CalculateVolumeFromDesignFlow = 3, Calculated = 4, RatedOrUpratedFlow = 5, Rated_Flow = 6, RatingLimitingScenario = 7, Relieving = 8, RelievingCondition = 9, RelievingFlow = 10, SpecifiedFlow = 11, Specified_Flow = 12, UpratedFlow = 13, Uprated_Flow = 14, V0yr = 15, DeviceCapacity = RatedArea, RelievingRate = Required, UserSpecified = Manual, ConnectedDevice = V0yr + 1 }
+    [Flags] public enum PipeElementType { None = 0, Segment = 1, Fitting = 2, Swage = 4, Tee = 8, All = ~0, SimplifiedSegment = 16, FittingSet = Fitting, PipeSegment = Segment, Straight_pipe = 32, Branch = Tee, FixedLength = 64, Pipe = Segment }
+    public enum ReliefDeviceType { Psv, RuptureDisk, PSV = Psv, BDR = RuptureDisk, PressureSafetyValve = Psv, ConventionalPsv = Psv, ConventionalRuptureDisc = RuptureDisk, RD = RuptureDisk, BucklingPinReliefDevice = RuptureDisk + 1, BurstPiecePrd, BurstingPin, ControlValve, Controlled, ConventionalReliefValve, Gauge, POSRD, RG, ReliefValve = Psv, Rupture = RG + 1, SafetyRelief, SafetyReliefValve, Simple, Spring_Operated, Valve, PRV = Psv, RuptureDisc = RuptureDisk, Rupture_Disk = RuptureDisk, SYSTYPE_RUPTDISK = RuptureDisk, SYSTYPE_VALVE = Psv, psv = Psv, rd = RuptureDisk, APIorifice = Psv, BlastDisk = RuptureDisk, PRD = Valve + 1, Breaking_Device = RuptureDisk, None = PRD + 1, ReliefDevice = Psv }
+    public enum ProcessDataSource { Reference, Calculated, Specified, UseDefinedProcessConditions, BasedOnOtherProcessData, UseDefaultValue, CalculateFromOperatingData = Calculated, APModel = UseDefaultValue + 1, EnergyFlow, Local, Rigorous, Selected, Software, StreamPress, StreamTemp, Transport, Vendor, Auto = Calculated, Automatic = Calculated, ByUser = Specified, Calc = Calculated, CalculateExternally = Calculated, CalculatedFromAPI520 = Calculated, ConnectedToUpstream = Reference, DefaultBasis = UseDefaultValue, FromUser = Specified, Input = Specified, LinkToReference = Reference, Manual = Specified, PSVSizing = Calculated, PSV_CALCULATED = Calculated, ProcessSimulator = Reference, Provided = Specified, ReferenceData = Reference, Simulation = Reference, Stream = Reference, USER_DEFINED = Specified, User = Specified, UserInput = Specified, UserOverridden = Specified, UserProvided = Specified, UserSpecified = Specified, fromProcess = Reference, fromUser = Specified, Model = Vendor + 1, From_ReliefValveSpecs, Dynamic_Simulation, Fixed_Value, Modeled = Model, Simulated = Reference, UserEntered = Specified, calculated = Calculated, user = Specified }
+    public enum LineRatingFlowSpec { RatedArea, Required, Manual, Rated = RatedArea, CalculateVolumeFromDesignFlow = 3, Calculated = 4, RatedOrUpratedFlow = 5, Rated_Flow = 6, RatingLimitingScenario = 7, Relieving = 8, RelievingCondition = 9, RelievingFlow = 10, SpecifiedFlow = 11, Specified_Flow = 12, UpratedFlow = 13, Uprated_Flow = 14, V0yr = 15, DeviceCapacity = RatedArea, RelievingRate = Required, UserSpecified = Manual, ConnectedDevice = V0yr + 1, ManualFlowRate = Manual, NormalFlowRate = Required, RatedAreaFlowRate = RatedArea }
     public enum TeeFlowType { ConvergingFlow, DeadLeg, DivergingFlow }
     /// <summary>
     /// Who set a variable's value; Unspecified means nobody has set it.
@@ -101,7 +101,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         HeaderPipeSegCalc = LineSizingConstraints
     }
     public enum eUtilityType { TankVent }
-    public enum PSVReportTypeEnum { Calculation, ReliefLoad, LineSizing, EquivLength, Tank }
+    public enum PSVReportTypeEnum { Calculation, ReliefLoad, LineSizing, EquivLength, Tank, RELIEF_LOAD_SHEET = ReliefLoad }
     public enum OrificeSizingMethod
     {
         Vapor,
@@ -229,7 +229,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Direct_Integration = DirectIntegration,
         MixedDirect = Mixed_Direct,
         SteamRelief = Steam,
-        VaporRelief = Vapor, Mixed_A = MixedA, Mixed_B = MixedB, VapourOrGas = Vapor, ApiForApproval = VesselJetFire + 1, ApiForCertification, ApiStandard, ConventionalSafetyValve, DynaFlow, FmForApproval, LiquidDbyW, ReliefValveAPI, StchMixedDirect, StchUserDefined, TwoPhaseDIERS, TwoPhaseDIERSHeat, VaporRatioDbyW, VerifyOrificeArea, FlowResistance
+        VaporRelief = Vapor, Mixed_A = MixedA, Mixed_B = MixedB, VapourOrGas = Vapor, ApiForApproval = VesselJetFire + 1, ApiForCertification, ApiStandard, ConventionalSafetyValve, DynaFlow, FmForApproval, LiquidDbyW, ReliefValveAPI, StchMixedDirect, StchUserDefined, TwoPhaseDIERS, TwoPhaseDIERSHeat, VaporRatioDbyW, VerifyOrificeArea, FlowResistance, API520_2_FlashedLiquid, CheckKr = KrMethod, DIERS = API520_2_FlashedLiquid + 1, DIERS_1490, Fauske, HEM_Omega, ImprovedSourWaterMethod, LiquidNonCertified = NonCertifiedLiquid, Liquid_WetArea = ImprovedSourWaterMethod + 1, Mixed, MixedPhaseKDGMDetail, Mixed_API, Mixed_KDGM, Mixed_KDGMSimple, Mixed_TypeC, ModelOrificeSizingMethod_Kr = KrMethod, MultiphaseDirectIntegration = Mixed_TypeC + 1, OmegaSubcooled, ParticalFlashingMethod, PerpendicularFlow, RuptureDisk, Vapor_API = Vapor, homogeneous_liquid = RuptureDisk + 1, liquid = Liquid, STANDARD = ApiStandard, Uninitialized = homogeneous_liquid + 1
     }
     public enum ReliefOrificeSource
     {
@@ -241,7 +241,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
     }
     public enum eEquipmentType { Vessel_FireCalc, EquipmentBase }
     public enum eIterationCalcType { RLCFire }
-    public enum LineSizingMethod { Omega, Homogeneous, SinglePhase, Rigorous, Legacy = SinglePhase, Leung = Omega, MaxOmegaMethod = Omega, HomogeneousNonHEM = Homogeneous, ReDCorrelation = Rigorous, HemWithUpdate, OmegaMethod = Omega, HomogeneousFlow = Homogeneous, OmegaFlow = Omega, RigorousLineRating = Rigorous, SinglePhaseFlow = SinglePhase, LinearInterpolation = HemWithUpdate + 1, CalculationOFF, CompressibleGas, Darcy, GpaBackPressure, Incompressible, PSVFriction, Use_Hydraulics_For_Line_Sizing, Use_Perrys_Incompressible_List_Length, Zero, OnePhase = SinglePhase, OneFluidSinglePhaseDensity = SinglePhase, TwoFluidHomogeneous = Homogeneous, TwoFluidOmega = Omega, BlockedOutletUnderRelief = Zero + 1, DynaFlow, ExistingPipe, Fluid, Isothermal, ReliefLoadUnderRelief }
+    public enum LineSizingMethod { Omega, Homogeneous, SinglePhase, Rigorous, Legacy = SinglePhase, Leung = Omega, MaxOmegaMethod = Omega, HomogeneousNonHEM = Homogeneous, ReDCorrelation = Rigorous, HemWithUpdate, OmegaMethod = Omega, HomogeneousFlow = Homogeneous, OmegaFlow = Omega, RigorousLineRating = Rigorous, SinglePhaseFlow = SinglePhase, LinearInterpolation = HemWithUpdate + 1, CalculationOFF, CompressibleGas, Darcy, GpaBackPressure, Incompressible, PSVFriction, Use_Hydraulics_For_Line_Sizing, Use_Perrys_Incompressible_List_Length, Zero, OnePhase = SinglePhase, OneFluidSinglePhaseDensity = SinglePhase, TwoFluidHomogeneous = Homogeneous, TwoFluidOmega = Omega, BlockedOutletUnderRelief = Zero + 1, DynaFlow, ExistingPipe, Fluid, Isothermal, ReliefLoadUnderRelief, AlternativeMethod, CalculateDiameter, PerpendicularFlow, RigorousIsothermalFlow, Hydraulics }
     /// <summary>
     /// Empty = -1 marks that no source is chosen; the members after it are numbered from 0.
     /// </summary>
@@ -278,7 +278,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         UseVF = 24,
         UserInputVFrac = 25,
         UserSpecified = 26,
-        VaporFractionValue = 27, Entered = VaporFractionValue + 1, LatentHeat, UserTemperature
+        VaporFractionValue = 27, Entered = VaporFractionValue + 1, LatentHeat, UserTemperature, FireFixedArea, FireVesselWettedMedianVaporRateFire, FireVesselWettedPosFormationFire, TubeRuptureCalculated, Vapor, VaporPressureCurve, ManualInput = Specified
     }
     public enum ReliefLoadCalculationType
     {

@@ -40,7 +40,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure.Events
         AddTank,
         DeletePSV,
         DeleteScenario,
-        DeleteTank
+        DeleteTank, AddScenarioPlaceHolderNode, AddSizingPlaceHolderNode, AddTankPlaceHolderNode, DeleteScenarioNode, DeleteSizingNode, DeleteTankNode
     }
-    public enum InvalidValueErrorType { TypeError, RangeError, OtherError, NullOrEmpty, InvalidValueType = TypeError };
+    public enum InvalidValueErrorType { TypeError, RangeError, OtherError, NullOrEmpty, InvalidValueType = TypeError, InvalidCast = TypeError, RuleValidation = RangeError, UnknownError = OtherError, Format = TypeError };
 }

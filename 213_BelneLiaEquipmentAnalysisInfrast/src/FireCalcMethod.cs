@@ -59,6 +59,6 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Unwetted,
         UnwettedHighDrainage,
         Vapor,
-        Wetted, Supercritical = Wetted + 1, SemiDynamicFlash, Birk_API
+        Wetted, Supercritical = Wetted + 1, SemiDynamicFlash, Birk_API, Api521, BarnettMethod, CUSTOM, ChuVader, DryVaporKunEtAl, Equation, FixedWettedArea, MedianVaporRate, PositiveFormation, TotalFormation
     }
 }

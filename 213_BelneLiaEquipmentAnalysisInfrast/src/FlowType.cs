@@ -25,6 +25,6 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         SubSonic,
         SuperSonic,
         TwoPhase,
-        Vapor
+        Vapor, Choking = Critical
     }
 }

@@ -36,6 +36,6 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         UserSpecified,
         VaporLiquid,
         VaporOnly,
-        SuperCritical = Supercritical
+        SuperCritical = Supercritical, DoublePhase = TwoPhase
     }
 }

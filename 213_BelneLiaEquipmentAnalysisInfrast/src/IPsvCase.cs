@@ -24,7 +24,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// Pairs of relief-system key and PSV key to delete on entry; null when there is nothing to
         /// delete.
         /// </summary>
-        void EnterEnvironment(IEnumerable<(String frsKey, String psvKey)> psvsToBeDeleted = null);
+        void EnterEnvironment(IEnumerable<(String user, String cirNo)> psvsToBeDeleted = null);
         void ExitEnvironment();
         void Calculate();
         void CalculateLineSizing();
@@ -36,7 +36,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         /// loadVersion is passed by ref, so its value can change during the import; sections and
         /// messages with warnings come back through the out parameters.
         /// </summary>
-        void ImportDefaultsFromFile(String path, ref String loadVersion, out IEnumerable<String> warningSections, out IEnumerable<String> warningMessages);
+        void ImportDefaultsFromFile(String path, ref String loadVersion, ref IEnumerable<String> warningSections, ref IEnumerable<String> warningMessages);
         String CaseKey { get; }
         IBaseUserControl GetUserControl(PSVctrlIDs ctrlID, PsvKey rowNum);
         bool RecordExists(PsvKey key);

@@ -23,7 +23,7 @@ namespace BelneLia.EquipmentAnalysis.Models
 		{
 			Unknown,
 			MissingSectionGroup,
-			MissingSection
+			MissingSection, CannotLoadGroup = MissingSectionGroup, CannotLoadSection = MissingSection
 		}
 
 		/// <summary>

@@ -10,7 +10,7 @@ namespace BelneLia.EquipmentAnalysis.Models
     /// recalled from the case's database. One case is active at a time; models reach the active case's
     /// configuration, defaults and reference manager through the static members.
     /// </summary>
-    public class SafetyAnalysisCase
+    public partial class SafetyAnalysisCase
     {
         private static SafetyAnalysisCase _activeCase;
         private readonly ReferenceManager _referenceManager = new ReferenceManager();

@@ -40,7 +40,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             LocationAnywhere,
             LocationTankCalc,
             LocationLineSizingConstraints,
-            LocationRDFlowResistance
+            LocationRDFlowResistance, user
         }
 
         private string _message;

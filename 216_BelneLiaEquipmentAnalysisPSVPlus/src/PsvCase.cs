@@ -499,7 +499,7 @@ namespace BelneLia.EquipmentAnalysis.PSVPlus
                     tankModel.RecallFixUp();
                     // New tanks are calculated straight away. Updated tanks only get the new fluid
                     // and wait for Calculate.
-                    tankModel.AutoRunCalculations();
+                    tankModel.AutoRunCalculations(null, true);
                     return;
                 }
             }
@@ -566,21 +566,21 @@ namespace BelneLia.EquipmentAnalysis.PSVPlus
                     {
                         string hdr = PSVControlResources.FormResource.title_PageNoDisplay;
                         string msg = GetNoDatabaseEntryMSG();
-                        uctrl = new ErrorControl(hdr, msg);
+                        uctrl = new ErrorMessageControl(hdr, msg);
                     }
                     break;
                 case PSVctrlIDs.ConstraintMgmtControl:
                     if (RecordExists(key))
-                        uctrl = myContainer.Resolve<PSVScenarioControl>();
+                        uctrl = myContainer.Resolve<PSVScenarioControlView>();
                     else
                     {
                         string hdr = PSVControlResources.FormResource.title_PageNoDisplay;
                         string msg = GetNoDatabaseEntryMSG();
-                        uctrl = new ErrorControl(hdr, msg);
+                        uctrl = new ErrorMessageControl(hdr, msg);
                     }
                     break;
                 case PSVctrlIDs.InputSummaryControl:
-                    uctrl = myContainer.Resolve<OrificeSizeSettings>();
+                    uctrl = myContainer.Resolve<OrificeSizeSettingsView>();
                     break;
                 case PSVctrlIDs.StorageTankControl:
                     if (RecordExists(key))
@@ -589,7 +589,7 @@ namespace BelneLia.EquipmentAnalysis.PSVPlus
                     {
                         string hdr = PSVControlResources.FormResource.title_PageNoDisplay;
                         string msg = GetNoDatabaseEntryMSG();
-                        uctrl = new ErrorControl(hdr, msg);
+                        uctrl = new ErrorMessageControl(hdr, msg);
                     }
                     break;
                 case PSVctrlIDs.TankConsolidationManager:
@@ -597,12 +597,12 @@ namespace BelneLia.EquipmentAnalysis.PSVPlus
                     break;
                 case PSVctrlIDs.ValveName:
                     if (RecordExists(key))
-                        uctrl = myContainer.Resolve<ValveName>();
+                        uctrl = myContainer.Resolve<ValveNameView>();
                     else
                     {
                         string hdr = PSVControlResources.FormResource.title_PageNoDisplay;
                         string msg = GetNoDatabaseEntryMSG();
-                        uctrl = new ErrorControl(hdr, msg);
+                        uctrl = new ErrorMessageControl(hdr, msg);
                     }
                     break;
                 case PSVctrlIDs.Preferences:
@@ -815,13 +815,13 @@ namespace BelneLia.EquipmentAnalysis.PSVPlus
                 prdSystem.RecallFixUpSplitScenarioModels(false);
                 prdSystem.RecallFixUpSpareScenarioModels(false);
                 // This call needs to be after the above Recall FixUps. Otherwise we end up linking the old PPR to scenario definition...
-                prdSystem.AutoRunCalculations();
+                prdSystem.AutoRunCalculations(null, true);
             }
             foreach (TankModel storageTank in myStorageTankModels)
             {
                 // The tank fluid path is refreshed before its calculation runs.
                 storageTank.UpdateFluidPath();
-                storageTank.AutoRunCalculations();
+                storageTank.AutoRunCalculations(null, true);
             }
         }
 

@@ -11,6 +11,8 @@ namespace Microsoft.Practices.Unity
     {
         internal U.Lifetime.ILifetimeContainer Lifetime => Context.Lifetime;
 
+        internal U.Storage.IStagedStrategyChain<U.Strategies.BuilderStrategy, U.Builder.UnityBuildStage> Strategies => Context.Strategies;
+
         protected override void Initialize()
         {
             var processors = (IEnumerable<U.Processors.MemberProcessor>)Context.BuildPlanStrategies;

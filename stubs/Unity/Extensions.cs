@@ -36,6 +36,8 @@ namespace Microsoft.Practices.Unity
 
         public IUnityContainer Container => _container;
 
+        public ObjectBuilder.StagedStrategyChain Strategies => new ObjectBuilder.StagedStrategyChain(_container.Bridge.Strategies);
+
         /// <summary>The objects the container's lifetime holds; child containers appear as their wrappers.</summary>
         public ILifetimeContainer Lifetime => new LifetimeView(_container);
 

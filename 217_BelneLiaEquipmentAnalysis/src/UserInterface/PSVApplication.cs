@@ -20,6 +20,7 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
     using System.Windows.Threading;
     using PSVControlResources;
     using PSVModelLibrary;
+    using IBaseModel = BelneLia.EquipmentAnalysis.PSVModelLibrary.IBaseModel;
     using System.Xml;
     using System.Linq;
 
@@ -1169,7 +1170,7 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
                 storageTankModel = (TankModel)_psvCaseMgr.GetCase(casekey).GetStorageTankModel(tankKey);
             }
             // Throws when there is no case key, because the model stays null.
-            return storageTankModel.DataPath;
+            return storageTankModel.Datapath;
         }
 
         /// <summary>

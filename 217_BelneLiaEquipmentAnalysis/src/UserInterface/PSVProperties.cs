@@ -16,7 +16,7 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
     /// same path. Up to 22 phase values can be cached by BatchRetrieveProperties, and every flash
     /// or reset drops that cache again.
     /// </summary>
-    class PSVProperties : IPPPFluid, IPSVCXSModel
+    partial class PSVProperties : IPPPFluid, IPSVCXSModel
     {
         /// <summary>
         /// Changing this path redirects all later reads and commands, but it does not clear values
@@ -826,7 +826,7 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
         {
             // The message is sent synchronously, so the flash has finished on the service before
             // this returns. Only its success flag is passed back.
-            return CxsCaseHelper.MyDataProvider.InvokeAction(CXSDataPath, "SendMessage", fSync: true, pArguments: new object[] { msg })
+            return CxsCaseHelper.MyDataProvider.InvokeAction(CXSDataPath, "SendMessage", true, new object[] { msg })
                 .Succeeded;
         }
 

@@ -10,7 +10,7 @@ namespace PSVSizingEngine
     /// </summary>
     public interface IPPPFluid
     {
-        void ResetFluid();
+        bool ResetFluid();
         void ReinitializeFluid();
         void BatchRetrieveProperties();
 
@@ -32,7 +32,7 @@ namespace PSVSizingEngine
         bool IsentropicFlash(double pressure);
         bool IsentropicFlashFire(double pressure);
         void StoreFireFractions(FluidPhaseSelection phase);
-        void SetLiquidVaporRatio(double liquidVaporRatio, double temperature, double pressure);
+        bool SetLiquidVaporRatio(double liquidVaporRatio, double temperature, double pressure);
 
         double Temperature();
         double Pressure();

@@ -6,14 +6,10 @@ using System.Collections.Generic;
 using System.Windows.Controls;
 using BelneLia.Visualisation.CommonShell;
 using Infragistics.Windows;
-using BelneLia.EquipmentAnalysis.PSVpluscomm;
 using System.Linq;
 using BelneLia.EquipmentAnalysis.UserInterface;
 using BelneLia.EquipmentAnalysis.Modules.ExtensionMethods;
-using BelneLia.EquipmentAnalysis.PSVControl;
-using BelneLia.EquipmentAnalysis.InterProcessComm;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
-using BelneLia.EquipmentAnalysis.Modules.PSVPLusCommHelper;
 using BelneLia.ABE.SafetyPlugin.Infrastructure;
 
 namespace BelneLia.EquipmentAnalysis.Modules.PSVBrowser
@@ -685,7 +681,7 @@ namespace BelneLia.EquipmentAnalysis.Modules.PSVBrowser
                 // With no shell available this reports that a new tab is needed.
                 return true;
             }
-            IScreen screen = shellApplication.ActiveWindow.FindScreen(delegate(ScreenContentControl s)
+            ScreenContentControl screen = shellApplication.ActiveWindow.FindScreen(delegate(ScreenContentControl s)
             {
                 // Matches an open screen by factory key (case-insensitive), model key and content
                 // id; a matching screen means no new tab.

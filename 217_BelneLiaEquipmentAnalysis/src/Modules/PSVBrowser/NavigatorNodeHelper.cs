@@ -1,15 +1,8 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Modules.PSVBrowser;
-using BelneLia.EquipmentAnalysis.Modules.PSVPLusCommHelper;
-using BelneLia.EquipmentAnalysis.PSVControl;
-using BelneLia.EquipmentAnalysis.PSVPlus.XMLPSV;
-using BelneLia.EquipmentAnalysis.PSVpluscomm;
-using BelneLia.EquipmentAnalysis.PSVSizing;
 using BelneLia.EquipmentAnalysis.UserInterface;
 using BelneLia.Visualisation.CommonShell;
-using Infragistics.Controls.Grids;
-using Infragistics.Controls.Layouts;
 using Infragistics.Windows.DockManager;
 using System.Collections.Generic;
 using System.Linq.Expressions;

@@ -3,22 +3,15 @@ using BelneLia.EquipmentAnalysis.UserInterface;
 using BelneLia.Visualisation.CommonShell;
 using Infragistics.Windows.DockManager;
 using Microsoft.Practices.Unity;
-using BelneLia.EquipmentAnalysis.PSVSizing;
-using BelneLia.Visualisation.CommonShell.Docking;
 using System.Windows;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using System.Windows.Input;
-using Infragistics.Windows.Tiles;
-using BelneLia.EquipmentAnalysis.PSVControl;
 using BelneLia.CydaRa;
-using Infragistics.Windows.Menus;
 using BelneLia.EquipmentAnalysis.Modules.PSVBrowser;
-using BelneLia.EquipmentAnalysis.PSVpluscomm;
 using System.Windows.Controls;
 using BelneLia.CydaRa.CxsViewModel;
 using Infragistics.Windows.Ribbon;
 using Infragistics.Windows.Controls;
-using Infragistics.Controls.Editors;
 using Infragistics.Windows.Editors;
 
 namespace BelneLia.EquipmentAnalysis.Modules.PSVBrowser

@@ -1,5 +1,5 @@
 using BelneLia.EquipmentAnalysis.Infrastructure;
-using BelneLia.EquipmentAnalysis.Infrastructure.Common;
+using static BelneLia.EquipmentAnalysis.Infrastructure.Common;
 using BelneLia.EquipmentAnalysis.Infrastructure.Events;
 using BelneLia.EquipmentAnalysis.Modules.ExtensionMethods;
 using BelneLia.EquipmentAnalysis.PSVControlLibrary;

@@ -120,7 +120,7 @@ namespace BelneLia.EquipmentAnalysis.Modules.PSVForms
 
             this._myControl = (PSVControlLibrary.BaseUserControl)this._mycase.GetUserControl(formSubject.Id, formSubject.ModelKey);
             // An error control is shown as it is, with no keys copied onto it.
-            if (this._myControl is PSVControlLibrary.ErrorControl)
+            if (this._myControl is PSVControlLibrary.ErrorMessageControl)
             {
                 this.Content = this._myControl;
                 return;
@@ -129,7 +129,7 @@ namespace BelneLia.EquipmentAnalysis.Modules.PSVForms
             switch (formSubject.Id)
             {
                 case PSVctrlIDs.PsvScenario:
-                    var formScenario = this._myControl as PSVControlLibrary.PSVScenarioControl;
+                    var formScenario = this._myControl as PSVControlLibrary.PSVScenarioControlView;
                     var scenarioManagerScreenSubject = formSubject as ScenarioScreenSubject;
                     formScenario.ModelKey = scenarioManagerScreenSubject.ModelKey;
                     formScenario.NodeKey = scenarioManagerScreenSubject.NodeKey;
@@ -205,9 +205,9 @@ namespace BelneLia.EquipmentAnalysis.Modules.PSVForms
             }
             else if (formSubject.Id == PSVctrlIDs.PsvScenario)
             {
-                if(this._myControl is PSVControlLibrary.PSVScenarioControl)
+                if(this._myControl is PSVControlLibrary.PSVScenarioControlView)
                 {
-                    PSVControlLibrary.PSVScenarioControl scenarioControl = this._myControl as PSVControlLibrary.PSVScenarioControl;
+                    PSVControlLibrary.PSVScenarioControlView scenarioControl = this._myControl as PSVControlLibrary.PSVScenarioControlView;
                     if (string.Compare(scenarioControl.NodeKey, args.OldCxsPath, true) == 0)
                     {
                         scenarioControl.UpdateNodeKey(args.NewCxsPath);
@@ -232,9 +232,9 @@ namespace BelneLia.EquipmentAnalysis.Modules.PSVForms
 
             if (formSubject.Id == PSVctrlIDs.PsvScenario)
             {
-                if (this._myControl is PSVControlLibrary.PSVScenarioControl)
+                if (this._myControl is PSVControlLibrary.PSVScenarioControlView)
                 {
-                    (this._myControl as PSVControlLibrary.PSVScenarioControl).OnLineSizingSettingsChanged();
+                    (this._myControl as PSVControlLibrary.PSVScenarioControlView).OnLineSizingSettingsChanged();
                 }
             }
             else if (formSubject.Id == PSVctrlIDs.PRDSummary)
@@ -497,7 +497,7 @@ namespace BelneLia.EquipmentAnalysis.Modules.PSVForms
                                     // skips ".PSValve." to give the valve name, and the scenario
                                     // list is read from the sibling "prefix.PSVScenario" node.
                                     var pos = key.IndexOf(".PSValve.");
-                                    var scenarios = AspenCxs.CxsConverter.ValueToStringCollection(BelneLia.EquipmentAnalysis.Infrastructure.CxsCaseHelper.MyDataProvider.BatchGet(key.Substring(0, pos) + ".PSVScenario", "child_ids", null));
+                                    var scenarios = BelneLia.CydaRa.CxsConverter.ValueToStringCollection(BelneLia.EquipmentAnalysis.Infrastructure.CxsCaseHelper.MyDataProvider.BatchGet(key.Substring(0, pos) + ".PSVScenario", "child_ids", null));
                                     if (scenarios != null && scenarios.Contains(scSubject.ScenarioName))
                                     {
                                         // Check valve exists in child, could be a valve with different name
@@ -506,7 +506,7 @@ namespace BelneLia.EquipmentAnalysis.Modules.PSVForms
                                         // scenario was found.
                                         if (pos > 0 && !string.IsNullOrEmpty(valveName))
                                         {
-                                            var valves = AspenCxs.CxsConverter.ValueToStringCollection(BelneLia.EquipmentAnalysis.Infrastructure.CxsCaseHelper.MyDataProvider.BatchGet(key.Substring(0, pos) + ".PSValve", "child_ids", null));
+                                            var valves = BelneLia.CydaRa.CxsConverter.ValueToStringCollection(BelneLia.EquipmentAnalysis.Infrastructure.CxsCaseHelper.MyDataProvider.BatchGet(key.Substring(0, pos) + ".PSValve", "child_ids", null));
                                             if (valves != null && valves.Contains(valveName))
                                             {
                                                 return false;
@@ -538,7 +538,7 @@ namespace BelneLia.EquipmentAnalysis.Modules.PSVForms
                                 var valveName = key.Substring(pos + 9);
                                 if (pos > 0 && !string.IsNullOrEmpty(valveName))
                                 {
-                                    var valves = AspenCxs.CxsConverter.ValueToStringCollection(BelneLia.EquipmentAnalysis.Infrastructure.CxsCaseHelper.MyDataProvider.BatchGet(key.Substring(0, pos) + ".PSValve", "child_ids", null));
+                                    var valves = BelneLia.CydaRa.CxsConverter.ValueToStringCollection(BelneLia.EquipmentAnalysis.Infrastructure.CxsCaseHelper.MyDataProvider.BatchGet(key.Substring(0, pos) + ".PSValve", "child_ids", null));
                                     if (valves == null || !valves.Contains(valveName))
                                     {
                                         return true;

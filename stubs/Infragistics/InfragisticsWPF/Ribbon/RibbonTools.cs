@@ -82,7 +82,7 @@ namespace Infragistics.Windows.Ribbon
         Segmented,
     }
 
-    public class MenuTool : MenuItem, IRibbonTool
+    public partial class MenuTool : MenuItem, IRibbonTool
     {
         /// <summary>DropDown opens the menu on click; SplitMenu clicks the button part and opens the menu from its arrow.</summary>
         public MenuToolButtonType ButtonType { get; set; }

@@ -659,7 +659,7 @@ namespace BelneLia.EquipmentAnalysis.UserInterface.PSVBrowser.New
                                     });
                                     foreach (var screen in scenarioScreens)
                                     {
-                                        var controller = screen.Content as PSVScenarioControl;
+                                        var controller = screen.Content as PSVScenarioControlView;
                                         if (controller != null)
                                         {
                                             // show psv renaming properly.
@@ -805,7 +805,7 @@ namespace BelneLia.EquipmentAnalysis.UserInterface.PSVBrowser.New
                 {
                     // Only scenario editor tabs get the new label. Other content with a matching
                     // subject keeps its header.
-                    if (!(screen.Content is PSVScenarioControl))
+                    if (!(screen.Content is PSVScenarioControlView))
                     {
                         continue;
                     }

@@ -5,7 +5,7 @@ using Microsoft.Practices.Unity;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using BelneLia.EquipmentAnalysis.PSVPlus;
 using BelneLia.EquipmentAnalysis.PSVControlLibrary;
-using BelneLia.EquipmentAnalysis.PSVSizingEngine;
+using PSVSizingEngine;
 
 namespace BelneLia.EquipmentAnalysis.UserInterface.PSVBrowser.New
 {
