@@ -7,6 +7,11 @@ namespace BelneLia.CydaRa.CxsViewModel
     {
         None,
         Uppercase,
-        Lowercase
+        Lowercase,
+        // Names other versions of the view models use.
+        Upper = Uppercase,
+        Lower = Lowercase,
+        // The option's description is shown instead of its value.
+        Description
     }
 }

@@ -16,6 +16,7 @@ namespace BelneLia.CydaRa.CxsViewModel
         And,
         Or,
         CanInvokeAction,
-        IdExists
+        IdExists,
+        Equals = Equal
     }
 }

@@ -30,6 +30,18 @@ namespace BelneLia.CydaRa.CxsViewModel
         FlowsheetVariable,
         ConnectedCurveProperty,
         ConnectedPairCurve,
-        ConnectedTripleCurve
+        ConnectedTripleCurve,
+        // Exposure kinds of the model analysis forms' view models.
+        Bidirectional,
+        ValidatedString,
+        StringWithValues,
+        UtilityString,
+        UserProperty,
+        UnresolvedReferences,
+        Name,
+        MultiLine,
+        Label,
+        HelpWhenParenthesized,
+        CellNoCol
     }
 }

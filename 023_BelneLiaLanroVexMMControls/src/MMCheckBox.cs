@@ -5,7 +5,7 @@ using System.Windows.Input;
 
 namespace BelneLia.LanroVex.MMControls
 {
-    public class MMCheckBox : AesCheckBox
+    public partial class MMCheckBox : AesCheckBox
     {
         public MMCheckBox()
         {

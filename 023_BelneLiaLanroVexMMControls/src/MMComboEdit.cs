@@ -15,7 +15,7 @@ namespace BelneLia.LanroVex.MMControls
     /// <summary>
     /// Implements a basic MM comboEditor control.
     /// </summary>
-    public class MMComboEdit : AesComboEdit
+    public partial class MMComboEdit : AesComboEdit
     {
         /// <summary>
         /// Maximum number of verb commands that is supported

@@ -7,7 +7,7 @@ namespace BelneLia.LanroVex.MMControls
     /// <summary>
     /// A modified version of engineering GroupBox: AesGroupBox
     /// </summary>
-    public class MMGroupBox : AesGroupBox
+    public partial class MMGroupBox : AesGroupBox
     {
         /// <summary>
         /// This type static constructor is used to overwrite this class's DefaultStyleKeyProperty

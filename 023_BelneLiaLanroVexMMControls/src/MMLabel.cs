@@ -5,7 +5,7 @@ using System.Windows.Controls;
 
 namespace BelneLia.LanroVex.MMControls
 {
-    public class MMLabel : AesLabel
+    public partial class MMLabel : AesLabel
     {
         static MMLabel()
         {

@@ -7,7 +7,7 @@ using System.Windows.Media;
 
 namespace BelneLia.LanroVex.MMControls
 {
-  public class MMOptionGroup : AesOptionGroup
+  public partial class MMOptionGroup : AesOptionGroup
   {
     private List<MMOptionButton> _optionButtons;
 

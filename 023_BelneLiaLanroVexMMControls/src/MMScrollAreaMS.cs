@@ -21,6 +21,7 @@ using Infragistics.Windows.Editors;
 
 namespace BelneLia.LanroVex.MMControls
 {
+    [System.Windows.Markup.ContentProperty("MMFields")]
     public partial class MMScrollAreaMS : Control, IMMScrollAreaPlot, IScrollAreaSettings, IMMScrollAreaActions, IShellZoomable, BelneLia.WpfControls.Engineering.ISimulatorStatusReceiver
     {
         #region Methods

@@ -7,7 +7,7 @@ namespace BelneLia.LanroVex.MMControls
     /// This is the MM edition of the AesSpinBox control. It's the same as the parent except
     /// the maxlenth is 9 to match the size of a memory cell in the Access database.
     /// </summary>
-    public class MMSpinBox : AesSpinBox
+    public partial class MMSpinBox : AesSpinBox
     {
         static MMSpinBox()
         {

@@ -726,6 +726,13 @@ namespace BelneLia.LanroVex.MMControls
             UpdateContent();
 
             base.OnUnityContainerChanged(oldContainer, newContainer);
+            OnEventAggregatorChanged(oldContainer == null ? null : oldContainer.Resolve<IEventAggregator>(),
+                newContainer == null ? null : newContainer.Resolve<IEventAggregator>());
+        }
+
+        /// <summary>The form's event aggregator (the container's) changed; forms subscribe here.</summary>
+        protected virtual void OnEventAggregatorChanged(IEventAggregator oldValue, IEventAggregator newValue)
+        {
         }
 
         private void UpdateContent()

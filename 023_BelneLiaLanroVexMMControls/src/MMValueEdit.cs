@@ -6,7 +6,7 @@ namespace BelneLia.LanroVex.MMControls
     /// <summary>
     /// The value edit of MM forms: edits a plain value (no unit) of a variable.
     /// </summary>
-    public class MMValueEdit : AesValueEdit
+    public partial class MMValueEdit : AesValueEdit
     {
         static MMValueEdit()
         {

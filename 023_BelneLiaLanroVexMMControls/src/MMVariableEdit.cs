@@ -6,7 +6,7 @@ namespace BelneLia.LanroVex.MMControls
     /// <summary>
     /// The variable edit of MM forms: shows a variable's value with its unit, takes a new value and validates it.
     /// </summary>
-    public class MMVariableEdit : AesVariableEdit
+    public partial class MMVariableEdit : AesVariableEdit
     {
         static MMVariableEdit()
         {

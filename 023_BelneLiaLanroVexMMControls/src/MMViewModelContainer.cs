@@ -10,7 +10,7 @@ namespace BelneLia.LanroVex.MMControls
     /// Hosts a form's content with its view model: the view model comes from the parent's data context
     /// unless one is set, and the unity container flows to the content.
     /// </summary>
-    public class MMViewModelContainer : ContentControl
+    public partial class MMViewModelContainer : ContentControl
     {
         public static readonly DependencyProperty UnityContainerProperty =
             DependencyProperty.Register("UnityContainer", typeof(IUnityContainer), typeof(MMViewModelContainer),
@@ -36,6 +36,7 @@ namespace BelneLia.LanroVex.MMControls
 
         private static void OnUnityContainerPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
+            ((MMViewModelContainer)d).AttachOwnViewModel();
             ((MMViewModelContainer)d).OnUnityContainerChanged((IUnityContainer)e.OldValue, (IUnityContainer)e.NewValue);
         }
 

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using BelneLia.LanroVex.Infrastructure;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.ModelLibrary.Controls;
-using ApedGateway;
 using BelneLia.LanroVex.UnmanagedWrapper;
 using BelneLia.WpfControls.Engineering;
 

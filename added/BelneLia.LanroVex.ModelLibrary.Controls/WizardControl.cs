@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Windows;
@@ -18,6 +19,7 @@ namespace BelneLia.LanroVex.ModelLibrary.Controls
         private readonly Button next = new Button { Content = "Next >", MinWidth = 75, Margin = new Thickness(0, 0, 6, 0), IsDefault = true };
         private readonly Button finish = new Button { Content = "Finish", MinWidth = 75, Margin = new Thickness(0, 0, 6, 0) };
         private readonly Button cancel = new Button { Content = "Cancel", MinWidth = 75, IsCancel = true };
+        private readonly Stack<WizardControlItem> history = new Stack<WizardControlItem>();
         private WizardControlItem currentItem;
 
         public WizardControl()
@@ -54,19 +56,19 @@ namespace BelneLia.LanroVex.ModelLibrary.Controls
 
         public void GoForward()
         {
-            int index = Items.IndexOf(currentItem);
-            if (currentItem != null && currentItem.CanForward && index + 1 < Items.Count && currentItem.OnForward(Items[index + 1]))
+            WizardControlItem target = NextItem();
+            if (currentItem != null && currentItem.CanForward && target != null && currentItem.OnForward(target))
             {
-                Show(Items[index + 1], true);
+                history.Push(currentItem);
+                Show(target, true);
             }
         }
 
         public void GoBackward()
         {
-            int index = Items.IndexOf(currentItem);
-            if (currentItem != null && currentItem.CanBackward && index > 0 && currentItem.OnBackward(Items[index - 1]))
+            if (currentItem != null && currentItem.CanBackward && history.Count > 0 && currentItem.OnBackward(history.Peek()))
             {
-                Show(Items[index - 1], false);
+                Show(history.Pop(), false);
             }
         }
 
@@ -80,11 +82,19 @@ namespace BelneLia.LanroVex.ModelLibrary.Controls
 
         internal void RefreshButtons()
         {
-            int index = currentItem == null ? -1 : Items.IndexOf(currentItem);
-            back.IsEnabled = currentItem != null && currentItem.CanBackward && index > 0;
-            next.IsEnabled = currentItem != null && currentItem.CanForward && index + 1 < Items.Count;
+            back.IsEnabled = currentItem != null && currentItem.CanBackward && history.Count > 0;
+            next.IsEnabled = currentItem != null && currentItem.CanForward && NextItem() != null;
             finish.IsEnabled = currentItem != null && currentItem.CanFinish;
             cancel.IsEnabled = currentItem == null || currentItem.CanCancel;
+        }
+
+        /// <summary>
+        /// The page Next leads to: the current page's ForwardItem when it names one, else the page after it.
+        /// </summary>
+        private WizardControlItem NextItem()
+        {
+            int index = currentItem == null ? -1 : Items.IndexOf(currentItem);
+            return currentItem != null && currentItem.ForwardItem != null ? currentItem.ForwardItem : (index + 1 < Items.Count ? Items[index + 1] : null);
         }
 
         private void Show(WizardControlItem item, bool positiveDirection)

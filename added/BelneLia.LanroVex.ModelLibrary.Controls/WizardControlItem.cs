@@ -9,11 +9,17 @@ namespace BelneLia.LanroVex.ModelLibrary.Controls
     /// </summary>
     public class WizardControlItem : ContentControl
     {
+        private WizardControlItem forwardItem;
         private bool canForward, canBackward = true, canFinish, canCancel = true;
 
         public WizardControl ParentWizard { get; internal set; }
 
         public string Title { get; set; }
+
+        /// <summary>
+        /// The page Next goes to from this one; null means the next page in the wizard's Items.
+        /// </summary>
+        public WizardControlItem ForwardItem { get { return forwardItem; } set { forwardItem = value; Refresh(); } }
 
         public bool CanForward { get { return canForward; } set { canForward = value; Refresh(); } }
 

@@ -2,8 +2,9 @@ using System.Windows;
 using System.Windows.Controls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.Engineering.GridControls;
+using BelneLia.LanroVex.MMControls.Ads;
 
-namespace BelneLia.LanroVex.MMControls.Ads
+namespace BelneLia.LanroVex.MMControls
 {
     /// <summary>
     /// A grid of application database (ADS) data: a <see cref="GridControl"/> (PART_GridControl) whose columns are <see cref="AdsField"/>s.

@@ -1,8 +1,6 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMCommonFormControls;
-using BelneLia.WpfControls.Engineering.Diagnostics;
 using System.Windows.Threading;
 using Microsoft.Practices.Unity;
 using System.Windows;

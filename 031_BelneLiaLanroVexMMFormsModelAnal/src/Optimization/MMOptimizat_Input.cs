@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Windows;
 
-using BelneLia.CydaRa.CxsConvertersCollection;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Controls;
 
 using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsConvertersCollection;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMAllViaControls;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.ModelAnalysis.Optimization
@@ -40,7 +38,7 @@ namespace BelneLia.LanroVex.MMForms.ModelAnalysis.Optimization
 				// stacks handlers or keeps dependencies from an earlier read.
 				statusWatch.PropertyDependencyChanged -= statusWatch_PropertyDependencyChanged;
 				statusWatch.Clear();
-				int? status = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main", "status_code", statusWatch: statusWatch));
+				int? status = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main", "status_code", null, statusWatch));
 				// HAP_ENABLED is tested first, so a status with both flags set, e.g. 0x3000, reads
 				// as active.
 				if (status != null && (status & HAP_ENABLED) != 0)

@@ -1,5 +1,4 @@
 using BelneLia.CydaRa;
-using AspenDataSource.Interface;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using BelneLia.LanroVex.Localization.Properties;

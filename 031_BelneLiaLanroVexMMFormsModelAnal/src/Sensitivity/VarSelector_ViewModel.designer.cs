@@ -574,7 +574,7 @@ namespace BelneLia.LanroVex.MMForms.ModelAnalysis.Sensitivity
 					string value = CxsConverter.ValueToString(ExpandDataPathAndGet(@"@main.Input." + pt.Variable + ".@xVarName", "value")); // expandprompt
 					if (value != null)
 					{
-						if (embedVar == "1" || (pt.Text == Localization.Properties.Resources.PromptType_Text_Units && value != ""))
+						if (embedVar == "1" || (pt.Text == BelneLia.LanroVex.Localization.Properties.Resources.PromptType_Text_Units && value != ""))
 						{
 								// The GUI displays a maximum number of rows based on the number
 								// of $extension directives present
@@ -594,7 +594,7 @@ namespace BelneLia.LanroVex.MMForms.ModelAnalysis.Sensitivity
 								ResolveUpdateParameter("Rowsvw_" + extCount.ToString() + "_Text_Visible", "Hidden");
 							}
 							String Combo_Visible = CxsConverter.ValueToString(ResolveParameter("Rowsvw_" + extCount.ToString() + "_Combo_Visible"));
-							if (pt.Text == Localization.Properties.Resources.PromptType_Text_Variable && Combo_Visible == "Visible")
+							if (pt.Text == BelneLia.LanroVex.Localization.Properties.Resources.PromptType_Text_Variable && Combo_Visible == "Visible")
 							{
 								ResolveUpdateParameter("Rowsvw_" + extCount.ToString() + "_Find_Visible", "Visible");
 							}

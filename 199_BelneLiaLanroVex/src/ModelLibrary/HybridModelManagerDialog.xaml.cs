@@ -10,7 +10,7 @@ using System.IO;
 using BelneLia.LanroVex.HybridModelUtilities;
 using BelneLia.LanroVex.Infrastructure.Events;
 using BelneLia.LanroVex.UnmanagedWrapper;
-using BelneLia.Visualisation.CommonShell.Wpf;
+using BelneLia.Visualisation.CommonShell;
 
 namespace BelneLia.LanroVex.ModelLibrary
 {

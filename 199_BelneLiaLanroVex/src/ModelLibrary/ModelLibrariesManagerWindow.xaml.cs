@@ -1,7 +1,7 @@
 using BelneLia.LanroVex.Infrastructure;
 using BelneLia.LanroVex.Infrastructure.Events;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
+using BelneLia.Visualisation.CommonShell;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using System;

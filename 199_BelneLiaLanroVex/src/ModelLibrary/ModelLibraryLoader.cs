@@ -14,7 +14,6 @@ namespace BelneLia.LanroVex.ModelLibrary
     using BelneLia.LanroVex.Localization;
     using BelneLia.LanroVex.MMControls.Properties;
     using BelneLia.LanroVex.ModelLibrary.Controls;
-    using BelneLia.LanroVex.ModelLibrary.AddIn.Helpers;
     using BelneLia.LanroVex.UnmanagedWrapper;
     using Category = BelneLia.LanroVex.ModelLibrary.Controls.Category;
 

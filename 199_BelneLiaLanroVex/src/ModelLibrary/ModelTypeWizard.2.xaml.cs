@@ -14,6 +14,7 @@ namespace BelneLia.LanroVex.ModelLibrary
         /// Mode for creation, editing or copying of a model instance.
         /// </summary>
         SingleModel,
+        SingleBlock = SingleModel,
         /// <summary>
         /// Mode for creation of a model types store.
         /// </summary>

@@ -8,14 +8,14 @@ namespace BelneLia.LanroVex.Aosapfs
     {
         void GetName(ref byte pName, int nSize);
         void AddModelType([MarshalAs(UnmanagedType.Interface)] IAModelType pModelType);
-        void EnumModelType([MarshalAs(UnmanagedType.Interface)] ref IEnumAModelType ppEnum);
+        void EnumModelType([MarshalAs(UnmanagedType.Interface)] out IEnumAModelType ppEnum);
     }
 
     [ComImport, Guid("A89BB1D2-1057-11D2-80E4-0000C09EFCF3"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IAEditCategories
     {
         void RemoveCategory([MarshalAs(UnmanagedType.Interface)] IACategory pCategory);
-        void EnumCategories([MarshalAs(UnmanagedType.Interface)] ref IEnumACategory ppEnum);
+        void EnumCategories([MarshalAs(UnmanagedType.Interface)] out IEnumACategory ppEnum);
     }
 
     [ComImport, Guid("B19E42B3-7889-11D0-A91B-0000C0A118DB"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
@@ -48,7 +48,7 @@ namespace BelneLia.LanroVex.Aosapfs
     [ComImport, Guid("A89BB1D1-1057-11D2-80E4-0000C09EFCF3"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IEnumACategory
     {
-        void Next(uint nCount, [MarshalAs(UnmanagedType.Interface)] ref IACategory ppCategory, ref uint pnumFetched);
+        void Next(uint nCount, [MarshalAs(UnmanagedType.Interface)] out IACategory ppCategory, out uint pnumFetched);
         void Reset();
     }
 
@@ -62,7 +62,7 @@ namespace BelneLia.LanroVex.Aosapfs
     [ComImport, Guid("B19E42B1-7889-11D0-A91B-0000C0A118DB"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IEnumAModelType
     {
-        void Next(uint nCount, [MarshalAs(UnmanagedType.Interface)] ref IAModelType ppModelType, ref uint pnumFetched);
+        void Next(uint nCount, [MarshalAs(UnmanagedType.Interface)] out IAModelType ppModelType, out uint pnumFetched);
         void Reset();
     }
 

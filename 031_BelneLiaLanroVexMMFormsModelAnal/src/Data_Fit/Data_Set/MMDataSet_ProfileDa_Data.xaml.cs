@@ -2,17 +2,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using BelneLia.StudioControls;
 using Microsoft.Practices.Unity;
-using BelneLia.DMCommon;
-using BelneLia.DMCommon.Dialog;
 using BelneLia.LanroVex.MMForms;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.Plugins;
 using System.Windows.Threading;
-using BelneLia.LanroVex.MMForms.MMUtility;
-using BelneLia.Data;
 using BelneLia.LanroVex.Localization;
 using System.Runtime.InteropServices;
 

@@ -1,5 +1,3 @@
-using BelneLia.LanroVex.MMCommonFormControls;
-using BelneLia.WpfControls.Engineering.Diagnostics;
 using System.Windows;
 using System.Windows.Threading;
 using BelneLia.LanroVex.MMControls;
@@ -8,7 +6,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using System.Windows.Controls;
 using System.Runtime.InteropServices;
 using BelneLia.Visualisation.Controls.Support;
-using BelneLia.LanroVex.MMControls.ListPickerNav;
 
 namespace BelneLia.LanroVex.MMForms.ModelAnalysis.Data_Fit.Data_Set
 {

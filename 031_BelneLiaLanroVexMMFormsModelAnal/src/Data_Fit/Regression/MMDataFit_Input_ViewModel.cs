@@ -5,24 +5,8 @@ namespace BelneLia.LanroVex.MMForms.ModelAnalysis.Data_Fit.Regression {
     using System.Windows.Automation;
     using System.Windows.Controls;
     using System.Windows.Controls.Primitives;
-    using BelneLia.CydaRa.Framework.ProductModel;
-    using BelneLia.CydaRa.Framework.Services;
-    using BelneLia.LanroVex.Framework.RateWorkbench;
-    using BelneLia.LanroVex.Framework.ViewModel;
-    using BelneLia.LanroVex.Core;
-    using BelneLia.LanroVex.Core.MateriaType;
-    using BelneLia.LanroVex.Core.RateWorkbench;
-    using BelneLia.LanroVex.Core.RateWorkbench.Enhancement;
-    using BelneLia.LanroVex.Core.RateWorkbench.Integration;
-    using BelneLia.LanroVex.Core.Service.MR_Service;
-    using BelneLia.LanroVex.Framework.Application.View;
     using BelneLia.LanroVex.MMControls;
-    using BelneLia.LanroVex.MMForms.Base;
-    using BelneLia.LanroVex.MMForms.Common;
-    using BelneLia.LanroVex.MMForms.Common.View;
-    using BelneLia.LanroVex.MMForms.ModelAnalysis.DataFit;
     using BelneLia.WpfControls.Engineering;
-    using BelneLia.WpfControls.Engineering.Theme;
     
     /// <summary>
     /// MMDataFit_Input_ViewModel

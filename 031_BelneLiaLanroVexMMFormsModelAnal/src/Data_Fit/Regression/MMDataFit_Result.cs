@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Interop;
 using System.Windows.Markup;
-using BelneLia.LanroVex.MMControls.EoControls;
 
 
 namespace BelneLia.LanroVex.MMForms.ModelAnalysis.Data_Fit.Regression

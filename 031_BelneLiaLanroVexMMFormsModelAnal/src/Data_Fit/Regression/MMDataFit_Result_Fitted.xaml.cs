@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using BelneLia.CydaRa;
-using BelneLia.AspenDataShare;
 using BelneLia.Engineering.GridControls;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization.Properties;

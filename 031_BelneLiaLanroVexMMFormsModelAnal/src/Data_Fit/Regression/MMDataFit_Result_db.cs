@@ -9,7 +9,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using System.Windows.Input;
-using BelneLia.LanroVex.MMControls.EoControls;
 
 
 namespace BelneLia.LanroVex.MMForms.ModelAnalysis.Data_Fit.Regression

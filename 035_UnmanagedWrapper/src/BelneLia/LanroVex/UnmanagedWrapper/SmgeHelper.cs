@@ -1,4 +1,5 @@
 using System;
+using static Module1;
 
 namespace BelneLia.LanroVex.UnmanagedWrapper;
 
@@ -125,6 +126,7 @@ public partial class SmgeHelper
         SimEndWaitCursor();
     }
 
+#if NATIVE_LAYOUTS // needs the engine's native symbol and IHNode layouts (src/Module1.cs), not in this build
     /// <summary>
     /// The managed IHNode is converted to its native IHNode pointer before the symbol is filled in.
     /// </summary>
@@ -140,6 +142,7 @@ public partial class SmgeHelper
     {
         TranIHNodeToSymbolPointHelper((IHNode*)pIntPtr.ToPointer(), iwpsym);
     }
+#endif
 
     public void SMSetGlobalPropsetM()
     {
