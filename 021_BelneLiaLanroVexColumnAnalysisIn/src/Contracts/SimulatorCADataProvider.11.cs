@@ -1,20 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BelneLia.Adb.Acs.ColumnAnalysis;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.Infrastructure.DataProviders;
 using BelneLia.LanroVex.UnmanagedWrapper;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using BelneLia.CydaRa;
 using BelneLia.Adb.Interfaces;
 using BelneLia.Adb.Acs;
-using BelneLia.Adb.Acs.MathModel;
-using BelneLia.Adb.Acs.MathModel.ColumnAnalysis;
-using BelneLia.ColumnAnalysis.UserInterfaces.Control.CASectionResult.VM;
-using BelneLia.ColumnAnalysis.UserInterfaces.Control.ColumnResults.VM;
-using BelneLia.ColumnAnalysis.UserInterfaces.Converter;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts

@@ -12,7 +12,6 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
         /// `value &lt; tpsr_rmiss`, so NaN also fails it and ends up null. For example, 1e35 gives
         /// null, while 2.5 is copied as 2.5.
         /// </summary>
-        const double tpsr_rmiss = 1e35;
 
         /// <summary>
         /// Copies tray section results into the simulator record. The trayType text is stored as

@@ -1,9 +1,7 @@
-using BelneLia.LanroVex.ColumnAnalysisIntegration.Extenders;
 using BelneLia.LanroVex.Infrastructure;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.LanroVex.UnmanagedWrapper;
-using BelneLia.CydaRa.CxsViewModel.Contracts;
 using BelneLia.CydaRa;
 
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts

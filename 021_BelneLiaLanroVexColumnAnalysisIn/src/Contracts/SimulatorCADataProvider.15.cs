@@ -1,14 +1,10 @@
 using System;
 using Microsoft.Practices.Unity;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.Visualisation.ContextShell.Interfaces;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
+using BelneLia.Visualisation.CommonShell;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.CydaRa;
-using BelneLia.LanroVex.MMConfiguration;
-using BelneLia.Visualisation.EngTasks.Data.ModelTree;
-using BelneLia.Visualisation.Controls.ThemeHelpers;
 using System.Resources;
 using System.Windows;
 using BelneLia.LanroVex.Infrastructure;

@@ -1,20 +1,8 @@
 using BelneLia.Adb;
 using BelneLia.Adb.Acs;
-using BelneLia.Adb.Acs.Packers;
-using BelneLia.Adb.Common;
-using BelneLia.LanroVex.ColumnAnalysis;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.ColumnAnalysisUIProxy;
-using BelneLia.LanroVex.Infrastructure.Common.Extensions;
-using BelneLia.ColumnAnalysis.Columns;
-using BelneLia.ColumnAnalysis.EditorWizards;
-using BelneLia.ColumnAnalysis.ResultPages;
 using BelneLia.ColumnAnalysis.UserInterfaces;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
-using BelneLia.CHEManager.Standard;
-using BelneLia.SPSNCore.Interfaces;
-using UnitTypes = BelneLia.ColumnAnalysis.Columns.UnitTypes;
-using AdvancedDataTypes = BelneLia.Adb.AdvancedDataTypes;
 
 
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts

@@ -8,11 +8,7 @@ using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.ColumnAnalysisIntegration.Forms;
 using BelneLia.LanroVex.Happ;
-using BelneLia.Adb.Common;
 using BelneLia.Adb.Acs;
-using BelneLia.Adb.Common.Utility;
-using BelneLia.Adb.Common.Native;
-using BelneLia.Adb.SimulationData;
 
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
 {
@@ -247,8 +243,6 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
 		/// These caches are static, so every provider instance and every case shares them for the
 		/// life of the process.
 		/// </summary>
-		public static Dictionary<string, IList<CAStage>> _dictCAStages = new Dictionary<string, IList<CAStage>>();
-		public static Dictionary<string, bool> _dictCAInSettingDefaultFlag = new Dictionary<string, bool>();
 		public static Dictionary<string, string> _dictxmlstring_TraySectionResultData = new Dictionary<string, string>();
 		public static Dictionary<string, double?> CacheKeyDefaultParams = new Dictionary<string, double?>();
 		public static Dictionary<string, string> CacheDefaultMMvars = new Dictionary<string, string>();

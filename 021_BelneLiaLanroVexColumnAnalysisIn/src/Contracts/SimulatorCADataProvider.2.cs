@@ -4,9 +4,7 @@ using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.UnmanagedWrapper;
 using BelneLia.ColumnAnalysis.UserInterfaces;
-using AdbComInterfaces;
 using BelneLia.LanroVex.Localization;
-using BelneLia.ColumnAnalysis.UserInterfaces.Common;
 using BelneLia.LanroVex.MMDialogs;
 
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
@@ -151,25 +149,25 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
 
 
 
-        private static CADataType.BalanceDowncomerLoadingBasis BalanceDownComerBasis(string sFullBlockName, string sOptionId, string sSectionId)
+        private static BalanceDowncomerLoadingBasis BalanceDownComerBasis(string sFullBlockName, string sOptionId, string sSectionId)
         {
 
             // Side loading is the default, so an empty or unmatched basis gives the same result as
             // "SIDE".
-            CADataType.BalanceDowncomerLoadingBasis balDcBasis = CADataType.BalanceDowncomerLoadingBasis.DowncomerSideLoading;
+            BalanceDowncomerLoadingBasis balDcBasis = BalanceDowncomerLoadingBasis.DowncomerSideLoading;
             string dcBasis = MMStringVal(sFullBlockName, sOptionId, sSectionId, "CA-DCBASE");
             // Ordinal ignore-case comparison accepts "side", "Side" and so on.
             if (string.Compare(dcBasis, "SIDE", StringComparison.OrdinalIgnoreCase) == 0)
             {
-                balDcBasis = CADataType.BalanceDowncomerLoadingBasis.DowncomerSideLoading;
+                balDcBasis = BalanceDowncomerLoadingBasis.DowncomerSideLoading;
             }
             else if (string.Compare(dcBasis, "CENTER", StringComparison.OrdinalIgnoreCase) == 0)
             {
-                balDcBasis = CADataType.BalanceDowncomerLoadingBasis.DowncomerCenterLoading;
+                balDcBasis = BalanceDowncomerLoadingBasis.DowncomerCenterLoading;
             }
             else if (string.Compare(dcBasis, "MAXLOAD", StringComparison.OrdinalIgnoreCase) == 0)
             {
-                balDcBasis = CADataType.BalanceDowncomerLoadingBasis.DowncomerMaximumLoading;
+                balDcBasis = BalanceDowncomerLoadingBasis.DowncomerMaximumLoading;
             }
 
             return balDcBasis;
@@ -204,27 +202,27 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             return false;
         }
 
-        private CADataType.TrayTypeEnum TrayType(string sMainPath, string sOptionId, string sSectionId, ref bool isDefaultType)
+        private TrayTypeEnum TrayType(string sMainPath, string sOptionId, string sSectionId, ref bool isDefaultType)
         {
             var sTrayType = StringVal(_contextMainPath, sOptionId, sSectionId, "Input.CA_TRAYTYPE");
             // An unmatched type string keeps the bubble cap default.
-            CADataType.TrayTypeEnum trayType = CADataType.TrayTypeEnum.SmithBubbleCap;
+            TrayTypeEnum trayType = TrayTypeEnum.SmithBubbleCap;
             // Matching is by substring and in this order, so a type string containing both "CAP"
             // and "SIEVE" maps to bubble cap; both "KOCH" and "FLEX" give the same Koch type.
             if (sTrayType.IndexOf("CAP") != -1)
-                trayType = CADataType.TrayTypeEnum.SmithBubbleCap;
+                trayType = TrayTypeEnum.SmithBubbleCap;
             else if (sTrayType.IndexOf("SIEVE") != -1)
-                trayType = CADataType.TrayTypeEnum.SmithSieveTray;
+                trayType = TrayTypeEnum.SmithSieveTray;
             else if (sTrayType.IndexOf("BALLAST") != -1)
-                trayType = CADataType.TrayTypeEnum.GlitschBallastValve;
+                trayType = TrayTypeEnum.GlitschBallastValve;
             else if (sTrayType.IndexOf("KOCH") != -1)
-                trayType = CADataType.TrayTypeEnum.KochFlexitrayValve;
+                trayType = TrayTypeEnum.KochFlexitrayValve;
             else if (sTrayType.IndexOf("FLEX") != -1)
-                trayType = CADataType.TrayTypeEnum.KochFlexitrayValve;
+                trayType = TrayTypeEnum.KochFlexitrayValve;
             else if (sTrayType.IndexOf("NUTTER") != -1)
-                trayType = CADataType.TrayTypeEnum.NutterFloatValve;
+                trayType = TrayTypeEnum.NutterFloatValve;
             else if (sTrayType.IndexOf("CUSTOM") != -1)
-                trayType = CADataType.TrayTypeEnum.UserSpecifiedCustomTray;
+                trayType = TrayTypeEnum.UserSpecifiedCustomTray;
 
             // isDefaultType is only ever set to true here, never cleared, so the caller must pass
             // it in as false.
@@ -396,13 +394,13 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             ref CANutterFloatValveTraySection traySection)
         {
             var sTrayType = StringVal(sMainPath, sOptionId, sSectionId, "Input.CA_TRAYTYPE");
-            CADataType.FloatValveTypeEnum valveType = CADataType.FloatValveTypeEnum.TypeB;
+            FloatValveTypeEnum valveType = FloatValveTypeEnum.TypeB;
 
             // "-BDP" gives Type4 and "-BDH" gives TypeB; any other string keeps TypeB.
             if (sTrayType.IndexOf("-BDP") != -1)
-                valveType = CADataType.FloatValveTypeEnum.Type4;
+                valveType = FloatValveTypeEnum.Type4;
             else if (sTrayType.IndexOf("-BDH") != -1)
-                valveType = CADataType.FloatValveTypeEnum.TypeB;
+                valveType = FloatValveTypeEnum.TypeB;
             
             traySection.TrayLayout.NutterValveType.Value = (int)valveType;
 

@@ -2,35 +2,17 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
 {
 using System;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
-using BelneLia.ColumnAnalysis.UserInterfaces.UIViewModels;
 using System.Runtime;
 using System.Resources;
 using BelneLia.ColumnAnalysis.UserInterfaces;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
-using BelneLia.ColumnAnalysis.UserInterfaces.UIView.StandAlone.ColumnAnalysisRating;
-using BelneLia.LanroVex.Application.ApplicationSession;
 using BelneLia.LanroVex.Infrastructure;
-using BelneLia.LanroVex.Infrastructure.SplashScreenViewService;
-using BelneLia.LanroVex.Infrastructure.Resources.DocumentModel;
-using BelneLia.LanroVex.Infrastructure.StateMachine;
-using BelneLia.LanroVex.Infrastructure.Session;
-using BelneLia.LanroVex.Infrastructure.ModelEvents;
-using BelneLia.LanroVex.Infrastructure.DownloadViewService;
-using BelneLia.LanroVex.Application.ModelBuilder;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.UIView.ApplicationSession;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.Infrastructure;
-using BelneLia.LanroVex.Infrastructure.ColumnAnalysisIntegration;
 using Microsoft.Practices.Unity;
 using BelneLia.LanroVex.UnmanagedWrapper;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.LanroVex.Application.Navigate;
-using BelneLia.LanroVex.Application.Model;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.UI.ViewModel;
-using BelneLia.LanroVex.Infrastructure.BlockList;
 
-using BelneLia.Visualisation.Controls.Support.Wpf.Themes;
 
 using BelneLia.LanroVex.MMControls;
 

@@ -1,12 +1,10 @@
 using System;
 using System.Runtime.CompilerServices;
 using BelneLia.CydaRa;
-using BelneLia.LanroVex.Infrastructure.Contracts;
 using BelneLia.LanroVex.UnmanagedWrapper;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using BelneLia.ColumnAnalysis.UserInterfaces;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
-using BelneLia.ColumnAnalysis.UserInterfaces.PlugInDataType;
 
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
 {

@@ -3,7 +3,6 @@ using BelneLia.LanroVex.UnmanagedWrapper;
 using BelneLia.ColumnAnalysis.UserInterfaces;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
-using BelneLia.ColumnAnalysis.UserInterfaces.CXSObject;
 
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
 {

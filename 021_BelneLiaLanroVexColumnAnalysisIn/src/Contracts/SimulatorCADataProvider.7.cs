@@ -6,25 +6,16 @@ using System.Linq;
 using BelneLia.ColumnAnalysis.UserInterfaces;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
-using BelneLia.ColumnAnalysis.UserInterfaces.HydraulicResults;
 
 using BelneLia.LanroVex.Infrastructure;
-using BelneLia.LanroVex.Infrastructure.Plugin;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.Happ;
-using BelneLia.LanroVex.MMInterface;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMDialogs;
-using BelneLia.LanroVex.Folders.DataExplorer;
 
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.Snapshot;
-using BelneLia.CydaRa.RoutedEvents;
 
-using BelneLia.LanroVex.ColumnAnalysisIntegration.Commands;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.HydraulicResults;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.Views;
 
 using Microsoft.Practices.Unity;
 
@@ -51,7 +42,6 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
         /// <summary>
         /// Starts as true, treating the engine as having run until shown otherwise.
         /// </summary>
-        private bool _bIsEngineRun = true;
         #endregion
 
         /// <summary>

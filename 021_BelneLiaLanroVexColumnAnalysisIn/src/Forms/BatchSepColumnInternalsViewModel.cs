@@ -2,12 +2,10 @@ using System;
 using System.Windows;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
-using BelneLia.ColumnAnalysis.UserInterfaces.Forms;
 using Microsoft.Practices.Unity;
 using BelneLia.CydaRa;
 using System.Xml.Xsl;
 using BelneLia.LanroVex.MMDialogs;
-using BelneLia.Adb.Common;
 
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 {

@@ -1,7 +1,6 @@
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 {
     using System.Windows;
-    using BelneLia.LanroVex.ColumnAnalysisIntegration.Globalization;
     using BelneLia.LanroVex.MMControls;
     using System.Runtime.InteropServices;
 

@@ -11,7 +11,6 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
     using System.Windows.Media.Imaging;
     using BelneLia.CydaRa;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.LanroVex.ColumnAnalysisIntegration.Common.ComShareObjet;
     using BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.MMControls.CompositeEvents;

@@ -6,12 +6,9 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
     using System.Collections.ObjectModel;
     using System.ComponentModel.Design;
     using System.Windows.Input;
-    using Infragistics.Ribbon;
     using Infragistics.Windows.DataPresenter;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.CydaRa.CxsViewModel.ViewData;
-    using BelneLia.LanroVex.MMControls.UserControls;
-    using BelneLia.LanroVex.MMDialogs.GSPropertyPackages;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.MMControls.ViewModelExtensions;
     using BelneLia.LanroVex.Localization;

@@ -4,12 +4,9 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
     using System;
     using System.ComponentModel;
     using System.ComponentModel.Design;
-    using Infragistics.Ribbon;
     using Infragistics.Windows.DataPresenter;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.CydaRa.CxsViewModel.ViewData;
-    using BelneLia.LanroVex.MMControls.UserControls;
-    using BelneLia.LanroVex.MMDialogs.GSPropertyPackages;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.Localization;
     using BelneLia.CydaRa;

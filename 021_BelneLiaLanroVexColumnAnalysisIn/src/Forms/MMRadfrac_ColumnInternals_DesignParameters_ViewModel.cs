@@ -3,7 +3,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.ColumnAnalysisIntegration;
 using BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts;
 using BelneLia.LanroVex.ColumnAnalysisIntegration.Properties;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.Resources;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;
 using System;

@@ -1,11 +1,7 @@
-using BelneLia.LanroVex.ColumnAnalysisIntegration.ReportBuilder;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using System.Windows;
 using System.Windows.Controls;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.Models;
-using BelneLia.LanroVex.Infrastructure.DataBinding;
-using BelneLia.LanroVex.Infrastructure.MessageService;
 
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 {

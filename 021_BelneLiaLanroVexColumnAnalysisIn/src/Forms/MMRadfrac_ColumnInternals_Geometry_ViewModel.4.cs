@@ -1,18 +1,10 @@
+using BelneLia.ColumnAnalysis.UserInterfaces.Controls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.CxsViewModel;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.Helpers;
 using BelneLia.LanroVex.ColumnAnalysisIntegration.Properties;
-using BelneLia.LanroVex.Interfaces;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.ColumnAnalysis.Base.Helpers;
-using BelneLia.ColumnAnalysis.Unit.Constants;
-using BelneLia.ColumnAnalysis.Unit.Dal.Enumerations;
-using BelneLia.ColumnAnalysis.Unit.Dal.Helper;
-using BelneLia.ColumnAnalysis.Unit.Dal.ValueAssistJs;
 using BelneLia.ColumnAnalysis.UserInterfaces.Controls.Trays;
-using ISuperModel = BelneLia.ColumnAnalysis.Unit.Dal.ISuperModel;
 using System;
 using System.Windows;
 

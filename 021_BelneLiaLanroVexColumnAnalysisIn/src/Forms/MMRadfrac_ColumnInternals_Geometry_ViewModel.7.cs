@@ -1,20 +1,12 @@
 using System;
 
-using BelneLia.LanroVex.ColumnAnalysisIntegration.Localization;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.UserInterView.Presenter;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMDialogs;
-using BelneLia.ColumnAnalysis.ConfigurationReader;
-using BelneLia.ColumnAnalysis.ConfigurationReader.DataContracts.DataAccessObjects;
 
 using Infragistics.Windows.Controls;
 using BelneLia.WpfControls;
-using BelneLia.WpfControls.Utilities;
-using BelneLia.WpfControls.MessageBoxWindow;
 
 using Microsoft.Practices.Unity;
-using Infragistics.Controls.Grids;
-using BelneLia.WpfControls.Shared.View.DataGrid;
 
 
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms

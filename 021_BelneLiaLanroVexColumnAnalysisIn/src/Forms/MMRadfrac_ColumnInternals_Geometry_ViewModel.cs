@@ -12,18 +12,14 @@ using System.Windows.Input;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.VisibilityManager;
-using BelneLia.LanroVex.Infrastructure.Common.Dialog.Service;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.UnmanagedWrapper;
 using BelneLia.ColumnAnalysis.UserInterfaces.Controls;
 using BelneLia.ColumnAnalysis.UserInterfaces.Controls.Primitive;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Controls;
+using BelneLia.Visualisation.CommonShell;
 using BelneLia.WpfControls.Engineering;
 using Microsoft.Practices.Unity;
 using BelneLia.LanroVex.MMControls.Properties;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.Forms.Controls;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 {

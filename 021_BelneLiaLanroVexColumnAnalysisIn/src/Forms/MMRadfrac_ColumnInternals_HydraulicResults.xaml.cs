@@ -1,11 +1,6 @@
-using BelneLia.LanroVex.Infrastructure.MessageService;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.ColumnAnalysis.UserInterfaces;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.WpfControls.Engineering.Widgets.IconRendering;
-using BelneLia.WpfControls.Engineering.Widgets.WindowTabControl;
-using BelneLia.Visualisation.CommonShell.Infrastructure;
-using BelneLia.WpfControls.Engineering.Widgets.WindowTabControl.ViewModel;
 
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 {

@@ -1,6 +1,5 @@
 using System;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.ColumnAnalysisIntegration.Contract;
 using BelneLia.LanroVex.Infrastructure;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;

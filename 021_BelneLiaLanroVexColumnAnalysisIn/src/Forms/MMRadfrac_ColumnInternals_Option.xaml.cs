@@ -7,7 +7,6 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 
     using System.Windows;
     using System.Windows.Controls;
-    using BelneLia.LanroVex.ColumnAnalysisIntegration.ViewModels;
 
     /// <summary>
     /// Interaction logic for MMRadfrac_ColumnInternals_Option.xaml

@@ -2,14 +2,8 @@
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 {
     using System.Windows;
-    using BelneLia.Aspen.WpfControls.Scripting;
-    using BelneLia.Aspen.WpfControls.Forms;
-    using BelneLia.Aspen.WpfControls.Calculation;
-    using BelneLia.Aspen.WpfControls.Utilities;
-    using BelneLia.Aspen.WpfControls.ViewModel;
     using BelneLia.CydaRa;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.CxsControlSystem;
     using BelneLia.LanroVex.MMControls;
     
     public partial class MMRadfrac_ColumnInternals_Results_Bystage_ViewModel : MMTabPageViewModel

@@ -26,6 +26,13 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls
             Watch(OffCenterInsideWeirLength, "OffCenterInsideWeirLength");
             Watch(OffCenterOutsideWeirLength, "OffCenterOutsideWeirLength");
             Watch(OffCenterDowncomerLocation, "OffCenterDowncomerLocation");
+            Watch(SweptBackWeirChord, "SweptBackWeirChord");
+            Watch(AngledChordSegment, "AngledChordSegment");
+            Watch(ParallelChordSegment, "ParallelChordSegment");
+            Watch(SweptBackWeir, "SweptBackWeir");
+            Watch(A, "A");
+            Watch(B, "B");
+            Watch(S, "S");
         }
 
         public LengthVariable SideDowncomerTopWidth { get; } = new LengthVariable();
@@ -49,6 +56,23 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls
         public LengthVariable OffCenterOutsideWeirLength { get; } = new LengthVariable();
 
         public LengthVariable OffCenterDowncomerLocation { get; } = new LengthVariable();
+
+        public LengthVariable SweptBackWeirChord { get; } = new LengthVariable();
+
+        public LengthVariable AngledChordSegment { get; } = new LengthVariable();
+
+        public LengthVariable ParallelChordSegment { get; } = new LengthVariable();
+
+        public LengthVariable SweptBackWeir { get; } = new LengthVariable();
+
+        public LengthVariable A { get; } = new LengthVariable();
+
+        public LengthVariable B { get; } = new LengthVariable();
+
+        public LengthVariable S { get; } = new LengthVariable();
+
+        /// <summary>The units offered in the diagram's unit pickers.</summary>
+        public System.Collections.Generic.IList<string> UnitsSource { get; set; }
 
         /// <summary>While true, changes inside the entries are not raised as SubPropertyChanged.</summary>
         public bool? SuppressNotifySubPropertyChanged { get; set; }

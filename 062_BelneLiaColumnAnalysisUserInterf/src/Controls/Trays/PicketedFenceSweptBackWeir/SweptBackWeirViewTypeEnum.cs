@@ -11,6 +11,13 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls.Trays.PicketedFenceSwe
         /// </summary>
         SulCol,
         KG_Tower,
-        FRI
+        FRI,
+        // Names the integration layer uses: by vendor, and by the dimensions each view shows
+        // (Standard: A, S, B; UserDefinedChord: the weir; Chordal: the chord segments).
+        Sulzer = SulCol,
+        KGTower = KG_Tower,
+        Standard = SulCol,
+        UserDefinedChord = KG_Tower,
+        Chordal = FRI
     }
 }
