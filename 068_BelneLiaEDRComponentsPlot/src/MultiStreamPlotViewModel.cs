@@ -77,6 +77,31 @@ namespace BelneLia.EDR.Components.Plot
             set { m_Stream = value; Notify("Stream"); Refresh(); }
         }
 
+        /// <summary>
+        /// Whether the stream selector shows; views hide it for series not chosen per stream.
+        /// </summary>
+        public System.Windows.Visibility DisplayStreamDropDown
+        {
+            get { return m_DisplayStreamDropDown; }
+            set { m_DisplayStreamDropDown = value; Notify("DisplayStreamDropDown"); }
+        }
+
+        private System.Windows.Visibility m_DisplayStreamDropDown = System.Windows.Visibility.Visible;
+
+        public bool UseXCaptionsAsTitle
+        {
+            get { return useXCaptionAsTitle; }
+            set { useXCaptionAsTitle = value; Refresh(); }
+        }
+
+        /// <summary>
+        /// Plots again from the case's current values.
+        /// </summary>
+        public void RefreshPlots()
+        {
+            Refresh();
+        }
+
         protected virtual void ReadProperties(EDRPropertyBag propertyBag)
         {
             m_XVariables = Split(propertyBag.ReadProperty("PlotXVariables", ""));

@@ -203,6 +203,11 @@ namespace BelneLia.EDR.Infrastructure
             FormViewModelBase.UpdateFormEnabledStatus(App, EventAggregator, formName, status);
         }
 
+        protected static void UpdateFormEnabledStatus(IATVApp pApp, IEventAggregator eventAggregator, string formName, bool isEnabled)
+        {
+            FormViewModelBase.UpdateFormEnabledStatus(pApp, eventAggregator, formName, isEnabled);
+        }
+
         /// <summary>
         /// The arguments of a column data grid built from a property bag ("GridName",
         /// "HideEmptyColumns", "SizeKey", "UseNonEmptySize", "CheckCompletenessAllSets" and the

@@ -140,6 +140,21 @@ namespace BelneLia.EDR.Infrastructure
             return tab;
         }
 
+        protected Tab AddTab(FrameworkElement view, FormTabViewModelBase viewModel, TabItemLayouts layout)
+        {
+            return AddTab(view, viewModel, true, layout);
+        }
+
+        /// <summary>
+        /// Adds a tab whose visibility the rule decides again on each Tab.RefreshVisibility call.
+        /// </summary>
+        protected Tab AddTab(FrameworkElement view, FormTabViewModelBase viewModel, bool isVisible, TabItemLayouts layout, System.Func<bool> visibilityRule)
+        {
+            Tab tab = AddTab(view, viewModel, isVisible, layout);
+            tab.VisibilityRule = visibilityRule;
+            return tab;
+        }
+
         /// <summary>
         /// Hidden tabs are not selectable; when the selected one is hidden the first visible tab
         /// is selected.

@@ -39,6 +39,16 @@ namespace BelneLia.EDR.Infrastructure
 
         public FormTabViewModelBase TabViewModel { get; private set; }
 
+        public System.Func<bool> VisibilityRule { get; set; }
+
+        public void RefreshVisibility()
+        {
+            if (VisibilityRule != null)
+            {
+                TabVisibility = VisibilityRule() ? Visibility.Visible : Visibility.Collapsed;
+            }
+        }
+
         public TabItemLayouts Layout { get; private set; }
 
         public string TabCaption

@@ -10,6 +10,8 @@ namespace BelneLia.EDR.Infrastructure
         WithoutGrid = Normal, Diagram = Fill, Advanced = Normal,
         Zone2FillWidth = Fill,
         DesiredWidthStretched = Fill, FullSize = Fill, Large = Fill, PictureTile = Fill, GRID = Fill,
-        NotSpecified = Normal, AlwaysShowTabName = Normal, Horizontal = Normal, Vertical = Normal, WrapInScrollViewer = Normal, SimpleKIPlusIcon = Normal, TEXTBOX = Normal, Scrollable = Normal, AlwaysOnScreen = Normal
+        NotSpecified = Normal, AlwaysShowTabName = Normal, Horizontal = Normal, Vertical = Normal, WrapInScrollViewer = Normal, SimpleKIPlusIcon = Normal, TEXTBOX = Normal, Scrollable = Normal, AlwaysOnScreen = Normal,
+        LeftTabLayout = Normal,
+        TopTabLayout = Normal
     }
 }

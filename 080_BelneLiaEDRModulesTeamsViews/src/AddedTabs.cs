@@ -147,6 +147,20 @@ namespace BelneLia.EDR.Modules.TeamsViews
     public class cZickGeometryView : EDRTabPage { }
     public class cZickHeadsJointEfficienciesView : EDRTabPage { }
     public class cZickMaterialsView : EDRTabPage { }
+    public class CoverDetailsView : EDRTabPage { }
+    public class CylinderDetailsView : EDRTabPage { }
+    public class DetailsPassPartitionsView : EDRTabPage { }
+    public class FlatHeadsView : EDRTabPage { }
+    public class HdReCoverDetailsView : EDRTabPage { }
+    public class HdReCylinderDetailsView : EDRTabPage { }
+    public class HdReFlatHeadsView : EDRTabPage { }
+    public class OpenSpaceImpPlateView : EDRTabPage { }
+    public class RearHeadView : EDRTabPage { }
+    public class STypeView : EDRTabPage { }
+    public class WTypeView : EDRTabPage { }
+    public class TubLayTieRodsSpacersView : EDRTabPage { }
+    public class TubesheetLayoutView : EDRTabPage { }
+    public class NormalizedCladMaterialsView : EDRTabPage { }
 
     public class CouplingsMaterialsViewModel : FormTabViewModelBase
     {

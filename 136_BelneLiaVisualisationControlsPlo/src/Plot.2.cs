@@ -90,7 +90,9 @@ namespace BelneLia.Visualisation.Controls.Plot
         AutoSquare = 0x03,
         AutoRows = 0x05,
         AutoColumns = 0x09,
-        AutoMask = 0x01
+        AutoMask = 0x01,
+        EqualSpace = AutoSquare,
+        HorizontalRight = AutoColumns
     }
 
     /// <summary>
@@ -144,6 +146,7 @@ namespace BelneLia.Visualisation.Controls.Plot
         Textual = TextLabel,
         Linear = Number,
         Column = TextLabel,
+        PlotAxisData_Numeric = Number
     }
 
     /// <summary>
@@ -193,6 +196,13 @@ namespace BelneLia.Visualisation.Controls.Plot
         XAxis1 = X,
         YAxis1 = Y,
         BottomInner = X,
+        AxisID_Bottom = X,
+        AxisID_Left = Y,
+        AxisXPosition = X,
+        AxisProcessValue = Y,
+        Right = Y2,
+        XBottom = X,
+        YLeft = Y
     }
 
 
@@ -297,6 +307,14 @@ namespace BelneLia.Visualisation.Controls.Plot
         Ellipse = Circle,
         Rectangle = Square,
         Fixed5 = FilledCircle,
+        CrossDash = Cross,
+        OpenCircle = Circle,
+        OpenDiamond = Diamond,
+        OpenTriangleDown = TriangleDown,
+        OpenTriangleUp = TriangleUp,
+        Pentagon = Hexagon,
+        Prism = Square,
+        SymbolStyle_None = None
     }
 
     public enum LineStyle
@@ -313,6 +331,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         DashDoubleDot = DashDotDot,
         NoLine = None,
         DefaultFillStyle = Solid,
+        LineStyle_Dashed = Dash,
+        LineStyle_Normal = Solid
     }
 
     /// <summary>
@@ -398,6 +418,12 @@ namespace BelneLia.Visualisation.Controls.Plot
         RightInnerAxis = Edge,
         PlotArea = 0x0080,
         ZeroLineCentre = 0x0100,
+        Grids = Grid,
+        Lines = Edge,
+        PlotAxisVE_Labels = Labels,
+        PlotAxisVE_Line = Edge,
+        PlotAxisVE_Title = Title,
+        Tick = Ticks
     }
 
     public enum LabelOrientation

@@ -1,7 +1,6 @@
 using BelneLia.EDR.Infrastructure;
 using Microsoft.Practices.Unity;
 using ATVInterfacesVB;
-using BelneLia.EDR.Infrastructure.RegionName;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonView;

@@ -221,7 +221,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
                 ATVInterfacesVB.IATVService atvService = pApp.ATVService as ATVInterfacesVB.IATVService;
                 // When the application is started as a stand-alone executable, the calling program
                 // cannot be changed from this tab.
-                if (atvService.StartUpMode == ATVInterfacesVB.ATVStartUp.eStartExe)
+                if ((ATVInterfacesVB.ATVStartUp)atvService.StartUpMode == ATVInterfacesVB.ATVStartUp.eStartExe)
                 {
                     CallingProgram.Enabled = false;
                 }

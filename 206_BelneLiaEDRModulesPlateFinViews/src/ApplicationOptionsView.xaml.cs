@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using BelneLia.EDR.Modules.Interface;
 
 namespace BelneLia.EDR.Modules.PlateFinViews
 {

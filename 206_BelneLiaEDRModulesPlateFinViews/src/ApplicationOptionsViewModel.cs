@@ -514,7 +514,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
                             string strConfirm = myATVService.GetLabel(mApp.Name, "ReduceNumberOfStreams", mApp.Language);
                             
                             if (BelneLia.EDR.Infrastructure.ErrorReporter.ErrorReporter.ReportError("PlateFinForm", BelneLia.EDR.Infrastructure.ErrorReporter.ErrorLevel.Mid, strConfirm, MessageBoxButton.OKCancel,
-                                                                        reportingInCommittedTransaction: true, isYesNoChoice: true, logWithUserFeedBack: true) == MessageBoxResult.OK)
+                                                                        true, true, true) == MessageBoxResult.OK)
                             {
                                 // The clamped value is applied first. If the input was below 1,
                                 // the edit box is then written back to 1 so it shows what was

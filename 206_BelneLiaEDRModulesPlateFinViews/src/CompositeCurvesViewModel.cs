@@ -1,4 +1,3 @@
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure;

@@ -1,4 +1,6 @@
 using BelneLia.EDR.Infrastructure;
+using CommonViewModel = BelneLia.EDR.Infrastructure.CommonViewModel;
+using BasicDataTypes = BelneLia.EDR.Infrastructure.BasicDataTypes;
 using Microsoft.Practices.Unity;
 using ATVInterfacesVB;
 

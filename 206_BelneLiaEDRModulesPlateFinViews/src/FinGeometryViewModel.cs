@@ -1,7 +1,6 @@
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Infrastructure.BasicServices.AppServices.AppUnitNotifications;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using Microsoft.Practices.Unity;
 using ATVInterfacesVB;

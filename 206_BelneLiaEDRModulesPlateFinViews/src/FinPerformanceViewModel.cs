@@ -1,20 +1,14 @@
-using BelneLia.EDR.Infrastructure.Actions;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.BasicViewModelDataTypes;
+using BelneLia.EDR.Infrastructure.StringConstants;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Events.ResultsDataGridEvents;
-using BelneLia.EDR.Events;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Infrastructure.StringConstants;
-using BelneLia.EDR.Modules.PlateFinViews.Events;
 using ATVInterfacesVB;
 using System;
 using System.Windows;
-using BelneLia.EDR.Resources.LocalizedResources;
 using Microsoft.Practices.Unity;
-using BelneLia.EDR.Infrastructure.Utilities;
 
 namespace BelneLia.EDR.Modules.PlateFinViews
 {

@@ -1,23 +1,18 @@
 using System;
+using BelneLia.EDR.Infrastructure.StringConstants;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Resources.LocalizedResources;
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Infrastructure.BasicViewModelDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using Microsoft.Practices.Unity;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.Events.ResultsDataGridEvents;
-using BelneLia.EDR.Modules.PlateFinViews.Events;
+using ResultsDataGridEvents = BelneLia.EDR.Infrastructure.Events.ResultsDataGridEvents;
 using BelneLia.EDR.Infrastructure.Events;
-using BelneLia.EDR.Events;
-using BelneLia.EDR.Infrastructure.Actions;
-using BelneLia.EDR.Infrastructure.StringConstants;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Infrastructure.Utilities;
 
 namespace BelneLia.EDR.Modules.PlateFinViews
 {

@@ -3,7 +3,6 @@ using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.Helper;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.Control;
 using ATVInterfacesVB;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Unity;

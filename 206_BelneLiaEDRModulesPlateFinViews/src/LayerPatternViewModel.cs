@@ -4,7 +4,6 @@ using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Helper;
-using BelneLia.EDR.Infrastructure.Control;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
 using System;

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.Visualisation.CommonShell.Infrastructure.CommonViewModel;
 using System.Windows.Controls;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.Interfaces;
+using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Components.Plot;
 using System.Windows;
 

@@ -2,7 +2,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.Events;
-using BelneLia.EDR.Infrastructure.Control;
 using BelneLia.EDR.Infrastructure.Helper;
 using ATVInterfacesVB;
 using Microsoft.Practices.Composite.Events;

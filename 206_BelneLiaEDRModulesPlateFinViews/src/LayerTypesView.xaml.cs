@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using ATVPlateFinLTDiagram;
 using BelneLia.EDR.Infrastructure;
 using System.ComponentModel;
 using BelneLia.EDR.Infrastructure.CommonControls;

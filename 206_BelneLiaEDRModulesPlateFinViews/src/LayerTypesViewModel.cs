@@ -9,7 +9,6 @@ using System.Windows.Controls;
 using System.Windows;
 using BelneLia.EDR.Infrastructure.Events.ResultsDataGridEvents;
 using ATVInterfacesVB;
-using BelneLia.EDR.Modules.GeneralScreens.NozzleFlangeInformation.Infrastructure.Helpers;
 #endregion
 
 // ReSharper disable InconsistentNaming

@@ -7,6 +7,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
     /// </summary>
     public class OutDistributorsHeadersFormViewModel : FormViewModelBase
     {
+        // The tab indices (in the order the tabs are added) that the print list selects.
+        public enum DistributorsSelectorEnum { InletDistributorsSelector = 0, OutletDistributorsSelector = 1, RedistributorsSelector = 2, IntermediateDistributorsSelector = 3, PipeworkSelector = 4 }
+
         /// <summary>
         /// Initializes all Tabs of Out Distributors Headers Form.
         /// </summary>

@@ -7,6 +7,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
     /// </summary>
     public class OutExchangerDiagramFormViewModel : FormViewModelBase
     {
+        // The tab indices (in the order the tabs are added) that the print list selects.
+        public enum UserCtrlSelect { LayerPattern = 1, LayerOccupancy = 2 }
+
         #region Private Variables
 
         private ExchangerDiagramViewModel _ExchangerDiagramViewModel;

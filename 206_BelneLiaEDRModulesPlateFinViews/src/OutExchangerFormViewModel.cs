@@ -7,6 +7,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
     /// </summary>
     public class OutExchangerFormViewModel : FormViewModelBase
     {
+        // The tab indices (in the order the tabs are added) that the print list selects.
+        public enum UserCtrlSelect { StreamGeometry = 1, StdFinGeomoetry = 2, GenericGeomoetry = 3, LayerTypes = 4 }
+
         /// <summary>
         /// Intializes all the tabs
         /// </summary>

@@ -67,7 +67,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
 
             // The current stream selection is saved here because the loop moves it to each stream
             // in turn; it is put back after the last stream.
-            KeyValuePair<int, string> selction = nsvm.Streams.Selection;
+            BelneLia.EDR.Infrastructure.CommonViewModel.ImageComboBoxItem selction = nsvm.Streams.Selection;
 
             string LblSt1BeforePrint = string.Empty;
             string LblSt2BeforePrint = string.Empty;

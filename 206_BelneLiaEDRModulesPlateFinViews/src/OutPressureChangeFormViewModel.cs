@@ -7,6 +7,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
     /// </summary>
     public class OutPressureChangeFormViewModel : FormViewModelBase
     {
+        // The tab indices (in the order the tabs are added) that the print list selects.
+        public enum UserCtrlSelect { Streams = 0, MainDistributors = 1, OtherDistributors = 2, PipeworkLosses = 3, MassFluxes = 4 }
+
         /// <summary>
         /// Initialize all the Outpressure change Tabs
         /// </summary>

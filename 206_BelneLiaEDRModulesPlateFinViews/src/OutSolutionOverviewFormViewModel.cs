@@ -8,6 +8,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
     /// </summary>
     public class OutSolutionOverviewFormViewModel : FormViewModelBase
     {
+        // The tab indices (in the order the tabs are added) that the print list selects.
+        public enum UserCtrlSelect { Convergence = 0, SpecialOption = 2, CompositeCurves = 3 }
+
         /// <summary>
         /// Initializes all Tabs of Out Solution Overview Form.
         /// </summary>

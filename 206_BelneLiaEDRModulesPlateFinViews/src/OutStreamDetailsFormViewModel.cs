@@ -8,6 +8,10 @@ namespace BelneLia.EDR.Modules.PlateFinViews
     /// </summary>
     public class OutStreamDetailsFormViewModel : FormViewModelBase
     {
+        // The tab indices (in the order the tabs are added) that the print list selects.
+        public const int LayerDetailsSelect = 3;
+        public const int PassOutletDetailsSelect = 5;
+
         /// <summary>
         /// reference to stream details tab to set it active
         /// </summary>

@@ -7,6 +7,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
     /// </summary>
     public class OutStreamPropertiesFormViewModel : FormViewModelBase
     {
+        // The tab indices (in the order the tabs are added) that the print list selects.
+        public enum PresentationMode { IOProperties = 1 }
+
         /// <summary>
         /// Initializes the tabs of the form
         /// </summary>

@@ -9,6 +9,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
     /// </summary>
     public class OutTemperatureQualityFormViewModel : FormViewModelBase
     {
+        // The tab indices (in the order the tabs are added) that the print list selects.
+        public enum TemperatureViewMode { LayerTemperatures = 2 }
+
         protected override void InitTabsInForm()
         {
             AddTab(new TemperaturesandQualitiesView(), new TemperaturesandQualitiesViewModel(UnitContainer), true, TabItemLayouts.LeftTabLayout);

@@ -8,6 +8,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
     /// </summary>
     public class OutThermalPerformanceFormViewModel : FormViewModelBase
     {
+        // The tab indices (in the order the tabs are added) that the print list selects.
+        public enum UserCtrlSelect { Streams = 0, TemperatureDetails = 1, FinTypesPerformance = 4, LayerHeatLoads = 5 }
+
         /// <summary>
         /// reference to thermal streams tab
         /// </summary>

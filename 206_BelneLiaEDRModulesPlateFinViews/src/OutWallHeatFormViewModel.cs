@@ -8,6 +8,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
     /// </summary>
     public class OutWallHeatFormViewModel : FormViewModelBase
     {
+        // The tab indices (in the order the tabs are added) that the print list selects.
+        public enum WallTempView { Min = 2 }
+
         /// <summary>
         /// Initializes all Tabs of Out Wall Heat Form.
         /// </summary>
@@ -18,8 +21,8 @@ namespace BelneLia.EDR.Modules.PlateFinViews
             AddTab(new MultiStreamPlotView(), new WallTemperatureRangePlotViewModel(UnitContainer), true, TabItemLayouts.LeftTabLayout);
             AddTab(new SavedWallTemperaturesView(), new SavedWallTemperaturesViewModel(UnitContainer), false, TabItemLayouts.LeftTabLayout);
             // WallTempView is reused for two tabs, each with a different view model.
-            AddTab(new WallTempView(), new PlotAlongLengthViewModel(UnitContainer), false, TabItemLayouts.LeftTabLayout);
-            AddTab(new WallTempView(), new PlotAcrossPatternViewModel(UnitContainer), false, TabItemLayouts.LeftTabLayout);
+            AddTab(new PlateFinViews.WallTempView(), new PlotAlongLengthViewModel(UnitContainer), false, TabItemLayouts.LeftTabLayout);
+            AddTab(new PlateFinViews.WallTempView(), new PlotAcrossPatternViewModel(UnitContainer), false, TabItemLayouts.LeftTabLayout);
         }
     }
 }

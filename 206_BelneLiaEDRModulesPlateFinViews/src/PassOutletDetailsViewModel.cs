@@ -2,7 +2,6 @@ using System;
 using BelneLia.EDR.Infrastructure;
 using Microsoft.Practices.Unity;
 using ATVInterfacesVB;
-using ATVUtilityWPF;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;

@@ -8,7 +8,6 @@ using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using Microsoft.Practices.Composite.Presentation.Regions;
 
-using BelneLia.EDR.Infrastructure.Enums;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
@@ -16,7 +15,6 @@ using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Modules.GeneralScreens;
-using BelneLia.EDR.Infrastructure.ViewModels;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 
 namespace BelneLia.EDR.Modules.PlateFinViews

@@ -1,13 +1,10 @@
 using System.Windows;
 using System.Windows.Controls;
-using ATVUtilityWPF;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.CalcEngineDataTypes;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.CommonControls;
-using EDR.Utility;
 
 namespace BelneLia.EDR.Modules.PlateFinViews
 {

@@ -3,7 +3,6 @@ using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using Microsoft.Practices.Unity;
 using ATVInterfacesVB;
-using ATVUtilityWPF;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 
 namespace BelneLia.EDR.Modules.PlateFinViews

@@ -4,13 +4,11 @@ using ATVInterfacesVB;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Regions;
 
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using BelneLia.Visualisation.CommonShell;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Modules.GeneralScreens;
-using BelneLia.EDR.Infrastructure.ViewModels;
 
 namespace BelneLia.EDR.Modules.PlateFinViews
 {

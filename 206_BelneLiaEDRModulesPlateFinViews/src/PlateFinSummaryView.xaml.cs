@@ -2,15 +2,12 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using ATVUtilityWPF;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.CalcEngineDataTypes;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using EDR.Utility;
 
 namespace BelneLia.EDR.Modules.PlateFinViews
 {

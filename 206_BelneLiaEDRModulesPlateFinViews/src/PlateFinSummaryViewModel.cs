@@ -4,11 +4,7 @@ using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using Microsoft.Practices.Unity;
 using System.Windows.Controls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Infrastructure.Mode;
-using BelneLia.EDR.Infrastructure.Constants;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.Formview;
-using BelneLia.EDR.Infrastructure.Application;
 
 
 namespace BelneLia.EDR.Modules.PlateFinViews

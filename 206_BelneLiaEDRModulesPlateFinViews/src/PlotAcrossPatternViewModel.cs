@@ -2,16 +2,12 @@ using System;
 using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.Mode;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using ATVPlateFinDiagram;
 using BelneLia.Visualisation.Controls.Plot;
-using Infragistics.Controls.Charts;
-using BelneLia.EDR.Infrastructure.Constants;
 using Microsoft.Practices.Composite.Events;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Infrastructure.Application;
 
 namespace BelneLia.EDR.Modules.PlateFinViews
 {

@@ -3,13 +3,11 @@ using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using Microsoft.Practices.Unity;
 using BelneLia.EDR.Resources;
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Infrastructure.RegionName;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using Infragistics.Windows.Ribbon;
 using ATVInterfacesVB;
 using System.Windows;
 using BelneLia.EDR.Components.UtilityForms;
-using BelneLia.EDR.Components.UtilityForms.Dialogs;
 using Microsoft.Practices.Composite.Events;
 using BelneLia.EDR.Resources.Localization;
 
@@ -35,7 +33,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         {
             // The chained assignment gives the button caption and the screen tip header the same
             // localized text.
-            _CheckPerformance.Caption = _CheckPerformanceTip.Header = ShellApp.Btn_CheckPerformance;
+            _CheckPerformanceTip.Header = _CheckPerformance.Caption = ShellApp.Btn_CheckPerformance;
             _CheckPerformanceTip.FooterSeparatorVisibility = Visibility.Collapsed;
             _CheckPerformanceTip.Content = ShellApp.Ribbon_CheckPerformance_platefin;
             _CheckPerformance.ToolTip = _CheckPerformanceTip;
@@ -54,7 +52,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
             RibbonGroup.SetMinimumSize(_CheckPerformance, RibbonToolSizingMode.ImageAndTextLarge);
             Add(_CheckPerformance);
 
-            _VerifyGeometry.Caption = _VerifyGeometryTip.Header = ShellApp.Btn_VerifyGeometry;
+            _VerifyGeometryTip.Header = _VerifyGeometry.Caption = ShellApp.Btn_VerifyGeometry;
             _VerifyGeometryTip.FooterSeparatorVisibility = Visibility.Collapsed;
             _VerifyGeometryTip.Content = ShellApp.Ribbon_VerifyGeometry_platefin;
             _VerifyGeometry.ToolTip = _VerifyGeometryTip;
@@ -66,7 +64,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
             RibbonGroup.SetMinimumSize(_VerifyGeometry, RibbonToolSizingMode.ImageAndTextLarge);
             Add(_VerifyGeometry);
 
-            _ReviewSpecSheet.Caption = _ReviewSpecSheetTip.Header = ShellApp.Btn_ReviewSpecSheet;
+            _ReviewSpecSheetTip.Header = _ReviewSpecSheet.Caption = ShellApp.Btn_ReviewSpecSheet;
             _ReviewSpecSheetTip.FooterSeparatorVisibility = Visibility.Collapsed;
             _ReviewSpecSheetTip.Content = ShellApp.Ribbon_ReviewSpecSheet_PFin;
             _ReviewSpecSheet.ToolTip = _ReviewSpecSheetTip;
@@ -81,7 +79,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
             RibbonGroup.SetMinimumSize(_ReviewSpecSheet, RibbonToolSizingMode.ImageAndTextLarge);
             Add(_ReviewSpecSheet);
 
-            _ReviewProfiles.Caption = _ReviewProfilesTip.Header = ShellApp.Btn_ReviewProfiles;
+            _ReviewProfilesTip.Header = _ReviewProfiles.Caption = ShellApp.Btn_ReviewProfiles;
             _ReviewProfilesTip.FooterSeparatorVisibility = Visibility.Collapsed;
             _ReviewProfilesTip.Content = ShellApp.Ribbon_ReviewProfiles_platefin;
             _ReviewProfiles.ToolTip = _ReviewProfilesTip;

@@ -4,7 +4,6 @@ namespace BelneLia.EDR.Modules.PlateFinViews
     using BelneLia.EDR.Infrastructure.BasicDataTypes;
     using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
     using BelneLia.EDR.Infrastructure.CommonViewModel;
-    using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Utilities;
     using ATVInterfacesVB;
     using Microsoft.Practices.Unity;
     using System;

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Infrastructure.Enums;
-using BelneLia.EDR.Infrastructure.Interface;
-using BelneLia.EDR.Infrastructure.Types;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using Microsoft.Practices.Unity;

@@ -5,10 +5,8 @@ using System.Windows.Media;
 using System.Windows.Threading;
 
 using ATVInterfacesVB;
-using ATVUtilityWPF;
 
 using BelneLia.Visualisation.Controls.Plot;
-using BelneLia.Visualisation.Controls.Plot.Wpf;
 
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.Interfaces;
@@ -17,7 +15,6 @@ using BelneLia.EDR.Infrastructure.BasicDataTypes;
 
 using BelneLia.EDR.Resources;
 using BelneLia.EDR.Components.Plot;
-using BelneLia.Visualisation.Controls.Plot.Wpf.Tools;
 using Colors = System.Windows.Media.Colors;
 using Rectangle = System.Drawing.Rectangle;
 using Size = System.Windows.Size;

@@ -4,18 +4,15 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Input;
 
-using ATVUtilityWPF;
 using ATVInterfacesVB;
 
 using BelneLia.Visualisation.Controls.Plot;
-using BelneLia.Visualisation.Controls.Plot.Wpf;
 
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Components.Plot;
-using BelneLia.Visualisation.Controls.Plot.Wpf.Tools;
 using Colors = System.Windows.Media.Colors;
 
 namespace BelneLia.EDR.Modules.PlateFinViews

@@ -5,7 +5,8 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         /// <summary>
         /// Implicit values 0 to 2.
         /// </summary>
-        rgSimple, rgReport, rgRecap
+        rgSimple, rgReport, rgRecap,
+        ScaleType1 = rgSimple
     }
 
     public enum GridControlInfo

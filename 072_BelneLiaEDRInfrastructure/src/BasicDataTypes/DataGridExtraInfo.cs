@@ -21,6 +21,7 @@ namespace BelneLia.EDR.Infrastructure
         public bool MechBOMCompressColumnWidth { get; set; }
         public EDRSeriesComboBoxViewModel EDRSeriesComboBoxViewModelInstance { get; set; }
         public string CurrentSeriesLabel { get; set; }
+        public bool CopiedDataGrid { get; set; }
     }
 
     /// <summary>

@@ -24,7 +24,11 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         Default = CaptionOnLeft, Normal = CaptionOnLeft, Regular = CaptionOnLeft, Visible = CaptionOnLeft, visible = CaptionOnLeft, Show = CaptionOnLeft, show_static = CaptionOnLeft, CaptionVisible = CaptionOnLeft,
         CaptionVisibilityVisible = CaptionOnLeft, CaptionOn = CaptionOnLeft, Caption = CaptionOnLeft, CBCaption = CaptionOnLeft, WithCaption = CaptionOnLeft, Yes = CaptionOnLeft, Auto = CaptionOnLeft, ViewDefault = CaptionOnLeft,
         DefaultColours = CaptionOnLeft, EDR = CaptionOnLeft, FixedCaption = CaptionOnLeft, Half = CaptionOnLeft, Short = CaptionOnLeft, visAutoWithTextBoxColor = CaptionOnLeft, Embedded = CaptionOnLeft, Text = CaptionOnLeft,
-        UomOnly = NoCaption, Dynamic = CaptionOnLeft, LongCaption = CaptionOnLeft, Left_CaptionOnly = CaptionOnLeft
+        UomOnly = NoCaption, Dynamic = CaptionOnLeft, LongCaption = CaptionOnLeft, Left_CaptionOnly = CaptionOnLeft,
+        CaptionOnly = CaptionOnLeft,
+        CaptionVisible_AND_UnitVisible = CaptionOnLeft,
+        LabelIn = CaptionOnLeft,
+        Overlapped = CaptionOnTop
     }
 
     /// <summary>
@@ -48,7 +52,12 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
     {
         IATVArray = 0,
         IATVScalar,
-        Real
+        Real,
+        Scalar = IATVScalar,
+        NumericString = IATVScalar,
+        Double = IATVScalar,
+        Metric = IATVScalar,
+        Boolean = IATVScalar
     }
 
     public enum DataOrientation
@@ -57,7 +66,9 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         DataInRow,
         Vertical = DataInColumn,
         Horizontal = DataInRow,
-        Rowise = DataInRow, RowMajor = DataInRow, RowWise = DataInRow, Columnwise = DataInColumn
+        Rowise = DataInRow, RowMajor = DataInRow, RowWise = DataInRow, Columnwise = DataInColumn,
+        Column = DataInColumn,
+        ResultsDataOrientation = DataInColumn
     }
 
     /// <summary>

@@ -99,6 +99,11 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
         /// </summary>
         public event EventHandler<ValueChangedEventArgs> DefaultValueChanged;
 
+        /// <summary>
+        /// Raised when the edit box has lost the focus, after its text has been written.
+        /// </summary>
+        public event EventHandler EditLostFocus;
+
         #endregion Events
 
         #region Properties
@@ -174,6 +179,8 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
             {
                 WriteValue(m_Value, true);
             }
+
+            EditLostFocus?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
     /// A material selector: a combo box over the materials list whose chosen id the engine
     /// stores in the variable.
     /// </summary>
-    public class EDRMaterialViewModel : EDRComboBoxViewModel
+    public partial class EDRMaterialViewModel : EDRComboBoxViewModel
     {
         private static readonly Dictionary<IATVApp, Dictionary<string, EDRMaterialViewModel>> _InitializedViewModels = new Dictionary<IATVApp, Dictionary<string, EDRMaterialViewModel>>();
 

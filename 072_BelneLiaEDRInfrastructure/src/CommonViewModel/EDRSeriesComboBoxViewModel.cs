@@ -23,6 +23,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
             Integer,
             Number,
             PlateFin,
+            PlateFin_LayerDetail = PlateFin,
             NoRowsShowSelected,
             AllComboLabelIn,
             TwoLineVertical,

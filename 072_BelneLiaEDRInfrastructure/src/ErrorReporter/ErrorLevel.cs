@@ -17,6 +17,7 @@ namespace BelneLia.EDR.Infrastructure.ErrorReporter
         Confirmation = Warning,
         HyperLink = Error,
         High = Error,
-        UserError = Warning
+        UserError = Warning,
+        Mid = Warning
     }
 }

@@ -29,6 +29,16 @@ namespace BelneLia.EDR.Resources.Localization
 
         public static CultureInfo Culture { get; set; }
 
+        public static string txb_CoverSCStiffeningRings
+        {
+            get { return ResourceManager.GetString("txb_CoverSCStiffeningRings", Culture); }
+        }
+
+        public static string txb_CoverStiffeningRing
+        {
+            get { return ResourceManager.GetString("txb_CoverStiffeningRing", Culture); }
+        }
+
         public static string txb_Head
         {
             get { return ResourceManager.GetString("txb_Head", Culture); }

@@ -150,6 +150,8 @@ namespace ATVDataServer
             {
                 handler();
             }
+
+            DataChecked?.Invoke();
         }
 
         public bool EnableExcelChange { get; set; }

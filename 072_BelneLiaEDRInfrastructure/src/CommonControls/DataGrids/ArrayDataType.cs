@@ -14,6 +14,18 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         ARRAYSTRING = Input, Inlet = Input, PropertyArray = Input, PhysicalProperty = Input, MultiComponent_Mole = Input, Variant = Input, STR = Input, Real = Input,
         INPUT = Input, InputOnly = Input, InputEditableByRow = Input, AllRows = Input, Numeric = Input, Double = Input, FLOAT64 = Input, ShortArray = Input, General = Input, Output = Result,
         ATVVariant = Input, ArrDataReal = Input, ArrayRow = Input, ComponentGridData = Input, DblArray = Input, EDRString = Input, JaggedArray = Input, OnlyOneVector = Input, Row = Input,
-        Single = Input, String = Input, StringArray = Input, StringType = Input, UserTextLocked = Input, Vector = Input, VectorZeroBased = Input
+        Single = Input, String = Input, StringArray = Input, StringType = Input, UserTextLocked = Input, Vector = Input, VectorZeroBased = Input,
+        Calculated = Result,
+        DataArray = Input,
+        Int = Input,
+        Integer = Input,
+        NoArray = Input,
+        STRING = Input,
+        Scalar = Input,
+        SingleTemporary = Temp,
+        Static = Input,
+        StringArrayType = Input,
+        TotalNumberOfStreams = Input,
+        arSI = Input
     }
 }

@@ -23,5 +23,12 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         TEXT = Text, STRING = szValue, PickList = ListValue, DropDown = ListValue, Combo = ListValue, CheckBoxList = CheckBox,
         Basic = szValue, Integer = szValue, Scalar = szValue, ValueOnly = szValue, UnLocked = szValue, TextBox = szValue, TextBoxBrowser = szValue, WideString = szValue, ReadOnlyString = szValue, ResultsDouble = szValue, ResultsString = szValue,
         Caption = Text, EDRText = Text, Memo = Text, SmartLabel = Text, TextCell = Text, ComboBox = ListValue, ComboboxCellValue = ListValue, SelectableComboBox = ListValue, BoolCheck = CheckBox, Checkbox = CheckBox, IncludeCheckBox = CheckBox,
+        ComboBoxWithEvent = ListValue,
+        Editable = szValue,
+        Info = Text,
+        StringPopUpVariable = szValue,
+        TextSelect = Text,
+        Values = szValue,
+        cvtBool = CheckBox
     }
 }
