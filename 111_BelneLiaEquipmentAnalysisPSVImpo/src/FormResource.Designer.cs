@@ -610,5 +610,29 @@ namespace BelneLia.EquipmentAnalysis.PSVImport {
                 return ResourceManager.GetString("warning_maporifice", resourceCulture);
             }
         }
+        
+        public static string PSVImport_Name {
+            get {
+                return ResourceManager.GetString("PSVImport_Name", resourceCulture);
+            }
+        }
+        
+        public static string PSVImport_PRDSName {
+            get {
+                return ResourceManager.GetString("PSVImport_PRDSName", resourceCulture);
+            }
+        }
+        
+        public static string PSVImport_PRDStream {
+            get {
+                return ResourceManager.GetString("PSVImport_PRDStream", resourceCulture);
+            }
+        }
+        
+        public static string PSVImport_ScenarioOwner {
+            get {
+                return ResourceManager.GetString("PSVImport_ScenarioOwner", resourceCulture);
+            }
+        }
     }
 }

@@ -418,7 +418,7 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
                     _owner.DeleteScenario((PsvKey)smb.RealModel.DBKey);
             foreach (PRDSystemModelBuilder prdsmb in PRDSystemModelBuilders)
                 if (prdsmb.HaveRealPRDSystem && prdsmb.ProtoPRDSystem.IsNewPRDSystem)
-                    _owner.DeletePRDSystem((PsvKey)prdsmb.RealModel.DBKey);
+                    _owner.DeletePRDSystem((PsvKey)prdsmb.RealModel.DBKey, -1, null);
 
             resumeSolver();
             return true;

@@ -29,6 +29,12 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
             return psvKey.HasValue ? psvCase.GetPRDSystemModel(new PsvModelKey(eRecordType.Existing, psvKey.Value)) as PRDSystemModel : null;
         }
 
+        /// <summary>Unties the proto PRD system from its scenarios; the builder is disposed after.</summary>
+        public void Delete()
+        {
+            ProtoPRDSystem.Delete();
+        }
+
         /// <summary>The set pressure of the sizing scenario becomes the system's set pressure.</summary>
         protected override bool _transferInputVars()
         {

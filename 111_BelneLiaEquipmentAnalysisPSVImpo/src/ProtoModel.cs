@@ -39,7 +39,7 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
         public string PRD { get { return m_scen.ProtoScenario.PRDSystemName; } }
         public double DeltaP
         {
-            get { return ModelBuilder.pErr(m_scen.RealScenario.SetPress_FromTop,
+            get { return ModelBuilder.pErr(m_scen.RealScenario.get_SetPress(true),
                 m_scen.ProtoScenario.ProtoPRDSystem.SetPress);
             }
         }
@@ -61,11 +61,11 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
             {
                 return UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.GaugePressure_barG,
                         DefaultUnits.Instance.GaugePressDisplayUnit,
-                        m_scen.RealScenario.SetPress_FromTop,
+                        m_scen.RealScenario.get_SetPress(true),
                         "GaugePressure");
             }
         }
-        public double DeltaF { get { return ModelBuilder.pErr(m_scen.ProtoScenario.RelFlow, m_scen.RealScenario.RelFlow_FromTop); } }
+        public double DeltaF { get { return ModelBuilder.pErr(m_scen.ProtoScenario.RelFlow, m_scen.RealScenario.get_RelFlow(true)); } }
         public double NewF
         {
             get
@@ -74,7 +74,7 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
                 // every read.
                 return UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.MassFlow_kgh,
                         DefaultUnits.Instance.MassFlowDisplayUnit,
-                        m_scen.RealScenario.RelFlow_FromTop,
+                        m_scen.RealScenario.get_RelFlow(true),
                         "MassFlow");
             }
         }
@@ -88,7 +88,7 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
                         "MassFlow");
             }
         }
-        public double DeltaCO { get { return ModelBuilder.pErr(m_scen.ProtoScenario.CalcOrifice, m_scen.RealScenario.CalcOrifice_FromTop); } }
+        public double DeltaCO { get { return ModelBuilder.pErr(m_scen.ProtoScenario.CalcOrifice, m_scen.RealScenario.get_CalcOrifice(true)); } }
         public double NewCO
         {
             get
@@ -97,7 +97,7 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
                 // every read.
                 return UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.SmallArea_cm2,
                         DefaultUnits.Instance.AreaDisplayUnit,
-                        m_scen.RealScenario.CalcOrifice_FromTop,
+                        m_scen.RealScenario.get_CalcOrifice(true),
                         "SmallArea");
             }
         }

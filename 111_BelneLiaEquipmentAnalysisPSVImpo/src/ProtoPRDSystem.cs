@@ -150,6 +150,12 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
             }
         }
 
+        /// <summary>The last part of the attached stream's path.</summary>
+        public string AttachedStreamName
+        {
+            get { return (AttachedStreamPath ?? string.Empty).Substring((AttachedStreamPath ?? string.Empty).LastIndexOf('.') + 1); }
+        }
+
         protected void verifyAttachedStreamPath()
         {
             if (this.streamAlreadyHasPRD())

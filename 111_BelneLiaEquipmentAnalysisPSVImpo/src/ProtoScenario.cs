@@ -67,7 +67,7 @@ public string PRDSystemName {
   }
   set {
     if(string.IsNullOrEmpty(value)) { UnassignProtoPRDSystem(); return; }
-    AssignToProtoPRDSystem(protoModelMgr.FindProtoPRDSystem(value));
+    AssignToProtoPRDSystem(unityContainer.Resolve<IProtoModelManager>().FindProtoPRDSystem(value));
   }
 }
 

@@ -26,7 +26,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             LevelError = 2,
             Ok = LevelOK,
             Warning = LevelWarning,
-            Error = LevelError
+            Error = LevelError,
+            INFO = LevelOK
         }
 
         public enum MessageLocationEnum
@@ -40,7 +41,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             LocationAnywhere,
             LocationTankCalc,
             LocationLineSizingConstraints,
-            LocationRDFlowResistance, user
+            LocationRDFlowResistance, user, IMPORTDIALOG
         }
 
         private string _message;

@@ -1,7 +1,7 @@
 // Stands in for the PSV sizing engine's storage tank input enums (PSVSizingEngine).
 namespace PSVSizingEngine
 {
-    public enum VesselTypeEnum { VerticalWithHeadType, VerticalWithoutHeadType, HorizontalVesselType, SphereVesselType, HorizontalCylindrical = HorizontalVesselType, VerticalCylindrical = VerticalWithHeadType, Horizontal = SphereVesselType + 1, HorizontalDevice, HorizontalUndergroundDevice, Horizontal_Cylinder, Sphere, Spherical, VerticalVessel, VerticalNoBottomHead = VerticalWithoutHeadType, VerticalWithBottomHead = VerticalWithHeadType }
+    public enum VesselTypeEnum { VerticalWithHeadType, VerticalWithoutHeadType, HorizontalVesselType, SphereVesselType, HorizontalCylindrical = HorizontalVesselType, VerticalCylindrical = VerticalWithHeadType, Horizontal = SphereVesselType + 1, HorizontalDevice, HorizontalUndergroundDevice, Horizontal_Cylinder, Sphere, Spherical, VerticalVessel, VerticalNoBottomHead = VerticalWithoutHeadType, VerticalWithBottomHead = VerticalWithHeadType, VerticalTank = VerticalNoBottomHead, TankWithHead = VerticalWithBottomHead }
 
     public enum LatitudeEnum { LatitudeLessThan42, LatitudeBetween42And58, LatitudeGreaterThan58, North53To90deg, Below42 = LatitudeLessThan42, Between42and58 = LatitudeBetween42And58, Above58 = LatitudeGreaterThan58 }
 
