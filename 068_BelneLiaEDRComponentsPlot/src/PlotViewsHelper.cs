@@ -53,6 +53,15 @@ namespace BelneLia.EDR.Components.Plot
         }
 
         /// <summary>
+        /// Highest crossflow pass number of the stream's valid entries; at least one pass. The
+        /// passes are counted as for a plate-fin stream.
+        /// </summary>
+        public static int NumberOfPassesShellTube(IATVArray passNumber, short stream)
+        {
+            return NumberOfPassesPlateFin(passNumber, stream);
+        }
+
+        /// <summary>
         /// Fills values with distances one step apart, the first at step * start.
         /// </summary>
         public static void CalcZDistances(string step, int start, int resolution, string[] values)

@@ -17,7 +17,7 @@ namespace BelneLia.EDR.Infrastructure
     /// finds the control view models it exposes and tracks which of them are incomplete, so the
     /// tab and its form can show whether all required input is given.
     /// </summary>
-    public abstract class FormTabViewModelBase : NotifiableBase, IEDRControlContainer
+    public abstract partial class FormTabViewModelBase : NotifiableBase, IEDRControlContainer
     {
         #region Fields
 

@@ -12,6 +12,7 @@ namespace BelneLia.EDR.Infrastructure
         DesiredWidthStretched = Fill, FullSize = Fill, Large = Fill, PictureTile = Fill, GRID = Fill,
         NotSpecified = Normal, AlwaysShowTabName = Normal, Horizontal = Normal, Vertical = Normal, WrapInScrollViewer = Normal, SimpleKIPlusIcon = Normal, TEXTBOX = Normal, Scrollable = Normal, AlwaysOnScreen = Normal,
         LeftTabLayout = Normal,
-        TopTabLayout = Normal
+        TopTabLayout = Normal,
+        CommandBar = Normal, FullScreen = Fill, LargeLayout = Fill, Single = Normal
     }
 }

@@ -80,6 +80,10 @@ namespace BelneLia.Visualisation.Controls.Plot
         {
             return AddPoint(x, y, 0, label, newSegment);
         }
+        public int AddPoint(object x, object y, object z, string label)
+        {
+            return AddPoint(x, y, z, label, false);
+        }
         public int AddPoint(object x, object y, object z, string label, bool newSegment)
         {
             return AddPoint(x, y, z, label, newSegment, null, false);

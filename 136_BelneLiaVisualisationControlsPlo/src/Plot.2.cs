@@ -202,7 +202,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         AxisProcessValue = Y,
         Right = Y2,
         XBottom = X,
-        YLeft = Y
+        YLeft = Y,
+        XAxisBottomLeft = X, YAxisBottomLeft = Y
     }
 
 
@@ -261,6 +262,7 @@ namespace BelneLia.Visualisation.Controls.Plot
         XPlot = Line,
         Real = Line,
         Column = Bar,
+        Results = Line
     }
 
     /// <summary>
@@ -314,7 +316,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         OpenTriangleUp = TriangleUp,
         Pentagon = Hexagon,
         Prism = Square,
-        SymbolStyle_None = None
+        SymbolStyle_None = None,
+        DoesNotExist = None, Point = Dot
     }
 
     public enum LineStyle
@@ -332,7 +335,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         NoLine = None,
         DefaultFillStyle = Solid,
         LineStyle_Dashed = Dash,
-        LineStyle_Normal = Solid
+        LineStyle_Normal = Solid,
+        Line = Solid, Solid_Thin = Solid
     }
 
     /// <summary>
@@ -423,7 +427,8 @@ namespace BelneLia.Visualisation.Controls.Plot
         PlotAxisVE_Labels = Labels,
         PlotAxisVE_Line = Edge,
         PlotAxisVE_Title = Title,
-        Tick = Ticks
+        Tick = Ticks,
+        Text = Labels, AxisLine = Edge, AxisTick = MajorTicks
     }
 
     public enum LabelOrientation

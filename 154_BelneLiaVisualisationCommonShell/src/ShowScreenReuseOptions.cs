@@ -24,6 +24,7 @@ namespace BelneLia.Visualisation.CommonShell
         UpdateExisting = AllWindows,
         Replace = AllWindows,
         TabNamesMatch = AllWindows,
-        CreateNew = None, CreateNewScreen = None, Open = AllWindows, Reuse = AllWindows, ReuseIfAvailable = AllWindows, ShowTabInActiveWindow = CurrentWindow
+        CreateNew = None, CreateNewScreen = None, Open = AllWindows, Reuse = AllWindows, ReuseIfAvailable = AllWindows, ShowTabInActiveWindow = CurrentWindow,
+        ReuseAny = AllWindows
     }
 }

@@ -13,8 +13,6 @@ using BelneLia.EDR.Infrastructure.CommonControls;
 
 using System.Windows.Threading;
 using System.Windows.Media.Animation;
-using BelneLia.Data.UnitDB;
-using BelneLia.DisplayControl;
 
 
 

@@ -9,7 +9,6 @@ using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using System.Windows;
 using System.Windows.Controls;
 using BelneLia.EDR.Infrastructure.Commands;
-using BelneLia.EDR.Infrastructure.CommonViewSupervising;
 
 namespace BelneLia.EDR.Modules.TascViews
 {

@@ -9,7 +9,6 @@ using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.Commands;
-using BelneLia.EDR.Infrastructure.CommonViewSupervising;
 
 
 namespace BelneLia.EDR.Modules.TascViews

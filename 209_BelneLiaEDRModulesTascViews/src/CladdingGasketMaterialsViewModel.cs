@@ -1,15 +1,13 @@
 using System;
+using RelayCommand = BelneLia.EDR.Infrastructure.CommonViewModel.RelayCommand;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-using BelneLia.EDR.Components.Common.Utilities;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.ErrorReporter;
-using BelneLia.EDR.Infrastructure.Extensions;
 using BelneLia.EDR.Components.UtilityForms;
 using BelneLia.EDR.Components.UtilityForms.Base;
-using BelneLia.EDR.Components.UtilityForms.Source.Databank;
 
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure;

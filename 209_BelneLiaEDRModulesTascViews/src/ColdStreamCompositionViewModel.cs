@@ -4,7 +4,6 @@ namespace BelneLia.EDR.Modules.TascViews
     using Microsoft.Practices.Unity;
     using System.IO;
     using ATVInterfacesVB;
-    using ATVInterfaces;
     using System.Windows.Input;
 
     using BelneLia.EDR.Infrastructure;

@@ -5,7 +5,6 @@ namespace BelneLia.EDR.Modules.TascViews
 
     using BelneLia.EDR.Infrastructure.BasicDataTypes;
     using ATVInterfacesVB;
-    using ATVInterfaces;
     #endregion
 
     /// <summary>

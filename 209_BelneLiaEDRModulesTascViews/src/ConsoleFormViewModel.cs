@@ -1,13 +1,12 @@
+using ATVInterfacesVB;
 using System;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using DORLAZAInterfacesVB;
 using BelneLia.EDR.Modules.GeneralScreens;
 using Microsoft.Practices.Unity;
 using System.Windows.Controls;
-using BelneLia.EDR.Infrastructure.UpdateModelFromResult;
 
 namespace BelneLia.EDR.Modules.TascViews
 {

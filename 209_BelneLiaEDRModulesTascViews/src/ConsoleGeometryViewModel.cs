@@ -1182,7 +1182,7 @@ namespace BelneLia.EDR.Modules.TascViews
             }
         }
 
-        void _TubePitch_ValueChanged(object sender, BelneLia.EDR.Infrastructure.ValueChangedEventArgs e)
+        void _TubePitch_ValueChanged(object sender, EDREditViewModel.ValueChangedEventArgs e)
         {
             TascHelper.EnableLayout(base.App);
         }
@@ -1200,7 +1200,7 @@ namespace BelneLia.EDR.Modules.TascViews
             TascHelper.EnableLayout(base.App);
         }
 
-        void _TubeOD_ValueChanged(object sender, BelneLia.EDR.Infrastructure.ValueChangedEventArgs e)
+        void _TubeOD_ValueChanged(object sender, EDREditViewModel.ValueChangedEventArgs e)
         {
             TascHelper.EnableLayout(base.App);
         }

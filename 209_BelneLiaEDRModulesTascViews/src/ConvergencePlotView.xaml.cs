@@ -1,6 +1,7 @@
 namespace BelneLia.EDR.Modules.TascViews
 {
     using System;
+    using ATVDrawingPackage;
     using System.CodeDom.Compiler;
     using System.Linq;
     using System.Windows;
@@ -12,14 +13,11 @@ namespace BelneLia.EDR.Modules.TascViews
     using BelneLia.EDR.Infrastructure.CommonControls;
     using BelneLia.EDR.Infrastructure.BasicDataTypes;
     using BelneLia.EDR.Infrastructure.Interfaces;
-    using ATVInterfaces;
     using ATVInterfacesVB;
-    using ATVUtilityWPF;
     using BelneLia.EDR.Modules.Common;   
     using ATVSTDrawings;
     using BelneLia.EDR.Infrastructure;
     using BelneLia.EDR.Resources;
-    using ATVDrawingPackage;
     using ATVTubeLayout;
     using BelneLia.Visualisation.Controls.Plot;
 

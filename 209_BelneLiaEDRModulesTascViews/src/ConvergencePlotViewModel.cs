@@ -1,8 +1,5 @@
-using BelneLia.EDR.Components.Common.Utilities;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.Models;
-using BelneLia.EDR.Infrastructure.PlotSupport;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.EDR.Modules.TascViews

@@ -10,7 +10,6 @@ namespace BelneLia.EDR.Modules.TascViews
     using System.Windows.Markup;
     using System.Windows.Media.Animation;
     using BelneLia.EDR.Infrastructure.CommonControls;
-    using BelneLia.Visualisation.Controls.Plot.Wpf;
     using BelneLia.EDR.Modules.Common;
     using BelneLia.EDR.Infrastructure.Interfaces;
     using BelneLia.EDR.Infrastructure;

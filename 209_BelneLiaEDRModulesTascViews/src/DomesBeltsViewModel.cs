@@ -2,8 +2,8 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.Resources;
 using ATVInterfacesVB;
+using BelneLia.EDR.Infrastructure.Resources;
 using Microsoft.Practices.Unity;
 using System;
 using System.Collections.Generic;
@@ -98,15 +98,15 @@ namespace BelneLia.EDR.Modules.TascViews
                 // still holds three columns when the event fires.
                 if (LocFluid == (int)Enumerations.LocFluid.FLUID_HS)
                 {
-                    grdbSSNozzleDomes.Columns[0].Header.HeaderCaption = "Inlet";
-                    grdbSSNozzleDomes.Columns[1].Header.HeaderCaption = "Liquid Outlet";
-                    grdbSSNozzleDomes.Columns[2].Header.HeaderCaption = "Vapor Outlet";
+                    ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbSSNozzleDomes.Columns[0].Header).HeaderCaption = "Inlet";
+                    ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbSSNozzleDomes.Columns[1].Header).HeaderCaption = "Liquid Outlet";
+                    ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbSSNozzleDomes.Columns[2].Header).HeaderCaption = "Vapor Outlet";
                 }
                 else
                 {
-                    grdbSSNozzleDomes.Columns[0].Header.HeaderCaption = "Inlet";
-                    grdbSSNozzleDomes.Columns[1].Header.HeaderCaption = "Outlet";
-                    grdbSSNozzleDomes.Columns[2].Header.HeaderCaption = "Intermediate";
+                    ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbSSNozzleDomes.Columns[0].Header).HeaderCaption = "Inlet";
+                    ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbSSNozzleDomes.Columns[1].Header).HeaderCaption = "Outlet";
+                    ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbSSNozzleDomes.Columns[2].Header).HeaderCaption = "Intermediate";
                 }
                 
             }

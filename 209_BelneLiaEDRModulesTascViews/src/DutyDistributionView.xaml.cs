@@ -12,18 +12,12 @@ namespace BelneLia.EDR.Modules.TascViews
     using BelneLia.EDR.Infrastructure.BasicDataTypes;
     using BelneLia.EDR.Infrastructure.CommonControls;
     using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-    using BelneLia.EDR.Infrastructure.CommonControls.Editors;
-    using BelneLia.EDR.Infrastructure.CommonControls.LanguageSelectors;
     using BelneLia.EDR.Modules.Common;
     using BelneLia.EDR.Infrastructure.Interfaces;
     using BelneLia.EDR.Resources;
-    using ATVInterfaces;
     using ATVInterfacesVB;
     using Infragistics.Windows.DataPresenter;
     using Infragistics.Windows.DataPresenter.Events;
-    using ATVUtilityWPF;
-    using ATVInterfacesVB.DataTables;
-    using Infragistics.Controls.Grids;
     using BelneLia.EDR.Infrastructure;
     using System.Printing;
 

@@ -1,7 +1,5 @@
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.CommonUtilities;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.TabStrip;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
 using System.Windows;

@@ -3,12 +3,9 @@ using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
-using BelneLia.EDR.Infrastructure.TabStrip;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Infrastructure.CommonUtilities;
 using System.Windows;
 using System.Windows.Controls;
-using BelneLia.EDR.ReportItem;
 #region SpreadSheet
 using System.Data;
 #endregion

@@ -5,10 +5,8 @@ using BelneLia.EDR.Infrastructure.ErrorReporter;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.SupportClasses;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
-using BelneLia.Visualisation.CommonShell.Infrastructure;
 
 namespace BelneLia.EDR.Modules.TascViews
 {

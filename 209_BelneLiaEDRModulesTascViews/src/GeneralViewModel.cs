@@ -5,7 +5,6 @@ using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
-using BelneLia.Visualisation.CommonShell.Infrastructure;
 
 namespace BelneLia.EDR.Modules.TascViews
 {

@@ -6,7 +6,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.CommonControls.Common;
 using ATVInterfacesVB;
 
 namespace BelneLia.EDR.Modules.TascViews

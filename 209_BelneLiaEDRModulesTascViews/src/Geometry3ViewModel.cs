@@ -1,20 +1,15 @@
 using System;
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Interfaces;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
 using Infragistics.Windows.DataPresenter.Events;
 using System.Windows;
-using BelneLia.EDR.Infrastructure.CommonHandlers;
 using System.Windows.Controls;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using System.Windows.Media;
 using BelneLia.EDR.Infrastructure.Events;
 using Infragistics.Windows.Controls;
 using System.Reflection;
-using BelneLia.EDR.Infrastructure.PlotHandlers;
-using ATVCommonResources;
-using ATVServices;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 
 

@@ -1,10 +1,8 @@
 using System;
-using BelneLia.EDR.Infrastructure.Base;
 using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Components.ProjectManager;
 using BelneLia.EDR.Resources;
 using ATVInterfacesVB;
 

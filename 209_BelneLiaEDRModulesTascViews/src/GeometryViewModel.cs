@@ -576,7 +576,7 @@ namespace BelneLia.EDR.Modules.TascViews
                 // untouched.
                 if (e.SelectionItemKey == 1 && mApp.Engine != null)
                 {
-                    mApp.Engine.TubeLayout.RootGroup = ((IATVObject)mApp.Objects[CS_TubeLayout].Value).GetProperty(CS_DBS2Exchanger);
+                    mApp.Engine.TubeLayout.RootGroup = ((ATVINTERFACESLib.IATVObject)mApp.Objects[CS_TubeLayout].Value).GetProperty(CS_DBS2Exchanger);
                     // Runs only after the root group has been replaced, so the data check sees the
                     // restored layout rather than the old one.
                     mApp.CheckData(false);

@@ -6,7 +6,6 @@ using Microsoft.Practices.Unity;
 using ATVInterfacesVB;
 using System.Collections.Generic;
 using System.Windows.Controls;
-using ATVInterfaces;
 using BelneLia.EDR.Modules.PropertiesViews;
 
 
@@ -246,7 +245,7 @@ namespace BelneLia.EDR.Modules.TascViews
             Dictionary<string, DataInfo> info = args.Info;
             DataInfo info2 = new DataInfo();
             info2.Key = "PressureReference";
-            info2.Header = base.App.GetCaptionByValue(info2.Key, addUOM: false) as string;
+            info2.Header = base.App.GetCaptionByValue(info2.Key) as string;
             info2.StreamNumber = 1;
             info2.DataType = ArrayDataType.DoubleArrayType;
             // The indexer key carries two flags after the name, separated by '|'. The "as" cast

@@ -4,7 +4,6 @@ using System.Windows.Documents;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Infrastructure.Resources;
 
 namespace BelneLia.EDR.Modules.TascViews
 {

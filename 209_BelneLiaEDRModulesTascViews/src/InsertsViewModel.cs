@@ -2,7 +2,6 @@ using System;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using ATVInterfaces;
 using System.Windows.Input;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
@@ -10,11 +9,7 @@ using BelneLia.EDR.Infrastructure.Commands;
 using System.Windows;
 using System.Windows.Threading;
 using BelneLia.EDR.Infrastructure.Events;
-using BelneLia.EDR.Infrastructure.CommonHelper;
 using BelneLia.EDR.Modules.TascViews;
-using BelneLia.EDR.Infrastructure.Helpers;
-using BelneLia.EDR.Resources.Infrastructure.Services;
-using Infragistics.Windows.Helpers;
 
 namespace BelneLia.EDR.Modules.TascViews
 {

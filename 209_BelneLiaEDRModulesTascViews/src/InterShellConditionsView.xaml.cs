@@ -1,16 +1,8 @@
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Infrastructure.CommonStyles.Helpers;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.CommonWpfControls.AETable;
-using BelneLia.EDR.Infrastructure.CommonWpfControls.Converters;
-using BelneLia.EDR.Infrastructure.CommonWpfControls.DataGridEx;
-using BelneLia.EDR.Infrastructure.CommonWpfControls.TextBoxEx;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Infrastructure.TASCCompatibility.ViewModels;
-using BelneLia.EDR.Infrastructure.ViewModel.Common;
-using BelneLia.EDR.Infrastructure.ViewModel.Common.CommonStyles;
 using Infragistics.Windows.DataPresenter;
 using System;
 using System.Collections.Generic;

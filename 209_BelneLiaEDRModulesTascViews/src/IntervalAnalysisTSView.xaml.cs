@@ -1,11 +1,9 @@
 using ATVInterfacesVB;
 
-using BelneLia.EDR.CalcMgr;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.MainViewModels;
 using System;
 using System.Windows;
 using System.Collections.Generic;

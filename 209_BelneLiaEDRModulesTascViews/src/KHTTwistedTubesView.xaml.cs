@@ -4,7 +4,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.MainViewModels;
 using System.Windows;
 
 namespace BelneLia.EDR.Modules.TascViews

@@ -1,4 +1,3 @@
-using ATVInterfaces;
 using ATVInterfacesVB;
 
 using Microsoft.Practices.Unity;

@@ -1,13 +1,12 @@
 using BelneLia.EDR.Components.UtilityForms;
-using BelneLia.EDR.Components.UtilityForms.SearchLowFinTubes;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.Commands;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.CustomEvents;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
 using System;
+using BelneLia.EDR.Components.UtilityForms.SearchLowFinTubes;
 using System.Windows;
 using System.Windows.Input;
 

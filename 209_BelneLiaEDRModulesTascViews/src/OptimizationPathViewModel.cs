@@ -294,7 +294,7 @@ namespace BelneLia.EDR.Modules.TascViews
         {
             // The shell pressure drop ratio array sets how many designs the view walks over, so
             // designs without that value are not counted.
-            return App.ResultArrays[ArDpRatioS].GetSize();
+            return (short)App.ResultArrays[ArDpRatioS].GetSize();
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using ATVInterfacesVB;
 using System.Windows.Controls;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;

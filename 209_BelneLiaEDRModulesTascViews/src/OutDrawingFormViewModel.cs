@@ -1,10 +1,10 @@
+using ATVInterfacesVB;
 using System.Collections.Generic;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using System.Windows.Controls;
-using DORLAZAInterfacesVB;
 using System.Windows;
 
 namespace BelneLia.EDR.Modules.TascViews

@@ -4,13 +4,8 @@ namespace BelneLia.EDR.Modules.TascViews
 	using System.Windows.Controls;
 	using Infrastructure;
 	using Infrastructure.CommonControls.DataGrids;
-	using Infrastructure.CommonControls.UOMControls;
-	using Infrastructure.CommonControls.AlignableEDRUserControl;
 	using Infrastructure.CommonViewModel;
 	using Infrastructure.BasicDataTypes;
-	using Infrastructure.APIExtension;
-	using Infrastructure.OutlookBarManager;
-	using CommonShell.Wpf.Logging;
 	using Microsoft.Practices.Unity;
 	
 	

@@ -6,7 +6,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using ATVInterfacesVB;
-using ATVInterfaces;
 
 #endregion
 

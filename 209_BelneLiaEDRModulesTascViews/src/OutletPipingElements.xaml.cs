@@ -7,12 +7,8 @@ namespace BelneLia.EDR.Modules.TascViews
 	using System.Windows.Input;
 	using Infrastructure;
 	using Infrastructure.CommonControls.DataGrids;
-	using Infrastructure.CommonControls.UOMControls;
-	using Infrastructure.CommonControls.AlignableEDRUserControl;
 	using Infrastructure.CommonViewModel;
 	using Infrastructure.BasicDataTypes;
-	using Infrastructure.APIExtension;
-	using CommonShell.Wpf.Logging;
 	using Microsoft.Practices.Unity;
 
 	#region "OutletPipingElements"

@@ -15,10 +15,7 @@ namespace BelneLia.EDR.Modules.TascViews
     using BelneLia.EDR.Infrastructure.CommonViewModel;
     using BelneLia.EDR.Infrastructure.BasicDataTypes;
 
-    using BelneLia.EDR.Modules.Navigation;
     using BelneLia.EDR.Modules.Navigation.Views;
-    using BelneLia.EDR.Modules.GeneralScreens.ViewModels;
-    using BelneLia.EDR.Modules.GeneralScreens.Views;
     using Microsoft.Practices.Composite;
     using Microsoft.Practices.Composite.Events;
     using Microsoft.Practices.Composite.Modularity;

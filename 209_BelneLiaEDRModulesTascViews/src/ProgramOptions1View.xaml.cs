@@ -7,7 +7,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.EnumConv;
 namespace BelneLia.EDR.Modules.TascViews
 {
     /// <summary>

@@ -1,8 +1,8 @@
+using ATVDrawingPackage;
 using System.Collections.Generic;
 using BelneLia.Visualisation.CommonShell;
 using Window = System.Windows.Window;
 using ATVInterfacesVB;
-using ATVDrawingPackage;
 using System.Windows.Input;
 using System.Windows.Controls;
 using ATVSTDrawings;

@@ -4,7 +4,6 @@ using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using EDRerror = BelneLia.EDR.Infrastructure.ErrorReporter.EDRerror;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using System.Windows.Controls;
 
@@ -364,15 +363,15 @@ namespace BelneLia.EDR.Modules.TascViews
             // column order as the ColumnHeaders list built in CreategrdbSSNozzles.
             if (index == 1)
             {
-                grdbSSNozzles.Columns[0].Header.HeaderCaption = "Inlet";
-                grdbSSNozzles.Columns[1].Header.HeaderCaption = "Liquid Outlet";
-                grdbSSNozzles.Columns[2].Header.HeaderCaption = "Vapor Outlet";
+                ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbSSNozzles.Columns[0].Header).HeaderCaption = "Inlet";
+                ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbSSNozzles.Columns[1].Header).HeaderCaption = "Liquid Outlet";
+                ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbSSNozzles.Columns[2].Header).HeaderCaption = "Vapor Outlet";
             }
             else
             {
-                grdbSSNozzles.Columns[0].Header.HeaderCaption = "Inlet";
-                grdbSSNozzles.Columns[1].Header.HeaderCaption = "Outlet";
-                grdbSSNozzles.Columns[2].Header.HeaderCaption = "Intermediate";
+                ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbSSNozzles.Columns[0].Header).HeaderCaption = "Inlet";
+                ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbSSNozzles.Columns[1].Header).HeaderCaption = "Outlet";
+                ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbSSNozzles.Columns[2].Header).HeaderCaption = "Intermediate";
             }
         }
 

@@ -2,7 +2,6 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using ATVInterfacesVB;
-using BelneLia.EDR.Infrastructure.CommonControls.DataGrids.Args;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.EDR.Modules.TascViews

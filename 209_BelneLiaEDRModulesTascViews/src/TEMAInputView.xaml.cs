@@ -1,7 +1,7 @@
+using ATVDrawingPackage;
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using ATVDrawingPackage;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.Interfaces;

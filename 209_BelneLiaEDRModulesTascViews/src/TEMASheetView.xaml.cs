@@ -1,15 +1,14 @@
+using ATVDrawingPackage;
+using ATVInterfacesVB;
 using System;
 using System.Collections.Generic;
-using DORLAZAUtilityWPF;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using DORLAZADrawingPackage;
 using ATVSTDrawings;
 using Microsoft.Practices.Unity;
 using System.Windows;
 using BelneLia.EDR.Infrastructure;
-using DORLAZAInterfacesVB;
 using BelneLia.EDR.Drawing;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 

@@ -1,3 +1,4 @@
+using ATVInterfacesVB;
 using System;
 using System.Collections.Generic;
 using Microsoft.Practices.Composite.Events;

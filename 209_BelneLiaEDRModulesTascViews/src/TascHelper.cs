@@ -102,6 +102,28 @@ namespace BelneLia.EDR.Modules.TascViews
         }
 
         /// <summary>
+        /// Once the case has a tube layout from a run, a layout variable that now differs from that run
+        /// means the layout no longer fits, so the layout option is set back to a new layout (0).
+        /// </summary>
+        public static void EnableLayout(IATVApp pApp)
+        {
+            if (pApp == null || pApp.Scalars[CS_TubeLayoutOption] == null || pApp.ResultScalars[CS_TubeLayout] == null || pApp.ResultScalars[CS_TubeLayout].IsEmpty())
+            {
+                return;
+            }
+
+            AddLayoutDataNames();
+            foreach (string name in mNames)
+            {
+                if (ValueChanged(pApp, name))
+                {
+                    pApp.Scalars[CS_TubeLayoutOption].set_Value("", 0);
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
         /// The flag is cleared whenever OpenSubKey returns without throwing, whether or not the key
         /// exists.
         /// </summary>

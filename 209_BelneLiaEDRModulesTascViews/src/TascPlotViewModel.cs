@@ -97,6 +97,48 @@ namespace BelneLia.EDR.Modules.TascViews
 
         #endregion
 
+        #region Constructors
+
+        /// <summary>
+        /// Reads the plot's variables from the property bag, fills the X and Y check lists (the
+        /// first item of each checked), draws the plot and redraws it after each run or unit change.
+        /// </summary>
+        public TascPlotViewModel(IATVApp pApp, EDRPropertyBag propertyBag)
+        {
+            mApp = pApp;
+            service = pApp.ATVService as IATVService;
+            plotsViewPropertyBag = propertyBag;
+            CS_ShlType = "ShlType";
+            m_Stream = 1;
+            RGBColours = new Color[] { Colors.Black, Colors.Blue, Colors.Red, Colors.Cyan, Colors.Green, Colors.Magenta, Color.FromRgb(128, 46, 0), Color.FromRgb(128, 128, 128), Colors.Yellow };
+            XVariableClass = new PlotItemsClass(true);
+            YVariableClass = new PlotItemsClass(true);
+            ReadProperties(propertyBag);
+            for (int i = 0; m_XVariables != null && i < m_XVariables.Length; i++)
+            {
+                PlotCheckItem item = new PlotCheckItem();
+                SetCheckItem(m_XVariables[i], item, i, 0);
+                item.IsChecked = i == 0;
+                XVariableClass.CheckItemsCollection.Add(item);
+            }
+
+            for (int i = 0; m_YVariables != null && i < m_YVariables.Length; i++)
+            {
+                PlotCheckItem item = new PlotCheckItem();
+                SetCheckItem(m_YVariables[i], item, i, 1);
+                item.IsChecked = i == 0;
+                YVariableClass.CheckItemsCollection.Add(item);
+            }
+
+            XVariableClass.CheckItemsCollection.IsCheckedChanged += XVariables_IsCheckChanged;
+            YVariableClass.CheckItemsCollection.IsCheckedChanged += YVariables_IsCheckChanged;
+            mApp.RunFinished += mApp_RunFinished;
+            mApp.UnitUpdated += mApp_UnitUpdated;
+            RefreshPlots();
+        }
+
+        #endregion
+
         #region Methods
 
         /// <summary>

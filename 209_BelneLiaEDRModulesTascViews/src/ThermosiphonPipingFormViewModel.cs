@@ -1,6 +1,6 @@
+using ATVInterfacesVB;
 using System.Windows.Controls;
 using BelneLia.EDR.Infrastructure;
-using DORLAZAInterfacesVB;
 
 namespace BelneLia.EDR.Modules.TascViews
 {

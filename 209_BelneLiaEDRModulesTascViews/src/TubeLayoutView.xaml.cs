@@ -4,24 +4,14 @@ using System.Windows.Controls;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using System.Windows.Markup;
 using ATVTubeLayout;
 using ATVSTDrawings;
 using BelneLia.EDR.Drawing;
-using BelneLia.EDR.Infrastructure.Interfaces.UnitsNet;
 using BelneLia.EDR.Infrastructure.Utility;
 using System.Windows.Resources;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Drawing.CAPE;
-using BelneLia.EDR.Infrastructure.Report.Image;
-using BelneLia.EDR.Infrastructure.Report.Image.Table;
-using ATVUtilityWPF.Export;
-using BelneLia.EDR.Infrastructure.Dialog;
-using BelneLia.EDR.Infrastructure.WindowManaging;
-using BelneLia.EDR.Infrastructure.Framework.FormData;
-using BelneLia.EDR.Infrastructure.Framework;
 using System.Windows.Media.Effects;
 using System.Printing;
 using System.Windows.Media.TextFormatting;
@@ -30,7 +20,6 @@ using Microsoft.Practices.Unity;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.Visualisation.CommonShell.Ribbons;
 
 namespace BelneLia.EDR.Modules.TascViews
 {

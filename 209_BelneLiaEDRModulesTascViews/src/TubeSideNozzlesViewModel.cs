@@ -6,7 +6,6 @@ using Microsoft.Practices.Unity;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using BelneLia.EDR.Infrastructure.CommonControls.Events;
 
 namespace BelneLia.EDR.Modules.TascViews
 {
@@ -448,17 +447,17 @@ namespace BelneLia.EDR.Modules.TascViews
                 // The column indexes 0 to 2 rely on CreategrdbTSNozzles having built exactly three
                 // columns, so the grid must exist before this runs and keep at least three
                 // columns.
-                grdbTSNozzles.Columns[0].Header.HeaderCaption = "Inlet";
-                grdbTSNozzles.Columns[1].Header.HeaderCaption = "Liquid Outlet";
-                grdbTSNozzles.Columns[2].Header.HeaderCaption = "Vapor Outlet";
+                ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbTSNozzles.Columns[0].Header).HeaderCaption = "Inlet";
+                ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbTSNozzles.Columns[1].Header).HeaderCaption = "Liquid Outlet";
+                ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbTSNozzles.Columns[2].Header).HeaderCaption = "Vapor Outlet";
             }
             else
             {
                 // The headings are rewritten in full on both branches, so switching back from
                 // separated phases always restores the original captions.
-                grdbTSNozzles.Columns[0].Header.HeaderCaption = "Inlet";
-                grdbTSNozzles.Columns[1].Header.HeaderCaption = "Outlet";
-                grdbTSNozzles.Columns[2].Header.HeaderCaption = "Intermediate";
+                ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbTSNozzles.Columns[0].Header).HeaderCaption = "Inlet";
+                ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbTSNozzles.Columns[1].Header).HeaderCaption = "Outlet";
+                ((BelneLia.EDR.Infrastructure.CommonControls.DataGrids.EDRDataGridColumnHeader)grdbTSNozzles.Columns[2].Header).HeaderCaption = "Intermediate";
             }
         }
 

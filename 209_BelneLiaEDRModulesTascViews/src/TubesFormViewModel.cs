@@ -1,9 +1,9 @@
+using ATVInterfacesVB;
 using System;
 using System.Windows.Controls;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using BelneLia.EDR.Modules.TascViews;
-using DORLAZAInterfacesVB;
 
 namespace BelneLia.EDR.Modules.TascViews
 {

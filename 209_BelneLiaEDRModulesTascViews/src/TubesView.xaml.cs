@@ -1,30 +1,18 @@
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Drawing;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Modules.TascViews.XAMLViewModels;
 using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using BelneLia.EDR.Infrastructure.CommonControls;
-using BelneLia.EDR.Infrastructure.Interfaces.UnitsNet;
 using System.Printing;
 using System.Windows.Xps;
-using BelneLia.EDR.Modules.CommonViews;
-using BelneLia.EDR.Infrastructure.Framework.Event;
 using Microsoft.Practices.Composite.Presentation.Commands;
-using Microsoft.Practices.ServiceLocation;
-using BelneLia.EDR.Infrastructure.WindowManaging;
 using System.Windows.Resources;
-using ATVUtilityWPF.Export;
-using BelneLia.EDR.Drawing.CAPE;
-using BelneLia.EDR.Infrastructure.Dialog;
 using System.Windows.Xps.Packaging;
-using BelneLia.EDR.Model.TascModel;
 using BelneLia.EDR.Infrastructure.Utility;
-using BelneLia.EDR.Infrastructure.Report.Image;
-using BelneLia.EDR.Infrastructure.Report.Image.Table;
 using ATVInterfacesVB;
 
 

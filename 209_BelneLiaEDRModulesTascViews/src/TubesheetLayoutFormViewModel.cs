@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
-using DORLAZAInterfacesVB;
 
 namespace BelneLia.EDR.Modules.TascViews
 {
@@ -47,8 +46,8 @@ namespace BelneLia.EDR.Modules.TascViews
             AddTab(new LayoutLimitsPassLanesView(), new LayoutLimitsPassLanesViewModel(UnitContainer), isVisible: true);
             AddTab(new TieRodsSpacersView(), new TieRodsSpacersViewModel(UnitContainer), isVisible: true);
             TubeLayoutView _view = new TubeLayoutView(_App, true);
-            tabTubeLayOut = AddTab(_view, new TubeLayoutViewModel(_App, UnitContainer), isVisible: true, tabItemLayout: TabItemLayouts.LargeLayout);
-            tabPassDetails = AddTab(new PassDetailsView(), new PassDetailsViewModel(UnitContainer), isVisible: true, tabItemLayout: TabItemLayouts.LargeLayout);
+            tabTubeLayOut = AddTab(_view, new TubeLayoutViewModel(_App, UnitContainer), true, TabItemLayouts.LargeLayout);
+            tabPassDetails = AddTab(new PassDetailsView(), new PassDetailsViewModel(UnitContainer), true, TabItemLayouts.LargeLayout);
 
             // Sets the initial enabled state before change notifications are wired up, so the tabs
             // are correct even if the option never changes.

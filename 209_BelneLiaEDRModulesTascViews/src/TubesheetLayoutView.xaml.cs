@@ -7,30 +7,18 @@ using System.Windows.Input;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using System.Windows.Markup;
-using BelneLia.EDR.Infrastructure.Interfaces.UnitsNet;
-using BelneLia.EDR.Infrastructure.Support.Resources;
 using System.Windows.Resources;
 using ATVInterfacesVB;
-using BelneLia.EDR.Modules.TascViews.XAMLViewModels;
 using BelneLia.EDR.Drawing;
-using BelneLia.EDR.Infrastructure.Report.Image;
 using System.Windows.Media.Effects;
 using System.Windows.Media.TextFormatting;
-using BelneLia.EDR.Infrastructure.Framework.Event;
 using Microsoft.Practices.Composite.Presentation.Commands;
-using Microsoft.Practices.ServiceLocation;
-using BelneLia.EDR.Infrastructure.Dialog;
-using BelneLia.EDR.Infrastructure.WindowManaging;
-using ATVUtilityWPF.Export;
 using ATVTubeLayout;
 using ATVSTDrawings;
 using BelneLia.EDR.Infrastructure.Events;
 using Microsoft.Practices.Unity;
-using BelneLia.EDR.Infrastructure.Framework;
 using BelneLia.Visualisation.CommonShell;
-using BelneLia.Visualisation.CommonShell.Ribbons;
 
 namespace BelneLia.EDR.Modules.TascViews
 {

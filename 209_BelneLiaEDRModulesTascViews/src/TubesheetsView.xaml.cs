@@ -5,10 +5,7 @@ using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using BelneLia.EDR.Infrastructure.Utility;
 using BelneLia.EDR.Drawing;
-using BelneLia.EDR.Modules.TascViews.XAMLViewModels;
-using BelneLia.EDR.Infrastructure.Interfaces.UnitsNet;
 using ATVInterfacesVB;
-using BelneLia.EDR.Drawing.CAPE;    
 
 namespace BelneLia.EDR.Modules.TascViews
 {

@@ -1,5 +1,4 @@
 using ATVInterfacesVB;
-using ATVUtilityWPF;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonViewModel;

@@ -1,6 +1,5 @@
 using System;
 using ATVInterfacesVB;
-using ATVUtilityWPF;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;

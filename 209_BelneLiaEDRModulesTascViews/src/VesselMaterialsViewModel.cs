@@ -1,8 +1,8 @@
 using System;
+using RelayCommand = BelneLia.EDR.Infrastructure.CommonViewModel.RelayCommand;
 using System.Collections.Generic;
 using System.Windows.Input;
 using ATVInterfacesVB;
-using ATVUtilityWPF;
 using BelneLia.EDR.Components.UtilityForms;
 using BelneLia.EDR.Components.UtilityForms.Base;
 using BelneLia.EDR.Infrastructure;

@@ -1,3 +1,4 @@
+using BelneLia.EDR.Infrastructure.CommonControls;
 using System;
 using System.Collections.Generic;
 using System.Windows;

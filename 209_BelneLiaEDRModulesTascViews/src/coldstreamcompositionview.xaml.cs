@@ -1,3 +1,4 @@
+using BelneLia.EDR.Infrastructure.CommonControls;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Documents;

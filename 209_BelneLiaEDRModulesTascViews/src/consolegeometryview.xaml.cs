@@ -1,11 +1,10 @@
+using ATVDrawingPackage;
+using BelneLia.EDR.Infrastructure.Interfaces;
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using ATVDrawingPackage;
 using ATVInterfacesVB;
-using ATVTubeLayoutInterfaces;
 using BelneLia.EDR.Components.Plot;
-using TubeLayoutInterfaces;
 using ATVTubeLayout;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;

@@ -7,10 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System;
-using BelneLia.EDR.Infrastructure.RensaVexExtensions;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Interface.ViewModels;
-using BelneLia.EDR.Infrastructure.EventArguments;
 
 
 namespace BelneLia.EDR.Modules.TascViews

@@ -1,19 +1,14 @@
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Infrastructure.CommonControls.CommonDialogBoxes;
 using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Practices.Unity;
 using System.Windows.Documents;
-using BelneLia.EDR.Infrastructure.Delegates;
-using BelneLia.EDR.Infrastructure.RensaVexExtensions;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Interface.ViewModels;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Infrastructure.EventArguments;
 
 namespace BelneLia.EDR.Modules.TascViews
 {

@@ -1,11 +1,8 @@
 using BelneLia.EDR.Infrastructure;
-using BelneLia.EDR.Infrastructure.RensaVexExtensions;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
 using BelneLia.EDR.Infrastructure.CommonControls;
-using BelneLia.EDR.Infrastructure.CommonControls.CommonDialogBoxes;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.Interfaces;
-using BelneLia.EDR.Interface.ViewModels;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Documents;

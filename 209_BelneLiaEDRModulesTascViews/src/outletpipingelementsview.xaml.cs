@@ -3,12 +3,8 @@ using BelneLia.EDR.Infrastructure.Interfaces;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Practices.Unity;
-using BelneLia.EDR.Infrastructure.Delegates;
-using BelneLia.EDR.Infrastructure.RensaVexExtensions;
 using BelneLia.EDR.Infrastructure.BasicDataTypes;
-using BelneLia.EDR.Interface.ViewModels;
 using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
-using BelneLia.EDR.Infrastructure.EventArguments;
 
 namespace BelneLia.EDR.Modules.TascViews
 {

@@ -6,7 +6,7 @@ namespace BelneLia.EDR.Drawing
     /// <summary>
     /// The box an EDR drawing is laid out in; zoomed between MinZoomFactor and MaxZoomFactor.
     /// </summary>
-    public class DrawingBox : Canvas
+    public partial class DrawingBox : Canvas
     {
         public const double MinZoomFactor = 0.1;
         public const double MaxZoomFactor = 10.0;

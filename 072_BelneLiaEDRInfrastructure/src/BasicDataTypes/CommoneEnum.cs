@@ -6,7 +6,8 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         /// Implicit values 0 to 2.
         /// </summary>
         rgSimple, rgReport, rgRecap,
-        ScaleType1 = rgSimple
+        ScaleType1 = rgSimple,
+        Column1 = rgSimple, LabelsInFirstRow = rgSimple, Report = rgReport, Table = rgSimple, Varaibles = rgSimple
     }
 
     public enum GridControlInfo

@@ -16,5 +16,6 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
     public enum EDRPQEditAlignment
     {
         LeftAlign = AlignmentConstants.vbLeftJustify,
+        Vertical = LeftAlign
     }
 }

@@ -6,7 +6,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
     /// <summary>
     /// String-keyed store of arbitrary values, with a caller-supplied default for missing keys.
     /// </summary>
-    public class EDRPropertyBag : System.Collections.IEnumerable
+    public partial class EDRPropertyBag : System.Collections.IEnumerable
     {
         #region Methods
         /// <summary>

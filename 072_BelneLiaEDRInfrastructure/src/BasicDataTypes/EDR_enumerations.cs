@@ -28,7 +28,8 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         CaptionOnly = CaptionOnLeft,
         CaptionVisible_AND_UnitVisible = CaptionOnLeft,
         LabelIn = CaptionOnLeft,
-        Overlapped = CaptionOnTop
+        Overlapped = CaptionOnTop,
+        AlwaysVisible = CaptionOnLeft, Bottom = CaptionOnTop, CB_CAPTION_LEFT = CaptionOnLeft, CaptionStyle1 = CaptionOnLeft, CaptionToTheLeft = CaptionOnLeft, Collapsed = NoCaption, ComboboxCaptionDisapearAndVisibleOnMouseOver = CaptionOnLeft, DISPLAY = CaptionOnLeft, NoDisplay = NoCaption, NormalStyle = CaptionOnLeft, RowInCommonColumn = CaptionOnLeft, ShowContGroup = CaptionOnLeft, TextBefore = CaptionOnLeft, TopCaption = CaptionOnTop, TopLeft = CaptionOnTop
     }
 
     /// <summary>
@@ -68,7 +69,8 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         Horizontal = DataInRow,
         Rowise = DataInRow, RowMajor = DataInRow, RowWise = DataInRow, Columnwise = DataInColumn,
         Column = DataInColumn,
-        ResultsDataOrientation = DataInColumn
+        ResultsDataOrientation = DataInColumn,
+        ColumnOriented = DataInColumn, GridStyle = DataInColumn, LabelsInFirstRow = DataInColumn, UnitsAsRow = DataInColumn, VERTICAL = DataInColumn
     }
 
     /// <summary>

@@ -26,12 +26,16 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                 if (scalar != null && !_Values.ContainsKey(scalar))
                 {
                     _Values.Add(scalar, scalar.szValue);
+                    ScalarsStr.Add(name);
                     scalar.AddControl(this);
                 }
             }
         }
 
         public event EventHandler<EventArgs> ItemChanged;
+
+        /// <summary>The names of the watched scalars, in the order given.</summary>
+        public List<string> ScalarsStr { get; } = new List<string>();
 
         public override void LoadLanguage()
         {

@@ -2,7 +2,7 @@
 // Aspen Properties link "CalvoVan1") whose named properties are set by name.
 namespace ATVINTERFACESLib
 {
-    public interface IATVObject
+    public partial interface IATVObject
     {
         void SetProperty(string name, object value);
     }

@@ -46,7 +46,7 @@ namespace ATVInterfacesVB
     }
 
     /// <summary>The calculation engine of one application.</summary>
-    public interface IATVEngine
+    public partial interface IATVEngine
     {
         void Stop(int mode);
     }

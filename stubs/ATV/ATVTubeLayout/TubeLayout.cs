@@ -8,7 +8,7 @@ namespace ATVSTDrawings
     using System.Windows.Shapes;
     using ATVInterfacesVB;
 
-    public class STDrawings : ContentControl
+    public partial class STDrawings : ContentControl
     {
         public bool IsPrinting { get; set; }
 
@@ -27,7 +27,7 @@ namespace ATVSTDrawings
 
             side = (int)Math.Ceiling(Math.Sqrt(tubes * 4 / Math.PI));
             double pitch = 10 * scale, diameter = (side + 1) * pitch;
-            var canvas = new Canvas { Width = diameter, Height = diameter };
+            var canvas = new BelneLia.EDR.Drawing.DrawingBox { Width = diameter, Height = diameter };
             canvas.Children.Add(new Ellipse { Width = diameter, Height = diameter, Stroke = Brushes.Black });
             double radius = diameter / 2 - pitch / 2;
             for (int i = 0, drawn = 0; i < side * side && drawn < tubes; i++)
@@ -58,7 +58,7 @@ namespace ATVTubeLayout
     using ATVInterfacesVB;
     using ATVSTDrawings;
 
-    public class TubeLayout : UserControl, IDisposable
+    public partial class TubeLayout : UserControl, IDisposable
     {
         private IATVApp _app;
         private double _scale = 1;

@@ -26,6 +26,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         Static = Input,
         StringArrayType = Input,
         TotalNumberOfStreams = Input,
-        arSI = Input
+        arSI = Input,
+        BelneLiaRoundRect = Input, DoubleArrayType = Input, Float = Input, Int32 = Input, ReadWrite = Input
     }
 }

@@ -29,6 +29,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         StringPopUpVariable = szValue,
         TextSelect = Text,
         Values = szValue,
-        cvtBool = CheckBox
+        cvtBool = CheckBox,
+        ComboBoxType = ListValue, Custom = szValue, LabelCellValue = Text, MultiValueWithUOM = szValue, ReadOnlyCellType = Text, ResultsDropdown = ListValue, RowSelector = Text, Unit = szValue
     }
 }
