@@ -154,57 +154,6 @@ namespace BelneLia.EDR.Modules.TeamsViews
     }
 
     /// <summary>
-    /// Setting plan drawing tab of the Tasc views (209, not in this assembly): the engine's drawing of the
-    /// case, redrawn on every RefreshDrawingEvent.
-    /// </summary>
-    public class SettingPlanView : EDRTabPage, IFormTabView
-    {
-        public SettingPlanView()
-        {
-            Content = drawSettingPlan;
-        }
-
-        public ATVTubeLayout.TubeLayout drawSettingPlan { get; } = new ATVTubeLayout.TubeLayout();
-
-        public void InitView(IATVApp pApp) { drawSettingPlan.SetApp(pApp); }
-
-        public void DestroyView() { drawSettingPlan.Dispose(); }
-    }
-
-    public class SettingPlanViewModel : FormTabViewModelBase
-    {
-        public SettingPlanViewModel(IATVApp app, SettingPlanView view, IUnityContainer unityContainer) : base(unityContainer)
-        {
-            TabCaptionDefault = "Setting Plan";
-            App = app;
-            View = view;
-            drawSettingPlan.DrawingName = "Tasc_SettingPlan";
-            drawSettingPlan.SetApp(App);
-        }
-
-        public SettingPlanView View { get; private set; }
-
-        public ATVTubeLayout.TubeLayout drawSettingPlan => View?.drawSettingPlan;
-
-        public override void InitViewModel(IATVApp pApp)
-        {
-            App = pApp;
-            EventAggregator.GetEvent<RefreshDrawingEvent>().Subscribe(Refresh);
-        }
-
-        void Refresh(object obj)
-        {
-            drawSettingPlan.Refresh_Renamed();
-        }
-
-        public override void UnRegisterEvents()
-        {
-            EventAggregator.GetEvent<RefreshDrawingEvent>().Unsubscribe(Refresh);
-            base.UnRegisterEvents();
-        }
-    }
-
-    /// <summary>
     /// Material tabs of the materials-of-construction form; RefreshGrid re-reads every bound value of the
     /// tab from the case after the form's data changed.
     /// </summary>

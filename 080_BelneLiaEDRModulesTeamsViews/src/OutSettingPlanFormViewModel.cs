@@ -2,6 +2,7 @@ using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonViewModel;
 using ATVInterfacesVB;
 using Microsoft.Practices.Unity;
+using BelneLia.EDR.Modules.TascViews;
 using System;
 using System.Windows;
 using System.Windows.Controls;
