@@ -96,12 +96,25 @@ namespace BelneLia.CydaRa
     RunPostProcessingCompleted = 32,
     OptimizerStarted = 33,
     OptimizerCompleted = 34,
+    // Sent when a stream's composition changes; the stream group selection page refreshes its conditional list.
+    StreamCompositionChanged = 35,
 
     SimStarting = RunStarted,
     SimCompleted = RunCompleted,
     SimAborted = RunFailed,
     SimInterrupted = RunPaused,
-    OtherAscEvent = Custom
+    OtherAscEvent = Custom,
+    // Names the results summary view models use.
+    SimulationRunStarted = RunStarted,
+    SimulationRunFinished = RunCompleted,
+    SimulationRunAborted = SimAborted,
+    SimulationRunFailed = RunFailed,
+    // Names the batch operation view models use.
+    CxsMessageSolver = RunStarted,
+    CxsMessagePause = RunPaused,
+    CxsMessageTerminate = RunFailed,
+    CxsMessageComplete = RunCompleted,
+    CxsMessageReport = GeneralInformation
   }
 
   public enum CxsNodeRefreshUnboundNodeAction
@@ -251,6 +264,10 @@ namespace BelneLia.CydaRa
     csrFailed = 6,
     csrPassed = Completed,
     csrPausePending = Paused,
+    // Name the results summary view models use for a solver not yet run.
+    Uninitialized = Unknown,
+    // Names the batch operation view models use.
+    CxsSolverRunStateBusy = Running
   }
 
 }

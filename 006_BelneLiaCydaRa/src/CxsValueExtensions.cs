@@ -6,5 +6,11 @@ namespace BelneLia.CydaRa {
         public static double? ValueToDouble(this object value) { return CxsConverter.ValueToDouble(value); }
 
         public static bool? ValueToBoolean(this object value) { return CxsConverter.ValueToBoolean(value); }
+
+        public static string ValueToString(this object value) { return CxsConverter.ValueToString(value); }
+
+        public static int? ValueToInt32(this object value) { return CxsConverter.ValueToInt32(value); }
+
+        public static System.Collections.ObjectModel.Collection<string> ValueToStringCollection(this object value) { return CxsConverter.ValueToStringCollection(value); }
     }
 }

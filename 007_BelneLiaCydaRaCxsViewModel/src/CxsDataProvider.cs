@@ -323,22 +323,7 @@ namespace BelneLia.CydaRa.CxsViewModel
                 else if (comException != null && unchecked((uint)comException.ErrorCode) == FI_E_Consistency && !_ccAsError)
                 {
                     string message = string.Format(CultureInfo.InvariantCulture, Resources.ConsistencyError, comException.Message);
-                    // DialogResult starts as Yes, so with Force set no box is shown and the retry
-                    // always goes ahead. Otherwise the answer is read back from args after the
-                    // event is handled.
-                    ShowMessageBoxEventArgs args = new ShowMessageBoxEventArgs
-                    {
-                        Title = Resources.ConsistencyErrorTitle,
-                        Message = message,
-                        MsgBoxButton = MessageBoxButton.YesNo,
-                        MsgBoxImage = MessageBoxImage.Question,
-                        DialogResult = MessageBoxResult.Yes
-                    };
-
-                    if (!_force)
-                        ShowMessageBox(args);
-
-                    if (args.DialogResult != MessageBoxResult.Yes)
+                    if (!ConfirmIgnoreConsistencyError(message))
                         return false;
 
                     // write again, ignoring consistency errors
@@ -385,15 +370,7 @@ namespace BelneLia.CydaRa.CxsViewModel
                     {
                         if (!_isBatchPaste)
                         {
-                            ShowMessageBoxEventArgs args = new ShowMessageBoxEventArgs
-                            {
-                                Title = GetI18nApplicationName(),
-                                Message = comException.Message,
-                                MsgBoxButton = MessageBoxButton.OK,
-                                MsgBoxImage = MessageBoxImage.Exclamation,
-                                DialogResult = MessageBoxResult.OK
-                            };
-                            ShowMessageBox(args);
+                            ShowSetError(comException.Message);
                         }
                         else
                         {
@@ -415,6 +392,41 @@ namespace BelneLia.CydaRa.CxsViewModel
                 _needsUpdate = true;
             }
             return true;
+        }
+
+        // The message boxes of BatchSet are built here, so BatchSet itself loads without
+        // PresentationFramework (Mono).
+        private bool ConfirmIgnoreConsistencyError(string message)
+        {
+            // DialogResult starts as Yes, so with Force set no box is shown and the retry
+            // always goes ahead. Otherwise the answer is read back from args after the
+            // event is handled.
+            ShowMessageBoxEventArgs args = new ShowMessageBoxEventArgs
+            {
+                Title = Resources.ConsistencyErrorTitle,
+                Message = message,
+                MsgBoxButton = MessageBoxButton.YesNo,
+                MsgBoxImage = MessageBoxImage.Question,
+                DialogResult = MessageBoxResult.Yes
+            };
+
+            if (!_force)
+                ShowMessageBox(args);
+
+            return args.DialogResult == MessageBoxResult.Yes;
+        }
+
+        private void ShowSetError(string message)
+        {
+            ShowMessageBoxEventArgs args = new ShowMessageBoxEventArgs
+            {
+                Title = GetI18nApplicationName(),
+                Message = message,
+                MsgBoxButton = MessageBoxButton.OK,
+                MsgBoxImage = MessageBoxImage.Exclamation,
+                DialogResult = MessageBoxResult.OK
+            };
+            ShowMessageBox(args);
         }
 
         /// <summary>
@@ -714,7 +726,7 @@ namespace BelneLia.CydaRa.CxsViewModel
                 bool showProgress = (steps >= minStepsToShowProgressDialog) && showProgressIndicator;
 
                 if (showProgress)
-                    MMProgressWindow.Show(steps - 1, true, null);
+                    ShowProgress(steps - 1);
 
                 CxsBatchRequest[] allRequests = requests.Requests.ToArray();
                 for (int step = 0; step < steps; step++)
@@ -742,7 +754,7 @@ namespace BelneLia.CydaRa.CxsViewModel
                     }
 
                     if (showProgress)
-                        MMProgressWindow.StepProgress(null);
+                        StepProgress();
                 }
             }
             else
@@ -751,6 +763,18 @@ namespace BelneLia.CydaRa.CxsViewModel
             }
 
             return results;
+        }
+
+        // The progress window is reached through these, so LargeBatchGet loads without
+        // PresentationFramework (Mono).
+        private static void ShowProgress(int steps)
+        {
+            MMProgressWindow.Show(steps, true, null);
+        }
+
+        private static void StepProgress()
+        {
+            MMProgressWindow.StepProgress(null);
         }
 
         /// <summary>

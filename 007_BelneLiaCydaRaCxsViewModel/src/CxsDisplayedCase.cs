@@ -12,6 +12,33 @@ namespace BelneLia.CydaRa.CxsViewModel
         Upper = Uppercase,
         Lower = Lowercase,
         // The option's description is shown instead of its value.
-        Description
+        Description,
+        // Names the user-model view models use.
+        LowerCase = Lowercase,
+        AsEntered = None,
+        TitleCase,
+        UppercaseFirstWord,
+        Compact,
+        ColumnHeader,
+        Name,
+        Case00023_DisplayedForHelp,
+        // Names the pipe and valve view models use.
+        UpperCase = Uppercase,
+        DISPLAYED_ASIS = None,
+        Input = None,
+        Title = TitleCase,
+        Narrow = Compact,
+        Under = None,
+        ManipulationTarget = None,
+        // Names the component forms' view models use.
+        FirstCase = UppercaseFirstWord,
+        Capitalized = TitleCase,
+        // Names the setup forms' view models use.
+        UPPERCASE = Uppercase,
+        Default = None,
+        // Names the results summary view models use.
+        AsIs = None,
+        // Names the batch operation view models use.
+        First = UppercaseFirstWord
     }
 }

@@ -17,6 +17,33 @@ namespace BelneLia.CydaRa.CxsViewModel
         Or,
         CanInvokeAction,
         IdExists,
-        Equals = Equal
+        Equals = Equal,
+        // Names the user-model view models use.
+        NotEqualTo = NotEqual,
+        GreaterThanComposite = GreaterThan,
+        All = And,
+        Exists = IsNotNull,
+        // Names the pipe and valve view models use.
+        IsEqualTo = Equal,
+        IsNotEqualTo = NotEqual,
+        NotEquals = NotEqual,
+        NE = NotEqual,
+        EQ = Equal,
+        // Names the component forms' view models use.
+        NotNull = IsNotNull,
+        Unequal = NotEqual,
+        IsEqual = Equal,
+        EqualTo = Equal,
+        // Names the setup forms' view models use.
+        DoesNotEqual = NotEqual,
+        IsGreaterThan = GreaterThan,
+        AllTrue = And,
+        IsNullOrEmpty = IsNull,
+        IsDefined = CanInvokeAction,
+        HasCommand = CanInvokeAction,
+        CanPerformNodeAction = CanInvokeAction,
+        // Names the batch operation view models use.
+        OrEqual = Equal,
+        Neq = NotEqual
     }
 }

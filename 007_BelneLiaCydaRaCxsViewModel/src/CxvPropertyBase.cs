@@ -16,7 +16,7 @@ namespace BelneLia.CydaRa.CxsViewModel
 		/// This field is only ever read here, never assigned, so the cache check below never
 		/// short-circuits and the converter is resolved on every call.
 		/// </summary>
-		private IValueConverter _valueConverter;
+		private object _valueConverter; // object: the type loads without PresentationFramework (Mono)
 
 		#region Virtual functions
 
@@ -89,7 +89,7 @@ namespace BelneLia.CydaRa.CxsViewModel
 			if (_valueConverter != null)
 			{
 				// we've cached the converter and it's immutable, so return it
-				return _valueConverter;
+				return (IValueConverter)_valueConverter;
 			}
 
 			// With no container there is nothing to resolve from, so callers must handle a null

@@ -9,7 +9,7 @@ namespace BelneLia.CydaRa.CxsViewModel
 	/// is normally created as a public static constant variable, and returned from its property
 	/// Register method.
 	/// </summary>
-	public class CxvPropertyDeclaration
+	public partial class CxvPropertyDeclaration
 	{
 	/// <summary>
 	/// Gets the name of this property. 

@@ -28,7 +28,7 @@ namespace BelneLia.CydaRa.CxsViewModel
 	/// It also offers implementation of <see cref="ICxvViewDataContainer"/> to get data from case runtime service.
 	/// </remarks>
 	[TypeDescriptionProvider(typeof(VMTypeDescriptionProvider))]
-	public class CxvViewModel 
+	public partial class CxvViewModel 
 		: CxvObservableObject, ICxvViewDataContainer, IViewDataSerializable, ICxvPropertyData
 		{
 		Dictionary<int, object> _propertyValues = new Dictionary<int, object>();

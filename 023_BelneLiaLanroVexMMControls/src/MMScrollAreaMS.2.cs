@@ -59,6 +59,7 @@ namespace BelneLia.LanroVex.MMControls
             _DataGrid.BatchCellDataUpdateStarted += _DataGrid_BatchCellDataUpdateStarted;
             _DataGrid.BarchCellDataUpdateEnded += _DataGrid_BarchCellDataUpdateEnded;
             _DataGrid.PreparingCellValues += _DataGrid_PreparingCellValues;
+            _DataGrid.DataCopying += _DataGrid_DataCopying;
             _DataGrid.ColumnViewGenerated += _DataGrid_ColumnViewGenerated;
 
             // Binding runs last, after every grid handler is attached, so events raised during the

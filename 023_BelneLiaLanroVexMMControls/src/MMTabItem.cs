@@ -12,7 +12,7 @@ namespace BelneLia.LanroVex.MMControls
     /// tab is first selected (or asked for), from ContentType or from the form ProgId in ContentProgId. Accessible and
     /// Complete, bound to the view model, drive the strip's navigation to the next incomplete tab.
     /// </summary>
-    public class MMTabItem : HeaderedContentControl, IFormSettings
+    public partial class MMTabItem : HeaderedContentControl, IFormSettings
     {
         public static readonly DependencyProperty IsSelectedProperty =
             DependencyProperty.Register("IsSelected", typeof(bool), typeof(MMTabItem),

@@ -34,7 +34,9 @@ namespace BelneLia.LanroVex.Infrastructure
                 .AddModule("BelneLia.LanroVex.MMDialogs", "BelneLia.LanroVex.MMDialogs.Modules.Dialogs.DialogsModule, BelneLia.LanroVex.MMDialogs", "BelneLia.LanroVex.MMControls")
                 .AddModule("BelneLia.LanroVex.WpfFindComponent", "BelneLia.LanroVex.WpfFindComponent.FindComponentModule, BelneLia.LanroVex.WpfFindComponent", "BelneLia.LanroVex.MMDialogs")
                 .AddModule("BelneLia.ColumnAnalysis.UserInterfaces.Module", "BelneLia.ColumnAnalysis.UserInterfaces.Module, BelneLia.ColumnAnalysis.UserInterfaces", "InfrastructureModule")
-                .AddModule("BelneLia.LanroVex.MMForms.ModelAnalysis", "BelneLia.LanroVex.MMForms.ModelAnalysis.ModelAnalysisModule, BelneLia.LanroVex.MMForms.ModelAnalysis", "BelneLia.LanroVex.MMControls");
+                .AddModule("BelneLia.LanroVex.MMForms.ModelAnalysis", "BelneLia.LanroVex.MMForms.ModelAnalysis.ModelAnalysisModule, BelneLia.LanroVex.MMForms.ModelAnalysis", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve", "BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.PipeValveModule, BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MolecularDrawing", "BelneLia.LanroVex.MolecularDrawing.MolecularDrawingModule, BelneLia.LanroVex.MolecularDrawing", "InfrastructureModule");
         }
     }
 

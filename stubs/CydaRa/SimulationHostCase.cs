@@ -71,6 +71,7 @@ namespace CxsSimulationHost
                 case "path": return path;
                 case "container": return path.LastIndexOf('.') > 0 ? path.Substring(0, path.LastIndexOf('.')) : string.Empty;
                 case "child_ids": return string.Join("\n", children.Select(c => c.Substring(path.Length + 1)));
+                case "child_count": return children.Length;
                 case "has_children": return children.Length > 0;
                 case "isleaf": return children.Length == 0;
                 case "islink": return false;

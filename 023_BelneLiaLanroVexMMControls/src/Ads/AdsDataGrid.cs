@@ -10,7 +10,7 @@ namespace BelneLia.LanroVex.MMControls
     /// A grid of application database (ADS) data: a <see cref="GridControl"/> (PART_GridControl) whose columns are <see cref="AdsField"/>s.
     /// </summary>
     [TemplatePart(Name = "PART_GridControl", Type = typeof(GridControl))]
-    public class AdsDataGrid : Control
+    public partial class AdsDataGrid : Control
     {
         public static readonly DependencyProperty ContainerViewModelProperty =
             DependencyProperty.Register("ContainerViewModel", typeof(CxvViewModel), typeof(AdsDataGrid));

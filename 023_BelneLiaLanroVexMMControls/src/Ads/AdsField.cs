@@ -12,7 +12,7 @@ namespace BelneLia.LanroVex.MMControls.Ads
     /// A column of an <see cref="AdsDataGrid"/>: its cells show the element at <see cref="PropertyPath"/> under each row's
     /// element of the application database.
     /// </summary>
-    public class AdsField : DependencyObject
+    public partial class AdsField : DependencyObject
     {
         public static readonly DependencyProperty PropertyPathProperty = DependencyProperty.Register("PropertyPath", typeof(string), typeof(AdsField));
         public static readonly DependencyProperty LabelProperty = DependencyProperty.Register("Label", typeof(string), typeof(AdsField));
@@ -48,7 +48,7 @@ namespace BelneLia.LanroVex.MMControls.Ads
         /// <summary>A read-only column headed by the label.</summary>
         public virtual DataColumn GenerateDataColumn()
         {
-            return new DataColumn(Label) { IsReadOnly = true, Tag = this };
+            return new DataColumn(Label) { IsReadOnly = true, Tag = this, Width = Width, IsFrozen = IsFrozen };
         }
 
         /// <summary>The cell of one row: the value of the element at <see cref="PropertyPath"/>.</summary>

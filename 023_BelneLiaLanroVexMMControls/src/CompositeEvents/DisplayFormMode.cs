@@ -58,7 +58,10 @@ namespace BelneLia.LanroVex.MMControls.CompositeEvents
         /// Display the current form as analysis result window.
         /// 
         /// </summary>
-        AnalysisResult = 33
+        AnalysisResult = 33,
+
+        // Name the pipeline segment dialog uses: the form is shown modal and waited for.
+        PlsWait = FormModal
 
         }//enum DisplayFormMode
 

@@ -2951,7 +2951,7 @@ dictIdVarToValue)
             return -1;
         }
 
-        static public bool SMVariableAccessingParse(MMViewModel viewModel, string cxsDroppedPastedPath_in, VarAcessType eAccessType, ref bool ShowedMessage)
+        static public bool SMVariableAccessingParse(this MMViewModel viewModel, string cxsDroppedPastedPath_in, VarAcessType eAccessType, ref bool ShowedMessage)
         {
             return SMVariableAccessingParse(viewModel, cxsDroppedPastedPath_in, eAccessType, ref ShowedMessage, 
                 string.Empty);

@@ -12,6 +12,7 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
         EOVar = 4,
         EOVec = 5,
         Set = 6,
-        Unknown = 7
+        Unknown = 7,
+        None = Unknown
     }
 }

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using BelneLia.LanroVex.MolecularDrawing.DiagramEditor;
-using BelneLia.LanroVex.MolecularDrawing.DiagramEditor.Adorners;
 using BelneLia.LanroVex.MolecularDrawing.DiagramEditor.ElementServices;
 using BelneLia.LanroVex.MolecularDrawing.DiagramEditor.Overlays;
 using BelneLia.LanroVex.MolecularDrawing.Data;

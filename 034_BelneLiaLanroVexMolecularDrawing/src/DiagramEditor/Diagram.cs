@@ -679,7 +679,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor
                     // Undo removes and redo re-adds through the NoPreview paths, so replaying
                     // history never consults preview handlers again.
                     transaction.AddChangeRecord(() => RemoveElementNoPreview(element), () => AddElementNoPreview(element));
-                    IElementNotifiedService elementNotifiedService = this.GetElementService(element, typeof(IElementNotifiedService)) as IElementNotifiedService;
+                    IElementNotifiedService elementNotifiedService = GetElementService(element, typeof(IElementNotifiedService)) as IElementNotifiedService;
                     if (elementNotifiedService != null)
                         elementNotifiedService.OnElementAddedIntoDiagram(this);
                     // OnElementAdded raises the event only while the element is in the primary
@@ -724,7 +724,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor
 
 
             INameLabelService nameLabelService =
-                this.GetElementService(element, typeof(INameLabelService)) as INameLabelService;
+                GetElementService(element, typeof(INameLabelService)) as INameLabelService;
             // Without an INameLabelService on the element, nothing is added and false is returned.
             if (nameLabelService == null) return false;
             return nameLabelService.AddNameLabel(this, labelUri);
@@ -1863,7 +1863,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor
             DiagramAnchor result = null;
             foreach (UIElement element in this.DiagramElements)
             {
-                IAnchorProvider anchorProvider = this.GetElementService(element, typeof(IAnchorProvider)) as IAnchorProvider;
+                IAnchorProvider anchorProvider = GetElementService(element, typeof(IAnchorProvider)) as IAnchorProvider;
                 if (anchorProvider != null)
                 {
                     // The first match in child order wins. The result is null when no element's
@@ -2426,7 +2426,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor
             {
                 foreach (UIElement element in args.Selected)
                 {
-                    ISelectionOverlayService overlayService = this.GetElementService(element, typeof(ISelectionOverlayService))
+                    ISelectionOverlayService overlayService = GetElementService(element, typeof(ISelectionOverlayService))
                         as ISelectionOverlayService;
                     if (overlayService != null)
                         overlayService.AddAdorners(this);

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Media;
 using System.Collections.Generic;
 using BelneLia.LanroVex.MolecularDrawing.DiagramEditor;
-using BelneLia.LanroVex.MolecularDrawing.DiagramEditor.Data;
-using BelneLia.LanroVex.MolecularDrawing.DiagramEditor.EditableDiagramContext;
 using BelneLia.LanroVex.MolecularDrawing.DiagramEditor.Transaction;
 
 namespace BelneLia.LanroVex.MolecularDrawing.Helpers

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using BelneLia.LanroVex.MolecularDrawing.Serialization;
-using BelneLia.LanroVex.MolecularDrawing.Exceptions;
 
 namespace BelneLia.LanroVex.MolecularDrawing.Interop
 {

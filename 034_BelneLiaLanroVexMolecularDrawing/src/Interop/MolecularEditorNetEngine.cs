@@ -1,4 +1,3 @@
-using BelneLia.LanroVex.MolecularDrawing.Exceptions;
 using BelneLia.LanroVex.MolecularDrawing.Serialization;
 
 namespace BelneLia.LanroVex.MolecularDrawing.Interop

@@ -67,7 +67,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.Tools
         private void CycleIncreaseCharge(Data.Atom atom)
         {
 
-            if (atom.Type == Data.AtomType.Element)
+            if (atom.Type == Data.ParticleType.Atom)
             {
                 // For element atoms the charge range is symmetric, ±(valence − bonds counted as
                 // single bonds). For example, valence 4 with 3 single bonds gives a range of

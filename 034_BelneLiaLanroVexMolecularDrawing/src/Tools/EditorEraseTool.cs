@@ -239,7 +239,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.Tools
                 {
                     var rect = new Rect(Diagram.GetElementPosition(_rectangle),
                         _rectangle.RenderSize);
-                    foreach (var element in Diagram.DiagramElements)
+                    foreach (UIElement element in Diagram.DiagramElements)
                     {
                         // An atom is included when its position point lies inside the rectangle. A
                         // bond is included only when the box spanning both of its endpoints lies

@@ -406,7 +406,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.Tools
 					// Computed again on each enumeration from the rectangle's current overlay
 					// position and rendered size.
 					var rect = new Rect(Diagram.GetElementPosition(_rectangle), _rectangle.RenderSize);
-					foreach (var element in Diagram.DiagramElements)
+					foreach (UIElement element in Diagram.DiagramElements)
 					{
 						if (element is AtomElement)
 						{

@@ -13,8 +13,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the fraDil_state property.
         /// </summary>
         public static readonly CxvPropertyDeclaration fraDil_state_Property = CxvPropertyDeclaration.Register(
-            declarationName: "fraDil_state",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "fraDil_state",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvGroupBoxProperty()
             {
                 IsVisibleCondition = new CxvLogicalTest()
@@ -27,8 +27,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the fraDen_state property.
         /// </summary>
         public static readonly CxvPropertyDeclaration fraDen_state_Property = CxvPropertyDeclaration.Register(
-            declarationName: "fraDen_state",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "fraDen_state",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvGroupBoxProperty()
             {
                 IsVisibleCondition = new CxvLogicalTest()
@@ -41,8 +41,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the ogrConveyMethod_MultiMap property.
         /// </summary>
         public static readonly CxvPropertyDeclaration ogrConveyMethod_MultiMap_Property = CxvPropertyDeclaration.Register(
-            declarationName: "ogrConveyMethod_MultiMap",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "ogrConveyMethod_MultiMap",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvMultiMapProperty()
             {
                 Variables =
@@ -101,8 +101,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the ogrDiluteMethod_MultiMap property.
         /// </summary>
         public static readonly CxvPropertyDeclaration ogrDiluteMethod_MultiMap_Property = CxvPropertyDeclaration.Register(
-            declarationName: "ogrDiluteMethod_MultiMap",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "ogrDiluteMethod_MultiMap",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvMultiMapProperty()
             {
                 Variables =
@@ -156,8 +156,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuRatiocv_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuRatiocv_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuRatiocv_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuRatiocv_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.RATIO_CV"
@@ -167,8 +167,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the MMCheckBox1_Accelerate property.
         /// </summary>
         public static readonly CxvPropertyDeclaration MMCheckBox1_Accelerate_Property = CxvPropertyDeclaration.Register(
-            declarationName: "MMCheckBox1_Accelerate",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "MMCheckBox1_Accelerate",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvBooleanProperty()
             {
                 DataPath = "@main.Input.ACCELERATE",
@@ -180,8 +180,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the ogrFluidMethod_MultiMap property.
         /// </summary>
         public static readonly CxvPropertyDeclaration ogrFluidMethod_MultiMap_Property = CxvPropertyDeclaration.Register(
-            declarationName: "ogrFluidMethod_MultiMap",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "ogrFluidMethod_MultiMap",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvMultiMapProperty()
             {
                 Variables =
@@ -237,8 +237,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuFfuser_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuFfuser_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuFfuser_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuFfuser_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.FLUID_FRIC",
@@ -252,8 +252,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the ogrMusMethod_MultiMap property.
         /// </summary>
         public static readonly CxvPropertyDeclaration ogrMusMethod_MultiMap_Property = CxvPropertyDeclaration.Register(
-            declarationName: "ogrMusMethod_MultiMap",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "ogrMusMethod_MultiMap",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvMultiMapProperty()
             {
                 Variables =
@@ -312,8 +312,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuMusfric_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuMusfric_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuMusfric_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuMusfric_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.MUS_SFRIC",
@@ -327,8 +327,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuMfric_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuMfric_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuMfric_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuMfric_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.MUS_LAMBS",
@@ -342,8 +342,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the ogrBetaMethod_MultiMap property.
         /// </summary>
         public static readonly CxvPropertyDeclaration ogrBetaMethod_MultiMap_Property = CxvPropertyDeclaration.Register(
-            declarationName: "ogrBetaMethod_MultiMap",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "ogrBetaMethod_MultiMap",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvMultiMapProperty()
             {
                 Variables =
@@ -418,8 +418,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuMbeta_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuMbeta_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuMbeta_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuMbeta_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.MUS_BETA",
@@ -433,8 +433,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuFr_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuFr_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuFr_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuFr_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.MUS_FR",
@@ -448,8 +448,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuMusAw_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuMusAw_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuMusAw_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuMusAw_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.MUS_AW",
@@ -463,8 +463,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuDiaPart_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuDiaPart_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuDiaPart_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuDiaPart_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.DIA_PART"
@@ -474,8 +474,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuSiegel_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuSiegel_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuSiegel_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuSiegel_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.SIEG_LAMBS",
@@ -489,8 +489,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the cboSaltv_mode property.
         /// </summary>
         public static readonly CxvPropertyDeclaration cboSaltv_mode_Property = CxvPropertyDeclaration.Register(
-            declarationName: "cboSaltv_mode",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "cboSaltv_mode",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvMultiMapProperty()
             {
                 Variables =
@@ -588,8 +588,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuSvoid_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuSvoid_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuSvoid_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuSvoid_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.VOIDAGE",
@@ -603,8 +603,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuDenvoid_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuDenvoid_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuDenvoid_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuDenvoid_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.VOIDAGE"
@@ -614,8 +614,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuDenspher_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuDenspher_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuDenspher_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuDenspher_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.SPHERICITY"
@@ -625,8 +625,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuDenstress_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuDenstress_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuDenstress_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuDenstress_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.STRESS_COEFF"
@@ -636,8 +636,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuDenptop_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuDenptop_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuDenptop_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuDenptop_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.PTOP_FRIC"
@@ -647,8 +647,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuDenptow_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuDenptow_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuDenptow_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuDenptow_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.PTOW_FRIC"
@@ -658,8 +658,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuDenchar_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuDenchar_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuDenchar_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuDenchar_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.CHAR_VISC"
@@ -669,8 +669,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuDendiam_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuDendiam_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuDendiam_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuDendiam_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.DIA_PART"
@@ -680,8 +680,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the spnNoangle_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration spnNoangle_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "spnNoangle_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "spnNoangle_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.CNVY_ELBOWS",
@@ -695,8 +695,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the spnNopoint_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration spnNopoint_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "spnNopoint_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "spnNopoint_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.NPOINT"
@@ -706,8 +706,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the spnNopoint1_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration spnNopoint1_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "spnNopoint1_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "spnNopoint1_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.NPOINT"
@@ -717,8 +717,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuPdropc_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuPdropc_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuPdropc_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuPdropc_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.PDROP_COEFF",
@@ -732,8 +732,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtuEqlen_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtuEqlen_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtuEqlen_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtuEqlen_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.FICT_LENG",
@@ -747,8 +747,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtumaxit_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtumaxit_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtumaxit_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtumaxit_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.SOLIDS_MAXIT"
@@ -758,8 +758,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtudilptol_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtudilptol_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtudilptol_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtudilptol_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.DILUTE_PTOL",
@@ -773,8 +773,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
         /// A dependency property for the lbtudenptol_var1 property.
         /// </summary>
         public static readonly CxvPropertyDeclaration lbtudenptol_var1_Property = CxvPropertyDeclaration.Register(
-            declarationName: "lbtudenptol_var1",
-            declaringType: typeof(MMPipe_BasicI_Convey_ViewModel),
+            name: "lbtudenptol_var1",
+            ownerType: typeof(MMPipe_BasicI_Convey_ViewModel),
             metadata: new CxvVariableProperty()
             {
                 DataPath = "@main.Input.DENSE_PTOL",

@@ -4,12 +4,9 @@ using System.Runtime.InteropServices;
 
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMData;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.Converters;
-using BelneLia.LanroVex.Utility.ApmRuntime;
 
-using BelneLia.Framework.Core.Contracts;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 {

@@ -1,12 +1,7 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMData;
-using BelneLia.LanroVex.MMControls.Utilities;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.RuntimeUtilities;
 using BelneLia.CydaRa;
-using BelneLia.LanroVex.Utility.ApmRuntime;
-using BelneLia.LanroVex.Utility.ApmRuntime.Units;
 
 using System.Windows;
 using System.Windows.Controls;

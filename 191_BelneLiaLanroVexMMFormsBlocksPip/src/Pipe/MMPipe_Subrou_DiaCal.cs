@@ -10,7 +10,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.ServiceInterface;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;

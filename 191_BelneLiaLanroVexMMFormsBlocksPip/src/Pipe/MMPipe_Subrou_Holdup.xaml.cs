@@ -11,7 +11,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.CydaRa.CxsViewModel.Converters;
-using BelneLia.CydaRa.CxsMetaModel;
 
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe {

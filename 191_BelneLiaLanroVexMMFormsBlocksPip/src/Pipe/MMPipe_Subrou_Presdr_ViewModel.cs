@@ -1,9 +1,9 @@
 namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 {
-    using BelneLia.BravilioCxs;
-    using BelneLia.BravilioCxs.CxsViewModel;
-    using BelneLia.BravilioCxs.CxsViewModel.Converters;
-    using BelneLia.BravilioCxs.CxsViewModel.ViewData;
+    using BelneLia.CydaRa;
+    using BelneLia.CydaRa.CxsViewModel;
+    using BelneLia.CydaRa.CxsViewModel.Converters;
+    using BelneLia.CydaRa.CxsViewModel.ViewData;
     using BelneLia.LanroVex.MMControls;
     using System;
     using System.Linq;

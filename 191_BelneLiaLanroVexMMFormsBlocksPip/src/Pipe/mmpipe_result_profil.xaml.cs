@@ -6,7 +6,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
     using System.Windows.Controls;
     using System.Globalization;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.Controls;
     using BelneLia.LanroVex.MMControls;
     
     [global::System.Runtime.InteropServices.ProgIdAttribute("MMPipe.MMPipe_Result_Profil")]

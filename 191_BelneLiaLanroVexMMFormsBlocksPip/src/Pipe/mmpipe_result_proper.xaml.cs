@@ -3,7 +3,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
     using System.Windows;
     using System.Windows.Controls;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.Controls;
     using BelneLia.LanroVex.MMControls;
 
     
@@ -18,7 +17,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 		public static readonly CxvPropertyDeclaration PROPoutp_Property = CxvPropertyDeclaration.Register(
 			name: "PROPoutp",
 			ownerType: typeof(MMPipe_Result_Proper_ViewModel),
-			baseProperty: new CxvVariableProperty
+			metadata: new CxvVariableProperty
 			{
             DataPath = "@main.Output.Prop Data.PROPS",
 			});
@@ -30,7 +29,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 		public static readonly CxvPropertyDeclaration MMScrollArea1_GridData_Property = CxvPropertyDeclaration.Register(
 			name: "MMScrollArea1_GridData",
 			ownerType: typeof(MMPipe_Result_Proper_ViewModel),
-			baseProperty: new CxvVectorProperty
+			metadata: new CxvVectorProperty
 			{
 				IndexBasis = new BelneLia.CydaRa.CxsViewModel.CxvChildCountIndexBasis
 				{
@@ -44,7 +43,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 		public static CxvPropertyDeclaration GridData_Column_Property = CxvPropertyDeclaration.Register(
 			name: "GridData_Column",
 			ownerType: typeof(MMPipe_Result_Proper_ViewModel),
-			baseProperty: new CxvVectorProperty
+			metadata: new CxvVectorProperty
 			{
 				IndexBasis = new BelneLia.CydaRa.CxsViewModel.CxvChildCountIndexBasis
 				{
@@ -63,7 +62,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 		public static CxvPropertyDeclaration GridData_Row_Property = CxvPropertyDeclaration.Register(
 			name: "GridData_Row",
 			ownerType: typeof(MMPipe_Result_Proper_ViewModel),
-			baseProperty: new CxvVectorProperty
+			metadata: new CxvVectorProperty
 			{
 				IndexBasis = new BelneLia.CydaRa.CxsViewModel.CxvSecondLevelChildCountIndexBasis
 				{
@@ -97,7 +96,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 			public static readonly CxvPropertyDeclaration inner_Property = CxvPropertyDeclaration.Register(
 				name: "inner",
 				ownerType: typeof(MMScrollArea1_GridData_ItemTemplate),
-				baseProperty: new CxvVectorProperty
+				metadata: new CxvVectorProperty
 				{
 					IndexBasis = new BelneLia.CydaRa.CxsViewModel.CxvChildCountIndexBasis
 					{
@@ -115,7 +114,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 			public static readonly CxvPropertyDeclaration MMTextBox3_var1_Property = CxvPropertyDeclaration.Register(
 				name: "MMTextBox3_var1",
 				ownerType: typeof(MMScrollArea1_GridData_ItemTemplate_inner_ItemTemplate),
-				baseProperty: new CxvVariableProperty
+				metadata: new CxvVariableProperty
 				{
 					DataPath = "@PROPoutp.@y.@z",
 				});
@@ -129,7 +128,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 			public static CxvPropertyDeclaration z_Property = CxvPropertyDeclaration.Register(
 				name: "z",
 				ownerType: typeof(GridData_Column_VM),
-				baseProperty: new CxvParameterProperty
+				metadata: new CxvParameterProperty
 				{
 					IsLocal = true,
 				});
@@ -138,7 +137,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 			public static CxvPropertyDeclaration indexLabel_Property = CxvPropertyDeclaration.Register(
 				name: "indexLabel",
 				ownerType: typeof(GridData_Column_VM),
-				baseProperty: new CxvVariableProperty
+				metadata: new CxvVariableProperty
 				{
 					DataPath = "@main.Output.Prop Data.PROPS.@z",
 					ExposeAs = CxvVariableTypeCode.Dimension1Value,
@@ -148,7 +147,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 			public static CxvPropertyDeclaration Uom_Property = CxvPropertyDeclaration.Register(
 				name: "Uom",
 				ownerType: typeof(GridData_Column_VM),
-				baseProperty: new CxvVariableProperty
+				metadata: new CxvVariableProperty
 				{
 					DataPath = "@main.Output.Prop Data.PROPS.@z.1",
 				});
@@ -165,7 +164,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 			public static CxvPropertyDeclaration y_Property = CxvPropertyDeclaration.Register(
 				name: "y",
 				ownerType: typeof(GridData_Row_VM),
-				baseProperty: new CxvParameterProperty
+				metadata: new CxvParameterProperty
 				{
 					IsLocal = true,
 				});
@@ -174,7 +173,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 			public static CxvPropertyDeclaration indexLabel_Property = CxvPropertyDeclaration.Register(
 				name: "indexLabel",
 				ownerType: typeof(GridData_Row_VM),
-				baseProperty: new CxvParameterProperty
+				metadata: new CxvParameterProperty
 				{
 					Parameter = "y",
 					IsReadOnly = true,
@@ -184,7 +183,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 			public static CxvPropertyDeclaration GridData_Inner_Property = CxvPropertyDeclaration.Register(
 				name: "GridData_Inner",
 				ownerType: typeof(GridData_Row_VM),
-				baseProperty: new CxvVectorProperty
+				metadata: new CxvVectorProperty
 				{
 					IndexBasis = new BelneLia.CydaRa.CxsViewModel.CxvChildCountIndexBasis
 					{
@@ -202,7 +201,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 				public static CxvPropertyDeclaration x_Propertx = CxvPropertyDeclaration.Register(
 					name: "x",
 					ownerType: typeof(GridData_Inner_VM),
-					baseProperty: new CxvParameterProperty
+					metadata: new CxvParameterProperty
 					{
 						IsLocal = true,
 					});
@@ -211,7 +210,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 				public static CxvPropertyDeclaration CellValue_Property = CxvPropertyDeclaration.Register(
 					name: "CellValue",
 					ownerType: typeof(GridData_Inner_VM),
-					baseProperty : new CxvVariableProperty 
+					metadata : new CxvVariableProperty 
 					{
 						DataPath = "@main.Output.Prop Data.PROPS.@x.@y" 
 					});

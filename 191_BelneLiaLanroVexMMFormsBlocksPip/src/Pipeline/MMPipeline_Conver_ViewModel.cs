@@ -1,7 +1,7 @@
 namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipeline
 {
-    using BelneLia.BravilioCxs.CxsViewModel;
-    using BelneLia.BravilioCxs.CxsViewModel.Converters;
+    using BelneLia.CydaRa.CxsViewModel;
+    using BelneLia.CydaRa.CxsViewModel.Converters;
 
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.Localization;

@@ -3,16 +3,7 @@ using System.Windows.Threading;
 using Microsoft.Win32;
 using System.Resources;
 using System.Runtime.ExceptionServices;
-using BelneLia.CxsViewModel;
-using BelneLia.CxsViewModel.Core;
-using BelneLia.CxsViewModel.Constructs;
-using BelneLia.CxsViewModel.Controls;
-using BelneLia.CxsViewModel.Controls.Commands;
-using BelneLia.CxsViewModel.Controls.Commands.Mouse;
-using BelneLia.CxsViewModel.Patterns;
-using BelneLia.CxsViewModel.Presentation;
-using BelneLia.CxsViewModel.Services;
-using BelneLia.CxsViewModel.Extensions;
+using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 
 

@@ -1,6 +1,6 @@
 namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipeline
 {
-    using AspenCxs.CxsViewModel;
+    using CydaRa.CxsViewModel;
     using MMControls;
     /// <summary>
     /// Class that contains ViewModel properties for MMPipeline_Setup_Convey.xaml.cs

@@ -1,8 +1,6 @@
 using System;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.Interfaces;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMControls.Utility;
 using System.Windows.Markup;
 using System.ComponentModel;
 using System.Windows.Controls;

@@ -10,7 +10,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Valve
     using BelneLia.LanroVex.Localization;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.LanroVex.MMControls;
-    using BelneLia.LanroVex.MMControls.Interfaces;
     
     /// <summary>
     /// View model for the dynamic tab page. It exposes a single tab item property.

@@ -5,8 +5,6 @@ using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.Localization.Properties;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.Interfaces;
-using BelneLia.LanroVex.MMControls.Utility;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Valve
 {

@@ -1,7 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.Interfaces;
-using BelneLia.LanroVex.MMControls.Utility;
 using System;
 using System.Windows.Controls;
 using System.Windows.Markup;

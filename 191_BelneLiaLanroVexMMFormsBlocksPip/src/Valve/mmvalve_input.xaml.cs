@@ -4,7 +4,6 @@ using System.Windows.Automation;
 using System.Windows.Controls;
 using System.Windows.Markup;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.Interfaces;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Valve
 {

@@ -11,5 +11,8 @@ namespace BelneLia.LanroVex.Happ
         [IndexerName("Name")]
         [DispId(1610743810)]
         string this[[In, Optional, MarshalAs(UnmanagedType.Struct)] object force] { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        // Writes the node to a file; an empty name lets the engine ask for one.
+        void Export([In, MarshalAs(UnmanagedType.BStr)] string fileName);
     }
 }

@@ -9,6 +9,12 @@ namespace BelneLia.LanroVex.MMControls.Ads.ViewModelProperties
     {
         public string DataPath { get; set; }
 
+        /// <summary>The unit row of the variable, where the element does not carry one.</summary>
+        public int? UnitRow { get; set; }
+
+        /// <summary>The path, relative to the view model, of the units the value is shown in.</summary>
+        public string SelectedUnitPropertyPath { get; set; }
+
         protected override object InternalGetPropertyValue(ICxvViewDataContainer dataContainer, CxvPropertyWatch dependencies)
         {
             return new AdsVariableData(DataPath, dataContainer.AdbGetElement(DataPath));

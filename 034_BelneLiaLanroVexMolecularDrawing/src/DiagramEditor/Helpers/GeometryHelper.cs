@@ -968,7 +968,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor.Helpers
         /// </summary>
         /// <param name="value">The element value.</param>
         /// <returns>True if the two values are within the ten to the minus ten; otherwise, false.</returns>
-        public static bool IsRoughlyZero(double value)
+        public static bool IsRoughlyZero(this double value)
         {
             if (double.IsNaN(value))
             {
@@ -983,7 +983,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor.Helpers
         /// </summary>
         /// <param name="value">The element value.</param>
         /// <returns>True if the two values are within the ten to the minus ten; otherwise, false.</returns>
-        public static bool IsRoughlyZero(Vector value)
+        public static bool IsRoughlyZero(this Vector value)
         {
             return IsRoughlyZero(value.X) && IsRoughlyZero(value.Y);
         }

@@ -1,6 +1,6 @@
 namespace BelneLia.LanroVex.UnmanagedWrapper
 {
-    public class HelperFuncs
+    public partial class HelperFuncs
     {
 		public static int mMeoryValue;
 

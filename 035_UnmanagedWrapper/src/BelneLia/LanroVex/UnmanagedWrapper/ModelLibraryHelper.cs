@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using static Module1;
 
 namespace BelneLia.LanroVex.UnmanagedWrapper;
 

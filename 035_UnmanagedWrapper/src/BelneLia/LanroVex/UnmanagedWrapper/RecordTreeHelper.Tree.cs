@@ -24,6 +24,24 @@ public partial class RecordTreeHelper
         return m_pRecTree != 0L;
     }
 
+    /// <summary>
+    /// The record tree of all record types (0) under a model object.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public bool InitializeMMRecTree(BelneLia.LanroVex.Aosapfs.IAModel model)
+    {
+        IntPtr pModel = model == null ? IntPtr.Zero : Marshal.GetIUnknownForObject(model);
+        try
+        {
+            return InitializeMMRecTree(pModel, 0);
+        }
+        finally
+        {
+            if (pModel != IntPtr.Zero)
+                Marshal.Release(pModel);
+        }
+    }
+
     public IList<RecordNode> BuildRecordTreeNodes()
     {
         return MMRecTreeNodes(m_pRecTree);

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace BelneLia.LanroVex.UnmanagedWrapper
 {
-    public class SORRes : System.IDisposable
+    public partial class SORRes : System.IDisposable
     {
         public SORRes()
         {
