@@ -32,7 +32,7 @@ namespace BelneLia.CydaRa
         /// </summary>
         /// <param name="requests">An array of <see cref="CxsBatchRequest"/> objects.</param>
         /// <seealso cref="AddRequest"/>
-        public CxsBatchRequestData(CxsBatchRequest[] requests)
+        public CxsBatchRequestData(params CxsBatchRequest[] requests)
         {
             _CommonBasePath = string.Empty;
             _Requests = new List<CxsBatchRequest>();

@@ -14,14 +14,15 @@ namespace BelneLia.CydaRa.CxsViewModel
         // The option's description is shown instead of its value.
         Description,
         // Names the user-model view models use.
-        LowerCase = Lowercase,
-        AsEntered = None,
         TitleCase,
         UppercaseFirstWord,
         Compact,
         ColumnHeader,
         Name,
         Case00023_DisplayedForHelp,
+        // (aliases after the new members, so those take their own values)
+        LowerCase = Lowercase,
+        AsEntered = None,
         // Names the pipe and valve view models use.
         UpperCase = Uppercase,
         DISPLAYED_ASIS = None,
@@ -39,6 +40,21 @@ namespace BelneLia.CydaRa.CxsViewModel
         // Names the results summary view models use.
         AsIs = None,
         // Names the batch operation view models use.
-        First = UppercaseFirstWord
+        First = UppercaseFirstWord,
+        // Names the convergence view models use.
+        UpperFirst = UppercaseFirstWord,
+        Natural = None,
+        Known = None,
+        Optional = None,
+        Result = None,
+        TrimmedVariable = None,
+        // Names the batch separation view models use.
+        Display = None,
+        Template = None,
+        Sorted = None,
+        Case2 = None,
+        // Names the pump and compressor view models use.
+        Source = None,
+        CurrentBlock = None
     }
 }

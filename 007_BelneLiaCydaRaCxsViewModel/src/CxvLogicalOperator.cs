@@ -17,6 +17,10 @@ namespace BelneLia.CydaRa.CxsViewModel
         Or,
         CanInvokeAction,
         IdExists,
+        // Exactly an odd number of the sub-conditions hold (for two: one but not both).
+        Xor,
+        // The value's text contains the test value's text.
+        Contains,
         Equals = Equal,
         // Names the user-model view models use.
         NotEqualTo = NotEqual,
@@ -44,6 +48,25 @@ namespace BelneLia.CydaRa.CxsViewModel
         CanPerformNodeAction = CanInvokeAction,
         // Names the batch operation view models use.
         OrEqual = Equal,
-        Neq = NotEqual
+        Neq = NotEqual,
+        // Names the batch separation view models use.
+        EqualNumeric = Equal,
+        StringEqual = Equal,
+        AndCondition = And,
+        AND = And,
+        OrCondition = Or,
+        Greater = GreaterThan,
+        GT = GreaterThan,
+        IsNotEmpty = IsNotNull,
+        InList = IsValidOption,
+        // Names the pump and compressor view models use.
+        NotInList = IsNotValidOption,
+        IsFilled = IsNotNull,
+        DoesNotExist = IsNull,
+        LogicalAnd = And,
+        GreaterEqual = GreaterThan,
+        ChildrenCountGreaterThan = GreaterThan,
+        // Name the batch separation object manager uses.
+        CONTAINSTEXT = Contains
     }
 }

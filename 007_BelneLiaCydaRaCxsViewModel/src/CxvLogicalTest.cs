@@ -11,7 +11,7 @@ namespace BelneLia.CydaRa.CxsViewModel
     /// operator
     /// </summary>
     [ContentProperty("SubConditions")]
-    public class CxvLogicalTest
+    public partial class CxvLogicalTest
     {
         #region Attributes
         /// <summary>
@@ -274,6 +274,9 @@ namespace BelneLia.CydaRa.CxsViewModel
                     }
                     
                     return false;
+
+                case CxvLogicalOperator.Contains:
+                    return testValue != null && Value != null && testValue.ToString().Contains(Value.ToString());
 
                 case CxvLogicalOperator.IdExists:
                     if (testValue == null)

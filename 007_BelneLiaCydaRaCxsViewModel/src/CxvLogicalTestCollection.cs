@@ -27,6 +27,7 @@ namespace BelneLia.CydaRa.CxsViewModel
             // Null stays the result when no test produces a definite answer, including for an
             // empty collection.
             bool? result = null;
+            int trueCount = 0;
 
             // Pull out any data paths in the logical test so we can get all the bindings straight in one
             // call since binds are the most expensive thing we have to do
@@ -119,6 +120,7 @@ namespace BelneLia.CydaRa.CxsViewModel
                             if (testResult.Value)
                             {
                                 result = true;
+                                trueCount++;
                                 
                                 // Don't continue processing after TRUE under an OR operation
                                 if (unionOperator == CxvLogicalOperator.Or)
@@ -144,6 +146,8 @@ namespace BelneLia.CydaRa.CxsViewModel
                 }
             }
 
+            if (unionOperator == CxvLogicalOperator.Xor && result.HasValue)
+                result = trueCount % 2 == 1;
             return result;
         }
 

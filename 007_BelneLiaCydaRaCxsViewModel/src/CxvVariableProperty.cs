@@ -9,7 +9,7 @@ namespace BelneLia.CydaRa.CxsViewModel
 	/// <summary>
 	/// A view-model property that represents a serializable variable.
 	/// </summary>
-	public class CxvVariableProperty : CxvStatePropertyBase
+	public partial class CxvVariableProperty : CxvStatePropertyBase
 	{
 		/// <summary>
 		/// The list is created once and exposed read-only, so markup can only add paths to it, not

@@ -1054,7 +1054,7 @@ namespace BelneLia.CydaRa.CxsViewModel
 		/// </remarks>
 		/// <param name="path"></param>
 		/// <param name="value"></param>
-		public void ResolveUpdateViewPropertyPath(string path, object value)
+		public void ResolveUpdateViewPropertyPath(string path, object value = null)
 			{
 			if (string.IsNullOrEmpty(path)) return;
 

@@ -10,5 +10,6 @@ namespace BelneLia.LanroVex.MMControls
         MainWindowClosing,
         CurrentDocumentClosing,
         EnvironmentSwitching,
+        UserClosingView = UserManuallyClosing,
     }
 }

@@ -7,7 +7,7 @@ namespace BelneLia.LanroVex.MMControls
     /// <summary>
     /// Print pages of a form's scroll area: the grid under the scroll area pages itself.
     /// </summary>
-    public static class GenericScrollAreaPrinter
+    public static partial class GenericScrollAreaPrinter
     {
         /// <summary>
         /// Generates the print pages of the scroll area's grid for the form, repeating the frozen

@@ -16,7 +16,6 @@ using BelneLia.CydaRa;
 using Microsoft.Practices.Unity;
 
 using SmartIconContainer;
-using BelneLia.CydaRa.Utilities;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
 {

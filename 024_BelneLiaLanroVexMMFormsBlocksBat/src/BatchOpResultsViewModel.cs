@@ -11,8 +11,6 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using System.Linq;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.WpfControls.Engineering.SplitterGridView;
-using BelneLia.WpfControls.Engineering.Utils;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
 {

@@ -12,7 +12,6 @@ using System.Windows;
 using Microsoft.Practices.Composite.Presentation.Events;
 using BelneLia.LanroVex.UnmanagedWrapper;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
-using BelneLia.CydaRa.Utilities;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
 {

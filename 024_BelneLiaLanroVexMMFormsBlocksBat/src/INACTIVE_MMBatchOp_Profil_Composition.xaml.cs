@@ -3,8 +3,6 @@ using System.Windows.Controls;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMBlocks;
-using BelneLia.LanroVex.Forms;
 using BelneLia.LanroVex.MMForms.Blocks.BatchOp;
 using BelneLia.LanroVex.Localization;
 using BelneLia.WpfControls.Engineering;

@@ -9,7 +9,6 @@ using System.Windows;
 using System.Windows.Data;
 using BelneLia.Adb.AdsAccessor;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMControls.ViewModel;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
 {

@@ -626,7 +626,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
                     {
                         // Coils Mode of ViewModel is only visible if Heating and Cooling 
                         // checkboxes are both checked
-                        var coilsMode = AdbGetElement("@main.SharedData.CoilsMode", AdbTopProvider);
+                        var coilsMode = this.AdbGetElement("@main.SharedData.CoilsMode", AdbTopProvider);
                         // If the shared CoilsMode element or its value is missing, the code falls
                         // through to 0.0 and the cooling grid shows.
                         if (coilsMode != null && coilsMode.value != null)

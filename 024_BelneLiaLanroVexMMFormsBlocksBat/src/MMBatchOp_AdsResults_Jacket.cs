@@ -8,7 +8,6 @@ using BelneLia.WpfControls.Engineering;
 using BelneLia.Adb.AdsAccessor;
 using BelneLia.LanroVex.MMControls.Ads;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.Ads.ViewModels;
 using BelneLia.LanroVex.Infrastructure.Events;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;

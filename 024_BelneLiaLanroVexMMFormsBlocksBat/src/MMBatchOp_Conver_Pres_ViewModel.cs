@@ -1,6 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsViewModel.Tool;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
 {

@@ -106,7 +106,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
         /// through ValueToBoolean to draw the jacket.
         /// </summary>
         public static readonly CxvPropertyDeclaration chkJacketHeating_var_Property = CxvPropertyDeclaration.Register(
-            defaultPropertyDeclaration: new CxvBooleanProperty
+            metadata: new CxvBooleanProperty
             {
                 DataPath = "@main.Input.JKHETMODE",
                 TrueValue = "1",
@@ -121,7 +121,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
         }
 
         public static readonly CxvPropertyDeclaration chkJacketCooling_var_Property = CxvPropertyDeclaration.Register(
-            defaultPropertyDeclaration: new CxvBooleanProperty
+            metadata: new CxvBooleanProperty
             {
                 DataPath = "@main.Input.JKCOLMODE",
                 TrueValue = "1",
@@ -136,7 +136,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
         }
 
         public static readonly CxvPropertyDeclaration chkJacketCvrBtm_var_Property = CxvPropertyDeclaration.Register(
-            defaultPropertyDeclaration: new CxvBooleanProperty
+            metadata: new CxvBooleanProperty
             {
                 DataPath = "@main.Input.JKCOVERHD",
                 TrueValue = "1",
@@ -213,7 +213,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
         #region Coil used variables
 
         public static readonly CxvPropertyDeclaration chkCoilsHeating_var_Property = CxvPropertyDeclaration.Register(
-            defaultPropertyDeclaration: new CxvBooleanProperty
+            metadata: new CxvBooleanProperty
             {
                 DataPath = "@main.Input.COIHETMODE",
                 TrueValue = "1",
@@ -228,7 +228,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
         }
 
         public static readonly CxvPropertyDeclaration chkCoilsCooling_var_Property = CxvPropertyDeclaration.Register(
-            defaultPropertyDeclaration: new CxvBooleanProperty
+            metadata: new CxvBooleanProperty
             {
                 DataPath = "@main.Input.COICOLMODE",
                 TrueValue = "1",
@@ -312,7 +312,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
         #region Heat exchanger used variables
 
         public static readonly CxvPropertyDeclaration chkExtExchHeating_var_Property = CxvPropertyDeclaration.Register(
-            defaultPropertyDeclaration: new CxvBooleanProperty
+            metadata: new CxvBooleanProperty
             {
                 DataPath = "@main.Input.EXTHXHEATING",
                 TrueValue = "1",
@@ -327,7 +327,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
         }
 
         public static readonly CxvPropertyDeclaration chkExtExchCooling_var_Property = CxvPropertyDeclaration.Register(
-            defaultPropertyDeclaration: new CxvBooleanProperty
+            metadata: new CxvBooleanProperty
             {
                 DataPath = "@main.Input.EXTHXCOOLING",
                 TrueValue = "1",
@@ -412,7 +412,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
         #region Heat transfer constraint
 
         public static readonly CxvPropertyDeclaration chkModelLoss_var_Property = CxvPropertyDeclaration.Register(
-            defaultPropertyDeclaration: new CxvBooleanProperty
+            metadata: new CxvBooleanProperty
             {
                 DataPath = "@main.Input.OPTENVLOSS",
                 TrueValue = "1",
@@ -427,7 +427,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
         }
 
         public static readonly CxvPropertyDeclaration chkModelCapacity_var_Property = CxvPropertyDeclaration.Register(
-            defaultPropertyDeclaration: new CxvBooleanProperty
+            metadata: new CxvBooleanProperty
             {
                 DataPath = "@main.Input.OPTHEATCP",
                 TrueValue = "1",

@@ -1,8 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
-using BelneLia.CydaRa.WpfControl;
-using BelneLia.CydaRa.WpfControl.Data;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp

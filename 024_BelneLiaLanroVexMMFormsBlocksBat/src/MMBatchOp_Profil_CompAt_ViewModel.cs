@@ -1,5 +1,4 @@
 using System;
-using BelneLia.CydaRa.WpfControl;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using System.Windows;

@@ -1,6 +1,4 @@
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.ViewModels;
-using BelneLia.LanroVex.Shared.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp

@@ -1,7 +1,6 @@
 using System.Windows;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.LanroVex.Forms.ViewModel;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;
 

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.BuiltIn;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp

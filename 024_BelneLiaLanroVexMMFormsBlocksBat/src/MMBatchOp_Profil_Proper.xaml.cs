@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.BuiltIn;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp

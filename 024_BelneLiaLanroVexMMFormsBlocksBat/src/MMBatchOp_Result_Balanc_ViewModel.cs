@@ -1,6 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.InfrastructureServices;
 using BelneLia.LanroVex.Localization;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp

@@ -1,6 +1,3 @@
-using BelneLia.CydaRa.CxsDescriptors;
-using BelneLia.CydaRa.CxsDomain;
-using BelneLia.CydaRa.CxsFramework;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsControl;
 using BelneLia.WpfControls.Engineering;
 using System.Runtime.InteropServices;
 using BelneLia.LanroVex.MMControls;

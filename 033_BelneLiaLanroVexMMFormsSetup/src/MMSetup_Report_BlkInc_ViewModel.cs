@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsControl;
 using BelneLia.WpfControls.Engineering;
 using BelneLia.LanroVex.MMControls;
 

@@ -6,7 +6,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
 	/// <summary>
 	/// Declares no bindings, so this page's controls take nothing from the view model.
 	/// </summary>
-	public class MMSetup_Report_Block_ViewModel: MMTabPageViewModel
+	public partial class MMSetup_Report_Block_ViewModel: MMTabPageViewModel
 	{
 	}
 }

@@ -4,7 +4,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.ComponentModel;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsControl;
 using BelneLia.WpfControls.Engineering;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
@@ -18,7 +17,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
 	/// View model for the block report sections page: input, results, balances, sorting and page
 	/// breaks, plus buttons that open the include and exclude pickers.
 	/// </summary>
-	public class MMSetup_Report_Block_ViewModel : MMTabPageViewModel
+	public partial class MMSetup_Report_Block_ViewModel : MMTabPageViewModel
 	{
 		
 		#region Constructor

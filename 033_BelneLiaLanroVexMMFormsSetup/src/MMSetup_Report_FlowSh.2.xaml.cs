@@ -5,7 +5,6 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.Engineering;
 using BelneLia.Engineering.GridControls;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 
 namespace BelneLia.LanroVex.MMForms.Setup
 {

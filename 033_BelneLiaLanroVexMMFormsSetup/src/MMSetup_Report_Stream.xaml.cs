@@ -1,8 +1,6 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.MMObject;
-using BelneLia.LanroVex.MMControls.MMVariable;
 using BelneLia.Engineering.GridControls;
 using Infragistics.Windows.Editors;
 using Microsoft.Practices.Composite.Modularity;

@@ -6,7 +6,6 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using Microsoft.Practices.Unity;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMForms;
 
 namespace BelneLia.LanroVex.MMForms.Setup
 {

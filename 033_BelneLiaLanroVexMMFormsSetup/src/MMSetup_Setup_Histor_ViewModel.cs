@@ -1,5 +1,4 @@
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsTools;
 using BelneLia.CydaRa.CxsViewModel;
 using System.Windows.Input;
 

@@ -2,13 +2,9 @@ using System.Runtime.InteropServices;
 using System.Windows.Controls;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.Engineering.GridControls;
-using BelneLia.Visualisation.Controls.Wpf;
-using Infragistics.Controls.Editors;
-using Infragistics.Controls.Grids;
 using System.Windows;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMControls.DataContext;
 using BelneLia.WpfControls.Engineering;
 
 namespace BelneLia.LanroVex.MMForms.Setup

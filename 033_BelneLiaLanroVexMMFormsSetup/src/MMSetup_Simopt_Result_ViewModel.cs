@@ -1,12 +1,8 @@
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMControls.DataContext;
-using BelneLia.CydaRa.CxsData.CxsContext;
+using BelneLia.LanroVex.MMControls;
 using BelneLia.Engineering.GridControls;
 using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsData;
 using System.Windows;
-using Infragistics.Controls.Editors;
-using Infragistics.Controls.Grids;
 using System.ComponentModel;
 using System.Windows.Controls;
 using BelneLia.Engineering;

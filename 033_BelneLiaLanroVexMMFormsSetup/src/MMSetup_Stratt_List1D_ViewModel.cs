@@ -526,7 +526,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
                 // answer.
                 string actionText = "CanPaste:" + sourceType;
                 var result = ResolvedCxsProvider.BatchGet(locationInfo, "action_status", actionText);
-                ActionStatusDetails detailsStruct = CxsConverter.ValueToActionStatusDetails(result);
+                CxsActionStatusDetails detailsStruct = CxsConverter.ValueToActionStatusDetails(result);
                 return detailsStruct.CanInvoke;
               }
               catch (Exception)
@@ -719,7 +719,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
       /// </summary>
       public string GetId()  // Not a property thank god!
       {
-        return CxsConverter.ValueToString(ResolveViewPropertyPath("txtName_var1.Value"));
+        return CxsConverter.ValueToString(ResolveViewPropertyPath("txtName_var1.Value", null));
       }
       #region PropertyGrid_grdChild_GridData_Item_txtName_var1
       public object txtName_var1

@@ -1,4 +1,5 @@
 using System;
+using BelneLia.CydaRa;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using System.Diagnostics.CodeAnalysis;

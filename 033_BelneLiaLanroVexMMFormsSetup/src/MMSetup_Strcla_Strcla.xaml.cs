@@ -5,8 +5,6 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMResources;
-using BelneLia.LanroVex.LocalizationFormats;
 
 namespace BelneLia.LanroVex.MMForms.Setup
 {

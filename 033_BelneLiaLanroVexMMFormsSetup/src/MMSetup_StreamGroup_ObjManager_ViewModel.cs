@@ -8,10 +8,9 @@ using System.Runtime.CompilerServices;
 using System.Security.Principal;
 using System.Windows;
 using System.Windows.Input;
-using BelneLia.BravilioCxs;
-using BelneLia.BravilioCxs.CxsProviders;
-using BelneLia.BravilioCxs.CxsViewModel;
-using BelneLia.BravilioCxs.CxsViewModel.ViewData;
+using BelneLia.CydaRa;
+using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex;
 using BelneLia.LanroVex.Happ;
 using BelneLia.LanroVex.Localization;
@@ -133,7 +132,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
 			IndexBasis = new CxvChildCountIndexBasis
 			{
 				DataPath = "@main",
-				UseChildId = new bool?(true),
+				UseChildId = true,
 				ProxyRow = new bool?(false),
 				Name = "y"
 			}
@@ -830,17 +829,17 @@ namespace BelneLia.LanroVex.MMForms.Setup
 
             public string GetId()
             {
-                return CxsConverter.ValueToString(ResolveViewPropertyPath("txtName_var1.Value"));
+                return CxsConverter.ValueToString(ResolveViewPropertyPath("txtName_var1.Value", null));
             }
 
             public string GetDescription()
             {
-                return CxsConverter.ValueToString(ResolveViewPropertyPath("txtDescription_var1.Value"));
+                return CxsConverter.ValueToString(ResolveViewPropertyPath("txtDescription_var1.Value", null));
             }
 
             public string GetFormat()
             {
-                return CxsConverter.ValueToString(ResolveViewPropertyPath("format_var.Value"));
+                return CxsConverter.ValueToString(ResolveViewPropertyPath("format_var.Value", null));
             }
             public object txtName_var1
             {
@@ -882,7 +881,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
                 get
                 {
                     _allTemplateNames.Clear();
-                    string[] strTemplateNames = GetStreamSummaryTemplateNames();
+                    string[] strTemplateNames = GetStreamSummaryTemplateNames().ToArray();
                     foreach (var tm in strTemplateNames)
                         _allTemplateNames.Add(tm);
 

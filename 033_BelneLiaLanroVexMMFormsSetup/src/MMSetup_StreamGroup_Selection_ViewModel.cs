@@ -9,6 +9,7 @@ using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
+using CompositeEvents = BelneLia.LanroVex.MMControls.CompositeEvents;
 using BelneLia.LanroVex.Localization;
 using Microsoft.Practices.Unity;
 
@@ -538,7 +539,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
                 _templateWatch = new CxvPropertyWatch();
             }
             string templName = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.SGTEMPLATE", "value",
-                watcher: _templateWatch));
+                null, _templateWatch));
             // A stored template name that is not in the current list falls back to the default
             // entry.
             if (_allTemplateNames.Contains(templName))
@@ -603,7 +604,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
                 // A change to the global unit set recomputes the conditional list, because the
                 // condition values depend on the units.
                 _globalUnitSetWatch = new CxvPropertyWatch();
-                ExpandDataPathAndGet("Top.appModelV8.Setup.Global.Input.INSET", "value", watcher: _globalUnitSetWatch);
+                ExpandDataPathAndGet("Top.appModelV8.Setup.Global.Input.INSET", "value", null, _globalUnitSetWatch);
                 _globalUnitSetWatch.PropertyDependencyChanged += _globalUnitSetWatch_ValuesChanged;
             }
             else
@@ -828,9 +829,9 @@ namespace BelneLia.LanroVex.MMForms.Setup
                 if (lineWeight != null)
                     _lineWeight = (double)lineWeight;
 
-                int? lineStyle = CxsConverter.ValueToInt32(((ICxvViewDataContainer)this).ResolveViewPropertyPath("format_var.LineStyle"));
-                if (lineStyle != null)
-                    _lineStyle = (int)lineStyle;
+                int? style = CxsConverter.ValueToInt32(((ICxvViewDataContainer)this).ResolveViewPropertyPath("format_var.LineStyle"));
+                if (style != null)
+                    _lineStyle = (int)style;
 
                 LineColor = (Color)((ICxvViewDataContainer)this).ResolveViewPropertyPath("format_var.LineColor");
             }
@@ -1189,7 +1190,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
                         }
 
                         builder.AppendFormat("Flowsheet.Section");
-                        ExpandDataPathAndGet(builder.ToString(), "child_ids", watcher: _sectionsWatch);
+                        ExpandDataPathAndGet(builder.ToString(), "child_ids", null, _sectionsWatch);
                     }
                 }
             }

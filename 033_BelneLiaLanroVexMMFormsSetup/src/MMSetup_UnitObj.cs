@@ -427,7 +427,7 @@ namespace BelneLia.LanroVex.MMForms.Setup {
 							string type = new StreamReader(typeMemoryStream).ReadToEnd();
 							string parent = this.ExpandDataPath("@main");
 							try {
-								ActionStatusDetails details = CxsConverter.ValueToActionStatusDetails(
+								CxsActionStatusDetails details = CxsConverter.ValueToActionStatusDetails(
 									ResolvedCxsProvider.BatchGet(parent, "action_status", "CanPaste:" + type)
 								);
 								// The clipboard stream is read from its current position, and it

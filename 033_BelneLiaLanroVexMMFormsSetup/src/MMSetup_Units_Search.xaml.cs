@@ -12,16 +12,9 @@ using System.Windows.Media.Animation;
 using System.Windows.Media.Effects;
 using BelneLia;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms;
-using BelneLia.Visualization;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.Controls.Engineering.GridControls;
 using Infragistics;
-using Infragistics.Controls;
-using Infragistics.Controls.Grids;
 using System.Collections.Generic;   // for List
-using System.Windows.Controls.DataVisualization;
-using System.Windows.Controls.DataVisualization.Charting;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.Localization;
@@ -228,11 +221,11 @@ namespace BelneLia.LanroVex.MMForms.Setup
 					    // Pushes the label into the "itemlabel" parameter that
 					    // MMLBUText1_unitlabel reads. For row 0 this is VarLabel[0], the
 					    // acceleration label.
-					    ResolveUpdateParameter("itemlabel", VarLabel[_index.Value], updateSource: true);
+					    ResolveUpdateParameter("itemlabel", VarLabel[_index.Value]);
 					    // Sets "itemtype" to the type key, for example "ACCELERATION" at row 0.
 					    // MMLBUText1_unitname then resolves @main.Unit-Types.ACCELERATION to show
 					    // the unit currently chosen for that type.
-					    ResolveUpdateParameter("itemtype", varnames[_index.Value], updateSource: true);
+					    ResolveUpdateParameter("itemtype", varnames[_index.Value]);
 					}
 				}
 			}
@@ -243,7 +236,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
 			/// </summary>
 			public string GetId()
 			{
-			    return BelneLia.CydaRa.CxsConverter.ValueToString(ResolveViewPropertyPath("MMLBUText1_unitlabel.Value"));
+			    return BelneLia.CydaRa.CxsConverter.ValueToString(ResolveViewPropertyPath("MMLBUText1_unitlabel.Value", null));
 			}
 				
 

@@ -69,6 +69,7 @@ namespace BelneLia.WpfControls.Engineering
         String = None,
         Utf16 = None,
         Float = Double,
-        ValidASCII = AsciiChar
+        ValidASCII = AsciiChar,
+        InputWithNumericMask = Double
     }
 }

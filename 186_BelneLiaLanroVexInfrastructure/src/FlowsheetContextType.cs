@@ -9,6 +9,10 @@ namespace BelneLia.LanroVex.Infrastructure
         StreamSelected,
         UnitOperationSelected,
         HierarchyBlockSelected,
-        FlowsheetActivatedWithNoSelection
+        FlowsheetActivatedWithNoSelection,
+        Stream = StreamSelected,
+        Block = UnitOperationSelected,
+        Hierarchy = HierarchyBlockSelected,
+        BlockWithSubflowsheetHierarchy = HierarchyBlockSelected
     }
 }

@@ -8,7 +8,8 @@ namespace BelneLia.LanroVex.Infrastructure
         Simulation,
         Dyanmics,
         EnergyAnalysis,
-        PSVPlus
+        PSVPlus,
+        Flowsheet = Simulation
     }
 
     /// <summary>

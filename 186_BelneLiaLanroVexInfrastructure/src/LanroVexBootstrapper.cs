@@ -36,7 +36,14 @@ namespace BelneLia.LanroVex.Infrastructure
                 .AddModule("BelneLia.ColumnAnalysis.UserInterfaces.Module", "BelneLia.ColumnAnalysis.UserInterfaces.Module, BelneLia.ColumnAnalysis.UserInterfaces", "InfrastructureModule")
                 .AddModule("BelneLia.LanroVex.MMForms.ModelAnalysis", "BelneLia.LanroVex.MMForms.ModelAnalysis.ModelAnalysisModule, BelneLia.LanroVex.MMForms.ModelAnalysis", "BelneLia.LanroVex.MMControls")
                 .AddModule("BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve", "BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.PipeValveModule, BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve", "BelneLia.LanroVex.MMControls")
-                .AddModule("BelneLia.LanroVex.MolecularDrawing", "BelneLia.LanroVex.MolecularDrawing.MolecularDrawingModule, BelneLia.LanroVex.MolecularDrawing", "InfrastructureModule");
+                .AddModule("BelneLia.LanroVex.MolecularDrawing", "BelneLia.LanroVex.MolecularDrawing.MolecularDrawingModule, BelneLia.LanroVex.MolecularDrawing", "InfrastructureModule")
+                .AddModule("BelneLia.LanroVex.MMForms.Blocks.User", "BelneLia.LanroVex.MMForms.Blocks.User.UserModule, BelneLia.LanroVex.MMForms.Blocks.User", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Components", "BelneLia.LanroVex.MMForms.Components.ComponentsModule, BelneLia.LanroVex.MMForms.Components", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Results_Summary", "BelneLia.LanroVex.MMForms.Results_Summary.ResultsSummaryModule, BelneLia.LanroVex.MMForms.Results_Summary", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Blocks.BatchOp", "BelneLia.LanroVex.MMForms.Blocks.BatchOp.BatchOpModule, BelneLia.LanroVex.MMForms.Blocks.BatchOp", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.ModelLibrary", "BelneLia.LanroVex.ModelLibrary.ModelLibraryModule, BelneLia.LanroVex.ModelLibrary", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.WpfAzeoAnalysisGUI", "BelneLia.LanroVex.WpfAzeoAnalysisGUI.AzeoAnalysisModule, BelneLia.LanroVex.WpfAzeoAnalysisGUI", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Setup", "BelneLia.LanroVex.MMForms.Setup.SetupModule, BelneLia.LanroVex.MMForms.Setup", "BelneLia.LanroVex.MMControls");
         }
     }
 

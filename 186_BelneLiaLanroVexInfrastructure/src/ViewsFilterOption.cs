@@ -7,6 +7,10 @@ namespace BelneLia.LanroVex.Infrastructure
 	{
 		AllViews,
 		InputViews,
-		OutputViews
+		OutputViews,
+		// Names the EO variable grid uses for the same three filters.
+		All = AllViews,
+		Parameters = InputViews,
+		Variables = OutputViews
 	}
 }

@@ -30,7 +30,12 @@ namespace BelneLia.CydaRa.CxsViewModel.CompositeEvents
 
         public enum CustomAction
         {
-            NewUtility
+            NewUtility,
+            // Actions the batch separation forms ask for.
+            AutoSetData,
+            OpenModalWithCustom,
+            // The compressor cooler forms pick a utility through the thumbnail picker.
+            ShowThumbnailUi
         }
 
         #endregion

@@ -42,6 +42,8 @@ namespace BelneLia.LanroVex.MMControls
         {
             base.OnApplyTemplate();
             InternalGridControl = GetTemplateChild("PART_GridControl") as GridControl;
+            // Columns and rows set up before the template was applied are built now.
+            UpdateDataGrid();
         }
 
         /// <summary>The CXS path of the data in a cell, kept in the cell's tag; null when the cell has none.</summary>

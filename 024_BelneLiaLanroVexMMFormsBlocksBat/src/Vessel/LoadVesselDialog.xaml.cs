@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.Localization;
-using BelneLia.MMControls;
 using Microsoft.Win32;
 using System.Xml;
 using System.Windows.Forms;

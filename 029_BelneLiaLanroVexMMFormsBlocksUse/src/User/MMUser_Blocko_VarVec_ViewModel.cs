@@ -505,11 +505,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User
 
                     // Any type other than BLOCK-VAR, including an empty one, is read from the
                     // vector (PromptVec) fields.
-                    if (CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.FVN_VARTYPE.@y", "value", watch: watch)) != "BLOCK-VAR")
+                    if (CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.FVN_VARTYPE.@y", "value", null, watch)) != "BLOCK-VAR")
                     {
                         for (int i = 0; i <= 5; i++)
                         {
-                            var s = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input." + PromptVec[i] + ".@y", "value", watch: watch));
+                            var s = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input." + PromptVec[i] + ".@y", "value", null, watch));
 
                             if (!string.IsNullOrEmpty(s))
                             {
@@ -523,7 +523,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User
                                     // or REAL-VAR, and EOVARSP is read only in that case.
                                     if (s == "INT-VAR" || s == "REAL-VAR")
                                     {
-                                        var sp = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.EOVARSP.@y", "value", watch: watch));
+                                        var sp = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.EOVARSP.@y", "value", null, watch));
                                         if (!string.IsNullOrEmpty(sp))
                                             spec = "Spec=" + sp + " ";
                                     }
@@ -535,7 +535,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User
                     {
                         for (int i = 0; i <= 5; i++)
                         {
-                            var s = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input." + PromptVariable[i] + ".@y", "value", watch: watch));
+                            var s = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input." + PromptVariable[i] + ".@y", "value", null, watch));
 
                             if (!string.IsNullOrEmpty(s))
                             {
@@ -544,7 +544,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User
                                 {
                                     if (s == "INT-VAR" || s == "REAL-VAR")
                                     {
-                                        var sp = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.EOVARSP.@y", "value", watch: watch));
+                                        var sp = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.EOVARSP.@y", "value", null, watch));
                                         if (!string.IsNullOrEmpty(sp))
                                             spec = "Spec=" + sp + " ";
                                     }

@@ -1,6 +1,4 @@
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.Blocks.User.ViewModel;
-using BelneLia.LanroVex.MMControls.Manager;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.User.User
 {

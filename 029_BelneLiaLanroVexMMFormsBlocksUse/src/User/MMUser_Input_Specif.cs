@@ -4,8 +4,6 @@ using System.Windows.Controls.Primitives;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.WpfControls.Engineering.EngineeringControls;
-using BelneLia.WpfControls.Engineering.EngineeringControls.Dialogs;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.User.User
 {

@@ -1,7 +1,6 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.WpfControls.Engineering.EngineeringControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.User.User
 {

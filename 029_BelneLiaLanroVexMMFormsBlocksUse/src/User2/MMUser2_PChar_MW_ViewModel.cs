@@ -3,7 +3,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User2
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Markup;
-    using BelneLia.CydaRa.CxsCollection;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.LanroVex.MMControls;
     using Microsoft.Practices.Composite.Presentation.Commands;

@@ -40,7 +40,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.ZENVORA
         {
             // Each tab in the XAML names its own page view model, separate from this container's.
             ViewModelType = typeof(TabVelviDex_ViewModel);
-            InitializeComponent();
+            // tabvelvidex.xaml is not built (see the project file), so there is no markup to load.
         }
     }
 }

@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsCore;
 using System.Windows;
 using BelneLia.WpfControls.Engineering;
 using Microsoft.Practices.Unity;

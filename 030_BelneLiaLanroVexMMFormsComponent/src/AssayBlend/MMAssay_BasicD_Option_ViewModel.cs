@@ -1,6 +1,5 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.Localization.Properties.Help;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Components.AssayBlend

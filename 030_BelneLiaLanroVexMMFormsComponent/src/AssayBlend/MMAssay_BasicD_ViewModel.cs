@@ -1,13 +1,10 @@
 namespace BelneLia.LanroVex.MMForms.Components.AssayBlend
 {
 	using System.Data;
-	using AspenDataMgrCtlDotNet;
 	using BelneLia.CydaRa.CxsViewModel;
 	using BelneLia.CydaRa.CxsViewModel.ViewData;
 	using BelneLia.LanroVex.MMControls;
-	using BelneLia.LanroVex.MMControls.ViewData;
 	using BelneLia.WpfControls.Engineering;
-	using BelneLia.WpfControls.Table;
 
 	/// <summary>
 	/// View model for the assay basic data tabs

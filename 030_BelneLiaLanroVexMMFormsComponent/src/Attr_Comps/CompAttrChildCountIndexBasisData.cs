@@ -1,7 +1,5 @@
 using System.Windows.Controls;
 using BelneLia.LanroVex.MMForms;
-using BelneLia.Data.CxModel;
-using BelneLia.Data.DictDB;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;

@@ -3,7 +3,6 @@ namespace BelneLia.LanroVex.MMForms.Components.Attr_Comps
 	using BelneLia.CydaRa.CxsViewModel;
 	using BelneLia.CydaRa.CxsViewModel.ViewData;
 	using BelneLia.LanroVex.MMControls;
-	using BelneLia.LanroVex.MMControls.ViewData;
 
 	/// <summary>
 	/// Create View Model for component attributes

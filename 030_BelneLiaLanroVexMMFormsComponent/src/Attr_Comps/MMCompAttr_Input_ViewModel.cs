@@ -1,10 +1,8 @@
 namespace BelneLia.LanroVex.MMForms.Components.Attr_Comps
 {
 	using System.Data;
-	using AspenDataMgrCtlDotNet;
 	using BelneLia.CydaRa.CxsViewModel;
 	using BelneLia.LanroVex.MMControls;
-	using BelneLia.LanroVex.MMControls.ViewData;
 
 	/// <summary>
 	/// View model for the attribute input panel

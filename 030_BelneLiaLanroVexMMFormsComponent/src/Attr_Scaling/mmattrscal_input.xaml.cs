@@ -37,11 +37,11 @@ namespace BelneLia.LanroVex.MMForms.Components.Attr_Scaling
     	/// Renaming CCMAIN or ENTSC breaks this link.
     	/// </summary>
     	public static readonly CxvPropertyDeclaration tab0_var_Property = CxvPropertyDeclaration.Register( "tab0_var", typeof(MMAttrScal_Input_ViewModel), new CxvTabItemProperty {
-			    	CompleteDataPaths = new List<string>
+			    	CompleteDataPaths =
 			    		{
 			    			"@CCMAIN" }
 			    		, 
-			    	EnteredDataPaths = new List<string>
+			    	EnteredDataPaths =
 			    		{
 			    			"@ENTSC" }
 			    		

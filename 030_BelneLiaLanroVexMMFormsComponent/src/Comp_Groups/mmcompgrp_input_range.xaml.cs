@@ -35,11 +35,11 @@ namespace BelneLia.LanroVex.MMForms.Components.Comp_Groups
             	DataPath = "@main.Input.L1",
             	SelectedItemBinding = "MMMenuButton1_var2.Value",
             	CreateNewPrompt = "Substream:", CreateNewPromptResourceKey = "MMCompgrp_Input_Selection_ViewModel__CxvAdvCollectionProperty_CreateNewPrompt_Substream_",
-            	CompletePaths = new List<string>
+            	CompletePaths =
 	            	{
 	               	"MAIN4"}
 	            	,
-           		EnteredPaths = new List<string>
+           		EnteredPaths =
 	            	{
 	               	"ENTLIST"}
 	                

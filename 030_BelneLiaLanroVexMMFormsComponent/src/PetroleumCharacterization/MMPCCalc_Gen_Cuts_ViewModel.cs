@@ -281,7 +281,7 @@ namespace BelneLia.LanroVex.MMForms.Components.PetroleumCharacterization
                     {
                         // The first range has no previous row, so its lower bound is the single
                         // starting temperature held in LTEMP.
-                        return ResolveViewPropertyPath("lbtuTEMP_1_LTEMP_Value");
+                        return ResolveViewPropertyPath("lbtuTEMP_1_LTEMP_Value", null);
                     }
                     else
                     {
@@ -289,7 +289,7 @@ namespace BelneLia.LanroVex.MMForms.Components.PetroleumCharacterization
                         // of row y is the upper temperature of row y-1, shown read-only so the two
                         // cannot diverge. Example: if row 0 spans 100 to 200, row 1's lower bound
                         // reads 200.
-                        CxvVariableData result = ((CxvVariableData)(ResolveViewPropertyPath("grdRANGE_GridData[" + (y - 1) + "].txtUpper_UTEMP2")));
+                        CxvVariableData result = ((CxvVariableData)(ResolveViewPropertyPath("grdRANGE_GridData[" + (y - 1) + "].txtUpper_UTEMP2", null)));
                         result.IsReadOnly = true;
                         return result;
                     }

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.CodeDom.Compiler;
-using BelneLia.Data;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
 using BelneLia.CydaRa;

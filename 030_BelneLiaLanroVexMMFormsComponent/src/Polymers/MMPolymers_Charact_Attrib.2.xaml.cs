@@ -23,7 +23,7 @@ namespace BelneLia.LanroVex.MMForms.Components.Polymers
             {
                 // Commits the page's choices while keeping the form open; must run before moving
                 // on, so the next page sees them.
-                viewModel.Done(bClose: false);
+                viewModel.Done(closeForm: false);
                 this.OnNextButtonClicked();
             }
         }

@@ -16,10 +16,6 @@ namespace BelneLia.LanroVex.MMForms.Components.Polymers
     [MMHelpSession(Usage = "MainForm")]
     public partial class MMPolymers_Charact_Attrib
     {
-        public MMPolymers_Charact_Attrib()
-        {
-            InitializeComponent();
-        }
     }
 
     public class MMPolymers_Charact_Attrib_ViewModel : MMTabPageViewModel
@@ -328,7 +324,7 @@ namespace BelneLia.LanroVex.MMForms.Components.Polymers
                 // name.
                 ResolvedCxsProvider.BatchSet(
                     new CxsBatchRequestData(
-                        toAddList.Select(name => new CxsBatchRequest(ExpandDataPath("@main.Input.ATT_LISTP.@POLYCOM.#" + (currentIdIndex++)), "value", valueData: _valueOptions[name]))));
+                        toAddList.Select(name => new CxsBatchRequest(ExpandDataPath("@main.Input.ATT_LISTP.@POLYCOM.#" + (currentIdIndex++)), "value", null, _valueOptions[name]))));
 
             }
             else if (toRemoveList.Count != 0 && toAddList.Count == 0)
@@ -353,7 +349,7 @@ namespace BelneLia.LanroVex.MMForms.Components.Polymers
                 currentIdIndex -= toRemoveList.Count;
                 ResolvedCxsProvider.BatchSet(
                     new CxsBatchRequestData(
-                        toAddList.Select(name => new CxsBatchRequest(ExpandDataPath("@main.Input.ATT_LISTP.@POLYCOM.#" + (currentIdIndex++)), "value", valueData: _valueOptions[name]))));
+                        toAddList.Select(name => new CxsBatchRequest(ExpandDataPath("@main.Input.ATT_LISTP.@POLYCOM.#" + (currentIdIndex++)), "value", null, _valueOptions[name]))));
                 
             }
 

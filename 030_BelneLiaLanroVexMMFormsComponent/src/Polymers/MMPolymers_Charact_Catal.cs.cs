@@ -1,14 +1,8 @@
 using System.Windows.Controls;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMCommands;
 using System.Runtime.InteropServices;
-using BelneLia.LanroVex.MMUiInterface.Wpf;
 using Unity_PKG = Microsoft.Practices.Unity;
 using Events_PKG = Microsoft.Practices.Composite.Presentation.Events;
-using CommandWrapper_PKG = BelneLia.WpfControls.Engineering.Commanding;
-using WpfOptionButtonGroup_PKG = BelneLia.WpfControls.Engineering.OptionButtons;
-using LocalizationDef_PKG = BelneLia.LanroVex.Localization.Definitions;
-using SplitterControl_PKG = BelneLia.WpfControls.Engineering.SplitterControl;
 using CxSystemViewModel_PKG = BelneLia.CydaRa.CxsViewModel;
 
 namespace BelneLia.LanroVex.MMForms.Components.Polymers

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
-using CydaRa_Binding_Ext = BelneLia.CydaRa.CxsViewModel.CxvExtension;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Components.Polymers

@@ -2,11 +2,8 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using CydaRa_Binding_Ext = BelneLia.CydaRa.CxsViewModel.CxvExtension;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Binding;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.XmlLoader;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
@@ -359,7 +356,7 @@ namespace BelneLia.LanroVex.MMForms.Components.Polymers
             /*used to determine how many attribute rows to display*/
             int? circ = BelneLia.CydaRa.CxsConverter.ValueToInt32(this.ExpandDataPathAndGet(
                     "@main.Input.ATT_LISTP." + pol, "child_count",
-                    getGlobalVariablesMainCC: varDefnDependencies));
+                    null, varDefnDependencies));
 
             // An empty watch is dropped, because there is nothing to listen to.
             if (!varDefnDependencies.IsEmpty)

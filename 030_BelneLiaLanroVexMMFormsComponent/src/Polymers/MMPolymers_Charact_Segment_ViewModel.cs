@@ -1,11 +1,8 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using CydaRa_Binding_Ext = BelneLia.CydaRa.CxsViewModel.CxvExtension;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Binding;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.XmlLoader;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.MMControls;
 

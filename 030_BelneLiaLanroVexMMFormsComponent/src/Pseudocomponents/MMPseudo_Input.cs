@@ -7,7 +7,6 @@ using System.Windows.Threading;
 using BelneLia.WpfControls.Engineering;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.BusinessLogic;
 using Microsoft.Practices.Unity;
 using BelneLia.LanroVex;
 using BelneLia.CydaRa.CxsViewModel;

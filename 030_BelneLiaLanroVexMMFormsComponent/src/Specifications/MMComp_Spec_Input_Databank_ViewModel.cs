@@ -131,7 +131,7 @@ namespace BelneLia.LanroVex.MMForms.Components.Specifications
             set
             {
                 _checkRetriveVisibility = value;
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(CheckRetriveVisibility));
             }
         }
 
@@ -144,7 +144,7 @@ namespace BelneLia.LanroVex.MMForms.Components.Specifications
             set
             {
                 _lstpBinaryDataBankVisibility = value;
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(LstpBinaryDataBankVisibility));
             }
         }
     }

@@ -146,7 +146,7 @@ namespace BelneLia.LanroVex.MMForms.Components.Specifications
             set
             {
                 _tab3Header = value;
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(tab3Header));
             }
         }
     }

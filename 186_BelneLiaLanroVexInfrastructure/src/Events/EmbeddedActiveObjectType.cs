@@ -8,6 +8,7 @@ namespace BelneLia.LanroVex.Infrastructure.Events
 		Default,
 		CustomForm,
 		StreamSummaryForm,
-		TopLevelStreamSummaryForm
+		TopLevelStreamSummaryForm,
+		STREAMREPORTFORM = StreamSummaryForm
 	}
 }

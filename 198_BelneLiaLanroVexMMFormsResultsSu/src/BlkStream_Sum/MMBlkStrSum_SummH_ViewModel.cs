@@ -1,9 +1,6 @@
 using System.Windows;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMControls.TreeGridView;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.DataGridView;
-using BelneLia.LanroVex.MMControls.Messaging;
 
 namespace BelneLia.LanroVex.MMForms.Results_Summary.BlkStream_Sum
 {

@@ -9,13 +9,9 @@ using System.Windows.Resources;
 using System.Windows.Markup;
 using System.IO; 
 using System.Resources;
-using BelneLia.LanroVex.GridControl;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsService;
 using BelneLia.LanroVex.MMForms;
-using BelneLia.LanroVex.DataConnection;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMFormTemplates;
 using System.Windows.Automation;
 using System.Windows.Automation.Peers;
 

@@ -1,4 +1,3 @@
-using Belnelia.LanroVex.MMForms.Controls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;

@@ -3,7 +3,6 @@ using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
-using _BelneLia.Process4.Models;
 using System.Windows;
 using BelneLia.LanroVex.Localization;
 

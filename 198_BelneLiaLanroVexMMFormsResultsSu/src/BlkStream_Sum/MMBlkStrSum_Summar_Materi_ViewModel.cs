@@ -4,7 +4,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
 using System.Windows.Input;
-using _BelneLia.Process4.Models;
 using System.Windows;
 using BelneLia.LanroVex.Localization;
 

@@ -1,7 +1,5 @@
 using System.Windows;
-using BelneLia.CydaRa.CxsViewApp;
 using Microsoft.Practices.Unity;
-using BelneLia.CydaRa.CxsViewApp.Commands;
 using BelneLia.Engineering.GridControls;
 using System.Windows.Controls.Primitives;
 using BelneLia.LanroVex.MMControls;

@@ -3,13 +3,12 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.CxsModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
 
-using ArgusUtilities;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.Localization.Properties;
+using Properties = BelneLia.LanroVex.Localization.Properties;
 using System;
 
 namespace BelneLia.LanroVex.MMForms.Results_Summary.Dist_Curve

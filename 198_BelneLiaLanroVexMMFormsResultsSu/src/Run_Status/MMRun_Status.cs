@@ -15,9 +15,6 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.Run_Status
 	{
         #region fields
         // controls:
-        internal MMTabStrip MMTabStrip1;
-        internal MMTabItem tab0;
-        internal MMTabItem tabStatus1;
         #endregion fields
 
         #region constructors

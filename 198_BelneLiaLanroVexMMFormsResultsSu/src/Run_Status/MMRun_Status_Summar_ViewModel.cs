@@ -11,6 +11,7 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.Run_Status
     using Microsoft.Practices.Unity;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.LanroVex.MMControls;
+    using Localization = BelneLia.LanroVex.Localization;
     
     /// <summary>
     /// View model for the run-status summary tab. Every field is a declared property registered

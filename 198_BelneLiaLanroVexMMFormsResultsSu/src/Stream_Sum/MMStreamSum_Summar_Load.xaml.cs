@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using BelneLia.LanroVex;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.ActivationServices;
 using BelneLia.LanroVex.MMControls;
 
 /*

@@ -10,22 +10,6 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.Stream_Sum
     {
         #region fields
         // controls:
-        internal MMLabel lbtuSubstr_label;
-        internal MMComboEdit MMComboBox1;
-        internal MMLabel lbtuView_label;
-        internal MMComboEdit MMComboBox2;
-        internal MMOptionGroup ogrOption1;
-        internal MMOptionButton ogrOption1_opt0;
-        internal MMOptionButton ogrOption1_opt1;
-        internal MMOptionGroup ogrOption2;
-        internal MMOptionButton ogrOption2_opt0;
-        internal MMOptionButton ogrOption2_opt1;
-        internal MMOptionGroup ogrOption3;
-        internal MMOptionButton ogrOption3_opt3;
-        internal MMOptionButton ogrOption3_opt4;
-        internal MMScrollAreaMS grdPSD;
-        internal MMScrollAreaMS grdPSDA;
-        internal MMScrollAreaMS grdMC;
 
         #endregion fields
 

@@ -15,10 +15,6 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.Stream_Sum
 	{
         #region fields
         // controls:
-        internal MMLabel cboDisplay_label;
-        internal MMComboEdit cboDisplay;
-        internal MMScrollAreaHorizontal grdWork;
-        internal MMScrollAreaHorizontal grdWork2;
 
         #endregion fields
 

@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using BelneLia.LanroVex.MMControls;
 
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsControls;
 using BelneLia.Engineering.GridControls.EventArgs;
 
 namespace BelneLia.LanroVex.MMForms.Results_Summary.Stream_Sum

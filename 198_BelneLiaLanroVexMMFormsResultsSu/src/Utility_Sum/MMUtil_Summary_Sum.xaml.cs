@@ -1,11 +1,8 @@
 using System;
 using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsConnect;
-using BelneLia.CydaRa.CxsConnect.Interfaces;
 using BelneLia.LanroVex.MMControls;
 using Microsoft.Practices.Unity;
 using BelneLia.LanroVex.Localization;
-using BelneLia.CydaRa.CxsData;
 using BelneLia.CydaRa.CxsViewModel;
 using System.Linq.Expressions;
 using System.Windows.Controls;

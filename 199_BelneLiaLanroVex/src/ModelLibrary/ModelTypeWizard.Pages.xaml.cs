@@ -75,7 +75,7 @@ namespace BelneLia.LanroVex.ModelLibrary
             AvailableCategories.Clear();
             // Hidden categories are listed too, and the loader is asked to throw if the categories
             // do not exist.
-            foreach (var category in ModelLibraryLoader.GetManagedCategories(ParentModelTypeWizard.ResolvedTargetLibrary.UnamangedIAEditCategories, onlyVisible: false, throwIfNotExist: true))
+            foreach (var category in ModelLibraryLoader.GetManagedCategories(ParentModelTypeWizard.ResolvedTargetLibrary.UnamangedIAEditCategories, includeEmptyCategories: true))
             {
                 AvailableCategories.Add(category);
             }

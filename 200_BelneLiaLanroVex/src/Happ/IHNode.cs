@@ -26,7 +26,7 @@ namespace BelneLia.LanroVex.Happ
 		/// </summary>
 		[IndexerName("Value")]
 		[DispId(1610743814)]
-		object this[[MarshalAs(UnmanagedType.Struct), In, Optional] object force]
+		dynamic this[[MarshalAs(UnmanagedType.Struct), In, Optional] object force]
 		{
 			[return: MarshalAs(UnmanagedType.Struct)]
 			[DispId(1610743814)]

@@ -823,14 +823,14 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
     {
         public int Id { get; set; }
         public string Item1 { get; set; }
-        public string Item2 { get; set; }
+        public double Item2 { get; set; }
         public string Item3 { get; set; }
     }
 
     public class AzeoGridItem
     {
         public int Id { get; set; }
-        public string Item1 { get; set; }
+        public double Item1 { get; set; }
         public string Item2 { get; set; }
         public string Item3 { get; set; }
         public string Item4 { get; set; }

@@ -176,7 +176,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
                     for (int i = 0; i < n; i++)
                     {
                         ComponentsList.Add(colComponents.get_ItemName(i));
-                        names[i] = componentDbNames[i].Value;
+                        names[i] = componentDbNames[i][Type.Missing];
                     }
                     DistillationMapObj.m_sCompName = names;
                     // Each Comp setter marks the whole map for recalculation.
@@ -192,7 +192,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
             try
             {
                  sModelName = AzeoGUIGlobals.PropertyNode.Elements["GOPSETNAME"]
-                    .Value;
+                    [Type.Missing];
                 colComponents = AzeoGUIGlobals.PropertyNode.Elements["BOPSETNAME"].Elements;
             }
             catch (Exception)
@@ -219,8 +219,8 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
 
                     for (int i = 0; i < colComponents.Count; i++)
                     {
-                        VLEModelList.Add(colComponents[i].Value);
-                        LLEModelList.Add(colComponents[i].Value);
+                        VLEModelList.Add(colComponents[i][Type.Missing]);
+                        LLEModelList.Add(colComponents[i][Type.Missing]);
                     }
 
                     LLEModel = LLEModelList[0];

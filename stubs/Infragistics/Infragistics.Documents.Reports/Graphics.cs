@@ -58,6 +58,7 @@ namespace Infragistics.Documents.Reports.Graphics
     public static class Brushes
     {
         public static readonly Brush Black = new Brush(Colors.Black);
+        public static readonly Brush White = new Brush(Colors.White);
         public static readonly Brush Red = new Brush(Colors.Red);
         public static readonly Brush DarkBlue = new Brush(Colors.DarkBlue);
         public static readonly Brush DarkGreen = new Brush(Colors.DarkGreen);

@@ -72,6 +72,10 @@ namespace Infragistics.Documents.Reports.Report
         {
         }
 
+        public Margins(float all) : this(all, all, all, all)
+        {
+        }
+
         public Margins(float left, float right, float top, float bottom)
         {
             Left = left;

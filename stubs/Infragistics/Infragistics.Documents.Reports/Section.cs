@@ -20,9 +20,11 @@ namespace Infragistics.Documents.Reports.Report.Section
 
         ISectionHeader AddHeader();
 
-        ISectionHeader AddFooter();
+        ISectionFooter AddFooter();
 
         IText AddText();
+
+        Table.ITable AddTable();
 
         IImage AddImage(Image image);
 
@@ -57,9 +59,14 @@ namespace Infragistics.Documents.Reports.Report.Section
             return _Header;
         }
 
-        public ISectionHeader AddFooter()
+        public ISectionFooter AddFooter()
         {
             return new SectionHeader();
+        }
+
+        public Table.ITable AddTable()
+        {
+            return Add(new Table.ReportTable());
         }
 
         public IText AddText()
@@ -127,7 +134,7 @@ namespace Infragistics.Documents.Reports.Report.Section
         Shapes Shapes { get; }
     }
 
-    public class SectionHeader : ISectionHeader, IContent
+    public partial class SectionHeader : ISectionFooter, IContent
     {
         private readonly List<ReportText> _Texts = new List<ReportText>();
 
@@ -163,7 +170,7 @@ namespace Infragistics.Documents.Reports.Report.Section
         }
     }
 
-    public class Line
+    public class Line : Infragistics.Documents.Reports.Report.Shapes.ILine
     {
         public Pen Pen { get; set; }
 
@@ -246,10 +253,12 @@ namespace Infragistics.Documents.Reports.Report.Text
         void AddContent(string text, Style style);
 
         void AddLineBreak();
+
+        Background Background { get; set; }
     }
 
     /// <summary>A paragraph; line breaks split it into lines.</summary>
-    public class ReportText : IText, IContent
+    public partial class ReportText : IText, IContent
     {
         private readonly List<string> _Lines = new List<string> { string.Empty };
 

@@ -102,8 +102,6 @@ namespace Infragistics.Windows.DataPresenter
         public PropertyPath BindingPath { get; set; }
 
         public BindingMode BindingMode { get; set; }
-
-        public HorizontalAlignment? HorizontalContentAlignment { get; set; }
     }
 
     public partial class FieldLayout

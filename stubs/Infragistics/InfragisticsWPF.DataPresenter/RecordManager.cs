@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Infragistics.Windows.DataPresenter
 {
-    public class RecordManager
+    public partial class RecordManager
     {
         private readonly DataPresenterBase dataPresenter;
 

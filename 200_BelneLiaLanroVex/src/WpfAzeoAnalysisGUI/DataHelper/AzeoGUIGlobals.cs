@@ -469,6 +469,14 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
         }
 
         /// <summary>
+        /// Rescales every entry of Composition_Array (the ternary plot passes its three fractions).
+        /// </summary>
+        public static void ConvertBasis(Way dir, ref double[] Composition_Array, ref double[] MolecWtArray, BasisType Baz)
+        {
+            ConvertBasis(dir, ref Composition_Array, ref MolecWtArray, Baz, Composition_Array.Length);
+        }
+
+        /// <summary>
         /// Rescales the first nComp entries of Composition_Array in place. Going in from a mass
         /// basis, each fraction becomes x*MW / sum(x*MW). Going out to a mole basis, each becomes
         /// x/MW / sum(x/MW). Any other direction and basis pair leaves the array unchanged.

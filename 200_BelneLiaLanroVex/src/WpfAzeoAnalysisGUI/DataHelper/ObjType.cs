@@ -25,6 +25,8 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
 		TextUser,
 		CurveIso,
 		MarkVLLEUser,
-		TieLineUserLLE
+		TieLineUserLLE,
+		OT_Azeo = VLE_Option.VLE_AZEOTROPE,
+		OT_Chart = VLE_Option.VLE_TERNARY
 	}
 }

@@ -15,6 +15,9 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
 		CV_Temperature,
 		CV_ResidueOnly,
 		CV_LLE,
-		CV_VLLE
+		CV_VLLE,
+		CV_TieLineLLE = CV_LLE,
+		CV_TieLine = CV_VLLE,
+		CV_ResCurve = CV_ResDisCurve
 	}
 }

@@ -12,7 +12,8 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
 	{
 		None,
 		ClearCache,
-		ResetPointsAndClearCache
+		ResetPointsAndClearCache,
+		AddressValidity
 	}
 
 	public delegate int ErrorCBDelegate(string msg, string lKey);
