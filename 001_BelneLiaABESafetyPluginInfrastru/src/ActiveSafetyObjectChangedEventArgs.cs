@@ -12,7 +12,8 @@ namespace BelneLia.ABE.SafetyPlugin.Infrastructure.Events
         }
 
         private readonly object _ownerSystemRecord;
-        public object OwnerSystemRecord
+        /// <summary>The owner's record, read as its run-time type (a system or tank model).</summary>
+        public dynamic OwnerSystemRecord
         {
             get { return _ownerSystemRecord; }
         }

@@ -11,7 +11,7 @@ namespace BelneLia.CydaRa
 	/// back as null after a round trip.
 	/// </summary>
 	[Serializable]
-	public struct CxsBatchRequest
+	public partial struct CxsBatchRequest
 	{
 		private String _Path;
 		private String _Units;

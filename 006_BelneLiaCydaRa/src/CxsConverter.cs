@@ -166,7 +166,7 @@ namespace BelneLia.CydaRa {
         /// Only a string is split. Any other type, and the empty string, give null, not an empty
         /// array.
         /// </summary>
-        public static string[] ValueToStringArray(object value) {
+        public static string[] ValueToStringArray(this object value) {
             //validation
             if (value == null) return null;
             if (value == DBNull.Value) return null;
@@ -205,7 +205,7 @@ namespace BelneLia.CydaRa {
         /// </summary>
         /// <param name="value">input is an object that must be a LF-delimited string.</param>
         /// <returns></returns>
-        public static string[] ValueToOptionArray(object value)
+        public static string[] ValueToOptionArray(this object value)
         {
             return ValueToStringArray(value);
         }

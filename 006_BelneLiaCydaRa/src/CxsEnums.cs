@@ -114,7 +114,15 @@ namespace BelneLia.CydaRa
     CxsMessagePause = RunPaused,
     CxsMessageTerminate = RunFailed,
     CxsMessageComplete = RunCompleted,
-    CxsMessageReport = GeneralInformation
+    CxsMessageReport = GeneralInformation,
+    DataChange = 36,
+    GeneratedByAposBe = 37,
+    Information = GeneralInformation,
+    User = Custom,
+    // Names the reactor forms' view models use.
+    SimulationRunPaused = RunPaused,
+    SimulationRunCompleted = RunCompleted,
+    ComplexMessage = Custom,
   }
 
   public enum CxsNodeRefreshUnboundNodeAction
@@ -267,7 +275,8 @@ namespace BelneLia.CydaRa
     // Name the results summary view models use for a solver not yet run.
     Uninitialized = Unknown,
     // Names the batch operation view models use.
-    CxsSolverRunStateBusy = Running
+    CxsSolverRunStateBusy = Running,
+    Suspended = Paused,
   }
 
 }

@@ -21,6 +21,8 @@ namespace BelneLia.CydaRa.CxsViewModel
         Xor,
         // The value's text contains the test value's text.
         Contains,
+        // The value's text does not contain the test value's text.
+        DoesNotContain,
         Equals = Equal,
         // Names the user-model view models use.
         NotEqualTo = NotEqual,
@@ -67,6 +69,52 @@ namespace BelneLia.CydaRa.CxsViewModel
         GreaterEqual = GreaterThan,
         ChildrenCountGreaterThan = GreaterThan,
         // Name the batch separation object manager uses.
-        CONTAINSTEXT = Contains
+        CONTAINSTEXT = Contains,
+        AllOf = And,
+        Exclusion = Xor,
+        Greater_Than = GreaterThan,
+        GtThan = GreaterThan,
+        HasMethod = CanInvokeAction,
+        Less_Than = LessThan,
+        LogicalOR = Or,
+        Not_Equal = NotEqual,
+        OLE = CanInvokeAction,
+        OR = Or,
+        // Names the reaction forms' view models use.
+        Default = Equal,
+        Is = Equal,
+        IsNotBlank = IsNotNull,
+        IsNotEqual = NotEqual,
+        IsNotNULLorEMPTY = IsNotNull,
+        LessEqual = LessThan,
+        None = And,
+        Not = NotEqual,
+        NotAvailable = IsNull,
+        Null = IsNull,
+        // Names the multi-fractionation view models use.
+        AreEqual = Equal,
+        ValueEquals = Equal,
+        HaveValue = IsNotNull,
+        NotEmpty = IsNotNull,
+        DoNotHaveValue = IsNull,
+        Invalid = IsNull,
+        // Names the RadFrac view models use.
+        BooleanAnd = And,
+        Defined = IsNotNull,
+        IsNotUndefined = IsNotNull,
+        GreaterThanOrEqual = GreaterThan,
+        Other = NotEqual,
+        // Names the reactor forms' view models use.
+        AppliedTo = Equal,
+        ValueExists = IsNotNull,
+        IsNotNullOrEmpty = IsNotNull,
+        Missing = IsNull,
+        Matches = Equal,
+        EQUALS = Equal,
+        XOR = Xor,
+        AndAlso = And,
+        // Names the flowsheeting options view models use.
+        AndLogicalOperator = And,
+        Eq = Equal,
     }
 }

@@ -278,6 +278,9 @@ namespace BelneLia.CydaRa.CxsViewModel
                 case CxvLogicalOperator.Contains:
                     return testValue != null && Value != null && testValue.ToString().Contains(Value.ToString());
 
+                case CxvLogicalOperator.DoesNotContain:
+                    return !(testValue != null && Value != null && testValue.ToString().Contains(Value.ToString()));
+
                 case CxvLogicalOperator.IdExists:
                     if (testValue == null)
                     {

@@ -16,7 +16,14 @@ namespace BelneLia.CydaRa.CxsViewModel
         {
             Forward,
             Equilibrium,
-            Varible
+            Varible,
+            // Names the reaction forms' view models use.
+            Kinetic = Forward,
+            Reaction = Forward,
+            eRxtypeREA = Forward,
+            Combo = Forward,
+            Last_Is_Power = Forward,
+            Type3 = Varible,
         }
 
         private string _dataPath;

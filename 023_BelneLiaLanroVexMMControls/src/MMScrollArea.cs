@@ -1547,6 +1547,14 @@ namespace BelneLia.LanroVex.MMControls
                 this.DataGrid.LoadCustomizations(_initialLayout);
             }
         }
+        /// <summary>
+        /// Goes back to the initial column layout and builds the fields again, for when the rows and
+        /// columns the grid shows may have changed.
+        /// </summary>
+        public void ResetLayout() {
+            this.LoadInitialLayout();
+            this.ReInitFields();
+        }
 
         #region AddFields
         private int VisibleFieldCount {

@@ -10,7 +10,7 @@ using BelneLia.LanroVex.MMControls.CompositeEvents;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 {
-    public class BatchSepResultsViewModel : MMTabPageViewModel
+    public partial class BatchSepResultsViewModel : MMTabPageViewModel
     {
         /// <summary>
         /// When true, the profile list element is looked up again on every later update until it is

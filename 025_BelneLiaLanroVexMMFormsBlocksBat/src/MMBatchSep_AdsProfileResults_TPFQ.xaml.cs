@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
 using BelneLia.LanroVex.MMControls;
+using BelneLia.LanroVex.MMControls.Ads;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 {

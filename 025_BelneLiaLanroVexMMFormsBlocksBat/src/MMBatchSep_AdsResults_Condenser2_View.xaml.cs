@@ -1,13 +1,10 @@
+using BelneLia.LanroVex.MMForms.Blocks.BatchOp.Converters;
 using System.Windows.Controls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Trees;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.Ads;
 using BelneLia.LanroVex.MMControls.Ads.ViewModelProperties;
-using BelneLia.LanroVex.MMControls.Collections;
-using BelneLia.LanroVex.MMControls.Forms;
-using BelneLia.LanroVex.MMForms.Blocks.BatchSep.Converters;
 using ViewData = BelneLia.CydaRa.CxsViewModel.ViewData;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
@@ -313,11 +310,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
                 get
                 {
                     var child = this.AdbGetElement(@"@main.SharedData.Condensers.CONDENSER2(1).OutletLiquidFraction", AdbTopProvider);
-                    var SmallValueToZeroConverter = new SmallValueToZeroConverter();
+                    var smallValueToZeroConverter = new SmallValueToZeroConverter();
 
                     if (child != null && child.value != null)
                     {
-                        var val = CxsConverter.ValueToDouble(SmallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
+                        var val = CxsConverter.ValueToDouble(smallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
                         if (val == 0.0)
                             return new ViewData.CxvManualVariableData()
                             {
@@ -336,11 +333,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
                 get 
                 {
                     var child = this.AdbGetElement(@"@main.SharedData.Condensers.CONDENSER2(1).OutletL1Fraction", AdbTopProvider);
-                    var SmallValueToZeroConverter = new SmallValueToZeroConverter();
+                    var smallValueToZeroConverter = new SmallValueToZeroConverter();
 
                     if (child != null && child.value != null)
                     {
-                        var val = CxsConverter.ValueToDouble(SmallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
+                        var val = CxsConverter.ValueToDouble(smallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
                         if (val == 0.0)
                             return new ViewData.CxvManualVariableData()
                             {
@@ -359,11 +356,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
                 get 
                 {
                     var child = this.AdbGetElement(@"@main.SharedData.Condensers.CONDENSER2(1).OutletL2Fraction", AdbTopProvider);
-                    var SmallValueToZeroConverter = new SmallValueToZeroConverter();
+                    var smallValueToZeroConverter = new SmallValueToZeroConverter();
 
                     if (child != null && child.value != null)
                     {
-                        var val = CxsConverter.ValueToDouble(SmallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
+                        var val = CxsConverter.ValueToDouble(smallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
                         if (val == 0.0)
                             return new ViewData.CxvManualVariableData()
                             {
@@ -382,11 +379,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
                 get
                 {
                     var child = this.AdbGetElement(@"@main.SharedData.Condensers.CONDENSER2(1).OutletVaporFraction", AdbTopProvider);
-                    var SmallValueToZeroConverter = new SmallValueToZeroConverter();
+                    var smallValueToZeroConverter = new SmallValueToZeroConverter();
 
                     if (child != null && child.value != null)
                     {
-                        var val = CxsConverter.ValueToDouble(SmallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
+                        var val = CxsConverter.ValueToDouble(smallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
                         if (val == 0.0)
                             return new ViewData.CxvManualVariableData()
                             {
@@ -488,11 +485,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
                 get
                 {
 					var child = this.AdbGetElement(@"@main.SharedData.Condensers.CONDENSER2(1).OutletLiquidFraction", AdbTopProvider);
-					var SmallValueToZeroConverter = new SmallValueToZeroConverter();
+					var smallValueToZeroConverter = new SmallValueToZeroConverter();
 
 					if (child != null && child.value != null)
                     {
-						var val = CxsConverter.ValueToDouble(SmallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
+						var val = CxsConverter.ValueToDouble(smallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
 						if (val == 0.0)
 							return new ViewData.CxvManualVariableData()
 							{
@@ -511,11 +508,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
                 get 
                 {
 					var child = this.AdbGetElement(@"@main.SharedData.Condensers.CONDENSER2(1).OutletL1Fraction", AdbTopProvider);
-					var SmallValueToZeroConverter = new SmallValueToZeroConverter();
+					var smallValueToZeroConverter = new SmallValueToZeroConverter();
 
 					if (child != null && child.value != null)
 					{
-						var val = CxsConverter.ValueToDouble(SmallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
+						var val = CxsConverter.ValueToDouble(smallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
 						if (val == 0.0)
 							return new ViewData.CxvManualVariableData()
 							{
@@ -534,11 +531,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
                 get 
                 {
 					var child = this.AdbGetElement(@"@main.SharedData.Condensers.CONDENSER2(1).OutletL2Fraction", AdbTopProvider);
-					var SmallValueToZeroConverter = new SmallValueToZeroConverter();
+					var smallValueToZeroConverter = new SmallValueToZeroConverter();
 
 					if (child != null && child.value != null)
 					{
-						var val = CxsConverter.ValueToDouble(SmallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
+						var val = CxsConverter.ValueToDouble(smallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
 						if (val == 0.0)
 							return new ViewData.CxvManualVariableData()
 							{
@@ -557,11 +554,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 				get 
 				{
 					var child = this.AdbGetElement(@"@main.SharedData.Condensers.CONDENSER2(1).OutletVaporFraction", AdbTopProvider);
-					var SmallValueToZeroConverter = new SmallValueToZeroConverter();
+					var smallValueToZeroConverter = new SmallValueToZeroConverter();
 
 					if (child != null && child.value != null)
 					{
-						var val = CxsConverter.ValueToDouble(SmallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
+						var val = CxsConverter.ValueToDouble(smallValueToZeroConverter.Convert(child.value, typeof(object), null, null));
 						if (val == 0.0)
 							return new ViewData.CxvManualVariableData()
 							{

@@ -1,12 +1,12 @@
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 {
+    using BelneLia.LanroVex.MMForms.Blocks.BatchOp.Converters;
     using BelneLia.CydaRa;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.CydaRa.CxsViewModel.ViewData;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.MMControls.Ads.ViewModelProperties;
     using BelneLia.LanroVex.MMControls.Ads;
-    using BelneLia.LanroVex.MMForms.Blocks.BatchSep.Converters;
     
     
     //Children

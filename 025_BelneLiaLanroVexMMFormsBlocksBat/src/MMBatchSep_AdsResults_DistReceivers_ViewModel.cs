@@ -1,11 +1,10 @@
+using BelneLia.LanroVex.MMForms.Blocks.BatchOp.Converters;
 using System;
 using BelneLia.Adb;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.AutoGenVMWrappers;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.Ads;
 using BelneLia.LanroVex.MMControls.Ads.ViewModelProperties;
-using BelneLia.LanroVex.MMForms.Blocks.BatchSep.Converters;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 {

@@ -6,22 +6,12 @@ using System.Windows.Media.Animation;
 using BelneLia.LanroVex.MMControls;
 using Microsoft.Practices.Composite.Modularity;
 using System.Windows.Markup;
-using BelneLia.LanroVex.MMInfrastructure.Interfaces;
 using Microsoft.Practices.Unity;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa;
-using BelneLia.LanroVexModelTree.Interfaces;
-using BelneLia.LanroVex.MMControls.Chart.ViewModel;
-using BelneLia.LanroVex.MMControls.Chart.UserControls;
-using System.Windows.Controls.DataVisualization.Charting;
 using BelneLia.LanroVex.MMControls.Ads;
 using BelneLia.LanroVex.MMControls.Ads.Controls;
-using BelneLia.LanroVex.MMControls.Exact;
-using BelneLia.LanroVex.MMControls.Exact.UserControls;
-using BelneLia.Ads.V7.Undo;
 using BelneLia.Adb;
-using BelneLia.LanroVex.MMControls.Ads.BlockTabEngNotation;
-using BelneLia.Utilities;
 using System.Runtime.InteropServices;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep

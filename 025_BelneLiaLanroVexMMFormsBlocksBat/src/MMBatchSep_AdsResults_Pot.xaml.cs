@@ -4,8 +4,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
     using System.Runtime.InteropServices;
 
     using BelneLia.LanroVex.MMControls;
-    using BelneLia.LanroVex.MMControls.Ads.Presentation;
-    using BelneLia.LanroVex.MMControls.Ads.ViewModel;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.CydaRa.CxsViewModel.ViewData;
 

@@ -2,9 +2,6 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
 using BelneLia.LanroVex;
-using BelneLia.LanroVex.MMScrolling;
-using BelneLia.LanroVex.MMData;
-using CommonStrings = BelneLia.LanroVex.MMForms.Properties.MMFormsStrings;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 {

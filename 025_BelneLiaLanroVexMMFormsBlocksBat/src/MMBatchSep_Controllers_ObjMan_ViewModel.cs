@@ -6,8 +6,6 @@ using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
-using addin = BelneLia.LanroVex.MMControls.AddinContainer;
-using BelneLia.LanroVex.MMControls.ModelViews;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 {
@@ -534,7 +532,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 
 			if (ResolvedCxsProvider != null)
             {
-                ResolvedCxsProvider.InvokeAction("Top.appModelV8.Custom Actions", "CAClearCache");
+                ResolvedCxsProvider.InvokeAction("Top.appModelV8.Custom Actions", "CAClearCache", true);
             }
         }
 

@@ -2,8 +2,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms.Blocks.BatchSep;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Command;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Command.Infragistics;
 using Infragistics.Windows.DataPresenter;
 using System.Runtime.InteropServices;
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep {

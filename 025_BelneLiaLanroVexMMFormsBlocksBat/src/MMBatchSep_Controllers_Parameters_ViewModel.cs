@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MmExcel.Utilities;
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 {
 	public class MMBatchSep_Controllers_Parameters_ViewModel : MMTabPageViewModel

@@ -2,8 +2,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms.Blocks.BatchSep;
 using Microsoft.Practices.Unity;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Command;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Command.Infragistics;
 using Infragistics.Windows.DataPresenter;
 using Microsoft.Practices.Composite.Events;
 using System.Runtime.InteropServices;

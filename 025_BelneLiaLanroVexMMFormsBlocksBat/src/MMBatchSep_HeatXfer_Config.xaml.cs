@@ -9,14 +9,12 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.StandardFunctions;
 using BelneLia.LanroVex.Infrastructure;
-using BelneLia.LanroVex.Infrastructure.Contracts;
-using BelneLia.LanroVex.Infrastructure.Resources;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms.Blocks.BatchSep.Controls;
 using BelneLia.WpfControls.Engineering;
+using BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 {
@@ -264,7 +262,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
         {
             var gv = sender as InputVariable;
             this.ExpandDataPathAndSet(gv.DataPath, "value", null, null);
-            gv.DataSource = Controls.DataSource.Default;
+            gv.DataSource = DataSource.Default;
             
         }
 
@@ -304,7 +302,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
             {
                 InputVariable gv = sender as InputVariable;
                 this.ExpandDataPathAndSet(gv.DataPath, "value", null, null);
-                gv.DataSource = BelneLia.LanroVex.MMForms.Blocks.BatchSep.Controls.DataSource.Default;
+                gv.DataSource = DataSource.Default;
                 this.ResolvedCxsProvider.UpdateDataCache();
                 Update();
             }
@@ -374,7 +372,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
             }
             else if (this.ExpandDataPathAndGet(HeatXferGeometry.JacketTopHeight.DataPath, "user_entered").ToString() == "1")
             {
-                HeatXferGeometry.JacketTopHeight.DataSource = BelneLia.LanroVex.MMForms.Blocks.BatchSep.Controls.DataSource.UserInput;
+                HeatXferGeometry.JacketTopHeight.DataSource = DataSource.UserInput;
             }
             //Bottom Jacket
             HeatXferGeometry.JacketBottomHeight.Value = CxsConverter.ValueToDouble(
@@ -383,7 +381,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
             HeatXferGeometry.JacketBottomHeight.UnitsList = CxsConverter.ValueToUnitsCollection(this.ExpandDataPathAndGet(HeatXferGeometry.JacketBottomHeight.DataPath, "uom_options"));
             if (this.ExpandDataPathAndGet(HeatXferGeometry.JacketBottomHeight.DataPath, "user_entered").ToString() == "1")
             {
-                HeatXferGeometry.JacketBottomHeight.DataSource = BelneLia.LanroVex.MMForms.Blocks.BatchSep.Controls.DataSource.UserInput;
+                HeatXferGeometry.JacketBottomHeight.DataSource = DataSource.UserInput;
             }
             //Top Coil
             HeatXferGeometry.CoilTopHeight.Value = CxsConverter.ValueToDouble(
@@ -393,7 +391,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
             HeatXferGeometry.CoilTopHeight.UnitsList = CxsConverter.ValueToUnitsCollection(this.ExpandDataPathAndGet(HeatXferGeometry.CoilTopHeight.DataPath, "uom_options"));
             if (this.ExpandDataPathAndGet(HeatXferGeometry.CoilTopHeight.DataPath, "user_entered").ToString() == "1")
             {
-                HeatXferGeometry.CoilTopHeight.DataSource = BelneLia.LanroVex.MMForms.Blocks.BatchSep.Controls.DataSource.UserInput;
+                HeatXferGeometry.CoilTopHeight.DataSource = DataSource.UserInput;
             }
             //Bottom Coil
             HeatXferGeometry.CoilBottomHeight.Value = CxsConverter.ValueToDouble(this.ExpandDataPathAndGet(HeatXferGeometry.CoilBottomHeight.DataPath, "value",null,_cxvPropertyWatch));
@@ -402,7 +400,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
             HeatXferGeometry.CoilBottomHeight.UnitsList = CxsConverter.ValueToUnitsCollection( this.ExpandDataPathAndGet(HeatXferGeometry.CoilBottomHeight.DataPath, "uom_options"));
             if (this.ExpandDataPathAndGet(HeatXferGeometry.CoilBottomHeight.DataPath, "user_entered").ToString() == "1")
             {
-                HeatXferGeometry.CoilBottomHeight.DataSource = BelneLia.LanroVex.MMForms.Blocks.BatchSep.Controls.DataSource.UserInput;
+                HeatXferGeometry.CoilBottomHeight.DataSource = DataSource.UserInput;
             }
             //Recirculation
             HeatXferGeometry.RecirculationRate.Value = CxsConverter.ValueToDouble(this.ExpandDataPathAndGet(HeatXferGeometry.RecirculationRate.DataPath, "value", null, _cxvPropertyWatch));
@@ -411,7 +409,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
             HeatXferGeometry.RecirculationRate.UnitsList = CxsConverter.ValueToUnitsCollection(this.ExpandDataPathAndGet(HeatXferGeometry.RecirculationRate.DataPath, "uom_options"));
             if (this.ExpandDataPathAndGet(HeatXferGeometry.RecirculationRate.DataPath, "user_entered").ToString() == "1")
             {
-                HeatXferGeometry.RecirculationRate.DataSource = BelneLia.LanroVex.MMForms.Blocks.BatchSep.Controls.DataSource.UserInput;
+                HeatXferGeometry.RecirculationRate.DataSource = DataSource.UserInput;
             }
             // The mode text is turned into a bool by swapping words. For example, "DETAILED"
             // becomes "True", so IsRigorous is true. Any other text, including a null value, makes
@@ -1009,7 +1007,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 
 
             propName = "ExtExchHeatXferArea_var";
-            ownerType = typeof(MMBatchSep_Setup_Pressu_ViewModel);
+            ownerType = typeof(MMBatchSep_HeatXfer_Config_ViewModel);
 
             CxvVariableProperty ExtExchHeatXferArea_var_PropRef = new CxvVariableProperty()
             {

@@ -11,6 +11,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep {
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.Localization;
     using BelneLia.CydaRa.CxsViewModel;
+    using CxsViewModel = BelneLia.CydaRa.CxsViewModel;
     using System.ComponentModel.Composition.Hosting;
     using System.Diagnostics.CodeAnalysis;
     using Microsoft.Practices.ObjectBuilder2;

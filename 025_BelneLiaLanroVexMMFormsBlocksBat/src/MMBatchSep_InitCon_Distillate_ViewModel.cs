@@ -1,6 +1,4 @@
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.BaseControls;
-using BelneLia.AspenEngineeringSuite;
 using BelneLia.CydaRa;
 using Microsoft.Practices.Unity;
 using BelneLia.LanroVex.MMControls;

@@ -3,15 +3,8 @@ using System.Windows.Controls;
 using System.Runtime.InteropServices;
 
 using BelneLia.LanroVex.MMControls; 
-using BelneLia.CydaRa.Windows;
-using BelneLia.CydaRa.ItemInformation;
-using BelneLia.CydaRa.CxsWinTypes;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.ItemInformation.ISimpleDataObject;
-using BelneLia.CydaRa.CxsData;
-using BelneLia.CydaRa.Core.Extensions;
 
-using Parameter = BelneLia.CydaRa.Parameter;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 {

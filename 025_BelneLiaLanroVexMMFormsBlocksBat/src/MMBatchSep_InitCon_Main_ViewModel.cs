@@ -1,8 +1,6 @@
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Tables;
 using BelneLia.LanroVex.MMControls;
 using UnmanagedWrapper = BelneLia.LanroVex.UnmanagedWrapper;
-using Comdecks = BelneLia.CydaRa.Comdecks;
 using TormedorResources = BelneLia.LanroVex.Localization.TormedorResources;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep

@@ -13,7 +13,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
             {
                 // This is a calculated name column that reads parameter "y" and is not edited on
                 // the row.
-                txtNamePV_var1_Property = CxvPropertyDeclaration.Register("txtNamePV_var1", typeof(MMBatchSep_OperatingSteps_Config_ViewModel.grdOperatingChanges_Data_ItemTemplate),
+                txtNamePV_var1_Property = CxvPropertyDeclaration.Register("txtNamePV_var1", typeof(MMBatchSep_OperatingSteps_Config_ViewModel.grdProcessVariable_Data_ItemTemplate),
                     new CxvParameterProperty
                     {
                         Parameter = "y",

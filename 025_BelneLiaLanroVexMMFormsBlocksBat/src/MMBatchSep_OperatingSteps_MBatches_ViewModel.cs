@@ -1,10 +1,7 @@
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep {
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.LanroVex.Infrastructure.Data;
-    using BelneLia.LanroVex.Infrastructure.Data.Rpc;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.Localization;
-    using BelneLia.LanroVex.UiData;
     using System.Windows;
     
     

@@ -1,11 +1,7 @@
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep {
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.LanroVex.Infrastructure.Data;
-    using BelneLia.LanroVex.Infrastructure.Data.Rpc;
     using BelneLia.LanroVex.Localization;
     using BelneLia.LanroVex.MMControls;
-    using BelneLia.LanroVex.MMForms.Common;
-    using BelneLia.LanroVex.UiData;
     using System.Resources;
     using System.Runtime.InteropServices;
     using System.Windows;

@@ -1,8 +1,6 @@
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep {
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.LanroVex.Infrastructure.Data;
     using BelneLia.LanroVex.MMControls;
-    using BelneLia.LanroVex.UiData;
     
     
     // MMBatchSep_OperatingSteps_ObjectManager_ViewModel ViewModel

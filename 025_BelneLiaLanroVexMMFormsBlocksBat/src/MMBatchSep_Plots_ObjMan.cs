@@ -13,7 +13,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms;
-using Infragistics.Impl;
 using Infragistics.Windows.DataPresenter.Events;
 using System.Collections.ObjectModel;
 using Infragistics.Windows.DataPresenter;

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms;
-using Infragistics.Impl;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.DataPresenter;
 

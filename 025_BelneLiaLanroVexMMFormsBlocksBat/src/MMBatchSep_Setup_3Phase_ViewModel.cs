@@ -1,13 +1,8 @@
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 {
 	using BelneLia.CydaRa;
-	using BelneLia.CydaRa.CxsModel;
 	using BelneLia.CydaRa.CxsViewModel;
-	using BelneLia.LanroVex.MMConditionalFormatting;
 	using BelneLia.LanroVex.MMControls;
-	using BelneLia.LanroVex.MMControls.Util;
-	using BelneLia.LanroVex.MMMemoGrids;
-	using BelneLia.LanroVex.MMUnits.ConversionEngine;
 
 	/// <summary>
 	/// ViewModel for BatchSep MMForm pages, or for custom replacements of these pages, or for custom replacement of BatchSep MMForm

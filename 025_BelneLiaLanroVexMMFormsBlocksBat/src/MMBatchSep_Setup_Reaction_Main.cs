@@ -8,7 +8,6 @@ using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms;
-using Infragistics.Impl;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.DataPresenter;
 

@@ -1,3 +1,4 @@
+using AspenCxs = BelneLia.CydaRa;
 using System;
 using System.IO;
 using System.Windows;
@@ -9,6 +10,7 @@ using System.ComponentModel;
 using BelneLia.WpfControls.Engineering;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 {
@@ -298,7 +300,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 		/// two words.
 		/// </summary>
 		public static readonly CxvPropertyDeclaration DrumOrientation_MultiMap_Property = CxvPropertyDeclaration.Register(
-"DrumOrientation_MultiMap", typeof (MMBatchSep_Setup_PotGeometry_ViewModel), new CxvMultiMapProperty
+"DrumOrientation_MultiMap", typeof (MMBatchSep_Setup_Reflux_ViewModel), new CxvMultiMapProperty
   {
     Variables = 
     {

@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Runtime.InteropServices;
 using BelneLia.CydaRa;
+using CxsViewModel = BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep

@@ -7,7 +7,6 @@ using BelneLia.WpfControls.Engineering;
 using BelneLia.LanroVex.MMControls;
 using System.Runtime.InteropServices;
 using BelneLia.CydaRa.CxsViewModel;
-using IDispatch = BelneLia.CydaRa.UnmanagedWrapper.IDispatch;
 using BelneLia.Data;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep

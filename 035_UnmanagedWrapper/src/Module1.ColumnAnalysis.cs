@@ -35,3 +35,11 @@ internal partial class Module1
     internal static string GRGetUnitList(int iRow) { return GRGetUserUnit(iRow); }
     internal static string GRGetUserUnit(int iRow) { return "SI"; }
 }
+
+internal partial class Module1
+{
+    internal static readonly System.Collections.Generic.HashSet<string> incompleteUserSetBlocks = new System.Collections.Generic.HashSet<string>();
+
+    // A block's user set is complete unless the engine marked it incomplete.
+    internal static int GRinqUSOBlockComplete(string blockId) { return incompleteUserSetBlocks.Contains(blockId) ? 0 : 1; }
+}

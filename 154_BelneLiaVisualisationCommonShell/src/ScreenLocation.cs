@@ -44,6 +44,8 @@ namespace BelneLia.Visualisation.CommonShell
         Default = TabbedDocument,
         NewTab = TabbedDocument,
         SizeToContent = FloatingOnly,
-        Floating = DockableFloating, Float = DockableFloating
+        Floating = DockableFloating, Float = DockableFloating,
+        Auto = TabbedDocument,
+        DisplayArea = TabbedDocument,
     }
 }

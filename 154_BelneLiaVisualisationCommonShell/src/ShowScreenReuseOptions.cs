@@ -25,6 +25,12 @@ namespace BelneLia.Visualisation.CommonShell
         Replace = AllWindows,
         TabNamesMatch = AllWindows,
         CreateNew = None, CreateNewScreen = None, Open = AllWindows, Reuse = AllWindows, ReuseIfAvailable = AllWindows, ShowTabInActiveWindow = CurrentWindow,
-        ReuseAny = AllWindows
+        ReuseAny = AllWindows,
+        // The name the batch separation unit procedure summary uses.
+        ReuseExistingMatchingFactoryKeyAndSubject = AllWindows,
+        JustActivate = AllWindows,
+        ReuseAnyWhere = AllWindows,
+        ReuseFirstMatching = AllWindows,
+        SwitchToExisting = AllWindows,
     }
 }

@@ -12,7 +12,7 @@ using Newtonsoft.Json;
 
 namespace BelneLia.ABE.SafetyPlugin
 {
-    static class ABEMessaging
+    static partial class ABEMessaging
     {
         #region Classes for Messages
 

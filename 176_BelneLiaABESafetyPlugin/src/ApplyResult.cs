@@ -4,7 +4,7 @@ namespace BelneLia.ABE.SafetyPlugin
   /// default(ApplyResult) reads as invalid and needing no credentials, with a null URL and a null
   /// message.
   /// </summary>
-  public struct ApplyResult
+  public partial struct ApplyResult
   {
     public readonly bool isValid;
     public readonly bool requiresCredentials;

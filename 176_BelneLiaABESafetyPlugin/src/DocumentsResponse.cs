@@ -33,7 +33,7 @@ namespace BelneLia.ABE.SafetyPlugin
     /// multiple different <see cref="Datasheet"></see> objects based on the case. The status for each
     /// differs as well.
     /// </summary>
-    public class Datasheet
+    public partial class Datasheet
     { 
         /// <summary>
         /// Indicates is the datasheet is checked out by this session, checked out by another session or not checked out.

@@ -9,7 +9,7 @@ using static BelneLia.ABE.SafetyPlugin.ConnectionUtils;
 
 namespace BelneLia.ABE.SafetyPlugin {
   /// <summary> A connection with a server that will allow sending notification that a file has been save to the performance, and that plugins should start recreating the workspace </summary>
-  internal class EnterpriseConnection : IServerConnection, IDisposable
+  internal partial class EnterpriseConnection : IServerConnection, IDisposable
   {
     #region member variables
     #region websocket

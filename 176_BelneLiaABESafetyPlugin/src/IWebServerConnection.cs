@@ -28,6 +28,29 @@ namespace BelneLia.ABE.SafetyPlugin
         Task<string> ReceiveResponseAsync(CancellationToken cancellationToken);
 
         Task CloseConnection(CancellationToken cancellationToken);
+
+        /// <summary>The workspace (workset) the connection has open; null before one is opened.</summary>
+        Workset Workset { get; }
+
+        /// <summary>Set while the server still waits for the user's credentials.</summary>
+        bool MissingCredentials { get; set; }
+
+        bool HasWorkspace { get; }
+
+        bool HasSetWorkspace { get; }
+
+        /// <summary>What the calculation engine attached to the connection (an IApplicationContext when it takes case changes).</summary>
+        object ACMCExtendedProperties { get; }
+
+        ServerErrorHandler ErrorHandler { get; }
+
+        void RegisterForNotifications(NotificationFlagsClassItems flags, out WorkspaceEvents events);
+
+        void UnregisterForNotifications(WorkspaceEvents events);
+
+        Task CreateWorkspaceAsync(string workspaceName);
+
+        Task CloseAsync(CancellationToken cancellationToken);
     }
 
     public enum WebAppType

@@ -48,7 +48,7 @@ namespace BelneLia.ABE.SafetyPlugin
         public List<MappableObject> Object { get; set; } = new List<MappableObject>();
     }
 
-    public class Case
+    public partial class Case
     {
         [XmlAttribute]
         public int ID

@@ -45,7 +45,7 @@ namespace BelneLia.ABE.SafetyPlugin
 
     #region Functions
 
-    public MappingInfo(string safetyObjectName, SafetyObjectType safetyObjectType, string safetyObjectId, string workspaceObjectName, int? workspaceObjectId)
+    public MappingInfo(string safetyObjectName, SafetyObjectType safetyObjectType, string safetyObjectId, string adsName, int? adsObjId)
     {
       // Empty strings are rejected as well as null, and both throw ArgumentNullException.
       if (string.IsNullOrEmpty(safetyObjectName))
@@ -58,8 +58,8 @@ namespace BelneLia.ABE.SafetyPlugin
       _safetyObjectType = safetyObjectType;
       _safetyObjectId = safetyObjectId;
       // The workspace name and id are not checked, so a mapping may have no workspace object.
-      _workspaceObjectName = workspaceObjectName;
-      _workspaceObjectId = workspaceObjectId;
+      _workspaceObjectName = adsName;
+      _workspaceObjectId = adsObjId;
     }
 
     public MappingInfo(string safetyObjectName, SafetyObjectType safetyObjectType, string safetyObjectId, MappableObject mappableObject)

@@ -548,6 +548,13 @@ namespace BelneLia.ABE.SafetyPlugin
             // active connection.
             bool isConnected = (_activeConnection != null && _activeConnection.HasWorkspace && _activeConnection.HasSetWorkspace);
 
+            // Entry from a case that brings its database: take the case and open the connection it stored.
+            if (!isConnected && e.AdbTop != null)
+            {
+                _OpenConnectionFireAndForget(e);
+                return;
+            }
+
             // The request is ignored unless the connection has a workspace set and the request is
             // addressed to this instance.
             if (!isConnected || _instanceId != e.InstanceId)

@@ -360,7 +360,7 @@ namespace BelneLia.ABE.SafetyPlugin
                             }
                             break;
                     }
-                    datasheetLink = new Uri($"{webUrl}/Svc/SafetyAnalysis/datasheets/{datasheet.Id}_{selectedDatasheet.Case.Version}_{_serverSessionId}/");
+                    datasheetLink = new Uri($"{webUrl}/Svc/SafetyAnalysis/datasheets/{datasheet.Id}_{selectedDatasheet.CaseVersion}_{_serverSessionId}/");
                     _outAction(string.Format(LogResources.Log_UsedDataSheet, selectedDatasheet.Name, selectedDatasheet.KeyId, selectedDatasheet.CreateczyID, selectedDatasheet.Id));
                 }
                 else
@@ -400,7 +400,7 @@ namespace BelneLia.ABE.SafetyPlugin
                                 // logged and the link is still built.
                                 _outAction($"(C5! {tup.Item1}) {tup.Item2}");
                             }
-                            datasheetLink = new Uri($"{webUrl}/Svc/SafetyAnalysis/datasheets/{datasheet.Id}_{selectedDatasheet.Case.Version}_{_serverSessionId}/");
+                            datasheetLink = new Uri($"{webUrl}/Svc/SafetyAnalysis/datasheets/{datasheet.Id}_{selectedDatasheet.CaseVersion}_{_serverSessionId}/");
                             _outAction(string.Format(LogResources.Log_UsedDataSheet, selectedDatasheet.Name, selectedDatasheet.KeyId, selectedDatasheet.CreateczyID, selectedDatasheet.Id));
                         }
                         break;

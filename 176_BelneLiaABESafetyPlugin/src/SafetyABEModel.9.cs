@@ -323,6 +323,8 @@ namespace BelneLia.ABE.SafetyPlugin
         async Task _GetCasesAndSelectCurrent()
         {
             var cases = await this._GetCases();
+            // The names by id are kept for the saved case (written with the mapping).
+            this._lastServerCasesById = cases.GroupBy(c => c.ID).ToDictionary(g => g.Key, g => g.First().CaseName);
 
             var selectFirstCase = true;
             string savedCaseName;

@@ -14,7 +14,7 @@ namespace BelneLia.ABE.SafetyPlugin
     /// <summary>
     /// Used to manage independent send and receiving channels for client sending requests and receiving responses, as well as receiving event notifications.
     /// </summary>
-    public class ServerChannel : IDisposable
+    public partial class ServerChannel : IDisposable
     {
         /// <summary>
         /// Volatile because the logout caller and the send loop on the thread pool read and write
@@ -393,6 +393,7 @@ namespace BelneLia.ABE.SafetyPlugin
                             // Upon first connect (or reconnect), we will get a workspace update message, but it is unsequenced so we match it with the command
                             if(obj.Command == "WorkspaceUpdate")
                             {
+                                AlertPbCleanup.Post(obj.Message.ToString());
                                 // The update is raised even though it is then logged as unmatched;
                                 // handlers run on this pool thread.
                                 ServerNotification?.Invoke(this, new ServerNotificationEventArgs(JsonConvert.DeserializeObject<WorkspaceNotification>(obj.Message.ToString())));

@@ -35,7 +35,7 @@ namespace BelneLia.ABE.SafetyPlugin
     /// <summary>
     /// Workspace notification message from Safety Server
     /// </summary>
-    public class WorkspaceNotification
+    public partial class WorkspaceNotification
     {
         public string Workspace { get; set; }
         
@@ -47,7 +47,7 @@ namespace BelneLia.ABE.SafetyPlugin
         public System.Collections.Generic.List<WorkspaceNotificationClassItem> Classes { get; set; }
     }
     
-    public class WorkspaceNotificationClassItem
+    public partial class WorkspaceNotificationClassItem
     {
         public string ClassName { get; set; }
         

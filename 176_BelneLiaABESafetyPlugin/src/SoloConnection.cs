@@ -15,7 +15,7 @@ using System.Xml.Serialization;
 
 namespace BelneLia.ABE.SafetyPlugin
 {
-    internal class SoloConnection : IServerConnection, IDisposable
+    internal partial class SoloConnection : IServerConnection, IDisposable
     {
         public bool CanCreateWorkspace => true;
         private ClientWebSocket _ws;

@@ -43,7 +43,10 @@ namespace BelneLia.LanroVex.Infrastructure
                 .AddModule("BelneLia.LanroVex.MMForms.Blocks.BatchOp", "BelneLia.LanroVex.MMForms.Blocks.BatchOp.BatchOpModule, BelneLia.LanroVex.MMForms.Blocks.BatchOp", "BelneLia.LanroVex.MMControls")
                 .AddModule("BelneLia.LanroVex.ModelLibrary", "BelneLia.LanroVex.ModelLibrary.ModelLibraryModule, BelneLia.LanroVex.ModelLibrary", "BelneLia.LanroVex.MMControls")
                 .AddModule("BelneLia.LanroVex.WpfAzeoAnalysisGUI", "BelneLia.LanroVex.WpfAzeoAnalysisGUI.AzeoAnalysisModule, BelneLia.LanroVex.WpfAzeoAnalysisGUI", "BelneLia.LanroVex.MMControls")
-                .AddModule("BelneLia.LanroVex.MMForms.Setup", "BelneLia.LanroVex.MMForms.Setup.SetupModule, BelneLia.LanroVex.MMForms.Setup", "BelneLia.LanroVex.MMControls");
+                .AddModule("BelneLia.LanroVex.MMForms.Setup", "BelneLia.LanroVex.MMForms.Setup.SetupModule, BelneLia.LanroVex.MMForms.Setup", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Blocks.BatchSep", "BelneLia.LanroVex.MMForms.Blocks.BatchSep.BatchSepModule, BelneLia.LanroVex.MMForms.Blocks.BatchSep", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Blocks.Pump_Compr", "BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.PumpComprModule, BelneLia.LanroVex.MMForms.Blocks.Pump_Compr", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Convergence", "BelneLia.LanroVex.MMForms.Convergence.ConvergenceModule, BelneLia.LanroVex.MMForms.Convergence", "BelneLia.LanroVex.MMControls");
         }
     }
 

@@ -35,6 +35,7 @@ namespace BelneLia.Engineering.GridControls
         /// </summary>
         Default = Unknown,
 
-        None = Unknown
+        None = Unknown,
+        Standard = PlainText
     }
 }

@@ -47,7 +47,7 @@ namespace CxsSimulationHost
 
         public override object InvokeAction(string nodePath, string action, params object[] args)
         {
-            throw new CxsException("The simulation host has no action " + action);
+            return _case.InvokeAction(nodePath, action, args);
         }
 
         public override object[] BatchGet(CxsBatchRequestData requests)

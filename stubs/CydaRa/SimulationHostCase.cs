@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace CxsSimulationHost
 {
-    public class SimulationHostCase
+    public partial class SimulationHostCase
     {
         // path -> attribute -> text; the order of first appearance is the child order.
         private readonly Dictionary<string, Dictionary<string, string>> _nodes = new Dictionary<string, Dictionary<string, string>>();
@@ -62,6 +62,7 @@ namespace CxsSimulationHost
         public object Get(string path, string attribute)
         {
             Dictionary<string, string> attributes;
+            path = ResolveIndexes(path);
             if (path == null || !_nodes.TryGetValue(path, out attributes))
                 return null;
             string[] children = ChildPaths(path).ToArray();
@@ -90,8 +91,14 @@ namespace CxsSimulationHost
         public void Set(string path, string attribute, object value)
         {
             Dictionary<string, string> attributes;
+            path = ResolveIndexes(path);
             if (path == null || !_nodes.TryGetValue(path, out attributes))
                 throw new ArgumentException("Unknown node " + path);
+            if (attribute == "id")
+            {
+                Rename(path, Convert.ToString(value, CultureInfo.InvariantCulture));
+                return;
+            }
             attributes[attribute] = Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 

@@ -35,7 +35,16 @@ namespace BelneLia.CydaRa.CxsViewModel.CompositeEvents
             AutoSetData,
             OpenModalWithCustom,
             // The compressor cooler forms pick a utility through the thumbnail picker.
-            ShowThumbnailUi
+            ShowThumbnailUi,
+            // The RadFrac forms: no custom input, go on with the entered data, or fill in the templated values.
+            None,
+            Continue,
+            SetTemplatedValues,
+            // The multi-fractionation condenser, reboiler and heater forms ask for a new utility under these names.
+            CustomEditType = NewUtility,
+            Delete = NewUtility,
+            SynchronousLocal = NewUtility,
+            getPrompt = NewUtility,
         }
 
         #endregion

@@ -749,7 +749,7 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
             return arguments.Enabled;
         }
 
-        public static string MMGGetPropSetUnit(MMViewModel viewModel, string propsname)
+        public static string MMGGetPropSetUnit(this MMViewModel viewModel, string propsname)
         {
             var result = viewModel.InvokeAction(@"Top.appModelV8.Custom Actions", "MMGGetPropSetUnit",true,propsname);
 

@@ -1,7 +1,6 @@
-using BelneLia.LanroVex.Infrastructure.Service;
-using BelneLia.LanroVex.Infrastructure.Unit;
 using BelneLia.LanroVex.Localization;
 using Microsoft.Practices.Unity;
+using BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep.Controls
 {
@@ -106,12 +105,12 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep.Controls
             KnuckeRadiusRatio.CopyRequested += OnCopyRequested;
             Volume.CopyRequested += OnCopyRequested;
             //for paste event
-            Diameter.PasteRequested += OnPasteRequrested;
-            TanTanLength.PasteRequested += OnPasteRequrested;
-            ConeHeight.PasteRequested += OnPasteRequrested;
-            DishRadiusRatio.PasteRequested += OnPasteRequrested;
-            KnuckeRadiusRatio.PasteRequested += OnPasteRequrested;
-            Volume.PasteRequested += OnPasteRequrested;
+            Diameter.PasteRequested += OnPasteRequested;
+            TanTanLength.PasteRequested += OnPasteRequested;
+            ConeHeight.PasteRequested += OnPasteRequested;
+            DishRadiusRatio.PasteRequested += OnPasteRequested;
+            KnuckeRadiusRatio.PasteRequested += OnPasteRequested;
+            Volume.PasteRequested += OnPasteRequested;
             //for drag event
             Diameter.Dragging += OnDragging;
             TanTanLength.Dragging += OnDragging;

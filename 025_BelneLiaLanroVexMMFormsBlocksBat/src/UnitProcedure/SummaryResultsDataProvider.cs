@@ -1,8 +1,8 @@
+using BelneLia.LanroVex.MMForms.Blocks.BatchOp.Converters;
 using BelneLia.Adb.AdsAccessor;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.Infrastructure;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.Blocks.BatchSep.Converters;
 using BelneLia.Visualisation.CommonShell;
 using Microsoft.Practices.Unity;
 using System;

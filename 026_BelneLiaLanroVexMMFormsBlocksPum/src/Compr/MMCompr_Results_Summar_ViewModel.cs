@@ -1,6 +1,6 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.Localization.Resource;
+using static BelneLia.LanroVex.Localization.Properties.Resources;
 namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
 {
     /// <summary>

@@ -2,11 +2,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
 {
 	using System.Diagnostics.CodeAnalysis;
 	using System.Windows;
-	using BelneLia.CydaRa.CxsServices.Automation;
 	using BelneLia.CydaRa.CxsViewModel;
-	using BelneLia.CydaRa.CxsViewModel.AspenPropertySystem;
-	using BelneLia.CydaRa.CxsViewModel.Interfaces;
-	using BelneLia.CydaRa.CxsViewModel.Mvvm;
 	using BelneLia.LanroVex.MMControls;
 	/// <summary>
 	/// This is the view model for the design tab of the compressor performance curves page. Each

@@ -1,8 +1,6 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.Views;
-using BelneLia.CydaRa.CxsViewModel.IntegratedItems;
 using BelneLia.LanroVex.MMControls;
 using System;
 using System.Collections.Generic;

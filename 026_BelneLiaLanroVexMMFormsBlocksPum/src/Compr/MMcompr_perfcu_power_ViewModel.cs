@@ -8,7 +8,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Ink;
 using MM=BelneLia.LanroVex.MMControls;
 using CXV=BelneLia.CydaRa.CxsViewModel;
-using Localization = BelneLia.LanroVex.Localization.Localization;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
 {

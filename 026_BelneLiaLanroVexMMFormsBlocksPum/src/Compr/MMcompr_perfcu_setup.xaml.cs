@@ -26,7 +26,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
                 var setFocus = false;
                 // Forward Tab from MMComboBox5_1, or Shift+Tab from the first enabled control
                 // after the group, means focus is about to enter MMOptionGroup3.
-                if ((BelneLia.IsKeyboardFocused || BelneLia.IsKeyboardFocusWithin) && !isShift)
+                if ((MMComboBox5_1.IsKeyboardFocused || MMComboBox5_1.IsKeyboardFocusWithin) && !isShift)
                 {
                     setFocus = true;
                 }

@@ -1,13 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxvDocumentData;
-using BelneLia.CydaRa.CxvLineValue;
-using BelneLia.LanroVex.LogicBehaviour;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.ModelManager;
-using BelneLia.LanroVex.ModelManager.Url;
-using BelneLia.LanroVex.NativeInterop;
-using BelneLia.LanroVex.MMForms.Controls;
-using BelneLia.LanroVex.RelationManager;
 using System.Windows;
 using System.Runtime.InteropServices;
 using System.Windows.Controls;

@@ -6,10 +6,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
 	using System.Windows;
 	using BelneLia.LanroVex.MMControls;
 	using BelneLia.CydaRa.CxsViewModel;
-	using BelneLia.LanroVex.ModelAccess;
 	using BelneLia.LanroVex.Localization;
-	using BelneLia.LanroVex.DataPathHelper;
-	using BelneLia.LanroVex.Core.ChemasxSupport.ModelContent;
 
 	/// <summary>
 	/// Tab page view model for the compressor/turbine outlet specification. It declares registered

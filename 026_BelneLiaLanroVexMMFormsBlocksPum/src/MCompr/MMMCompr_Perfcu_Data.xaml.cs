@@ -1,5 +1,4 @@
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Properties;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,7 +1,6 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Properties;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
 {

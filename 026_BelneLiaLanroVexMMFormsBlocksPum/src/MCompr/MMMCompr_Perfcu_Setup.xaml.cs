@@ -1,5 +1,4 @@
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.MainDataBlock;
 using BelneLia.LanroVex.MMControls;
 using System.Runtime.InteropServices;
 using System.Windows;

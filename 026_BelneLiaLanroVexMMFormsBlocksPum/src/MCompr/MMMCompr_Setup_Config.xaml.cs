@@ -45,7 +45,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
 				else if (MMFrame2.IsKeyboardFocusWithin &&
 						 shiftKey &&
 						 !MMOptionGroup4.IsMMEnabled &&
-						 !MMFrame1.IsMMEnabled)
+						 !MMFrame1.IsEnabled)
 				{
 					if (MMOptionGroup3.IsMMEnabled)
 						firstGroup = MMOptionGroup3;
@@ -57,7 +57,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
 				}
 				else if (MMOptionGroup4.IsKeyboardFocusWithin &&
 						 shiftKey &&
-						 !MMFrame1.IsMMEnabled)
+						 !MMFrame1.IsEnabled)
 				{
 					if (MMOptionGroup3.IsMMEnabled)
 						firstGroup = MMOptionGroup3;

@@ -1,13 +1,8 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.Silverlight;
-using BelneLia.CydaRa.Silverlight.ExternalContent;
 using BelneLia.LanroVex.MMControls;
 using Microsoft.Practices.Composite;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Composite.Kernel;
-using Microsoft.Practices.Composite.Kernel.ServiceLocation;
-using Microsoft.Practices.Composite.Kernel.Services;
 using Microsoft.Practices.Composite.Modularity;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Composite.Presentation.Regions;

@@ -1,7 +1,7 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.Silverlight;
-using BelneLia.CydaRa.Silverlight.ExternalContent;
+using BelneLia.LanroVex.MMControls;
+using CompositeEvents = BelneLia.CydaRa.CxsViewModel.CompositeEvents;
 using Microsoft.Practices.Composite;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Modularity;

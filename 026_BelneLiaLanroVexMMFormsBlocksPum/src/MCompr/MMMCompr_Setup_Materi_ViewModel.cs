@@ -3,7 +3,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
     using System;
     using System.Windows;
     using System.Windows.Markup;
-    using BelneLia.CydaRa.CxsUtilities;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.Localization;

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Media.Animation;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.Behaviors.BehaviorTemplates;
 using BelneLia.LanroVex.Localization;
 using BelneLia.WpfControls.Engineering;
 using BelneLia.CydaRa.CxsViewModel;

@@ -126,38 +126,38 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Pump
             typeof(MMForms.Blocks.Pump_Compr.Pump.MMPump_UserSu_UserCu_ViewModel),
             new CxvMultiMapProperty()
             {
-                Variables = new CxvMultiMapVariableCollection()
+                Variables =
                 {
                       new CxvMultiMapVariable() { Name = "MMComboBox2_var1", DataPath = "@main.Input.USER_CURVES" }
                     },
-                Options = new CxvMultiMapOptionCollection()
+                Options =
                 {
-                         new CxvMultiMapOption(){Display = "Head",Value = "MMComboBox2_MultiMapOption_1",DisplayResourceKey = "MMPump_UserSu_UserCu_ViewModel__CxvMultiMapOption_Display_Head", Values = new CxvMultiMapValueCollection()
+                         new CxvMultiMapOption(){Display = "Head",Value = "MMComboBox2_MultiMapOption_1",DisplayResourceKey = "MMPump_UserSu_UserCu_ViewModel__CxvMultiMapOption_Display_Head", Values =
                          {
                          
                               new CxvMultiMapValue() {Variable = "MMComboBox2_var1", Value = "HEAD"}
                           } },
-                         new CxvMultiMapOption(){Display = "Head-Coeff",Value = "MMComboBox2_MultiMapOption_2",DisplayResourceKey = "MMPump_UserSu_UserCu_ViewModel__CxvMultiMapOption_Display_Head_Coeff", Values = new CxvMultiMapValueCollection()
+                         new CxvMultiMapOption(){Display = "Head-Coeff",Value = "MMComboBox2_MultiMapOption_2",DisplayResourceKey = "MMPump_UserSu_UserCu_ViewModel__CxvMultiMapOption_Display_Head_Coeff", Values =
                          {
                          
                               new CxvMultiMapValue() {Variable = "MMComboBox2_var1", Value = "HEAD-COEF"}
                           } },
-                         new CxvMultiMapOption(){Display = "Power",Value = "MMComboBox2_MultiMapOption_3",DisplayResourceKey = "MMPump_UserSu_UserCu_ViewModel__CxvMultiMapOption_Display_Power", Values = new CxvMultiMapValueCollection()
+                         new CxvMultiMapOption(){Display = "Power",Value = "MMComboBox2_MultiMapOption_3",DisplayResourceKey = "MMPump_UserSu_UserCu_ViewModel__CxvMultiMapOption_Display_Power", Values =
                          {
                          
                               new CxvMultiMapValue() {Variable = "MMComboBox2_var1", Value = "POWER"}
                           } },
-                         new CxvMultiMapOption(){Display = "Dis-Pressure",Value = "MMComboBox2_MultiMapOption_4",DisplayResourceKey = "MMPump_UserSu_UserCu_ViewModel__CxvMultiMapOption_Display_Dis_Pressure", Values = new CxvMultiMapValueCollection()
+                         new CxvMultiMapOption(){Display = "Dis-Pressure",Value = "MMComboBox2_MultiMapOption_4",DisplayResourceKey = "MMPump_UserSu_UserCu_ViewModel__CxvMultiMapOption_Display_Dis_Pressure", Values =
                          {
                          
                               new CxvMultiMapValue() {Variable = "MMComboBox2_var1", Value = "PRES"}
                           } },
-                         new CxvMultiMapOption(){Display = "Pres-Ratio",Value = "MMComboBox2_MultiMapOption_5",DisplayResourceKey = "MMPump_UserSu_UserCu_ViewModel__CxvMultiMapOption_Display_Pres_Ratio", Values = new CxvMultiMapValueCollection()
+                         new CxvMultiMapOption(){Display = "Pres-Ratio",Value = "MMComboBox2_MultiMapOption_5",DisplayResourceKey = "MMPump_UserSu_UserCu_ViewModel__CxvMultiMapOption_Display_Pres_Ratio", Values =
                          {
                          
                               new CxvMultiMapValue() {Variable = "MMComboBox2_var1", Value = "PRATIO"}
                           } },
-                         new CxvMultiMapOption(){Display = "Pres-Change",Value = "MMComboBox2_MultiMapOption_6",DisplayResourceKey = "MMPump_UserSu_UserCu_ViewModel__CxvMultiMapOption_Display_Pres_Change", Values = new CxvMultiMapValueCollection()
+                         new CxvMultiMapOption(){Display = "Pres-Change",Value = "MMComboBox2_MultiMapOption_6",DisplayResourceKey = "MMPump_UserSu_UserCu_ViewModel__CxvMultiMapOption_Display_Pres_Change", Values =
                          {
                          
                               new CxvMultiMapValue() {Variable = "MMComboBox2_var1", Value = "DELP"}
@@ -256,7 +256,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Pump
             typeof(MMForms.Blocks.Pump_Compr.Pump.MMPump_UserSu_UserCu_ViewModel),
             new CxvLogicalProperty()
             {
-                Tests = new CxvLogicalTestCollection()
+                Tests =
                 {
                      new CxvLogicalTest()
                      {
@@ -283,7 +283,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Pump
             typeof(MMForms.Blocks.Pump_Compr.Pump.MMPump_UserSu_UserCu_ViewModel),
             new CxvLogicalProperty()
             {
-                Tests = new CxvLogicalTestCollection()
+                Tests =
                 {
                      new CxvLogicalTest()
                      {

@@ -3,11 +3,7 @@ using System.Windows.Media.Animation;
 using System.Windows;
 using System.Runtime.InteropServices;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Controls;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.TableHelp;
-using BelneLia.LanroVex.MMControls.Pdf;
-using BelneLia.LanroVex.Forms;
 using BelneLia.LanroVex.Localization;
 
 namespace BelneLia.LanroVex.MMForms.Convergence.Batch_Options

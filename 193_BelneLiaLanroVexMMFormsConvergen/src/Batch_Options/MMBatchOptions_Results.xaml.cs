@@ -3,9 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Runtime.InteropServices;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.Forms;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Controls;
 using BelneLia.LanroVex.Localization;
 
 namespace BelneLia.LanroVex.MMForms.Convergence.Batch_Options

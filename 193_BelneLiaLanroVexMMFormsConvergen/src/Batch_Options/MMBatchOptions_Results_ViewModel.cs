@@ -3,10 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsViewModel.Controls;
-using BelneLia.LanroVex.MMControls.TableHelp;
-using BelneLia.LanroVex.MMControls.Pdf;
-using BelneLia.LanroVex.Forms;
 using BelneLia.LanroVex.Localization;
 
 namespace BelneLia.LanroVex.MMForms.Convergence.Batch_Options

@@ -29,9 +29,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		/// </summary>
 		public static readonly CxvPropertyDeclaration cboOptMethod_MultiMap_Property =
 			CxvPropertyDeclaration.Register(
-				propertyName: "cboOptMethod_MultiMap",
-				propertyOwner: typeof(Conv_Options.MMConv_Option_Advanc_ViewModel),
-				declaration: new CxvMultiMapProperty()
+				name: "cboOptMethod_MultiMap",
+				ownerType: typeof(Conv_Options.MMConv_Option_Advanc_ViewModel),
+				metadata: new CxvMultiMapProperty()
 				{
 					Variables =
 					{
@@ -102,9 +102,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		/// </summary>
 		public static readonly CxvPropertyDeclaration cboConvTest_MultiMap_Property =
 			CxvPropertyDeclaration.Register(
-				propertyName: "cboConvTest_MultiMap",
-				propertyOwner: typeof(Conv_Options.MMConv_Option_Advanc_ViewModel),
-				declaration: new CxvMultiMapProperty()
+				name: "cboConvTest_MultiMap",
+				ownerType: typeof(Conv_Options.MMConv_Option_Advanc_ViewModel),
+				metadata: new CxvMultiMapProperty()
 				{
 					Variables =
 					{
@@ -191,9 +191,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration chkDerivSw_display_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "chkDerivSw_display",
-                 propertyOwner : typeof(MMConv_Option_Advanc_ViewModel),
-                 declaration : new CxvBooleanProperty()
+                 name : "chkDerivSw_display",
+                 ownerType : typeof(MMConv_Option_Advanc_ViewModel),
+                 metadata : new CxvBooleanProperty()
                  {
 					DataPath = "@main.Input.DERIV_SWITCH",
 					TrueValue = "YES",
@@ -209,9 +209,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration lbtuVarMin_display_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "lbtuVarMin_display",
-                 propertyOwner : typeof(MMConv_Option_Advanc_ViewModel),
-                 declaration : new CxvVariableProperty()
+                 name : "lbtuVarMin_display",
+                 ownerType : typeof(MMConv_Option_Advanc_ViewModel),
+                 metadata : new CxvVariableProperty()
                  {
 					DataPath = "@main.Input.VAR_MIN"
 				}
@@ -228,9 +228,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration chkEstStep_display_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "chkEstStep_display",
-                 propertyOwner : typeof(MMConv_Option_Advanc_ViewModel),
-                 declaration : new CxvBooleanProperty()
+                 name : "chkEstStep_display",
+                 ownerType : typeof(MMConv_Option_Advanc_ViewModel),
+                 metadata : new CxvBooleanProperty()
                  {
 					DataPath = "@main.Input.EST_STEP",
 					TrueValue = "YES",
@@ -250,9 +250,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration cboStepOpt_display_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "cboStepOpt_display",
-                 propertyOwner : typeof(MMConv_Option_Advanc_ViewModel),
-                 declaration : new CxvVariableProperty()
+                 name : "cboStepOpt_display",
+                 ownerType : typeof(MMConv_Option_Advanc_ViewModel),
+                 metadata : new CxvVariableProperty()
                  {
 					ExposeAs = CxvVariableTypeCode.String,
 					DataPath = "@main.Input.STEP_OPT",
@@ -270,9 +270,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration cboStepDir_display_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "cboStepDir_display",
-                 propertyOwner : typeof(MMConv_Option_Advanc_ViewModel),
-                 declaration : new CxvVariableProperty()
+                 name : "cboStepDir_display",
+                 ownerType : typeof(MMConv_Option_Advanc_ViewModel),
+                 metadata : new CxvVariableProperty()
                  {
 					ExposeAs = CxvVariableTypeCode.String,
 					DataPath = "@main.Input.STEP_DIR",
@@ -290,9 +290,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		/// </summary>
 		public static readonly CxvPropertyDeclaration cboDerivative_MultiMap_Property =
 			CxvPropertyDeclaration.Register(
-				propertyName: "cboDerivative_MultiMap",
-				propertyOwner: typeof(Conv_Options.MMConv_Option_Advanc_ViewModel),
-				declaration: new CxvMultiMapProperty()
+				name: "cboDerivative_MultiMap",
+				ownerType: typeof(Conv_Options.MMConv_Option_Advanc_ViewModel),
+				metadata: new CxvMultiMapProperty()
 				{
 					Variables =
 					{
@@ -348,9 +348,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration lbtuStepHeat_display_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "lbtuStepHeat_display",
-                 propertyOwner : typeof(MMConv_Option_Advanc_ViewModel),
-                 declaration : new CxvVariableProperty()
+                 name : "lbtuStepHeat_display",
+                 ownerType : typeof(MMConv_Option_Advanc_ViewModel),
+                 metadata : new CxvVariableProperty()
                  {
 					DataPath = "@main.Input.STEP_HEAT"
 				}
@@ -363,9 +363,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration lbtuStepEnth_display_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "lbtuStepEnth_display",
-                 propertyOwner : typeof(MMConv_Option_Advanc_ViewModel),
-                 declaration : new CxvVariableProperty()
+                 name : "lbtuStepEnth_display",
+                 ownerType : typeof(MMConv_Option_Advanc_ViewModel),
+                 metadata : new CxvVariableProperty()
                  {
 					DataPath = "@main.Input.STEP_ENTH"
 				}
@@ -378,9 +378,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration lbtuStepPres_display_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "lbtuStepPres_display",
-                 propertyOwner : typeof(MMConv_Option_Advanc_ViewModel),
-                 declaration : new CxvVariableProperty()
+                 name : "lbtuStepPres_display",
+                 ownerType : typeof(MMConv_Option_Advanc_ViewModel),
+                 metadata : new CxvVariableProperty()
                  {
 					DataPath = "@main.Input.STEP_PRES"
 				}
@@ -393,9 +393,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration lbtuStepFlow_display_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "lbtuStepFlow_display",
-                 propertyOwner : typeof(MMConv_Option_Advanc_ViewModel),
-                 declaration : new CxvVariableProperty()
+                 name : "lbtuStepFlow_display",
+                 ownerType : typeof(MMConv_Option_Advanc_ViewModel),
+                 metadata : new CxvVariableProperty()
                  {
 					DataPath = "@main.Input.STEP_FLOW"
 				}

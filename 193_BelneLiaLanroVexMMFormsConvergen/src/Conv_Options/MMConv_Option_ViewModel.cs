@@ -12,9 +12,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration deflt_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "deflt",
-                 propertyOwner : typeof(MMConv_Option_ViewModel),
-                 declaration : new CxvVariableProperty()
+                 name : "deflt",
+                 ownerType : typeof(MMConv_Option_ViewModel),
+                 metadata : new CxvVariableProperty()
                  {
 					DataPath = "@main.CC Nodes.DEFLT" }
 				);
@@ -26,9 +26,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration deflt2_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "deflt2",
-                 propertyOwner : typeof(MMConv_Option_ViewModel),
-                 declaration : new CxvVariableProperty()
+                 name : "deflt2",
+                 ownerType : typeof(MMConv_Option_ViewModel),
+                 metadata : new CxvVariableProperty()
                  {
 					DataPath = "@main.CC Nodes.DEFLT2" }
 				);
@@ -40,9 +40,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration deflt3_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "deflt3",
-                 propertyOwner : typeof(MMConv_Option_ViewModel),
-                 declaration : new CxvVariableProperty()
+                 name : "deflt3",
+                 ownerType : typeof(MMConv_Option_ViewModel),
+                 metadata : new CxvVariableProperty()
                  {
 					DataPath = "@main.CC Nodes.DEFLT3" }
 				);
@@ -54,9 +54,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration tab0_var_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "tab0_var",
-                 propertyOwner : typeof(MMConv_Option_ViewModel),
-                 declaration : new CxvTabItemProperty()
+                 name : "tab0_var",
+                 ownerType : typeof(MMConv_Option_ViewModel),
+                 metadata : new CxvTabItemProperty()
                  {
 					EnteredDataPaths ={ "@deflt" } }
 				);
@@ -68,9 +68,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration tab1_var_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "tab1_var",
-                 propertyOwner : typeof(MMConv_Option_ViewModel),
-                 declaration : new CxvTabItemProperty()
+                 name : "tab1_var",
+                 ownerType : typeof(MMConv_Option_ViewModel),
+                 metadata : new CxvTabItemProperty()
                  {
 					EnteredDataPaths ={ "@deflt2" } }
 				);
@@ -82,9 +82,9 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
 		public static readonly CxvPropertyDeclaration tab2_var_Property =
 
             CxvPropertyDeclaration.Register(
-                 propertyName : "tab2_var",
-                 propertyOwner : typeof(MMConv_Option_ViewModel),
-                 declaration : new CxvTabItemProperty()
+                 name : "tab2_var",
+                 ownerType : typeof(MMConv_Option_ViewModel),
+                 metadata : new CxvTabItemProperty()
                  {
 					EnteredDataPaths ={ "@deflt3" } }
 				);

@@ -2,8 +2,6 @@ using System.Runtime.InteropServices;
 using System.Resources;
 using BelneLia.LanroVex.MMForms;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVexMMFormsLocalization;
-using BelneLia.LanroVex.MMForms.Contracts;
 using CxVM = BelneLia.CydaRa.CxsViewModel;
 
 namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options

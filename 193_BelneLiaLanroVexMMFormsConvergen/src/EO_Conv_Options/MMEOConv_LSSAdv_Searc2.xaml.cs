@@ -94,7 +94,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                                      }
                              }
                          }
-                 }) as CxvPropertyBase;
+                 });
         /// <summary>
         /// The combo binds to this multi-map property, not directly to KMUDEC.
         /// </summary>
@@ -108,7 +108,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                  new CxvVariableProperty
                  {
                      DataPath = "@main.Input.VMUINI.@mode"
-                 }) as CxvPropertyBase;
+                 });
         /// <summary>
         /// Bound to MMLBUText2 in the first group box. Its data path is VMUINI.
         /// </summary>
@@ -122,7 +122,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                  new CxvVariableProperty
                  {
                      DataPath = "@main.Input.VMUFAC.@mode"
-                 }) as CxvPropertyBase;
+                 });
         /// <summary>
         /// Bound to MMLBUText3. Its data path is VMUFAC.
         /// </summary>
@@ -136,7 +136,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                  new CxvVariableProperty
                  {
                      DataPath = "@main.Input.VMUMIN.@mode"
-                 }) as CxvPropertyBase;
+                 });
         /// <summary>
         /// Bound to MMLBUText1. Its data path is VMUMIN, and it sits between MMLBUText2 and
         /// MMLBUText3 in the layout.
@@ -151,7 +151,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                   new CxvParameterProperty
                   {
                       Parameter = "mode"
-                  }) as CxvPropertyBase;
+                  });
         /// <summary>
         /// This parameter property holds the "mode" value and is the target of MMAdvCombo1_var1's
         /// SelectedItemBinding, so the selected collection item is stored here.
@@ -168,7 +168,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                      DataPath = "@main.Input.MAXITER_L",
                      SelectedItemBinding = "MMAdvCombo1_var2.Value",
                      EnteredPaths = { "ENTLSQ7" }
-                 }) as CxvPropertyBase;
+                 });
         /// <summary>
         /// The advanced combo lists items under MAXITER_L and pushes the selection into
         /// MMAdvCombo1_var2.Value. EnteredPaths names ENTLSQ7 for entered-state tracking.
@@ -183,7 +183,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                  new CxvVariableProperty
                  {
                      DataPath = "@main.Input.KFOWDG.@mode"
-                 }) as CxvPropertyBase;
+                 });
         /// <summary>
         /// Spinner bound to KFOWDG.
         /// </summary>
@@ -197,7 +197,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                  new CxvVariableProperty
                  {
                      DataPath = "@main.Input.KBKOUT.@mode"
-                 }) as CxvPropertyBase;
+                 });
         /// <summary>
         /// Spinner bound to KBKOUT.
         /// </summary>
@@ -215,7 +215,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                      {
                          DataPath = "@main.CC Nodes.FILTLSS.@mode"
                      }
-                 }) as CxvPropertyBase;
+                 });
         /// <summary>
         /// The LSS filter fields (MMLBUText4 through MMLBUText11) all share one enable test on CC
         /// Nodes FILTLSS, so they switch on and off together. A new filter field needs the same
@@ -235,7 +235,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                      {
                          DataPath = "@main.CC Nodes.FILTLSS.@mode"
                      }
-                 }) as CxvPropertyBase;
+                 });
         public object MMLBUText5_var1
         { get { return (GetValue(MMLBUText5_var1_Property)); } }
 
@@ -250,7 +250,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                      {
                          DataPath = "@main.CC Nodes.FILTLSS.@mode"
                      }
-                 }) as CxvPropertyBase;
+                 });
         public object MMLBUText6_var1
         { get { return (GetValue(MMLBUText6_var1_Property)); } }
 
@@ -265,7 +265,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                      {
                          DataPath = "@main.CC Nodes.FILTLSS.@mode"
                      }
-                 }) as CxvPropertyBase;
+                 });
         public object MMLBUText7_var1
         { get { return (GetValue(MMLBUText7_var1_Property)); } }
 
@@ -280,7 +280,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                      {
                          DataPath = "@main.CC Nodes.FILTLSS.@mode"
                      }
-                 }) as CxvPropertyBase;
+                 });
         public object MMLBUText8_var1
         { get { return (GetValue(MMLBUText8_var1_Property)); } }
 
@@ -295,7 +295,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                      {
                          DataPath = "@main.CC Nodes.FILTLSS.@mode"
                      }
-                 }) as CxvPropertyBase;
+                 });
         public object MMLBUText9_var1
         { get { return (GetValue(MMLBUText9_var1_Property)); } }
 
@@ -310,7 +310,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                      {
                          DataPath = "@main.CC Nodes.FILTLSS.@mode"
                      }
-                 }) as CxvPropertyBase;
+                 });
         public object MMLBUText10_var1
         { get { return (GetValue(MMLBUText10_var1_Property)); } }
 
@@ -325,7 +325,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
                      {
                          DataPath = "@main.CC Nodes.FILTLSS.@mode"
                      }
-                 }) as CxvPropertyBase;
+                 });
         public object MMLBUText11_var1
         { get { return (GetValue(MMLBUText11_var1_Property)); } }
 

@@ -2,7 +2,6 @@ using System;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMControls.DataGrid;
 using System.ComponentModel;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel.ViewData;

@@ -1,7 +1,6 @@
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMControls.DataGrid;
 
 namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
 {

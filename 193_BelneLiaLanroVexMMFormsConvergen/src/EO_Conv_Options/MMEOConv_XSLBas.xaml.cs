@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsControlsHelper;
 using System.Windows;
 using System.Windows.Input;
 using BelneLia.CydaRa.CxsViewModel;

@@ -5,8 +5,6 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
     using System.Windows.Input;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.LanroVex.MMControls;
-    using BelneLia.LanroVex.Utilities;
-    using ComReference = LanroVex.ComReferences.ComReference;
 
     public class MMEOConv_NSLAdv_Search_ViewModel : MMTabPageViewModel
     {

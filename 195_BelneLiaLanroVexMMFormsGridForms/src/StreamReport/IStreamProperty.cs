@@ -6,7 +6,9 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
     {
         PhysicalProperty,
         StateConditionProperty,
-        BatchProperty
+        BatchProperty,
+        UserDefined,
+        Custom
     };
 
     /// <summary>

@@ -7,6 +7,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
     {
         Installed,
         UserDefined,
-        CssTemplate
+        CssTemplate,
+        AspenDefault = Installed
     }
 }

@@ -14,6 +14,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
         Tears,
         Initialized,
         Charge,
-        UserDefined
+        UserDefined,
+        CommonShell
     }
 }

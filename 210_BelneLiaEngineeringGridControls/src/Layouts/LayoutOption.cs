@@ -16,6 +16,7 @@ namespace BelneLia.Engineering.GridControls.Layouts
         ColumnDisplayIndex = 16,
         ColumnWidth = 32,
         ColumnFilter = 64,
+        ConditionalFormatSettings = 128,
         /// <summary>
         /// All must be extended whenever a new option is added, or restoring with All will skip it.
         /// </summary>
@@ -44,6 +45,9 @@ namespace BelneLia.Engineering.GridControls.Layouts
         RowDetailHidden = None,
         Run = None,
         All = Selection | SortedColumns | FilterHeaderVisibility | ColumnVisibility | ColumnDisplayIndex | ColumnWidth | ColumnFilter,
-        UserSettings = All
+        UserSettings = All,
+        LayoutSettings = All,
+        WidthSettings = ColumnWidth,
+        SortingSettings = SortedColumns
     }
 }

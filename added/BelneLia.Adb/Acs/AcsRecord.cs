@@ -63,7 +63,7 @@ namespace BelneLia.Adb.Acs
         public int? SpecifierType { get => Get<int?>(); set => Set(value); }
     }
 
-    public class AcsSeBaseModel : AcsRecord
+    public partial class AcsSeBaseModel : AcsBaseModel
     {
         public AcsSeBaseModel() { }
         public AcsSeBaseModel(IAdbTop adbTop) : base(adbTop) { }

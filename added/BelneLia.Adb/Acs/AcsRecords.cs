@@ -601,7 +601,7 @@ namespace BelneLia.Adb.Acs
         public AcsSeProcessBool UseCustomOverpressure { get => Get<AcsSeProcessBool>(); set => Set(value); }
     }
 
-    public class AcsSePressureProtectionRequirement : AcsSeBaseModel
+    public partial class AcsSePressureProtectionRequirement : AcsSeBaseModel
     {
         public AcsSePressureProtectionRequirement() { }
         public AcsSePressureProtectionRequirement(IAdbTop adbTop) : base(adbTop) { }
@@ -807,7 +807,7 @@ namespace BelneLia.Adb.Acs
         public AcsSePrdConstraintsDefinition TotalOrificeConstraints { get => Get<AcsSePrdConstraintsDefinition>(); set => Set(value); }
     }
 
-    public class AcsSeStorageTank : AcsSeBaseModel
+    public partial class AcsSeStorageTank : AcsSeBaseModel
     {
         public AcsSeStorageTank() { }
         public AcsSeStorageTank(IAdbTop adbTop) : base(adbTop) { }
@@ -1145,7 +1145,7 @@ namespace BelneLia.Adb.Acs
         public int StoredPsvOrificeRevision { get => Get<int>(); set => Set(value); }
     }
 
-    public class AcsSePsvOrificeSizing : AcsSeOrificeSizing
+    public partial class AcsSePsvOrificeSizing : AcsSeOrificeSizing
     {
         public AcsSePsvOrificeSizing() { }
         public AcsSePsvOrificeSizing(IAdbTop adbTop) : base(adbTop) { }

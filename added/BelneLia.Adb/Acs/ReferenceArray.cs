@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace BelneLia.Adb.Acs
 {
     /// <summary>The id type of an array whose entries carry no id.</summary>
-    public sealed class AcsNoId
+    public partial class AcsNoId
     {
     }
 
@@ -24,6 +24,10 @@ namespace BelneLia.Adb.Acs
             _entries[location] = new KeyValuePair<TId, TValue>(_entries[location].Key, value);
 
         public void Append(TId id, TValue value) => _entries.Add(new KeyValuePair<TId, TValue>(id, value));
+
+        /// <summary>Appends the record, viewed as a <typeparamref name="TValue"/>.</summary>
+        public void Add(AcsRecord value) =>
+            Append(default(TId), value is TValue typed ? typed : (TValue)System.Activator.CreateInstance(typeof(TValue), value.Record));
 
         public void InsertBeforeLocation(int location, TId id, TValue value) =>
             _entries.Insert(location, new KeyValuePair<TId, TValue>(id, value));

@@ -1,12 +1,7 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.Extensibility;
 using System.Resources;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsTreeOperations.Extensibility;
-using BelneLia.CydaRa.CxsParticipant.Extensibility;
-using BelneLia.CydaRa.CxsParticipant;
-using BelneLia.CydaRa.CxsUndoRedo;
 using BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr.PerformanceCurves;
 using System.Windows;
 using System.Windows.Controls;

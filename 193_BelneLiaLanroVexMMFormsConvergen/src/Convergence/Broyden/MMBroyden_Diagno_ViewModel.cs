@@ -3,9 +3,7 @@ using System.Windows;
 using System.Windows.Input;
 
 using BelneLia.LanroVex;
-using BelneLia.CydaRa.Utility;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMCommonUtil;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
 namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Broyden

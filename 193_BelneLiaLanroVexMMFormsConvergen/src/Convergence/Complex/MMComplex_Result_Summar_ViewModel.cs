@@ -2,9 +2,7 @@ using System;
 using System.Windows;
 
 using BelneLia.LanroVex;
-using BelneLia.CydaRa.Utility;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMCommonUtil;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
 namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Complex

@@ -6,8 +6,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Localization.Properties;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
-using BelneLia.LanroVex.MMControls.ToolbarCommands;
-using BelneLia.LanroVex.ViewModelData;
 
 namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Direct
 {

@@ -7,21 +7,14 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMControls.Automation;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Media3D;
 using System.Windows.Shell;
-using BelneLia.LanroVex.MMControls.ArsObjectBrowserCode;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using BelneLia.CydaRa;
-using BelneLia.LanroVex.MMControls.Automation;
-using BelneLia.LanroVex.MMControls.CxSharedClasses;
-using BelneLia.LanroVex.MMControls.CxUiMessages;
-using BelneLia.LanroVex.MMControls.InputTranslatorDialogsCode;
 using BelneLia.LanroVex.MMControls.Properties;
 using Microsoft.Win32;
-using BelneLia.LanroVex.MMControls.CustomForms;
 
 namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Wegstein {
     /// <summary>

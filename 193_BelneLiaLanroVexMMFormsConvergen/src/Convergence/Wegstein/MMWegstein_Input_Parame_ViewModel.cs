@@ -1,7 +1,5 @@
 using System.Windows;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMControls.Automation;
-using BelneLia.LanroVex.MMControls.CxSharedClasses;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMControls.Automation;
-using BelneLia.LanroVex.MMControls.CxSharedClasses;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;

@@ -116,10 +116,10 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Wegstein
 			{
 				var valueArr = CxsConverter.ValueToStringArray(
 					ExpandDataPathAndGet(
-						pDataPathTemplate:"@main.Output.VAR_VAL6",
-						pStructureName:"child_ids",
-						pSubModel:null,
-						pWatch:varOptDependencies));
+						dataPath:"@main.Output.VAR_VAL6",
+						attribute:"child_ids",
+						units:null,
+						dependencies:varOptDependencies));
             	CxvManualVariableData data = new CxvManualVariableData
             	{					
 					ValueOptions = valueArr,

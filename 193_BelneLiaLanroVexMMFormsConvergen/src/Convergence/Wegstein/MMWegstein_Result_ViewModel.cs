@@ -1,8 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Windows;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMControls.Automation;
-using BelneLia.LanroVex.MMControls.CxSharedClasses;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
