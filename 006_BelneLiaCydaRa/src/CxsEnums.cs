@@ -123,6 +123,24 @@ namespace BelneLia.CydaRa
     SimulationRunPaused = RunPaused,
     SimulationRunCompleted = RunCompleted,
     ComplexMessage = Custom,
+    // Names the flowsheeting options view models use.
+    Cf = DataChange,
+    // Kinds the flash and heat exchanger result views listen for (the case's system, data sheet and run-class messages).
+    System = 38,
+    DataSheetOpened = 39,
+    DataSheetClosed = 40,
+    PropertySpecOpened = 41,
+    CASE = 42,
+    Mark = 43,
+    Lumped = 44,
+    Calculation = 45,
+    Flowsheeting = 46,
+    FREESTRUCTMSG = 47,
+    DATAMODELMSG = 48,
+    STRUCTMSG = 49,
+    SEQUENTIALMODULEMSG = 50,
+    DataChanged = DataChange,
+    SYSTEMMSG = System,
   }
 
   public enum CxsNodeRefreshUnboundNodeAction
@@ -277,6 +295,8 @@ namespace BelneLia.CydaRa
     // Names the batch operation view models use.
     CxsSolverRunStateBusy = Running,
     Suspended = Paused,
+    // Names the flowsheeting options view models use.
+    Converged = Completed,
   }
 
 }

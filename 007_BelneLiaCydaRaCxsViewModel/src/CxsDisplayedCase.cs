@@ -117,5 +117,21 @@ namespace BelneLia.CydaRa.CxsViewModel
         MixedCase = Mixed,
         ConvertToMixedCase = Mixed,
         CxsDisplayedCase_Title = TitleCase,
+        // Names the flash and heat exchanger view models use.
+        Command = None,
+        LOWERCASE = Lowercase,
+        Value = None,
+        // Names the PetroFrac view models use.
+        Displayed = None,
+        English = None,
+        FortranCase = Uppercase,
+        LOWER_CASE = Lowercase,
+        Nominal = None,
+        SentenceCase = UppercaseFirstWord,
+        ShowSensitivity = None,
+        TemplateValue = None,
+        Unknown = None,
+        Up = Uppercase,
+        ValueInSi = None,
     }
 }

@@ -116,5 +116,11 @@ namespace BelneLia.CydaRa.CxsViewModel
         // Names the flowsheeting options view models use.
         AndLogicalOperator = And,
         Eq = Equal,
+        // Names the flash and heat exchanger view models use.
+        OrElse = Or,
+        // Names the PetroFrac view models use.
+        IsNot = NotEqual,
+        IsNotEquivalentTo = NotEqual,
+        LogicalOr = Or,
     }
 }

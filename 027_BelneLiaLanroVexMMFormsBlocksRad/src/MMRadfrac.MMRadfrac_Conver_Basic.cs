@@ -12,9 +12,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
     using BelneLia.LanroVex.MMControls;
     using BelneLia.WpfControls.Engineering;
     using BelneLia.LanroVex.Localization;
-    using Comnom = CXMControls.Common;
-    using Localizations = BelneLia.LanroVex.Localization.LocalizationStrings;
-    using mmctrlCommon = BelneLia.LanroVex.MMControls.Common;
 
     /// <summary>
     /// View model for the convergence Basic page. Algorithm and initialization each have two

@@ -11,9 +11,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
     using BelneLia.LanroVex.MMControls;
     using BelneLia.WpfControls.Engineering;
     using BelneLia.LanroVex.Localization;
-    using Comnom = CXMControls.Common;
-    using Localizations = BelneLia.LanroVex.Localization.LocalizationStrings;
-    using mmctrlCommon = BelneLia.LanroVex.MMControls.Common;
 
     /// <summary>
     /// View model for the Diagnostics page. Each property binds one solver stage's diagnostic level

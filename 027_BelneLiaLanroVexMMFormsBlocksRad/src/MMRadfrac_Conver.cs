@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.WpfControls.Engineering.Controls;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac

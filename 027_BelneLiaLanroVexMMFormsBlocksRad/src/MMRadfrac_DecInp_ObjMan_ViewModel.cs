@@ -1,4 +1,3 @@
-using BelneLia.CydaRa.CxsService;
 
 using BelneLia.CydaRa.CxsViewModel;
 

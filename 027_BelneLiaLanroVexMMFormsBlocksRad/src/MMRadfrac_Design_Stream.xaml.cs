@@ -5,7 +5,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 	using Microsoft.Practices.Unity;
 	using BelneLia.LanroVex.MMControls;
 	using BelneLia.LanroVex.Localization;
-	using ExportWpfControls.BelneLiaWpf;
 	using BelneLia.CydaRa.CxsViewModel;
 
 	/// <summary>

@@ -5,7 +5,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 	using Microsoft.Practices.Unity;
 	using BelneLia.LanroVex.MMControls;
 	using BelneLia.LanroVex.Localization;
-	using ExportWpfControls.BelneLiaWpf;
 	using BelneLia.CydaRa.CxsViewModel;
 
 	/// <summary>
@@ -205,7 +204,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 	using Microsoft.Practices.Unity;
 	using BelneLia.LanroVex.MMControls;
 	using BelneLia.LanroVex.Localization;
-	using ExportWpfControls.BelneLiaWpf;
 	using BelneLia.CydaRa.CxsViewModel;
 
 	/// <summary>
@@ -344,7 +342,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 	using Microsoft.Practices.Unity;
 	using BelneLia.LanroVex.MMControls;
 	using BelneLia.LanroVex.Localization;
-	using ExportWpfControls.BelneLiaWpf;
 	using BelneLia.CydaRa.CxsViewModel;
 
 	/// <summary>

@@ -1,7 +1,6 @@
 using Microsoft.Practices.Unity;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.EventData;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac

@@ -1,7 +1,6 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
-using BelneLia.CydaRa.CxsViewModel.Mmboc;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.ViewModelExtensions;
 using BelneLia.LanroVex.Localization.Properties;

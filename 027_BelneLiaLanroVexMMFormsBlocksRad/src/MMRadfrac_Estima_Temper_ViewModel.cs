@@ -7,10 +7,7 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using MMControls = BelneLia.LanroVex.MMControls;
-using NavLogNames = BelneLia.LanroVex.Localization.Properties.NavigationLogNames;
 using Re_Resx = BelneLia.LanroVex.Localization.Properties.Resources;
-using Re_BLK_RAD = BelneLia.LanroVex.Localization.Properties.Resources_BLK_RAD;
-using Re_BLK_MULT = BelneLia.LanroVex.Localization.Properties.Resources_BLK_MULT;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 {

@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Windows; 
 using System.Windows.Markup; 
 using System.Windows.Resources; 
-using BelneLia.CydaRa.CxsClientUi; 
-using BelneLia.CydaRa.CxsClientUi.Forms;
 using BelneLia.LanroVex.MMControls;
  
 namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac

@@ -1,43 +1,13 @@
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using CxvVPath = BelneLia.CydaRa.CxsViewModel.CxvVectorPath;
 using CxvIndexDeclaration = BelneLia.CydaRa.CxsViewModel.CxvChildCountIndexBasis;
 using System.Windows;
-using CxvBinding = BelneLia.CydaRa.CxsViewModel.CxvBinding;
-using CxvBindingBase = BelneLia.CydaRa.CxsViewModel.CxvBindingBase;
-using CxvBindingMode = BelneLia.CydaRa.CxsViewModel.CxvBindingMode;
-using CxvBindingOperations = BelneLia.CydaRa.CxsViewModel.CxvBindingOperations;
-using CxvBindingRoutedEventArgs = BelneLia.CydaRa.CxsViewModel.CxvBindingRoutedEventArgs;
-using CxvCoerceValueCallback = BelneLia.CydaRa.CxsViewModel.CxvCoerceValueCallback;
-using CxvFlags = BelneLia.CydaRa.CxsViewModel.CxvFlags;
-using CxvIndexBasis = BelneLia.CydaRa.CxsViewModel.CxvIndexBasis;
 using CxvIndexBasisBase = BelneLia.CydaRa.CxsViewModel.CxvIndexBasisBase;
-using CxvIndexBasisCollection = BelneLia.CydaRa.CxsViewModel.CxvIndexBasisCollection;
-using CxvIndexKey = BelneLia.CydaRa.CxsViewModel.CxvIndexKey;
-using CxvIndexOptions = BelneLia.CydaRa.CxsViewModel.CxvIndexOptions;
-using CxvModel = BelneLia.CydaRa.CxsViewModel.CxvModel;
-using CxvObject = BelneLia.CydaRa.CxsViewModel.CxvObject;
 using CxvPropertyBase = BelneLia.CydaRa.CxsViewModel.CxvPropertyBase;
-using CxvPropertyChangedCallback = BelneLia.CydaRa.CxsViewModel.CxvPropertyChangedCallback;
-using CxvPropertyChangedEventHandler = BelneLia.CydaRa.CxsViewModel.CxvPropertyChangedEventHandler;
 using CxvPropertyDeclaration = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration;
-using CxvRelativeSource = BelneLia.CydaRa.CxsViewModel.CxvRelativeSource;
-using CxvRelativeSourceMode = BelneLia.CydaRa.CxsViewModel.CxvRelativeSourceMode;
-using CxvRoutedEvent = BelneLia.CydaRa.CxsViewModel.CxvRoutedEvent;
-using CxvRoutedEventArgs = BelneLia.CydaRa.CxsViewModel.CxvRoutedEventArgs;
-using CxvRoutedEventHandler = BelneLia.CydaRa.CxsViewModel.CxvRoutedEventHandler;
-using CxvRoutingStrategy = BelneLia.CydaRa.CxsViewModel.CxvRoutingStrategy;
-using CxvString = BelneLia.CydaRa.CxsViewModel.CxvString;
-using CxvSupport = BelneLia.CydaRa.CxsViewModel.CxvSupport;
-using CxvValue = BelneLia.CydaRa.CxsViewModel.CxvValue;
 using CxvVariableProperty = BelneLia.CydaRa.CxsViewModel.CxvVariableProperty;
-using CxvVariablePropetyLookupFilterExpressionCallback = BelneLia.CydaRa.CxsViewModel.CxvVariablePropetyLookupFilterExpressionCallback;
-using CxvVariableType = BelneLia.CydaRa.CxsViewModel.CxvVariableType;
 using CxvVariableTypeCode = BelneLia.CydaRa.CxsViewModel.CxvVariableTypeCode;
-using CxvVariant = BelneLia.CydaRa.CxsViewModel.CxvVariant;
 using CxvVectorProperty = BelneLia.CydaRa.CxsViewModel.CxvVectorProperty;
-using CxvPropertyPolish = BelneLia.CydaRa.CxsViewModel.CxvPropertyPolish;
-using CxvPropertyPolishCallback = BelneLia.CydaRa.CxsViewModel.CxvPropertyPolishCallback;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 {

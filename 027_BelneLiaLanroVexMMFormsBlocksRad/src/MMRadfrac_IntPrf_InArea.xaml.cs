@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 using BelneLia.WpfControls.Engineering;
-using Aspen.Beaver.Localization.Strings;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 {

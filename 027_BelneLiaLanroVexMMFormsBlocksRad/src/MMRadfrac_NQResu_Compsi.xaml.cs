@@ -4,7 +4,6 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Runtime.InteropServices;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.Controls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 {

@@ -1,6 +1,5 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.Controls;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac

@@ -1,5 +1,4 @@
 using BelneLia.LanroVex.MMControls;
-using BelneLia.WpfControls.Engineering.Framework;
 using System.Runtime.InteropServices;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac

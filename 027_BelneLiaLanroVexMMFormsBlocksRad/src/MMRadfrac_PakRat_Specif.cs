@@ -141,7 +141,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
           HelpId = 200,
           HelpFile = "Radfrac.hlp",
           ShowPrompts = false,
-          ShortName = Properties.Resources.MMMultifrac_PacRat_Specif_ViewModel_Update_packing_parameters
+          ShortName = BelneLia.LanroVex.Localization.Properties.Resources.MMMultifrac_PacRat_Specif_ViewModel_Update_packing_parameters
         };
         // RECORDTYPE and TYPE tell the database form which kind of record to show, here packing
         // rating for this block type. Both keys are added to a fresh argument set on each click,

@@ -2,10 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Runtime.InteropServices;
 
-using BelneLia.LanroVex.Actions;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.ViewModels;
-using BelneLia.LanroVex.MMForms.Blocks.Blocks;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 {

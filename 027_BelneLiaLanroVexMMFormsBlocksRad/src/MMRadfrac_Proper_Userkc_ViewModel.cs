@@ -1,8 +1,6 @@
 using Microsoft.Practices.Unity;
 using System.Windows;
 using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsDebug;
-using BelneLia.CydaRa.CxsInterface;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.WpfControls.Engineering;
 using BelneLia.LanroVex.MMControls;

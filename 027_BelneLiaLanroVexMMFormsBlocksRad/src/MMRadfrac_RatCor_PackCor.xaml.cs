@@ -412,7 +412,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac {
     /// <summary>
     /// MMRadfrac_RatCor_PackCor
     /// </summary>
-    [System.Runtime.InteropServices.ProgIDAttribute("MMRadfrac.MMRadfrac_RatCor_PackCor")]
+    [System.Runtime.InteropServices.ProgId("MMRadfrac.MMRadfrac_RatCor_PackCor")]
     public class MMRadfrac_RatCor_PackCor : BelneLia.LanroVex.MMControls.MMTabPage, System.Windows.Markup.IComponentConnector {
         
         /// <summary>

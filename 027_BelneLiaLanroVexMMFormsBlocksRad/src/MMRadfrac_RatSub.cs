@@ -4,7 +4,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac {
     using System.Windows.Controls;
     using System.Windows.Markup;
     using System.Runtime.InteropServices;
-    using BelneLia.WpfControls.Input;
     using BelneLia.WpfControls.Engineering;
     using BelneLia.LanroVex.MMControls;
     

@@ -1,9 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 
-using BelneLia.CydaRa.CxsLogicalExpression;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsResourceManager;
 
 using BelneLia.LanroVex.MMControls;
 

@@ -2,9 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 
-using BelneLia.CydaRa.CxsLogicalExpression;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsResourceManager;
 
 using BelneLia.LanroVex.MMControls;
 

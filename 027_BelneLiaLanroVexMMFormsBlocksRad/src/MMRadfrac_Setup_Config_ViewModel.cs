@@ -6,20 +6,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac {
     using System.Windows.Controls;
     using System.Windows.Controls.Primitives;
     using System.Windows.Input;
-    using BelneLia.CydaRa.CxsControlBase;
-    using BelneLia.CydaRa.CxsDataContracts;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.CydaRa.CxsViewModel.ViewData;
-    using BelneLia.CydaRa.CxsViewModel.ViewData.CxvSpecLibrary;
     using BelneLia.LanroVex.Localization;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.MMControls.CompositeEvents;
-    using BelneLia.LanroVex.MMControls.Engineering.ResourceDictionaryPanel;
-    using BelneLia.LanroVex.MMControls.Navigation;
-    using BelneLia.LanroVex.MMControls.Navigation.Interfaces;
-    using BelneLia.LanroVex.MMControls.Navigation.PropertyData;
-    using BelneLia.WpfControls.Engineering.EventSupport;
-    using BelneLia.WpfControls.Engineering.FormsView;
     using BelneLia.LanroVex.Localization.Properties;
 
     #endregion // Using directives

@@ -181,7 +181,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 		/// </summary>
 		private void SetDefaultValue()
 		{
-			ICxvProvider resolvedProvider = this.ResolvedCxsProvider;
+			CxsDataProvider resolvedProvider = this.ResolvedCxsProvider;
 			if (resolvedProvider != null)
 			{
 				List<CxsBatchRequest> batchRequestList = new List<CxsBatchRequest>();

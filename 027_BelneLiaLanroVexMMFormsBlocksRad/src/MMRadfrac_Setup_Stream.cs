@@ -2,8 +2,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 {
   using BelneLia.CydaRa.CxsViewModel;
   using BelneLia.LanroVex.MMControls;
-  using BelneLia.LanroVex.MMControls.Controls;
-  using BelneLia.LanroVex.MMControls.Controls.StreamControl;
   using BelneLia.LanroVex.MMControls.ViewModelExtensions;
   using System.Runtime.InteropServices;
 

@@ -1,6 +1,5 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.ActivePreView;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.ViewModelExtensions;
 using System;

@@ -10,9 +10,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
     using System.Runtime.InteropServices;
     using System.Windows.Automation;
     using System.Windows.Automation.Peers;
-    using BelneLia.WpfControls.Engineering.Core;
     using System.Windows.Markup;
-    using BelneLia.WpfControls.Engineering.Controls;
     using BelneLia.LanroVex.MMControls;
     
     /// <summary>

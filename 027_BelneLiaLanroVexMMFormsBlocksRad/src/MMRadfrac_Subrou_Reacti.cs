@@ -6,7 +6,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
     using BelneLia.CydaRa;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.CydaRa.CxsViewModel.Converters;
-    using BelneLia.CydaRa.CxsViewModel.ValidationRules;
     using ViewData = BelneLia.CydaRa.CxsViewModel.ViewData;
 
     using BelneLia.LanroVex.MMControls;

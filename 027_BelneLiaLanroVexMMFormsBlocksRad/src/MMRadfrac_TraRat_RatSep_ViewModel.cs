@@ -1,4 +1,3 @@
-using BelneLia.CydaRa.CxsDevUtilities;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using System.Diagnostics.CodeAnalysis;

@@ -7,7 +7,6 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsDevUtilities;
 using BelneLia.LanroVex.Localization;
 using Microsoft.Practices.Unity;
 

@@ -1,12 +1,7 @@
-using BelneLia.CydaRa.CxsLib;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.WpfControls.Engineering.BlockControls;
-using BelneLia.WpfControls.Engineering.DynamicControls;
-using BelneLia.WpfControls.Engineering.PipeControls;
-using BelneLia.WpfControls.BaseClasses;
 using BelneLia.LanroVex.Localization;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac

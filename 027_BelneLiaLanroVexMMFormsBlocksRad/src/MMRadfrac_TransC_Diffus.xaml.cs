@@ -2,9 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 
-using BelneLia.CydaRa.Resources;
-using BelneLia.LanroVex.ContainersInterface;
-using BelneLia.LanroVex.BusinessLogicCore;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac

@@ -1,8 +1,4 @@
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.BusinessLogicCore;
-using BelneLia.LanroVex.BusinessLogicCore.NodeObjects;
-using BelneLia.LanroVex.BusinessLogicUI;
-using BelneLia.LanroVex.ContainersInterface;
 using BelneLia.LanroVex.MMControls;
 using System.Windows;
 

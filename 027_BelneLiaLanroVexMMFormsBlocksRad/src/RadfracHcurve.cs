@@ -6,8 +6,6 @@ using BelneLia.LanroVex.Localization.Properties;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.WpfControls.Engineering;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
-using BelneLia.WpfControls.Interfaces;
-using BelneLia.WpfControls.Primitives;
 
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac

@@ -70,6 +70,9 @@ namespace BelneLia.WpfControls.Engineering
         Utf16 = None,
         Float = Double,
         ValidASCII = AsciiChar,
-        InputWithNumericMask = Double
+        InputWithNumericMask = Double,
+        // Names the flowsheeting options view models use.
+        Decimal = Double,
+        Blank = None,
     }
 }

@@ -46,7 +46,16 @@ namespace BelneLia.LanroVex.Infrastructure
                 .AddModule("BelneLia.LanroVex.MMForms.Setup", "BelneLia.LanroVex.MMForms.Setup.SetupModule, BelneLia.LanroVex.MMForms.Setup", "BelneLia.LanroVex.MMControls")
                 .AddModule("BelneLia.LanroVex.MMForms.Blocks.BatchSep", "BelneLia.LanroVex.MMForms.Blocks.BatchSep.BatchSepModule, BelneLia.LanroVex.MMForms.Blocks.BatchSep", "BelneLia.LanroVex.MMControls")
                 .AddModule("BelneLia.LanroVex.MMForms.Blocks.Pump_Compr", "BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.PumpComprModule, BelneLia.LanroVex.MMForms.Blocks.Pump_Compr", "BelneLia.LanroVex.MMControls")
-                .AddModule("BelneLia.LanroVex.MMForms.Convergence", "BelneLia.LanroVex.MMForms.Convergence.ConvergenceModule, BelneLia.LanroVex.MMForms.Convergence", "BelneLia.LanroVex.MMControls");
+                .AddModule("BelneLia.LanroVex.MMForms.Convergence", "BelneLia.LanroVex.MMForms.Convergence.ConvergenceModule, BelneLia.LanroVex.MMForms.Convergence", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.ColumnAnalysisIntegration.Module", "BelneLia.LanroVex.ColumnAnalysisIntegration.Module, BelneLia.LanroVex.ColumnAnalysisIntegration", "BelneLia.ColumnAnalysis.UserInterfaces.Module")
+                .AddModule("BelneLia.LanroVex.MMForms.Blocks.Multifrac", "BelneLia.LanroVex.MMForms.Blocks.Multifrac.MultifracModule, BelneLia.LanroVex.MMForms.Blocks.Multifrac", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.PlotForms", "BelneLia.LanroVex.MMForms.PlotForms.PlotFormsModule, BelneLia.LanroVex.MMForms.PlotForms", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Blocks.Flash_HX", "BelneLia.LanroVex.MMForms.Blocks.Flash_HX.FlashHXModule, BelneLia.LanroVex.MMForms.Blocks.Flash_HX", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Blocks.Radfrac", "BelneLia.LanroVex.MMForms.Blocks.Radfrac.RadfracModule, BelneLia.LanroVex.MMForms.Blocks.Radfrac", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.FlowsheetingOptions", "BelneLia.LanroVex.MMForms.FlowsheetingOptions.FlowsheetingOptionsModule, BelneLia.LanroVex.MMForms.FlowsheetingOptions", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Blocks.Petrofrac", "BelneLia.LanroVex.MMForms.Blocks.Petrofrac.PetrofracModule, BelneLia.LanroVex.MMForms.Blocks.Petrofrac", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Reactions", "BelneLia.LanroVex.MMForms.Reactions.ReactionsModule, BelneLia.LanroVex.MMForms.Reactions", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Blocks.Reactor", "BelneLia.LanroVex.MMForms.Blocks.Reactor.ReactorModule, BelneLia.LanroVex.MMForms.Blocks.Reactor", "BelneLia.LanroVex.MMControls");
         }
     }
 

@@ -1,8 +1,6 @@
 using System.Windows;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMCommands;
-using BelneLia.Framework;
 using Microsoft.Practices.Unity;
 using BelneLia.LanroVex.Localization;
 namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac

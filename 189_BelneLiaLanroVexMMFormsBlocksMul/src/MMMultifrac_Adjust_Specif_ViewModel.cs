@@ -185,7 +185,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
                         // The block-level basis is the fallback. It is replaced by the per-column
                         // basis only when a nonzero column is chosen and that column appears among
                         // the PROD_COL entries.
-                        o = input.Elements["BASIS_B"].get_AttributeValue(2);
+                        o = input.Elements["BASIS_B"].AttributeValue[2];
                         j = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.VARY_COL.@id", "value"));
                         if (!j.HasValue || j.Value == 0)
                         {
@@ -203,14 +203,14 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
                             {
                                 // The column number is one-based and the element index is
                                 // zero-based, so column 3 reads element 2.
-                                o = input.Elements["BASIS_B"].Elements[j - 1].get_AttributeValue(2);
+                                o = input.Elements["BASIS_B"].Elements[j - 1].AttributeValue[2];
                             }
                         }
                         break;
                     }
                 case "D":
                     {
-                        o = input.Elements["BASIS_D"].get_AttributeValue(2);
+                        o = input.Elements["BASIS_D"].AttributeValue[2];
                         j = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.VARY_COL.@id", "value"));
                         if (!j.HasValue || j.Value == 0)
                         {
@@ -226,19 +226,19 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
                             var key = prodCol[k];
                             if (CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.PROD_COL." + key, "value")) == j.ToString())
                             {
-                                o = input.Elements["BASIS_D"].Elements[j - 1].get_AttributeValue(2);
+                                o = input.Elements["BASIS_D"].Elements[j - 1].AttributeValue[2];
                             }
                         }
                         break;
                     }
                 case "Q1":
                     {
-                        o = input.Elements["Q1"].get_AttributeValue(2);
+                        o = input.Elements["Q1"].AttributeValue[2];
                         break;
                     }
                 case "QN":
                     {
-                        o = input.Elements["QN"].get_AttributeValue(2);
+                        o = input.Elements["QN"].AttributeValue[2];
                         break;
                     }
                 case "LPROD":
@@ -247,7 +247,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
                         // The liquid and vapor sidestream products share the PROD_FLOW basis. A
                         // per-entry basis is used only when a nonzero stage is set and a
                         // PROD_STAGE entry matches.
-                        o = input.Elements["PROD_FLOW"].get_AttributeValue(2);
+                        o = input.Elements["PROD_FLOW"].AttributeValue[2];
                         j = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.VARY_COL.@id", "value"));
                         if (!j.HasValue || j.Value == 0)
                         {
@@ -265,7 +265,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
                             if (stage.HasValue && stage.Value != 0
                                 && CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.PROD_STAGE." + key, "value")) == j.ToString())
                             {
-                                o = input.Elements["PROD_FLOW"].Elements[j - 1].get_AttributeValue(2);
+                                o = input.Elements["PROD_FLOW"].Elements[j - 1].AttributeValue[2];
                             }
                         }
                         break;
@@ -298,7 +298,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
                         // keyed by their number as text, for example column 2 and stage 5 give
                         // Elements["2"].Elements["5"]. If either level is missing, the block-level
                         // basis already in o is kept.
-                        o = input.Elements["BASIS_L_SPEC"].get_AttributeValue(2);
+                        o = input.Elements["BASIS_L_SPEC"].AttributeValue[2];
                         j = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.VARY_COL.@id", "value"));
                         var stage = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.VARY_STAGE.@id", "value"));
                         if (!j.HasValue || j.Value == 0 || !stage.HasValue || stage.Value == 0)
@@ -316,12 +316,12 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
                         {
                             break;
                         }
-                        o = i1.get_AttributeValue(2);
+                        o = i1.AttributeValue[2];
                         break;
                     }
                 case "V":
                     {
-                        o = input.Elements["BASIS_V_SPEC"].get_AttributeValue(2);
+                        o = input.Elements["BASIS_V_SPEC"].AttributeValue[2];
                         j = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.VARY_COL.@id", "value"));
                         var stage = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.VARY_STAGE.@id", "value"));
                         if (!j.HasValue || j.Value == 0 || !stage.HasValue || stage.Value == 0)
@@ -338,35 +338,35 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
                         {
                             break;
                         }
-                        o = i1.get_AttributeValue(2);
+                        o = i1.AttributeValue[2];
                         break;
                     }
                 case "IC-FLOW":
                     {
                         // The connect-stream flow basis is keyed by stream name. With no stream
                         // chosen, the block-level basis stays in effect.
-                        o = input.Elements["BASIS_CSFLOW"].get_AttributeValue(2);
+                        o = input.Elements["BASIS_CSFLOW"].AttributeValue[2];
                         var stream = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.VARY_IC_STRM.@id", "value"));
                         if (string.IsNullOrEmpty(stream))
                         {
                             break;
                         }
-                        o = input.Elements["BASIS_CSFLOW"].Elements[stream].get_AttributeValue(2);
+                        o = input.Elements["BASIS_CSFLOW"].Elements[stream].AttributeValue[2];
                         break;
                     }
                 case "IC-TEMP":
                     {
-                        o = input.Elements["CS_TEMP"].get_AttributeValue(2);
+                        o = input.Elements["CS_TEMP"].AttributeValue[2];
                         break;
                     }
                 case "IC-DELT":
                     {
-                        o = input.Elements["DELT"].get_AttributeValue(2);
+                        o = input.Elements["DELT"].AttributeValue[2];
                         break;
                     }
                 case "IC-DUTY":
                     {
-                        o = input.Elements["DUTY"].get_AttributeValue(2);
+                        o = input.Elements["DUTY"].AttributeValue[2];
                         break;
                     }
                 // Unknown codes produce no unit, so the method returns and leaves the parameter

@@ -5,14 +5,11 @@ using BelneLia.CydaRa;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.Converters;
-using BelneLia.CydaRa.CxsViewModel.Events;
 using Microsoft.Practices.Unity;
 using CompositionEvent = Microsoft.Practices.Composite.Presentation.Events;
 using IAggregator = Microsoft.Practices.Composite.Events;
 using Unity = Microsoft.Practices.Unity;
 using System.Windows;
-using BelneLia.CydaRa.CxsViewModel.Behaviors.Crud;
-using BelneLia.CydaRa.CxsViewModel.Behaviors.Vdt;
 
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac {

@@ -2,13 +2,10 @@ using System.Windows.Controls;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.Converters;
-using BelneLia.CydaRa.CxsViewModel.Events;
 using CompositionEvent = Microsoft.Practices.Composite.Presentation.Events;
 using IAggregator = Microsoft.Practices.Composite.Events;
 using Unity = Microsoft.Practices.Unity;
 using System.Windows;
-using BelneLia.CydaRa.CxsViewModel.Behaviors.Crud;
-using BelneLia.CydaRa.CxsViewModel.Behaviors.Vdt;
 
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac {

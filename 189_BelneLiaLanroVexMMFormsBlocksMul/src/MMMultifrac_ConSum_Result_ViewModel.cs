@@ -2,11 +2,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
 {
     using Microsoft.Practices.Unity;
     using BelneLia.CydaRa;
-    using BelneLia.CydaRa.Controls;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.EmUnityModule.Access;
-    using BelneLia.CydaRa.EmUnityModule.Services;
-    using BelneLia.CydaRa.Services;
     using BelneLia.LanroVex.MMControls;
 
 

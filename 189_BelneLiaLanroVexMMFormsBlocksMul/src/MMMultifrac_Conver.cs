@@ -3,7 +3,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Threading;
-    using BelneLia.CydaRa.Controls;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.LanroVex.MMControls;
         

@@ -1,11 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Runtime.InteropServices;
-using BelneLia.CydaRa.CxsUtilities.Logging;
 using Microsoft.Practices.Unity;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMSharedServices.ViewModel;
-using BelneLia.LanroVex.PFDService.Contracts;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
 {

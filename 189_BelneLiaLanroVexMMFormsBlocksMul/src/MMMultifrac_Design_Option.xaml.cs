@@ -2,14 +2,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Runtime.InteropServices;
 using System.Windows.Controls.Primitives;
-using BelneLia.CydaRa.CxsUtilities.Logging;
 using BelneLia.CydaRa.CxsViewModel;
 using Microsoft.Practices.Unity;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMSharedServices.ViewModel;
-using BelneLia.LanroVex.PFDService.Contracts;
 using BelneLia.CydaRa;
-using CxDm = BelneLia.CydaRa.CxsDataModel;
 namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
 {
     public class MMMultifrac_Design_Option_ViewModel : MMTabPageViewModel

@@ -1,16 +1,12 @@
 using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsUtilities.Logging;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMSharedServices.ViewModel;
-using BelneLia.LanroVex.PFDService.Contracts;
 using Microsoft.Practices.Unity;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using CxDm = BelneLia.CydaRa.CxsDataModel;
 namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
 {
     /// <summary>

@@ -1,8 +1,6 @@
 using System.Runtime.InteropServices;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.VariableSelector;
-using BelneLia.LanroVex.MMControls.Helpers;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
 {

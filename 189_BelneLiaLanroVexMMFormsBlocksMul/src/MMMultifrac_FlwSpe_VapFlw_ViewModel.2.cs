@@ -7,7 +7,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
     /// This view model adds nothing to MMTabPageViewModel, so the vapor-flow page's controls have
     /// no bound properties of their own.
     /// </summary>
-    public class MMMultifrac_FlwSpe_VapFlw_ViewModel : MMTabPageViewModel
+    public partial class MMMultifrac_FlwSpe_VapFlw_ViewModel : MMTabPageViewModel
     {
     }
 }

@@ -9,7 +9,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac {
     /// <summary>
     /// MMMultifrac_FlwSpe_VapFlw_ViewModel
     /// </summary>
-    public class MMMultifrac_FlwSpe_VapFlw_ViewModel : MMTabPageViewModel {
+    public partial class MMMultifrac_FlwSpe_VapFlw_ViewModel : MMTabPageViewModel {
         #region cmdSpec_Command
         private System.Windows.Input.ICommand _cmdSpec_Command;
 

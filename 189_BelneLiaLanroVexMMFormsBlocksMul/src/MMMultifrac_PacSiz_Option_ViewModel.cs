@@ -6,7 +6,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
 
 
 
-    using BelneLia.Common;
     using BelneLia.CydaRa.CxsViewModel;
 using System.Windows.Markup;
 using BelneLia.LanroVex.MMControls;

@@ -2,7 +2,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
-using BelneLia.LanroVex.MMControls.UniqueIdentification;
 using BelneLia.LanroVex.Localization.Properties;
 using System;
 using System.Windows.Input;

@@ -1,6 +1,4 @@
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMDataBinding;
-using BelneLia.LanroVex.MMPresentation;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using System.Runtime.InteropServices;
 using System.Windows;

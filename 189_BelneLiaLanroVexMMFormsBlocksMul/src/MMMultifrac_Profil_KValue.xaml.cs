@@ -1,10 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Windows;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMDataBinding;
-using BelneLia.LanroVex.MMPresentation;
 using Microsoft.Practices.Composite.Presentation.Commands;
-using BelneLia.LanroVex.MMData;
 using Microsoft.Practices.Composite.Events;
 using BelneLia.CydaRa.CxsViewModel;
 

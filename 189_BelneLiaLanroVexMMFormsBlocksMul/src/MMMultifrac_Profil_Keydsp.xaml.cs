@@ -1,8 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMData;
-using BelneLia.LanroVex.MMDataBinding;
-using BelneLia.LanroVex.MMPresentation;
 using Microsoft.Practices.Composite.Events;
 using System.Runtime.InteropServices;
 using System.Windows;

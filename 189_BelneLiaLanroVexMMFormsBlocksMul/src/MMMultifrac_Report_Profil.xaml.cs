@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.DataAdaptation;
-using BelneLia.LanroVex.MMControls.Markup;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
 {

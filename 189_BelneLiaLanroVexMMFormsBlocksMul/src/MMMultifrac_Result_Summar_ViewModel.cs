@@ -12,7 +12,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
     /// Results summary tab that shows top- or bottom-stage results on a selectable basis. The basis
     /// list includes StdVol only when standard-volume flows exist.
     /// </summary>
-    public class MMMultifrac_Result_Summar_ViewModel : MMTabPageViewModel
+    public partial class MMMultifrac_Result_Summar_ViewModel : MMTabPageViewModel
     {
         public static readonly CxvPropertyDeclaration advcboBasis_var1_Property;
         public static readonly CxvPropertyDeclaration advcboView_var1_Property;

@@ -1,20 +1,9 @@
 namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
 {
     using System.Windows;
-    using BelneLia.CydaRa.ApplicationHost;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.Infrastructure.Composite.Services;
-    using BelneLia.CydaRa.Infrastructure.Interfaces;
-    using BelneLia.CydaRa.Infrastructure.Services;
-    using BelneLia.CydaRa.PresentationFramework;
-    using BelneLia.CydaRa.PresentationFramework.Common;
-    using BelneLia.CydaRa.PresentationFramework.ViewModel;
     using BelneLia.LanroVex.Localization;
-    using BelneLia.LanroVex.MMApplication;
     using BelneLia.LanroVex.MMControls;
-    using BelneLia.LanroVex.MMData;
-    using BelneLia.LanroVex.MMDataSources;
-    using BelneLia.LanroVex.MMDataSources.GridSource;
     using System.Windows.Controls;
 
     #region class MMMultifrac_TraRat_Profil_ViewModel

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Xml.Serialization;
 using Microsoft.Practices.Unity;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Standards;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac

@@ -2,7 +2,6 @@ using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
-using BelneLia.LanroVex.MMControls.Definitions;
 using BelneLia.LanroVex.Localization.Properties;
 using System;
 using System.Windows;

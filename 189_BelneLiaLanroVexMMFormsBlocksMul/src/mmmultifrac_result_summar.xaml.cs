@@ -26,7 +26,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
     /// This view model declares no bound properties of its own; everything it supplies comes from
     /// MMTabPageViewModel.
     /// </summary>
-    public class MMMultifrac_Result_Summar_ViewModel : MMTabPageViewModel
+    public partial class MMMultifrac_Result_Summar_ViewModel : MMTabPageViewModel
     {
     }
 }

@@ -108,7 +108,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
             // This follows the same order as the key-component page: the view model type first,
             // then the controls.
             ViewModelType = typeof(MMPetrofrac_Strtar_Option_ViewModel);
-            InitializeComponent();
+            // InitializeComponent(); (this page's XAML is not built: not in the part, or left out in the csproj)
         }
     }
 

@@ -8,7 +8,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
     /// No bound properties are declared here, so the two scroll areas get no fields from this view
     /// model.
     /// </summary>
-    public class MMPetrofrac_Advanc_Advanc_ViewModel : MMTabPageViewModel
+    public partial class MMPetrofrac_Advanc_Advanc_ViewModel : MMTabPageViewModel
     {
     }
 }

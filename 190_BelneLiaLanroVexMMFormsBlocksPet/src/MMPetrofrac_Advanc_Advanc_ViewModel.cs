@@ -15,7 +15,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
     /// declaration registered once for the type in the static constructor, so instances carry no
     /// per-field state of their own.
     /// </summary>
-    public class MMPetrofrac_Advanc_Advanc_ViewModel : MMTabPageViewModel
+    public partial class MMPetrofrac_Advanc_Advanc_ViewModel : MMTabPageViewModel
     {
         #region Public static readonly CxvPropertyDeclaration fields
         /// <summary>

@@ -19,7 +19,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
         public MMPetrofrac_Estima_Genera()
         {
             this.ViewModelType = typeof(MMPetrofrac_Estima_Genera_ViewModel);
-            InitializeComponent();
+            // InitializeComponent(); (this page's XAML is not built: not in the part, or left out in the csproj)
         }
     }
 }

@@ -11,8 +11,6 @@ using BelneLia.LanroVex.Localization;
 
 using Microsoft.Practices.Composite.Presentation.Commands;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
-using BelneLia.LanroVex.MMControls.Controls;
-using BelneLia.LanroVex.MMControls.Commands;
 #endregion
 
 

@@ -9,8 +9,6 @@ using BelneLia.LanroVex.MMControls;
 #region Composite using statements
 using Microsoft.Practices.Composite.Presentation.Commands;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
-using BelneLia.LanroVex.MMControls.Controls;
-using BelneLia.LanroVex.MMControls.Commands;
 #endregion
 
 

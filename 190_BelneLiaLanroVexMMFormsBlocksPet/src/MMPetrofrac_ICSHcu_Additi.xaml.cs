@@ -8,6 +8,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 	using BelneLia.CydaRa;
 	using BelneLia.CydaRa.CxsViewModel;
 	using BelneLia.LanroVex.MMControls;
+	using CompositeEvents = BelneLia.LanroVex.MMControls.CompositeEvents;
+	using Localization = BelneLia.LanroVex.Localization;
 
 	/// <summary>
 	/// Declares a custom view model for this template or tab page.

@@ -2,9 +2,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 {
     using System;
     using System.Windows.Input;
-    using BelneLia.CydaRa.Constants;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.CxsViewModel.Validation;
     using BelneLia.CydaRa.CxsViewModel.ViewData;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.MMControls.CompositeEvents;

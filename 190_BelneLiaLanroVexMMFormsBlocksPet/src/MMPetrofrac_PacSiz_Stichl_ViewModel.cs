@@ -1,8 +1,6 @@
 namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 {
-    using BelneLia.CydaRa.Constants;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.CxsViewModel.Validation;
     using BelneLia.CydaRa.CxsViewModel.ViewData;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.MMControls.CompositeEvents;

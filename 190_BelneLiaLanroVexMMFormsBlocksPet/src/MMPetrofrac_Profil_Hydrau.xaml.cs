@@ -5,7 +5,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Ink;
 using System.Windows.Markup;
 using System.Windows.Media.Animation;
-using BelneLia.CydaRa.CxsUI;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 

@@ -4,9 +4,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 	using System.Runtime.CompilerServices;
 	using BelneLia.CydaRa;
 	using BelneLia.CydaRa.CxsViewModel;
-	using BelneLia.CydaRa.CxsViewModel.ClientProxies;
 	using BelneLia.CydaRa.CxsViewModel.ViewData;
-	using BelneLia.CydaRa.CxsViewModel.VisualManagers;
 	using BelneLia.LanroVex.MMControls;
 	using BelneLia.LanroVex.Localization.Properties;
 	public partial class MMPetrofrac_Profil_TPFQ_ViewModel : MMTabPageViewModel

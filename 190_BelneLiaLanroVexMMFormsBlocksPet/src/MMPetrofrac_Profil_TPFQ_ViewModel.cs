@@ -30,13 +30,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
         /// breaks that pairing. The getter then reads a different or unassigned declaration, while
         /// the view keeps binding to the public property name.
         /// </summary>
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration advcbo1_var1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration advcbo1_AdvCollection_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration advcbo2_var1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration advcboBasis1_var1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration advcbo2_AdvCollection_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration advcboBasis1_AdvCollection_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration grdAll_GridData_Property;
 
         /// <summary>
         /// These four getters follow the same read-only pattern as the selectors above. The values
@@ -53,10 +46,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
         /// holds at the moment of the call. Every instance of this view model shares that one
         /// field, so reassigning it affects all open tabs at once.
         /// </summary>
-        public static BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration ADV3_Property;
-        public static BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration ADV2_Property;
-        public static BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration B_TEMPLMHasChild_Property;
-        public static BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration B_TEMPLMHasNoChild_Property;
     
         /// <summary>
         /// Unit label getters for the profile columns, each backed by its own declaration. The
@@ -167,61 +156,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
         public object Unit_AllMoleN_11 { get { return GetValue(Unit_AllMoleN_11_Property); }  }
         public object Unit_AllMoleN_12 { get { return GetValue(Unit_AllMoleN_12_Property); }  }
         public object Unit_AllMoleN_13 { get { return GetValue(Unit_AllMoleN_13_Property); }  }
-        public object Unit_AllMoleN_14 { get { return GetValue(Unit_AllMoleN_14_Property); }  }
-        public object Unit_AllMoleN_15 { get { return GetValue(Unit_AllMoleN_15_Property); }  }
-        public object Unit_AllMoleN_16 { get { return GetValue(Unit_AllMoleN_16_Property); }  }
-        public object Unit_AllMassN_4 { get { return GetValue(Unit_AllMassN_4_Property); }  }
-        public object Unit_AllMassN_5 { get { return GetValue(Unit_AllMassN_5_Property); }  }
-        public object Unit_AllMassN_6 { get { return GetValue(Unit_AllMassN_6_Property); }  }
-        public object Unit_AllMassN_7 { get { return GetValue(Unit_AllMassN_7_Property); }  }
-        public object Unit_AllMassN_8 { get { return GetValue(Unit_AllMassN_8_Property); }  }
-        public object Unit_AllMassN_9 { get { return GetValue(Unit_AllMassN_9_Property); }  }
-        public object Unit_AllMassN_10 { get { return GetValue(Unit_AllMassN_10_Property); }  }
-        public object Unit_AllMassN_11 { get { return GetValue(Unit_AllMassN_11_Property); }  }
-        public object Unit_AllMassN_12 { get { return GetValue(Unit_AllMassN_12_Property); }  }
-        public object Unit_AllStdVolN_4 { get { return GetValue(Unit_AllStdVolN_4_Property); }  }
-        public object Unit_AllStdVolN_5 { get { return GetValue(Unit_AllStdVolN_5_Property); }  }
-        public object Unit_AllStdVolN_6 { get { return GetValue(Unit_AllStdVolN_6_Property); }  }
-        public object Unit_AllStdVolN_7 { get { return GetValue(Unit_AllStdVolN_7_Property); }  }
-        public object Unit_AllStdVolN_8 { get { return GetValue(Unit_AllStdVolN_8_Property); }  }
-        public object Unit_AllStdVolN_9 { get { return GetValue(Unit_AllStdVolN_9_Property); }  }
-        public object Unit_AllStdVolN_10 { get { return GetValue(Unit_AllStdVolN_10_Property); }  }
-        public object Unit_AllStdVolN_11 { get { return GetValue(Unit_AllStdVolN_11_Property); }  }
-        public object Unit_AllStdVolN_12 { get { return GetValue(Unit_AllStdVolN_12_Property); }  }
-        public object Unit_AllMole_7 { get { return GetValue(Unit_AllMole_7_Property); }  }
-        public object Unit_AllMole_8 { get { return GetValue(Unit_AllMole_8_Property); }  }
-        public object Unit_AllMole_9 { get { return GetValue(Unit_AllMole_9_Property); }  }
-        public object Unit_AllMole_10 { get { return GetValue(Unit_AllMole_10_Property); }  }
-        public object Unit_AllMole_11 { get { return GetValue(Unit_AllMole_11_Property); }  }
-        public object Unit_AllMole_12 { get { return GetValue(Unit_AllMole_12_Property); }  }
-        public object Unit_AllMole_13 { get { return GetValue(Unit_AllMole_13_Property); }  }
-        public object Unit_AllMole_14 { get { return GetValue(Unit_AllMole_14_Property); }  }
-        public object Unit_AllMole_15 { get { return GetValue(Unit_AllMole_15_Property); }  }
-        public object Unit_AllMole_16 { get { return GetValue(Unit_AllMole_16_Property); }  }
-        public object Unit_AllMole_17 { get { return GetValue(Unit_AllMole_17_Property); }  }
-        public object Unit_AllMole_18 { get { return GetValue(Unit_AllMole_18_Property); }  }
-        public object Unit_AllMass_4 { get { return GetValue(Unit_AllMass_4_Property); }  }
-        public object Unit_AllMass_5 { get { return GetValue(Unit_AllMass_5_Property); }  }
-        public object Unit_AllMass_6 { get { return GetValue(Unit_AllMass_6_Property); }  }
-        public object Unit_AllMass_7 { get { return GetValue(Unit_AllMass_7_Property); }  }
-        public object Unit_AllMass_8 { get { return GetValue(Unit_AllMass_8_Property); }  }
-        public object Unit_AllMass_9 { get { return GetValue(Unit_AllMass_9_Property); }  }
-        public object Unit_AllMass_10 { get { return GetValue(Unit_AllMass_10_Property); }  }
-        public object Unit_AllMass_11 { get { return GetValue(Unit_AllMass_11_Property); }  }
-        public object Unit_AllMass_12 { get { return GetValue(Unit_AllMass_12_Property); }  }
-        public object Unit_AllMass_13 { get { return GetValue(Unit_AllMass_13_Property); }  }
-        public object Unit_AllMass_14 { get { return GetValue(Unit_AllMass_14_Property); }  }
-        public object Unit_AllStdVol_4 { get { return GetValue(Unit_AllStdVol_4_Property); }  }
-        public object Unit_AllStdVol_5 { get { return GetValue(Unit_AllStdVol_5_Property); }  }
-        public object Unit_AllStdVol_6 { get { return GetValue(Unit_AllStdVol_6_Property); }  }
-        public object Unit_AllStdVol_7 { get { return GetValue(Unit_AllStdVol_7_Property); }  }
-        public object Unit_AllStdVol_8 { get { return GetValue(Unit_AllStdVol_8_Property); }  }
-        public object Unit_AllStdVol_9 { get { return GetValue(Unit_AllStdVol_9_Property); }  }
-        public object Unit_AllStdVol_10 { get { return GetValue(Unit_AllStdVol_10_Property); }  }
-        public object Unit_AllStdVol_11 { get { return GetValue(Unit_AllStdVol_11_Property); }  }
-        public object Unit_AllStdVol_12 { get { return GetValue(Unit_AllStdVol_12_Property); }  }
-        public object Unit_AllStdVol_13 { get { return GetValue(Unit_AllStdVol_13_Property); }  }
-        public object Unit_AllStdVol_14 { get { return GetValue(Unit_AllStdVol_14_Property); }  }
 
 
     
@@ -232,168 +166,28 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
     /// each is assigned once per type and shared by all instances. A getter whose declaration was
     /// never assigned reads through a null key.
     /// </summary>
-    public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SMN_1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SMN_2_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SMN_3_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SMN_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SMN_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SM_1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SM_2_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SM_3_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SM_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SM_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SM_6_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SM_7_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryMassN_1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryMassN_2_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryMassN_3_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryMassN_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryMassN_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryMass_1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryMass_2_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryMass_3_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryMass_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryMass_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryMass_6_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryMass_7_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryStdVolN_1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryStdVolN_2_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryStdVolN_3_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryStdVolN_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryStdVolN_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryStdVol_1_Property;
 
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryStdVol_2_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryStdVol_3_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryStdVol_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryStdVol_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryStdVol_6_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SumamryStdVol_7_Property;
         /// <summary>
         /// The named temperature label's declaration sits in the same position in this list as its
         /// getter does in the getter list. Keep the two lists in the same order so a missing pair
         /// is easy to spot.
         /// </summary>
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMoleN_Temperature_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMoleN_1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMoleN_2_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMoleN_3_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMoleN_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMoleN_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMassN_1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMassN_2_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMassN_3_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMassN_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMassN_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPStdVolN_1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPStdVolN_2_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPStdVolN_3_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPStdVolN_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPStdVolN_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMole_LT_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMole_VT_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_FPMole_ET_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SFMoleN_1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SFMoleN_2_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SFMoleN_3_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SFMoleN_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SFMassN_1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SFMassN_2_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SFMassN_3_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SFMassN_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SFStdVolN_1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SFStdVolN_2_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SFStdVolN_3_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_SFStdVolN_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_HEMoleN_1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_HEMoleN_2_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_HEMoleN_3_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_HEMoleN_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_HEMoleN_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMoleN_6_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMoleN_7_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMoleN_8_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMoleN_9_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMoleN_10_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMoleN_11_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMoleN_12_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMoleN_13_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMoleN_14_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMoleN_15_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMoleN_16_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMassN_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMassN_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMassN_6_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMassN_7_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMassN_8_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMassN_9_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMassN_10_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMassN_11_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMassN_12_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVolN_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVolN_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVolN_6_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVolN_7_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVolN_8_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVolN_9_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVolN_10_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVolN_11_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVolN_12_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMole_7_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMole_8_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMole_9_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMole_10_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMole_11_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMole_12_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMole_13_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMole_14_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMole_15_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMole_16_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMole_17_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMole_18_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMass_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMass_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMass_6_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMass_7_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMass_8_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMass_9_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMass_10_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMass_11_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMass_12_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMass_13_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllMass_14_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVol_4_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVol_5_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVol_6_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVol_7_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVol_8_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVol_9_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVol_10_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVol_11_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVol_12_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVol_13_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Unit_AllStdVol_14_Property;
 
         /// <summary>
         /// This field is static but not readonly, unlike Set1 and Set2 below. Whatever declaration
         /// it holds when read is shared by every instance of the class.
         /// </summary>
-        public static BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration DefaultSelectedColumnSet_Property;
         /// <summary>
         /// Set1 and Set2 are declared with no public getter here. Code that needs their values has
         /// to read them through the base class with these declarations.
         /// </summary>
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Set1_Property;
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration Set2_Property;
         /// <summary>
         /// Declared without a matching getter in this part of the class. It is only reachable
         /// through the base class value store under this declaration.
         /// </summary>
-        public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration basisVisible_Property;
         /// <summary>
         /// This is per-instance state, unlike the static declarations, so each tab keeps its own
         /// selected column set. It is the only instance field declared here.
         /// </summary>
-        private MMScrollAreaColumnSet _selectedColumnData;
     }
 }

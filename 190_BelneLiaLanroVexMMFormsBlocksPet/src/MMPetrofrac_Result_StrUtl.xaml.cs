@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Markup;
 using System.Windows.Controls;
-using Microsoft.Practices.Unity.Utility;
 using BelneLia.LanroVex.MMControls;
 namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac{
 [System.Runtime.InteropServices.ProgIdAttribute("MMPetrofrac.MMPetrofrac_Result_StrUtl")]

@@ -1,5 +1,4 @@
 using System.Windows;
-using Microsoft.Practices.Unity.Utility;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac{

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Localization;
-using BelneLia.CydaRa.CxsModel;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 {

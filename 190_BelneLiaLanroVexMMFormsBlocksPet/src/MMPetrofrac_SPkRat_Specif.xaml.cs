@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls.Primitives;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.Converters;
-using BelneLia.LanroVex.MMControls.ContextMenus;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 {

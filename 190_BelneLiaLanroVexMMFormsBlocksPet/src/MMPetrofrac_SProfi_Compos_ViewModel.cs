@@ -4,7 +4,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac {
     using BelneLia.LanroVex.MMControls;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.LanroVex.Localization;
-    using BelneLia.LanroVex.Localization.Markup;
     
     
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Practices.Unity;
 using System.Linq;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsView;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.Localization;

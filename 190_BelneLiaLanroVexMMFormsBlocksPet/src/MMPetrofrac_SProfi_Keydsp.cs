@@ -4,7 +4,6 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa;
 using System.Windows.Automation;
 using BelneLia.LanroVex.Localization;
-using System.Windows.Automation.Configuration;
 using System.Windows.Markup;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;

@@ -2,6 +2,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 {
     using BelneLia.CydaRa;
     using BelneLia.CydaRa.CxsViewModel;
+    using BelneLia.LanroVex.MMControls;
 
     /// <summary>
     /// MMPetrofrac_SSetup_Liquid ViewModel

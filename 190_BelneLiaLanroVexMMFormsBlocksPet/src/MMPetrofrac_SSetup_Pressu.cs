@@ -4,14 +4,6 @@ using System.Windows.Controls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.Containers;
-using BelneLia.LanroVex.MMControls.ContextMenu;
-using BelneLia.LanroVex.MMControls.Helpers;
-using BelneLia.LanroVex.MMControls.OutlookControl;
-using BelneLia.LanroVex.MMControls.OutlookControl.Ribbon;
-using BelneLia.LanroVex.MMControls.ProgressControls;
-using BelneLia.LanroVex.MMControls.UserAssistance;
-using BelneLia.LanroVex.MMControls.VariableSelectControl;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 {

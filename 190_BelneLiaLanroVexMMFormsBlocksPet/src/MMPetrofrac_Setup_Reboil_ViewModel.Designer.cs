@@ -1,3 +1,4 @@
+using CxsViewModel = BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 

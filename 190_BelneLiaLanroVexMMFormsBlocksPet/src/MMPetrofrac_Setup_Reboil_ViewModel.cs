@@ -1,3 +1,4 @@
+using CxsViewModel = BelneLia.CydaRa.CxsViewModel;
 using System;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;

@@ -1,3 +1,4 @@
+using CxsViewModel = BelneLia.CydaRa.CxsViewModel;
 namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 {
    using BelneLia.LanroVex.MMControls;

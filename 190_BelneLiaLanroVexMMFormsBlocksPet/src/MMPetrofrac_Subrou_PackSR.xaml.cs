@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls; using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.MMDialogWindow;
-using BelneLia.LanroVex.MMControls.MMHotPlate;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.CydaRa.CxsViewModel.Converters;

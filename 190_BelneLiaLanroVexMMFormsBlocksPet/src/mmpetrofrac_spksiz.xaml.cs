@@ -5,7 +5,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
     using System.Windows.Controls;
     using Microsoft.Practices.Unity;
 
-    using Aspen;
 
     using BelneLia;
     using BelneLia.LanroVex;

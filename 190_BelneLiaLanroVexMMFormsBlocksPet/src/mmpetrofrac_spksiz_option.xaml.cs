@@ -4,7 +4,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
     using System.Windows.Controls;
     using Microsoft.Practices.Unity;
 
-    using Aspen;
 
     using BelneLia;
     using BelneLia.LanroVex;

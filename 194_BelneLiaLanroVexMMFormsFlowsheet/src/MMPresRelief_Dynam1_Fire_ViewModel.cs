@@ -1,6 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.Visualisation.Controls.Support.Wpf.DataVisualisation;
 using BelneLia.LanroVex.Localization.Properties;
 
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions

@@ -1,5 +1,5 @@
 // Stand-in for the simulation application behind a CydaRa case adapter: the node actions the forms
-// invoke (inserting and deleting the children of a list node), renaming a child by setting its id,
+// invoke (inserting and deleting the children of a list node, by position or id), renaming a child by setting its id,
 // and "#n" path pieces, which name a node's n-th child (counting from 0).
 using System;
 using System.Globalization;
@@ -21,8 +21,11 @@ namespace CxsSimulationHost
                 case "InsertChild":
                     return InsertChild(path, arg);
                 case "DeleteChild":
-                    string child = path + "." + Convert.ToString(arg, CultureInfo.InvariantCulture);
-                    if (!_nodes.ContainsKey(child))
+                    // An integer names the child by its position, text by its id.
+                    string[] children = ChildPaths(path).ToArray();
+                    string child = arg is int ? ((int)arg >= 0 && (int)arg < children.Length ? children[(int)arg] : null)
+                                              : path + "." + Convert.ToString(arg, CultureInfo.InvariantCulture);
+                    if (child == null || !_nodes.ContainsKey(child))
                         throw new CxsException("The simulation host has no node " + child);
                     foreach (string p in Subtree(child))
                     {

@@ -45,6 +45,9 @@ namespace BelneLia.CydaRa.CxsViewModel.CompositeEvents
             Delete = NewUtility,
             SynchronousLocal = NewUtility,
             getPrompt = NewUtility,
+            // The PetroFrac heater and condenser forms.
+            Cancel = None,
+            NextDialogOnly = Continue,
         }
 
         #endregion

@@ -65,7 +65,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             // This writes into the existing Diameter object's Value instead of replacing the
             // object, so the destination's Diameter must already be non-null. The raw value is
             // taken as given, with no sentinel check.
-            sectionResultdata.Diameter.Value = traySectionData.Diameter.NullableValue;
+            sectionResultdata.Diameter = traySectionData.Diameter.NullableValue;
             sectionResultdata.TraySpacing = traySectionData.TraySpacing.NullableValue;
             sectionResultdata.TrayNumberWithMaxSideWeirLoading = traySectionData.TrayNumberWithMaxSideWeirLoading.Value;
             sectionResultdata.IsSideWeirLoadingBiggerThanAllowableWeirLoading = traySectionData.IsSideWeirLoadingBiggerThanAllowableWeirLoading;

@@ -325,7 +325,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
                 colPath = obj[Happ.ThriftModelNode.Props.AspenObjectName];
             }
 
-            Adb.Acs.AcsColumn colBlock = this.GetACSColumnBlock(colPath);
+            Adb.Acs.AcsColumn colBlock = GetACSColumnBlock(colPath);
             // Each missing level (column block, option result, section result) ends the lookup
             // with null rather than an empty result.
             if (colBlock == null) return null;

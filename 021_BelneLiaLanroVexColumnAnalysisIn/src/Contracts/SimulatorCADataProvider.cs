@@ -45,7 +45,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
         static public Dictionary<string, bool> _dictCAInSettingDefaultFlag = new Dictionary<string, bool>();
         #region ISimulatorCADataProvider
 
-        private double? DoubleVal(string sMainPath, string sOptionId,  string sSectionId, string sMMvar, string sUnit)
+        private double? DoubleVal(string sMainPath, string sOptionId,  string sSectionId, string sMMvar, string sUnit = null)
         {
             // The section id appears twice in the path. For example, option "C", section "S",
             // variable "V" and option id "O" give "C.S.V.O.S".

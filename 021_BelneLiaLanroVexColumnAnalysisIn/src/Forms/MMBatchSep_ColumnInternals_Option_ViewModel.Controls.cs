@@ -2,6 +2,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 {
     #region Using Directives
     using System;
+    using CADataType = BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.ComponentModel.Design;

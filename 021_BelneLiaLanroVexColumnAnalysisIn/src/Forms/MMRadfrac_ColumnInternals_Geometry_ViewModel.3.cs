@@ -1,3 +1,4 @@
+using BelneLia.ColumnAnalysis.UserInterfaces.Controls;
 using System.Collections.ObjectModel;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.ColumnAnalysisIntegration.Properties;

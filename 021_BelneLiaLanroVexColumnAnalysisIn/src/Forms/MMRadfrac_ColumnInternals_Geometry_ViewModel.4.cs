@@ -6,6 +6,7 @@ using BelneLia.LanroVex.ColumnAnalysisIntegration.Properties;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.ColumnAnalysis.UserInterfaces.Controls.Trays;
 using System;
+using GeometryData = BelneLia.ColumnAnalysis.UserInterfaces.Controls.TrayGeometryData;
 using System.Windows;
 
 namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms

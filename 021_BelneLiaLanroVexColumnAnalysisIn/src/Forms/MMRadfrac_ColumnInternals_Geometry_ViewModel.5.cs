@@ -130,8 +130,8 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 
             // These stage option ids are read but not passed on; reading them still goes through
             // the data path lookup.
-            int iStg1OptId = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.CA_STAGE1.@option_id.@id", "value"));
-            int iStg2OptId = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.CA_STAGE2.@option_id.@id", "value"));
+            int iStg1OptId = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.CA_STAGE1.@option_id.@id", "value")).GetValueOrDefault();
+            int iStg2OptId = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.CA_STAGE2.@option_id.@id", "value")).GetValueOrDefault();
 
             IColumnAnalysisPresenter colAnalysisPlots = UnityContainer.Resolve<IColumnAnalysisPresenter>();
             colAnalysisPlots.ShowHydraulicPlotsScreen(UnityContainer, ExpandDataPath("@main.@parent.@parent.@parent"),

@@ -1,3 +1,4 @@
+using CADataType = BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -687,7 +687,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 			// DIAMoutp property, not from a data path under "@main". The grid therefore has
 			// exactly as many rows as there are diameter results. Renaming DIAMoutp means changing
 			// "@DIAMoutp" here too.
-			grdTime_GridData_Property_TraySizing = CxvPropertyDeclaration.Register("grdTime_GridData_TraySizing", typeof(MMRadfrac_ColumnInternals_Results_Bystage_ViewModel), new CxvVectorProperty
+			grdTime_GridData_Property_TraySizing_Property = CxvPropertyDeclaration.Register("grdTime_GridData_TraySizing", typeof(MMRadfrac_ColumnInternals_Results_Bystage_ViewModel), new CxvVectorProperty
 			{
 				ItemType = typeof(grdTime_GridData_ItemTemplate_TraySizing),
 				IndexBasis = new CxvChildCountIndexBasis

@@ -857,108 +857,108 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Ribbons
 
 			InitializeComponent();
 			_xamRibbonScreenTip_True_HydraulicPlots = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_True_HydraulicPlots.Content = Resources.ColumnAnslysis_ButtonHydraulicPlots_Tooltip;
-			_xamRibbonScreenTip_True_HydraulicPlots.Header = Resources.ColumnAnslysis_HydraulicPlots;
+			_xamRibbonScreenTip_True_HydraulicPlots.Content = Properties.Resources.ColumnAnslysis_ButtonHydraulicPlots_Tooltip;
+			_xamRibbonScreenTip_True_HydraulicPlots.Header = Properties.Resources.ColumnAnslysis_HydraulicPlots;
 			_xamRibbonScreenTip_True_HydraulicPlots.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_SizingMode_HydraulicPlots = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_SizingMode_HydraulicPlots.Content = Resources.ColumnAnslysis_ColumnAnslysis_ButtonHydraulicPlots_Tooltip_False;
-			_xamRibbonScreenTip_SizingMode_HydraulicPlots.Header = Resources.ColumnAnslysis_HydraulicPlots;
+			_xamRibbonScreenTip_SizingMode_HydraulicPlots.Content = Properties.Resources.ColumnAnslysis_ColumnAnslysis_ButtonHydraulicPlots_Tooltip_False;
+			_xamRibbonScreenTip_SizingMode_HydraulicPlots.Header = Properties.Resources.ColumnAnslysis_HydraulicPlots;
 			_xamRibbonScreenTip_SizingMode_HydraulicPlots.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_InputIncomplete_HydraulicPlots = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_InputIncomplete_HydraulicPlots.Content = Resources.ColumnAnslysis_ButtonHydraulicPlots_Tooltip_InputIncomplete;
-			_xamRibbonScreenTip_InputIncomplete_HydraulicPlots.Header = Resources.ColumnAnslysis_HydraulicPlots;
+			_xamRibbonScreenTip_InputIncomplete_HydraulicPlots.Content = Properties.Resources.ColumnAnslysis_ButtonHydraulicPlots_Tooltip_InputIncomplete;
+			_xamRibbonScreenTip_InputIncomplete_HydraulicPlots.Header = Properties.Resources.ColumnAnslysis_HydraulicPlots;
 			_xamRibbonScreenTip_InputIncomplete_HydraulicPlots.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_NoSections_HydraulicPlots = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_NoSections_HydraulicPlots.Content = Resources.ColumnAnslysis_ButtonHydraulicPlots_Tooltip_NoSections;
-			_xamRibbonScreenTip_NoSections_HydraulicPlots.Header = Resources.ColumnAnslysis_HydraulicPlots;
+			_xamRibbonScreenTip_NoSections_HydraulicPlots.Content = Properties.Resources.ColumnAnslysis_ButtonHydraulicPlots_Tooltip_NoSections;
+			_xamRibbonScreenTip_NoSections_HydraulicPlots.Header = Properties.Resources.ColumnAnslysis_HydraulicPlots;
 			_xamRibbonScreenTip_NoSections_HydraulicPlots.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_NoOptions_HydraulicPlots = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_NoOptions_HydraulicPlots.Content = Resources.ColumnAnslysis_ButtonHydraulicPlots_Tooltip_NoOptions;
-			_xamRibbonScreenTip_NoOptions_HydraulicPlots.Header = Resources.ColumnAnslysis_HydraulicPlots;
+			_xamRibbonScreenTip_NoOptions_HydraulicPlots.Content = Properties.Resources.ColumnAnslysis_ButtonHydraulicPlots_Tooltip_NoOptions;
+			_xamRibbonScreenTip_NoOptions_HydraulicPlots.Header = Properties.Resources.ColumnAnslysis_HydraulicPlots;
 			_xamRibbonScreenTip_NoOptions_HydraulicPlots.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_CurrentBlockNotRadfrac_HydraulicPlots = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_CurrentBlockNotRadfrac_HydraulicPlots.Content = Resources.ColumnAnslysis_ButtonHydraulicPlots_Tooltip_CurrentBlockNotRadfrac;
-			_xamRibbonScreenTip_CurrentBlockNotRadfrac_HydraulicPlots.Header = Resources.ColumnAnslysis_HydraulicPlots;
+			_xamRibbonScreenTip_CurrentBlockNotRadfrac_HydraulicPlots.Content = Properties.Resources.ColumnAnslysis_ButtonHydraulicPlots_Tooltip_CurrentBlockNotRadfrac;
+			_xamRibbonScreenTip_CurrentBlockNotRadfrac_HydraulicPlots.Header = Properties.Resources.ColumnAnslysis_HydraulicPlots;
 			_xamRibbonScreenTip_CurrentBlockNotRadfrac_HydraulicPlots.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_NoResults_HydraulicPlots = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_NoResults_HydraulicPlots.Content = Resources.ColumnAnslysis_ButtonHydraulicPlots_Tooltip_NoResults;
-			_xamRibbonScreenTip_NoResults_HydraulicPlots.Header = Resources.ColumnAnslysis_HydraulicPlots;
+			_xamRibbonScreenTip_NoResults_HydraulicPlots.Content = Properties.Resources.ColumnAnslysis_ButtonHydraulicPlots_Tooltip_NoResults;
+			_xamRibbonScreenTip_NoResults_HydraulicPlots.Header = Properties.Resources.ColumnAnslysis_HydraulicPlots;
 			_xamRibbonScreenTip_NoResults_HydraulicPlots.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_True_Reports = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_True_Reports.Content = Resources.ColumnAnslysis_ButtonReports_Tooltip;
-			_xamRibbonScreenTip_True_Reports.Header = Resources.ColumnAnslysis_Reports;
+			_xamRibbonScreenTip_True_Reports.Content = Properties.Resources.ColumnAnslysis_ButtonReports_Tooltip;
+			_xamRibbonScreenTip_True_Reports.Header = Properties.Resources.ColumnAnslysis_Reports;
 			_xamRibbonScreenTip_True_Reports.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_SizingMode_Reports = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_SizingMode_Reports.Content = Resources.ColumnAnslysis_ButtonReports_Tooltip_False;
-			_xamRibbonScreenTip_SizingMode_Reports.Header = Resources.ColumnAnslysis_Reports;
+			_xamRibbonScreenTip_SizingMode_Reports.Content = Properties.Resources.ColumnAnslysis_ButtonReports_Tooltip_False;
+			_xamRibbonScreenTip_SizingMode_Reports.Header = Properties.Resources.ColumnAnslysis_Reports;
 			_xamRibbonScreenTip_SizingMode_Reports.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_InputIncomplete_Reports = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_InputIncomplete_Reports.Content = Resources.ColumnAnslysis_ButtonReports_Tooltip_InputIncomplete;
-			_xamRibbonScreenTip_InputIncomplete_Reports.Header = Resources.ColumnAnslysis_Reports;
+			_xamRibbonScreenTip_InputIncomplete_Reports.Content = Properties.Resources.ColumnAnslysis_ButtonReports_Tooltip_InputIncomplete;
+			_xamRibbonScreenTip_InputIncomplete_Reports.Header = Properties.Resources.ColumnAnslysis_Reports;
 			_xamRibbonScreenTip_InputIncomplete_Reports.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_NoSections_Reports = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_NoSections_Reports.Content = Resources.ColumnAnslysis_ButtonReports_Tooltip_NoSections;
-			_xamRibbonScreenTip_NoSections_Reports.Header = Resources.ColumnAnslysis_Reports;
+			_xamRibbonScreenTip_NoSections_Reports.Content = Properties.Resources.ColumnAnslysis_ButtonReports_Tooltip_NoSections;
+			_xamRibbonScreenTip_NoSections_Reports.Header = Properties.Resources.ColumnAnslysis_Reports;
 			_xamRibbonScreenTip_NoSections_Reports.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_ResultsNotAvailable_Reports = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_ResultsNotAvailable_Reports.Content = Resources.ColumnAnslysis_ButtonReports_Tooltip_ResultsNotAvailable;
-			_xamRibbonScreenTip_ResultsNotAvailable_Reports.Header = Resources.ColumnAnslysis_Reports;
+			_xamRibbonScreenTip_ResultsNotAvailable_Reports.Content = Properties.Resources.ColumnAnslysis_ButtonReports_Tooltip_ResultsNotAvailable;
+			_xamRibbonScreenTip_ResultsNotAvailable_Reports.Header = Properties.Resources.ColumnAnslysis_Reports;
 			_xamRibbonScreenTip_ResultsNotAvailable_Reports.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_NoOptions_Reports = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_NoOptions_Reports.Content = Resources.ColumnAnslysis_ButtonReports_Tooltip_NoOptions;
-			_xamRibbonScreenTip_NoOptions_Reports.Header = Resources.ColumnAnslysis_Reports;
+			_xamRibbonScreenTip_NoOptions_Reports.Content = Properties.Resources.ColumnAnslysis_ButtonReports_Tooltip_NoOptions;
+			_xamRibbonScreenTip_NoOptions_Reports.Header = Properties.Resources.ColumnAnslysis_Reports;
 			_xamRibbonScreenTip_NoOptions_Reports.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_CurrentBlockNotRadfrac_Reports = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_CurrentBlockNotRadfrac_Reports.Content = Resources.ColumnAnslysis_ButtonReports_Tooltip_CurrentBlockNotRadfrac;
-			_xamRibbonScreenTip_CurrentBlockNotRadfrac_Reports.Header = Resources.ColumnAnslysis_Reports;
+			_xamRibbonScreenTip_CurrentBlockNotRadfrac_Reports.Content = Properties.Resources.ColumnAnslysis_ButtonReports_Tooltip_CurrentBlockNotRadfrac;
+			_xamRibbonScreenTip_CurrentBlockNotRadfrac_Reports.Header = Properties.Resources.ColumnAnslysis_Reports;
 			_xamRibbonScreenTip_CurrentBlockNotRadfrac_Reports.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_True_Export = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_True_Export.Content = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip;
-			_xamRibbonScreenTip_True_Export.Header = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
+			_xamRibbonScreenTip_True_Export.Content = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip;
+			_xamRibbonScreenTip_True_Export.Header = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
 			_xamRibbonScreenTip_True_Export.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_AllOptionsInSizingMode_Export = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_AllOptionsInSizingMode_Export.Content = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_AllOptionsInSizingMode;
-			_xamRibbonScreenTip_AllOptionsInSizingMode_Export.Header = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
+			_xamRibbonScreenTip_AllOptionsInSizingMode_Export.Content = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_AllOptionsInSizingMode;
+			_xamRibbonScreenTip_AllOptionsInSizingMode_Export.Header = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
 			_xamRibbonScreenTip_AllOptionsInSizingMode_Export.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_InputIncomplete_Export = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_InputIncomplete_Export.Content = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_InputIncomplete;
-			_xamRibbonScreenTip_InputIncomplete_Export.Header = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
+			_xamRibbonScreenTip_InputIncomplete_Export.Content = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_InputIncomplete;
+			_xamRibbonScreenTip_InputIncomplete_Export.Header = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
 			_xamRibbonScreenTip_InputIncomplete_Export.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_NoSections_Export = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_NoSections_Export.Content = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_NoSections;
-			_xamRibbonScreenTip_NoSections_Export.Header = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
+			_xamRibbonScreenTip_NoSections_Export.Content = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_NoSections;
+			_xamRibbonScreenTip_NoSections_Export.Header = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
 			_xamRibbonScreenTip_NoSections_Export.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_NoOptions_Export = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_NoOptions_Export.Content = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_NoOptions;
-			_xamRibbonScreenTip_NoOptions_Export.Header = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
+			_xamRibbonScreenTip_NoOptions_Export.Content = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_NoOptions;
+			_xamRibbonScreenTip_NoOptions_Export.Header = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
 			_xamRibbonScreenTip_NoOptions_Export.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_NoHydraulicProfiles_Export = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_NoHydraulicProfiles_Export.Content = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_NoHydraulicProfiles;
-			_xamRibbonScreenTip_NoHydraulicProfiles_Export.Header = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
+			_xamRibbonScreenTip_NoHydraulicProfiles_Export.Content = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_NoHydraulicProfiles;
+			_xamRibbonScreenTip_NoHydraulicProfiles_Export.Header = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
 			_xamRibbonScreenTip_NoHydraulicProfiles_Export.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 
 			_xamRibbonScreenTip_CurrentBlockNotRadfrac_Export = new XamRibbonScreenTip();
-			_xamRibbonScreenTip_CurrentBlockNotRadfrac_Export.Content = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_CurrentBlockNotRadfrac;
-			_xamRibbonScreenTip_CurrentBlockNotRadfrac_Export.Header = Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
+			_xamRibbonScreenTip_CurrentBlockNotRadfrac_Export.Content = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_CurrentBlockNotRadfrac;
+			_xamRibbonScreenTip_CurrentBlockNotRadfrac_Export.Header = Properties.Resources.ColumnAnslysis_ButtonExportToVendor_Tooltip_Header;
 			_xamRibbonScreenTip_CurrentBlockNotRadfrac_Export.FooterSeparatorVisibility = System.Windows.Visibility.Collapsed;
 			// Commands need the named buttons from InitializeComponent, so they are bound after
 			// it.
@@ -1830,7 +1830,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Ribbons
 		/// </summary>
 		private string GetSuggestedScreenName(string sConfigOption)
 		{
-			string suggestedScreenName = Resources.ColumnAnslysis_ColumnInternals;
+			string suggestedScreenName = Properties.Resources.ColumnAnslysis_ColumnInternals;
 
 			var index = sConfigOption.IndexOf("Subobjects.Column Internals");
 			if (index == -1)
@@ -1861,7 +1861,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Ribbons
 				// label attribute.
 				blockLabel = happTree[(int)ItemNo.itmAttrACCLabel].Value as string;
 			}
-			suggestedScreenName = $@"{blockLabel} {Resources.ColumnAnslysis_ColumnInternals} {configOptionId} - {Resources.ColumnAnslysis_HydraulicPlots}";
+			suggestedScreenName = $@"{blockLabel} {Properties.Resources.ColumnAnslysis_ColumnInternals} {configOptionId} - {Properties.Resources.ColumnAnslysis_HydraulicPlots}";
 			return suggestedScreenName;
 		}
 		#endregion

@@ -27,7 +27,7 @@ namespace BelneLia.LanroVex.MMControls.Dialogs
     public partial class OneIdDialog : Window, INotifyPropertyChanged
     {
         #region Enumerations
-        public enum maskType { IS_INTEGER, IS_REAL, IS_ANY, IS_FORTRAN_VARIABLE, IS_ID, IS_COMPID, IS_TEXT, IS_MODEL, ID = IS_ID, MASK_FVN = IS_FORTRAN_VARIABLE };
+        public enum maskType { IS_INTEGER, IS_REAL, IS_ANY, IS_FORTRAN_VARIABLE, IS_ID, IS_COMPID, IS_TEXT, IS_MODEL, ID = IS_ID, MASK_FVN = IS_FORTRAN_VARIABLE, CC_MAIN_MASK = IS_FORTRAN_VARIABLE };
         #endregion
 
         #region Private members

@@ -17,7 +17,7 @@
          /// <param name="up">Whether is move up or down.</param>
          /// <param name="isLastIndexValid">Whether last index is valid for multiple moving.</param>
          /// <returns></returns>
-         public static bool CanMove(int totalCount, IEnumerable<int> selectedIndexes, bool up, bool isLastIndexValid)
+         public static bool CanMove(int totalCount, IEnumerable<int> selectedIndexes, bool up, bool isLastIndexValid = false)
          {
              // Sorted ascending, and when the last row is not valid, with that row's index
              // removed.
@@ -57,7 +57,7 @@
          /// <param name="up">Whether is move up or down.</param>
          /// <param name="isLastIndexValid">Whether last index is valid for multiple moving.</param>
          /// <returns>Key-Value pairs represents selected index and target index after moving.</returns>
-         public static IDictionary<int, int> GetMovingTargets(int totalCount, IEnumerable<int> selectedIndexes, bool up, bool isLastIndexValid)
+         public static IDictionary<int, int> GetMovingTargets(int totalCount, IEnumerable<int> selectedIndexes, bool up, bool isLastIndexValid = false)
          {
              IDictionary<int, int> newIndexDictionary = new Dictionary<int,int>();
              if (CanMove(totalCount, selectedIndexes, up, isLastIndexValid))
@@ -111,7 +111,7 @@
          /// <param name="movingTargets">Target indexes after moving.</param>
          /// <param name="isLastIndexValid">Whether last index is valid for multiple moving.</param>
          /// <returns></returns>
-         public static IList<int> GetNewIndexesAfterMoved(int totalCount, IDictionary<int, int> movingTargets, bool isLastIndexValid)
+         public static IList<int> GetNewIndexesAfterMoved(int totalCount, IDictionary<int, int> movingTargets, bool isLastIndexValid = false)
          {
              // Rebuilds the full row order after a move: each position gets the original index now
              // there, with unselected rows filling the gaps in their original order.

@@ -13,6 +13,11 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
         EOVec = 5,
         Set = 6,
         Unknown = 7,
-        None = Unknown
+        None = Unknown,
+        // Names the flowsheeting options view models use.
+        Design = Define,
+        READ = Define,
+        Vary = VarySimple,
+        SMeVtyVARY = VarySimple,
     }
 }

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Windows.Controls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.VariableMetadata;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
 

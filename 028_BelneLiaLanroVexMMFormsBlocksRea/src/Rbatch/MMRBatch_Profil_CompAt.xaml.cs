@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.VariableMetadata;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
 

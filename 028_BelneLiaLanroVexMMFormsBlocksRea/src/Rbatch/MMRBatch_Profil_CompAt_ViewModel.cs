@@ -1,6 +1,5 @@
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.VariableMetadata;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using System.Windows;
 using BelneLia.LanroVex.Localization;

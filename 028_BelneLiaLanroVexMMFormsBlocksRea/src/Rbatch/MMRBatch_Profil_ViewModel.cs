@@ -17,7 +17,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rbatch
     using BelneLia.LanroVex.MMForms.Blocks.Reactor.Rbatch;
     using Infragistics.Windows.Editors;
     using BelneLia.LanroVex.MMForms.Blocks.Reactor;
-    using BelneLia.LanroVex.MMForms.Blocks.Reactor.OutputCommon;
 
     /// <summary>
     /// View model for the batch reactor profile results. Besides binding result paths, it turns the

@@ -8,7 +8,6 @@ using BelneLia.CydaRa;
 using BelneLia.LanroVex;
 using System.Windows.Automation;
 using System.Runtime.InteropServices;
-using BelneLia.CydaRa.CxsSupport;
 using BelneLia.LanroVex.Localization;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rbatch {

@@ -1,7 +1,6 @@
 namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rbatch
 {
 	using BelneLia.CydaRa.CxsViewModel;
-	using BelneLia.CydaRa.CxsViewModel.Aspen;
 	using BelneLia.LanroVex.Localization.Properties;
 	using BelneLia.LanroVex.MMControls;
 	using System;

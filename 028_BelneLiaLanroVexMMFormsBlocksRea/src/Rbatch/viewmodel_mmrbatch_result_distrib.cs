@@ -1,5 +1,4 @@
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.Localization.ResourceExtensions;
 using BelneLia.LanroVex.MMControls;
 using System;
 using System.Globalization;

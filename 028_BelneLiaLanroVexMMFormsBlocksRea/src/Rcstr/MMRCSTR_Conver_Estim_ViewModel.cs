@@ -123,7 +123,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
             CxvPropertyDeclaration.Register("cmdGenEst_visible", typeof(MMRCSTR_Conver_Estim_ViewModel), new CxvLogicalProperty
             {
                 Operator = CxvLogicalOperator.AND,
-                Tests = new Collection<CxvLogicalTest>
+                Tests =
                 {
                     new CxvLogicalTest{ DataPath = @"@main.Output.MASSFLOW", Operator = CxvLogicalOperator.EQUALS, DataAttribute = "has_children", Value = "1" },
                     new CxvLogicalTest{ DataPath = @"@main.Output.MOLEFLOW", Operator = CxvLogicalOperator.EQUALS, DataAttribute = "has_children", Value = "1" },

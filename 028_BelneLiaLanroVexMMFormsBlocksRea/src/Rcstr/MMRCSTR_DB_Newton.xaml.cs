@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr;
-using BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Main;
 
 using System.Windows;
 using System.Windows.Controls;

@@ -4,7 +4,6 @@ using BelneLia.CydaRa.CxsViewModel;
 
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr;
-using BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Main;
 
 using System.Windows;
 using System.Windows.Input;

@@ -7,8 +7,6 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.AspenDataShareCS;
 using BelneLia.WpfControls.Engineering;
 using BelneLia.LanroVex.Localization;
-using IGControls = Infragistics.Controls;
-using Infragistics.Controls.Editors;
 using System.Windows.Threading;
 namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
 {

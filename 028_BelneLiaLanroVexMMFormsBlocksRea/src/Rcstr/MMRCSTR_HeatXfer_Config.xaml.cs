@@ -6,7 +6,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
     using System.Windows.Controls;
     using BelneLia;
     using BelneLia.LanroVex;
-    using BelneLia.WpfControls.Engineering.VisualRepresentation;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls;
 

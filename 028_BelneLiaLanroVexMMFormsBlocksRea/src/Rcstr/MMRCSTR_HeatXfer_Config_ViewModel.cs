@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows;
 using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsUomModel;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;

@@ -1,4 +1,3 @@
-using BelneLia.CydaRa.CxsModel;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 

@@ -10,9 +10,6 @@ using System.Windows.Documents;
 using BelneLia.LanroVex.MMControls.Ads;
 using System.Windows.Controls.Primitives;
 using System.Diagnostics;
-using BelneLia.LanroVex.MMControls.ControlExtensions;
-using BelneLia.LanroVex.MMControls.MultiPageSupport;
-using BelneLia.Adb.AsAdmAccessor;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.Adb.AdsAccessor;
 

@@ -5,7 +5,6 @@ using Microsoft.Win32;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Entities;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.Localization;
 using System.Windows.Markup;

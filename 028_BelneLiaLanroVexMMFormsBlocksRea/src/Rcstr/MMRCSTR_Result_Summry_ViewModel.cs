@@ -5,7 +5,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
     using System;
     using BelneLia.CydaRa;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.CxsViewModel.Entities;
     using BelneLia.CydaRa.CxsViewModel.ViewData;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.MMForms.Blocks.Reactor;

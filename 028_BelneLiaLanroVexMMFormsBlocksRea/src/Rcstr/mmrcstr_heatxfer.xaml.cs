@@ -6,8 +6,6 @@ using Microsoft.Practices.Composite.Presentation.Commands;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa;
-using Steel = BelneLia.Steel;
-using InfraUtils = Infragistics.Controls.Editors.Primitives.UpDownUtilities;
 
 #endregion
 

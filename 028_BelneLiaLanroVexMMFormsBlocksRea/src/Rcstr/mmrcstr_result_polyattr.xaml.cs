@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using BelneLia.CydaRa.CxsModel;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using System.Runtime.InteropServices;

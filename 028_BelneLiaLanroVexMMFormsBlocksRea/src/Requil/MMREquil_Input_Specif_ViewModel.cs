@@ -169,8 +169,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
                     varHSDependencies = new CxvPropertyWatch();
                 }
 
-                int? inletCount = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Ports.HS(IN)", "child_count", varCollection: varHSDependencies));
-                int? outletCount = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Ports.HS(OUT)", "child_count", varCollection: varHSDependencies));
+                int? inletCount = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Ports.HS(IN)", "child_count", null, varHSDependencies));
+                int? outletCount = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Ports.HS(OUT)", "child_count", null, varHSDependencies));
                 // If nothing was registered, the watch is discarded and rebuilt on the next read.
                 if (!varHSDependencies.IsEmpty)
                 {
@@ -314,7 +314,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
                 varOptDependencies = new CxvPropertyWatch();
             }
 
-            string option = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.SPEC_OPT", "value", varCollection: varOptDependencies));
+            string option = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.SPEC_OPT", "value", null, varOptDependencies));
             // This is cleared while the dropdowns are set from code, so OnSubPropertyDataChanged
             // does not turn these writes back into a SPEC_OPT write. That avoids a half-updated
             // pair being written over the stored code.

@@ -10,8 +10,6 @@ using System.Runtime.InteropServices;
 using BelneLia.LanroVex.MMControls;
 
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMControls.ValidationRules;
-using BelneLia.LanroVex.Localization.Providers;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rgibbs
 {

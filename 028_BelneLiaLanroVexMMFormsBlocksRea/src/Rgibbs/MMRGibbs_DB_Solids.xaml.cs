@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using BelneLia.LanroVex.MMControls;
 
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMControls.ValidationRules;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rgibbs
 {

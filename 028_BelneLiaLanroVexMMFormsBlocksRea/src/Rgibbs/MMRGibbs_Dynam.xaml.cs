@@ -3,8 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMControls.ValidationRules;
-using BelneLia.LanroVex.Localization.Providers;
 using BelneLia.LanroVex.Localization.Properties;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rgibbs

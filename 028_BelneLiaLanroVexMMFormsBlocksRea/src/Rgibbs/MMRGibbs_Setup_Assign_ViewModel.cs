@@ -2,9 +2,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rgibbs
 {
     using BelneLia.CydaRa;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.CxsViewModel.CxsTypes;
     using BelneLia.CydaRa.CxsViewModel.ViewData;
-    using BelneLia.CydaRa.CxsViewModel.ViewMetadata;
     using BelneLia.LanroVex.MMControls;
     
     

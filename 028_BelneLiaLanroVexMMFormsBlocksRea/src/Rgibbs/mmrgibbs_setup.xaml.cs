@@ -5,23 +5,6 @@ using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rgibbs
 {
-    [ProgId("MMRGibbs.MMRGibbs_Result_Summar")]
-    public partial class MMRGibbs_Result_Summar : MMTabPage
-    {       
-        /// <summary>
-        /// The results page lives in this file but takes its view model type from
-        /// MMRGibbs_Result_Summar_ViewModel, which is not declared here. That type must exist for
-        /// the page to build.
-        /// </summary>
-        public MMRGibbs_Result_Summar ()
-        {            
-            // ViewModelType is assigned before InitializeComponent, in the same order as the setup
-            // form, so the type is already known when the XAML content is loaded.
-            this.ViewModelType = typeof(MMRGibbs_Result_Summar_ViewModel);
-            InitializeComponent();
-        }
-    }
-
     /// <summary>
     /// Tab statuses are declared only for tab0 to tab5 and tab8. tabInfo has no declaration here.
     /// </summary>

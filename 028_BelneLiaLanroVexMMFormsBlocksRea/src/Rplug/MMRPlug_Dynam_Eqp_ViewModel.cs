@@ -1,10 +1,7 @@
 using System.Linq;
-using BelneLia.LanroVex.MMPresentationModel;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.Visualisation.Services;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.MMControls.Ads;
-using BelneLia.LanroVex.MMInterfaces;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rplug
 {

@@ -3,12 +3,9 @@ using System.Windows.Controls;
 
 #region
 
-using BelneLia.LanroVex.MMPresentationModel;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.Visualisation.Services;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.MMControls.Ads;
-using BelneLia.LanroVex.MMInterfaces;
 
 #endregion
 

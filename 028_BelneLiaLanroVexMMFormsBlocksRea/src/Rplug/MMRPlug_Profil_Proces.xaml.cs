@@ -1,6 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using System.Runtime.InteropServices;
 using System.Windows.Controls;
 

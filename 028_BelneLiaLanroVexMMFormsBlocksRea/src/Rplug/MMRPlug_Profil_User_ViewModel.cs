@@ -1,4 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rplug

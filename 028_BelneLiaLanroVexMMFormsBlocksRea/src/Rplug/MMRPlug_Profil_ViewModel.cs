@@ -3,8 +3,6 @@ using BelneLia.Adb.AdsAccessor;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.Ads;
-using BelneLia.LanroVex.MMInterfaces;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using System.Windows;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rplug

@@ -2,12 +2,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 
-using Aspen.CustomModelsGui.Controls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 
 using BelneLia.LanroVex.MMControls;
-using System.Windows.Controls.DataVisualization;
 
 
 using BelneLia.AspenDataShareCS;

@@ -6,8 +6,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rplug
     using System.Windows.Controls;
     using System.Windows.Controls.Primitives;
     using BelneLia.CydaRa.CxsViewModel;
-    using Bnd = BelneLia.CydaRa.CxsViewModel.CxvBinding;
-    using BndMode = BelneLia.CydaRa.CxsViewModel.CxvBindingMode;
 
 
     /// <summary>

@@ -1,15 +1,10 @@
-using BelneLia.CydaRa.Types;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.MMCore;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMData;
-using BelneLia.LanroVex.Resources;
 using System.Windows;
 using System.Windows.Controls;
 using BelneLia.AspenDataShareCS;
 using System.Windows.Markup;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.Localization.Models;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rplug
 {

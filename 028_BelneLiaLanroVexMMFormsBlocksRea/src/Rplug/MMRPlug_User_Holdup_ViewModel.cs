@@ -6,7 +6,6 @@ using System.Windows.Media.TextFormatting;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.Reactor;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel.Converters;
 

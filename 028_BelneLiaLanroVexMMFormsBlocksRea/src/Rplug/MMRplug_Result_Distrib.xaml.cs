@@ -2,11 +2,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 
-using Aspen.CustomModelsGui.Controls;
 using BelneLia.CydaRa;
 
 using BelneLia.LanroVex.MMControls;
-using System.Windows.Controls.DataVisualization;
 
 
 

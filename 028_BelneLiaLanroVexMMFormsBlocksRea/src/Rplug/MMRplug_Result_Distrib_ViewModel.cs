@@ -5,12 +5,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 
-using Aspen.CustomModelsGui.Controls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 
 using BelneLia.LanroVex.MMControls;
-using System.Windows.Controls.DataVisualization;
 
 using System.Windows.Markup;
 using System.Windows.Data;

@@ -3,12 +3,10 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Markup;
 
-using Aspen.CustomModelsGui.Controls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 
 using BelneLia.LanroVex.MMControls;
-using System.Windows.Controls.DataVisualization;
 
 
 

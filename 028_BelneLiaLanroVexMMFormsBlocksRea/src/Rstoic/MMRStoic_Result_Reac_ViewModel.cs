@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsControls;
 using BelneLia.CydaRa.CxsViewModel;
 
 

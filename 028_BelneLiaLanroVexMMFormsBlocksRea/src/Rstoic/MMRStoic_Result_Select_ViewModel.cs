@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsControls;
 using BelneLia.CydaRa.CxsViewModel;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rstoic

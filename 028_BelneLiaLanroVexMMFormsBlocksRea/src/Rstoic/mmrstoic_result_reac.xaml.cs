@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsControls;
 using BelneLia.CydaRa.CxsViewModel;
 
 

@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsControls;
 using BelneLia.CydaRa.CxsViewModel;
 
 using System.Windows;

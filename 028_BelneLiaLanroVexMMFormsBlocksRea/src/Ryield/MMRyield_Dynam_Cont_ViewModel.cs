@@ -5,7 +5,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Ryield
   using Microsoft.Practices.Composite.Presentation.Commands;
   using BelneLia.LanroVex.Localization.Properties;
   using BelneLia.LanroVex.MMControls.Converters;
-  using BelneLia.LanroVex.MMControls.VM;
 
   /// <summary>
   /// Backs the control-options page: two check boxes map YES/NO strings in the block input to

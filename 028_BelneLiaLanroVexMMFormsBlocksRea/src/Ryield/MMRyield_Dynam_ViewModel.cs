@@ -5,7 +5,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Ryield
   using Microsoft.Practices.Composite.Presentation.Commands;
   using BelneLia.LanroVex.Localization.Properties;
   using BelneLia.LanroVex.MMControls.Converters;
-  using BelneLia.LanroVex.MMControls.VM;
 
   public class MMRyield_Dynam_ViewModel : MMTabPageViewModel
   {

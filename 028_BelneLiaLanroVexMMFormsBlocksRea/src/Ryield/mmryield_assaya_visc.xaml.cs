@@ -1,6 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.WpfControls.Engineering.UserExtensions;
 using System.Windows;
 using System.Windows.Controls;
 

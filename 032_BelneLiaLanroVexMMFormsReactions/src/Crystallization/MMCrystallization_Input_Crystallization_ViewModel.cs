@@ -18,7 +18,6 @@ using BelneLia.CydaRa.CxsViewModel.ViewData;
 
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.Localization.Properties;
-using BelneLia.WpfControls.Engineering.Primitives;
 
 namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Crystallization
 {

@@ -4,14 +4,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using AES.Core.TagConstants;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using static BelneLia.LanroVex.MMControls.MMCmdButton;
 using BelneLia.LanroVex.Localization;
 using System.Linq.Expressions;
-using BelneLia.LanroVex.AppReactionHelper;
 using System.Windows.Markup;
 using BelneLia.WpfControls.Engineering;
 namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Crystallization

@@ -1,4 +1,3 @@
-using BelneLia.CydaRa.CxsViewModel.DynamicGrid.Interface;
 using BelneLia.LanroVex.MMControls;
 using System.Windows;
 using System.Windows.Controls;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Data;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
 using BelneLia.LanroVex.MMControls;
@@ -66,9 +65,9 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Crystallization
 			// The command is created on first access and reused afterwards.
 			get { return _deleteCommand ?? (_deleteCommand = new CxvDelegateCommand<object>(DeleteCommand_Execute)); }
 		}
-		public ViewData.CxvLogicalPropertyData DeleteCommand_CanExecute
+		public CxvLogicalPropertyData DeleteCommand_CanExecute
 		{
-			get{return GetValue(DeleteCommand_CanExecute_Property) as ViewData.CxvLogicalPropertyData;}
+			get{return GetValue(DeleteCommand_CanExecute_Property) as CxvLogicalPropertyData;}
 		}
 
 

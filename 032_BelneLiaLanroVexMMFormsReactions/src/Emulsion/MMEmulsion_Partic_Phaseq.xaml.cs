@@ -6,7 +6,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.WpfControls.Engineering.Adapters;
 using Microsoft.Practices.Composite.Regions;
 
 namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Emulsion

@@ -1,6 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.DataBinding;
 
 namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Emulsion
 {

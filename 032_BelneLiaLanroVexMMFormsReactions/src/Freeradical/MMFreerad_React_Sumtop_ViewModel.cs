@@ -79,7 +79,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Freeradical
 				return this.GetValue(MMFreerad_React_Sumtop_ViewModel.MMLBUText1_var1_Property);
 			}
 		}
-		public static readonly CxvPropertyDeclaration cmdGetRate_var1_Property = CxvPropertyDeclaration.Register("cmdGetRate_var1", typeof(MMFreerad_React_React_ViewModel), new CxvCmdButtonProperty());
+		public static readonly CxvPropertyDeclaration cmdGetRate_var1_Property = CxvPropertyDeclaration.Register("cmdGetRate_var1", typeof(MMFreerad_React_Sumtop_ViewModel), new CxvCmdButtonProperty());
 		public object cmdGetRate_var1
 		{
 			get

@@ -7,7 +7,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.General {
     using BelneLia.LanroVex.MMControls;
     using BelneLia.CydaRa.CxsViewModel;
 
-    public class grdSummary_GridData_ItemTemplate : MMViewModel {
+    public partial class grdSummary_GridData_ItemTemplate : MMViewModel {
 
         /// <summary>Identifies the <see cref="MMCheckBox1_var1"/> CxvPropertyDeclaration.</summary>
         /// <remarks>

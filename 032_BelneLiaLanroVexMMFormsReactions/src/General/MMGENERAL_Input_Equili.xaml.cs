@@ -1,5 +1,3 @@
-using BelneLia.LanroVex.MMForms.Core;
-using BelneLia.LanroVex.MMForms.Core.RuntimeServices.ViewInterface;
 using System.Runtime.InteropServices;
 using System.Windows;
 

@@ -2,17 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.Collections;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using BelneLia.LanroVex.Localization;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.WpfControls.Engineering.VirtualizingDataGrid;
-using BelneLia.WpfControls.Engineering.Validation;
-using BelneLia.WpfControls.Engineering.VirtualizingDataGrid.Validation;
-using BelneLia.WpfControls.Engineering.VirtualizingDataGrid.Data;
 
 
 namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.General

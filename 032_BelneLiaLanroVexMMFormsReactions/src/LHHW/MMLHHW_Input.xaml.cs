@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsPresenter;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.LHHW

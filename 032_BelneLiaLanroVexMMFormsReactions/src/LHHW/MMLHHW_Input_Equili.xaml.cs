@@ -1,22 +1,11 @@
 using System.Windows;
 using System.Windows.Controls;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.ViewModels;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMForms.Reactions.ViewModel;
-using MMBAReactions.MMBA_Main_Input_Rkinet_View;
-using MMBAReactions.MMBA_Main_MM_Input_Rkinet_View;
-using MMBAReactions.MMBA_Main_MM_Rkinet_Control_Panel_View;
 using System.Runtime.InteropServices;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.Localization;
-using Ascend.Engineering.CcsEditor.ScopeViewModel;
-using System.Windows.Controls.DataVisualization.Charting;
-using BelneLia.LanroVex.MMForms.Reactions.Reactions.Common;
-using BelneLia.CydaRa.CxsProvider.PropertyData;
 using BelneLia.LanroVex.MMForms.Reactions.Reactions.LHHW;
-using BelneLia.LanroVex.Reactions.Reactions.LHHW;
-using Microsoft.Windows.Controls.Ribbon;
 using System.Windows.Media.Effects;
 
 namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.LHHW

@@ -1,9 +1,7 @@
 using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsConnect;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.IpeControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using BelneLia.LanroVex.Localization.Properties;
 using System;

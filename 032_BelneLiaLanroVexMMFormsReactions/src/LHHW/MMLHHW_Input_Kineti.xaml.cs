@@ -6,20 +6,10 @@ using System.Windows.Data;
 using System.Windows.Input;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.ViewModels;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMForms.Reactions.ViewModel;
-using MMBAReactions.MMBA_Main_Input_Rkinet_View;
-using MMBAReactions.MMBA_Main_MM_Input_Rkinet_View;
-using MMBAReactions.MMBA_Main_MM_Rkinet_Control_Panel_View;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.Localization;
-using Ascend.Engineering.CcsEditor.ScopeViewModel;
-using System.Windows.Controls.DataVisualization.Charting;
-using BelneLia.LanroVex.MMForms.Reactions.Reactions.Common;
-using BelneLia.CydaRa.CxsProvider.PropertyData;
 using BelneLia.LanroVex.MMForms.Reactions.Reactions.LHHW;
-using BelneLia.LanroVex.Reactions.Reactions.LHHW;
 
 namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.LHHW
 {

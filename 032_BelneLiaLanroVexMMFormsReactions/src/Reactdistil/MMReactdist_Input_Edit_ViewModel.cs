@@ -1,6 +1,5 @@
 using System;
 
-using BelneLia.CydaRa.Core;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 

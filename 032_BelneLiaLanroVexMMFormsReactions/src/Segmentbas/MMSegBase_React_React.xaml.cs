@@ -9,7 +9,6 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 
 	using BelneLia.CydaRa.CxsViewModel;
 	using BelneLia.CydaRa.CxsViewModel.ViewData;
-	using BelneLia.CydaRa.CxsViewModel.CxvAttributes;
 
     [ProgId("MMSegbase.MMSegbase_React_React")]
     public partial class MMSegbase_React_React : MMTabPage

@@ -16,10 +16,6 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 	using BelneLia.CydaRa;
 	using BelneLia.CydaRa.CxsViewModel;
 	using BelneLia.CydaRa.CxsViewModel.ViewData;
-	using BelneLia.CydaRa.CxsViewModel.TableColumns.DataGridStyles;
-	using BelneLia.CydaRa.CxsViewModel.CxvAttributes;
-	using BelneLia.CydaRa.CxsViewModel.TrackingData;
-	using BelneLia.CydaRa.TransData;
 	using static BelneLia.CydaRa.CxsConverter;
 
 	public class MMSegbase_React_React_ViewModel : MMTabPageViewModel
@@ -331,7 +327,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
         /// </summary>
         protected override void OnUpdateData()
         {
-            string[] ids = ValueToStringArray(ExpandDataPathAndGet(@"@main.Input.COEF", "child_ids"));
+            string[] ids = CxsConverter.ValueToStringArray(ExpandDataPathAndGet(@"@main.Input.COEF", "child_ids"));
 			if (ids != null)
 			{
 				int rowIndex = 0;
@@ -354,7 +350,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
         {
             string value_active = ValueToString(ExpandDataPathAndGet(@"@main.Input.INCRXP." + rownum, "value"));
             ExpandDataPathAndSet(@"@main.Input.INURXA." + rownum, "value", value_active);
-            string[] id = ValueToStringArray(ExpandDataPathAndGet(@"@main.Input.INCRX." + rownum, "child_ids"));
+            string[] id = CxsConverter.ValueToStringArray(ExpandDataPathAndGet(@"@main.Input.INCRX." + rownum, "child_ids"));
             if (id != null)
             {
                 foreach (string idNum in id)
@@ -362,7 +358,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
                     ExpandDataPathAndSet(@"@main.Input.INCRX." + rownum + "." + idNum, "value", value_active);
                 }
             }
-            string[] idx = ValueToStringArray(ExpandDataPathAndGet(@"@main.Input.INCRX1." + rownum, "child_ids"));
+            string[] idx = CxsConverter.ValueToStringArray(ExpandDataPathAndGet(@"@main.Input.INCRX1." + rownum, "child_ids"));
             if (idx != null)
             {
                 foreach (string idxNum in idx)
@@ -472,7 +468,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 	                    reactantDependencies = new CxvPropertyWatch();
 	                }
 	                string text = @"";
-	                string[] ids = ValueToStringArray(ExpandDataPathAndGet(@"@main.Input.COEF.@ReacNo", "child_ids", null, reactantDependencies));
+	                string[] ids = CxsConverter.ValueToStringArray(ExpandDataPathAndGet(@"@main.Input.COEF.@ReacNo", "child_ids", null, reactantDependencies));
 	                if (ids != null)
 	                {
 	                    foreach (string id in ids)
@@ -564,7 +560,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 	                    productDependencies = new CxvPropertyWatch();
 	                }
 	                string text = @"";
-	                string[] ids = ValueToStringArray(ExpandDataPathAndGet(@"@main.Input.COEF1.@ReacNo", "child_ids", null, productDependencies));
+	                string[] ids = CxsConverter.ValueToStringArray(ExpandDataPathAndGet(@"@main.Input.COEF1.@ReacNo", "child_ids", null, productDependencies));
 	                if (ids != null)
 	                {
 	                    foreach (string id in ids)

@@ -113,7 +113,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 				// a different child set would misalign or leave cells unbound.
 				DataPath = "@main.Input.PRE_EXP",
 				Name = "Reac",
-				UseChildId = new bool?(true),
+				UseChildId = true,
 				ProxyRow = new bool?(false)
 			}),
 			AllowCollectionChange = new bool?(false)
@@ -132,7 +132,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 				// need the same child ids.
 				DataPath = "@main.Input.CATALYST1",
 				Name = "Reac",
-				UseChildId = new bool?(true)
+				UseChildId = true
 			}),
 			AllowCollectionChange = new bool?(false)
 		});
@@ -176,7 +176,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 				// CATALYST is bound twice, here and in MMTextBox4_var1, with different ExposeAs
 				// codes. Both cells show the same datum in different forms, so edits to either
 				// change the same input.
-				ExposeAs = new CxvVariableTypeCode?((CxvVariableTypeCode) 2),
+				ExposeAs = (CxvVariableTypeCode) 2,
 				DataPath = "@main.Input.CATALYST.@Reac"
 			});
 			public static readonly CxvPropertyDeclaration txtCatOrder_var1_Property = CxvPropertyDeclaration.Register("txtCatOrder_var1", typeof (MMSegbase_React_Sumtop_ViewModel.grdRcEach_GridData_ItemTemplate), (CxvPropertyBase) new CxvVariableProperty()
@@ -203,7 +203,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 			{
 				// This is the second view of CATALYST.@Reac. Keep its path identical to
 				// cboCatalyst_var1 so that the two cells cannot drift apart.
-				ExposeAs = new CxvVariableTypeCode?((CxvVariableTypeCode) 6),
+				ExposeAs = (CxvVariableTypeCode) 6,
 				DataPath = "@main.Input.CATALYST.@Reac"
 			});
 
@@ -244,7 +244,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 			{
 				// CATALYST1 is exposed twice, as in the other grid, with type codes 6 and 2 in
 				// cboCat1_var1. It is also the node that drives this grid's row count.
-				ExposeAs = new CxvVariableTypeCode?((CxvVariableTypeCode) 6),
+				ExposeAs = (CxvVariableTypeCode) 6,
 				DataPath = "@main.Input.CATALYST1.@Reac"
 			});
 			public static readonly CxvPropertyDeclaration txtKo1_var1_Property = CxvPropertyDeclaration.Register("txtKo1_var1", typeof (MMSegbase_React_Sumtop_ViewModel.grdRcSets_GridData_ItemTemplate), (CxvPropertyBase) new CxvVariableProperty()
@@ -269,7 +269,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 			});
 			public static readonly CxvPropertyDeclaration cboCat1_var1_Property = CxvPropertyDeclaration.Register("cboCat1_var1", typeof (MMSegbase_React_Sumtop_ViewModel.grdRcSets_GridData_ItemTemplate), (CxvPropertyBase) new CxvVariableProperty()
 			{
-				ExposeAs = new CxvVariableTypeCode?((CxvVariableTypeCode) 2),
+				ExposeAs = (CxvVariableTypeCode) 2,
 				DataPath = "@main.Input.CATALYST1.@Reac"
 			});
 

@@ -5,18 +5,13 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 using System.Runtime.InteropServices;
 
-using Localization;
 
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.Converters;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.VectorViewData;
 
 using BelneLia.WpfControls.Engineering;
-using BelneLia.WpfControls.Engineering.Common;
-using BelneLia.WpfControls.Engineering.Common.Controls;
-using BelneLia.WpfControls.Engineering.Common.Controls.UPGrid;
 
 using BelneLia.LanroVex.MMControls;
 

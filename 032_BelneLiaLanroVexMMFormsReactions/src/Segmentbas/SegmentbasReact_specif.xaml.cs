@@ -1,7 +1,6 @@
 using System.Windows;
 using Microsoft.Practices.Composite.Presentation.Regions;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.Reactions.Documentation;
 using System.Runtime.InteropServices;
 
 namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas

@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
-using BelneLia.CydaRa.Model;
 
 namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
 {

@@ -4,11 +4,8 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using CxvS = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.PropertySetter;
-using CxvG = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.PropertyGetter;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using System.Windows;
-using BelneLia.CydaRa.LegacyInterop;
 
 namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
 {

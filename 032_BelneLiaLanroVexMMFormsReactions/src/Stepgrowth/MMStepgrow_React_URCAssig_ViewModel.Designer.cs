@@ -8,7 +8,6 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
     using System.Windows.Ink;
     using System.Windows.Media.Animation;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.CxsViewModel.CommonViewData;
     using BelneLia.LanroVex.MMControls;
 
     public class MMStepgrow_React_URCAssig_ViewModel : MMTabPageViewModel

@@ -10,10 +10,8 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
     using BelneLia.CydaRa;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
-    using BelneLia.CydaRa.CxsViewModel.CommonViewData;
     using BelneLia.CydaRa.CxsViewModel.ViewData;
     using BelneLia.LanroVex.MMControls;
-    using BelneLia.LanroVex.MMControls.DataViewer;
     using BelneLia.LanroVex.Localization.Properties;
     using BelneLia.LanroVex.MMControls.CompositeEvents;
     using static BelneLia.CydaRa.CxsConverter;
@@ -183,7 +181,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
             if (!count.HasValue) count = 0;
             AddChild("@main.Input.COEF", count.Value);
             var rxnno = 0;
-            var ids = ValueToStringArray(ExpandDataPathAndGet("@main.Input.COEF", "child_ids"));
+            var ids = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.COEF", "child_ids"));
             if (ids != null)
             {
                 foreach (var id in ids)
@@ -267,7 +265,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
 
         protected override void OnUpdateData()
         {
-            var ids = ValueToStringArray(ExpandDataPathAndGet("@main.Input.COEF", "child_ids"));
+            var ids = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.COEF", "child_ids"));
             if (ids != null)
             {
                 var rowIndex = 0;
@@ -285,7 +283,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
         {
             var s = ValueToString(ExpandDataPathAndGet("@main.Input.INURXP." + rownum, "value"));
             ExpandDataPathAndSet("@main.Input.INURXA." + rownum, "value", s);
-            var ss = ValueToStringArray(ExpandDataPathAndGet("@main.Input.INURX." + rownum, "child_ids"));
+            var ss = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.INURX." + rownum, "child_ids"));
             if(ss != null)
             {
                 foreach (string s1 in ss)
@@ -293,7 +291,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
                     ExpandDataPathAndSet("@main.Input.INURX." + rownum + "." + s1, "value", s);
                 }
             }
-            var sss = ValueToStringArray(ExpandDataPathAndGet("@main.Input.INURX1." + rownum, "child_ids"));
+            var sss = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.INURX1." + rownum, "child_ids"));
             if(sss != null)
             {
                 foreach (string ss1 in sss)
@@ -347,12 +345,12 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
 
                     string result = "";
 
-                    var ids = ValueToStringArray(ExpandDataPathAndGet("@main.Input.COEF.@ReacNo", "child_ids", watch: _watch2));
+                    var ids = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.COEF.@ReacNo", "child_ids", null, _watch2));
                     if (ids != null)
                     {
                         foreach (var id in ids)
                         {
-                            var val = ValueToDouble(ExpandDataPathAndGet("@main.Input.COEF.@ReacNo." + id, "value", watch: _watch2));
+                            var val = ValueToDouble(ExpandDataPathAndGet("@main.Input.COEF.@ReacNo." + id, "value", null, _watch2));
                             if (val != null)
                             {
                                 val = Math.Abs(val.Value);
@@ -402,12 +400,12 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
 
                     string result = "";
 
-                    var ids = ValueToStringArray(ExpandDataPathAndGet("@main.Input.COEF1.@ReacNo", "child_ids", watch: _watch1));
+                    var ids = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.COEF1.@ReacNo", "child_ids", null, _watch1));
                     if (ids != null)
                     {
                         foreach (var id in ids)
                         {
-                            var val = ValueToDouble(ExpandDataPathAndGet("@main.Input.COEF1.@ReacNo." + id, "value", watch: _watch1));
+                            var val = ValueToDouble(ExpandDataPathAndGet("@main.Input.COEF1.@ReacNo." + id, "value", null, _watch1));
                             if (val != null)
                             {
                                 val = Math.Abs(val.Value);

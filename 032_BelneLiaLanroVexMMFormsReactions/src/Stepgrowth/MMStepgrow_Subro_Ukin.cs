@@ -110,7 +110,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
             // The component form opens with its prompts hidden and its help entry set.
             DisplayFormEventArgs args = new DisplayFormEventArgs()
             {
-                FormType = typeof(MMStepgrow_Subro_Comps),
+                FormProgId = "MMStepgrow.MMStepgrow_Subro_Comps",
                 LegacyFlags = 0,
                 HelpId = 80,
                 HelpFile = "polyfrms.hlp",

@@ -2,7 +2,6 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth {
     using BelneLia.CydaRa;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.CydaRa.CxsViewModel.ViewData;
-    using BelneLia.CydaRa.CxsViewModel.Item;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.Localization;
     using System.Windows;

@@ -2,7 +2,6 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth {
     using BelneLia.CydaRa;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.CydaRa.CxsViewModel.ViewData;
-    using BelneLia.CydaRa.CxsViewModel.Item;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.Localization;
     using System;
@@ -320,7 +319,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth {
             public static readonly CxvPropertyDeclaration txtRowNo_RowNo_Property = CxvPropertyDeclaration.Register("txtRowNo_RowNo", typeof(grdParamArray_GridData_ItemTemplate), new CxvParameterProperty() {
                 Parameter = "Row",
                 IsReadOnly = true,
-                Converter = typeof(AspenCxs.CxsViewModel.Converters.CxvIndexToRowConverter)
+                Converter = typeof(BelneLia.CydaRa.CxsViewModel.Converters.CxvIndexToRowConverter)
             });
 
             /// <summary>

@@ -3,11 +3,8 @@ using System.Linq;
 using System.Windows;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.InboundData;
-using BelneLia.CydaRa.CxsViewModel.OutboundData;
 using BelneLia.CydaRa.CxsViewModel.Converters;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.ViewEvent;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth

@@ -1,9 +1,7 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.AspenModel;
 using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.Globals;
 using BelneLia.LanroVex.Localization.Properties;
 using System;
 using System.Collections.Generic;

@@ -17,6 +17,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         SectionRenamed,
         OptionDeleted,
         ColumnDeleted,
+        UnregisterColumn = ColumnDeleted,
+        UnregisterOption = OptionDeleted,
+        UnregisterSection = SectionDeleted,
     }
 
     /// <summary>
@@ -50,7 +53,13 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         /// Partial Vapor-Liquid
         /// </summary>
-        PartialVaporLiquid = 4
+        PartialVaporLiquid = 4,
+        SATURATED = 5,
+        Subcooled = 6,
+        TOTAL_REFLUX = 7,
+        TOTAL = Total,
+        PARTIAL_V = PartialVapor,
+        PARTIAL_V_L = PartialVaporLiquid,
     }
 
     /// <summary>
@@ -69,7 +78,11 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         ///  none
         /// </summary>
-        None = 3
+        None = 3,
+        Partial = 4,
+        KETTLE = Kettle,
+        THERMOSYPHON = Thermosyphon,
+        NONE = None,
     }
 
     /// <summary>
@@ -198,7 +211,14 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         /// A stage in no section (a dump location), the same as None.
         /// </summary>
-        DumpLocation = None
+        DumpLocation = None,
+        PureWater = None,
+        PackedSizing = PackSizing,
+        PackedRating = PackRating,
+        PackedSizingUserSpecifiedMethod = PackSizingWithUserSubroutine,
+        PackedRatingUserSpecifiedMethod = PackRatingWithUserSubroutine,
+        TrayRatingUserSpecifiedMethod = TrayRatingWithUserSubroutine,
+        TraySizingUserSpecifiedMethod = TraySizingWithUserSubroutine,
     }
     /// <summary>
     /// run option 
@@ -233,7 +253,11 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         ///  update the defaults with balanced downcomers
         /// </summary>
-        DownCommerBalanced = 5
+        DownCommerBalanced = 5,
+        Option = 6,
+        Result = 7,
+        SIZING = 8,
+        MaxDiameter = 9,
     }
 
     /// <summary>
@@ -313,6 +337,10 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         ///  input data in complete
         /// </summary>
         InputInComplete = 10,
+        CHANGED = Incompatible,
+        READYTORUN = Success,
+        RESULTSFATALERROR = Error,
+        RESULTSWARNING = Warning,
     }
 
     /// <summary>
@@ -355,7 +383,18 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         KochFlexitray = 4,
 
         NutterFloatValve = 5,
-        CustomTray = 10
+        CustomTray = 10,
+        SmithBubbleCap = BubbleCap,
+        SmithSieveTray = Sieve,
+        GlitschBallastValve = GlitschBallast,
+        KochFlexitrayValve = KochFlexitray,
+        UserSpecifiedCustomTray = CustomTray,
+        Type_Sieve = Sieve,
+        Type_BubbleCap = BubbleCap,
+        Type_Ballast = GlitschBallast,
+        Type_Flexi = KochFlexitray,
+        Type_NuttyF1 = NutterFloatValve,
+        Type_CustomTray = CustomTray,
     }
 
     
@@ -479,7 +518,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         ///  V-4
         /// </summary>
-        V4 = 2
+        V4 = 2,
+        V1VFlexTrayBallast = V1,
+        V4BallastSTD = V4,
     }
     
     /// <summary>
@@ -557,7 +598,16 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         ///  TO
         /// </summary>
-        TO=14
+        TO=14,
+        Type_A = A14,
+        Type_CAG = A16,
+        Type_T = T14,
+        Type_CT = T16,
+        CAGPlus = A18,
+        Type_TPlus = T18,
+        Type_CSettl = S,
+        SlotA = AO,
+        SlotT = TO,
     }
 
     /// <summary>
@@ -715,7 +765,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// NutterFloatValveTypeEnum takes these values, so changing them changes that enum too.
         /// </summary>
         BDP=10,
-        BDH=11
+        BDH=11,
+        Type4 = BDP,
+        TypeB = BDH,
     }
   
     /// <summary>
@@ -781,7 +833,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         /// Balance Downcomer
         /// </summary>
-        LATTICE = 1
+        LATTICE = 1,
+        MultipleDowncomer = LATTICE,
     }
 
     /// <summary>
@@ -807,7 +860,11 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         /// 0.500 in
         /// </summary>
-        Z500IN = 4
+        Z500IN = 4,
+        ValveLift_313 = Z313IN,
+        ValveLift_375 = Z375IN,
+        ValveLift_438 = Z438IN,
+        ValveLift_50 = Z500IN,
 
     }
 
@@ -830,7 +887,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// <summary>
         /// Sizing calculation mode
         /// </summary>
-        Sizing = 2
+        Sizing = 2,
+        RatingAction = Rating,
+        InteractiveSizingAction = Sizing,
     }
 
     /// <summary>
@@ -849,6 +908,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         DesignCapacityFactor = 1,
         FloodingApproach = ApproachToMaxCapacity,
         ByFlooding = ApproachToMaxCapacity,
+        DesignFactor = DesignCapacityFactor,
+        Flooding = ApproachToMaxCapacity,
     }
    
     /// <summary>
@@ -866,6 +927,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// </summary>
         SectionPackHeight = 1,
         SectionHETP = HETP,
+        Hetp = HETP,
+        PackingHeight = SectionPackHeight,
     }
 
     /// <summary>
@@ -1495,6 +1558,13 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         Default = 1,
         Input = 4,
         Calculated = 5,
+        UserSpecified = Input,
+        UserEntered = Input,
+        UserInput = Input,
+        UnnecessaryToSpecify = 6,
+        User = Input,
+        In = Input,
+        Specified = Input,
 
     }
 
@@ -1507,6 +1577,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         FixedDecimalPoint = 1,
         SignificantFigures = 2,
         ScientificNotation = Exponential,
+        Float = FixedDecimalPoint,
     }
    
     /// <summary>
@@ -1615,7 +1686,11 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// </summary>
         Side = 0,
         Center = 1,
-        MAXLOAD = 2
+        MAXLOAD = 2,
+        Loading = 3,
+        DowncomerSideLoading = Side,
+        DowncomerCenterLoading = Center,
+        DowncomerMaximumLoading = MAXLOAD,
     }
 
     /// <summary>

@@ -8,7 +8,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
     /// center and 2 the off-center downcomer.
     /// </summary>
     [XmlInclude(typeof(CADCSideResultData)), XmlInclude(typeof(CADCCenterResultData)), XmlInclude(typeof(CADCOffCenterResultData))]
-    public class CADownComerResultData
+    public partial class CADownComerResultData
     {
         public CARealVariable Clearence { get; set; } = new CARealVariable(QuantityTypeEnum.Length);
         public CARealVariable TopWidth { get; set; } = new CARealVariable(QuantityTypeEnum.Length);
@@ -33,7 +33,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
     }
 
     /// <summary>Center downcomer results.</summary>
-    public class CADCCenterResultData : CADownComerResultData
+    public partial class CADCCenterResultData : CADownComerResultData
     {
         public CARealVariable WeirHeight { get; set; } = new CARealVariable(QuantityTypeEnum.Length);
         public CARealVariable WeirLength { get; set; } = new CARealVariable(QuantityTypeEnum.Length);
@@ -65,7 +65,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
     }
 
     /// <summary>Results of one weir.</summary>
-    public class CAWeirResultData
+    public partial class CAWeirResultData
     {
     }
 }

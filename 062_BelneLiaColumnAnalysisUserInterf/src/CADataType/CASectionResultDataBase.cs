@@ -8,7 +8,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
     /// range and diameter.
     /// </summary>
     [XmlInclude(typeof(TraySectionResultData)), XmlInclude(typeof(CAPackingSectionResults))]
-    public abstract class CASectionResultDataBase
+    public abstract partial class CASectionResultDataBase
     {
         /// <summary>Used by XML deserialization.</summary>
         protected CASectionResultDataBase()

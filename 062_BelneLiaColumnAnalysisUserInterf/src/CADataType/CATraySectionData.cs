@@ -8,7 +8,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
     /// Tray section data: tray geometry, downcomers, weirs and design limits shared by all tray types.
     /// Downcomers and weirs are indexed 0 side, 1 center, 2 off-center.
     /// </summary>
-    public class CATraySectionData : SimSectionDataBase
+    public partial class CATraySectionData : SimSectionDataBase
     {
         private readonly List<CADowncomer> _Downcomers = new List<CADowncomer> { new SideDowncomer(), new CenterDowncomer(), new OffCenterDowncomer() };
         private readonly List<CAWeir> _Weirs = new List<CAWeir> { new CAWeir(), new CAWeir(), new CAWeir() };
@@ -86,7 +86,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
 
         public InternalsTypeEnum InternalType { get { return GetInternalType(); } }
 
-        public bool? IsCustomTray { get { return GetInternalType() == InternalsTypeEnum.CustomTray; } }
+        public bool? IsCustomTray { get { return _isCustomTray ?? GetInternalType() == InternalsTypeEnum.CustomTray; } set { _isCustomTray = value; } }
+
+        private bool? _isCustomTray;
 
         public CombinedTrayInternalType CombinedInternalType { get { return GetCombinedInternalType(); } }
 

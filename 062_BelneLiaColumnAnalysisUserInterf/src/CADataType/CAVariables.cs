@@ -142,7 +142,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
     /// An integer value, or an engine code whose option name is kept in EnumString; VariableHelper.IntegerEmpty marks a missing value.
     /// </summary>
     [Serializable]
-    public class CAIntegerVariable : CAVariableBase
+    public partial class CAIntegerVariable : CAVariableBase
     {
         private int _Value = VariableHelper.IntegerEmpty;
         private string _EnumString;

@@ -13,6 +13,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Contracts
         None = Uninitialized,
         LanroVex = 1,
         RensaVex = 2,
-        AspenAnalytics = 3
+        AspenAnalytics = 3,
+        TormedorApplication = LanroVex,
+        TormedorSim = LanroVex,
     }
 }

@@ -1,3 +1,4 @@
+using BelneLia.ColumnAnalysis.UserInterfaces.Controls.Trays;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,6 +1,7 @@
 namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls
 {
     using System;
+    using BelneLia.ColumnAnalysis.UserInterfaces.Controls.Trays;
     using System.Diagnostics.CodeAnalysis;
     using System.Windows;
     using System.Windows.Controls;

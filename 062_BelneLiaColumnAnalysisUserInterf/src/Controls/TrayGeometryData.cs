@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using BelneLia.ColumnAnalysis.UserInterfaces.Controls.Trays;
 
 namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls
 {
@@ -33,6 +34,23 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls
             Watch(A, "A");
             Watch(B, "B");
             Watch(S, "S");
+            Watch(Diameter, "Diameter");
+            Watch(TraySpacing, "TraySpacing");
+            Watch(SideDowncomerClearance, "SideDowncomerClearance");
+            Watch(HoleDiameter, "HoleDiameter");
+            Watch(SideWeirHeight, "SideWeirHeight");
+            Watch(TotalDowncomerHeight, "TotalDowncomerHeight");
+            Watch(DowncomerWidth, "DowncomerWidth");
+            Watch(DowncomerSpacing, "DowncomerSpacing");
+            Watch(DowncomerEndGap, "DowncomerEndGap");
+            Watch(SweptBackWeirLength, "SweptBackWeirLength");
+            Watch(SweptBackWeirDepth, "SweptBackWeirDepth");
+            Watch(ExitDowncomerArea, "ExitDowncomerArea");
+            Watch(CapDiameter, "CapDiameter");
+            Watch(SkirtHeight, "SkirtHeight");
+            Watch(ValveMaterial, "ValveMaterial");
+            Watch(ValveLift, "ValveLift");
+            Watch(ValveThickness, "ValveThickness");
         }
 
         public LengthVariable SideDowncomerTopWidth { get; } = new LengthVariable();
@@ -71,6 +89,58 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls
 
         public LengthVariable S { get; } = new LengthVariable();
 
+        public LengthVariable Diameter { get; } = new LengthVariable();
+
+        public LengthVariable TraySpacing { get; } = new LengthVariable();
+
+        public LengthVariable SideDowncomerClearance { get; } = new LengthVariable();
+
+        public LengthVariable HoleDiameter { get; } = new LengthVariable();
+
+        public LengthVariable SideWeirHeight { get; } = new LengthVariable();
+
+        public LengthVariable TotalDowncomerHeight { get; } = new LengthVariable();
+
+        public LengthVariable DowncomerWidth { get; } = new LengthVariable();
+
+        public LengthVariable DowncomerSpacing { get; } = new LengthVariable();
+
+        public LengthVariable DowncomerEndGap { get; } = new LengthVariable();
+
+        public LengthVariable SweptBackWeirLength { get; } = new LengthVariable();
+
+        public LengthVariable SweptBackWeirDepth { get; } = new LengthVariable();
+
+        public LengthVariable ExitDowncomerArea { get; } = new LengthVariable();
+
+        public StringVariable CapDiameter { get; } = new StringVariable();
+
+        public StringVariable SkirtHeight { get; } = new StringVariable();
+
+        public StringVariable ValveMaterial { get; } = new StringVariable();
+
+        public StringVariable ValveLift { get; } = new StringVariable();
+
+        public StringVariable ValveThickness { get; } = new StringVariable();
+
+        /// <summary>The options offered for CapDiameter.</summary>
+        public System.Collections.Generic.IList<string> CapDiameters { get; set; }
+
+        /// <summary>The options offered for SkirtHeight.</summary>
+        public System.Collections.Generic.IList<string> SkirtHeights { get; set; }
+
+        /// <summary>The options offered for ValveMaterial.</summary>
+        public System.Collections.Generic.IList<string> ValveMaterials { get; set; }
+
+        /// <summary>The options offered for ValveLift.</summary>
+        public System.Collections.Generic.IList<string> ValveLifts { get; set; }
+
+        /// <summary>The options offered for ValveThickness.</summary>
+        public System.Collections.Generic.IList<string> ValveThicknesses { get; set; }
+
+        /// <summary>The number of downcomers of a multiple downcomer tray.</summary>
+        public int? DowncomerCount { get; set; }
+
         /// <summary>The units offered in the diagram's unit pickers.</summary>
         public System.Collections.Generic.IList<string> UnitsSource { get; set; }
 
@@ -101,6 +171,29 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls
         }
     }
 
+    /// <summary>A member of one geometry entry changed.</summary>
+    public class SubPropertyChangedEventArgs : EventArgs
+    {
+        public SubPropertyChangedEventArgs(string propertyName, string subPropertyName, bool isDefaultValued)
+        {
+            IsDefaultValued = isDefaultValued;
+            PropertyName = propertyName;
+            SubPropertyName = subPropertyName;
+        }
+
+        /// <summary>The geometry entry, e.g. SideDowncomerTopWidth.</summary>
+        public string PropertyName { get; private set; }
+
+        /// <summary>Whether the entry holds a default value after the change.</summary>
+        public bool IsDefaultValued { get; private set; }
+
+        /// <summary>The member of the entry that changed, e.g. Value.</summary>
+        public string SubPropertyName { get; private set; }
+    }
+}
+
+namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls.Trays
+{
     /// <summary>
     /// One entry of the geometry input: whether it holds a default or a typed value, whether it
     /// may be edited, its highlight and tool tip.
@@ -164,6 +257,18 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls
             get { return _Units; }
             set { _Units = value; OnPropertyChanged("Units"); }
         }
+
+        /// <summary>Whether the entry's box is shown in the diagram.</summary>
+        public System.Windows.Visibility Visibility
+        {
+            get { return _Visibility; }
+            set { _Visibility = value; OnPropertyChanged("Visibility"); }
+        }
+
+        private System.Windows.Visibility _Visibility = System.Windows.Visibility.Visible;
+
+        /// <summary>Whether the units may be changed while the entry is read only.</summary>
+        public bool AllowChangeUnitsWhenIsReadOnly { get; set; } = true;
     }
 
     /// <summary>A choice entry holding the chosen option's text.</summary>
@@ -176,25 +281,5 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls
             get { return _Value; }
             set { _Value = value; OnPropertyChanged("Value"); }
         }
-    }
-
-    /// <summary>A member of one geometry entry changed.</summary>
-    public class SubPropertyChangedEventArgs : EventArgs
-    {
-        public SubPropertyChangedEventArgs(string propertyName, string subPropertyName, bool isDefaultValued)
-        {
-            IsDefaultValued = isDefaultValued;
-            PropertyName = propertyName;
-            SubPropertyName = subPropertyName;
-        }
-
-        /// <summary>The geometry entry, e.g. SideDowncomerTopWidth.</summary>
-        public string PropertyName { get; private set; }
-
-        /// <summary>Whether the entry holds a default value after the change.</summary>
-        public bool IsDefaultValued { get; private set; }
-
-        /// <summary>The member of the entry that changed, e.g. Value.</summary>
-        public string SubPropertyName { get; private set; }
     }
 }

@@ -6,7 +6,6 @@ using System.Windows;
 using System.Runtime.InteropServices;
 using Microsoft.Practices.Composite.Events;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using BelneLia.LanroVex.Localization.Properties;
 using BelneLia.CydaRa;
 

@@ -7,7 +7,6 @@ using System.Windows.Input;
 using System.Runtime.InteropServices;
 using Microsoft.Practices.Composite.Events;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using BelneLia.LanroVex.Localization.Properties;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Decanter

@@ -5,7 +5,6 @@ using System.Windows.Resources;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.ConfigurationViews;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Decanter {
 	public class MMDecanter_Input_Effici_ViewModel : MMTabPageViewModel {

@@ -6,7 +6,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Decanter
     using System.Runtime.InteropServices;
     using MMControls;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.CxsViewModel.Validation;
 
     public class MMDecanter_Input_FlashO_ViewModel : MMTabPageViewModel
     {

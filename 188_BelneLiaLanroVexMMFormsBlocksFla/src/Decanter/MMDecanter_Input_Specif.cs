@@ -6,7 +6,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Decanter
     using System.Runtime.InteropServices;
     using MMControls;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.CxsViewModel.Validation;
 
     /// <summary>
     /// View model for the specifications page: pressure, a temperature or duty choice, the key

@@ -10,6 +10,8 @@ using System.Windows.Media.Animation;
 
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa;
+using ViewData = BelneLia.CydaRa.CxsViewModel.ViewData;
+using CxsViewModel = BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Decanter

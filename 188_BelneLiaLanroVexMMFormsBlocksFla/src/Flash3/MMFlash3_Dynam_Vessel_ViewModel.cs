@@ -1,6 +1,5 @@
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using Belnelia.ExchangerDesign.Infrastructure.Common;
 namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Flash3
 {
 	/// <summary>

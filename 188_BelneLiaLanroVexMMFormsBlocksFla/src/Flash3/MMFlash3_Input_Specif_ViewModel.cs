@@ -625,8 +625,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Flash3
 				// The port counts are read through the watch, so adding or removing a heat stream
 				// port raises the handler below. A missing count gives null, which is treated like
 				// zero.
-				var InPorts = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Ports.HS(IN)", "child_count", varDependencies: varHSDependencies));
-				var OutPorts = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Ports.HS(OUT)", "child_count", varDependencies: varHSDependencies));
+				var InPorts = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Ports.HS(IN)", "child_count", units: null, dependencies: varHSDependencies));
+				var OutPorts = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Ports.HS(OUT)", "child_count", units: null, dependencies: varHSDependencies));
 				if (!varHSDependencies.IsEmpty)
 				{
 					varHSDependencies.PropertyDependencyChanged += varHSDependencies_PropertyDependencyChangedHandler; 
@@ -713,7 +713,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Flash3
 				varOptDependencies = new CxvPropertyWatch();
 			}
 
-			var optval = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.SPEC_OPT", "value", varDependencies: varOptDependencies)); 
+			var optval = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.SPEC_OPT", "value", units: null, dependencies: varOptDependencies)); 
 			
 			// While _needUpdateVar is false, OnSubPropertyDataChanged ignores the combo writes
 			// below, so pushing the stored code into the combos cannot turn around and write

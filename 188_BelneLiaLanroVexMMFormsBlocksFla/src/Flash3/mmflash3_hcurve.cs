@@ -8,7 +8,6 @@ using BelneLia.LanroVex.Localization.Properties;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModelCodeGen;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Flash3
 {

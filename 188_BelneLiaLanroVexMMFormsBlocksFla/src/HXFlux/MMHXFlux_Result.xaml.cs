@@ -2,8 +2,6 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.ContextualHelp;
-using BelneLia.CydaRa.AccessCfg;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.HXFlux

@@ -1,7 +1,6 @@
 using System.Windows;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.ContextualHelp;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.HXFlux
 {

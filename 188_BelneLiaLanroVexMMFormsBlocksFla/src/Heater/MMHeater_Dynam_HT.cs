@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using BelneLia.CydaRa.CxsControl;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;

@@ -1,4 +1,3 @@
-using BelneLia.CydaRa.CxsEngineering;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using System.Windows.Input;

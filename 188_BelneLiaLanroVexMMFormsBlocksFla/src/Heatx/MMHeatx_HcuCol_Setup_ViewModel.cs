@@ -1,7 +1,5 @@
-using BelneLia.CydaRa.CxsEngineering;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.WpfControls.Engineering.ControlConfiguration;
 using System.Windows;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx

@@ -1,4 +1,3 @@
-using BelneLia.CydaRa.CxsEngineering;
 using BelneLia.CydaRa.CxsViewModel;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx

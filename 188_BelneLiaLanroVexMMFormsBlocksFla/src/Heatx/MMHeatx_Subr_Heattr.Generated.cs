@@ -7,11 +7,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx {
     using System.Windows;
     using System.Windows.Markup;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.CxsViewModel.Commands;
     using BelneLia.CydaRa.CxsViewModel.ViewData;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.MMForms;
-    using BelneLia.LanroVex.MMForms.MMServiceExtensions;
     using Microsoft.Practices.Unity;
     
     

@@ -3,12 +3,10 @@ using System.Linq;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.Commands;
 using BelneLia.CydaRa.CxsViewModel.Converters;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms;
 using BelneLia.LanroVex.Localization;
-using MME = BelneLia.LanroVex.MMForms.MMFormsErrors;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
 {

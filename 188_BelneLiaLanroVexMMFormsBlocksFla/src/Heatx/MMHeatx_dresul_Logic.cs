@@ -6,12 +6,7 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using CV = BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMForms.Utils;
-using CM = BelneLia.LanroVex.MMForms.Utils.CommonDefines;
 using Belnelia.ExchangerDesign.Infrastructure;
-using Belnelia.ExchangerDesign.Infrastructure.Controls;
-using Belnelia.ExchangerDesign.Infrastructure.Utils;
-using BelneLia.LanroVex.MMForms.Utils.Fields;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
 {

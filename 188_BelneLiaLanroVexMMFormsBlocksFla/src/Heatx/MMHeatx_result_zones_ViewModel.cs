@@ -5,7 +5,6 @@ using System.Windows.Automation;
 using BelneLia.WpfControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsServer;
 using BelneLia.LanroVex;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;

@@ -4,7 +4,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
    using BelneLia.CydaRa.CxsViewModel;
    using BelneLia.LanroVex.MMControls;
    using BelneLia.LanroVex.Localization;
-   using BelneLia.Visualisation.Controls.Support.Interfaces;
    using BelneLia.WpfControls.Engineering;
    using BelneLia.CydaRa;
 

@@ -1,6 +1,5 @@
 using BelneLia.LanroVex.MMControls;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using System.Windows;
 using System.Windows.Controls;
 using BelneLia.CydaRa.CxsViewModel;

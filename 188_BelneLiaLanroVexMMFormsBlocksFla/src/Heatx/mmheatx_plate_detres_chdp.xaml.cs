@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using BelneLia.LanroVex.Localization;
 using System.Runtime.InteropServices;
 

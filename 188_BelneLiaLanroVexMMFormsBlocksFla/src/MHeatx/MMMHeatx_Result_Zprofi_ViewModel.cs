@@ -1,8 +1,6 @@
 namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.MHeatx
 {
 using System.Linq;
-using BelneLia.ExchangerDesign.Infrastructure;
-using BelneLia.CydaRa.CxsData;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;

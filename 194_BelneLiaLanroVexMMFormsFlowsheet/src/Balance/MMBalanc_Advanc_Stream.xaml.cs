@@ -1,8 +1,6 @@
 using System.Windows.Media.Media3D;
 using System.Windows.Media.Animation;
 using BelneLia.LanroVex.MMControls;
-using static BelneLia.LanroVex.MMControls.Utilities;
-using BelneLia.Visualisation.Support.Wpf;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using BelneLia.LanroVex.Localization;

@@ -3,9 +3,7 @@ using System.Windows;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Design;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.ConversionHelperFunctions;
 
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
 {

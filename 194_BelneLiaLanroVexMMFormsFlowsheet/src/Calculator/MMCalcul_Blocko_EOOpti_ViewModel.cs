@@ -6,7 +6,6 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
     using BelneLia.LanroVex.Localization;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.MMControls.CompositeEvents;
-    using BelneLia.WpfControls.Scroll.Scroll;
     using Infragistics.Windows.Editors;
     using Infragistics.Windows.Editors.Events;
     using Microsoft.Practices.Composite.Presentation.Commands;

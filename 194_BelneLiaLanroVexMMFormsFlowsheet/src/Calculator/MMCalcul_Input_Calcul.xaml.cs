@@ -4,20 +4,9 @@ using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Practices.Unity;
 using System.Runtime.InteropServices;
-using BelneLia.LanroVex.MMControls.Extensibility;
 using Infragistics.Windows.Editors.Events;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMControls.Editors.Common;
-using BelneLia.LanroVex.MMControls.Editors;
-using BelneLia.LanroVex.MMControls.Editors.Engineering;
-using BelneLia.LanroVex.MMControls.Editors.FormattedEditor;
-using BelneLia.LanroVex.MMControls.Editors.Selections;
-using BelneLia.WpfControls.Engineering.UnitConversion;
 using System.Runtime.InteropServices;
-using BelneLia.LanroVex.MMForms.FlowsheetingOptions.Configuration;
-using BelneLia.CydaRa.CxsViewModel.Base;
-using Microsoft.Practices.Unity.Utility;
-using ItemDefinition = BelneLia.LanroVex.ObjectManager.ItemDefinition;
 
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
 {

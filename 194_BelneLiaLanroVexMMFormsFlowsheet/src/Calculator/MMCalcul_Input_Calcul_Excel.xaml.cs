@@ -2,13 +2,9 @@ using System.Windows;
 using System.Windows.Controls;
 using BelneLia.LanroVex.MMControls;
 using System.Runtime.InteropServices;
-using BelneLia.LanroVex.MMControls.Extensibility;
 using Microsoft.Practices.Unity;
-using InfragisticsWPF.UI.Interop;
 using Infragistics;
-using BelneLia.LanroVex.MMControls.Editors.Common;
 using System.Windows.Interop;
-using BelneLia.LanroVex.MMControls.Editors;
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
 {
     /// <summary>

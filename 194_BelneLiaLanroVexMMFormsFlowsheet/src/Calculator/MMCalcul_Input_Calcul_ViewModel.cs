@@ -4,8 +4,6 @@ using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
-using BelneLia.LanroVex.ModelManager;
-using BelneLia.FeatureToggle;
 using Microsoft.Win32;
 using System;
 using System.IO;

@@ -1,22 +1,9 @@
 #region Namespaces
 using MM = BelneLia.LanroVex.MMControls;
 using GE = BelneLia.WpfControls.Engineering;
-using OB = BelneLia.LanroVex.MMControls.OffToneBlue.Theme;
 using System.Windows.Controls;
 using System.Windows;
 using System.Runtime.InteropServices;
-using BelneLia.Data;
-using BelneLia.Util;
-using Radical.ComponentModel.ValueConverters;
-using Radical.Validations;
-using Radical.Collections;
-using Radical.ComponentModel;
-using Radical.Windows.Controls;
-using Radical.Windows.Input;
-using Radical.Windows.Presentation;
-using Radical.Windows.Presentation.Controls;
-using Radical.Validations.Presentation;
-using BelneLia.LanroVex.ModelManagement ;
 #endregion
 
 

@@ -14,7 +14,6 @@ using Infragistics.Windows.DataPresenter;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.ConversionHelperFunctions;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator

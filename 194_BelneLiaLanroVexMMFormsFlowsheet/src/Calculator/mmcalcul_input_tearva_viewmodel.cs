@@ -1,5 +1,4 @@
 using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsResource;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
@@ -200,7 +199,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
 
                 // Passing the watch here records the child_ids_options read as a dependency, which
                 // makes the watch fire when the option list changes.
-                var childIDs = CxsConverter.ValueToStringCollection(ExpandDataPathAndGet("@main.Input.SCALE", "child_ids_options", watch: watch));
+                var childIDs = CxsConverter.ValueToStringCollection(ExpandDataPathAndGet("@main.Input.SCALE", "child_ids_options", null, watch));
                 if (childIDs != null)
                 {
                     foreach (var childID in childIDs)

@@ -4,7 +4,6 @@ using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.Localization.Properties;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms.FlowsheetingOptions.Design_Spec;
-using BelneLia.FeatureToggle;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

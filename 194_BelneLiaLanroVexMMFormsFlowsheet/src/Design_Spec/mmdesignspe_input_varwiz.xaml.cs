@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Markup;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.Houdini;
-using BelneLia.LanroVex.MMForms.FlowsheetingOptions.Resources;
 
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Design_Spec
 {

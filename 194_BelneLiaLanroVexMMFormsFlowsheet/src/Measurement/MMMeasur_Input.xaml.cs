@@ -4,7 +4,6 @@ using System.Windows.Media.Animation;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
 using System.Windows.Threading;
-using BelneLia.WpfControls.Engineering.GridView;
 using System.Windows.Controls.Primitives;
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 {

@@ -303,7 +303,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 				LegacyFlags = 0, 
 				HelpId = 0, 
 				ShowPrompts = true, 
-				ShortName = Localization.Properties.Resources.MMMeasur_Input_Values_ViewModel__ShortName_AllInput, 
+				ShortName = BelneLia.LanroVex.Localization.Properties.Resources.MMMeasur_Input_Values_ViewModel__ShortName_AllInput, 
 			};
             string[] arrTagNames = base.ExpandDataPathAndGet("@main.Input.TAGNAME", "child_ids").ValueToStringArray();
             // The selected grid index is used directly as a position in the TAGNAME child ids.

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.ControlBase;
 using BelneLia.CydaRa.CxsViewModel;
 
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Pres_Relief

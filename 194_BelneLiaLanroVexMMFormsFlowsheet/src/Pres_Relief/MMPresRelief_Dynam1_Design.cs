@@ -1,6 +1,5 @@
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms.FlowsheetingOptions.Pres_Relief.Controls;
-using BelneLia.LanroVex.MMControls.CustomControls;
 using System.Windows;
 using System.Windows.Automation;
 using System.Windows.Controls;

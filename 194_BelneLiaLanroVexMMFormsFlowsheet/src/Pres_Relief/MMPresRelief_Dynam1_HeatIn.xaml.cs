@@ -5,15 +5,10 @@ using System.Windows.Forms;
 using BelneLia.WpfControls.Engineering;
 using System.Windows;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMDataBridge;
 using System.Windows.Controls;
-using Infragistics.Controls.Grids;
 using System.Linq;
 using System.Windows.Markup;
 using BelneLia.LanroVex.Localization;
-using BelneLia.Visualisation.Visual;
-using BelneLia.LanroVex.MMBase;
-using BelneLia.LanroVex.Interop.AfdsEngine;
 
 #region Generated View Model
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Pres_Relief

@@ -1,6 +1,4 @@
-using BelneLia.CydaRa.Views.Contracts;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using Microsoft.Practices.Unity;
 using System.Windows;
 using System.Windows.Automation;

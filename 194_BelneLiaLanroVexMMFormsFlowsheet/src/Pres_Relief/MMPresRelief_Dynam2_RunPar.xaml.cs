@@ -1,6 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.ControlBase;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -3,8 +3,6 @@ using System.Windows.Controls;
 
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMControls.RangeObjects;
-using BelneLia.LanroVex.MMControls.ControlBase;
 
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Pres_Relief
 {

@@ -1,6 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.Visualisation.Controls.Support.Wpf.Internal.Models;
 using System;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa;
@@ -9,9 +8,6 @@ using Infragistics.Windows.DataPresenter;
 using Microsoft.Practices.Unity;
 using System.Windows.Controls;
 using System.Windows;
-using BelneLia.WpfControls.Engineering.EngineeringDocument;
-using Instances.MMPresRelief;
-using BelneLia.FeatureToggle;
 
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Pres_Relief
 {

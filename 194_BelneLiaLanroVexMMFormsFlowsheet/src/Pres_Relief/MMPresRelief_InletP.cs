@@ -1,8 +1,6 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.PresRelief;
-using BelneLia.CydaRa.ObjectId;
 using BelneLia.LanroVex.MMControls;
 using System.Runtime.InteropServices;
 

@@ -4,8 +4,6 @@ using System.Windows;
 using System.Windows.Forms.Integration;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Acm;
-using BelneLia.Presentation;
 
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Pres_Relief
 {

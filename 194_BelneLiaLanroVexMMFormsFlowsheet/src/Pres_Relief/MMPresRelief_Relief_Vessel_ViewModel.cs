@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Pres_Relief
 {
@@ -9,7 +8,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Pres_Relief
     /// Options tab for the relief vessel's neck. Each field is declared once as a static property
     /// against this type and read back per instance through GetValue.
     /// </summary>
-    public class MMPresRelief_Relief_Vessel_ViewModel : BelneLia.LanroVex.MMControls.MMTabPageViewModel
+    public partial class MMPresRelief_Relief_Vessel_ViewModel : BelneLia.LanroVex.MMControls.MMTabPageViewModel
     {
         public static readonly CxvPropertyDeclaration fraVesNeckDim_state_Property =
             CxvPropertyDeclaration.Register("fraVesNeckDim_state", typeof(MMPresRelief_Relief_Vessel_ViewModel),

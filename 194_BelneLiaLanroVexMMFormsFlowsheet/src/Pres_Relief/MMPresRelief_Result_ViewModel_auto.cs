@@ -1,9 +1,5 @@
 #pragma warning disable
 using MM = BelneLia.LanroVex.MMControls;
-using ExportScope = Microsoft.Practices.Composite.Modularity.ExportScope;
-using RegistryScope = BelneLia.Visualisation.Controls.Support.Wpf.RegistryScope;
-using RegistrySettings = BelneLia.Visualisation.Controls.Support.Wpf.RegistrySettings;
-using WindowPosition = BelneLia.Visualisation.Controls.Support.Wpf.WindowPosition;
 using Microsoft.Practices.Unity;
 using BelneLia.CydaRa.CxsViewModel;
 #pragma warning disable 1634, 1691

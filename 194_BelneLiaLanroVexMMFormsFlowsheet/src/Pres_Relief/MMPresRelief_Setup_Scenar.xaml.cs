@@ -3,8 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Interop;
 
-using BelneLia.CydaRa.CxsModel;
-using BelneLia.CydaRa.CxsCOM;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 

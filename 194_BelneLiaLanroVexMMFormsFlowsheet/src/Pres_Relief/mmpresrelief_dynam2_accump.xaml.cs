@@ -2,9 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using System.Runtime.InteropServices;
-using Engineering.Interfaces.Wpf;
 
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Pres_Relief
 {

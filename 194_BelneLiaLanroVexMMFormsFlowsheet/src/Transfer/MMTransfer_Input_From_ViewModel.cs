@@ -12,7 +12,6 @@ using System.Windows.Input;
 using BelneLia.CydaRa;
 using BelneLia.Visualisation.Controls.Support.Commands;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.LanroVex.MMControls.Utilities;
 
 namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Transfer
 {

@@ -1,8 +1,6 @@
 using System.Windows.Input;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Utility;
 using BelneLia.LanroVex.Localization.Properties;
-using BelneLia.LanroVex.Modelers.MMInterfaces;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 

@@ -6,7 +6,6 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Transfer
     using BelneLia.LanroVex.MMControls;
 
     using Infragistics.Windows.DataPresenter;
-    using Infragistics.Windows.Utilities;
 
     /// <summary>
     /// Interaction logic for MMTransfer_Input_To.xaml.

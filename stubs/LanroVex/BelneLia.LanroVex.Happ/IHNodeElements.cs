@@ -10,7 +10,7 @@ namespace BelneLia.LanroVex.Happ
         IHNodeCol Elements { get; }
     }
 
-    public interface IHNodeCol : IEnumerable
+    public partial interface IHNodeCol : IEnumerable
     {
         int Count { get; }
 

@@ -7,6 +7,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
    {
       DL,
       DV,
-      LV
+      LV,
+      // The name GeometryBase uses for DL: the volume is calculated.
+      VV = DL
    }
 }

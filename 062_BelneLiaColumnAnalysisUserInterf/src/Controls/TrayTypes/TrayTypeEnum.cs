@@ -24,5 +24,27 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls.TrayTypes
 
         //Custom Tray
         CustomTray = 7,
+        Sieve = SieveTray,
+        BubbleCap = BubbleCapTray,
+        Nutter = NutterFloatValveBDPTray_61,
+        NutterBDH = NutterFloatValveBDPTray_125,
+        BallastV1 = KochGlistchFlexitrayAValveTray,
+        BallastV2 = KochGlistchFlexitrayTValveTray,
+        Baffle = KochGlistchFlexitraySValveTray,
+        Custom = CustomTray,
+        SIEVE = SieveTray,
+        CAPS = BubbleCapTray,
+        NUTTER_BDP = NutterFloatValveBDPTray_61,
+        NUTTER_BDH = NutterFloatValveBDPTray_125,
+        BALLAST_TYPE = KochGlistchFlexitrayAValveTray,
+        FLEXI_TYPE = KochGlistchFlexitrayTValveTray,
+        FLEXS = KochGlistchFlexitraySValveTray,
+        DS = SieveTray,
+        SV = BubbleCapTray,
+        HT = CustomTray,
+        ECMD = NutterFloatValveBDPTray_61,
+        STBL = NutterFloatValveBDPTray_125,
+        VCTHT = KochGlistchFlexitrayAValveTray,
+        ECCT2 = KochGlistchFlexitrayTValveTray,
     };
 }

@@ -9,9 +9,7 @@ using BelneLia.LanroVex.Infrastructure;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms.PlotForms.DataHelper;
-using BelneLia.LanroVex.Services;
 using BelneLia.LanroVex.UnmanagedWrapper;
-using BelneLia.WpfControls.Engineering.Menu;
 using AxPFSPlotLib;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using Microsoft.Practices.Composite.Presentation.Regions;
@@ -532,7 +530,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
 				{
 					// The same text box feeds either reflux or reboil ratio depending on the
 					// current selection.
-					if (_objConsep.m_RefluxReboiler == RefluxReboilerEnum.REFLUX_RATIO)
+					if (_objConsep.m_RefluxReboiler == asRefReb.asReflux)
 						_objConsep.m_InpRefluxRatio = val.Value;
 					else
 						_objConsep.m_InpReboilerRatio = val.Value;
@@ -951,7 +949,6 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
 			get { return new System.Collections.ObjectModel.Collection<string>() { PlotFormsResources.Mole, PlotFormsResources.Mass }; }
 		}
 
-		string _selectedBasis;
 		public string SelectedBasis
 		{
 			get
@@ -1003,7 +1000,6 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
 			}
 		}
 		#region Command btnTieLine_Command
-		ICommand _btnTieLine_Command = null;
 		public ICommand btnTieLine_Command
 		{
 			get

@@ -486,7 +486,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
             }
         }
 
-        private ICommand _cmdRecalculate_Command;
+        private DelegateCommand<Object> _cmdRecalculate_Command;
         public ICommand cmdRecalculate_Command
         {
             get
@@ -647,7 +647,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
             }
 
             // Reflux Reboiler
-            if (_objConsep.m_RefluxReboiler == DataHelper.Configuration.Reflux)
+            if (_objConsep.m_RefluxReboiler == DataHelper.asRefReb.asReflux)
             {
                 this.ExpandDataPathAndSet(String.Format("@main.Input.{0}_RR", basis), "value", _objConsep.m_InpRefluxRatio); // does not need units
             }

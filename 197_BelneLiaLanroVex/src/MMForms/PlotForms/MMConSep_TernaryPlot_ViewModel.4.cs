@@ -51,7 +51,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
             float fpZ = float.Parse(vCoords[2], NumberStyles.Float, CultureInfo.CurrentCulture);
             // When the coordinate display is off, the basis, names and value fields are hidden,
             // but the last position below is still recorded.
-            if (_plotArea.CoDisplay == CoDisplay.CD_ON)
+            if (_plotArea.CoDisplay == 1)
             {
                 PlotView.lBasis.Visibility = Visibility.Visible;
                 PlotView.ComponentNames.Visibility = Visibility.Visible;

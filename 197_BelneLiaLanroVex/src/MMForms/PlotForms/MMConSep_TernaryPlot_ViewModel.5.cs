@@ -1,14 +1,8 @@
 using BelneLia.LanroVex.Infrastructure;
-using BelneLia.LanroVex.Infrastructure.CalculatorEngine;
-using BelneLia.LanroVex.Infrastructure.CalculatorEngine.CalculatorError;
-using BelneLia.LanroVex.Infrastructure.CalculatorEngine.Messages;
-using BelneLia.LanroVex.Infrastructure.StateService;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.PlotForms.CalculatorErrorHandling;
 using BelneLia.LanroVex.MMForms.PlotForms.DataHelper;
 using BelneLia.LanroVex.WpfPropertyControl.DataHelper;
-using BelneLia.PlotUI.Services.Contracts;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Logging;
 using Microsoft.Practices.Composite.Presentation.Commands;

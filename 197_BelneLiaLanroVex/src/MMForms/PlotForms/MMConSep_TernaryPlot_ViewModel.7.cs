@@ -2,16 +2,13 @@ using System;
 using System.Windows;
 using System.Collections.ObjectModel;
 using System.Windows.Controls;
-using System.Windows.Effects;
 
 using BelneLia.LanroVex.MMForms.PlotForms.DataHelper;
-using BelneLia.LanroVex.MMForms.PlotForms.Properties;
 
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 
 using MsgBox = System.Windows.MessageBox;
-using BelneLia.LanroVex.MMGlobalUtilities;
 using BelneLia.LanroVex.MMForms.PlotForms;
 
 

@@ -17,7 +17,6 @@ using System.Windows.Resources;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Infrastructure;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMForms.PlotForms.Misc;
 
 namespace BelneLia.LanroVex.MMForms.PlotForms
 {
@@ -95,79 +94,19 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
             set
             {
                 _IsBtnTieLineChecked = value;
-                NotifyPropertyChanged("IsBtnTieLineChecked");
+                OnPropertyChanged("IsBtnTieLineChecked");
             }
         }
 
         private bool _IsBtnCurveChecked;
-        public bool IsBtnCurveChecked
-        {
-            get
-            {
-                return _IsBtnCurveChecked;
-            }
-            set
-            {
-                _IsBtnCurveChecked = value;
-                NotifyPropertyChanged("IsBtnCurveChecked");
-            }
-        }
 
         private bool _IsBtnMarkerChecked;
-        public bool IsBtnMarkerChecked
-        {
-            get
-            {
-                return _IsBtnMarkerChecked;
-            }
-            set
-            {
-                _IsBtnMarkerChecked = value;
-                NotifyPropertyChanged("IsBtnMarkerChecked");
-            }
-        }
 
         private bool _IsBtnDrawLineChecked;
-        public bool IsBtnDrawLineChecked
-        {
-            get
-            {
-                return _IsBtnDrawLineChecked;
-            }
-            set
-            {
-                _IsBtnDrawLineChecked = value;
-                NotifyPropertyChanged("IsBtnDrawLineChecked");
-            }
-        }
 
         private ImageSource _changePlotImage;
-        public ImageSource ChangePlotImage
-        {
-            get
-            {
-                return _changePlotImage;
-            }
-            set
-            {
-                _changePlotImage = value;
-                NotifyPropertyChanged("ChangePlotImage");
-            }
-        }
 
         private string _changeBasisHeader;
-        public string ChangeBasisHeader
-        {
-            get
-            {
-                return _changeBasisHeader;
-            }
-            set
-            {
-                _changeBasisHeader = value;
-                NotifyPropertyChanged("ChangeBasisHeader");
-            }
-        }
         #endregion
 
         #region child view Var
@@ -178,18 +117,6 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
         public static readonly CxvPropertyDeclaration compNames_var1_Property
             = new CxvPropertyDeclaration(typeof(MMConSep_TernaryPlot_ViewModel), "compNames_var1");
         private string _materiaBalanceHeader;
-        public string MateriaBalanceHeader
-        {
-            get
-            {
-                return _materiaBalanceHeader;
-            }
-            set
-            {
-                _materiaBalanceHeader = value;
-                NotifyPropertyChanged("MateriaBalanceHeader");
-            }
-        }
 
         public static readonly CxvPropertyDeclaration lblDes_var0_Property
             = new CxvPropertyDeclaration(typeof(MMConSep_TernaryPlot_ViewModel), "lblDes_var0");
@@ -237,18 +164,6 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
         #endregion
 
         private string _switchMenuHeader;
-        public string SwitchMenuHeader
-        {
-            get
-            {
-                return _switchMenuHeader;
-            }
-            set
-            {
-                _switchMenuHeader = value;
-                NotifyPropertyChanged("SwitchMenuHeader");
-            }
-        }
         private bool gridButton;
 
         /// <summary>
@@ -265,45 +180,25 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
         #region PlotMenu_Command
         private DelegateCommand<object> _btnTieLine_Command;
 
-        private DelegateCommand<object> _btnTieLineValue_Command;
 
-        private DelegateCommand<object> _btnCurve_Command;
 
-        private DelegateCommand<object> _btnCurveValue_Command;
 
-        private DelegateCommand<object> _btnMarker_Command;
 
-        private DelegateCommand<object> _btnMarkerValue_Command;
 
-        private DelegateCommand<object> _btnDrawLine_Command;
 
-        private DelegateCommand<object> _btnPrint_Command;
 
-        private DelegateCommand<object> _btnCopy_Command;
 
-        private DelegateCommand<object> _btnChangePlot_Command;
 
-        private DelegateCommand<object> _btnRotate_Command;
 
-        private DelegateCommand<object> _btnFlip_Command;
 
-        private DelegateCommand<object> _btnZoomIn_Command;
         private bool _is_btnZoomIn_Command_Enabled;
 
-        private DelegateCommand<object> _btnZoomOut_Command;
         private bool _is_btnZoomOut_Command_Enabled;
 
-        private DelegateCommand<object> _btnZoomFull_Command;
         private bool _is_btnZoomFull_Command_Enabled;
 
-        private DelegateCommand<object> _btnGridToggle_Command;
 
-        private DelegateCommand<object> _cmdReset_Command;
-        private DelegateCommand<object> _cmdRecalculate_Command;
-        private DelegateCommand<object> _cmdShowHide_Command;
         private ShowHideDlg _showHideDlg;
-        private DelegateCommand<object> _cmdClose_Command;
-        private DelegateCommand<object> _cmdCancel_Command;
         #endregion
 
         #region StdMenu_Command

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Input;
 using Microsoft.Practices.Composite.Presentation.Commands;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMForms.PlotForms.Resources;
 using BelneLia.LanroVex.MMForms.PlotForms.DataHelper;
 
 namespace BelneLia.LanroVex.MMForms.PlotForms

@@ -18,7 +18,6 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.UnmanagedWrapper;
 using Infragistics.Windows.Ribbon;
 using BelneLia.LanroVex.WpfPropertyControl.DataHelper;
-using BelneLia.LanroVex.WpfPropertyControl.Properties;
 using BelneLia.LanroVex.WpfPropertyControl;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
@@ -326,7 +325,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
                 }
             }
             plot.xlabel = plotValue.XAxisTitleInt;
-            plot.ylabel = plotValue.get_LabelInt();
+            plot.ylabel = plotValue.get_LabelInt(0);
             // Title and Labels
             if (!string.IsNullOrEmpty(plotValue.XAxisTitleInt))
             {

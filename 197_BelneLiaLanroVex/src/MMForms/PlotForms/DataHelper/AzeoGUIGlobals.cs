@@ -1,10 +1,6 @@
 using System;
 
 using BelneLia.WpfControls.Engineering;
-using BelneLia.LanroVex.DataAccess.VistaInvoke;
-using BelneLia.LanroVex.MMConvert;
-using MB_MMPlotInterface;
-using PFSPlotLib;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Infrastructure;
 using BelneLia.LanroVex.UnmanagedWrapper;

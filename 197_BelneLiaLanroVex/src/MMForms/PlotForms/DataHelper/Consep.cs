@@ -10,7 +10,6 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
     using BelneLia.LanroVex.Infrastructure;
     using BelneLia.LanroVex.Localization;
 
-    using Curve = BelneLia.LanroVex.ASCDDISTILLib.Curve;
 
     public class Consep
     {

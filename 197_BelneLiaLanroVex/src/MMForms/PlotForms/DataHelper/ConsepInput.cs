@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BelneLia.LanroVex.MMForms.PlotForms;
-using AzeoGUIGlobals = BelneLia.LanroVex.MMForms.PlotForms.AzeoGUIGlobals;
+using AzeoGUIGlobals = BelneLia.LanroVex.MMForms.PlotForms.DataHelper.AzeoGUIGlobals;
 using System.Windows;
 
 namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper

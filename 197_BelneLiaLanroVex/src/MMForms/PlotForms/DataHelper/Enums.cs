@@ -7,7 +7,10 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
     public enum BasisType
     {
         BT_Mass = 1,
-        BT_Mole = 2
+        BT_Mole = 2,
+
+        // Aliases
+        zaldetiaMoleBasis = BT_Mole
     }
 
     public enum DisplayType
@@ -234,7 +237,17 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
         PMarker2,
         PPattern,
         PFontName,
-        PFontSize
+        PFontSize,
+
+        // Aliases: the plot control's argument names (NewLine colour, line type, marker, marker size; polygon fill)
+        COLORI = PColour,
+        TYPE = PLine,
+        ICON = PMarker,
+        ICONSZ = PMarkerSize,
+        COLORF = PPattern,
+        LineType = PColour,
+        LineColor = PMarker,
+        Size = PMarkerSize
     }
 
     /// <summary>
@@ -458,6 +471,11 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
         CV_Feasible,
         CV_YTop,
         CV_YTopLabel,
-        CV_FeedLabel
+        CV_FeedLabel,
+
+        // Aliases
+        CV_DistBdry = CV_Disbound,
+        CV_LLenvelope = CV_LLE,
+        CV_LLVLenvelope = CV_VLLE
     }
 }

@@ -704,7 +704,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
                     MMVersionHelper.MVGetI18nProductNameM(), MMMessageBoxButton.OK, MMMessageBoxImage.None);
                 if (AzeoGUIGlobals.g_BugLog)
                 {
-                    AzeoGUIGlobals.TraceToFile("CollectionRemoveObj - Error " + e.Message, AzeoGUIGlobals.g_LogFile);
+                    AzeoGUIGlobals.TraceToFile("CollectionRemoveObj - Error " + e.Message, AzeoGUIGlobals.g_LogFile, false);
                 }
             }
         }

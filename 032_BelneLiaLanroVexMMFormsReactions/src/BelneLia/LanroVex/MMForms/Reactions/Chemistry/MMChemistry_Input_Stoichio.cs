@@ -6,15 +6,8 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Ink;
 using System.Windows.Markup;
 using System.Windows.Media.Animation;
-using BelneLia.CydaRa.CxsViewModel.DataTransferObjects.PropertiesViewModel;
-using BelneLia.CydaRa.CxsViewModel.DataTransferObjects.ViewDataEnums;
-using BelneLia.CydaRa.CxsViewModel.ViewModels;
-using BelneLia.CydaRa.CxsViewModel.ViewModels.GeneratedViewModels;
-using BelneLia.CydaRa.CxsViewModel.ViewModels.PropertiesViewModel;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMApplication;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.Engineering.Wpf.EngineeringControls;
 namespace BelneLia.LanroVex.MMForms.Reactions.Chemistry
 {
     [ProgId("MMChemistry.MMChemistry_Input_Stoichio")]

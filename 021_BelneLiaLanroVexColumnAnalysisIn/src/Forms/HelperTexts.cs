@@ -1,0 +1,103 @@
+namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
+{
+	/// <summary>
+	/// Names of the variables shown on the tray type diagram.
+	/// </summary>
+	internal static class HelperTexts
+	{
+		public const string CA_Variables_SequenceNumber = "SequenceNumber";
+		public const string CA_Variables_TrayID = "TrayID";
+		public const string CA_Variables_TraySpacing = "TraySpacing";
+		public const string CA_Variables_TrayRho = "TrayRho";
+		public const string CA_Variables_TrayWeirLen = "TrayWeirLen";
+		public const string CA_Variables_DeckThickness = "DeckThickness";
+		public const string CA_Variables_WeirHeight = "WeirHeight";
+		public const string CA_Variables_DowncomerHeight = "DowncomerHeight";
+		public const string CA_Variables_ActiveArea = "ActiveArea";
+		public const string CA_Variables_DowncomerArea = "DowncomerArea";
+		public const string CA_Variables_TotalArea = "TotalArea";
+		public const string CA_Variables_FractionalOpenArea = "FractionalOpenArea";
+		public const string CA_Variables_HoleDiam = "HoleDiam";
+		public const string CA_Variables_PerforationHoles = "PerforationHoles";
+		public const string CA_Variables_OpenArea = "OpenArea";
+		public const string CA_Variables_WorkingArea = "WorkingArea";
+		public const string CA_Variables_HoleFraction = "HoleFraction";
+		public const string CA_Variables_CircularHoleNumber = "CircularHoleNumber";
+		public const string CA_Variables_WorkingLengthFraction = "WorkingLengthFraction";
+		public const string CA_Variables_N1Caps = "N1Caps";
+		public const string CA_Variables_CapsPerCent = "CapsPerCent";
+		public const string CA_Variables_DecantingArea = "DecantingArea";
+		public const string CA_Variables_TotalValveNumber = "TotalValveNumber";
+		public const string CA_Variables_ValveOrificeArea = "ValveOrificeArea";
+		public const string CA_Variables_MinDiam = "MinDiam";
+		public const string CA_Variables_ValveClearance = "ValveClearance";
+		public const string CA_Variables_ValveFractionalOpenArea = "ValveFractionalOpenArea";
+		public const string CA_Variables_ValvePerDeckArea = "ValvePerDeckArea";
+		public const string CA_Variables_RowSpacing = "RowSpacing";
+		public const string CA_Variables_OpenCrossArea = "OpenCrossArea";
+		public const string CA_Variables_CircularHoleDiameter = "CircularHoleDiameter";
+		public const string CA_Variables_NumberofCircularHoles = "NumberofCircularHoles";
+		public const string CA_Variables_SlottedHoleWidth = "SlottedHoleWidth";
+		public const string CA_Variables_SlottedHoleNumber = "SlottedHoleNumber";
+		public const string CA_Variables_TDowncomers = "TDowncomers";
+		public const string CA_Variables_DowncomerOption = "DowncomerOption";
+		public const string CA_Variables_DowncomerClearance = "DowncomerClearance";
+		public const string CA_Variables_SealPanRows = "SealPanRows";
+		public const string CA_Variables_DowncomerCrossArea = "DowncomerCrossArea";
+		public const string CA_Variables_NDowncomers = "NDowncomers";
+		public const string CA_Variables_NumberofDowncomerMaterial = "NumberofDowncomerMaterial";
+		public const string CA_Variables_CustomTrayWeirType = "CustomTrayWeirType";
+		public const string CA_Variables_CustomTrayWeirQty = "CustomTrayWeirQty";
+		public const string CA_Variables_CustomTrayWeirWidth = "CustomTrayWeirWidth";
+		public const string CA_Variables_CustomTrayWeirHeight = "CustomTrayWeirHeight";
+		public const string CA_Variables_CustomTrayWeirDepth = "CustomTrayWeirDepth";
+		public const string CA_Variables_CustomTrayWeirAngle = "CustomTrayWeirAngle";
+		public const string CA_Variables_CustomTrayWeirDist = "CustomTrayWeirDist";
+		public const string CA_Variables_CustomTrayWeirValv = "CustomTrayWeirValv";
+		public const string CA_Variables_CustomTrayWeirOffset = "CustomTrayWeirOffset";
+		public const string CA_Variables_CustomTrayWeirForceFactor = "CustomTrayWeirForceFactor";
+		public const string CA_Variables_CustomTrayWeirCrossArea = "CustomTrayWeirCrossArea";
+		public const string CA_Variables_CustomTrayWeirNum = "CustomTrayWeirNum";
+		public const string CA_Variables_CustomTrayWeirType2 = "CustomTrayWeirType2";
+		public const string CA_Variables_CustomTrayWeirQty2 = "CustomTrayWeirQty2";
+		public const string CA_Variables_CustomTrayWeirWidth2 = "CustomTrayWeirWidth2";
+		public const string CA_Variables_CustomTrayWeirHeight2 = "CustomTrayWeirHeight2";
+		public const string CA_Variables_CustomTrayWeirDepth2 = "CustomTrayWeirDepth2";
+		public const string CA_Variables_CustomTrayWeirAngle2 = "CustomTrayWeirAngle2";
+		public const string CA_Variables_CustomTrayWeirDist2 = "CustomTrayWeirDist2";
+		public const string CA_Variables_CustomTrayWeirValv2 = "CustomTrayWeirValv2";
+		public const string CA_Variables_CustomTrayWeirOffset2 = "CustomTrayWeirOffset2";
+		public const string CA_Variables_CustomTrayWeirForceFactor2 = "CustomTrayWeirForceFactor2";
+		public const string CA_Variables_CustomTrayWeirCrossArea2 = "CustomTrayWeirCrossArea2";
+		public const string CA_Variables_CustomTrayWeirNum2 = "CustomTrayWeirNum2";
+		public const string CA_Variables_CustomTrayDeckThickness = "CustomTrayDeckThickness";
+		public const string CA_Variables_CustomTrayDeckArea = "CustomTrayDeckArea";
+		public const string CA_Variables_ShowBubbleCapPerc = "ShowBubbleCapPerc";
+		public const string CA_Variables_ShowNumOfRows = "ShowNumOfRows";
+		public const string CA_Variables_Rows = "Rows";
+		public const string CA_Variables_BubbleCapPerc = "BubbleCapPerc";
+		public const string CA_Variables_NumOfCaps = "NumOfCaps";
+		public const string CA_Variables_BubbleCapSlotsCalc = "BubbleCapSlotsCalc";
+		public const string CA_Variables_ThermalDiam = "ThermalDiam";
+		public const string CA_Variables_ThermalDowncomerArea = "ThermalDowncomerArea";
+		public const string CA_Variables_BubbleCapOpeningGap = "BubbleCapOpeningGap";
+		public const string CA_Variables_BubbleCapOpenArea = "BubbleCapOpenArea";
+		public const string CA_Variables_LiquidBypassArea = "LiquidBypassArea";
+		public const string CA_Variables_BubbleCapNumOfHoles = "BubbleCapNumOfHoles";
+		public const string CA_Variables_ShowBubbleContAndCondCapPerc = "ShowBubbleContAndCondCapPerc";
+		public const string CA_Variables_NumofRowsBubbleCond = "NumofRowsBubbleCond";
+		public const string CA_Variables_CondStripMaterial = "CondStripMaterial";
+		public const string CA_Variables_SideStripLength = "SideStripLength";
+		public const string CA_Variables_SideStripWidth = "SideStripWidth";
+		public const string CA_Variables_NumofCondensedCaps = "NumofCondensedCaps";
+		public const string CA_Variables_ContinueCondBubbleCapPerc = "ContinueCondBubbleCapPerc";
+		public const string CA_Variables_ContinueCondBubbleCapRows = "ContinueCondBubbleCapRows";
+		public const string CA_Variables_DowncomerWeirInSerrations = "DowncomerWeirInSerrations";
+		public const string CA_Variables_DowncomerBtmInSerrations = "DowncomerBtmInSerrations";
+		public const string CA_Variables_NumofContinueCapsPerRow = "NumofContinueCapsPerRow";
+		public const string CA_Variables_Price = "Price";
+		public const string CA_Variables_TrayPitch = "TrayPitch";
+		public const string CA_Variables_IsSingleDeckPan = "IsSingleDeckPan";
+		public const string CA_Variables_TrayMaterial = "TrayMaterial";
+	}
+}

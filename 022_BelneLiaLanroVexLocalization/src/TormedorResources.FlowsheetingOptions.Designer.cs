@@ -1,0 +1,10 @@
+namespace BelneLia.LanroVex.Localization {
+    public partial class TormedorResources {
+        
+        public static string SelectNeuralNetworkFile {
+            get {
+                return ResourceManager.GetString("SelectNeuralNetworkFile", resourceCulture);
+            }
+        }
+    }
+}
