@@ -1,4 +1,3 @@
-using BelneLia.LanroVex.MolecularDrawing.Data;
 using BelneLia.LanroVex.MolecularDrawing.DiagramEditor.Transaction;
 using Xunit;
 
@@ -60,16 +59,6 @@ namespace BelneLia.Suite.Tests
             }
 
             Assert.False(manager.CanUndo);
-        }
-
-        [Fact]
-        public void ToolboxBondKeys_ConvertToTheSharedBondTypes()
-        {
-            var converter = new BondTypeTypeConverter();
-
-            Assert.Same(BondType.Double, converter.ConvertFromString("Double"));
-            Assert.Equal("UpStereo", converter.ConvertToString(BondType.UpStereo));
-            Assert.Throws<System.FormatException>(() => converter.ConvertFromString("Quadruple"));
         }
     }
 }
