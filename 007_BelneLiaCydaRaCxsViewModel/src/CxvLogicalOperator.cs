@@ -122,5 +122,10 @@ namespace BelneLia.CydaRa.CxsViewModel
         IsNot = NotEqual,
         IsNotEquivalentTo = NotEqual,
         LogicalOr = Or,
+        // Names the solids forms' view models use.
+        Ne = NotEqual,
+        DoesNotMatch = NotEqual,
+        AndLogical = And,
+        OrLogical = Or,
     }
 }

@@ -420,5 +420,18 @@ namespace BelneLia.CydaRa.CxsViewModel
         eEditString = String,
         eIntegerInputWithMax = Integer,
         eVARIABLE_CODE_DESCRIPTION = String,
+        // Names the solids forms' view models use.
+        RowInput = Real,
+        ColInput = Real,
+        Parameter = Real,
+        RowHeader = Label,
+        ColDesc = Label,
+        ExposeAsCharString = String,
+        Substream_ID = Id,
+        SubId = Id,
+        ListId = List,
+        Multi = List,
+        LookupNoBlank = IdWithOptions,
+        Checkbox = Boolean,
     }
 }

@@ -6,4 +6,3 @@ using System.Windows.Media.Animation;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMControls.Interactions;

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.Controls;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
 using System.Windows.Markup;

@@ -8,7 +8,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.BatchCrystal
     /// <summary>
     /// Declares no bound properties, so the page's controls get no paths from this view model.
     /// </summary>
-    public class MMBCryst_Result_CSDPrf_ViewModel : MMTabPageViewModel
+    public partial class MMBCryst_Result_CSDPrf_ViewModel : MMTabPageViewModel
     {
     }
 }

@@ -1,5 +1,4 @@
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Engines.Design;
 using BelneLia.LanroVex.MMControls;
 using System.Windows;
 

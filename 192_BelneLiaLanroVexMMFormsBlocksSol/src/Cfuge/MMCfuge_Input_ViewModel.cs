@@ -3,7 +3,6 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa;
 
-using BelneLia.CydaRa.CxsDataExchange;
 
 using System.Windows;
 

@@ -118,35 +118,15 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crusher
             get { return GetValue(txtDistID_var1_Property); }
         }
 
-        public object _menSubstr_distsub_sel
-        {
-            get { return GetValue(_menSubstr_distsub_sel_Property); }
-        }
 
-        public object cboSpecOpt_AdvCollection1
-        {
-            get { return GetValue(cboSpecOpt_AdvCollection1_Property); }
-        }
 
-        public object cboSpecOpt_AdvCollection2
-        {
-            get { return GetValue(cboSpecOpt_AdvCollection2_Property); }
-        }
 
         public object cboSpecOpt_MultiMap
         {
             get { return GetValue(cboSpecOpt_MultiMap_Property); }
         }
 
-        public object cboSpecOpt_var2
-        {
-            get { return GetValue(cboSpecOpt_var2_Property); }
-        }
 
-        public object cboSpecOpt_var1
-        {
-            get { return GetValue(cboSpecOpt_var1_Property); }
-        }
 
         public object MMComboBoxSubDist_MultiMap
         {

@@ -10,7 +10,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crusher
     /// distribution parameters into a single distribution code, for the per-substream setting or
     /// the overall setting.
     /// </summary>
-    public class MMCrusher_Input_Specif_ViewModel : MMTabPageViewModel
+    public partial class MMCrusher_Input_Specif_ViewModel : MMTabPageViewModel
     {
         /// <summary>
         /// _needUpdateVar gates the var-combo remapping. It starts true and is set false by a

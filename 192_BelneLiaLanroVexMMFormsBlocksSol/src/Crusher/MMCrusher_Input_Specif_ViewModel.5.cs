@@ -1,10 +1,8 @@
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVexModeling.Aspen.EODataProvider;
 using BelneLia.CydaRa;
 using System.Windows;
 using System.Windows.Controls;
-using BelneLia.LanroVex.Localization.XmlComplexForms;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crusher
 {

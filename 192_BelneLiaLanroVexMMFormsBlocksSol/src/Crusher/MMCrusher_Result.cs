@@ -7,7 +7,6 @@ using System.Windows.Media.Animation;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMControls.Interactions;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crusher
 {

@@ -1,10 +1,6 @@
 using System.Windows.Controls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMConstants;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMDataBrowser.ViewModel;
-using BelneLia.LanroVex.MMDataProvider;
-using BelneLia.LanroVex.MMDataSource.MMInterfaces;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer
 {

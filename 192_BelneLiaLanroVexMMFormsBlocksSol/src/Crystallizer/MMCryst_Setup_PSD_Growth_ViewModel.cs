@@ -1,14 +1,8 @@
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMConstants;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMDataSource.MMInterfaces;
-using BelneLia.LanroVex.MMControls.MMDataGrid;
-using BelneLia.LanroVex.MMDataBrowser.ViewModel;
 using BelneLia.Engineering.GridControls;
-using BelneLia.LanroVex.MMDataProvider;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.Localization;
-using BelneLia.LanroVex.MMControls.GridControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer
 {

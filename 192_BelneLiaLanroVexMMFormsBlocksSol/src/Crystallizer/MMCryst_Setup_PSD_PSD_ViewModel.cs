@@ -11,7 +11,7 @@ using BelneLia.Engineering.GridControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer
 {
-    public class MMCryst_Setup_PSD_PSD_ViewModel : MMTabPageViewModel
+    public partial class MMCryst_Setup_PSD_PSD_ViewModel : MMTabPageViewModel
     {
         /// <summary>
         /// OnSubPropertyDataChanged
@@ -414,24 +414,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer
         /// </summary>
         private bool _needUpdateCombos = true;
 
-        /// <summary>
-        /// These properties are matched against CxvPropertyDeclaration names by string in
-        /// OnSubPropertyDataChanged. Renaming one breaks that match without any compile error.
-        /// </summary>
-        public object _menSubstr_distall_sel { get; }
-        public object cboSpecOptAll_var1 { get; }
-        public object cboSpecOptAll_var2 { get; }
-        public object cboSpecOptAll_AdvCollection1 { get; }
-        public object cboSpecOptAll_AdvCollection2 { get; }
 
-        /// <summary>
-        /// The substream combos are read only when OPT_SUBPSD is SUBSID. The overall ones above are
-        /// read only when it is OVERALL.
-        /// </summary>
-        public object _menSubstr_distsub_sel { get; }
-        public object cboSpecOpt_AdvCollection1 { get; }
-        public object cboSpecOpt_AdvCollection2 { get; }
-        public object cboSpecOpt_var2 { get; }
-        public object cboSpecOpt_var1 { get; }
     }
 }

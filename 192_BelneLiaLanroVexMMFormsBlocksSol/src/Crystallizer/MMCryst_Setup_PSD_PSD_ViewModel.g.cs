@@ -3,8 +3,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer
     using System;
     using BelneLia.CydaRa;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.CydaRa.CxsViewModel.Extensions;
-    using BelneLia.LanroVex.Localization.UiServices.Resources;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.MMForms.Blocks.Solids;
     using BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer;
@@ -194,7 +192,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer
         
         private System.EventHandler _varOptDependencies_PropertyDependencyChangedHandler;
         
-        private bool _needUpdateCombos;
         
         public object MMOptionGroup1_MultiMap
         {

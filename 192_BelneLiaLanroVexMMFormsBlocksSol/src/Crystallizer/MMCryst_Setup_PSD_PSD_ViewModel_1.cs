@@ -3,7 +3,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer
     using System.Collections.Generic;
     using BelneLia.CydaRa;
     using BelneLia.CydaRa.CxsViewModel;
-    using BelneLia.LanroVex.Localization.Brokers;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.Engineering.GridControls;
     using BelneLia;

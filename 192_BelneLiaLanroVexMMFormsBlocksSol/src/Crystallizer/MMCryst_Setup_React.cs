@@ -7,14 +7,10 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.Localization;
-using BelneLia.Engineering.GridControls.Grids;
 using BelneLia.Engineering.GridControls;
-using BelneLia.LanroVex.Localization.View;
 using BelneLia.CydaRa;
 using System.Windows.Threading;
 
-using MMCryst;
-using BelneLia.LanroVex.MMForms.Blocks.MMBase;
 
 #pragma warning disable 0414, 1591
 // ReSharper disable InconsistentNaming

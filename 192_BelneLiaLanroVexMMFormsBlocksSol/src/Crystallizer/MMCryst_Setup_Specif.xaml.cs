@@ -1,9 +1,6 @@
-using BelneLia.Engineering.GridControls.Win.Cells;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa;
-using BelneLia.LanroVex.Core;
 using BelneLia.LanroVex.Localization;
 
 
@@ -13,7 +10,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer
     /// this class defines options and properties that are directly attached to
     /// MMCryst_Setup_Specif.xaml.
     /// </summary>
-    public class MMCryst_Setup_Specif_ViewModel : MMTabPageViewModel
+    public partial class MMCryst_Setup_Specif_ViewModel : MMTabPageViewModel
     {
 
 

@@ -26,7 +26,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer
     /// Each getter reads through GetValue from a registered declaration. The getter name has to
     /// match the registered name, because the tab rule below refers to fields by that name.
     /// </summary>
-    public class MMCryst_Setup_Specif_ViewModel : MMTabPageViewModel
+    public partial class MMCryst_Setup_Specif_ViewModel : MMTabPageViewModel
     {
         public object crsize { get { return GetValue(crsize_Property); } }
         public object temperat { get { return GetValue(temperat_Property); } }

@@ -7,7 +7,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
 {
     using System.Windows.Controls;
     using BelneLia.LanroVex.MMControls;
-    using BelneLia.CydaRa.CxsSpreadSheetModel;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.LanroVex.Localization;
 

@@ -3,7 +3,6 @@ using System;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.Engineering.GridControls;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.Blocks.Solids.Properties;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
 {
@@ -2173,99 +2172,52 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
       /// Each field is static readonly and is assigned only in the static constructor. A field left
       /// unassigned there stays null.
       /// </summary>
-      public static readonly CxvProperty grdSplit_GridData_Property;
 
-      public static readonly CxvProperty MMLBUText1_var1_Property;
 
-      public static readonly CxvProperty cboType_var1_Property;
 
-      public static readonly CxvProperty MMComboBox_Mode_MultiMap_Property;
 
-      public static readonly CxvProperty MMComboBox1_MultiMap_Property;
 
-      public static readonly CxvProperty ogrOperation_MultiMap_Property;
 
-      public static readonly CxvProperty MMLBUText2_var1_Property;
 
-      public static readonly CxvProperty MMLBUText3_var1_Property;
 
-      public static readonly CxvProperty MMLBUText4_var1_Property;
 
-      public static readonly CxvProperty MMLBUText5_var1_Property;
 
-      public static readonly CxvProperty ogrPres_MultiMap_Property;
 
-      public static readonly CxvProperty MMLBUText6_var1_Property;
 
-      public static readonly CxvProperty MMComboBox2_MultiMap_Property;
 
-      public static readonly CxvProperty MMComboBox3_MultiMap_Property;
 
-      public static readonly CxvProperty cboSpecOpt_var1_Property;
 
-      public static readonly CxvProperty cboSpecOpt_var2_Property;
 
-      public static readonly CxvProperty cboSpecOpt_AdvCollection1_Property;
 
-      public static readonly CxvProperty cboSpecOpt_AdvCollection2_Property;
 
-      public static readonly CxvProperty cboSpecOpt_MultiMap_Property;
 
-      public static readonly CxvProperty MMLBUText11_var1_Property;
 
-      public static readonly CxvProperty MMLBUText12_var1_Property;
 
-      public static readonly CxvProperty MMLBUText13_var1_Property;
 
-      public static readonly CxvProperty MMLBUText14_var1_Property;
 
-      public static readonly CxvProperty MMLBUText15_var1_Property;
 
-      public static readonly CxvProperty MMLBUText16_var1_Property;
 
-      public static readonly CxvProperty MMLBUText17_var1_Property;
 
-      public static readonly CxvProperty MMLBUText18_var1_Property;
 
-      public static readonly CxvProperty MMLBUText19_var1_Property;
 
-      public static readonly CxvProperty MMLBUText20_var1_Property;
 
-      public static readonly CxvProperty MMComboBox6_MultiMap_Property;
 
-      public static readonly CxvProperty MMFrame1_state_Property;
 
-      public static readonly CxvProperty MMFrame2_state_Property;
 
-      public static readonly CxvProperty MMFrHeat_state_Property;
 
-      public static readonly CxvProperty MMFrHeat1_state_Property;
 
-      public static readonly CxvProperty MMFrGeo_state_Property;
 
-      public static readonly CxvProperty MMFrGeo1_state_Property;
 
-      public static readonly CxvProperty MMFrXexit_state_Property;
 
-      public static readonly CxvProperty CONHLENVCH_Property;
 
-      public static readonly CxvProperty MMFrContact_state_Property;
 
-      public static readonly CxvProperty ContactLength_var1_Property;
 
-      public static readonly CxvProperty cboValidPh_MultiMap_Property;
 
-      public static readonly CxvProperty batch_MultiMap_Property;
 
-      public static readonly CxvProperty cmbBasis_var_Property;
 
-      public static readonly CxvProperty lbtuCharge_var_Property;
 
-      public static readonly CxvProperty lbtuFeedTime_var_Property;
 
-      public static readonly CxvProperty llbtuDisTime_var_Property;
 
-      public static readonly CxvProperty lbtuDownTime_var_Property;
       #endregion
    }
 }

@@ -2,8 +2,6 @@ using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.ViewModel;
-using BelneLia.Engineering.GridControls.Grid;
 using System;
 using System.Windows;
 

@@ -3,10 +3,7 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.Engineering.GridControls;
-using BelneLia.Engineering.GridControls.DataSource;
-using BelneLia.LanroVex.ViewModelHelpers;
 using BelneLia.LanroVex.MMControls.Converters;
-using BelneLia.CydaRa.CxsComponentLibrary;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
 {

@@ -2,7 +2,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
 using BelneLia.Engineering.GridControls;
-using BelneLia.Engineering.GridControls.Data;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Esp
 {

@@ -3,9 +3,6 @@ using System.Windows;
 using BelneLia.CydaRa.CxsViewModel;
 using System.Runtime.InteropServices;
 using BelneLia.Engineering.GridControls;
-using BelneLia.Engineering.GridControls.Rows;
-using BelneLia.Engineering.GridControls.Sections;
-using BelneLia.Engineering.GridControls.Sharing;
 using BelneLia.LanroVex.MMControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Filter

@@ -2,7 +2,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed {
 	using BelneLia.CydaRa;
 	using BelneLia.CydaRa.CxsViewModel;
 	using BelneLia.LanroVex.MMControls;
-	using BelneLia.LanroVex.MMControls.GridView;
 	using BelneLia.LanroVex.Localization;
 	using BelneLia.Engineering.GridControls;
 	using System;

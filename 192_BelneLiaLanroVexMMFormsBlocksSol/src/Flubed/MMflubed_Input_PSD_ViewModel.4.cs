@@ -1,16 +1,11 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using Aspen.GUIGrid.CxCoGridControl;
-using Aspen.GUIGrid.CxCoGridControl.Models;
-using Aspen.GUIGrid.CxCoGridControl.ViewModels;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.LanroVex.Base.Core;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms;
-using BelneLia.MMControls.Grid;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
 {

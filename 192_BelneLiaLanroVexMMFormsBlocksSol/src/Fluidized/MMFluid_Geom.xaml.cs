@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BelneLia.LanroVex.HostInfra.Globalization;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.Engineering.GridControls;

@@ -1,4 +1,3 @@
-using BelneLia.LanroVex.HostInfra.Globalization;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.Engineering.GridControls;

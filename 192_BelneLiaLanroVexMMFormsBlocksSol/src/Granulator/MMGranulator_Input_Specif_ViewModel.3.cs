@@ -1,6 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.ViewDefinitions;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization.Properties;
 using BelneLia.CydaRa;

@@ -3,9 +3,7 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.CommonForms.Controls;
 using System.Windows;
-using Belnelia.Engineering.GridControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Granulator
 {

@@ -1,5 +1,4 @@
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.Localization.MEGeneric;
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Granulator
 {
     using BelneLia.CydaRa.CxsViewModel;

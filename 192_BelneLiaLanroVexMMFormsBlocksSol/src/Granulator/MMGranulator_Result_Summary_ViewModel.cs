@@ -7,11 +7,7 @@ using System.Windows.Markup;
 using System.Xaml;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsModel;
-using BelneLia.CydaRa.CxsResources;
-using BelneLia.CydaRa.Controls;
 using BelneLia.Engineering.GridControls;
-using BelneLia.LanroVex.Utility.Control.LBUWithSliderControl;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Granulator
 {

@@ -1,6 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.Utility;
 using System.Resources;
 using System.Runtime.InteropServices;
 

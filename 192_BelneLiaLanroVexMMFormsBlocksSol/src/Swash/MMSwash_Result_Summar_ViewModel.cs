@@ -3,8 +3,6 @@ using System.Windows.Controls;
 
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.SyntaxErrorAssistant;
-using BelneLia.LanroVex.SyntaxErrorAssistant.UI;
 using BelneLia.Engineering.GridControls;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Swash

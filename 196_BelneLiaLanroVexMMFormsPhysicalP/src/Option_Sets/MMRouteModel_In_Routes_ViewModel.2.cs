@@ -11,7 +11,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Option_Sets
     /// Declares nothing of its own; the page XAML has no bindings, so MMTabPageViewModel supplies
     /// all it needs.
     /// </summary>
-    public class MMRouteModel_In_Routes_ViewModel:MMTabPageViewModel
+    public partial class MMRouteModel_In_Routes_ViewModel:MMTabPageViewModel
     {
 
     }

@@ -13,7 +13,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Option_Sets
     using BelneLia.LanroVex.MMControls.CompositeEvents;
     using BelneLia.LanroVex.MMControls.ViewModelExtensions;
     
-    public class MMRouteModel_In_Routes_ViewModel : MMTabPageViewModel
+    public partial class MMRouteModel_In_Routes_ViewModel : MMTabPageViewModel
     {
         private ICommand _cmdBuildRoute_Command;
 

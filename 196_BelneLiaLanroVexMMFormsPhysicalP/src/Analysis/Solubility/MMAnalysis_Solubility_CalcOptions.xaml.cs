@@ -17,7 +17,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.Solubility
 	/// getters below only read its current value, so the wiring to model data lives in these
 	/// declarations and not in the accessors.
 	/// </summary>
-	public class MMAnalysis_Solubility_CalcOptions_ViewModel : MMTabPageViewModel
+	public partial class MMAnalysis_Solubility_CalcOptions_ViewModel : MMTabPageViewModel
 	{
 
 		#region Properties
