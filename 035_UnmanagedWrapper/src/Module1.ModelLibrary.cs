@@ -185,9 +185,15 @@ internal partial class Module1
         }
     }
 
+    /// <summary>Redraws the engine's palette; the libraries here are already the ones in memory.</summary>
     internal static unsafe void TormedorLibraries_Refresh(TormeDorLibraries* pThis) { }
 
-    internal static unsafe void TormedorLibraries_Save(TormeDorLibraries* pThis) { }
+    /// <summary>Writes every user library in use to its file.</summary>
+    internal static unsafe void TormedorLibraries_Save(TormeDorLibraries* pThis)
+    {
+        foreach (var library in libraries.Where(l => !l.IsBuiltIn && l.InUse))
+            library.Write();
+    }
 
     internal static int TormedorLibrariesCanAdd()
     {
