@@ -125,7 +125,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
             // The view model type must be set before InitializeComponent so the bindings created
             // while loading the markup resolve against it.
             this.ViewModelType = typeof(MMPetrofrac_SPrope_ViewModel);
-            // InitializeComponent(); (this page's XAML is not built: not in the part, or left out in the csproj)
+            InitializeComponent();
         }
     }
 
@@ -333,7 +333,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
         {
             // The view model type must be set before InitializeComponent for the same reason.
             this.ViewModelType = typeof(MMPetrofrac_SProfi_TPFQ_ViewModel);
-            // InitializeComponent(); (this page's XAML is not built: not in the part, or left out in the csproj)
+            InitializeComponent();
         }
     }
 }

@@ -21,7 +21,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
             // The view model type is set before InitializeComponent, so it is in place while the
             // XAML loads and binds.
             this.ViewModelType = typeof(MMPetrofrac_SProfi_Keydsp_ViewModel);
-            // InitializeComponent(); (this page's XAML is not built: not in the part, or left out in the csproj)
+            InitializeComponent();
         }
     }
 
