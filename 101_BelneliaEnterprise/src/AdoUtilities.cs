@@ -9,7 +9,7 @@ namespace Belnelia.Enterprise
 	/// <summary>
 	/// Base of the per-provider ADO helpers (SqlUtilities, OracleUtilities, OleDbUtilities).
 	/// GetAdoUtility picks the provider from the connection configuration: an .adoconfig file or a
-	/// string whose first item, when it has no '=', names the database type ("sql", "oracle", "oledb").
+	/// string whose first item, when it has no '=', names the database type ("sql", "oracle", "oledb", "postgresql").
 	/// </summary>
 	public abstract class AdoUtilities
 	{
@@ -64,6 +64,9 @@ namespace Belnelia.Enterprise
 					return new OracleUtilities(type, text);
 				case "oledb":
 					return new OleDbUtilities(type, text);
+				case "postgresql":
+				case "postgres":
+					return new PostgreSqlUtilities(type, text);
 				default:
 					throw new NotSupportedException("Database type '" + type + "' is not supported.");
 			}

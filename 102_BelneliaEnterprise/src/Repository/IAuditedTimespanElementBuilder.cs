@@ -10,7 +10,7 @@ using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Query;
 namespace Belnelia.Enterprise.Repository
 {
-	public interface IAuditedTimespanElementBuilder : ITimespanElementBuilder
+	public interface IAuditedTimespanElementBuilder : ITimespanElementBuilder, IIdentityAuditableBuilder
 	{
 		DateTime TimeLastChanged { get; set; }
 		int UserIDLastChanged { get; set; }

@@ -10,7 +10,7 @@ using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Query;
 namespace Belnelia.Enterprise.Repository
 {
-	public interface IDescribedItem : IRepositoryItem
+	public interface IDescribedItem : IRepositoryItem, IIdentityDescription
 	{
 		string Description { get; }
 	}
