@@ -141,6 +141,14 @@ namespace BelneLia.CydaRa
     SEQUENTIALMODULEMSG = 50,
     DataChanged = DataChange,
     SYSTEMMSG = System,
+    // Names the physical property analysis, estimation and regression view models use.
+    RunFinished = RunCompleted,
+    ResultsAvailable = RunPostProcessingCompleted,
+    RefreshDataOnUI = DataChange,
+    CTCASESTATUS = CASE,
+    STREAMSRESULT = RunCompleted,
+    BLOCKRESULT = RunCompleted,
+    STREAMSRESULTSCLEARED = DataChange,
   }
 
   public enum CxsNodeRefreshUnboundNodeAction

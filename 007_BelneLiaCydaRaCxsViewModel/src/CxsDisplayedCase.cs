@@ -133,5 +133,41 @@ namespace BelneLia.CydaRa.CxsViewModel
         Unknown = None,
         Up = Uppercase,
         ValueInSi = None,
+        // Names the solids forms' view models use.
+        ProperNoun = TitleCase,
+        Neutral = None,
+        Selected = None,
+        WithNoUnits = None,
+        AllCases = None,
+        COMPONENTS = None,
+        Linear = None,
+        // Names the physical property forms' view models use.
+        FirstLetterLowerCase = Lowercase,
+        In = None,
+        InputCase = None,
+        Label = None,
+        MachineFriendly = None,
+        NONE = None,
+        NORMAL = None,
+        NoChange = None,
+        Proper = TitleCase,
+        StreamClass = None,
+        Unmodified = None,
+        UpperLimit = None,
+        UserCase = None,
+        // Names the physical property analysis, estimation and regression view models use.
+        AsInput = None,
+        CaseRun = None,
+        Hp = None,
+        Initcap = TitleCase,
+        Initial = None,
+        LanguageKeyCase = None,
+        NoCase = None,
+        Partial = None,
+        VariableValue = None,
+        // Names the grid forms' view models use.
+        ListElementsOnly = None,
+        // Names the physical property analysis, estimation and regression view models use.
+        Interactive = None,
     }
 }

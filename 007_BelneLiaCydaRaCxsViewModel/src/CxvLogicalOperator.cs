@@ -127,5 +127,19 @@ namespace BelneLia.CydaRa.CxsViewModel
         DoesNotMatch = NotEqual,
         AndLogical = And,
         OrLogical = Or,
+        Less = LessThan,
+        // Names the physical property forms' view models use.
+        EqualsTo = Equal,
+        IsCurrent = Equal,
+        NOT_EQUAL = NotEqual,
+        NotSame = NotEqual,
+        RequireValue = IsNotNull,
+        // Names the physical property analysis, estimation and regression view models use.
+        Comparison_IsEqual = Equal,
+        Comparison_IsNotEqual = NotEqual,
+        Condition_And = And,
+        EQUAL = Equal,
+        Expression_NotEquals = NotEqual,
+        IS_NULL = IsNull,
     }
 }

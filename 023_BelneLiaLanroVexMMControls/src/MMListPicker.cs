@@ -17,8 +17,19 @@ namespace BelneLia.LanroVex.MMControls
       DefaultStyleKeyProperty.OverrideMetadata(typeof (MMListPicker), new FrameworkPropertyMetadata(typeof (MMListPicker)));
     }
 
+    /// <summary>When set, the add-all command moves nothing.</summary>
+    public bool NoAddAll { get; set; }
+
+    /// <summary>When set, the picker's remove-all button is not offered (its template reads this).</summary>
+    public bool NoRemoveAll { get; set; }
+
+    /// <summary>When set, the selection holds one option: a further add is refused.</summary>
+    public bool OnlyAddOne { get; set; }
+
     protected override void AddOptionIntoSelection(object option)
     {
+      if (this.OnlyAddOne && this.Selection.Count > 0)
+        return;
       try
       {
         base.AddOptionIntoSelection(option);
@@ -45,6 +56,8 @@ namespace BelneLia.LanroVex.MMControls
 
     protected override void ExecuteMoveAllRight()
     {
+      if (this.NoAddAll)
+        return;
       // Moves run between BeginEdit and EndEdit only when the variable is editable, and a
       // CxsException from EndEdit is dropped.
       ICxvEditableObject viewData = this.Variable as ICxvEditableObject;

@@ -32,6 +32,7 @@ namespace BelneLia.LanroVex.MMControls
     /// <summary>
     /// A scroll area serves as the main container for MMControls.
     /// </summary>
+    [System.Windows.Markup.ContentProperty("MMFields")]
     [TemplatePart(Name = "PART_DataGrid", Type = typeof(XamDataGrid))]
     public class MMScrollArea : MMScrollAreaBase,
                                 IAesControlContainer,

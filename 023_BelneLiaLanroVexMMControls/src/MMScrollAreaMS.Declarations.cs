@@ -114,7 +114,7 @@ namespace BelneLia.LanroVex.MMControls
         public bool IgnoreMonikerWithoutAlternatePath { get; set; }
 
         /// <summary>True while the data table asks the view model for cell values.</summary>
-        internal bool IsQueringCellValue { get; set; }
+        public bool IsQueringCellValue { get; set; }
 
         /// <summary>Pasted values are held until the paste completes instead of being written cell by cell.</summary>
         public bool DelayPasting

@@ -55,7 +55,9 @@ namespace BelneLia.LanroVex.Infrastructure
                 .AddModule("BelneLia.LanroVex.MMForms.FlowsheetingOptions", "BelneLia.LanroVex.MMForms.FlowsheetingOptions.FlowsheetingOptionsModule, BelneLia.LanroVex.MMForms.FlowsheetingOptions", "BelneLia.LanroVex.MMControls")
                 .AddModule("BelneLia.LanroVex.MMForms.Blocks.Petrofrac", "BelneLia.LanroVex.MMForms.Blocks.Petrofrac.PetrofracModule, BelneLia.LanroVex.MMForms.Blocks.Petrofrac", "BelneLia.LanroVex.MMControls")
                 .AddModule("BelneLia.LanroVex.MMForms.Reactions", "BelneLia.LanroVex.MMForms.Reactions.ReactionsModule, BelneLia.LanroVex.MMForms.Reactions", "BelneLia.LanroVex.MMControls")
-                .AddModule("BelneLia.LanroVex.MMForms.Blocks.Reactor", "BelneLia.LanroVex.MMForms.Blocks.Reactor.ReactorModule, BelneLia.LanroVex.MMForms.Blocks.Reactor", "BelneLia.LanroVex.MMControls");
+                .AddModule("BelneLia.LanroVex.MMForms.Blocks.Reactor", "BelneLia.LanroVex.MMForms.Blocks.Reactor.ReactorModule, BelneLia.LanroVex.MMForms.Blocks.Reactor", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.Blocks.Solids", "BelneLia.LanroVex.MMForms.Blocks.Solids.SolidsModule, BelneLia.LanroVex.MMForms.Blocks.Solids", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.PhysicalProperties", "BelneLia.LanroVex.MMForms.PhysicalProperties.PhysicalPropertiesModule, BelneLia.LanroVex.MMForms.PhysicalProperties", "BelneLia.LanroVex.MMControls");
         }
     }
 

@@ -61,7 +61,19 @@ namespace BelneLia.LanroVex.MMControls.CompositeEvents
         AnalysisResult = 33,
 
         // Name the pipeline segment dialog uses: the form is shown modal and waited for.
-        PlsWait = FormModal
+        PlsWait = FormModal,
+
+        // Name the route details dialog of the physical property forms uses: a modal window.
+        ModalFullyUtilized = FormModal,
+        // Names the stream and physical property analysis forms use for their results windows (combined with |).
+        AllowDuplicate = AnalysisResult,
+        Replace = AnalysisResult,
+        AutoClose = AnalysisResult,
+        MultipleInstanceOverlay = AnalysisResult,
+        ModelessToSameParentWithModelessChildFormTile = AnalysisResult,
+        ModelessToTopMostParentWithModelessChildFormTile = AnalysisResult,
+        UserInterface = AnalysisResult,
+        Stream = AnalysisResult,
 
         }//enum DisplayFormMode
 

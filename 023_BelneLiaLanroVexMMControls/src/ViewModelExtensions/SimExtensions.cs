@@ -213,7 +213,7 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
         /// <returns>
         /// The SimPTEnvelope.
         /// </returns>
-        public static bool SimPTEnvelope(this MMViewModel viewModel, string nodeID, string blockID)
+        public static bool SimPTEnvelope(this MMViewModel viewModel, string nodeID, string blockID = null)
         {
             // Toggles interactive load results off
             var toggle = viewModel.InteractiveLoadResultsOff();
@@ -537,7 +537,7 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
         /// <returns>
         /// The SimMixture.
         /// </returns>
-        public static bool SimMixture(this MMViewModel viewModel, string nodeID, string blockID)
+        public static bool SimMixture(this MMViewModel viewModel, string nodeID, string blockID = null)
         {
             // Toggles interactive load results off
             var toggle = viewModel.InteractiveLoadResultsOff();

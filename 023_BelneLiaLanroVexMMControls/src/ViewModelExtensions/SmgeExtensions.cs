@@ -1581,7 +1581,7 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
             return accessVarName;
         }
 
-        public static bool SMParsePropertyParameters(MMViewModel viewModel, string cxsDroppedPastedPath_in, VarAcessType eAccessType, ref bool ShowedMessage)
+        public static bool SMParsePropertyParameters(this MMViewModel viewModel, string cxsDroppedPastedPath_in, VarAcessType eAccessType, ref bool ShowedMessage)
         {
             string cxsDroppedPastedPath;
 

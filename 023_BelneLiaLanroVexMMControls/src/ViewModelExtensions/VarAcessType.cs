@@ -19,5 +19,7 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
         READ = Define,
         Vary = VarySimple,
         SMeVtyVARY = VarySimple,
+        // Name the property regression parameters form uses when pasting parameters.
+        IPTextReg = Define,
     }
 }

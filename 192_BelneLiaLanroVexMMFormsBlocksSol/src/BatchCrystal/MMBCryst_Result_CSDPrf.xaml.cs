@@ -198,19 +198,4 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.BatchCrystal
 
 	}
 
-
-    [System.Runtime.InteropServices.ProgId("MMBCryst.MMBCryst_Result_CSDPrf")]
-    public partial class MMBCryst_Result_CSDPrf : MMTabPage
-    {
-        
-        public MMBCryst_Result_CSDPrf()
-        {
-          // ViewModelType is assigned first so the grid and combo bindings resolve when
-          // InitializeComponent runs.
-          this.ViewModelType = typeof(MMBCryst_Result_CSDPrf_ViewModel);
-          InitializeComponent();
-        }
-        
-    }
-
 }

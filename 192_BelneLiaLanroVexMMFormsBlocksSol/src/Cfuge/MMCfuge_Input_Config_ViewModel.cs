@@ -20,7 +20,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
             public static readonly CxvPropertyDeclaration txtStage_var1_Property = CxvPropertyDeclaration.Register(
                 name: "txtStage_var1",
                 ownerType: typeof(MMScrollArea1_GridData_ItemTemplate),
-                basePropertyValue: new CxvVariableProperty
+                metadata: new CxvVariableProperty
                 {
                     DataPath = "@main.Input.PUSHER_DIAM.@y",
                     ExposeAs = (CxvVariableTypeCode)7,
@@ -33,7 +33,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
             public static readonly CxvPropertyDeclaration txtDiameter_var1_Property = CxvPropertyDeclaration.Register(
                 name: "txtDiameter_var1",
                 ownerType: typeof(MMScrollArea1_GridData_ItemTemplate),
-                basePropertyValue: new CxvVariableProperty
+                metadata: new CxvVariableProperty
                 {
                     DataPath = "@main.Input.PUSHER_DIAM.@y"
                 }
@@ -48,7 +48,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
             public static readonly CxvPropertyDeclaration txtLength_var1_Property = CxvPropertyDeclaration.Register(
                 name: "txtLength_var1",
                 ownerType: typeof(MMScrollArea1_GridData_ItemTemplate),
-                basePropertyValue: new CxvVariableProperty
+                metadata: new CxvVariableProperty
                 {
                     DataPath = "@main.Input.PUSHER_LEN.@y"
                 }
@@ -65,7 +65,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMFrame2_state_Property = CxvPropertyDeclaration.Register(
             name: " MMFrame2_state",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvGroupBoxProperty
+            metadata: new CxvGroupBoxProperty
             {
                 IsVisibleCondition = new CxvLogicalTest
                 {
@@ -85,7 +85,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMFrame3_state_Property = CxvPropertyDeclaration.Register(
             name: " MMFrame3_state",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvGroupBoxProperty
+            metadata: new CxvGroupBoxProperty
             {
                 IsVisibleCondition = new CxvLogicalTest
                 {
@@ -105,7 +105,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMFrame4_state_Property = CxvPropertyDeclaration.Register(
             name: " MMFrame4_state",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvGroupBoxProperty
+            metadata: new CxvGroupBoxProperty
             {
                 IsVisibleCondition = new CxvLogicalTest
                 {
@@ -125,7 +125,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText1_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText1_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.DIAM_DRUM"
             }
@@ -138,7 +138,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText2_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText2_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.LEN_CYL",
                 IsEnabledCondition = new CxvLogicalTest
@@ -151,7 +151,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText3_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText3_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.DIAM_OUT",
                 IsEnabledCondition = new CxvLogicalTest
@@ -164,7 +164,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText4_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText4_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.CONE_ANGLE",
                 IsEnabledCondition = new CxvLogicalTest
@@ -177,7 +177,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText5_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText5_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.NSCREWSTARTS",
                 IsEnabledCondition = new CxvLogicalTest
@@ -190,7 +190,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText6_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText6_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.BLADE_PITCH",
                 IsEnabledCondition = new CxvLogicalTest
@@ -203,7 +203,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText7_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText7_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.GAP_WIDTH",
                 IsEnabledCondition = new CxvLogicalTest
@@ -216,7 +216,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText8_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText8_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.BEACH_RESTIM",
                 IsEnabledCondition = new CxvLogicalTest
@@ -229,7 +229,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText9_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText9_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.TRANS_ANGLE",
                 IsEnabledCondition = new CxvLogicalTest
@@ -242,7 +242,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText10_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText10_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.BLADE_ANGLE",
                 IsEnabledCondition = new CxvLogicalTest
@@ -255,7 +255,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText11_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText11_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.BULK_ANGLE",
                 IsEnabledCondition = new CxvLogicalTest
@@ -268,7 +268,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText12_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText12_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.DRUM_FRIC",
                 IsEnabledCondition = new CxvLogicalTest
@@ -281,7 +281,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText13_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText13_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.SCREW_FRIC",
                 IsEnabledCondition = new CxvLogicalTest
@@ -299,7 +299,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMCheckBox1_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMCheckBox1_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvBooleanProperty
+            metadata: new CxvBooleanProperty
             {
                 DataPath = "@main.Input.SCREW_ADV",
                 TrueValue = "YES",
@@ -319,7 +319,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMCheckBox2_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMCheckBox2_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvBooleanProperty
+            metadata: new CxvBooleanProperty
             {
                 DataPath = "@main.Input.SOL_ON_POND",
                 TrueValue = "YES",
@@ -339,7 +339,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText14_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText14_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.DEC_SPEED"
             }
@@ -352,7 +352,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText15_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText15_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.DEC_DSPEED",
                 IsEnabledCondition = new CxvLogicalTest
@@ -365,7 +365,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUText16_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUText16_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.POND_DEPTH"
             }
@@ -378,7 +378,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUTextDisc1_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUTextDisc1_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.OUT_RAD"
             }
@@ -387,7 +387,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUTextDisc2_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUTextDisc2_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.IN_RAD"
             }
@@ -396,7 +396,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUTextDisc3_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUTextDisc3_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.NUM_DISC"
             }
@@ -405,7 +405,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUTextDisc4_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUTextDisc4_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.CHAN_HEIGHT"
             }
@@ -414,7 +414,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUTextDisc5_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUTextDisc5_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.DISC_ANGLE"
             }
@@ -423,7 +423,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUTextDisc6_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUTextDisc6_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.DISC_SPEED"
             }
@@ -432,7 +432,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMScrollArea1_GridData_Property = CxvPropertyDeclaration.Register(
             name: "MMScrollArea1_GridData",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVectorProperty
+            metadata: new CxvVectorProperty
             {
                 ItemType = typeof(MMScrollArea1_GridData_ItemTemplate),
                 IndexBasis = new CxvChildCountIndexBasis
@@ -453,7 +453,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration lbtuDiameter_var1_Property = CxvPropertyDeclaration.Register(
             name: "lbtuDiameter_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.PUSHER_DIAM"
             }
@@ -462,7 +462,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration lbtuLength_var1_Property = CxvPropertyDeclaration.Register(
             name: "lbtuLength_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.PUSHER_LEN"
             }
@@ -475,7 +475,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUTextPush1_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUTextPush1_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.STROKE_LEN"
             }
@@ -484,7 +484,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUTextPush2_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUTextPush2_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.SIEVE_FRIC"
             }
@@ -493,7 +493,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUTextPush3_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUTextPush3_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.P_DRUM_FRIC"
             }
@@ -502,7 +502,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUTextPush4_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUTextPush4_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.PUSH_SPEED"
             }
@@ -511,7 +511,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         public static readonly CxvPropertyDeclaration MMLBUTextPush5_var1_Property = CxvPropertyDeclaration.Register(
             name: "MMLBUTextPush5_var1",
             ownerType: typeof(MMCfuge_Input_Config_ViewModel),
-            basePropertyValue: new CxvVariableProperty
+            metadata: new CxvVariableProperty
             {
                 DataPath = "@main.Input.PUSH_FREQ"
             }

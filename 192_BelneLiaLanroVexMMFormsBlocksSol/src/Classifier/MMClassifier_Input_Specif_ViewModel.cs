@@ -1362,7 +1362,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Classifier
                         // SEPA-EFF, CROS-SEC). Any other value, such as LEN-WIDTH left over from a
                         // cross-current sifter, is cleared to null so the field never holds a
                         // choice the visible combo box cannot show.
-                        if ((mmd1.SelectedItem.Equals(Properties.Resources.MMClassifier_Input_Specif_ViewModel_MMComboBox4_Option1)) && (mmd2.SelectedItem.Equals(Properties.Resources.MMClassifier_Input_Specif_ViewModel__ogrMethod_MultiMapOption_3)))
+                        if ((mmd1.SelectedItem.Equals(Resources.MMClassifier_Input_Specif_ViewModel_MMComboBox4_Option1)) && (mmd2.SelectedItem.Equals(Resources.MMClassifier_Input_Specif_ViewModel__ogrMethod_MultiMapOption_3)))
                         {   
                             if (sifterinput == "DENS-SIZ" || sifterinput == "CUT-VEL" || sifterinput == "SEPA-EFF" || sifterinput == "CROS-SEC")
                             {
@@ -1380,7 +1380,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Classifier
                         // Cross-current sifter keeps only the four choices of comboBox6. It swaps
                         // CROS-SEC for LEN-WIDTH, so a cross-sectional area choice made under
                         // counter-current is cleared here.
-                        if ((mmd1.SelectedItem.Equals(Properties.Resources.MMClassifier_Input_Specif_ViewModel_MMComboBox4_Option2)) && (mmd2.SelectedItem.Equals(Properties.Resources.MMClassifier_Input_Specif_ViewModel__ogrMethod_MultiMapOption_3)))
+                        if ((mmd1.SelectedItem.Equals(Resources.MMClassifier_Input_Specif_ViewModel_MMComboBox4_Option2)) && (mmd2.SelectedItem.Equals(Resources.MMClassifier_Input_Specif_ViewModel__ogrMethod_MultiMapOption_3)))
                         {
                             if (sifterinput == "CUT-VEL" || sifterinput == "SEPA-EFF" || sifterinput == "LEN-WIDTH" || sifterinput == "DENS-SIZ")
                             {
@@ -1394,7 +1394,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Classifier
                         // Simple impeller wheel keeps only the six choices of comboBox7. None of
                         // them overlap the gravity sifter choices, so switching between a gravity
                         // type and this type always clears SIFT_INP.
-                        if ((mmd1.SelectedItem.Equals(Properties.Resources.MMClassifier_Input_Specif_ViewModel_MMComboBox4_Option3)) && (mmd2.SelectedItem.Equals(Properties.Resources.MMClassifier_Input_Specif_ViewModel__ogrMethod_MultiMapOption_3)))
+                        if ((mmd1.SelectedItem.Equals(Resources.MMClassifier_Input_Specif_ViewModel_MMComboBox4_Option3)) && (mmd2.SelectedItem.Equals(Resources.MMClassifier_Input_Specif_ViewModel__ogrMethod_MultiMapOption_3)))
                         {
                             if (sifterinput == "HERA-SPED" || sifterinput == "CVHE-SPED" || sifterinput == "CVRA-SPED" || sifterinput == "SPHE-SPED" || sifterinput == "SPRA-SPED" || sifterinput == "SPRA-HE")
                             {

@@ -18,17 +18,17 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crusher
             this._watch_SelFunVal = new CxvPropertyWatch();
             // The selection-function value watch drives the display text of
             // cboSpecOptAll_MultiMap, as SelFunVal_PropertyDependencyChanged shows.
-            this._watch_SelFunVal.PropertyDependencyChanged += new EventHandler(this.SelFunVal_PropertyDependencyChanged);
+            this._watch_SelFunVal.PropertyDependencyChanged += new EventHandler(this._watch_SelFun_PropertyDependencyChanged);
             this._watch_BreFunVal = new CxvPropertyWatch();
             // The breakage-function value watch drives the display text of cboSpecOpt_MultiMap, as
             // BreFunVal_PropertyDependencyChanged shows.
-            this._watch_BreFunVal.PropertyDependencyChanged += new EventHandler(this.BreFunVal_PropertyDependencyChanged);
+            this._watch_BreFunVal.PropertyDependencyChanged += new EventHandler(this._watch_BreFun_PropertyDependencyChanged);
             this._watch_SelFun = new CxvPropertyWatch();
-            this._watch_SelFun.PropertyDependencyChanged += new EventHandler(this.SelFun_PropertyDependencyChanged);
+            this._watch_SelFun.PropertyDependencyChanged += new EventHandler(this._watch_SelFun_PropertyDependencyChanged);
             this._watch_BreFun = new CxvPropertyWatch();
-            this._watch_BreFun.PropertyDependencyChanged += new EventHandler(this.BreFun_PropertyDependencyChanged);
+            this._watch_BreFun.PropertyDependencyChanged += new EventHandler(this._watch_BreFun_PropertyDependencyChanged);
             this.varOptDependencies = new CxvPropertyWatch();
-            this.varOptDependencies.PropertyDependencyChanged += new EventHandler(this.varOptDependencies_PropertyDependencyChanged);
+            this.varOptDependencies.PropertyDependencyChanged += new EventHandler(this.varOptDependencies_PropertyDependencyChangedHandler);
         }
 
 
@@ -1300,21 +1300,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crusher
             { @"GAUDINSCHUMAN", @"Power function" },
         };
 
-        /// <summary>
-        /// Runs when a watched property changes. The sender must be the
-        /// VisibleViewModelPropertyInfo of that property, or the cast throws InvalidCastException.
-        /// </summary>
-        private void SelFunVal_PropertyDependencyChanged(object sender, EventArgs e)
-        {
-            VisibleViewModelPropertyInfo info = (VisibleViewModelPropertyInfo)sender;
-            // The current value is turned into a string and looked up with the dictionary's
-            // default comparer, which is ordinal and case-sensitive. So "bail" finds no entry. A
-            // key with no entry gives an empty display rather than an exception.
-            string mappedValue = _selfunvalueDisplayMaps.ContainsKey(GetValue(info.Property).ToString()) ? _selfunvalueDisplayMaps[GetValue(info.Property).ToString()] : "";
-            // Only the display value of the drop-down is set here. This handler leaves the
-            // underlying value of cboSpecOptAll_MultiMap alone.
-            SetDisplayValue(cboSpecOptAll_MultiMap_Property, mappedValue);
-        }
 
         /// <summary>
         /// Watch whose changes set the summary text of the breakage-function drop-down.
@@ -1337,18 +1322,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crusher
             { @"GAUDINSCHUMAN", @"Power function" },
         };
 
-        /// <summary>
-        /// Mirrors SelFunVal_PropertyDependencyChanged, but reads the breakage table and writes to
-        /// cboSpecOpt_MultiMap. The sender must again be a VisibleViewModelPropertyInfo.
-        /// </summary>
-        private void BreFunVal_PropertyDependencyChanged(object sender, EventArgs e)
-        {
-            VisibleViewModelPropertyInfo info = (VisibleViewModelPropertyInfo)sender;
-            // Lookup is case-sensitive, and a key with no entry shows an empty string. Example:
-            // "CUBICROOT" shows "Cube root", and any other casing of it shows "".
-            string mappedValue = _breakfunvalueDisplayMaps.ContainsKey(GetValue(info.Property).ToString()) ? _breakfunvalueDisplayMaps[GetValue(info.Property).ToString()] : "";
-            SetDisplayValue(cboSpecOpt_MultiMap_Property, mappedValue);
-        }
 
         private CxvPropertyWatch _watch_SelFun;
         private CxvPropertyWatch _watch_BreFun;

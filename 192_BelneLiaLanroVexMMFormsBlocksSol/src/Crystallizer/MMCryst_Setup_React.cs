@@ -102,12 +102,12 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer
                 string stoichiometricEquation = "";
                 // Every value below is read through the watch, so a change to any reactant,
                 // coefficient or product input raises a refresh of the equation text.
-                var reactants = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.COEF.1", "child_ids", varDependencies: varDefnDependencies));
+                var reactants = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.COEF.1", "child_ids", null, varDefnDependencies));
                 if (reactants != null)
                 {
                     foreach (var item in reactants)
                     {
-                        double? coeff = CxsConverter.ValueToDouble(ExpandDataPathAndGet(string.Format("@main.Input.COEF.1.{0}.#0", item), "value", varDependencies: varDefnDependencies));
+                        double? coeff = CxsConverter.ValueToDouble(ExpandDataPathAndGet(string.Format("@main.Input.COEF.1.{0}.#0", item), "value", null, varDefnDependencies));
                         // A reactant with no coefficient or a zero coefficient is left out of the
                         // equation.
                         if (coeff != null && coeff != 0)
@@ -138,10 +138,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer
                 // These two reads add nothing to the text; they only register the product
                 // component and substream paths with the watch, so picking another product
                 // refreshes the equation.
-                var prdCbd = ExpandDataPathAndGet("@main.Input.STOIC_CID1.1", "value", varDependencies: varDefnDependencies);
-                var prdSbd = ExpandDataPathAndGet("@main.Input.STOIC_SSID1.1", "value", varDependencies: varDefnDependencies);
+                var prdCbd = ExpandDataPathAndGet("@main.Input.STOIC_CID1.1", "value", null, varDefnDependencies);
+                var prdSbd = ExpandDataPathAndGet("@main.Input.STOIC_SSID1.1", "value", null, varDefnDependencies);
                 CxvComponentSubstrmPropertyData prdData = GetValue(MMComponent3_Component_Property) as CxvComponentSubstrmPropertyData;
-                var prdCoeff = CxsConverter.ValueToDouble(ExpandDataPathAndGet("@main.Input.COEF1.1", "value", varDependencies: varDefnDependencies));
+                var prdCoeff = CxsConverter.ValueToDouble(ExpandDataPathAndGet("@main.Input.COEF1.1", "value", null, varDefnDependencies));
                 // The product appears only when its coefficient has a value, with the same
                 // magnitude and coefficient-of-1 rules as the reactants.
                 if (prdCoeff != null)
@@ -222,7 +222,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer
                 {
                     // A change to any watched input reports stoicMain_RxnNo as changed, so the
                     // read-only equation is read again and rebuilt.
-                    _varDefnDependencies_PropertyDependencyChangedHandler = (e, p) => ((CxvObservableObject)this).OnPropertyChanged(nameof(stoicMain_RxnNo));
+                    _varDefnDependencies_PropertyDependencyChangedHandler = (e, p) => this.OnPropertyChanged(nameof(stoicMain_RxnNo));
                 }
                 return _varDefnDependencies_PropertyDependencyChangedHandler;
             }

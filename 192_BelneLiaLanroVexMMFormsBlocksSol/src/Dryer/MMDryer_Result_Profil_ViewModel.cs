@@ -2,6 +2,7 @@ using System;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization;
+using BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Converters;
 
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
 {

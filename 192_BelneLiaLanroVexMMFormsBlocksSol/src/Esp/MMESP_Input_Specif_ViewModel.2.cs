@@ -6,7 +6,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Esp
     using BelneLia.LanroVex.MMControls;
 
     ///<summary>MMEsp.MMESP_Input_Specif View Model</summary>
-    public class MMESP_Input_Specif_ViewModel : MMTabPageViewModel
+    public partial class MMESP_Input_Specif_ViewModel : MMTabPageViewModel
     {
     }
 }

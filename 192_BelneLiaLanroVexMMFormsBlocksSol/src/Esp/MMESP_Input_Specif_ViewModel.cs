@@ -8,7 +8,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Esp
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.Localization.Properties;
     
-	public class MMESP_Input_Specif_ViewModel : MMTabPageViewModel
+	public partial class MMESP_Input_Specif_ViewModel : MMTabPageViewModel
 	{
 	  
 	    /// <summary>
@@ -768,7 +768,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Esp
 
             // Reading through the watch registers PHASEP_OPT in varOptDependencies. That
             // registration is what makes a later change of the code trigger the handler.
-            string varOpt = Cxs.CxsConverter.ValueToString(this.ExpandDataPathAndGet("@main.Input.PHASEP_OPT", "value", watches: this.varOptDependencies));
+            string varOpt = CxsConverter.ValueToString(this.ExpandDataPathAndGet("@main.Input.PHASEP_OPT", "value", null, this.varOptDependencies));
 
             this._needUpdateVar = false;
             // The current second value decides which member of the pair goes in which box. The
@@ -776,7 +776,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Esp
             // already "Solid load of vapor outlet", that stays second and "Fraction of solids to
             // solid outlet" goes first. With any other SpecOpt2, the two are placed the other way
             // round.
-            var varOpt2 = Cxs.CxsConverter.ValueToString(this.ResolveParameter("SpecOpt2"));
+            var varOpt2 = CxsConverter.ValueToString(this.ResolveParameter("SpecOpt2"));
             // An empty or unknown code matches no case, and both boxes keep their current values.
             switch (varOpt)
             {
@@ -922,7 +922,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Esp
                 }
 
                 // This is a plain read without a watch, so reading here does not add a dependency.
-                string Old_varOpt = Cxs.CxsConverter.ValueToString(this.ExpandDataPathAndGet("@main.Input.PHASEP_OPT", "value"));
+                string Old_varOpt = CxsConverter.ValueToString(this.ExpandDataPathAndGet("@main.Input.PHASEP_OPT", "value"));
                 // A pair with no code, for example both boxes not yet set, leaves the stored code
                 // unchanged. Writing only on a real change avoids a needless data update each time
                 // the same pair is reselected.

@@ -1831,7 +1831,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Filter
 			// Passing the watch here is what records PHASEP_OPT as a dependency. Without it the
 			// watch stays empty and is dropped at the end.
 			var optStr = global::BelneLia.CydaRa.CxsConverter.ValueToString(
-				ExpandDataPathAndGet("@main.Input.PHASEP_OPT", "value", varOptDependencies: varOptDependencies));
+				ExpandDataPathAndGet("@main.Input.PHASEP_OPT", "value", null, varOptDependencies));
 			// This blocks the var2 branch of OnSubPropertyDataChanged while both selectors are
 			// being set. Otherwise the first assignment would be written back as a half-updated
 			// pair before the second one is made.

@@ -351,7 +351,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Filter
 			// ViewModelType must be set before InitializeComponent so the bindings created by the
 			// XAML resolve against this view model.
 			this.ViewModelType = typeof(MMFilter_Input_Deliquor_ViewModel);
-			InitializeComponent();
+			// InitializeComponent(); (this page's XAML is not built: left out in the csproj)
 		}
 
 		/// <summary>

@@ -293,7 +293,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
         {
             // Only a change to the selected view's Value rebuilds the columns; other sub-property
             // changes pass straight to the base class.
-            if (pd.Name == nameof(Advcob_view) && subPropertyName == nameof(CxvPropertyData.Value))
+            if (pd.Name == nameof(Advcob_view) && subPropertyName == nameof(CxvVariableData.Value))
             {
                 UpdateColumnSet();
             }

@@ -84,7 +84,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
 				typeof(MMflubed_Input_OperCon_ViewModel),
 				new CxvMultiMapProperty
 				{
-					Variables = new Collection<CxvMultiMapVariable>
+					Variables =
 					{
  						new CxvMultiMapVariable
 					{
@@ -95,7 +95,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
 					}
 
 					},
-					Options = new CxvMultiMapOptionCollection
+					Options =
 					{
  						new CxvMultiMapOption
 					{
@@ -105,7 +105,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
 						Display = "Isothermal",
 						DisplayResourceKey = "MMflubed_Input_OperCon_ViewModel__cboType_MultiMapOption_1",
 							Value = "cboType_MultiMapOption_1",
-						Values = new Collection<CxvMultiMapValue>
+						Values =
 						{
 
 							new CxvMultiMapValue
@@ -122,7 +122,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
 						Display = "Temperature profile",
 						DisplayResourceKey = "MMflubed_Input_OperCon_ViewModel__cboType_MultiMapOption_2",
 							Value = "cboType_MultiMapOption_2",
-						Values = new Collection<CxvMultiMapValue>
+						Values =
 						{
 
 							new CxvMultiMapValue
@@ -144,7 +144,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
 				typeof(MMflubed_Input_OperCon_ViewModel),
 				new CxvMultiMapProperty
 				{
-					Variables = new Collection<CxvMultiMapVariable>
+					Variables =
 					{
  						new CxvMultiMapVariable
 					{
@@ -153,14 +153,14 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
 					}
 
 					},
-					Options = new CxvMultiMapOptionCollection
+					Options =
 					{
  						new CxvMultiMapOption
 					{
 						Display = "Use calculated mixed inlet temperature",
 						DisplayResourceKey = "MMflubed_Input_OperCon_ViewModel__ogrSpeci_MultiMapOption_1",
 							Value = "ogrpeSci_MultiMapOption_1",
-						Values = new Collection<CxvMultiMapValue>
+						Values =
 						{
 
 							new CxvMultiMapValue
@@ -177,7 +177,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
 						Display = "Specify temperature:",
 						DisplayResourceKey = "MMflubed_Input_OperCon_ViewModel__ogrSpeci_MultiMapOption_2",
 							Value = "ogrSpeci_MultiMapOption_2",
-						Values = new Collection<CxvMultiMapValue>
+						Values =
 						{
 
 							new CxvMultiMapValue
@@ -268,7 +268,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
 				typeof(MMflubed_Input_OperCon_ViewModel),
 				new CxvMultiMapProperty
 				{
-					Variables = new Collection<CxvMultiMapVariable>
+					Variables =
 					{
  						new CxvMultiMapVariable
 					{
@@ -284,7 +284,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
 					}
 
 					},
-					Options = new CxvMultiMapOptionCollection
+					Options =
 					{
  						new CxvMultiMapOption
 					{
@@ -296,7 +296,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
 							Value = "cboValidPh_MultiMapOption_2",
 						Prompt = "2 phases (vapor and liquid) are considered in phase equilibrium calculations.",
 						PromptResourceKey = "MMSep_Input_Outlet_ViewModel__CxvMultiMapOption_Prompt_2_phases__vapor_and_liquid__are_considered_in",
-						Values = new Collection<CxvMultiMapValue>
+						Values =
 						{
 
 							new CxvMultiMapValue
@@ -315,7 +315,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
 							Value = "cboValidPh_MultiMapOption_3",
 						Prompt = "3 phases (vapor and two liquid phases) are considered in phase equilibrium calculations.",
 						PromptResourceKey = "MMSep_Input_Outlet_ViewModel__CxvMultiMapOption_Prompt_3_phases__vapor_and_two_liquid_phases__are_co",
-						Values = new Collection<CxvMultiMapValue>
+						Values =
 						{
 
 							new CxvMultiMapValue
@@ -334,7 +334,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
 							Value = "cboValidPh_MultiMapOption_1",
 						Prompt = "Only a vapor phase exists.",
 						PromptResourceKey = "MMSep_Input_Outlet_ViewModel__CxvMultiMapOption_Prompt_Only_a_vapor_phase_exists_",
-						Values = new Collection<CxvMultiMapValue>
+						Values =
 						{
 
 							new CxvMultiMapValue

@@ -26,7 +26,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Hycyc
               DataPath="@main.Input.CONFIG_INLET",
             },
           },
-          Options = new CxvMultiMapOptionCollection() {
+          Options = {
             new CxvMultiMapOption() 
             {
               // Display is the fallback text. DisplayResourceKey selects the localized caption, so

@@ -11,8 +11,7 @@ using System.Windows.Controls;
 namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Hycyc
 {
 	/// <summary>This user interface is used to define Hydrocyclone separator efficiency and method of interpolation.</summary>
-	[ProgId("MMHycyc.MMHycyc_Input_Effici")]
-	public class MMHycyc_Input_Effici : MMTabPage, IComponentConnector
+	public partial class MMHycyc_Input_Effici : MMTabPage, IComponentConnector
 	{
 		internal MMGroupBox MMFrame1;
 		internal MMGroupBox GroupBox_Interpolation;
@@ -24,11 +23,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Hycyc
 		internal MMCheckBox MMCheckBox_Molerus;
 		internal MMScrollArea MMScrollArea1;
 		private bool _contentLoaded;
-		public MMHycyc_Input_Effici()
-		{
-			base.ViewModelType = typeof(MMHycyc_Input_Effici_ViewModel);
-			InitializeComponent();
-		}
 		[DebuggerNonUserCode]
 		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
 		public void InitializeComponent()

@@ -110,7 +110,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Hycyc
               DataPath="@main.Input.INTERPOLATE",
             },
           },
-          Options = new CxvMultiMapOptionCollection() {
+          Options = {
             new CxvMultiMapOption() 
             {
               // These resource keys are shared with another form's view model, so changing their

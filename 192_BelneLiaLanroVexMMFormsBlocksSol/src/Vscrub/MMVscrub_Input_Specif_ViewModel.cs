@@ -1,4 +1,5 @@
 using System;
+using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa;
-using BelneLia.VisualisationControls.Controls.Wpf.MultiSelector;
 using BelneLia.LanroVex.Localization.Properties;
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.APr_Specifications
 {

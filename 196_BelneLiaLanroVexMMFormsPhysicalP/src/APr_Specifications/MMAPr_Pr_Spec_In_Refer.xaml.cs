@@ -5,7 +5,6 @@ using System.Windows.Documents;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa;
-using BelneLia.VisualisationControls.Controls.Wpf.MultiSelector;
 using BelneLia.LanroVex.Localization.Properties;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.APr_Specifications

@@ -7,7 +7,6 @@ using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
 using BelneLia.LanroVex.Localization.Properties;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.ViewModelExtensions;
-using BelneLia.VisualisationControls.Controls.Wpf.MultiSelector;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.APr_Specifications
 {

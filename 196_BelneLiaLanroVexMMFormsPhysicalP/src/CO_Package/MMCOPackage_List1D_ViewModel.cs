@@ -129,7 +129,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.CO_Package
                     (
                         this.cmdEdit_CommandExecute
                         , this
-                        , new string[] { "cmdEdit_Enable.Value" }
+                        , "cmdEdit_Enable.Value"
                     );
                 }
                 return this._cmdEdit_Command;
@@ -150,7 +150,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.CO_Package
                     (
                         this.cmdDelete_CommandExecute
                         , this
-                        , new string[] { "cmdDelete_Enable.Value" }
+                        , "cmdDelete_Enable.Value"
                     );
                 }
                 return this._cmdDelete_Command;
@@ -171,7 +171,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.CO_Package
                     (
                         this.cmdRename_CommandExecute
                         , this
-                        , new string[] { "cmdRename_Enable.Value" }
+                        , "cmdRename_Enable.Value"
                     );
                 }
                 return this._cmdRename_Command;

@@ -3,15 +3,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using Aspen.V2.Common.ExtMath;
-using Aspen.V2.EmbedCommon.WPF;
 using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsMessageHandler;
-using BelneLia.CydaRa.CxsToComEventHandler;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.EventStatusHandler;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.Visualisation.Commands;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Estimation
 {

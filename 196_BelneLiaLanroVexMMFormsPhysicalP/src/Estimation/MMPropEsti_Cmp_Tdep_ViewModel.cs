@@ -3,7 +3,6 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa;
 using System.Windows;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using System.Windows.Input;
 using Microsoft.Practices.Unity;
 

@@ -2,7 +2,6 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa;
 using System.Windows;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Estimation

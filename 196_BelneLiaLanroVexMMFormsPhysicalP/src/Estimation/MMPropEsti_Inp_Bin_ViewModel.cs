@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using Belnelia.WpfControls.Engineering;
 using System.Windows.Input;
 using System.Globalization;
 #if CYDARA

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.PhysicalProperties.Controls;
 using BelneLia.CydaRa.CxsViewModel;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Estimation

@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Markup;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.BelneLiaLog;
 using BelneLia.LanroVex.Localization;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Estimation

@@ -3,7 +3,6 @@ using System.Windows.Automation.Peers;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.Visualisation.Commands;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Estimation
 {

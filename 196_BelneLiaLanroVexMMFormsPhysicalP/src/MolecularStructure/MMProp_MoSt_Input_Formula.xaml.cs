@@ -1,5 +1,3 @@
-using BelneLia.CydaRa.CxsBinding;
-using BelneLia.CydaRa.CxsModel;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.Engineering.GridControls;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Xml.Linq;
-using BelneLia.CydaRa.CxsModel;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;

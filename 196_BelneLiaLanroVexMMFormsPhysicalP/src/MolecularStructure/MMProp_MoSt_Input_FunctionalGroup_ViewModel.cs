@@ -6,7 +6,6 @@ using BelneLia.LanroVex.MMForms.PhysicalProperties.MolecularStructure;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.Engineering.GridControls;
 using BelneLia.Visualisation.CommonImages;
-using BelneLia.Visualisation.CommonShell.Infrastructure;
 using BelneLia.Visualisation.Controls.Support;
 using BelneLia.Visualisation.Controls.Support.Commands;
 using BelneLia.WpfControls.Engineering;
@@ -26,6 +25,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
+using Image = System.Windows.Controls.Image;
 
 #nullable enable
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.MolecularStructure

@@ -5,6 +5,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Option_Sets
 {
     using System;
     using BelneLia.LanroVex.Localization.Properties;
+    using Localization = BelneLia.LanroVex.Localization;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
     using System.Collections.ObjectModel;

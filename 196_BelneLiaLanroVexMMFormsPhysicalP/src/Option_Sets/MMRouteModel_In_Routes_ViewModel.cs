@@ -234,7 +234,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Option_Sets
             // Editing is keyed by the route id column (colthree), not by the alias column used
             // when building a route.
             string val = ((grdSelection_GridData as IList)[index] as grdSelection_GridData_ItemTemplate).ResolveViewPropertyPath("cboRouteID_route.Value") as string;
-            short test1 = this.GxEditRoute(val);
+            int test1 = this.GxEditRoute(val);
             if (test1 == 1)
             {
                 var args = new DisplayFormEventArgs

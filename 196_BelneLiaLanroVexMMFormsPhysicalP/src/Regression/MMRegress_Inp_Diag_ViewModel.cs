@@ -1,7 +1,6 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Localization.Properties;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.ViewModels;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Regression
 {

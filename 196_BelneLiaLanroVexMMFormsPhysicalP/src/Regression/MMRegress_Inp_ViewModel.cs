@@ -2,14 +2,12 @@
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Regression
 {
-	using BelneLia.Data.ViewModel.Framework;
 	using BelneLia.LanroVex.MMControls;
 	using BelneLia.LanroVex.MMControls.ViewModelExtensions;
 	using BelneLia.CydaRa;
 	using BelneLia.CydaRa.CxsViewModel;
 	using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
 	using BelneLia.LanroVex.Localization.Properties;
-	using BelneLia.CydaRa.CxsViewModel.DataFlow;
 	
 	public class MMRegress_Inp_ViewModel : MMTabPageViewModel
 	{

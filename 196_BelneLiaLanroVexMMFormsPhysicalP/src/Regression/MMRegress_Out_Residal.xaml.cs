@@ -398,7 +398,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Regression
                 // When the engine total is zero, every row shows a plain "0%" with no decimals.
                 if (EngineSOSValue == 0)
                 {
-                    e.Data = BelneLia.Engineering.GridControls.DataRow.CreateDataCell("0%", false, horizontalAlignment: System.Windows.HorizontalAlignment.Right);
+                    e.Data = BelneLia.Engineering.GridControls.DataRow.CreateDataCell("0%", false, contentHorizontalAlignment: System.Windows.HorizontalAlignment.Right);
                 }
                 else
                 {
@@ -421,7 +421,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Regression
                     }
 
                     string percentageCellValue = sosPercentage.ToString("f2") + "%";
-                    e.Data = BelneLia.Engineering.GridControls.DataRow.CreateDataCell(percentageCellValue, false, horizontalAlignment: System.Windows.HorizontalAlignment.Right);
+                    e.Data = BelneLia.Engineering.GridControls.DataRow.CreateDataCell(percentageCellValue, false, contentHorizontalAlignment: System.Windows.HorizontalAlignment.Right);
                 }
             }
         }

@@ -3,14 +3,12 @@
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Specifications
 {
     using System;
-	using BelneLia.Data.ViewModel.Framework;
 	using BelneLia.LanroVex.MMControls;
 	using BelneLia.LanroVex.MMControls.ViewModelExtensions;
 	using BelneLia.CydaRa;
 	using BelneLia.CydaRa.CxsViewModel;
 	using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
 	using BelneLia.LanroVex.Localization.Properties;
-	using BelneLia.CydaRa.CxsViewModel.DataFlow;
 	
 	
 	[System.Runtime.InteropServices.ProgId("MMProp_Spec.MMProp_Spec_Input_Reference")]

@@ -2,14 +2,13 @@
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Specifications
 {
-	using BelneLia.Data.ViewModel.Framework;
 	using BelneLia.LanroVex.MMControls;
 	using BelneLia.LanroVex.MMControls.ViewModelExtensions;
 	using BelneLia.CydaRa;
 	using BelneLia.CydaRa.CxsViewModel;
 	using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
 	using BelneLia.LanroVex.Localization.Properties;
-	using BelneLia.CydaRa.CxsViewModel.DataFlow;
+	using Properties = BelneLia.LanroVex.Localization.Properties;
 	
 	
 	[System.Runtime.InteropServices.ProgId("MMProp_Spec.MMProp_Spec_OpsetnameDB")]

@@ -4,7 +4,6 @@ using Microsoft.Practices.Unity;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
-using BelneLia.Visualisation.Controls.Support.Wpf.DataGridSinglePattern;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Advanced.Route
 {

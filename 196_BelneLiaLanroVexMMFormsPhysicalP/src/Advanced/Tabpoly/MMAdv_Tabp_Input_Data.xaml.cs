@@ -10,7 +10,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using Infragistics.Windows;
 using Infragistics.Windows.Editors;
 using Infragistics.Windows.Ribbon;
-using Infragistics.Windows.Menus;
 using Infragistics.Windows.DockManager;
 using Infragistics.Windows.Controls;
 using System.Windows;

@@ -3,7 +3,6 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Advanced.User_Property
     using System.Windows;
     using System.Windows.Controls;
     using BelneLia.CydaRa;
-    using BelneLia.CydaRa.CxsClientServices;
     using BelneLia.LanroVex.MMControls;
 
     /// <summary>

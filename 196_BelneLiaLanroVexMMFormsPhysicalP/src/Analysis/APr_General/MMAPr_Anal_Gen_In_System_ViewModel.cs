@@ -5,7 +5,6 @@
   using BelneLia.CydaRa.CxsViewModel;
   using BelneLia.LanroVex.MMControls;
   using BelneLia.LanroVex.MMControls.ViewModelExtensions;
-  using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 
   namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.APr_General
   {

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Xml;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa;
 using BelneLia.LanroVex.Localization;

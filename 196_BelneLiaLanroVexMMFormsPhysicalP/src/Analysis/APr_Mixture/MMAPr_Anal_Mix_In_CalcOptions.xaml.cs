@@ -1,9 +1,6 @@
 using System.Windows.Controls;
-using BelneLia.LanroVex.UI;
-using BelneLia.LanroVex.Navigation;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.Common;
 using System.Windows;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.APr_Mixture

@@ -2,15 +2,10 @@ using System.Windows;
 using System.Runtime.InteropServices;
 using System.Windows.Controls;
 using System.Windows.Media;
-using BelneLia.LanroVex.MM_Tasks;
 using Infragistics.Windows;
-using Infragistics.Collections;
 using Microsoft.Win32;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.Unity;
-using C = BelneLia.LanroVex.MMCommonResource.Language;
 using System.Linq;
-using BelneLia.LanroVex.MMControls.AttachedProperties;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.APr_Mixture
 {

@@ -87,7 +87,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.APr_Mixture
 			}
 			catch(Exception ex)
 			{
-				ShowMessageBox(new AspenCxs.CxsViewModel.CompositeEvents.ShowMessageBoxEventArgs()
+				ShowMessageBox(new BelneLia.CydaRa.CxsViewModel.CompositeEvents.ShowMessageBoxEventArgs()
 				{
 					Message = ex.Message
 				});

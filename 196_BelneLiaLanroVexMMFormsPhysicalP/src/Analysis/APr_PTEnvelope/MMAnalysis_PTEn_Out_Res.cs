@@ -221,14 +221,6 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.APr_PTEnvelope
 	/// </summary>
 	public partial class MMAnalysis_PTEn_Out_Res : MMTabPage
 	{
-		public MMAnalysis_PTEn_Out_Res()
-		{
-			// The view model type must be set before InitializeComponent so the bindings created
-			// while the XAML loads can find the output paths.
-			this.ViewModelType = typeof(MMAnalysis_PTEn_Out_Res_ViewModel);
-
-			this.InitializeComponent();
-		}
-		
+		// The constructor stands in MMAnalysis_PTEn_Out_Res_code.cs.
 	}
 }

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows;
 using System.Runtime.InteropServices;
 using BelneLia.Engineering.GridControls;
-using BelneLia.LanroVex.MMControls.Grid;
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.APr_PTEnvelope
 {
 	/// <summary>

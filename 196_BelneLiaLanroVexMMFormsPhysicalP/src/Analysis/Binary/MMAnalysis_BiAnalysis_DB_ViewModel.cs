@@ -3,8 +3,6 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
 using BelneLia.LanroVex.Localization.Properties;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.Visualisation.Controls.Support.Wpf;
-using BelneLia.Visualisation.Controls.Support.Wpf.Theming;
 using System;
 using System.Windows;
 using System.Windows.Input;

@@ -7,23 +7,15 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.Binary
     using BelneLia.CydaRa;
     using BelneLia.CydaRa.CxsViewModel;
     using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
-    using BelneLia.AspenUiValidations;
     using BelneLia.WpfControls.Engineering;
 
     using BelneLia.LanroVex.MMControls;
     using BelneLia.LanroVex.MMControls.CompositeEvents;
     using BelneLia.LanroVex.MMControls.ViewModelExtensions;
 
-using BelneLia.CydaRa.PlusInvariants;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.Localization.Properties;
-using BelneLia.LanroVex.MMControls.Exceptions;
-using BelneLia.LanroVex.MMControls.Exceptions.ErrorDetail;
-using BelneLia.LanroVex.MMControls.ViewModels;
-using BelneLia.LanroVex.MMControls.ViewModels.StreamAssistant;
-using BelneLia.LanroVex.MMControls.ViewModels.UnitOperations;
 using BelneLia.Engineering.GridControls;
-using BelneLia.Visualisation.Controls.Support.Wpf;
 using Microsoft.Win32;
     /// <summary>
     /// MMAnalysis_Bi_Inp_Binary_ViewModel ViewModel Class
@@ -1656,7 +1648,7 @@ using Microsoft.Win32;
                 string pageNodepath = this.ExpandDataPath("@main");
                 // For block "B1" with TXY this gives "B1 (Binary) - T-xy - Plot", where the last
                 // word comes from the localized resource.
-                string pageNodeName = sElemTotal + " (Binary) - " + _pageDisplayName_ + " - " + Localization.TormedorResources.Plot;
+                string pageNodeName = sElemTotal + " (Binary) - " + _pageDisplayName_ + " - " + TormedorResources.Plot;
                 // The wizard key is the block ID followed by "$", so each block's plot has a key
                 // distinct from its bare ID.
                 var args = new DisplayPlotWizardEventArgs(sElemTotal + "$", _pageDisplayName_, pageNodeName, pageNodepath, "WpfPLANALYSIS.RibbonPlotWizardMgr", null, null,true);

@@ -94,7 +94,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.Binary
         {
           // A new data object is built on every get rather than registered once, so nothing is
           // cached between reads.
-          return (object) new CxvVariableData((ICxvViewDataContainer) this, (CxvPropertyBase) new CxvVariableProperty()
+          return (object) new CxvVariableData((ICxvViewDataContainer) this, new CxvVariableProperty()
           {
             // Units come from the first child of column z, so every cell in a column shows the
             // same units.
@@ -107,7 +107,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.Binary
       {
         get
         {
-          return (object) new CxvVariableData((ICxvViewDataContainer) this, (CxvPropertyBase) new CxvVariableProperty()
+          return (object) new CxvVariableData((ICxvViewDataContainer) this, new CxvVariableProperty()
           {
             // Exposed as a string so the column header shows the column id rather than its numeric
             // value.

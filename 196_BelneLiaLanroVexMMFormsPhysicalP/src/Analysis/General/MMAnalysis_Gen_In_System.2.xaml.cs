@@ -6,7 +6,6 @@ using System.Windows;
 
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.Collections;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.General

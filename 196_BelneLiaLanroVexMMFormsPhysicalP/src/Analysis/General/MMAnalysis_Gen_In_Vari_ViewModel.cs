@@ -43,7 +43,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.General
                 typeof(MMAnalysis_Gen_In_Vari_ViewModel),
                 new CxvSpecProperty()
                 {
-                    Options = new CxvSpecOptionCollection()
+                    Options =
                     {
                         new CxvSpecOption()
                         {
@@ -149,18 +149,18 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.General
                     typeof(grdVariables_GridData_ItemTemplate),
                     new CxvMultiMapProperty()
                     {
-                        Variables = new CxvMultiMapVariableCollection()
+                        Variables =
                         {
                             new CxvMultiMapVariable() {Name="MMComboBox2_var1", DataPath="@main.Input.VARNAME.@y"}
                         },
-                        Options = new CxvMultiMapOptionCollection()
+                        Options =
                         {
                             new CxvMultiMapOption()
                             {
                                 Display = "Temperature",
                                 DisplayResourceKey = "MMAnalysis_Gen_In_Vari_ViewModel__CxvMultiMapOption_Display_Temperature",
                                 Value="MMComboBox2_MultiMapOption_1",
-                                Values = new CxvMultiMapValueCollection()
+                                Values =
                                 {
                                     new CxvMultiMapValue() {Variable="MMComboBox2_var1", Value="TEMP"}
                                 }
@@ -170,7 +170,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.General
                                 Display = "Pressure",
                                 DisplayResourceKey = "MMAnalysis_Gen_In_Vari_ViewModel__CxvMultiMapOption_Display_Pressure",
                                 Value="MMComboBox2_MultiMapOption_2",
-                                Values = new CxvMultiMapValueCollection()
+                                Values =
                                 {
                                     new CxvMultiMapValue() {Variable="MMComboBox2_var1", Value="PRES"}
                                 }
@@ -180,7 +180,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.General
                                 Display = "Vapor fraction",
                                 DisplayResourceKey = "MMAnalysis_Gen_In_Vari_ViewModel__CxvMultiMapOption_Display_Vapor_fraction",
                                 Value="MMComboBox2_MultiMapOption_3",
-                                Values = new CxvMultiMapValueCollection()
+                                Values =
                                 {
                                     new CxvMultiMapValue() {Variable="MMComboBox2_var1", Value="VFRAC"}
                                 }
@@ -190,7 +190,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.General
                                 Display = "Heat duty",
                                 DisplayResourceKey = "MMAnalysis_Gen_In_Vari_ViewModel__CxvMultiMapOption_Display_Heat_duty",
                                 Value="MMComboBox2_MultiMapOption_4",
-                                Values = new CxvMultiMapValueCollection()
+                                Values =
                                 {
                                     new CxvMultiMapValue() {Variable="MMComboBox2_var1", Value="DUTY"}
                                 }
@@ -200,7 +200,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.General
                                 Display = "Mole flow",
                                 DisplayResourceKey = "MMAnalysis_Gen_In_Vari_ViewModel__CxvMultiMapOption_Display_Mole_flow",
                                 Value="MMComboBox2_MultiMapOption_5",
-                                Values = new CxvMultiMapValueCollection()
+                                Values =
                                 {
                                     new CxvMultiMapValue() {Variable="MMComboBox2_var1", Value="MOLE-FLOW"}
                                 }
@@ -210,7 +210,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.General
                                 Display = "Mass flow",
                                 DisplayResourceKey = "MMAnalysis_Gen_In_Vari_ViewModel__CxvMultiMapOption_Display_Mass_flow",
                                 Value="MMComboBox2_MultiMapOption_6",
-                                Values = new CxvMultiMapValueCollection()
+                                Values =
                                 {
                                     new CxvMultiMapValue() {Variable="MMComboBox2_var1", Value="MASS-FLOW"}
                                 }
@@ -220,7 +220,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.General
                                 Display = "StdVol flow",
                                 DisplayResourceKey = "MMAnalysis_Gen_In_Vari_ViewModel__CxvMultiMapOption_Display_StdVol_flow",
                                 Value="MMComboBox2_MultiMapOption_7",
-                                Values = new CxvMultiMapValueCollection()
+                                Values =
                                 {
                                     new CxvMultiMapValue() {Variable="MMComboBox2_var1", Value="STDVOL-FLOW"}
                                 }
@@ -230,7 +230,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.General
                                 Display = "Mole fraction",
                                 DisplayResourceKey = "MMAnalysis_Gen_In_Vari_ViewModel__CxvMultiMapOption_Display_Mole_fraction",
                                 Value="MMComboBox2_MultiMapOption_8",
-                                Values = new CxvMultiMapValueCollection()
+                                Values =
                                 {
                                     new CxvMultiMapValue() {Variable="MMComboBox2_var1", Value="MOLE-FRAC"}
                                 }
@@ -240,7 +240,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.General
                                 Display = "Mass fraction",
                                 DisplayResourceKey = "MMAnalysis_Gen_In_Vari_ViewModel__CxvMultiMapOption_Display_Mass_fraction",
                                 Value="MMComboBox2_MultiMapOption_9",
-                                Values = new CxvMultiMapValueCollection()
+                                Values =
                                 {
                                     new CxvMultiMapValue() {Variable="MMComboBox2_var1", Value="MASS-FRAC"}
                                 }
@@ -250,7 +250,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.General
                                 Display = "StdVol fraction",
                                 DisplayResourceKey = "MMAnalysis_Gen_In_Vari_ViewModel__CxvMultiMapOption_Display_StdVol_fraction",
                                 Value="MMComboBox2_MultiMapOption_10",
-                                Values = new CxvMultiMapValueCollection()
+                                Values =
                                 {
                                     new CxvMultiMapValue() {Variable="MMComboBox2_var1", Value="STDVOL-FRAC"}
                                 }

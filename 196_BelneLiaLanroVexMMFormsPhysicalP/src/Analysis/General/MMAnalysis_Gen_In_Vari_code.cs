@@ -1,10 +1,6 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.WpfControls.ConditionalPages;
-using BelneLia.CydaRa.WpfControls.GlobalGridControl;
-using BelneLia.LanroVex.Localization.DisplayUnit;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.Grids;
 using BelneLia.Engineering.GridControls;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,9 +1,7 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.WpfControls.ConditionalPages;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.Grids;
 using System;
 using System.Windows;
 using System.Windows.Controls;

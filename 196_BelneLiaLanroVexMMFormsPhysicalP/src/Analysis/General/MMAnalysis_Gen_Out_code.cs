@@ -1,7 +1,6 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.WpfControls.ConditionalPages;
 using BelneLia.LanroVex.MMControls;
 using System.Windows;
 using System.Windows.Controls;

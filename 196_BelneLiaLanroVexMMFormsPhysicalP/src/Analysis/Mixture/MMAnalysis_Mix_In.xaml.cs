@@ -3,10 +3,8 @@ using System.Windows.Controls;
 using MV = BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.ControlUtilities;
 using System.Windows.Markup;
 using BelneLia.Engineering.GridControls;
-using BelneLia.LanroVex.MMControls.Localization;
 using System.Runtime.InteropServices;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.Mixture

@@ -4,9 +4,6 @@ using MV = BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.Data;
-using BelneLia.LanroVex.MMControls.Localization;
-using BelneLia.Visualisation.CommonImages.Wpf;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.PTEnvelope
 {

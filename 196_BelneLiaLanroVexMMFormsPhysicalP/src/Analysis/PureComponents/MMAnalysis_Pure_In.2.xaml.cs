@@ -1,10 +1,7 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Localization.Properties;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMControls.CoolBaseUI.Validation;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Events;
-using BelneLia.Visualisation.CommonShell.Infrastructure.MessageControl;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Controls;
 using System.Windows.Media;
 using BelneLia.LanroVex.MMControls;
-using Infragistics.Controls.Editors;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.PureComponents
 {

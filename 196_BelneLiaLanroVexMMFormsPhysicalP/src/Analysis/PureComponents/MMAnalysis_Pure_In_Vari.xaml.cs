@@ -3,17 +3,7 @@ using System.Windows;
 using System.Windows.Automation;
 using System.Runtime.InteropServices;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.CalculationConnectivity;
-using BelneLia.CydaRa.CxsViewModel.Nodes;
-using BelneLia.CydaRa.CxsViewModel.Nodes.Models;
-using BelneLia.CydaRa.CxsViewModel.Parser;
-using BelneLia.CydaRa.CxsViewModel.UnitSystem;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.Engineering.GridControls.Core;
-using BelneLia.Engineering.GridControls.GridData;
-using BelneLia.Engineering.GridControls.Implementation;
-using BelneLia.Visualisation.CommonShell.Infrastructure;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.PureComponents

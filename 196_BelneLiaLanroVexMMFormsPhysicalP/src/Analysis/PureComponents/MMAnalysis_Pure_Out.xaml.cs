@@ -1,14 +1,7 @@
 using System.Windows;
 using System.Windows.Automation;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.CalculationConnectivity;
-using BelneLia.CydaRa.CxsViewModel.Nodes;
-using BelneLia.CydaRa.CxsViewModel.Nodes.Models;
-using BelneLia.CydaRa.CxsViewModel.Parser;
-using BelneLia.CydaRa.CxsViewModel.UnitSystem;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.Visualisation.CommonShell.Infrastructure;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.PureComponents

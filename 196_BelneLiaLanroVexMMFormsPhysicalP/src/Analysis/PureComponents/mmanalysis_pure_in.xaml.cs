@@ -5,21 +5,9 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization.Properties;
 
 using Microsoft.Win32;
-using Infragistics.Windows.Grids;
-using Infragistics.Windows.Grids.AutoCompletion;
-using BelneLia.LanroVex.MMControls.Help;
-using BelneLia.LanroVex.MMControls.Utility;
-using BelneLia.LanroVex.MMControls.ComponentGrid;
-using BelneLia.LanroVex.MMControls.FlowsheetGrid;
-using BelneLia.LanroVex.MMControls.StreamGrid;
-using BelneLia.LanroVex.MMControls.CleanUp;
 using BelneLia.CydaRa;
 using BelneLia.Engineering.GridControls;
-using BelneLia.Engineering.GridControls.GridData;
-using BelneLia.LanroVex.MMControls.TreeGroupControl;
-using EngineeringViewModel = BelneLia.Engineering.ViewModel;
 using Infragistics.Windows.Controls;
-using BelneLia.LanroVex.MMControls.UnitGroupSelector;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.PureComponents
 {

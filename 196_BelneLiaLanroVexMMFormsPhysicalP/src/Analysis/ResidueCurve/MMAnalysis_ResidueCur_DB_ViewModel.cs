@@ -6,6 +6,7 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.ViewModelExtensions;
 using System.Windows;
 using System.Windows.Input;
+using CxsViewModel = BelneLia.CydaRa.CxsViewModel;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.ResidueCurve {
     /// <summary>

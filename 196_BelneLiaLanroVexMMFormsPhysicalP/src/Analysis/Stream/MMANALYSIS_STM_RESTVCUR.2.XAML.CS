@@ -16,7 +16,6 @@ using BelneLia.LanroVex.MMControls.CompositeEvents;
 using BelneLia.LanroVex.MMControls.ViewModelExtensions;
 using BelneLia.WpfControls.Engineering;
 using Microsoft.Practices.Composite;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 #endregion
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.Stream {

@@ -15,7 +15,6 @@ using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using BelneLia.WpfControls.Engineering;
 using Microsoft.Practices.Composite;
-using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 #endregion
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.Stream {

@@ -1,7 +1,6 @@
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
-using BelneLia.CydaRa.CxsViewModel.Validations;
 using BelneLia.LanroVex.Localization.Properties;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMControls.CompositeEvents;

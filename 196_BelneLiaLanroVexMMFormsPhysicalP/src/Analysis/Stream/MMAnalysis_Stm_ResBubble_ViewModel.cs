@@ -85,7 +85,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.Stream
                 {
                     // Row header: the child of "#0" picked by this row's "y".
                     DataPath = "@BUBBLEoutp.#0.@y",
-                    ExposeAs = (CxvVariableTypeCode?) 6,
+                    ExposeAs = (CxvVariableTypeCode) 6,
                     IsReadOnly = new bool?(true)
                 });
 
@@ -112,7 +112,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.Stream
             public object MMTextBox2_var1 => new CxvVariableData((ICxvViewDataContainer) this, new CxvVariableProperty()
             {
                 DataPath = ("@BUBBLEoutp.@z"),
-                ExposeAs = (CxvVariableTypeCode?) 6
+                ExposeAs = (CxvVariableTypeCode) 6
             });
 
             /// <summary>

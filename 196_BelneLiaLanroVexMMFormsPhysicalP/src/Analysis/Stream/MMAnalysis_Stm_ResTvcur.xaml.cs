@@ -192,13 +192,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.Stream
     /// <summary>
     /// Interaction logic for MMAnalysis_Stm_ResTvcur.xaml
     /// </summary>
-    [System.Runtime.InteropServices.ProgId("MMAnalysis_Stm.MMAnalysis_Stm_ResTvcur")]
+    // (ProgId and constructor stand in MMANALYSIS_STM_RESTVCUR.2.XAML.CS.)
     public partial class MMAnalysis_Stm_ResTvcur: MMTabPage    {
-        public MMAnalysis_Stm_ResTvcur()
-        {
-            // Must be set before InitializeComponent so bindings resolve against this view model.
-            this.ViewModelType = typeof(MMAnalysis_Stm_ResTvcur_ViewModel);
-            InitializeComponent();
-        }
     }
 }

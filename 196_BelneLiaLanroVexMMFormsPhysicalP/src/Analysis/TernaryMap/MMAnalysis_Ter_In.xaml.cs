@@ -5,9 +5,6 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.TernaryMap
     using System.Windows.Media.Animation;
     using BelneLia.LanroVex.MMControls;
     using BelneLia.CydaRa.CxsViewModel;
-    using global::BelneLia.LanroVex.MMControls.Support;
-    using global::BelneLia.LanroVex.MMControls.Support.EnterpriseBridge;
-    using global::BelneLia.LanroVex.MMControls.Support.SmgeBridge.MMRules;
     using System.Windows.Threading;
     using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
     using global::BelneLia.LanroVex.MMControls.ViewModelExtensions;

@@ -4,15 +4,8 @@ using System.Windows.Controls;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.PhysicalProperties.ViewModels.ModelMethods;
-using BelneLia.LanroVex.MMForms.PhysicalProperties.ViewModels.PropertyMethods;
-using BelneLia.LanroVex.MMForms.PhysicalProperties.Views.ModelMethods;
-using BelneLia.LanroVex.MMForms.PhysicalProperties.Views.PropertyMethods;
-using BelneLia.LanroVex.MMForms.PhysicalProperties.Views.RateModels;
 using BelneLia.Engineering.GridControls;
 using Infragistics.Windows.Editors;
-using BelneLia.WpfControls.Engineering.Pathing;
-using BelneLia.WpfControls.Engineering.PopupList;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Data.Mixture
 {

@@ -11,9 +11,7 @@ using BelneLia.LanroVex.MMControls.CompositeEvents;
 using BelneLia.LanroVex.Localization;
 using System.Windows.Markup;
 using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
-using BelneLia.CydaRa.CxsViewModel.DataManagement;
 using BelneLia.LanroVex.MMControls.ViewModelExtensions;
-using BelneLia.CydaRa.CxsViewModel.CompositeExtensions;
 using System.Runtime.InteropServices;
 using System.Globalization;
 

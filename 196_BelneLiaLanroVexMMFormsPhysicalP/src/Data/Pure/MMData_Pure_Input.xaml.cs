@@ -6,10 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Markup;
 using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsSchema;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsXml;
-using BelneLia.LanroVex.MDS;
 using BelneLia.LanroVex.MMControls;
 using Microsoft.Win32;
 

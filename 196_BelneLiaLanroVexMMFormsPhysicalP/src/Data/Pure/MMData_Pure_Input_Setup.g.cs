@@ -49,7 +49,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Data.Pure
 				type: typeof(MMData_Pure_Input_Setup_ViewModel),
 				property: new CxvMultiMapProperty()
 				{
-					Variables = new Collection<CxvMultiMapVariable>()
+					Variables =
 					{
 						new CxvMultiMapVariable()
 						{
@@ -57,14 +57,14 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Data.Pure
 							DataPath = "@main.Input.DATATYPE1"
 						},
 					},
-					Options = new CxvMultiMapOptionCollection()
+					Options =
 					{
 						new CxvMultiMapOption()
 						{
 							Display = "Phase equilibrium",
 							DisplayResourceKey = "MMData_Pure_Input_Setup_ViewModel__CxvMultiMapOption_Display_Phase_equilibrium",
 							Value = "cboDatatype_MultiMapOption_1",
-							Values = new Collection<CxvMultiMapValue>()
+							Values =
 							{
 								new CxvMultiMapValue()
 								{
@@ -78,7 +78,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Data.Pure
 							Display = "Thermodynamic",
 							DisplayResourceKey = "MMData_Pure_Input_Setup_ViewModel__CxvMultiMapOption_Display_Thermodynamic",
 							Value = "cboDatatype_MultiMapOption_2",
-							Values = new Collection<CxvMultiMapValue>()
+							Values =
 							{
 								new CxvMultiMapValue()
 								{
@@ -92,7 +92,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Data.Pure
 							Display = "Transport",
 							DisplayResourceKey = "MMData_Pure_Input_Setup_ViewModel__CxvMultiMapOption_Display_Transport",
 							Value = "cboDatatype_MultiMapOption_3",
-							Values = new Collection<CxvMultiMapValue>()
+							Values =
 							{
 								new CxvMultiMapValue()
 								{
@@ -106,7 +106,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Data.Pure
 							Display = "User",
 							DisplayResourceKey = "MMData_Pure_Input_Setup_ViewModel__CxvMultiMapOption_Display_User",
 							Value = "cboDatatype_MultiMapOption_4",
-							Values = new Collection<CxvMultiMapValue>()
+							Values =
 							{
 								new CxvMultiMapValue()
 								{
@@ -120,7 +120,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Data.Pure
 							Display = "Generic",
 							DisplayResourceKey = "MMData_Pure_Input_Setup_ViewModel__CxvMultiMapOption_Display_Generic",
 							Value = "cboDatatype_MultiMapOption_5",
-							Values = new Collection<CxvMultiMapValue>()
+							Values =
 							{
 								new CxvMultiMapValue()
 								{
@@ -134,7 +134,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Data.Pure
 							Display = "For estimation",
 							DisplayResourceKey = "MMData_Pure_Input_Setup_ViewModel__CxvMultiMapOption_Display_For_estimation",
 							Value = "cboDatatype_MultiMapOption_6",
-							Values = new Collection<CxvMultiMapValue>()
+							Values =
 							{
 								new CxvMultiMapValue()
 								{
@@ -148,7 +148,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Data.Pure
 							Display = "All",
 							DisplayResourceKey = "MMData_Pure_Input_Setup_ViewModel__CxvMultiMapOption_Display_All",
 							Value = "cboDatatype_MultiMapOption_7",
-							Values = new Collection<CxvMultiMapValue>()
+							Values =
 							{
 								new CxvMultiMapValue()
 								{

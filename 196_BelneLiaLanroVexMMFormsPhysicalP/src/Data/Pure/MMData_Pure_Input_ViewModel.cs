@@ -2,11 +2,8 @@ using System.CodeDom.Compiler;
 using System.Windows;
 using System.Windows.Markup;
 using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsSchema;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsXml;
-using BelneLia.LanroVex.MDS;
 using BelneLia.LanroVex.MMControls;
 using Microsoft.Win32;
 

@@ -13,12 +13,6 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Binary_Interac
     /// </summary>
     public partial class MMParam_Bi_Reg_NIST : MMTabPage
     {
-        public MMParam_Bi_Reg_NIST()
-        {
-            ViewModelType = typeof(MMParam_Bi_Reg_NIST_ViewModel);
-            
-            InitializeComponent();
-        }
     }
 
     /// <summary>

@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Input;
+using BelneLia.CydaRa;
+using CompositeEvents = BelneLia.CydaRa.CxsViewModel.CompositeEvents;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;

@@ -1,6 +1,5 @@
 using System;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.Utilities;
 using BelneLia.LanroVex.MMControls;
 using System.Windows.Input;
 using System.Windows.Controls;

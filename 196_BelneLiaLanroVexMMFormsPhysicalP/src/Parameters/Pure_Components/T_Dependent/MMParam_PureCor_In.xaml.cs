@@ -1,11 +1,5 @@
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.LanroVex.MMForms.PhysicalProperties.Common;
-using BelneLia.LanroVex.MMForms.PhysicalProperties.RTSupport;
-using BelneLia.LanroVex.MMForms.PhysicalProperties.SpecialForms;
-using BelneLia.LanroVex.MMForms.PhysicalProperties.StreamResults.ApparentComponentsSelection;
-using BelneLia.LanroVex.MMForms.PhysicalProperties.TransferParameters;
-using BelneLia.LanroVex.MMForms.PhysicalProperties.Utilities;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;

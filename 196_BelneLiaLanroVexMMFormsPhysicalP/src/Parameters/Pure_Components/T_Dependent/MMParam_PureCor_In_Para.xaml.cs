@@ -12,7 +12,6 @@ using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.Localization;
 using BelneLia.CydaRa;
 using BelneLia.Engineering.GridControls;
-using Infragistics.Windows.Grids;
 
 namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Pure_Components.T_Dependent
 {

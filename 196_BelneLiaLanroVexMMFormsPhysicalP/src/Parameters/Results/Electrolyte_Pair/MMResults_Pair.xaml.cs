@@ -1,7 +1,5 @@
 using BelneLia.LanroVex.MMControls;
 using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMControls.ComponentModel;
-using BelneLia.LanroVex.MMControls.GridControl;
 using BelneLia.LanroVex.Localization;
 using System.Windows;
 using System.Runtime.InteropServices;
