@@ -634,7 +634,9 @@ namespace BelneLia.CydaRa.ExportToExcel
 
         public enum Orientation
         {
-            Horizontal, Vertical
+            Horizontal, Vertical,
+            // 195: a landscape table is laid out horizontally.
+            Landscape = Horizontal
         }
 
         public class Record

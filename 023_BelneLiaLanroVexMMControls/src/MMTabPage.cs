@@ -38,7 +38,7 @@ using System.Globalization;
 
 namespace BelneLia.LanroVex.MMControls
 {
-    public class MMTabPage : MMViewModelContainer, IShellZoomable, IShellPrintSupport, IShellAdhocPlotSupport, IFormSettings, IShellActivable, IShellContextualRibbonEnabled
+    public partial class MMTabPage : MMViewModelContainer, IShellZoomable, IShellPrintSupport, IShellAdhocPlotSupport, IFormSettings, IShellActivable, IShellContextualRibbonEnabled
     {
         #region ContentProgIdProperty
 

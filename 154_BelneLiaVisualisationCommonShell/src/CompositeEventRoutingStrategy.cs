@@ -53,6 +53,8 @@ namespace BelneLia.Visualisation.CommonShell
         Ancestors = Parents,
         OriginatorAndAncestors = ChildrenThenParents,
         Descendants = AllTopDown,
-        Siblings = AllTopDown, BroadcastToHierarchy = AllTopDown
+        Siblings = AllTopDown, BroadcastToHierarchy = AllTopDown,
+        // 195: raised on the parents, up to the last level.
+        LevelLast = Parents
     }
 }

@@ -10,9 +10,10 @@ namespace BelneLia.LanroVex.Infrastructure
         UnitOperationSelected,
         HierarchyBlockSelected,
         FlowsheetActivatedWithNoSelection,
+        // A block with a subflowsheet hierarchy of its own.
+        BlockWithSubflowsheetHierarchy,
         Stream = StreamSelected,
         Block = UnitOperationSelected,
-        Hierarchy = HierarchyBlockSelected,
-        BlockWithSubflowsheetHierarchy = HierarchyBlockSelected
+        Hierarchy = HierarchyBlockSelected
     }
 }

@@ -57,7 +57,8 @@ namespace BelneLia.LanroVex.Infrastructure
                 .AddModule("BelneLia.LanroVex.MMForms.Reactions", "BelneLia.LanroVex.MMForms.Reactions.ReactionsModule, BelneLia.LanroVex.MMForms.Reactions", "BelneLia.LanroVex.MMControls")
                 .AddModule("BelneLia.LanroVex.MMForms.Blocks.Reactor", "BelneLia.LanroVex.MMForms.Blocks.Reactor.ReactorModule, BelneLia.LanroVex.MMForms.Blocks.Reactor", "BelneLia.LanroVex.MMControls")
                 .AddModule("BelneLia.LanroVex.MMForms.Blocks.Solids", "BelneLia.LanroVex.MMForms.Blocks.Solids.SolidsModule, BelneLia.LanroVex.MMForms.Blocks.Solids", "BelneLia.LanroVex.MMControls")
-                .AddModule("BelneLia.LanroVex.MMForms.PhysicalProperties", "BelneLia.LanroVex.MMForms.PhysicalProperties.PhysicalPropertiesModule, BelneLia.LanroVex.MMForms.PhysicalProperties", "BelneLia.LanroVex.MMControls");
+                .AddModule("BelneLia.LanroVex.MMForms.PhysicalProperties", "BelneLia.LanroVex.MMForms.PhysicalProperties.PhysicalPropertiesModule, BelneLia.LanroVex.MMForms.PhysicalProperties", "BelneLia.LanroVex.MMControls")
+                .AddModule("BelneLia.LanroVex.MMForms.GridForms", "BelneLia.LanroVex.MMForms.GridForms.MMGridFormsModule, BelneLia.LanroVex.MMForms.GridForms", "BelneLia.LanroVex.MMControls");
         }
     }
 

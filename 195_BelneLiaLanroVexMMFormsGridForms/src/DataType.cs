@@ -1,4 +1,3 @@
-using BelneLia.LanroVex.MMForms.GridForms.Controls.Commands;
 
 namespace BelneLia.LanroVex.MMForms.GridForms
 {

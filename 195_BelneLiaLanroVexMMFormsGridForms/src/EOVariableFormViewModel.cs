@@ -14,7 +14,6 @@ namespace BelneLia.LanroVex.MMForms.GridForms
     using BelneLia.LanroVex.MMForms.GridForms.Dialogs;
     using BelneLia.LanroVex.UnmanagedWrapper;
     using Engineering.GridControls;
-    using Engineering.GridControls.Data;
     using Engineering.GridControls.EventArgs;
     using Engineering.GridControls.Internal;
     using Microsoft.Practices.Composite.Events;
@@ -679,10 +678,10 @@ namespace BelneLia.LanroVex.MMForms.GridForms
                 return this.ActiveDataTable != null
                     && !this.ActiveDataTable.IsDefault
                     && this.DataType.HasValue
-                    && this.DataType.Value != DataType.Variable
-                    && this.DataType.Value != DataType.Parameter
-                    && this.DataType.Value != DataType.Eqn
-                    && this.DataType.Value != DataType.Port;
+                    && this.DataType.Value != GridForms.DataType.Variable
+                    && this.DataType.Value != GridForms.DataType.Parameter
+                    && this.DataType.Value != GridForms.DataType.Eqn
+                    && this.DataType.Value != GridForms.DataType.Port;
             }
         }
 
@@ -708,8 +707,8 @@ namespace BelneLia.LanroVex.MMForms.GridForms
             // example "Top.appModelV8.Blocks.B1" becomes "cxs:Top.appModel.Blocks.B1".
             if (longPath.StartsWith(CxsPathBlocksPrefix)) // block
             {
-                if (this.DataType.HasValue && (this.DataType.Value == DataType.AcmVariable || this.DataType.Value == DataType.AcmParameter
-                        || this.DataType.Value == DataType.AcmEqn || this.DataType.Value == DataType.AcmPort))
+                if (this.DataType.HasValue && (this.DataType.Value == GridForms.DataType.AcmVariable || this.DataType.Value == GridForms.DataType.AcmParameter
+                        || this.DataType.Value == GridForms.DataType.AcmEqn || this.DataType.Value == GridForms.DataType.AcmPort))
                 {
                     return longPath.Replace("Top.appModelV8.", "cxs:Top.appModel.");
                 }

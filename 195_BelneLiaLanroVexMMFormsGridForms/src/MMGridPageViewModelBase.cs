@@ -9,6 +9,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms
     public abstract partial class MMGridPageViewModelBase : SimulationAwaredPageModel
     {
         private string _hierarchyScope;
+        private BasePageWrapperManager _baseWrapperManager;
 
         /// <summary>
         /// Cached on first non-null read; it stays null while MainNode is unavailable.

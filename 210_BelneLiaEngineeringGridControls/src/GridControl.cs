@@ -575,7 +575,7 @@ namespace BelneLia.Engineering.GridControls
         public void LoadLayoutSettings(string settings, Layouts.LayoutOption option) => _layoutPersistenceHelper.LoadLayoutSettings(settings, option);
 
         public IEnumerable<FrameworkElement> GenerateGenericPrintPages(Size availablePrintSize, int frozenRows, int frozenColumns, string title,
-            string additionalFooter, bool ignoreLastColumn, bool ignoreLastRow, Func<DataColumn, string> columnHeaderTextFunc)
+            string additionalFooter, bool ignoreLastColumn = false, bool ignoreLastRow = false, Func<DataColumn, string> columnHeaderTextFunc = null)
         {
             return PrintingHelper.GenerateGenericPrintPages(this, availablePrintSize, frozenRows, frozenColumns, title, additionalFooter, ignoreLastColumn, ignoreLastRow, columnHeaderTextFunc);
         }

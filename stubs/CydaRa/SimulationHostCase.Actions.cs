@@ -1,5 +1,5 @@
 // Stand-in for the simulation application behind a CydaRa case adapter: the node actions the forms
-// invoke (inserting and deleting the children of a list node, by position or id), renaming a child by setting its id,
+// invoke (the engine node at a path, inserting and deleting the children of a list node, by position or id), renaming a child by setting its id,
 // and "#n" path pieces, which name a node's n-th child (counting from 0).
 using System;
 using System.Globalization;
@@ -18,6 +18,8 @@ namespace CxsSimulationHost
             object arg = args != null && args.Length > 0 ? args[0] : null;
             switch (action)
             {
+                case "HappNode":
+                    return HappNode(Convert.ToString(arg, CultureInfo.InvariantCulture));
                 case "InsertChild":
                     return InsertChild(path, arg);
                 case "DeleteChild":

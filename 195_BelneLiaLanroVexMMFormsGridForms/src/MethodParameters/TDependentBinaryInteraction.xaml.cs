@@ -7,14 +7,9 @@ using BelneLia.CydaRa.CxsViewModel;
 using System.Runtime.InteropServices;
 using BelneLia.LanroVex.MMForms.GridForms;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.LanroVex.MMForms.GridForms.Support;
 using System.Windows.Data;
 using System.Globalization;
 using BelneLia.LanroVex.MMForms.GridForms.Controls;
-using BelneLia.LanroVex.MMForms.GridForms.Controls.Commands;
-using BelneLia.CydaRa.DataAccess;
-using BelneLia.LanroVex.MMForms.GridForms.Controls.ViewModels;
-using BelneLia.LanroVex.MMForms.GridForms.Controls.Dialogs;
 
 namespace BelneLia.LanroVex.MMForms.GridForms.MethodParameters
 {

@@ -100,7 +100,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.MethodParameters
         {
         	DataPath = "@main.Input.VAL1",
         	SelectedItemBinding = "mnuParamBiCorParam_var2.Value",
-        	CreateNewInputMask = BelneLia.CydaRa.CxsInputMask.Off
+        	CreateNewInputMask = BelneLia.CydaRa.CxsViewModel.CxsInputMask.Off
         });
 
         public object cmdDechema_var1 { get { return GetValue(cmdDechema_var1_Property); } }
@@ -626,7 +626,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.MethodParameters
             // Only rows that are visible after filtering are plotted.
             foreach (BelneLia.Engineering.GridControls.DataRow row in dt.Rows)
             {
-                if (row.ResolvedVisibility == BelneLia.Engineering.GridControls.GridRows.RowVisibility.Visible)
+                if (row.ResolvedVisibility == System.Windows.Visibility.Visible)
                     listRows.Add(row);
             }
 

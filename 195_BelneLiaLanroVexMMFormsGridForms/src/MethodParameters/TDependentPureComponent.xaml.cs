@@ -7,12 +7,7 @@ using BelneLia.CydaRa.CxsViewModel;
 using System.Runtime.InteropServices;
 using BelneLia.LanroVex.MMForms.GridForms;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.LanroVex.MMForms.GridForms.Support;
 using BelneLia.LanroVex.MMForms.GridForms.Controls;
-using BelneLia.LanroVex.MMForms.GridForms.Controls.ViewModels;
-using BelneLia.LanroVex.MMForms.GridForms.Controls.Commands;
-using BelneLia.LanroVex.MMForms.GridForms.Controls.Dialogs;
-using BelneLia.CydaRa.DataAccess;
 
 namespace BelneLia.LanroVex.MMForms.GridForms.MethodParameters
 {

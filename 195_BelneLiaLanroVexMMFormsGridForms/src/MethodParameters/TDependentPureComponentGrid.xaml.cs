@@ -20,7 +20,6 @@ using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.Engineering.GridControls;
 using BelneLia.Engineering.GridControls.Converters;
-using BelneLia.Engineering.GridControls.ViewData;
 using BelneLia.Visualisation.Controls.Support.Commands;
 using BelneLia.WpfControls.Engineering;
 using C = BelneLia.Engineering.GridControls.Internal;
@@ -41,6 +40,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.MethodParameters
         private DispatcherOperation _refreshDataOperation;
         private string _mainNodePath;
         private IHNode _ihNode;
+        private TDependentPureComponentWrapper _wrapper;
 
         private bool _isPastingData;
         private static List<string> _userDefineHeaderList = new System.Collections.Generic.List<string>();

@@ -13,7 +13,6 @@ using BelneLia.LanroVex.UnmanagedWrapper;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.Engineering.GridControls;
 using BelneLia.WpfControls.Engineering;
-using BelneLia.LanroVex.MMControls.EventArgs;
 using BelneLia.LanroVex.Localization;
 using System.Linq;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
@@ -175,6 +174,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.MethodParameters
 		private DispatcherOperation _refreshDataOperation;
 		private string _mainNodePath;
 		private IHNode _ihNode;
+		private TDependentBinaryInteractionWrapper _wrapper;
 		private string _parameterMethod;
 
 		/// <summary>
@@ -700,7 +700,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.MethodParameters
 				return;
 			}
 
-			var iEventAggregator = container.TryResolve<IEventAggregator>();
+			var iEventAggregator = UnityContainerHelper.TryResolve<IEventAggregator>(container);
 			if (iEventAggregator != null)
 			{
 				iEventAggregator.GetEvent<UpdateDisplayEvent>().Publish(new UpdateDisplayEventArgs());

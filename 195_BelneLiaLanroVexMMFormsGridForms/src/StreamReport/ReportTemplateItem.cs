@@ -215,7 +215,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 					{
 						try
 						{
-							string content = BelneLia.LanroVex.UnmanagedWrapper.WrapperProxy.GetCssTemplateContent(CssHeaderInfo);
+							string content = WrapperProxy.GetCssTemplateContent(CssHeaderInfo);
 							ReportTemplateReader.PopulateCssTemplateSettings(this, content);
 						}
 						catch (Exception)

@@ -114,7 +114,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
                 // When the XML parses, every option starts off and only what the APCSV names is
                 // turned on; apart from the scopes set below, a template that enables nothing
                 // shows nothing.
-                rti.Settings.InitializeAllOptions(isChecked: false);
+                rti.Settings.InitializeAllOptions(false);
                 // LikeExcel has Total, Substreams, PhaseForMixedSubstrem, Washed
                 // If the template doesn't include information about scopes, set them by default
                 rti.Settings.ScopeOptions.TotalStream = true;
@@ -126,7 +126,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
             else
             {
                 // Empty or unparsable content falls back to every option on.
-                rti.Settings.InitializeAllOptions(isChecked: true);
+                rti.Settings.InitializeAllOptions(true);
             }
         }
 

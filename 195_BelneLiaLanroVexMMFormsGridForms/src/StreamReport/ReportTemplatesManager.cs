@@ -9,7 +9,6 @@ using Microsoft.Practices.Unity;
 using BelneLia.LanroVex.UnmanagedWrapper;
 using BelneLia.LanroVex.MMControls;
 using Microsoft.Practices.Composite.Events;
-using BelneLia.LanroVex.MMForms.Common.Events;
 using BelneLia.Visualisation.CommonShell;
 using BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template;
 using System.Windows;
@@ -711,14 +710,16 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
                 Action<TemplateEditor> actionAfterLoaded = null,
                 bool includeCssTemplates = false,
                 IHNode contextNode = null,
-                bool isReadOnly = false)
+                bool isReadOnly = false,
+                bool generateTempTemplateList = false,
+                IHNode debugMainNode = null)
         {
             if (template == null)
             {
                 throw new ArgumentNullException("template");
             }
 
-            var templateEditor = new TemplateEditor(_unityContainer, template, includeCssTemplates, contextNode)
+            var templateEditor = new TemplateEditor(_unityContainer, template, includeCssTemplates || generateTempTemplateList, contextNode ?? debugMainNode)
                 {
                     SelectedMode = selectedTab,
                     SaveChanges = saveChanges,

@@ -9,10 +9,8 @@ using BelneLia.Engineering.GridControls.EventArgs;
 using BelneLia.CydaRa;
 using Microsoft.Practices.Unity;
 using BelneLia.Engineering.GridControls.Internal;
-using BelneLia.LanroVex.PropertySummaryViewer;
 using System.Windows.Documents;
 using System.Xml.Serialization;
-using BelneLia.LanroVex.MMControls.Data;
 using System.Xml.Linq;
 
 namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
@@ -185,7 +183,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
             {
                 foreach (BelneLia.Engineering.GridControls.DataColumn dc in src.ReportGrid.DataSource.Columns)
                 {
-                    if (dc.Visibility != BelneLia.Engineering.GridControls.DataColumnVisibility.Visible)
+                    if (dc.Visibility != System.Windows.Visibility.Visible)
                     {
                         hiddenColumns.Add(dc.DisplayIndex); 
                     }

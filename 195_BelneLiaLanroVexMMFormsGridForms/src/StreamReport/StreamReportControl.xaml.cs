@@ -959,7 +959,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
                 }
 
                 //Check template is default for global.
-                var streamReportProxy = this.UnityContainer.TryResolve<IStreamReportPresenter>();
+                var streamReportProxy = UnityContainerHelper.TryResolve<IStreamReportPresenter>(this.UnityContainer);
                 if (streamReportProxy != null && string.Equals(streamReportProxy.GetDefaultTemplate(), templateName, StringComparison.CurrentCultureIgnoreCase))
                 {
                     globalDefaulted = true;
@@ -2078,7 +2078,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
                         return defaultTemplate;
                 }
 
-                var streamReportProxy = this.UnityContainer.TryResolve<IStreamReportPresenter>();
+                var streamReportProxy = UnityContainerHelper.TryResolve<IStreamReportPresenter>(this.UnityContainer);
                 if (streamReportProxy != null)
                 {
                     return streamReportProxy.GetDefaultTemplate();
@@ -2136,7 +2136,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 
         private string GetGlobalConfiguredDefaultTemplate()
         {
-            var streamReportProxy = this.UnityContainer.TryResolve<IStreamReportPresenter>();
+            var streamReportProxy = UnityContainerHelper.TryResolve<IStreamReportPresenter>(this.UnityContainer);
             if (streamReportProxy != null)
             {
                 return streamReportProxy.GetDefaultTemplate();
@@ -3010,7 +3010,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
             if (container == null)
                 return;
 
-            var eventAggregator = container.TryResolve<IEventAggregator>();
+            var eventAggregator = UnityContainerHelper.TryResolve<IEventAggregator>(container);
             if(eventAggregator != null)
                 eventAggregator.GetEvent<MaterialFormSharedBatchSettingChangedEvent>().Publish(new MaterialFormSharedBatchSettingsChangedEventArgs());
         }

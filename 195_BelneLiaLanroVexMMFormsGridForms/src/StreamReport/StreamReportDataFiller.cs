@@ -18,7 +18,6 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
     using BelneLia.LanroVex.UnmanagedWrapper;
     using BelneLia.Engineering.GridControls;
     using BelneLia.Visualisation.Controls.Support.Commands;
-    using BelneLia.Visualisation.Controls.Support.Wpf;
 
     internal class StreamReportDataFiller
     {
@@ -1399,7 +1398,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
             {
                 get
                 {
-                    return this.TemplatePropertyItem.StreamProperty.PropertyType == PropertyType.Quick
+                    return this.TemplatePropertyItem.StreamProperty.PropertyType == StreamPropertyType.PhysicalProperty
                     && StreamReportDataFiller.HasSpecificPhaseOnTotalStream(this.TemplatePropertyItem);
                 }
             }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BelneLia.LanroVex.Happ;
 using BelneLia.LanroVex.UnmanagedWrapper;
-using BelneLia.LanroVex.MMControls.Data;
-using BelneLia.LanroVex.Controls.Data.StreamReport;
 
 namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 {

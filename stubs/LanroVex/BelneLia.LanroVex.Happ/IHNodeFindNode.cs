@@ -10,8 +10,8 @@ namespace BelneLia.LanroVex.Happ
         // The node's attributes, indexed by their id.
         dynamic AttributeValue { get; }
 
-        // The node's value.
-        object Value { get; }
+        // The node's value (set by the forms that edit it).
+        object Value { get; set; }
     }
 
     public partial interface IHNodeCol

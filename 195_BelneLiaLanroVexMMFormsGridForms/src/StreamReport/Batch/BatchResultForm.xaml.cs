@@ -22,7 +22,6 @@ using BelneLia.LanroVex.MMForms.GridForms.Controls.Internal;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMForms.GridForms.Controls;
 using BelneLia.Visualisation.Controls.Support.Commands;
-using BelneLia.LanroVex.Adb;
 using BelneLia.WpfControls.Engineering;
 using System.Xml.Linq;
 using BelneLia.Adb.AdsAccessor;

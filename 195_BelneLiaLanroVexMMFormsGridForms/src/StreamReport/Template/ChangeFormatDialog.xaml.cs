@@ -97,7 +97,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
 		{
 			int result = default(int);
 			// OK is enabled only while the editor text parses as an integer.
-			buttonOK.IsEnabled = int.TryParse(((ValueEditor)textBoxPrecision).Text, out result);
+			buttonOK.IsEnabled = int.TryParse(textBoxPrecision.Text, out result);
 		}
 	}
 }

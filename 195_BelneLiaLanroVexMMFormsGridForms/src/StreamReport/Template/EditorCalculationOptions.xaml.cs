@@ -4,11 +4,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using BelneLia.Engineering.GridControls.ValueEditors;
 using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms.GridForms.Controls;
-using BelneLia.LanroVex.MMForms.GridForms.StreamSummaryData;
 using BelneLia.Visualisation.Controls.Support.Commands;
 
 

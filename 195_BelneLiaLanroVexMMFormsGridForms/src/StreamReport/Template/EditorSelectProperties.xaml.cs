@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using BelneLia.LanroVex.UnmanagedWrapper;
-using BelneLia.LanroVex.Localization.File;
 using BelneLia.LanroVex.Localization;
 using BelneLia.Engineering.GridControls.Internal;
 using BelneLia.Visualisation.Controls.Support.Commands;
@@ -212,7 +211,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
             {
                 // While state conditions are hidden, one non-standard property anywhere in the
                 // list disables reordering for the whole list.
-                if (Properties.Any(x => x.StreamProperty.PropertyType != AdbPropertyType.Standard))
+                if (Properties.Any(x => x.StreamProperty.PropertyType != StreamPropertyType.PhysicalProperty))
                     return false;
             }
 
@@ -246,7 +245,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
 
             if (HideStateConditions)
             {
-                if (Properties.Any(x => x.StreamProperty.PropertyType != AdbPropertyType.Standard))
+                if (Properties.Any(x => x.StreamProperty.PropertyType != StreamPropertyType.PhysicalProperty))
                     return false;
             }
 
@@ -296,7 +295,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
 
         private void InitializePropertySetProperty(TemplatePropertyItem tpi, string engineName, string userPropertySetName)
         {            
-            var defaults = BelneLia.LanroVex.UnmanagedWrapper.WrapperProxy.GetDefaultQualifiers(engineName, userPropertySetName);
+            var defaults = WrapperProxy.GetDefaultQualifiers(engineName, userPropertySetName);
             if (defaults != null)
             {                
                 // Needs Initialize to have run first, because the unit provider is resolved from
@@ -426,7 +425,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
 
             // Only standard properties can be removed. A selection that holds any other type
             // disables Remove.
-            if (listBoxProperties.SelectedItems.OfType<TemplatePropertyItem>().Any(x => x.StreamProperty.PropertyType != AdbPropertyType.Standard))
+            if (listBoxProperties.SelectedItems.OfType<TemplatePropertyItem>().Any(x => x.StreamProperty.PropertyType != StreamPropertyType.PhysicalProperty))
                 return false;
 
             return true;

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Input;
-using BelneLia.LanroVex.MMForms.GridForms.Controls.Dialogs;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template

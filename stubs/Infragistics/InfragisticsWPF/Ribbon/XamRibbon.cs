@@ -43,7 +43,7 @@ namespace Infragistics.Windows.Ribbon
 
     /// <summary>Tabs shown only while their context applies.</summary>
     [System.Windows.Markup.ContentProperty("Tabs")]
-    public class ContextualTabGroup : FrameworkContentElement
+    public partial class ContextualTabGroup : FrameworkContentElement
     {
         public static readonly DependencyProperty IsVisibleProperty = DependencyProperty.Register("IsVisible", typeof(bool), typeof(ContextualTabGroup), new FrameworkPropertyMetadata(true));
         public static readonly DependencyProperty CaptionProperty = RibbonToolHelper.CaptionProperty.AddOwner(typeof(ContextualTabGroup));

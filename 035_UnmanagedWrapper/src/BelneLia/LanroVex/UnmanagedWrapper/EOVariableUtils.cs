@@ -3,7 +3,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
     /// <summary>
     /// Declares no members.
     /// </summary>
-    public class EOVariableUtils
+    public partial class EOVariableUtils
     {
     }
 }

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
-using BelneLia.LanroVex.Happ.UnmanagedWrapper;
 using BelneLia.LanroVex.Happ;
-using BelneLia.LanroVex.Happ.MmCoClient;
-using BelneLia.LanroVex.Happ.MmCoClient.MmConfigNode;
-using BelneLia.LanroVex.Happ.UnmanagedWrapper.HappMng;
 using BelneLia.LanroVex.Localization;
 
 namespace BelneLia.LanroVex.UnmanagedWrapper
