@@ -17,7 +17,7 @@ namespace BelneLia.LanroVex.MMControls
     /// <summary>
     /// A view model used as a foundation for the main view models of the simulation and property environments.
     /// </summary>
-    public class MMViewModel : CxvViewModel
+    public partial class MMViewModel : CxvViewModel
     {
         #region Fields
 

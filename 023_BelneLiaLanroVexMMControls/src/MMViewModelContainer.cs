@@ -61,7 +61,9 @@ namespace BelneLia.LanroVex.MMControls
         /// <summary>Called before the form closes; false keeps it open.</summary>
         public virtual bool OnClosing()
         {
-            return true;
+            var args = new System.ComponentModel.CancelEventArgs();
+            OnClosing(this, args);
+            return !args.Cancel;
         }
 
         public virtual void OnClosed()

@@ -1,6 +1,5 @@
 using Belnelia.EnergyAnalysis.ClassLibrary;
 using Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
-using Belnelia.EnergyAnalysis.ClassLibrary.Design;
 using Belnelia.EnergyAnalysis.ClassLibrary.Converts;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
@@ -14,10 +13,9 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using UIResources = Belnelia.EnergyAnalysis.UserInterface.UIResources;
-using MMControls = PrismPractiseMMControls;
+using MMControls = BelneLia.LanroVex.MMControls;
 using System.Text.RegularExpressions;
 using Belnelia.EnergyAnalysis.UserInterface;
-using Belnelia.EnergyAnalysis.Common;
 
 namespace Belnelia.EnergyAnalysis.Integration
 {

@@ -169,7 +169,7 @@ namespace Belnelia.EnergyAnalysis.Integration
 			private set;
 		}
 
-		protected object RetrofitStatus
+		protected dynamic RetrofitStatus
 		{
 			get
 			{

@@ -153,7 +153,7 @@ namespace Belnelia.EnergyAnalysis.Integration
                 var hysysParameter = Container.Resolve<HYSYSParameters>();
                 var project = string.IsNullOrEmpty(_uiTreeNodekey) ? "Project 1" : _uiTreeNodekey.Split('.')[0];
                 var utilityProcessNames = hysysParameter.UtilityNames as IList<string>;
-                service.extractSavingInformation(hysysParameter.UtilityFactors, hysysParameter.UtilityDeltaMinTemprature, utilityProcessNames, isLoadEconomicConfigs: true, project: project);
+                service.extractSavingInformation(hysysParameter.UtilityFactors, hysysParameter.UtilityDeltaMinTemprature, utilityProcessNames, true, project);
             }
             catch { }
         }

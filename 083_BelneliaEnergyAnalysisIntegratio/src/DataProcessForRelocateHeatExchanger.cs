@@ -9,7 +9,8 @@ using System.Threading.Tasks;
 
 using Belnelia.EnergyAnalysis.ClassLibrary;
 using Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
-using Belnelia.EnergyAnalysis.PrismPractiseMMControls;
+using BelneLia.LanroVex.MMControls;
+using Converts = Belnelia.EnergyAnalysis.ClassLibrary.Converts;
 using Belnelia.EnergyAnalysis.UserInterface;
 
 using Microsoft.Practices.Composite.Events;

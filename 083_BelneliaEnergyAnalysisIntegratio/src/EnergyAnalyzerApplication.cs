@@ -44,7 +44,7 @@ namespace Belnelia.EnergyAnalysis.Integration
             {
                 // Creates the instance only when installed. Any failure during creation leaves
                 // _baseApp null, which IsInitialized reports as false.
-                _baseApp = IsInstalled ? new CONCEPTS.HXNetSingleUse() : null;
+                _baseApp = IsInstalled ? (CONCEPTS._Application)(object)new CONCEPTS.HXNetSingleUse() : null;
             }
             catch (Exception ex)
             {

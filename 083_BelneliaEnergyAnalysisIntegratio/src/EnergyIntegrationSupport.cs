@@ -747,7 +747,7 @@ namespace Belnelia.EnergyAnalysis.Integration
                 InternalTextVariable intTextVar = intVarWrapper.Variable as InternalTextVariable;
                 if (intTextVar == null)
                 {
-                    intVarWrapper = _backDoor.BackDoorTextVariable[message];
+                    intVarWrapper = _backDoor.get_BackDoorTextVariable(message);
                     if (intVarWrapper == null)
                         return;
                     intTextVar = intVarWrapper.Variable as InternalTextVariable;
@@ -783,7 +783,7 @@ namespace Belnelia.EnergyAnalysis.Integration
                 InternalTextVariable intTextVar = intVarWrapper.Variable as InternalTextVariable;
                 if (intTextVar == null)
                 {
-                    intVarWrapper = _backDoor.BackDoorTextVariable[message];
+                    intVarWrapper = _backDoor.get_BackDoorTextVariable(message);
                     if (intVarWrapper == null)
                     {
                         return string.Empty;

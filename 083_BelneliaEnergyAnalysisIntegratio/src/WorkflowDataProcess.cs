@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
+using Belnelia.EnergyAnalysis.ClassLibrary;
 using Belnelia.EnergyAnalysis.ClassLibrary.Converts;
 using Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
 using Belnelia.EnergyAnalysis.UserInterface;

@@ -14,6 +14,6 @@ namespace BelneLia.ActivationDashboard.Infrastructure.Contracts
         /// Values are explicit and match the Simulator enum numerically, 0 for LanroVex and 1 for
         /// HYSYS.
         /// </summary>
-        LanroVex = 0, RensaVex = 1, Desktop, Spreadsheet, Analytics
+        LanroVex = 0, RensaVex = 1, Desktop, Spreadsheet, Analytics, Hysys = RensaVex, Visio = 5
     }
 }

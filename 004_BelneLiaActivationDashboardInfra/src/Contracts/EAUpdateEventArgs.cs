@@ -19,7 +19,18 @@ namespace BelneLia.ActivationDashboard.Infrastructure.Contracts
         EAOff,
         RefreshConfigOnly,
 		RunCompleted,
-        UpdateView
+        UpdateView,
+        // Operations the energy analysis UI (084) raises.
+        BalanceMEdA,
+        BalancePEdA,
+        CompletedGCC,
+        EnableResultsViewClicked,
+        EnableResultsWithErrorsView,
+        EndApplicationMode,
+        HideResultsView,
+        HideResultsViewWithoutErrors,
+        ReportUnitCost,
+        ShowResult
 	}
     /// <summary>
     /// Carries the operation a device view should perform after an energy analysis update.

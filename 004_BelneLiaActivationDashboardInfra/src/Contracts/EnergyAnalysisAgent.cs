@@ -78,12 +78,12 @@ namespace BelneLia.ActivationDashboard.Infrastructure.Contracts
     /// <summary>
     /// Kind of design change found by the generation
     /// </summary>
-    public enum EAGenerateOperation { Modify = 0, Add, Relocate }
+    public enum EAGenerateOperation { Modify = 0, Add, Relocate, Create, AddArea = Modify, AddHX = Add, RelocateHX = Relocate }
 
     /// <summary>
     /// State of a generation operation
     /// </summary>
-    public enum EAGenerateState { NotRun = 0, Running, Succeeded, Failed, Clear }
+    public enum EAGenerateState { NotRun = 0, Running, Succeeded, Failed, Clear, Started = Running, StartFailed = 5, SucceededButRejected = 6 }
 
 /// <summary>
 /// One design change found by generation. Values are display strings; Operation tells whether the
@@ -148,7 +148,7 @@ public class EAGenerateResult
     /// <summary>
     /// This class defines enum to define the issue type for warning dialog.
     /// </summary>
-    public enum WarningType { None, UtilitiesWarning, ExchangerWarning };
+    public enum WarningType { None, UtilitiesWarning, ExchangerWarning, Exchangers = ExchangerWarning, SelfImprovements };
 
     /// <summary>
     /// Carries which warning dialog to show; None is the default.

@@ -33,6 +33,9 @@ namespace BelneLia.ActivationDashboard.Infrastructure.Controls
         Completed = Done,
         CompletedWithWarning = DonewithError,
         Warning = TextWithWarning,
-        ErrorDeviation = NotReady
+        ErrorDeviation = NotReady,
+        // Names the energy analysis parts use: a changed configuration shows as a warning, results as done.
+        ConfigurationChanged = TextWithWarning,
+        AnalysisResults = Done
     }
 }

@@ -18,7 +18,16 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
         ToOverallU,
         ToCostPerMass,
         FromCostPerMass,
-        ToTemperature
+        ToTemperature,
+
+        // Properties the integration and UI parts convert.
+        Cost,
+        Dollar,
+        HeExchConstraint_Area_Display,
+        HeExchConstraint_Area_SetFromDisplay,
+        HeExchConstraint_Temperature_Display,
+        HeExchConstraint_Temperature_SetFromDisplay,
+        SqrMeter,
     }
 
     /// <summary>
@@ -59,6 +68,15 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
 
         HYSYSSimulator = 17,
 
+        // Unit sets the integration and UI parts name; without a matching *ValueUnit class UnitValueFactory falls back to MW.
+        Currency = 18,
+        Custom = 19,
+        EUGC = 20,
+        Energy = 21,
+        GramForcePerSquareCentimeter = 22,
+        Metric = 23,
+        MetricValueUnit = 24,
+        SI = 25,
     }
 
     public interface IValueUnit

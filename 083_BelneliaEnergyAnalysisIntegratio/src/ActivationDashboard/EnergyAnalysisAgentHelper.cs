@@ -8,7 +8,6 @@ namespace Belnelia.EnergyAnalysis.Integration.ActivationDashboard
 
     using BelneLia.ActivationDashboard.Infrastructure.Contracts;
     using BelneLia.Visualisation.CommonShell;
-    using BelneLia.Visualisation.CommonShell.Infrastructure.Wpf;
 
     using Belnelia.EnergyAnalysis.ClassLibrary;
     using Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;

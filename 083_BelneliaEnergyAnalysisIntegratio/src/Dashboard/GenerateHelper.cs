@@ -782,7 +782,7 @@ namespace Belnelia.EnergyAnalysis.Integration.Dashboard
 
       // Clears the background flag only after the last step, then ends the cancel handling through
       // the agent.
-      PrismPractiseMMControls.MMViewModelContainer.bIsBackground = false;
+      BelneLia.LanroVex.MMControls.MMViewModelContainer.bIsBackground = false;
 
       // messenger cannot be null at this point, because the method returns earlier when it is
       // null.

@@ -90,7 +90,7 @@ namespace RalriRex
                                 arg =>
                                 {
                                     Dispatcher.Invoke(new Action<object>(arg1 => UpdateSource(arg1, bIsBackground)), scenarioIdentifer);
-                                }, Microsoft.Practices.Composite.Presentation.Events.ThreadOption.UIThread, true,
+                                }, Microsoft.Practices.Composite.Events.ThreadOption.UIThread, true,
                                 filter => filter.SourceType == DataSourceTypeEnum.UpdateAddHeatExchanger &&
                                           filter.State == null && filter.CanUpdate == true);
                 // Loads once right away instead of waiting for the first event.

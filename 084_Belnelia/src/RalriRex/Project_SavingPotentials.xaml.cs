@@ -1,3 +1,5 @@
+using DataEngine = Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
+
 namespace RalriRex
 {
     using System;

@@ -127,7 +127,7 @@ namespace RalriRex
                     double.TryParse(data.First().Value, out result);
                 }
 
-                return result > 0 ? (ValueConverter==null? result.ToString("F1", CultureInfo.CurrentCulture):ValueConverter.Convert(result, PropertyEnum.HeExchConstraint_Area_Display).ToString("F1", CultureInfo.CurrentCulture)) : (ValueConverter == null ? _maxAreaPerShell.ToString("F1", CultureInfo.CurrentCulture) : ValueConverter.Convert(_maxAreaPerShell, PropertyEnum.HeExchConstraint_Area_Display).ToString("F1", CultureInfo.CurrentCulture));
+                return result > 0 ? (ValueConverter==null? result.ToString("F1", CultureInfo.CurrentCulture):((double)ValueConverter.Convert(result, PropertyEnum.HeExchConstraint_Area_Display)).ToString("F1", CultureInfo.CurrentCulture)) : (ValueConverter == null ? _maxAreaPerShell.ToString("F1", CultureInfo.CurrentCulture) : ((double)ValueConverter.Convert(_maxAreaPerShell, PropertyEnum.HeExchConstraint_Area_Display)).ToString("F1", CultureInfo.CurrentCulture));
             }
             set
             {
@@ -148,7 +148,7 @@ namespace RalriRex
                 }
                 // Input is in the user's display unit and is converted to SI before the range
                 // check, so the 0 to 10000 limit always applies to the SI value.
-                double dataInSI = ValueConverter.Convert(data, PropertyEnum.HeExchConstraint_Area_SetFromDisplay);
+                double dataInSI = (double)ValueConverter.Convert(data, PropertyEnum.HeExchConstraint_Area_SetFromDisplay);
 
                 if (dataInSI < 0 || dataInSI > 10000)
                 {
@@ -179,7 +179,7 @@ namespace RalriRex
                     // conversion, so the raw stored value is shown.
                     return result > 0 ? result.ToString("F1"): _exchangerMinTemperature.ToString("F1") ;
                 }
-                return result > 0 ? ValueConverter.Convert(result, PropertyEnum.HeExchConstraint_Temperature_Display).ToString("F1", CultureInfo.CurrentCulture) : ValueConverter.Convert(_exchangerMinTemperature, PropertyEnum.HeExchConstraint_Temperature_Display).ToString("F1", CultureInfo.CurrentCulture);
+                return result > 0 ? ((double)ValueConverter.Convert(result, PropertyEnum.HeExchConstraint_Temperature_Display)).ToString("F1", CultureInfo.CurrentCulture) : ((double)ValueConverter.Convert(_exchangerMinTemperature, PropertyEnum.HeExchConstraint_Temperature_Display)).ToString("F1", CultureInfo.CurrentCulture);
             }
             set
             {
@@ -196,7 +196,7 @@ namespace RalriRex
                 {
                     return;
                 }
-                double dataInSI = ValueConverter.Convert(data, PropertyEnum.HeExchConstraint_Temperature_SetFromDisplay);
+                double dataInSI = (double)ValueConverter.Convert(data, PropertyEnum.HeExchConstraint_Temperature_SetFromDisplay);
 
                 // The limits 0.01 to 100 are checked after conversion to SI, so input outside them
                 // is ignored without clamping. A display value that lands outside the range after

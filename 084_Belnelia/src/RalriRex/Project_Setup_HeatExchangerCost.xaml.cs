@@ -386,7 +386,7 @@ namespace RalriRex
 
             HeatExchangerCostView heatExchanger = (HeatExchangerCostView)dataRecord.DataItem;
             string oldValue = heatExchanger.Name;
-            string newValue = (e.Editor as XamTextEditor).Value as string;
+            string newValue = ((object)e.Editor as XamTextEditor).Value as string;
             // Cells follow the field order Name, A, B, C, Type, so column 0 is the name. When the
             // name is being edited, oldValue takes the typed text. For any other column it keeps
             // the row's current name, so the checks below test a name in both cases.

@@ -36,7 +36,7 @@ namespace RalriRex
             this._properties = propertyName;
         }
 
-        void IDisposable.Dispose()
+        public void Dispose()
         {
             if (this._properties != null)
                 SystemUnit_Label.Instance.RemoveProperty(_properties.ToArray());

@@ -3,7 +3,7 @@ using System.Windows.Controls;
 
 namespace Infragistics.Windows.DataPresenter
 {
-    public class DataRecordPresenter : ContentControl
+    public partial class DataRecordPresenter : ContentControl
     {
         public Record Record { get; set; }
     }

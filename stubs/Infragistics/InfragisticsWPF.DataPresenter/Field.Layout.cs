@@ -14,7 +14,7 @@ namespace Infragistics.Windows.DataPresenter
     {
         public object Tag { get; set; }
 
-        public FieldPosition ActualPosition { get { return GetActualPosition(); } }
+        public FieldPosition ActualPosition { get { return GetActualPosition(); } set { SetActualPosition(value); } }
 
         public bool IsFixed { get { return GetIsFixed(); } }
 

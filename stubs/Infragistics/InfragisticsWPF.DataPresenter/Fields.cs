@@ -154,6 +154,7 @@ namespace Infragistics.Windows.DataPresenter
         ValueOnly,
         LabelOnly,
         Middle,
+        CenterLeft,
     }
 
     public enum LabelLocation

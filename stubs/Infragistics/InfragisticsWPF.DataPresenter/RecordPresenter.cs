@@ -5,7 +5,7 @@ using System.Windows.Controls;
 
 namespace Infragistics.Windows.DataPresenter
 {
-    public class RecordPresenter : ContentControl
+    public partial class RecordPresenter : ContentControl
     {
         private static readonly ConditionalWeakTable<Record, RecordPresenter> Presenters = new ConditionalWeakTable<Record, RecordPresenter>();
 

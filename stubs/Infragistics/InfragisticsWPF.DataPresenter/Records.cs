@@ -55,7 +55,7 @@ namespace Infragistics.Windows.DataPresenter
         }
     }
 
-    public partial class RecordCollection : ObservableCollection<Record>
+    public partial class RecordCollection : RecordCollectionBase
     {
     }
 

@@ -15,7 +15,7 @@ namespace Belnelia.HYSYS
 	public interface InternalVariableWrapper : _IRoot
 	{
 		[DispId(1610809345)]
-		new object Variable
+		new dynamic Variable
 		{
 			[DispId(1610809345), MethodImpl(MethodImplOptions.InternalCall)]
 			[return: MarshalAs(UnmanagedType.IDispatch)]

@@ -12,7 +12,7 @@ namespace Belnelia.HYSYS
 	public interface Operations : _ICollection
 	{
 		[DispId(0)]
-		new object this[[In, MarshalAs(UnmanagedType.Struct)] object index]
+		new dynamic this[[In, MarshalAs(UnmanagedType.Struct)] object index]
 		{
 			[DispId(0), MethodImpl(MethodImplOptions.InternalCall)]
 			[return: MarshalAs(UnmanagedType.IDispatch)]

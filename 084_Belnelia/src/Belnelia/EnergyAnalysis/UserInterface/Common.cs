@@ -72,7 +72,18 @@ namespace Belnelia.EnergyAnalysis.UserInterface
         /// <summary>
         /// ProjectComparison
         /// </summary>
-        ProjectComparison=10
+        ProjectComparison=10,
+
+        // Forms the integration part (083) opens (AddHeatExchanger is the add-exchanger form).
+        AddHeatExchanger = AddNewE400,
+        AfterCalculationLinksOnly = 11,
+        BackgroundOnly = 12,
+        DesignSideBySideOnly = 13,
+        ErrorFormOnly = 14,
+        RelocateExchangerOnly = 15,
+        RetrofitHeatExchangers = 16,
+        RetrofitOriginalCostDesc = 17,
+        Retrofits = 18,
     }
 
     /// <summary>
@@ -84,6 +95,10 @@ namespace Belnelia.EnergyAnalysis.UserInterface
         /// UnKnow
         /// </summary>
         UnKnow = -1,
+        /// <summary>
+        /// None: no operation (the integration part's default).
+        /// </summary>
+        None = UnKnow,
         /// <summary>
         /// CreateDefault
         /// </summary>
@@ -107,7 +122,26 @@ namespace Belnelia.EnergyAnalysis.UserInterface
         /// <summary>
         /// Location
         /// </summary>
-        Location = 5
+        Location = 5,
+
+        // Operations the integration part (083) asks for.
+        ActivateBlockPotentials = 6,
+        AddScenario = 7,
+        CaseOpen = 8,
+        Collapse = 9,
+        DASave = 10,
+        DeleteScenario = 11,
+        InitialHXCalc = 12,
+        Invalid = 13,
+        Modify = 14,
+        Navigate = 15,
+        New = 16,
+        Open = 17,
+        Redo = 18,
+        SavePotentials = 19,
+        SaveSavingPotentials = 20,
+        Undefined = 21,
+        Undo = 22,
     }
 
 
@@ -159,7 +193,20 @@ namespace Belnelia.EnergyAnalysis.UserInterface
         /// <summary>
         /// relocate exchanger for update
         /// </summary>
-        UpdateRelocateHeatExchanger =9
+        UpdateRelocateHeatExchanger =9,
+
+        // Sources the integration part (083) publishes.
+        AddArea = 10,
+        AddHX = 11,
+        GenericCase = 12,
+        Match = 13,
+        MatchConstraints = 14,
+        RelocateHX = 15,
+        SummaryUtilities = 16,
+        UpdateDone = 17,
+        ViewerAdd = 18,
+        ViewerModify = 19,
+        ViewerRelocate = 20,
     }
 
     /// <summary>
@@ -242,7 +289,17 @@ namespace Belnelia.EnergyAnalysis.UserInterface
         /// <summary>
         /// RibbonButton
         /// </summary>
-        RibbonButton = 7
+        RibbonButton = 7,
+
+        // Controls the integration part (083) drives.
+        Progressbar = ProgressIndicator,
+        AfterCalculation = 8,
+        AfterGenerate = 9,
+        Close = 10,
+        RedrawScenarioTree = 11,
+        RemoveRetrofitDesign = 12,
+        TreeNodeRemove = 13,
+        WorkflowFailed = 14,
     }
 
 }

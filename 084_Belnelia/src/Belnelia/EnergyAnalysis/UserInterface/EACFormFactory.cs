@@ -38,6 +38,10 @@ namespace Belnelia.EnergyAnalysis.UserInterface
             Initialized = 0x0,
             Analyzed = 0x1,
             SavePotentialsed = 0x2,
+            // The statuses the flowsheet and temperature caches check: a project opened anew or closed.
+            New = 0x4,
+            Closed = 0x8,
+            Complete = 0x10,
         };
 
         public class EACTreeNodeRibbonInfo

@@ -16,6 +16,8 @@ using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using BelneLia.Visualisation.CommonShell;
 
+using DataEngine = Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
+
 namespace Belnelia.EnergyAnalysis.UserInterface
 {
     public partial class Landing_CarbonEmissions : MMTabPage

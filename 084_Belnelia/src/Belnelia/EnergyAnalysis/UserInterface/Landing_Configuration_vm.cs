@@ -331,7 +331,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface
 
         private void processtypeExcute(bool processChange = false)
         {
-            BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Events.UpdateFormArgs arg = new BelneLia.Visualisation.CommonShell.Infrastructure.Wpf.Events.UpdateFormArgs() { SpecifiedParas = new object[] { "DetaTMinTip", "DetaTMinTipVisible", "GlobalMinDetaTemperature", "CarbonFee" } };
+            UpdateFormArgs arg = new UpdateFormArgs() { SpecifiedParas = new object[] { "DetaTMinTip", "DetaTMinTipVisible", "GlobalMinDetaTemperature", "CarbonFee" } };
             var ck = DataMoniker.BuildMoniker(DataMonikerType.ProcessType, Key != null ? Key : "Project 1", null, null, null);
             var tmp = GetValue(ck);
             if (tmp == null)

@@ -24,6 +24,8 @@ using Infragistics.Windows.DataPresenter;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Infragistics.Windows.Editors;
 
+using Converts = Belnelia.EnergyAnalysis.ClassLibrary.Converts;
+
 namespace Belnelia.EnergyAnalysis.UserInterface
 {
     /// <summary>
@@ -415,7 +417,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface
                         UpdateUtilityTable();
                     }));
                 },
-                Microsoft.Practices.Composite.Presentation.Events.ThreadOption.BackgroundThread,
+                Microsoft.Practices.Composite.Events.ThreadOption.BackgroundThread,
                 true,
                 (input) => (input.SourceType == DataSourceTypeEnum.UtilityView));
 

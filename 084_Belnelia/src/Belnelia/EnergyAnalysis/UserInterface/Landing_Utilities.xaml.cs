@@ -18,6 +18,8 @@ using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using BelneLia.ActivationDashboard.Infrastructure.Contracts;
 
+using DataEngine = Belnelia.EnergyAnalysis.ClassLibrary.DataEngine;
+
 namespace Belnelia.EnergyAnalysis.UserInterface
 {
     /// <summary>

@@ -3,6 +3,8 @@ using System.Collections;
 using Belnelia.EnergyAnalysis.ClassLibrary;
 using System.Globalization;
 
+using Constants = Belnelia.EnergyAnalysis.ClassLibrary.Constants;
+
 namespace Belnelia.EnergyAnalysis.UserInterface
 {
     class UtilityCompare : IComparer

@@ -37,7 +37,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface.ApplicationWrapper
             // resolves them always gets the same shared objects.
             _container.RegisterInstance(typeof(HYSYSParameters), new HYSYSParameters());
             _container.RegisterInstance(typeof(CaseDocument), new CaseDocument(null));
-            _container.RegisterInstance(typeof(IDataResolver), new DataResolver());
+            _container.RegisterInstance(typeof(IDataResolver), new Belnelia.EnergyAnalysis.ClassLibrary.DataEngine.DataResolver());
             
         }
 

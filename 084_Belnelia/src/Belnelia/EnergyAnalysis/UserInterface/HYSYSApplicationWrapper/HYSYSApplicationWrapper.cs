@@ -272,7 +272,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface.HYSYSApplicationWrapper
                 }
                 else
                 {
-                    var operations = flowsheet.Operations;
+                    var operations = flowsheet[Type.Missing];
                     if (((string[])operations.Names).Contains(unitOpName))
                     {
                         backDoor = operations[unitOpName] as BackDoor;
@@ -644,7 +644,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface.HYSYSApplicationWrapper
                                     isProduced = false;
                                 if (isAssignedProduced && es.HeatFlowValue < 0)
                                     isProduced = true;
-                                Temperature? temperature = (Temperature?)GetFeedAndProductTemperature(op, cur.Operations);
+                                Temperature? temperature = (Temperature?)GetFeedAndProductTemperature(op, cur[Type.Missing]);
                                 if (!temperature.HasValue) continue;
                                 // This takes the text between the first '(' and the last character
                                 // of the tagged name. For "FS(TPL1)" it gives "TPL1". It assumes

@@ -1,0 +1,50 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Globalization;
+
+namespace Belnelia.EnergyAnalysis.ClassLibrary
+{
+    /// <summary>
+    /// Grid row of the relocate heat exchanger page: one exchanger moved to new streams.
+    /// Payback is shown as text (years, invariant culture) so the pages can sort and parse it.
+    /// </summary>
+    [Serializable]
+    public class RelocateHeatExchangerView
+    {
+        public RelocateHeatExchangerView(HeatExchanger heatExchanger)
+        {
+            HXEntity = heatExchanger;
+        }
+
+        public HeatExchanger HXEntity { get; private set; }
+
+        public int DesignIndex { get; set; }
+
+        public bool IsSelected { get; set; }
+
+        public string Area
+        {
+            get { return HXEntity.Area.ToString(CultureInfo.CurrentCulture); }
+        }
+
+        public double TotalCapitalCost
+        {
+            get { return HXEntity.TotalCapitalCost; }
+        }
+
+        public double EnergySavingPerTime
+        {
+            get { return HXEntity.EnergySavingPerTime; }
+        }
+
+        public string Payback
+        {
+            get { return HXEntity.Payback.ToString(CultureInfo.InvariantCulture); }
+        }
+    }
+
+    [Serializable]
+    public class RelocateHeatExchangerViewCollection : ObservableCollection<RelocateHeatExchangerView>
+    {
+    }
+}
