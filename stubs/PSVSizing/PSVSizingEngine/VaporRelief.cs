@@ -45,8 +45,8 @@ namespace PSVSizingEngine
             return CalculationStatusEnum.OK;
         }
 
-        /// <summary>The same sizing for a suite valve type (its number is the engine's), returning the area in cm2 and in2.</summary>
-        public static CalculationStatusEnum CalculateOrificeSize(ref double area_cm2, ref bool isChoked, out double area_in2, out double area2Phase,
+        /// <summary>The same sizing for a suite valve type (its number is the engine's); both areas are in in2 (the caller converts the first to cm2).</summary>
+        public static CalculationStatusEnum CalculateOrificeSize(ref double area, ref bool isChoked, out double area_in2, out double area2Phase,
             double relFlow, double relTemp, Enum valveType, ref double kb, double kc, double kd, bool isCalculatedKb,
             double setPress, double overPress, double atmPress, double totalBackPressure, double lowSetPressureLimit,
             double k, double z, double molWeight, ref string message)
@@ -55,7 +55,7 @@ namespace PSVSizingEngine
             var status = CalculateOrificeSize(ref a, ref isChoked, ref vk, ref flow, relFlow, relTemp, (ValveTypeEnum)Convert.ToInt32(valveType),
                 ref kb, kc, kd, isCalculatedKb, setPress, overPress, atmPress, totalBackPressure, lowSetPressureLimit, k, z, molWeight, ref message);
             area_in2 = a;
-            area_cm2 = a * 6.4516;
+            area = a;
             area2Phase = double.NaN;
             return status;
         }
