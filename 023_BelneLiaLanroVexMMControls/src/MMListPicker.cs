@@ -20,7 +20,7 @@ namespace BelneLia.LanroVex.MMControls
     /// <summary>When set, the add-all command moves nothing.</summary>
     public bool NoAddAll { get; set; }
 
-    /// <summary>When set, the picker's remove-all button is not offered (its template reads this).</summary>
+    /// <summary>When set, the picker's remove-all is not offered (the picker has no remove-all command, so nothing reads it).</summary>
     public bool NoRemoveAll { get; set; }
 
     /// <summary>When set, the selection holds one option: a further add is refused.</summary>

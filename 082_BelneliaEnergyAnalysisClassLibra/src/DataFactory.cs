@@ -497,7 +497,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary
         Hot = HEATING,
         Name = 4,
         ProcessStream = 5,
-        Total = 6,
+        Total = NONE,
         Unknown = NONE,
         Utility = 7,
         NOT_SPECIFIED = NONE,

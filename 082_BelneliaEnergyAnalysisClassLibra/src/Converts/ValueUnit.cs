@@ -21,13 +21,13 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
         ToTemperature,
 
         // Properties the integration and UI parts convert.
-        Cost,
-        Dollar,
-        HeExchConstraint_Area_Display,
-        HeExchConstraint_Area_SetFromDisplay,
-        HeExchConstraint_Temperature_Display,
-        HeExchConstraint_Temperature_SetFromDisplay,
-        SqrMeter,
+        Cost = Fiscal,
+        Dollar = Fiscal,
+        HeExchConstraint_Area_Display = Area,
+        HeExchConstraint_Area_SetFromDisplay = ToArea,
+        HeExchConstraint_Temperature_Display = Temperature,
+        HeExchConstraint_Temperature_SetFromDisplay = ToTemperature,
+        SqrMeter = Area,
     }
 
     /// <summary>

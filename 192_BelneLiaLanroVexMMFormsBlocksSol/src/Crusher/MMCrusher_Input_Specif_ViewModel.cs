@@ -16,12 +16,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crusher
             // carries its own five watches and no dependency change is taken before a handler is
             // attached.
             this._watch_SelFunVal = new CxvPropertyWatch();
-            // The selection-function value watch drives the display text of
-            // cboSpecOptAll_MultiMap, as SelFunVal_PropertyDependencyChanged shows.
+            // The selection-function value watch refreshes the selection function's display name.
             this._watch_SelFunVal.PropertyDependencyChanged += new EventHandler(this._watch_SelFun_PropertyDependencyChanged);
             this._watch_BreFunVal = new CxvPropertyWatch();
-            // The breakage-function value watch drives the display text of cboSpecOpt_MultiMap, as
-            // BreFunVal_PropertyDependencyChanged shows.
+            // The breakage-function value watch refreshes the breakage function's display name.
             this._watch_BreFunVal.PropertyDependencyChanged += new EventHandler(this._watch_BreFun_PropertyDependencyChanged);
             this._watch_SelFun = new CxvPropertyWatch();
             this._watch_SelFun.PropertyDependencyChanged += new EventHandler(this._watch_SelFun_PropertyDependencyChanged);

@@ -4,13 +4,14 @@ using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using BelneLia.LanroVex.Localization;
 using BelneLia.LanroVex.MMForms.GridForms.Controls.Data;
 
 namespace BelneLia.LanroVex.MMForms.GridForms.Dialogs
 {
     /// <summary>
     /// Edits the query of an EO variable sheet: conditions "FIELD op value" joined by AND, built from the queryable
-    /// fields or typed. Matching on the modified flag or the objective function is offered only in variable mode.
+    /// fields or typed. The modified-flag and objective-function options are kept but not offered.
     /// </summary>
     public class VariableQueryDialog : Window
     {
@@ -22,14 +23,14 @@ namespace BelneLia.LanroVex.MMForms.GridForms.Dialogs
 
         public VariableQueryDialog()
         {
-            Title = "Query";
+            Title = GridFormsResources.VariableQueryDialog_Title;
             SizeToContent = SizeToContent.WidthAndHeight;
             WindowStartupLocation = WindowStartupLocation.CenterOwner;
-            var add = new Button { Content = "Add", Margin = new Thickness(4, 0, 0, 0) };
+            var add = new Button { Content = GridFormsResources.VariableQueryDialog_Button_AddCondition, Margin = new Thickness(4, 0, 0, 0) };
             add.Click += (s, e) => AddCondition();
-            var ok = new Button { Content = "OK", IsDefault = true, MinWidth = 70, Margin = new Thickness(0, 0, 4, 0) };
+            var ok = new Button { Content = GridFormsResources.VariableQueryDialog_Button_OK, IsDefault = true, MinWidth = 70, Margin = new Thickness(0, 0, 4, 0) };
             ok.Click += (s, e) => DialogResult = true;
-            var cancel = new Button { Content = "Cancel", IsCancel = true, MinWidth = 70 };
+            var cancel = new Button { Content = GridFormsResources.VariableQueryDialog_Button_Cancel, IsCancel = true, MinWidth = 70 };
             var condition = new StackPanel { Orientation = Orientation.Horizontal, Margin = new Thickness(0, 0, 0, 8) };
             foreach (UIElement element in new UIElement[] { _fields, _operators, _value, add })
                 condition.Children.Add(element);

@@ -1398,7 +1398,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
             {
                 get
                 {
-                    return this.TemplatePropertyItem.StreamProperty.PropertyType == StreamPropertyType.PhysicalProperty
+                    return this.TemplatePropertyItem.StreamProperty.PropertyType == StreamPropertyType.StateConditionProperty
                     && StreamReportDataFiller.HasSpecificPhaseOnTotalStream(this.TemplatePropertyItem);
                 }
             }

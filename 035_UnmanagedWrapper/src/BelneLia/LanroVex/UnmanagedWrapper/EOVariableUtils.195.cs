@@ -1,5 +1,5 @@
-// Stand-in for the engine's EO variable helpers that the grid forms call. No custom modeler (ACM) engine runs here, so
-// an ACM block has no degrees-of-freedom state to report (0).
+// Stand-in for the engine's EO variable helpers that the grid forms call. No custom modeler (ACM) engine runs here to count
+// an ACM block's degrees of freedom, so every block reports 0 (the form shows it as square).
 namespace BelneLia.LanroVex.UnmanagedWrapper
 {
     public partial class EOVariableUtils

@@ -248,8 +248,9 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
             if (oldPosition == newPosition)
                 return UpdatingResult.Ok();
             var fields = Fields(records[oldPosition], string.Empty);
+            var name = records[oldPosition][null];
             parent.Elements.Remove(oldPosition);
-            var moved = parent.Elements.Insert(records[oldPosition][null], newPosition);
+            var moved = parent.Elements.Insert(name, newPosition);
             foreach (var field in fields)
                 Ensure(moved, field.Key).Value = field.Value;
             return UpdatingResult.Ok();
