@@ -196,9 +196,9 @@ namespace BelneLia.EDR.Spreadsheet
                                 break;
                         }
                         Id = parts[2];
-                        if (parts.Length > 4)
+                        if (parts.Length > 3)
                         {
-                            UnitId = parts[4];
+                            UnitId = parts[3];
                         }
                         else
                         {

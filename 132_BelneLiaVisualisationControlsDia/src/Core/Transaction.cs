@@ -101,8 +101,6 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Transaction
         {
             _flags.Clear();
             _current = null;
-            _undo.Clear();
-            _redo.Clear();
         }
 
         public void Undo()
