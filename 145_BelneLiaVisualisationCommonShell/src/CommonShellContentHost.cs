@@ -563,6 +563,12 @@ namespace BelneLia.Visualisation.CommonShell
                 ribbonLayoutGroup.DialogBoxLauncherTool = new CommonShellRibbonTools.ManageSavedLayoutsTool { Id = "Layout:ManageLayout", Name = "PART_ManageLayout" };
             }
 
+            // View>Show-RibbonGroup: empty here; the ribbon add-ins put their show buttons into it.
+            if (ribbonViewTab.RibbonGroups.FirstOrDefault(g => g.Id == "Show") == null)
+            {
+                ribbonViewTab.RibbonGroups.Add(new RibbonGroup { Id = "Show", Caption = "Show" });
+            }
+
             // View>Window-RibbonGroup
             var ribbonWindowGroup = ribbonViewTab.RibbonGroups.FirstOrDefault(g => g.Id == "Window");
             if (ribbonWindowGroup == null)
