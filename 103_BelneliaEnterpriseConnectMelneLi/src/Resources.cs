@@ -109,6 +109,17 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Gui
         private Resources()
         {
             InitializeComponent();
+            // The stored image streams are in no part: blank images stand in, up to the highest index each list is used with.
+            AddBlankImages(ilItemLarge, IMAGE_WINDOW_RESTORE);
+            AddBlankImages(ilItemSmall, IMAGE_WINDOW_RESTORE);
+            AddBlankImages(ilTreeView, IMAGE_SELECTED_TREE_NODE);
+            AddBlankImages(ilToolBar, IMAGE_VIEWS);
+        }
+
+        private static void AddBlankImages(ImageList list, int highestIndex)
+        {
+            while (list.Images.Count <= highestIndex)
+                list.Images.Add(new System.Drawing.Bitmap(list.ImageSize.Width, list.ImageSize.Height));
         }
 
         internal static Resources Instance

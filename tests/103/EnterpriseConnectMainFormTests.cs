@@ -31,6 +31,8 @@ namespace BelneLia.Suite.Tests
                 // The list shows the selected node's objects: the global variables.
                 Assert.Equal("Plant", list.SelectedItems[0].Text);
                 Assert.Equal("North", list.SelectedItems[0].SubItems[2].Text);
+                // The window's maximize label paints an image from the item list (index 24).
+                Assert.NotNull(Field<Label>(form, "lblMaximize").Image);
                 form.Close();
             }
         }
