@@ -42,6 +42,7 @@ namespace BelneLia.RensaVex.Infrastructure
                 // The activation dashboard: its item factory first, then the items that register with it.
                 .AddModule("BelneLia.ActivationDashboard.Infrastructure.Module", typeof(BelneLia.ActivationDashboard.Infrastructure.Module).AssemblyQualifiedName)
                 .AddModule("BelneLia.ActivationDashboard.EdrActivation.Module", typeof(BelneLia.ActivationDashboard.EdrActivation.Module).AssemblyQualifiedName, "BelneLia.ActivationDashboard.Infrastructure.Module")
+                .AddModule("BelneLia.ActivationDashboard.EconomicAnalysis.Module", typeof(BelneLia.ActivationDashboard.EconomicAnalysis.Module).AssemblyQualifiedName, "BelneLia.ActivationDashboard.Infrastructure.Module")
                 // Energy analysis (HYSYS is this simulator): its pages are MM tab pages and it reports to the activation dashboard.
                 .AddModule("EACModule", "Belnelia.EnergyAnalysis.Integration.StartEnergyAnalysis, Belnelia.EnergyAnalysis.Integration", "BelneLia.LanroVex.MMControls.MMControlsModule", "BelneLia.ActivationDashboard.Infrastructure.Module");
         }

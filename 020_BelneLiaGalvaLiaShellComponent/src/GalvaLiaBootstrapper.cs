@@ -30,7 +30,8 @@ namespace BelneLia.GalvaLia.ShellComponent
             return new ModuleCatalog()
                 .AddModule(typeof(BelneLia.Visualisation.CommonShell.CommonScreens.Module))
                 .AddModule(typeof(BelneLia.HtmlHelp.HelpIntegration.HtmlHelpIntegrationModule))
-                .AddModule(typeof(Module));
+                // Named in full: the common screens module is "Module" too.
+                .AddModule("BelneLia.GalvaLia.ShellComponent.Module", typeof(Module).AssemblyQualifiedName);
         }
     }
 
