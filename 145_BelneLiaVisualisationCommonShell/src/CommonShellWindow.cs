@@ -381,6 +381,10 @@ namespace BelneLia.Visualisation.CommonShell
             }
             this.Resources.MergedDictionaries.Add(new CommonShellWindowResourceDictionary());
 
+            // The shell's content (ribbon, navigator bar, screen manager, status bar) is set before
+            // the container is injected, so OnContainerChanged builds it up.
+            this.Content = new CommonShellContentHost();
+
             this.Loaded += this.OnLoaded;
 
             // F6 and Shift+F6 cycle keyboard focus through the navigation bar, the screen area and

@@ -1,4 +1,5 @@
-// Stand-in for Infragistics.Windows.Ribbon's XamRibbon, tabs, groups, menus and ribbon window: plain WPF containers.
+// Stand-in for Infragistics.Windows.Ribbon's XamRibbon, tabs, groups, menus and ribbon window: plain WPF containers
+// (the ribbon a tab control of its tabs, the window's content host the ribbon above the content and the status bar below).
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
@@ -39,6 +40,14 @@ namespace Infragistics.Windows.Ribbon
     public partial class RibbonTabItem : TabItem
     {
         public ObservableCollection<RibbonGroup> RibbonGroups { get; } = new ObservableCollection<RibbonGroup>();
+
+        /// <summary>The selected tab shows its groups side by side.</summary>
+        public RibbonTabItem()
+        {
+            FrameworkElementFactory row = new FrameworkElementFactory(typeof(StackPanel));
+            row.SetValue(StackPanel.OrientationProperty, Orientation.Horizontal);
+            Content = new ItemsControl { ItemsSource = RibbonGroups, ItemsPanel = new ItemsPanelTemplate(row) };
+        }
     }
 
     /// <summary>Tabs shown only while their context applies.</summary>
@@ -79,6 +88,15 @@ namespace Infragistics.Windows.Ribbon
 
     public partial class XamRibbon : Control
     {
+        /// <summary>The ribbon shows its tabs in a tab control.</summary>
+        static XamRibbon()
+        {
+            FrameworkElementFactory tabs = new FrameworkElementFactory(typeof(Infragistics.Windows.Controls.XamTabControl));
+            tabs.SetBinding(ItemsControl.ItemsSourceProperty, new System.Windows.Data.Binding("Tabs") { RelativeSource = System.Windows.Data.RelativeSource.TemplatedParent });
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(XamRibbon), new FrameworkPropertyMetadata(typeof(XamRibbon)));
+            TemplateProperty.OverrideMetadata(typeof(XamRibbon), new FrameworkPropertyMetadata(new ControlTemplate(typeof(XamRibbon)) { VisualTree = tabs }));
+        }
+
         public static readonly DependencyProperty IsMinimizedProperty = DependencyProperty.Register("IsMinimized", typeof(bool), typeof(XamRibbon), new FrameworkPropertyMetadata(false));
         public static readonly DependencyProperty ThemeProperty = DependencyProperty.Register("Theme", typeof(string), typeof(XamRibbon), new FrameworkPropertyMetadata(null));
         public static readonly DependencyProperty QuickAccessToolbarLocationProperty = DependencyProperty.Register("QuickAccessToolbarLocation", typeof(QuickAccessToolbarLocation), typeof(XamRibbon), new FrameworkPropertyMetadata(QuickAccessToolbarLocation.AboveRibbon));
@@ -114,9 +132,25 @@ namespace Infragistics.Windows.Ribbon
         public static FrameworkElement GetOriginalTool(DependencyObject tool) => (tool as QatPlaceholderTool)?.Target as FrameworkElement;
     }
 
-    /// <summary>The window's content: the ribbon above the content.</summary>
+    /// <summary>The window's content: the ribbon above the content, the status bar below it.</summary>
     public class RibbonWindowContentHost : ContentControl
     {
+        static RibbonWindowContentHost()
+        {
+            FrameworkElementFactory ribbon = new FrameworkElementFactory(typeof(ContentPresenter));
+            ribbon.SetValue(DockPanel.DockProperty, Dock.Top);
+            ribbon.SetValue(ContentPresenter.ContentProperty, new TemplateBindingExtension(RibbonProperty));
+            FrameworkElementFactory statusBar = new FrameworkElementFactory(typeof(ContentPresenter));
+            statusBar.SetValue(DockPanel.DockProperty, Dock.Bottom);
+            statusBar.SetValue(ContentPresenter.ContentProperty, new TemplateBindingExtension(StatusBarProperty));
+            FrameworkElementFactory panel = new FrameworkElementFactory(typeof(DockPanel));
+            panel.AppendChild(ribbon);
+            panel.AppendChild(statusBar);
+            panel.AppendChild(new FrameworkElementFactory(typeof(ContentPresenter)));
+            DefaultStyleKeyProperty.OverrideMetadata(typeof(RibbonWindowContentHost), new FrameworkPropertyMetadata(typeof(RibbonWindowContentHost)));
+            TemplateProperty.OverrideMetadata(typeof(RibbonWindowContentHost), new FrameworkPropertyMetadata(new ControlTemplate(typeof(RibbonWindowContentHost)) { VisualTree = panel }));
+        }
+
         public static readonly DependencyProperty RibbonProperty = DependencyProperty.Register("Ribbon", typeof(XamRibbon), typeof(RibbonWindowContentHost));
         public static readonly DependencyProperty StatusBarProperty = DependencyProperty.Register("StatusBar", typeof(StatusBar), typeof(RibbonWindowContentHost));
 
