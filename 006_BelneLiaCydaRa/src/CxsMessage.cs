@@ -148,8 +148,8 @@ namespace BelneLia.CydaRa
 
                 switch(Severity)
                 {
-                    // Unknown severity counts as an error, so unclassified messages are never
-                    // silently treated as informational.
+                    // Only the four error severities count; warnings, information and
+                    // diagnostics do not.
                     case CxsMessageSeverity.SystemError:
                     case CxsMessageSeverity.Error:
                     case CxsMessageSeverity.TerminalError:

@@ -33,6 +33,9 @@ namespace BelneLia.CydaRa.RemotingService
 		[MTAThread]
 		static void Main(string[] args)
 		{
+			// The cases this service opens run in the simulation host (stubs/CydaRa), which ships beside it.
+			BelneLia.CydaRa.AdapterSdk.CxsAdapterServices.RegisterAdapterTraits(new CxsSimulationHost.SimulationHostAdapterTraits());
+
 			// With no switches the process runs as the Windows service, which is how the service
 			// control manager launches it.
 			ProgramRunMode RunMode = ProgramRunMode.RunWindowsService;

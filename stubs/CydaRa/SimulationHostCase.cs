@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using BelneLia.CydaRa;
 
 namespace CxsSimulationHost
 {
@@ -93,7 +94,7 @@ namespace CxsSimulationHost
             Dictionary<string, string> attributes;
             path = ResolveIndexes(path);
             if (path == null || !_nodes.TryGetValue(path, out attributes))
-                throw new ArgumentException("Unknown node " + path);
+                throw new CxsException("The simulation host has no node " + path);
             if (attribute == "id")
             {
                 Rename(path, Convert.ToString(value, CultureInfo.InvariantCulture));

@@ -1,8 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
+using System.Linq;
 using System.Threading;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.AdapterSdk;
@@ -14,74 +13,65 @@ namespace BelneLia.Suite.Tests
 {
     public class RemotingServiceTests
     {
-        private static int FreePort()
+        private static CxsCase RemoteCase(string path)
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
+            // As 036's SimulationCase opens a case that runs remotely (default port 9012, server.config's).
+            var cxsCase = new CxsCase { CaseFilePath = path };
+            cxsCase.RemotingRequirements.RemotingOption = CxsRemotingOption.RunCaseRemotely;
+            return cxsCase;
         }
 
         [Fact]
-        public void ServiceServesCaseOverRemoting()
+        public void DesktopServiceServesTwoCases()
         {
+            // The client picks the case's adapter by its extension in its own process; the server
+            // registers the simulation host in its own start.
             CxsAdapterServices.RegisterAdapterTraits(new SimulationHostAdapterTraits());
-            int port = FreePort();
-            string config = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".config");
-            File.WriteAllText(config, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "server.config")).Replace("9012", port.ToString()));
-            string casePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".simcase");
-            File.WriteAllText(casePath, CydaRaCaseTests.CaseText);
-
-            using (var service = new CxsRemotingService())
-            {
-                service.ServiceStart(config);
-                var requirements = new CxsRemotingRequirements { RemotingOption = CxsRemotingOption.RemoteService, RemotePort = port };
-                Assert.True(CxsServices.VerifyRemotingRequirements(requirements));
-
-                using (var cxsCase = new CxsCase { CaseFilePath = casePath })
-                {
-                    cxsCase.RemotingRequirements.RemotingOption = CxsRemotingOption.RemoteService;
-                    cxsCase.RemotingRequirements.RemotePort = port;
-                    cxsCase.OpenCase();
-
-                    Assert.Equal(80.0, cxsCase.BatchGet("Top.Product", "value"));
-                    Assert.Equal(new[] { "Top.Feed", "Top.Product" }, cxsCase.GetChildPaths("Top"));
-                }
-                service.ServiceStop();
-            }
-        }
-
-        [Fact]
-        public void DesktopSwitchStartsTheServer()
-        {
+            string[] paths = { Path.GetTempPath() + Guid.NewGuid().ToString("N") + ".simcase", Path.GetTempPath() + Guid.NewGuid().ToString("N") + ".simcase" };
+            File.WriteAllText(paths[0], CydaRaCaseTests.CaseText);
+            File.WriteAllText(paths[1], "Top.Tank|value=12|uom=m3\n");
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BelneLia.CydaRa.RemotingService.exe");
-            var start = new ProcessStartInfo("mono", "\"" + exe + "\" /desktop") { UseShellExecute = false };
-            using (Process process = Process.Start(start))
+            using (Process process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" /Desktop") { UseShellExecute = false }))
             {
                 try
                 {
-                    CxsRemotingService service = null;
-                    for (int i = 0; i < 60 && service == null; i++)
-                    {
+                    var remote = new CxsRemotingRequirements { RemotingOption = CxsRemotingOption.RunCaseRemotely };
+                    for (int i = 0; i < 60 && !CxsServices.VerifyRemotingRequirements(remote); i++)
                         Thread.Sleep(500);
-                        try
-                        {
-                            service = CxsRemotingService.ConnectToCxsRemotingService(new CxsRemotingRequirements().RemoteChannel);
-                            Assert.NotNull(service.LogMessages);
-                        }
-                        catch (Exception)
-                        {
-                            service = null;
-                        }
+                    CxsRemotingService service = CxsRemotingService.ConnectToCxsRemotingService(remote);
+
+                    using (CxsCase first = RemoteCase(paths[0]))
+                    using (CxsCase second = RemoteCase(paths[1]))
+                    {
+                        first.OpenCase();
+                        second.OpenCase();
+
+                        first.BatchSet("Top.Product", "value", 95.0);
+                        Assert.Equal(95.0, first.BatchGet("Top.Product", "value"));
+                        Assert.Equal(12.0, second.BatchGet("Top.Tank", "value"));
+                        Assert.Equal(paths.Select(Path.GetFileName).OrderBy(n => n),
+                                     service.ActiveDocNames.Select(Path.GetFileName).OrderBy(n => n));
                     }
-                    Assert.NotNull(service);
-                    Assert.Empty(service.ActiveDocNames);
                 }
                 finally
                 {
                     process.Kill();
+                    foreach (string path in paths)
+                        File.Delete(path);
                 }
+            }
+        }
+
+        [Fact]
+        public void MissingCaseFileIsRefused()
+        {
+            CxsAdapterServices.RegisterAdapterTraits(new SimulationHostAdapterTraits());
+            string path = Path.GetTempPath() + Guid.NewGuid().ToString("N") + ".simcase";
+            using (CxsCase cxsCase = RemoteCase(path))
+            {
+                Exception ex = Assert.ThrowsAny<IOException>(() => cxsCase.OpenCase());
+                Assert.Contains(Path.GetFileName(path), ex.Message);
+                Assert.False(cxsCase.IsConnected);
             }
         }
     }
