@@ -24,6 +24,16 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void UnitsConvertThroughTheEngineTable()
+        {
+            var viewable = (CHysysViewable)new CHysysViewableCreator().GetRootViewable();
+
+            Assert.Equal(212.0, viewable.ConvertUnit("Temperature", 100, "C", "F"), 9);
+            Assert.Equal(100.0, new CColumnAnalysisMgr().CAConvertUnit(0, 1, "bar", "kPa"), 9);
+            Assert.True(double.IsNaN(viewable.ConvertUnit("Temperature", 1, "C", "kPa")));
+        }
+
+        [Fact]
         public void SessionCommandFollowsTheEnabledMoniker()
         {
             var container = new UnityContainer();

@@ -65,7 +65,6 @@ public static unsafe partial class Module1
     public static bool CanDropToEOGrid(long p0, long p1, sbyte* p2) => false;
     public static void CaseEnterBuildEnvironment(long p0) { }
     public static long ClientWindow() => 0;
-    public static double ConvertUnit(int p0, double p1, sbyte* p2, sbyte* p3) => 0;
     public static long CreateNewDragDropObj(int p0) => 0;
     public static void DeleteHysysViewable(long p0) { }
     public static void DragDropComponentsToIthPosition(long p0, long p1, sbyte* p2, int p3) { }
@@ -90,9 +89,7 @@ public static unsafe partial class Module1
     public static sbyte* GetActivePaneBounds() => null;
     public static sbyte* GetAdsRecordGuid(long p0) => null;
     public static bool GetCAOptionCompleteStatus(sbyte* p0) => false;
-    public static double GetConfigDataHelper(sbyte* p0) => 0;
     public static sbyte* GetConfigStringHelper(sbyte* p0) => null;
-    public static double GetDisplayValue(int p0, double p1, sbyte* p2) => 0;
     public static long GetFlowsheetByName(sbyte* p0) => 0;
     public static sbyte* GetHysysAttachedName(long p0, long p1) => null;
     public static sbyte* GetHysysAttachmentTree(long p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4) => null;
@@ -122,7 +119,6 @@ public static unsafe partial class Module1
     public static void HysysCBAddText(sbyte* p0, int p1, int p2) { }
     public static void HysysCBAddVariable(long p0, sbyte* p1, int p2, int p3) { }
     public static void HysysClearInternalClipBoard() { }
-    public static double HysysConvertUnit(sbyte* p0, double p1, sbyte* p2, sbyte* p3) => 0;
     public static void HysysEraseLoggedScript() { }
     public static void HysysErrorDialog(int p0) { }
     public static sbyte* HysysFoundCompAttrs(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3) => null;
