@@ -5,6 +5,7 @@ using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr;
+using BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr;
 using BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Pump;
 using CxsSimulationHost;
 using Microsoft.Practices.Composite.Events;
@@ -17,6 +18,7 @@ namespace BelneLia.Suite.Tests
     {
         private const string Pump = "Top.Data.Blocks.P1";
         private const string Compr = "Top.Data.Blocks.C1";
+        private const string MCompr = "Top.Data.Blocks.MC1";
         private readonly string _path;
         private readonly CxsCase _case;
         private readonly CxsDataProvider _provider;
@@ -33,7 +35,10 @@ namespace BelneLia.Suite.Tests
                 Pump + ".CC Nodes.SYS1|value=1\n" +
                 Pump + ".CC Nodes.OPTTUR|value=1\n" +
                 Compr + ".Output.WNET|value=120.5\n" +
-                Compr + ".Output.KODE|value=15\n");
+                Compr + ".Output.KODE|value=15\n" +
+                MCompr + ".Input.NSTAGE|value=3\n" +
+                MCompr + ".Input.TYPE|value=ASME-POLYTROPIC\n" +
+                MCompr + ".CC Nodes.PRES|value=0\n");
             _case = new CxsCase { CaseFilePath = _path };
             _case.OpenCase();
             IUnityContainer container = new UnityContainer();
@@ -87,6 +92,17 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(120.5, CxsConverter.ValueToDouble(((CxvVariableData)form.MMLBUText4_display).Value));
             // Code 15 is the sixteenth option, the first "Three phase calculation".
             Assert.Equal("MMComboBox2_MultiMapOption_16", ((CxvMultiMapPropertyData)form.MMComboBox2_MultiMap).Value);
+        }
+
+        [Fact]
+        public void MultiStageCompressorConfiguration_ShowsStagesAndModel()
+        {
+            // Its declarations read their disabled prompts from 022's string tables.
+            var form = new MMMCompr_Setup_Config_ViewModel { ResolvedCxsProvider = _provider, SpecifiedMainPath = MCompr };
+
+            Assert.Equal(3, CxsConverter.ValueToInt32(((CxvVariableData)form.MMSpinBox1_var1).Value));
+            Assert.Equal("MMOptionGroup1_MultiMapOption_4", ((CxvMultiMapPropertyData)form.MMOptionGroup1_MultiMap).Value);
+            Assert.False(((CxvVariableData)form.MMLBUText1_var1).IsEnabled);
         }
     }
 }

@@ -5,6 +5,7 @@ using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr;
+using BelneLia.LanroVex.MMForms.Blocks.Reactor.Rgibbs;
 using CxsSimulationHost;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
@@ -20,7 +21,8 @@ namespace BelneLia.Suite.Tests
             "Top.R1.Input.FLASH_MAXIT|value=30\n" +
             "Top.R1.Input.FLASH_TOL|value=0.0001\n" +
             "Top.R1.Input.JH_OPT|value=DUTY\n" +
-            "Top.R1.Input.JC_OPT|value=TEMP\n";
+            "Top.R1.Input.JC_OPT|value=TEMP\n" +
+            "Top.R2.Input.NPSOL|value=2\n";
 
         private readonly string _path;
         private readonly CxsCase _case;
@@ -65,6 +67,16 @@ namespace BelneLia.Suite.Tests
 
             Assert.True(((CxvLogicalPropertyData)vm.JHOPT).Value);
             Assert.False(((CxvLogicalPropertyData)vm.JCOPT).Value);
+        }
+
+        [Fact]
+        public void GibbsSpecificationsThenSolids_BothShowTheSolidPhaseCount()
+        {
+            var specs = new MMRGibbs_Setup_Specif_ViewModel { SpecifiedMainPath = "Top.R2", ResolvedCxsProvider = _provider };
+            Assert.Equal(2, CxsConverter.ValueToInt32(((CxvVariableData)specs.spnNpsol_npsol).Value));
+
+            var solids = new MMRGibbs_DB_Solids_ViewModel { SpecifiedMainPath = "Top.R2", ResolvedCxsProvider = _provider };
+            Assert.Equal(2, CxsConverter.ValueToInt32(((CxvVariableData)solids.spnNpsol_npsol).Value));
         }
     }
 }

@@ -215,7 +215,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rgibbs
                 });
                 
         public static readonly CxvPropertyDeclaration spnNpsol_npsol_Property =
-            CxvPropertyDeclaration.Register("spnNpsol_npsol", typeof(MMRGibbs_DB_Solids_ViewModel),
+            CxvPropertyDeclaration.Register("spnNpsol_npsol", typeof(MMRGibbs_Setup_Specif_ViewModel),
                 new CxvVariableProperty
                 {
                     DataPath = @"@main.Input.NPSOL"
