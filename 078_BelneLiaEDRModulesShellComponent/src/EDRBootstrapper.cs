@@ -34,6 +34,8 @@ namespace BelneLia.EDR.Modules.ShellComponents
         {
             base.ConfigureContainer();
             Container.RegisterType<IShellApplication, EDRApplication>(new ContainerControlledLifetimeManager());
+            // The engine's service that the document and every views module take: the engine stand-in's here.
+            Container.RegisterType<ATVInterfacesVB.IATVService, ATVDataServer.ATVService>(new ContainerControlledLifetimeManager());
         }
 
         protected override IModuleCatalog GetModuleCatalog()

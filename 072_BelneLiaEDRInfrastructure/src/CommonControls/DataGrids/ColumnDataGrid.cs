@@ -293,6 +293,9 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         /// </summary>
         protected virtual void OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            if (GridViewModelLookup.BindByName<EDRResultsColumnDataGridViewModel>(this, e.NewValue))
+                return;
+
             var oldObj = e.OldValue as EDRResultsColumnDataGridViewModel;
             var newObj = e.NewValue as EDRResultsColumnDataGridViewModel;
 

@@ -102,6 +102,9 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         /// <param name="e">Event Args</param>
         protected virtual void OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            if (GridViewModelLookup.BindByName<EDRResultsRowDataGridViewModelBase>(this, e.NewValue))
+                return;
+
             var oldContext = e.OldValue as EDRResultsRowDataGridViewModelBase;
             var newContext = e.NewValue as EDRResultsRowDataGridViewModelBase;
 
