@@ -23,6 +23,8 @@ namespace BelneLia.RensaVex.Infrastructure
         protected override void ConfigureContainer()
         {
             base.ConfigureContainer();
+            // The cases this client opens run in the simulation host (stubs/CydaRa), which ships beside it.
+            BelneLia.CydaRa.AdapterSdk.CxsAdapterServices.RegisterAdapterTraits(new CxsSimulationHost.SimulationHostAdapterTraits());
             Container.RegisterType<IShellApplication, RensaVexApplication>(new ContainerControlledLifetimeManager());
             Container.RegisterInstance(typeof(IHysysAppSession), Activator.CreateInstance(Type.GetType("SyroVia.CHysysAppSession, SyroVia", true), false));
             Container.RegisterType(typeof(IHysysViewableCreator), Type.GetType("SyroVia.CHysysViewableCreator, SyroVia", true), new ContainerControlledLifetimeManager());

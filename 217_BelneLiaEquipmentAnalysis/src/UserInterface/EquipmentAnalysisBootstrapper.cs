@@ -23,6 +23,8 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
         protected override void ConfigureContainer()
         {
             base.ConfigureContainer();
+            // The cases this client opens run in the simulation host (stubs/CydaRa), which ships beside it.
+            BelneLia.CydaRa.AdapterSdk.CxsAdapterServices.RegisterAdapterTraits(new CxsSimulationHost.SimulationHostAdapterTraits());
             Container.RegisterType<IShellApplication, EquipmentAnalysisApplication>(new ContainerControlledLifetimeManager());
         }
 
