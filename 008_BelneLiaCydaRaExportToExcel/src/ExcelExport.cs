@@ -7,13 +7,14 @@ namespace BelneLia.CydaRa.ExportToExcel
     using Excel = Microsoft.Office.Interop.Excel;
 
     /// <summary>
-    /// The export dialog: shows the tables and preferences of its view model.
+    /// The export dialog (ExcelExport.xaml): shows the preferences of its view model and exports.
     /// </summary>
-    public class ExcelExport : Window, IDisposable
+    public partial class ExcelExport : Window, IDisposable
     {
         public ExcelExport(Export2DTemplate template, List<ExportTable> tables, int simProcessId, string simProcessName,
                            string casePath, string title = "")
         {
+            InitializeComponent();
             Vm = new ExcelExportViewModel(tables, casePath);
             DataContext = Vm;
             Title = title;
