@@ -1,7 +1,8 @@
 // Stands in for BelneLia.Hydraulics.SSNetworkSolver.SSNetworkSolver, the steady-state network solver engine.
 // It solves a chain of pipe segments simply: from the first segment's inlet (pressure, mass flow, density and
 // viscosity of the mixed phase) each segment's outlet pressure is the inlet pressure less the Darcy-Weisbach
-// friction loss (Swamee-Jain friction factor, 64/Re when laminar) and the static head of its height change.
+// friction loss (Swamee-Jain friction factor, 64/Re when laminar) and the static head of its height change;
+// each unit op's solver results hold its pressure drop (Pa) as item 0.
 using System;
 using System.Collections;
 using BelneLia.Hydraulics.Framework;
@@ -38,8 +39,17 @@ namespace BelneLia.Hydraulics.SSNetworkSolver
                 IFlowStream outlet = Stream(op, 1);
                 outlet.UpdateStreamByValue(inlet);
                 PipeSegment pipe = op as PipeSegment;
+                double drop = pipe != null ? PressureDrop(pipe, inlet) : 0;
                 if (pipe != null)
-                    outlet.GetPhaseByID(0).Pressure.Value = inlet.GetPhaseByID(0).Pressure.Value - PressureDrop(pipe, inlet);
+                    outlet.GetPhaseByID(0).Pressure.Value = inlet.GetPhaseByID(0).Pressure.Value - drop;
+                if (op.SolverUnitOp != null)
+                {
+                    var results = op.SolverUnitOp.UnitOpSolverResults;
+                    if (results.Count == 0)
+                        results.Add(new BelneLia.Hydraulics.Data.RealProperty(drop));
+                    else
+                        ((BelneLia.Hydraulics.Data.RealProperty)results.GetItem(0)).Value = drop;
+                }
                 IUnitOp next = null;
                 op.GetConnectedUnitOp(1, ref next);
                 if (next != null)

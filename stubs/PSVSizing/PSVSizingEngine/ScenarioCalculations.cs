@@ -19,45 +19,81 @@ namespace PSVSizingEngine
         }
     }
 
-    /// <summary>Tube rupture relief loads; not calculated by the stand-in (Error with a reason).</summary>
+    /// <summary>
+    /// Tube rupture relief loads (API 521), in English units (in, psia, lb/ft3, lb/h): flow through both ends of the broken
+    /// tube as orifices, W = 2 x 3600 Cd A sqrt(2 gc rho dP); a vapour flow is limited to the choke pressure downstream,
+    /// a two-phase flow takes the homogeneous density. A flow coefficient that is not given is 0.7.
+    /// </summary>
     public static class TubeRuptureScenario
     {
+        private static CalculationStatusEnum Flow(ref double relievingFlow, ref double deltaP, ref bool isChoked, double tubeId, double upstreamPressure,
+            double downstreamPressure, double chokePressure, double density, double flowCoefficient, ref string reason)
+        {
+            isChoked = chokePressure > downstreamPressure;
+            deltaP = upstreamPressure - Math.Max(downstreamPressure, double.IsNaN(chokePressure) ? 0 : chokePressure);
+            if (!(tubeId > 0) || !(density > 0) || !(deltaP > 0))
+            {
+                reason = "The tube diameter, the density and a high pressure above the low pressure must be given.";
+                return CalculationStatusEnum.Error;
+            }
+            double cd = flowCoefficient > 0 ? flowCoefficient : 0.7;
+            double area = Math.PI * tubeId * tubeId / 4 / 144;
+            relievingFlow = 2 * 3600 * cd * area * Math.Sqrt(2 * 32.174 * density * deltaP * 144);
+            return CalculationStatusEnum.OK;
+        }
+
         public static CalculationStatusEnum TubeRuptureLiquidReliefFlow(ref double relievingFlow, ref double deltaP, ref bool isChoked, double tubeId, short method,
             double upstreamPressure, double downstreamPressure, double chokePressure, double liquidDensity, double flowCoefficient, ref string reason)
         {
-            reason = VaporRelief.NotAvailable;
-            return CalculationStatusEnum.Error;
+            return Flow(ref relievingFlow, ref deltaP, ref isChoked, tubeId, upstreamPressure, downstreamPressure, double.NaN, liquidDensity, flowCoefficient, ref reason);
         }
 
         public static CalculationStatusEnum TubeRuptureVaporReliefFlow(ref double relievingFlow, ref double deltaP, ref bool isChoked, double tubeId, short method,
             double upstreamPressure, double downstreamPressure, double chokePressure, double vaporDensity, double flowCoefficient, ref string reason)
         {
-            reason = VaporRelief.NotAvailable;
-            return CalculationStatusEnum.Error;
+            return Flow(ref relievingFlow, ref deltaP, ref isChoked, tubeId, upstreamPressure, downstreamPressure, chokePressure, vaporDensity, flowCoefficient, ref reason);
         }
 
         public static CalculationStatusEnum TubeRuptureMixedReliefFlow(ref double relievingFlow, ref double deltaP, ref bool isChoked, double tubeId, short method,
             double upstreamPressure, double downstreamPressure, double chokePressure, double vaporDensity, double liquidDensity, double vaporRatio,
             double flowCoefficient, ref string reason)
         {
-            reason = VaporRelief.NotAvailable;
-            return CalculationStatusEnum.Error;
+            double density = 1 / (vaporRatio / vaporDensity + (1 - vaporRatio) / liquidDensity);
+            return Flow(ref relievingFlow, ref deltaP, ref isChoked, tubeId, upstreamPressure, downstreamPressure, chokePressure, density, flowCoefficient, ref reason);
         }
     }
 
-    /// <summary>Control valve failure relief loads; not calculated by the stand-in (NaN).</summary>
+    /// <summary>
+    /// Control valve failure relief loads in English units (psig, F, lb/h): the flow through the failed-open valve at its
+    /// full-open Cv (ku) from the inlet to the relieving pressure, less the flow the process still takes. A liquid by
+    /// W = 500 Cv sqrt(dP SG), SG as the density in g/cm3; a vapour by the ISA gas equation
+    /// W = 63.3 Cv Y sqrt(x P1 rho1), x at most Km (taken as the pressure drop ratio factor), Y = 1 - x / (3 Km).
+    /// </summary>
     public static class ValveFailureScenario
     {
         public static double ValveFailureReliefFlow(ref bool overCapacity, double inletPressure, double inletTemperature, double setPressure, double overPressure,
             double ku, double km, double flowToProcess, double molWeight, double z)
         {
-            return double.NaN;
+            double p1 = inletPressure + 14.696, p2 = setPressure * (1 + overPressure / 100) + 14.696;
+            double xt = km > 0 ? km : 0.7, x = Math.Min(Math.Max(0, (p1 - p2) / p1), xt);
+            double rho = p1 * molWeight / ((z > 0 ? z : 1) * 10.7316 * (inletTemperature + 459.67));
+            double flow = 63.3 * ku * (1 - x / (3 * xt)) * Math.Sqrt(x * p1 * rho);
+            return Relief(ref overCapacity, flow, flowToProcess);
         }
 
         public static double ValveFailureLiquidReliefFlow(ref bool overCapacity, double inletPressure, double setPressure, double overPressure,
             double ku, double km, double flowToProcess, double liquidDensity, double outletPressure, double criticalPressure)
         {
-            return double.NaN;
+            double dp = Math.Max(0, inletPressure - setPressure * (1 + overPressure / 100));
+            double flow = 500 * ku * Math.Sqrt(dp * liquidDensity);
+            return Relief(ref overCapacity, flow, flowToProcess);
+        }
+
+        private static double Relief(ref bool overCapacity, double valveFlow, double flowToProcess)
+        {
+            double credit = double.IsNaN(flowToProcess) ? 0 : flowToProcess;
+            overCapacity = valveFlow > credit;
+            return Math.Max(0, valveFlow - credit);
         }
     }
 
