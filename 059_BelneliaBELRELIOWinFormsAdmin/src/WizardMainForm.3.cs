@@ -859,7 +859,16 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
         }
         private void GatherLog4NetSettings()
         {
-            string configPath = PathAppConfigFile;
+            string configPath;
+            try
+            {
+                configPath = PathAppConfigFile;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show((IWin32Window)this, "Failed to get the log4net settings due to the following error: " + ex.Message, "Error Obtaining Settings Value", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             if (configPath != null)
             {
                 settingLoggerConfigFileExists = File.Exists(configPath);
@@ -925,8 +934,15 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
 		}
         private void GatherServiceSettings()
         {
-            string possiblePath = ActiveExePath;
-            settingServiceExeFileExists = possiblePath != null && File.Exists(possiblePath);
+            try
+            {
+                string possiblePath = ActiveExePath;
+                settingServiceExeFileExists = possiblePath != null && File.Exists(possiblePath);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show((IWin32Window)this, "Failed to get the service settings due to the following error: " + ex.Message, "Error Obtaining Settings Value", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
 
             // The flag is only ever set to true here. It is never cleared once the service has
             // been seen.
