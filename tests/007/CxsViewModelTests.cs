@@ -45,5 +45,16 @@ namespace BelneLia.Suite.Tests
             watch.AddWatch("Top.Feed.Pressure", "uom");
             Assert.Equal(new object[] { 3.5, "bar" }, watch.Values);
         }
+
+        [Fact]
+        public void WriteToANodeTheCaseLacksIsRefused()
+        {
+            var requests = new CxsBatchRequestData();
+            requests.AddRequest("Top.Missing", "value", null, 1.0);
+            CxsException error;
+
+            Assert.False(_provider.BatchSet(requests, out error));
+            Assert.Contains("Top.Missing", error.Message);
+        }
     }
 }
