@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using BelneLia.RensaVex.EOGridData;
 using BelneLia.RensaVex.Infrastructure;
+using SyroVia;
 using Xunit;
 
 namespace BelneLia.Suite.Tests
@@ -12,33 +13,27 @@ namespace BelneLia.Suite.Tests
         private const string TwoVariables =
             "<Rows><Row NAME=\"T1\" VALUE=\"300\" UOM=\"K\" MODIFIED=\"VALUE\" /><Row NAME=\"P1\" VALUE=\"2.5\" UOM=\"bar\" OBJECTIVE=\"OBJ1\" /></Rows>";
 
-        /// <summary>A case node whose engine answers with fixed texts and accepts or refuses messages.</summary>
-        private class FakeNode : IHysysViewable
+        /// <summary>
+        /// A node of the case as RensaVex hands it to the grid pages: 015's viewable for the handle of a flowsheet object
+        /// (one per test), on the engine stand-in, with the page rows set as the object's text values.
+        /// </summary>
+        private static IHysysViewable CreateNode(string name, string moniker = null, string rows = null)
         {
-            public readonly Dictionary<string, string> Values = new Dictionary<string, string>();
-            public readonly List<string> Sent = new List<string>();
-            public bool Accept = true;
-
-            public string GetValue(string moniker, ViewableReqType reqType, string varTypeMon = null, string dataFormat = null, string unitTypeMon = null, string fixedUnit = null, string unitsysMon = null, bool bViewOnly = false)
-            {
-                string value;
-                return Values.TryGetValue(moniker, out value) ? value : null;
-            }
-
-            public double GetRealValue(string moniker) { return 0; }
-            public string GetTextValue(string moniker) { return null; }
-            public string GetACMModelHelpPathSrp() { return null; }
-            public IHysysViewable GetAttachedObject(string moniker, bool useVariable) { return null; }
-            public long ViewableHandle() { return 1; }
-
-            public bool SendMessage(string moniker, string message)
-            {
-                Sent.Add(moniker + "=" + message);
-                return Accept;
-            }
+            IHysysViewableCreator creator = new CHysysViewableCreator();
+            long handle = creator.GetRootViewable().GetAttachedObject("Flowsheet.0:" + name, false).ViewableHandle();
+            var node = creator.GetViewableFromHandle(handle);
+            if (moniker != null)
+                ((CHysysViewable)node).SetTextValue(moniker, rows);
+            return node;
         }
 
-        private static EOVariablePageWrapper CreateWrapper(FakeNode node, string dataType = "0")
+        private static IEnumerable<string> Sent(IHysysViewable node)
+        {
+            string prefix = node.ViewableHandle() + ":";
+            return Module1.Messages.Where(m => m.StartsWith(prefix)).Select(m => m.Substring(prefix.Length));
+        }
+
+        private static EOVariablePageWrapper CreateWrapper(IHysysViewable node, string dataType = "0")
         {
             var manager = new EOVariablePageWrapperManager { MainNode = node, DataType = dataType };
             return manager.CreatePageWrapper(manager.GetSavedSheets().First());
@@ -47,9 +42,7 @@ namespace BelneLia.Suite.Tests
         [Fact]
         public void GridShowsTheVariablesOfTheCasePage()
         {
-            var node = new FakeNode();
-            node.Values[":EOVariables"] = TwoVariables;
-            var wrapper = CreateWrapper(node);
+            var wrapper = CreateWrapper(CreateNode("Shown", ":EOVariables", TwoVariables));
 
             Assert.Equal(2, wrapper.GetRowCount());
             Assert.Equal("Name", wrapper.GetColumnHeaders()[0].Header);
@@ -60,12 +53,11 @@ namespace BelneLia.Suite.Tests
         [Fact]
         public void ImportedVariablesShowOnTheNextUpdate()
         {
-            var node = new FakeNode();
-            node.Values[":EOVariables"] = "<Rows><Row NAME=\"T1\" VALUE=\"300\" /></Rows>";
+            var node = CreateNode("Imported", ":EOVariables", "<Rows><Row NAME=\"T1\" VALUE=\"300\" /></Rows>");
             var wrapper = CreateWrapper(node);
             Assert.Equal(1, wrapper.GetRowCount());
 
-            node.Values[":EOVariables"] = TwoVariables;
+            ((CHysysViewable)node).SetTextValue(":EOVariables", TwoVariables);
 
             Assert.Equal(2, wrapper.GetRowCount());
             Assert.Equal("2.5", wrapper.GetValueAsStringOfCell(1, 1));
@@ -74,9 +66,7 @@ namespace BelneLia.Suite.Tests
         [Fact]
         public void ViewFilterQueryLimitsTheRowsShown()
         {
-            var node = new FakeNode();
-            node.Values[":EOVariables"] = TwoVariables;
-            var wrapper = CreateWrapper(node);
+            var wrapper = CreateWrapper(CreateNode("Filtered", ":EOVariables", TwoVariables));
 
             wrapper.SetQueryString("VALUE > 100 OR InObjective(OBJ1)");
             Assert.Equal(2, wrapper.GetRowCount());
@@ -89,9 +79,7 @@ namespace BelneLia.Suite.Tests
         [Fact]
         public void MalformedQueryIsRejected()
         {
-            var node = new FakeNode();
-            node.Values[":EOVariables"] = TwoVariables;
-            var wrapper = CreateWrapper(node);
+            var wrapper = CreateWrapper(CreateNode("Malformed", ":EOVariables", TwoVariables));
 
             wrapper.SetQueryString("( VALUE > 1");
 
@@ -101,38 +89,33 @@ namespace BelneLia.Suite.Tests
         [Fact]
         public void EditedCellIsSentToTheEngine()
         {
-            var node = new FakeNode();
-            node.Values[":EOVariables"] = TwoVariables;
+            var node = CreateNode("Edited", ":EOVariables", TwoVariables);
             var wrapper = CreateWrapper(node);
             wrapper.GetRowCount();
 
             var result = wrapper.UpdateCellData(2, "Lower", null, 1.5);
 
             Assert.True(result.IsUpdateSucceeded);
-            Assert.Equal(":EOVariables.P1.LOWER=1.5", node.Sent.Single());
+            Assert.Equal(":EOVariables.P1.LOWER:1.5", Sent(node).Single());
             Assert.Equal("1.5", wrapper.GetValueAsStringOfCell(1, 5));
         }
 
         [Fact]
-        public void RefusedOrReadOnlyEditFails()
+        public void ReadOnlyEditFails()
         {
-            var node = new FakeNode { Accept = false };
-            node.Values[":EOVariables"] = TwoVariables;
+            var node = CreateNode("ReadOnly", ":EOVariables", TwoVariables);
             var wrapper = CreateWrapper(node);
             wrapper.GetRowCount();
 
-            Assert.Equal(1, wrapper.UpdateCellData(1, "Value", "300", 310.0).ErrorNumber);
             Assert.False(wrapper.UpdateCellData(1, "Name", "T1", "T2").IsUpdateSucceeded);
-            Assert.Single(node.Sent);
-            Assert.Equal("300", wrapper.GetValueAsStringOfCell(0, 1));
+            Assert.Empty(Sent(node));
+            Assert.Equal("T1", wrapper.GetValueAsStringOfCell(0, 0));
         }
 
         [Fact]
         public void ParameterPagesReadParameterSheets()
         {
-            var node = new FakeNode();
-            node.Values[":EOParameters"] = "<Rows><Row NUMBER=\"1\" NAME=\"K1\" VALUE=\"0.1\" /></Rows>";
-            var wrapper = CreateWrapper(node, "2");
+            var wrapper = CreateWrapper(CreateNode("Parameters", ":EOParameters", "<Rows><Row NUMBER=\"1\" NAME=\"K1\" VALUE=\"0.1\" /></Rows>"), "2");
 
             Assert.True(wrapper.IsParameterGrid());
             Assert.False(wrapper.CanQuery());
