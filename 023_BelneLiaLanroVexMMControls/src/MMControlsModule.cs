@@ -1,6 +1,11 @@
 namespace BelneLia.LanroVex.MMControls
 {
+    using BelneLia.LanroVex.Infrastructure.Events;
+    using BelneLia.LanroVex.MMControls.CompositeEvents;
+    using BelneLia.Visualisation.CommonShell;
+    using Microsoft.Practices.Composite.Events;
     using Microsoft.Practices.Composite.Modularity;
+    using Microsoft.Practices.Composite.UnityExtensions;
     using Microsoft.Practices.Unity;
 
     /// <summary>
@@ -39,6 +44,22 @@ namespace BelneLia.LanroVex.MMControls
         {
             // register the forms catalog as a singleton.
             this.Container.RegisterType<MMFormsCatalog>(new ContainerControlledLifetimeManager());
+
+            // Open the forms that the display form events name, as screens of the shell.
+            MMFormOpener opener = new MMFormOpener(this.Container);
+            this.Container.RegisterInstance(opener);
+            IEventAggregator eventAggregator = this.Container.Resolve<IEventAggregator>();
+            eventAggregator.GetEvent<ShowFormEvent>().Subscribe(opener.OnShowForm);
+            eventAggregator.GetEvent<DisplayFormEvent>().Subscribe(opener.OnDisplayForm);
+            if (this.Container.IsTypeRegistered(typeof(IScreenFactoryCatalog)))
+            {
+                RegisterFormScreen(this.Container.Resolve<IScreenFactoryCatalog>());
+            }
+        }
+
+        private static void RegisterFormScreen(IScreenFactoryCatalog screenFactoryCatalog)
+        {
+            screenFactoryCatalog.RegisterScreenFactory(MMFormOpener.ScreenFactoryKey, typeof(MMFormScreen));
         }
     }
 }
