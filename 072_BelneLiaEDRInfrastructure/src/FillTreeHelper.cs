@@ -4,6 +4,7 @@ using System.Xml.Linq;
 using BelneLia.Visualisation.CommonImages;
 using Microsoft.Practices.Composite.Events;
 using BelneLia.EDR.Infrastructure.Interfaces;
+using BelneLia.EDR.Infrastructure.BasicDataTypes;
 
 namespace BelneLia.EDR.Infrastructure
 {
@@ -11,7 +12,8 @@ namespace BelneLia.EDR.Infrastructure
     {
         /// <summary>
         /// Walks the XML depth first: elements with children become folder nodes, leaf elements
-        /// become form nodes that open the form screen in the "Main" group.
+        /// become form nodes (the element name the form key) that open the application's form in the
+        /// form screen of the "Main" group.
         /// </summary>
         public static void FillTree(XElement xml, ref SimpleNavigatorTreeNode simpleNode, IEDRAppViews vm, IEventAggregator eagg)
         {
@@ -38,7 +40,12 @@ namespace BelneLia.EDR.Infrastructure
                         Image = CommonImages.Instance.FormIncomplete_16,
                         EventAggregator = eagg,
                         ScreenFactoryKey = EDRScreenFactoryKeys.FormScreenFactory,
-                        ScreenSubject = new FormScreenSubject() { NavigationGroupKey = "Main" }
+                        ScreenSubject = new FormScreenSubject()
+                        {
+                            NavigationGroupKey = "Main",
+                            FormNodeInfo = new FormNodeInfo(el.Attribute("Caption").Value, el.Name.LocalName),
+                            EDRApp = vm.ATVApplication
+                        }
                     };
                 }
 

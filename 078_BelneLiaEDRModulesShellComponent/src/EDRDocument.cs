@@ -36,6 +36,7 @@ namespace BelneLia.EDR.Modules.ShellComponents
         private readonly IATVService _ATVService;
         private readonly IEventAggregator _eventAggregator;
         private readonly IUnityContainer _unityContainer;
+        private readonly FormScreenOpener _formScreenOpener;
 
         private FileInfo _filePath;
         private FormViewActivatedEventArgs _formInfo;
@@ -168,6 +169,8 @@ namespace BelneLia.EDR.Modules.ShellComponents
             // constructed document's container is the one they use.
             DrawingBox.s_unityContainer = _unityContainer;
             SubscribeEvents();
+            // Opens the forms that the ribbon's model setup and results buttons ask for.
+            _formScreenOpener = new FormScreenOpener(_eventAggregator, _ATVService);
             CheckWordExcelInstalled();
         }
 

@@ -53,8 +53,8 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
 
         private void ExecuteNavigateToForm(string[] args)
         {
-            // Publishes args[1] as the form to open, so buttons must pass at least two elements.
-            EventAggregator.GetEvent<ModelSetupClickedEvent>().Publish(new ModelSetupClickedEventArgs(_appName, args[1]));
+            // Publishes args[1] as the form to open and args[0] as its key, so buttons must pass at least two elements.
+            EventAggregator.GetEvent<ModelSetupClickedEvent>().Publish(new ModelSetupClickedEventArgs(_appName, args[1]) { FormKey = args[0] });
         }
 
         #endregion

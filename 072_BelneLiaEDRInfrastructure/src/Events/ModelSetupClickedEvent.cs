@@ -25,5 +25,8 @@ namespace BelneLia.EDR.Infrastructure.Events
     public string AppName { get; private set; }
 
     public string FormName { get; private set; }
+
+    /// <summary>The form's key (the button's first parameter), by which its screen content is found.</summary>
+    public string FormKey { get; set; }
   }
 }
