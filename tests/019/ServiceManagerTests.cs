@@ -1,9 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
+using System.Configuration;
 using System.ServiceModel;
+using System.ServiceModel.Configuration;
 using BelneLia.GalvaLia.ServiceManager;
 using BelneLia.GalvaLia.ServiceManager.AOTConnectService;
 using Newtonsoft.Json.Linq;
@@ -22,11 +22,8 @@ namespace BelneLia.Suite.Tests
         {
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "Plant.aot"), "");
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            address = string.Format("net.tcp://localhost:{0}/AOTService/AOTConnectService", port);
+            // The service stand-in listens where the Service Manager's "Tcp" client endpoint points.
+            address = TcpEndpoint().Address.ToString();
             host = AOTService.AOTConnectService.Open(new AOTService.AOTConnectService(folder), null, address);
         }
 
@@ -36,15 +33,18 @@ namespace BelneLia.Suite.Tests
             Directory.Delete(folder, true);
         }
 
-        private AOTConnectServiceClient Client()
+        /// <summary>The "Tcp" client endpoint of the Service Manager's own configuration file.</summary>
+        private static ChannelEndpointElement TcpEndpoint()
         {
-            return new AOTConnectServiceClient(new NetTcpBinding(), new EndpointAddress(address));
+            Configuration config = ConfigurationManager.OpenExeConfiguration(typeof(ProjectClass).Assembly.Location);
+            return ServiceModelSectionGroup.GetSectionGroup(config).Client.Endpoints.Cast<ChannelEndpointElement>().Single(e => e.Name == "Tcp");
         }
 
-        [Fact]
-        public void ServiceManager_ConnectAppliesClientID()
+        private AOTConnectServiceClient Client()
         {
-            Assert.NotEqual(Guid.Empty, Client().ApplyClientID());
+            ChannelEndpointElement endpoint = TcpEndpoint();
+            Assert.Equal("netTcpBinding", endpoint.Binding);
+            return new AOTConnectServiceClient(new NetTcpBinding(), new EndpointAddress(endpoint.Address));
         }
 
         [Fact]

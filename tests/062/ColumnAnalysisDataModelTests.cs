@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using BelneLia.ColumnAnalysis.UserInterfaces.Export;
@@ -47,11 +50,19 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
-        public void AreaUnderDowncomersFlagIsKeptAsEngineInteger()
+        public void TraySectionInputReachesTheHydraulicsEngineParameters()
         {
-            CATraySectionData section = new CATraySectionData(null) { AreaUnderDCAsBubblingArea = true };
+            CASieveTraySectionData section = new CASieveTraySectionData(null) { AreaUnderDCAsBubblingArea = true };
+            section.TraySpacing.Value = 0.6;
+            AttpsManrPlotInput input = new AttpsManrPlotInput();
 
-            Assert.Equal(1, section.AreaUnderDCAsBubblingAreaIntValue.Value);
+            // The tray wrapper fills the engine's integer and real parameter arrays from the section.
+            typeof(CAAttpsrTrayWrapper).GetMethod("SetBaseSectionParameters", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new CAAttpsrTrayWrapper(), new object[] { input, section, 2, 9, 1 });
+
+            Assert.Equal(new[] { 1, 2, 9 }, input.IntParameters.Take(3));
+            Assert.Equal(1, input.IntParameters[18]);
+            Assert.Equal(0.6, input.RealParameters[0]);
         }
 
         [Fact]

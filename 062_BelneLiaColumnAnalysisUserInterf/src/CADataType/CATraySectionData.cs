@@ -6,12 +6,13 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
 {
     /// <summary>
     /// Tray section data: tray geometry, downcomers, weirs and design limits shared by all tray types.
-    /// Downcomers and weirs are indexed 0 side, 1 center, 2 off-center.
+    /// Downcomers are indexed 0 side, 1 center, 2 off-center; weirs 0 side, 1 center, 2 off-center inside,
+    /// 3 off-center outside (the engine takes four weir heights).
     /// </summary>
     public partial class CATraySectionData : SimSectionDataBase
     {
         private readonly List<CADowncomer> _Downcomers = new List<CADowncomer> { new SideDowncomer(), new CenterDowncomer(), new OffCenterDowncomer() };
-        private readonly List<CAWeir> _Weirs = new List<CAWeir> { new CAWeir(), new CAWeir(), new CAWeir() };
+        private readonly List<CAWeir> _Weirs = new List<CAWeir> { new CAWeir(), new CAWeir(), new CAWeir(), new CAWeir() };
 
         public CATraySectionData(IUnityContainer container)
             : base(container)
@@ -139,7 +140,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
             }
             for (int i = 0; i < _Weirs.Count; i++)
             {
-                if (!_Weirs[i].Equals(other._Weirs[i]) || !_Downcomers[i].Equals(other._Downcomers[i]))
+                if (!_Weirs[i].Equals(other._Weirs[i]) || (i < _Downcomers.Count && !_Downcomers[i].Equals(other._Downcomers[i])))
                 {
                     return false;
                 }
