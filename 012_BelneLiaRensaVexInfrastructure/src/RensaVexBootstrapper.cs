@@ -28,6 +28,10 @@ namespace BelneLia.RensaVex.Infrastructure
             Container.RegisterType<IShellApplication, RensaVexApplication>(new ContainerControlledLifetimeManager());
             Container.RegisterInstance(typeof(IHysysAppSession), Activator.CreateInstance(Type.GetType("SyroVia.CHysysAppSession, SyroVia", true), false));
             Container.RegisterType(typeof(IHysysViewableCreator), Type.GetType("SyroVia.CHysysViewableCreator, SyroVia", true), new ContainerControlledLifetimeManager());
+            // The dashboards' agents: the exchangers of the EDR engine's case (the engine stand-in's) and the economics.
+            Container.RegisterType<ATVInterfacesVB.IATVService, ATVDataServer.ATVService>(new ContainerControlledLifetimeManager());
+            Container.RegisterType<BelneLia.ActivationDashboard.Infrastructure.Contracts.IEdrActivationAgent, EdrActivationAgent>(new ContainerControlledLifetimeManager());
+            Container.RegisterType<BelneLia.ActivationDashboard.Infrastructure.Contracts.IEconomicAnalysisAgent, EconomicAnalysisAgent>(new ContainerControlledLifetimeManager());
         }
 
         protected override IModuleCatalog GetModuleCatalog()
