@@ -10,7 +10,7 @@ namespace Belnelia.Enterprise
 	/// <summary>
 	/// BelrelioComponent reference
 	/// </summary>
-	public abstract class ComponentBase : EnterpriseObjectBase, IComponent, IComponentInitialize, IAccessControl
+	public abstract class ComponentBase : EnterpriseObjectBase, IComponent, IComponentInitialize, IAccessControl, IIdentity
 	{
 		/// <summary>
 		/// This default applies only until Setup copies the strategy from the component services.

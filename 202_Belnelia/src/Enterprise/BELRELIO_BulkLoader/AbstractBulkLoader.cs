@@ -93,7 +93,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 
         public virtual string NameSpace
         {
-            get { return "http://www.belnelia.example/namespace/belrelio/bulkload"; }
+            get { return "http://www.belnelia.com/namespace/belrelio/bulkload"; }
         }
 
         /// <summary>

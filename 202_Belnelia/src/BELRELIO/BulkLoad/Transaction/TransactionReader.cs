@@ -252,7 +252,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction {
 		/// any other namespace count as unrecognized.
 		/// </summary>
 		public static bool IsSupportedNamespace(string nsuri) {
-			return (nsuri == null || nsuri.Length==0 || nsuri == "http://www.vendor.example/namespace/belrelio/bulkload");
+			return (nsuri == null || nsuri.Length==0 || nsuri == "http://www.belnelia.com/namespace/belrelio/bulkload");
 		}
 
 		public void SendProgress(ProgressEventType progressType, Type itemType, string key, bool isReference, bool isPending) {

@@ -46,6 +46,13 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 			ReadAssignedValues(reader, out assignedID, out assignedGuid, out timeBeg, out timeEnd);
 
 			IRepositoryItem baseItem = (action == DefinitionActionType.Add) ? null : FindExisting(reader, assignedID);
+			// AddOrModify (the bulk-load activity's mode) adds an item that does not exist yet and
+			// modifies one that does.
+			if (action == DefinitionActionType.AddOrModify)
+			{
+				action = (baseItem == null) ? DefinitionActionType.Add : DefinitionActionType.Modify;
+				definitionContext.Action = action;
+			}
 
 			if (action == DefinitionActionType.Remove || action == DefinitionActionType.ImportReference)
 			{
@@ -124,7 +131,12 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 			}
 			else
 			{
-				definitionContext.AddPendingAction(new PendingIdAssignment(reader, ItemType, builder, collection));
+				// A collection that already registered a pending action under this item's name
+				// (a class definition's element) keeps it: each pending action is registered once,
+				// and the pending definition creates the identity when its actions complete.
+				PendingIdAssignment idAssignment = new PendingIdAssignment(reader, ItemType, builder, collection);
+				if (definitionContext.LookupPendingAction(idAssignment.Identifier) == null)
+					definitionContext.AddPendingAction(idAssignment);
 			}
 			contxt.SendProgress(ProgressEventType.Identifier, ItemType, key, false, definitionContext.HasPendingActions);
 

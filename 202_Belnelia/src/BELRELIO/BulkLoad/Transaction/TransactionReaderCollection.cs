@@ -434,7 +434,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 
 		public virtual bool IsSupportedNamespace(string nsuri)
 		{
-			return string.IsNullOrEmpty(nsuri) || nsuri == "http://www.vendor.example/namespace/belrelio/bulkload";
+			return string.IsNullOrEmpty(nsuri) || nsuri == "http://www.belnelia.com/namespace/belrelio/bulkload";
 		}
 
 		#endregion

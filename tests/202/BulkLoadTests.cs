@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Xml;
+using Belnelia.BELRELIO.BulkLoad.Transaction;
+using Belnelia.BELRELIO.Class;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.BELRELIO_BulkLoader;
+using Belnelia.Enterprise.Repository;
+using Belnelia.Enterprise.Workspace;
+using Xunit;
+
+namespace BelneLia.Suite.Tests
+{
+    public class BulkLoadTests
+    {
+        private static readonly DateTime Begin = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+
+        // A workspace whose class component reads an XML file, as a program opens it.
+        private static string NewClassDirectory()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "bl" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Classes.xml"),
+                "<ClassConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Class\" />");
+            return dir;
+        }
+
+        private static Workspace OpenClassWorkspace(string dir)
+        {
+            File.WriteAllText(Path.Combine(dir, "Ws.xml"),
+                "<workspace><name>Ws</name><versionStrategy>Working</versionStrategy>" +
+                "<workspaceComponent><name>Class</name><ID>" + Constants.DefaultComponentID + "</ID>" +
+                "<assemblyName>" + typeof(ClassRepositoryController).Assembly.GetName().Name + "</assemblyName>" +
+                "<classTypeName>" + typeof(ClassRepositoryController).FullName + "</classTypeName>" +
+                "<configurationSource>Classes.xml</configurationSource></workspaceComponent></workspace>");
+            Workspace workspace = new Workspace();
+            workspace.Setup(dir, "Ws.xml", "");
+            workspace.Initialize();
+            Assert.Null(workspace.InitializeException);
+            return workspace;
+        }
+
+        private static ClassRepository Classes(IWorkspace workspace)
+        {
+            IRepositoryController controller = (IRepositoryController)workspace.Find(typeof(ClassRepositoryController));
+            return (ClassRepository)controller.GetRepository(null);
+        }
+
+        private static void Define(ClassRepository repository, int id, string name, params string[] attributes)
+        {
+            ClassDefinitionBuilder builder = new ClassDefinitionBuilder(repository);
+            builder.SetIdentity(id, Guid.NewGuid(), name);
+            builder.TimeBegin = Begin;
+            foreach (string attribute in attributes)
+            {
+                IClassAttributeDefinitionBuilder cad = builder.ClassAttributeDefinitions.Add();
+                cad.Name = attribute;
+                cad.ValueType = attribute == "Tag" ? typeof(string) : typeof(double);
+            }
+            ((Belnelia.BELRELIO.Class.ClassDefinitionCollection)repository.Classes).Add((IClassDefinition)builder.Create());
+        }
+
+        private static IBulkloadStatus Wait(BulkloadWrapper wrapper)
+        {
+            IBulkloadStatus status = wrapper.Status();
+            for (int i = 0; i < 600 && status.PercentComplete < 100; i++)
+            {
+                Thread.Sleep(100);
+                status = wrapper.Status();
+            }
+            return status;
+        }
+
+        private static List<string> AttributeNames(ClassRepository repository, string className)
+        {
+            List<string> names = new List<string>();
+            foreach (IClassAttributeDefinition cad in ((IClassDefinition)repository.Classes.Find(className)).ClassAttributeDefinitions)
+                names.Add(cad.Name);
+            names.Sort();
+            return names;
+        }
+
+        private static XmlImportProcessor Import(IWorkspace workspace, string xml, List<string> errors)
+        {
+            // As the bulk-load activity imports: AddOrModify.
+            XmlImportProcessor importer = new XmlImportProcessor(workspace, SynchMode.AddOrModify, SynchDeleteMode.AsSpecifiedInFile,
+                null, (sender, e, source) => errors.Add(e.Message), null, BulkloadIdAssignmentMode.NewIds, null);
+            importer.InputXmlReaders(new[] { new XmlTextReader(new StringReader(xml)) });
+            importer.StartImport();
+            return importer;
+        }
+
+        private static ChangedItemAction PumpAction(XmlImportProcessor importer)
+        {
+            foreach (ProcessedCollectionInfo info in importer.ProcessedReadersInfo[0].Values)
+                foreach (List<ProcessedItemInfo> items in info.ProcessedItems.Values)
+                    foreach (ProcessedItemInfo item in items)
+                        if (item.Item != null && item.Item.Name == "Pump")
+                            return item.Action;
+            return ChangedItemAction.Unchanged;
+        }
+
+        [Fact]
+        public void ExportedClassesAreImportedWithTheirAttributesAndASecondImportModifiesThem()
+        {
+            // The wrapper's export runs on a workspace shell, which reads each controller's identity.
+            Workspace source = OpenClassWorkspace(NewClassDirectory());
+            BulkloadWrapper wrapper = new BulkloadWrapper(source);
+            wrapper.Export(Begin);
+            IBulkloadStatus status = Wait(wrapper);
+            Assert.True(status.Status == BulkloadActivityState.Completed, status.Status + ": " + status.ActivityException);
+            WorkspaceShell sourceShell = new WorkspaceShell(source);
+            sourceShell.Initialize();
+            Assert.Null(sourceShell.InitializeException);
+            // The classes are defined in the shell's repository, the one its export reads.
+            Define(Classes(sourceShell), 501, "Pump", "Flow", "Tag");
+            Define(Classes(sourceShell), 502, "Tank", "Level");
+            StringWriter text = new StringWriter();
+            using (XmlWriter writer = XmlWriter.Create(text))
+                new BulkLoader(sourceShell, null, null, null).ExportXml(writer, Begin.AddDays(1));
+
+            WorkspaceShell target = new WorkspaceShell(OpenClassWorkspace(NewClassDirectory()));
+            target.Initialize();
+            List<string> errors = new List<string>();
+            XmlImportProcessor first = Import(target, text.ToString(), errors);
+            XmlImportProcessor second = Import(target, text.ToString(), errors);
+
+            Assert.Empty(errors);
+            Assert.Equal(ChangedItemAction.Added, PumpAction(first));
+            Assert.Equal(ChangedItemAction.Modified, PumpAction(second));
+            ClassRepository classes = Classes(target);
+            Assert.Equal(new[] { "Flow", "Tag" }, AttributeNames(classes, "Pump"));
+            Assert.Equal(new[] { "Level" }, AttributeNames(classes, "Tank"));
+            Assert.Equal(2, classes.Classes.Count);
+        }
+
+        [Fact]
+        public void ATransactionWithoutTimeIsRefusedWithItsMessage()
+        {
+            List<string> errors = new List<string>();
+            XmlImportProcessor importer = new XmlImportProcessor(OpenClassWorkspace(NewClassDirectory()), SynchMode.AddOrModify, SynchDeleteMode.AsSpecifiedInFile,
+                null, (sender, e, source) => errors.Add(e.Message), null, BulkloadIdAssignmentMode.NewIds, null);
+            importer.InputXmlReaders(new[] { new XmlTextReader(new StringReader("<Transaction xmlns=\"" + XmlImportProcessor.NameSpace + "\" />")) });
+
+            importer.StartImport();
+
+            Assert.Contains(errors, e => e.Contains("Missing required attribute Time on element Transaction"));
+            Assert.Equal("Import Complete with Errors.", importer.Status);
+        }
+    }
+}
