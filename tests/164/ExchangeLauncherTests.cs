@@ -4,25 +4,13 @@ using BelneLia.Exchange.AddIn;
 using BelneLia.Exchange.DynamicCore;
 using BelneLia.Exchange.DynamicCore.Model;
 using BelneLia.Exchange.Launcher;
+using BelneLia.Exchange.MarketplaceControlWpf;
 using Xunit;
 
 namespace BelneLia.Suite.Tests
 {
     public class ExchangeLauncherTests
     {
-        class Manifest : IMarketplaceManifest
-        {
-            public string Folder;
-            public EquipmentSelectionHelper EquipmentToolSelectionHelper { get { return null; } }
-            public string ContentType { get { return "App"; } }
-            public string DownloadFolder { get { return Folder; } }
-            public IEnumerable<string> EnumeratePart(ManifestComponentsType partType) { yield break; }
-            public bool DeleteFolder() { return false; }
-            public StartContext SearchStartContext { get; set; }
-            public DocItem Item { get { return null; } }
-            public AttachmentFileItem SelectedFileItem { get { return null; } }
-        }
-
         static string NewFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "exlaunch_" + Path.GetRandomFileName());
@@ -37,7 +25,7 @@ namespace BelneLia.Suite.Tests
             Directory.CreateDirectory(Path.Combine(dir, "AddIns", "Tool"));
             File.WriteAllText(Path.Combine(dir, "AddIns", "Tool", "Tool.dll"), "");
 
-            var helper = new EquipmentSelectionHelper(new Manifest { Folder = dir }, null, new DocumentSetInfo(), 0, new List<byte[]>());
+            var helper = new EquipmentSelectionHelper(new MarketPlaceManifest("App", dir), null, new DocumentSetInfo(), 0, new List<byte[]>());
 
             Assert.True(helper.IsIntegrated);
             Assert.Equal(LaunchToolMode.ItegratedWithAddInSample, helper.LaunchMode);
