@@ -13,6 +13,22 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
             DefaultStyleKeyProperty.OverrideMetadata(typeof(EDRTabPage), new FrameworkPropertyMetadata(typeof(EDRTabPage)));
         }
 
+        private bool _fieldsContent;
+
+        public EDRTabPage()
+        {
+            // A page with no XAML of its own (a form's added tab) shows its view model's fields,
+            // read each time it is shown, since the view model fills them when its tab opens.
+            Loaded += (sender, e) =>
+            {
+                if (Content == null || _fieldsContent)
+                {
+                    Content = TabPageFields.Create(DataContext);
+                    _fieldsContent = true;
+                }
+            };
+        }
+
         public PrintOrientation PagePrintOrientation { get; set; }
 
         public void ForceLoseControlFocus()
