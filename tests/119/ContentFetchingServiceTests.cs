@@ -42,5 +42,19 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("Mixer help", package.GetProperty("context").GetProperty("items")[0].GetProperty("title").GetString());
             await host.StopAsync();
         }
+
+        [Fact]
+        public async Task GetLastUpdatedTime_AfterAForcedUpdate_GivesTheTimeUnderTheNameTheClientReads()
+        {
+            using var host = await new HostBuilder().ConfigureWebHost(web => web.UseTestServer().UseStartup<Startup>()).StartAsync();
+            var client = host.GetTestClient();
+
+            await client.GetAsync("/g/ForceAnUpdate/true");
+            var reply = JsonDocument.Parse(await client.GetStringAsync("/g/GetLastUpdatedTime")).RootElement;
+
+            // 118's CfsClient reads the property LastUpdatedTime (names match without regard to case).
+            Assert.Equal(JsonValueKind.String, reply.GetProperty("lastUpdatedTime").ValueKind);
+            await host.StopAsync();
+        }
     }
 }

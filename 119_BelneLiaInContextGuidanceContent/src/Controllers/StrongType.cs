@@ -6,12 +6,12 @@ namespace BelneLia.InContextGuidance.ContentFetchingService.Controllers
     /// <typeparam name="T">被定制数据对象类型</typeparam>
     public class LastUpdatedTimeInfo<T>
     {
-        public T Data { get; private set; }
+        public T LastUpdatedTime { get; private set; }
         /// <summary>
         /// 强类型
         /// </summary>
         /// <param name="data">被定制对象</param>
-        public LastUpdatedTimeInfo(T data) => Data = data;
+        public LastUpdatedTimeInfo(T data) => LastUpdatedTime = data;
     }
     /// <summary>
     /// 强类型泛型对象，请酌情使用
