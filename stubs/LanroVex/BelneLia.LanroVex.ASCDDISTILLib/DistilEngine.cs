@@ -1,12 +1,17 @@
 // Stand-in for the distillation synthesis engine object (the one MMUtil.dll's DCGetASCDDistil hands out). It holds the
-// components it is given (name, molecular weight, normal boiling point) and works on three of them at the map's
-// pressure: vapour pressures from the Clausius-Clapeyron equation with Trouton's rule, liquid activities from a
+// components it is given or reads from a property data file (name, molecular weight, normal boiling point; binary
+// Margules parameters) and works on those selected (three for a map) at the map's pressure: vapour pressures from the Clausius-Clapeyron equation with Trouton's rule, liquid activities from a
 // two-suffix Margules model with the given binary parameters (all zero: ideal). From these it finds bubble points,
 // residue curves (dx/dt = x - y), total-reflux distillation curves (stage by stage), pure-component and binary
 // azeotrope points with their temperatures and node types. It draws no distillation boundary, finds no liquid-liquid
 // split and designs no column (those calls report no result and err 1).
+// The property data file (the engine's APPDF) is a text file of the stand-in's own: lines "COMPONENT name mw tb" and
+// "MARGULES name1 name2 A" (blank lines and lines starting with # are skipped). An empty file name asks for the
+// current run's, which here is _Split01.appdf in the temp folder (where the analysis keeps its property data).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 
 namespace BelneLia.LanroVex.ASCDDISTILLib
@@ -23,8 +28,14 @@ namespace BelneLia.LanroVex.ASCDDISTILLib
     {
         private const double AtmosphericPressure = 101325.0, Trouton = 10.58;
         private readonly List<DistilComponent> components;
-        private readonly double[,] margules;
+        private double[,] margules;
         private int[] map = { 0, 1, 2 };
+
+        /// <summary>An engine with no components until it reads a property data file.</summary>
+        public DistilEngine()
+            : this(new DistilComponent[0])
+        {
+        }
 
         /// <param name="margules">Binary two-suffix Margules parameters A[i, j] (symmetric) of the components; null: ideal.</param>
         public DistilEngine(IEnumerable<DistilComponent> components, double[,] margules = null)
@@ -48,42 +59,81 @@ namespace BelneLia.LanroVex.ASCDDISTILLib
         public double StepSizeEnv { get; set; }
         public double StepSizeCurve { get; set; }
 
-        /// <summary>No property file is read: the engine works with the components it was made with.</summary>
-        public void InitFromAppdfFile(string appdfFile) { }
+        /// <summary>Reads the components and Margules parameters from the property data file (empty: the current run's,
+        /// when there is one; else the engine keeps the components it has).</summary>
+        public void InitFromAppdfFile(string appdfFile)
+        {
+            if (string.IsNullOrEmpty(appdfFile))
+            {
+                appdfFile = Path.Combine(Path.GetTempPath(), "_Split01.appdf");
+                if (!File.Exists(appdfFile))
+                    return;
+            }
+            string[][] lines = File.ReadAllLines(appdfFile).Select(l => l.Trim()).Where(l => l.Length > 0 && !l.StartsWith("#"))
+                .Select(l => l.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)).ToArray();
+            components.Clear();
+            components.AddRange(lines.Where(l => l[0] == "COMPONENT").Select(l => new DistilComponent
+            {
+                Name = l[1],
+                MolecularWeight = double.Parse(l[2], CultureInfo.InvariantCulture),
+                BoilingPoint = double.Parse(l[3], CultureInfo.InvariantCulture)
+            }));
+            margules = new double[components.Count, components.Count];
+            foreach (string[] l in lines.Where(l => l[0] == "MARGULES"))
+            {
+                int i = Index(l[1]), j = Index(l[2]);
+                margules[i, j] = margules[j, i] = double.Parse(l[3], CultureInfo.InvariantCulture);
+            }
+            map = Enumerable.Range(0, Math.Min(3, components.Count)).ToArray();
+        }
 
         public void GetComponentList(ref object componentNames, ref object formulas, ref object molecularWeights)
         {
-            componentNames = components.Select(c => c.Name.PadRight(8)).ToArray();
+            // Fixed-width engine names (8 wide) with their terminating NUL, as the callers cut them.
+            componentNames = components.Select(c => c.Name.PadRight(8) + "\0").ToArray();
             formulas = components.Select(c => c.Name.PadRight(8)).ToArray();
             molecularWeights = components.Select(c => c.MolecularWeight).ToArray();
         }
 
         public void GetPropMethodList(ref object methods)
         {
-            methods = new[] { "VLE", "LLE", "VLLE", "IDEAL   ", "MARGULES" };
+            methods = new[] { "VLE", "LLE", "VLLE", "IDEAL   \0", "MARGULES\0" };
         }
 
         public void SetComponentData(string component1, string component2, string component3)
         {
-            map = new[] { component1, component2, component3 }.Select(n => components.FindIndex(c => c.Name.Trim() == n.Trim())).ToArray();
-            if (map.Contains(-1))
-                throw new ArgumentException("Unknown component.");
+            SelectComponents(new[] { component1, component2, component3 });
+        }
+
+        /// <summary>Works on these components from now on; an unknown one is refused.</summary>
+        protected void SelectComponents(IEnumerable<string> names)
+        {
+            map = names.Select(Index).ToArray();
+        }
+
+        private int Index(string name)
+        {
+            int index = components.FindIndex(c => c.Name.Trim() == (name ?? "").Trim());
+            if (index < 0)
+                throw new ArgumentException("Unknown component " + name + ".");
+            return index;
         }
 
         public void SetPropertyData(string vleModel, string vlleModel, string lleModel, int phase) { }
 
         public void GetPureProperties(out object points, out object temperatures, out object stability)
         {
-            double[,] vertices = new double[3, 3];
-            double[] t = new double[3];
-            for (int i = 0; i < 3; i++)
+            int n = map.Length;
+            double[,] vertices = new double[n, n];
+            double[] t = new double[n];
+            for (int i = 0; i < n; i++)
             {
                 vertices[i, i] = 1;
                 t[i] = BubblePoint(Unit(i));
             }
             points = vertices;
             temperatures = t;
-            stability = Enumerable.Range(0, 3).Select(i => NodeType(Unit(i), t[i])).ToArray();
+            stability = Enumerable.Range(0, n).Select(i => NodeType(Unit(i), t[i])).ToArray();
         }
 
         public void GetBoilingPoint(object composition, out double temperature)
@@ -131,8 +181,8 @@ namespace BelneLia.LanroVex.ASCDDISTILLib
         public void GetAzeotropes(out int count, out object azeotropes, out object temperatures, out object phases, out object stability)
         {
             List<double[]> found = new List<double[]>();
-            for (int i = 0; i < 3; i++)
-                for (int j = i + 1; j < 3; j++)
+            for (int i = 0; i < map.Length; i++)
+                for (int j = i + 1; j < map.Length; j++)
                 {
                     Func<double, double> f = a => { double[] x = Edge(i, j, a); double[] y = Vapour(x); return y[i] - x[i]; };
                     const int Steps = 100;
@@ -224,17 +274,17 @@ namespace BelneLia.LanroVex.ASCDDISTILLib
             msg = 0;
         }
 
-        private static double[] Unit(int i) { double[] x = new double[3]; x[i] = 1; return x; }
+        private double[] Unit(int i) { double[] x = new double[map.Length]; x[i] = 1; return x; }
 
-        private static double[] Edge(int i, int j, double a) { double[] x = new double[3]; x[i] = a; x[j] = 1 - a; return x; }
+        private double[] Edge(int i, int j, double a) { double[] x = new double[map.Length]; x[i] = a; x[j] = 1 - a; return x; }
 
-        private static double[] Normalise(double[] x)
+        private double[] Normalise(double[] x)
         {
-            double sum = x.Take(3).Sum(v => Math.Max(0, v));
-            return x.Take(3).Select(v => Math.Max(0, v) / sum).ToArray();
+            double sum = x.Take(map.Length).Sum(v => Math.Max(0, v));
+            return x.Take(map.Length).Select(v => Math.Max(0, v) / sum).ToArray();
         }
 
-        private static double Distance(double[] a, double[] b) { return Enumerable.Range(0, 3).Max(i => Math.Abs(a[i] - b[i])); }
+        private double Distance(double[] a, double[] b) { return Enumerable.Range(0, map.Length).Max(i => Math.Abs(a[i] - b[i])); }
 
         private double VapourPressure(int i, double t)
         {
@@ -244,17 +294,18 @@ namespace BelneLia.LanroVex.ASCDDISTILLib
         private double[] Gamma(double[] x)
         {
             double mean = 0;
-            for (int i = 0; i < 3; i++)
-                for (int j = 0; j < 3; j++)
+            int n = map.Length;
+            for (int i = 0; i < n; i++)
+                for (int j = 0; j < n; j++)
                     mean += 0.5 * margules[map[i], map[j]] * x[i] * x[j];
-            return Enumerable.Range(0, 3).Select(k => Math.Exp(Enumerable.Range(0, 3).Sum(j => margules[map[k], map[j]] * x[j]) - mean)).ToArray();
+            return Enumerable.Range(0, n).Select(k => Math.Exp(Enumerable.Range(0, n).Sum(j => margules[map[k], map[j]] * x[j]) - mean)).ToArray();
         }
 
         /// <summary>The bubble point at the map's pressure: sum of x gamma Psat(T) = P, by bisection on ln T.</summary>
         private double BubblePoint(double[] x)
         {
             double[] gamma = Gamma(x);
-            Func<double, double> f = t => Enumerable.Range(0, 3).Sum(i => x[i] * gamma[i] * VapourPressure(i, t)) - Pressure;
+            Func<double, double> f = t => Enumerable.Range(0, map.Length).Sum(i => x[i] * gamma[i] * VapourPressure(i, t)) - Pressure;
             double low = 10, high = 5000;
             for (int k = 0; k < 100 && high - low > FlashTol; k++)
             {
@@ -268,7 +319,7 @@ namespace BelneLia.LanroVex.ASCDDISTILLib
         {
             double t = BubblePoint(x);
             double[] gamma = Gamma(x);
-            return Normalise(Enumerable.Range(0, 3).Select(i => x[i] * gamma[i] * VapourPressure(i, t) / Pressure).ToArray());
+            return Normalise(Enumerable.Range(0, map.Length).Select(i => x[i] * gamma[i] * VapourPressure(i, t) / Pressure).ToArray());
         }
 
         /// <summary>The liquid in equilibrium with a vapour (its dew point), by successive substitution.</summary>
@@ -278,7 +329,7 @@ namespace BelneLia.LanroVex.ASCDDISTILLib
             for (int k = 0; k < FlashMaxIter; k++)
             {
                 double[] v = Vapour(x);
-                double[] next = Normalise(Enumerable.Range(0, 3).Select(i => v[i] > 0 ? x[i] * y[i] / v[i] : x[i]).ToArray());
+                double[] next = Normalise(Enumerable.Range(0, map.Length).Select(i => v[i] > 0 ? x[i] * y[i] / v[i] : x[i]).ToArray());
                 if (Distance(next, x) < FlashTol)
                     return next;
                 x = next;
@@ -295,7 +346,7 @@ namespace BelneLia.LanroVex.ASCDDISTILLib
             for (int n = 0; n < 2000; n++)
             {
                 double[] y = Vapour(x);
-                double[] d = Enumerable.Range(0, 3).Select(i => direction * (x[i] - y[i])).ToArray();
+                double[] d = Enumerable.Range(0, map.Length).Select(i => direction * (x[i] - y[i])).ToArray();
                 double size = Math.Sqrt(d.Sum(v => v * v));
                 if (size < 1e-4)
                 {
@@ -303,7 +354,7 @@ namespace BelneLia.LanroVex.ASCDDISTILLib
                     break;
                 }
                 double step = Math.Min(StepSizeCurve, size);
-                double[] next = Normalise(Enumerable.Range(0, 3).Select(i => x[i] + step * d[i] / size).ToArray());
+                double[] next = Normalise(Enumerable.Range(0, map.Length).Select(i => x[i] + step * d[i] / size).ToArray());
                 points.Add(next);
                 x = next;
                 if (next.Max() > 1 - 1e-6)
@@ -320,8 +371,8 @@ namespace BelneLia.LanroVex.ASCDDISTILLib
         private int NodeType(double[] point, double t)
         {
             List<double> around = new List<double>();
-            for (int i = 0; i < 3; i++)
-                for (int j = 0; j < 3; j++)
+            for (int i = 0; i < map.Length; i++)
+                for (int j = 0; j < map.Length; j++)
                     if (i != j && point[j] > 1e-3)
                     {
                         double[] x = (double[])point.Clone();
@@ -334,11 +385,11 @@ namespace BelneLia.LanroVex.ASCDDISTILLib
             return 2;
         }
 
-        private static double[,] ToArray(List<double[]> points)
+        private double[,] ToArray(List<double[]> points)
         {
-            double[,] result = new double[points.Count, 3];
+            double[,] result = new double[points.Count, map.Length];
             for (int i = 0; i < points.Count; i++)
-                for (int j = 0; j < 3; j++)
+                for (int j = 0; j < map.Length; j++)
                     result[i, j] = points[i][j];
             return result;
         }

@@ -1,7 +1,7 @@
 // Stand-in for the distillation analysis engine's type library: the interfaces of its application, azeotrope search,
 // distillation map and property package objects, with the members the suite calls. Arrays pass as VARIANTs (object):
 // compositions as double[] (mole fractions of the three components), curves as double[,] or double[,,].
-// The engine objects themselves come from the engine's native factory (MMUtil.dll), which does not run here.
+// The engine objects come from the engine's native factory (MMUtil.dll); DistillationApp.cs stands in for them.
 using System.Runtime.InteropServices;
 
 namespace BelneLia.LanroVex.DISTILLATIONANALYSISLib

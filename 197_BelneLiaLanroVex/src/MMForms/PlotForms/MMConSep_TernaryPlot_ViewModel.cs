@@ -260,16 +260,6 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
         private DelegateCommand<object> _CurvePropertiesCommand;
         #endregion
 
-        #region dll
-        /// <summary>
-        /// Native export that returns the distillation engine as a COM interface through the out
-        /// parameter, using the stdcall calling convention.
-        /// </summary>
-        [DllImport("MMUtil.Dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern void DCGetASCDDistil(
-        [MarshalAs(UnmanagedType.Interface)]out IDistil DistilAnalysis);
-
-        #endregion
 
         #endregion
         #region Init
@@ -302,9 +292,10 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
             SetReference();
             if (engine == null)
             {
-                // With no engine passed in, one is obtained through the native MMUtil.Dll export.
-                // This call sits outside the try block, so a failure here (missing DLL, missing
-                // entry point) propagates to the caller instead of being shown in a message box.
+                // With no engine passed in, one is obtained through MMUtil.Dll's export (a stand-in
+                // here, MMConSep_TernaryPlot_ViewModel.MMUtil.cs). This call sits outside the try
+                // block, so a failure here propagates to the caller instead of being shown in a
+                // message box.
                 DCGetASCDDistil(out engine);
             }
             try

@@ -13,7 +13,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
     /// Process-wide state shared by the analysis windows: the host nodes, the engine interfaces,
     /// the current property data file and the unit tables.
     /// </summary>
-    public class AzeoGUIGlobals
+    public partial class AzeoGUIGlobals
     {
         public static int g_WindowsCount;
         public static IHNode ILanroVexRootNode;
@@ -35,13 +35,6 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
         public static bool g_bInputChanged;
         public static string User_Save_Dir;
 
-        /// <summary>
-        /// Native factory that hands back a new distillation app COM object through the out
-        /// parameter.
-        /// </summary>
-        [DllImport("MMUtil.Dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern void DCGetSpDistilAnalysis(
-            [MarshalAs(UnmanagedType.Interface)] out DistillationApp DistilAnalysis);
         public static DistillationApp DistAnalysisInterface = null;
         /// <summary>
         /// Creates the COM object on first read and keeps it until ResetFlags or the setter clears
