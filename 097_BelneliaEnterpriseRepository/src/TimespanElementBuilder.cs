@@ -328,7 +328,8 @@ namespace Belnelia.Enterprise.Repository
 		}
 
 		/// <summary>
-		/// Builds the item: the timeline with the identity of this builder, and one element per element builder.
+		/// Builds the item: the timeline with the identity of this builder, and one element per element builder,
+		/// each after its CreateIDs.
 		/// Returns the element current now, else the last one.
 		/// </summary>
 		public override IIdentity Create()
@@ -339,6 +340,12 @@ namespace Belnelia.Enterprise.Repository
 			Timespan timespan = new Timespan(timespanBuilder, elements);
 			for (int i = 0; i < builders.Length; i++)
 			{
+				// Parts new since the last save (class values, node sets...) get their IDs from the
+				// repository's generators before the element is made; an item with no repository has none.
+				if (((TimespanElementBuilder)builders[i]).repository != null)
+				{
+					((TimespanElementBuilder)builders[i]).CreateIDs();
+				}
 				elements[i] = (TimespanElement)((TimespanElementBuilder)builders[i]).CreateElement(timespan, builders[i]);
 			}
 			ITimespanElement current = timespan.At(DateTime.UtcNow);

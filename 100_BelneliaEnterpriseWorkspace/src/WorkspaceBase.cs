@@ -461,12 +461,27 @@ namespace Belnelia.Enterprise.Workspace
 			get { return new IdentifierConverter(componentByID); }
 		}
 
+		/// <summary>
+		/// The workspace itself, the identity generation service its adapters draw new IDs from
+		/// (one for the workspace, as SimulatedComponentServices keeps one), or a component.
+		/// </summary>
 		public object GetService(Type serviceType)
 		{
 			if (serviceType.IsInstanceOfType(this))
 				return this;
+			if (serviceType == typeof(UniqueIdentityGeneration))
+			{
+				lock (componentByName)
+				{
+					if (uniqueIdGeneration == null)
+						uniqueIdGeneration = new UniqueIdentityGeneration(false);
+					return uniqueIdGeneration;
+				}
+			}
 			return Find(serviceType);
 		}
+
+		private UniqueIdentityGeneration uniqueIdGeneration;
 
 		public IEnumerable GetComponentList()
 		{

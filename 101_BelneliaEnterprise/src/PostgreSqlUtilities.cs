@@ -64,6 +64,24 @@ namespace Belnelia.Enterprise
 		}
 
 		/// <summary>
+		/// Npgsql refuses a parameter whose value is null: a null string is written as an empty
+		/// one, which ReadString reads back as it reads NULL.
+		/// </summary>
+		public override string FormatDbString(IDbConnection connection, string stringValue)
+		{
+			return stringValue ?? string.Empty;
+		}
+
+		/// <summary>
+		/// A typed literal: PostgreSQL reads an untyped '01/01/1900' as text, which a union with a
+		/// timestamp column refuses.
+		/// </summary>
+		public override string DateTimePlaceHolder
+		{
+			get { return "timestamp '1900-01-01'"; }
+		}
+
+		/// <summary>
 		/// SQLSTATE 40P01 is PostgreSQL's deadlock_detected.
 		/// </summary>
 		public override DatabaseExceptionType GetExceptionType(Exception exception)

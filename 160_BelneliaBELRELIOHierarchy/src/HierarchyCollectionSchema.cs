@@ -38,25 +38,24 @@ namespace Belnelia.BELRELIO.Hierarchy
 					root = rootNode.ID;
 			}
 
-			// Booleans are written as bytes to match the TinyInt columns.
+			// Booleans and the sort order are written as bytes to match the TinyInt columns.
 			fieldValues.AddFieldValue(index, Convert.ToByte(hierarchy.IsContentMixed));
 	        fieldValues.AddFieldValue(index + 1, Convert.ToByte(hierarchy.IsSingleInstance));
 	        fieldValues.AddFieldValue(index + 2, root);
 	        fieldValues.AddFieldValue(index + 3, hierarchy.RootLevelID);
 	        fieldValues.AddFieldValue(index + 4, hierarchy.HierarchyNodesID);
-	        fieldValues.AddFieldValue(index + 5, hierarchy.LimitLevelDepth);
-	        fieldValues.AddFieldValue(index + 6, hierarchy.ChildSortOrder);			
+	        fieldValues.AddFieldValue(index + 5, Convert.ToByte(hierarchy.LimitLevelDepth));
+	        fieldValues.AddFieldValue(index + 6, Convert.ToByte(hierarchy.ChildSortOrder));			
 	        index = index + 7;
         }
 
         protected override void GetTableDefinitions(ref int index) 
 		{
-			// The seven hierarchy fields claim the first slots and the base fields follow them,
-			// while GetFieldValues writes the base values first. Both sides must agree on the slot
-			// numbers.
-			int beginIndex = index;
+			// Reserves the seven slots before the base sizes the field array; the hierarchy fields
+			// follow the base fields, as GetFieldValues and the loader's ProcessRecord have them.
 			index = index + 7;
 			base.GetTableDefinitions(ref index);
+			int beginIndex = index;
         
 	        // Each definition maps a slot to a history table column. The column for IsContentMixed
 	        // is named "IsContextMixed".
@@ -67,6 +66,7 @@ namespace Belnelia.BELRELIO.Hierarchy
 	        tableDefs.AddFieldDefinition(beginIndex + 4, new ObjectFieldDefinition(beginIndex + 4, tableDefs.TimespanTable, "fkHierarchyNodesID", typeof(int), "fkHierarchyNodesID", SqlDbType.Int, 0, 0, 10, 0));
 	        tableDefs.AddFieldDefinition(beginIndex + 5, new ObjectFieldDefinition(beginIndex + 5, tableDefs.TimespanTable, "LimitLevelDepth", typeof(byte), "LimitLevelDepth", SqlDbType.TinyInt, 0, 0, 3, 0));
 	        tableDefs.AddFieldDefinition(beginIndex + 6, new ObjectFieldDefinition(beginIndex + 6, tableDefs.TimespanTable, "ChildSortOrder", typeof(byte), "ChildSortOrder", SqlDbType.TinyInt, 0, 0, 3, 0));
+	        index = index + 7;
 		}
 	}
 }

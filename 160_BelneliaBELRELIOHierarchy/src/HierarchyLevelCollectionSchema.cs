@@ -24,7 +24,8 @@ namespace Belnelia.BELRELIO.Hierarchy
 			HierarchyLevelDefinition levelDef = (HierarchyLevelDefinition)item;
 			// These five values fill slots index through index+4 and must keep the same order as
 			// GetTableDefinitions.
-			fieldValues.AddFieldValue(index, levelDef.IsComplexLevel);
+			// Booleans are written as bytes to match the TinyInt column.
+			fieldValues.AddFieldValue(index, Convert.ToByte(levelDef.IsComplexLevel));
 			fieldValues.AddFieldValue(index+1, levelDef.ImageName);
             fieldValues.AddFieldValue(index + 2, levelDef.fKeyParentIDs);
             fieldValues.AddFieldValue(index + 3, levelDef.fKeyContentTypes);
@@ -36,9 +37,9 @@ namespace Belnelia.BELRELIO.Hierarchy
 
 		protected override void GetTableDefinitions(ref int index) 
 		{
-            base.GetTableDefinitions(ref index);
-			// The fields below start five slots after the base ones.
+			// Reserves the five slots before the base sizes the field array from index.
 			index = index + 5;
+            base.GetTableDefinitions(ref index);
 		
 			ObjectFieldDefinition fldDef;
 			

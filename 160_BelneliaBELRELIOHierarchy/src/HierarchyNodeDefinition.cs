@@ -12,7 +12,7 @@ namespace Belnelia.BELRELIO.Hierarchy
 	/// Defines a node in a hierarchy.
 	/// </summary>
 	[Serializable]
-	public abstract class HierarchyNodeDefinition : IHierarchyNodeDefinition
+	public abstract class HierarchyNodeDefinition : IHierarchyNodeDefinition, IHierarchyConfiguredNode
 	{
 		private static readonly ILog diagnosticLog = LogManager.GetLogger (typeof (HierarchyNodeDefinition));
 		public abstract HierarchyNodeType NodeType { get; }

@@ -58,7 +58,7 @@ namespace Belnelia.BELRELIO.DynamicData
             {
                 IDynamicDataCommunicationType[] commTypes = new IDynamicDataCommunicationType[1];
                 commTypes[0] = (IDynamicDataCommunicationType)queryProcessor.Find(
-                    new TypeQualifiedName(typeof(IDynamicDataCommunicationType),"ADOdotNET"));
+                    new TypeQualifiedName(typeof(IDynamicDataCommunicationType),Belnelia.BELRELIO.DataDefinition.DynamicDataCommunicationTypeEnum.ADODOTNET.ToString()));
                 return commTypes;
             }
         }

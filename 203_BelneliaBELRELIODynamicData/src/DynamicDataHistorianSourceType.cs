@@ -56,13 +56,14 @@ namespace Belnelia.BELRELIO.DynamicData
 			get 
 			{
 				// Both entries are looked up by name through queryProcessor on every get.
-				// ProcessData always comes first and EnterpriseConnect second.
+				// ProcessData (PD) always comes first and EnterpriseConnect (EC) second, by the names
+				// DynamicDataCommunicationTypeCollection registers them under.
 				IDynamicDataCommunicationType[] commTypes = new  IDynamicDataCommunicationType[2];
-				ITypeQualifiedName name = new TypeQualifiedName(typeof(IDynamicDataCommunicationType),"ProcessData");;
+				ITypeQualifiedName name = new TypeQualifiedName(typeof(IDynamicDataCommunicationType),Belnelia.BELRELIO.DataDefinition.DynamicDataCommunicationTypeEnum.PD.ToString());
 				
 				commTypes[0] = (IDynamicDataCommunicationType)queryProcessor.Find(name);
 
-				name = new TypeQualifiedName(typeof(IDynamicDataCommunicationType),"EnterpriseConnect");
+				name = new TypeQualifiedName(typeof(IDynamicDataCommunicationType),Belnelia.BELRELIO.DataDefinition.DynamicDataCommunicationTypeEnum.EC.ToString());
 				commTypes[1] = (IDynamicDataCommunicationType)queryProcessor.Find(name);
 
 				return commTypes;

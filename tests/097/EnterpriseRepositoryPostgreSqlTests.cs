@@ -4,17 +4,20 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using Belnelia.BELRELIO.Class;
+using Belnelia.BELRELIO.Equipment;
+using Belnelia.BELRELIO.Hierarchy;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
-using log4net;
+using Belnelia.Enterprise.Repository.Query;
+using Belnelia.Enterprise.Workspace;
 using Xunit;
-using static BelneLia.Suite.Tests.EnterpriseRepositoryTests;
 
 namespace BelneLia.Suite.Tests
 {
     /// <summary>
-    /// A PostgreSQL server of its own for the repository's database run: a new cluster in a temp folder,
-    /// on a free port of localhost, with the schema file 097 ships and the test unit's two tables.
+    /// A PostgreSQL server of its own for the repository's database runs: a new cluster in a temp folder,
+    /// on a free port of localhost, loaded with the schema file 097 ships.
     /// </summary>
     public sealed class PostgreSqlServerFixture : IDisposable
     {
@@ -35,9 +38,7 @@ namespace BelneLia.Suite.Tests
             using (IDbConnection connection = AdoUtilities.GetAdoUtility(ConnectionConfiguration).OpenDbConnection())
             using (IDbCommand command = connection.CreateCommand())
             {
-                command.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema", "RepositorySchema.PostgreSQL.sql"))
-                    + "create table TestUnitDef (ID int primary key, Name varchar(50), GUID varchar(32), CreatedUserID int, CreatedDateTime timestamp);"
-                    + "create table TestUnitHist (fkID int, fkVersionID int, TimeBeg timestamp, TimeEnd timestamp, LastChangedDateTime timestamp, LastChangedUserID int, Description varchar(255), Symbol varchar(10));";
+                command.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema", "RepositorySchema.PostgreSQL.sql"));
                 command.ExecuteNonQuery();
             }
         }
@@ -78,81 +79,128 @@ namespace BelneLia.Suite.Tests
 
     public class EnterpriseRepositoryPostgreSqlTests : IClassFixture<PostgreSqlServerFixture>
     {
-        // The test unit's tables as a BELRELIO part names its collection's: the common fields, then Symbol.
-        public class TestUnitSchema : CollectionSchema
-        {
-            protected override string IdentityTableName { get { return "TestUnitDef"; } }
-            protected override string TimespanTableName { get { return "TestUnitHist"; } }
-
-            protected override void GetTableDefinitions(ref int index)
-            {
-                index++;
-                base.GetTableDefinitions(ref index);
-                tableDefs.AddFieldDefinition(index, new ObjectFieldDefinition(index, tableDefs.TimespanTable, "Symbol", typeof(string), "Symbol", SqlDbType.NVarChar, 10));
-                ++index;
-            }
-
-            protected override void GetFieldValues(ref int index, ItemFieldValues fieldValues, IRepositoryItem item)
-            {
-                base.GetFieldValues(ref index, fieldValues, item);
-                fieldValues.AddFieldValue(index++, ((ITestUnit)item).Symbol);
-            }
-        }
-
-        public class TestUnitLoader : VersionedCollectionLoader
-        {
-            public TestUnitLoader(IVersionDefinition version, AdoUtilities adoUtil, CollectionSchema schema) : base(0, 1, version, adoUtil, schema) { }
-            protected override ILog DiagnosticLog { get { return LogManager.GetLogger(typeof(TestUnitLoader)); } }
-            protected override Type CollectionObjectType { get { return typeof(ITestUnit); } }
-            protected override IRepositoryItemBuilder GetBuilder(IRepository repositoryTarget) { return new TestUnitBuilder(repositoryTarget); }
-
-            protected override void ProcessRecord(IRepositoryItemBuilder builder, IDataReader reader, ref int index)
-            {
-                base.ProcessRecord(builder, reader, ref index);
-                ((TestUnitBuilder)builder).Symbol = adoUtil.ReadString(reader, index++);
-            }
-        }
-
-        public class TestUnitAdapter : RepositoryAdapterRDBMS
-        {
-            public TestUnitAdapter(IComponentSpecification spec) : base(new SimulatedComponentServices(), spec) { }
-            public override CollectionSchema[] GetCollectionSchemas() { return new CollectionSchema[] { new TestUnitSchema() }; }
-            public override CollectionLoader[] GetCollectionLoaders(IVersionDefinition updateVersion, CollectionSchema[] schemas)
-            {
-                return new CollectionLoader[] { new TestUnitLoader(updateVersion, adoUtil, schemas[0]) };
-            }
-        }
-
         private readonly PostgreSqlServerFixture server;
 
         public EnterpriseRepositoryPostgreSqlTests(PostgreSqlServerFixture server) { this.server = server; }
 
-        [Fact]
-        public void ItemIsSavedToPostgreSqlAndQueriedBack()
+        private static string Component(string name, int id, Type controller)
         {
-            // The component's configuration source names an .adoconfig file whose first item picks the provider.
-            File.WriteAllText(Path.Combine(server.Folder, "repository.adoconfig"), server.ConnectionConfiguration);
-            TestUnitAdapter adapter = new TestUnitAdapter(new ComponentSpecification(server.Folder, "repository.adoconfig"));
-            Assert.IsType<PostgreSqlUtilities>(adapter.Ado);
+            return "<workspaceComponent><name>" + name + "</name><ID>" + id + "</ID>" +
+                "<assemblyName>" + controller.Assembly.GetName().Name + "</assemblyName>" +
+                "<classTypeName>" + controller.FullName + "</classTypeName>" +
+                "<configurationSource>repository.adoconfig</configurationSource></workspaceComponent>";
+        }
 
-            TestRepository repository = new TestRepository();
-            TestUnitBuilder builder = new TestUnitBuilder(repository);
-            builder.SetIdentity(200001, Guid.NewGuid(), "Kelvin");
-            builder.Symbol = "K";
-            builder.Description = "thermodynamic temperature";
-            builder.TimeBegin = new DateTime(2020, 1, 1);
-            builder.TimeEnd = new DateTime(2030, 1, 1);
-            repository.Units.Add((IRepositoryItem)builder.Create());
-            Assert.True(adapter.Update(new IRepository[] { repository }));
+        // A new workspace whose class, equipment and hierarchy components read the server through an .adoconfig file.
+        private Workspace OpenWorkspace()
+        {
+            string dir = Path.Combine(server.Folder, "ws" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "repository.adoconfig"), server.ConnectionConfiguration);
+            File.WriteAllText(Path.Combine(dir, "Plant.xml"),
+                "<workspace><name>Plant</name><versionStrategy>Working</versionStrategy>" +
+                Component("Classes", Belnelia.BELRELIO.Class.Constants.DefaultComponentID, typeof(ClassRepositoryController)) +
+                Component("Equipment", Belnelia.BELRELIO.Equipment.Constants.DefaultComponentID, typeof(EquipmentRepositoryController)) +
+                Component("Hierarchies", Belnelia.BELRELIO.Hierarchy.Constants.DefaultComponentID, typeof(HierarchyRepositoryController)) +
+                "</workspace>");
+            Workspace workspace = new Workspace();
+            workspace.Setup(dir, "Plant.xml", "");
+            workspace.Initialize();
+            Assert.Null(workspace.InitializeException);
+            return workspace;
+        }
 
-            // An ID array query: its IDs stand in the SQL text, while a single-ID query binds an OleDbParameter, which Mono lacks.
-            TestRepository target = new TestRepository();
-            adapter.Fill(new TypeQualifiedIdentifierArray(typeof(ITestUnit), new[] { 200001 }), null, target);
-            ITestUnit found = (ITestUnit)target.Units.Find(200001);
-            Assert.Equal("Kelvin", found.Name);
-            Assert.Equal("K", found.Symbol);
-            Assert.Equal("thermodynamic temperature", found.Description);
-            Assert.NotNull(((TestUnit)found).At(new DateTime(2025, 6, 1)));
+        private static IRepositoryController Controller(Workspace workspace, Type type)
+        {
+            return (IRepositoryController)workspace.Find(type);
+        }
+
+        [Fact]
+        public void EquipmentIsSavedAndReadBackInANewWorkspace()
+        {
+            Workspace workspace = OpenWorkspace();
+            IRepositoryController classController = Controller(workspace, typeof(ClassRepositoryController));
+            ClassRepository classes = (ClassRepository)classController.GetRepository(AllItemQuery.CreateQuery());
+            ClassDefinitionBuilder pumpClass = new ClassDefinitionBuilder(classes);
+            pumpClass.SetIdentity(501, Guid.NewGuid(), "Pump");
+            IClassAttributeDefinitionBuilder flow = pumpClass.ClassAttributeDefinitions.Add();
+            flow.Name = "Flow";
+            flow.ValueType = typeof(double);
+            ((ClassDefinitionCollection)classes.Classes).Add((IClassDefinition)pumpClass.Create());
+            classController.Update(classes);
+
+            IRepositoryController equipmentController = Controller(workspace, typeof(IEquipmentRepositoryController));
+            EquipmentRepository equipment = (EquipmentRepository)equipmentController.GetRepository(AllItemQuery.CreateQuery());
+            equipment.Join(new IQueryProcessor[] { classes });
+            int id = 9001;
+            foreach (string name in new[] { "P-101", "P-102" })
+            {
+                EquipmentDefinitionBuilder pump = new EquipmentDefinitionBuilder(equipment);
+                pump.SetIdentity(id++, Guid.NewGuid(), name);
+                IClassValueBuilder values = pump.ClassValues.Add("Pump");
+                ((IClassAttributeValueBuilder)values.ClassAttributeValues.Find("Flow")).Value = 12.5;
+                ((EquipmentDefinitionCollection)equipment.Equipment).Add(pump.CreateEquipmentDefinition());
+            }
+            equipmentController.Update(equipment);
+
+            Workspace other = OpenWorkspace();
+            ClassRepository readClasses = (ClassRepository)Controller(other, typeof(ClassRepositoryController)).GetRepository(AllItemQuery.CreateQuery());
+            EquipmentRepository read = (EquipmentRepository)Controller(other, typeof(IEquipmentRepositoryController)).GetRepository(AllItemQuery.CreateQuery());
+            read.Join(new IQueryProcessor[] { readClasses });
+            foreach (string name in new[] { "P-101", "P-102" })
+            {
+                IEquipmentDefinition pump = (IEquipmentDefinition)read.Find(new TypeQualifiedName(typeof(IEquipmentDefinition), name));
+                Assert.NotNull(pump);
+                Assert.Equal(12.5, pump.ClassValueFind("Pump.Flow"));
+            }
+        }
+
+        [Fact]
+        public void HierarchyIsSavedAndReadBack()
+        {
+            IRepositoryController controller = Controller(OpenWorkspace(), typeof(IHierarchyController));
+            HierarchyRepository repository = (HierarchyRepository)controller.GetRepository(AllItemQuery.CreateQuery());
+            HierarchyDefinitionBuilder builder = new HierarchyDefinitionBuilder(repository);
+            builder.SetIdentity(701, Guid.NewGuid(), "Site");
+            builder.AddNode("Plant", null, HierarchyNodeType.EmptyNode);
+            builder.AddNode("Pumps", "Plant", HierarchyNodeType.EmptyNode);
+            builder.AddNode("Boilers", "Plant", HierarchyNodeType.EmptyNode);
+            builder.ChildSortOrder = SortOrder.NameAscending;
+            ((HierarchyCollection)repository.Hierarchies).Add(builder.CreateHierarchyDefinition());
+            controller.Update(repository);
+
+            HierarchyRepository read = (HierarchyRepository)Controller(OpenWorkspace(), typeof(IHierarchyController)).GetRepository(AllItemQuery.CreateQuery());
+            IHierarchyDefinition site = (IHierarchyDefinition)read.Find(new TypeQualifiedName(typeof(IHierarchyDefinition), "Site"));
+            Assert.Equal("Plant", site.RootNode.Name);
+            Assert.Equal(new[] { "Boilers", "Pumps" }, Array.ConvertAll(site.RootNode.ChildNodes, n => n.Name));
+        }
+
+        [Fact]
+        public void UpdateAgainstAReadOnlySchemaVersionIsRefused()
+        {
+            // A database whose schema is newer than the component: it may read it, not write it.
+            Execute("update ATBPCConfigurationParameters set Value = '9.9.0' where Name in ('SchemaVersion', 'ReadWriteSchemaVersion')");
+            try
+            {
+                IRepositoryController controller = Controller(OpenWorkspace(), typeof(IHierarchyController));
+                HierarchyRepository repository = (HierarchyRepository)controller.GetRepository(AllItemQuery.CreateQuery());
+                InvalidOperationException refused = Assert.Throws<InvalidOperationException>(() => controller.Update(repository));
+                Assert.Contains("read-only", refused.Message);
+            }
+            finally
+            {
+                Execute("update ATBPCConfigurationParameters set Value = '" + DbSchemaVersion.SchemaVersion520 + "' where Name in ('SchemaVersion', 'ReadWriteSchemaVersion')");
+            }
+        }
+
+        private void Execute(string sql)
+        {
+            using (IDbConnection connection = AdoUtilities.GetAdoUtility(server.ConnectionConfiguration).OpenDbConnection())
+            using (IDbCommand command = connection.CreateCommand())
+            {
+                command.CommandText = sql;
+                command.ExecuteNonQuery();
+            }
         }
     }
 }

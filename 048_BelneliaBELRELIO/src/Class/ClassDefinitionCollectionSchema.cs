@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 
 using Belnelia.Enterprise;
@@ -35,7 +36,8 @@ namespace Belnelia.BELRELIO.Class
 			fieldValues.AddFieldValue(index, ((ClassDefinition)item).ParentClassID);
 			fieldValues.AddFieldValue(index+1, ((ClassDefinition)item).ClassApplicCatsID);
 			fieldValues.AddFieldValue(index+2, ((ClassDefinition)item).ClassAttributeDefinitionsID);
-			fieldValues.AddFieldValue(index+3, ((ClassDefinition)item).Required);
+			// A byte, as the TinyInt field is declared (a bool fails providers that bind by type).
+			fieldValues.AddFieldValue(index+3, Convert.ToByte(((ClassDefinition)item).Required));
 			fieldValues.AddFieldValue(index+4, ((ClassDefinition)item).ImageName);
 			fieldValues.AddFieldValue(index+5, ((ClassDefinition)item).ImageOpenName);
 			index += 6;
