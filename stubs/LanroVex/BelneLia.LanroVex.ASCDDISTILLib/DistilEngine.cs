@@ -1,8 +1,8 @@
 // Stand-in for the distillation synthesis engine object (the one MMUtil.dll's DCGetASCDDistil hands out). It holds the
 // components it is given or reads from a property data file (name, molecular weight, normal boiling point; binary
 // Margules parameters) and works on those selected (three for a map) at the map's pressure: vapour pressures from the
-// Clausius-Clapeyron equation with Trouton's rule, liquid activities from a two-suffix Margules model with the given binary parameters (all zero: ideal). From these it finds bubble points,
-// residue curves (dx/dt = x - y), total-reflux distillation curves (stage by stage), pure-component and binary
+// Clausius-Clapeyron equation with Trouton's rule, liquid activities from a two-suffix Margules model with the given
+// binary parameters (all zero: ideal). From these it finds bubble points, residue curves (dx/dt = x - y), total-reflux distillation curves (stage by stage), pure-component and binary
 // azeotrope points with their temperatures and node types. It draws no distillation boundary, finds no liquid-liquid
 // split and designs no column (those calls report no result and err 1).
 // The property data file (the engine's APPDF) is a text file of the stand-in's own: lines "COMPONENT name mw tb" and
