@@ -21,8 +21,8 @@ namespace BelneLia.Visualisation.CommonShell
 
     /// <summary>
     /// <para>
-    /// Serves as the content host for <see cref="IShellMainWindow"/>. Is associated with the 
-    /// ShellWindow element in the &lt;CommonShell.Wpf.xaml&gt; file and is configured there.
+    /// Serves as the content host for <see cref="IShellMainWindow"/>. <see cref="CommonShellWindow"/>
+    /// creates it as its content when it is constructed.
     /// </para>
     /// <para>
     /// It is is responsible for hosting all of the common shell UI such as Ribbon, Loading, different content areas, etc.
