@@ -48,6 +48,7 @@ namespace BelneLia.Suite.Tests
 
                 // An open Excel workbook that is no ASW workbook yet: it can be enabled, not run.
                 Assert.True(addIn.GetEnabled("EnableCommand"));
+                Assert.Equal("Enable Simulation", addIn.GetLabel("EnableCommand"));
                 Assert.False(addIn.GetEnabled("CreateScenarioTableCommand"));
                 Assert.Null(Global.Application.ActiveWorkbook);
             }

@@ -32,5 +32,12 @@ namespace BelneLia.Suite.Tests
                 Thread.CurrentThread.CurrentUICulture = before;
             }
         }
+
+        [Fact]
+        public void RibbonCaptionReadsItsText()
+        {
+            // 120's ribbon button takes its caption from this table.
+            Assert.Equal("InContextGuidance", InContextGuidanceResources.ExchangeTools_AspenKnowledgeRibbon_Caption);
+        }
     }
 }

@@ -26,5 +26,19 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("R", settings.Settings.CI_Composition);
             app.Quit();
         }
+
+        [Fact]
+        public void SettingsSheetWithoutStartIsRefusedWithItsMessage()
+        {
+            var app = new Excel.Application();
+            Excel.Worksheet sheet = app.Workbooks.Add().Worksheets[1];
+            sheet.Cells[1, 1].Value2 = "#END";
+
+            var settings = new SettingsSheetProcessor(sheet);
+
+            Assert.False(settings.Process());
+            Assert.Equal("exceptionString_No_Key_Word", settings.ErrorMsg);
+            app.Quit();
+        }
     }
 }
