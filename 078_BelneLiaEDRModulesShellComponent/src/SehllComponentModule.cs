@@ -37,6 +37,8 @@ namespace BelneLia.EDR.Modules.ShellComponents
             // container return the same EDRDocument. It is created on first resolve and kept for
             // the container's lifetime.
             this._container.RegisterType<IEDRDocument, EDRDocument>(new ContainerControlledLifetimeManager());
+            // A simulator's heat-exchanger forms ask the EDR side for its forms through this factory.
+            this._container.RegisterType<Belnelia.ExchangerDesign.Infrastructure.IExchangerDesignFactory, ExchangerDesignFactory>(new ContainerControlledLifetimeManager());
         }
     }
 }

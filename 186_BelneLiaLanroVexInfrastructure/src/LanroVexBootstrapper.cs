@@ -24,6 +24,8 @@ namespace BelneLia.LanroVex.Infrastructure
         {
             base.ConfigureContainer();
             Container.RegisterType<IShellApplication, LanroVexApplication>(new ContainerControlledLifetimeManager());
+            // The EDR engine's service (the engine stand-in's), for the EDR forms the heat-exchanger forms show.
+            Container.RegisterType(Type.GetType("ATVInterfacesVB.IATVService, ATVInterfacesVB", true), Type.GetType("ATVDataServer.ATVService, ATVDataServer", true), new ContainerControlledLifetimeManager());
         }
 
         protected override IModuleCatalog GetModuleCatalog()
@@ -58,7 +60,12 @@ namespace BelneLia.LanroVex.Infrastructure
                 .AddModule("BelneLia.LanroVex.MMForms.Blocks.Reactor", "BelneLia.LanroVex.MMForms.Blocks.Reactor.ReactorModule, BelneLia.LanroVex.MMForms.Blocks.Reactor", "BelneLia.LanroVex.MMControls")
                 .AddModule("BelneLia.LanroVex.MMForms.Blocks.Solids", "BelneLia.LanroVex.MMForms.Blocks.Solids.SolidsModule, BelneLia.LanroVex.MMForms.Blocks.Solids", "BelneLia.LanroVex.MMControls")
                 .AddModule("BelneLia.LanroVex.MMForms.PhysicalProperties", "BelneLia.LanroVex.MMForms.PhysicalProperties.PhysicalPropertiesModule, BelneLia.LanroVex.MMForms.PhysicalProperties", "BelneLia.LanroVex.MMControls")
-                .AddModule("BelneLia.LanroVex.MMForms.GridForms", "BelneLia.LanroVex.MMForms.GridForms.MMGridFormsModule, BelneLia.LanroVex.MMForms.GridForms", "BelneLia.LanroVex.MMControls");
+                .AddModule("BelneLia.LanroVex.MMForms.GridForms", "BelneLia.LanroVex.MMForms.GridForms.MMGridFormsModule, BelneLia.LanroVex.MMForms.GridForms", "BelneLia.LanroVex.MMControls")
+                // The EDR side of the heat-exchanger forms (188): the EDR document with its exchanger design
+                // factory, and the shell-and-tube and air-cooler views whose forms it shows.
+                .AddModule("BelneLia.EDR.Modules.Document", "BelneLia.EDR.Modules.ShellComponents.SehllComponentModule, BelneLia.EDR.Modules.ShellComponents")
+                .AddModule("BelneLia.EDR.Modules.TascViews", "BelneLia.EDR.Modules.TascViews.TascViewsModule, BelneLia.EDR.Modules.TascViews")
+                .AddModule("BelneLia.EDR.Modules.AcolViews", "BelneLia.EDR.Modules.AcolViews.AcolModule, BelneLia.EDR.Modules.AcolViews");
         }
     }
 
