@@ -52,7 +52,7 @@ namespace BelneLia.MultiCase.Application
                 ;
 
             var pagedAndFilteredCalculationRules = filteredCalculationRules
-                .OrderBy(input.Sorting ?? "id asc")
+                .OrderBy(input.Sorting ?? "calculationRule.id asc")
                 .PageBy(input);
 
             int totalCount = await filteredCalculationRules.CountAsync();

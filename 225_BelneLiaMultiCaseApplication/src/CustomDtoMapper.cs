@@ -26,6 +26,12 @@ namespace BelneLia.MultiCase.Application
 
             configuration.CreateMap<Variable, VariableDto>();
 
+            configuration.CreateMap<CreateOrEditCalculationRuleDto, CalculationRule>();
+
+            configuration.CreateMap<CalculationRule, CreateOrEditCalculationRuleDto>();
+
+            configuration.CreateMap<CalculationRule, CalculationRuleDto>();
+
             configuration.CreateMap<CreateOrEditScenarioDto, Scenario>();
 
             configuration.CreateMap<Scenario, ScenarioDto>();

@@ -33,6 +33,7 @@ namespace BelneLia.MultiCase.Application
         private readonly IProjectDomainService _projectDomainService;
         private readonly ISimServiceManager _simServiceManager;
         private readonly ISimCaseDomainService _simCaseDomainService;
+        private readonly ISimulationDomainService _simulationDomainService;
 
         public ProjectsAppService(
             IRepository<Project, Guid> _projectRepository,
@@ -45,7 +46,8 @@ namespace BelneLia.MultiCase.Application
             IRepository<ResultPageSetting, Guid> resultPageSettingRepository,
             IProjectDomainService projectDomainService, 
             ISimServiceManager simServiceManager, 
-            ISimCaseDomainService simCaseDomainService
+            ISimCaseDomainService simCaseDomainService,
+            ISimulationDomainService simulationDomainService
             )
         {
             this._projectRepository = _projectRepository;
@@ -59,6 +61,7 @@ namespace BelneLia.MultiCase.Application
             _projectDomainService = projectDomainService;
             _simServiceManager = simServiceManager;
             _simCaseDomainService = simCaseDomainService;
+            _simulationDomainService = simulationDomainService;
 
         }
 
@@ -571,7 +574,9 @@ namespace BelneLia.MultiCase.Application
             {
                 var affectedScenarios = _scenarioRepository.GetAll().Where(e => e.AnalysisId == analysis.Id);
                 foreach (var scenario in affectedScenarios)
-                { }
+                {
+                    await _simulationDomainService.RunScenario(scenario.Id);
+                }
             }
         }
 

@@ -199,7 +199,8 @@ namespace BelneLia.MultiCase.Application
 		/// <returns>Task of the new scenario Guid</returns>
 		public async Task<Guid> Duplicate(Guid id)
 		{
-			var oldScenario = await _scenarioRepository.FirstOrDefaultAsync(id);
+			// Loaded untracked, so the domain service inserts it as a new row and the source stays.
+			var oldScenario = await _scenarioRepository.GetAll().AsNoTracking().FirstOrDefaultAsync(e => e.Id == id);
 			// The duplicate goes into the same analysis as the source. The cast throws when the
 			// scenario has no analysis.
 			return await _scenarioDomainService.Duplicate(oldScenario, (Guid)oldScenario.AnalysisId);

@@ -1,11 +1,13 @@
 using Abp;
 using Abp.Dependency;
+using Abp.Domain.Repositories;
 using Abp.Runtime.Validation;
 using BelneLia.MultiCase.Application;
 using BelneLia.MultiCase.Application.Dtos;
 using BelneLia.MultiCase.Core.DomainModels;
 using BelneLia.MultiCase.Host;
 using BelneLia.MultiCase.SimulationService;
+using BelneLia.MultiCase.SimulationService.Models;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -17,6 +19,7 @@ namespace BelneLia.Suite.Tests
     /// The MultiCase jobs through the application services as ABP resolves them, on the host's
     /// in-memory database and the simulation service stand-in.
     /// </summary>
+    [Collection("MultiCase")]
     public class MultiCaseStudyTests : IDisposable
     {
         private readonly AbpBootstrapper _bootstrapper;
@@ -60,6 +63,103 @@ namespace BelneLia.Suite.Tests
             var values = await _ioc.Resolve<ISimServiceManager>().GetVariableValues(scenarioId, inputId + "," + outputId, "");
             Assert.Equal(new[] { "20", "30", "40" }, values.Where(v => v.VariableDefinitionId == inputId).OrderBy(v => v.RunNum).Select(v => v.Value));
             Assert.Equal(3, values.Count(v => v.VariableDefinitionId == outputId));
+        }
+
+        private async Task<(Guid projectId, Guid analysisId)> CreateAnalysis(string name, ProjectModelType type = ProjectModelType.CaseStudy)
+        {
+            await _ioc.Resolve<AppConfigAppSerivce>().GetAppConfigForEdit(new Abp.Application.Services.Dto.EntityDto<Guid>());
+            var projectId = await _ioc.Resolve<IProjectsAppService>().CreateOrEdit(new CreateOrEditProjectDto { Name = name, ProjectType = type });
+            await _ioc.Resolve<ISimCasesAppService>().CreateOrEdit(new CreateOrEditSimCaseDto { Name = name + " base", ProjectId = projectId, SimulationCaseId = Guid.NewGuid() });
+            return (projectId, await _ioc.Resolve<IAnalysesAppService>().CreateOrEdit(new CreateOrEditAnalysisDto { Name = "Analysis", ProjectId = projectId }));
+        }
+
+        private async Task<Guid> CreateStepScenario(Guid projectId, Guid analysisId, string name, int runs, Guid inputId)
+        {
+            var scenarioId = await _ioc.Resolve<IScenariosAppService>().CreateOrEdit(new CreateOrEditScenarioDto { Name = name, AnalysisId = analysisId, Status = "-" });
+            await _ioc.Resolve<IVariablesAppService>().CreateOrEdit(new CreateOrEditVariableDto { Name = "Feed.Temperature", ScenarioId = scenarioId, ProjectId = projectId, VariableDefId = inputId,
+                RuleType = "Steps", RuleContent = new StepRule { scaleType = "Linear", fromValue = 20, interval = 10, stepSize = runs }.ToJasonString() });
+            return scenarioId;
+        }
+
+        [Fact]
+        public async Task Duplicate_KeepsTheVariablesOfTheOriginal()
+        {
+            var (projectId, analysisId) = await CreateAnalysis("Duplicates");
+            var scenarioId = await CreateStepScenario(projectId, analysisId, "Feed temperature", 3, Guid.NewGuid());
+            var variables = _ioc.Resolve<IVariablesAppService>();
+            foreach (var name in new[] { "Feed.Pressure", "Heater.Duty" })
+            {
+                await variables.CreateOrEdit(new CreateOrEditVariableDto { Name = name, ScenarioId = scenarioId, ProjectId = projectId, VariableDefId = Guid.NewGuid(), IsDependent = true });
+            }
+
+            var copyId = await _ioc.Resolve<IScenariosAppService>().Duplicate(scenarioId);
+            var analysisCopyId = await _ioc.Resolve<IAnalysesAppService>().Duplicate(analysisId);
+
+            Assert.Equal(3, (await variables.GetAllForScenario(scenarioId)).TotalCount);
+            Assert.Equal(3, (await variables.GetAllForScenario(copyId)).TotalCount);
+            Assert.Equal(2, (await _ioc.Resolve<IScenariosAppService>().GetAllForAnalysis(analysisId)).TotalCount);
+            Assert.Equal(2, (await _ioc.Resolve<IScenariosAppService>().GetAllForAnalysis(analysisCopyId)).TotalCount);
+        }
+
+        [Fact]
+        public async Task Results_ListOneRowPerRun()
+        {
+            var (projectId, analysisId) = await CreateAnalysis("Results");
+            var scenarioId = await CreateStepScenario(projectId, analysisId, "Six runs", 6, Guid.NewGuid());
+            await _ioc.Resolve<IVariablesAppService>().CreateOrEdit(new CreateOrEditVariableDto { Name = "Heater.Duty", ScenarioId = scenarioId, ProjectId = projectId, VariableDefId = Guid.NewGuid(), IsDependent = true });
+            await _ioc.Resolve<IScenariosAppService>().Run(scenarioId);
+
+            var results = (await _ioc.Resolve<IResultsAppService>().GetAllForAnalysis(analysisId)).Items.Single();
+
+            Assert.Equal(6, results.Values.Length);
+            Assert.Equal(new[] { "Feed.Temperature", "Heater.Duty" }, results.Variables.Select(v => v.Name));
+            Assert.Equal(new[] { 70.0, 70.0 }, results.Values[5]);
+        }
+
+        [Fact]
+        public async Task CalculationRule_IsCreatedAndListed()
+        {
+            var (projectId, analysisId) = await CreateAnalysis("Rules");
+            var scenarioId = await CreateStepScenario(projectId, analysisId, "Calculated", 2, Guid.NewGuid());
+            var variable = _ioc.Resolve<IRepository<Variable, Guid>>().GetAllList().Single(v => v.ScenarioId == scenarioId);
+            variable.Category = VariableCategory.Calculator;
+            _ioc.Resolve<IRepository<Variable, Guid>>().Update(variable);
+            var rules = _ioc.Resolve<ICalculationRulesAppService>();
+
+            await rules.CreateOrEdit(new CreateOrEditCalculationRuleDto { Description = "Duty from temperature", RuleType = "Expression", RuleContent = "T * 2", VariableId = variable.Id });
+
+            var listed = await rules.GetAll(new GetAllCalculationRulesInput { MaxResultCount = 10 });
+            Assert.Equal(variable.Id, listed.Items.Single().CalculationRule.VariableId);
+        }
+
+        [Fact]
+        public async Task RomSampling_VariesEveryInput()
+        {
+            var (projectId, analysisId) = await CreateAnalysis("Reduced model", ProjectModelType.ReducedOrder);
+            var scenarioId = await _ioc.Resolve<IScenariosAppService>().CreateOrEdit(new CreateOrEditScenarioDto { Name = "Samples", AnalysisId = analysisId, Status = "-", SampleNumber = 8 });
+            var inputs = new[] { Guid.NewGuid(), Guid.NewGuid() };
+            for (int i = 0; i < inputs.Length; i++)
+            {
+                await _ioc.Resolve<IVariablesAppService>().CreateOrEdit(new CreateOrEditVariableDto { Name = i == 0 ? "Feed.Temperature" : "Feed.Pressure", ScenarioId = scenarioId, ProjectId = projectId, VariableDefId = inputs[i],
+                    RuleType = "ROM", RuleContent = new ROMRule { lower_bound = 100, upper_bound = 200 }.ToJasonString() });
+            }
+
+            await _ioc.Resolve<IScenariosAppService>().Run(scenarioId);
+
+            var values = await _ioc.Resolve<ISimServiceManager>().GetVariableValues(scenarioId, string.Join(",", inputs), "");
+            Assert.All(inputs, id => Assert.Equal(8, values.Where(v => v.VariableDefinitionId == id).Select(v => v.Value).Distinct().Count()));
+        }
+
+        [Fact]
+        public async Task ProjectRun_RunsEachOfItsScenarios()
+        {
+            var (projectId, analysisId) = await CreateAnalysis("Project run");
+            var scenarioIds = new[] { await CreateStepScenario(projectId, analysisId, "First", 2, Guid.NewGuid()), await CreateStepScenario(projectId, analysisId, "Second", 4, Guid.NewGuid()) };
+
+            await _ioc.Resolve<IProjectsAppService>().Run(projectId);
+
+            var simulation = _ioc.Resolve<ISimServiceManager>();
+            Assert.Equal(new[] { 2, 4 }, scenarioIds.Select(id => simulation.GetRunStatus(id, "").Runs.Count));
         }
 
         [Fact]

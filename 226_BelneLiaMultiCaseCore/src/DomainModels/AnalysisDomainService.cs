@@ -42,6 +42,8 @@ namespace BelneLia.MultiCase.Core.DomainModels
         public async Task<Guid> Duplicate(Guid analysisId)
         {
             var oldAnalysis = await _analysisRepository.GetAsync(analysisId);
+            // The copy is a new object, so the loaded source stays as it is.
+            var newAnalysis = new Analysis { Description = oldAnalysis.Description, ProjectId = oldAnalysis.ProjectId, TenantId = oldAnalysis.TenantId };
             var oldAnalysisName = oldAnalysis.Name + " - Copy";
             var newNameBase = oldAnalysisName;
             int index = 1;
@@ -61,14 +63,8 @@ namespace BelneLia.MultiCase.Core.DomainModels
                 }
             }
 
-            // An empty id lets the insert assign a new key, so the loaded entity is stored as a
-            // new row instead of overwriting the source.
-            oldAnalysis.Id = Guid.Empty;
-            oldAnalysis.Name = newNameBase;
-            oldAnalysis.Description = oldAnalysis.Description;
-            oldAnalysis.ProjectId = oldAnalysis.ProjectId;
-            oldAnalysis.TenantId = oldAnalysis.TenantId;
-            var newId = await _analysisRepository.InsertAndGetIdAsync(oldAnalysis);
+            newAnalysis.Name = newNameBase;
+            var newId = await _analysisRepository.InsertAndGetIdAsync(newAnalysis);
             // Scenarios are copied from the source id to the new id only after the new analysis
             // has its key.
             await _scenarioDomainService.DuplicateAll(analysisId, newId);

@@ -22,6 +22,9 @@ namespace BelneLia.MultiCase.SimulationService
         private readonly ConcurrentDictionary<Guid, (Guid[] ids, double[][] matrix, Guid[] outputs)> _created = new ConcurrentDictionary<Guid, (Guid[], double[][], Guid[])>();
         private readonly ConcurrentDictionary<Guid, (Guid caseId, string name, string type)> _objects = new ConcurrentDictionary<Guid, (Guid, string, string)>();
 
+        /// <summary>Raised with the id of each scenario whose runs are done, as the service's notification hub sends "ScenarioFinished".</summary>
+        public event Action<Guid> ScenarioFinished;
+
         public Task RunScenario(Guid projectId, Guid scenarioId, Guid simulationCaseId, Guid[] variableIds, double[][] inputMatrix, Guid[] outputVariableIds, string serviceURL, int maxParallel)
         {
             Run(scenarioId, variableIds, inputMatrix, outputVariableIds);
@@ -161,6 +164,7 @@ namespace BelneLia.MultiCase.SimulationService
             }
             _results[scenarioId] = values;
             _status[scenarioId] = status;
+            ScenarioFinished?.Invoke(scenarioId);
         }
 
         private List<(Guid id, string name, string type)> Flowsheet(Guid simulationCaseId)
