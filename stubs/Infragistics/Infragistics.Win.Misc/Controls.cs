@@ -25,8 +25,13 @@ namespace Infragistics.Win.Misc
         public Appearance Appearance { get; set; }
     }
 
-    public class UltraGroupBox : GroupBox
+    public class UltraGroupBox : GroupBox, System.ComponentModel.ISupportInitialize
     {
+        /// <summary>Designer initialization brackets; nothing is deferred here.</summary>
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         public GroupBoxViewStyle ViewStyle { get; set; }
     }
 }

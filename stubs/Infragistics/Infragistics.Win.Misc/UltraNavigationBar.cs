@@ -168,8 +168,13 @@ namespace Infragistics.Win.Misc
         }
     }
 
-    public class UltraNavigationBar : Control
+    public class UltraNavigationBar : Control, System.ComponentModel.ISupportInitialize
     {
+        /// <summary>Designer initialization brackets; nothing is deferred here.</summary>
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         public UltraNavigationBar()
         {
             PathSeparator = "\\";

@@ -46,8 +46,13 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class UltraTextEditor : TextBox
+    public class UltraTextEditor : TextBox, System.ComponentModel.ISupportInitialize
     {
+        /// <summary>Designer initialization brackets; nothing is deferred here.</summary>
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         public object Value
         {
             get { return Text; }
@@ -66,12 +71,21 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class UltraCheckEditor : CheckBox
+    public class UltraCheckEditor : CheckBox, System.ComponentModel.ISupportInitialize
     {
+        /// <summary>Designer initialization brackets; nothing is deferred here.</summary>
+        public void BeginInit() { }
+
+        public void EndInit() { }
     }
 
-    public class UltraComboEditor : ComboBox
+    public class UltraComboEditor : ComboBox, System.ComponentModel.ISupportInitialize
     {
+        /// <summary>Designer initialization brackets; nothing is deferred here.</summary>
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         public UltraComboEditor()
         {
             Items = new ComboItems(this);

@@ -31,7 +31,7 @@ namespace Infragistics.Win
         public ValueListItem Add(object dataValue, string displayText)
         {
             var item = new ValueListItem(dataValue, displayText);
-            Add(item);
+            base.Add(item);
             return item;
         }
     }
