@@ -1,6 +1,8 @@
 using System;
 using Belnelia.BELRELIO.DataDefinition;
 using Belnelia.BELRELIO.DynamicData;
+using Belnelia.Enterprise;
+using Belnelia.Enterprise.Repository;
 using Xunit;
 
 namespace BelneLia.Suite.Tests
@@ -35,6 +37,19 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(4.5, recorded.FindAt(T0.AddMinutes(5)).Value);
             Assert.Equal(5.25, recorded.FindAt(T0.AddMinutes(10)).Value);
             Assert.Null(recorded.FindAt(T0.AddMinutes(20)));
+        }
+
+        [Fact]
+        public void HistorianAndDataBaseSourcesFindTheirPredefinedCommunicationTypes()
+        {
+            DynamicDataRepository repository = new DynamicDataRepository((IRepositoryController)null);
+            ((AbstractRepositoryItemCollection)repository.DynamicDataCommunicationTypes).LoadPredefinedItems();
+            ((AbstractRepositoryItemCollection)repository.DynamicDataSourceTypes).LoadPredefinedItems();
+
+            DynamicDataSourceType historian = (DynamicDataSourceType)repository.Find(new TypeQualifiedName(typeof(IDynamicDataSourceType), DynamicDataSourceTypeEnum.Historian.ToString()));
+            Assert.Equal(new[] { "PD", "EC" }, Array.ConvertAll(historian.SupportedCommunicationTypes, c => c.Name));
+            DynamicDataSourceType dataBase = (DynamicDataSourceType)repository.Find(new TypeQualifiedName(typeof(IDynamicDataSourceType), DynamicDataSourceTypeEnum.DataBase.ToString()));
+            Assert.Equal("ADODOTNET", Assert.Single(dataBase.SupportedCommunicationTypes).Name);
         }
     }
 }

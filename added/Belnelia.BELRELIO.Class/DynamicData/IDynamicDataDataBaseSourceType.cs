@@ -16,7 +16,7 @@ using Belnelia.BELRELIO.DynamicDataCache;
 
 namespace Belnelia.BELRELIO.DynamicData
 {
-	public interface IDynamicDataDataBaseSourceType
+	public interface IDynamicDataDataBaseSourceType : IDynamicDataSourceType
 	{
 
 	}

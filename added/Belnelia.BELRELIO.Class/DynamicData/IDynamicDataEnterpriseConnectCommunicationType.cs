@@ -16,7 +16,7 @@ using Belnelia.BELRELIO.DynamicDataCache;
 
 namespace Belnelia.BELRELIO.DynamicData
 {
-	public interface IDynamicDataEnterpriseConnectCommunicationType
+	public interface IDynamicDataEnterpriseConnectCommunicationType : IDynamicDataCommunicationType
 	{
 
 	}

@@ -16,7 +16,7 @@ using Belnelia.BELRELIO.DynamicDataCache;
 
 namespace Belnelia.BELRELIO.DynamicData
 {
-	public interface IDynamicDataHistorianSourceType
+	public interface IDynamicDataHistorianSourceType : IDynamicDataSourceType
 	{
 
 	}
