@@ -1,5 +1,6 @@
 // Stand-in for the ADSA locator COM server: the directory calls of the PME process data service
-// (remote directory host, data source search, enumeration of properties, XML of the directory).
+// (remote directory host, data source search, enumeration of properties, XML of the directory,
+// connection to a source's process data server).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -62,14 +63,19 @@ namespace BelneLia.ADSA.Locator
             return new Results2(FindSources(serviceGuid));
         }
 
+        /// <summary>The process data service's server (PDAPI), the one server registered here.</summary>
+        private static readonly Guid ProcessDataService = new Guid("{15ea2662-b223-11cf-bd46-00805facf9e3}");
+
         /// <summary>
-        /// The real locator creates the service's registered COM server for the data source; no
-        /// such server is registered here, so a known source answers REGDB_E_CLASSNOTREG.
+        /// Creates the service's registered server for the data source, on the source's host: the
+        /// process data server; any other service answers REGDB_E_CLASSNOTREG.
         /// </summary>
         public object ConnectToDataSource(string serviceGuid, string dataSourceName)
         {
-            QueryDataSourceProperties(serviceGuid, dataSourceName);
-            throw new System.Runtime.InteropServices.COMException("No server is registered for the service of " + dataSourceName, unchecked((int)0x80040154));
+            IAtPropertyBagEx properties = QueryDataSourceProperties(serviceGuid, dataSourceName);
+            if (new Guid(serviceGuid) != ProcessDataService)
+                throw new System.Runtime.InteropServices.COMException("No server is registered for the service of " + dataSourceName, unchecked((int)0x80040154));
+            return new BelneLia.PME.ProcessData.Interfaces.ProcessDataServer(properties.Read("Host"));
         }
 
         public object GetConnectionProperties(string serviceGuid, object reserved, string dataSourceName)

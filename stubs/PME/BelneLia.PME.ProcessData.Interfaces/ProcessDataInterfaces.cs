@@ -1,6 +1,6 @@
 // Stand-in for the process data server (PDAPI) COM type library: the interfaces of the data
-// server object that the PME process data service reaches through its data source. The server
-// itself is a native COM object created from the ADSA data source; only the calls are declared.
+// server object that the PME process data service reaches through its data source. The ADSA locator
+// creates the server (ProcessDataServer.cs) for the data source's process data service.
 namespace BelneLia.PME.ProcessData.Interfaces
 {
     public enum apdUsageEnum
