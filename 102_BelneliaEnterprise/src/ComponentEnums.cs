@@ -20,7 +20,9 @@ namespace Belnelia.Enterprise
 	{
 		XmlViaCacheFile, XmlViaWebService, XmlViaInfobus, RdbmsViaAdoConfigFile, RdbmsViaUdlConfigFile,
 		RdbmsViaXmlString, TibcoViaConfigFile, Mixed, Undefined, Uninitialized,
-		Local, Web, ConnectionString, FileSource, XmlViaCache = XmlViaCacheFile
+		ConnectionString, FileSource, XmlViaCache = XmlViaCacheFile,
+		// The XML file adapter reads a local file (Local) or asks a web service (Web).
+		Local = XmlViaCacheFile, Web = XmlViaWebService
 	}
 
 	/// <summary>

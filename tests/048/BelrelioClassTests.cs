@@ -19,8 +19,8 @@ namespace BelneLia.Suite.Tests
         internal static ClassRepository OpenClassRepository()
         {
             string dir = Path.Combine(Path.GetTempPath(), "cls" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "Classes.xml"),
+            Directory.CreateDirectory(Path.Combine(dir, "working"));
+            File.WriteAllText(Path.Combine(dir, "working", "Classes.xml"),
                 "<ClassConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Class\" />");
             File.WriteAllText(Path.Combine(dir, "Ws.xml"),
                 "<workspace><name>Ws</name><versionStrategy>Working</versionStrategy>" +

@@ -24,10 +24,10 @@ namespace BelneLia.Suite.Tests
         public void EquipmentOfAClassIsCreatedAndItsClassValuesRead()
         {
             string dir = Path.Combine(Path.GetTempPath(), "equ" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "Classes.xml"),
+            Directory.CreateDirectory(Path.Combine(dir, "working"));
+            File.WriteAllText(Path.Combine(dir, "working", "Classes.xml"),
                 "<ClassConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Class\" />");
-            File.WriteAllText(Path.Combine(dir, "Equipment.xml"),
+            File.WriteAllText(Path.Combine(dir, "working", "Equipment.xml"),
                 "<EquipmentConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Equ\" />");
             File.WriteAllText(Path.Combine(dir, "Ws.xml"),
                 "<workspace><name>Ws</name><versionStrategy>Working</versionStrategy>" +

@@ -15,8 +15,8 @@ namespace BelneLia.Suite.Tests
         private static HierarchyRepository OpenHierarchyRepository()
         {
             string dir = Path.Combine(Path.GetTempPath(), "hier" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "Hierarchies.xml"),
+            Directory.CreateDirectory(Path.Combine(dir, "working"));
+            File.WriteAllText(Path.Combine(dir, "working", "Hierarchies.xml"),
                 "<HierarchyConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Hierarchy\" />");
             File.WriteAllText(Path.Combine(dir, "Ws.xml"),
                 "<workspace><name>Ws</name><versionStrategy>Working</versionStrategy>" +

@@ -21,8 +21,8 @@ namespace BelneLia.Suite.Tests
         private static string NewClassDirectory()
         {
             string dir = Path.Combine(Path.GetTempPath(), "bl" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "Classes.xml"),
+            Directory.CreateDirectory(Path.Combine(dir, "working"));
+            File.WriteAllText(Path.Combine(dir, "working", "Classes.xml"),
                 "<ClassConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Class\" />");
             return dir;
         }
