@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using Microsoft.Office.Interop.Excel;
 using BelneLia.SQLplus;
 
@@ -63,12 +64,17 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                 using (SQLplusCommand sqlCommand = new SQLplusCommand())
                 {
                     sqlCommand.Connection = Globals.ThisAddIn.IP21Config.CurrentSession.IP21Connection;
+                    sqlCommand.CommandText = "SELECT COUNT(*) Cnt FROM ALL_RECORDS WHERE NAME = ?";
+                    SQLplusParameter nameParameter = new SQLplusParameter();
+                    nameParameter.DbType = DbType.String;
+                    nameParameter.ParameterName = "NAME";
+                    sqlCommand.Parameters.Add(nameParameter);
                     for (int row = used.Row + 1; row < used.Row + used.Rows.Count; row++)
                     {
                         string name = Convert.ToString(((Range)Globals.ThisAddIn.ActiveWorksheet.Cells[row, nameMap.ColumnIndex]).Value2);
                         if (string.IsNullOrEmpty(name))
                             continue;
-                        sqlCommand.CommandText = "SELECT COUNT(*) Cnt FROM ALL_RECORDS WHERE NAME = '" + name.Replace("'", "''") + "'";
+                        nameParameter.Value = name;
                         using (SQLplusDataReader reader = sqlCommand.ExecuteReader())
                             if (!reader.Read() || Convert.ToInt32(reader["Cnt"]) == 0)
                                 return "Record " + name + " was not created in IP.21";
