@@ -163,6 +163,35 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public async Task FeedScenario_RunsOneSubScenarioPerCase()
+        {
+            await _ioc.Resolve<AppConfigAppSerivce>().GetAppConfigForEdit(new Abp.Application.Services.Dto.EntityDto<Guid>());
+            var projectId = await _ioc.Resolve<IProjectsAppService>().CreateOrEdit(new CreateOrEditProjectDto { Name = "Crudes", ProjectType = ProjectModelType.Feed });
+            foreach (var name in new[] { "Refinery A", "Refinery B" })
+            {
+                await _ioc.Resolve<ISimCasesAppService>().CreateOrEdit(new CreateOrEditSimCaseDto { Name = name, ProjectId = projectId, SimulationCaseId = Guid.NewGuid() });
+            }
+            var sets = _ioc.Resolve<IDiscreteSetAppService>();
+            var variationId = await sets.CreateOrEdit(new CreateOrEditDiscreteSetDto { Name = "Light crude", ProjectId = projectId,
+                DiscreteVariableDtos = new[] { new CreateOrEditDiscreteVariableDto { Name = "Feed.Density", DisplayName = "Feed.Density", VariableDefId = Guid.NewGuid() } } });
+            var densityId = _ioc.Resolve<IRepository<DiscreteVariable, Guid>>().GetAllList().Single(v => v.DiscreteSetId == variationId).Id;
+            await _ioc.Resolve<IDiscreteStateAppService>().CreateOrEdit(new CreateOrEditDiscreteStateDto { Name = "Light", DiscreteSetId = variationId, Enable = true,
+                discreteVariableStateDtos = new[] { new CreateOrEditDiscreteVariableStateDto { VariableStateValue = 800, DiscreteVariableId = densityId } } });
+            var analysisId = (await _ioc.Resolve<IAnalysesAppService>().GetAllForProject(projectId)).Items.Single().Analysis.Id;
+            var scenarios = _ioc.Resolve<IScenariosAppService>();
+            var scenarioId = await scenarios.CreateOrEdit(new CreateOrEditScenarioDto { Name = "Both refineries", AnalysisId = analysisId, Status = "-" });
+            await sets.CreateOrEdit(new CreateOrEditDiscreteSetDto { Name = "Feed runs", ScenarioId = scenarioId });
+            await scenarios.CreateAllFeedRunForScenario(scenarioId);
+
+            await scenarios.Run(scenarioId);
+
+            var subScenarios = (await _ioc.Resolve<ISubScenarioAppService>().GetSubScenarioForScenario(scenarioId)).Items;
+            var simulation = _ioc.Resolve<ISimServiceManager>();
+            Assert.Equal(2, subScenarios.Count);
+            Assert.All(subScenarios, sub => Assert.Single(simulation.GetRunStatus(sub.Id.Value, "").Runs));
+        }
+
+        [Fact]
         public async Task Studies_AreListedPagedAndSorted()
         {
             await _ioc.Resolve<AppConfigAppSerivce>().GetAppConfigForEdit(new Abp.Application.Services.Dto.EntityDto<Guid>());

@@ -174,7 +174,8 @@ namespace BelneLia.MultiCase.Core.DomainModels
                                                   select fs;
 
                 // Feed runs are grouped by simulation case, and each group becomes one
-                // sub-scenario.
+                // sub-scenario. EF Core cannot translate a GroupBy that keeps its elements, so the
+                // grouping runs on the loaded rows.
                 var allFeedRunSimCasesForSubScenario = (from allds in allDiscretestatesInScenario
 
                                                         join fsscis in _feedRunSimCaseRepository.GetAll() on
@@ -184,9 +185,9 @@ namespace BelneLia.MultiCase.Core.DomainModels
                                                         {
                                                             feedRun = allds.FeedRun,
                                                             feedRunSimCase = fsscis
-                                                        }).GroupBy(x => x.feedRunSimCase.SimulationCaseId);
+                                                        }).AsEnumerable().GroupBy(x => x.feedRunSimCase.SimulationCaseId);
                 var subScenarioExecutionIds = new List<Guid>();
-                foreach (var feedRunBySimulationCaseId in await allFeedRunSimCasesForSubScenario.ToListAsync())
+                foreach (var feedRunBySimulationCaseId in allFeedRunSimCasesForSubScenario.ToList())
                 {
                     var feedRuns = feedRunBySimulationCaseId.Select(x => x.feedRun).ToArray();
                     var simCaseId = feedRunBySimulationCaseId.Key;
