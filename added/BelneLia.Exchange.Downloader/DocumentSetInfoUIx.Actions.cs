@@ -99,12 +99,24 @@ namespace BelneLia.Exchange.Downloader
             get { return ContentTypeDynamicSet == null ? new List<ActionItem>() : ContentTypeDynamicSet.DetailsViewActions.OrderBy(a => a.Order).ToList(); }
         }
 
-        public List<PropertyItem> MainDisplayPropertiesASC { get { return Properties(s => s.MainDisplayFields); } }
-        public List<PropertyItem> MiddleDisplayPropertiesASC { get { return Properties(s => s.MiddleDisplayFields); } }
-        public List<PropertyItem> BottomDisplayPropertiesASC { get { return Properties(s => s.BottomDisplayFields); } }
+        public List<PropertyItem> MainDisplayPropertiesASC { get { return DisplayProperties(s => s.MainDisplayFields); } }
+        public List<PropertyItem> MiddleDisplayPropertiesASC { get { return DisplayProperties(s => s.MiddleDisplayFields); } }
+        public List<PropertyItem> BottomDisplayPropertiesASC { get { return DisplayProperties(s => s.BottomDisplayFields); } }
+
+        /// <summary>All the set's displayed properties (main, middle, bottom), as the search result tree shows them.</summary>
+        public List<PropertyItem> Properties
+        {
+            get { return DisplayProperties(s => s.MainDisplayFields.Concat(s.MiddleDisplayFields).Concat(s.BottomDisplayFields).Distinct().ToList()); }
+        }
+
+        /// <summary>The name a search result shows for the set: its title, else its document set name.</summary>
+        public string MainName
+        {
+            get { return string.IsNullOrEmpty(Title) ? DocumentSetName : Title; }
+        }
 
         /// <summary>The set's properties named by the content type, in its order, those with a value only.</summary>
-        private List<PropertyItem> Properties(Func<ContentTypeDynamicSetting, List<string>> fields)
+        private List<PropertyItem> DisplayProperties(Func<ContentTypeDynamicSetting, List<string>> fields)
         {
             var items = new List<PropertyItem>();
             if (ContentTypeDynamicSet == null) return items;
