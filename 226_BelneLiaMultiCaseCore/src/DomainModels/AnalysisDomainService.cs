@@ -42,8 +42,6 @@ namespace BelneLia.MultiCase.Core.DomainModels
         public async Task<Guid> Duplicate(Guid analysisId)
         {
             var oldAnalysis = await _analysisRepository.GetAsync(analysisId);
-            // The copy is a new object, so the loaded source stays as it is.
-            var newAnalysis = new Analysis { Description = oldAnalysis.Description, ProjectId = oldAnalysis.ProjectId, TenantId = oldAnalysis.TenantId };
             var oldAnalysisName = oldAnalysis.Name + " - Copy";
             var newNameBase = oldAnalysisName;
             int index = 1;
@@ -63,7 +61,8 @@ namespace BelneLia.MultiCase.Core.DomainModels
                 }
             }
 
-            newAnalysis.Name = newNameBase;
+            // The copy is a new object, so the loaded source stays as it is.
+            var newAnalysis = new Analysis { Name = newNameBase, Description = oldAnalysis.Description, ProjectId = oldAnalysis.ProjectId, TenantId = oldAnalysis.TenantId };
             var newId = await _analysisRepository.InsertAndGetIdAsync(newAnalysis);
             // Scenarios are copied from the source id to the new id only after the new analysis
             // has its key.
