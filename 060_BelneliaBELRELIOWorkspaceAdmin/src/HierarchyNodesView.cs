@@ -151,7 +151,7 @@ from AtBELRELIOHierarchyNode T1 LEFT OUTER Join
       else
       {
         // Oracle uses to_char and || for the same identifier text.
-        q = string.Format(hierarchyNodesQuery, "{", "}", "to_char", "||");
+        q = string.Format(hierarchyNodesQuery, "{", "}", IsPostgreSql ? "text" : "to_char", "||");
       }
 
       if (IsSqlServer)

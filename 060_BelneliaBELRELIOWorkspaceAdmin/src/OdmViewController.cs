@@ -136,6 +136,10 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 				// The version row is deleted again for every view; it is harmless to repeat, and
 				// in script mode the same delete appears once per view.
 				string tmp_sqlCmd = "delete from ATBPCConfigurationParameters where Name = 'OdmViewVersion'";
+				if (this.adoUtil is PostgreSqlUtilities)
+				{
+					tmp_sqlCmd += ";\n";
+				}
 
 				if (tr == null)
 				{
@@ -179,7 +183,15 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 			// one OdmViewVersion entry. SQL Server takes the timestamp as a plain string such as
 			// '20240131 14:05:09', while Oracle needs TO_DATE with a matching format such as
 			// '2024-01-31 14:05:09'.
-			string[] tmp_sqlCmds = new string[]
+			// PostgreSQL takes the time as a typed timestamp literal, and each statement of its
+			// script ends with a semicolon.
+			string[] tmp_sqlCmds = (this.adoUtil is PostgreSqlUtilities) ?
+			new string[]
+			{
+				"delete from ATBPCConfigurationParameters where Name = 'OdmViewVersion';\n",
+				String.Format("insert into ATBPCConfigurationParameters (Name, Description, Value, LastChangedDateTime) Values ('OdmViewVersion', 'mMDM View Version', '{0}', timestamp '{1}');\n", ViewSchemaVersion, DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss"))
+			} :
+			new string[]
 			{
 				String.Format("delete from ATBPCConfigurationParameters where Name = 'OdmViewVersion'"),
 				(this.adoUtil is SqlUtilities) ?
@@ -437,7 +449,20 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 										"		PRIMARY KEY (fkBaseClassDefinitionID, fkClassDefinitionID, fkClassAttributeValueUniqueID, ParentHashCode)\r\n" +
 										")";
 
-			string sqlCmd = (this.adoUtil is SqlUtilities) ? sqlCmdForSQLServer : sqlCmdForOracle;
+			string sqlCmdForPostgreSql = "CREATE TABLE AtBelrelioClassStructureLookup\r\n" +
+										"(\r\n" +
+										"	fkBaseClassDefinitionID	int		NOT NULL,\r\n" +
+										"	fkClassDefinitionID		int		NOT NULL,\r\n" +
+										"	fkClassAttributeValueUniqueID	int		NOT NULL,\r\n" +
+										"	ParentHashCode			int		NOT NULL,\r\n" +
+										"	FullPath			varchar(1500)	NOT NULL,\r\n" +
+										"	PathName			varchar(1500)	NOT NULL,\r\n" +
+										"	ClassAttributeOrder		int		NOT NULL,\r\n" +
+										"		CONSTRAINT PK_AtBelrelioClassStructureLookup\r\n" +
+										"		PRIMARY KEY (fkBaseClassDefinitionID, fkClassDefinitionID, fkClassAttributeValueUniqueID, ParentHashCode)\r\n" +
+										");";
+
+			string sqlCmd = (this.adoUtil is SqlUtilities) ? sqlCmdForSQLServer : (this.adoUtil is PostgreSqlUtilities) ? sqlCmdForPostgreSql : sqlCmdForOracle;
 
 			if (tr == null)
 			{

@@ -25,7 +25,7 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
         protected int creationOrder = 10;
         /// <summary>
         /// Must be set through SetAdoUtil before any command is built; while it is null,
-        /// IsSqlServer is false and Oracle syntax is produced.
+        /// IsSqlServer and IsPostgreSql are false and Oracle syntax is produced.
         /// </summary>
         protected AdoUtilities adoUtil;
         #endregion
@@ -79,6 +79,11 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
             }
         }
 
+        protected bool IsPostgreSql
+        {
+            get { return adoUtil is PostgreSqlUtilities; }
+        }
+
         /// <summary>
         /// Subclasses add their T1/T2 source to joins before calling this, so it ends up first in
         /// the FROM clause. Columns added after the base call follow the shared ones.
@@ -108,6 +113,8 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
             // + and str, Oracle with || and to_char.
             if (IsSqlServer)
                 columnNames.Add(string.Format("'{0}{1}, {2}, ' + ltrim(str(T1.ID)) + '{3}' AS Identifier", "{", this.ComponenetID, this.CollectionID, "}"));
+            else if (IsPostgreSql)
+                columnNames.Add(string.Format("'{0}{1}, {2}, ' || ltrim(text(T1.ID)) || '{3}' AS Identifier", "{", this.ComponenetID, this.CollectionID, "}"));
             else
                 columnNames.Add(string.Format("'{0}{1}, {2}, ' || ltrim(to_char(T1.ID)) || '{3}' AS Identifier", "{", this.ComponenetID, this.CollectionID, "}"));
 
@@ -261,9 +268,12 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 		protected void AddViewSeperatorCommands(StringBuilder sb)
 		{
             // On SQL Server GO ends the batch, because CREATE VIEW must be the only statement in
-            // its batch. Oracle output uses a "--" line as the split marker instead.
+            // its batch. Oracle output uses a "--" line as the split marker instead; PostgreSQL's
+            // ends the statement before it, so the written script runs as it stands.
             if (IsSqlServer)
                 sb.Append("\n\nGO\nSET QUOTED_IDENTIFIER OFF\nSET ANSI_NULLS ON \nGO\n\n");
+            else if (IsPostgreSql)
+                sb.Append(";\n\n--\n\n");
             else
                 sb.Append("\n\n--\n\n");
 		}
@@ -380,6 +390,12 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
                     viewName);
                 sb.AppendFormat("drop view [dbo].[{0}]\n", viewName);
                 sb.Append("GO\n\n");
+            }
+            else if (IsPostgreSql)
+            {
+                // Views built on this one go with it; they are created again after it.
+                sb.AppendFormat("drop view if exists {0} cascade;", viewName);
+                sb.AppendFormat("\n--\n\n");
             }
             else
             {

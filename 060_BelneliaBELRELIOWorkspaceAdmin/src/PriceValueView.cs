@@ -91,7 +91,7 @@ from
             if (IsSqlServer)
                 sb.AppendFormat("CREATE VIEW dbo.{0}\n{1}", DefaultViewName, string.Format(priceValuesViewCmd, "dbo.", "{", "}", "str", "+"));
             else
-                sb.AppendFormat("CREATE OR REPLACE VIEW {0}\n{1}", DefaultViewName, string.Format(priceValuesViewCmd, "", "{", "}", "to_char", "||"));
+                sb.AppendFormat("CREATE OR REPLACE VIEW {0}\n{1}", DefaultViewName, string.Format(priceValuesViewCmd, "", "{", "}", IsPostgreSql ? "text" : "to_char", "||"));
 
             AddViewSeperatorCommands(sb);
 

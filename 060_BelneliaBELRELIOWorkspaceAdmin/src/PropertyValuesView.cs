@@ -115,6 +115,17 @@ from
 
 			if (IsSqlServer)
 				sb.AppendFormat("CREATE VIEW dbo.{0}\n{1}", DefaultViewName, propertyValuesViewCmd);
+			else if (IsPostgreSql)
+				// PostgreSQL types a union's columns from its first select, where a bare null is text:
+				// the nulls are typed as the columns they stand for.
+				sb.AppendFormat("CREATE OR REPLACE VIEW {0}\n{1}", DefaultViewName, propertyValuesViewCmd
+					.Replace("null as StringProperty", "cast(null as varchar) as StringProperty")
+					.Replace("null as IntegerProperty", "cast(null as int) as IntegerProperty")
+					.Replace("null as DoubleProperty", "cast(null as double precision) as DoubleProperty")
+					.Replace("null as UnitOfMeasureID", "cast(null as int) as UnitOfMeasureID")
+					.Replace("null as UnitOfMeasureName", "cast(null as varchar) as UnitOfMeasureName")
+					.Replace("null as PropertyMinValue", "cast(null as double precision) as PropertyMinValue")
+					.Replace("null as PropertyMaxValue", "cast(null as double precision) as PropertyMaxValue"));
 			else
 				sb.AppendFormat("CREATE OR REPLACE VIEW {0}\n{1}", DefaultViewName, propertyValuesViewCmd);
 			AddViewSeperatorCommands(sb);

@@ -91,7 +91,7 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 			sb.Append("\nWHERE\t(T2.fkID =\n");
 			sb.Append("\t(SELECT    MAX(fkID)\n");
 			sb.Append("\tFROM       AtBelrelioVersionHist\n");
-			sb.Append("\tWHERE      (ATBPCVersionHist.Approved = '2') AND (ATBPCVersionHist.Status = '2')))");
+			sb.Append("\tWHERE      (AtBelrelioVersionHist.Approved = '2') AND (AtBelrelioVersionHist.Status = '2')))");
 		}
 
 		private void AddVersionWorkingWhereClause(StringBuilder sb)
@@ -101,7 +101,7 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 			sb.Append("\tFROM       AtBelrelioVersionHist\n");
 			// The working view likewise keeps the highest fkID whose state is not approved and
 			// active.
-			sb.Append("\tWHERE      (ATBPCVersionHist.Approved = '0') AND (ATBPCVersionHist.Status = '0')))");
+			sb.Append("\tWHERE      (AtBelrelioVersionHist.Approved = '0') AND (AtBelrelioVersionHist.Status = '0')))");
 		}
 
         protected override void BuildPubSqlViewCommand(StringBuilder sb, string viewName)

@@ -665,3 +665,920 @@ create table if not exists ATBPCHierarchyLevelContType (
   ClassifierPropertyName varchar(255),
   ClassifierPropertyValue varchar(255)
 );
+
+-- The tables the workspace admin's ODM views read (060's view definitions, AtBelrelio* and the
+-- ATBPC* ones no collection above declares), with the columns the views name: IDs, versions and
+-- states int, times timestamp, values by their table's type, the rest varchar(255).
+
+create table if not exists AtBelrelioVersionHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  Status int,
+  Approved int,
+  MajorVersion int,
+  MinorVersion int,
+  ReleaseVersion int,
+  BranchVersion int,
+  fkID int,
+  fkParentVersionID int
+);
+
+create table if not exists AtBelrelioVersionDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioUserDefinitions (
+  UserName varchar(255),
+  UserDomain varchar(255),
+  ID int
+);
+
+create table if not exists AtBelrelioPriceValue (
+  PriceValueID int,
+  CreatedTime timestamp,
+  CreatedUserID int,
+  ModifiedTime timestamp,
+  ModifiedUserID int,
+  TimeValid timestamp,
+  TimeExpired timestamp,
+  ValueRaw varchar(255),
+  ValueCorrected varchar(255),
+  fkQualityTypeID int
+);
+
+create table if not exists AtBelrelioQualityTypeDef (
+  Name varchar(255),
+  ID int
+);
+
+create table if not exists AtBELRELIOLocaleDef (
+  Name varchar(255),
+  ID int,
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBELRELIOBusinessProcessDef (
+  Name varchar(255),
+  ID int
+);
+
+create table if not exists AtBELRELIOHierarchyNode (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  fkHierarchyNodesID int,
+  fkParentNodeID int,
+  fkHierarchyLevelID int,
+  NodeType int,
+  fkReferencedNodeID int,
+  fkBaseClassDefinitionID int,
+  ComponentID int,
+  CollectionID int,
+  InstanceID int,
+  SortIndex int,
+  QueryDefinition varchar(255),
+  ToolTipURL varchar(255),
+  Attributes varchar(255),
+  ImageName varchar(255),
+  ImageOpenName varchar(255)
+);
+
+create table if not exists AtBelrelioPropertyDef (
+  Name varchar(255),
+  ID int,
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioPropertyValueString (
+  fkPropertyValuesID int,
+  fkPropertyDefID int,
+  PropertyValue varchar(255),
+  fkUomID int,
+  MinValue double precision,
+  MaxValue double precision
+);
+
+create table if not exists AtBelrelioPropertyValueInteger (
+  fkPropertyValuesID int,
+  fkPropertyDefID int,
+  PropertyValue int,
+  fkUomID int,
+  MinValue double precision,
+  MaxValue double precision
+);
+
+create table if not exists AtBelrelioUomDef (
+  Name varchar(255),
+  ID int,
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioPropertyValueDouble (
+  fkPropertyValuesID int,
+  fkPropertyDefID int,
+  PropertyValue double precision,
+  fkUomID int,
+  MinValue double precision,
+  MaxValue double precision
+);
+
+create table if not exists AtBelrelioQuantityTypeDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioQuantityTypeHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkPureQuantityTypeID int,
+  fkBaseUOMID int,
+  fkDefaultUOMID int,
+  fkUOMRefID int,
+  BasedOnFormula int,
+  Formula varchar(255),
+  FundamentalDimensions varchar(255),
+  fkID int
+);
+
+create table if not exists ATBPCQuantityTypeHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioUomHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkQuantityTypeID int,
+  UNStandard20Name varchar(255),
+  Factor double precision,
+  "offset" double precision,
+  ConversionType int,
+  fkID int
+);
+
+create table if not exists ATBPCUOMHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioClassDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioClassHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  Required int,
+  ImageName varchar(255),
+  ImageOpenName varchar(255),
+  fkClassAttributeDefinitionsID int,
+  fkID int,
+  fkClassApplCategoriesID int
+);
+
+create table if not exists AtBelrelioClassAttributeDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  Description varchar(255),
+  fkReferencedClassID int,
+  fkEmbeddedParentID int,
+  fkDataTypeID int,
+  fkQuantityTypeID int,
+  fkDefaultUomID int,
+  DefaultValue varchar(255),
+  MinimumValue double precision,
+  MaximumValue double precision,
+  ReadOnly int,
+  Required int,
+  IsArray int,
+  ItemComponentID int,
+  ItemCollectionID int,
+  ClassifierPropertyName varchar(255),
+  ClassifierPropertyValue varchar(255),
+  Attributes varchar(255),
+  ImageName varchar(255),
+  ImageOpenName varchar(255),
+  SortIndex int,
+  fkClassAttributeDefinitionsID int
+);
+
+create table if not exists AtBelrelioDataType (
+  Name varchar(255),
+  ID int
+);
+
+create table if not exists AtBelrelioClassApplCategories (
+  ComponentID int,
+  CollectionID int,
+  ClassifierPropertyName varchar(255),
+  ClassifierPropertyValue varchar(255),
+  fkClassApplCategoriesID int
+);
+
+create table if not exists ATBPCPriceCommodityDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists ATBPCPriceCommodityHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkPriceEquationID int,
+  fkQuantityTypeID int,
+  fkUomID int,
+  fkInputTypeID int,
+  fkPriceTypeID int,
+  LimitLow varchar(255),
+  LimitHigh varchar(255),
+  fkLocationID int,
+  fkExternalSourceID int,
+  fkTemporalTypeID int,
+  fkMarketTypeID int,
+  fkDeliveryTypeID int,
+  fkRangeID int,
+  fkCommodityTypeID int,
+  fkCommodityID int,
+  fkCalculationTypeID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioPriceEquationDef (
+  Name varchar(255),
+  ID int,
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioInputTypeDef (
+  Name varchar(255),
+  ID int
+);
+
+create table if not exists AtBelrelioPriceTypeDef (
+  Name varchar(255),
+  ID int
+);
+
+create table if not exists AtBelrelioLocationDef (
+  Name varchar(255),
+  ID int,
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioExternalSourceDef (
+  Name varchar(255),
+  ID int
+);
+
+create table if not exists AtBelrelioTemporalTypeDef (
+  Name varchar(255),
+  ID int
+);
+
+create table if not exists AtBelrelioMarketTypeDef (
+  Name varchar(255),
+  ID int
+);
+
+create table if not exists AtBelrelioDeliveryDef (
+  Name varchar(255),
+  ID int
+);
+
+create table if not exists AtBelrelioRangeDef (
+  Name varchar(255),
+  ID int
+);
+
+create table if not exists AtBelrelioCommodityTypeDef (
+  Name varchar(255),
+  ID int
+);
+
+create table if not exists AtBelrelioMaterialDef (
+  Name varchar(255),
+  ID int,
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioCalculationTypeDef (
+  Name varchar(255),
+  ID int
+);
+
+create table if not exists AtBelrelioUomRef (
+  fkUOMID int,
+  fkUOMRefID int
+);
+
+create table if not exists AtBelrelioDomainNamespaceTypeDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioDomainNamespaceTypeHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  MaximumAliasNameLength double precision,
+  AppConnectorAssembly varchar(255),
+  AppConnectorClass varchar(255),
+  RestrictedCharacters varchar(255),
+  fkID int
+);
+
+create table if not exists ATBPCDomainNamespaceTypeHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioDomainNamespaceDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioDomainNamespaceHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkDomainNamespaceTypeID int,
+  AllowManyToOne int,
+  AllowImplicitAliasing int,
+  NameTranslationRegex varchar(255),
+  NameTranslationFormat varchar(255),
+  AppConnectorConnectionString varchar(255),
+  NameTranslationConfig varchar(255),
+  fkID int
+);
+
+create table if not exists ATBPCDomainNamespaceHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioEquipmentTypeDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioEquipmentTypeHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioEquipmentDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioEquipmentHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkEquipmentTypeID int,
+  fkLocationID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioGenericItemTypeDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioGenericItemTypeHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkBaseTypeID int,
+  fkID int
+);
+
+create table if not exists ATBPCGenericItemTypeHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioGenericItemDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioGenericItemHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkGenericItemTypeID int,
+  fkID int
+);
+
+create table if not exists ATBPCGenericItemHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioGlobalDataDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioGlobalDataHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkID int
+);
+
+create table if not exists ATBPCGlobalDataHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioHierarchyLevelDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioHierarchyLevelHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkLevelParentID int,
+  IsComplexLevel int,
+  ImageName varchar(255),
+  ImageOpenName varchar(255),
+  fkID int,
+  fkContentTypeID int
+);
+
+create table if not exists AtBelrelioHierarchyDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioHierarchyHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  IsContextMixed int,
+  IsSingleInstance int,
+  LimitLevelDepth int,
+  fkHierarchyNodeID int,
+  fkHierarchyLevelDefID int,
+  fkHierarchyNodesID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioLocaleHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkID int
+);
+
+create table if not exists ATBPCLocaleHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioLocationTypeDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioLocationTypeHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkID int
+);
+
+create table if not exists ATBPCLocationTypeHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioLocationHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkLocationTypeID int,
+  fkID int
+);
+
+create table if not exists ATBPCLocationHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioMaterialLotDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioMaterialLotHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkPropertyValuesID int,
+  ChangeCount varchar(255),
+  ActualQuantity varchar(255),
+  fkStatusID int,
+  fkUnitOfMeasureID int,
+  fkLocationEquipmentID int,
+  fkMaterialID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioMaterialLotStatusDef (
+  Name varchar(255),
+  ID int
+);
+
+create table if not exists ATBPCMaterialLotHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioMaterialSubLotDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioMaterialSubLotHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkPropertyValuesID int,
+  ChangeCount varchar(255),
+  ActualQuantity varchar(255),
+  fkStatusID int,
+  fkUnitOfMeasureID int,
+  fkLocationEquipmentID int,
+  fkMaterialLotID int,
+  fkParentSubLotID int,
+  fkID int
+);
+
+create table if not exists ATBPCMaterialSubLotHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioMaterialTypeDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioMaterialTypeHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkID int
+);
+
+create table if not exists ATBPCMaterialTypeHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioMaterialHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkPropertyValuesID int,
+  fkMaterialTypeID int,
+  fkID int
+);
+
+create table if not exists ATBPCMaterialHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioPersonnelDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioPersonnelHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  FirstName varchar(255),
+  MiddleName varchar(255),
+  LastName varchar(255),
+  DomainName varchar(255),
+  DomainUserName varchar(255),
+  fkID int
+);
+
+create table if not exists ATBPCPersonnelHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioPortfolioBenchDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioPortfolioBenchHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkID int
+);
+
+create table if not exists ATBPCPortfolioBenchHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioPortfolioBookDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioPortfolioBookHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkID int
+);
+
+create table if not exists ATBPCPortfolioBookHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioPortfolioChainDef (
+  ID int,
+  Name varchar(255),
+  GUID varchar(32),
+  CreatedDateTime timestamp,
+  CreatedUserID int
+);
+
+create table if not exists AtBelrelioPortfolioChainHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkID int
+);
+
+create table if not exists ATBPCPortfolioChainHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioPriceEquationHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  Formula varchar(255),
+  fkID int
+);
+
+create table if not exists ATBPCPriceEquationHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists AtBelrelioPropertyHist (
+  fkVersionID int,
+  TimeBeg timestamp,
+  TimeEnd timestamp,
+  LastChangedDateTime timestamp,
+  LastChangedUserID int,
+  Description varchar(255),
+  fkDisplayNameID int,
+  fkClassValuesID int,
+  fkPropertyTypeID int,
+  fkDataTypeID int,
+  ValidationString varchar(255),
+  fkQuantityTypeID int,
+  fkDefaultUomID int,
+  MinValue double precision,
+  MaxValue double precision,
+  DefaultValue varchar(255),
+  fkID int
+);
+
+create table if not exists ATBPCPropertyHist (
+  fkVersionID int,
+  fkID int
+);
+
+create table if not exists ATBPCUserDefinitions (
+  ID int,
+  GUID varchar(32),
+  UserName varchar(255),
+  UserDomain varchar(255),
+  CreatedDateTime timestamp
+);
