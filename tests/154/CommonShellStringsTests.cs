@@ -1,22 +1,78 @@
-using System.Collections;
+using System;
 using System.Linq;
-using System.Resources;
+using System.Reflection;
+using System.Reflection.Emit;
 using BelneLia.Visualisation.CommonShell;
+using Microsoft.Practices.Composite.Modularity;
+using Microsoft.Practices.Unity;
 using Xunit;
 
 namespace BelneLia.Suite.Tests
 {
     public class CommonShellStringsTests
     {
-        [Fact]
-        public void StringTableShipsUnderTheNameTheResourceManagerAsks()
+        /// <summary>A shell start of two modules that load under Mono: the CydaRa view models and the help integration.</summary>
+        private class TwoModuleShell : CommonShellBootstrapper
         {
-            // Read through the resource file itself: Mono cannot build a ResourceManager over this assembly, whose
-            // ThemeInfo attribute comes from PresentationFramework.
-            using (ResourceReader strings = new ResourceReader(typeof(CommonShellResources).Assembly.GetManifestResourceStream("BelneLia.Visualisation.CommonShell.CommonShellResources.resources")))
+            protected override IModuleCatalog GetModuleCatalog()
             {
-                Assert.Equal("File", strings.Cast<DictionaryEntry>().Single(e => (string)e.Key == "FileMenuCaption").Value);
+                return new ModuleCatalog()
+                    .AddModule(typeof(BelneLia.CydaRa.CxsViewModel.CxsViewModelModule))
+                    .AddModule(typeof(BelneLia.HtmlHelp.HelpIntegration.HtmlHelpIntegrationModule));
             }
         }
+
+        private static Assembly themeInfoOnly;
+
+        /// <summary>
+        /// Mono has no PresentationFramework, and a ResourceManager reads the assembly's attributes, among them the
+        /// shell's ThemeInfo: the runtime's part is played by an assembly of that name holding just ThemeInfo. Mono
+        /// remembers a reference it could not load, so this is set up when the test assembly loads.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void ProvideThemeInfoUnderMono()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
+            {
+                if (!e.Name.StartsWith("PresentationFramework,") || Type.GetType("System.Windows.Window, " + e.Name) != null)
+                    return null;
+                if (themeInfoOnly == null)
+                {
+                    AssemblyBuilder assembly = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName(e.Name), AssemblyBuilderAccess.Run);
+                    ModuleBuilder module = assembly.DefineDynamicModule("PresentationFramework");
+                    EnumBuilder location = module.DefineEnum("System.Windows.ResourceDictionaryLocation", TypeAttributes.Public, typeof(int));
+                    Type locationType = location.CreateType();
+                    TypeBuilder themeInfo = module.DefineType("System.Windows.ThemeInfoAttribute", TypeAttributes.Public, typeof(Attribute));
+                    ILGenerator il = themeInfo.DefineConstructor(MethodAttributes.Public, CallingConventions.Standard, new[] { locationType, locationType }).GetILGenerator();
+                    il.Emit(OpCodes.Ldarg_0);
+                    il.Emit(OpCodes.Call, typeof(Attribute).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null));
+                    il.Emit(OpCodes.Ret);
+                    themeInfo.CreateType();
+                    themeInfoOnly = assembly;
+                }
+                return themeInfoOnly;
+            };
+        }
+
+        [Fact]
+        public void ShellStartRunsItsCatalogOnTheShellStrings()
+        {
+            TwoModuleShell shell = new TwoModuleShell();
+
+            shell.Run();
+
+            Assert.All(shell.Container.Resolve<IModuleCatalog>().Modules, m => Assert.Equal(ModuleState.Initialized, m.State));
+            Assert.Equal(2, shell.Container.Resolve<IModuleCatalog>().Modules.Count());
+            Assert.Equal("File", CommonShellResources.FileMenuCaption);
+        }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The compiler's module initializer attribute, which .NET Framework 4.8 does not define.</summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
     }
 }
