@@ -2,6 +2,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
+using Belnelia.BELRELIO.VersionPublish;
 using Belnelia.BELRELIO.WinFormsAdmin;
 using Xunit;
 
@@ -17,6 +18,20 @@ namespace BelneLia.Suite.Tests
         private static T Field<T>(WizardMainForm form, string name)
         {
             return (T)typeof(WizardMainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        // The wizard's publish and subscribe workspaces ship with 059, where the workspace configuration looks for them.
+        [Fact]
+        public void ShippedPublishAndSubscribeWorkspacesAreFound()
+        {
+            using (WizardMainForm form = new WizardMainForm())
+            {
+                Assert.EndsWith("Default_Database.xml", (string)Call(form, "GetWorkspacePath", "Default_Database"));
+                Assert.EndsWith("BELRELIOSubscribe.xml", (string)Call(form, "GetWorkspacePath", "BELRELIOSubscribe"));
+            }
+            VersionPublisher publisher = new VersionPublisher();
+            publisher.Initialize("Default_Database");
+            Assert.True(publisher.IsInitialized);
         }
 
         [Fact]
