@@ -45,6 +45,45 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void WizardOpensOnItsWelcomePageWithSecurityRefused()
+        {
+            // Mono has no service scan: the settings that read the service's path report it in a modal message box,
+            // which a timer inside the box's loop reads and closes.
+            var messages = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms)
+                {
+                    if (box.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        box.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                using (WizardMainForm form = new WizardMainForm())
+                {
+                    form.Show();
+
+                    Assert.True(form.Visible);
+                    Assert.False(Field<bool>(form, "isSecurityValid"));
+                    Assert.False(Field<CheckBox>(form, "checkBoxEnableSecurity").Enabled);
+                    Assert.Contains(messages, m => m.StartsWith("Failed to get the log4net settings"));
+                    form.Close();
+                }
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        [Fact]
         public void WizardStepsThroughTheSubscribePagesAndWritesTheWorkspaceConfiguration()
         {
             string path = Path.Combine(Path.GetTempPath(), "wizard059_" + System.Guid.NewGuid().ToString("N") + ".xml");
