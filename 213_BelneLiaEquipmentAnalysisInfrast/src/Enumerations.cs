@@ -289,16 +289,14 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Fire,
         RefluxFailure,
         ThermalExpansion,
-        None,
         FlashInput,
         HeatInput,
         HeavyKeyInput,
         LightKeyInput,
-        Other,
         Squeeze,
         ValveTrim,
         FireExposure = Fire,
-        NotCalculated = Trivial
+        NotCalculated = Trivial, None = Trivial, Other = Trivial
     }
     public enum ReliefDeviceConfigurationType { None, Cache, SingleValve, ReliefDevices = Cache }
     /// <summary>

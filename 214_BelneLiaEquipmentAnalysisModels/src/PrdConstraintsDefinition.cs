@@ -495,6 +495,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                 {
                     { OrificeSizingMethod.Kr, KrMethodTypeAndCreateMethod },
                     { OrificeSizingMethod.PSV, PsvTypeAndCreateMethod },
+                    { OrificeSizingMethod.LowLiftGas, PsvTypeAndCreateMethod },
                     { OrificeSizingMethod.EN4126, PsvTypeAndCreateMethod },
                     { OrificeSizingMethod.API520_Metric, PsvTypeAndCreateMethod },
                     { OrificeSizingMethod.API520_US, PsvTypeAndCreateMethod },

@@ -36,5 +36,46 @@ namespace BelneLia.Suite.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void DataTranscriber_MigratesTwoTanksAndTwoPrdSystems_EachWithAPsvAndASizingScenario()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            string xml = "<PSVDB><CaseData><MajorVersion>35</MajorVersion><MinorVersion>1</MinorVersion></CaseData>" +
+                "<SimulationSettings><ID>1</ID></SimulationSettings>";
+            for (int i = 1; i <= 2; i++)
+                xml += string.Format(
+                    "<Utility><ID>{0}</ID><TKTankItem>TK-10{0}</TKTankItem></Utility>" +
+                    "<PRDSystem><ID>{0}</ID><SizingReliefLoadID>1{0}</SizingReliefLoadID><PRDType>PSV</PRDType><Name>PSV-10{0}</Name></PRDSystem>" +
+                    "<PRD><ID>2{0}</ID><PRDSystemID>{0}</PRDSystemID><IsOverallModel>true</IsOverallModel></PRD>" +
+                    "<ReliefLoad><ID>1{0}</ID><PRDSystemID>{0}</PRDSystemID><ScenarioName>Blocked outlet {0}</ScenarioName><EmergencyType>Blocked Outlet</EmergencyType><OrificeCalcModel>Vapor</OrificeCalcModel><TotalReliefLoad>5000</TotalReliefLoad></ReliefLoad>" +
+                    "<OrificeCalc><ID>3{0}</ID><ReliefLoadID>1{0}</ReliefLoadID><PRDID>2{0}</PRDID><OverPress>10</OverPress></OrificeCalc>", i);
+            File.WriteAllText(path, xml + "</PSVDB>");
+            var top = new AdbTop();
+            var analysis = new SafetyAnalysisCase(top, true);
+            try
+            {
+                var transcriber = new DataTranscriber(path, "Case1");
+                transcriber.RecallAndTranscribe(top);
+                transcriber.CloseAndCleanUp();
+
+                Assert.Equal(new[] { "TK-101", "TK-102" }, analysis.ModelRegistry.GetModelsOfType<StorageTank>().Select(t => t.TankItem.Value).OrderBy(n => n));
+                var systems = analysis.ModelRegistry.GetModelsOfType<PressureProtectionRequirement>().ToList();
+                Assert.Equal(2, systems.Count);
+                foreach (var system in systems)
+                {
+                    Assert.IsType<PressureSafetyValve>(system.ReliefDevices.Single());
+                    var scenario = system.ReliefScenarios.Single();
+                    Assert.Equal(scenario, system.BindingOrificeScenario);
+                    Assert.Equal(5000, scenario.ReliefDescription.SelectedReliefLoad.MassFlow.Value.ValueIn(Units.kg_per_h), 9);
+                }
+                Assert.Equal(new[] { "Blocked outlet 1", "Blocked outlet 2" }, systems.Select(s => s.ReliefScenarios.Single().Name.Value).OrderBy(n => n));
+            }
+            finally
+            {
+                analysis.Close();
+                File.Delete(path);
+            }
+        }
     }
 }

@@ -697,7 +697,7 @@ namespace BelneLia.Adb.Acs
         public AcsSeProcessString Name { get => Get<AcsSeProcessString>(); set => Set(value); }
         public AcsSeProcessInt OperatingPhase { get => Get<AcsSeProcessInt>(); set => Set(value); }
         public AcsSeProcessInt ReliefLoadCalculationType { get => Get<AcsSeProcessInt>(); set => Set(value); }
-        public IDRfReferenceArray<AcsSeReliefDeviceConfiguration, AcsSeReliefLoad> ReliefLoads { get => Get<IDRfReferenceArray<AcsSeReliefDeviceConfiguration, AcsSeReliefLoad>>(); set => Set(value); }
+        public IDRfReferenceArray<AcsSeReliefDeviceConfiguration, AcsSeReliefLoad> ReliefLoads { get => Get<IDRfReferenceArray<AcsSeReliefDeviceConfiguration, AcsSeReliefLoad>>() ?? (ReliefLoads = new IDRfReferenceArray<AcsSeReliefDeviceConfiguration, AcsSeReliefLoad>()); set => Set(value); }
         public AcsSeReliefLoad SelectedReliefLoad { get => Get<AcsSeReliefLoad>(); set => Set(value); }
         public int StoredReliefDescriptionRevision { get => Get<int>(); set => Set(value); }
         public AcsSeProcessString StreamName { get => Get<AcsSeProcessString>(); set => Set(value); }
