@@ -52,7 +52,7 @@ namespace BelneLia.Suite.Tests
             {
                 return typeof(PumpComprModule).Assembly.GetType(name);
             }
-            catch (FileNotFoundException)
+            catch (Exception e) when (e is FileNotFoundException || e is TypeLoadException)
             {
                 // Mono fails the first lookup of a type whose WPF base it cannot load, and answers the next.
                 return typeof(PumpComprModule).Assembly.GetType(name);
