@@ -16,5 +16,12 @@ namespace BelneLia.Suite.Tests
             Assert.IsType<HysysDefaultResourceProvider>(provider);
             Assert.Null(provider.TryResolveResource("NoSuchKey"));
         }
+
+        [Fact]
+        public void SummaryGridScreenHeaderReadsItsText()
+        {
+            // 014's unit operations summary screen takes its header from this table.
+            Assert.Equal("Unit Operation", SummaryGridScreenResources.UnitOperationTitle);
+        }
     }
 }
