@@ -1,4 +1,6 @@
+using System.Linq;
 using ExcelIntegrationUtilities;
+using Microsoft.Office.Tools.Ribbon;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -39,6 +41,17 @@ namespace BelneLia.Suite.Tests
             Assert.False(settings.Process());
             Assert.Equal("exceptionString_No_Key_Word", settings.ErrorMsg);
             app.Quit();
+        }
+
+        [Fact]
+        public void RibbonIsMadeWithItsLabelsAndIcons()
+        {
+            // The runtime makes the add-in's ribbon with its factory; each button shows its icon.
+            var ribbon = new Ribbon(new RibbonFactory());
+
+            var tab = ribbon.Tabs.Single();
+            Assert.Equal("tab_ExcelIntegrationUtilitiesText", tab.Label);
+            Assert.All(tab.Groups.SelectMany(g => g.Items).Where(c => c.ShowImage), c => Assert.NotNull(c.Image));
         }
     }
 }
