@@ -16,7 +16,7 @@ namespace BelneLia.Suite.Tests
         private static readonly DateTime Begin = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
         // Opens a workspace whose class component reads an XML file, as a program does.
-        internal static ClassRepository OpenClassRepository()
+        internal static Workspace OpenClassWorkspace()
         {
             string dir = Path.Combine(Path.GetTempPath(), "cls" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "working"));
@@ -24,7 +24,7 @@ namespace BelneLia.Suite.Tests
                 "<ClassConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Class\" />");
             File.WriteAllText(Path.Combine(dir, "Ws.xml"),
                 "<workspace><name>Ws</name><versionStrategy>Working</versionStrategy>" +
-                "<workspaceComponent><name>Classes</name><ID>" + Constants.DefaultComponentID + "</ID>" +
+                "<workspaceComponent><name>Class</name><ID>" + Constants.DefaultComponentID + "</ID>" +
                 "<assemblyName>" + typeof(ClassRepositoryController).Assembly.GetName().Name + "</assemblyName>" +
                 "<classTypeName>" + typeof(ClassRepositoryController).FullName + "</classTypeName>" +
                 "<configurationSource>Classes.xml</configurationSource></workspaceComponent></workspace>");
@@ -32,7 +32,12 @@ namespace BelneLia.Suite.Tests
             workspace.Setup(dir, "Ws.xml", "");
             workspace.Initialize();
             Assert.Null(workspace.InitializeException);
-            IRepositoryController controller = (IRepositoryController)workspace.Find(typeof(ClassRepositoryController));
+            return workspace;
+        }
+
+        internal static ClassRepository OpenClassRepository()
+        {
+            IRepositoryController controller = (IRepositoryController)OpenClassWorkspace().Find(typeof(ClassRepositoryController));
             return (ClassRepository)controller.GetRepository(AllItemQuery.CreateQuery());
         }
 

@@ -17,31 +17,6 @@ namespace BelneLia.Suite.Tests
     {
         private static readonly DateTime Begin = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-        // A workspace whose class component reads an XML file, as a program opens it.
-        private static string NewClassDirectory()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "bl" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "working"));
-            File.WriteAllText(Path.Combine(dir, "working", "Classes.xml"),
-                "<ClassConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Class\" />");
-            return dir;
-        }
-
-        private static Workspace OpenClassWorkspace(string dir)
-        {
-            File.WriteAllText(Path.Combine(dir, "Ws.xml"),
-                "<workspace><name>Ws</name><versionStrategy>Working</versionStrategy>" +
-                "<workspaceComponent><name>Class</name><ID>" + Constants.DefaultComponentID + "</ID>" +
-                "<assemblyName>" + typeof(ClassRepositoryController).Assembly.GetName().Name + "</assemblyName>" +
-                "<classTypeName>" + typeof(ClassRepositoryController).FullName + "</classTypeName>" +
-                "<configurationSource>Classes.xml</configurationSource></workspaceComponent></workspace>");
-            Workspace workspace = new Workspace();
-            workspace.Setup(dir, "Ws.xml", "");
-            workspace.Initialize();
-            Assert.Null(workspace.InitializeException);
-            return workspace;
-        }
-
         private static ClassRepository Classes(IWorkspace workspace)
         {
             IRepositoryController controller = (IRepositoryController)workspace.Find(typeof(ClassRepositoryController));
@@ -106,7 +81,7 @@ namespace BelneLia.Suite.Tests
         public void ExportedClassesAreImportedWithTheirAttributesAndASecondImportModifiesThem()
         {
             // The wrapper's export runs on a workspace shell, which reads each controller's identity.
-            Workspace source = OpenClassWorkspace(NewClassDirectory());
+            Workspace source = BelrelioClassTests.OpenClassWorkspace();
             BulkloadWrapper wrapper = new BulkloadWrapper(source);
             wrapper.Export(Begin);
             IBulkloadStatus status = Wait(wrapper);
@@ -121,7 +96,7 @@ namespace BelneLia.Suite.Tests
             using (XmlWriter writer = XmlWriter.Create(text))
                 new BulkLoader(sourceShell, null, null, null).ExportXml(writer, Begin.AddDays(1));
 
-            WorkspaceShell target = new WorkspaceShell(OpenClassWorkspace(NewClassDirectory()));
+            WorkspaceShell target = new WorkspaceShell(BelrelioClassTests.OpenClassWorkspace());
             target.Initialize();
             List<string> errors = new List<string>();
             XmlImportProcessor first = Import(target, text.ToString(), errors);
@@ -140,7 +115,7 @@ namespace BelneLia.Suite.Tests
         public void ATransactionWithoutTimeIsRefusedWithItsMessage()
         {
             List<string> errors = new List<string>();
-            XmlImportProcessor importer = new XmlImportProcessor(OpenClassWorkspace(NewClassDirectory()), SynchMode.AddOrModify, SynchDeleteMode.AsSpecifiedInFile,
+            XmlImportProcessor importer = new XmlImportProcessor(BelrelioClassTests.OpenClassWorkspace(), SynchMode.AddOrModify, SynchDeleteMode.AsSpecifiedInFile,
                 null, (sender, e, source) => errors.Add(e.Message), null, BulkloadIdAssignmentMode.NewIds, null);
             importer.InputXmlReaders(new[] { new XmlTextReader(new StringReader("<Transaction xmlns=\"" + XmlImportProcessor.NameSpace + "\" />")) });
 
