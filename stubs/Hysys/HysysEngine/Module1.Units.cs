@@ -40,7 +40,7 @@ public static unsafe partial class Module1
         return (value * a.Factor + a.Offset - b.Offset) / b.Factor;
     }
 
-    /// <summary>The quantity of a unit's calculation unit, for a variable type the table does not name.</summary>
+    /// <summary>The calculation unit of the quantity that lists a unit (the callers pass a variable type number, which the table does not name).</summary>
     private static string CalculationUnit(string unit) => UnitsOf(null, unit)?[0].Unit;
 
     public static double ConvertUnit(int p0, double p1, sbyte* p2, sbyte* p3) => ConvertValue(null, p1, Str(p2), Str(p3));
