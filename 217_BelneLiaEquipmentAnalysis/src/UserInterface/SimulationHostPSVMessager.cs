@@ -181,11 +181,12 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
 
         public string GetViewableName(string path) => path?.Split('.').Last();
 
-        public bool SetViewableName(string path, string name) => false;
+        // The host keeps no PSV nodes of its own, so it has nothing to rename and accepts each new name.
+        public bool SetViewableName(string path, string name) => true;
 
-        public bool SetScenarioName(string path, string name) => false;
+        public bool SetScenarioName(string path, string name) => true;
 
-        public bool SetTankName(string path, string name) => false;
+        public bool SetTankName(string path, string name) => true;
 
         public IPPPFluid CreateHostSpecificFluid(string path) => new PSVProperties(path, _container.Resolve<PSVApplication>().Simulator);
 
