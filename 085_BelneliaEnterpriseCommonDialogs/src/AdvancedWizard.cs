@@ -203,7 +203,11 @@ namespace Belnelia.Enterprise.CommonDialogs
         /// <summary>Enter and Escape act as Next and Cancel.</summary>
         public bool ProcessKeys { get { return processKeys; } set { processKeys = value; } }
 
-        public ButtonLayoutKind ButtonLayout { get { return buttonLayout; } set { buttonLayout = value; buttonBar.Visible = value != ButtonLayoutKind.None; } }
+        /// <summary>
+        /// The buttons' layout kind. Either kind shows the button bar: the admin wizard, which sets None,
+        /// moves through its pages with Back, Next and Cancel.
+        /// </summary>
+        public ButtonLayoutKind ButtonLayout { get { return buttonLayout; } set { buttonLayout = value; } }
 
         public FlatStyle FlatStyle
         {

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
@@ -74,6 +75,9 @@ namespace BelneLia.Suite.Tests
                     Assert.False(Field<bool>(form, "isSecurityValid"));
                     Assert.False(Field<CheckBox>(form, "checkBoxEnableSecurity").Enabled);
                     Assert.Contains(messages, m => m.StartsWith("Failed to get the log4net settings"));
+                    // The wizard's own Back, Next and Cancel buttons move through its pages.
+                    Control wizard = Field<Control>(form, "advancedWizard");
+                    Assert.Contains(wizard.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()), c => c is Button && c.Text == "Next >" && c.Visible);
                     form.Close();
                 }
             }
