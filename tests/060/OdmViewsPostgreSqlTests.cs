@@ -26,23 +26,13 @@ namespace BelneLia.Suite.Tests
             controller.GenerateDropViewsSql(drop);
             string[] views = controller.OdmViews.SelectMany(v => v.ViewNames).Select(n => n.ToLowerInvariant()).ToArray();
 
-            Execute(File.ReadAllText(lookup));
+            server.Execute(File.ReadAllText(lookup));
             Assert.Contains("atbelrelioclassstructurelookup", Names("select table_name from information_schema.tables"));
-            Execute(File.ReadAllText(create));
+            server.Execute(File.ReadAllText(create));
             Assert.Equal(views.OrderBy(n => n), Names("select table_name from information_schema.views where table_schema = 'public'").Intersect(views).OrderBy(n => n));
             Assert.Equal("9.1.1", controller.CurrentViewVersion);
-            Execute(File.ReadAllText(drop));
+            server.Execute(File.ReadAllText(drop));
             Assert.Empty(Names("select table_name from information_schema.views where table_schema = 'public'").Intersect(views));
-        }
-
-        private void Execute(string sql)
-        {
-            using (IDbConnection connection = AdoUtilities.GetAdoUtility(server.ConnectionConfiguration).OpenDbConnection())
-            using (IDbCommand command = connection.CreateCommand())
-            {
-                command.CommandText = sql;
-                command.ExecuteNonQuery();
-            }
         }
 
         private List<string> Names(string sql)

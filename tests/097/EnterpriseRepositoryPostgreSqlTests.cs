@@ -35,17 +35,23 @@ namespace BelneLia.Suite.Tests
             string data = Path.Combine(Folder, "data");
             Run(Tool("initdb"), "-D " + data + " -U postgres -A trust -E UTF8 --no-locale", true);
             Run(Tool("pg_ctl"), "-D " + data + " -l " + Path.Combine(Folder, "log") + " -w -o \"-p " + Port + " -k " + Folder + " -c listen_addresses=localhost\" start", true);
-            using (IDbConnection connection = AdoUtilities.GetAdoUtility(ConnectionConfiguration).OpenDbConnection())
-            using (IDbCommand command = connection.CreateCommand())
-            {
-                command.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema", "RepositorySchema.PostgreSQL.sql"));
-                command.ExecuteNonQuery();
-            }
+            Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema", "RepositorySchema.PostgreSQL.sql")));
         }
 
         public string ConnectionConfiguration
         {
             get { return "postgresql;Host=localhost;Port=" + Port + ";Username=postgres;Database=postgres;Pooling=false"; }
+        }
+
+        // Runs SQL on the server as the repository connects to it.
+        public void Execute(string sql)
+        {
+            using (IDbConnection connection = AdoUtilities.GetAdoUtility(ConnectionConfiguration).OpenDbConnection())
+            using (IDbCommand command = connection.CreateCommand())
+            {
+                command.CommandText = sql;
+                command.ExecuteNonQuery();
+            }
         }
 
         private static string Tool(string name)
@@ -179,7 +185,7 @@ namespace BelneLia.Suite.Tests
         public void UpdateAgainstAReadOnlySchemaVersionIsRefused()
         {
             // A database whose schema is newer than the component: it may read it, not write it.
-            Execute("update ATBPCConfigurationParameters set Value = '9.9.0' where Name in ('SchemaVersion', 'ReadWriteSchemaVersion')");
+            server.Execute("update ATBPCConfigurationParameters set Value = '9.9.0' where Name in ('SchemaVersion', 'ReadWriteSchemaVersion')");
             try
             {
                 IRepositoryController controller = Controller(OpenWorkspace(), typeof(IHierarchyController));
@@ -189,17 +195,7 @@ namespace BelneLia.Suite.Tests
             }
             finally
             {
-                Execute("update ATBPCConfigurationParameters set Value = '" + DbSchemaVersion.SchemaVersion520 + "' where Name in ('SchemaVersion', 'ReadWriteSchemaVersion')");
-            }
-        }
-
-        private void Execute(string sql)
-        {
-            using (IDbConnection connection = AdoUtilities.GetAdoUtility(server.ConnectionConfiguration).OpenDbConnection())
-            using (IDbCommand command = connection.CreateCommand())
-            {
-                command.CommandText = sql;
-                command.ExecuteNonQuery();
+                server.Execute("update ATBPCConfigurationParameters set Value = '" + DbSchemaVersion.SchemaVersion520 + "' where Name in ('SchemaVersion', 'ReadWriteSchemaVersion')");
             }
         }
     }
