@@ -32,6 +32,8 @@ namespace BelneLia.RensaVex.Infrastructure
             Container.RegisterType<ATVInterfacesVB.IATVService, ATVDataServer.ATVService>(new ContainerControlledLifetimeManager());
             Container.RegisterType<BelneLia.ActivationDashboard.Infrastructure.Contracts.IEdrActivationAgent, EdrActivationAgent>(new ContainerControlledLifetimeManager());
             Container.RegisterType<BelneLia.ActivationDashboard.Infrastructure.Contracts.IEconomicAnalysisAgent, EconomicAnalysisAgent>(new ContainerControlledLifetimeManager());
+            // Energy analysis (083, which sits beside this client) reports to the dashboard through its agent.
+            Container.RegisterType(typeof(BelneLia.ActivationDashboard.Infrastructure.Contracts.IEnergyAnalysisAgent), Type.GetType("Belnelia.EnergyAnalysis.Integration.ActivationDashboard.EnergyAnalysisAgent, Belnelia.EnergyAnalysis.Integration", true), new ContainerControlledLifetimeManager());
         }
 
         protected override IModuleCatalog GetModuleCatalog()
