@@ -245,6 +245,32 @@ namespace Belnelia.EnergyAnalysis.Integration
                     objMessage = BackDoorVariableMessageFactory.Instance.CreateBackDoorMessage(BackDoorVariableMessageTypeEnum.RealFlex, BackDoor);
                     break;
                 #endregion
+                #region MESSAGE_DATA_UTILITY
+                // The scenario's utilities and targets; the names are the list GetUtilityNames reads, the other
+                // tags carry the message type's own number.
+                case BackDoorMessageTypeEnum.UtilityNames:
+                    message = ":Name.660.[]";
+                    objMessage = BackDoorVariableMessageFactory.Instance.CreateBackDoorMessage(BackDoorVariableMessageTypeEnum.TextFlex, BackDoor);
+                    break;
+                case BackDoorMessageTypeEnum.GlobalMinimumUtility:
+                case BackDoorMessageTypeEnum.UtilityHeatFlow:
+                    message = string.Format(CultureInfo.InvariantCulture, ":HeatFlow.{0}.[]", (int)messageType);
+                    objMessage = BackDoorVariableMessageFactory.Instance.CreateBackDoorMessage(BackDoorVariableMessageTypeEnum.RealFlex, BackDoor);
+                    break;
+                case BackDoorMessageTypeEnum.ColdHotUtility:
+                    message = string.Format(CultureInfo.InvariantCulture, ":ExtraData.{0}.[]", (int)messageType);
+                    objMessage = BackDoorVariableMessageFactory.Instance.CreateBackDoorMessage(BackDoorVariableMessageTypeEnum.RealFlex, BackDoor);
+                    break;
+                case BackDoorMessageTypeEnum.UtilityIndex:
+                    message = string.Format(CultureInfo.InvariantCulture, ":CostPerEnergy.{0}.[]", (int)messageType);
+                    objMessage = BackDoorVariableMessageFactory.Instance.CreateBackDoorMessage(BackDoorVariableMessageTypeEnum.RealFlex, BackDoor);
+                    break;
+                case BackDoorMessageTypeEnum.ProcessPinchTemperature:
+                case BackDoorMessageTypeEnum.UtilityPinchTemperature:
+                    message = string.Format(CultureInfo.InvariantCulture, ":Temperature.{0}", (int)messageType);
+                    objMessage = BackDoorVariableMessageFactory.Instance.CreateBackDoorMessage(BackDoorVariableMessageTypeEnum.Real, BackDoor);
+                    break;
+                #endregion
             }
             if (objMessage == null || string.IsNullOrEmpty(message))
                 return null;

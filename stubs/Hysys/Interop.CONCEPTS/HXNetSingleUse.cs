@@ -1,8 +1,10 @@
-// Stand-in for the energy analyser's application coclass (CONCEPTS.HXNetSingleUse). No analyser runs here, so the
-// object it makes is no analyser application and the integration part finds the analyser not initialized.
+// Stand-in for the energy analyser's application coclass (CONCEPTS.HXNetSingleUse). As with a COM coclass, `new`
+// gives the analyser's application object, which answers the interfaces its callers ask for (AnalyserObject.cs);
+// the analyser itself is AnalyserCase.cs.
 namespace CONCEPTS
 {
-    public class HXNetSingleUse
+    [AnalyserObject]
+    public class HXNetSingleUse : System.ContextBoundObject
     {
     }
 }
