@@ -361,8 +361,11 @@ namespace BelneLia.EquipmentAnalysis.PSVControlResources
     /// <returns>Calculation unit</returns>
     private static string CalculationUnit(string unittype)
     {
-      // This is called only after ParseUnitsFile has run. If the file was missing, _typeCalUnitDic
-      // is null and this line throws.
+      // A conversion can come before any unit list is asked for, so the file is parsed here too.
+      if (_typeCalUnitDic == null)
+      {
+        ParseUnitsFile();
+      }
       if (_typeCalUnitDic.ContainsKey(unittype))
       {
         return _typeCalUnitDic[unittype];

@@ -86,7 +86,8 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
         /// </summary>
         public bool OpenCase(string caseFilePath)
         {
-            var cxsCase = new BelneLia.CydaRa.CxsCase { CaseFilePath = caseFilePath };
+            // The PSV case looks for its old database beside the case, in the case's working directory.
+            var cxsCase = new BelneLia.CydaRa.CxsCase { CaseFilePath = caseFilePath, CaseWorkingDirectory = Path.GetDirectoryName(Path.GetFullPath(caseFilePath)) };
             cxsCase.OpenCase();
             Container.RegisterInstance(cxsCase);
             var psvApplication = Container.Resolve<PSVApplication>();
