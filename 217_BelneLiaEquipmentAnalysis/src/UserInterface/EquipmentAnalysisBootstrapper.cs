@@ -28,8 +28,9 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
             // The cases this client opens run in the simulation host (stubs/CydaRa), which ships beside it.
             BelneLia.CydaRa.AdapterSdk.CxsAdapterServices.RegisterAdapterTraits(new CxsSimulationHost.SimulationHostAdapterTraits());
             Container.RegisterType<IShellApplication, EquipmentAnalysisApplication>(new ContainerControlledLifetimeManager());
-            // The host simulator's part of the PSV messages, over the simulation host's case.
+            // The host simulator's part of the PSV messages and its names and commands, over the simulation host's case.
             Container.RegisterType<BelneLia.EquipmentAnalysis.Infrastructure.IPSVMessager, SimulationHostPSVMessager>(new ContainerControlledLifetimeManager());
+            Container.RegisterType<BelneLia.EquipmentAnalysis.Infrastructure.ISimMsgDictionary, SimulationHostMsgDictionary>(new ContainerControlledLifetimeManager());
         }
 
         protected override IModuleCatalog GetModuleCatalog()
