@@ -1,6 +1,6 @@
 // Stand-in for the simulation application behind a CydaRa case adapter: the node actions the forms
 // invoke (the engine node at a path, inserting and deleting the children of a list node, by position or id), renaming a child by setting its id,
-// and "#n" path pieces, which name a node's n-th child (counting from 0).
+// and "#n" path pieces, which name a node's n-th child (counting from 0); SendMessage runs a fluid's command (SimulationHostFluid.cs).
 using System;
 using System.Globalization;
 using System.Linq;
@@ -18,6 +18,10 @@ namespace CxsSimulationHost
             object arg = args != null && args.Length > 0 ? args[0] : null;
             switch (action)
             {
+                case "SendMessage":
+                    if (Fluid(path) == null)
+                        throw new CxsException("The simulation host node " + path + " is no fluid");
+                    return Fluid(path).Send(Convert.ToString(arg, CultureInfo.InvariantCulture));
                 case "HappNode":
                     return HappNode(Convert.ToString(arg, CultureInfo.InvariantCulture));
                 case "InsertChild":

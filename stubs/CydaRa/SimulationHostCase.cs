@@ -64,6 +64,11 @@ namespace CxsSimulationHost
         {
             Dictionary<string, string> attributes;
             path = ResolveIndexes(path);
+            // A fluid's properties are computed from its present state.
+            object fluidValue;
+            int dot = path == null ? -1 : path.LastIndexOf('.');
+            if (attribute == "value" && dot > 0 && Fluid(path.Substring(0, dot)) != null && Fluid(path.Substring(0, dot)).TryRead(path.Substring(dot + 1), out fluidValue))
+                return fluidValue;
             if (path == null || !_nodes.TryGetValue(path, out attributes))
                 return null;
             string[] children = ChildPaths(path).ToArray();
