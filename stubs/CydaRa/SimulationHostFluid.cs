@@ -154,7 +154,7 @@ namespace CxsSimulationHost
                 }
                 double a = sa * sa, da = 2 * sa * dsa, d2a = 2 * (dsa * dsa + sa * d2sa);
                 double A = a * p / (R * R * t * t), B = b * p / (R * t), s2 = Math.Sqrt(2);
-                double[] roots = Cubic(-(1 - B), A - 3 * B * B - 2 * B, -(A * B - B * B - B * B * B)).Where(z => z > B).OrderBy(z => z).ToArray();
+                double[] roots = Cubic(-(1 - B), A - 3 * B * B - 2 * B, -(A * B - B * B - B * B * B)).Where(z => z > B).OrderBy(z => z).DefaultIfEmpty(double.NaN).ToArray();
                 Func<double, double> log = z => Math.Log((z + (1 + s2) * B) / (z + (1 - s2) * B));
                 Func<double, double[]> lnPhi = z => Enumerable.Range(0, N).Select(i => bi[i] / b * (z - 1) - Math.Log(z - B)
                     - A / (2 * s2 * B) * (2 * sai[i] / sa - bi[i] / b) * log(z)).ToArray();
