@@ -1,6 +1,12 @@
-// Stand-in for the simulation application's fluid package behind a CydaRa case adapter (the PSV fluid protocol of
-// /work/shared_notes/psv_host_protocol.md): a node F with a child F.Components is a fluid; reads of F.<property> are
-// computed from F's present state and F's action SendMessage runs a flash command on it.
+// Stand-in for the simulation application's fluid package behind a CydaRa case adapter (the fluid that 217's
+// PSVProperties reads and flashes): a node F with a child F.Components is a fluid; reads of F.<property> (attribute
+// value, in C, kPa abs, kJ/kg, kJ/kg-C, kg/m3, cP, dyne/cm, kg/h, kJ/kgmole whatever unit is asked) are computed from
+// F's present state, and F's action SendMessage runs a command on it (T in C, P in kPa abs, H kJ/kg, S kJ/kg-C):
+// TPFlash T P, PVFlash P Vf, TVFlash T Vf, PHFlash P H, PSFlash P S, IsenthalpicFlash P, IsentropicFlash P (to P at
+// the present H or S); the ...Fire and ...Overall forms flash the fluid as it is (TPFlashOverall takes T P), the
+// ...Liquid and ...Vapor forms first make that phase the whole fluid; ResetFluid, StoreFireFractions (the vapour's
+// fractions, or the liquid's when there is no vapour), SetLiquidVaporRatio vf t p (vf moles of the vapour of a flash
+// at t, p and 1 - vf of its liquid). A command that fails throws CxsException and leaves the fluid as it was.
 //
 // Case file: one line per component under F.Components, in order, e.g.
 //   Top.Feed.Components.Propane|mw=44.097|tc=369.83|pc=4248|omega=0.152|x=1|cpa=-4.224|cpb=0.3063|cpc=-1.586e-4|cpd=3.215e-8
