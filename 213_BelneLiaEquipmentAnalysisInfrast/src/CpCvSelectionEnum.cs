@@ -15,7 +15,7 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         SemiIdeal,
         IdealCpCv = Ideal,
         SemiIdealCpCv = SemiIdeal,
-        UseConstant,
-        CalculateFromGeneralPropertyMethod = UseConstant + 1, EstimateByPsv, UserInputPsv
+        UseConstant = Ideal,
+        CalculateFromGeneralPropertyMethod = SemiIdeal, EstimateByPsv = SemiIdeal, UserInputPsv = Ideal
     }
 }

@@ -52,13 +52,13 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         OpenSteel,
         Opflash,
         Pool,
-        RigorousSinglePhase,
-        RigorousTwoPhase,
-        SimpleAPI,
+        RigorousSinglePhase = SinglePhaseRigorous,
+        RigorousTwoPhase = TwoPhaseRigorous,
+        SimpleAPI = Pool + 1,
         TwoPhase,
-        Unwetted,
-        UnwettedHighDrainage,
+        Unwetted = FIREUnwetted,
+        UnwettedHighDrainage = TwoPhase + 1,
         Vapor,
-        Wetted, Supercritical = Wetted + 1, SemiDynamicFlash, Birk_API, Api521, BarnettMethod, CUSTOM, ChuVader, DryVaporKunEtAl, Equation, FixedWettedArea, MedianVaporRate, PositiveFormation, TotalFormation
+        Wetted = FIREWetted, Supercritical = Vapor + 1, SemiDynamicFlash, Birk_API, Api521, BarnettMethod, CUSTOM, ChuVader, DryVaporKunEtAl, Equation, FixedWettedArea, MedianVaporRate, PositiveFormation, TotalFormation
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
 using BelneLia.EquipmentAnalysis.PSVModelLibrary;
 using Xunit;
@@ -25,6 +26,14 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(100, PSVCalculation.ConvertToHysysUnits("Temperature", 212, UnitStrings.Temp_F), 9);
             // The vapour sizing hands the engine lb/h: the scenario's 22679.6185 kg/h is 50,000 lb/h (1 lb = 0.45359237 kg).
             Assert.Equal(50000, UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.MassFlow_kgh, UnitStrings.MassFlow_lbh, 50000 * 0.45359237, "MassFlow"), 6);
+        }
+
+        [Fact]
+        public void ANewScenarioOfAVapourIsSizedByTheVapourOrificeCalculation()
+        {
+            // A new scenario's sizing method comes from its fluid's phase (PRDModel.CreateScenario); the orifice
+            // calculation sizes a vapour under Vapor (API 520 vapour relief), the method 109's list calls Gas.
+            Assert.Equal(OrificeSizingMethod.Vapor, PRDModel.GetModelType(FluidPhaseRegime.Vapor, ReliefDeviceType.PSV, false));
         }
     }
 }
