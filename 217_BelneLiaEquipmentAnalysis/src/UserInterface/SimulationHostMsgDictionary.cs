@@ -6,8 +6,9 @@ using BelneLia.EquipmentAnalysis.Infrastructure;
 namespace BelneLia.EquipmentAnalysis.UserInterface
 {
     /// <summary>
-    /// The simulation host's (stubs/CydaRa) names, units and commands for the PSV parts of its case: a PSV is a node with
-    /// its key, stream and scenarios as children, a scenario's fluid is its Fluid child, each fluid property is read as the
+    /// The simulation host's (stubs/CydaRa) names, units and commands for the PSV parts of its case, laid out as the
+    /// LanroVex host type it answers to: a flowsheet X holds its PSVs as X.PSValve.name and their scenarios as
+    /// X.PSVScenario.name, the case key is Top's case_key, a scenario's fluid is its Fluid child, each fluid property is read as the
     /// fluid's child of the property's own name (Name[i] for the i-th component) and each flash is a text command sent to the
     /// fluid, its numbers in the invariant culture. The host builds what a command asks for before the command returns.
     /// </summary>
@@ -30,11 +31,11 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
 
         public string Action_SendMessage => "SendMessage";
         public string TopNode => "Top";
-        public string Attribute_CaseKey => "casekey";
+        public string Attribute_CaseKey => "case_key";
         public string PSVKey => "PSVKey";
         public string PSVProtectedUO => "ProtectedUnitOperation";
         public string PSVAssociatedStream => "AssociatedStream";
-        public string PSVAttachedScenario => "Scenarios";
+        public string PSVAttachedScenario => "PSVScenario";
         public string PSVStreamTemperature => "StreamTemperature";
         public string ScenarioKey => "ScenarioKey";
         public string ScenarioFluid => "Fluid";
@@ -51,10 +52,12 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
         public string ScenarioOutletPipeID => "OutletPipeID";
         public string ScenarioIsSizingCase => "IsSizingCase";
 
-        /// <summary>The PSV's own path: a scenario's or a fluid's path is cut before its Scenarios part.</summary>
+        /// <summary>
+        /// The flowsheet that holds the PSV: "X.PSValve.P1" gives "X", under which its scenarios are X.PSVScenario.name.
+        /// </summary>
         public string ExtractPsvNodeKey(string psvNodeKey)
         {
-            int index = psvNodeKey == null ? -1 : psvNodeKey.IndexOf("." + PSVAttachedScenario + ".");
+            int index = psvNodeKey == null ? -1 : psvNodeKey.LastIndexOf(".PSValve.");
             return index < 0 ? psvNodeKey : psvNodeKey.Substring(0, index);
         }
 
