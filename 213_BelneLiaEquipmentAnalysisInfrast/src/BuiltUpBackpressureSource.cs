@@ -16,9 +16,9 @@ namespace BelneLia.EquipmentAnalysis.Infrastructure
         Figure = PctOfSet,
         UserSpecified = Fixed,
         UserDefined = Fixed,
-        UseVariableBackpressure = 3,
+        UseVariableBackpressure = PctOfSet,
         SetPercent = PctOfSet,
-        Percent = 4,
-        Value = 5, Default = 6, Connected = 7
+        Percent = PctOfSet,
+        Value = Fixed, Default = 6, Connected = 7
     }
 }

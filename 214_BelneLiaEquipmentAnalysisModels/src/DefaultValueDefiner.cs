@@ -361,7 +361,7 @@ namespace BelneLia.EquipmentAnalysis.Models {
                 Tee_Roughness.Specify(new Distance(0.0018, Units.inch), null);
                 Tee_RoughnessSource.Specify( ProcessDataSource.UseDefinedProcessConditions, null );
                 Pipe_ElevationChange.Specify(new Displacement(0, Units.m), null);
-                PsvOrificeSizing_KdSource.Specify(ProcessDataSource.UseDefinedProcessConditions, null);
+                PsvOrificeSizing_KdSource.Specify(ProcessDataSource.Calculated, null);
                 // This overload takes the magnitude and unit directly, giving the same 0.0018 inch
                 // as the other roughness defaults.
                 PipeMaterial_Roughness.Specify(0.0018, Units.inch, null);
@@ -982,7 +982,7 @@ namespace BelneLia.EquipmentAnalysis.Models {
         public ProcessDouble PsvOrificeSizing_Kd { get; private set; }
         /// <summary>
         /// Kd Source<br/>
-        /// Default: UseDefinedProcessConditions<br/>
+        /// Default: Calculated (the PSV's Kd for the sizing method)<br/>
         /// Indicates if the coefficient of discharge should be taken from PSV data or
         /// from the global defaults.<br/>
         /// </summary>

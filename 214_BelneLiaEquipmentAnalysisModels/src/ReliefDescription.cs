@@ -274,6 +274,7 @@ namespace BelneLia.EquipmentAnalysis.Models {
                 case EmergScenarioType.RatedCapacity: return Infrastructure.ReliefLoadCalculationType.None;   // deprecated as of v37.
                 case EmergScenarioType.ManualInput: return Infrastructure.ReliefLoadCalculationType.None;   // deprecated as of v37. Manual entry now unified in direct specification on relief rate (or heat release in transdata interface).
                 case EmergScenarioType.Gui: return Infrastructure.ReliefLoadCalculationType.None;   // deprecated as of v37.
+                case EmergScenarioType.Fire: return Infrastructure.ReliefLoadCalculationType.Fire;
                 case EmergScenarioType.Squeeze: return Infrastructure.ReliefLoadCalculationType.Squeeze;
                 case EmergScenarioType.HeatInput: return Infrastructure.ReliefLoadCalculationType.HeatInput;
                 case EmergScenarioType.FlashInput: return Infrastructure.ReliefLoadCalculationType.FlashInput;

@@ -114,13 +114,16 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             {
                 // A conventional valve under PSV sizing uses the overpressure as its back pressure
                 // limit. Local source, or a known non-conventional type, takes the device's own
-                // fraction. An unknown type under PSV sizing leaves the value unchanged.
-                if (BackpressureLimitFractionSource == ProcessDataSource.Local
-                    || (BackpressureLimitFractionSource == ProcessDataSource.PSVSizing && pressureSafetyValve.PsvType.Value.HasValue && pressureSafetyValve.PsvType.Value != PsvType.Conventional))
+                // fraction. An unknown type under PSV sizing leaves the value unchanged. The
+                // default basis (the case default, and what clearing the user's limit returns to)
+                // is the PSV sizing one.
+                var source = BackpressureLimitFractionSource == ProcessDataSource.DefaultBasis ? ProcessDataSource.PSVSizing : BackpressureLimitFractionSource;
+                if (source == ProcessDataSource.Local
+                    || (source == ProcessDataSource.PSVSizing && pressureSafetyValve.PsvType.Value.HasValue && pressureSafetyValve.PsvType.Value != PsvType.Conventional))
                 {
                     set_MaxAllowBPPercent(notify, pressureSafetyValve.BackpressureLimitFractionOfSetPressure.Percent);
                 }
-                else if ((BackpressureLimitFractionSource == ProcessDataSource.PSVSizing && pressureSafetyValve.PsvType.Value == PsvType.Conventional))
+                else if ((source == ProcessDataSource.PSVSizing && pressureSafetyValve.PsvType.Value == PsvType.Conventional))
                     set_MaxAllowBPPercent(notify, get_OverPress(true, true));
             }
         }
