@@ -3,7 +3,6 @@ namespace BelneLia.Suite.Tests
     using BelneLia.Adb;
     using BelneLia.EquipmentAnalysis.Infrastructure;
     using BelneLia.EquipmentAnalysis.Models;
-    using BelneLia.EquipmentAnalysis.Resources;
     using Xunit;
 
     public class PsvDefaultsTests
