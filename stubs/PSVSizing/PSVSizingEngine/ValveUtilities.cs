@@ -57,16 +57,20 @@ namespace PSVSizingEngine
             return Math.Max(0.0, 0.6 + (overpressurePct - 10) * 0.4 / 15);
         }
 
-        /// <summary>Largest back pressure allowed: the limit percent of the set gauge pressure.</summary>
+        /// <summary>
+        /// Largest back pressure allowed, absolute like the set pressure given: the limit percent of the set gauge pressure
+        /// above the atmosphere.
+        /// </summary>
         public static double GetMaxAllowBackpressure(Enum valveType, double backpressureLimitPct, double setPressure, double superImposed, double atmPress)
         {
-            return setPressure * backpressureLimitPct / 100;
+            return atmPress + (setPressure - atmPress) * backpressureLimitPct / 100;
         }
 
+        /// <summary>The total (absolute) back pressure is within the limit; a rounding's excess does not count.</summary>
         public static bool AllowBackpressure(Enum valveType, double backpressureLimitPct, double setPressure, double builtUp, double totalBackPressure,
             double atmPress, ref string message)
         {
-            bool ok = totalBackPressure <= setPressure * backpressureLimitPct / 100;
+            bool ok = totalBackPressure <= GetMaxAllowBackpressure(valveType, backpressureLimitPct, setPressure, 0, atmPress) * (1 + 1e-9);
             if (!ok) message = "The back pressure exceeds " + backpressureLimitPct + " % of the set pressure.";
             return ok;
         }
