@@ -10,7 +10,8 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
     /// LanroVex host type it answers to: a flowsheet X holds its PSVs as X.PSValve.name and their scenarios as
     /// X.PSVScenario.name, the case key is Top's case_key, a scenario's fluid is its Fluid child, each fluid property is read as the
     /// fluid's child of the property's own name (Name[i] for the i-th component) and each flash is a text command sent to the
-    /// fluid, its numbers in the invariant culture. The host builds what a command asks for before the command returns.
+    /// fluid, its numbers in the invariant culture. The host answers the fluid's commands, each done when it returns; it
+    /// builds no PSV, scenario or tank on a command and keeps no status lines, so those commands report failure.
     /// </summary>
     public class SimulationHostMsgDictionary : ISimMsgDictionary, ISimPSVNavigationStrings, ISimPSVPropertyStrings, ISimUnitStrings, ISimPSVCommands
     {
@@ -160,7 +161,7 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
         public string Create_Tank => "CreateTank";
         public string Delete_Tank(int Key) => Command("DeleteTank", Key);
 
-        /// <summary>The host builds a scenario before its command returns: nothing is left to wait for.</summary>
+        /// <summary>The host's actions are done when they return: nothing is left to wait for.</summary>
         public void WaitForScenarioConstruction(object prdModel)
         {
         }
