@@ -291,10 +291,9 @@ namespace BelneLia.CydaRa.InfragisticsControls
                 else
                     break;
             }
-            while (iParent < parentPaths.Length)
+            while (++iParent < parentPaths.Length)
             {
                 total.Add(parentPaths[iParent]);
-                iParent++;
             }
             for (; i < childPaths.Length; i++)
             {

@@ -38,5 +38,27 @@ namespace BelneLia.Suite.Tests
             }
             SQLplusServer.Stop("pd-service-test");
         }
+
+        [Fact]
+        public void GetWildCard_ListsTheMatchingTagsAndTheirMap_UpToMaxHits()
+        {
+            SQLplusServer server = SQLplusServer.Start("pd-wildcard-test");
+            var analog = server.Table("IP_AnalogDef");
+            foreach (string tag in new[] { "TI101", "FI201", "TI102" })
+                analog.Rows.Add(tag);
+            server.Table("DefinitionDef").Columns.Add("MAP_RECORD");
+            server.Table("DefinitionDef").Rows.Add("IP_AnalogDef", "IP_AnalogMap");
+            DsaLocatorClass.AddDataSource("PdWildCardTest", "pd-wildcard-test", "{15ea2662-b223-11cf-bd46-00805facf9e3}");
+
+            using (var service = new DataService())
+            {
+                var context = new Context { DataSourceName = "PdWildCardTest" };
+                var result = service.GetWildCard(context, "TI*", 10);
+                Assert.Equal(0, result.Code);
+                Assert.Equal(new[] { "TI101 IP_AnalogMap", "TI102 IP_AnalogMap" }, result.Data.Select(t => t.TagName + " " + t.MapName).ToArray());
+                Assert.Equal(new[] { "TI101" }, service.GetWildCard(context, "t?1*", 1).Data.Select(t => t.TagName).ToArray());
+            }
+            SQLplusServer.Stop("pd-wildcard-test");
+        }
     }
 }

@@ -42,8 +42,8 @@ namespace BelneLia.Suite.Tests
                 var explorer = dialog.SelectionControl.ExplorerView;
                 Assert.Same(_case, explorer.RootObjects.Single());
                 explorer.ListViewExpansionDepth = 3;
-                Assert.Equal(new[] { "Top.Streams.S1", "Top.Streams.S2" },
-                    explorer.ListViewGrid.DataSource.Cast<CxsNode>().Select(n => n.Path).Where(p => p.Count(c => c == '.') == 2).ToArray());
+                Assert.Equal(new[] { "Top", "Top.Streams", "Top.Streams.S1", "Top.Streams.S2" },
+                    explorer.ListViewGrid.DataSource.Cast<CxsNode>().Select(n => n.Path).ToArray());
                 dialog.AddToSelection(new[] { _case.ResolveNode("Top.Streams.S1"), _case.ResolveNode("Top.Streams.S2.Flow") });
 
                 Assert.Equal(new[] { "Top.Streams.S1", "Top.Streams.S2.Flow" }, dialog.Selection.Cast<CxsNode>().Select(n => n.Path).ToArray());

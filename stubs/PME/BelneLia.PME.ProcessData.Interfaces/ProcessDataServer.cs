@@ -5,12 +5,13 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using BelneLia.SQLplus;
 
 namespace BelneLia.PME.ProcessData.Interfaces
 {
-    public class ProcessDataServer : IAtProcessDataXml, IAtProcessDataServer, IAtProcessDataTags, IAtProcessDataAttributes
+    public class ProcessDataServer : IAtProcessDataXml, IAtProcessDataServer, IAtProcessDataBrowse, IAtProcessDataTags, IAtProcessDataAttributes
     {
         private const int E_NOTIMPL = unchecked((int)0x80004001);
         private const int E_FAIL = unchecked((int)0x80004005);
@@ -93,6 +94,48 @@ namespace BelneLia.PME.ProcessData.Interfaces
             status = connected ? 1 : 0;
             code = connected ? 0 : E_FAIL;
             errorString = connected ? "Connected to " + host : "No InfoPlus.21 server answers on " + host;
+        }
+        #endregion
+
+        #region IAtProcessDataBrowse
+        public void GetWildCard(string wildCard, int maxHits, out object tagMaps, out int errorCode, out string errorString, int lcid)
+        {
+            int lastRecordID = 0;
+            GetWildCardEx(wildCard, maxHits, ref lastRecordID, out tagMaps, out errorCode, out errorString, lcid);
+        }
+
+        /// <summary>
+        /// The records after lastRecordID whose names match the wildcard (* any run, ? one character, case ignored), up to
+        /// maxHits, as rows of tag and map name. A record's id is its place (from 1) among the host's records; lastRecordID
+        /// comes back as the id of the last record returned.
+        /// </summary>
+        public void GetWildCardEx(string wildCard, int maxHits, ref int lastRecordID, out object tagMaps, out int errorCode, out string errorString, int lcid)
+        {
+            SQLplusServer server = Server;
+            if (server == null)
+            {
+                tagMaps = null;
+                errorCode = E_FAIL;
+                errorString = "No InfoPlus.21 server answers on " + host;
+                return;
+            }
+            Regex pattern = new Regex("^" + Regex.Escape(wildCard).Replace(@"\*", ".*").Replace(@"\?", ".") + "$", RegexOptions.IgnoreCase);
+            string[] names;
+            lock (server.Database)
+                names = server.Database.Tables.Cast<DataTable>().SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => Convert.ToString(r["NAME"])).ToArray();
+            int[] hits = Enumerable.Range(lastRecordID, Math.Max(names.Length - lastRecordID, 0)).Where(i => pattern.IsMatch(names[i])).Take(maxHits).ToArray();
+            string[,] data = new string[hits.Length, 2];
+            for (int i = 0; i < hits.Length; i++)
+            {
+                object maps;
+                data[i, 0] = names[hits[i]];
+                GetMaps(data[i, 0], out data[i, 1], out maps, out errorCode, out errorString, lcid);
+            }
+            if (hits.Length > 0)
+                lastRecordID = hits[hits.Length - 1] + 1;
+            tagMaps = data;
+            errorCode = 0;
+            errorString = null;
         }
         #endregion
 
