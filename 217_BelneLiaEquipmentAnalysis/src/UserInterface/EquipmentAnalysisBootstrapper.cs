@@ -91,6 +91,7 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
             var cxsCase = new BelneLia.CydaRa.CxsCase { CaseFilePath = caseFilePath, CaseWorkingDirectory = Path.GetDirectoryName(Path.GetFullPath(caseFilePath)) };
             cxsCase.OpenCase();
             Container.RegisterInstance(cxsCase);
+            BelneLia.EquipmentAnalysis.Infrastructure.CxsCaseHelper.Container = Container;
             var psvApplication = Container.Resolve<PSVApplication>();
             string caseKey = Path.GetFileNameWithoutExtension(caseFilePath);
             if (!psvApplication.OpenNewPSVCase(new BelneLia.Adb.AdbTop(), caseKey))
