@@ -14,7 +14,8 @@ using BelneLia.EDR.Infrastructure.Interfaces;
 namespace BelneLia.EDR.Modules.ShellComponents
 {
     /// <summary>
-    /// Module definition for the shell components. Registers the document as a single shared instance.
+    /// Module definition for the shell components. Registers the document as a single shared instance
+    /// and the ribbon add-in that shows its Home and Get_Resources tabs.
     /// </summary>
     [Module(ModuleName = "BelneLia.EDR.Modules.Document")]
     public class SehllComponentModule : IModule
@@ -39,6 +40,7 @@ namespace BelneLia.EDR.Modules.ShellComponents
             this._container.RegisterType<IEDRDocument, EDRDocument>(new ContainerControlledLifetimeManager());
             // A simulator's heat-exchanger forms ask the EDR side for its forms through this factory.
             this._container.RegisterType<Belnelia.ExchangerDesign.Infrastructure.IExchangerDesignFactory, ExchangerDesignFactory>(new ContainerControlledLifetimeManager());
+            this._container.RegisterType<IShellRibbonAddIn, ShellComponentsRibbonAddIn>("ShellComponentsRibbonAddIn");
         }
     }
 }

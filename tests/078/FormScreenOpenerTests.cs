@@ -1,6 +1,9 @@
 namespace BelneLia.Suite.Tests
 {
+    using System;
+    using System.IO;
     using ATVDataServer;
+    using ATVInterfacesVB;
     using BelneLia.EDR.Infrastructure;
     using BelneLia.EDR.Infrastructure.Events;
     using BelneLia.EDR.Modules.ShellComponents;
@@ -11,11 +14,14 @@ namespace BelneLia.Suite.Tests
     public class FormScreenOpenerTests
     {
         [Fact]
-        public void ModelSetupClick_OnATwoApplicationCase_ShowsTheFormScreenWithItsNodeAndApplication()
+        public void ModelSetupClick_OnALoadedTwoApplicationCase_ShowsTheFormScreenWithItsNodeAndApplication()
         {
             var service = new ATVService();
-            new ATVApp(service, "Tasc");
-            ATVApp acol = new ATVApp(service, "Acol");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".edr");
+            File.WriteAllLines(file, new[] { "Tasc\tTubeNumber\tInteger\t\t100", "Acol\tTubeRows\tInteger\t\t4" });
+            Assert.True(service.LoadApp(file, 0));
+            File.Delete(file);
+            IATVApp acol = service.GetAppByName("Acol");
             var events = new EventAggregator();
             var opener = new FormScreenOpener(events, service);
             ShowScreenEventArgs shown = null;
