@@ -26,7 +26,7 @@ namespace BelneLia.RensaVex.Infrastructure
             // The cases this client opens run in the simulation host (stubs/CydaRa), which ships beside it.
             BelneLia.CydaRa.AdapterSdk.CxsAdapterServices.RegisterAdapterTraits(new CxsSimulationHost.SimulationHostAdapterTraits());
             Container.RegisterType<IShellApplication, RensaVexApplication>(new ContainerControlledLifetimeManager());
-            Container.RegisterInstance(typeof(IHysysAppSession), Activator.CreateInstance(Type.GetType("SyroVia.CHysysAppSession, SyroVia", true), false));
+            Container.RegisterInstance(typeof(IHysysAppSession), Activator.CreateInstance(Type.GetType("SyroVia.CHysysAppSession, SyroVia", true), new object[] { false }));
             Container.RegisterType(typeof(IHysysViewableCreator), Type.GetType("SyroVia.CHysysViewableCreator, SyroVia", true), new ContainerControlledLifetimeManager());
             // The dashboards' agents: the exchangers of the EDR engine's case (the engine stand-in's) and the economics.
             Container.RegisterType<ATVInterfacesVB.IATVService, ATVDataServer.ATVService>(new ContainerControlledLifetimeManager());

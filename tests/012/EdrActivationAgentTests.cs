@@ -1,7 +1,12 @@
 namespace BelneLia.Suite.Tests
 {
+    using System.Reflection;
     using ATVDataServer;
+    using ATVInterfacesVB;
+    using BelneLia.ActivationDashboard.Infrastructure.Contracts;
     using BelneLia.RensaVex.Infrastructure;
+    using Microsoft.Practices.Composite.UnityExtensions;
+    using Microsoft.Practices.Unity;
     using Xunit;
 
     public class EdrActivationAgentTests
@@ -17,18 +22,23 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
-        public void AgentOverACaseOfTwoExchangers_ListsBoth_WithTheOneInError()
+        public void StartsAgentOverACaseOfTwoExchangers_ListsBoth_WithTheOneInError()
         {
-            var service = new ATVService();
+            // The start's container as RensaVexBootstrapper.Run configures it (its modules need WPF, which Mono lacks).
+            var bootstrapper = new RensaVexBootstrapper();
+            typeof(UnityBootstrapper).GetProperty("Container").SetValue(bootstrapper, new UnityContainer());
+            typeof(RensaVexBootstrapper).GetMethod("ConfigureContainer", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bootstrapper, null);
+            var service = (ATVService)bootstrapper.Container.Resolve<IATVService>();
             Exchanger(service, "E-100", "Warning 1203");
             Exchanger(service, "E-101", "Calculation failed 1443\r\nsee input");
-            var agent = new EdrActivationAgent(service);
+            var agent = bootstrapper.Container.Resolve<IEdrActivationAgent>();
 
             var exchangers = agent.ExchangerInformation();
 
             Assert.Equal(new[] { "E-100", "E-101" }, agent.GetExchangerNames());
             Assert.True(exchangers["E-101"].IsEDRActive && exchangers["E-101"].CalcError);
             Assert.False(exchangers["E-100"].CalcError);
+            Assert.IsType<SyroVia.CHysysAppSession>(bootstrapper.Container.Resolve<IHysysAppSession>());
             Assert.Empty(new EdrActivationAgent(new ATVService()).ExchangerInformation());
         }
     }
