@@ -1,6 +1,7 @@
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
+using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using Microsoft.Practices.Unity;
@@ -159,9 +160,19 @@ namespace BelneLia.EDR.Modules.TeamsViews
     /// </summary>
     public class MaterialSpecificationsViewModel : FormTabViewModelBase
     {
+        private EDRInputColumnDataGridViewModel _inputGrid;
+
         public MaterialSpecificationsViewModel(IUnityContainer unityContainer) : base(unityContainer) { TabCaptionDefault = "Material Specifications"; }
 
-        public override void InitViewModel(IATVApp pApp) { App = pApp; }
+        public EDRInputColumnDataGridViewModel inputGrid { get { return _inputGrid; } private set { _inputGrid = value; NotifyPropertyChanged("inputGrid"); } }
+
+        public override void InitViewModel(IATVApp pApp)
+        {
+            App = pApp;
+            inputGrid = AddedTabGrid.Create(this, "inputGrid", "CompName", "CompMaterial");
+        }
+
+        public override void UnRegisterEvents() { inputGrid?.Dispose(); base.UnRegisterEvents(); }
 
         public void RefreshGrid() { NotifyPropertyChanged(string.Empty); }
     }

@@ -1,6 +1,7 @@
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.CommonControls;
+using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using Microsoft.Practices.Unity;
 
 namespace BelneLia.EDR.Modules.TeamsViews
@@ -171,9 +172,19 @@ namespace BelneLia.EDR.Modules.TeamsViews
 
     public class CouplingsViewModel : FormTabViewModelBase
     {
+        private EDRInputColumnDataGridViewModel _grdbTeaCoupl;
+
         public CouplingsViewModel(IUnityContainer unityContainer) : base(unityContainer) { this.TabCaptionDefault = "Couplings"; }
 
-        public override void InitViewModel(IATVApp pApp) { this.App = pApp; }
+        public EDRInputColumnDataGridViewModel grdbTeaCoupl { get { return _grdbTeaCoupl; } private set { _grdbTeaCoupl = value; NotifyPropertyChanged("grdbTeaCoupl"); } }
+
+        public override void InitViewModel(IATVApp pApp)
+        {
+            this.App = pApp;
+            grdbTeaCoupl = AddedTabGrid.Create(this, "grdbTeaCoupl", "CplngName", "CplngType", "CplngOD", "CplngLoc", "CplngAng");
+        }
+
+        public override void UnRegisterEvents() { grdbTeaCoupl?.Dispose(); base.UnRegisterEvents(); }
     }
 
     public class DomeDBMaterialsViewModel : FormTabViewModelBase
@@ -185,9 +196,22 @@ namespace BelneLia.EDR.Modules.TeamsViews
 
     public class DomesDistributorBeltsViewModel : FormTabViewModelBase
     {
+        private EDRInputColumnDataGridViewModel _grdbTeaDomBasic, _grdbTeaDomDet;
+
         public DomesDistributorBeltsViewModel(IUnityContainer unityContainer) : base(unityContainer) { this.TabCaptionDefault = "Domes Distributor Belts"; }
 
-        public override void InitViewModel(IATVApp pApp) { this.App = pApp; }
+        public EDRInputColumnDataGridViewModel grdbTeaDomBasic { get { return _grdbTeaDomBasic; } private set { _grdbTeaDomBasic = value; NotifyPropertyChanged("grdbTeaDomBasic"); } }
+
+        public EDRInputColumnDataGridViewModel grdbTeaDomDet { get { return _grdbTeaDomDet; } private set { _grdbTeaDomDet = value; NotifyPropertyChanged("grdbTeaDomDet"); } }
+
+        public override void InitViewModel(IATVApp pApp)
+        {
+            this.App = pApp;
+            grdbTeaDomBasic = AddedTabGrid.Create(this, "grdbTeaDomBasic", "NozDomType", "NozDomDia", "NozDomLoc", "NozDomAng", "NozDomThk", "NozDomCylThk");
+            grdbTeaDomDet = AddedTabGrid.Create(this, "grdbTeaDomDet", "NozDomAttachType", "NozDomRePadOD", "NozDomRePadThk", "NozDomWeldHt", "NozDomRePadWeldHt");
+        }
+
+        public override void UnRegisterEvents() { grdbTeaDomBasic?.Dispose(); grdbTeaDomDet?.Dispose(); base.UnRegisterEvents(); }
     }
 
     public class FlangeGeometryViewModel : FormTabViewModelBase
@@ -269,9 +293,20 @@ namespace BelneLia.EDR.Modules.TeamsViews
 
     public class HeatTransferDataandOperatingLoadsViewModel : FormTabViewModelBase
     {
+        private EDRInputColumnDataGridViewModel _grdbTeaLoads;
+
         public HeatTransferDataandOperatingLoadsViewModel(IUnityContainer unityContainer) : base(unityContainer) { this.TabCaptionDefault = "Heat Transfer Dataand Operating Loads"; }
 
-        public override void InitViewModel(IATVApp pApp) { this.App = pApp; }
+        public EDRInputColumnDataGridViewModel grdbTeaLoads { get { return _grdbTeaLoads; } private set { _grdbTeaLoads = value; NotifyPropertyChanged("grdbTeaLoads"); } }
+
+        public override void InitViewModel(IATVApp pApp)
+        {
+            this.App = pApp;
+            grdbTeaLoads = AddedTabGrid.Create(this, "grdbTeaLoads", "arShellMeanShellT", "arShellMeanTubeT", "arShellInletTSS", "arShellInletTTS", "arShellOutletTSS", "arShellOutletTTS",
+                "arShellMaxTubeT", "arShellMinTubeT", "arShellInletPSS", "arShellInletPTS", "arShellOutletPSS", "arShellOutletPTS");
+        }
+
+        public override void UnRegisterEvents() { grdbTeaLoads?.Dispose(); base.UnRegisterEvents(); }
     }
 
     public class HemisphericalViewModel : FormTabViewModelBase
@@ -367,9 +402,19 @@ namespace BelneLia.EDR.Modules.TeamsViews
 
     public class NozzleFlangesViewModel : FormTabViewModelBase
     {
+        private EDRInputColumnDataGridViewModel _grdbTeaNozFlg;
+
         public NozzleFlangesViewModel(IUnityContainer unityContainer) : base(unityContainer) { this.TabCaptionDefault = "Nozzle Flanges"; }
 
-        public override void InitViewModel(IATVApp pApp) { this.App = pApp; }
+        public EDRInputColumnDataGridViewModel grdbTeaNozFlg { get { return _grdbTeaNozFlg; } private set { _grdbTeaNozFlg = value; NotifyPropertyChanged("grdbTeaNozFlg"); } }
+
+        public override void InitViewModel(IATVApp pApp)
+        {
+            this.App = pApp;
+            grdbTeaNozFlg = AddedTabGrid.Create(this, "grdbTeaNozFlg", "NozNameA-J", "NozFlgDesStdA-O", "NozFlgStdTypeA-O", "NozFlgStdRatingA-O", "NozFlgStdFaceTypeA-O");
+        }
+
+        public override void UnRegisterEvents() { grdbTeaNozFlg?.Dispose(); base.UnRegisterEvents(); }
     }
 
     public class NozzleIndividualMaterialsViewModel : FormTabViewModelBase
@@ -416,9 +461,19 @@ namespace BelneLia.EDR.Modules.TeamsViews
 
     public class PCC1ViewModel : FormTabViewModelBase
     {
+        private EDRInputColumnDataGridViewModel _grdbTeaPCC1;
+
         public PCC1ViewModel(IUnityContainer unityContainer) : base(unityContainer) { this.TabCaptionDefault = "PCC1"; }
 
-        public override void InitViewModel(IATVApp pApp) { this.App = pApp; }
+        public EDRInputColumnDataGridViewModel grdbTeaPCC1 { get { return _grdbTeaPCC1; } private set { _grdbTeaPCC1 = value; NotifyPropertyChanged("grdbTeaPCC1"); } }
+
+        public override void InitViewModel(IATVApp pApp)
+        {
+            this.App = pApp;
+            grdbTeaPCC1 = AddedTabGrid.Create(this, "grdbTeaPCC1", "ArFlgAssemblyBoltStr");
+        }
+
+        public override void UnRegisterEvents() { grdbTeaPCC1?.Dispose(); base.UnRegisterEvents(); }
     }
 
     public class SeismicLoadsViewModel : FormTabViewModelBase
@@ -573,5 +628,20 @@ namespace BelneLia.EDR.Modules.TeamsViews
         public MaximumAllowableWorkingPressuresViewModel(IUnityContainer unityContainer) : base(unityContainer) { this.TabCaptionDefault = "Maximum Allowable Working Pressures"; }
 
         public override void InitViewModel(IATVApp pApp) { this.App = pApp; }
+    }
+
+    /// <summary>
+    /// The input grid of an added tab: one column per array variable, headed by its caption, in the order
+    /// given, one row per element of the first (the inputs the Teams input summary, the tab's page or its form names for that tab).
+    /// </summary>
+    internal static class AddedTabGrid
+    {
+        internal static EDRInputColumnDataGridViewModel Create(FormTabViewModelBase tab, string gridName, params string[] keys)
+        {
+            var args = new EDRDataGridViewModelArgs { TabViewModel = tab, GridName = gridName, SizeKey = keys[0] };
+            foreach (string key in keys)
+                args.Info.Add(key, new DataInfo { Key = key, Header = tab.App.GetCaptionByValue(key, false) });
+            return new EDRInputColumnDataGridViewModel(args, tab.App);
+        }
     }
 }

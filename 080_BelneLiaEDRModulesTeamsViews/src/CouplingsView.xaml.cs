@@ -35,8 +35,7 @@ namespace BelneLia.EDR.Modules.TeamsViews
       SuperHeaderHelper.BindGridColumnWidthToDataGridRowHeaderWidth(grdbTeaCoupl, SuperHeader.ColumnDefinitions[0]);
 
       var columns = ((EDRResultsColumnDataGridViewModel)viewModel).Columns;
-      // SuperHeader defines four columns, so more than three data columns would run past its
-      // ColumnDefinitions.
+      // SuperHeader defines six columns: the row header's and one for each of the five data columns.
       for (var i = 0; i < columns.Count; i++)
       {
         SuperHeaderHelper.BindGridColumnWidthToDataGridColumnWidth(columns[i], SuperHeader.ColumnDefinitions[i + 1]);

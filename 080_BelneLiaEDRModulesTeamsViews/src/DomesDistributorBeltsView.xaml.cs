@@ -77,8 +77,8 @@ namespace BelneLia.EDR.Modules.TeamsViews
       // width of the spreadsheet columns
       for (int i = 0; i < _InputResultscolumnDataGridVM.Columns.Count; i++)
       {
-        // Offset by one for the same reason as the detail grid. With three view-model columns the
-        // basic super header needs four column definitions.
+        // Offset by one for the same reason as the detail grid: the basic super header has seven
+        // column definitions for its six view-model columns, the detail one six for five.
         SuperHeaderHelper.BindGridColumnWidthToDataGridColumnWidth(
             _InputResultscolumnDataGridVM.Columns[i],
             this.grdbTeaDomBasicSuperHeader.ColumnDefinitions[i + 1]);

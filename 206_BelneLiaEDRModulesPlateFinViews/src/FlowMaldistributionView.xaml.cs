@@ -23,9 +23,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
             // Each limit is clamped to 0 because WPF rejects a negative MaxWidth or MaxHeight when
             // the page is narrower than the offset.
             ATVSpread1.MaxWidth = width > 0 ? width : 0;
-            spreadLayerFlowStream.MaxWidth = width > 0 ? width : 0;
+            ATVSpreadLayerFlowStream.MaxWidth = width > 0 ? width : 0;
             ATVSpread1.MaxHeight = height > 0 ? height : 0;
-            spreadLayerFlowStream.MaxHeight = height > 0 ? height : 0;
+            ATVSpreadLayerFlowStream.MaxHeight = height > 0 ? height : 0;
         }
     }
 }

@@ -23,7 +23,12 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         /// <summary>
         /// Single-value row grid showing the mirror-pattern flag as a Boolean.
         /// </summary>
-        public EDRResultsScalarRowDataGridViewModel Exch_MirrorPattern { get; private set; }
+        private EDRResultsScalarRowDataGridViewModel _Exch_MirrorPattern;
+        public EDRResultsScalarRowDataGridViewModel Exch_MirrorPattern
+        {
+            get { return _Exch_MirrorPattern; }
+            private set { _Exch_MirrorPattern = value; NotifyPropertyChanged("Exch_MirrorPattern"); }
+        }
         public EDRTextViewModel Exch_PatternLines { get; private set; }
         public override void InitViewModel(ATVInterfacesVB.IATVApp pApp)
         {

@@ -32,7 +32,12 @@ namespace BelneLia.EDR.Modules.PropertiesViews
             _Stream = (short)nStreamNum;
         }
         #region Public Members
-        public EDRInputColumnDataGridViewModel CompPropGrdViewModel { get; set; }
+        private EDRInputColumnDataGridViewModel _CompPropGrd;
+        public EDRInputColumnDataGridViewModel CompPropGrd
+        {
+            get { return _CompPropGrd; }
+            set { _CompPropGrd = value; Notify("CompPropGrd"); }
+        }
 
         public System.Windows.Visibility CompPropGrdVisible
         {
@@ -123,7 +128,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews
             e.Info.Add(compBP.Key, compBP);
             e.Info.Add(compAcent.Key, compAcent);
             e.Info.Add(compDipole.Key, compDipole);
-            CompPropGrdViewModel = new EDRInputColumnDataGridViewModel(e, pApp);
+            CompPropGrd = new EDRInputColumnDataGridViewModel(e, pApp);
         }
 
         /// <summary>
@@ -133,9 +138,9 @@ namespace BelneLia.EDR.Modules.PropertiesViews
         {
             // The grid model is only created in InitViewModel, so it may be null if the tab is
             // unloaded before initialisation.
-            if (this.CompPropGrdViewModel != null)
+            if (this.CompPropGrd != null)
             {
-                this.CompPropGrdViewModel.Dispose();
+                this.CompPropGrd.Dispose();
             }
             base.UnRegisterEvents();
         }

@@ -324,7 +324,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews
             if (args.RefreshControlsOnly)
             {
                 ((EDRResultsColumnDataGridViewModel)PhaseCompositionViewModel.PhaCompGrdViewModel).UpdateData(true);
-                ((EDRResultsColumnDataGridViewModel)ComponentPropertiesViewModel.CompPropGrdViewModel).UpdateData(true);
+                ((EDRResultsColumnDataGridViewModel)ComponentPropertiesViewModel.CompPropGrd).UpdateData(true);
             }
             else
             {
@@ -420,7 +420,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews
                 PropertiesViewsHelper.SetComponentPropertiesVariables(_App, _nStreamNum);
                 if (ComponentPropertiesViewModel != null)
                 {
-                    ComponentPropertiesViewModel.CompPropGrdViewModel.UpdateData(true);
+                    ComponentPropertiesViewModel.CompPropGrd.UpdateData(true);
                 }
             }
 

@@ -17,16 +17,12 @@ namespace BelneLia.Suite.Tests
         private const string Grids = "BelneLia.EDR.Infrastructure.CommonControls.DataGrids.";
 
         /// <summary>
-        /// Grids whose view model holds no grid of their name: the tab view models written in 080's AddedTabs.cs hold
-        /// none yet, two pages have no view model, and the rest hold it under another name or of the other orientation.
+        /// Grids whose view model holds no grid of their name: two pages have no view model, and one holds it under
+        /// another name.
         /// </summary>
         private static readonly string[] Known =
         {
-            "BundleRemovalSpaceView.grdUBend", "OutDesignLoadCombinations.grdCombinedbLoads", "CouplingsView.grdbTeaCoupl",
-            "DomesDistributorBeltsView.grdbTeaDomBasic", "DomesDistributorBeltsView.grdbTeaDomDet", "HeatTransferDataandOperatingLoadsView.grdbTeaLoads",
-            "MaterialSpecificationsView.inputGrid", "NozzleFlangesView.grdbTeaNozFlg", "PCC1View.grdbTeaPCC1",
-            "FlowMaldistributionView.spreadLayerFlowStream", "OutLayerPatternView.MirrorPattern", "OutThermalFinPerformanceView.ATVSpread2",
-            "OutThermalLayerHeatLoadsView.grdbWallHeat1", "OutThermalLayerHeatLoadsView.grdbWallHeat2", "ComponentPropertiesView.CompPropGrd",
+            "BundleRemovalSpaceView.grdUBend", "OutDesignLoadCombinations.grdCombinedbLoads", "OutThermalFinPerformanceView.ATVSpread2",
         };
 
         [Theory]

@@ -9,7 +9,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
     /// The plain content of a tab page without XAML: one control per field or grid view model its view
     /// model holds, in the order the view model declares them, each the control this assembly holds for
     /// that view model (EDRPQEditViewModel shows in an EDRPQEdit, EDRInputRowDataGridViewModel in an
-    /// InputRowDataGrid; else the control of its base view model).
+    /// InputRowDataGrid, EDRGridViewModel in an EDRDataGridCtrl; else the control of its base view model).
     /// </summary>
     internal static class TabPageFields
     {
@@ -39,6 +39,8 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
         {
             for (Type type = viewModelType; type != null && type != typeof(object); type = type.BaseType)
             {
+                if (type == typeof(CommonViewModel.EDRGridViewModel))
+                    return typeof(EDRDataGridCtrl);
                 string name = type.Name.EndsWith("ViewModelBase") ? type.Name.Substring(0, type.Name.Length - 13)
                     : type.Name.EndsWith("ViewModel") ? type.Name.Substring(0, type.Name.Length - 9) : null;
                 if (name == null)
