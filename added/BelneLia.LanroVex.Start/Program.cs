@@ -1,21 +1,42 @@
 using System;
+using System.IO;
 using System.Windows;
+using BelneLia.CydaRa;
 using BelneLia.LanroVex.Infrastructure;
+using Microsoft.Practices.Unity;
 
 namespace BelneLia.LanroVex.Start
 {
     /// <summary>
     /// The LanroVex executable: creates the WPF application, starts the LanroVexBootstrapper (it loads the
-    /// catalog's modules and shows the main window) and runs the application.
+    /// catalog's modules and shows the main window), opens the simulation-host case file named as the argument
+    /// and runs the application.
     /// </summary>
     public static class Program
     {
         [STAThread]
-        public static void Main()
+        public static void Main(string[] args)
         {
             Application application = new Application();
-            LanroVexBootstrapper.Start();
+            LanroVexBootstrapper bootstrapper = LanroVexBootstrapper.Start();
+            if (args.Length > 0)
+                OpenCase(bootstrapper.Container, args[0]);
             application.Run();
+        }
+
+        /// <summary>
+        /// Does the host simulator's part: the case runs in the simulation host (stubs/CydaRa), which ships beside
+        /// this start; the opened case is the one the forms open over, and the host's application object over it is
+        /// the "RootApplicationObject" the LanroVex screens ask for.
+        /// </summary>
+        public static CxsCase OpenCase(IUnityContainer container, string caseFilePath)
+        {
+            BelneLia.CydaRa.AdapterSdk.CxsAdapterServices.RegisterAdapterTraits(new CxsSimulationHost.SimulationHostAdapterTraits());
+            var cxsCase = new CxsCase { CaseFilePath = caseFilePath, CaseWorkingDirectory = Path.GetDirectoryName(Path.GetFullPath(caseFilePath)) };
+            cxsCase.OpenCase();
+            container.RegisterInstance(cxsCase);
+            container.RegisterInstance<object>("RootApplicationObject", new CxsSimulationHost.SimulationHostHapp(cxsCase));
+            return cxsCase;
         }
     }
 }

@@ -1,6 +1,8 @@
 // Stand-in for the simulation application's engine objects (Happ IHNode, IHNodeCol) on the host's node tree, as the
 // "HappNode" custom action hands them to LanroVex forms: a node's value is its "value" attribute, its attribute n the
-// "attr<n>" attribute, its name its id, its elements its children; "A\B" paths below a node name its descendants.
+// "attr<n>" attribute, its name its id, its elements its children; "A\B" paths below a node name its descendants; its
+// application the case's (SimulationHostHapp.cs), and its run status (CommonRun.DryFlowsheet), where the case holds
+// none, no run: the host runs no simulation.
 using System;
 using System.Collections;
 using System.Globalization;
@@ -38,6 +40,9 @@ namespace CxsSimulationHost
         {
             return ChildPaths(path).ToArray();
         }
+
+        // The engine application over the case, once one is made.
+        internal IHapp Application { get; set; }
     }
 
     public class SimulationHostHappNode : IHNode, IHNodeCol
@@ -53,6 +58,8 @@ namespace CxsSimulationHost
 
         public string Path { get { return _path; } }
 
+        internal SimulationHostCase Case { get { return _case; } }
+
         // The node's name.
         public string this[object force]
         {
@@ -62,7 +69,7 @@ namespace CxsSimulationHost
 
         public dynamic this[int attributeId, object index = null]
         {
-            get { return _case.Get(_path, "attr" + attributeId.ToString(CultureInfo.InvariantCulture)); }
+            get { return _case.Get(_path, "attr" + attributeId.ToString(CultureInfo.InvariantCulture)) ?? (attributeId == (int)CommonRun.DryFlowsheet ? (object)0 : null); }
             set { _case.Set(_path, "attr" + attributeId.ToString(CultureInfo.InvariantCulture), value); }
         }
 
@@ -74,7 +81,7 @@ namespace CxsSimulationHost
             set { _case.Set(_path, "value", value); }
         }
 
-        public IHapp Application { get { return null; } }
+        public IHapp Application { get { return _case.Application; } }
 
         public IHNodeCol Elements { get { return this; } }
 

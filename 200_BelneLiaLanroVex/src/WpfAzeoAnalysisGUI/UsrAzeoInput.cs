@@ -335,11 +335,11 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
                 // parallel lists of the same order and length.
                 for (int i = 0; i < dynComponentNode.Count; i++)
                 {
-                    string descr = dynPropertyNode[i][null];
+                    string descr = (string)dynPropertyNode[i].Value;
                     this.ComponentsList.Add(new ComponentItem()
                     {
                         IsSelected = false,
-                        Name = dynComponentNode.get_ItemName(i),
+                        Name = dynComponentNode[i][null],
                         Description = descr
                     });
                     // m_sCompName receives the descriptions, not the item names used as component
@@ -353,7 +353,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
             szGoPropSet = null;
             try
             {
-                szGoPropSet = AzeoGUIGlobals.PropertyNode.Elements["GOPSETNAME"][null];
+                szGoPropSet = (string)AzeoGUIGlobals.PropertyNode.Elements["GOPSETNAME"].Value;
                 dynComponentNode = AzeoGUIGlobals.PropertyNode.Elements["BOPSETNAME"].Elements;
             }
             catch ( Exception )
@@ -376,7 +376,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
                 this.LLEModelList.Add(szGoPropSet);
                 for (int i = 0; i < dynComponentNode.Count; i++)
                 {
-                    this.LLEModelList.Add(dynComponentNode[i][null]);
+                    this.LLEModelList.Add((string)dynComponentNode[i].Value);
                 }
                 this.LLEModel = this.LLEModelList[0];
             }

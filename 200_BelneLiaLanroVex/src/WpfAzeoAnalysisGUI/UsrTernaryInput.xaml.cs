@@ -175,8 +175,8 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
 
                     for (int i = 0; i < n; i++)
                     {
-                        ComponentsList.Add(colComponents.get_ItemName(i));
-                        names[i] = componentDbNames[i][Type.Missing];
+                        ComponentsList.Add(colComponents[i][Type.Missing]);
+                        names[i] = (string)componentDbNames[i].Value;
                     }
                     DistillationMapObj.m_sCompName = names;
                     // Each Comp setter marks the whole map for recalculation.
@@ -191,8 +191,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
             string sModelName = null;
             try
             {
-                 sModelName = AzeoGUIGlobals.PropertyNode.Elements["GOPSETNAME"]
-                    [Type.Missing];
+                 sModelName = (string)AzeoGUIGlobals.PropertyNode.Elements["GOPSETNAME"].Value;
                 colComponents = AzeoGUIGlobals.PropertyNode.Elements["BOPSETNAME"].Elements;
             }
             catch (Exception)
@@ -219,8 +218,8 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
 
                     for (int i = 0; i < colComponents.Count; i++)
                     {
-                        VLEModelList.Add(colComponents[i][Type.Missing]);
-                        LLEModelList.Add(colComponents[i][Type.Missing]);
+                        VLEModelList.Add((string)colComponents[i].Value);
+                        LLEModelList.Add((string)colComponents[i].Value);
                     }
 
                     LLEModel = LLEModelList[0];

@@ -1,5 +1,6 @@
 // Stand-in for the Happ type library's run status flags and the run attribute numbers callers pass to
-// IHNode.AttributeValue. The numbers are this stand-in's own (the flags combine as bits).
+// IHNode.AttributeValue. The numbers are this stand-in's own (the flags combine as bits; the
+// run attribute stays apart from the node attributes of AttributeTypeConstants and EpNodeAttr).
 namespace BelneLia.LanroVex.Happ
 {
     public enum RunStatusConstants
@@ -10,6 +11,6 @@ namespace BelneLia.LanroVex.Happ
 
     public enum CommonRun
     {
-        DryFlowsheet = 3
+        DryFlowsheet = 30
     }
 }

@@ -190,7 +190,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
                 // When the run status is exactly OK plus has-results, the file is written only if
                 // the flowsheet has no streams and no blocks. Any other status writes it straight
                 // away.
-                if ((Int32)d.get_AttributeValue((int)CommonRun.DryFlowsheet) == ((Int32)RunStatusConstants.SC_RUN_OK + (Int32)RunStatusConstants.SC_RUN_HAS_RESULTS))
+                if ((Int32)d.AttributeValue[(int)CommonRun.DryFlowsheet] == ((Int32)RunStatusConstants.SC_RUN_OK + (Int32)RunStatusConstants.SC_RUN_HAS_RESULTS))
                 {
                     if (d!= null)
                     {
