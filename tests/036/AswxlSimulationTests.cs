@@ -1,10 +1,12 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.IO;
+using BelneLia.ASWXL;
 using BelneLia.ASWXL.ZALDETIA;
-using BelneLia.CydaRa.AdapterSdk;
-using CxsSimulationHost;
+using BelneLia.CydaRa.RemotingServices;
 using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace BelneLia.Suite.Tests
 {
@@ -14,9 +16,17 @@ namespace BelneLia.Suite.Tests
 
         public AswxlSimulationTests()
         {
-            CxsAdapterServices.RegisterAdapterTraits(new SimulationHostAdapterTraits());
+            ConnectAddin();
             _path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".simcase");
             File.WriteAllText(_path, CydaRaCaseTests.CaseText);
+        }
+
+        // Excel's part: it loads the add-in, whose start registers the simulation host's adapter.
+        internal static void ConnectAddin()
+        {
+            var addIn = new Connect();
+            Array custom = new object[0];
+            addIn.OnConnection(new Excel.Application(), Extensibility.ext_ConnectMode.ext_cm_Startup, addIn, ref custom);
         }
 
         public void Dispose()
@@ -42,6 +52,40 @@ namespace BelneLia.Suite.Tests
                 sim.Active = false;
             }
             Assert.False(sim.Active);
+        }
+
+        [Fact]
+        public void SimulationRunsTwoStreamCaseRemotelyAndLocally()
+        {
+            File.WriteAllText(_path, "Top.Streams.S1.Flow|value=100|uom=kg/h\nTop.Streams.S2.Flow|value=40|uom=kg/h\n");
+            string[] flow = { "Top.Streams.S2.Flow" }, value = { "value" };
+            using (Process service = RemotingServiceTests.StartDesktopService())
+            {
+                try
+                {
+                    foreach (bool remote in new[] { false, true })
+                    {
+                        // As the simulation page sets them: its remote box, host and port.
+                        var sim = new ZALDETIASimulation(_path) { RunCaseRemotely = remote, RemoteHost = "localhost", RemotePort = 9012 };
+                        sim.Active = true;
+                        try
+                        {
+                            sim.BatchSet(flow, value, null, new object[] { 55.0 });
+                            Assert.Equal(55.0, sim.BatchGet(flow, value, null)[0]);
+                            var served = CxsRemotingService.ConnectToCxsRemotingService(sim.CxsCase.RemotingRequirements).ActiveDocNames;
+                            Assert.Equal(remote ? 1 : 0, served.Count);
+                        }
+                        finally
+                        {
+                            sim.Active = false;
+                        }
+                    }
+                }
+                finally
+                {
+                    service.Kill();
+                }
+            }
         }
     }
 }

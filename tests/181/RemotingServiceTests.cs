@@ -4,9 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using BelneLia.CydaRa;
-using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.RemotingServices;
-using CxsSimulationHost;
 using Xunit;
 
 namespace BelneLia.Suite.Tests
@@ -21,23 +19,31 @@ namespace BelneLia.Suite.Tests
             return cxsCase;
         }
 
+        // The service run as its README starts it, once it answers.
+        internal static Process StartDesktopService()
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BelneLia.CydaRa.RemotingService.exe");
+            Process process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" /Desktop") { UseShellExecute = false });
+            var remote = new CxsRemotingRequirements { RemotingOption = CxsRemotingOption.RunCaseRemotely };
+            for (int i = 0; i < 60 && !CxsServices.VerifyRemotingRequirements(remote); i++)
+                Thread.Sleep(500);
+            return process;
+        }
+
         [Fact]
         public void DesktopServiceServesTwoCases()
         {
-            // The client picks the case's adapter by its extension in its own process; the server
-            // registers the simulation host in its own start.
-            CxsAdapterServices.RegisterAdapterTraits(new SimulationHostAdapterTraits());
+            // The client picks the case's adapter by its extension in its own process, registered by
+            // the add-in's start that runs cases through this service; the server registers it in its own start.
+            AswxlSimulationTests.ConnectAddin();
             string[] paths = { Path.GetTempPath() + Guid.NewGuid().ToString("N") + ".simcase", Path.GetTempPath() + Guid.NewGuid().ToString("N") + ".simcase" };
             File.WriteAllText(paths[0], CydaRaCaseTests.CaseText);
             File.WriteAllText(paths[1], "Top.Tank|value=12|uom=m3\n");
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BelneLia.CydaRa.RemotingService.exe");
-            using (Process process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" /Desktop") { UseShellExecute = false }))
+            using (Process process = StartDesktopService())
             {
                 try
                 {
                     var remote = new CxsRemotingRequirements { RemotingOption = CxsRemotingOption.RunCaseRemotely };
-                    for (int i = 0; i < 60 && !CxsServices.VerifyRemotingRequirements(remote); i++)
-                        Thread.Sleep(500);
                     CxsRemotingService service = CxsRemotingService.ConnectToCxsRemotingService(remote);
 
                     using (CxsCase first = RemoteCase(paths[0]))
@@ -65,7 +71,7 @@ namespace BelneLia.Suite.Tests
         [Fact]
         public void MissingCaseFileIsRefused()
         {
-            CxsAdapterServices.RegisterAdapterTraits(new SimulationHostAdapterTraits());
+            AswxlSimulationTests.ConnectAddin();
             string path = Path.GetTempPath() + Guid.NewGuid().ToString("N") + ".simcase";
             using (CxsCase cxsCase = RemoteCase(path))
             {

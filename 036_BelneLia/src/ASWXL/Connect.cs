@@ -44,6 +44,8 @@ namespace BelneLia.ASWXL
 		{
 			// Global must be initialized before the host is connected or events are hooked.
 			Global.Initialize();
+			// The cases this add-in opens run in the simulation host (stubs/CydaRa), which ships beside it.
+			BelneLia.CydaRa.AdapterSdk.CxsAdapterServices.RegisterAdapterTraits(new CxsSimulationHost.SimulationHostAdapterTraits());
 
 			// Avoid Net reentrancy problem. 
 			_appObject = application;

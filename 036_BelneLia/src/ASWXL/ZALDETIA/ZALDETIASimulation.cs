@@ -28,9 +28,6 @@ namespace BelneLia.ASWXL.ZALDETIA
 		[Persistable] private string _name = string.Empty;
 		[Persistable] private string[] _descriptionLines = new string[0];
 		[Persistable] private Guid _guid = Guid.NewGuid();
-		[Persistable] private bool _runCaseRemotely;
-		[Persistable] private string _remoteHost = string.Empty;
-		[Persistable] private int _remotePort;
 
 		private Dictionary<string, ZALDETIACacheVariable> _variables = new Dictionary<string, ZALDETIACacheVariable>(StringComparer.OrdinalIgnoreCase);
 		private VariableHolder _held = new VariableHolder();
@@ -134,9 +131,14 @@ namespace BelneLia.ASWXL.ZALDETIA
 				File.Copy(_case.FullCasePath, fileName, true);
 		}
 
-		public bool RunCaseRemotely { get { return _runCaseRemotely; } set { _runCaseRemotely = value; } }
-		public string RemoteHost { get { return _remoteHost; } set { _remoteHost = value ?? string.Empty; } }
-		public int RemotePort { get { return _remotePort; } set { _remotePort = value; } }
+		// The case's remoting requirements, which SimulationCase saves with the workbook and opens the case with.
+		public bool RunCaseRemotely
+		{
+			get { return CxsCase.RemotingRequirements.RemotingOption == CxsRemotingOption.RunCaseRemotely; }
+			set { CxsCase.RemotingRequirements.RemotingOption = value ? CxsRemotingOption.RunCaseRemotely : CxsRemotingOption.RunCaseLocally; }
+		}
+		public string RemoteHost { get { return CxsCase.RemotingRequirements.RemoteHostname ?? string.Empty; } set { CxsCase.RemotingRequirements.RemoteHostname = value; } }
+		public int RemotePort { get { return CxsCase.RemotingRequirements.RemotePort; } set { CxsCase.RemotingRequirements.RemotePort = value; } }
 
 		public bool ConnectedToRunningCase { get { return _connectedToRunningCase && Active; } }
 
