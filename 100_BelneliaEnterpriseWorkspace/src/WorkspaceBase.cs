@@ -561,11 +561,14 @@ namespace Belnelia.Enterprise.Workspace
 		#region IVersionProvider
 
 		/// <summary>
-		/// The working version of a branch: the data as it is, with no published number.
+		/// The working version of a branch: the data as it is, with no published number, identified as the
+		/// base version row (ATBPCVersionHist fkID 0) that new items are written under.
 		/// </summary>
 		public IVersionDefinition WorkingVersion(int branch)
 		{
-			return new SimpleVersionDefinition(0, 0, 0, branch, ApprovedStatus.NotApproved, VersionStatus.Active);
+			SimpleVersionDefinition version = new SimpleVersionDefinition(0, 0, 0, branch, ApprovedStatus.NotApproved, VersionStatus.Active);
+			version.VersionIdentification = 0;
+			return version;
 		}
 
 		/// <summary>
