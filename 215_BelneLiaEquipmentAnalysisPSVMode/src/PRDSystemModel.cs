@@ -3194,7 +3194,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             mFlowAmountUsed.Clear();
             mOrificeUsedFrac.Clear();
 
-            for (int i = OverallScenarioModels.Count - 1; i >= 0; i += -1)
+            for (int i = 0; i < OverallScenarioModels.Count; i++)
             {
                 mFlowAmountUsed.Add(new List<double>());
                 mOrificeUsedFrac.Add(new List<double>());
