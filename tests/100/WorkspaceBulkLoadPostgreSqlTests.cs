@@ -15,7 +15,6 @@ namespace BelneLia.Suite.Tests
 {
     public class WorkspaceBulkLoadPostgreSqlTests : IClassFixture<PostgreSqlServerFixture>
     {
-        private static readonly DateTime Begin = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc);
         private readonly PostgreSqlServerFixture server;
 
         public WorkspaceBulkLoadPostgreSqlTests(PostgreSqlServerFixture server) { this.server = server; }
@@ -34,35 +33,16 @@ namespace BelneLia.Suite.Tests
             return workspace;
         }
 
-        private static ClassRepository Classes(IWorkspace workspace)
-        {
-            return (ClassRepository)((IRepositoryController)workspace.Find(typeof(ClassRepositoryController))).GetRepository(null);
-        }
-
-        private static void Define(ClassRepository repository, int id, string name, params string[] attributes)
-        {
-            ClassDefinitionBuilder builder = new ClassDefinitionBuilder(repository);
-            builder.SetIdentity(id, Guid.NewGuid(), name);
-            builder.TimeBegin = Begin;
-            foreach (string attribute in attributes)
-            {
-                IClassAttributeDefinitionBuilder cad = builder.ClassAttributeDefinitions.Add();
-                cad.Name = attribute;
-                cad.ValueType = attribute == "Tag" ? typeof(string) : typeof(double);
-            }
-            ((Belnelia.BELRELIO.Class.ClassDefinitionCollection)repository.Classes).Add((IClassDefinition)builder.Create());
-        }
-
         [Fact]
         public void ExportedClassesImportedTwiceAreReadBackOnceEach()
         {
             WorkspaceShell source = new WorkspaceShell(OpenDefaultDatabase());
             source.Initialize();
-            Define(Classes(source), 501, "Pump", "Flow", "Tag");
-            Define(Classes(source), 502, "Tank", "Level");
+            BulkLoadTests.Define(BulkLoadTests.Classes(source), 501, "Pump", "Flow", "Tag");
+            BulkLoadTests.Define(BulkLoadTests.Classes(source), 502, "Tank", "Level");
             StringWriter text = new StringWriter();
             using (XmlWriter writer = XmlWriter.Create(text))
-                new BulkLoader(source, null, null, null).ExportXml(writer, Begin.AddDays(1));
+                new BulkLoader(source, null, null, null).ExportXml(writer, BulkLoadTests.Begin.AddDays(1));
 
             // Each import as the bulk-load activity runs it: AddOrModify into a new shell of the workspace, then the commit.
             List<string> errors = new List<string>();
@@ -75,13 +55,13 @@ namespace BelneLia.Suite.Tests
                     null, (sender, e, from) => errors.Add(e.Message), null, BulkloadIdAssignmentMode.NewIds, null);
                 importer.InputXmlReaders(new[] { new XmlTextReader(new StringReader(text.ToString())) });
                 importer.StartImport();
-                ClassRepository classes = Classes(target);
+                ClassRepository classes = BulkLoadTests.Classes(target);
                 classes.InitializeForUpdate();
                 classes.Update();
             }
 
             Assert.Empty(errors);
-            ClassRepository read = Classes(OpenDefaultDatabase());
+            ClassRepository read = BulkLoadTests.Classes(OpenDefaultDatabase());
             Assert.Equal(new[] { "Pump", "Tank" }, read.Classes.Cast<IClassDefinition>().Select(c => c.Name).OrderBy(n => n));
             Assert.Equal(new[] { "Flow", "Tag" }, ((IClassDefinition)read.Classes.Find("Pump")).ClassAttributeDefinitions.Cast<IClassAttributeDefinition>().Select(a => a.Name).OrderBy(n => n));
             Assert.Equal(new[] { "Level" }, ((IClassDefinition)read.Classes.Find("Tank")).ClassAttributeDefinitions.Cast<IClassAttributeDefinition>().Select(a => a.Name));

@@ -15,15 +15,15 @@ namespace BelneLia.Suite.Tests
 {
     public class BulkLoadTests
     {
-        private static readonly DateTime Begin = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        internal static readonly DateTime Begin = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-        private static ClassRepository Classes(IWorkspace workspace)
+        internal static ClassRepository Classes(IWorkspace workspace)
         {
             IRepositoryController controller = (IRepositoryController)workspace.Find(typeof(ClassRepositoryController));
             return (ClassRepository)controller.GetRepository(null);
         }
 
-        private static void Define(ClassRepository repository, int id, string name, params string[] attributes)
+        internal static void Define(ClassRepository repository, int id, string name, params string[] attributes)
         {
             ClassDefinitionBuilder builder = new ClassDefinitionBuilder(repository);
             builder.SetIdentity(id, Guid.NewGuid(), name);
