@@ -7,7 +7,10 @@ namespace BelneLia.LanroVex.Infrastructure
     /// </summary>
     public interface ITormedorApplication : IApplication
     {
-        ITormedorDocument ActiveDocument { get; }
+        /// <summary>
+        /// The application's open document; the LanroVex start sets the document of the case it opens.
+        /// </summary>
+        ITormedorDocument ActiveDocument { get; set; }
 
         event EventHandler ActiveDocumentChanged;
     }

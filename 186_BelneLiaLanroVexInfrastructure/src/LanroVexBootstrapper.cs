@@ -23,7 +23,10 @@ namespace BelneLia.LanroVex.Infrastructure
         protected override void ConfigureContainer()
         {
             base.ConfigureContainer();
-            Container.RegisterType<IShellApplication, LanroVexApplication>(new ContainerControlledLifetimeManager());
+            // One application is the shell's and the one whose active document the LanroVex parts read.
+            LanroVexApplication application = new LanroVexApplication(Container);
+            Container.RegisterInstance<IShellApplication>(application);
+            Container.RegisterInstance<ITormedorApplication>(application);
             // The EDR engine's service (the engine stand-in's), for the EDR forms the heat-exchanger forms show.
             Container.RegisterType(Type.GetType("ATVInterfacesVB.IATVService, ATVInterfacesVB", true), Type.GetType("ATVDataServer.ATVService, ATVDataServer", true), new ContainerControlledLifetimeManager());
         }
@@ -69,11 +72,30 @@ namespace BelneLia.LanroVex.Infrastructure
         }
     }
 
-    public class LanroVexApplication : CommonShellApplication
+    public class LanroVexApplication : CommonShellApplication, ITormedorApplication
     {
+        private readonly TormedorApplication _documents = new TormedorApplication();
+
         public LanroVexApplication(IUnityContainer container)
             : base(container)
         {
+        }
+
+        public string ApplicationTitle
+        {
+            get { return _documents.ApplicationTitle; }
+        }
+
+        public ITormedorDocument ActiveDocument
+        {
+            get { return _documents.ActiveDocument; }
+            set { _documents.ActiveDocument = value; }
+        }
+
+        public event EventHandler ActiveDocumentChanged
+        {
+            add { _documents.ActiveDocumentChanged += value; }
+            remove { _documents.ActiveDocumentChanged -= value; }
         }
 
         protected override Type ShellMainWindowType

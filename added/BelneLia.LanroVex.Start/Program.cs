@@ -19,6 +19,8 @@ namespace BelneLia.LanroVex.Start
         {
             Application application = new Application();
             LanroVexBootstrapper bootstrapper = LanroVexBootstrapper.Start();
+            // The simulation events follow the application's active document from here on.
+            SimulationEventNotification.RegisterApplication(bootstrapper.Container.Resolve<ITormedorApplication>(), bootstrapper.Container);
             if (args.Length > 0)
                 OpenCase(bootstrapper.Container, args[0]);
             application.Run();
@@ -27,7 +29,8 @@ namespace BelneLia.LanroVex.Start
         /// <summary>
         /// Does the host simulator's part: the case runs in the simulation host (stubs/CydaRa), which ships beside
         /// this start; the opened case is the one the forms open over, and the host's application object over it is
-        /// the "RootApplicationObject" the LanroVex screens ask for.
+        /// the "RootApplicationObject" the LanroVex screens ask for. The case's document is the application's active
+        /// document (the application is the container's ITormedorApplication).
         /// </summary>
         public static CxsCase OpenCase(IUnityContainer container, string caseFilePath)
         {
@@ -36,6 +39,10 @@ namespace BelneLia.LanroVex.Start
             cxsCase.OpenCase();
             container.RegisterInstance(cxsCase);
             container.RegisterInstance<object>("RootApplicationObject", new CxsSimulationHost.SimulationHostHapp(cxsCase));
+            ITormedorApplication application = container.Resolve<ITormedorApplication>();
+            var document = new TormedorDocument(application, cxsCase);
+            container.RegisterInstance<ITormedorDocument>(document);
+            application.ActiveDocument = document;
             return cxsCase;
         }
     }
