@@ -1,5 +1,6 @@
 namespace BelneLia.LanroVex.MMControls
 {
+    using BelneLia.LanroVex.Infrastructure;
     using BelneLia.LanroVex.Infrastructure.Events;
     using BelneLia.LanroVex.MMControls.CompositeEvents;
     using BelneLia.Visualisation.CommonShell;
@@ -51,9 +52,25 @@ namespace BelneLia.LanroVex.MMControls
             IEventAggregator eventAggregator = this.Container.Resolve<IEventAggregator>();
             eventAggregator.GetEvent<ShowFormEvent>().Subscribe(opener.OnShowForm);
             eventAggregator.GetEvent<DisplayFormEvent>().Subscribe(opener.OnDisplayForm);
+            // The tab pages and view models ask the document's mode (the subscription keeps this module, which nothing else holds).
+            eventAggregator.GetEvent<GetDocumentActiveModeEvent>().Subscribe(this.OnGetDocumentActiveMode, true);
             if (this.Container.IsTypeRegistered(typeof(IScreenFactoryCatalog)))
             {
                 RegisterFormScreen(this.Container.Resolve<IScreenFactoryCatalog>());
+            }
+        }
+
+        /// <summary>
+        /// Answers with the mode of the application's active document, as text, and its navigation group; with no
+        /// application registered or no document open the answer stays empty.
+        /// </summary>
+        private void OnGetDocumentActiveMode(GetDocumentActiveModeEventArgs args)
+        {
+            ITormedorApplication application = this.Container.IsTypeRegistered(typeof(ITormedorApplication)) ? this.Container.Resolve<ITormedorApplication>() : null;
+            if (application != null && application.ActiveDocument != null)
+            {
+                args.ActiveMode = application.ActiveDocument.ActiveMode.ToString();
+                args.NavigationGroupToSelect = NavigationGroupKeys.ConvertToNavigatorGroupKey(application.ActiveDocument.ActiveMode);
             }
         }
 
