@@ -1,0 +1,45 @@
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using Xunit;
+
+namespace BelneLia.Suite.Tests
+{
+    public class ComponentResourcesTests
+    {
+        // Issue 75's list: each path the assemblies' code-behinds, merged dictionaries and markup load by pack URI
+        // (/<assembly>;component/<path>; relative image paths in markup as they resolve). A .xaml path ships as BAML.
+        [Theory]
+        [InlineData("BelneLia.CydaRa.SummaryGrid", "images/redx_trans_32.png, images/warning_32.png")]
+        [InlineData("BelneLia.EquipmentAnalysis.PSVControlLibrary", "linesizingmixedphase.xaml")]
+        [InlineData("BelneLia.EquipmentAnalysis.PSVControlResources", "images/multivalve_small.png, images/valve_small.png, psvcontrol/resources/modal/gridsetting.png")]
+        [InlineData("BelneLia.Exchange.MarketplaceControlWpf", "resources/delete_16.png, resources/launchbutton-16.png, resources/search.png, assets/images/delete.png, resources/deleteitem_disable.png, resources/deleteitem.png")]
+        [InlineData("BelneLia.LanroVex.MMControls", "materialdesigntheme.mmdatagrid.xaml, materialdesigntheme.mmresources.xaml, mmresource.xaml, mmsharedresources.xaml, resources/images/23x22-pagebase/223.png, resources/mmscrollareamanuallayoutstyle.xaml, themes/dictionary/unit.xaml")]
+        [InlineData("BelneLia.LanroVex.MMForms.Blocks.Flash_HX", "decanter/mmdecanter_phases.xaml, decanter/mmdecanter_phases_polyno.xaml, flash2/mmflash2_input.xaml, flash2/mmflash2_input_entrai.xaml, flash2/mmflash2_input_flasho.xaml, heatx/mmheatx_dynam_eqht.xaml, heatx/mmheatx_dynam_model.xaml, heatx/mmheatx_edroption_conver.xaml")]
+        [InlineData("BelneLia.LanroVex.MMForms.Blocks.Multifrac", "mmmultifrac_effici.xaml, mmmultifrac_setup_objman.xaml")]
+        [InlineData("BelneLia.LanroVex.MMForms.Blocks.Petrofrac", "mmpetrofrac_report_coltar.xaml, mmpetrofrac_setup_pressu.xaml, mmpetrofrac_setup_reboil.xaml, mmpetrofrac_setup_steam.xaml, mmpetrofrac_setup_stgwiz.xaml, mmpetrofrac_spcvry_stream.xaml")]
+        [InlineData("BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve", "pipe/mmpipe_basici_therma.xaml, pipe/mmpipe_dynam.xaml")]
+        [InlineData("BelneLia.LanroVex.MMForms.Blocks.Pump_Compr", "compr/mmcompr_perfcu_data.xaml, pump/mmpump_setup_calcul.xaml")]
+        [InlineData("BelneLia.LanroVex.MMForms.Blocks.Radfrac", "mmradfrac_pakrat_rateba.xaml, mmradfrac_ratcor_packcor.xaml, mmradfrac_ratsub.xaml, mmradfrac_ratsub_heattr.xaml, mmradfrac_report_profil.xaml, mmradfrac_report_prope2.xaml, mmradfrac_setup.xaml, mmradfrac_setup_3phase.xaml, mmradfrac_subrou_reacti.xaml, mmradfrac_trarat_design.xaml")]
+        [InlineData("BelneLia.LanroVex.MMForms.Blocks.Reactor", "rcstr/mmrcstr_setup_psd.xaml, rplug/mmrplug_report_profr.xaml, rplug/mmrplug_report_propr.xaml, rstoic/mmrstoic_blocko.xaml, rstoic/mmrstoic_conver.xaml, rstoic/mmrstoic_conver_flaopt.xaml, rstoic/mmrstoic_dynam_vessel.xaml, rstoic/mmrstoic_setup_compat.xaml, rstoic/mmrstoic_setup_heat.xaml")]
+        [InlineData("BelneLia.LanroVex.MMForms.Blocks.Solids", "cffilter/mmcffilter_input.xaml, cfuge/mmcfuge_result_summar.xaml, cyclone/mmcyclon_input_specif.xaml, cyclone/mmcyclon_result.xaml, cyclone/mmcyclon_result_sepeff.xaml, fabfl/mmfabfl_input.xaml, hycyc/mmhycyc_input_effici.xaml, hycyc/mmhycyc_input_ratios.xaml")]
+        [InlineData("BelneLia.LanroVex.MMForms.Blocks.User", "user2/mmuser2_pchar_mw.xaml, zenvora/frac_streams.xaml")]
+        [InlineData("BelneLia.LanroVex.MMForms.Convergence", "eo conv options/mmeoconv_dmobas_basic.xaml, eo conv options/mmeoconv_simini_solver.xaml")]
+        [InlineData("BelneLia.LanroVex.MMForms.PhysicalProperties", "analysis/binary/mmanalysis_bi_inp_option.xaml, analysis/ptenvelope/mmanalysis_pten_in.xaml, analysis/ptenvelope/mmanalysis_ptenresul_db.xaml, analysis/ptenvelope/mmanalysis_ptenvelop_db.xaml, analysis/residuecurve/mmanalysis_res_in_syst.xaml, analysis/residuecurve/mmanalysis_res_out.xaml, analysis/residuecurve/mmanalysis_res_out_resu.xaml, data/mixture/mmdatamixt_inp_cnstrnts.xaml, data/pure/mmdata_pure_input.xaml, estimation/mmpropesti_out_pure.xaml, estimation/mmpropesti_out_tdep.xaml, estimation/mmpropesti_out_unif.xaml")]
+        [InlineData("BelneLia.LanroVex.MMForms.Reactions", "reactions/emulsion/mmemulsion_partic_part.xaml, reactions/ionic/mmionic_react_species.xaml")]
+        [InlineData("BelneLia.LanroVex.MMForms.Setup", "mmsetup_cusuom.xaml, mmsetup_cusuom_setup.xaml, mmsetup_report_block.xaml, mmsetup_report_default.xaml, mmsetup_report_exclst.xaml, mmsetup_report_flowsh.xaml, mmsetup_report_supple.xaml, mmsetup_report_suppro.xaml, mmsetup_report_supsub.xaml, mmsetup_setup.xaml")]
+        public void AssemblyEmbedsWhatItsCallersLoad(string assemblyName, string paths)
+        {
+            Assembly assembly = Assembly.Load(assemblyName);
+            using (ResourceReader reader = new ResourceReader(assembly.GetManifestResourceStream(assemblyName + ".g.resources")))
+            {
+                string[] names = reader.Cast<DictionaryEntry>().Select(e => (string)e.Key).ToArray();
+                string[] missing = paths.Split(new[] { ", " }, System.StringSplitOptions.None)
+                    .Select(p => p.EndsWith(".xaml") ? p.Substring(0, p.Length - 4) + "baml" : p)
+                    .Where(p => !names.Contains(p)).ToArray();
+                Assert.Empty(missing);
+            }
+        }
+    }
+}
