@@ -1,4 +1,8 @@
 using System;
+using System.IO;
+using System.Linq;
+using ATVInterfacesVB;
+using BelneLia.ActivationDashboard.Infrastructure.Contracts;
 using Microsoft.Practices.Composite.Modularity;
 using Microsoft.Practices.Unity;
 using BelneLia.Visualisation.CommonShell;
@@ -20,6 +24,31 @@ namespace BelneLia.RensaVex.Infrastructure
             return bootstrapper;
         }
 
+        /// <summary>
+        /// Opens an EDR case file in the engine service as the simulator does: each exchanger of the case is solved on
+        /// opening, then the dashboard panel hears that the case opened (and, first, that the case open before closed).
+        /// A case the engine cannot open is refused with the engine's own error.
+        /// </summary>
+        public void OpenCase(string caseFilePath)
+        {
+            IATVService service = Container.Resolve<IATVService>();
+            DashboardPanelAgent agent = (DashboardPanelAgent)Container.Resolve<IDashboardPanelAgent>();
+            bool caseWasOpen = !string.IsNullOrEmpty(service.Filename);
+            if (!service.LoadApp(caseFilePath, service.Language))
+            {
+                throw new IOException(service.GetExecError(service.GetExecErrorNum(), caseFilePath, service.Language));
+            }
+            if (caseWasOpen)
+            {
+                agent.OnCaseClosed();
+            }
+            foreach (string name in service.Apps.Keys.ToList())
+            {
+                service.RunApp(name, 0);
+            }
+            agent.OnCaseOpened();
+        }
+
         protected override void ConfigureContainer()
         {
             base.ConfigureContainer();
@@ -32,6 +61,11 @@ namespace BelneLia.RensaVex.Infrastructure
             Container.RegisterType<ATVInterfacesVB.IATVService, ATVDataServer.ATVService>(new ContainerControlledLifetimeManager());
             Container.RegisterType<BelneLia.ActivationDashboard.Infrastructure.Contracts.IEdrActivationAgent, EdrActivationAgent>(new ContainerControlledLifetimeManager());
             Container.RegisterType<BelneLia.ActivationDashboard.Infrastructure.Contracts.IEconomicAnalysisAgent, EconomicAnalysisAgent>(new ContainerControlledLifetimeManager());
+            // The panel's agent (state version, the engine's runs, the cases the start opens) and the flowsheet's
+            // highlight service, which the EDR item colours the exchangers with (a stand-in: the flowsheet is the
+            // native engine's, which does not run here).
+            Container.RegisterType<IDashboardPanelAgent, DashboardPanelAgent>(new ContainerControlledLifetimeManager());
+            Container.RegisterType<BelneLia.Engineering.FlowsheetOverlay.IPFDHighlight, HysysFlowsheet.PFDHighlight>(new ContainerControlledLifetimeManager());
             // Energy analysis (083, which sits beside this client) reports to the dashboard through its agent.
             Container.RegisterType(typeof(BelneLia.ActivationDashboard.Infrastructure.Contracts.IEnergyAnalysisAgent), Type.GetType("Belnelia.EnergyAnalysis.Integration.ActivationDashboard.EnergyAnalysisAgent, Belnelia.EnergyAnalysis.Integration", true), new ContainerControlledLifetimeManager());
         }

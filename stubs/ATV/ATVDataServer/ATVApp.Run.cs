@@ -1,5 +1,6 @@
 // Stand-in for the run members of the EDR engine's application: an application is complete when every input
-// scalar is; a run announces itself to the run status and finishes at once (no solver here).
+// scalar is; a run announces itself to the run status and finishes at once with the calculation messages its case
+// holds (no solver here).
 using System.Linq;
 using ATVInterfacesVB;
 
@@ -28,6 +29,7 @@ namespace ATVDataServer
             Status = 1;
             StartRun();
             service.RaiseRunStarted(this);
+            WriteCalculationMessages();
             Status = 0;
             FinishRun();
         }

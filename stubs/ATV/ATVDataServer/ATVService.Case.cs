@@ -1,5 +1,7 @@
 // Stand-in for the case-file members of ATVDataServer.ATVService. A case file holds, one line each, the input
-// scalars of its applications: application, name, quantity type, unit and value, separated by tabs.
+// scalars of its applications: application, name, quantity type, unit and value, separated by tabs; and the
+// calculation messages its last run gave: application, "Msg", the message's first line (ending in its number) and
+// its text. There is no solver here: a run gives an application the messages its case holds (ATVApp.Run).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,12 +34,19 @@ namespace ATVDataServer
             }
 
             apps.Clear();
-            foreach (string[] f in File.ReadAllLines(filename).Select(l => l.Split('\t')).Where(f => f.Length == 5))
+            string[][] lines = File.ReadAllLines(filename).Select(l => l.Split('\t')).ToArray();
+            foreach (string[] f in lines.Where(f => f.Length == 5))
             {
                 ATVApp app = (ATVApp)(GetAppByName(f[0]) ?? new ATVApp(this, f[0]));
                 IATVScalar scalar = app.Scalars[f[1]] ?? app.AddScalar(f[1], f[2], string.Empty, f[3]);
                 scalar.szValue = f[4];
                 app.IsDirty = false;
+            }
+
+            foreach (string[] f in lines.Where(f => f.Length == 4 && f[1] == "Msg"))
+            {
+                ATVApp app = (ATVApp)(GetAppByName(f[0]) ?? new ATVApp(this, f[0]));
+                app.CaseMessages.Add(f[2] + "\r\n" + f[3]);
             }
 
             Language = language;
@@ -58,7 +67,8 @@ namespace ATVDataServer
             try
             {
                 File.WriteAllLines(filename, apps.Values.SelectMany(a => ((ATVScalars)a.Scalars).Cast<IATVScalar>()
-                    .Select(s => string.Join("\t", a.Name, s.VName, s.VType, s.Uom, s.szValue))));
+                    .Select(s => string.Join("\t", a.Name, s.VName, s.VType, s.Uom, s.szValue))
+                    .Concat(((ATVApp)a).CaseMessages.Select(m => string.Join("\t", a.Name, "Msg", m.Replace("\r\n", "\t"))))));
             }
             catch (Exception e)
             {
