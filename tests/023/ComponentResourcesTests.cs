@@ -9,7 +9,8 @@ namespace BelneLia.Suite.Tests
     public class ComponentResourcesTests
     {
         // Issue 75's list: each path the assemblies' code-behinds, merged dictionaries and markup load by pack URI
-        // (/<assembly>;component/<path>; relative image paths in markup as they resolve). A .xaml path ships as BAML.
+        // (/<assembly>;component/<path>; relative image paths in markup as they resolve). A .xaml path ships as BAML, under
+        // the escaped name WPF gives its URI (a space is %20).
         [Theory]
         [InlineData("BelneLia.CydaRa.SummaryGrid", "images/redx_trans_32.png, images/warning_32.png")]
         [InlineData("BelneLia.EquipmentAnalysis.PSVControlLibrary", "linesizingmixedphase.xaml")]
@@ -36,7 +37,7 @@ namespace BelneLia.Suite.Tests
             {
                 string[] names = reader.Cast<DictionaryEntry>().Select(e => (string)e.Key).ToArray();
                 string[] missing = paths.Split(new[] { ", " }, System.StringSplitOptions.None)
-                    .Select(p => p.EndsWith(".xaml") ? p.Substring(0, p.Length - 4) + "baml" : p)
+                    .Select(p => (p.EndsWith(".xaml") ? p.Substring(0, p.Length - 4) + "baml" : p).Replace(" ", "%20"))
                     .Where(p => !names.Contains(p)).ToArray();
                 Assert.Empty(missing);
             }
