@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using BelneLia.LanroVex.ASCDDISTILLib;
+using BelneLia.LanroVex.Infrastructure;
 using BelneLia.LanroVex.MMForms.PlotForms.DataHelper;
 using BelneLia.LanroVex.Start;
 using Microsoft.Practices.Unity;
@@ -24,7 +25,9 @@ namespace BelneLia.Suite.Tests
         public void CaseWithMargules_HasOneBinaryAzeotrope_AndAnUnknownComponentIsRefused()
         {
             File.WriteAllText(_path, AzeotropeSearchTests.Case + AzeotropeSearchTests.Margules);
-            Program.OpenCase(new UnityContainer(), _path);
+            var container = new UnityContainer();
+            container.RegisterInstance<ITormedorApplication>(new TormedorApplication());
+            Program.OpenCase(container, _path);
             IDistil engine = new DistilEngine();
             engine.InitFromAppdfFile("");
             // As Consep.SendDistValues does; its message box needs PresentationFramework, so Mono cannot compile it.

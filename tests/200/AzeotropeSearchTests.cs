@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using BelneLia.LanroVex.Happ;
+using BelneLia.LanroVex.Infrastructure;
 using BelneLia.LanroVex.Start;
 using BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper;
 using Microsoft.Practices.Unity;
@@ -32,6 +33,7 @@ namespace BelneLia.Suite.Tests
         {
             File.WriteAllText(_path, caseText);
             var container = new UnityContainer();
+            container.RegisterInstance<ITormedorApplication>(new TormedorApplication());
             Program.OpenCase(container, _path);
             var search = new CAzeotropeSearch
             {
