@@ -250,7 +250,7 @@ namespace DevExpress.XtraBars
     public class BarDockControls : Collection<BarDockControl> { }
 
     /// <summary>Holds the bars and items of a form.</summary>
-    public class BarManager : Component
+    public class BarManager : Component, ISupportInitialize
     {
         public BarManager() { Bars = new Bars(this); Items = new BarItems(this); }
         public BarManager(IContainer container) : this() { container?.Add(this); }
@@ -276,7 +276,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A context menu of bar items.</summary>
-    public class PopupMenu : BarLinksHolder
+    public class PopupMenu : BarLinksHolder, ISupportInitialize
     {
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }

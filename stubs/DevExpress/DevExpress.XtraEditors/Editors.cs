@@ -34,10 +34,12 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class SplitGroupPanel : Panel
@@ -136,8 +138,10 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class RadioGroupProperties
+    public class RadioGroupProperties : System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public System.Collections.Generic.List<RadioGroupItem> Items { get; } = new System.Collections.Generic.List<RadioGroupItem>();
     }
 

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;
@@ -18,6 +18,8 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Click;
         protected void OnEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
         protected void OnClick(object sender) { Click?.Invoke(sender, EventArgs.Empty); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -96,13 +98,11 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get; set; }
     }
 
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit, ISupportInitialize
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         public decimal Increment { get; set; } = 1;
         public decimal MaxValue { get; set; }
         public decimal MinValue { get; set; }
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     public class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem>

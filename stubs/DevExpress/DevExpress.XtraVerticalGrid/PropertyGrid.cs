@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraVerticalGrid
 {
-    public class PropertyGridControl : PropertyGrid
+    public class PropertyGridControl : PropertyGrid, System.ComponentModel.ISupportInitialize
     {
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public PropertyGridOptionsView OptionsView { get; } = new PropertyGridOptionsView();

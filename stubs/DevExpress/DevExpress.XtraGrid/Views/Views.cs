@@ -62,7 +62,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnViewOptionsDetail { public bool SmartDetailExpand { get; set; } = true; public bool EnableMasterViewMode { get; set; } = true; public bool AllowZoomDetail { get; set; } = true; }
 
     /// <summary>A view of a grid control's data source.</summary>
-    public class BaseView : Component
+    public class BaseView : Component, ISupportInitialize
     {
         public string Name { get; set; }
         public GridControl GridControl { get; set; }
