@@ -39,7 +39,6 @@ namespace BelneLia.Win32
         [DllImport("user32.dll")] public static extern bool UpdateWindow(IntPtr hWnd);
         [DllImport("user32.dll")] public static extern bool IsChild(IntPtr hWndParent, IntPtr hWnd);
         [DllImport("user32.dll")] private static extern bool IsWindowEnabled(IntPtr hWnd);
-        [DllImport("user32.dll")] private static extern int GetSysColor(int nIndex);
         [DllImport("user32.dll")] public static extern IntPtr WindowFromPoint(Point point);
         [DllImport("user32.dll")] public static extern IntPtr SetClipboardViewer(IntPtr hWndNewViewer);
         [DllImport("user32.dll")] public static extern bool ChangeClipboardChain(IntPtr hWndRemove, IntPtr hWndNewNext);
@@ -57,7 +56,16 @@ namespace BelneLia.Win32
 
         public static uint SetWindowLong(IntPtr hWnd, indices index, uint value) { return SetWindowLong(hWnd, (int)index, value); }
 
-        public static Color GetSysColor(SysColor color) { return ColorTranslator.FromWin32(GetSysColor((int)color)); }
+        /// <summary>The system colour, as WinForms' SystemColors give it (user32's GetSysColor on Windows).</summary>
+        public static Color GetSysColor(SysColor color)
+        {
+            switch (color)
+            {
+                case SysColor.COLOR_BTNFACE: return SystemColors.Control;
+                case SysColor.COLOR_BTNSHADOW: return SystemColors.ControlDark;
+                default: return SystemColors.ControlLight;
+            }
+        }
 
         public static bool IsDisabled(IntPtr hWnd) { return !IsWindowEnabled(hWnd); }
 

@@ -26,6 +26,8 @@ namespace DevExpress.XtraBars
         public Keys Key { get; }
     }
 
+    /// <summary>A category of bar items; serializable, as the designer stores a form's categories in its resources.</summary>
+    [Serializable]
     public class BarManagerCategory
     {
         public BarManagerCategory() { }
