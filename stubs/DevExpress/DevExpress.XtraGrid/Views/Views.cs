@@ -88,6 +88,15 @@ namespace DevExpress.XtraGrid.Views.Base
         private readonly SortedSet<int> _selected = new SortedSet<int>();
 
         public ColumnView() { Columns = new GridColumnCollection(this); }
+
+        /// <summary>A view that has no columns gets one per field of its new data source, as the grid populates them.</summary>
+        internal protected override void OnDataSourceChanged()
+        {
+            if (Columns.Count == 0 && DataSource != null)
+                foreach (PropertyDescriptor pd in System.Windows.Forms.ListBindingHelper.GetListItemProperties(DataSource))
+                    Columns.AddField(pd.Name);
+            base.OnDataSourceChanged();
+        }
         public GridColumnCollection Columns { get; }
         public ColumnViewOptionsView OptionsView { get; } = new ColumnViewOptionsView();
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
