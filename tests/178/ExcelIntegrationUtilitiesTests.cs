@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using ExcelIntegrationUtilities;
 using Microsoft.Office.Tools.Ribbon;
 using Xunit;
@@ -52,6 +53,22 @@ namespace BelneLia.Suite.Tests
             var tab = ribbon.Tabs.Single();
             Assert.Equal("tab_ExcelIntegrationUtilitiesText", tab.Label);
             Assert.All(tab.Groups.SelectMany(g => g.Items).Where(c => c.ShowImage), c => Assert.NotNull(c.Image));
+        }
+
+        [Fact]
+        public void LoginFormShowsTheDataSourceAndUserItIsGiven()
+        {
+            // As the ribbon's connection test opens it.
+            using (var login = new LoginFrm("PIMSSQL01", "PIMS", "SQL_SERVER", "pimsuser"))
+            {
+                login.Show();
+
+                Assert.Equal("testLoginTitle_SQL_Server", login.Text);
+                Control dataSource = login.Controls["lbDatasource"], user = login.Controls["txtUserID"];
+                Assert.Equal("PIMSSQL01", dataSource.Text);
+                Assert.Equal("pimsuser", user.Text);
+                Assert.All(login.Controls.Cast<Control>(), c => Assert.True(c.Visible && login.ClientRectangle.Contains(c.Bounds), c.Name));
+            }
         }
     }
 }
