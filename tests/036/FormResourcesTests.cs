@@ -69,9 +69,12 @@ namespace BelneLia.Suite.Tests
                 addIn.OnConnection(new Excel.Application(), Extensibility.ext_ConnectMode.ext_cm_Startup, addIn, ref custom);
             }
 
-            // Constructed only: a base control such as BaseChildControl is disposed by the control that initialises it.
-            try { ctor.Invoke(args); }
+            object form;
+            try { form = ctor.Invoke(args); }
             catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+            // The base control is disposed by the control that initialises it (its grid helper is that control's).
+            if (form.GetType() != typeof(BelneLia.ASWXL.Forms.BaseChildControl))
+                ((IDisposable)form).Dispose();
         }
 
         private static object Empty(Type type)

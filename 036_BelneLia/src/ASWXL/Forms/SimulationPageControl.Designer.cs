@@ -17,6 +17,11 @@ namespace BelneLia.ASWXL.Forms
             {
                 components.Dispose();
             }
+            // The enum descriptor provider the control attached for Enum is detached with it.
+            if (disposing && _cxsEnumTypeDescriptionProvider != null)
+            {
+                _cxsEnumTypeDescriptionProvider.Dispose();
+            }
             base.Dispose(disposing);
         }
 
