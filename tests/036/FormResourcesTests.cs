@@ -13,7 +13,7 @@ namespace BelneLia.Suite.Tests
         // The forms and controls whose InitializeComponent reads a ComponentResourceManager over their own type (issue 76).
         [Theory]
         [InlineData("BelneLia.ASWXL.ModelVariableOrganizer, BelneLia.ASWXL.Addin",
-            Skip = "Its constructor reads the add-in's global configuration, which no part holds, and registers a Win32 clipboard viewer")]
+            Skip = "Its constructor registers a Win32 clipboard viewer (User32.SetClipboardViewer, user32.dll), which Mono does not have")]
         [InlineData("BelneLia.ASWXL.VariableOrganizer.FormFilterPathNames, BelneLia.ASWXL.Addin")]
         [InlineData("BelneLia.ASWXL.VariableOrganizer.FormVariableBrowser, BelneLia.ASWXL.Addin")]
         [InlineData("BelneLia.ASWXL.VariableOrganizer.SimVariableImportSelector, BelneLia.ASWXL.Addin")]
