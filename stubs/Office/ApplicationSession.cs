@@ -22,8 +22,14 @@ namespace Microsoft.Office.Interop.Excel
             internal set { _activeWorkbook = value; }
         }
 
-        /// <summary>The selected range (set by Range.Select), as Excel's late-bound Selection.</summary>
-        public dynamic Selection { get; set; }
+        private object _selection;
+
+        /// <summary>The selected range (set by Range.Select), else, as in Excel, the active sheet's first cell; as Excel's late-bound Selection.</summary>
+        public dynamic Selection
+        {
+            get { var sheet = ActiveSheet as Worksheet; return _selection ?? (sheet == null ? null : sheet.Cells[1, 1]); }
+            set { _selection = value; }
+        }
 
         public bool DisplayAlerts { get; set; } = true;
         public string Caption { get; set; } = "Microsoft Excel";

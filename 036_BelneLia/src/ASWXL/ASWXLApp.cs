@@ -921,7 +921,8 @@ namespace BelneLia.ASWXL
 				if(excelWorkbook == awb) {
 					this.ActiveWorkbook = wb;
 				}
-				if(awb != null) {
+				// Only Excel's COM workbook holds a reference to release (a managed stand-in of Excel is no COM object).
+				if(awb != null && Marshal.IsComObject(awb)) {
 					Marshal.ReleaseComObject(awb);
 				}
 

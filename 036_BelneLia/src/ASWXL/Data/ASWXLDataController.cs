@@ -68,8 +68,10 @@ namespace BelneLia.ASWXL.Data
 
 		private void EnableEvents()
 		{
+			// The add-in's application raises the workbooks' selection changes; a new workbook builds this controller
+			// before it takes the application, so it is hooked here directly.
 			if (_workbook != null)
-				_workbook.SheetSelectionChange += new WorkbookSheetRangeEventHandler(Workbook_SheetSelectionChange);
+				Global.Application.SheetSelectionChange += new WorkbookSheetRangeEventHandler(Workbook_SheetSelectionChange);
 		}
 
 		public Workbook Workbook { get { return _workbook; } set { _workbook = value; EnableEvents(); } }
