@@ -87,6 +87,8 @@ namespace Microsoft.Office.Interop.Excel
 
         public Range get_Range(object cell1, object cell2)
         {
+            if (!(cell1 is Range))
+                return Range[cell1, cell2];
             Range a = (Range)cell1, b = (Range)cell2;
             return new Range(this, a.Row, a.Column, b.Row - a.Row + 1, b.Column - a.Column + 1);
         }

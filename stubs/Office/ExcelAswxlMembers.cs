@@ -96,7 +96,7 @@ namespace Microsoft.Office.Interop.Excel
         public Range get__Default(object RowIndex = null, object ColumnIndex = null) { return get_Item(RowIndex, ColumnIndex); }
         public Range get_Range(object Cell1, object Cell2 = null) { return _ws.get_Range(Cell1, Cell2 ?? Cell1); }
 
-        /// <summary>The A1 address, $-absolute unless told otherwise; External adds the sheet name.</summary>
+        /// <summary>The A1 address, $-absolute unless told otherwise; External adds the workbook and sheet names, as Excel does: '[Book]Sheet'!A1.</summary>
         public string get_Address(object RowAbsolute = null, object ColumnAbsolute = null, XlReferenceStyle ReferenceStyle = XlReferenceStyle.xlA1, object External = null, object RelativeTo = null)
         {
             bool rowAbs = !(RowAbsolute is bool) || (bool)RowAbsolute, colAbs = !(ColumnAbsolute is bool) || (bool)ColumnAbsolute;
@@ -104,7 +104,8 @@ namespace Microsoft.Office.Interop.Excel
             string address = cell(Row, Column);
             if (RowsCount > 1 || ColumnsCount > 1)
                 address += ":" + cell(Row + RowsCount - 1, Column + ColumnsCount - 1);
-            return External is bool && (bool)External ? "'" + _ws.Name + "'!" + address : address;
+            Workbook wb = _ws.Parent as Workbook;
+            return External is bool && (bool)External ? "'" + ((wb == null ? "" : "[" + wb.Name + "]") + _ws.Name).Replace("'", "''") + "'!" + address : address;
         }
 
         public string get_AddressLocal(object RowAbsolute = null, object ColumnAbsolute = null, XlReferenceStyle ReferenceStyle = XlReferenceStyle.xlA1, object External = null, object RelativeTo = null)

@@ -308,7 +308,10 @@ namespace BelneLia.ASWXL.Controls
         {
             // The old error text has to be read before the base call replaces it.
             string oldValue = GetError(control);
-            base.SetError(control, value);
+            if (monoTabPageErrors != null && control is TabPage)
+                monoTabPageErrors[control] = value;
+            else
+                base.SetError(control, value);
             TabPage tp = GetTabPage(control);
             if (tp != null)
             {
@@ -330,6 +333,16 @@ namespace BelneLia.ASWXL.Controls
                     }
                 }
             }
+        }
+
+        // Mono's ErrorProvider puts its icon window in the control's parent, which a TabControl refuses: there a tab page's text is kept here.
+        private readonly Hashtable monoTabPageErrors = Type.GetType("Mono.Runtime") != null ? new Hashtable() : null;
+
+        public new string GetError(Control control)
+        {
+            if (monoTabPageErrors != null && control is TabPage)
+                return (string)monoTabPageErrors[control] ?? string.Empty;
+            return base.GetError(control);
         }
 
         public event ExtenderPropertyEventHandler CompletionStatusChanged;
