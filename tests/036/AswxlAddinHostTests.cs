@@ -1,14 +1,17 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using BelneLia.ASWXL;
-using Microsoft.Office.Core;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace BelneLia.Suite.Tests
 {
-    // The host's part for the ASWXL add-in: Excel (the interop stand-in) loads Connect, hands it the task
-    // pane factory and the ASW platform's COM add-in, and asks for the ribbon. Enabling a workbook and
-    // disconnecting go through Win32 window calls (user32), which do not run here.
+    // The host's part for the ASWXL add-in: Excel (the interop stand-in) loads Connect, hands it the ASW
+    // platform's COM add-in, and asks for the ribbon. The ribbon's Enable and unloading report their status
+    // through Win32 (user32 IsWindowEnabled), which does not run here, so the add-in stays loaded for the
+    // process; the platform enables a workbook through the add-in's CreateWorkbookData. No task pane factory
+    // is handed over: with one the add-in builds its WPF action pane on each workbook activation.
     public class AswxlAddinHostTests
     {
         private class AswPlatform : IASWComAddin
@@ -22,14 +25,6 @@ namespace BelneLia.Suite.Tests
             public void ShowHelp() { }
         }
 
-        private class TaskPanes : ICTPFactory
-        {
-            public CustomTaskPane CreateCTP(string CTPAxID, string CTPTitle, object CTPParentWindow)
-            {
-                return new CustomTaskPane(CTPTitle, null, CTPParentWindow);
-            }
-        }
-
         [Fact]
         public void ExcelHost_LoadsTheAddin_AndItsRibbonCommands()
         {
@@ -39,23 +34,53 @@ namespace BelneLia.Suite.Tests
             Array custom = new object[0];
             addIn.OnConnection(excel, Extensibility.ext_ConnectMode.ext_cm_Startup, addIn, ref custom);
             addIn.OnStartupComplete(ref custom);
-            addIn.CTPFactoryAvailable(new TaskPanes());
-            try
-            {
-                string ribbon = addIn.GetCustomUI("Microsoft.Excel.Workbook");
-                Assert.Contains("id=\"CreateScenarioTableCommand\"", ribbon);
-                addIn.OnLoad(new AswPlatform());
+            string ribbon = addIn.GetCustomUI("Microsoft.Excel.Workbook");
+            Assert.Contains("id=\"CreateScenarioTableCommand\"", ribbon);
+            addIn.OnLoad(new AswPlatform());
 
-                // An open Excel workbook that is no ASW workbook yet: it can be enabled, not run.
-                Assert.True(addIn.GetEnabled("EnableCommand"));
-                Assert.Equal("Enable Simulation", addIn.GetLabel("EnableCommand"));
-                Assert.False(addIn.GetEnabled("CreateScenarioTableCommand"));
-                Assert.Null(Global.Application.ActiveWorkbook);
-            }
-            finally
+            // An open Excel workbook that is no ASW workbook yet: it can be enabled, not run.
+            Assert.True(addIn.GetEnabled("EnableCommand"));
+            Assert.Equal("Enable Simulation", addIn.GetLabel("EnableCommand"));
+            Assert.False(addIn.GetEnabled("CreateScenarioTableCommand"));
+            Assert.Null(Global.Application.ActiveWorkbook);
+        }
+
+        [Fact]
+        public void TemplateWizard_OpenedOverAnEnabledWorkbook_StepsToItsNextPage()
+        {
+            var excel = new Excel.Application();
+            excel.Workbooks.Open("Study.xlsx");
+            var addIn = new Connect();
+            Array custom = new object[0];
+            addIn.OnConnection(excel, Extensibility.ext_ConnectMode.ext_cm_Startup, addIn, ref custom);
+            Assert.True(((IASWManagedAddin)addIn).CreateWorkbookData(excel.ActiveWorkbook));
+            Workbook wb = Global.Application.ActiveWorkbook;
+
+            // A variable table at B2, as the table wizard's Finish adds it.
+            var tables = wb.DataSetController.ModelVarTableController;
+            var builder = new BelneLia.ASWXL.Data.ModifyTableBuilder(false) { Owner = wb, ParentTable = tables.ParentTable, ChildTable = tables.ChildTable };
+            builder.TableRange = ((Excel.Worksheet)excel.ActiveSheet).Range["B2"];
+            int id = tables.AddTable(builder);
+
+            // The wizard is modal: once it shows, the user steps to the next page and cancels.
+            int before = -1, after = -1;
+            EventHandler step = null;
+            step = delegate
             {
-                addIn.OnBeginShutdown(ref custom);
-            }
+                Form wizard = Application.OpenForms.OfType<BelneLia.ASWXL.Forms.TableTemplateWizard>().FirstOrDefault();
+                if (wizard == null) return;
+                Application.Idle -= step;
+                var pages = (TabControl)wizard.Controls.Find("tabControl", true)[0];
+                before = pages.SelectedIndex;
+                pages.SelectedIndex++;
+                after = pages.SelectedIndex;
+                ((Button)wizard.Controls.Find("btnCancel", true)[0]).PerformClick();
+            };
+            Application.Idle += step;
+            tables.CreateTableTemplate(id);
+            Global.Application.OnExcelWorkbookDeactivate(excel.ActiveWorkbook);
+            Assert.Equal(0, before);
+            Assert.Equal(1, after);
         }
     }
 }

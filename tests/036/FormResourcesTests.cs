@@ -28,8 +28,7 @@ namespace BelneLia.Suite.Tests
         [InlineData("BelneLia.ASWXL.Forms.LoadSnapshotDialog, BelneLia.ASWXL.Addin")]
         [InlineData("BelneLia.ASWXL.Forms.ModelVariableTableControl, BelneLia.ASWXL.Addin")]
         [InlineData("BelneLia.ASWXL.Forms.ProfileModelVarTableControl, BelneLia.ASWXL.Addin")]
-        [InlineData("BelneLia.ASWXL.Forms.ProfileTableWizard, BelneLia.ASWXL.Addin",
-            Skip = "It needs the add-in's active workbook, and enabling one calls Win32 (user32)")]
+        [InlineData("BelneLia.ASWXL.Forms.ProfileTableWizard, BelneLia.ASWXL.Addin")]
         [InlineData("BelneLia.ASWXL.Forms.ScenarioStudyTableControl, BelneLia.ASWXL.Addin")]
         [InlineData("BelneLia.ASWXL.Forms.ScenarioStudyWizard, BelneLia.ASWXL.Addin")]
         [InlineData("BelneLia.ASWXL.Forms.SimulationPageControl, BelneLia.ASWXL.Addin")]
@@ -61,17 +60,27 @@ namespace BelneLia.Suite.Tests
                 .OrderBy(c => c.GetParameters().Length).First();
             object[] args = ctor.GetParameters().Select(p => Empty(p.ParameterType)).ToArray();
 
-            // The add-in's forms are opened once Excel has loaded the add-in (its start sets up the add-in's globals).
+            // The add-in's forms are opened once Excel has loaded the add-in (its start sets up the add-in's globals),
+            // over a workbook the platform has enabled.
             if (ctor.DeclaringType.Assembly == typeof(Connect).Assembly)
             {
+                var excel = new Excel.Application();
+                excel.Workbooks.Open("Study.xlsx");
                 var addIn = new Connect();
                 Array custom = new object[0];
-                addIn.OnConnection(new Excel.Application(), Extensibility.ext_ConnectMode.ext_cm_Startup, addIn, ref custom);
+                addIn.OnConnection(excel, Extensibility.ext_ConnectMode.ext_cm_Startup, addIn, ref custom);
+                Assert.True(((IASWManagedAddin)addIn).CreateWorkbookData(excel.ActiveWorkbook));
             }
 
             object form;
             try { form = ctor.Invoke(args); }
             catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+            finally
+            {
+                // Excel leaves the workbook: the add-in has no active workbook again.
+                if (ctor.DeclaringType.Assembly == typeof(Connect).Assembly)
+                    Global.Application.OnExcelWorkbookDeactivate(null);
+            }
             // The base control is disposed by the control that initialises it (its grid helper is that control's).
             if (form.GetType() != typeof(BelneLia.ASWXL.Forms.BaseChildControl))
                 ((IDisposable)form).Dispose();
