@@ -30,9 +30,8 @@ namespace BelneLia.Suite.Tests
         {
             var excel = new Excel.Application();
             excel.Workbooks.Open("Study.xlsx");
-            var addIn = new Connect();
+            var addIn = AswxlSimulationTests.ConnectAddin(excel);
             Array custom = new object[0];
-            addIn.OnConnection(excel, Extensibility.ext_ConnectMode.ext_cm_Startup, addIn, ref custom);
             addIn.OnStartupComplete(ref custom);
             string ribbon = addIn.GetCustomUI("Microsoft.Excel.Workbook");
             Assert.Contains("id=\"CreateScenarioTableCommand\"", ribbon);
@@ -50,9 +49,7 @@ namespace BelneLia.Suite.Tests
         {
             var excel = new Excel.Application();
             excel.Workbooks.Open("Study.xlsx");
-            var addIn = new Connect();
-            Array custom = new object[0];
-            addIn.OnConnection(excel, Extensibility.ext_ConnectMode.ext_cm_Startup, addIn, ref custom);
+            var addIn = AswxlSimulationTests.ConnectAddin(excel);
             Assert.True(((IASWManagedAddin)addIn).CreateWorkbookData(excel.ActiveWorkbook));
             Workbook wb = Global.Application.ActiveWorkbook;
 

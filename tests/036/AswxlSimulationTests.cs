@@ -22,11 +22,12 @@ namespace BelneLia.Suite.Tests
         }
 
         // Excel's part: it loads the add-in, whose start registers the simulation host's adapter.
-        internal static void ConnectAddin()
+        internal static Connect ConnectAddin(Excel.Application excel = null)
         {
             var addIn = new Connect();
             Array custom = new object[0];
-            addIn.OnConnection(new Excel.Application(), Extensibility.ext_ConnectMode.ext_cm_Startup, addIn, ref custom);
+            addIn.OnConnection(excel ?? new Excel.Application(), Extensibility.ext_ConnectMode.ext_cm_Startup, addIn, ref custom);
+            return addIn;
         }
 
         public void Dispose()

@@ -66,9 +66,7 @@ namespace BelneLia.Suite.Tests
             {
                 var excel = new Excel.Application();
                 excel.Workbooks.Open("Study.xlsx");
-                var addIn = new Connect();
-                Array custom = new object[0];
-                addIn.OnConnection(excel, Extensibility.ext_ConnectMode.ext_cm_Startup, addIn, ref custom);
+                var addIn = AswxlSimulationTests.ConnectAddin(excel);
                 Assert.True(((IASWManagedAddin)addIn).CreateWorkbookData(excel.ActiveWorkbook));
             }
 
