@@ -17,6 +17,7 @@ namespace BelneLia.Suite.Tests
         [Theory]
         [InlineData("BelneLia.LanroVex.MMForms.Setup", "BelneLia.LanroVex.MMForms.Setup.MMSetup_Setup")]
         [InlineData("BelneLia.LanroVex.MMForms.Blocks.Radfrac", "BelneLia.LanroVex.MMForms.Blocks.Radfrac.MMRadfrac_Setup")]
+        [InlineData("BelneLia.LanroVex.MMForms.Blocks.Radfrac", "BelneLia.LanroVex.MMForms.Blocks.Radfrac.MMRadfrac_Estima_Genera")]
         [InlineData("BelneLia.LanroVex.MMForms.Blocks.Flash_HX", "BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Flash2.MMFlash2_Input")]
         public void FormBaml_NamesEachConnectedElementUnderItsIdAndType(string assemblyName, string formName)
         {
