@@ -19,6 +19,8 @@ namespace BelneLia.Suite.Tests
         [InlineData("BelneLia.LanroVex.MMForms.Blocks.Radfrac", "BelneLia.LanroVex.MMForms.Blocks.Radfrac.MMRadfrac_Setup")]
         [InlineData("BelneLia.LanroVex.MMForms.Blocks.Radfrac", "BelneLia.LanroVex.MMForms.Blocks.Radfrac.MMRadfrac_Estima_Genera")]
         [InlineData("BelneLia.LanroVex.MMForms.Blocks.Flash_HX", "BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Flash2.MMFlash2_Input")]
+        [InlineData("BelneLia.LanroVex.MMForms.Convergence", "BelneLia.LanroVex.MMForms.Convergence.Batch_Options.MMBatchOptions_Setup")]
+        [InlineData("BelneLia.LanroVex.MMForms.PhysicalProperties", "BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Binary_Interaction.T_Dependent.MMParam_Bi_Cor_Search")]
         public void FormBaml_NamesEachConnectedElementUnderItsIdAndType(string assemblyName, string formName)
         {
             AssemblyDefinition assembly = AssemblyDefinition.ReadAssembly(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, assemblyName + ".dll"));
@@ -44,21 +46,33 @@ namespace BelneLia.Suite.Tests
         private static List<string> Connections(TypeDefinition form)
         {
             MethodDefinition connect = form.Methods.Single(m => m.Name.EndsWith("IComponentConnector.Connect", StringComparison.Ordinal));
-            Instruction @switch = connect.Body.Instructions.Single(i => i.OpCode == OpCodes.Switch);
-            Instruction constant = @switch.Previous.OpCode == OpCodes.Sub ? @switch.Previous.Previous : null;
-            int first = constant == null ? 0 : constant.Operand != null ? Convert.ToInt32(constant.Operand) : int.Parse(constant.OpCode.Name.Substring("ldc.i4.".Length));
-            var connections = new List<string>();
-            Instruction[] targets = (Instruction[])@switch.Operand;
-            for (int k = 0; k < targets.Length; k++)
+            var cases = new SortedDictionary<int, Instruction>();
+            Instruction @switch = connect.Body.Instructions.SingleOrDefault(i => i.OpCode == OpCodes.Switch);
+            if (@switch != null)
             {
-                Instruction cast = targets[k];
+                Instruction constant = @switch.Previous.OpCode == OpCodes.Sub ? @switch.Previous.Previous : null;
+                int first = constant == null ? 0 : Int32(constant);
+                Instruction[] targets = (Instruction[])@switch.Operand;
+                for (int k = 0; k < targets.Length; k++) cases[first + k] = targets[k];
+            }
+            else
+            {
+                // A switch of two cases compiles to comparisons: the id, then beq to its case.
+                foreach (Instruction beq in connect.Body.Instructions.Where(i => i.OpCode == OpCodes.Beq || i.OpCode == OpCodes.Beq_S)) cases[Int32(beq.Previous)] = (Instruction)beq.Operand;
+            }
+            var connections = new List<string>();
+            foreach (KeyValuePair<int, Instruction> @case in cases)
+            {
+                Instruction cast = @case.Value;
                 while (cast.OpCode != OpCodes.Castclass) cast = cast.Next;
                 Instruction store = cast;
                 while (store.OpCode != OpCodes.Stfld) store = store.Next;
-                connections.Add((first + k) + " " + ((TypeReference)cast.Operand).FullName + " " + ((FieldReference)store.Operand).Name);
+                connections.Add(@case.Key + " " + ((TypeReference)cast.Operand).FullName + " " + ((FieldReference)store.Operand).Name);
             }
             return connections;
         }
+
+        private static int Int32(Instruction constant) => constant.Operand != null ? Convert.ToInt32(constant.Operand) : int.Parse(constant.OpCode.Name.Substring("ldc.i4.".Length));
 
         // The BAML records a plain page holds (WPF's BamlRecordType) and their data sizes, -1 where the record gives its size.
         private static readonly Dictionary<byte, int> RecordSizes = new Dictionary<byte, int>
