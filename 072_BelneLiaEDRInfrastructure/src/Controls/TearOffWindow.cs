@@ -51,6 +51,8 @@ namespace BelneLia.EDR.Infrastructure.Controls
 
 			#region global slider control
 			_Slider = new ScaleSlider();
+			// The window's own resources hold the style its slider looks up: a scale slider's plain style.
+			Resources.Add("scaleSliderStyle", new Style(typeof(ScaleSlider)));
 			_Slider.Style = FindResource("scaleSliderStyle") as Style;
 
 			// Bind to the global scale manager 
