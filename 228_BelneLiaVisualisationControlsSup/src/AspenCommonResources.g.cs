@@ -818,7 +818,7 @@ namespace BelneLia.Visualisation.Controls.Support {
                 return;
             }
             _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/BelneLia.Visualisation.Controls.Support.Wpf.v8.0;component/aspencommonresourc" +
+            System.Uri resourceLocater = new System.Uri("/BelneLia.Visualisation.Controls.Support.Wpf;component/aspencommonresourc" +
                     "es.xaml", System.UriKind.Relative);
             
             #line 1 "..\..\..\AspenTech.Visualisation.Controls.Support\Wpf\AspenCommonResources.xaml"
