@@ -1,12 +1,9 @@
 namespace BelneLia.Suite.Tests
 {
     using System;
-    using System.Collections;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using System.Resources;
-    using System.Text;
     using Mono.Cecil;
     using Mono.Cecil.Cil;
     using Xunit;
@@ -29,14 +26,7 @@ namespace BelneLia.Suite.Tests
             // The resource WPF reads for the path InitializeComponent loads.
             string uri = (string)form.Methods.Single(m => m.Name == "InitializeComponent").Body.Instructions.First(i => i.OpCode == OpCodes.Ldstr).Operand;
             string bamlName = Path.ChangeExtension(uri.Substring(uri.IndexOf(";component/", StringComparison.Ordinal) + 11), ".baml").ToLowerInvariant();
-            var resources = (EmbeddedResource)assembly.MainModule.Resources.Single(r => r.Name == assemblyName + ".g.resources");
-            byte[] baml;
-            using (var reader = new ResourceReader(resources.GetResourceStream()))
-            using (var bytes = new MemoryStream())
-            {
-                ((Stream)reader.Cast<DictionaryEntry>().Single(e => (string)e.Key == bamlName).Value).CopyTo(bytes);
-                baml = bytes.ToArray();
-            }
+            byte[] baml = Baml.Resource(assembly, bamlName);
 
             Assert.NotEmpty(Connections(form));
             Assert.Equal(Connections(form), BamlConnections(baml));
@@ -74,63 +64,10 @@ namespace BelneLia.Suite.Tests
 
         private static int Int32(Instruction constant) => constant.Operand != null ? Convert.ToInt32(constant.Operand) : int.Parse(constant.OpCode.Name.Substring("ldc.i4.".Length));
 
-        // The BAML records a plain page holds (WPF's BamlRecordType) and their data sizes, -1 where the record gives its size.
-        private static readonly Dictionary<byte, int> RecordSizes = new Dictionary<byte, int>
-        {
-            { 1, 6 }, { 2, 0 }, { 3, 3 }, { 4, 0 }, { 5, -1 }, { 20, -1 }, { 27, -1 }, { 28, -1 }, { 29, -1 }, { 31, -1 }, { 36, -1 }, { 45, 4 }, { 46, 2 }, { 53, 8 }, { 54, 4 },
-        };
-
         // Each element the BAML gives a connection id: the id, the element's type and its Name.
         private static List<string> BamlConnections(byte[] baml)
         {
-            var reader = new BinaryReader(new MemoryStream(baml), Encoding.UTF8);
-            reader.ReadBytes(reader.ReadInt32() + 12); // "MSBAML" and three versions
-            var types = new Dictionary<short, string>();
-            var attributes = new Dictionary<short, string>();
-            var open = new Stack<string[]>(); // id, type, name
-            var connections = new List<string>();
-            while (reader.BaseStream.Position < baml.Length)
-            {
-                byte record = reader.ReadByte();
-                long start = reader.BaseStream.Position;
-                int size = RecordSizes[record];
-                if (size < 0)
-                {
-                    // The record's size, counted from here, as a 7-bit encoded int.
-                    size = 0;
-                    for (int shift = 0, b = 0x80; (b & 0x80) != 0; shift += 7) size |= ((b = reader.ReadByte()) & 0x7f) << shift;
-                }
-                switch (record)
-                {
-                    case 29: // TypeInfo
-                        short type = reader.ReadInt16();
-                        reader.ReadInt16();
-                        types[type] = reader.ReadString();
-                        break;
-                    case 31: // AttributeInfo
-                        short attribute = reader.ReadInt16();
-                        reader.ReadInt16();
-                        reader.ReadByte();
-                        attributes[attribute] = reader.ReadString();
-                        break;
-                    case 3: // ElementStart
-                        short id = reader.ReadInt16();
-                        open.Push(new[] { null, types.TryGetValue(id, out string name) ? name : "known type " + id, null });
-                        break;
-                    case 45: // ConnectionId
-                        open.Peek()[0] = reader.ReadInt32().ToString();
-                        break;
-                    case 5: // Property
-                    case 36: // PropertyWithConverter
-                        if (attributes.TryGetValue(reader.ReadInt16(), out string property) && property == "Name") open.Peek()[2] = reader.ReadString();
-                        break;
-                    case 4: // ElementEnd
-                        string[] element = open.Pop();
-                        if (element[0] != null) connections.Add(string.Join(" ", element));
-                        break;
-                }
-                reader.BaseStream.Position = start + size;
-            }
+            var connections = Baml.Read(baml).Elements().Where(e => e.ConnectionId != null).Select(e => e.ConnectionId + " " + e.Type + " " + e.Name);
             return connections.OrderBy(c => int.Parse(c.Split(' ')[0])).ToList();
         }
     }
