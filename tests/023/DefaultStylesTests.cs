@@ -13,7 +13,8 @@ namespace BelneLia.Suite.Tests
     public class DefaultStylesTests
     {
         [Theory]
-        // assembly; a templated class and each part its code asks for, its name and the type it is cast to
+        // assembly; a templated class and each part its code asks for, its name and the type it is cast to (135's DateTimeAxis
+        // has no row: its constructor gives it its template)
         [InlineData("BelneLia.ActivationDashboard.Infrastructure", "BelneLia.ActivationDashboard.Infrastructure.Controls.OnOffButtonControl",
             "PART_OffDragEllipse System.Windows.Shapes.Ellipse", "PART_OffEllipse System.Windows.Shapes.Ellipse",
             "PART_OnDragEllipse System.Windows.Shapes.Ellipse", "PART_OnEllipse System.Windows.Shapes.Ellipse")]
@@ -30,7 +31,6 @@ namespace BelneLia.Suite.Tests
         [InlineData("BelneLia.ColumnAnalysis.UserInterfaces", null)]
         [InlineData("BelneLia.EDR.Infrastructure", null)]
         [InlineData("Belnelia.Enterprise.CommonDialogs", null)]
-        [InlineData("BelneLia.Visualisation.Controls.OutlookDateAxis", null)]
         [InlineData("BelneLia.WpfControls.Engineering", "BelneLia.WpfControls.Engineering.AesTextBoxWithStatusBar",
             "PART_STATUSBAR System.Windows.Controls.Primitives.StatusBar", "PART_TextBoxControl System.Windows.Controls.TextBox")]
         [InlineData("BelneLia.LanroVex.WpfFindComponent", null)]
