@@ -41,10 +41,12 @@ namespace BelneLia.Suite.Tests
         // WPF's own types are written by their id in its known types; the ones the tests name.
         private static readonly Dictionary<short, string> KnownTypes = new Dictionary<short, string>
         {
-            { -50, "System.Windows.Controls.Border" }, { -55, "System.Windows.Controls.Button" }, { -108, "System.Windows.Controls.ControlTemplate" },
-            { -191, "System.Windows.Shapes.Ellipse" }, { -522, "System.Windows.Controls.Primitives.RepeatButton" }, { -524, "System.Windows.ResourceDictionary" },
-            { -550, "System.Windows.Controls.ScrollViewer" }, { -604, "System.Windows.Controls.Primitives.StatusBar" }, { -620, "System.Windows.Style" },
-            { -639, "System.Windows.Controls.TextBox" },
+            { -50, "System.Windows.Controls.Border" }, { -55, "System.Windows.Controls.Button" }, { -81, "System.Windows.Media.Color" },
+            { -108, "System.Windows.Controls.ControlTemplate" }, { -168, "System.Double" }, { -191, "System.Windows.Shapes.Ellipse" },
+            { -219, "System.Windows.FontStyle" }, { -221, "System.Windows.FontWeight" }, { -358, "System.Windows.Media.LinearGradientBrush" },
+            { -522, "System.Windows.Controls.Primitives.RepeatButton" }, { -524, "System.Windows.ResourceDictionary" },
+            { -550, "System.Windows.Controls.ScrollViewer" }, { -578, "System.Windows.Media.SolidColorBrush" }, { -604, "System.Windows.Controls.Primitives.StatusBar" },
+            { -612, "System.String" }, { -620, "System.Windows.Style" }, { -639, "System.Windows.Controls.TextBox" },
         };
 
         private const short KnownNameProperty = -54; // FrameworkElement.Name
