@@ -44,7 +44,13 @@ namespace BelneLia.Suite.Tests
                     && new[] { i.Next, i.Next.Next.Next }.All(k => k.OpCode == OpCodes.Ldtoken && ((TypeReference)k.Operand).FullName == t.FullName)))
                 .Select(t => t.FullName).ToList();
 
-            Assert.Equal(1, GenericTheme.GenericDictionaryLocation(Assembly.Load(assemblyName)));
+            // WPF finds a style keyed by the class in its assembly's generic theme; 085's assembly names no theme (its WinForms
+            // dialogs run under Mono, which has no PresentationFramework), so its class merges that theme into its own resources.
+            if (assemblyName == "Belnelia.Enterprise.CommonDialogs")
+                Assert.All(classes, c => Assert.Contains(assembly.MainModule.GetType(c).Methods.Where(m => m.IsConstructor && !m.IsStatic)
+                    .SelectMany(m => m.Body.Instructions), i => i.OpCode == OpCodes.Ldstr && ((string)i.Operand).EndsWith(";component/themes/generic.xaml")));
+            else
+                Assert.Equal(1, GenericTheme.GenericDictionaryLocation(Assembly.Load(assemblyName)));
             List<BamlElement> styles = Baml.Read(Baml.Resource(assembly, "themes/generic.baml")).Children.Where(e => e.Type == "System.Windows.Style").ToList();
             Assert.NotEmpty(classes);
             Assert.Empty(classes.Except(styles.Select(s => s.KeyType)));

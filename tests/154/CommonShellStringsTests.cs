@@ -24,17 +24,24 @@ namespace BelneLia.Suite.Tests
 
         private static Assembly themeInfoOnly;
 
+        /// <summary>The shell's assembly and the WPF libraries whose string tables tests/022 reads: only WPF programs load them.</summary>
+        private static readonly string[] wpfLibraries = { "BelneLia.Visualisation.CommonShell.Infrastructure.Wpf",
+            "BelneLia.ActivationDashboard.Infrastructure", "BelneLia.LanroVex.MMControls", "BelneLia.LanroVex.MolecularDrawing",
+            "BelneLia.ColumnAnalysis.UserInterfaces", "BelneLia.WpfControls.Engineering", "BelneLia.Engineering.GridControls" };
+
         /// <summary>
-        /// Mono has no PresentationFramework, and a ResourceManager reads the assembly's attributes, among them the
-        /// shell's ThemeInfo: the runtime's part is played by an assembly of that name holding just ThemeInfo. Mono
-        /// remembers a reference it could not load, so this is set up when the test assembly loads.
+        /// Mono has no PresentationFramework, and a ResourceManager reads the assembly's attributes, among them its
+        /// ThemeInfo: for the WPF libraries above, the runtime's part is played by an assembly of that name holding just
+        /// ThemeInfo. An assembly that a program run under Mono loads gets none, so its tests see what the program sees.
+        /// Mono remembers a reference it could not load, so this is set up when the test assembly loads.
         /// </summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void ProvideThemeInfoUnderMono()
         {
             AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
             {
-                if (!e.Name.StartsWith("PresentationFramework,") || Type.GetType("System.Windows.Window, " + e.Name) != null)
+                if (!e.Name.StartsWith("PresentationFramework,") || e.RequestingAssembly == null
+                    || !wpfLibraries.Contains(e.RequestingAssembly.GetName().Name) || Type.GetType("System.Windows.Window, " + e.Name) != null)
                     return null;
                 if (themeInfoOnly == null)
                 {
