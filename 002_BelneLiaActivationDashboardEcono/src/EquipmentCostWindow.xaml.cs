@@ -39,6 +39,12 @@ namespace BelneLia.ActivationDashboard.EconomicAnalysis
         [DllImport("user32.dll", EntryPoint = "GetWindowLongPtr")]
         internal static extern IntPtr GetWindowLongPtr(IntPtr hwnd, int nIndex);
 
+        [DllImport("user32.dll", EntryPoint = "SetWindowLong")]
+        private static extern int SetWindowLong32(IntPtr hwnd, int index, int value);
+
+        [DllImport("user32.dll", EntryPoint = "GetWindowLong")]
+        private static extern int GetWindowLong32(IntPtr hwnd, int nIndex);
+
         public bool PartialFlowsheetCosting { get; set; }
 
         public IEconomicAnalysisAgent Agent
@@ -104,10 +110,17 @@ namespace BelneLia.ActivationDashboard.EconomicAnalysis
 
             if (windowHandle != IntPtr.Zero)
             {
-                IntPtr windowLong = GetWindowLongPtr(windowHandle, GWL_STYLE);
+                IntPtr windowLong = IntPtr.Size == 8 ? GetWindowLongPtr(windowHandle, GWL_STYLE) : new IntPtr(GetWindowLong32(windowHandle, GWL_STYLE));
                 long window = windowLong.ToInt64();
                 //remove both minimize/maximize options
-                SetWindowLongPtr(windowHandle, GWL_STYLE, new IntPtr(window & ~WS_MINIMIZEBOX & ~WS_MAXIMIZEBOX));
+                if (IntPtr.Size == 8)
+                {
+                    SetWindowLongPtr(windowHandle, GWL_STYLE, new IntPtr(window & ~WS_MINIMIZEBOX & ~WS_MAXIMIZEBOX));
+                }
+                else
+                {
+                    SetWindowLong32(windowHandle, GWL_STYLE, unchecked((int)(window & ~WS_MINIMIZEBOX & ~WS_MAXIMIZEBOX)));
+                }
             }
         }
 
@@ -306,9 +319,10 @@ namespace BelneLia.ActivationDashboard.EconomicAnalysis
                     else
                     {
                         grid.Columns[4].Visibility = Visibility.Hidden;
-                        grid.Columns[4].Visibility = Visibility.Hidden;
                         grid.Columns[5].Visibility = Visibility.Hidden;
-                        grid.Columns[1].Visibility = Visibility.Hidden;
+                        grid.Columns[6].Visibility = Visibility.Hidden;
+                        grid.Columns[7].Visibility = Visibility.Hidden;
+                        grid.Columns[8].Visibility = Visibility.Hidden;
                     }
                 }
             }
