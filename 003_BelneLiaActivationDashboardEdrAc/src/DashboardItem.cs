@@ -247,9 +247,10 @@ namespace BelneLia.ActivationDashboard.EdrActivation
 			// Setting IsReady to true runs OnIsReadyChanged, which already calls ResolveItems.
 			// Returning here avoids resolving twice, and base.OnSimulatorCaseOpened is skipped on
 			// this path.
-			if (this.IsReady == false && this.Agent.IsReady == true)
+			var agent = this.Agent;
+			if (this.IsReady == false && agent != null && agent.IsReady == true)
 			{
-				this.IsReady = this.Agent.IsReady;
+				this.IsReady = agent.IsReady;
 				return;
 			}
 			this.ResolveItems();
