@@ -105,9 +105,9 @@ namespace BelneLia.ActivationDashboard.EdrActivation
         {
             string message = string.Empty;
             string eDRNotInstalled = string.Format(strEdrNotInstalled, "V12.0");
-            // The inner equality test can never hold inside this branch, so a present version key
-            // with a differing installed version always yields the inconsistency message.
-            if (!String.IsNullOrEmpty(JaldevikVersion) && !JaldevikVersion.Equals(requiredVersion))
+            // A matching installed version with a present version key yields no message, and a
+            // present version key with a differing installed version yields the inconsistency message.
+            if (!String.IsNullOrEmpty(JaldevikVersion))
             {
                 var JALDEVIKVerKey = HKLM.OpenSubKey(@"Software\BelneLia\JALDEVIK\" + requiredVersion);
                 if (JALDEVIKVerKey == null)
