@@ -96,8 +96,8 @@ namespace BelneLia.ActivationDashboard.EdrActivation
         #region protected
         /// <summary>
         /// Hysys walks the Contains lists recursively, flattening nested containers and dropping
-        /// the container entries themselves. LanroVex matches by ContainerName prefix, so "B1"
-        /// also matches "B10".
+        /// the container entries themselves. LanroVex matches the ContainerName and the containers
+        /// nested in it ("B1.H2"), so "B1" does not match "B10".
         /// </summary>
         internal IDictionary<string, IEDRActivatedExchanger> GetSubExchangers(string containerName)
         {
@@ -135,7 +135,7 @@ namespace BelneLia.ActivationDashboard.EdrActivation
             {
                 foreach (var item in _exchangers)
                 {
-                    if (!string.IsNullOrEmpty(item.Value.ContainerName) && item.Value.ContainerName.StartsWith(containerName))
+                    if (!string.IsNullOrEmpty(item.Value.ContainerName) && (item.Value.ContainerName == containerName || item.Value.ContainerName.StartsWith(containerName + ".", StringComparison.Ordinal)))
                         localExchangers.Add(item);
                 }
             }
