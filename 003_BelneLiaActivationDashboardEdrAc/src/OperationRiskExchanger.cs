@@ -426,6 +426,7 @@ namespace BelneLia.ActivationDashboard.EdrActivation
                             int category = hvalue[1];
                             string name = "";
                             string damageMessage = messageComponents[1];
+                            ActivationState overallBefore = _overallState;
                             // Group numbers 1 to 9 map to the categories through the constants
                             // below. Category 5 raises the category to Error and category 6 raises
                             // it to Warning. MaxState means a category's risk only ever goes up,
@@ -548,6 +549,12 @@ namespace BelneLia.ActivationDashboard.EdrActivation
                                 }
                                 _overallState = MaxState(_overallState, _pressureRisk);
                                 name = _pressureName;
+                            }
+
+                            if (!_sortedRiskMessages.ContainsKey(name))
+                            {
+                                _overallState = overallBefore;
+                                continue;
                             }
 
                             IList<RiskMessage> messages = _sortedRiskMessages[name];
