@@ -108,22 +108,29 @@ namespace BelneLia.ActivationDashboard.EdrActivation.ViewModels
                 _activationAgent.SetSummaryViewOpened(true);
 
                 // Setting Exchangers rebuilds the rows, counts and column visibility, so this must
-                // come after Load. GenericActivationCollection.simulator is only updated on the
-                // next line, which means the first rebuild sees the previous simulator value.
+                // come after Load. GenericActivationCollection.simulator is updated first, so the
+                // rebuild sees the current simulator value.
+                GenericActivationCollection.simulator = _activationAgent.SimulatorType;
                 Exchangers = _activationAgent.ExchangerInformation();
                 // Shared static state read by other screens. The last summary to initialise
                 // overwrites it.
                 GenericActivationCollection.Exchangers = Exchangers;
-                GenericActivationCollection.simulator = _activationAgent.SimulatorType;
                 ContainerLabel = _activationAgent.ContainerLabel;
                 if (string.IsNullOrEmpty(_containerName) == false)
                     SummaryFormTitle = ContainerLabel + " " + _containerName + " " + Resource.ActivationSumTitle;
                 else
                     SummaryFormTitle = Resource.ActivationSumTitle;
 
-                // Init runs again on ChangedDocumentEvent without unsubscribing first, so after
-                // each document change every handler is attached once more. Dispose removes one
-                // attachment per handler.
+                // Init runs again on ChangedDocumentEvent, so each handler is detached before it
+                // is attached. Dispose removes the single attachment per handler.
+                _activationAgent.BlockRenamedEvent -= _activationAgent_BlockRenamedEvent;
+                _activationAgent.BlockRemovedEvent -= _activationAgent_BlockRemovedEvent;
+                _activationAgent.BlockAddedEvent -= _activationAgent_BlockAddedEvent;
+                _activationAgent.BlockChangedEvent -= _activationAgent_BlockChangedEvent;
+                _activationAgent.ChangedDocumentEvent -= _activationAgent_ChangedDocumentEvent;
+                _activationAgent.ExchangerTypeChangedEvent -= _activationAgent_ExchangerTypeChangedEvent;
+                _activationAgent.SimulationSolvedEvent -= _activationAgent_SimulationSolvedEvent;
+                _activationAgent.SimulatorStatusChangedEvent -= _activationAgent_SimulatorStatusChangedEvent;
                 _activationAgent.BlockRenamedEvent += _activationAgent_BlockRenamedEvent;
                 _activationAgent.BlockRemovedEvent += _activationAgent_BlockRemovedEvent;
                 _activationAgent.BlockAddedEvent += _activationAgent_BlockAddedEvent;
@@ -618,7 +625,8 @@ namespace BelneLia.ActivationDashboard.EdrActivation.ViewModels
         {
             // Aspen: follows the container's Contains list recursively, so exchangers at any depth
             // below containerKey are returned, but container entries themselves are not. PRO_II:
-            // matches on a ContainerName prefix. Any other simulator returns an empty set.
+            // matches the ContainerName and the containers nested in it ("B1.H2"), so "B1" does
+            // not match "B10". Any other simulator returns an empty set.
             IDictionary<string, IEDRActivatedExchanger> result = new Dictionary<string, IEDRActivatedExchanger>();
             if (GenericActivationCollection.simulator == Simulator.Aspen)
             {
@@ -637,6 +645,7 @@ namespace BelneLia.ActivationDashboard.EdrActivation.ViewModels
                             tmp = GetSubExchangers(e);
                         else
                         {
+                            tmp.Clear();
                             result.Add(e, _exchangers[e]);
                         }
 
@@ -657,7 +666,7 @@ namespace BelneLia.ActivationDashboard.EdrActivation.ViewModels
                         continue;
 
                     //check the flowsheet number
-                    if (kv.Value.ContainerName.StartsWith(containerKey))
+                    if (kv.Value.ContainerName == containerKey || kv.Value.ContainerName.StartsWith(containerKey + ".", StringComparison.Ordinal))
                         result.Add(kv);
                 }
             }
@@ -939,11 +948,11 @@ namespace BelneLia.ActivationDashboard.EdrActivation.ViewModels
         {
             string stateStyle = string.Empty;
             if (state == ActivationState.OK)
-                stateStyle = _styles[2];
-            else if (state == ActivationState.Warning)
                 stateStyle = _styles[1];
+            else if (state == ActivationState.Warning)
+                stateStyle = _styles[2];
             else if (state == ActivationState.Error)
-                stateStyle = _styles[0];
+                stateStyle = _styles[3];
 
             if (_styles.IndexOf(stateStyle) < _styles.IndexOf(extremeStyle))
                 extremeStyle = stateStyle;
