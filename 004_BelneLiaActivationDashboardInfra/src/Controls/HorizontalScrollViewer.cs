@@ -160,6 +160,7 @@ namespace BelneLia.ActivationDashboard.Infrastructure.Controls
                     // scroll offset follows ComputedContentMargin without extra code.
                     _contentPresenter.SetBinding( MarginProperty,       new Binding( "ComputedContentMargin" ) { Source = this, Mode = BindingMode.OneWay } );
                     _contentPresenter.SetBinding( ContentProperty,      new Binding( "Content" )               { Source = this, Mode = BindingMode.OneWay } );
+                    _contentPresenter.SizeChanged += ContentBorder_SizeChanged;
                 }
 
                 return _contentPresenter;
@@ -187,6 +188,9 @@ namespace BelneLia.ActivationDashboard.Infrastructure.Controls
                 // The content sits in a horizontal StackPanel so it is measured at its full width
                 // instead of being clipped to the border; that width is what GetWidthTolerance
                 // compares against.
+                var oldPanel = ContentPresenter.Parent as Panel;
+                if( oldPanel != null )
+                    oldPanel.Children.Remove( ContentPresenter );
                 _contentBorder.Child = new StackPanel { Children = { ContentPresenter }, Orientation = Orientation.Horizontal };
                 _contentBorder.SizeChanged += ContentBorder_SizeChanged;
             }
