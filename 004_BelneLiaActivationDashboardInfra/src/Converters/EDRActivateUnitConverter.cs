@@ -410,6 +410,13 @@ namespace BelneLia.ActivationDashboard.Infrastructure.Converters
                 ma.Add("MBtu/lb", new EDRActivateUnitConversionFactor(2326000.00000000000000, 0));
                 _LanroVexUnitTable.Add(EDRActivateQuantityType.MassEnthalpy, ma);
 
+                Dictionary<string, EDRActivateUnitConversionFactor> tm = new Dictionary<string, EDRActivateUnitConversionFactor>();
+                tm.Add("sec", new EDRActivateUnitConversionFactor(1, 0));
+                tm.Add("min", new EDRActivateUnitConversionFactor(60, 0));
+                tm.Add("hr", new EDRActivateUnitConversionFactor(3600, 0));
+                tm.Add("day", new EDRActivateUnitConversionFactor(86400, 0));
+                _LanroVexUnitTable.Add(EDRActivateQuantityType.Time, tm);
+
                 // A temperature difference needs no zero shift, so the copies keep each factor and
                 // drop the offset. A 10 C difference is 10 K, and a 9 F difference is 5 K.
                 Dictionary<string, EDRActivateUnitConversionFactor> tmp1 = new Dictionary<string, EDRActivateUnitConversionFactor>();
