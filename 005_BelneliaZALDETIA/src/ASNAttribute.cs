@@ -64,9 +64,9 @@ namespace Belnelia.ZALDETIA {
         }
 
         float IConvertible.ToSingle(IFormatProvider provider) {
-            // Goes through the integer cast, so a Real attribute throws here instead of
-            // converting.
-            return (int)this;
+            // Integer attributes go through the integer cast; others go through the double
+            // cast.
+            return Type == AttributeType.Integer ? (int)this : (float)(double)this;
         }
 
         /// <summary>
