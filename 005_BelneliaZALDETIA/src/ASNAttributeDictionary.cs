@@ -248,7 +248,7 @@ namespace Belnelia.ZALDETIA
 		{
 			get
 			{
-				return true;
+				return false;
 			}
 		}
 
@@ -307,13 +307,14 @@ namespace Belnelia.ZALDETIA
 				++output;
 				mCursor.Next();
 			}
+			mCursor.ToBegin();
 		}
 
 		public object SyncRoot
 		{
 			get
 			{
-				return null;
+				return this;
 			}
 		}
 
