@@ -158,9 +158,9 @@ namespace Belnelia.ZALDETIA
 			}
 			else if (mState == 0) 
 			{
-				mState = 1;
 				mCursor.ToBegin();
-				flag = true;
+				flag = !mCursor.AtEnd();
+				mState = flag ? 1 : -1;
 			}
 			else if (mCursor.AtEnd()) 
 			{
