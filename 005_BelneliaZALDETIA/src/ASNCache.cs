@@ -184,6 +184,11 @@ namespace Belnelia.ZALDETIA
 			//
 			if(disposing)
 			{
+				if(mUpdateNode!=null)
+				{
+					mUpdateNode.DataChanged-=new EventHandler(OnUpdateNodeChanged);
+					mUpdateNode=null;
+				}
 				GC.SuppressFinalize(this);
 			}
 		}
@@ -397,7 +402,7 @@ namespace Belnelia.ZALDETIA
 					}
 					else if(typetest=="2")
 					{
-						double d=double.Parse(curchild.InnerText);
+						double d=ParseReal(curchild.InnerText);
 						tempattr=new FIAttribute(d);
 					}
 					else if(typetest=="3")
@@ -459,7 +464,7 @@ namespace Belnelia.ZALDETIA
 						}
 						else if(typetest=="2")
 						{
-							double d=double.Parse(curchild.InnerText);
+							double d=ParseReal(curchild.InnerText);
 							tempattr=new FIAttribute(d);
 						}
 						else if(typetest=="3")
@@ -525,7 +530,7 @@ namespace Belnelia.ZALDETIA
 					}
 					else if(typetest=="2")
 					{
-						double d=double.Parse(changechild.InnerText);
+						double d=ParseReal(changechild.InnerText);
 						attributes[i]=new FIAttribute(d);
 					}
 					else if(typetest=="3")
@@ -576,9 +581,21 @@ namespace Belnelia.ZALDETIA
 					for(i=0;i<numberOfNodes;i++)
 					{
 						ASNChangeItem itemx=new ASNChangeItem(i,ind,(FIAttribute)toarray.GetValue(i));
+						mChangeList.Add(itemx);
 					}
 				}
 			}
+		}
+		//
+		// Reals are written with the invariant culture; a backup written under a comma culture
+		// before that still reads with the current culture.
+		//
+		private static double ParseReal(string text)
+		{
+			double d;
+			if(double.TryParse(text,System.Globalization.NumberStyles.Float,System.Globalization.CultureInfo.InvariantCulture,out d))
+				return d;
+			return double.Parse(text);
 		}
 		//
 		//
@@ -589,7 +606,9 @@ namespace Belnelia.ZALDETIA
 			if(!mbConnected)
 				throw new InvalidOperationException();
 			//
-			int index=mCollection.IndexOf(node.Iterator);
+			FIIterator iter=node.Iterator;
+			int index=mCollection.IndexOf(iter);
+			iter.Delete();
 			return index;
 		}
 		//
@@ -907,7 +926,7 @@ namespace Belnelia.ZALDETIA
 						tempList=mChangeList;
 					//
 					//
-					int numberOfChanges=tempList.Count;
+					int numberOfChanges=(tempList==null)?0:tempList.Count;
 					//
 					int [] 
 						indexArray=new int[numberOfChanges];
@@ -933,7 +952,8 @@ namespace Belnelia.ZALDETIA
 					//
 					// So now we have all of the values, and what they are named...
 					//
-					mCollection.SetSpecificAttributes(numberOfChanges,attribNameArray,indexArray,valueArray);
+					if(tempList!=null)
+						mCollection.SetSpecificAttributes(numberOfChanges,attribNameArray,indexArray,valueArray);
 				}
 				//
 				// copy active change list to master change list if
@@ -1664,7 +1684,9 @@ namespace Belnelia.ZALDETIA
 		{
 			// Needs a live collection, because mCollection is null while disconnected.
 			FIIterator i=mCollection.GetTop();
-			return new ASNNode(i);
+			ASNNode node=new ASNNode(i);
+			i.Delete();
+			return node;
 		}
 		//
 		// sets the value...
@@ -1909,7 +1931,7 @@ namespace Belnelia.ZALDETIA
 		#region ICollection Implementation
 		public bool IsSynchronized
 		{
-			get{ return true;}
+			get{ return false;}
 		}
 
 		public int Count
@@ -1962,7 +1984,7 @@ namespace Belnelia.ZALDETIA
 
 		public object SyncRoot
 		{
-			get{ return null;}
+			get{ return this;}
 		}
 		#endregion
 
