@@ -43,7 +43,7 @@ namespace Belnelia.ZALDETIA
 			{
 				if (mIndex < 0)
 					throw new InvalidOperationException();
-				return new ASNCachedAttribute(mParent, mAttributeList[mIndex], mNodeIndex);
+				return Entry;
 			} 
 		}
 		public bool MoveNext()
