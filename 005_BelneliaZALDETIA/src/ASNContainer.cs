@@ -24,8 +24,10 @@ namespace Belnelia.ZALDETIA
 		private void Dispose(bool disposing)
 		{
 			// Deleted subscribers are told before the native collection is released.
-			if (mDeleted != null)
-				mDeleted(this, new EventArgs());
+			EventHandler deleted = mDeleted;
+			mDeleted = null;
+			if (deleted != null)
+				deleted(this, new EventArgs());
 
 			// Mirrors the event accessors: the native handler is attached exactly when
 			// mDataChanged has subscribers, so it is removed only in that case.
@@ -223,6 +225,7 @@ namespace Belnelia.ZALDETIA
 				 
 				FIIterator fi_iter = iter.GetFIIterator();
 				ASNNode node = new ASNNode(fi_iter);
+				fi_iter.Delete();
 
 				((IDisposable)iter).Dispose();
 
@@ -291,6 +294,7 @@ namespace Belnelia.ZALDETIA
 				FIIterator fi_iter = curr_node.Iterator;
 
 				iter.InsertElement(fi_iter, add_before);
+				fi_iter.Delete();
 			}
 			else	// its a collection
 			{
@@ -318,6 +322,7 @@ namespace Belnelia.ZALDETIA
 			FIIterator fi_iter = curr_node.Iterator;
 
 			mCollection.Remove(fi_iter);
+			fi_iter.Delete();
 		} // Remove
 
 		public bool Contains(object value)
@@ -334,6 +339,7 @@ namespace Belnelia.ZALDETIA
 			FIIterator fi_iter = curr_node.Iterator;
 
 			int pos = mCollection.IndexOf(fi_iter);
+			fi_iter.Delete();
 			// A negative position from the native IndexOf means the element is absent.
 			if (pos < 0)
 				return false;
@@ -360,6 +366,7 @@ namespace Belnelia.ZALDETIA
 			FIIterator fi_iter = curr_node.Iterator;
 
 			int pos = mCollection.IndexOf(fi_iter);
+			fi_iter.Delete();
 
 			return pos;
 		} // IndexOf
@@ -383,6 +390,7 @@ namespace Belnelia.ZALDETIA
 				FIColIter iter = mCollection.GetIterator();
 				iter.Last();
 				iter.InsertElement(fi_iter, 0);
+				fi_iter.Delete();
 
 				((IDisposable)iter).Dispose();
 
@@ -420,7 +428,7 @@ namespace Belnelia.ZALDETIA
 
 		public bool IsSynchronized
 		{
-			get { return true;}
+			get { return false;}
 		} // IsSynchronized
 
 		public int Count
@@ -462,6 +470,7 @@ namespace Belnelia.ZALDETIA
 				FIIterator fi_iter = iter.GetFIIterator();
 
 				ASNNode new_node = new ASNNode(fi_iter);
+				fi_iter.Delete();
 
 				array.SetValue(new_node, arraypos);
 
@@ -474,7 +483,7 @@ namespace Belnelia.ZALDETIA
 
 		public object SyncRoot
 		{
-			get {return null;}
+			get {return this;}
 		} // SyncRoot
 
 		#endregion
