@@ -430,7 +430,11 @@ namespace Belnelia.ZALDETIA
             {
                 // When the last document leaves, the list is dropped, so the next document
                 // rebuilds it from scratch.
-                mDocList.Remove(this);
+                int index = mDocList.IndexOf(this);
+                if (index >= 0)
+                    mDocList[index] = null;
+                while (mDocList.Count > 0 && null == mDocList[mDocList.Count - 1])
+                    mDocList.RemoveAt(mDocList.Count - 1);
                 if (0 == mDocList.Count)
                     mDocList = null;
             }
@@ -461,10 +465,12 @@ namespace Belnelia.ZALDETIA
 
             if (type == ServiceType.Node)
             {
-                // The new FIIterator is handed to ASNNode, and this document does not record it in
-                // its pointer list here.
-                UInt32 iter = FDNGetIterator(m_document);
-                return new ASNNode(new FIIterator(iter));
+                // The node takes a reference of its own, so the iterator is released once the
+                // node is built.
+                FIIterator iter = new FIIterator(FDNGetIterator(m_document));
+                ASNNode node = new ASNNode(iter);
+                iter.Delete();
+                return node;
             }
             else if (type == ServiceType.SequentialModularSolve)
             {
