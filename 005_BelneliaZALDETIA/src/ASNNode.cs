@@ -78,6 +78,7 @@ namespace Belnelia.ZALDETIA
          ReleaseSelfNotify();
          if (mLastChildIterator != null)
          {
+            mLastChildIterator.Delete();
             mLastChildIterator = null;
             mLastChildLoc = -1;
          }
@@ -123,6 +124,8 @@ namespace Belnelia.ZALDETIA
             mReference.DataChanged -= new EventHandler(OnDataChanged);
          }
          ReleaseSelfNotify();
+         if (mLastChildIterator != null)
+            mLastChildIterator.Delete();
          mLastChildIterator = null;
          mReference = null;
       }
@@ -135,6 +138,7 @@ namespace Belnelia.ZALDETIA
       {
          if (mLastChildIterator != null)
          {
+            mLastChildIterator.Delete();
             mLastChildIterator = null;
             mLastChildLoc = -1;
          }
@@ -233,6 +237,7 @@ namespace Belnelia.ZALDETIA
                if (iter.MoveToChildByName(path_or_index.ToString()) ==  true)
                {
                   ASNNode node = new ASNNode(iter);
+                  iter.Delete();
                   return node;
                }
                // The lookup failed and no node took the iterator, so it is released here.
@@ -256,6 +261,7 @@ namespace Belnelia.ZALDETIA
                      {
                         // Running past the last child empties the cache, so the next call seeks
                         // afresh.
+                        mLastChildIterator.Delete();
                         mLastChildIterator = null;
                         mLastChildLoc = -1;
                         ReleaseSelfNotify();
@@ -268,6 +274,8 @@ namespace Belnelia.ZALDETIA
                }
                else
                {
+                  if (mLastChildIterator != null)
+                     mLastChildIterator.Delete();
                   FIIterator iter = mReference.Iterator();
                   if (iter.MoveToChildByLoc(tval) == true)
                   {
@@ -302,6 +310,7 @@ namespace Belnelia.ZALDETIA
          if (iter.MoveToParent() == true)
          {
             ASNNode node = new ASNNode(iter);
+            iter.Delete();
             return node;
          }
          iter.Delete();
@@ -413,7 +422,7 @@ namespace Belnelia.ZALDETIA
       {
          this.CheckIterator();
 
-         mReference.DataChanged += new EventHandler(OnDataChanged);
+         SetSelfNotify();
          return new ASNNodeLink(this, true);
       }
 
@@ -446,6 +455,7 @@ namespace Belnelia.ZALDETIA
          CheckIterator();
          FIIterator iter = mReference.Iterator();
          FICollection iCollection = iter.XPathQuery(query);
+         iter.Delete();
          // A query that yields no collection returns null, not an empty container.
          if (iCollection == null)
             return null;
@@ -476,7 +486,7 @@ namespace Belnelia.ZALDETIA
          remove
          {
             mDataChanged -= value;
-            if ((mDataChanged == null) && (mSelfDataChange == false))
+            if ((mDataChanged == null) && (mSelfDataChange == false) && (mReference != null))
             {
                mReference.DataChanged -= new EventHandler(OnDataChanged);
             }
@@ -493,7 +503,7 @@ namespace Belnelia.ZALDETIA
       {
          get
          {
-            return true;
+            return false;
          }
       }
 
@@ -545,7 +555,7 @@ namespace Belnelia.ZALDETIA
       {
          get
          {
-            return null;
+            return this;
          }
       }
       #endregion
@@ -589,7 +599,11 @@ namespace Belnelia.ZALDETIA
          {
             ASNNode tNode = (ASNNode)obj;
             FIIterator iter = mReference.Iterator();
-            return iter.Compare(tNode.Iterator);
+            FIIterator other = tNode.Iterator;
+            int result = iter.Compare(other);
+            iter.Delete();
+            other.Delete();
+            return result;
          }
          else
             throw new System.InvalidCastException();
