@@ -17,6 +17,7 @@ namespace Belnelia.ZALDETIA {
         [return: MarshalAs(UnmanagedType.I1)]
         private static extern bool FANAssignInt(uint thisAttr, int ival);
         [DllImport("ZALDETIAInterop2006.dll", CharSet = CharSet.Auto)]
+        [return: MarshalAs(UnmanagedType.I1)]
         private static extern bool FANAssignReal(uint thisAttr, double rval);
         [DllImport("ZALDETIAInterop2006.dll", CharSet = CharSet.Auto)]
         [return: MarshalAs(UnmanagedType.I1)]
