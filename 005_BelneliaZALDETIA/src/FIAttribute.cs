@@ -69,9 +69,9 @@ namespace Belnelia.ZALDETIA {
             } else if (m_type == FIAttributeType.Integer) {
                 xml = "<a t=\"1\">" + m_ival + "</a>";
             } else if (m_type == FIAttributeType.Real) {
-                // The number is formatted with the current culture, so the decimal separator can
-                // be a comma.
-                xml = "<a t=\"2\">" + m_rval + "</a>";
+                // The number is formatted with the invariant culture, so the decimal separator is
+                // always a period.
+                xml = "<a t=\"2\">" + m_rval.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</a>";
             } else if (m_type == FIAttributeType.String) {
                 // Ampersand must be escaped first; otherwise the ampersands added for &lt; and
                 // &gt; would be escaped again. A null string throws here. Quotes are not escaped,
@@ -112,9 +112,9 @@ namespace Belnelia.ZALDETIA {
         }
 
         public override bool Equals(object obj) {
-            // If obj is null, GetType throws instead of this returning false. A subclass instance
+            // If obj is null, this returns false. A subclass instance
             // never counts as equal, because the types must match exactly.
-            if (obj.GetType() != typeof(FIAttribute)) {
+            if (obj == null || obj.GetType() != typeof(FIAttribute)) {
                 return false;
             }
             FIAttribute attr = (FIAttribute)obj;
@@ -144,9 +144,17 @@ namespace Belnelia.ZALDETIA {
             return true;
         }
         public override int GetHashCode() {
-            // This is the reference hash, so two equal attributes usually hash differently. Hashed
-            // collections will not find a value by equality.
-            return base.GetHashCode();
+            // The hash is built from the type and the value that Equals compares, so two equal
+            // attributes hash the same.
+            int hash = m_type.GetHashCode();
+            if (m_type == FIAttributeType.Integer) {
+                hash = hash * 31 + m_ival.GetHashCode();
+            } else if (m_type == FIAttributeType.Real) {
+                hash = hash * 31 + ((m_rval == 0.0) ? 0 : m_rval.GetHashCode());
+            } else if (m_type == FIAttributeType.String) {
+                hash = hash * 31 + ((m_stval == null) ? 0 : m_stval.GetHashCode());
+            }
+            return hash;
         }
         public int CompareTo(object obj) {
             FIAttribute attr = obj as FIAttribute;
@@ -157,10 +165,8 @@ namespace Belnelia.ZALDETIA {
                 if (m_type == FIAttributeType.Empty) {
                     return 0;
                 } else if (m_type == FIAttributeType.Integer) {
-                    // The difference of two ints can overflow. For example, int.MaxValue minus -1
-                    // wraps to a negative number, so the larger value would sort as smaller.
-                    int a = this.ival - attr.ival;
-                    return (a == 0) ? 0 : ((a > 0) ? 1 : -1);
+                    // Compared directly, not by difference, so int.MaxValue still sorts above -1.
+                    return this.ival.CompareTo(attr.ival);
                 } else if (m_type == FIAttributeType.Real) {
                     return (m_rval == attr.m_rval) ? 0 : ((m_rval > attr.m_rval) ? 1 : -1);
                 } else if (m_type == FIAttributeType.String) {
@@ -214,13 +220,14 @@ namespace Belnelia.ZALDETIA {
         public static extern void SetFIAttributeStval(IntPtr ptr, [MarshalAs(UnmanagedType.LPStr)] string val);
 
         private static FIAttributeArrayMarshaler m_marshaler = null;
-        IntPtr managedPtr;
+        [ThreadStatic]
+        static IntPtr managedPtr;
         public FIAttributeArrayMarshaler() {
             managedPtr = IntPtr.Zero;
         }
         /// <summary>
-        /// The val cookie is ignored. Every parameter using this marshaler shares one instance and
-        /// one managedPtr, and the lazy creation is not thread-safe.
+        /// The val cookie is ignored. Every parameter using this marshaler shares one instance, each
+        /// thread keeps its own managedPtr, and the lazy creation is not thread-safe.
         /// </summary>
         static ICustomMarshaler GetInstance(string val) {
             if (m_marshaler == null) {
@@ -261,10 +268,10 @@ namespace Belnelia.ZALDETIA {
                 } else {
                     objArray[i] = new FIAttribute();
                 }
-                // Pointer math goes through a 32-bit int, so native addresses must fit in 32 bits.
+                // Pointer math goes through a 64-bit long, so native addresses of any width fit.
                 // Each step moves forward by the element size the native library reports, never by
                 // a managed size.
-                int newAddr = curPtr.ToInt32();
+                long newAddr = curPtr.ToInt64();
                 newAddr += attrsize;
                 curPtr = new IntPtr(newAddr);
             }
@@ -293,9 +300,9 @@ namespace Belnelia.ZALDETIA {
                 } else if (objArray[i].attrType == FIAttributeType.String) {
                     SetFIAttributeStval(curPtr, objArray[i].stval);
                 }
-                // The step here uses the same 32-bit int pointer math as the read path. It
+                // The step here uses the same 64-bit long pointer math as the read path. It
                 // advances by the native element size so each setter writes the next element.
-                int newAddr = curPtr.ToInt32();
+                long newAddr = curPtr.ToInt64();
                 newAddr += attrsize;
                 curPtr = new IntPtr(newAddr);
             }
@@ -310,7 +317,7 @@ namespace Belnelia.ZALDETIA {
         }
 
         /// <summary>
-        /// This frees the array this instance allocated, not pNativeData. Arrays that arrive from
+        /// This frees the array this thread allocated, not pNativeData. Arrays that arrive from
         /// native code are never freed here.
         /// </summary>
         public void CleanUpNativeData(IntPtr pNativeData) {
@@ -331,7 +338,8 @@ namespace Belnelia.ZALDETIA {
     /// </summary>
     public class FIAttributeMarshaler : ICustomMarshaler {
         private static FIAttributeMarshaler m_marshaler = null;
-        IntPtr managedPtr;
+        [ThreadStatic]
+        static IntPtr managedPtr;
 
         /* this module reads in the Native data */
         [DllImport("ZALDETIAInterop2006.dll", CharSet = CharSet.Auto)]
@@ -410,8 +418,8 @@ namespace Belnelia.ZALDETIA {
             return managedPtr;
         }
         /// <summary>
-        /// The native attribute is freed in CleanUpManagedData, while CleanUpNativeData does
-        /// nothing. This is the reverse of the array marshaler.
+        /// The native attribute is freed in CleanUpManagedData or CleanUpNativeData, whichever
+        /// the runtime calls first.
         /// </summary>
         public void CleanUpManagedData(Object ManagedObj) {
             if (managedPtr != IntPtr.Zero) {
@@ -424,6 +432,10 @@ namespace Belnelia.ZALDETIA {
         }
         public void CleanUpNativeData(IntPtr pNativeData) {
             // Called to kill the pointer
+            if (managedPtr != IntPtr.Zero) {
+                DeleteFIAttribute(managedPtr);
+                managedPtr = IntPtr.Zero;
+            }
         }
     }
 
