@@ -252,6 +252,12 @@ namespace Belnelia.ZALDETIA
 			if ( eventid == 0 )		// Deleted
 			{
 				// unmanaged object is deleted, set to dead state, so unmanaged property calls don't crash
+				if ( mReference != 0 )
+				{
+					mList.RemoveAt( mIndex );
+					mIndex = -1;
+					ASNDocument.RemoveCOMReference( mDocNumber, mReference );
+				}
 				mReference = 0;		// we can ignore the return result of this function, because the object is deleted
 				// Zeroing happens before the handlers run, so a Deleted handler that calls back
 				// into this object gets InvalidOperationException instead of a native call on a
