@@ -28,10 +28,12 @@ namespace Belnelia.ZALDETIA
     {
         private System.Windows.Forms.Timer timer;
         private Queue pending; /* member variable to store event item in a queue until it is ready to be processed */
+        private SynchronizationContext uiContext; /* context of the thread that created the handler */
 
         public ReferenceEventHandler()
         {
             pending = new Queue();
+            uiContext = SynchronizationContext.Current;
             timer = new System.Windows.Forms.Timer();
             // Pending items are delivered at most one per 40 ms tick, so a burst of N adds takes
             // about N x 40 ms to drain.
@@ -52,7 +54,32 @@ namespace Belnelia.ZALDETIA
                 pending.Enqueue(item);
 
                 /* start and dispatch events that are pending in the queue */
-                timer.Start();
+                if (uiContext != null && SynchronizationContext.Current != uiContext)
+                {
+                    uiContext.Post(new SendOrPostCallback(this.StartTimer), null);
+                }
+                else
+                {
+                    timer.Start();
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        /* starts the timer on the thread that created the handler */
+        private void StartTimer(Object state)
+        {
+            Monitor.Enter(this);
+
+            try
+            {
+                if (timer != null && pending.Count > 0)
+                {
+                    timer.Start();
+                }
             }
             finally
             {
