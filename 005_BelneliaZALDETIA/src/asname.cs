@@ -218,10 +218,8 @@ namespace Belnelia.ZALDETIA
             uint value1 = (uint)x;
             uint value2 = (uint)y;
 
-            // Reverses the order, so the list is sorted from high to low pointer. The casts to int
-            // can wrap: 0x80000000 cast gives a negative int, so pointers above int.MaxValue sort
-            // as if they were smaller, and the subtraction itself can overflow.
-            return (int)value2 - (int)value1;
+            // Reverses the order, so the list is sorted from high to low pointer.
+            return value2.CompareTo(value1);
         }
     }
     
