@@ -736,11 +736,14 @@ namespace BelneLia.CydaRa.AdapterSdk
             try
             {
                 // Process.GetProcessById throws ArgumentException when no process has this id.
-                // Only InvalidOperationException is caught here, so the ArgumentException reaches
-                // the caller.
+                // That exception is caught here, so the process stays null and false is
+                // returned.
                 process = Process.GetProcessById(processId);
             }
             catch (InvalidOperationException)
+            {
+            }
+            catch (ArgumentException)
             {
             }
 
