@@ -143,7 +143,7 @@ namespace BelneLia.CydaRa.AdapterSdk
 
             // If the drop-down closes without a click, the preselected item is returned, so a
             // current value found in the list comes back unchanged.
-            return _ListBox.SelectedItem;
+            return _ListBox.SelectedItem ?? value;
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace BelneLia.CydaRa.AdapterSdk
 
                 // The returned item is the clicked option, or the preselected one if the drop-down
                 // closed without a click.
-                return _ListBox.SelectedItem;
+                return _ListBox.SelectedItem ?? value;
             }
 
             // Other types of data (e.g. flashspec, flashingspec, column name, biocurve excel self solver)
