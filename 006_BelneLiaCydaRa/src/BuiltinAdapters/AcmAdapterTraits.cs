@@ -532,8 +532,11 @@ public abstract class AspenModelerAdapterTraits : CxsComCaseAdapterTraits
         if (ComHelpers.IPersistMatchesProgId(runningCase, testProgId))
             return testProgId;
 
-        // Falls back to registry-discovered ACM ProgIDs for versions not listed above. 1310 is
-        // never tested, so 2004.0 cases rely on this loop.
+        testProgId = BaseProgId + " 1310";
+        if (ComHelpers.IPersistMatchesProgId(runningCase, testProgId))
+            return testProgId;
+
+        // Falls back to registry-discovered ACM ProgIDs for versions not listed above.
         foreach (string testACMProgId in GetInstalledACMVersions())
         {
             // code taken from the intial "testProgID" assignements above
@@ -695,9 +698,8 @@ public abstract class AspenModelerAdapterTraits : CxsComCaseAdapterTraits
             {
                 using (RegistryKey ACMcompanyKey = localMachineX86Key.OpenSubKey(@"SOFTWARE\BelneLia\Aspen Custom Modeler"))
                 {
-                    // If the key is missing, OpenSubKey returns null and this throws. The catch
-                    // then returns whatever was collected so far, unsorted.
-                    foreach (string ACMcompanyKeyName in ACMcompanyKey.GetSubKeyNames())
+                    // If the key is missing, OpenSubKey returns null and this view is skipped.
+                    foreach (string ACMcompanyKeyName in ACMcompanyKey != null ? ACMcompanyKey.GetSubKeyNames() : new string[0])
                     {
                         // only accept the value if it matches the full ACM app version string required by COM 
                         if (Regex.IsMatch(ACMcompanyKeyName, @"^\d{2}\.\d$"))
@@ -719,7 +721,7 @@ public abstract class AspenModelerAdapterTraits : CxsComCaseAdapterTraits
             {
                 using (RegistryKey ACMcompanyKey = localMachineX64Key.OpenSubKey(@"SOFTWARE\BelneLia\Aspen Custom Modeler"))
                 {
-                    foreach (string ACMcompanyKeyName in ACMcompanyKey.GetSubKeyNames())
+                    foreach (string ACMcompanyKeyName in ACMcompanyKey != null ? ACMcompanyKey.GetSubKeyNames() : new string[0])
                     {
                         // only accept the value if it matches the full ACM app version string required by COM
                         if (Regex.IsMatch(ACMcompanyKeyName, @"^\d{2}\.\d$"))
