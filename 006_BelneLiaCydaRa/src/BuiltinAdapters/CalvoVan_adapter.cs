@@ -252,7 +252,7 @@ namespace BelneLia.CydaRa.BuiltinAdapters
             {
                 return true;
             }
-            return base.IsAttributeReadOnly(attribute);
+            return base.IsAttributeConstant(attribute);
         }
 
         /// <summary>
