@@ -378,7 +378,7 @@ namespace BelneLia.CydaRa.BuiltinAdapters
             {
                 return true;
             }
-            return base.IsAttributeReadOnly(attribute);
+            return base.IsAttributeConstant(attribute);
         }
 
         public override CxsAppInfo ConstructAppInfo(CxsAppInfoOptions options, Dictionary<String, Object> adapterSettings)
