@@ -1785,7 +1785,9 @@ namespace BelneLia.CydaRa
                             eventArgs = new CxsNodesChangedEventArgs();
                         }
                         foreach (CxsNode node in nodes) {
-                            node.StoreResultsFromDataRefresh(batchReq, eventArgs);
+                            if ((node != null) && (node.Case == this)) {
+                                node.StoreResultsFromDataRefresh(batchReq, eventArgs);
+                            }
                         }
                         this.RaiseNodesChangedEvent(eventArgs);
                     }
@@ -1863,7 +1865,9 @@ namespace BelneLia.CydaRa
                             eventArgs = new CxsNodesChangedEventArgs();
                         }
                         foreach (CxsNode node in nodes) {
-                            node.StoreResultsFromDataRefresh(batchReq, eventArgs);
+                            if ((node != null) && (node.Case == this)) {
+                                node.StoreResultsFromDataRefresh(batchReq, eventArgs);
+                            }
                         }
                         this.RaiseNodesChangedEvent(eventArgs);
                     }
