@@ -1337,7 +1337,7 @@ namespace BelneLia.CydaRa.CxsComAdapterSdk
                 // if this request is directly attempting to change units - then pass that thru and don't modify any units since this is already attempting to set units
                 if (cbr.Attribute == "uom")
                 {
-                    // do nothing
+                    newRequests.Add(cbr);
                 }
                 else
                 {
