@@ -272,6 +272,8 @@ namespace BelneLia.CydaRa.CxsComAdapterSdk {
 				// Clone request because we will be changing the order of its list
 				requests = requests.Clone();
 				BatchSetPreprocess(requests);
+				reqList = requests.Requests;
+				n = reqList.Count;
 			}
 
 			// build our request matrix of 4 x n
