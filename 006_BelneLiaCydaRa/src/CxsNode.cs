@@ -903,7 +903,7 @@ namespace BelneLia.CydaRa
             get
             {
                 string status = GetStringAttribute("status");
-                if (string.IsNullOrEmpty(status))
+                if (string.IsNullOrEmpty(status) && _Case != null)
                 {
                     // Bypass caching checks
                     status = CxsConverter.ValueToString(_Case.BatchGet(_Path, "status"));
