@@ -680,8 +680,8 @@ namespace BelneLia.CydaRa {
 				return;
 			}
 
-			// If resolving throws, _CurrentSearchNodes keeps its previous value. On a first search
-			// that is null, which SearchComplete reads as finished.
+			// If resolving throws, _CurrentSearchNodes is set to null, which SearchComplete reads
+			// as finished, and the error is passed to the caller.
 			try
 			{
 				CxsNodeCollection root = _Case.ResolveNodes(path, _NodeRefreshOptions);
@@ -690,6 +690,8 @@ namespace BelneLia.CydaRa {
 			}
 			catch
 			{
+				_CurrentSearchNodes = null;
+				throw;
 			}
 			
 			// Initialize the instance variables
@@ -699,8 +701,8 @@ namespace BelneLia.CydaRa {
 			_NextSearchPathNextLevel.Clear();
 			_NextSearchIndex = 0;
 			_SearchProgressCount = 0;
-			// Depth 0 is the start level, and the first child level retrieved becomes depth 1.
-			_CurrentSearchDepth = 0; // _cureentSearchNodes correspond to _currentSearchDepth 0
+			// Depth 0 is the start level, and the children of a start path are depth 1.
+			_CurrentSearchDepth = string.IsNullOrWhiteSpace(_StartPath) ? 0 : 1; // depth of _cureentSearchNodes
 			_SearchedNodesCount = 0;
 			_ProgressReportLastMatchCount = 0;
 			_ProgressReportLastSearchCount = 0;
