@@ -60,9 +60,9 @@ namespace BelneLia.CydaRa
 
             set
             {
-                // Setting null or empty leaves the previous converted string in place, so the
-                // getter can keep returning an old value.
+                // Setting null or empty clears the previous converted string.
                 _origVerString = value;
+                _fixedVerString = string.Empty;
                 if (!string.IsNullOrEmpty(_origVerString))
                 {
                     _fixedVerString = GetProperVersionString(_origVerString);
