@@ -136,6 +136,8 @@ namespace BelneLia.CydaRa
 
 		private void LoadItemsFromReader(XmlReader reader)
 		{
+			if (reader.IsEmptyElement) return;
+
 			bool success = true;
 
 			// Reads until the end tag that matches this element's name.
@@ -168,6 +170,8 @@ namespace BelneLia.CydaRa
 
 		private void LoadTextFromReader(XmlReader reader)
 		{
+			if (reader.IsEmptyElement) return;
+
 			bool success = true;
 
 			string endName = reader.Name;
@@ -234,6 +238,8 @@ namespace BelneLia.CydaRa
 
 		private void LoadItemFromReader(XmlReader reader)
 		{
+			if (reader.IsEmptyElement) return;
+
 			bool success = true;
 
 			string endName = reader.Name;
