@@ -7,7 +7,7 @@ using BelneLia.CydaRa.AdapterSdk;
 namespace BelneLia.CydaRa.WcfServices
 {
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession)]
-    public class CxsWcfCaseServiceServer : ICxsWcfCaseService
+    public class CxsWcfCaseServiceServer : ICxsWcfCaseService, IDisposable
     {
         public CxsWcfCaseServiceServer()
         {
@@ -21,6 +21,12 @@ namespace BelneLia.CydaRa.WcfServices
 
         protected virtual void Dispose(bool disposing)
         {
+            if (disposing && null != _CaseAdapter)
+            {
+                ICxsCaseAdapter caseAdapter = _CaseAdapter;
+                _CaseAdapter = null;
+                caseAdapter.Dispose();
+            }
         }
 
         #region Private Data
