@@ -102,7 +102,7 @@ namespace BelneLia.CydaRa.WcfServices
                 {
                     if (_CaseServiceHost != null)
                     {
-                        _CaseServiceHost.Close();
+                        _CaseServiceHost.Abort();
                         _CaseServiceHost = null;
                     }
                     throw new CxsException("Exception starting service host", cex);
@@ -161,7 +161,7 @@ namespace BelneLia.CydaRa.WcfServices
                 {
                     if (_AdminServiceHost != null)
                     {
-                        _AdminServiceHost.Close();
+                        _AdminServiceHost.Abort();
                         _AdminServiceHost = null;
                     }
                     throw new CxsException("Exception starting service host", cex);
