@@ -172,10 +172,8 @@ namespace BelneLia.CydaRa.CxsViewModel
                 if (!isCached)
                 {
                     cache = new NodeCache(path);
-                    if (!path.StartsWith("Top."))
-                        return results;
-
-                    _nodeCache[path] = cache;
+                    if (path.StartsWith("Top."))
+                        _nodeCache[path] = cache;
                 }
 
                 // index is the position of a request in the whole batch. Each value therefore
