@@ -137,7 +137,9 @@ namespace BelneLia.CydaRa.CxsViewModel
 			// Elapsed milliseconds are added to the section total; clearing _start afterwards
 			// makes a second Stop, such as Dispose after an explicit Stop, a no-op.
 			double elapsed = (CxsPerformancTimer.sw.Elapsed - _start).Value.TotalMilliseconds;
-			CxsPerformancTimer.elapsed[_section.ToLower()] = CxsPerformancTimer.elapsed[_section.ToLower()] + elapsed;
+			double prior;
+			CxsPerformancTimer.elapsed.TryGetValue(_section.ToLower(), out prior);
+			CxsPerformancTimer.elapsed[_section.ToLower()] = prior + elapsed;
 			_start = null;
 		}
 
