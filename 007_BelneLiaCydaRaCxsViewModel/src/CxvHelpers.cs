@@ -173,9 +173,9 @@ namespace BelneLia.CydaRa.CxsViewModel
                     // This finds the first occurrence of the piece in the whole path, so a piece
                     // text that appears earlier in the path can be matched at the wrong position.
                     int pos = dataPath.IndexOf(paths[index], StringComparison.Ordinal);
-                    // The check needs pos of at least 2, so a quoted piece starting at position 1
-                    // is not re-quoted.
-                    if (pos > 1)
+                    // The check needs pos of at least 1, so a preceding character exists to test
+                    // for a quote.
+                    if (pos > 0)
                     {
                         if (dataPath[pos - 1] == '"')
                         {
@@ -214,12 +214,17 @@ namespace BelneLia.CydaRa.CxsViewModel
                     if (str.Contains('@'))
                     {
                         string comb = string.Empty;
+                        if (dataContainer == null)
+                        {
+                            return null;
+                        }
+
                         // Splitting "abc@ABC" gives "abc" and "ABC", and both pieces are looked up
                         // as parameters. An empty piece, as in "@@ABC", is looked up too.
                         string[] tokens = str.Split('@');
                         foreach (string t in tokens)
                         {
-                            // The data container is used here without a null check, unlike the
+                            // The data container was checked for null above, as in the
                             // single-parameter branch further down.
                             string val = CxsConverter.ValueToString(dataContainer.ResolveParameter(t, dependencies));
                             if (!string.IsNullOrEmpty(val))
