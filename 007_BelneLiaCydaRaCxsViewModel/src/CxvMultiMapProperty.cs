@@ -135,9 +135,9 @@ namespace BelneLia.CydaRa.CxsViewModel
 		/// <returns>True if Serialization should be emitted, otherwise False</returns>
 		public bool ShouldSerializeValue()
 		{
-			// Serializes Value only while its backing field is null; an explicitly set value is
-			// not emitted here, and Display carries the text.
-			return _value == null;
+			// Serializes Value only when it was set explicitly; when only Display is set, Display
+			// carries the text.
+			return _value != null;
 		}
 
 		/// <summary>
