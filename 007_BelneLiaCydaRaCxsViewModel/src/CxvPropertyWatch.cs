@@ -256,7 +256,7 @@ namespace BelneLia.CydaRa.CxsViewModel
          {
             if (item != null)
             {
-               item._watchedObject.PropertyChanged -= watchedItem_OnPropertyChangedHandler;
+               PropertyChangedEventManager.RemoveListener(item._watchedObject, this, string.Empty);
             }
          }
          _watchedItems.Clear();
