@@ -553,13 +553,13 @@ namespace BelneLia.CydaRa.CxsViewModel
 				if (this._resolvedCxsProvider == null && _unityContainer != null)
 					{
 					var provider = _unityContainer.Resolve<CxsDataProvider>();
-					// The resolved provider is cached only while NotifyUpdates is true. With
-					// NotifyUpdates off, every read resolves again and returns null, so the data
-					// paths below find no provider.
-					if (provider != null && NotifyUpdates)
+					// The resolved provider is always cached. UpdateDataCompleted is subscribed
+					// only while NotifyUpdates is true.
+					if (provider != null)
 						{
 						_resolvedCxsProvider = provider;
-						_resolvedCxsProvider.UpdateDataCompleted += resolvedCxsProvider_UpdateDataCompletedHandler;
+						if (NotifyUpdates)
+							_resolvedCxsProvider.UpdateDataCompleted += resolvedCxsProvider_UpdateDataCompletedHandler;
 						}
 					}
 				return _resolvedCxsProvider;
@@ -908,10 +908,9 @@ namespace BelneLia.CydaRa.CxsViewModel
 						}
 					else
 						{
-						// A plain property is used only when a watch is supplied; without one the
-						// search stops and a parameter is created instead.
-						if (dependencies == null) break;
-						dependencies.AddWatch(pv, vDescriptor);
+						// A plain property is read directly; it is added to the watch only when a
+						// watch is supplied.
+						if (dependencies != null) dependencies.AddWatch(pv, vDescriptor);
 						return vDescriptor.GetValue(pv);
 						}
 					}
