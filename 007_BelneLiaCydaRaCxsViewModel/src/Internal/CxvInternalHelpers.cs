@@ -253,8 +253,8 @@ namespace BelneLia.CydaRa.CxsViewModel.Internal
                         list1.Add("Data");
                     else
                         list1.Add("appModelV8");
-                    // Unlike blocks, no "Streams" node is added, so the record path is cut at the
-                    // node after "Data" or "appModelV8", not at the stream record.
+                    list1.Add("Streams");
+                    // As with blocks, the record path is cut at the stream record.
                     string recordTypePath = GetRecordTypePath(list1, path);
                     if (!string.IsNullOrEmpty(recordTypePath))
                     {
