@@ -58,6 +58,7 @@ namespace BelneLia.CydaRa.CxsViewModel
 				// WPF windows need an STA thread with their own dispatcher loop, which keeps the
 				// progress window responsive while the calling thread is busy.
 				thread.SetApartmentState(ApartmentState.STA);
+				thread.IsBackground = true;
 				thread.Start();
 				cde.Wait();
 				cde.Dispose();
@@ -196,11 +197,20 @@ namespace BelneLia.CydaRa.CxsViewModel
 				updateETA();
 				// On reaching the maximum the window closes itself about one second later, from a
 				// pool thread.
+				var self = this;
 				if (value >= this.progressBar.Maximum)
 					Task.Run(delegate ()
 					{
 						Thread.Sleep(1000);
-						MMProgressWindow.CloseWindow();
+						lock (instanceLock)
+						{
+							if (MMProgressWindow.instance == self)
+								self.winDispatcher.BeginInvoke(new Action(() =>
+								{
+									if (MMProgressWindow.instance == self)
+										self.InternalCloseWindow();
+								}));
+						}
 						return 0;
 					});
 			}
