@@ -168,7 +168,7 @@ namespace BelneLia.CydaRa.CxsViewModel
                             // An unconvertible string throws, and properties from earlier elements
                             // stay applied. The value is stored through SetValue, so it notifies
                             // like a normal set.
-                            SetValue(tc.ConvertFromString(strValue), propertyName);
+                            SetValue(tc.ConvertFromInvariantString(strValue), propertyName);
                         }
                     }
                 }
