@@ -1921,6 +1921,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                         {
                             newSelectedItem = _selectedItem;
                             idProvider.CCAsError = false;
+                            idProvider.InvokeAction(_resolvedDataPath, "DeleteChild", false, childIndex);
                         }
                     }
                 }
