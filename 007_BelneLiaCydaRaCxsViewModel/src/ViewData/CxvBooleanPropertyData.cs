@@ -176,6 +176,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
 		private void ResetDataPath()
 		{
 			UpdateDataPathDependencies(null);
+			UpdateWatch(null);
 			_dataPathResolved = null;
 			_unresolvedPath = false;
 			_value = null;
