@@ -134,10 +134,9 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
 
 			object result = null;
 
-			if (_indexBasis.UseChildValue && _childIdsVector.Length > 0)
+			if (_indexBasis.UseChildValue && _childValuesVector != null && index >= 0 && index < _childValuesVector.Length)
 			{
-				// Child values are used without a range check and only when UseChildValue was set
-				// at load time.
+				// Child values are used only when they were loaded and the index is in range.
 				result = _childValuesVector[index];
 			}
 			else if (_indexBasis.UseChildId && _childIdsVector != null && index >= 0 && index < _childIdsVector.Length)
@@ -255,6 +254,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
 				}
 			}
 
+			_childValuesVector = null;
 			if (_indexBasis.UseChildValue)
 			{
 				string basePath = _dataContainer.ExpandDataPath(_indexBasis.DataPath, dependencies);
@@ -504,7 +504,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
 				}
 				catch (CxsException)
 				{
-
+					result = null;
 				}
 			}
 
@@ -572,6 +572,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
 				}
 				catch (CxsException)
 				{
+					result = null;
 				}
 			}
 
@@ -619,7 +620,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
 				}
 				catch (CxsException)
 				{
-
+					result = null;
 				}
 			}
 
