@@ -196,9 +196,10 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             {
                 return true;
             }
-            // This lookup throws KeyNotFoundException if the component was not among the options
-            // read by RefreshData.
-            var subcompid = _validSubstreams[sCompIdTmp] as ReadOnlyCollection<string>;
+            // A component that was not among the options read by RefreshData has no entry, and
+            // then nothing is written.
+            ReadOnlyCollection<string> subcompid;
+            _validSubstreams.TryGetValue(sCompIdTmp, out subcompid);
             string selectedsubstream = null;
             if (subcompid != null)
             {
@@ -303,7 +304,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 itemValue = results != null ? CxsConverter.ValueToString(results[0]) : string.Empty;
 
                 // Value type casts to a substream, so need to check if field has names.
-                if (!string.IsNullOrEmpty(itemValue) && !Items.Contains(itemValue))
+                if (!string.IsNullOrEmpty(itemValue) && Items != null && !Items.Contains(itemValue))
                 {
                     object result5 = null;
                     try
@@ -470,7 +471,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                         batchActionParameters.AddRequest(itemPath, "display_name", null, sSubstreamId);
                         // The stoic path may end in the old id. Keep it pointing at the renamed
                         // entry so later substream writes hit it.
-                        UpdateStoicPath(_selectedItem, itemValue);
+                        UpdateStoicPath(sSubstreamId, ComponentIdOf(itemValue, compOptionList));
                     }
                     else
                     {
@@ -484,6 +485,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                         // old value and the old substream is restored.
                         if (!SetSubstreamChildId(_selectedItem))
                         {
+                            var newCompId = sSubstreamId;
                             _selectedItem = itemValue;
                             batchActionParameters.Clear();
                             if (itemValue.Contains('('))
@@ -499,12 +501,14 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                             if (string.IsNullOrEmpty(_dataSubstreamPathResolved))
                             {
                                 batchActionParameters.AddRequest(itemPath, "display_name", null, sSubstreamId);
-                                UpdateStoicPath(itemValue, _selectedItem);
+                                UpdateStoicPath(sSubstreamId, newCompId);
                             }
                             else
                             {
                                 batchActionParameters.AddRequest(itemPath, "value", null, sSubstreamId);
                             }
+                            cxsProvider.BatchSet(batchActionParameters);
+                            provider.UpdateDataCache(_dataStoicPathResolved);
                             SetSubstreamChildId(itemValue);
                         }
                     }
@@ -597,6 +601,10 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                                     itemIDs.Add(i);
                                 }
                                 i++;
+                            }
+                            if (itemIDs.Count == 0)
+                            {
+                                return false;
                             }
                         }
                     }
@@ -862,6 +870,8 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                         {
                             // Returning here skips RefreshOptions, so the options from the
                             // previous refresh stay in place.
+                            viewModel.Unload();
+                            childContainer.Dispose();
                             return;
                         }
                         // Add a new component of compId to set up the names of the children of type subsubstream.
@@ -896,6 +906,8 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                         }
                     }
                     _compsList = new ReadOnlyCollection<string>(subcompList);
+                    viewModel.Unload();
+                    childContainer.Dispose();
                 }
 
                 if (_compsList != null)
@@ -952,6 +964,15 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 var prefixIdx = _dataStoicPathResolved.Length - oldId.Length;
                 _dataStoicPathResolved = _dataStoicPathResolved.Substring(0, prefixIdx) + newId;
             }
+        }
+
+        private static string ComponentIdOf(string value, string[] compOptionList)
+        {
+            if (string.IsNullOrEmpty(value) || !value.Contains('(') || (compOptionList != null && compOptionList.Contains(value)))
+            {
+                return value;
+            }
+            return value.Substring(0, value.LastIndexOf('(')).TrimEnd();
         }
 
         public bool IsUnloaded
