@@ -259,7 +259,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
 
                             var objListTmp = ExistingIds(pathTmp);
                             var lastIdPart = idParts[idParts.Length - 1];
-                            if (objListTmp.ContainsKey(lastIdPart))
+                            if (objListTmp != null && objListTmp.ContainsKey(lastIdPart))
                             {
                                 string recordType = GetRecordType(pathTmp + "." + lastIdPart);
                                 var errorObjectStr = string.Format("<ErrorObjects Type=\"{0}\" RecordType=\"{1}\">{2}</ErrorObjects>\t", objListTmp[lastIdPart], recordType, id);
@@ -276,7 +276,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                             continue;
                         }
 
-                        if (objList.ContainsKey(id))
+                        if (objList != null && objList.ContainsKey(id))
                         {
                             string recordType = GetRecordType(pathBlocks + "." + id);
                             var errorObjectStr = string.Format("<ErrorObjects Type=\"{0}\" RecordType=\"{1}\">{2}</ErrorObjects>\t", objList[id], recordType, id);
@@ -350,7 +350,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                             _dependencies.AddWatch(watch);
                         }
 
-                        string cxsText = (watch.Values.Length > 0 ? watch.Values[0].ToString() : string.Empty);
+                        string cxsText = (watch.Values != null && watch.Values.Length > 0 ? watch.Values[0].ToString() : string.Empty);
 
                         //insert <ErrorObjects> Xml tags for error descriptions
                         if (!string.IsNullOrEmpty(cxsText))
@@ -402,7 +402,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                         {
                             _dependencies.AddWatch(watch);
                         }
-                        string cxsText = (watch.Values.Length > 0 ? watch.Values[0].ToString() : string.Empty);
+                        string cxsText = (watch.Values != null && watch.Values.Length > 0 ? watch.Values[0].ToString() : string.Empty);
 
                         if (i == childCount - 1)
                         {
