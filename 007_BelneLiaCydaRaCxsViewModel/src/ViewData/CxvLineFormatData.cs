@@ -274,6 +274,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 {
                     OnPropertyChanged("Value");
                     OnPropertyChanged("LineColor");
+                    OnPropertyChanged("ColorIndex");
                     OnPropertyChanged("LineWeight");
                     OnPropertyChanged("LineStyle");
                 }
@@ -382,8 +383,9 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
         /// </summary>
         public void Unload()
         {
-            // Only the references are cleared; the watch and path subscriptions are not released
-            // here.
+            // The watch and path subscriptions are released, then the references are cleared.
+            UpdateWatch(null);
+            UpdateDataPathDependencies(null);
             _property = null;
             _dataContainer = null;
         }
