@@ -714,6 +714,9 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 // Notifications are suspended from here on. Every return path below must call
                 // ResumeNotifications.
                 this._dataContainer.ResolvedCxsProvider.SuspendNotifications();
+                bool allOk = true;
+                try
+                {
 
                 if (_childIds == null)
                     _childIds = new ReadOnlyCollection<string>(new List<string>());
@@ -774,8 +777,6 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                     this._dataContainer.ResolvedCxsProvider.BatchSet(namesBatch);
                 }
                 
-                bool allOk = true;
-
                 // set the new items added.
                 if (_childIds != null)
                 {
@@ -826,6 +827,13 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 }
 
                 this._dataContainer.ResolvedCxsProvider.ResumeNotifications();
+                }
+                catch
+                {
+                    this._inUpdate = false;
+                    this._dataContainer.ResolvedCxsProvider.ResumeNotifications();
+                    throw;
+                }
 
                 // If any changes were made, empty the local copy and let it refresh from CxfDll
                 if (allOk)
@@ -1185,7 +1193,10 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             if (this._watch != null)
             {
                 this._watch.Unload();
+                this._watch = null;
             }
+
+            this._dataPathResolved = null;
         }
 
         #endregion
