@@ -60,10 +60,11 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 // or a new but equal string still counts as a change.
                 if (value != _value)
                 {
-                    // While frozen the new value is dropped and _value is left as it was; only a
-                    // Value change notification is queued.
+                    // While frozen the new value is stored and the Value change notification is
+                    // queued rather than raised directly.
                     if (Freeze)
                     {
+                        _value = value;
                         // Can be called from non-UI thread, so jump over to UI thread
                         System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke(new Action<string>(OnPropertyChanged), "Value");
                     }
