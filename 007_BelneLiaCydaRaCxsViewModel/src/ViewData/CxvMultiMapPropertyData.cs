@@ -250,6 +250,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             ICxsDataWatch cxsWatch = null;
             ICxsDataWatch promptWatch = null;
             List<object> values = new List<object>();
+            List<int> pathIndexes = new List<int>();
             List<object> descriptions = new List<object>();
             foreach (CxvMultiMapVariable variable in _mapProperty.Variables)
             {
@@ -298,6 +299,8 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
 
                     // Both watches get paths in variable order, so each Values array lines up with
                     // the path-based variables.
+                    pathIndexes.Add(values.Count);
+                    values.Add(null);
                     cxsWatch.AddWatch(path, "value");
                     promptWatch.AddWatch(path, "description");
                 }
@@ -308,11 +311,12 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 _selectedItemDependencies.AddWatch(cxsWatch, "Values");
                 _selectedItemDependencies.AddWatch(promptWatch, "VariablePrompts");
                 // Parameter values were already added in loop order, and the watched path values
-                // are appended after them. The index-based pairing below matches the variable
-                // order only when parameter variables come before path variables, or when there
-                // are only one kind. For example, with variables [path A, param B], values is [B,
-                // A].
-                values.AddRange(cxsWatch.Values);
+                // fill the slots reserved for them, so values follows the variable order.
+                object[] watchedValues = cxsWatch.Values;
+                for (int k = 0; k < pathIndexes.Count; k++)
+                {
+                    values[pathIndexes[k]] = watchedValues[k];
+                }
                 descriptions.AddRange(promptWatch.Values);
             }
             Dictionary<string, object> variablesState = new Dictionary<string, object>();
@@ -324,9 +328,9 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 // variablesState directly. An option that names an unknown variable throws
                 // KeyNotFoundException.
                 variablesState[mapVariable.Name] = values[j];
-                // Only path variables have descriptions, so a shorter description list leaves the
-                // later variables without a prompt.
-                if (descriptions.Count > j) { _variablePrompts[mapVariable.Name] = CxvInternalHelpers.ValueToStringRemoveXml(descriptions[j]); }
+                // Only path variables have descriptions, in the order of their slots in values.
+                int d = pathIndexes.IndexOf(j);
+                if (d >= 0 && descriptions.Count > d) { _variablePrompts[mapVariable.Name] = CxvInternalHelpers.ValueToStringRemoveXml(descriptions[d]); }
                 j++;
             }
 
@@ -385,6 +389,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
         {
             ICxsDataWatch promptWatch = null;
             List<object> descriptions = new List<object>();
+            List<string> promptNames = new List<string>();
 
             if (_mapProperty != null)
             {
@@ -400,6 +405,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                                 promptWatch = _dataContainer.CreateCxsWatch();
                             }
                             promptWatch.AddWatch(path, "description");
+                            promptNames.Add(variable.Name);
                         }
                     }
                 }
@@ -409,17 +415,10 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             {
                 descriptions.AddRange(promptWatch.Values);
 
-                int j = 0;
-                if (_mapProperty != null)
+                // Each description belongs to the variable whose path was watched in its place.
+                for (int j = 0; j < promptNames.Count && j < descriptions.Count; j++)
                 {
-                    foreach (CxvMultiMapVariable mapVariable in _mapProperty.Variables)
-                    {
-                        if (descriptions.Count > j)
-                        {
-                            _variablePrompts[mapVariable.Name] = CxvInternalHelpers.ValueToStringRemoveXml(descriptions[j]);
-                        }
-                        j++;
-                    }
+                    _variablePrompts[promptNames[j]] = CxvInternalHelpers.ValueToStringRemoveXml(descriptions[j]);
                 }
             }
         }
@@ -1008,6 +1007,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             if (_dataContainer != null)
             {
                 UpdateIsReadOnlyDependencies(null);
+                UpdateIsReadOnlyDataWatch(null);
                 if (_selectedItemDependencies != null)
                 {
                     _selectedItemDependencies.PropertyDependencyChanged -=
