@@ -202,8 +202,8 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 if (_options != null && _options.Count > 0)
                 {
                     // Options have the form "id) reaction", so a bound id matches the option that
-                    // starts with it; for example "12" matches "12) A --> B", but also "123) ...".
-                    newValue = _options.FirstOrDefault(p => p.StartsWith(selectedIntItemValue));
+                    // starts with it and its ")"; for example "12" matches "12) A --> B", not "123) ...".
+                    newValue = _options.FirstOrDefault(p => p.StartsWith(selectedIntItemValue + ")"));
                 }
             }
 
@@ -235,9 +235,13 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                     bInSideRefreshSelItem = true;
 
                     // Only the id before ")" is written back; for example "7) A <--> B" writes
-                    // "7". An item with no ")" would make Substring throw.
-                    var result = _selectedItem.Substring(0, _selectedItem.IndexOf(")", StringComparison.OrdinalIgnoreCase));
-                    _dataContainer.ResolveUpdateViewPropertyPath(selectedItemValue, result);
+                    // "7". An item with no ")" is not written back.
+                    var closeIndex = _selectedItem.IndexOf(")", StringComparison.OrdinalIgnoreCase);
+                    if (closeIndex >= 0)
+                    {
+                        var result = _selectedItem.Substring(0, closeIndex);
+                        _dataContainer.ResolveUpdateViewPropertyPath(selectedItemValue, result);
+                    }
 
                     bInSideRefreshSelItem = false;
                 }
@@ -380,9 +384,8 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                     // Each reaction value is added to the main watch, so editing any reaction
                     // rebuilds the whole list.
                     _watch.AddWatch(rxnPath_Resolved, "value");
-                    // This uses the provider even when it was null above, where the filter step
-                    // was skipped.
-                    var rxn = provider.BatchGet(rxnPath_Resolved, "value", null);
+                    // Without a provider the reaction value cannot be read, so it is skipped.
+                    var rxn = provider != null ? provider.BatchGet(rxnPath_Resolved, "value", null) : null;
                     if (rxn != null)
                     {
                         var rxnString = CxsConverter.ValueToString(rxn);
