@@ -53,9 +53,9 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
 							{
 								childIds = CxsConverter.ValueToString(dataWatch.Values[0]);
 
-								// "a\nb\nc" counts 3. An empty string still splits into one
-								// element and counts 1. On a tie the earlier child is kept.
-								int count = childIds.Split(new[] { '\n' }).Length;
+								// "a\nb\nc" counts 3. An empty string counts 0.
+								// On a tie the earlier child is kept.
+								int count = string.IsNullOrEmpty(childIds) ? 0 : childIds.Split(new[] { '\n' }).Length;
 								if (count > maxChildCount)
 								{
 									maxChildCount = count;
