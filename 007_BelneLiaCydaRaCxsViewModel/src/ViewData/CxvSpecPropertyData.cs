@@ -648,7 +648,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 if (!String.IsNullOrEmpty(selectedCurrentSpec))
                 {
                     // This can return -1 if the selection is not a known option, for example the
-                    // unspecified marker. varsValues would then be indexed out of range.
+                    // unspecified marker. Such a selection is then not toggled below.
                     int currentSpec_Index = this.FindSpecOptionIndex(selectedCurrentSpec);
 
                     // Original CAN_ENTER settings:
@@ -660,7 +660,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                     // value; an empty or DBNull value leaves can_enter untouched. pretend_entered
                     // is set to 0 so the case reports which options would become enterable if this
                     // spec were released.
-                    if (varsValues[currentSpec_Index] != null && !DBNull.Value.Equals(varsValues[currentSpec_Index]) )
+                    if (currentSpec_Index >= 0 && varsValues[currentSpec_Index] != null && !DBNull.Value.Equals(varsValues[currentSpec_Index]) )
                     {
                         toggleEnter = true;
                         try
@@ -740,7 +740,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                         {
                             // The other spec must not reference the same option
                             if (!Object.ReferenceEquals(itemOther, currentSpec) &&
-                                itemOther.SelectedItem == specOption.DisplayLocalized)
+                                itemOther.PeekSelectedItem() == specOption.DisplayLocalized)
                             {
                                 // Other spec references this option - make sure it's allowed. If it is no false, we can't add this option.
                                 int currentSpecOther_Index = FindSpecOptionIndex(itemOther.SelectedItem);
@@ -786,7 +786,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 {
                     int currentSpec_Index = this.FindSpecOptionIndex(selectedCurrentSpec);
                     // Tempoarily edit-disable the selected spec (if not already).
-                    if (varsValues[currentSpec_Index] != null && !DBNull.Value.Equals(varsValues[currentSpec_Index]))
+                    if (currentSpec_Index >= 0 && varsValues[currentSpec_Index] != null && !DBNull.Value.Equals(varsValues[currentSpec_Index]))
                     {
                         try
                         {
@@ -1214,6 +1214,12 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 {
                     _canEnterWatch.ValuesChanged -= new EventHandler(_canEnterWatch_ValuesChanged);
                     _canEnterWatch.Unload();
+                }
+                if (_unfilledWatch != null)
+                {
+                    _unfilledWatch.ValuesChanged -= new EventHandler(_unfilledWatch_ValuesChanged);
+                    _unfilledWatch.Unload();
+                    _unfilledWatch = null;
                 }
 
                 foreach (CxvSpecPropertyDataItem item in _specItems)
