@@ -125,8 +125,9 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                             _disabledValue = DataContainer.ResolvedCxsProvider.CreateWatch();
                             _disabledValue.ValuesChanged += _disabledValue_ValuesChanged;
                         }
-                        // The index i*2 assumes every earlier sub-condition added its pair; a
-                        // skipped entry with an empty path shifts the slots of later ones.
+                        // Each sub-condition that adds a watch pair takes the next two slots;
+                        // skipped entries with an empty path take none.
+                        var slot = 0;
                         for (var i = 0; i < _stateProperty.IsEnabledCondition.SubConditions.Count; i++)
                         {
                             var condition = _stateProperty.IsEnabledCondition.SubConditions[i];
@@ -140,10 +141,11 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                                     {
                                         _disabledValue.AddWatch(expandedDataPath, "tabstate", "complete");
                                         _disabledValue.AddWatch(expandedDataPath, "description");
-                                        // For example, sub-condition 1 uses Values[2] for its flag
-                                        // and Values[3] for its description.
-                                        enabled = CxsConverter.ValueToBoolean(_disabledValue.Values[i*2]).GetValueOrDefault(true);
-                                        _disabledPrompt = CxsConverter.ValueToString(_disabledValue.Values[i*2 + 1]);
+                                        // For example, the second watched sub-condition uses Values[2]
+                                        // for its flag and Values[3] for its description.
+                                        enabled = CxsConverter.ValueToBoolean(_disabledValue.Values[slot]).GetValueOrDefault(true);
+                                        _disabledPrompt = CxsConverter.ValueToString(_disabledValue.Values[slot + 1]);
+                                        slot += 2;
                                     }
                                 }
                                 // The first disabled sub-condition with a non-empty description
