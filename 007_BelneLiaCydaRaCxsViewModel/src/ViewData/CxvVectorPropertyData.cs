@@ -142,7 +142,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             {
                 // Listeners are told in this order: the vector, then this row's subscribers, then
                 // the parent container.
-                _vector.OnItemPropertyChanged(new CxvVectorItemPropertyChangedEventArgs(_index, pd.Metadata, subPropertyName));
+                _vector.OnItemPropertyChanged(new CxvVectorItemPropertyChangedEventArgs(_index, pd == null ? null : pd.Metadata, subPropertyName));
 
                 SubPropertyDataChanged?.Invoke(this, new SubPropertyDataChangedEventArgs(pd == null ? null : pd.Metadata, subPropertyName));
 
@@ -278,7 +278,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
 
                     _vector.OnCollectionChanged(
                         new NotifyCollectionChangedEventArgs(
-                            NotifyCollectionChangedAction.Replace, oldValue, newValue));
+                            NotifyCollectionChangedAction.Replace, newValue, oldValue));
                 }
             }
 
@@ -585,7 +585,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             if (array == null)
                 return;
 
-            for (int i = 0; i + index < array.GetLength(0); i++)
+            for (int i = 0; i < Count && i + index < array.GetLength(0); i++)
             {
                 array.SetValue(this[i], i + index);
             }
