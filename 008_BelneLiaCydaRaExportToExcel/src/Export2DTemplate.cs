@@ -128,7 +128,7 @@ namespace BelneLia.CydaRa.ExportToExcel
         {
             var _cxs = this._Case;
             this._Case = null;
-            if (_cxs != null)
+            if (_cxs != null && _DisposeCase)
                 _cxs.Dispose();
         }
 
@@ -353,7 +353,8 @@ namespace BelneLia.CydaRa.ExportToExcel
                 try
                 {
                     // An unconnected case gets one attempt to reattach. If that fails, the case is
-                    // disposed and dropped, and the tables are exported without path conversion.
+                    // dropped (and disposed only if this object created it), and the tables are
+                    // exported without path conversion.
                     _Case.AttachToRunningCase();
                     simprocessID = _Case.SimulatorProcessId;
                     Process p = Process.GetProcessById(simprocessID);
@@ -362,7 +363,7 @@ namespace BelneLia.CydaRa.ExportToExcel
                         simprocessName = p.ProcessName;
                     }
                 }
-                catch { _Case.Dispose(); _Case = null; }
+                catch { if (_DisposeCase) _Case.Dispose(); _Case = null; }
             }
         }
 
