@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media.Imaging;
@@ -10,6 +11,10 @@ namespace BelneLia.CydaRa.ExportToExcel
 {
     class TableFormatImageExtractor
     {
+        [DllImport("gdi32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         public static BitmapSource GetTableFormatPreview(string prevName)
         {
             if (string.IsNullOrWhiteSpace(prevName))
@@ -62,9 +67,17 @@ namespace BelneLia.CydaRa.ExportToExcel
             BitmapSizeOptions sizeOptions = BitmapSizeOptions.FromEmptyOptions();
 
             // Converts the GDI+ bitmap into a WPF image through its native handle.
-            BitmapSource retBmpSrc =
-                Imaging.CreateBitmapSourceFromHBitmap(hbitmap, IntPtr.Zero, Int32Rect.Empty,
-                                                      sizeOptions);
+            BitmapSource retBmpSrc;
+            try
+            {
+                retBmpSrc =
+                    Imaging.CreateBitmapSourceFromHBitmap(hbitmap, IntPtr.Zero, Int32Rect.Empty,
+                                                          sizeOptions);
+            }
+            finally
+            {
+                DeleteObject(hbitmap);
+            }
             // Freezing makes the image read-only, so WPF can use it from any thread.
             retBmpSrc.Freeze();
 
