@@ -33,7 +33,7 @@ namespace BelneLia.CydaRa.SummaryGrid.GridInternals
             // Paths starting with '#' are synthetic cells: always read-only, valued locally and
             // never fetched; "#Name" and "#Group" come from the row, anything else is the literal
             // after the '#'.
-            if(_Path[0] == '#')
+            if(!string.IsNullOrEmpty(_Path) && _Path[0] == '#')
             {
                 _IsReadOnly = true;
                 if(_Path == "#Name")
