@@ -25,6 +25,7 @@ namespace BelneLia.CydaRa.SummaryGrid
 
         public SummaryGridProperty(SummaryGridTab sgTab, string cxsPath, string variableDescription, Type dataType, bool display = true)
         {
+            _owner = sgTab;
             this.CxsPropertyPath = cxsPath;
             this.VariableDescription = variableDescription;
             this.Display = display;
