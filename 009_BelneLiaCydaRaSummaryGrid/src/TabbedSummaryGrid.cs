@@ -1028,7 +1028,7 @@ namespace BelneLia.CydaRa.SummaryGrid
             this._Case = null;
             this.PropogateCaseToTabs();
 
-            if (oldCase != null)
+            if (oldCase != null && this._DisposeCase)
             {
                 oldCase.Dispose();
             }
@@ -1140,8 +1140,8 @@ namespace BelneLia.CydaRa.SummaryGrid
 
 
             // Caption must come before every other child of Tab. The grid control is created only
-            // when Caption is read, so Columns, Rows or flags seen earlier would hit a null
-            // control.
+            // when Caption is read; GetCurXmlConfig writes Horizontal right after it, so a tab
+            // written without a caption is rejected there as unexpected XML.
             SummaryGridControl gridControl = null;
             while (reader.Read())
             {
@@ -1194,6 +1194,8 @@ namespace BelneLia.CydaRa.SummaryGrid
                             
                         case "Horizontal":
                             {
+                                if (gridControl == null)
+                                    ConfigSchema.ThrowExceptionUnexpectedGridXml(reader.Name);
                                 gridControl.UseHorizontalOrientation = ConfigSchema.ReadBooleanElement(reader);
                                 break;
                             }
