@@ -14,8 +14,8 @@ namespace BelneLia.RensaVex.EOGridForms {
 
         /// <summary>
         /// Builds the Selection XML package describing copied grid items. Columns win over rows,
-        /// and rows win over cells. If nothing is selected, rows stays null and the RowCount
-        /// attribute throws.
+        /// and rows win over cells. If nothing is selected, the Items element is empty with a
+        /// RowCount and ColCount of 0.
         /// </summary>
         public static string GenerateZaldetiaFormattedText( DataTable table, IList<DataRow> selectedRows, IList<DataColumn> selectedColumns, IList<DataCellInfo> selectedCells, DataColumn variableColumn, string filePath, string recordPath, string applicationName, string applicationVersion, DataType? dt ) {
             var selection = new XElement( "Selection" );
@@ -24,8 +24,8 @@ namespace BelneLia.RensaVex.EOGridForms {
             selection.SetElementValue( "Version", applicationVersion );
             selection.SetElementValue( "FileMoniker", filePath );
 
-            List<DataRow> rows = null;
-            List<DataColumn> columns = null;
+            List<DataRow> rows = new List<DataRow>();
+            List<DataColumn> columns = new List<DataColumn>();
             var transpose = false;
 
             // A column selection copies every table row for the chosen columns and adds a header
