@@ -337,9 +337,8 @@ namespace BelneLia.RensaVex.EOGridForms
             }
             foreach (var gridSetting in doc.Root.Elements("grid"))
             {
-                // The id is read as int but stored under a long key. A handle larger than int
-                // range makes this cast throw.
-                int id = (int)gridSetting.Attribute("id");
+                // The id is read as long, matching the long key it is stored under.
+                long id = (long)gridSetting.Attribute("id");
                 string s = gridSetting.Value;
                 if (_settingsToRestore == null)
                 {
