@@ -365,6 +365,19 @@ namespace BelneLia.RensaVex.EOGridForms
         public void OnReinitializeView()
         {
             // Existing grids are cleared first so InitializeView does not duplicate tabs.
+            if (this.thePanel.GridControls != null)
+            {
+                foreach (GridControl gc in this.thePanel.GridControls)
+                {
+                    EOVariableFormDataTable dataTable = gc.DataSource as EOVariableFormDataTable;
+                    gc.DataSource = null;
+                    if (dataTable != null)
+                    {
+                        this.FormViewModel?.FormDataTables.Remove(dataTable);
+                        dataTable.Wrapper.Dispose();
+                    }
+                }
+            }
             this.thePanel.GridControls?.Clear();
             this.InitializeView();
         }
@@ -637,7 +650,7 @@ namespace BelneLia.RensaVex.EOGridForms
             }
 
             var dataTable = gc.DataSource as EOVariableFormDataTable;
-            if (!_settingsToRestore.ContainsKey(dataTable.SheetInfo.Handle))
+            if (dataTable == null || !_settingsToRestore.ContainsKey(dataTable.SheetInfo.Handle))
             {
                 return;
             }
