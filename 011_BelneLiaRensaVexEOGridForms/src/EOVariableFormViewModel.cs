@@ -578,7 +578,7 @@ namespace BelneLia.RensaVex.EOGridForms
             if (rowIndex >= 0)
             {
                 var rowData = Wrapper.GetRowDataAt(rowIndex);
-                if (rowData != null)
+                if (rowData != null && ((EOVariableDataColumn)column).WrapperFieldIndex < rowData.Count)
                 {
                     var cellValue = rowData[((EOVariableDataColumn)column).WrapperFieldIndex];
                     return CreateCellData(cellValue, column);
