@@ -153,8 +153,8 @@ namespace BelneLia.RensaVex.Infrastructure
             int thisInt = -1;
             int otherInt = -1;
 
-            // A run longer than int can hold fails to parse; the numeric check is then skipped and
-            // only run length decides.
+            // A run longer than int can hold fails to parse; the numeric check is then skipped: the
+            // longer run is the larger number, and runs of equal length compare digit by digit.
             bool isValidInt1 = int.TryParse( thisNumbers, out thisInt );
             bool isValidInt2 = int.TryParse( otherNumbers, out otherInt );
 
@@ -163,6 +163,10 @@ namespace BelneLia.RensaVex.Infrastructure
             if ( isValidInt1 && isValidInt2 )
             {
                 numberComparison = thisInt.CompareTo( otherInt );
+            }
+            else
+            {
+                numberComparison = thisNumbers.Length != otherNumbers.Length ? thisNumbers.Length.CompareTo( otherNumbers.Length ) : string.CompareOrdinal( thisNumbers, otherNumbers );
             }
 
             // if numbers are the same then check if one number string is longer
