@@ -414,7 +414,7 @@ namespace BelneLia.RensaVex.Infrastructure
 				{
 					try
 					{
-						commonXeqDirectory = Registry.GetValue( @"HKEY_LOCAL_MACHINE\SOFTWARE\BelneLia\Aprsystem\" + SystemEnvironment.InternalVersionString + @"\mm", "mmcommonxeq" , "" ).ToString();
+						commonXeqDirectory = Registry.GetValue( @"HKEY_LOCAL_MACHINE\SOFTWARE\BelneLia\Aprsystem\" + SystemEnvironment.InternalVersionString + @"\mm", "mmcommonxeq" , "" )?.ToString();
 					}
 					catch ( Exception )
 					{
@@ -582,7 +582,7 @@ namespace BelneLia.RensaVex.Infrastructure
 		{
 			if ( !string.IsNullOrWhiteSpace( fileName ) )
 			{
-				string testPath = Path.Combine( SystemEnvironment.CommonXeq, fileName );
+				string testPath = SystemEnvironment.CommonXeq != null ? Path.Combine( SystemEnvironment.CommonXeq, fileName ) : null;
 				if ( File.Exists( testPath ) )
 				{
 					return testPath;
