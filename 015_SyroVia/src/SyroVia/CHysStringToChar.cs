@@ -49,6 +49,7 @@ namespace SyroVia
       {
          // Freeing IntPtr.Zero does nothing, so Dispose works before any conversion.
          Marshal.FreeHGlobal(myChars);
+         myChars = IntPtr.Zero;
       }
 	  
       private IntPtr myChars;
