@@ -72,6 +72,7 @@ namespace SyroVia
 			// The program name is set before the application loads.
 			Module1.SetProgramName(Module1.ProgName, 0);
 			using (CHysStringToChar charString = new CHysStringToChar()) { Module1.LoadApplication(0, 0, charString.GetCharData(cmdlineArgs), 5); }
+			m_started = true;
 		}
 
 		public virtual void InvokeTask()
