@@ -273,8 +273,8 @@ namespace BelneLia.ElraLia
         }
 
         /// <summary>
-        /// Rebuilds the text from email addresses only and does not re-parse or raise
-        /// FullTextChanged; any half-typed last entry is dropped from the text.
+        /// Rebuilds the text from email addresses, or the full name where a profile has none, and
+        /// does not re-parse or raise FullTextChanged; any half-typed last entry is dropped.
         /// </summary>
         public void DeleteLastProfile()
         {
@@ -286,7 +286,7 @@ namespace BelneLia.ElraLia
             _fullText = string.Empty;
             foreach (Profile p in _pendingProfiles)
             {
-                _fullText += p.EmailAddress + "; ";
+                _fullText += (String.IsNullOrEmpty(p.EmailAddress) ? p.FullName : p.EmailAddress) + "; ";
             }
             OnPendingProfileListChanged();
         }
@@ -311,7 +311,7 @@ namespace BelneLia.ElraLia
             {
                 // When a profile has no email address, its FullName is used, so that VerifyText
                 // can still match it by name.
-                _fullText += (pp.EmailAddress == null ? pp.FullName : pp.EmailAddress) + "; ";
+                _fullText += (String.IsNullOrEmpty(pp.EmailAddress) ? pp.FullName : pp.EmailAddress) + "; ";
             }
             ParseFullText();
             OnPendingProfileListChanged();
