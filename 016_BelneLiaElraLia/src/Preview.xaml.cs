@@ -149,6 +149,7 @@ namespace BelneLia.ElraLia
                     PreviewPng.RenderTransform = null;
                     PreviewPng.Source = null;
                     PreviewPng.Height = double.NaN;
+                    Status.Visibility = Visibility.Visible;
                     Status.Text = Localization.Strings.PREVIEWSCREEN_FAILED_LOADING_IMAGE + " " + caughtException.Message;
                 }
             }
