@@ -73,7 +73,15 @@ namespace BelneLia.ElraLia
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (_domain == null ? 0 : _domain.GetHashCode());
+                hash = hash * 31 + (_userName == null ? 0 : _userName.GetHashCode());
+                hash = hash * 31 + (_emailAddress == null ? 0 : _emailAddress.GetHashCode());
+                hash = hash * 31 + (_fullName == null ? 0 : _fullName.GetHashCode());
+                return hash;
+            }
         }
 
         public bool Equals(Profile p)
