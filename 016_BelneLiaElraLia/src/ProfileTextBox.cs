@@ -111,6 +111,8 @@ namespace BelneLia.ElraLia
         /// </summary>
         protected override void OnLostFocus(RoutedEventArgs e)
         {
+            base.OnLostFocus(e);
+
             if (string.IsNullOrWhiteSpace(this.Text))
             {
                 this.Text = _pendingEmailTextParser.DefaultText;
@@ -136,6 +138,8 @@ namespace BelneLia.ElraLia
 
         protected override void OnTextChanged(TextChangedEventArgs e)
         {
+            base.OnTextChanged(e);
+
             _pendingEmailTextParser.FullText = this.Text;
 
             if (_pendingEmailTextParser.FullText != _pendingEmailTextParser.DefaultText)
@@ -221,6 +225,12 @@ namespace BelneLia.ElraLia
         /// </summary>
         private void ProcessProfilesFromCore(object sender, RunWorkerCompletedEventArgs e)
         {
+            // Only the result of the most recent request is used.
+            if (sender != _currentWorker)
+            {
+                return;
+            }
+
             _availableProfiles = e.Result as List<Profile>;
             if (_availableProfiles == null)
             {
@@ -289,6 +299,7 @@ namespace BelneLia.ElraLia
             string relativeServerURL = SessionInfo.Instance.RelativeServerURL;
 
             BackgroundWorker worker = new BackgroundWorker();
+            _currentWorker = worker;
             worker.DoWork += new DoWorkEventHandler(requestUsernames);
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ProcessProfilesFromCore);
             worker.RunWorkerAsync(new object[] { relativeServerURL, queryTerm });
@@ -362,6 +373,8 @@ namespace BelneLia.ElraLia
         Dictionary<string, List<Profile>> _profileMap = new Dictionary<string, List<Profile>>();
 
         PopUpList _popUp = new PopUpList();
+
+        BackgroundWorker _currentWorker;
 
         List<Profile> TypeAheadContents = new List<Profile>();
 
