@@ -21,8 +21,8 @@ namespace BelneLia.ElraLia
             this.Owner = owner;
             this.Icon = this.Owner.Icon;
 
-            //Get the base class name. This will provide information about which window we are coming from.
-            _ParentClass = this.GetType().BaseType.Name;
+            //Get the owner's class name. This will provide information about which window we are coming from.
+            _ParentClass = owner.GetType().Name;
         }
 
         /// <summary>
