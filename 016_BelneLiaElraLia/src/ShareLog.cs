@@ -31,9 +31,9 @@ namespace BelneLia.ElraLia
             }
             try
             {
-                // Throws when e is null or has no inner exception; the catch drops this line only,
+                // Throws when e is null; the catch drops this line only,
                 // so the type, user and application lines below still get written.
-                Trace.WriteLine(" Message: " + e.Message + " : " + e.InnerException.Message);
+                Trace.WriteLine(" Message: " + e.Message + (e.InnerException != null ? " : " + e.InnerException.Message : ""));
             }
             catch (Exception)
             {
