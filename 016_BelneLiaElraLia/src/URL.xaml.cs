@@ -410,9 +410,13 @@ namespace BelneLia.ElraLia
                     // the event, not a signal left from an earlier probe.
                     allDone.Reset();
                     _request.BeginGetResponse(new AsyncCallback(responseCallback), _requestState);
-                    // Blocks the worker thread without a timeout of its own; the request Timeout
-                    // of 10 seconds bounds the wait.
-                    allDone.WaitOne();
+                    // Blocks the worker thread for at most the request Timeout; on expiry the
+                    // request is aborted, which completes the callback with no response.
+                    if (!allDone.WaitOne(_request.Timeout))
+                    {
+                        _request.Abort();
+                        allDone.WaitOne();
+                    }
                     success = (_requestState.response != null);
                 }
                 finally
@@ -444,7 +448,11 @@ namespace BelneLia.ElraLia
                         }
                         allDone.Reset();
                         _request.BeginGetResponse(new AsyncCallback(responseCallback), _requestState);
-                        allDone.WaitOne();
+                        if (!allDone.WaitOne(_request.Timeout))
+                        {
+                            _request.Abort();
+                            allDone.WaitOne();
+                        }
 
                         if (_requestState.response != null)
                         {
