@@ -420,6 +420,10 @@ namespace BelneLia.ElraLia
 				{
 					e.Result = new object[] { ModelStatus.ERROR, parameters };
 				}
+				catch (Exception)
+				{
+					e.Result = new object[] { ModelStatus.ERROR, parameters };
+				}
 			}
 		}
 
