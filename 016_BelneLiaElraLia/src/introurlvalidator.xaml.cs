@@ -228,6 +228,8 @@ namespace BelneLia.ElraLia
               
                 // The address is saved to the configuration only after a successful connect.
                 ShareConfiguration.Set(ConfigurationSetting.URLSetting, CurrentURL, true);
+
+                currentMode = mode.Editing;
             }
             else if (e.Cancelled)
             {
