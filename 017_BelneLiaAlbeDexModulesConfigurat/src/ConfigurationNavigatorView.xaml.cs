@@ -44,6 +44,7 @@ namespace BelneLia.AlbeDex.Modules.Configuration {
 					this.Key = this._vm.NavigationGroupKey;
 					this.ViewModel = this._vm;
 				}
+				FlushSuspendingRequest();
 			}catch(Exception ex){
 				exMessage= ex.Message+@"
 "+ex.StackTrace;
@@ -64,6 +65,7 @@ Routine="+System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.Name+@".
 			string exMessage=string.Empty;
 			try{
 				if (this.ViewModel!=null && this.IsSelected) {
+					FlushSuspendingRequest();
 					// Navigation is posted to the dispatcher instead of run inline, so it runs
 					// after the publisher's current work on the UI thread.
 					this.Dispatcher.BeginInvoke((Action)delegate() {
@@ -85,6 +87,22 @@ Routine="+System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.Name+@".
 Routine="+System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.Name+@"."+System.Reflection.MethodBase.GetCurrentMethod().ToString();
 				MessageBox.Show(exMessage);
 			}
+		}
+
+		protected override void OnIsSelectedChanged(bool oldValue, bool newValue) {
+			base.OnIsSelectedChanged(oldValue, newValue);
+			if (newValue) FlushSuspendingRequest();
+		}
+
+		private void FlushSuspendingRequest() {
+			if (this.ViewModel == null || !this.IsSelected || SuspendingRequest.Count == 0) return;
+			List<AOLNavigateToNodeEventArgs> pending = new List<AOLNavigateToNodeEventArgs>(SuspendingRequest);
+			SuspendingRequest.Clear();
+			this.Dispatcher.BeginInvoke((Action)delegate() {
+				foreach (AOLNavigateToNodeEventArgs request in pending) {
+					this._vm.NavigatorToNode(request);
+				}
+			}, System.Windows.Threading.DispatcherPriority.Normal, new object[]{});
 		}
 
 
