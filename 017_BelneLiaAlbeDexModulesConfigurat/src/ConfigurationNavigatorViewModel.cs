@@ -378,7 +378,10 @@ namespace BelneLia.AlbeDex.Modules.Configuration
                         // text. Any existing node with the same key is kept, so the same ID can
                         // appear twice.
                         NavigatorTreeNode node = CreateNodeByViewModel(args.NodeModel);
-                        parentNodeChildList.Add(node);
+                        if (node != null)
+                        {
+                            parentNodeChildList.Add(node);
+                        }
                         // List.Sort is not stable, so siblings with equal text may swap order.
                         parentNodeChildList.Sort(new NameComparer());
 
@@ -399,7 +402,10 @@ namespace BelneLia.AlbeDex.Modules.Configuration
                     {
                         // "add" appends at the end without sorting, unlike "update".
                         ConfigurationTreeNode node = CreateNodeByViewModel(args.NodeModel);
-                        parentnode.Children.Add(node);
+                        if (node != null)
+                        {
+                            parentnode.Children.Add(node);
+                        }
                     }
                 }
                 else if (args.Type.Equals("delete", StringComparison.OrdinalIgnoreCase))
@@ -564,13 +570,15 @@ namespace BelneLia.AlbeDex.Modules.Configuration
                 //generate first layer
                 foreach (IAOLNodeModel item in root.Children)
                 {
-                    // This may return null when NodeConfig is missing; unlike GenerateSubNode,
-                    // that null is not checked, so GenerateSubNode throws on it and a null entry
-                    // is still added.
+                    // This may return null when NodeConfig is missing; as in GenerateSubNode,
+                    // such a model is skipped.
                     ConfigurationTreeNode tempNode = CreateNodeByViewModel(item);
-                    GenerateSubNode(item, tempNode);
+                    if (tempNode != null)
+                    {
+                        GenerateSubNode(item, tempNode);
 
-                    nodes.Add(tempNode);
+                        nodes.Add(tempNode);
+                    }
                 }
 
             }
