@@ -111,6 +111,7 @@ namespace BelneLia.AlbeDex.Modules.Configuration
                             {
                             }
                         }));
+                        AOLSimulatorAddIn.InitializingScreen = false;
                         return;
                     }
                     AOLSimulatorAddIn.InitializingScreen = false;
@@ -162,8 +163,8 @@ namespace BelneLia.AlbeDex.Modules.Configuration
                     screenSubjectKey = screenSubject.ShowFormArgs.ScreenType;
                 }
                 // Inside the simulator the header is taken from the simulator, if it supplies one.
-                if (AOLSimulatorAddIn.SimulatorType == SimulatorType.LanroVex ||
-                     AOLSimulatorAddIn.SimulatorType == SimulatorType.Hybrid_LanroVex)
+                if (screenSubject != null && (AOLSimulatorAddIn.SimulatorType == SimulatorType.LanroVex ||
+                     AOLSimulatorAddIn.SimulatorType == SimulatorType.Hybrid_LanroVex))
                 {
                     // Inside the simulator the header comes from the simulator for this key and
                     // ID; a blank answer falls back to the tree node text.
@@ -173,7 +174,7 @@ namespace BelneLia.AlbeDex.Modules.Configuration
                         Header = screenSubject.ShowFormArgs.NodeText;
                     }
                 }
-                else
+                else if (screenSubject != null)
                 {
                     Header = screenSubject.ShowFormArgs.NodeText;
                 }
