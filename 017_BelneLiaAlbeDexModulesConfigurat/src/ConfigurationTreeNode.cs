@@ -35,14 +35,13 @@ namespace BelneLia.AlbeDex.Modules.Configuration {
 						return;
 					}
 					// The as cast yields null for a subject that is not a
-					// ConfigurationScreenSubject; reading ShowFormArgs on it then throws and ends
-					// up in the message box.
-					string screenType = (this.ViewModel.NodeConfig.MainSubject as ConfigurationScreenSubject).ShowFormArgs.ScreenType;
+					// ConfigurationScreenSubject; no ribbon tab is selected then.
+					ConfigurationScreenSubject screenSubject = this.ViewModel.NodeConfig.MainSubject as ConfigurationScreenSubject;
 					// dynamic is used because SelectRibbonTab is called on the resolved shell
 					// window and is bound at run time.
 					dynamic mainWindow = base.UnityContainer.Resolve<IShellMainWindow>();
-					if (mainWindow != null) {
-						mainWindow.SelectRibbonTab(screenType);
+					if (mainWindow != null && screenSubject != null) {
+						mainWindow.SelectRibbonTab(screenSubject.ShowFormArgs.ScreenType);
 					}
 				// The base handler runs only when a view model is present and a container is
 				// available; otherwise selection changes stop here.
@@ -196,9 +195,9 @@ Routine="+System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.Name+@".
 			MenuItem AddToFavorites_MenuItem = null;			
 			try{
 				if (contextMenuToShow!=null) {
-					// The foreach assumes every item is a MenuItem; a separator or any other item
-					// type makes the cast throw.
-					foreach (MenuItem mi in contextMenuToShow.Items) {						
+					// Only MenuItem entries are examined; separators and other item types are
+					// skipped.
+					foreach (MenuItem mi in contextMenuToShow.Items.OfType<MenuItem>()) {						
 						if (mi.Command is RoutedCommand){
 							var rc = mi.Command as RoutedCommand;
 							if(rc.Name=="OpenNewWindow"){
