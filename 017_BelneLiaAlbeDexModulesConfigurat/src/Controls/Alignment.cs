@@ -54,8 +54,8 @@ namespace BelneLia.AlbeDex.Modules.Configuration.Controls
     #region Param
 
     /// <summary>
-    /// Every live line adorner, so ShowLines can repaint them all; entries are removed only when
-    /// ShowLine changes on their element.
+    /// Every live line adorner, so ShowLines can repaint them all; entries are removed when
+    /// ShowLine changes on their element or the element is unloaded.
     /// </summary>
     static ICollection<Adorner> alignmentAdorners = new List<Adorner>();
 
@@ -163,6 +163,15 @@ namespace BelneLia.AlbeDex.Modules.Configuration.Controls
                 newAdorner.SetBinding(AlignmentLineAdorner.DataProperty, new System.Windows.Data.Binding { Source = newLine });
                 adornerLayer.Add(newAdorner);
                 alignmentAdorners.Add(newAdorner);
+
+                element.Unloaded += (s, a) => alignmentAdorners.Remove(newAdorner);
+                element.Loaded += (s, a) =>
+                {
+                    if (GetLineAdorner(element) == newAdorner && !alignmentAdorners.Contains(newAdorner))
+                    {
+                        alignmentAdorners.Add(newAdorner);
+                    }
+                };
 
                 SetLineAdorner(element, newAdorner);
             }
