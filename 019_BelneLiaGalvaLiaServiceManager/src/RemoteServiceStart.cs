@@ -138,14 +138,14 @@ namespace BelneLia.GalvaLia.ServiceManager
         }
 
         /// <summary>
-        /// A scope with credentials is attached only when a user name is given; otherwise the class
-        /// connects as the current user.
+        /// A scope with credentials is attached only when a user name and password are given;
+        /// otherwise the class connects as the current user.
         /// </summary>
         public void win32ServiceManager(string host, string userName, string password)
         {
             strPath = @"\\" + host + @"\root\cimv2:Win32_Service";
             managementClass = new ManagementClass(strPath);
-            if (userName != null && userName.Length > 0)
+            if (!string.IsNullOrEmpty(userName) && !string.IsNullOrEmpty(password))
             {
                 ConnectionOptions connOption = new ConnectionOptions();
                 connOption.Username = userName;
