@@ -176,6 +176,13 @@ namespace BelneLia.GalvaLia.ServiceManager
         /// <param name="e">Click事件狀態</param>
         private void btnConfirm_Click(object sender, RoutedEventArgs e)
         {
+            Uri serviceUri;
+            if (!Uri.TryCreate(Address.Text, UriKind.Absolute, out serviceUri))
+            {
+                MessageBox.Show(this, "The address is not a valid absolute URI.");
+                return;
+            }
+
             this.DialogResult = true;
 
             // A new client is built only when the protocol changed. Otherwise the passed-in client
@@ -196,8 +203,8 @@ namespace BelneLia.GalvaLia.ServiceManager
 
             // The endpoint identity is a DNS identity built from the given name.
             var EndpointIdentity = System.ServiceModel.EndpointIdentity.CreateDnsIdentity("loaclhost");
-            // The Uri constructor throws if the Address text is not a well-formed URI.
-            ClientConnectService.Endpoint.Address = new EndpointAddress(new Uri(Address.Text), EndpointIdentity, new System.ServiceModel.Channels.AddressHeaderCollection());
+            // The Address text was parsed as an absolute URI before the dialog result was set.
+            ClientConnectService.Endpoint.Address = new EndpointAddress(serviceUri, EndpointIdentity, new System.ServiceModel.Channels.AddressHeaderCollection());
 
             this.Close();
         }
