@@ -480,7 +480,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             caoffCenterDowncomer.FractOfOutsideOffCenterWeirLengthPicketed = caDCResultData.FractOfOutsideOffCenterWeirLengthPicketed.NullableValue;
             caoffCenterDowncomer.CenterDistanceToTrayCenter = caDCResultData.CenterDistanceToTrayCenter.NullableValue;
             caoffCenterDowncomer.OffCenterWeirheightInSide = caDCResultData.WeirHeightInSide.NullableValue;
-            caoffCenterDowncomer.OffCenterWeirheightOutSide = caDCResultData.WeirHeightInSide.NullableValue;
+            caoffCenterDowncomer.OffCenterWeirheightOutSide = caDCResultData.WeirHeightOutdide.NullableValue;
 
             caBaseResultDowncomer.OffCenterInsideWeirLoading = caDCResultData.OffCenterInsideWeirLoading.NullableValue;
             caBaseResultDowncomer.OffCenterOutsideWeirLoading = caDCResultData.OffCenterOutsideWeirLoading.NullableValue;
