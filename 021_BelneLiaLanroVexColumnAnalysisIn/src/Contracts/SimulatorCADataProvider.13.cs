@@ -628,16 +628,15 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             else
             {
                 xml_doc.LoadXml(sXmlData);
+                resultdata = ColumnAnalysis.UserInterfaces.CADataType.CADataHelper.TraySectionResultDataDeSerialize(xml_doc);
             }
 
             var xmlDoc = new XmlDocument();
-            // Section XML is deserialized only here, together with the diagram data. Without
-            // diagram XML, the return value is the manually built result or null.
-            if (!string.IsNullOrEmpty(acsSectionResult.DiagramSectionDataXML))
+            // Diagram data is attached to the result only when diagram XML is stored.
+            if (resultdata != null && !string.IsNullOrEmpty(acsSectionResult.DiagramSectionDataXML))
             {
                 xmlDoc.LoadXml(acsSectionResult.DiagramSectionDataXML);
                 var diagramata = ColumnAnalysis.UserInterfaces.CADataType.CADataHelper.DiagramSectionDataDeSerialize(xmlDoc);
-                resultdata = ColumnAnalysis.UserInterfaces.CADataType.CADataHelper.TraySectionResultDataDeSerialize(xml_doc);
                 resultdata.DiagramSectionData = diagramata;
             }
             return resultdata;
