@@ -264,9 +264,17 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
                     configOptionKey, blockName, sectionKey, _CXSDataProvider);
 
                 //WarningStatusLimit
+                var warningStatusLimitValue = trayData.WarningStatusLimit.Value;
                 trayData.WarningStatusLimit.Value = trayData.WarningStatusLimit.Value * 100;
-                SaveCAVariableValueToAPlus(trayData.WarningStatusLimit, "CA_WARNING",
-                    configOptionKey, blockName, sectionKey, _CXSDataProvider);
+                try
+                {
+                    SaveCAVariableValueToAPlus(trayData.WarningStatusLimit, "CA_WARNING",
+                        configOptionKey, blockName, sectionKey, _CXSDataProvider);
+                }
+                finally
+                {
+                    trayData.WarningStatusLimit.Value = warningStatusLimitValue;
+                }
 
                 //Tray/Options --> Deck thickness --> Select -> Fixed value needs thickness value
                 SaveCAVariableValueToAPlus(trayData.DeckThicknessIntEnum, "CA_DECK_TCK",
