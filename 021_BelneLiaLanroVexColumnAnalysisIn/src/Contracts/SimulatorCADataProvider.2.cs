@@ -340,9 +340,8 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
            var spacing = DoubleVal(sMainPath, sOptionId, sSectionId, "Input.CA_CAP_SPACE", MMConstants.Meter);
            if (spacing != null)
            {
-               // The spacing in meters passes through Convert.ToInt32, which rounds to the nearest
-               // whole number with ties to even, so 0.5 gives 0 and 1.5 gives 2.
-               traySection.TrayLayout.BubbleCap.Spacing.Value = (double)(Convert.ToInt32(spacing.Value));
+               // The spacing in meters is passed on as read, without rounding.
+               traySection.TrayLayout.BubbleCap.Spacing.Value = (double)spacing.Value;
 
                if (IsUserEntered(FullColumnName, sOptionId, sSectionId, "CA-CAP-SPACE"))
                    traySection.TrayLayout.BubbleCap.Spacing.VariableStatus = VariableStatusEnum.UserSpecified;
