@@ -85,7 +85,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             // The weir and downcomer blocks at the end key off it: 2 or 4 passes read the centre
             // weir and downcomer (index 1), and 3 or more read the off-centre ones (indexes 2 and
             // 3).
-            iStage1 = (int)ivalue;                             // we need this later
+            iStage1 = ivalue ?? 0;                             // we need this later
 
             string svalue = MMStringVal(FullColumnName, sOptionId, sSectionId, "CA-SIZING");
             // Only "RATING", compared case-insensitively, selects rating mode. An empty, null or
@@ -547,7 +547,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             if (dblvalue != null)
             {
                 sectionData.Downcomers[0].TopWidth.Value = (double)dblvalue;
-                bool? bUsrEnt = HelperFuncs.SMRadCA_GetVarUserEntFlagMM(FullColumnName, sOptionId, sSectionId, "CA_DC-WTOP-S");
+                bool? bUsrEnt = HelperFuncs.SMRadCA_GetVarUserEntFlagMM(FullColumnName, sOptionId, sSectionId, "CA-DC-WTOP-S");
 
                 if (bUsrEnt != null && (bool)bUsrEnt)
                 {
