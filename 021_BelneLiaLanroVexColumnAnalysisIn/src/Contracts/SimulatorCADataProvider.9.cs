@@ -200,10 +200,11 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
         [SuppressMessage("Design", "AV1564:The method has three parameters and in only one of the four overloads one more is added.")]
         public IList<string> GetSectionsKeys(string sConfigOption)
         {
-            // The contexts are set only when none exist yet; otherwise the existing _sConfigOption
-            // is used, whatever argument is passed. GetSectionsRange, by contrast, always resets
-            // them.
-            if (string.IsNullOrEmpty(_sConfigOption))
+            // The contexts are set when none exist yet or when a different config option is
+            // passed; otherwise the existing _sConfigOption is used. GetSectionsRange, by
+            // contrast, always resets them.
+            if (string.IsNullOrEmpty(_sConfigOption) ||
+                (!string.IsNullOrEmpty(sConfigOption) && !string.Equals(sConfigOption, _sConfigOption, StringComparison.Ordinal)))
             {
                 SetContexts(sConfigOption);
             }
