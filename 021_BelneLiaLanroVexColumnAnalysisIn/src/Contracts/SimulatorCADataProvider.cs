@@ -493,7 +493,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
         public void GetHydraulicDataResolvedNode(ref ColumnInternalsData columnData)
         {
             DateTime start = DateTime.Now;
-            if (columnData.Stages == null)
+            if (columnData.Stages != null)
             {
                 columnData.Stages.Clear();
             }
