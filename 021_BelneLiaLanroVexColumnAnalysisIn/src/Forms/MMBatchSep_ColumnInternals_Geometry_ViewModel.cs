@@ -1075,8 +1075,8 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
             }
 
             string value = e.StringVariable.Value;
-            // A string variable's value is placed as text as it is, and may be null.
-            dragDropData.SetData(DataFormats.Text, value);
+            // A string variable with no value is dragged as an empty string.
+            dragDropData.SetData(DataFormats.Text, value ?? string.Empty);
 
             DragDrop.DoDragDrop(sender as DependencyObject, dragDropData, DragDropEffects.Copy);
 
@@ -1588,6 +1588,10 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 
             TrayDiagram trayDiagram = details.Item2;
             TrayTypeDiagram trayTypeDiagram = details.Item3;
+            if (trayDiagram == null || trayTypeDiagram == null)
+            {
+                return;
+            }
 
             // Unsubscribe first so that reusing the watch never leaves two handlers attached.
             if (this._diaWatch != null)
@@ -2038,8 +2042,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
                 trayDiagram.GeometryData.SubPropertyChanged += this.GeometryData_SubPropertyChanged;
             }
 
-            // trayTypeDiagram is used here without a null check; it comes from the same tuple as
-            // trayDiagram.
+            // trayTypeDiagram, like trayDiagram, was checked for null at the top.
             if (trayTypeDiagram.GeometryData == null)
             {
                 trayTypeDiagram.GeometryData = trayData;
@@ -2071,12 +2074,11 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
             path = path.Replace("Top.appModelV8.", string.Empty);
             // The number 7 is the length of "Blocks.".
             int strStartIndex = path.LastIndexOf("Blocks.", path.Length - 1, StringComparison.InvariantCultureIgnoreCase);
-            // If no "." follows the block name, the end index is set to the last character. The
-            // formula below then keeps the whole rest of the path except its last character.
+            // If no "." follows the block name, the name runs to the end of the path.
             int strEndIndex = path.IndexOf(".", strStartIndex + 7);
             if (strEndIndex == -1)
             {
-                strEndIndex = path.Length - 1;
+                strEndIndex = path.Length;
             }
 
             // The block name length is the end index minus the start index minus 7 (the marker
@@ -2397,9 +2399,9 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 
                         double? uiValue = trayTypeDiagram.GeometryData.HoleDiameter.Value;
 
-                        // This read passes no unit, so it gets the model value in its stored unit,
-                        // not in the diagram's unit.
-                        paraCalcValue = CxsConverter.ValueToDouble(ExpandDataPathAndGet("@main.Input.CA_HOLE_DIAM.@option_id.@id", "value"));
+                        // The model value is read in the diagram's current unit, so the comparison
+                        // below is done in the same unit.
+                        paraCalcValue = CxsConverter.ValueToDouble(ExpandDataPathAndGet("@main.Input.CA_HOLE_DIAM.@option_id.@id", "value", unit));
                         if (string.Equals(e.SubPropertyName, "Value", StringComparison.InvariantCulture))
                         {
                             if (uiValue == null)
