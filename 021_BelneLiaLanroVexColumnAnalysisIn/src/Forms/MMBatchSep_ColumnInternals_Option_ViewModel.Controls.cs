@@ -141,7 +141,8 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
             get
             {
                 var data = this.grdColumns_GridData as IList;
-                if (this.SelectedRowIndexes != null && SelectedRowIndexes.Count == 1)
+                if (data != null && this.SelectedRowIndexes != null && SelectedRowIndexes.Count == 1
+                    && SelectedRowIndexes[0] >= 0 && SelectedRowIndexes[0] < data.Count)
                 {
                     var dataItem = data[SelectedRowIndexes[0]] as grdColumns_GridData_ItemTemplate;
                     if (dataItem != null && !string.IsNullOrEmpty(dataItem.GetId()))
@@ -179,6 +180,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
                     if (sorted != null && sorted.Count > 0)
                     {
                         dataItem = sorted[0].DataItem as grdColumns_GridData_ItemTemplate;
+                        selectedrow = sorted[0].DataItemIndex;
                     }
                     else
                     {
