@@ -53,9 +53,8 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
             IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.CC Nodes.GECASTICHLM.@option_id.@id" },
         });
         /// <summary>
-        /// The tab8 visibility combines three sub-tests with the Exclusion operator; two of them
-        /// use "CC_Nodes" with an underscore, while every other path here uses "CC Nodes" with a
-        /// space.
+        /// The tab8 visibility combines three sub-tests with the Exclusion operator; all of them
+        /// use "CC Nodes" with a space, like every other path here.
         /// </summary>
         public static readonly CxvPropertyDeclaration tab8_var_Property = CxvPropertyDeclaration.Register("tab8_var", typeof(MMRadfrac_ColumnInternals_ViewModel), new CxvTabItemProperty { CompleteDataPaths = { "@caradcomp" }, EnteredDataPaths = { "@ENCAWEIR" } , 
         IsVisibleCondition = new CxvLogicalTest
@@ -63,8 +62,8 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
                    SubConditions =
                                     {
                                         new CxvLogicalTest {DataPath = "@main.CC Nodes.CANOWEIRM.@option_id.@id"},
-                                        new CxvLogicalTest {DataPath = "@main.CC_Nodes.SHOWMSG.@option_id.@id"},
-                                        new CxvLogicalTest {DataPath = "@main.CC_Nodes.ISNOTMD.@option_id.@id"}
+                                        new CxvLogicalTest {DataPath = "@main.CC Nodes.SHOWMSG.@option_id.@id"},
+                                        new CxvLogicalTest {DataPath = "@main.CC Nodes.ISNOTMD.@option_id.@id"}
                                     },
                    Operator = CxvLogicalOperator.Exclusion
                }});
