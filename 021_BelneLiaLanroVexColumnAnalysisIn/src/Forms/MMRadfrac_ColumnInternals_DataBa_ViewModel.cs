@@ -268,7 +268,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 		  // Exact zero also lands here, so it is formatted with the exponent pattern.
 		  if (Math.Abs(cvtval) < 1e-6)
 		  {
-			  dataString = "0.#####E-##";
+			  dataString = "0.#####E-0";
 		  }
 		  else if (Math.Abs(cvtval) < 1)
 		  {
@@ -292,7 +292,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 		  }
 		  else
 		  {
-			  dataString = "0.#####E+##";
+			  dataString = "0.#####E+0";
 		  }
 		  return dataString;
 	  }
@@ -388,7 +388,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 				  if (!string.IsNullOrEmpty(id))
 				  {
 					  var v = ResolveParameter("DB" + i);
-					  if (v != null)
+					  if (v != null && !string.IsNullOrEmpty(v.ToString()))
 					  {
 						  // Parameter text is parsed with the current culture, the same culture
 						  // SetDBVal used when formatting it.
@@ -407,7 +407,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 					if (!string.IsNullOrEmpty(id))
 					{
 					  var v = ResolveParameter("DB" + i);
-					  if (v != null)
+					  if (v != null && !string.IsNullOrEmpty(v.ToString()))
 					  {
 						  var valueIn = Convert.ToDouble(v, CultureInfo.CurrentCulture);
 						  ExpandDataPathAndSet(id, "value", valueIn);
@@ -424,7 +424,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 					if (!string.IsNullOrEmpty(id))
 					{
 					  var v = ResolveParameter("DB" + i);
-					  if (v != null)
+					  if (v != null && !string.IsNullOrEmpty(v.ToString()))
 					  {
 						  var valueIn = Convert.ToDouble(v, CultureInfo.CurrentCulture);
 						  ExpandDataPathAndSet(id, "value", valueIn);
