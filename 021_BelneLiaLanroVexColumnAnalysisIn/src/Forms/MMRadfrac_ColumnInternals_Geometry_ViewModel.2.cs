@@ -239,11 +239,10 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
             get
             {
                 MMRadfrac_ColumnInternals_Geometry view = View as MMRadfrac_ColumnInternals_Geometry;
-                if (view != null)
+                if (view != null && !ReferenceEquals(_trayTypeDiagram, view.trayTypeDiagram))
                 {
-                    // Every read of this property with a view attached adds the two drag handlers
-                    // and rebuilds the context menu again, so repeated reads subscribe the same
-                    // handler more than once.
+                    // The drag handlers are added and the context menu built only when a new
+                    // diagram instance is attached, so repeated reads do not subscribe again.
                     _trayTypeDiagram = view.trayTypeDiagram;
 
                     // We must create our drag drop
