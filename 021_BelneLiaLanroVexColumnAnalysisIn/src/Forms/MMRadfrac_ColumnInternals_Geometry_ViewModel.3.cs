@@ -133,10 +133,10 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
                     Diagram.IsCustomTray = false;
                 }
 
-                // A swept weir option of "NO" sets IsWeirSweptBack to true and any other value
-                // sets it false, so this flag reads the opposite of the option name.
+                // A swept weir option of "NO" or a blank option sets IsWeirSweptBack to false and
+                // any other value sets it true.
                 var caSweptWeir = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.SWEPT_WEIR.@option_id.@id", "value", null, _diaWatch));
-                if (caSweptWeir == "NO")
+                if (!string.IsNullOrEmpty(caSweptWeir) && caSweptWeir != "NO")
                 {
                     Diagram.IsWeirSweptBack = true;
                 }
