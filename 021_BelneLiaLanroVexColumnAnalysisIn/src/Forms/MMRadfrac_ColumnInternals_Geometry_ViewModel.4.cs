@@ -66,9 +66,10 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
                     {
                         var traySpacing = Diagram.GeometryData.TraySpacing.Value;
                         resultIsSet = ExpandDataPathAndSet("@main.Input.CA_TRAY_SPC.@option_id.@id", "value", traySpacingUnits, traySpacing);
-                        // If the model rejected the value, the spacing check is skipped. The
-                        // refresh at the end then restores the model's values.
-                        if (resultIsSet == false)
+                        // If the model rejected the value, or the value was cleared, the spacing
+                        // check is skipped. After a rejection the refresh at the end restores the
+                        // model's values.
+                        if (resultIsSet == false || traySpacing == null)
                         {
                             break;
                         }
