@@ -98,7 +98,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
         {
             string mainPath = ExpandDataPath("@main");
             if (mainPath.Contains("Blocks"))
-                mainPath = mainPath.Replace("Data.", "").Substring(mainPath.IndexOf("Blocks"));
+                mainPath = mainPath.Replace("Data.", "").Substring(mainPath.Replace("Data.", "").IndexOf("Blocks"));
             else
                 mainPath = mainPath.Replace("Top.appModelV8.", "");
             // path.Substring(2) drops the leading ".!", so ".!Results" adds "Results" to the node
@@ -238,11 +238,10 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
             // none is found, BlkLoc is -1 and the arithmetic below works on a wrong offset.
             int BlkLoc = sMainBlkType.LastIndexOf(@"Blocks.", sMainBlkType.Length - 1, StringComparison.InvariantCultureIgnoreCase);
             int PeriodLoc = sMainBlkType.IndexOf(@".", BlkLoc + 7);
-            // With no period after the block name, the end is taken as the last index. For a path
-            // ending in "Blocks.B1" this gives PeriodLoc 8 and length 1, so the substring drops
-            // the final character.
+            // With no period after the block name, the name runs to the end of the path. For a
+            // path ending in "Blocks.B1" this gives PeriodLoc 9 and length 2, so "B1".
             if (PeriodLoc == -1)
-                PeriodLoc = sMainBlkType.Length - 1;
+                PeriodLoc = sMainBlkType.Length;
             // The number 7 is the length of "Blocks.". For "Blocks.B1.Data", BlkLoc is 0 and
             // PeriodLoc is 9, so BlkNameMax is 2 and the result is "B1".
             int BlkNameMax = PeriodLoc - BlkLoc - 7;
