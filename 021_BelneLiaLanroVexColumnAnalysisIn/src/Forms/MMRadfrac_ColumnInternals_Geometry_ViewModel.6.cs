@@ -1671,7 +1671,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 
             #region cmdRatingResults_Command_CanExcute
 
-            // The rating-results command is enabled only when p_IsFormComplete equals "1".
+            // The rating-results command is enabled only when p_IsFormComplete is true.
             cmdRatingResults_Command_CanExcute_Property = CxvPropertyDeclaration.Register(
                 "cmdRatingResults_Command_CanExcute",
                 typeof(MMRadfrac_ColumnInternals_Geometry_ViewModel),
@@ -1679,7 +1679,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
                 {
                     Parameter = "p_IsFormComplete",
                     Operator = CxvLogicalOperator.Equal,
-                    Value = "1"
+                    Value = true
                 });
             #endregion
 
