@@ -909,7 +909,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 			{ "MICRON", 1.0 / 1000000 },
 			{ "METER", 1.0 },
 			{ "FEET", 12.0 * 25.4 / 1000 },
-			{ "FEET-INCH", 12.0 + 25.4 / 1000 }
+			{ "FEET-INCH", 12.0 * 25.4 / 1000 }
 		};
 
 		#endregion
