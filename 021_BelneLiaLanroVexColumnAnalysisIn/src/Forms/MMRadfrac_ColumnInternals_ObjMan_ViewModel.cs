@@ -196,9 +196,8 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 
                 int selectedIndex = 0;
                 grdColumns_GridData_ItemTemplate row = null;
-                // Only a single valid selection sets selectedIndex. In every other case
-                // selectedIndex stays 0, even when the source row is taken from the sorted
-                // records.
+                // A single valid selection sets selectedIndex. Otherwise selectedIndex follows
+                // the first sorted record, or stays 0 when no sorted records are available.
                 if (SelectedRowIndexes != null && SelectedRowIndexes.Count == 1 && (grdColumns_GridData as IList).Count > SelectedRowIndexes[0])
                 {
                     row = (grdColumns_GridData as IList)[SelectedRowIndexes[0]] as grdColumns_GridData_ItemTemplate;
@@ -210,6 +209,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
                     if (records != null && records.Count > 0)
                     {
                         row = records[0].DataItem as grdColumns_GridData_ItemTemplate;
+                        selectedIndex = records[0].DataItemIndex;
                     }
                     else
                     {
