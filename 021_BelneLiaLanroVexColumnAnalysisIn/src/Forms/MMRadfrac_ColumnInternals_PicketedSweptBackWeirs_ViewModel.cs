@@ -57,6 +57,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms {
                     this.View as MMRadfrac_ColumnInternals_PicketedSweptBackWeirs;
                 if (radfracColInternalMMForm != null) {
                     _sweptBackWeirDiagram = radfracColInternalMMForm.sweptBackWeirDiagram;
+                    _sweptBackWeirDiagram.DataDragStarting -= SweptBackWeirDiagram_DataDragStarting;
                     _sweptBackWeirDiagram.DataDragStarting += SweptBackWeirDiagram_DataDragStarting;
                     this.InitializeContextMenuForTrayTypeDiagram();
                 }
@@ -555,7 +556,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms {
             var blocksStrIdx = dataPath.LastIndexOf("Blocks.", dataPath.Length - 1, StringComparison.InvariantCultureIgnoreCase);
             var nextDotIdx = dataPath.IndexOf(".", blocksStrIdx + 7);
             if (nextDotIdx == -1) {
-                nextDotIdx = dataPath.Length - 1;
+                nextDotIdx = dataPath.Length;
             }
             var IDLength = nextDotIdx - blocksStrIdx - 7;
 
