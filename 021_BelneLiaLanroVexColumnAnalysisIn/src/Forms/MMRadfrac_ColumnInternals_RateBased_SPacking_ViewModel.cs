@@ -248,7 +248,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 
                     // A selection that is no longer among the child ids falls back to the first
                     // listed entry. Setting it also pushes the new id into the path parameter.
-                    if (!OptionNames.Contains(SelectedOption))
+                    if (OptionNames.Count > 0 && !OptionNames.Contains(SelectedOption))
                     {
                         SelectedOption = OptionNames[0];
                     }
@@ -262,7 +262,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
                         SectionNames.Add(optionName);
                     }
 
-                    if (!SectionNames.Contains(SelectedSection))
+                    if (SectionNames.Count > 0 && !SectionNames.Contains(SelectedSection))
                     {
                         SelectedSection = SectionNames[0];
                     }
