@@ -16,12 +16,12 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
 		/// </summary>
 		static MMRadfrac_ColumnInternals_Results_Bystage_ViewModel()
 		{
-			// This property is exposed as an 8-byte real, read-only, taken straight from the
+			// This property is exposed as a string, read-only, taken straight from the
 			// "@main" root. The view can show it but cannot write it back.
 			SectionName_var1_Property = CxvPropertyDeclaration.Register("SectionName_var1", typeof(MMRadfrac_ColumnInternals_Results_Bystage_ViewModel), new CxvVariableProperty
 			{
 				DataPath = "@main",
-				ExposeAs = CxvVariableTypeCode.REAL8,
+				ExposeAs = CxvVariableTypeCode.STRING,
 				IsReadOnly = true
 			});
 			// State-condition and physical-property values come from the "@main1" Output block,
