@@ -231,9 +231,9 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
                 DisplayedCase = CxsDisplayedCase.Upper
             });
 
-            // This path ends at @option_id without the trailing .@id that the other multi-maps
-            // use, so it addresses a different level of the CA_P_FIX node.
-            CxvMultiMapProperty pressureUpdate = CreateMultiMap("cboPR_P_Update_display", "@main.Input.CA_P_FIX.@option_id");
+            // This path ends at @option_id.@id like the other multi-maps, so it addresses the
+            // value of the CA_P_FIX node.
+            CxvMultiMapProperty pressureUpdate = CreateMultiMap("cboPR_P_Update_display", "@main.Input.CA_P_FIX.@option_id.@id");
             AddOption(pressureUpdate, "cboPR_P_Update_display", "Noupdate",
                 "MMRadfrac_PakRat_Design_ViewModel__CxvMultiMapOption_Display_Noupdate",
                 "cboPR_P_Update_MultiMapOption_0", "NOUPDATE");
