@@ -567,7 +567,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Ribbons
 		/// </summary>
 		private static bool AreSectionsOverLapped(ISimulatorCADataProvider provider, string optionKey)
 		{
-			var rangeList = provider.GetSectionsRange(optionKey) as List<CASectionRange>;
+			var rangeList = provider?.GetSectionsRange(optionKey) as List<CASectionRange>;
 			var errorList = new List<string>();
 			//We need at least 2 sections that are overlapped, then it is an issue.
 			if (rangeList == null || rangeList.Count < 2)
@@ -1225,13 +1225,14 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Ribbons
 							case 111:
 							//CRM_CONTINUATION
 							case 102:
-								// Deferred to the UI thread. The handler detaches only after
-								// creating the option, so while the flag stays set, later matching
-								// messages are still acted on.
+								// Deferred to the UI thread. The flag is cleared before creating
+								// the option, so later matching messages queued meanwhile are
+								// ignored.
 								Dispatcher.BeginInvoke(new Action(() =>
 								{
 									if (bNeedstoContinueToCreatechild)
 									{
+										bNeedstoContinueToCreatechild = false;
 										var cxsCaseProvider = this.DataProvider;
 										CreateNewAndThenNavigate();
 										cxsCaseProvider.Case.Message -= Case_Message;
