@@ -115,8 +115,7 @@ namespace BelneLia.LanroVex.MMControls.Ads
 
       // Set the TEXT format
       e.ClipboardContents.Add(DataFormats.Text, tabSeparatedText);
-      // The CSV form only swaps tabs for commas, so values that contain commas or tabs are not
-      // quoted.
+      // The CSV form swaps tabs for commas and quotes values that contain commas.
       e.ClipboardContents.Add("CSV", ConvertToStream(GenerateCsvFormatContent(tabSeparatedText)));
       e.ClipboardContents.Add("DatagridMetadata", ConvertToStream(GenerateDatagridMetadataFormatContent(adg, e)));
       // Each custom clipboard format is stored as a UTF-8 MemoryStream. The Text format is added
@@ -164,7 +163,21 @@ namespace BelneLia.LanroVex.MMControls.Ads
 
     private static string GenerateCsvFormatContent(string text)
     {
-      return text.Replace('\t', ',');
+      string[] lines = text.Split('\n');
+      for (int i = 0; i < lines.Length; i++)
+      {
+        string line = lines[i];
+        bool hasCr = line.EndsWith("\r");
+        if (hasCr) line = line.Substring(0, line.Length - 1);
+        lines[i] = string.Join(",", line.Split('\t').Select(QuoteCsvField)) + (hasCr ? "\r" : "");
+      }
+      return string.Join("\n", lines);
+    }
+
+    private static string QuoteCsvField(string field)
+    {
+      if (field.IndexOf(',') < 0 || (field.Length > 1 && field.StartsWith("\"") && field.EndsWith("\""))) return field;
+      return "\"" + field.Replace("\"", "\"\"") + "\"";
     }
 
     private static string GenerateDatagridMetadataFormatContent(AdsDataGrid adg, GridControlCopyEventArgs e)
@@ -238,12 +251,10 @@ namespace BelneLia.LanroVex.MMControls.Ads
             RowIndex = 0
           };
           cellData.Add(headerCellData);
-          // When a header is included, its row 0 is the smallest row, so data rows shifted by one
-          // keep their row gap to it.
-          minActualRowIndex = 0;
         }
       }
 
+      int headerCellCount = cellData.Count;
       foreach (DataCellInfo info in adg.InternalGridControl.TotalSelectedCells)
       {
         var selectedItem = info.Row;
@@ -295,12 +306,16 @@ namespace BelneLia.LanroVex.MMControls.Ads
         }
       }
 
-      // Normalize the selection cells bounds
+      // Normalize the selection cells bounds; header cells keep row 0 and data rows follow them.
+      int cellIndex = 0;
       foreach (var item in cellData)
       {
+        if (cellIndex++ >= headerCellCount)
+        {
+          item.RowIndex = item.RowIndex - minActualRowIndex + (includesHeader ? 1 : 0);
+        }
         // Header cells also have their column reduced by the data minimum. This assumes they share
         // the data columns.
-        item.RowIndex = item.RowIndex - minActualRowIndex;
         item.ColumnIndex = item.ColumnIndex - minActualColumnIndex;
       }
 
