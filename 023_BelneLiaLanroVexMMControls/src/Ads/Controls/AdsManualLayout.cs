@@ -93,7 +93,7 @@ namespace BelneLia.LanroVex.MMControls.Ads.Controls
             {
                 int ri = this.Rows.IndexOf(element.Row);
                 int ci = this.Columns.IndexOf(element.Column);
-                if (ri >= 0 && ci >= 0)
+                if (ri >= 0 && ci >= 0 && ri < this._gc.DataSource.Rows.Count && ci < this._gc.DataSource.Columns.Count)
                 {
                     Engineering.GridControls.DataRow row = this._gc.DataSource.Rows[ri];
                     Engineering.GridControls.DataColumn column = this._gc.DataSource.Columns[ci];
