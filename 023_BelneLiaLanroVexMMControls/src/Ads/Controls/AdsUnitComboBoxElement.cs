@@ -129,6 +129,7 @@ namespace BelneLia.LanroVex.MMControls.Ads.Controls {
 
             RefreshUnitRowBinding();
             RefreshSourceElementTextBinding();
+            RefreshResolvedUnitRow();
 
             base.OnLoaded();
         }
