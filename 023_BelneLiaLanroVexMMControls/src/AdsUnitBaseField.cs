@@ -74,7 +74,7 @@ namespace BelneLia.LanroVex.MMControls
                         rowUnit = element.unitType;
                     }
 
-                    if (_unitsProvider != null && rowUnit > 0 && val != null)
+                    if (_unitsProvider != null && rowUnit > 0 && val != null && Convert.ToDouble(val) != 1e+35)
                     {
                         var defaultUnit = _unitsProvider.GetDefaultDisplayUnits(rowUnit);
                         var newval = _unitsProvider.ConvertFromSI(rowUnit, Convert.ToDouble(val), defaultUnit);
