@@ -64,17 +64,34 @@ namespace BelneLia.LanroVex.MMControls
         }
 
         /// <summary>
-        /// The setter takes a RoutedEvent while the property type is string, so storing a
-        /// non-string value fails the property's type check.
+        /// The setter takes a RoutedEvent while the property type is string, so the event's
+        /// name is stored.
         /// </summary>
         public static void SetRelativeEvent(DependencyObject obj, RoutedEvent value)
         {
-            obj.SetValue(RelativeEventProperty, value);
+            obj.SetValue(RelativeEventProperty, value == null ? null : value.Name);
         }
 
         /// <summary>
+        /// Per-element state kept across Connect calls.
+        /// </summary>
+        private sealed class Wiring
+        {
+            public ICommand Command;
+            public InputBinding Binding;
+
+            public void Invoke(object sender, System.EventArgs e)
+            {
+                Command.Execute(null);
+            }
+        }
+
+        private static readonly DependencyProperty WiringProperty =
+            DependencyProperty.RegisterAttached("Wiring", typeof(Wiring), typeof(AttachedCommand));
+
+        /// <summary>
         /// Shared change callback for all four properties, so wiring is retried whenever any of
-        /// them changes. Every run with a gesture adds another InputBinding; none are ever removed.
+        /// them changes. Every run with a gesture updates the same InputBinding.
         /// </summary>
         private static void Connect(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
@@ -99,10 +116,25 @@ namespace BelneLia.LanroVex.MMControls
 
                 if (actualElement != null)
                 {
+                    Wiring wiring = (Wiring)fSender.GetValue(WiringProperty);
+                    if (wiring == null)
+                    {
+                        wiring = new Wiring();
+                        fSender.SetValue(WiringProperty, wiring);
+                    }
+                    wiring.Command = command;
+
                     if (gesture != null)
                     {
-                        InputBinding binding = new InputBinding(command, gesture);
-                        actualElement.InputBindings.Add(binding);
+                        if (wiring.Binding == null)
+                            wiring.Binding = new InputBinding(command, gesture);
+                        else
+                        {
+                            wiring.Binding.Command = command;
+                            wiring.Binding.Gesture = gesture;
+                        }
+                        if (!actualElement.InputBindings.Contains(wiring.Binding))
+                            actualElement.InputBindings.Add(wiring.Binding);
                     }
 
                     if (relativeEvent != null)
@@ -110,14 +142,13 @@ namespace BelneLia.LanroVex.MMControls
                         // GetEvent looks up a public CLR event by name; a name that does not exist
                         // leaves the event unwired without error.
                         EventInfo eventInfo = actualElement.GetType().GetEvent(relativeEvent);
-                        MethodInfo miHandler = command.GetType().GetMethod("Execute");
+                        MethodInfo miHandler = typeof(Wiring).GetMethod("Invoke");
 
                         if (eventInfo != null)
                         {
-                            // CreateDelegate with an instance method and no target creates an open
-                            // delegate, so this only binds when the event handler's signature
-                            // matches Execute with the instance as its first argument.
-                            System.Delegate del = System.Delegate.CreateDelegate(eventInfo.EventHandlerType, miHandler);
+                            // The handler is bound to the element's Wiring, which runs the command
+                            // for any event whose arguments derive from EventArgs.
+                            System.Delegate del = System.Delegate.CreateDelegate(eventInfo.EventHandlerType, wiring, miHandler);
                             // Removing before adding keeps repeated Connect calls from stacking
                             // the same handler.
                             eventInfo.RemoveEventHandler(actualElement, del);
