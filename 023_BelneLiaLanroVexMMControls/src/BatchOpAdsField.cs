@@ -178,9 +178,9 @@ namespace BelneLia.LanroVex.MMControls
                     }
                 } while (tryCount++ < 10);
 
-                // A child whose value is still null after the retries throws here. This happens
-                // because the success check passes when success is not false.
-                if (element.success != false && (element.value).Equals(variableName))
+                // A child whose value is still null after the retries is skipped. The success
+                // check passes when success is not false.
+                if (element.success != false && element.value != null && (element.value).Equals(variableName))
                 {
                     return element.attribute;
                 }
