@@ -663,7 +663,7 @@ namespace BelneLia.LanroVex.MMControls.CompositeEvents
                         do
                         {
                             path = CxsPath.ParentPath(path);
-                            if (!NodeExists(cxsCase, path))
+                            if (!string.IsNullOrEmpty(path) && !NodeExists(cxsCase, path))
                                 return true;
                         } while (!string.IsNullOrEmpty(path));
                     }
