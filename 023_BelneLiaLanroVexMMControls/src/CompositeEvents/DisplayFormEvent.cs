@@ -93,9 +93,9 @@ namespace BelneLia.LanroVex.MMControls.CompositeEvents
             // Example: 26 becomes singleton and prompts plus mode 2 (NonModal).
             set
             {
-                // A value of exactly 21 keeps bit 16 so it reaches case 21. A value such as 29 (21
-                // + 8) loses bit 16 and falls to mode 13, which matches no case.
-                if ((value & 16) != 0 && value != 21)                
+                // A value of 21, alone or with the prompts or indirect modal bits (e.g. 29 = 21 +
+                // 8), keeps bit 16 so it reaches case 21.
+                if ((value & 16) != 0 && (value & ~(8 | 32)) != 21)                
                 {
                     // Flags are only ever set to true here; a value without a bit does not clear a
                     // flag set earlier.
