@@ -206,6 +206,15 @@ namespace BelneLia.LanroVex.MMControls.CompositeEvents
           var oldSegment = oldVariableNames[i];
           var newSegment = newVariableNames[i];
 
+          if (oldName != null)
+          {
+            if (!string.Equals(oldSegment, newSegment))
+            {
+              return null;
+            }
+            continue;
+          }
+
           oldParentsPath.Append(oldSegment).Append('.');
           newParentsPath.Append(newSegment).Append('.');
 
@@ -215,7 +224,6 @@ namespace BelneLia.LanroVex.MMControls.CompositeEvents
             newParentsPath.Remove(newParentsPath.Length - 1, 1);
             oldName = oldSegment;
             newName = newSegment;
-            break;
           }
         }
 
