@@ -235,6 +235,7 @@ namespace BelneLia.LanroVex.MMControls
             _csv = null;
             _isSelectedCellsSorted = false;
             _monikers = null;
+            _monikersWithValue = null;
             _sa = null;
             _selectedCells = null;
             _value = null;
@@ -280,9 +281,8 @@ namespace BelneLia.LanroVex.MMControls
                 if (_csv == null)
                 {
                     UTF8Encoding enc = new UTF8Encoding();
-                    // Every tab becomes a comma, including a tab inside a cell, so "1\t2" becomes
-                    // "1,2".
-                    _csv = new MemoryStream(enc.GetBytes(Value.Replace("\t", ",")));
+                    // Every tab becomes a comma, and a value that holds a comma is quoted.
+                    _csv = new MemoryStream(enc.GetBytes(GridControlClipboardHelper.GenerateCsvFormatContent(Value)));
                 }
                 return _csv;
             }
@@ -1111,7 +1111,7 @@ namespace BelneLia.LanroVex.MMControls
                 }
                 else if (valueParts.Length == 1)
                 {
-                    if (Char.IsLetter(valueParts[0], 0))
+                    if (valueParts[0].Length > 0 && Char.IsLetter(valueParts[0], 0))
                         unitsVal = valueParts[0];
                     else
                         valueVal = valueParts[0];
