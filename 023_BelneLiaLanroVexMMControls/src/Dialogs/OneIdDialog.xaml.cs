@@ -486,6 +486,7 @@ namespace BelneLia.LanroVex.MMControls.Dialogs
                 {
                     tbText.ToolTip = "Invalid Id";
                 }
+                return;
             }
             // This exact, case-sensitive text shows an error box on every text change that
             // produces it.
