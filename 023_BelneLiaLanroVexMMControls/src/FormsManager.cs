@@ -65,6 +65,14 @@ namespace BelneLia.LanroVex.MMControls
                     // Due to the at that moment unknown reasons sometimes re-reading of such files (LastAccessTime was changed) second time does not raise that exception anymore.
                     // Later it was detected that this exception is also raised in case the assembly is loaded from network drive or DFS.
                 }
+                catch (BadImageFormatException)
+                {
+                    // A file in the Forms folder that is not a .NET assembly.
+                }
+                catch (FileNotFoundException)
+                {
+                    // The assembly references another assembly that cannot be found.
+                }
 
                 return forms;
             }
