@@ -69,8 +69,8 @@ namespace BelneLia.LanroVex.MMControls
              string caseFullFileName = vm.ResolveViewPropertyPath("ResolvedCxsProvider.Case.CaseFullFilePath") as string;
             string applicationName = vm.ResolveViewPropertyPath("ResolvedCxsProvider.Case.ApplicationName") as string;
             e.ClipboardContents.Add(DataFormats.Text, content);
-            // CSV is made by turning every tab into a comma; a cell whose text holds a tab or
-            // comma is not quoted and so shifts the columns.
+            // CSV is made by turning every tab into a comma; a cell whose text holds a comma is
+            // quoted.
             e.ClipboardContents.Add("CSV", ConvertToStream(GenerateCsvFormatContent(content)));
             // ColumnHeaderLineCount=1 is written with a header line; without one the content is a
             // single space.
@@ -232,9 +232,28 @@ namespace BelneLia.LanroVex.MMControls
         /// Generates .CSV content. 
         /// </summary>
         /// <param name="text">Existing formated content.</param>
-        private static string GenerateCsvFormatContent(string text)
+        public static string GenerateCsvFormatContent(string text)
         {
-            return text.Replace('\t', ',');
+            var lines = text.Split(new[] { "\r\n" }, StringSplitOptions.None);
+            for (var i = 0; i < lines.Length; i++)
+            {
+                var fields = lines[i].Split('\t');
+                for (var j = 0; j < fields.Length; j++)
+                {
+                    fields[j] = QuoteCsvField(fields[j]);
+                }
+                lines[i] = string.Join(",", fields);
+            }
+            return string.Join("\r\n", lines);
+        }
+
+        private static string QuoteCsvField(string field)
+        {
+            if (field.IndexOf(',') < 0 || (field.Length > 1 && field[0] == '"' && field[field.Length - 1] == '"'))
+            {
+                return field;
+            }
+            return "\"" + field.Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>
@@ -326,7 +345,7 @@ namespace BelneLia.LanroVex.MMControls
             int tempResultsRow = 0;
             // Starting at -1 makes the first cell of a row-0 header column 0.
             int tempResultsColumn = -1;
-            int row = 0;
+            int row = results.Count > 0 ? results[0].RowIndex : 0;
             foreach (var cell in results)
             {
                 if (cell.RowIndex > row)
