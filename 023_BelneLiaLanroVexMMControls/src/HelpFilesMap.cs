@@ -50,7 +50,16 @@ namespace BelneLia.LanroVex.MMControls
         public async void PrepareAsync()
         {
             // The Prepare method is not synchronous
-            await Task.Run(() => CollectMappings());
+            try
+            {
+                await Task.Run(() => CollectMappings());
+            }
+            catch (IOException)
+            {
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
         }
 
         public string FindLink(int resolvedId)
@@ -60,12 +69,15 @@ namespace BelneLia.LanroVex.MMControls
 
         public string FindLink(string resolvedId)
         {
-            // FindLink does not take the lock used by CollectMappings, so a lookup during
-            // collection can see the map half built.
+            // FindLink takes the lock used by CollectMappings, so a lookup during
+            // collection never sees the map half built.
             string link;
-            if (_mapItems.TryGetValue(resolvedId, out link))
+            lock (_mapItems)
             {
-                return link;
+                if (_mapItems.TryGetValue(resolvedId, out link))
+                {
+                    return link;
+                }
             }
             return null;           
         }
