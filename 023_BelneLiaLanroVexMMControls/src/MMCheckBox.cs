@@ -24,6 +24,7 @@ namespace BelneLia.LanroVex.MMControls
                 // space bar never returns the box to null.
                 IsChecked = IsChecked == null ? true : !(bool)IsChecked;
                 e.Handled = true;
+                return;
             }
             base.OnKeyDown(e);
         }
