@@ -193,19 +193,67 @@ namespace BelneLia.LanroVex.MMControls
                         }
 
                         int lineCountBeforeNewString = _editor.LineCount;
+                        string oldString = _editor.Text;
                         // The rebuilt text uses '\n' only, so any "\r\n" pairs are normalized as
                         // well.
                         _editor.Text = newString;
 
                         int lineCountAfterNewString = _editor.LineCount;
 
-                        // Each inserted break adds one character, so the caret moves by the growth
-                        // in line count. With a caret at 125 in a 130-character line and a limit
-                        // of 120, the caret ends at 126.
-                        _editor.Select(cursorPositionHome + lineCountAfterNewString - lineCountBeforeNewString, 0);
+                        // Breaks are moved, added or normalized, so the caret is placed by counting
+                        // the non-break characters before it and keeping it ahead of the same
+                        // following character.
+                        _editor.Select(MMDescription.MapCaretIndex(oldString, cursorPositionHome, newString), 0);
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Maps a caret index in the old text to the matching index in the rewrapped text.
+        /// </summary>
+        /// <param name="oldText">The text before rewrapping.</param>
+        /// <param name="oldIndex">The caret index in the old text.</param>
+        /// <param name="newText">The rewrapped text.</param>
+        /// <returns>The caret index in the new text.</returns>
+        private static int MapCaretIndex(string oldText, int oldIndex, string newText)
+        {
+            if (oldText == null || oldIndex >= oldText.Length)
+            {
+                return newText.Length;
+            }
+
+            int contentBefore = 0;
+            for (int i = 0; i < oldIndex; i++)
+            {
+                if (oldText[i] != '\r' && oldText[i] != '\n')
+                {
+                    contentBefore++;
+                }
+            }
+
+            bool beforeContent = oldText[oldIndex] != '\r' && oldText[oldIndex] != '\n';
+            int p = 0;
+            int count = 0;
+            while (p < newText.Length && count < contentBefore)
+            {
+                if (newText[p] != '\r' && newText[p] != '\n')
+                {
+                    count++;
+                }
+
+                p++;
+            }
+
+            if (beforeContent)
+            {
+                while (p < newText.Length && (newText[p] == '\r' || newText[p] == '\n'))
+                {
+                    p++;
+                }
+            }
+
+            return p;
         }
 
         /// <summary>
