@@ -257,9 +257,9 @@ namespace BelneLia.LanroVex.MMControls
                     DataGrid.ActiveCell.IsSelected = true;
                 }
                 // Records are processed from the highest index down, so that if clearing removes a
-                // record, the lower indices still point at the right rows. Indices are not
+                // record, the lower indices still point at the right rows. Indices are
                 // deduplicated, and only the first cell of each record is cleared.
-                foreach (var i in DataGrid.SelectedItems.Cells.Cast<Cell>().Cast<Cell>().OrderByDescending(c => c.Record.Index).Select(c => c.Record.Index).ToList())
+                foreach (var i in DataGrid.SelectedItems.Cells.Cast<Cell>().Cast<Cell>().OrderByDescending(c => c.Record.Index).Select(c => c.Record.Index).Distinct().ToList())
                 {
                     DoClearCell((DataGrid.Records[i] as DataRecord).Cells[0]);
                 }
