@@ -274,9 +274,9 @@ namespace BelneLia.LanroVex.MMControls
                     {
                         string helpFile = GetHelpFile(fe);
                         int? helpId = GetHelpId(fe);
-                        // Null, 0 and 1 are all excluded; for example a Help Id of 1 set on a
-                        // window never marks it, while 2 does.
-                        if ((helpId != null) && (helpId.Value != 0) && (helpId.Value != 1))
+                        // Null and 0 are excluded; for example a Help Id of 0 set on a
+                        // window never marks it, while 1 does.
+                        if ((helpId != null) && (helpId.Value != 0))
                         {
                             // HelpId is of a valid type.
                             MMInContextGuidanceButton.SetUsedInTemplate(fe, true);
