@@ -580,7 +580,7 @@ namespace BelneLia.LanroVex.MMControls
         /// already selected are not set again.
         /// </summary>
         private void Fields_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e) {
-            foreach (Field selectedField in this.DataGrid.SelectedItems.Fields) {
+            foreach (Field selectedField in this.DataGrid.SelectedItems.Fields.Cast<Field>().ToList()) {
                 MMScrollAreaHeaderOnlyField holder = GetLinkedMMField(selectedField) as MMScrollAreaHeaderOnlyField;
                 if (holder != null) {
                     foreach (MMScrollAreaField subField in holder.MMFields) {
@@ -1142,7 +1142,7 @@ namespace BelneLia.LanroVex.MMControls
                     string pureFieldName = fieldName.Trim();
                     if (String.IsNullOrEmpty(pureFieldName) == false) {
                         var matched = MMFields.Where(p => (String.Compare(p.FieldName, pureFieldName, StringComparison.OrdinalIgnoreCase) == 0)).FirstOrDefault();
-                        if (matched != null) {
+                        if ((matched != null) && (matched.Field != null)) {
                             matched.Field.FixedLocation = FixedFieldLocation.FixedToNearEdge;
                         }
                     }
@@ -2034,6 +2034,7 @@ namespace BelneLia.LanroVex.MMControls
             case NotifyCollectionChangedAction.Remove:
                 foreach (var oldItem in e.OldItems) {
                     MMScrollAreaField itemField = oldItem as MMScrollAreaField;
+                    if ((itemField == null) || (itemField.Field == null)) { continue; }
                     foreach (var otherField in this.DataGrid.DefaultFieldLayout.Fields) {
                         if ((this.DataOrientation == Orientation.Horizontal) && (otherField.Row > itemField.Field.Row)) {
                             --otherField.Row;
