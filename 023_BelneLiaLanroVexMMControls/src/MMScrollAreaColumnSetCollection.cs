@@ -28,9 +28,23 @@ namespace BelneLia.LanroVex.MMControls
         /// </summary>
         public MMScrollAreaColumnSetCollection()
         {
-            // The handler covers only Add and Remove. After Reset (Clear), Replace or Move,
-            // UsedColumnSets and the IsUsedChanged subscriptions are not updated.
+            // The handler covers Add, Remove and Replace; Clear is handled in ClearItems.
+            // After Move, UsedColumnSets and the IsUsedChanged subscriptions are not updated.
             this.CollectionChanged += new NotifyCollectionChangedEventHandler(MMScrollAreaColumnSets_CollectionChanged);
+        }
+
+
+        /// <summary>
+        /// Unhooks every column set and empties the UsedColumnSets before clearing.
+        /// </summary>
+        protected override void ClearItems()
+        {
+            foreach (MMScrollAreaColumnSet cs in this.Items)
+            {
+                cs.IsUsedChanged -= new EventHandler(cs_IsUsedChanged);
+            }
+            base.ClearItems();
+            UsedColumnSets.Clear();
         }
 
 
@@ -65,6 +79,7 @@ namespace BelneLia.LanroVex.MMControls
                     break;
                 }
                 case NotifyCollectionChangedAction.Remove:
+                case NotifyCollectionChangedAction.Replace:
                 {
                     foreach (var newItem in e.OldItems)
                     {
@@ -77,6 +92,11 @@ namespace BelneLia.LanroVex.MMControls
                         {
                             UsedColumnSets.Remove(colset);
                         }
+                    }
+
+                    if (e.Action == NotifyCollectionChangedAction.Replace)
+                    {
+                        goto case NotifyCollectionChangedAction.Add;
                     }
 
                     break;
