@@ -1390,18 +1390,18 @@ namespace BelneLia.LanroVex.MMControls
                 {
                   {
                     bool canExecute = ApplicationCommands.Paste.CanExecute(value == null ? string.Empty : value, cellEditor.Editor);
-                    // AllowPaste is looked up by the value's position i within the row, not by the
-                    // target field idx.
-                    if (sa.MMFields.Count > i)
+                    // AllowPaste is looked up on the MM field linked to the target cell's field.
+                    MMScrollAreaField pasteField = sa.GetLinkedMMField(cell.Field);
+                    if (pasteField != null)
                     {
-                      if (sa.MMFields[i].AllowPaste.HasValue)
+                      if (pasteField.AllowPaste.HasValue)
                       {
-                        if (sa.MMFields[i].AllowPaste.Value == false)
+                        if (pasteField.AllowPaste.Value == false)
                         {
                           provider.ShowMessageBox(new ShowMessageBoxEventArgs()
                           {
                             Title = "Paste Error",
-                            Message = "This field (" + sa.MMFields[i].Label + ") does not allow paste.",
+                            Message = "This field (" + pasteField.Label + ") does not allow paste.",
                           });
                           // A field that refuses paste shows a message and is skipped; idx still
                           // advances, so later values keep their columns.
