@@ -138,11 +138,12 @@ namespace BelneLia.LanroVex.MMControls
                 lp.Field.Owner.DataPresenter.SelectedItems.Records.Clear();
                 lp.Field.Owner.DataPresenter.SelectedItems.Cells.Clear();
                 // On an empty grid no cell can be activated, and only the field selection is set.
-                // Records[0] is cast with 'as', so a first record that is not a DataRecord would
-                // throw at .Cells.
+                // Records[0] is cast with 'as', so a first record that is not a DataRecord
+                // activates no cell.
                 if (lp.Field.Owner.DataPresenter.Records.Count > 0)
                 {
-                    Cell c = (lp.Field.Owner.DataPresenter.Records[0] as DataRecord).Cells[lp.Field];
+                    DataRecord dr = lp.Field.Owner.DataPresenter.Records[0] as DataRecord;
+                    Cell c = dr != null ? dr.Cells[lp.Field] : null;
                     if (c != null)
                     {
                         c.IsActive = true;
