@@ -47,7 +47,7 @@ namespace BelneLia.LanroVex.MMControls
                 return;
             // Grid column positions count the label and units columns, data source indexes do not;
             // e.g. column 3 with both visible inserts at index 1.
-            if (sah.LabelWidth > 0) position--;
+            position--;
             if (sah.IsUnitsVisible) position--;
             var ds = sah.DataSource;
             // A target that falls on the label or units column drops below zero and inserts
