@@ -236,6 +236,7 @@ namespace BelneLia.LanroVex.MMControls
                     foreach (MMScrollAreaField templateField in repeaterField.Fields)
                     {
                         MMScrollAreaField clone = templateField.Clone() as MMScrollAreaField;
+                        clone.ParentScrollAreaActions = this;
                         AppendExpandedField(clone, expandedFields, repeaterField, i);
                     }
                 }
