@@ -121,6 +121,7 @@ namespace BelneLia.LanroVex.MMControls
                 // Notifications are suspended so the grid is not refreshed after each of the
                 // per-record inserts. They are resumed in the finally block even when an insert
                 // throws.
+                int insertedRecordNum = 0;
                 cxsProvider.SuspendNotifications();
                 try
                 {
@@ -135,13 +136,26 @@ namespace BelneLia.LanroVex.MMControls
                                  sa.DataProperty,
                                  j.ToString(),
                                  repeater.SecondLevelVectorProperty)) as IBindingList).Insert(targetField.ExpandedId.Value, null);
+                        ++insertedRecordNum;
                     }
                 }
                 catch (Exception ex)
                 {
-                    // A failed insert ends the loop quietly. Records already changed keep their
-                    // new field, and the user sees no message.
-                    return;
+                    // A failed insert removes the new field from the records already changed,
+                    // so the columns stay lined up, and the error is shown to the user.
+                    for (int k = 0; k < insertedRecordNum; ++k)
+                    {
+                        (propertyWatcher.ResolvePropertyPath(
+                             sa,
+                             string.Format(
+                                 CultureInfo.InvariantCulture,
+                                 "DataContext.{0}[{1}].{2}",
+                                 sa.DataProperty,
+                                 k.ToString(),
+                                 repeater.SecondLevelVectorProperty)) as IBindingList).RemoveAt(targetField.ExpandedId.Value);
+                    }
+
+                    cxsProvider.ShowMessageBox(new BelneLia.CydaRa.CxsViewModel.CompositeEvents.ShowMessageBoxEventArgs { Message = ex.Message });
                 }
                 finally
                 {
