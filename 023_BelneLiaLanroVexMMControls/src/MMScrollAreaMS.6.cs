@@ -275,7 +275,7 @@ namespace BelneLia.LanroVex.MMControls
                         }
                         else
                         {
-                            _AllowReorderResolved1st = false;
+                            return false;
                         }
                     }
                 }
