@@ -85,7 +85,7 @@ namespace BelneLia.LanroVex.MMControls
                 // This prefix test must accept exactly the monikers that the request loop above
                 // sent to the provider. Otherwise counter and cxsResults drift apart and values
                 // land in the wrong cells.
-                if (monikers[moniker].StartsWith("cx") || monikers[moniker].StartsWith("ID"))
+                if (monikers[moniker].StartsWith("cxs:") || monikers[moniker].StartsWith("ID:"))
                 {
                     if (cxsResults[counter] != null)
                     {
