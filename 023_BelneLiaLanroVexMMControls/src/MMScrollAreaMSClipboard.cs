@@ -251,11 +251,12 @@ namespace BelneLia.LanroVex.MMControls
                             if (_saro.DataOrientation == Orientation.Horizontal)
                             {
                                 // In horizontal orientation each grid row stands for one field.
-                                // The index is clamped to the last field so it never runs past
-                                // MMFields.
-                                if (rowId > _saro.MMFields.Count - 1)
-                                    rowId = _saro.MMFields.Count - 1;
-                                field = _saro.MMFields[rowId];
+                                // The field index leaves out the header row and is clamped to the
+                                // last field so it never runs past MMFields.
+                                int fieldIndex = this.IncludeColumnHeader ? rowId - 1 : rowId;
+                                if (fieldIndex > _saro.MMFields.Count - 1)
+                                    fieldIndex = _saro.MMFields.Count - 1;
+                                field = _saro.MMFields[fieldIndex];
                             }
                             else if (_saro.DataColumnMap.ContainsKey(cell.Column as BindingDataColumn))
                             {
@@ -516,8 +517,8 @@ namespace BelneLia.LanroVex.MMControls
         }
 
         /// <summary>
-        /// Only tabs are converted; commas and quotes already in the text are left as they are. If
-        /// Value has not been set, Replace throws and GetData reports null.
+        /// Tabs become commas, and a value that holds a comma is quoted. If Value has not been set,
+        /// the conversion throws and GetData reports null.
         /// </summary>
         private MemoryStream Csv
         {
@@ -526,7 +527,7 @@ namespace BelneLia.LanroVex.MMControls
                 if (_csv == null)
                 {
                     UTF8Encoding encoding = new UTF8Encoding();
-                    _csv = new MemoryStream(encoding.GetBytes(this.Value.Replace("\t", ",")));
+                    _csv = new MemoryStream(encoding.GetBytes(GridControlClipboardHelper.GenerateCsvFormatContent(this.Value)));
                 }
                 return _csv;
             }
@@ -1094,6 +1095,7 @@ namespace BelneLia.LanroVex.MMControls
 
             var cells = new List<DataCellInfo>();
             bool clipboardWithHeader = false;
+            bool firstRowSent = false;
             // Starts one before the top-left corner because each loop pass increments before use.
             int rowId = topleftRowID - 1;
             int columnId = topLeftColID - 1;
@@ -1178,15 +1180,17 @@ namespace BelneLia.LanroVex.MMControls
                 {
                     ViewModel.ResolvedCxsProvider.StartBatchPaste();
                     ViewModel.ResolvedCxsProvider.BatchSet(batchRequests);
+                    ViewModel.ResolvedCxsProvider.EndBatchPaste();
+                    firstRowSent = true;
                     batchRequests = new CxsBatchRequestData();
                     sa.UpdateDataCache();
                 }
             }
 
-            // Only requests left after that early send count here, so a paste that touched row 0
-            // alone returns false.
+            // Only requests left after that early send count here; a paste that touched row 0
+            // alone returns whether that early send happened.
             if (batchRequests.RequestsCount < 1)
-                return false;
+                return firstRowSent;
 
             ViewModel.ResolvedCxsProvider.StartBatchPaste();
             ViewModel.ResolvedCxsProvider.BatchSet(batchRequests);
