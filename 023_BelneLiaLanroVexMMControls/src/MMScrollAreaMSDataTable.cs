@@ -236,7 +236,7 @@ namespace BelneLia.LanroVex.MMControls
             var image = new Image();
             // Builds a pack URI into this assembly's Images folder; strImage is a path relative to
             // that folder.
-            var prefix = @"pack://application:,,,/" + typeof(MMScrollAreaMSDataTable).Assembly.FullName + ";component/Images/";
+            var prefix = @"pack://application:,,,/" + typeof(MMScrollAreaMSDataTable).Assembly.GetName().Name + ";component/Images/";
             image.Source = new BitmapImage(new Uri(prefix + strImage));
             return image;
         }
