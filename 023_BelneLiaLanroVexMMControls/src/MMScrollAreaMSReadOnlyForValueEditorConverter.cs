@@ -37,7 +37,7 @@ namespace BelneLia.LanroVex.MMControls
                     return true;
                 }
 
-                if (values[0] is bool && values[1] is bool? && values[2] is bool?)
+                if (values[0] is bool && (values[1] == null || values[1] is bool?) && (values[2] == null || values[2] is bool?))
                 {
                     bool isSpecified = (bool)values[0];
                     bool? isReadOnly = (bool?)values[1];
