@@ -463,7 +463,7 @@ namespace BelneLia.LanroVex.MMControls
                                 Moniker = skipMoniker ? string.Empty : cxsItemMoniker,
                                 RowIndex = rowIndex,
                                 ColumnIndex = colIndex,
-                                                          TextValue = DataObjectLateGen.GetCellValue(mmScaSelectedCell, protein, GetPropPath)
+                                                          TextValue = mmSa2 != null ? DataObjectLateGen.GetCellValue(mmScaSelectedCell, protein, GetPropPathHorizontal) : DataObjectLateGen.GetCellValue(mmScaSelectedCell, protein, GetPropPath)
                                                       };
 
                         gridCellList.Add(gridCell);
