@@ -51,9 +51,8 @@ namespace BelneLia.LanroVex.MMControls
         /// </summary>
         public override int GetHashCode()
         {
-            // The hash is per instance, so equal cells can hash differently and hashed lookups
-            // will not find an equal cell.
-            return base.GetHashCode();
+            // The hash uses the record Index only, so equal cells always hash alike.
+            return this.Record == null ? 0 : this.Record.Index.GetHashCode();
         }
 
         /// <summary>
