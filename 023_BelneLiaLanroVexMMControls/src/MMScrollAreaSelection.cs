@@ -51,10 +51,9 @@ namespace BelneLia.LanroVex.MMControls
                 foreach (Record record in this.ScrollArea.DataGrid.SelectedItems.Records)
                 {
                     // Record Nesting Depth (isNested) must not be greater than 0.
-                    if (record.NestingDepth <= 0)
+                    if (record.NestingDepth <= 0 && record is DataRecord)
                     {
-                        // A top-level record that is not a DataRecord would throw here on the null
-                        // cast.
+                        // A top-level record that is not a DataRecord is skipped.
                         yield return new MMScrollAreaSelectedRecord { Index = (record as DataRecord).DataItemIndex, DisplayIndex = (record as DataRecord).VisibleIndex };
                     }
                 }
@@ -207,7 +206,7 @@ namespace BelneLia.LanroVex.MMControls
                 // and the enumeration agree.
                 if (SelectedFieldsCount > 0)
                 {
-                    foreach (Record record in this.ScrollArea.DataGrid.Records)
+                    foreach (Record record in this.ScrollArea.DataGrid.Records.OfType<DataRecord>())
                     {
                         // Only Index is set here and in the branches below; DisplayIndex stays 0.
                         yield return new MMScrollAreaSelectedRecord { Index = (record as DataRecord).DataItemIndex };
