@@ -1670,9 +1670,9 @@ namespace BelneLia.LanroVex.MMControls
 
             foreach (XElement element in tabPageElement.Elements())
             {
-                // Dictionary.Add throws when an id is already stored, which includes a second
-                // restore that brings back the same ids.
-                _scrollAreaSettings.Add((string)element.Attribute("id"), element.Value);
+                // An id that is already stored is replaced, which includes a second restore that
+                // brings back the same ids.
+                _scrollAreaSettings[(string)element.Attribute("id")] = element.Value;
             }
 
             RestoreScrollAreaSettings();
