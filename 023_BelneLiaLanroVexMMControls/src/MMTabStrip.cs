@@ -131,10 +131,11 @@ namespace BelneLia.LanroVex.MMControls
         /// </summary>
         private void UpdateNewActiveTab()
         {
-            // Precondition: a tab is selected, since ActiveTab is null otherwise. The first
+            // Nothing happens when no tab is selected. The first
             // visible item in Items order takes over; with none visible the hidden tab stays
             // selected.
-            if (this.ActiveTab.Visibility != Visibility.Visible)
+            MMTabItem activeTab = this.ActiveTab;
+            if (activeTab != null && activeTab.Visibility != Visibility.Visible)
             {
                 // find one first and select it
                 foreach (MMTabItem item in this.Items)
