@@ -322,7 +322,7 @@ namespace BelneLia.LanroVex.MMControls.Plotting
 					plotValue.SetYData(num4, num5, 1, dependentVariableList2[num5].Path);
 					plotValue.SetYData(num4, num5, 2, dependentVariableList2[num5].ExposeAs);
 				}
-				if (_pathProperties.Count > 0)
+				if (_pathProperties.Count > 0 && num3 < _dependentVariableParent.Count)
 				{
 					object[] array4 = _pathProperties[_dependentVariableParent[num3]];
 					if (array4[5] != null && array4[5].GetType() != typeof(DBNull))
@@ -1063,6 +1063,7 @@ namespace BelneLia.LanroVex.MMControls.Plotting
 			{
 				ClearVariableLists();
 			}
+			_plotUptoDate = false;
 			foreach (PlotVariableDescriptor item in selection)
 			{
 				_independentVariableList.Add(item);
