@@ -168,8 +168,8 @@ namespace BelneLia.ActivationDashboard.EdrActivation
 
         /// <summary>
         /// The key is "container.exchanger", or just the name at top level, and must match the key
-        /// used in the status cache. A container is flagged when any cached key starting with its
-        /// key has an error. The flag is only ever set, never cleared, for containers.
+        /// used in the status cache. A container is flagged when its key, or any cached key below
+        /// it ("B1.E1", not "B10.E1"), has an error. The flag is only ever set, never cleared, for containers.
         /// </summary>
         private bool CheckforCalcErrors(IEDRActivatedExchanger exch)
         {
@@ -184,7 +184,7 @@ namespace BelneLia.ActivationDashboard.EdrActivation
             {
                 for (int i = 0; i < _statusExchangers.Count; i++)
                 {
-                    if (_statusExchangers.ElementAt(i).Key.StartsWith(memberKey))
+                    if (_statusExchangers.ElementAt(i).Key == memberKey || _statusExchangers.ElementAt(i).Key.StartsWith(memberKey + ".", StringComparison.Ordinal))
                     {
                         if (_statusExchangers.ElementAt(i).Value.CalcError)
                         {
