@@ -106,7 +106,7 @@ namespace Belnelia.ZALDETIA
 		{
 			get
 			{
-				return true;
+				return false;
 			}
 		}
 
@@ -191,7 +191,7 @@ namespace Belnelia.ZALDETIA
 		{
 			get
 			{
-				return null;
+				return this;
 			}
 		}
 
