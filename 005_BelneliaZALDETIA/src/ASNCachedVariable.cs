@@ -201,7 +201,7 @@ namespace Belnelia.ZALDETIA
 			}
 		}
 
-		public object SyncRoot { get  { return null; } }
+		public object SyncRoot { get  { return this; } }
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()  { return new ASNCachedDictEnum(mParent, mIndex); }
 
 		void System.IDisposable.Dispose() 
