@@ -17,7 +17,7 @@ namespace Belnelia.ZALDETIA
 		public bool IsSynchronized { get { return false; } }
 		public int Count { get { return 0; }}
 		public void CopyTo(System.Array array, int index) {}
-		public object SyncRoot { get { return null; } }
+		public object SyncRoot { get { return this; } }
 		public IEnumerator GetEnumerator() { return null; }
 	}
 }
