@@ -115,6 +115,7 @@ namespace Belnelia.ZALDETIA
                 // is cached, so two reads give two separate wrappers.
                 FIIterator pIterator = mCollectionIterator.GetFIIterator();
                 IASNNode c = new ASNNode(pIterator);
+                pIterator.Delete();
                 return (c);
             }
         }
