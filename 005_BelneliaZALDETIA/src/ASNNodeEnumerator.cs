@@ -84,6 +84,7 @@ namespace Belnelia.ZALDETIA
             // handed out.
             FIIterator node = mIterator.Clone();
             IASNNode record = new ASNNode(node);
+            node.Delete();
             return record;
          }
       }
