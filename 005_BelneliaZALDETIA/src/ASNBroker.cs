@@ -269,7 +269,10 @@ namespace Belnelia.ZALDETIA
 			{
 				throw new System.ApplicationException("Invalid pointer returned from Adapter");
 			}
-			return new ASNNode(new FIIterator(appPtr));
+			FIIterator iter = new FIIterator(appPtr);
+			ASNNode node = new ASNNode(iter);
+			iter.Delete();
+			return node;
 		}
 
 		#region IDisposable Members
