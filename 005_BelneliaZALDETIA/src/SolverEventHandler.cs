@@ -12,10 +12,12 @@ namespace Belnelia.ZALDETIA
     {
         private System.Windows.Forms.Timer timer;
         private Queue pending;
+        private SynchronizationContext uiContext; /* context of the thread that created the handler */
 
         public SolverEventHandler()
         {
             pending = new Queue();
+            uiContext = SynchronizationContext.Current;
             timer = new System.Windows.Forms.Timer();
             timer.Interval = 40;
             timer.Tick += new EventHandler(this.Dispatch);
@@ -30,7 +32,31 @@ namespace Belnelia.ZALDETIA
             try
             {
                 pending.Enqueue(new SolverEventItem(solver, eventId, args));
-                timer.Start();
+                if (uiContext != null && SynchronizationContext.Current != uiContext)
+                {
+                    uiContext.Post(new SendOrPostCallback(this.StartTimer), null);
+                }
+                else
+                {
+                    timer.Start();
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        /* starts the timer on the thread that created the handler */
+        private void StartTimer(Object state)
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (timer != null && pending.Count > 0)
+                {
+                    timer.Start();
+                }
             }
             finally
             {
