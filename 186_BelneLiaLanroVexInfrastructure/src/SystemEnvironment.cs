@@ -525,7 +525,7 @@ namespace BelneLia.LanroVex.Infrastructure
                 {
                     try
                     {
-                        commonXeqDirectory = Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\BelneLia\\Aprsystem\\" + InternalVersionString + "\\mm", "mmcommonxeq", "").ToString();
+                        commonXeqDirectory = Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\BelneLia\\Aprsystem\\" + InternalVersionString + "\\mm", "mmcommonxeq", "")?.ToString();
                     }
                     catch (Exception)
                     {
@@ -699,7 +699,7 @@ namespace BelneLia.LanroVex.Infrastructure
         {
             if (!string.IsNullOrWhiteSpace(fileName))
             {
-                string testPath = Path.Combine(SystemEnvironment.CommonXeq, fileName);
+                string testPath = SystemEnvironment.CommonXeq != null ? Path.Combine(SystemEnvironment.CommonXeq, fileName) : null;
                 if (File.Exists(testPath))
                 {
                     return testPath;
