@@ -29,11 +29,11 @@ namespace BelneLia.LanroVex.MMForms.GridForms
             selection.SetElementValue("Version", applicationVersion);
             selection.SetElementValue("FileMoniker", filePath);
             // Determine data source
-            List<DataRow> rows = null;
-            List<DataColumn> columns = null;
+            List<DataRow> rows = new List<DataRow>();
+            List<DataColumn> columns = new List<DataColumn>();
             bool includeHeaders = false;
             // Precedence is whole columns, then whole rows, then loose cells. With none of these
-            // selected, rows and columns stay null and the Items count below throws.
+            // selected, the Items element is empty with a RowCount and ColCount of 0.
             if (selectedColumns.Count > 0)
             {
                 // A column selection copies every row of the table and adds a header row at index
