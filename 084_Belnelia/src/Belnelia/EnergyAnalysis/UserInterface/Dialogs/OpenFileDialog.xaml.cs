@@ -54,10 +54,17 @@ namespace Belnelia.EnergyAnalysis.UserInterface.Dialogs
             var hWND = new WindowInteropHelper(this).Handle;
             // Index -16 selects the window style value; clearing the minimize and maximize bits
             // removes those caption buttons.
-            var currentStyle = GetWindowLongPtr(hWND, -16);
+            var currentStyle = IntPtr.Size == 8 ? GetWindowLongPtr(hWND, -16) : GetWindowLong32(hWND, -16);
             var value = (currentStyle.ToInt64()
             & ~(WS_MINIMIZEBOX | WS_MAXIMIZEBOX));
-            SetWindowLongPtr(hWND, -16, new IntPtr(value));
+            if (IntPtr.Size == 8)
+            {
+                SetWindowLongPtr(hWND, -16, new IntPtr(value));
+            }
+            else
+            {
+                SetWindowLong32(hWND, -16, new IntPtr(value));
+            }
         }
 
         /// <summary>
@@ -182,5 +189,11 @@ namespace Belnelia.EnergyAnalysis.UserInterface.Dialogs
 
         [DllImport("User32", EntryPoint = "SetWindowLongPtr")]
         private static extern IntPtr SetWindowLongPtr(IntPtr hwnd, int index, IntPtr value);
+
+        [DllImport("User32", EntryPoint = "GetWindowLong")]
+        private static extern IntPtr GetWindowLong32(IntPtr hwnd, int nIndex);
+
+        [DllImport("User32", EntryPoint = "SetWindowLong")]
+        private static extern IntPtr SetWindowLong32(IntPtr hwnd, int index, IntPtr value);
     }
 }
