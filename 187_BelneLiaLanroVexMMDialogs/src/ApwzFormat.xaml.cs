@@ -22,6 +22,12 @@ namespace BelneLia.LanroVex.MMDialogs
         [DllImport("user32.dll")]
         private static extern IntPtr SetWindowLongPtr(IntPtr hwnd, int index, IntPtr value);
 
+        [DllImport("user32.dll", EntryPoint = "GetWindowLong")]
+        private static extern IntPtr GetWindowLong32(IntPtr hwnd, int nIndex);
+
+        [DllImport("user32.dll", EntryPoint = "SetWindowLong")]
+        private static extern IntPtr SetWindowLong32(IntPtr hwnd, int index, IntPtr value);
+
         /// <summary>
         /// The window handle exists from this point, before the window is first shown. Clearing
         /// WS_SYSMENU removes the system menu and the title-bar close button, so the dialog is
@@ -35,12 +41,19 @@ namespace BelneLia.LanroVex.MMDialogs
             if (hwnd != IntPtr.Zero)
             {
                 //Get current style
-                IntPtr intPtr = GetWindowLongPtr(hwnd, GWL_STYLE);
+                IntPtr intPtr = IntPtr.Size == 8 ? GetWindowLongPtr(hwnd, GWL_STYLE) : GetWindowLong32(hwnd, GWL_STYLE);
                 // Widening to 64 bits lets the same mask work with both 32-bit and 64-bit pointer
                 // sizes.
                 long style = intPtr.ToInt64();
                 //Update style to remove the system menu
-                SetWindowLongPtr(hwnd, GWL_STYLE, new IntPtr(style & ~WS_SYSMENU));
+                if (IntPtr.Size == 8)
+                {
+                    SetWindowLongPtr(hwnd, GWL_STYLE, new IntPtr(style & ~WS_SYSMENU));
+                }
+                else
+                {
+                    SetWindowLong32(hwnd, GWL_STYLE, new IntPtr(style & ~WS_SYSMENU));
+                }
             }
         }
         #endregion
