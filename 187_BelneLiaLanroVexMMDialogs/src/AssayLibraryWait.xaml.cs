@@ -68,6 +68,12 @@ namespace BelneLia.LanroVex.MMDialogs
 
         [DllImport("user32.dll")]
         private static extern IntPtr SetWindowLongPtr(IntPtr hwnd, int index, IntPtr value);
+
+        [DllImport("user32.dll", EntryPoint = "GetWindowLong")]
+        private static extern IntPtr GetWindowLong32(IntPtr hwnd, int nIndex);
+
+        [DllImport("user32.dll", EntryPoint = "SetWindowLong")]
+        private static extern IntPtr SetWindowLong32(IntPtr hwnd, int index, IntPtr value);
         #endregion
 
         #region [Construction]
@@ -88,10 +94,17 @@ namespace BelneLia.LanroVex.MMDialogs
             if (hwnd != IntPtr.Zero)
             {
                 //Get current style
-                IntPtr intPtr = GetWindowLongPtr(hwnd, GWL_STYLE);
+                IntPtr intPtr = IntPtr.Size == 8 ? GetWindowLongPtr(hwnd, GWL_STYLE) : GetWindowLong32(hwnd, GWL_STYLE);
                 long style = intPtr.ToInt64();
                 //Update style to remove the system menu
-                SetWindowLongPtr(hwnd, GWL_STYLE, new IntPtr(style & ~WS_SYSMENU));
+                if (IntPtr.Size == 8)
+                {
+                    SetWindowLongPtr(hwnd, GWL_STYLE, new IntPtr(style & ~WS_SYSMENU));
+                }
+                else
+                {
+                    SetWindowLong32(hwnd, GWL_STYLE, new IntPtr(style & ~WS_SYSMENU));
+                }
             }
 
             // Capturing the mouse sends all mouse input to this window while the wait cursor
