@@ -38,6 +38,12 @@ namespace BelneLia.LanroVex.MMDialogs
         [DllImport("User32")]
         private static extern IntPtr SetWindowLongPtr(IntPtr hWnd, int index, IntPtr newStyle);
 
+        [DllImport("User32", EntryPoint = "GetWindowLong")]
+        private static extern IntPtr GetWindowLong32(IntPtr hwnd, int nIndex);
+
+        [DllImport("User32", EntryPoint = "SetWindowLong")]
+        private static extern IntPtr SetWindowLong32(IntPtr hwnd, int index, IntPtr value);
+
 
 
         /// <summary>
@@ -48,9 +54,16 @@ namespace BelneLia.LanroVex.MMDialogs
         {
             base.OnSourceInitialized(e);
             IntPtr hWnd = new WindowInteropHelper(this).Handle;
-            IntPtr oldStyle = GetWindowLongPtr(hWnd, -16); //-16 is GWL_STYLE.
+            IntPtr oldStyle = IntPtr.Size == 8 ? GetWindowLongPtr(hWnd, -16) : GetWindowLong32(hWnd, -16); //-16 is GWL_STYLE.
             Int64 newStyle = oldStyle.ToInt64() & ~0x00010000 & ~0x00020000 &~0x00080000; //remove WS_MINIMIZEBOX. remove flag WS_MAXIMIZEBOX, remove flag WS_SYSMENU.
-            SetWindowLongPtr(hWnd, -16, new IntPtr(newStyle));
+            if (IntPtr.Size == 8)
+            {
+                SetWindowLongPtr(hWnd, -16, new IntPtr(newStyle));
+            }
+            else
+            {
+                SetWindowLong32(hWnd, -16, new IntPtr(newStyle));
+            }
         }
         /// <summary>
         /// Only this constructor hooks Loaded, so only it adjusts the caption and applies the
