@@ -23,6 +23,12 @@ namespace BelneLia.LanroVex.MMDialogs
         [DllImport("user32.dll")]
         static extern IntPtr SetWindowLongPtr(IntPtr hwnd, int index, IntPtr value);
 
+        [DllImport("user32.dll", EntryPoint = "GetWindowLong")]
+        static extern IntPtr GetWindowLong32(IntPtr hwnd, int nIndex);
+
+        [DllImport("user32.dll", EntryPoint = "SetWindowLong")]
+        static extern IntPtr SetWindowLong32(IntPtr hwnd, int index, IntPtr value);
+
         /// <summary>
         /// Stays -1 unless Run (1) or Cancel (0) closes the dialog.
         /// </summary>
@@ -44,9 +50,16 @@ namespace BelneLia.LanroVex.MMDialogs
             // changed here and not in the constructor.
             if (hwnd != IntPtr.Zero)
             {
-                IntPtr ptr = GetWindowLongPtr(hwnd, GWL_STYLE);
+                IntPtr ptr = IntPtr.Size == 8 ? GetWindowLongPtr(hwnd, GWL_STYLE) : GetWindowLong32(hwnd, GWL_STYLE);
                 long style = ptr.ToInt64();
-                SetWindowLongPtr(hwnd, GWL_STYLE, (IntPtr)(style & ~WS_SYSMENU));
+                if (IntPtr.Size == 8)
+                {
+                    SetWindowLongPtr(hwnd, GWL_STYLE, (IntPtr)(style & ~WS_SYSMENU));
+                }
+                else
+                {
+                    SetWindowLong32(hwnd, GWL_STYLE, (IntPtr)(style & ~WS_SYSMENU));
+                }
             }
         }
 
