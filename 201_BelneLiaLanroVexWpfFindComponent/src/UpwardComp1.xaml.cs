@@ -25,6 +25,12 @@ namespace BelneLia.LanroVex.WpfFindComponent
         [DllImport("User32", EntryPoint = "SetWindowLongPtr")]
         private static extern IntPtr SetWindowLongPtr(IntPtr hWnd, int index, IntPtr newStyle);
 
+        [DllImport("User32", EntryPoint = "GetWindowLong")]
+        private static extern IntPtr GetWindowLong32(IntPtr hwnd, int nIndex);
+
+        [DllImport("User32", EntryPoint = "SetWindowLong")]
+        private static extern IntPtr SetWindowLong32(IntPtr hwnd, int index, IntPtr value);
+
 
         public string HelpFile
         {
@@ -112,12 +118,19 @@ namespace BelneLia.LanroVex.WpfFindComponent
 
                 IntPtr hwnd = (new WindowInteropHelper(this)).Handle;
 
-                long style = GetWindowLongPtr(hwnd, GWL_STYLE).ToInt64();
+                long style = (IntPtr.Size == 8 ? GetWindowLongPtr(hwnd, GWL_STYLE) : GetWindowLong32(hwnd, GWL_STYLE)).ToInt64();
                 // Clearing these bits removes the caption close route, so with Cancel hidden, OK
                 // is the only way out.
                 IntPtr styleResult = new IntPtr(style & ~WS_SYSMENU & ~WS_MINIMIZEBOX & ~WS_MAXIMIZEBOX);
 
-                SetWindowLongPtr(hwnd, GWL_STYLE, styleResult);
+                if (IntPtr.Size == 8)
+                {
+                    SetWindowLongPtr(hwnd, GWL_STYLE, styleResult);
+                }
+                else
+                {
+                    SetWindowLong32(hwnd, GWL_STYLE, styleResult);
+                }
             }
         }
 
