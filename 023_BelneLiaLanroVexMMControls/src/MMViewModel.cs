@@ -2279,9 +2279,9 @@ namespace BelneLia.LanroVex.MMControls
             string skeltonPath = ExpandDataPath("@main");
             if (skeltonPath.Contains("Blocks"))
             {
-                // IndexOf is taken on the path before "Data." is removed, so when "Data." comes
-                // before "Blocks" the substring starts too far along the shortened string.
-                skeltonPath = skeltonPath.Replace("Data.", "").Substring(skeltonPath.IndexOf("Blocks"));
+                // IndexOf is taken on the path after "Data." is removed, so the substring starts
+                // at "Blocks" in the shortened string.
+                skeltonPath = skeltonPath.Replace("Data.", "").Substring(skeltonPath.Replace("Data.", "").IndexOf("Blocks"));
             }
             else
             {
