@@ -36,7 +36,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 
             e.ClipboardContents.Add(DataFormats.Text, plainText);
             // The CSV is the tab-separated text with tabs swapped for commas; cell text that
-            // already holds commas or quotes is not escaped.
+            // holds a comma is quoted.
             e.ClipboardContents.Add("CSV", ConvertToStream(GenerateCsvFormatContent(plainText)));
             e.ClipboardContents.Add("DatagridMetadata", ConvertToStream(GenerateDatagridMetadataFormatContent(src, e)));
             // The XML keeps headers only when the copy text did, so both formats describe the same
@@ -152,7 +152,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 
         private static string GenerateCsvFormatContent(string text)
         {
-            return text.Replace('\t', ',');
+            return BelneLia.LanroVex.MMControls.GridControlClipboardHelper.GenerateCsvFormatContent(text);
         }
 
         private static string GenerateDatagridMetadataFormatContent(StreamReportControl src, GridControlCopyEventArgs e)
