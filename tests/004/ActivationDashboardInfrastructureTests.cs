@@ -54,5 +54,13 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal(3.01325, EDRActivateUnitConverter.ConvertLanroVexUOM(variable, "bar", setting), 6);
         }
+
+        [Fact]
+        public void TimeInHours_ConvertsToSeconds()
+        {
+            var variable = new EDRActivateVariable(EDRActivateQuantityType.Time) { Unit = "hr", Value = 2 };
+
+            Assert.Equal(7200, EDRActivateUnitConverter.ConvertLanroVexUOM(variable, "sec", null), 6);
+        }
     }
 }
