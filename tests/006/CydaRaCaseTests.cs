@@ -94,5 +94,102 @@ namespace BelneLia.Suite.Tests
             var ex = Assert.Throws<CxsException>(() => other.OpenCase());
             Assert.Contains("suitable adapter", ex.Message);
         }
+
+        [Fact]
+        public void MonitoringAnUnknownProcessIdReturnsFalse()
+        {
+            using (var monitor = new CxsProcessMonitor())
+            {
+                Assert.False(monitor.StartMonitoring(int.MaxValue));
+            }
+        }
+
+        [Theory]
+        [InlineData("LanroVex")]
+        [InlineData("CalvoVan")]
+        public void OnlyTheLimitsAreConstantAttributes(string application)
+        {
+            var traits = (ICxsCaseAdapterNodeTraits)CxsAdapterServices.SelectAdapterTraits(application, null);
+
+            Assert.True(traits.IsAttributeConstant("upper_limit"));
+            Assert.False(traits.IsAttributeConstant("status"));
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void RefreshNodesSkipsNullEntries(bool asSequence)
+        {
+            CxsNode feed = _case.ResolveNode("Top.Feed");
+            var nodes = new[] { feed, null };
+
+            if (asSequence)
+                _case.RefreshNodes(nodes.ToList(), null);
+            else
+                _case.RefreshNodes(nodes, null);
+
+            Assert.Equal(25.0, feed.RealValue);
+        }
+
+        [Theory]
+        [InlineData(1, new string[0])]
+        [InlineData(2, new[] { "Top.Feed.Pressure" })]
+        public void SearchBelowStartPathStopsAtMaximumDepth(int maxDepth, string[] expected)
+        {
+            var inBar = new CxsSearchExpression { Operator = CxsSearchExpressionOperator.Equal, TestProperty = "Units", TestValue = "bar" };
+            var engine = new CxsSearchEngine { Case = _case, StartPath = "Top", MaximumSearchDepth = maxDepth, SearchExpression = inBar };
+            engine.BeginSearch();
+
+            Assert.True(engine.SearchComplete);
+            Assert.Equal(expected, engine.MatchedNodes.Select(n => n.Path).ToArray());
+        }
+
+        [Fact]
+        public void ClearingTheVersionStringDropsTheOldVersion()
+        {
+            var requirements = new CxsVersionRequirements { VersionString = "8.6" };
+            requirements.VersionString = string.Empty;
+
+            Assert.Equal(string.Empty, requirements.VersionString);
+        }
+
+        [Fact]
+        public void CaseServiceSessionEndClosesItsCase()
+        {
+            byte[] data = File.ReadAllBytes(_path);
+            var server = new BelneLia.CydaRa.WcfServices.CxsWcfCaseServiceServer();
+            server.OpenCase(new BelneLia.CydaRa.WcfServices.CxsWcfCaseInformation
+            {
+                ApplicationName = SimulationHostAdapterTraits.HostApplicationName,
+                CaseFilePath = _path,
+                CaseDataSize = data.Length
+            }, data, false);
+            Assert.False(server.GetIsClosed());
+
+            // WCF disposes a per-session service instance through IDisposable when the session ends.
+            ((IDisposable)server).Dispose();
+
+            Assert.True(server.GetIsClosed());
+        }
+
+        [Fact]
+        public void MessageFiltersCrossTheWire()
+        {
+            var filter = new BelneLia.CydaRa.WcfServices.CxsWcfMessageFilterSpec
+            {
+                FilterBy = CxsMessageFilterBy.Number,
+                FilterOperand = CxsMessageFilterOperand.Except,
+                TestValue = 42
+            };
+            var serializer = new System.Runtime.Serialization.DataContractSerializer(filter.GetType());
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, filter);
+            stream.Position = 0;
+
+            var received = (BelneLia.CydaRa.WcfServices.CxsWcfMessageFilterSpec)serializer.ReadObject(stream);
+
+            Assert.Equal(new object[] { CxsMessageFilterBy.Number, CxsMessageFilterOperand.Except, 42 },
+                         new object[] { received.FilterBy, received.FilterOperand, received.TestValue });
+        }
     }
 }
