@@ -1,9 +1,12 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.CxsViewModel;
 using CxsSimulationHost;
+using Microsoft.Practices.Unity;
 using Xunit;
 
 namespace BelneLia.Suite.Tests
@@ -55,6 +58,62 @@ namespace BelneLia.Suite.Tests
 
             Assert.False(_provider.BatchSet(requests, out error));
             Assert.Contains("Top.Missing", error.Message);
+        }
+
+        [Fact]
+        public void BatchWithTheTopNodeReadsEveryValue()
+        {
+            var requests = new CxsBatchRequestData();
+            requests.AddRequest("Top", "child_ids");
+            requests.AddRequest("Top.Feed", "value");
+
+            Assert.Equal(new object[] { "Feed\nProduct", 25.0 }, _provider.BatchGet(requests));
+        }
+
+        private class BlockViewModel : CxvViewModel
+        {
+            public string Block { get; set; }
+        }
+
+        [Fact]
+        public void ViewModelReadsThroughContainerProviderAndPlainPropertyParameter()
+        {
+            var container = new UnityContainer();
+            container.RegisterInstance(_provider);
+            var quiet = new CxvViewModel { NotifyUpdates = false, UnityContainer = container };
+            var block = new BlockViewModel { Block = "Product", ResolvedCxsProvider = _provider };
+
+            Assert.Equal(25.0, quiet.ExpandDataPathAndGet("Top.Feed", "value"));
+            Assert.Equal(80.0, block.ExpandDataPathAndGet("Top.@Block", "value"));
+        }
+
+        private class Ratios : NotifiablePropertiesObject
+        {
+            public double Split { get { return GetValue<double>(); } set { SetValue(value); } }
+        }
+
+        [Fact]
+        public void SavedNumberLoadsUnderACommaDecimalCulture()
+        {
+            string saved = new Ratios { Split = 1.5 }.Save();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var loaded = new Ratios();
+                loaded.TryParse(saved);
+                Assert.Equal(1.5, loaded.Split);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void ExpandedPathKeepsALeadingQuotedKey()
+        {
+            Assert.Equal("\"A.B\".C", CxvHelpers.ExpandDataPath("\"A.B\".C", null, null));
         }
     }
 }
