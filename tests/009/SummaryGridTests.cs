@@ -100,5 +100,16 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(ColumnDataType.Real, loadedTab.ObjProps[2].DataType);
             Assert.Equal("Streams (1)", loaded.GetNewTemplateName("Streams"));
         }
+
+        [Fact]
+        public void ShowingTheGroupColumnMarksTheTabDirty()
+        {
+            var tab = new SummaryGridTab(new SummaryGridTemplate(true));
+            tab.IsDirty = false;
+
+            tab.ObjProps.Single(p => p.CxsPropertyPath == "#Group").Display = true;
+
+            Assert.True(tab.IsDirty);
+        }
     }
 }
