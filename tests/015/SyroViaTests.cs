@@ -24,6 +24,16 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void LoadedSessionReportsStarted()
+        {
+            var session = new CHysysAppSession(false);
+            session.LoadIfaceApplication("");
+            Assert.True(session.SessionStarted());
+            session.StopHysysSession();
+            Assert.False(session.SessionStarted());
+        }
+
+        [Fact]
         public void UnitsConvertThroughTheEngineTable()
         {
             var viewable = (CHysysViewable)new CHysysViewableCreator().GetRootViewable();
