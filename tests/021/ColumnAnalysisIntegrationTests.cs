@@ -1,7 +1,12 @@
+using System;
+using System.IO;
 using BelneLia.Adb;
 using BelneLia.Adb.Acs;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
+using BelneLia.CydaRa;
+using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts;
+using CxsSimulationHost;
 using Microsoft.Practices.Unity;
 using Xunit;
 
@@ -56,6 +61,49 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal(9, stage.StageNumber);
             Assert.Equal(0.3, stage.StageHETP);
+        }
+
+        [Fact]
+        public void OffCenterDowncomerKeepsBothWeirHeights()
+        {
+            var result = new CADCOffCenterResultData();
+            result.WeirHeightInSide.Value = 0.05;
+            result.WeirHeightOutdide.Value = 0.07;
+            var stored = new AcsCADCOffCenterResultData(new AdbTop());
+
+            SimulatorCADataProvider.PopulateOffCenterDowncomer(result, ref stored);
+
+            Assert.Equal(0.05, stored.OffCenterWeirheightInSide);
+            Assert.Equal(0.07, stored.OffCenterWeirheightOutSide);
+        }
+
+        [Fact]
+        public void SectionKeysFollowTheRequestedOption()
+        {
+            const string internals = "Top.appModelV8.Blocks.C1.Subobjects.Column Internals";
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".simcase");
+            File.WriteAllText(path, "Top.appModelV8.Custom Actions\n" +
+                "Top.appModelV8.Blocks.C1|attr65=C1\n" +
+                internals + ".INT-1.Subobjects.Sections.CS-1\n" +
+                internals + ".INT-2.Subobjects.Sections.CS-2\n" +
+                internals + ".INT-2.Subobjects.Sections.CS-3\n");
+            CxsAdapterServices.RegisterAdapterTraits(new SimulationHostAdapterTraits());
+            var cxsCase = new CxsCase { CaseFilePath = path };
+            try
+            {
+                cxsCase.OpenCase();
+                var container = new UnityContainer();
+                container.RegisterInstance(cxsCase);
+                var provider = new SimulatorCADataProvider(container);
+
+                Assert.Equal(new[] { "CS-1" }, provider.GetSectionsKeys(internals + ".INT-1"));
+                Assert.Equal(new[] { "CS-2", "CS-3" }, provider.GetSectionsKeys(internals + ".INT-2"));
+            }
+            finally
+            {
+                cxsCase.Dispose();
+                File.Delete(path);
+            }
         }
     }
 }
