@@ -283,7 +283,7 @@ namespace BelneLia.Engineering.GridControls.Internal
             if (list.Count == 1)
             {
                 // For a single item, a key at or above the target gives 0; otherwise 1.
-                return BisectionCompares(list[0], searchMethod, target) <= 0 ? 0 : 1;
+                return BisectionCompares(list[0], searchMethod, target) >= 0 ? 0 : 1;
             }
             var low = 0;
             var high = list.Count - 1;
