@@ -201,7 +201,7 @@ namespace BelneLia.Engineering.GridControls.Internal
             {
                 // Dragging with the left button over headers extends the range from the anchor to
                 // this column.
-                DataColumn lastSelectedColumn = GetLastSelectedColumn();
+                DataColumn lastSelectedColumn = IsReady ? GetLastSelectedColumn() : null;
                 if (lastSelectedColumn != null && DataColumnOwner != null)
                 {
                     SelectColumnsBetween(lastSelectedColumn, DataColumnOwner);
