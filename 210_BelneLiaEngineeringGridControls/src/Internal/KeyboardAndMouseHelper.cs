@@ -138,7 +138,7 @@ namespace BelneLia.Engineering.GridControls.Internal
 
 			if (e.Key == Key.Escape)
 			{
-				cell.EndEditModeIfPossible(true);
+				cell.EndEditModeIfPossible(false);
 				return;
 			}
 
@@ -435,8 +435,9 @@ namespace BelneLia.Engineering.GridControls.Internal
 					{
 						return MoveToCell(gc, nextRow, nextColumn);
 					}
+					var basedCell = new DataCellInfo(nextRow, nextColumn);
 					nextColumn = GetColumn(gc, nextColumn, true, true);
-					nextRow = GetNextNavigationRow(gc, new DataCellInfo(nextCell.Row, nextCell.Column), nextColumn, true, allowRecycle);
+					nextRow = GetNextNavigationRow(gc, basedCell, nextColumn, true, allowRecycle);
 					if (nextRow == firstRow && nextColumn == firstColumn)
 					{
 						return MoveToCell(gc, nextRow, nextColumn);
@@ -465,8 +466,9 @@ namespace BelneLia.Engineering.GridControls.Internal
 					{
 						return MoveToCell(gc, previousRow, previousColumn);
 					}
+					var basedCell = new DataGridCellInfo(previousRow, previousColumn);
 					previousColumn = GetGridColumn(gc, previousColumn, false, true);
-					previousRow = GetNextNavigationRow(gc, new DataGridCellInfo(previousCell.Row, previousCell.Column.TargetGridColumn), previousColumn, false, allowRecycle);
+					previousRow = GetNextNavigationRow(gc, basedCell, previousColumn, false, allowRecycle);
 					if (previousRow == firstRow && previousColumn == firstColumn)
 					{
 						return MoveToCell(gc, previousRow, previousColumn);
