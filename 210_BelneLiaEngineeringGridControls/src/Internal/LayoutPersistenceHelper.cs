@@ -479,7 +479,7 @@ namespace BelneLia.Engineering.GridControls.Internal
 
         private DataColumn FindColumnByIndex(int columnIndex)
         {
-            if (columnIndex < this._gc.DataSource.Columns.Count)
+            if (columnIndex >= 0 && columnIndex < this._gc.DataSource.Columns.Count)
             {
                 return this._gc.DataSource.Columns[columnIndex];
             }
