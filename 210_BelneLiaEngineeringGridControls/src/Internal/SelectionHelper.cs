@@ -386,8 +386,9 @@ namespace BelneLia.Engineering.GridControls.Internal
                 foreach (var cell in this.Helper.DataGrid.SelectedCells)
                 {
                     var itemsSourceIndex = itemsIndexContainer.IndexOf(cell.Item);
-                    if (itemsSourceIndex >= 0)
-                        _persistedCells.Add((itemsSourceIndex, cell.Column.DisplayIndex));
+                    if (itemsSourceIndex >= 0 && cell.Column != null)
+                        foreach (var cellInfo in GridControlHelper.GetDataCellInfos(cell))
+                            _persistedCells.Add((itemsSourceIndex, cellInfo.Column.LogicalDisplayIndex));
                 }
             }
             private void RestoreSelectionInternal(Lazy<bool> raiseSelectionChanged)
@@ -588,7 +589,7 @@ namespace BelneLia.Engineering.GridControls.Internal
             if (this.IsColumnSelectedInternal(column))
             {
                 List<System.Windows.Controls.DataGridCellInfo> cellsToRemove =
-                    this.DataGrid.SelectedCells.Where(x => ((GridControlColumn)x.Column).DataColumn == column).ToList();
+                    this.DataGrid.SelectedCells.Where(x => x.Column is GridControlColumn gcCol && gcCol.DataColumn == column).ToList();
                 // In full-row mode single cells are not removed; only the column flag is cleared.
                 if (_gc.SelectionUnit != System.Windows.Controls.DataGridSelectionUnit.FullRow)
                 {
