@@ -91,12 +91,14 @@ namespace BelneLia.Engineering.GridControls.Panel
         private string GetNewGridName()
         {
             int count = 1;
-            // This never ends if the pattern has no {0} and the formatted name already exists.
+            // If the pattern has no {0}, a counter is appended to the formatted name instead.
             while (true)
             {
                 string newName = string.Format(NewGridNamePattern, count);
                 if (this._panel.GridControls.FirstOrDefault(x => string.Equals(x.Title, newName, StringComparison.CurrentCultureIgnoreCase)) == null)
                     return newName;
+                if (string.Equals(newName, string.Format(NewGridNamePattern, count + 1), StringComparison.Ordinal))
+                    return this.GetClonedGridName(newName);
 
                 ++count;
             }
