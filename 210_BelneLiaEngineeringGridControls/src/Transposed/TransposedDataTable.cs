@@ -89,10 +89,16 @@ namespace BelneLia.Engineering.GridControls.Transposed
                     if (addItems == null)
                         break;
 
+                    int insertColumnIndex = e.NewStartingIndex < 0 ? this._columnsList.Count : e.NewStartingIndex + 1;
                     foreach (object addItem in addItems)
                     {
                         // The label column is column 0, the first data column is column 1.
-                        this._columnsList.Add(new TransposedDataColumn() { DataItem = addItem });
+                        var column = this.GenerateTransposedDataColumn(addItem);
+                        if (column == null)
+                            continue;
+                        if (insertColumnIndex > this._columnsList.Count)
+                            insertColumnIndex = this._columnsList.Count;
+                        this._columnsList.Insert(insertColumnIndex++, column);
                     }
                     break;
 
@@ -169,11 +175,14 @@ namespace BelneLia.Engineering.GridControls.Transposed
                     var addItems = e.NewItems;
                     if (addItems == null)
                         break;
+                    int insertRowIndex = e.NewStartingIndex < 0 ? this.Rows.Count : e.NewStartingIndex;
                     foreach (object addItem in addItems)
                     {
-                        // New labels are always appended at the end, whatever NewStartingIndex
-                        // says.
-                        this.Rows.Add(this.GenerateTransposedDataRow(addItem));
+                        // New labels are inserted at NewStartingIndex, or appended when it is
+                        // not given.
+                        if (insertRowIndex > this.Rows.Count)
+                            insertRowIndex = this.Rows.Count;
+                        this.Rows.Insert(insertRowIndex++, this.GenerateTransposedDataRow(addItem));
                     }
                     break;
 
