@@ -228,6 +228,11 @@ namespace BelneLia.Engineering.GridControls.Virtualization
         /// </summary>
         private void UpdateLogicalDisplayIndexes()
         {
+            if (!IsReady)
+            {
+                return;
+            }
+
             Internal.TimingDebugger.BeingTimingBlock("UpdateLogicalDisplayIndexes");
             var columns = _gc.DataSource.Columns;
             for (Int32 i = 0; i < columns.Count; i++)
