@@ -197,7 +197,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 				 }
 			}
 			else
-				 adapter = new Adapter(PropertyFile);
+				 adapter = new Adapter(AppRcvr, PropertyFile);
 			return adapter;
 		}
 
@@ -1699,19 +1699,20 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		public void ValidationCallback(object sender, ValidationEventArgs args)
 		{
 			string validationMsg = "Validation: " + args.Severity.ToString() + " " + args.Exception.Message;
+			string instName = (mAdapInst == null) ? "ErrorAdapterInstance" : mAdapInst.ValueString;
 			if (args.Severity == System.Xml.Schema.XmlSeverityType.Warning)
 			{
 				// all schema warnings are at the Adapter level
 				mLog.Warn(GetLogKey() + validationMsg);
 				// mAdapInst can still be null if a schema warning arrives before AdapterInstance
-				// is read, and this line would then throw.
-				mSchemaErr.Add(new ValidationItem(mAdapInst.ValueString, ServiceType.Adapter, "Xml", ValidationItemType.Warning, args.Exception.Message));
+				// is read, so a placeholder name is used then.
+				mSchemaErr.Add(new ValidationItem(instName, ServiceType.Adapter, "Xml", ValidationItemType.Warning, args.Exception.Message));
 			}
 			else
 			{
 				// all schema errors are at the Adapter level
 				mLog.Error(GetLogKey() + validationMsg);
-				mSchemaErr.Add(new ValidationItem(mAdapInst.ValueString, ServiceType.Adapter, "Xml", ValidationItemType.Error, args.Exception.Message));
+				mSchemaErr.Add(new ValidationItem(instName, ServiceType.Adapter, "Xml", ValidationItemType.Error, args.Exception.Message));
 			}
 		}
 
@@ -2402,6 +2403,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			// mFile is updated even for ExportConfiguration, so a later Save() or Initialize()
 			// uses this path instead of the one originally loaded.
 			mFile = FileName;
+			if (ExportAll && !mSave)
+				return;
 			// FileMode.Create truncates an existing file. The XML is built in memory first, so an
 			// export exception leaves the old file intact.
 			FileStream outputStream = new FileStream(mFile, FileMode.Create);
