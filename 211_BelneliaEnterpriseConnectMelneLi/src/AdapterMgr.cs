@@ -241,15 +241,14 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		/// </summary>
 		public void Shutdown()
 		{
-			// The cast to Adapter throws InvalidCastException for any entry that is only an
-			// IMelneLioControl. That happens outside the per-adapter try, so it ends the whole
-			// loop.
-			foreach (Adapter adap in AllValues)
+			// Entries are visited as IMelneLioControl, so an entry that is not an Adapter is
+			// shut down too, and a failure for one entry does not stop the others.
+			foreach (IMelneLioControl adap in AllValues)
 			{
+				string				name = "" ;
 				try
 				{
-					string				name ;
-					name = adap.Name ;
+					name = (adap is Adapter) ? ((Adapter) adap).Name : ((IMelneLioName) adap).GetName() ;
 					adap.Shutdown() ;
 					if (mLog.IsInfoEnabled)
 					{
@@ -260,7 +259,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 				{
 					if (mLog.IsErrorEnabled)
 					{
-						mLog.Error("AdapterManager failed to shutdown Adapter " + adap.Name , ex) ;
+						mLog.Error("AdapterManager failed to shutdown Adapter " + name , ex) ;
 					}
 				}
 			}
