@@ -166,6 +166,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		/// </summary>
 		public AdapterServiceBase()
 		{
+			InitializeComponent() ;
 			mLog = log4net.LogManager.GetLogger(this.GetType().ToString()) ;
 			
 			if (mLog.IsInfoEnabled)	
