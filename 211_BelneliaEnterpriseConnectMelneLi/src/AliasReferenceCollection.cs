@@ -161,7 +161,10 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 					{
 						while(reader.Name != "Name")
 						{
-							reader.Read();
+							if (!reader.Read())
+							{
+								return;
+							}
 						}
 						reader.Read();
 						string key = reader.ReadString();
