@@ -30,7 +30,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
       catch (Exception ex)
       {
           // Any failure while reading is rethrown as a service exception named after the template.
-          throw Belnelia.EnterpriseConnect.MelneLio.Interfaces.MelneLioServiceException.PopulateServiceException(mName.Value, Belnelia.EnterpriseConnect.MelneLio.Interfaces.ServiceType.AliasServiceTemplate, "", "Failed to process configuration.", ex);
+          throw Belnelia.EnterpriseConnect.MelneLio.Interfaces.MelneLioServiceException.PopulateServiceException((mName != null) ? mName.Value : null, Belnelia.EnterpriseConnect.MelneLio.Interfaces.ServiceType.AliasServiceTemplate, "", "Failed to process configuration.", ex);
       }
     }
 
@@ -143,10 +143,12 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		#region clone of template
 		protected internal void ProcessCopyOfTemplate(AliasServiceTemplate Template, string Name)
 		{
-			// The new name takes its property name from the source template's ServiceName, so that
-			// property must exist.
-			mName = new NameProperty(this, Template.ServiceName.Name, Name);							
+			// The new name is stored under the TemplateName element, and the service name is taken
+			// from the source template.
+			mName = new NameProperty(this, "TemplateName", Name);							
 			mDesc = new StringProperty(this, Template.Description);
+			if(Template.ServiceName != null)
+				mSvcName = new StringProperty(this, Template.ServiceName);
 			this.PopulateFlags(Template, Template);
 
 			foreach(CustomSection cust in Template.CustomConfiguration.AllValues)
@@ -161,8 +163,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
 		protected internal void ProcessCopyOfService(AliasService Service, string Name)
 		{
-			mName = new NameProperty(this, "ServiceName", Name);
+			mName = new NameProperty(this, "TemplateName", Name);
 			mDesc = new StringProperty(this, Service.Description);
+			mSvcName = new StringProperty(this, "ServiceName", Name);
 			this.PopulateFlags(Service, Service.Template);
 
 			// The service is saved first so its custom sections are current when copied.
@@ -170,8 +173,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			foreach(CustomSection cust in Service.CustomConfiguration.AllValues)
 				this.mCusts.Add(new CustomSection(cust, mAdapter, this));
 
-			// Defaults are not applied here, so the service class property stays null unless
-			// PopulateFlags sets it.
+			// Defaults are applied here, so the service class property is never null.
+			this.PopulateDefaults();
 			this.PopulatePropertiesCollection();
 		}
 		#endregion
@@ -205,10 +208,13 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			// replacing.
 			mProps.Clear();
 
-			// The template keeps its own Name while taking the description, flags and custom
-			// sections of the other template.
-			mName = new NameProperty(this, tmpl.ServiceName.Name, Name);							
+			// The template keeps its own Name while taking the description, service class, service
+			// name, flags and custom sections of the other template.
+			mName = new NameProperty(this, "TemplateName", Name);							
 			mDesc = new StringProperty(this, tmpl.Description);
+			mSvcCls = new ServiceClassProperty(this, tmpl.ServiceClass.Library.ValueString, tmpl.ServiceClass.Class.ValueString);
+			if(tmpl.ServiceName != null)
+				mSvcName = new StringProperty(this, tmpl.ServiceName);
 			this.PopulateFlags(tmpl, tmpl);
 
 			mCusts.Clear();
