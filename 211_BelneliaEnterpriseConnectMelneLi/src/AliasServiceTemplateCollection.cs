@@ -60,7 +60,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
     /// <remarks>This will throw a exception if the name already exists</remarks>
     public override IServiceBase Add(IServiceBase value, string Name)
     {
-      return base.Add((PublishService)value, Name);
+      return Add((AliasService)value, Name);
     }
 
     /// <summary>
@@ -73,10 +73,10 @@ namespace Belnelia.EnterpriseConnect.MelneLio
     {
       if(value == null) throw new System.SystemException("Must supply a service to create the template from");
 
-      // The resolved name is computed here, but the raw Name is what the template receives.
+      // The resolved name is computed here, and it is what the template receives.
       string newName = mAdapter.GlobalVariables.ReplaceVariables(Name);
 
-      AliasServiceTemplate bst = new AliasServiceTemplate(value, Name, this.Adapter);
+      AliasServiceTemplate bst = new AliasServiceTemplate(value, newName, this.Adapter);
 
       // The template is stored before the adapter is notified, so a duplicate name throws before
       // notification.
