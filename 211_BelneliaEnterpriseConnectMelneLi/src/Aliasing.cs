@@ -606,6 +606,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		/// </summary>
 		public void SetAliasingFromMessage(string MessageDomainName, AliasIDType AliasIDType)
 		{
+			if (!this.UseMessageAliasing.Value) return;
+
 			try
 			{
 				BackupAliasingFromMessage();
@@ -730,7 +732,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			if (this.Enabled)
 			{
 			
-				if (!this.AliasService.CheckAliasDomainExists(this.AppDomainName.ValueString))
+				if (this.AliasService != null && !this.AliasService.CheckAliasDomainExists(this.AppDomainName.ValueString))
 				{
 					mErr.Add(new ValidationItem(this.Name, this.ServiceType, 
 						"AppDomainName", 
@@ -739,7 +741,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 						this.AppDomainName.ValueString));
 				}
 
-				if (!this.AliasService.CheckAliasDomainExists(this.MessageDomainName.ValueString))
+				if (this.AliasService != null && !this.AliasService.CheckAliasDomainExists(this.MessageDomainName.ValueString))
 				{
 					mErr.Add(new ValidationItem(this.Name, this.ServiceType, 
 						"MessageDomainName", 
@@ -748,7 +750,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 						this.MessageDomainName.ValueString));
 				}
 
-				if (!this.AliasService.CheckComponentExists(ComponentName.ValueString))
+				if (this.AliasService != null && !this.AliasService.CheckComponentExists(ComponentName.ValueString))
 				{
 					mErr.Add(new ValidationItem(this.Name, this.ServiceType, 
 						"ComponentName", 
