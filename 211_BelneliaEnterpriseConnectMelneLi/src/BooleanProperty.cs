@@ -128,10 +128,14 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			//check the type
 			if (value.GetType () == typeof (System.String))
 			{
-				// Convert.ToBoolean accepts only "true" or "false" in any case with surrounding
-				// spaces. Anything else throws FormatException. A null value throws on GetType
+				// Only "true" or "false" in any case with surrounding spaces is converted. Anything
+				// else is kept raw so that Validate can report it. A null value throws on GetType
 				// before this point.
-				this.mVal = System.Convert.ToBoolean (value);
+				bool parsed;
+				if (System.Boolean.TryParse ((string)value, out parsed))
+					this.mVal = parsed;
+				else
+					this.mVal = value;
 				return;
 			}
 			
