@@ -269,6 +269,11 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 				mIconIdx = new IntegerProperty(this, CfgConsts.ICONIDX);
 			}	// End if
 
+			if(mCustData == null)
+			{
+				mCustData = new CustomDataProperty(this, CfgConsts.CUSTDATA, "");
+			}	// End if
+
 			// A section read without an editor gets an empty one, so GetCustomEditor returns null
 			// instead of failing.
 			if(mCustEd == null)
@@ -313,6 +318,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 					
 					WriteAttributes(writer);
 					mName.WriteElement(writer);
+					mDesc.WriteElement(writer);
 					mIconIdx.WriteElement(writer);
 					mCustEd.ExportXml(writer);
 					mCustData.WriteElement(writer);
