@@ -30,13 +30,16 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		}
 
 		/// <summary>
-		/// The name given here is both the group name and the collection name, but no template
-		/// collection is created, so Templates stays whatever the base class holds.
+		/// The name given here is both the group name and the collection name; a fresh template
+		/// collection is created and both are registered with the adapter.
 		/// </summary>
 		internal CustomServiceCollection(Adapter Adapter, string GroupName):base(Adapter)
 		{
 			mGroupName = GroupName;
 			mName = GroupName;
+			mAdapter.AllCollections.Add(this);
+			mTmpls = new CustomServiceTemplateCollection(mAdapter, mName);
+			mColls.Add(mTmpls);
 		}
 
 		/// <summary>
@@ -435,6 +438,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 				{
 					CustomServiceCollection col = new CustomServiceCollection(mAdapter, Key);
 					BaseAdd(Key, col); 
+					mAdapter.Collections.Add(col);
 				}
 			}
 		}
