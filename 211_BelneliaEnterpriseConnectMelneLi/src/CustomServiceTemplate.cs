@@ -34,8 +34,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			catch(Exception ex)
 			{
 				// A failure while reading is thrown again, wrapped with the template name; mName
-				// may still be null if the failure happened before "TemplateName" was read.
-				throw MelneLioServiceException.PopulateServiceException(mName.Value, Interfaces.ServiceType.CustomTemplate, "", "Failed to process configuration.", ex );
+				// is still null if the failure happened before "TemplateName" was read, so null is passed.
+				throw MelneLioServiceException.PopulateServiceException((mName != null) ? mName.Value : null, Interfaces.ServiceType.CustomTemplate, "", "Failed to process configuration.", ex );
 			}
 		}
 
@@ -136,9 +136,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
 		protected internal void ProcessCopyFromTemplate( CustomServiceTemplate Template, string Name )
 		{
-			// The name property takes its element name from the source template's ServiceName
-			// property, while the value is the new name.
-			mName = new NameProperty(this, Template.ServiceName.Name, Name);
+			// The name property is written under "TemplateName", while the value is the new name.
+			mName = new NameProperty(this, "TemplateName", Name);
 			mDesc = new StringProperty(this, Template.Description);
 			PopulateFlags(Template, Template);
 			mSvcCls = new ServiceClassProperty(this, Template.ServiceClass.Library.ToString(), Template.ServiceClass.Class.ToString());
@@ -152,7 +151,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
 		protected internal void ProcessCopyFromService( CustomService Service, string Name )
 		{
-			mName = new NameProperty(this, "ServiceName", Name);
+			mName = new NameProperty(this, "TemplateName", Name);
 			mDesc = new StringProperty(this, Service.Description);
 			PopulateFlags(Service, Service.Template);
 			
