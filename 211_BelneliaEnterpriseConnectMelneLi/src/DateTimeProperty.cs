@@ -138,8 +138,10 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 				
 				try
 				{
-					// Convert.ToDateTime on a null mVal returns DateTime.MinValue and does not
-					// throw, so a value that failed to parse is not reported here.
+					// A value that failed to parse leaves mVal null; that is reported here
+					// unless the default is in use.
+					if(mVal == null && !UseDefault)
+						throw new FormatException();
 					Convert.ToDateTime(mVal);
 				}
 				catch
