@@ -374,9 +374,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			}
 			if(Key != null)
 			{
-				// The cast throws for a non-string registry value, such as a DWORD. A missing
+				// A non-string registry value, such as a DWORD, gives null. A missing
 				// value name gives null.
-				return (string)Key.GetValue(RegSplitExpression[0].Groups[3].Value.Trim());
+				return Key.GetValue(RegSplitExpression[0].Groups[3].Value.Trim()) as string;
 			}
 			else
 			{
