@@ -59,8 +59,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 					break;
 				}
 			}
-			// If either child element is absent, its field stays null and init fails when it adds
-			// it and reads its value.
+			// If either child element is absent, its field gets an empty default before init.
+			if ( mLib == null ) mLib = new StringProperty( (IServiceBase)mAdapter, "Library" );
+			if ( mClass == null ) mClass = new StringProperty( (IServiceBase)mAdapter, "Class" );
 			this.init();
 		}
 		private void init()
