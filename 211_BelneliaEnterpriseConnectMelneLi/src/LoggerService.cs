@@ -152,8 +152,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio {
 		#region Configuration Methods
 		/// <summary>
 		/// Reads child elements until the closing LoggerService tag; unknown elements are ignored.
-		/// Defaults must be filled before the properties collection is built, or null entries would
-		/// be added.
+		/// The properties read are added to the collection before defaults are filled, and each
+		/// default adds its own entry.
 		/// </summary>
 		internal void ProcessConfiguration(XmlReader reader) {
 			while (reader.Read()) {
@@ -197,8 +197,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio {
 				}
 			}
 
-			PopulateDefaults();
 			PopulatePropertiesCollection();
+			PopulateDefaults();
 		}
 		/// <summary>
 		/// Template values are copied into new properties; appender refs and custom sections are
@@ -206,11 +206,10 @@ namespace Belnelia.EnterpriseConnect.MelneLio {
 		/// </summary>
 		protected void ProcessTemplate(LoggerServiceTemplate Template, string Name) {
 			mName = new NameProperty(this, Template.ServiceName.Name, Name);
-			mProps.Add(mName);
 			mDesc = new StringProperty(this, Template.Description);
 			PopulateFlags(Template, Template);
 
-			mAppenderRefs = (Template.AppenderRefs != null) ? (AppenderRefCollection)Template.AppenderRefs.Clone(this) : null;
+			mAppenderRefs = (Template.AppenderRefs != null) ? (AppenderRefCollection)Template.AppenderRefs.Clone(this) : new AppenderRefCollection(mAdapter.AppenderServices, this);
 			mAdditivity = new BooleanProperty(this, Template.Inherit);
 			mLevel = new EnumProperty(this, Template.Level);
 
@@ -243,10 +242,14 @@ namespace Belnelia.EnterpriseConnect.MelneLio {
 			PopulatePropertiesCollection();
 		}
 		private void PopulatePropertiesCollection() {
-			mProps.Add(mName);
-			mProps.Add(mDesc);
-			mProps.Add(mAdditivity);
-			mProps.Add(mLevel);
+			if (mName != null)
+				mProps.Add(mName);
+			if (mDesc != null)
+				mProps.Add(mDesc);
+			if (mAdditivity != null)
+				mProps.Add(mAdditivity);
+			if (mLevel != null)
+				mProps.Add(mLevel);
 		}
 		/// <summary>
 		/// Root never gets an Additivity default and other loggers never get a Level default. A
