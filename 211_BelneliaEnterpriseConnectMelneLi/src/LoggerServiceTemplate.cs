@@ -30,7 +30,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio {
 			catch (Exception e){
 				// Unlike LoggerService, a template that fails to read throws instead of being kept
 				// half-built.
-				throw ( MelneLioServiceException.PopulateServiceException(mName.Value, ServiceType.ServiceTemplate , "",
+				throw ( MelneLioServiceException.PopulateServiceException((mName != null) ? mName.Value : null, ServiceType.ServiceTemplate , "",
 					"Failed to process configuration.", e) );
 			}
 
@@ -141,7 +141,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio {
 		}
 		/// <summary>
 		/// Only description and service class get defaults. Additivity and Level stay null when
-		/// missing, and ExportXml writes them without a null check.
+		/// missing, and ExportXml skips them in that case.
 		/// </summary>
 		private void PopulateDefaults() {
 			if (mDesc == null) {
@@ -215,8 +215,10 @@ namespace Belnelia.EnterpriseConnect.MelneLio {
 					mDesc.WriteElement(writer);
 					mSvcCls.ExportXml(writer);
 					mSvcName.WriteElement(writer);
-					mAdditivity.WriteElement(writer);
-					mLevel.WriteElement(writer);
+					if (mAdditivity != null)
+						mAdditivity.WriteElement(writer);
+					if (mLevel != null)
+						mLevel.WriteElement(writer);
 					mAppenderRefs.ExportXml(writer, ExportAll);
 					mCusts.ExportXml(writer, ExportAll);
 					writer.WriteEndElement();
