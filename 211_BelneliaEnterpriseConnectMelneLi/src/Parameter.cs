@@ -66,7 +66,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			mParent = Parent;
 			mName = Param.Name;
 			mDesc = Param.Description;
-			mEdit = Param.AllowEdit;
+			mEdit = Param.mEdit;
 			mDel = Param.AllowDel;
 			mCopy = Param.AllowCopy;
 			mSave = Param.AllowSave;
@@ -391,6 +391,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		internal void ImportXml(XmlReader reader)
 		{
 			// Only Parameter elements are loaded; reading stops at the end of Parameters.
+			if (reader.NodeType == XmlNodeType.Element && reader.Name == "Parameters" && reader.IsEmptyElement)
+				return;
 			while(reader.Read())
 			{
 				if (reader.NodeType == XmlNodeType.Element)
