@@ -150,7 +150,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
 				// String values return the raw text with tokens; other types return the value
 				// itself.
-				if (mVal.GetType() == typeof(string))
+				if (mVal == null || mVal.GetType() == typeof(string))
 					return mRawVal;
 				else
 					return mVal;
@@ -172,7 +172,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 				if (mUseDefault)
 					return mDefault.RawValue.ToString();
 
-				if (mVal.GetType() == typeof(string))
+				if (mVal == null || mVal.GetType() == typeof(string))
 					return mRawVal;
 				else
 					return mVal.ToString();
@@ -366,7 +366,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		{
 
 			// Loops until MarkForExport returns an empty string.
-			if (mRawVal != null && mVal.GetType() == typeof(string))
+			if (mRawVal != null && mVal != null && mVal.GetType() == typeof(string))
 				for (string str = mRawVal; str != ""; str = MarkForExport(str, DependentVariables))
 				{}
 		}
