@@ -311,7 +311,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
         { get { return mTransBind; }}
 
         /// <summary>
-        /// Turning logging on or off always switches schema validation off when it was on, because
+        /// Turning logging off switches schema validation off when it was on, because
         /// validation needs logging to be available.
         /// </summary>
         internal bool CanLog
@@ -322,7 +322,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
                 mCanLog = value;
 
                 // no validation log must be available
-                if (mSchema.AllowValidation)
+                if (!value && mSchema.AllowValidation)
                     mSchema.AllowValidation = false;
              }
         }
