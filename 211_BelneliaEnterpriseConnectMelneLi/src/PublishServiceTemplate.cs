@@ -43,14 +43,13 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			catch (System.Exception exc)
 			{
 				// If the failure happens before TemplateName or Subject was read, mName or mSubj
-				// is still null here and this line throws instead.
-				throw MelneLioServiceException.PopulateServiceException(mName.Value, ServiceType.PublishServiceTemplate, mSubj.Value, "Failed to process configuration.", exc);
+				// is still null here, so null is passed in its place.
+				throw MelneLioServiceException.PopulateServiceException((mName != null) ? mName.Value : null, ServiceType.PublishServiceTemplate, (mSubj != null) ? mSubj.Value : null, "Failed to process configuration.", exc);
 			}
 		}
 
 		/// <summary>
-		/// Copies another template under a new name; errors are only logged, so the caller still
-		/// gets a possibly half-filled instance.
+		/// Copies another template under a new name; errors are logged and rethrown.
 		/// </summary>
 		protected internal PublishServiceTemplate(PublishServiceTemplate Template, string Name, Adapter Adapter) : base( Adapter)
 		{
@@ -71,12 +70,13 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			catch(System.Exception exc)
 			{
 				if (mLog.IsErrorEnabled) mLog.Error(FormatMessage("Service created with errors."), exc) ;
+				throw;
 			}
 		}
 
 		/// <summary>
 		/// Creates a template from an existing publish service; as with the template copy, errors
-		/// are logged and not rethrown.
+		/// are logged and rethrown.
 		/// </summary>
 		protected internal PublishServiceTemplate(PublishService Service, string Name, Adapter Adapter) : base( Adapter)
 		{			
@@ -97,6 +97,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			catch(System.Exception exc)
 			{
 				if (mLog.IsErrorEnabled) mLog.Error(FormatMessage("Service created with errors."), exc) ;
+				throw;
 			}
 		}
 		#endregion
@@ -213,6 +214,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			{
 				this.mCusts.Add(new CustomSection(csec, this.mAdapter, this));
 			}
+
+			//Populate the properties collection
+			PopulatePropertiesCollection() ;
 		}
 
 		/// <summary>
@@ -253,6 +257,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			{
 				this.mCusts.Add(new CustomSection(csec, this.mAdapter, this));
 			}
+
+			//Populate the properties collection
+			PopulatePropertiesCollection() ;
 		}
 				
 		/// <summary>
