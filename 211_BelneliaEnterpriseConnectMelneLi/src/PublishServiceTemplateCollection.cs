@@ -49,7 +49,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			if (value == null) throw new System.SystemException("Must supply a service to create the template from");
 
 			// Global variables in the name are replaced before the template is built under it.
-			mAdapter.GlobalVariables.ReplaceVariables(Name);
+			Name = mAdapter.GlobalVariables.ReplaceVariables(Name);
 			PublishServiceTemplate Template = new PublishServiceTemplate(value, Name, mAdapter);			
 			this.Add(Template);
 			mAdapter.SetServiceAdded(Template, this);
@@ -63,8 +63,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		{
 			//check the configuration, copied templates are constructed at startup
 			CopyThis.CheckCopyConfiguration(true) ;
-			// The copy constructor swallows its own errors, so a template is added even if copying
-			// partly failed.
+			// The copy constructor rethrows its errors, so a template that failed to copy is
+			// not added.
 			PublishServiceTemplate Template = new PublishServiceTemplate(CopyThis, NewName, mAdapter);
 			this.Add(Template);
 			mAdapter.SetServiceAdded(Template, this);
