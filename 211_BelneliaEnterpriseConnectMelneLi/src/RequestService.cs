@@ -209,8 +209,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			// property directly.
 			this.PopulateDefaults() ;
 
-			// Properties were already added while parsing, so after this call each configured
-			// property appears in mProps twice.
+			// Properties were already added while parsing, so the collection is cleared first and
+			// each property appears in mProps once.
+			this.mProps.Clear();
 			this.PopulatePropertiesCollection() ;
 		}
 
