@@ -232,12 +232,11 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
         /// <summary>
         /// Clones every property of the source template; the new template shares no property
-        /// objects with it. The TemplateName's element name is taken from the source's ServiceName
-        /// property.
+        /// objects with it. The name is written under the TemplateName element.
         /// </summary>
         internal void ProcessCopyFromTemplate(RequestServiceTemplate Template, string Name)
         {
-            mName = new NameProperty(this, Template.ServiceName.Name, Name);
+            mName = new NameProperty(this, "TemplateName", Name);
             mDesc = new StringProperty(this, Template.Description);
             // Flags come from the template itself, which here is both source and template.
             PopulateFlags(Template, Template);
@@ -268,7 +267,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
         /// </summary>
         internal void ProcessCopyFromService(RequestService Service, string Name)
         {
-            mName = new NameProperty(this, "ServiceName", Name);
+            mName = new NameProperty(this, "TemplateName", Name);
             mDesc = new StringProperty(this, Service.Description);
             PopulateFlags(Service, Service.Template);
 
