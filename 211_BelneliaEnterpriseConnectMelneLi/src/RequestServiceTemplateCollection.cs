@@ -73,8 +73,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			}
 			else
 			{
-				// The return value is discarded, so Name is used exactly as passed.
-				mAdapter.GlobalVariables.ReplaceVariables(Name);
+				// Global variables in Name are replaced before the template is created.
+				Name = mAdapter.GlobalVariables.ReplaceVariables(Name);
 				RequestServiceTemplate resSvc = new RequestServiceTemplate(value, Name, mAdapter);
 				Add(resSvc);
 				mAdapter.SetServiceAdded(resSvc, this);
