@@ -34,9 +34,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 				// Any failure while reading the XML is wrapped in a service exception carrying the
 				// template name and subject; if the failure happened before those elements were
 				// read, mName or mSubj may still be null here.
-				throw MelneLioServiceException.PopulateServiceException( mName.Value,
+				throw MelneLioServiceException.PopulateServiceException( (mName == null ? null : mName.Value),
 																		ServiceType.ResponseTemplate,
-																		mSubj.Value,
+																		(mSubj == null ? "" : mSubj.Value),
 																		"Failed to process configuration.",
 																		e);
 			}
@@ -174,7 +174,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
 		internal void ProcessCopyFromTemplate(ResponseServiceTemplate Template, string Name)
 		{
-			mName = new NameProperty(this, Template.ServiceName.Name, Name );
+			mName = new NameProperty(this, "TemplateName", Name );
 			mDesc = new StringProperty(this, Template.Description );
 			PopulateFlags (Template, Template);
 			mSvcCls = new ServiceClassProperty(this, Template.ServiceClass.Library.ToString(), Template.ServiceClass.Class.ToString() );
@@ -195,7 +195,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
 		internal void ProcessCopyFromService(ResponseService Service, string Name)
 		{
-			mName = new NameProperty(this, "ServiceName", Name );
+			mName = new NameProperty(this, "TemplateName", Name );
 			mDesc = new StringProperty(this, Service.Description );
 			// A service created without a template gets a default service class; otherwise the
 			// class is taken from its template, which must be a ResponseServiceTemplate or the
