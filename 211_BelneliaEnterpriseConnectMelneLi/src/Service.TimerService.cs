@@ -179,10 +179,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			// timer.
 			if(this.mTimer == null)
 			{
-				// The interval value is always read as seconds here, whatever its units. Units
-				// only matter in GetIntervalTicks, which sets the interval later when
-				// StartDateTime is set.
-				this.mTimer					= new System.Timers.Timer(mInterval.Value * 1000 );
+				// The interval is converted to milliseconds honouring its units. When
+				// StartDateTime is set, ActivateService later aligns the interval to it.
+				this.mTimer					= new System.Timers.Timer(GetIntervalTicks() / 10000.0);
 				this.mElapsedEventHandler	= new ElapsedEventHandler(this.onTimer);
 				this.mTimer.Elapsed			+= this.mElapsedEventHandler;
 			}
@@ -392,7 +391,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
 			svc.OnSaveService();
 
-			// mCusts is not cleared here, so the copied sections add to any already present.
+			// mCusts is cleared here, so the copied sections replace any already present.
+			this.mCusts.Clear();
 			foreach(CustomSection cs in svc.CustomConfiguration.AllValues)
 			{
 				this.mCusts.Add(new CustomSection(cs, mAdapter, this));
