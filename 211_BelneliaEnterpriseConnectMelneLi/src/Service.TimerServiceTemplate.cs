@@ -48,7 +48,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			{
 				// Unlike TimerService, a template that fails to parse throws. mName may still be
 				// null here if the failure came before TemplateName.
-				throw MelneLioServiceException.PopulateServiceException(mName.Value, ServiceType.Template, "", "Failed to process configuration.", be);
+				throw MelneLioServiceException.PopulateServiceException((mName == null ? "" : mName.ValueString), ServiceType.Template, "", "Failed to process configuration.", be);
 			}
 		}
 		#endregion
