@@ -1082,7 +1082,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
 			GlobalVariable[] returnvar = new GlobalVariable[gvtable.Count];
 			int loopvar = 0;
-			foreach (GlobalVariable gv in gvtable)
+			foreach (GlobalVariable gv in gvtable.Values)
 			{
 				returnvar[loopvar] = gv;
 				loopvar++;
