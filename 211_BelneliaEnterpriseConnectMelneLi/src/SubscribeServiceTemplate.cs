@@ -211,10 +211,10 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		/// <param name="Name">Name of this Template.</param>
 		internal void ProcessCopyOfTemplate(SubscribeServiceTemplate Template, string Name)
 		{
-			// The new name keeps the source template's ServiceName property name, while
+			// The new name is stored as the TemplateName property, while
 			// ServiceName itself is set to the new name below, so the copy never inherits the
 			// source's service name.
-			mName = new NameProperty(this, Template.ServiceName.Name, Name);
+			mName = new NameProperty(this, "TemplateName", Name);
 			mDesc = new StringProperty(this, Template.Description);
 			PopulateFlags(Template, Template);
 			mSvcCls = new ServiceClassProperty(this, Template.ServiceClass.Library.ToString(), Template.ServiceClass.Class.ToString());
@@ -239,7 +239,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		/// <param name="Name">Name of this Template.</param>
 		internal void ProcessCopyOfService(SubscribeService Service, string Name)
 		{
-			mName = new NameProperty(this, "ServiceName", Name);
+			mName = new NameProperty(this, "TemplateName", Name);
 			mDesc = new StringProperty(this, Service.Description);
 			// The service's own template is passed as the second source, so flags can come from
 			// either the service or the template it was built on.
@@ -298,7 +298,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 		private void PopulateDefaults()
 		{
 			// Subject, ServiceName and TransportName get no default, so a configuration missing
-			// them leaves those fields null and later export or dependency checks fail on them.
+			// them leaves those fields null and later export fails on them.
 			if (mDesc == null)
 				mDesc = new StringProperty(this, "Description", "SubscribeServiceTemplate");
 
@@ -449,7 +449,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			// transport service exists, otherwise one or two entries with the alias service first.
 			if (mAliasing.AliasService == null)
 			{
-				if (mTransName.TransportService == null)
+				if (mTransName == null || mTransName.TransportService == null)
 				{
 					return new IServiceBase[0];
 				}
@@ -458,7 +458,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			}
 			else
 			{
-				if (mTransName.TransportService == null)
+				if (mTransName == null || mTransName.TransportService == null)
 				{
 					return new IServiceBase[1] { mAliasing.AliasService };
 				}
