@@ -65,6 +65,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio
         /// </summary>
         protected override void SetValue(object value)
         {
+            string oldRaw = mRawVal;
+            object oldVal = mVal;
+            TransportService oldSvc = mTransSvc;
             mRawVal = value.ToString();
             mVal = mAdapter.GlobalVariables.ReplaceVariables(mRawVal);
             mTransSvc = mAdapter.TransportServices[ValueString];
@@ -74,7 +77,11 @@ namespace Belnelia.EnterpriseConnect.MelneLio
             {
                 if (!mTransSvc.AllowOnServiceType(mParent.ServiceType))
                 {
-                    throw MelneLioServiceException.PopulateServiceException(Parent.Name, Parent.ServiceType, "", "The specified Transport " + mVal.ToString() + " cannot be used by this type of Service", null);
+                    string msg = "The specified Transport " + mVal.ToString() + " cannot be used by this type of Service";
+                    mRawVal = oldRaw;
+                    mVal = oldVal;
+                    mTransSvc = oldSvc;
+                    throw MelneLioServiceException.PopulateServiceException(Parent.Name, Parent.ServiceType, "", msg, null);
                 }
             }
         }
