@@ -311,6 +311,11 @@ namespace Belnelia.EnterpriseConnect.MelneLio
             {
                 if (reader.NodeType == XmlNodeType.Element)
                 {
+                    if (reader.IsEmptyElement && (reader.Name == "PreregisteredListeners"))
+                    {
+                        reader.Read();
+                        break;
+                    }
                     switch (reader.Name)
                     {
                         case "PreregisteredListener":
@@ -320,6 +325,11 @@ namespace Belnelia.EnterpriseConnect.MelneLio
                             {
                                 if (reader.NodeType == XmlNodeType.Element)
                                 {
+                                    if (reader.IsEmptyElement && (reader.Name == "PreregisteredListener"))
+                                    {
+                                        reader.Read();
+                                        break;
+                                    }
                                     switch (reader.Name)
                                     {
                                         case "CmName":
