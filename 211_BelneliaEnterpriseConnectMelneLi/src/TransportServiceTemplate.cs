@@ -668,7 +668,10 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 					mSvcCls.ExportXml(writer);
 
 					// Write local properties
-					mSvcName.WriteElement(writer);
+					if (mSvcName != null)
+					{
+						mSvcName.WriteElement(writer);
+					}
 
 					mCusts.ExportXml(writer, ExportAll);
 
