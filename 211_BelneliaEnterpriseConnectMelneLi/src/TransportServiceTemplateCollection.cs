@@ -205,7 +205,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
             strBld.Append("\t\t\t<Library>Belnelia.EnterpriseConnect.MelneLio.Transports.Rv</Library>");
             strBld.Append("\t\t\t<Class>Belnelia.EnterpriseConnect.MelneLio.Transports.Rv.ReliableTransport</Class>");
             strBld.Append("\t</ServiceClass>");
-            strBld.Append("\t<ServiceName AllowEdit=\"true\">CertifiedRv_</ServiceName>");
+            strBld.Append("\t<ServiceName AllowEdit=\"true\">ReliableRv_</ServiceName>");
             strBld.Append("\t<CustomConfiguration>");
             strBld.Append("\t\t<CustomSection AllowEdit=\"true\" Visible=\"true\">");
             strBld.Append("\t\t\t<Name>Transport</Name>");
