@@ -970,8 +970,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel
             }
             finally
             {
-                // Reset and Apply clear the dirty state even when they fail, so a failed apply
-                // also discards the pending state of the buttons.
+                // Reset clears the dirty state even when it fails. Apply clears it only after the
+                // changes are applied, so a failed apply can be retried.
                 ClearDirty();
                 mTransaction = Transaction.None;
             }
@@ -987,6 +987,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel
             {
                 // apply the changes
                 object item = DoApply();
+                ClearDirty();
 
                 // mark the adapter dirty
                 AdapterPanelBase.AdapterDirty = true;
@@ -1016,7 +1017,6 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel
             }
             finally
             {
-                ClearDirty();
                 mTransaction = Transaction.None;
             }
         }
@@ -1150,10 +1150,10 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel
         // Returns an IEnumerator for iterating through all the items in the collection
         public virtual System.Collections.IEnumerator GetEnumerator()
         {
-            // With no collection this returns null rather than an empty enumerator.
+            // With no collection this returns an empty enumerator.
             if (mTmpls == null)
             {
-                return null;
+                return new object[0].GetEnumerator();
             }
             else
             {
