@@ -202,11 +202,11 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel {
           try {
             // Fields that do not allow editing are skipped, so their stored values are never
             // overwritten by text box contents.
-            if (mAdap.AdapterInstance.AllowEdit) {
+            if (mAdap.AdapterInstance != null && mAdap.AdapterInstance.AllowEdit) {
               mAdap.AdapterInstance.RawValue = txtAdapInstance.Text;
             }
 
-            if (mAdap.Description.AllowEdit) {
+            if (mAdap.Description != null && mAdap.Description.AllowEdit) {
               mAdap.Description.RawValue = txtDescr.Text;
             }
 
