@@ -130,8 +130,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel {
 
             // Name is always read-only, since the service is looked up by name.
             txtName.ReadOnly = true;
-            txtDescr.ReadOnly = !mCurItem.Description.AllowEdit;
-            txtType.ReadOnly = !mCurItem.Type.AllowEdit;
+            txtDescr.ReadOnly = (mCurItem.Description == null) || !mCurItem.Description.AllowEdit;
+            txtType.ReadOnly = (mCurItem.Type == null) || !mCurItem.Type.AllowEdit;
 
             AddCustomSections(mCurItem);
         }
@@ -216,10 +216,10 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel {
                     }
 
                     try {
-                        if (mCurItem.Description.AllowEdit)
+                        if (mCurItem.Description != null && mCurItem.Description.AllowEdit)
                             mCurItem.Description.RawValue = txtDescr.Text;
 
-                        if (mCurItem.Type.AllowEdit)
+                        if (mCurItem.Type != null && mCurItem.Type.AllowEdit)
                             mCurItem.Type.RawValue = txtType.Text;
 
                         // Each row is matched back to its Parameter by name; sub-item 1 holds the
