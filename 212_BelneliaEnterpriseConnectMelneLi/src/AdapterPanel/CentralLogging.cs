@@ -380,7 +380,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel
 
                 dataGrid1.DataSource = dataView1;
                 // Select All always starts unchecked after a load, whatever the loaded flags are.
+                cbSelAll.CheckedChanged -= new System.EventHandler(this.cbSelAll_CheckedChanged);
                 cbSelAll.Checked = false;
+                cbSelAll.CheckedChanged += new System.EventHandler(this.cbSelAll_CheckedChanged);
                 cbEnabled.Enabled = mCLMgr.AllowEdit;
                 cbSelAll.Enabled = mCLMgr.AllowEdit;
  			}
