@@ -255,8 +255,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel
 					// Assign non read-only values to object
 					if (mCurItem.AllowEdit)
 					{
-						// Only the raw value is written back; the description box is shown but not
-						// stored here.
+						// The description and raw value are written back.
+						mCurItem.Description = txtDescr.Text;
 						mCurItem.RawValue = txtRawValue.Text;
 					}
 					// Apply values to object
@@ -284,8 +284,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel
 		}
 		protected override void RegisterBaseChangeCallBacks()
 		{
-			// The description box is not wired, so editing only it does not mark the panel dirty.
 			txtName.TextChanged += MarkDirty;
+			txtDescr.TextChanged += MarkDirty;
 			txtRawValue.TextChanged += MarkDirty;
 		}
 		public override bool Initialized => base.Initialized && (object)mGVs == (object)mAdap.GlobalVariables;
