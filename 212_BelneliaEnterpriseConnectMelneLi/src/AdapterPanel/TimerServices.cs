@@ -404,13 +404,20 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.AdapterPanel
             if (!mCurItem.SimpleTimer)
             {
                 pnlAdv.Visible = true;
-                // An empty start value leaves both pickers at whatever they showed before.
+                // An empty start value leaves both pickers unchecked, so Apply keeps it empty.
                 if (mCurItem.StartDateTime.RawValue != "")
                 {
                     // The same stored value feeds both pickers; the date picker shows its date
                     // part and the time picker its time of day.
                     dtpDate.Value = mCurItem.StartDateTime.Value;
                     dtpTime.Value = mCurItem.StartDateTime.Value;
+                    dtpDate.Checked = true;
+                    dtpTime.Checked = true;
+                }
+                else
+                {
+                    dtpDate.Checked = false;
+                    dtpTime.Checked = false;
                 }
                 // Setting this raises numRepeatTimes_ValueChanged, which already syncs the
                 // infinite-repeat box; the explicit check below also covers the case where the
