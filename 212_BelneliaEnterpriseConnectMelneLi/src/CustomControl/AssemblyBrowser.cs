@@ -233,7 +233,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.CustomControl
 
 			if(mParent != null)
 			{
-				Point p = mParent.PointToScreen(mParent.Location);
+				Point p = mParent.PointToScreen(new Point(0, 0));
 				point = new Point();
 				point.X = p.X + mRect.X;
 				point.Y = p.Y + mRect.Y + mRect.Height;
@@ -353,7 +353,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.CustomControl
                 TreeNodeCollection c = n.Nodes;
                 // Each namespace segment reuses a child node with the same text, or creates one.
                 // "A.B" yields path A › B.
-                s = objType.Namespace.Split(new char[]{'.'});
+                s = objType.Namespace == null ? new string[0] : objType.Namespace.Split(new char[]{'.'});
 
                 foreach (string i in s)
                 {
