@@ -120,8 +120,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.WinControl
 		{
 			// Saved before BeginEdit so the toggle starts from the value shown when editing began.
 			mSaveRow = rowNum;
-			mSaveValue = 
-				Convert.ToBoolean( this.GetColumnValueAtRow( source, rowNum ) );
+			object saveValue = this.GetColumnValueAtRow( source, rowNum );
+			mSaveValue = !Convert.IsDBNull( saveValue ) && Convert.ToBoolean( saveValue );
 
 			BeginColumnEditArgs e = new BeginColumnEditArgs( false, rowNum );
 
