@@ -307,10 +307,11 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.WinControl
 			Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, 
 			bool isAlignRight)
 		{
-			SolidBrush backBrush = new SolidBrush( this.DataGridTableStyle.BackColor );
-			SolidBrush foreBrush = new SolidBrush( this.DataGridTableStyle.ForeColor );
-
-			this.Paint(g, bounds, source, rowNum, backBrush, foreBrush, isAlignRight);
+			using( SolidBrush backBrush = new SolidBrush( this.DataGridTableStyle.BackColor ) )
+			using( SolidBrush foreBrush = new SolidBrush( this.DataGridTableStyle.ForeColor ) )
+			{
+				this.Paint(g, bounds, source, rowNum, backBrush, foreBrush, isAlignRight);
+			}
 
 			return;
 		}
@@ -357,9 +358,11 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.WinControl
 			// return if there is no data source
 			if( drawValue == null ){
 				// null and DBNull leave only the filled background.
+				format.Dispose();
 				return;
 			}
 			if( drawValue == DBNull.Value ){
+				format.Dispose();
 				return;
 			}
 			//Paint our custom control
