@@ -187,6 +187,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.WinControl
 					// order, and InsertAt is an index into that order.
 					OnItemReordered(this, args);
 					InvalidateLine();
+					m_oldLine.above = -1;
+					m_oldLine.below = -1;
 
 					// Insert Item(s) at the marked position
 					for (i= DragData.DragItems.Count-1 ; i >= 0 ; i--)
@@ -435,6 +437,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.WinControl
 
 			// The marker is painted outside OnPaint, so invalidating removes it.
 			Invalidate ();
+			m_oldLine.above = -1;
+			m_oldLine.below = -1;
 		}
 
 		protected override void OnGiveFeedback(GiveFeedbackEventArgs e)
