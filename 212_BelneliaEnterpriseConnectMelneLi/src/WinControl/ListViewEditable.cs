@@ -201,7 +201,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.WinControl
 
         /// <summary>
         /// Column 0 uses the label bounds, which leave out the icon. Other columns start at the
-        /// label's right edge and add the widths of the columns displayed before them. A subItem at
+        /// item's left edge and add the widths of the columns displayed before them. A subItem at
         /// or past the column count throws.
         /// </summary>
         private Rectangle GetSubItemArea(ListViewItem item, int subItem)
@@ -227,8 +227,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.WinControl
             }
             else
             {
-                subItemX += bounds.Width;
-                int j=1;
+                subItemX = item.GetBounds(ItemBoundsPortion.Entire).Left;
+                int j=0;
                 for (; j < order.Length; j++)
                 {
                     ColumnHeader col = this.Columns[order[j]];
