@@ -102,6 +102,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.WinControl
 					stringWidth = GetCaptionWidth( g, blankCount );
 				}
 				Captionlabel.Text = GetCaptionString( blankCount );
+				g.Dispose();
 				return;
 			}
 			else
@@ -113,6 +114,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.GuiLib.WinControl
 					stringWidth = GetShortCaptionWidth( g, caption, blankCount );
 				}
 				Captionlabel.Text = ShrinkCaptionString( caption, blankCount );
+				g.Dispose();
 			}
 		}
 
