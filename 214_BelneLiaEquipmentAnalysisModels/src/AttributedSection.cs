@@ -81,9 +81,9 @@ namespace BelneLia.EquipmentAnalysis.Models
                         transferVal = modelObject.GetType().GetProperty("Value").GetMethod.Invoke(modelObject, new object[0]);
 
                         // Unwraps a Nullable config property so the setter gets its underlying
-                        // type. A null value passes through Convert.ChangeType as null.
+                        // type. A null value passes through as null.
                         if (_IsNullableType(propInfo.PropertyType))        // Strip off any nullable value
-                            transferVal = Convert.ChangeType(transferVal, Nullable.GetUnderlyingType(propInfo.PropertyType));
+                            transferVal = transferVal == null ? null : Convert.ChangeType(transferVal, Nullable.GetUnderlyingType(propInfo.PropertyType));
                         else if (propInfo.PropertyType == typeof(string))  // Convert any enum to a string (will be overriden if att present)
                         {
                             // An enum value is written through ToString, and a null value becomes
@@ -187,7 +187,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                             }
                         }
                         // Upcast an int32 to an enum
-                        else
+                        else if (transferVal != null)
                             transferVal = Enum.ToObject(underlyingType, transferVal);
                     }
                 }
