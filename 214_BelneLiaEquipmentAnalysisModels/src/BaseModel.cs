@@ -113,8 +113,8 @@ namespace BelneLia.EquipmentAnalysis.Models
 
             CustomInitialize();
 
-            foreach (var improp in GetType().GetProperties(System.Reflection.BindingFlags.Public)
-                                            .Where(p => p.PropertyType.IsInstanceOfType(typeof(IProcessVariable))))
+            foreach (var improp in GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)
+                                            .Where(p => typeof(IProcessVariable).IsAssignableFrom(p.PropertyType)))
             {
                 var p = (IProcessVariable)improp.GetValue(model);
                 // Only values the user specified on the source model are carried over; computed
