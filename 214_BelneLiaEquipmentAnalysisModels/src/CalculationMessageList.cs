@@ -68,9 +68,9 @@ namespace BelneLia.EquipmentAnalysis.Models
 
         private MessageTuple _find(CalculationMessage message)
         {
-            // SingleOrDefault throws if the same message was added more than once, so Remove and
-            // IndexOf need unique messages.
-            return _messages.SingleOrDefault(t => t.Message == message);
+            // FirstOrDefault takes the earliest match when the same message was added more than
+            // once, so Remove and IndexOf work on duplicates one at a time.
+            return _messages.FirstOrDefault(t => t.Message == message);
         }
 
         public int IndexOf(CalculationMessage item)
