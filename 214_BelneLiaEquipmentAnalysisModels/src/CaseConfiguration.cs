@@ -375,8 +375,10 @@ namespace BelneLia.EquipmentAnalysis.Models
             CreateBuiltInPipeMaterials();
             // This replaces the data record created in CreateConstiuentDataModels.
             // CustomInitialize has already built DefaultDoubleRepresentation from the earlier
-            // record at this point.
+            // record at this point, so the earlier record is deleted and the wrapper rebuilt.
+            CcDataModel.DefaultDoubleRepresentation.Delete();
             CcDataModel.DefaultDoubleRepresentation = new AcsSeProcessDoubleRepresentation(AdbTop);
+            DefaultDoubleRepresentation = new ProcessDoubleRepresentation(CcDataModel.DefaultDoubleRepresentation);
         }
 
         /// <summary>
