@@ -11,8 +11,8 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsDefaultValue("ControlValveFailure_MassFlowCalculationMethod")]
         public int? ControlValveFlowMethod
         {
-            // Stored as an integer code. An empty value throws FormatException on read.
-            get { return int.Parse(this["ControlValveFlowMethod"].Value); }
+            // Stored as an integer code. An empty value reads as null.
+            get { return string.IsNullOrEmpty(this["ControlValveFlowMethod"].Value) ? (int?)null : int.Parse(this["ControlValveFlowMethod"].Value); }
             set { this["ControlValveFlowMethod"].Value = value.ToString(); }
         }
 
@@ -20,7 +20,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsDefaultValue("ControlValveFailure_DoRigorousSizing")]
         public bool? ControlValveUseRigorousTwoPhaseCalc
         {
-            get { return bool.Parse(this["ControlValveUseRigorousTwoPhaseCalc"].Value); }
+            get { return string.IsNullOrEmpty(this["ControlValveUseRigorousTwoPhaseCalc"].Value) ? (bool?)null : bool.Parse(this["ControlValveUseRigorousTwoPhaseCalc"].Value); }
             set { this["ControlValveUseRigorousTwoPhaseCalc"].Value = value.ToString(); }
         }
     }
