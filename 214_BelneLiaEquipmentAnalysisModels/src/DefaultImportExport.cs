@@ -210,9 +210,15 @@ namespace BelneLia.EquipmentAnalysis.Models
 					throw new ImportExportException(ImportExportException.ErrorClassification.Unknown, fileName, e.Message);
 				}
 
+				if (psvDefaults == null)
+					throw new ImportExportException(ImportExportException.ErrorClassification.MissingSectionGroup, Path.GetFileName(path), "PSV.Defaults");
+
 				// Compare the version numbers and decide if the version info is correct.
 				Version currentVersion = Assembly.GetAssembly(typeof(DefaultValuesImportExport)).GetName().Version;
-                Version loadedVersion = (psvDefaults.Sections["VersionInfo"] as VersionInfoSection).Version;
+                VersionInfoSection versionInfoSection = psvDefaults.Sections["VersionInfo"] as VersionInfoSection;
+                if (versionInfoSection == null)
+                    throw new ImportExportException(ImportExportException.ErrorClassification.MissingSection, Path.GetFileName(path), "VersionInfo");
+                Version loadedVersion = versionInfoSection.Version;
                 bool issueOlderVersionWarnings = false;
 				// Failures are only tolerated when the file's major version is higher. For
 				// example, a 3.0 file loaded by 2.4 yields warnings, while a 2.9 file loaded by
@@ -274,6 +280,8 @@ namespace BelneLia.EquipmentAnalysis.Models
 
 				// Then Scenario defaults last, in case they access the preferences section parameters.
 				var scenarioSection = psvDefaults.SectionGroups["ScenarioDefaults"];
+				if (scenarioSection == null)
+					throw new ImportExportException(ImportExportException.ErrorClassification.MissingSectionGroup, Path.GetFileName(path), "ScenarioDefaults");
 				try
 				{
 					ControlValveDefaultSection conValveSection = scenarioSection.Sections["ControlValveFailure"] as ControlValveDefaultSection;
