@@ -12,9 +12,9 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsDefaultValue("Fire_IsAdequateDrainage")]
         public bool? AdequateDrainageAndFF
         {
-            // bool.Parse throws on an empty value, so every nullable bool in this section must be
-            // stored as "True" or "False".
-            get { return bool.Parse(this["AdequateDrainageAndFF"].Value); }
+            // bool.Parse throws on an empty value, so an empty stored value is read back as null
+            // for every nullable bool in this section.
+            get { string v = this["AdequateDrainageAndFF"].Value; return string.IsNullOrEmpty(v) ? (bool?)null : bool.Parse(v); }
             set { this["AdequateDrainageAndFF"].Value = value.ToString(); }
         }
 
@@ -22,7 +22,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsDefaultValue("Fire_CalculateLatentHeat")]
         public bool? EstimateLatentHeat
         {
-            get { return bool.Parse(this["EstimateLatentHeat"].Value); }
+            get { string v = this["EstimateLatentHeat"].Value; return string.IsNullOrEmpty(v) ? (bool?)null : bool.Parse(v); }
             set { this["EstimateLatentHeat"].Value = value.ToString(); }
         }
 
@@ -64,7 +64,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsDefaultValue("Fire_IncludeSensibleHeat")]
         public bool? LatentHeatIncludeSensibleHeat
         {
-            get { return bool.Parse(this["LatentHeatIncludeSensibleHeat"].Value); }
+            get { string v = this["LatentHeatIncludeSensibleHeat"].Value; return string.IsNullOrEmpty(v) ? (bool?)null : bool.Parse(v); }
             set { this["LatentHeatIncludeSensibleHeat"].Value = value.ToString(); }
         }
 
@@ -116,7 +116,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsDefaultValue("Fire_CalculateDisengagement")]
         public bool? CalculateDisengagement
         {
-            get { return bool.Parse(this["CalculateDisengagement"].Value); }
+            get { string v = this["CalculateDisengagement"].Value; return string.IsNullOrEmpty(v) ? (bool?)null : bool.Parse(v); }
             set { this["CalculateDisengagement"].Value = value.ToString(); }
         }
 
@@ -147,7 +147,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsDefaultValue("Fire_DisengagementRegime")]
         public int? DisengagementRegime
         {
-            get { return int.Parse(this["DisengagementRegime"].Value); }
+            get { string v = this["DisengagementRegime"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); }
             set { this["DisengagementRegime"].Value = value.ToString(); }
         }
 
@@ -155,7 +155,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsDefaultValue("Fire_VesselModel")]
         public int? VesselModel
         {
-            get { return int.Parse(this["VesselModel"].Value); }
+            get { string v = this["VesselModel"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); }
             set { this["VesselModel"].Value = value.ToString(); }
         }
     }
