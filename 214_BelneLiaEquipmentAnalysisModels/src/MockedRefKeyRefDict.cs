@@ -97,6 +97,8 @@ namespace BelneLia.EquipmentAnalysis.Models
                 if (ContainsKey((TKey)modelBeingDeleted))
                 {
                     var value = ModelDict[(TKey)modelBeingDeleted];
+                    HandleRemovedKey((TKey)modelBeingDeleted);
+                    HandleRemovedValue(value);
                     ModelDict.Remove((TKey)modelBeingDeleted);
                     // The value's data model is removed, since the array stores values only.
                     RemoveFromDataArray((TUValue)value.DataModel);
@@ -213,8 +215,10 @@ namespace BelneLia.EquipmentAnalysis.Models
                 HandleRemovedValue(ModelDict[key]);
                 HandleAddedValue(value);
 
-                // The data array is not updated here.
+                // The data array is updated to store the new value's data model.
                 ModelDict[key] = value;
+                RemoveFromDataArray((TUValue)oldModel.DataModel);
+                DataArray.Append(null, (TUValue)value.DataModel);
 
                 UpdateSource(ReferenceUpdateType.Update, oldModel, key);
             }
