@@ -56,10 +56,10 @@ namespace BelneLia.EquipmentAnalysis.Models
             }
             else if (pcd.ReliefScenario.ReliefPressure.Value.IsValid && pcd.ReliefDevice != null && pcd.ReliefDevice.SetPressure.Value.IsValid)
             {
-                // Both pressures are read in absolute bar so their ratio has no units. For
+                // Both pressures are read in gauge bar so their ratio has no units. For
                 // example, 11 bar over 10 bar gives 0.1.
-                var rs = pcd.ReliefScenario.ReliefPressure.ValueIn(Units.bar, PressureReference.Absolute);
-                var sp = pcd.ReliefDevice.SetPressure.ValueIn(Units.bar, PressureReference.Absolute);
+                var rs = pcd.ReliefScenario.ReliefPressure.ValueIn(Units.bar, PressureReference.Gauge);
+                var sp = pcd.ReliefDevice.SetPressure.ValueIn(Units.bar, PressureReference.Gauge);
                 var value = rs / sp - 1.0;
                 pcd.AllowableOverpressure.Specify(new Fraction(value, Units.One), this);
             }
