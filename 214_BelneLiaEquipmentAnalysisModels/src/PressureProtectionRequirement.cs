@@ -607,9 +607,10 @@ namespace BelneLia.EquipmentAnalysis.Models
             // this only applies to studies that support only one type of relief device in all configurations.
             if (StoredPressureProtectionRequirementRevision < 2 || ReliefDeviceType.IsEmpty)
             {
-                // Takes the type from the first device of the selected configuration. This assumes
-                // the stored study has at least one device there.
-                ReliefDeviceType.Specify(SelectedReliefDeviceConfiguration.ReliefDevices[0].ReliefDeviceType, new UserSpecifier());
+                // Takes the type from the first device of the selected configuration. When there
+                // is no device there, the type is left unset.
+                if (SelectedReliefDeviceConfiguration.ReliefDevices.Count > 0)
+                    ReliefDeviceType.Specify(SelectedReliefDeviceConfiguration.ReliefDevices[0].ReliefDeviceType, new UserSpecifier());
             }
             if (StoredPressureProtectionRequirementRevision < 4)
             {
