@@ -46,8 +46,8 @@ namespace BelneLia.EquipmentAnalysis.Models
         public NumberFormat NumberFormat
         {
             // A null stored value maps to enum value 0.
-            get { return (NumberFormat)(_dataModel.NumNumbers ?? 0); }
-            set { _dataModel.NumNumbers = (int)value; }
+            get { return (NumberFormat)(_dataModel.NumberFormat ?? 0); }
+            set { _dataModel.NumberFormat = (int)value; }
         }
 
         /// <summary>

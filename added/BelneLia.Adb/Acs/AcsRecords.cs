@@ -278,6 +278,7 @@ namespace BelneLia.Adb.Acs
         public AcsSeProcessDoubleRepresentation(IAdbTop adbTop) : base(adbTop) { }
         public AcsSeProcessDoubleRepresentation(IAdbRecord record) : base(record) { }
 
+        public int? NumberFormat { get => Get<int?>(); set => Set(value); }
         public int? NumNumbers { get => Get<int?>(); set => Set(value); }
         public int? NumWholeNumbers { get => Get<int?>(); set => Set(value); }
         public bool? ShowLeadingZeros { get => Get<bool?>(); set => Set(value); }
