@@ -100,7 +100,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                 bool calclessInputTheExpectedKd = false; 
                 // Each method is checked against the PRD Kd for its phase: vapor Kd for Omega and
                 // Fm, liquid Kd for the liquid methods, and mixed Kd for the multiphase methods. A
-                // method not listed leaves the flag false, so the Kd source is not changed.
+                // method not listed leaves the flag false, so the Kd is taken as user-specified.
                 switch (orificeCalculationMethoodUsedByCalcless)
                 {
                     case OrificeSizingMethod.OmegaMethod:
@@ -135,7 +135,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                         break;
                 }
                 
-                if (calclessInputTheExpectedKd)
+                if (!calclessInputTheExpectedKd)
                 {
                     // There is a possibility that the user would have tweaked a Kd value specified by the Engineering Assistant at the start of the calcless that
                     // coincidentally matched the PRDs Kd at that time.  Due to rounding we won't worry about that possibility.  If this becomes a problem we can add
