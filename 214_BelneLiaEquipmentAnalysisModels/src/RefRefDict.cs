@@ -73,6 +73,7 @@ namespace BelneLia.EquipmentAnalysis.Models
                 // The value is read before removal so the source can be told it was removed along
                 // with its key.
                 var value = ModelDict[key];
+                HandleRemovedValue(value);
                 ModelDict.Remove(key);
                 DataDict.RemoveAt((TUKey)((BaseModel)modelBeingDeleted).DataModel);
                 UpdateSource(ReferenceUpdateType.Delete, key);
