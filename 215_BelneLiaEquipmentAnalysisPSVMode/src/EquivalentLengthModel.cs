@@ -1760,9 +1760,11 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                             sumL_IN = (sumL_IN + (this.Kappa_2(UKappa, CtrlId) * this.get_ELContr_3_IN(true)));
                         }
                     }
-                    // The straight geometric length is added after all fitting terms. It is not
-                    // unit-converted here, so it is summed as entered.
-                    sumL_IN = (sumL_IN + ELInGeomLength);
+                    // The straight geometric length is added after all fitting terms. A length
+                    // entered in "ft" is converted to metres first; any other unit is summed as
+                    // entered.
+                    double geomFactor = (Operators.CompareString(this.ELUOMGeomLength, "ft", false) == 0) ? 0.3048 : 1;
+                    sumL_IN = (sumL_IN + ELInGeomLength * geomFactor);
 
                  // ------------- OUTSIDE
                     sumL_OUT = 0;
@@ -1894,7 +1896,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                             sumL_OUT = (sumL_OUT + (this.Kappa_2(UKappa, CtrlId) * this.get_ELContr_4_OUT(true)));
                         }
                     }
-                    sumL_OUT = (sumL_OUT + ELOutGeomLength);
+                    sumL_OUT = (sumL_OUT + ELOutGeomLength * geomFactor);
 
                     Li = sumL_IN;
                     Lo = sumL_OUT;
