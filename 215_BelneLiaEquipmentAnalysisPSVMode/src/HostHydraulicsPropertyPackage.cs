@@ -140,7 +140,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             int index = -1;
             for (int i = 0; i <= _refNumberOfComponents - 1; i++)
             {
-                if (_refStream.Composition(i) <= 0.0)
+                if (_refComposition[i] <= 0.0)
                     continue;
 
                 index++;
@@ -167,12 +167,12 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // Capture the current pressure and molar enthalpy so the stream can be returned to
             // this state by a PH flash once the bubble point is found.
             double refPress = _refStream.Pressure();
-            double refEnth = _refStream.OverallMassEnthalpy() / _refStream.OverallMolecularWeight(); // HYSYS expects the molar enthalpy in PHFlashOverall!
+            double refEnth = _refStream.OverallMassEnthalpy() * _refStream.OverallMolecularWeight(); // HYSYS expects the molar enthalpy in PHFlashOverall!
             double result = Double.NaN;
             try
             {
                 // A vapor fraction of 0 puts the stream at its bubble point at this pressure.
-                _refStream.PVFlashOverall(Pressure, 0);
+                _refStream.PVFlashOverall(PSVCalculation.ConvertToHysysUnits("AbsolutePressure", Pressure, UnitStrings.AbsPressure_PaA, 14.7, "psi"), 0);
                 result = _refStream.Temperature();
             }
             finally
@@ -189,12 +189,12 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             _ValidateStream(Stream);
 
             double refPress = _refStream.Pressure();
-            double refEnth = _refStream.OverallMassEnthalpy() / _refStream.OverallMolecularWeight(); // HYSYS expects the molar enthalpy in PHFlashOverall!
+            double refEnth = _refStream.OverallMassEnthalpy() * _refStream.OverallMolecularWeight(); // HYSYS expects the molar enthalpy in PHFlashOverall!
             double result = Double.NaN;
             try
             {
                 // A vapor fraction of 1 puts the stream at its dew point at this pressure.
-                _refStream.PVFlashOverall(Pressure, 1);
+                _refStream.PVFlashOverall(PSVCalculation.ConvertToHysysUnits("AbsolutePressure", Pressure, UnitStrings.AbsPressure_PaA, 14.7, "psi"), 1);
                 result = _refStream.Temperature();
             }
             finally
@@ -294,12 +294,11 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     break;
                 case PropertyType.HeatCapacityCpCvRatio:
                     if ((PT == PhaseType.MixedPhase) || (PT == PhaseType.CombinedLiquids))
-                        result = _refStream.OverallMassHeatCapacity() / _refStream.Cp_Cv_Rigorous();
+                        result = _refStream.Cp_Cv_Rigorous();
                     else if (PT == PhaseType.LiquidPhase)
-                        result = _refStream.LiquidMassHeatCapacity() / _refStream.Cp_Cv_Rigorous();
+                        result = _refStream.Cp_Cv_Rigorous();
                     else if (PT == PhaseType.VaporPhase)
-                        result = _refStream.VaporMassHeatCapacity() / _refStream.Cp_Cv_Rigorous();
-                    result = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.MassEnthalpy_kJkg, UnitStrings.MassEnthalpy_Jkg, result, "MassEnthalpy");  //To J/kg.K
+                        result = _refStream.Cp_Cv_Rigorous();
                     break;
                 case PropertyType.CriticalPresssure:
                     if ((PT == PhaseType.MixedPhase) || (PT == PhaseType.CombinedLiquids))
