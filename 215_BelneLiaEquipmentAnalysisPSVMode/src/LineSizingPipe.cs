@@ -900,6 +900,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary {
             }
             _AppendNetworkSwage(lineRating, network, networkSolver, hydrPkg, hydrStr, ref hydrOp, ref hydrOpPort,
               flow, 180, pipeDia2, pipeDiaInM, asInlet, elevChange, pipeRoughnessInM);
+            if (inletOp == null)
+              inletOp = hydrOp;
           }
         }
         _AppendNetworkPipe(lineRating, network, networkSolver, hydrPkg, hydrStr, asInlet, ref hydrOp,
