@@ -101,6 +101,16 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 
                 // flash from oper temp with set pressure to calculate properties of liquid from vapor to liquid  based on density flash
                 eStatus = ConstantDensityFlash(ref RelTemp, mPPPFluid.OverallDensity(), dBasePress_kPaG, ref strMsg);
+                if (eStatus == CalculationStatusEnum.CalculationFailed)
+                {
+                    myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelError, strMsg, PSVMessage.MessageLocationEnum.LocationFlowCalc);
+                    mPPPFluid.ResetFluid();
+                    return;
+                }
+                if (eStatus == CalculationStatusEnum.CalculationWarning)
+                {
+                    myVM.AddScenarioMessage(PSVMessage.MessageLevelEnum.LevelWarning, strMsg, PSVMessage.MessageLocationEnum.LocationFlowCalc);
+                }
                 double dLiquidDens = mPPPFluid.OverallDensity();
                 double dLiquidVolume = 1 / dLiquidDens;
                 double dLiquidMassEnthalpy_lbPerBtu = mPPPFluid.OverallMassEnthalpy(); ;
@@ -446,13 +456,14 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 // When the search does not converge, the last flux is still returned, with a
                 // warning.
                 returnMsg = string.Format(FormResource.MaxItReached, initPb.ToString());
+                mPPPFluid.TPFlash(T, P); //set back fluid to prior state
                 eStatus = CalculationStatusEnum.CalculationWarning;
                 return eStatus;
             }
             else
             {
                 // The search leaves the fluid flashed at trial pressures, so the prior state is
-                // restored here. This happens only on the converged path.
+                // restored here. The same is done on the non-converged path.
                 mPPPFluid.TPFlash(T, P); //set back fluid to prior state
                 eStatus = CalculationStatusEnum.CalculationSucceeded;
                 return eStatus;
