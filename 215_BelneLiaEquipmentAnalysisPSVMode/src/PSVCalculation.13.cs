@@ -30,8 +30,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 retval = true;
             else if ((myVM.Coeff_kb_opt == ProcessDataSource.Selected) && (Operators.CompareString(propname, "Coeff_kb", false) == 0))
                 retval = true;
-            else if (myVM.Coeff_Ksh_opt == ProcessDataSource.Selected)
-                retval = (Operators.CompareString(propname, "Coeff_Ksh", false) == 0);
+            else if ((myVM.Coeff_Ksh_opt == ProcessDataSource.Selected) && (Operators.CompareString(propname, "Coeff_Ksh", false) == 0))
+                retval = true;
             else if ((Operators.CompareString(propname, "Api520Part1Edition", false) == 0))
                 retval = true;
 
