@@ -314,7 +314,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 MessageHandler(PSVMessage.MessageLevelEnum.LevelWarning, KPS.FIREMaxIterTempMissing);
                 isReady = false;
               }
-              if (double.IsNaN(myVM.FIREUserPctVap) & myVM.FIRETypeOfFlash == SemiDynFlashType.ADIABATIC)
+              if (double.IsNaN(myVM.FIREUserPctVap) & myVM.FIRETypeOfFlash == SemiDynFlashType.UserSpecifiedPercentVapor)
               {
                 MessageHandler(PSVMessage.MessageLevelEnum.LevelWarning, KPS.FIREPctVapMissing);
                 isReady = false;
