@@ -234,7 +234,9 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
 			// Liquid properties are refreshed here so the gravity and viscosity checks below read
 			// the relief-condition values.
-			CalculateLiquidReliefProperties(PSVMessage.MessageLocationEnum.LocationOrificeCalc);
+			if (!CalculateLiquidReliefProperties(PSVMessage.MessageLocationEnum.LocationOrificeCalc)) {
+				return;
+			}
 
 			if (myVM.get_SpecGravity() > 0) {
 				selGravity = myVM.get_SpecGravity();
