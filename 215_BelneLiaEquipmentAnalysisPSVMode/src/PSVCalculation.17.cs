@@ -63,7 +63,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			
 			InvalidBkPressWarning = false;
 
-			if (myVM.get_RelievingFlow(true) >= 0)
+			if (myVM.get_RelievingFlow(true) > 0)
 			{
 				relFlow = BelneLia.EquipmentAnalysis.PSVControlResources.UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMRelievingFlow,
 				BelneLia.EquipmentAnalysis.PSVControlResources.UnitStrings.MassFlow_lbh,myVM.get_RelievingFlow(true),"MassFlow");
