@@ -38,7 +38,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
             // ***convert all data to pre-cal defaults
             myAtmPress = UnitConversion.ConvertToDefaultDisplayValue(myVM.get_UOMAtmPress(true), UnitStrings.AbsPressure_psiA, myVM.AtmPress, "AbsolutePressure");
-            if (myVM.get_RelievingFlow(true) >= 0d)
+            if (myVM.get_RelievingFlow(true) > 0d)
             {
                 myCalcRate = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMRelievingFlow, UnitStrings.MassFlow_lbh, myVM.get_RelievingFlow(true), "MassFlow");
                 // The required relieving rate is the entered flow divided by the capacity
