@@ -62,11 +62,12 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     return;
                 }
 
-                // The constant and variable superimposed parts are summed in their raw entered
-                // values before the conversion. A total of zero or less counts as missing.
-                double SuperImpTotalBackPressure = myVM.SuperImpConstBackPress + myVM.SuperImpVarBackPress;
+                // The constant and variable superimposed parts are each converted from their own
+                // units and then summed. A total of zero or less counts as missing.
+                double SuperImpTotalBackPressure = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSuperImpConstBackPress, UnitStrings.AbsPressure_barA, myVM.SuperImpConstBackPress, "AbsolutePressure")
+                    + UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMSuperImpVarBackPress, UnitStrings.DeltaPressure_bar, myVM.SuperImpVarBackPress, "DeltaPressure");
                 if (SuperImpTotalBackPressure > 0.0)
-                    BackPressureInBarA = UnitConversion.ConvertToDefaultDisplayValue(myVM.PL2UOMBackPress, UnitStrings.AbsPressure_barA, SuperImpTotalBackPressure, "AbsolutePressure");
+                    BackPressureInBarA = SuperImpTotalBackPressure;
                 else
                 {
                     myVM.AddLineSizingMessage(PSVMessage.MessageLevelEnum.LevelError, FormResource.NoBackPres, PSVMessage.MessageLocationEnum.LocationLineSizing);
@@ -170,10 +171,10 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                         }
 
                         myVM.PL2_Out_LiqFluidVisc = PhysicalPropPkgFluid.LiquidViscosity();
-                        // Only this outlet value goes through a unit conversion. Its inlet and
-                        // vapor counterparts are used exactly as the package returns them.
+                        // Like its inlet and vapor counterparts, this value is used exactly as
+                        // the package returns it.
                         if (myVM.PL2_Out_LiqFluidVisc > 0.0)
-                            OutLiqViscIncP = UnitConversion.ConvertToDefaultDisplayValue(myVM.PL2UOM_Out_LiqFluidVisc, UnitStrings.Viscosity_cP, myVM.PL2_Out_LiqFluidVisc, "Viscosity");
+                            OutLiqViscIncP = myVM.PL2_Out_LiqFluidVisc;
                         else
                         {
                             myVM.AddLineSizingMessage(PSVMessage.MessageLevelEnum.LevelError, FormResource.NoLiqVisOut, PSVMessage.MessageLocationEnum.LocationLineSizing);
