@@ -427,7 +427,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 // All parts are in psia before they are summed. For example, 14.7 + 5 + 10 = 29.7
                 // psia.
                 double totbp = constbp + variablebp + builtupbp;
-                double atmpress = PSVControlResources.UnitConversion.ConvertToDefaultDisplayValue(myVM.get_UOMAtmPress(true), UnitStrings.AbsPressure_psiA, Pressure.AmbientPressure.ValueIn(Units.bar), "AbsolutePressure"); 
+                double atmpress = PSVControlResources.UnitConversion.ConvertToDefaultDisplayValue(myVM.get_UOMAtmPress(true), UnitStrings.AbsPressure_psiA, myVM.AtmPress, "AbsolutePressure"); 
                 // The gauge pressure plus atmospheric pressure gives an absolute pressure that can
                 // be compared with the absolute backpressure total. For example, 100 psig + 14.7 =
                 // 114.7 psia.
@@ -585,6 +585,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                         EraseVaporLineSizingResults();
                         break;
                     case OrificeSizingMethod.Liquid:
+                    case OrificeSizingMethod.NonCertifiedLiquid:
                         EraseLiquidLineSizingResults();
                         break;
                     case OrificeSizingMethod.Steam:
