@@ -185,9 +185,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
 			var frmPort = fromUnitOp.PortCollection.ElementAtOrDefault(fromPrtID);
 			var toPort = toUnitOp.PortCollection.ElementAtOrDefault(toPrtID);
-			// The inlet start port is made internal, so this solve has no fixed source boundary
-			// there.
-			frmPort.PortType = PortDirectionEnum.InternalPort;
+			// The inlet start port is fixed as the source boundary for this solve.
+			frmPort.PortType = PortDirectionEnum.SourcePort;
 
 			bool bIsOK = false;
 			try
