@@ -147,13 +147,13 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             OutPDrop = outPipe.PortCollection.ElementAtOrDefault(PortIDConstants.INLET_PORT).HydraulicFlowStream.GetPhaseByID(PhaseIDConstants.CONST_FIRST_PHASE).Pressure.Value - outPipe.PortCollection.ElementAtOrDefault(PortIDConstants.OUTLET_PORT).HydraulicFlowStream.GetPhaseByID(PhaseIDConstants.CONST_FIRST_PHASE).Pressure.Value;
             myVM.OutPDrop = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.DeltaPressure_Pa, myVM.PL2UOM_PDrop, OutPDrop, "DeltaPressure");
 
-            // A choked outlet port raises a warning and reports the inlet-side choke pressure as
+            // A choked outlet port raises a warning and reports that port's choke pressure as
             // the critical pressure. An unchoked port reports NaN so that any earlier value is
             // cleared.
             if (outPipe.PortCollection.ElementAtOrDefault(PortIDConstants.OUTLET_PORT).IsPortChoked)
             {
                 myVM.AddLineSizingMessage(PSVMessage.MessageLevelEnum.LevelWarning, FormResource.OutChoked, PSVMessage.MessageLocationEnum.LocationLineSizing);
-                myVM.CriticalPressure = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.AbsPressure_PaA, myVM.UOMCriticalPressure, outPipe.PortCollection.ElementAtOrDefault(PortIDConstants.INLET_PORT).ChokePressure.Value, "AbsolutePressure");
+                myVM.CriticalPressure = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.AbsPressure_PaA, myVM.UOMCriticalPressure, outPipe.PortCollection.ElementAtOrDefault(PortIDConstants.OUTLET_PORT).ChokePressure.Value, "AbsolutePressure");
 
             }
             else
