@@ -59,10 +59,10 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             double opath = UnitConversion.ConvertToDefaultDisplayValue(myVM.get_UOMSetPress(true), UnitStrings.GaugePressure_psiG, myVM.OperPress, "GaugePressure");
             double opatt = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMOperTemp, UnitStrings.Temp_R, myVM.OperTemp, "Temperature");
 
-            // Zero and positive flows are sized. A Calculated source with zero flow gives a zero
+            // Positive flows are sized. A Calculated source with zero flow gives a zero
             // orifice and no message. Any other case, including a negative flow, reports NoRelFlow
             // and stops.
-            if (myVM.get_RelievingFlow(true) >= 0)
+            if (myVM.get_RelievingFlow(true) > 0)
             {
                 massflow = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMRelievingFlow, UnitStrings.MassFlow_lbh, myVM.get_RelievingFlow(true), "MassFlow");
                 // This divides by the capacity uncertainty factor, so the orifice is sized for
