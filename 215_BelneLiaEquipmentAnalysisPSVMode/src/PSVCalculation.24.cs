@@ -88,8 +88,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 }
 
                 // Both velocity checks run only when MyMath.ValuesDiffer reports that the critical
-                // and exit velocities differ.
-                if (MyMath.ValuesDiffer(pOutCritVel, pOutExitVel))
+                // velocity differs from zero.
+                if (MyMath.ValuesDiffer(pOutCritVel, 0.0))
                 {
                     // The exit velocity limit is a percentage of critical velocity. For example,
                     // 300 m/s critical with an 80 % limit allows up to 240 m/s.
