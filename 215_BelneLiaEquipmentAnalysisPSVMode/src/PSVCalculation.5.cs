@@ -177,9 +177,9 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 V = UnitConversion.ConvertToDefaultDisplayValue(Temp_C, Temp_C, myVM.VFInletTemp_Rel, "Temperature");
                 double pkPa = UnitConversion.ConvertToDefaultDisplayValue(AbsPressure_barA, AbsPressure_kPa, p1g, "AbsolutePressure");
                 double pVapor;
-                // A vapour pressure is looked up only for two-phase or vapour-only inlets;
+                // A vapour pressure is looked up for every inlet except vapour-only;
                 // otherwise pVapor is 0.
-                if (myVM.VfInletPhaseRegime == FluidPhaseRegime.TwoPhase || myVM.VfInletPhaseRegime == FluidPhaseRegime.VaporOnly)
+                if (myVM.VfInletPhaseRegime != FluidPhaseRegime.Vapor)
                 {
                     // The TVFlash at vapour fraction 0 gives the bubble-point pressure, which is
                     // then in kPa; a failed flash or a non-positive pressure gives pVapor 0.
@@ -385,7 +385,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             else
             {
-                dAtmPress = UnitConversion.ConvertToDefaultDisplayValue(myVM.get_UOMAtmPress(true), AbsPressure_psiA, Pressure.AmbientPressure.ValueIn(Units.bar), "AbsolutePressure");
+                dAtmPress = UnitConversion.ConvertToDefaultDisplayValue(AbsPressure_barA, AbsPressure_psiA, Pressure.AmbientPressure.ValueIn(Units.bar), "AbsolutePressure");
                 double dSetp = myVM.get_SetPress(true);
                 if (dSetp > 0)
                 {
