@@ -45,7 +45,7 @@ FIREHeight, FIREVesselElevation, FIRELiqLevel, FIREDiameter, FIREPipingSurfaceRa
             }
             else
             {
-                dExposedArea = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.Area_m2, FIREUOMCalcArea, FIREExposedArea, "Area");
+                dExposedArea = UnitConversion.ConvertToDefaultDisplayValue(FIREUOMCalcArea, UnitStrings.Area_m2, FIREExposedArea, "Area");
             }
             return statusResult;
         }
