@@ -291,7 +291,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     batchreq.AddRequest(new CxsBatchRequest(presReliefPath + ".A9P4879R.Input.DEVICE", "value", null, "PSD"));
                     batchreq.AddRequest(new CxsBatchRequest(presReliefPath + ".A9P4879R.Input.PSD_DIAM", "value", "cm", valve_dia));
                     batchreq.AddRequest(new CxsBatchRequest(presReliefPath + ".A9P4879R.Input.PSD_CD", "value", null, valve_cd));
-                    batchreq.AddRequest(new CxsBatchRequest(presReliefPath + ".A9P4879R.Input.PSD_SETPOINT", "value", "N/sqm", valve_cd));
+                    batchreq.AddRequest(new CxsBatchRequest(presReliefPath + ".A9P4879R.Input.PSD_SETPOINT", "value", "N/sqm", outlet_pres));
                     batchreq.AddRequest(new CxsBatchRequest(presReliefPath + ".A9P4879R.Input.PSD_LD", "value", null, valve_ld));
                     batchreq.AddRequest(new CxsBatchRequest(presReliefPath + ".A9P4879R.Input.INLET_TABLE", "value", null, "NO"));
                     batchreq.AddRequest(new CxsBatchRequest(presReliefPath + ".A9P4879R.Input.TAIL_TABLE", "value", null, "NO"));
