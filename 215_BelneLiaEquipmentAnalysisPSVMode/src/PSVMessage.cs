@@ -150,7 +150,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         {
             return MessageLocation == other.MessageLocation
                 && MessageLevel == other.MessageLevel
-                && Message.Equals(other.Message)
+                && string.Equals(Message, other.Message)
                 && RefObject == other.RefObject;
         }
 
