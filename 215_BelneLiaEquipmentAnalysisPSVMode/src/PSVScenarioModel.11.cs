@@ -301,7 +301,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             if (!(Model.OrificeSizing is PsvOrificeSizing orificeSizing)) return;
             // Any write while Kd is Calculated switches it to user input. Writing NaN while it is
             // already user input switches it back to Calculated, which discards the user value.
-            if (this.KdSource == ProcessDataSource.Calculated)
+            if (this.KdSource == ProcessDataSource.Calculated || (this.KdSource == null && !double.IsNaN(value)))
             {
                 this.KdSource = ProcessDataSource.UserInput;
             }
