@@ -387,9 +387,8 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             set
             {
                 // NaN from the user clears the entry. The source goes back to DefaultBasis and the
-                // default percentage is reassigned. If the source is already DefaultBasis, a NaN
-                // falls through to the else branch and is stored as a user value.
-                if (double.IsNaN(value) && BackpressureLimitFractionSource != ProcessDataSource.DefaultBasis)
+                // default percentage is reassigned, whatever the current source is.
+                if (double.IsNaN(value))
                 {
                     BackpressureLimitFractionSource = ProcessDataSource.DefaultBasis;
                     AssignMaxAllowedBackpressurePct();
