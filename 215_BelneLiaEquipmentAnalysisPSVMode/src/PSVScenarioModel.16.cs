@@ -411,10 +411,10 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             set { SetProperty(s_FFPercent, Fraction.FromPercent(value), true);  } }
 
         /// <summary>
-        /// The value is read in kg/h, while its unit string reports kg/s, so the two do not agree.
+        /// The value is read in kg/h, matching the unit string it reports.
         /// </summary>
         public double FFRelievingFlow { get { return Model.ReliefScenario.ReliefLoad.MassFlow.ValueIn(Units.kg_per_h); } set { SetProperty(s_FFRelievingFlow, value, true, Units.kg_per_h); } }
-        public string FFUOMRelievingFlow { get { return UnitStrings.MassFlow_kgs; } }
+        public string FFUOMRelievingFlow { get { return UnitStrings.MassFlow_kgh; } }
         public string FFScenarioDescr 
         { 
             get 
