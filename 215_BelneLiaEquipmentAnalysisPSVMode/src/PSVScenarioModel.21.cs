@@ -443,7 +443,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 {
                     controlValveFailure.ValveTypeOpening.Specify(1);
                 }
-                return 1;
+                return controlValveFailure.ValveTypeOpening.Value;
             }
             set
             {
