@@ -250,6 +250,9 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             NotifyPropertyChanged(CpCvSelection_Name);
             NotifyPropertyChanged("Api526Edition");
             NotifyPropertyChanged("Api520Part1Edition");
+            NotifyPropertyChanged("IncludeLightweightFlanges");
+            NotifyPropertyChanged("MaxBackPress_BalBellow");
+            NotifyPropertyChanged("MaxBackPress_Pilot");
         }
     }
 }
