@@ -172,7 +172,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             {
                 // NaN means no ratio has been stored. The getter then falls back to a per-type
                 // default without writing it back, so the model stays unset.
-                double val = _myModel.OperatingRatio.Number;
+                double val = _myModel.OperatingRatio.Percent;
 
                 if (double.IsNaN(val))
                 {
@@ -197,10 +197,10 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
             set
             {
-                // The setter stores the number as it is given, through FromNumber. Any default
-                // shown by the getter becomes a stored value only once it is written back through
-                // here.
-                Fraction frac = Fraction.FromNumber(value);
+                // The setter takes the value in percent, as the getter shows it, through FromPercent.
+                // Any default shown by the getter becomes a stored value only once it is written
+                // back through here.
+                Fraction frac = Fraction.FromPercent(value);
                 this.SetProperty(s_RDOperRatio, frac);
             }
         }
