@@ -336,7 +336,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 		public void ValidatePropertyPackage()
 		{
 			// Re-evaluate Prop Package setting
-			if ((UsePropertyPackage == true && string.IsNullOrEmpty(ChosenStream) == true))
+			if ((UsePropertyPackage == true && (string.IsNullOrEmpty(ChosenStream) == true || string.Equals(ChosenStream, "<empty>"))))
 			{
 				// Assigning through the property also rewrites the fluid path and forces a full
 				// recalculation.
@@ -430,6 +430,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             this.OperPress = source.OperPress;
             this.TankNotes = source.TankNotes;
             this.NormalAPIEdition = source.NormalAPIEdition;
+            this.AreaFractionNotContained = source.AreaFractionNotContained;
 		}
 
 		public override void Delete()
