@@ -82,11 +82,15 @@ namespace BelneLia.EquipmentAnalysis.PSVPlus
 			{
 				IPsvCase iPsvCase2;
 			    // If the old name is removed but the add under the new name fails, the case is
-			    // left out of the register and the method returns false.
+			    // put back under the old name (or closed if that name is taken) and the method returns false.
 			    bool flag = Cases.TryRemove(oldPathName, out iPsvCase2);
                 if (flag)
 				{
 					flag = Cases.TryAdd(newPathName, iPsvCase2);
+					if (!flag && !Cases.TryAdd(oldPathName, iPsvCase2) && !Information.IsNothing(iPsvCase2))
+					{
+						iPsvCase2.Close();
+					}
 				}
 				result = flag;
 			}
