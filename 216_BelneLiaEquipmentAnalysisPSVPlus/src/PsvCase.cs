@@ -64,6 +64,8 @@ namespace BelneLia.EquipmentAnalysis.PSVPlus
 
         public void Close()
         {
+            _parentAggregator.GetEvent<BelneLia.EquipmentAnalysis.Infrastructure.Events.PSVDesignCodeChangedEvent>().Unsubscribe(OnDefaultDesignCodeChanged);
+
             // Scenarios are disposed while SafetyAnalysisCase is still open, because it is closed
             // and set to null right after this loop.
             foreach (PRDSystemModel model in myPRDSystemModels)
