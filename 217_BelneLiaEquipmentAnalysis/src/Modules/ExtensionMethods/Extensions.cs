@@ -37,7 +37,7 @@ namespace BelneLia.EquipmentAnalysis.Modules.ExtensionMethods
         {
             string pathToBuild = node.Text.Trim();
 
-            while (node.Parent != null)
+            while (node != null && node.Parent != null)
             {
                 pathToBuild = node.Parent.Text + "." + pathToBuild;
                 node = node.Parent as PSVRootNode;
