@@ -393,7 +393,7 @@ namespace BelneLia.EquipmentAnalysis.Modules.PSVBrowser
 			PasteMenu.Header = FormResource.ContextMenu_Paste;
 			bool enabled = NavPaneCommand_Paste_CanExecute(node);
 			// When paste is not possible, the item is still shown but disabled.
-			if (!enabled)
+			if (!enabled || (node as UONode).Products.Count == 0)
 				PasteMenu.IsEnabled = false;
 			else
 			{
