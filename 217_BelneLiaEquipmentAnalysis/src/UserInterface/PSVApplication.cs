@@ -123,8 +123,8 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
 
         /// <summary>
         /// Handles one action element from the host, whose element name is the action and whose
-        /// "type" attribute is the object kind. Every exception inside is swallowed, so a bad
-        /// attribute or number ends the action silently. The ribbon refresh still runs afterwards.
+        /// "type" attribute is the object kind. An exception inside is passed on to the caller,
+        /// and the ribbon refresh then does not run.
         /// </summary>
         public void StartPSVAction(string actionXML)
         {
@@ -355,6 +355,7 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
                 finally
                 {
@@ -468,8 +469,8 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
                                 {
                                     String tankdatapath = dataPath + "." + objName;
                                     key = this.TankAddedInSimulator(tankdatapath);
-                                    // Add throws on a duplicate tank name. The outer catch
-                                    // swallows it, so the navigator event below is then not
+                                    // Add throws on a duplicate tank name. The exception reaches
+                                    // the caller, so the navigator event below is then not
                                     // published.
                                     this._tankNameTankKeyMap.Add(objName, key);
                                     var shell = _container.Resolve<IShellApplication>();
@@ -694,6 +695,7 @@ namespace BelneLia.EquipmentAnalysis.UserInterface
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
                 UpdateRibbonUI();
             }
