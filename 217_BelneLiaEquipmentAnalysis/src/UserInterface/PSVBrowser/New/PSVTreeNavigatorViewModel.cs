@@ -825,6 +825,9 @@ namespace BelneLia.EquipmentAnalysis.UserInterface.PSVBrowser.New
 
             // clear the first
             Children.Clear();
+            _namePsvTreeNodeMap.Clear();
+            _nameScenarioTreeNodeMap.Clear();
+            _nameTankTreeNodeMap.Clear();
 
             // add unit operation root node to navigator.
             var unitNode = _container.Resolve<CommonTreeNode>();
