@@ -115,8 +115,10 @@ internal class MarketplaceServicesImpl<T> : IMarketplaceServices<T>
    #region utilities
    void OpenServiceConnection()
       {
-      if (_TheService != null)
+      if (this.IsOpen)
          return;
+
+      CloseServiceService();
 
       OpenServiceChannelFactory();
 
