@@ -271,6 +271,10 @@ namespace BelneLia.Exchange.SecureServices
                }
 
                Trace.TraceInformation("OpenConnection for  service: " + typeof(T) + " Opening connection first time");
+               if (_impl == null)
+               {
+                  _impl = new MarketplaceServicesImpl<T>();
+               }
                _impl.OpenConnection();
             }
 
@@ -301,7 +305,7 @@ namespace BelneLia.Exchange.SecureServices
             }
          }
 
-         if (_sharedImpl != null)
+         if (_impl == _sharedImpl)
          {
             Trace.TraceInformation("MarketplaceServicesProxy: Closing _sharedImpl for " + typeof(T));
             try
@@ -349,8 +353,8 @@ namespace BelneLia.Exchange.SecureServices
             }
             finally
             {
-               _impl = null; //since we are closing null it for reuse 
                Monitor.Exit(_impl);
+               _impl = null; //since we are closing null it for reuse 
             }
          }  
       }
