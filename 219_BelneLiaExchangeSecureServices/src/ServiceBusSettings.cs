@@ -65,6 +65,11 @@ namespace BelneLia.Exchange.SecureServices
             {
             string issuerName;
 
+            if (_environmentOf == null)
+               {
+               _environmentOf = "Dev 12.0";
+               }
+
             if(_environmentOf.ToLower().Contains("dev") ||
                 _environmentOf.ToLower().Contains("beta") ||
                 _environmentOf.ToLower().Contains("debug"))
