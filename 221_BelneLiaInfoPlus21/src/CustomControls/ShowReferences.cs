@@ -1053,7 +1053,7 @@ namespace BelneLia.InfoPlus21.CustomControls
                         if (screenWidth < textSize.Width)
                         {
                             //the character becomes a new line; indx is not advanced, so the character is appended again next time.
-                            sb.Replace(chars[indx], '\n', indx, 1);
+                            sb.Replace(chars[indx], '\n', sb.Length - 1, 1);
                         }
                         else if (++indx >= text.Length)
                         {
