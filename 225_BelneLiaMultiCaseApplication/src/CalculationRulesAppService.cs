@@ -32,6 +32,8 @@ namespace BelneLia.MultiCase.Application
                             {
                                 Id = o.Id,
                                 Order = o.Order,
+                                RuleDescription = o.RuleDescription,
+                                ConstraintErrorMessage = o.ConstraintErrorMessage,
                                 VariableId = o.VariableId
                             }
                         };
@@ -77,10 +79,10 @@ namespace BelneLia.MultiCase.Application
 
             if (output.CalculationRule.VariableId != null)
             {
-                // FirstOrDefaultAsync may give null for a missing variable, and then reading Name
-                // throws.
+                // FirstOrDefaultAsync may give null for a missing variable, and then no name is
+                // set.
                 var variable = await _variableRepository.FirstOrDefaultAsync((Guid)output.CalculationRule.VariableId);
-                output.VariableName = variable.Name.ToString();
+                output.VariableName = variable?.Name?.ToString();
             }
 
             return output;
@@ -94,7 +96,7 @@ namespace BelneLia.MultiCase.Application
             if (output.CalculationRule.VariableId != null)
             {
                 var variable = await _variableRepository.FirstOrDefaultAsync((Guid)output.CalculationRule.VariableId);
-                output.VariableName = variable.Name.ToString();
+                output.VariableName = variable?.Name?.ToString();
             }
 
             return output;
