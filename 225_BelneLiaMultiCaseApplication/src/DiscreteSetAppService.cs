@@ -50,21 +50,23 @@ namespace BelneLia.MultiCase.Application
         public async Task<PagedResultDto<GetDiscreteSetForViewDto>> GetAll(GetAllDiscreteSetInput input)
         {
             var filteredDiscreteSet = _discreteSetRepository.GetAll();
-            // Filters run after the projection to the view DTO, so they compare the mapped
-            // ScenarioId and ProjectId; either, both or neither filter can apply, and with neither
+            // Filters run on the entities' ScenarioId and ProjectId before the projection to the
+            // view DTO; either, both or neither filter can apply, and with neither
             // every set is returned.
-            var queryable = filteredDiscreteSet.Select(item => new GetDiscreteSetForViewDto
-            {
-                DiscreteSet = ObjectMapper.Map<DiscreteSetDto>(item),
-                CreatedByName = item.CreatorUserId == null ? "" : item.CreatorUserName,
-                ModifiedByName = item.LastModifierUserId == null ? "" : item.LastModifierUserName
-            }).WhereIf(input.ScenarioId.HasValue, e=>e.DiscreteSet.ScenarioId == input.ScenarioId.Value)
-              .WhereIf(input.ProjectId.HasValue, e => e.DiscreteSet.ProjectId == input.ProjectId.Value);
+            var queryable = filteredDiscreteSet
+              .WhereIf(input.ScenarioId.HasValue, e => e.ScenarioId == input.ScenarioId.Value)
+              .WhereIf(input.ProjectId.HasValue, e => e.ProjectId == input.ProjectId.Value);
 
             var result = new PagedResultDto<GetDiscreteSetForViewDto>()
             {
 				TotalCount = await queryable.CountAsync(),
-                Items = await queryable.OrderBy(input.Sorting ?? "discreteSet.name asc").ToListAsync()
+                Items = (await queryable.ToListAsync())
+                    .Select(item => new GetDiscreteSetForViewDto
+                    {
+                        DiscreteSet = ObjectMapper.Map<DiscreteSetDto>(item),
+                        CreatedByName = item.CreatorUserId == null ? "" : item.CreatorUserName,
+                        ModifiedByName = item.LastModifierUserId == null ? "" : item.LastModifierUserName
+                    }).AsQueryable().OrderBy(input.Sorting ?? "discreteSet.name asc").ToList()
 			};
             return result;
         }
