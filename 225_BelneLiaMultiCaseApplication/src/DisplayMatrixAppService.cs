@@ -97,6 +97,7 @@ namespace BelneLia.MultiCase.Application
             foreach (var constraintDto in input.Constraints)
             {
                 var c = ObjectMapper.Map<DisplayConstraint>(constraintDto);
+                c.DisplayMatrixId = insertedMatrix.Id;
                 await _displayConstraintRepository.InsertAsync(c);
             }
 
