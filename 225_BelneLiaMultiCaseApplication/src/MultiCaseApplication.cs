@@ -71,7 +71,7 @@ namespace BelneLia.MultiCase.Application
             // The scenario is already known to be non-null here, so this filter always applies.
             var variables = _variableRepository.GetAll().WhereIf(scenario != null, e => e.ScenarioId == scenario.Id).ToList();
             // Collects ",id" per exported variable definition; the leading comma is stripped
-            // before the call, and it would throw if no variable is added.
+            // before the call, which is skipped if no variable is added.
             StringBuilder varSB = new StringBuilder("");
 
             //create variable colloction
@@ -138,7 +138,7 @@ namespace BelneLia.MultiCase.Application
             }
 
             //Call simservice to get value back
-            List<VariableValueDTO> result = await _simServiceManager.GetVariableValues(scenarioId, varSB.ToString().Substring(1), _appConfigurationRepository.GetAll().FirstOrDefault().ServiceURL);
+            List<VariableValueDTO> result = varSB.Length == 0 ? new List<VariableValueDTO>() : await _simServiceManager.GetVariableValues(scenarioId, varSB.ToString().Substring(1), _appConfigurationRepository.GetAll().FirstOrDefault().ServiceURL);
 
             if (exportType == "json")
             {
@@ -158,15 +158,17 @@ namespace BelneLia.MultiCase.Application
                     var streamFeedGrp = _simServiceManager.GetConnectedStreams(rootObject.ObjectId, _appConfigurationRepository.GetAll().FirstOrDefault().ServiceURL);
                     if (streamFeedGrp != null)
                     {
-                        // If only one of inlets or outlets is set, the loop over the other throws.
+                        // Either of inlets or outlets may be unset; each is read only when set.
                         if(streamFeedGrp.Inlets != null || streamFeedGrp.Outlets != null)
                         {
+                            if (streamFeedGrp.Inlets != null)
                             foreach(var inlet in streamFeedGrp.Inlets)
                             {
                                 ROMStream feedStream = GetStreamInformation(inlet, varCollection);
                                 exportedResult.streams.feeds.Add(feedStream);
                             }
 
+                            if (streamFeedGrp.Outlets != null)
                             foreach (var outlet in streamFeedGrp.Outlets)
                             {
                                 ROMStream outputStream = GetStreamInformation(outlet, varCollection);
