@@ -118,7 +118,7 @@ namespace BelneLia.MultiCase.Application
             if (project.ProjectType != ProjectModelType.Feeds)
             {
                 var baseCase = _simCaseRepository.GetAll().FirstOrDefault(e => e.ProjectId == project.Id);
-                output.BaseCaseId = baseCase.Id;
+                output.BaseCaseId = baseCase?.Id;
             }
 
             return output;
@@ -235,23 +235,23 @@ namespace BelneLia.MultiCase.Application
             var analyses = _analysisRepository.GetAll().Where(e=>e.ProjectId == input.Id);
             var existSimcases = _simCaseRepository.GetAll().Where(e => e.ProjectId == input.Id);
 
+            foreach (var analysis in analyses.ToList())
+            {
+                foreach (var scenario in _scenarioRepository.GetAll().Where(e => e.AnalysisId == analysis.Id).ToList())
+                {
+                    if (scenario.Status == "Running" || _subScenarioRepository.GetAll().Any(e => e.ScenarioId == scenario.Id && e.Status == "Running"))
+                    {
+                        throw new UserFriendlyException("Can not delete the Project when it containsa running scenario.");
+                    }
+                }
+            }
+
             foreach (var analysis in analyses)
             {
                 var scenarios = _scenarioRepository.GetAll().Where(e => e.AnalysisId == analysis.Id);
                 foreach(var scenario in scenarios)
                 {
-                    if(scenario.Status == "Running")
-                    {
-                        throw new UserFriendlyException("Can not delete the Project when it containsa running scenario.");
-                    }
                     List<SubScenario> subs = _subScenarioRepository.GetAll().Where(e => e.ScenarioId == scenario.Id).ToList();
-                    foreach (var sub in subs)
-                    {
-                        if (sub.Status == "Running")
-                        {
-                            throw new UserFriendlyException("Can not delete the Project when it containsa running scenario.");
-                        }
-                    }
                     foreach (var sub in subs)
                     {
                         await _subScenarioRepository.DeleteAsync(sub);
