@@ -402,7 +402,7 @@ namespace BelneLia.MultiCase.Application
 			var subScenarios = filteredSubscenarios.ToList();
 
 			// Base Scenario: xxx-xxx-1
-			if ((subScenarios == null || subScenarios.Count == 0) && scenario.Analysis.Project.ProjectType != ProjectModelType.MultiFile)
+			if ((subScenarios == null || subScenarios.Count == 0) && scenario?.Analysis?.Project?.ProjectType != ProjectModelType.MultiFile)
 			{
 				// The simulation service URL comes from the first AppConfiguration row. This is
 				// read again for each call rather than cached.
