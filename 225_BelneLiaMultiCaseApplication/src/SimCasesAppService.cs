@@ -67,10 +67,10 @@ namespace BelneLia.MultiCase.Application
             var output = new GetSimCaseForViewDto { SimCase = ObjectMapper.Map<SimCaseDto>(simCase) };
             if (output.SimCase.ProjectId != null)
             {
-                // The cast is safe here because ProjectId was just checked for null; the lookup
-                // result itself is used without a null check.
+                // The cast is safe here because ProjectId was just checked for null; a missing
+                // project leaves ProjectName null.
                 var _lookupProject = await _projectRepository.FirstOrDefaultAsync((Guid)output.SimCase.ProjectId);
-                output.ProjectName = _lookupProject.Name.ToString();
+                output.ProjectName = _lookupProject?.Name.ToString();
             }
             return output;
         }
@@ -84,7 +84,7 @@ namespace BelneLia.MultiCase.Application
             if (output.SimCase.ProjectId != null)
             {
                 var _lookupProject = await _projectRepository.FirstOrDefaultAsync((Guid)output.SimCase.ProjectId);
-                output.ProjectName = _lookupProject.Name.ToString();
+                output.ProjectName = _lookupProject?.Name.ToString();
             }
 
             return output;
