@@ -170,6 +170,10 @@ namespace BelneLia.MultiCase.Application
             {
                 await Create(input);
             }
+            else if (!existTheSame)
+            {
+                await Update(input);
+            }
 
            
             if (existTheSame)
@@ -202,7 +206,7 @@ namespace BelneLia.MultiCase.Application
             // delete
             if (!existTheSame)
             {
-                if (filteredSimulationObject != null)
+                if (filteredSimulationObject != null && filteredSimulationObject.Id != input.Id)
                 {
                     
                     _objectRepository.Delete(filteredSimulationObject.Id);
