@@ -238,7 +238,8 @@ namespace BelneLia.MultiCase.Application
 
                         var varId = await _variableRepository.InsertAndGetIdAsync(variablemodel);
 
-                        if(variablemodel.Project.ProjectType == Core.DomainModels.ProjectModelType.DataMining)
+                        var varProject = this._projectRepository.GetAll().Where(x => x.Id == variablemodel.ProjectId).FirstOrDefault();
+                        if(varProject.ProjectType == Core.DomainModels.ProjectModelType.DataMining)
                         {
                             var isDuplicate = await _variableDomainService.CheckIfVariableExistsInVariations(variablemodel);
                             if (isDuplicate)
@@ -271,11 +272,15 @@ namespace BelneLia.MultiCase.Application
         private async Task Create(CreateOrEditVariableDto input)
         {
             //check if the scenario already has a variable with given path defined 
-            var filteredVariables = this._variableRepository.GetAll().Where(x => x.Id == input.Id && x.ScenarioId == input.ScenarioId);
+            var filteredVariables = this._variableRepository.GetAll().Where(x => x.VariableDefId == input.VariableDefId && x.ScenarioId == input.ScenarioId);
             var discreteSetList = await this._discreteSetRepository.GetAll().Where(x => x.ScenarioId == input.ScenarioId).ToListAsync();
+            if (filteredVariables.Count() != 0)
+            {
+                throw new UserFriendlyException($"Can not insert the variable. A variable with given path has already existed!");
+            }
             foreach (var ds in discreteSetList)
             {
-                var filteredDVariables = this._discreteVariableRepository.GetAll().Where(x => x.Id == input.Id && x.VariableDefId == input.VariableDefId
+                var filteredDVariables = this._discreteVariableRepository.GetAll().Where(x => x.VariableDefId == input.VariableDefId
                         && x.DiscreteSetId == ds.Id);
                 if ((filteredDVariables != null && filteredDVariables.Count() != 0)
                    || (filteredVariables != null && filteredVariables.Count() != 0))
