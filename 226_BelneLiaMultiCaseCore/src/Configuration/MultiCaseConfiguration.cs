@@ -1,5 +1,6 @@
 using System.Collections.Concurrent;
 using System.Diagnostics.CodeAnalysis;
+using System.IO;
 using Abp.Extensions;
 using Abp.Reflection.Extensions;
 using Microsoft.Extensions.Configuration;
@@ -41,9 +42,9 @@ namespace BelneLia.MultiCase.Core.Configuration
 
             if (!environmentName.IsNullOrWhiteSpace())
             {
-                // The environment name only decides whether the same file is added a second time;
-                // no environment-specific file name is formed.
-                builder = builder.AddJsonFile(filePath, optional: true);
+                // The environment name is inserted before the extension to form the
+                // environment-specific file name, for example "appsettings.Staging.json".
+                builder = builder.AddJsonFile(Path.ChangeExtension(filePath, environmentName + Path.GetExtension(filePath)), optional: true);
             }
 
             // Environment variables are added after the JSON file, so they override its values.
