@@ -141,10 +141,10 @@ namespace BelneLia.MultiCase.Core.DomainModels
             #endregion
             #region Update DiscreteVariable
             // Stored variables not present in the incoming array are removed.
-            discreteVariablesForSetList.Where(variable=> !discreteVariables.Any(var=> var.Id == variable.Id)).ToList()
-                .ForEach(variable => {
-                    _discreteVariableDomainService.Delete(variable);
-                });
+            foreach (var variable in discreteVariablesForSetList.Where(variable=> discreteVariables != null && !discreteVariables.Any(var=> var.Id == variable.Id)).ToList())
+            {
+                await _discreteVariableDomainService.Delete(variable);
+            }
 
             if (discreteVariables != null && discreteVariables.Length > 0)
             {
@@ -166,13 +166,12 @@ namespace BelneLia.MultiCase.Core.DomainModels
             #region Update DiscreteVariable-State
             // For each state, every variable with no value in that state gets one seeded from the
             // variable's BaseValue.
-            if (discreteStateDictionary != null && discreteStateDictionary.Count > 0)
+            if (discreteStateDictionary != null && discreteStateDictionary.Count > 0 && discreteVariables != null)
             {
                 foreach (KeyValuePair<DomainModels.DiscreteState, DiscreteVariableState[]> entry in discreteStateDictionary)
                 {
                     //找到现在有新增variable
-                    discreteVariables.Where(dv => !entry.Value.Any(dvs => dvs.DiscreteVariableId == dv.Id)).ToList()
-                        .ForEach(async dv =>
+                    foreach (var dv in discreteVariables.Where(dv => !entry.Value.Any(dvs => dvs.DiscreteVariableId == dv.Id)).ToList())
                         {
                             DiscreteVariableState innerDVS = new DiscreteVariableState()
                             {
@@ -182,7 +181,7 @@ namespace BelneLia.MultiCase.Core.DomainModels
                                 TenantId = dv.TenantId
                             };
                             await _discreteVariableStateDomainService.Create(innerDVS);
-                        });
+                        }
                 }
             }
             #endregion
