@@ -111,7 +111,7 @@ namespace BelneLia.MultiCase.Core.DomainModels
 
                 }
             }
-            else
+            else if (discretestate.DiscreteSetId.HasValue)
             {
                 // The pending insert is saved first so the new state and its set can be read back
                 // by id below.
