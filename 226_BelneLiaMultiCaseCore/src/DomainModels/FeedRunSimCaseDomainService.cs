@@ -36,6 +36,10 @@ namespace BelneLia.MultiCase.Core.DomainModels
             var newID = await _feedRunSimCaseRepository.InsertAndGetIdAsync(feedRunSimCase);
 
             var feedRun = await _discreteStateRepository.GetAll().AsNoTracking().FirstOrDefaultAsync(x => x.Id == feedRunSimCase.FeedRunId);
+            if (feedRun == null)
+            {
+                return newID;
+            }
             // All three checks below must pass for a feed state to be cleared; those missing a
             // variation or a discrete state of variation are left as they are.
             var existingFeedState = await _feedStateRepository.GetAll().AsNoTracking().Where(x => x.FeedRunId == feedRun.Id).ToListAsync();
