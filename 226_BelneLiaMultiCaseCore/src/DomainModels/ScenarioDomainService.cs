@@ -300,19 +300,22 @@ namespace BelneLia.MultiCase.Core.DomainModels
                     variableDefs[index] = resultValues[i].VariableDefinitionId;
                 }
 
-                // Substring(1) removes the leading comma. This assumes at least one resolved
-                // variable, because an empty builder would throw here.
-                var nameIdStrs = nameIds.ToString().Substring(1);
-
-                var discreteVariableValues = await _simServiceManager.GetVariableValues((Guid)subScenario.Id, nameIdStrs, ServiceURL);
-
-                foreach (var resultValue in discreteVariableValues)
+                // Substring(1) removes the leading comma. Values are fetched only when at least one
+                // variable resolved.
+                if (nameIds.Length > 0)
                 {
-                    int index = Array.IndexOf(variableDefs, resultValue.VariableDefinitionId);
-                    // RunNum is 1-based. The value "-32767.0" is shown as an empty cell.
-                    feedRunVariables[resultValue.RunNum - 1][index + variations.Length + 2] = resultValue.Value.Contains("-32767.0") ? "" : resultValue.Value;
-                    feedRunVariables[resultValue.RunNum - 1][0] = resultValue.RunNum.ToString();
+                    var nameIdStrs = nameIds.ToString().Substring(1);
 
+                    var discreteVariableValues = await _simServiceManager.GetVariableValues((Guid)subScenario.Id, nameIdStrs, ServiceURL);
+
+                    foreach (var resultValue in discreteVariableValues)
+                    {
+                        int index = Array.IndexOf(variableDefs, resultValue.VariableDefinitionId);
+                        // RunNum is 1-based. The value "-32767.0" is shown as an empty cell.
+                        feedRunVariables[resultValue.RunNum - 1][index + variations.Length + 2] = resultValue.Value.Contains("-32767.0") ? "" : resultValue.Value;
+                        feedRunVariables[resultValue.RunNum - 1][0] = resultValue.RunNum.ToString();
+
+                    }
                 }
 
                 var t = _simServiceManager.GetRunStatus((Guid)subScenario.Id, ServiceURL);
@@ -420,6 +423,11 @@ namespace BelneLia.MultiCase.Core.DomainModels
                     {
                         nameIdMap.Add(varInfos[i].VariableDefinitionId, varInfos[i].FullPath);
                     }
+                }
+                if (nameIds.Length == 0)
+                {
+                    results.Add(feedRun, new List<string[]>());
+                    continue;
                 }
                 var nameIdStrs = nameIds.ToString().Substring(1);
                 var resultValues = await _simServiceManager.GetVariableValues((Guid)subScenario.Id, nameIdStrs, configuration.ServiceURL);
