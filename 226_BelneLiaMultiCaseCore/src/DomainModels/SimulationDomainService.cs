@@ -250,7 +250,8 @@ namespace BelneLia.MultiCase.Core.DomainModels
                     }
                 }
 
-                // The event carries appConfig from the last loop iteration.
+                // The event carries the app configuration, loaded here if no loop iteration ran.
+                if (appConfig == null) appConfig = _appConfigurationRepository.GetAll().FirstOrDefault();
                 EventBus.Trigger(new SubScenariosCreatedEventData { SubScenarioExecutionIds = subScenarioExecutionIds,
                                                                     ScenarioId = id,
                                                                     maxParallel = appConfig.MaxParallelRun,
@@ -541,9 +542,8 @@ namespace BelneLia.MultiCase.Core.DomainModels
             catch (Exception ex)
             {
                 var x = ex.Message;
-                // On any exception the result is sampleSize null rows rather than a thrown error.
-                double[][] result = new double[sampleSize][];
-                return result;
+                // Any exception is passed on to the caller rather than returned as null rows.
+                throw;
             }
          
         }
