@@ -43,8 +43,8 @@ namespace BelneLia.MultiCase.Core.Events
             ScenarioFinishedEventHandler finishedEventHandler = new ScenarioFinishedEventHandler();
             ScenarioStoppedEventHandler stoppedEventHandler = new ScenarioStoppedEventHandler();
 
-            eventBus.Register(finishedEventHandler);
-            eventBus.Register(stoppedEventHandler);
+            var finishedRegistration = eventBus.Register(finishedEventHandler);
+            var stoppedRegistration = eventBus.Register(stoppedEventHandler);
 
             if (subScenariosCreatedEventData.SubScenarioExecutionIds != null && subScenariosCreatedEventData.SubScenarioExecutionIds.Count > 0)
             {
@@ -52,10 +52,17 @@ namespace BelneLia.MultiCase.Core.Events
                 {
                     if (stoppedEventHandler.scenarioId != subScenariosCreatedEventData.ScenarioId || !stoppedEventHandler.stopped)
                     {
-                        await _simServiceManager.ExecuteScenario(subScenarioId, subScenariosCreatedEventData.maxParallel, subScenariosCreatedEventData.serviceURL);
+                        try
+                        {
+                            await _simServiceManager.ExecuteScenario(subScenarioId, subScenariosCreatedEventData.maxParallel, subScenariosCreatedEventData.serviceURL);
+                        }
+                        catch (Exception)
+                        {
+                            continue;
+                        }
                         // Task.Yield keeps the loop from blocking a thread while it waits on flags
                         // set by the event handlers.
-                        while (!finishedEventHandler.executed && (finishedEventHandler.executionId == Guid.Empty || finishedEventHandler.executionId != subScenarioId))
+                        while (!(finishedEventHandler.executed && finishedEventHandler.executionId == subScenarioId))
                         {
                             if (stoppedEventHandler.scenarioId == subScenariosCreatedEventData.ScenarioId && stoppedEventHandler.stopped)
                             {
@@ -68,6 +75,9 @@ namespace BelneLia.MultiCase.Core.Events
                     }
                 }
             }
+
+            finishedRegistration.Dispose();
+            stoppedRegistration.Dispose();
 
         }
 
