@@ -14,6 +14,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 	public class DataSeriesVisual : PlotCanvasBase
 	{
 		private bool _isDragging;
+		private bool _pointMoved;
 		private Orientation _dragDirection;
 		private bool _constrainedDrag;
 		private bool _isMouseCaptured;
@@ -73,10 +74,13 @@ namespace BelneLia.Visualisation.Controls.Plot
 				Point mousePointSeries = e.GetPosition(this);
 
 				IDataPoint newValues = CalculateNewDataPoint(mousePointAxes, mousePointSeries, _mousePos);
-				dataPoint.X = newValues.X;
-				dataPoint.Y = newValues.Y;
+				if (_pointMoved)
+				{
+					dataPoint.X = newValues.X;
+					dataPoint.Y = newValues.Y;
 
-				DataSeries.DataSource.Updated = true;
+					DataSeries.DataSource.Updated = true;
+				}
 
 				IPlotRender renderer = DataSeries.Graph.GraphLayout.Renderer;
 				Rect canvasRect = (renderer.Visual as PlotCanvasBase).RenderArea;
@@ -172,6 +176,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 			if (CanDragPoint && _hitTestShape != null)
 			{
 				_isDragging = true;
+				_pointMoved = false;
 				_mousePos = e.GetPosition(this);
 				_isMouseCaptured = this.CaptureMouse();
 				// Raised above sibling visuals while dragging so the moved shape stays visible on
@@ -282,6 +287,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 						// has to be advanced to match the move.
 						MoveChild(_hitTestShape, new Point(newPos.X - _mousePos.X, newPos.Y - _mousePos.Y));
 						_mousePos = newPos;
+						_pointMoved = true;
 					}
 				}
 			}
