@@ -474,7 +474,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 				if (value != _barLayout)
 				{
 					_barLayout = value;
-					_axes.StretchRequired = true;
+					Axes.StretchRequired = true;
 					_refreshRequired = true;
 				}
 			}
