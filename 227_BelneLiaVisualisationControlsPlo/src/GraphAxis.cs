@@ -259,7 +259,7 @@ namespace BelneLia.Visualisation.Controls.Plot
       _dataRangeMaximum = DataRange.Maximum.Value;
       // With any scaling other than None the range is invalidated so the following Stretch calls
       // rebuild it from the new data.
-      if (this._scaling != PlotAxisScaling.None)
+      if (this.Scaling != PlotAxisScaling.None)
         this.DataRange.Invalidate();
       // The change flag is cleared here because invalidating the range raises ValueChanged; only a
       // real difference found at the end should mark it again.
