@@ -619,7 +619,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                                 return lastLabelBounds;
                             y = axisRenderArea.Height - labelOffset - orthWidth;
                             lastLabelBounds.X = x;
-                            lastLabelBounds.Width = orthWidth;
+                            lastLabelBounds.Width = stackWidth;
                             break;
                     }
                     label.RenderTransform = rotate;
@@ -1188,7 +1188,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 
 			                    case PlotAxisID.Z:
 			                        tickOffset += maxlabelSize.Height;
-			                        labelsVisual.Children.Add(PlotSupport.Make3DLabel(Axis.Title, Axis.TitleFontFamily, 12 * Axis.AxisFontScaling, Axis.GetVisualElementColour(PlotAxisVisualElements.Title), double.PositiveInfinity, 1, new Point3D(volume.X, volume.Y - tickOffset, volume.Z + volume.Depth / 2),
+			                        labelsVisual.Children.Add(PlotSupport.Make3DLabel(Axis.Title, Axis.TitleFontFamily, 12 * Axis.AxisFontScaling, Axis.GetVisualElementColour(PlotAxisVisualElements.Title), double.PositiveInfinity, 1, new Point3D(volume.X, volume.Y - tickOffset, -volume.Z - volume.Depth / 2),
 			                            HorizontalAlignment.Center, VerticalAlignment.Top, PlotAxisID.X, false, rotation, out lastLabelBounds));
 			                        break;
 			                }
