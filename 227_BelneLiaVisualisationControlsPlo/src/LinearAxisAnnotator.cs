@@ -181,6 +181,13 @@ namespace BelneLia.Visualisation.Controls.Plot
                 while(xVal <= State.MaxVisible)
                 {
                     Double linearValue = xVal;
+                    // Test for a major tick and advance the target on every step, visible or not.
+                    bool isMajorTick = Math.Abs((xVal - nextMajorTick) / State.MajorStep) < 0.000001;
+                    if (isMajorTick)
+                    {
+                        // Set the next major tick mark
+                        nextMajorTick += State.MajorStep;
+                    }
                     RAxisAnnotation annotation = new RAxisAnnotation();                    
                     if(xVal >= State.MinVisible)
                     {                        
@@ -206,7 +213,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                         if (valid)
                         {
                             // Test to see if this value is a major tick mark
-                            if (Math.Abs((xVal - nextMajorTick) / State.MajorStep) < 0.000001)
+                            if (isMajorTick)
                             {
                                 if (string.IsNullOrEmpty(axis.DataLabelFormatString))
                                 {
@@ -220,8 +227,6 @@ namespace BelneLia.Visualisation.Controls.Plot
                                     System.Globalization.CultureInfo.CurrentCulture,
                                     formatString,
                                     mappedValue);
-                                // Set the next major tick mark
-                                nextMajorTick += State.MajorStep;
                                 // insert the position label to the labellist
                                 type = TickType.Major;
                             }
