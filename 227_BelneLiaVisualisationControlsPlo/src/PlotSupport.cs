@@ -224,7 +224,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                 case SymbolStyle.TriangleDown:
                     points = new PointCollection();
                     points.Add(new Point(radius, twoRadius));
-                    points.Add(new Point(twoRadius, radius));
+                    points.Add(new Point(twoRadius, 0));
                     points.Add(new Point(0, 0));
                     shape = canvas.AddPolygon(pen, points, FillRule.Nonzero, pos);
                     break;
@@ -1252,7 +1252,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                         graphLayout.LegendPosition = (GraphElementPosition)Enum.Parse(typeof(GraphElementPosition), graphScene.AttributeValue("legendPosition"), true);
                         if ((graphLayout.LegendPosition | GraphElementPosition.Floating) == GraphElementPosition.Floating)
                         {
-                            attr = plotFrameElement.AttributeValue("floatingLegendPosition");
+                            attr = graphScene.AttributeValue("floatingLegendPosition");
                             if (!string.IsNullOrEmpty(attr))
                             {
                                 string[] coords = attr.Split(new Char[] { ',' });
@@ -1263,11 +1263,12 @@ namespace BelneLia.Visualisation.Controls.Plot
                         graphLayout.ScrollBarVisibility = (ScrollBarVisibility)Enum.Parse(typeof(ScrollBarVisibility), graphScene.AttributeValue("scrollBarVisibility"), true);
                         graphLayout.BarLayout = (BarChartLayout)Enum.Parse(typeof(BarChartLayout), graphScene.AttributeValue("barChartLayout", "Overlay"), true);
                         
-                        background = graphScene.Element("backgroundBrush");
+                        background = graphScene.Element("backgroundColour");
                         if (background != null)
                             graphLayout.BackgroundColour = PlotSupport.ReadBrushFromXml(background);
                         
                         newGraph.Title = graph.AttributeValue("title");
+                        newGraph.Subtitle = graph.AttributeValue("subtitle");
                         if (!readSettingsOnly)
                             newGraph.AxesStyle = (PlotAxesStyle)Enum.Parse(typeof(PlotAxesStyle), graph.AttributeValue("axesStyle"), true);
 
@@ -1318,7 +1319,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                                     graphAxis.DataType =
                                         (PlotAxisDataType)Enum.Parse(typeof(PlotAxisDataType),
                                         axis.AttributeValue("dataType"), true);
-                                    attr = axis.AttributeValue("initialZoomRange");
+                                    attr = axis.AttributeValue("initialZoomValue");
                                     if (!string.IsNullOrEmpty(attr))
                                     {
                                         string[] zoomRange = attr.Split(new char[] { ',' });
@@ -1906,8 +1907,6 @@ namespace BelneLia.Visualisation.Controls.Plot
                 double dftnY = m1 * dftnX + c1;
 
                 perpPt = new Point(dftnX, dftnY);
-
-                perpPt = new Point(linPtX, linPtY);
             }
 
             double nmrtr = dist(perpPt, astPt, endPt);
