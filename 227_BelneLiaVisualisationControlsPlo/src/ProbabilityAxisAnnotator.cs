@@ -29,7 +29,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 
         /// <summary>
         /// Values are in the 0–1 probability range and come in symmetric pairs p and 1−p, ordered
-        /// from the tails inward. Initialise's scans rely on this order.
+        /// from the tails inward. Initialise's scans sort the values before use.
         /// </summary>
         private ProbPointRec[] ProbPoint = new ProbPointRec[]{
             new ProbPointRec(0.0001, 4),
@@ -327,11 +327,12 @@ namespace BelneLia.Visualisation.Controls.Plot
                 State.MaxVisible = State.MaxView;
                 int k = 0;
                 int gender = ProbPoint.Length - 1;
-                // Table order is not monotonic, so k and gender count positions in the table order
-                // rather than probability rank; their difference only drives the category choice.
+                // Table order is not monotonic, so k and gender count positions in the values sorted
+                // by probability rank; their difference only drives the category choice.
+                double[] sortedValues = ProbPoint.Select(p => p.Value).OrderBy(v => v).ToArray();
                 for (int i = 1; i < ProbPoint.Length; i++)
                 {
-                    if (State.MinVisible < ProbPoint[i].Value)
+                    if (State.MinVisible < sortedValues[i])
                     {
                         k = i - 1;
                         break;
@@ -340,7 +341,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 
                 for (int j = ProbPoint.Length - 1; j >= 0; j--)
                 {
-                    if (State.MaxVisible > ProbPoint[j].Value)
+                    if (State.MaxVisible > sortedValues[j])
                     {
                         gender = j + 1;
                         break;
