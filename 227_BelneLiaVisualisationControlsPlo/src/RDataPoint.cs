@@ -32,6 +32,8 @@ namespace BelneLia.Visualisation.Controls.Plot
             // X, Y and Z are compared with Equals, so boxed values compare by value, and two nulls
             // count as equal. Label compares as a string, but StyleKey uses == on Object and so
             // compares by reference.
+            if (ReferenceEquals(p1, p2)) return true;
+            if (ReferenceEquals(p1, null) || ReferenceEquals(p2, null)) return false;
             if (((p1.X == null && p2.X == null) || (p1.X != null && p1.X.Equals(p2.X))) &&
                 ((p1.Y == null && p2.Y == null) || (p1.Y != null && p1.Y.Equals(p2.Y))) &&
                 ((p1.Z == null && p2.Z == null) || (p1.Z != null && p1.Z.Equals(p2.Z))) &&
