@@ -145,7 +145,7 @@ namespace BelneLia.Visualisation.Controls.Support.AutomationPeers
                     break;
 
                 case "EXECUTECOMMANDPROPERTY":
-                    ProcessExecuteCommandProperty(commandData);
+                    result = ProcessExecuteCommandProperty(commandData);
                     break;
                 default:
                     break; // no op
