@@ -75,6 +75,7 @@ namespace BelneLia.Visualisation.Controls
                 }
 
                 _parent = value;
+                _cache.Clear();
 
                 if (_parent != null)
                 {
@@ -82,6 +83,16 @@ namespace BelneLia.Visualisation.Controls
                     // before Init, so its own StateCollection is built on the parent's table.
                     StatePropertyValues = _parent.StatePropertyValues;
                     _parent.PropertyChanged += _propertyChangedHander;
+                    if (States != null)
+                    {
+                        var states = States;
+                        states.PropertyChanged -= _propertyChangedHander;
+                        Init();
+                        foreach (var state in states)
+                        {
+                            States.Add(state);
+                        }
+                    }
                 }
             }
         }
