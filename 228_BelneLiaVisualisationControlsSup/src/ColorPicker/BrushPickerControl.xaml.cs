@@ -108,7 +108,7 @@ namespace BelneLia.Visualisation.Controls.Support.ColorPicker
                 }
                 else
                 {
-                    Angle = 180.0 / Math.PI * Math.Atan((linearGradientBrush.EndPoint.Y - linearGradientBrush.StartPoint.Y) / (linearGradientBrush.EndPoint.X - linearGradientBrush.StartPoint.X));
+                    Angle = 180.0 / Math.PI * Math.Atan2(linearGradientBrush.EndPoint.Y - linearGradientBrush.StartPoint.Y, linearGradientBrush.EndPoint.X - linearGradientBrush.StartPoint.X);
                 }
                 
                 // Written in the current culture, which SelectedBrush and tbAngle_PreviewTextInput
@@ -164,8 +164,12 @@ namespace BelneLia.Visualisation.Controls.Support.ColorPicker
                     LinearGradientBrush linearGradientBrush;
                     double x0 = 0, y0 = 0.5;
 
-                    double Angle = Math.PI * 
-                        double.Parse(tbAngle.Text, CultureInfo.CurrentCulture) / 180.0;
+                    double Angle;
+                    if (!double.TryParse(tbAngle.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out Angle))
+                    {
+                        Angle = 0;
+                    }
+                    Angle = Math.PI * Angle / 180.0;
 
                     // The distance from the centre to the unit square's edge along the angle, at
                     // least 0.5. At 0° this gives 0.5, so start (0,0.5) and end (1,0.5). At 45° it
