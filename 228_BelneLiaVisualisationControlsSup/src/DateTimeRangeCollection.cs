@@ -25,7 +25,7 @@ namespace BelneLia.Visualisation.Controls.Support
             _datePropertyChanged = DatePropertyChanged;
             _list = new List<DateTimeRange>( collection );
 
-            foreach( DateTimeRange collectionRange in collection )
+            foreach( DateTimeRange collectionRange in _list )
             {
                 collectionRange.PropertyChanged += _datePropertyChanged;
             }
@@ -61,11 +61,12 @@ namespace BelneLia.Visualisation.Controls.Support
             if (range == null)
                 return;
 
-            foreach( DateTimeRange collectionRange in range )
+            var ranges = new List<DateTimeRange>( range );
+            foreach( DateTimeRange collectionRange in ranges )
             {
                 collectionRange.PropertyChanged += _datePropertyChanged;
             }
-            _list.AddRange( range );
+            _list.AddRange( ranges );
             DateTimeRangeHasChanged();
         }
 
