@@ -488,7 +488,8 @@ namespace BelneLia.Visualisation.Controls.Support
                 {
                     VerticalAlignment = VerticalAlignment.Top,
                     HorizontalAlignment = HorizontalAlignment.Center,
-                    Height = this.Width = double.NaN,
+                    Height = double.NaN,
+                    Width = double.NaN,
                     BorderThickness = new Thickness(0),
                     Child = new ContentPresenter
                     {
@@ -635,7 +636,8 @@ namespace BelneLia.Visualisation.Controls.Support
             {
                 VerticalAlignment = VerticalAlignment.Top,
                 HorizontalAlignment = HorizontalAlignment.Center,
-                Height = this.Width = double.NaN,
+                Height = double.NaN,
+                Width = double.NaN,
                 BorderThickness = new Thickness(0),
                 Child = new ContentPresenter
                 {
