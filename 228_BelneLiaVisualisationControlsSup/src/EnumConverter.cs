@@ -26,6 +26,10 @@ namespace BelneLia.Visualisation.Controls.Support
 
 			// GetNames and GetValues share the same order, so index i picks the value named enm.
 			// If no name matches, the incoming value is returned as is.
+			if (value is bool && !(bool)value)
+			{
+				return Binding.DoNothing;
+			}
 			var enums = Enum.GetNames(targetType);
 			for (var i = 0; i < enums.Length; i++)
 			{
