@@ -205,7 +205,7 @@ namespace BelneLia.Visualisation.Controls.Support
             }
             UpdateRange();
             Prompt.Text = BuildControlText();
-            double width = Width;
+            double width = ActualWidth;
             double range = _maximum - _minimum;
             // When value and both bounds are equal, the scale falls back to the full width so the
             // widths stay finite.
@@ -224,9 +224,9 @@ namespace BelneLia.Visualisation.Controls.Support
             double value = (_value - _minimum) * range;
             double upper = (_actualUpper - _minimum) * range;
             UnderflowArea.Width = Math.Max(0, lower);
-            // These widths can go negative when the value is outside the bounds.
-            DoneArea.Width = value - lower;
-            ToDoArea.Width = upper - value;
+            // These widths are held at zero when the value is outside the bounds.
+            DoneArea.Width = Math.Max(0, value - lower);
+            ToDoArea.Width = Math.Max(0, upper - value);
             UnderflowArea.Visibility = DoneArea.Visibility = ToDoArea.Visibility = OverflowArea.Visibility = System.Windows.Visibility.Visible;
         }
     }
