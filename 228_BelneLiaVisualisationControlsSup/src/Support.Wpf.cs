@@ -49,7 +49,11 @@ namespace BelneLia.Visualisation.Controls.Support
             // Missing parents are created first, from the topmost missing folder down.
             if (!Directory.Exists(folder))
             {
-                EnsureFolder(Path.GetDirectoryName(folder));
+                string parent = Path.GetDirectoryName(folder);
+                if (!string.IsNullOrEmpty(parent))
+                {
+                    EnsureFolder(parent);
+                }
                 Directory.CreateDirectory(folder);
             }
         }
