@@ -53,7 +53,10 @@ namespace BelneLia.Visualisation.Controls.Support
         /// <returns>A value indicating whether it exists</returns>
         public bool ContainsKey(TKey key)
         {
-            return _dictionary.ContainsKey(key);
+            lock (_sync)
+            {
+                return _dictionary.ContainsKey(key);
+            }
         }
 
         /// <summary>
@@ -65,7 +68,7 @@ namespace BelneLia.Visualisation.Controls.Support
             {
                 lock (_sync)
                 {
-                    return _dictionary.Keys;
+                    return new List<TKey>(_dictionary.Keys);
                 }
             }
         }
@@ -106,7 +109,7 @@ namespace BelneLia.Visualisation.Controls.Support
             {
                 lock (_sync)
                 {
-                    return _dictionary.Values;
+                    return new List<TValue>(_dictionary.Values);
                 }
             }
         }
@@ -120,7 +123,10 @@ namespace BelneLia.Visualisation.Controls.Support
         {
             get
             {
-                return _dictionary[key];
+                lock (_sync)
+                {
+                    return _dictionary[key];
+                }
             }
 
             set
@@ -224,7 +230,7 @@ namespace BelneLia.Visualisation.Controls.Support
         {
             lock (_sync)
             {
-                return ((IEnumerable<KeyValuePair<TKey, TValue>>)this._dictionary).GetEnumerator();
+                return new List<KeyValuePair<TKey, TValue>>(this._dictionary).GetEnumerator();
             }
         }
 
@@ -236,7 +242,7 @@ namespace BelneLia.Visualisation.Controls.Support
         {
             lock (_sync)
             {
-                return ((IEnumerable)_dictionary).GetEnumerator();
+                return new List<KeyValuePair<TKey, TValue>>(_dictionary).GetEnumerator();
             }
         }
         #endregion
