@@ -281,7 +281,7 @@ namespace BelneLia.Visualisation.Controls.Support
                             gb = new LinearGradientBrush()
                             {
                                 StartPoint = Convert(element.AttributeValue("StartPoint"), new Point(0, 0)),
-                                EndPoint = Convert(element.AttributeValue("EndPoint"), new Point(0, 0)),
+                                EndPoint = Convert(element.AttributeValue("EndPoint"), new Point(1, 1)),
                             };
                         }
                         else if (name == "radialgradientbrush")
