@@ -14,7 +14,11 @@ namespace BelneLia.IntegratedUI.Controls.Support
         {
             if (!Directory.Exists(folder))
             {
-                EnsureFolder(Path.GetDirectoryName(folder));
+                string parent = Path.GetDirectoryName(folder);
+                if (!string.IsNullOrEmpty(parent))
+                {
+                    EnsureFolder(parent);
+                }
                 Directory.CreateDirectory(folder);
             }
         }
