@@ -1010,7 +1010,7 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 								}
 							}
 
-							annotatorType = axis.GetAttribute("initialZoomRange", "");
+							annotatorType = axis.GetAttribute("initialZoomValue", "");
 							if (!string.IsNullOrEmpty(annotatorType))
 							{
 								string[] minMax = annotatorType.Split(new char[]{ ',' });
