@@ -2,6 +2,7 @@ using Abp;
 using Abp.Dependency;
 using Abp.Domain.Repositories;
 using Abp.Runtime.Validation;
+using Abp.UI;
 using BelneLia.MultiCase.Application;
 using BelneLia.MultiCase.Application.Dtos;
 using BelneLia.MultiCase.Core.DomainModels;
@@ -211,6 +212,69 @@ namespace BelneLia.Suite.Tests
         {
             await Assert.ThrowsAsync<AbpValidationException>(() =>
                 _ioc.Resolve<IProjectsAppService>().CreateOrEdit(new CreateOrEditProjectDto { ProjectType = ProjectModelType.CaseStudy }));
+        }
+
+        [Fact]
+        public async Task Study_WithoutBaseCase_IsShown()
+        {
+            await _ioc.Resolve<AppConfigAppSerivce>().GetAppConfigForEdit(new Abp.Application.Services.Dto.EntityDto<Guid>());
+            var projectId = await _ioc.Resolve<IProjectsAppService>().CreateOrEdit(new CreateOrEditProjectDto { Name = "No base case", ProjectType = ProjectModelType.CaseStudy });
+
+            Assert.Null((await _ioc.Resolve<IProjectsAppService>().GetProjectForView(projectId)).BaseCaseId);
+        }
+
+        [Fact]
+        public async Task Variable_DefinedTwiceInAScenario_IsRefused()
+        {
+            var (projectId, analysisId) = await CreateAnalysis("Twice");
+            var inputId = Guid.NewGuid();
+            var scenarioId = await CreateStepScenario(projectId, analysisId, "Feed temperature", 2, inputId);
+
+            await Assert.ThrowsAsync<UserFriendlyException>(() => _ioc.Resolve<IVariablesAppService>().CreateOrEdit(
+                new CreateOrEditVariableDto { Name = "Feed.Temperature", ScenarioId = scenarioId, ProjectId = projectId, VariableDefId = inputId, IsDependent = true }));
+            Assert.Equal(1, (await _ioc.Resolve<IVariablesAppService>().GetAllForScenario(scenarioId)).TotalCount);
+        }
+
+        [Fact]
+        public async Task DisplayMatrix_KeepsTheConstraintsItIsCreatedWith()
+        {
+            var (projectId, analysisId) = await CreateAnalysis("Matrix");
+            var scenarioId = await CreateStepScenario(projectId, analysisId, "Shown", 2, Guid.NewGuid());
+
+            var matrixId = await _ioc.Resolve<IDisplayMatrixAppService>().CreateOrEdit(new CreateOrEditDisplayMatrixDto { Name = "Limits", ScenarioId = scenarioId, WidgetId = "w1",
+                Constraints = new[] { new DisplayConstraintDto { Name = "Hot enough", VariableName = "Feed.Temperature", Operator = "0", HighLimit = 50, HighOuterLimit = 60 } } });
+
+            Assert.Equal("Hot enough", (await _ioc.Resolve<IDisplayConstraintAppService>().GetAllDisplayConstraintForMatrix(matrixId)).Items.Single().Constraint.Name);
+        }
+
+        [Fact]
+        public async Task FeedScenario_WithoutRuns_RunsNoSubScenario()
+        {
+            await _ioc.Resolve<AppConfigAppSerivce>().GetAppConfigForEdit(new Abp.Application.Services.Dto.EntityDto<Guid>());
+            var projectId = await _ioc.Resolve<IProjectsAppService>().CreateOrEdit(new CreateOrEditProjectDto { Name = "No runs", ProjectType = ProjectModelType.Feed });
+            var analysisId = (await _ioc.Resolve<IAnalysesAppService>().GetAllForProject(projectId)).Items.Single().Analysis.Id;
+            var scenarioId = await _ioc.Resolve<IScenariosAppService>().CreateOrEdit(new CreateOrEditScenarioDto { Name = "Nothing to run", AnalysisId = analysisId, Status = "-" });
+            await _ioc.Resolve<IDiscreteSetAppService>().CreateOrEdit(new CreateOrEditDiscreteSetDto { Name = "Feed runs", ScenarioId = scenarioId });
+
+            await _ioc.Resolve<IScenariosAppService>().Run(scenarioId);
+
+            Assert.Empty((await _ioc.Resolve<ISubScenarioAppService>().GetSubScenarioForScenario(scenarioId)).Items);
+        }
+
+        [Fact]
+        public async Task DiscreteSets_AreListedForTheirScenario()
+        {
+            var (projectId, analysisId) = await CreateAnalysis("Sets");
+            var scenarioIds = new[] { await CreateStepScenario(projectId, analysisId, "First", 2, Guid.NewGuid()), await CreateStepScenario(projectId, analysisId, "Second", 2, Guid.NewGuid()) };
+            foreach (var name in new[] { "Pumps", "Coolers" })
+            {
+                await _ioc.Resolve<IDiscreteSetAppService>().CreateOrEdit(new CreateOrEditDiscreteSetDto { Name = name, ScenarioId = scenarioIds[0] });
+            }
+            await _ioc.Resolve<IDiscreteSetAppService>().CreateOrEdit(new CreateOrEditDiscreteSetDto { Name = "Valves", ScenarioId = scenarioIds[1] });
+
+            var listed = await _ioc.Resolve<IDiscreteSetAppService>().GetAll(new GetAllDiscreteSetInput { ScenarioId = scenarioIds[0] });
+
+            Assert.Equal(new[] { "Coolers", "Pumps" }, listed.Items.Select(s => s.DiscreteSet.Name));
         }
     }
 }
