@@ -16,6 +16,7 @@ namespace BelneLia.Visualisation.Controls.Plot
     public class DataSeriesVisual : PlotCanvasBase
     {
         private bool _isDragging = false;
+        private bool _pointMoved = false;
         private Orientation _dragDirection;
         private bool _constrainedDrag = false;
         private bool _isMouseCaptured = false;
@@ -74,11 +75,14 @@ namespace BelneLia.Visualisation.Controls.Plot
                 Point mousePlotAreaPos = e.GetPosition(graphAxesVisual);
                 Point mouseSeriesPos = e.GetPosition(this);
                 IDataPoint pos = MapDraggedPositionToDataPoint(mousePlotAreaPos, mouseSeriesPos, _mousePos);
-                oldDataPoint.X = pos.X;
-                oldDataPoint.Y = pos.Y;
-                // Marks the source as updated before the layout is redrawn, so the redraw picks up
-                // the new values.
-                DataSeries.DataSource.Updated = true;
+                if (_pointMoved)
+                {
+                    oldDataPoint.X = pos.X;
+                    oldDataPoint.Y = pos.Y;
+                    // Marks the source as updated before the layout is redrawn, so the redraw picks up
+                    // the new values.
+                    DataSeries.DataSource.Updated = true;
+                }
 
                 //Render data series
                 IPlotRender dataRenderer = DataSeries.Graph.GraphLayout.Renderer;
@@ -195,6 +199,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                 _hitTestShape != null)
             {
                 _isDragging = true;
+                _pointMoved = false;
                 _mousePos = e.GetPosition(this);
                 // CaptureMouse can fail; the result is kept so MouseUp knows whether to release
                 // capture.
@@ -308,6 +313,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                         // shape's last placed position.
                         MoveChild(_hitTestShape, new Point((pos.X - _mousePos.X), (pos.Y - _mousePos.Y)));
                         _mousePos = pos;
+                        _pointMoved = true;
                     }
                 }
             }
