@@ -1397,7 +1397,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                         }
                         labelYpos = axisRenderArea.Height - labelOffset - crossSpace;
                         lastLabelBounds.X = labelXpos;
-                        lastLabelBounds.Width = crossSpace;
+                        lastLabelBounds.Width = decoratedSpace;
                         break;
                 }
 
@@ -1871,7 +1871,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                         labelOffset += largestLabel.Height;
                         // The Z title is laid out with the X orientation, so it reads horizontally
                         // like the Z tick labels.
-                        labelsVisual.Children.Add( PlotSupport.Make3DLabel( Axis.Title, Axis.TitleFontFamily, Axis.TitleFontSize, Axis.GetVisualElementColour( PlotAxisVisualElements.Title ), double.PositiveInfinity, 1, new Point3D( volume.X, volume.Y - labelOffset, volume.Z + (volume.Depth / 2.0) ),
+                        labelsVisual.Children.Add( PlotSupport.Make3DLabel( Axis.Title, Axis.TitleFontFamily, Axis.TitleFontSize, Axis.GetVisualElementColour( PlotAxisVisualElements.Title ), double.PositiveInfinity, 1, new Point3D( volume.X, volume.Y - labelOffset, -volume.Z - (volume.Depth / 2.0) ),
                             HorizontalAlignment.Center, VerticalAlignment.Top, PlotAxisID.X, false, pitchRotate, out lastLabelBounds, Axis.TitleFontStyle, Axis.TitleFontWeight, Axis.TitleTextDecorations ) );
                         break;
                 }
