@@ -1361,7 +1361,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                         graphScene.LegendPosition = (GraphElementPosition)Enum.Parse(typeof(GraphElementPosition), xGraphScene.AttributeValue("legendPosition"), true);
                         if ((graphScene.LegendPosition | GraphElementPosition.Floating) == GraphElementPosition.Floating)
                         {
-                            value = xPlotFrame.AttributeValue("floatingLegendPosition");
+                            value = xGraphScene.AttributeValue("floatingLegendPosition");
                             if (!string.IsNullOrEmpty(value))
                             {
                                 string[] parts = value.Split(',');
@@ -1508,7 +1508,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 
                                     axis.DataType = (PlotAxisDataType)Enum.Parse(typeof(PlotAxisDataType), xAxis.AttributeValue("dataType"), true);
 
-                                    value = xAxis.AttributeValue("initialZoomRange");
+                                    value = xAxis.AttributeValue("initialZoomValue");
                                     if (!string.IsNullOrEmpty(value))
                                     {
                                         string[] parts = value.Split(',');
@@ -2356,7 +2356,9 @@ namespace BelneLia.Visualisation.Controls.Plot
             }
             else
             {   
-                P = new Point(x, y);
+                // The point projected onto the gradient line.
+                double t = ((x - ax) * (bx - ax) + (y - ay) * (by - ay)) / ((bx - ax) * (bx - ax) + (by - ay) * (by - ay));
+                P = new Point(ax + t * (bx - ax), ay + t * (by - ay));
             }
 
             double dist1 = dist(P, A, B);
