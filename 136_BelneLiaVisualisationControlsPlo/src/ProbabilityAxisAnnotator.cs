@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 
 namespace BelneLia.Visualisation.Controls.Plot
 {
@@ -203,11 +204,12 @@ namespace BelneLia.Visualisation.Controls.Plot
                 int firstIndex = 0;
                 int lastIndex = ProbPoint.Length - 1;
 
-                // Finds the index just before the first table entry above the visible minimum. The
-                // table is not sorted, so the index only gives a rough measure of range width.
+                // Finds the index just before the first value above the visible minimum. The
+                // table is not sorted, so the scans run over its values sorted by probability.
+                double[] sortedValues = ProbPoint.Select(p => p.Value).OrderBy(v => v).ToArray();
                 for (int i = 1; i < ProbPoint.Length; i++)
                 {
-                    if (State.MinVisible < ProbPoint[i].Value)
+                    if (State.MinVisible < sortedValues[i])
                     {
                         firstIndex = i - 1;
                         break;
@@ -216,7 +218,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 
                 for (int i = ProbPoint.Length - 1; i >= 0; i--)
                 {
-                    if (State.MaxVisible > ProbPoint[i].Value)
+                    if (State.MaxVisible > sortedValues[i])
                     {
                         lastIndex = i + 1;
                         break;
