@@ -78,6 +78,10 @@ namespace BelneLia.Visualisation.Controls.Support
 
 		public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
+			if (value is bool && !(bool)value)
+			{
+				return System.Windows.Data.Binding.DoNothing;
+			}
 			// The parameter is looked up by name. Its index in GetNames is used to pick the value
 			// from GetValues at the same index.
 			var values = System.Enum.GetNames(targetType);
