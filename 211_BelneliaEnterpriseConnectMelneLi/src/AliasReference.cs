@@ -411,24 +411,24 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
 
 		/// <summary>
-		/// When enabled, an alias service must be attached, since its checks are called directly.
-		/// The base AliasService answers false to both existence checks, so with it every enabled
-		/// reference reports domain and component errors.
+		/// When enabled, the checks of the attached alias service are called; with none attached
+		/// they are skipped. The base AliasService answers false to both existence checks, so with
+		/// it every enabled reference reports domain and component errors.
 		/// </summary>
 		public override ValidationItemCollection Validate()
 		{
 			base.Validate();
 			if (this.Enabled)
 			{
-				if (!mAliasing.AliasService.CheckAliasDomainExists(this.AppDomainName.ValueString))
+				if (mAliasing.AliasService != null && !mAliasing.AliasService.CheckAliasDomainExists(this.AppDomainName.ValueString))
 				{
 					mErr.Add(new ValidationItem(this.Name, this.ServiceType, "AppDomainName", ValidationItemType.Error, "Application Domain Name does not exist. Value = " + this.AppDomainName.ValueString));
 				}
-				if (!mAliasing.AliasService.CheckAliasDomainExists(this.MessageDomainName.ValueString))
+				if (mAliasing.AliasService != null && !mAliasing.AliasService.CheckAliasDomainExists(this.MessageDomainName.ValueString))
 				{
 					mErr.Add(new ValidationItem(this.Name, this.ServiceType, "MessageDomainName", ValidationItemType.Error, "Application Domain Name does not exist. Value = " + this.MessageDomainName.ValueString));
 				}
-				if (!mAliasing.AliasService.CheckComponentExists(this.ComponentName.ValueString))
+				if (mAliasing.AliasService != null && !mAliasing.AliasService.CheckComponentExists(this.ComponentName.ValueString))
 				{
 					mErr.Add(new ValidationItem(this.Name, this.ServiceType, "ComponentName", ValidationItemType.Error, "Component Name does not exist. Value = " + this.ComponentName.ValueString));
 				}
