@@ -20,7 +20,10 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         public void CalculateNonCertifiedLiquidOrificeSize()
         {
             //0.1 
-            CalculateLiquidReliefProperties(PSVMessage.MessageLocationEnum.LocationOrificeCalc);
+            if (!CalculateLiquidReliefProperties(PSVMessage.MessageLocationEnum.LocationOrificeCalc))
+            {
+                return;
+            }
 
             if (AreNonCertifiedLiquidOrificeSizingPropertiesReady(delegate (PSVMessage.MessageLevelEnum level, string msg)
             { myVM.AddScenarioMessage(level, msg, PSVMessage.MessageLocationEnum.LocationOrificeCalc); }))
