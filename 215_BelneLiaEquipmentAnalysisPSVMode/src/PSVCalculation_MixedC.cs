@@ -50,10 +50,9 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             warning = false;
 
             #region Mass Flow
-            // Zero flow also passes this first test, so the branch below for calculated zero flow
-            // (orifice set to 0) is never reached. Zero flow goes on to sizing after being divided
-            // by the capacity uncertainty factor.
-            if (myVM.get_RelievingFlow(true) >= 0)
+            // Positive flows are sized. A calculated zero flow sets the orifice to 0; any other
+            // flow reports NoRelFlow.
+            if (myVM.get_RelievingFlow(true) > 0)
             {
                 m_dReliefMassFlow = UnitConversion.ConvertToDefaultDisplayValue(myVM.UOMRelievingFlow, UnitStrings.MassFlow_lbh, myVM.get_RelievingFlow(true), "MassFlow");
                 // Dividing by the capacity uncertainty factor makes the required flow larger, so
