@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
@@ -34,6 +35,19 @@ namespace BelneLia.Suite.Tests
             // A new scenario's sizing method comes from its fluid's phase (PRDModel.CreateScenario); the orifice
             // calculation sizes a vapour under Vapor (API 520 vapour relief), the method 109's list calls Gas.
             Assert.Equal(OrificeSizingMethod.Vapor, PRDModel.GetModelType(FluidPhaseRegime.Vapor, ReliefDeviceType.PSV, false));
+        }
+
+        [Fact]
+        public void LoadedSettingsRefreshTheLightweightFlangeAndBackPressureLimitViews()
+        {
+            // These three setters notify, so a load must tell bound views to read them again.
+            var settings = new PSVSettingsModel(null);
+            var raised = new List<string>();
+            settings.PropertyChanged += (sender, e) => raised.Add(e.PropertyName);
+            settings.OnSettingsLoaded();
+            Assert.Contains(nameof(PSVSettingsModel.IncludeLightweightFlanges), raised);
+            Assert.Contains(nameof(PSVSettingsModel.MaxBackPress_BalBellow), raised);
+            Assert.Contains(nameof(PSVSettingsModel.MaxBackPress_Pilot), raised);
         }
     }
 }
