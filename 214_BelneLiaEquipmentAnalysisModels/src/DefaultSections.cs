@@ -77,32 +77,31 @@ namespace BelneLia.EquipmentAnalysis.Models
 		public double RigorousExitVelocityLimitPctOfSonic { get { return double.Parse(this["RigorousExitVelocityLimitPctOfSonic"].Value, CultureInfo.InvariantCulture); } set { this["RigorousExitVelocityLimitPctOfSonic"].Value = value.ToString(CultureInfo.InvariantCulture); } }
 
 		/// <summary>
-		/// The getter uses int.Parse, so it never returns null even though the type is nullable.
-		/// Setting null stores an empty value, and the next read then throws FormatException.
+		/// Setting null stores an empty value, which the getter reads back as null.
 		/// </summary>
 		[ConfigurationProperty("PressureDropCorrelationLevel"), PrefsDefaultValue("RigorousLineRating_PressureDropCorrelationLevel")]
-		public int? PressureDropCorrelationLevel { get { return int.Parse(this["PressureDropCorrelationLevel"].Value); } set { this["PressureDropCorrelationLevel"].Value = value.ToString(); } }
+		public int? PressureDropCorrelationLevel { get { string v = this["PressureDropCorrelationLevel"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); } set { this["PressureDropCorrelationLevel"].Value = value.ToString(); } }
 
 		[ConfigurationProperty("PressureDropCorrelationInclined"), PrefsDefaultValue("RigorousLineRating_PressureDropCorrelationInclined")]
-		public int? PressureDropCorrelationInclined { get { return int.Parse(this["PressureDropCorrelationInclined"].Value); } set { this["PressureDropCorrelationInclined"].Value = value.ToString(); } }
+		public int? PressureDropCorrelationInclined { get { string v = this["PressureDropCorrelationInclined"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); } set { this["PressureDropCorrelationInclined"].Value = value.ToString(); } }
 
 		[ConfigurationProperty("NumberOfCells"), PrefsDefaultValue("RigorousLineRating_NumberOfCells")]
-		public int? NumberOfCells { get { return int.Parse(this["NumberOfCells"].Value); } set { this["NumberOfCells"].Value = value.ToString(); } }
+		public int? NumberOfCells { get { string v = this["NumberOfCells"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); } set { this["NumberOfCells"].Value = value.ToString(); } }
 
 		[ConfigurationProperty("PressureDropCorrelationVertical"), PrefsDefaultValue("RigorousLineRating_PressureDropCorrelationVertical")]
-		public int? PressureDropCorrelationVertical { get { return int.Parse(this["PressureDropCorrelationVertical"].Value); } set { this["PressureDropCorrelationVertical"].Value = value.ToString(); } }
+		public int? PressureDropCorrelationVertical { get { string v = this["PressureDropCorrelationVertical"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); } set { this["PressureDropCorrelationVertical"].Value = value.ToString(); } }
 
 		[ConfigurationProperty("AccelerationPressureDropMethod"), PrefsDefaultValue("RigorousLineRating_AccelerationPressureDropMethod")]
-		public int? AccelerationPressureDropMethod { get { return int.Parse(this["AccelerationPressureDropMethod"].Value); } set { this["AccelerationPressureDropMethod"].Value = value.ToString(); } }
+		public int? AccelerationPressureDropMethod { get { string v = this["AccelerationPressureDropMethod"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); } set { this["AccelerationPressureDropMethod"].Value = value.ToString(); } }
 
 		[ConfigurationProperty("FrictionFactorMethod"), PrefsDefaultValue("RigorousLineRating_FrictionFactorMethod")]
-		public int? FrictionFactorMethod { get { return int.Parse(this["FrictionFactorMethod"].Value); } set { this["FrictionFactorMethod"].Value = value.ToString(); } }
+		public int? FrictionFactorMethod { get { string v = this["FrictionFactorMethod"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); } set { this["FrictionFactorMethod"].Value = value.ToString(); } }
 
 		[ConfigurationProperty("StaticHeadMethod"), PrefsDefaultValue("RigorousLineRating_StaticHeadMethod")]
-		public int? StaticHeadMethod { get { return int.Parse(this["StaticHeadMethod"].Value); } set { this["StaticHeadMethod"].Value = value.ToString(); } }
+		public int? StaticHeadMethod { get { string v = this["StaticHeadMethod"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); } set { this["StaticHeadMethod"].Value = value.ToString(); } }
 
 		[ConfigurationProperty("SwageMethod"), PrefsDefaultValue("RigorousLineRating_SwageMethod")]
-		public int? SwageMethod { get { return int.Parse(this["SwageMethod"].Value); } set { this["SwageMethod"].Value = value.ToString(); } }
+		public int? SwageMethod { get { string v = this["SwageMethod"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); } set { this["SwageMethod"].Value = value.ToString(); } }
 
 		/// <summary>
 		/// The transition factors and the tolerance are doubles with invariant-culture
@@ -112,23 +111,23 @@ namespace BelneLia.EquipmentAnalysis.Models
 		public double SwageTransitionFactor { get { return double.Parse(this["SwageTransitionFactor"].Value, CultureInfo.InvariantCulture); } set { this["SwageTransitionFactor"].Value = value.ToString(CultureInfo.InvariantCulture); } }
 
 		[ConfigurationProperty("TeeMethod"), PrefsDefaultValue("RigorousLineRating_TeeMethod")]
-		public int? TeeMethod { get { return int.Parse(this["TeeMethod"].Value); } set { this["TeeMethod"].Value = value.ToString(); } }
+		public int? TeeMethod { get { string v = this["TeeMethod"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); } set { this["TeeMethod"].Value = value.ToString(); } }
 
 		[ConfigurationProperty("TeeExtrapolationMethod"), PrefsDefaultValue("RigorousLineRating_TeeExtrapolationMethod")]
-		public int? TeeExtrapolationMethod { get { return int.Parse(this["TeeExtrapolationMethod"].Value); } set { this["TeeExtrapolationMethod"].Value = value.ToString(); } }
+		public int? TeeExtrapolationMethod { get { string v = this["TeeExtrapolationMethod"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); } set { this["TeeExtrapolationMethod"].Value = value.ToString(); } }
 
 		/// <summary>
 		/// Written with bool.ToString, which stores "True" or "False". bool.Parse reads either
-		/// spelling in any case. Setting null stores an empty value, which cannot be read back.
+		/// spelling in any case. Setting null stores an empty value, which reads back as null.
 		/// </summary>
 		[ConfigurationProperty("TeeMillerAreaLimited"), PrefsDefaultValue("RigorousLineRating_TeeMillerAreaLimited")]
-		public bool? TeeMillerAreaLimited { get { return bool.Parse(this["TeeMillerAreaLimited"].Value); } set { this["TeeMillerAreaLimited"].Value = value.ToString(); } }
+		public bool? TeeMillerAreaLimited { get { string v = this["TeeMillerAreaLimited"].Value; return string.IsNullOrEmpty(v) ? (bool?)null : bool.Parse(v); } set { this["TeeMillerAreaLimited"].Value = value.ToString(); } }
 
 		[ConfigurationProperty("TeePartialBodyAreaOnFlow"), PrefsDefaultValue("RigorousLineRating_TeePartialBodyAreaOnFlow")]
-		public bool? TeePartialBodyAreaOnFlow { get { return bool.Parse(this["TeePartialBodyAreaOnFlow"].Value); } set { this["TeePartialBodyAreaOnFlow"].Value = value.ToString(); } }
+		public bool? TeePartialBodyAreaOnFlow { get { string v = this["TeePartialBodyAreaOnFlow"].Value; return string.IsNullOrEmpty(v) ? (bool?)null : bool.Parse(v); } set { this["TeePartialBodyAreaOnFlow"].Value = value.ToString(); } }
 
 		[ConfigurationProperty("TeeSwageMethod"), PrefsDefaultValue("RigorousLineRating_TeeSwageMethod")]
-		public int? TeeSwageMethod { get { return int.Parse(this["TeeSwageMethod"].Value); } set { this["TeeSwageMethod"].Value = value.ToString(); } }
+		public int? TeeSwageMethod { get { string v = this["TeeSwageMethod"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); } set { this["TeeSwageMethod"].Value = value.ToString(); } }
 
 		[ConfigurationProperty("TeeSwageTransitionFactor"), PrefsDefaultValue("RigorousLineRating_TeeSwageTransitionFactor")]
 		public double TeeSwageTransitionFactor { get { return double.Parse(this["TeeSwageTransitionFactor"].Value, CultureInfo.InvariantCulture); } set { this["TeeSwageTransitionFactor"].Value = value.ToString(CultureInfo.InvariantCulture); } }
