@@ -13,10 +13,8 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsCaseConfiguration("PsvStabilityWarningDisplayed")]
         public bool? DisplayStabilityWarning
         {
-            // The nullable type does not make the stored value optional. bool.Parse throws on an
-            // empty or missing value, so the getter never returns null. Assigning null stores an
-            // empty string, which the next read rejects.
-            get { return bool.Parse(this["DisplayStabilityWarning"].Value); }
+            // Assigning null stores an empty string, which the next read returns as null.
+            get { string v = this["DisplayStabilityWarning"].Value; return string.IsNullOrEmpty(v) ? (bool?)null : bool.Parse(v); }
             set { this["DisplayStabilityWarning"].Value = value.ToString(); }
         }
 
@@ -64,8 +62,8 @@ namespace BelneLia.EquipmentAnalysis.Models
         public int? BuiltUpBackPressureSource
         {
             // Integer options such as this one are parsed without a culture. An empty value
-            // throws, just as the nullable bool properties do.
-            get { return int.Parse(this["BuiltUpBackPressureSource"].Value); }
+            // reads as null, just as the nullable bool properties do.
+            get { string v = this["BuiltUpBackPressureSource"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); }
             set { this["BuiltUpBackPressureSource"].Value = value.ToString(); }
         }
 
@@ -113,7 +111,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsCaseConfiguration("CpCvSelection")]
         public int? CpCvSelection
         {
-            get { return int.Parse(this["CpCvSelection"].Value); }
+            get { string v = this["CpCvSelection"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); }
             set { this["CpCvSelection"].Value = value.ToString(); }
         }
 
@@ -121,7 +119,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsCaseConfiguration("Api526Edition")]
         public int? Api526Edition
         {
-            get { return int.Parse(this["Api526Edition"].Value); }
+            get { string v = this["Api526Edition"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); }
             set { this["Api526Edition"].Value = value.ToString(); }
         }
 
@@ -129,7 +127,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsCaseConfiguration("IncludeLightweightFlanges")]
         public bool? IncludeLightweightFlanges
         {
-            get { return bool.Parse(this["IncludeLightweightFlanges"].Value); }
+            get { string v = this["IncludeLightweightFlanges"].Value; return string.IsNullOrEmpty(v) ? (bool?)null : bool.Parse(v); }
             set { this["IncludeLightweightFlanges"].Value = value.ToString(); }
         }
 
@@ -137,7 +135,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsCaseConfiguration("Api520Part1Edition")]
         public int? Api520Part1Edition
         {
-            get { return int.Parse(this["Api520Part1Edition"].Value); }
+            get { string v = this["Api520Part1Edition"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); }
             set { this["Api520Part1Edition"].Value = value.ToString(); }
         }
 
@@ -145,7 +143,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsCaseConfiguration("StoreCompositionsForStepFireCalculations")]
         public bool? StoreCompositionsForStepFireCalculations
         {
-            get { return bool.Parse(this["StoreCompositionsForStepFireCalculations"].Value); }
+            get { string v = this["StoreCompositionsForStepFireCalculations"].Value; return string.IsNullOrEmpty(v) ? (bool?)null : bool.Parse(v); }
             set { this["StoreCompositionsForStepFireCalculations"].Value = value.ToString(); }
         }
     }
