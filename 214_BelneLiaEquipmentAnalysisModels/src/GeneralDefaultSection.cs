@@ -50,7 +50,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         [PrefsDefaultValue("PressureProtectionRequirement_DesignCode")]
         public int? DefaultDesignCode
         {
-            get { return int.Parse(this["DefaultDesignCode"].Value); }
+            get { string v = this["DefaultDesignCode"].Value; return string.IsNullOrEmpty(v) ? (int?)null : int.Parse(v); }
             set { this["DefaultDesignCode"].Value = value.ToString(); }
         }
     }
