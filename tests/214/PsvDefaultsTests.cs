@@ -1,5 +1,7 @@
 namespace BelneLia.Suite.Tests
 {
+    using System.Collections.Generic;
+    using System.IO;
     using BelneLia.Adb;
     using BelneLia.EquipmentAnalysis.Infrastructure;
     using BelneLia.EquipmentAnalysis.Models;
@@ -31,6 +33,28 @@ namespace BelneLia.Suite.Tests
         public void AFireScenarioGetsTheFireReliefLoadCalculation()
         {
             Assert.Equal(ReliefLoadCalculationType.Fire, ReliefDescription.ApplicableReliefLoadCalculationType(EmergScenarioType.Fire));
+        }
+
+        [Fact]
+        public void ImportingAFileWithoutThePsvDefaultsGroup_ReportsTheMissingGroup()
+        {
+            var top = new AdbTop();
+            var analysis = new SafetyAnalysisCase(top, true);
+            var path = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration></configuration>");
+                string loadVersion = null;
+                IEnumerable<string> warningSections = null, warningMessages = null;
+
+                var error = Assert.Throws<ImportExportException>(() => analysis.ImportDefaultsFromFile(path, ref loadVersion, ref warningSections, ref warningMessages));
+                Assert.Equal(ImportExportException.ErrorClassification.MissingSectionGroup, error.ErrorType);
+            }
+            finally
+            {
+                File.Delete(path);
+                analysis.Close();
+            }
         }
     }
 }

@@ -69,5 +69,69 @@ namespace BelneLia.Suite.Tests
                 reopened.Close();
             }
         }
+
+        [Fact]
+        public void ARequirementWithoutDevices_ReopensWithItsCase()
+        {
+            var top = new AdbTop();
+            var first = new SafetyAnalysisCase(top, true);
+            PressureProtectionRequirement.CreateNew(top);
+            first.Close();
+
+            var reopened = new SafetyAnalysisCase(top, true);
+            try
+            {
+                Assert.Single(reopened.ModelRegistry.GetModelsOfType<PressureProtectionRequirement>());
+            }
+            finally
+            {
+                reopened.Close();
+            }
+        }
+
+        [Fact]
+        public void TheDefaultNumberFormat_KeepsTheDigits_AndReopensWithTheCase()
+        {
+            var top = new AdbTop();
+            var first = new SafetyAnalysisCase(top, true);
+            var representation = SafetyAnalysisCase.ActiveConfiguration.DefaultDoubleRepresentation;
+            representation.NumNumbers = 3;
+            representation.NumberFormat = NumberFormat.FixedPoint;
+            first.Close();
+
+            var reopened = new SafetyAnalysisCase(top, true);
+            try
+            {
+                var reread = SafetyAnalysisCase.ActiveConfiguration.DefaultDoubleRepresentation;
+                Assert.Equal(NumberFormat.FixedPoint, reread.NumberFormat);
+                Assert.Equal(3, reread.NumNumbers);
+            }
+            finally
+            {
+                reopened.Close();
+            }
+        }
+
+        [Fact]
+        public void CalculationMessageList_TheSameMessageAddedTwice_IsFoundAndRemovedOneAtATime()
+        {
+            var list = new CalculationMessageList(null);
+            var runner = new NamedRunner();
+            var message = new CalculationMessage(CalculationMessageType.Warning, "twice");
+            list.Add(runner, message);
+            list.Add(runner, message);
+
+            Assert.Equal(0, list.IndexOf(message));
+            Assert.True(list.Remove(message));
+            Assert.Equal(1, list.Count);
+        }
+
+        private class NamedRunner : CalculationRunner
+        {
+            public NamedRunner() : base(null) { }
+            public override string Name => "runner";
+            public override int CurrentVersion => 0;
+            public override void Execute() { }
+        }
     }
 }
