@@ -45,9 +45,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			catch(Exception exc)
 			{
 				// If the element fails before TemplateName or Subject has been read, mName or
-				// mSubj is still null here, so building this exception throws a
-				// NullReferenceException instead.
-				throw MelneLioServiceException.PopulateServiceException(mName.Value, ServiceType.RequestService, mSubj.Value, "Failed to process configuration.", exc);
+				// mSubj is still null here, so null is passed in its place.
+				throw MelneLioServiceException.PopulateServiceException((mName == null ? null : mName.Value), ServiceType.RequestService, (mSubj == null ? null : mSubj.Value), "Failed to process configuration.", exc);
 			}
 		}
 
