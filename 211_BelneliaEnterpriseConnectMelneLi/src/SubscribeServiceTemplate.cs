@@ -42,8 +42,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			catch (Exception e)
 			{
 				// mName or mSubj can still be null here if the configuration failed before those
-				// elements were read, so building the exception message can itself throw.
-				throw MelneLioServiceException.PopulateServiceException(mName.Value, ServiceType.SubscribeService, mSubj.Value,
+				// elements were read, so null is passed in its place.
+				throw MelneLioServiceException.PopulateServiceException((mName == null ? null : mName.Value), ServiceType.SubscribeService, (mSubj == null ? null : mSubj.Value),
 					"Failed to process configuration.", e);
 			}
 		}
@@ -548,7 +548,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 				throw new SystemException("Must supply a service to create the template from");
 
 			// Global variables are replaced in the name before the template is built.
-			mAdapter.GlobalVariables.ReplaceVariables(Name);
+			Name = mAdapter.GlobalVariables.ReplaceVariables(Name);
 			SubscribeServiceTemplate newService = new SubscribeServiceTemplate(value, Name, mAdapter);
 			Add(newService);
 			mAdapter.SetServiceAdded(newService, this);
