@@ -446,7 +446,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 
 			// Global variables in the requested name are passed through substitution before the
 			// template is created.
-			mAdapter.GlobalVariables.ReplaceVariables( Name );
+			Name = mAdapter.GlobalVariables.ReplaceVariables( Name );
 			ResponseServiceTemplate x = new ResponseServiceTemplate(value, Name, mAdapter);
 			Add(x);
 			mAdapter.SetServiceAdded((IServiceBase) x, this);
