@@ -807,7 +807,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			}
 			catch(Exception ex)
 			{
-				throw AtAIntf.MelneLioServiceException.PopulateServiceException(this.mName.Value, AtAIntf.ServiceType.Undefined, "", "Failed to process configuration." ,ex);
+				throw AtAIntf.MelneLioServiceException.PopulateServiceException((this.mName == null ? null : this.mName.Value), AtAIntf.ServiceType.Undefined, "", "Failed to process configuration." ,ex);
 			}
 
 		}
