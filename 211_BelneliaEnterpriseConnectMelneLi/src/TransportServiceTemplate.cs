@@ -331,6 +331,11 @@ namespace Belnelia.EnterpriseConnect.MelneLio
             {
                 if (reader.NodeType == XmlNodeType.Element)
                 {
+                    if (reader.IsEmptyElement && (reader.Name == "PreregisteredListeners"))
+                    {
+                        reader.Read();
+                        break;
+                    }
                     switch (reader.Name)
                     {
                         case "PreregisteredListener":
@@ -341,6 +346,11 @@ namespace Belnelia.EnterpriseConnect.MelneLio
                                 // it sucks to write an xml document and then not be able to parse it.
                                 if (reader.NodeType == XmlNodeType.Element)
                                 {
+                                    if (reader.IsEmptyElement && (reader.Name == "PreregisteredListener"))
+                                    {
+                                        reader.Read();
+                                        break;
+                                    }
                                     switch (reader.Name)
                                     {
                                         case "CmName":
