@@ -46,5 +46,23 @@ namespace BelneLia.Suite.Tests
             Adapter reopened = new Adapter(file);
             Assert.Equal("South", reopened.GlobalVariables["Plant"].RawValue);
         }
+
+        [Fact]
+        public void AnAppliedDescriptionIsStoredWithTheVariable()
+        {
+            Adapter adapter = new Adapter(EnterpriseConnectAdapterFiles.Write("DescrAdapter"));
+            using (GlobalVariables panel = OpenPanel(adapter))
+            {
+                panel.Controls.Find("txtDescr", true)[0].Text = "Plant site";
+                panel.Apply();
+            }
+            Assert.Equal("Plant site", adapter.GlobalVariables["Plant"].Description);
+        }
+
+        [Fact]
+        public void TemplatesOfNoCollectionListNothing()
+        {
+            Assert.Empty(new Templates(null).Cast<object>());
+        }
     }
 }
