@@ -55,9 +55,9 @@ namespace BelneLia.LanroVex.MMControls.Plotting
             clone._points = _points;
             clone._nyvars = _nyvars;
             clone._nxvars = _nxvars;
-            // The clone always gets a list here, which is empty when the source had none.
-            clone._xVariables = new List<List<PlotDataPoint>>();
+            // The clone gets a list only when the source has one, so the lazy build still runs.
             if (_xVariables != null) {
+                clone._xVariables = new List<List<PlotDataPoint>>();
                 foreach (var xVariable in _xVariables) {
                     var list = new List<PlotDataPoint>();
                     foreach (var variable in xVariable) {
@@ -68,8 +68,8 @@ namespace BelneLia.LanroVex.MMControls.Plotting
             }
             clone._xQauntity = new List<string>(_xQauntity);
             clone._xUOM = new List<string>(_xUOM);
-            clone._yVariables = new List<List<PlotDataPoint>>();
             if (_yVariables != null) {
+                clone._yVariables = new List<List<PlotDataPoint>>();
                 foreach (var yVariable in _yVariables) {
                     var list = new List<PlotDataPoint>();
                     foreach (var variable in yVariable) {
@@ -208,7 +208,7 @@ namespace BelneLia.LanroVex.MMControls.Plotting
                 plot._yUOM = new List<string>(ExtractListItems(xml, "YUOM")
                     .Select(x => (string) x));
                 plot._xIsInteger = new List<bool?>(ExtractListItems(xml, "XIsInteger")
-                    .Select(x => (bool?) x));
+                    .Select(x => string.IsNullOrEmpty((string) x) ? null : (bool?) x));
                 plot.SwapAxis = (bool?) xml.Element("SwapAxis") ?? false;
                 plot.ReverseXAxis = (bool?) xml.Element("ReverseXAxis") ?? false;
                 plot.AddTimeStamp = (bool?) xml.Element("AddTimeStamp") ?? false;
@@ -599,7 +599,7 @@ namespace BelneLia.LanroVex.MMControls.Plotting
 
         public object GetXData(int index, int datano, int attribute)
         {
-            if (index >= 0 && index < XVariables && datano >= 0 && datano < _points) {
+            if (_xVariables != null && index >= 0 && index < XVariables && datano >= 0 && datano < _points) {
                 var point = _xVariables[index][datano];
                 // attribute selects a field: 0 value, 1 Path, 2 ExposeAs, 3 CxsAttribute. Any
                 // other number returns null.
@@ -710,7 +710,7 @@ namespace BelneLia.LanroVex.MMControls.Plotting
 
         public object GetYData(int index, int datano, int attribute)
         {
-            if (index >= 0 && index < Variables && datano >= 0 && datano < _points) {
+            if (_yVariables != null && index >= 0 && index < Variables && datano >= 0 && datano < _points) {
                 var point = _yVariables[index][datano];
                 if (point != null) {
                     // Attributes other than the value return null until the point has a Path.
