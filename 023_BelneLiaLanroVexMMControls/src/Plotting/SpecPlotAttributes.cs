@@ -860,6 +860,12 @@ namespace BelneLia.LanroVex.MMControls.Plotting
                 return 0;
             }
 
+            // actualValue is higher than any value in the array, so there is no closest to snap
+            if (low >= plotData.RecordsCount)
+            {
+                return fraction;
+            }
+
             // at this point, actualValue is between values[high] and values[low], find the closest one
             var value1 = plotData.GetXAxisValue(low - 1);
             var value2 = plotData.GetXAxisValue(low);
