@@ -159,7 +159,10 @@ namespace BelneLia.LanroVex.MMControls
 
             // The state is applied immediately, so an element that already has focus when the
             // properties are set shows its tab without waiting for a focus change.
-            ShowOrHideContextualRibbonTab(screen, target, tab);
+            if (target.IsKeyboardFocusWithin)
+            {
+                ShowOrHideContextualRibbonTab(screen, target, tab);
+            }
 
             // Removing the handler before adding it keeps exactly one subscription, however many
             // times either attached property changes. Without it, each change would add another
@@ -242,9 +245,14 @@ namespace BelneLia.LanroVex.MMControls
             if (string.IsNullOrWhiteSpace(tab) || screen.RequiredContextualTabs.Count == 0)
                 return;
 
-            // This assumes the active window is a CommonShellWindow. Any other window type makes
-            // the cast yield null and the Ribbon access throw.
-            var ribbon = (screen.UnityContainer.Resolve<CommonShell.IShellApplication>().ActiveWindow as CommonShell.CommonShellWindow).Ribbon;
+            // Selection only applies when the screen has a container and the active window is a
+            // CommonShellWindow. Otherwise nothing is selected.
+            if (screen.UnityContainer == null)
+                return;
+            var shellWindow = screen.UnityContainer.Resolve<CommonShell.IShellApplication>().ActiveWindow as CommonShell.CommonShellWindow;
+            if (shellWindow == null)
+                return;
+            var ribbon = shellWindow.Ribbon;
             if (ribbon == null)
                 return;
 
@@ -264,7 +272,7 @@ namespace BelneLia.LanroVex.MMControls
         private static void PublishRibbonLinkedElementChangedEvent(CommonShell.ScreenContentControl screen, UIElement target)
         {
             // Publishing is skipped when there is no container. The selection step resolves
-            // through the same container without this check.
+            // through the same container and checks it too.
             if (screen == null || screen.UnityContainer == null)
             {
                 return;
