@@ -55,6 +55,10 @@ namespace BelneLia.LanroVex.MMControls.ScrollArea
 				// Lines are split on '\n' only. A '\r' in CRLF text is removed by the Trim below,
 				// and so is any padding around tokens. Example: "a\t b\r\nc" gives
 				// [["a","b"],["c"]].
+				if (text.EndsWith("\n"))
+				{
+					text = text.Substring(0, text.Length - 1);
+				}
 				string[] lines = text.Split(new char[] { '\n' });
 				foreach (string l in lines)
 				{
