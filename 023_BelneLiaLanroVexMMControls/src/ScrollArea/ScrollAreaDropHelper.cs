@@ -129,7 +129,7 @@ namespace BelneLia.LanroVex.MMControls.ScrollArea
                 // In this orientation, the field's row position selects the starting record
                 // column. Each line of text advances it by one.
                 int startCol = cvp.Field.ActualPosition.Row;
-                int startRow = cvp.Record.VisibleIndex;
+                int startRow = cvp.Record.Index;
 
                 IList<IList<string>> lines = data.GetPlainTexts();
 
