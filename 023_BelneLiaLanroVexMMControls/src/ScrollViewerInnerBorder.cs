@@ -207,11 +207,11 @@ namespace BelneLia.LanroVex.MMControls
                 return;
             }
             var ep = element as Expander;
-            // A collapsed Expander falls through to the ContentControl branch below and is still
-            // searched, because Expander is a ContentControl.
-            if (ep != null && ep.IsExpanded)
+            // A collapsed Expander's content is not searched, since it is hidden.
+            if (ep != null)
             {
-                GetActualRequiredSize(ep.Content as FrameworkElement, relativeTo, ExtendRightBottom(totalMargin, ep.Padding), ref requiredSize);
+                if (ep.IsExpanded)
+                    GetActualRequiredSize(ep.Content as FrameworkElement, relativeTo, ExtendRightBottom(totalMargin, ep.Padding), ref requiredSize);
                 return;
             }
             var cc = element as ContentControl;
