@@ -158,7 +158,7 @@ namespace BelneLia.LanroVex.MMControls
 
                     if (value == null || (value != null && value.ToString() != val))
                     {
-                        t.InvokeMember("set_Source", System.Reflection.BindingFlags.InvokeMethod, null, scalar, new object[] { _source });
+                        scalar.GetType().InvokeMember("set_Source", System.Reflection.BindingFlags.InvokeMethod, null, scalar, new object[] { _source });
                     }
                 }
                 else
