@@ -753,9 +753,9 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
         {
             var result = viewModel.InvokeAction(@"Top.appModelV8.Custom Actions", "MMGGetPropSetUnit",true,propsname);
 
-            // Only a null result is checked here; Succeeded is not consulted before Result is
-            // turned into text.
-            if (result != null)
+            // Only the result and its value are checked for null here; Succeeded is not consulted
+            // before Result is turned into text.
+            if (result != null && result.Result != null)
             {
                 return result.Result.ToString();
             }
