@@ -76,7 +76,7 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
             var actionResult = viewModel.InvokeAction("Top.appModelV8.Custom Actions", "BinaryAnalysis", false, nodeID);
             
             // If sim binary analysis actionresult doesnt equal 1
-            if ((int)actionResult.Result != 1)
+            if (ValueToInt32(actionResult.Result) != 1)
             {
                 // Sets the actionresults succeeded to false
                 actionResult.Succeeded = false;
