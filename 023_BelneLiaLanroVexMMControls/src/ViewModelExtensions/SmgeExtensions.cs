@@ -2600,8 +2600,8 @@ dictIdVarToValue)
             {
                 Int32 oPos = sVarName.Substring(bPos).IndexOf('[') + bPos;
                 Int32 cPos = sVarName.Substring(oPos).IndexOf(']') + oPos;
-                string sRestOfString = sVarName.Substring(oPos, cPos - oPos);
-                sAccesVarNameSegment.Replace(sRestOfString, "");
+                string sRestOfString = sVarName.Substring(oPos, cPos - oPos + 1);
+                sAccesVarNameSegment = sAccesVarNameSegment.Replace(sRestOfString, "");
             }
         }
 
@@ -4174,7 +4174,7 @@ dictIdVarToValue)
                 // "MA_FRAC_POT..." names. Longer names must stay ahead of their shorter prefixes.
                 string specialCase = BatchOpSpecialCases.Find(s => arrayProfileVariableName.StartsWith(s));
                 Int32 profileIndex;
-                if (!string.IsNullOrEmpty(specialCase))
+                if (!string.IsNullOrEmpty(specialCase) && arrayProfileVariableName.Length > specialCase.Length)
                 {
                     System.Text.StringBuilder sbName = new System.Text.StringBuilder(specialCase);
                     // Drops the matched prefix plus one separator character, then turns each
@@ -4300,11 +4300,11 @@ dictIdVarToValue)
             }
             var row = sRowNum;
             int len = sRowNum.IndexOf("#");
-            // When the row text has a "#", only the single digit right after it is read. For
-            // example, "#12" gives row 1.
-            if (len != -1 && char.IsNumber(sRowNum[len + 1]))
+            // When the row text has a "#", the number after it is read. For
+            // example, "#12" gives row 12.
+            if (len != -1 && int.TryParse(sRowNum.Substring(len + 1), out int rowFromTag))
             {
-                rowNum = (Int32)char.GetNumericValue(sRowNum[len + 1]);
+                rowNum = rowFromTag;
             }
             else if (int.TryParse(sRowNum, out int dummy))
             {
