@@ -630,7 +630,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls
             int iteration = 0;
 
             double? dh = CalculateFlatFlatDiameter(length, volume);
-            if (!dh.HasValue || !kD.HasValue)
+            if (!dh.HasValue || !fD.HasValue || !kD.HasValue)
                 return null;
 
             double? dp = 0;
@@ -677,7 +677,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls
             int iteration = 0;
 
             double? dh = CalculateFlatFlatDiameter(length, volume);
-            if (!dh.HasValue || !kD.HasValue)
+            if (!dh.HasValue || !fD.HasValue || !kD.HasValue)
                 return null;
 
             double? dp = 0;
@@ -725,7 +725,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls
             int iteration = 0;
 
             double? dh = CalculateFlatFlatDiameter(length, volume);
-            if (!dh.HasValue || !kD.HasValue || !coneHeight.HasValue)
+            if (!dh.HasValue || !fD.HasValue || !kD.HasValue || !coneHeight.HasValue)
                 return null;
 
             double? dp = 0;
@@ -772,7 +772,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls
             int iteration = 0;
 
             double? dh = CalculateFlatFlatDiameter(length, volume);
-            if (!dh.HasValue || !kD.HasValue)
+            if (!dh.HasValue || !fD.HasValue || !kD.HasValue)
                 return null;
 
             double? dp = 0;
