@@ -158,9 +158,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
 
                 // Every rebuild removes the old columns before adding new ones, so a refresh never
                 // duplicates nucleation, supersaturation, growth or agglomeration columns. Growth
-                // and agglomeration tags carry the substream name, so the previous substream is
-                // what gets removed.
-                RemoveColumnForGrid(olderView.grdCrystal, "GROWTH_RATE_" + theOldsubStream, "AGGLOM_RATE_" + theOldsubStream);
+                // and agglomeration tags carry the substream name, so both the previous and the
+                // current substream tags are removed.
+                RemoveColumnForGrid(olderView.grdCrystal, "GROWTH_RATE_" + theOldsubStream, "AGGLOM_RATE_" + theOldsubStream,
+                    "GROWTH_RATE_" + _SubStreams_Selected, "AGGLOM_RATE_" + _SubStreams_Selected);
 
                 UpdateNucleationRateColumnToGrid(olderView.grdCrystal);
 
