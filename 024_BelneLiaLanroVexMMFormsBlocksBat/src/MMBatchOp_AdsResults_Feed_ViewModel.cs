@@ -41,18 +41,22 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
             _TemperatureUnits = null;
             OnPropertyChanged("TemperatureUnitsList");
             OnPropertyChanged("TemperatureUnits");
+            OnPropertyChanged("LabelTemperatureUnits");
 
             _PressureUnits = null;
             OnPropertyChanged("PressureUnitsList");
             OnPropertyChanged("PressureUnits");
+            OnPropertyChanged("LabelPressureUnits");
 
             _MassFlowUnits = null;
             OnPropertyChanged("MassFlowUnitsList");
             OnPropertyChanged("MassFlowUnits");
+            OnPropertyChanged("LabelMassFlowUnits");
 
             _MoleFlowUnits = null;
             OnPropertyChanged("MoleFlowUnitsList");
             OnPropertyChanged("MoleFlowUnits");
+            OnPropertyChanged("LabelMoleFlowUnits");
 
             OnPropertyChanged("grdFeedResults_GridData");
         }
