@@ -108,7 +108,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
                 {
                     Display = "Pressure driven",
                     DisplayResourceKey = "MMBatchOp_Conver_Flash_Pressure_driven_approach",
-                    Value = "cboVentMethod_MultiMapOption_1",
+                    Value = "cboVentMethod_MultiMapOption_2",
                     Prompt = "Use a pressure controller at constant volume to determine vent flow",
                     PromptResourceKey = "MMBatchOp_Conver_Flash_Pressure_driven_approach_Prompt",
                     Values =
