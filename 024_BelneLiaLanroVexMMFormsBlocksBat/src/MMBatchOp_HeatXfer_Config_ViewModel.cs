@@ -591,7 +591,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
         private void _heatXferGeometry_PasteRequested(object sender, EventArgs e)
         {
             double pastedData;
-            if (double.TryParse(ClipboardWrapper.GetData(DataFormats.Text).ToString(), out pastedData))
+            if (double.TryParse(ClipboardWrapper.GetData(DataFormats.Text)?.ToString(), out pastedData))
             {
                 (sender as Controls.GeometryVariable).Value = pastedData;
             }
