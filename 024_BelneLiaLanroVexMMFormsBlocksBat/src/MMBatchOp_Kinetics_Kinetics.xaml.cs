@@ -227,9 +227,12 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
                         // updated list.
                         ResolvedCxsProvider.UpdateDataCache();
                     }
-                    // The index advances for every id in the list read before the loop, whether or
-                    // not that entry was deleted.
-                    childCount++;
+                    else
+                    {
+                        // The index advances only past entries that were kept, since a deletion
+                        // shifts the later entries down.
+                        childCount++;
+                    }
                 }
             }
 
