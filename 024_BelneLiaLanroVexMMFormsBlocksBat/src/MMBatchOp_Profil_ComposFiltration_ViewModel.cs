@@ -703,6 +703,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
             {
                 string key = children[0].attribute.ToString();
                 BuildADSPath(key);
+                RefreshGridWhenRunning();
             }
 
             SetVisibilityForAdsGrid();
@@ -751,7 +752,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
 
             SetVisibilityForAdsGrid();
 
-            lastSubStream = CxsConverter.ValueToString(ResolveParameter("_substream_select"));
+            lastSubStream = CxsConverter.ValueToString(ResolveParameter("_substream_select_Fil"));
 
             base.OnViewChanged();
         }
