@@ -665,6 +665,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
             }
             var firstSub = rowItem[0].attribute.ToString();
             BuildADSPath(firstSub);
+            RefreshGridWhenRunning();
             
             base.OnSimulationIntegrationStep();
         }
