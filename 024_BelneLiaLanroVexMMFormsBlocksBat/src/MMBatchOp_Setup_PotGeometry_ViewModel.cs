@@ -227,8 +227,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
 
 			// Only a changed value is written. Comparing the text avoids a write and a cache
 			// refresh when the same number comes back boxed as a different type. When the old
-			// value is null, nothing is written.
-			if ((oldValue != null) && (oldValue.ToString() != e.Value.ToString()))
+			// value is null, the new value is always written.
+			if ((oldValue == null) || (oldValue.ToString() != e.Value.ToString()))
 			{
 				// If the model rejects the value, the field is put back to the stored value so the
 				// display does not show input that was never accepted.
