@@ -50,7 +50,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Vessel
         {
             // The Bin directory value is joined to the file name with no separator added, so it
             // must already end with a path separator.
-            var batchhome = Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\BelneLia\\AMSystem\\" + InternalVersionString + "\\Dir", "Bin", "").ToString();
+            var batchhome = Convert.ToString(Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\BelneLia\\AMSystem\\" + InternalVersionString + "\\Dir", "Bin", ""));
             string FileName = batchhome + "VesselLibrary.vsll";
 
             LoadXML(FileName, ref ModelerVesselProperties);
@@ -90,6 +90,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Vessel
 		                            vesselDetails.PropertyTable = new List<Property>();
 
 		                            vesselDetails.ID = reader.GetAttribute("VesselID");
+		                            tempID = string.Empty;
 		                            var tempvesselDetails = new VesselDetails();
 		                            // A repeated VesselID rejects the whole file: the map is
 		                            // emptied and the method returns early, so the manufacturer
