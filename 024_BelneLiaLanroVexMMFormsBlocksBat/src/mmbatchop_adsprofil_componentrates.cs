@@ -298,14 +298,16 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
 			#endregion View
 			
 			/// <summary>
-			/// Reloads the substream names and selects the first, which sets the basis and rebuilds
-			/// the grid through the property setters; with no substreams the previous selection
-			/// stays.
+			/// Reloads the substream names and keeps the current substream and basis when still
+			/// offered, otherwise selects the first, which sets the basis and rebuilds the grid
+			/// through the property setters; with no substreams the previous selection stays.
 			/// </summary>
 			private void SetDefaultValue()
 			{
 				string userDefatultPath = "@main.SharedData.kineticResults.ProfileKinetics.#0.SSCompGenerateRates";
 				var datas = GetElementCollection(userDefatultPath);
+				string prevSubStream = _subStreams_Selected;
+				string prevMassMole = _massMole_Selected;
 				
 				SubStreamsCollection.Clear();
 				foreach (var item in datas)
@@ -318,7 +320,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
 				{
 					return;
 				}
-				SubStreams_Selected = _subStreamsCollection.ToList().FirstOrDefault();
+				SubStreams_Selected = _subStreamsCollection.Contains(prevSubStream) ? prevSubStream : _subStreamsCollection.ToList().FirstOrDefault();
+				if (!string.IsNullOrEmpty(prevMassMole) && MassMoleCollection.Contains(prevMassMole) && prevMassMole != _massMole_Selected)
+				{
+					MassMole_Selected = prevMassMole;
+				}
 			}
 			
 			/// <summary>
