@@ -318,7 +318,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
 					_reactionSet_Selected, item);
 	            // Reads the unit string for each variable so its column header can show it, for
 	            // example "X (kmol/hr)".
-	            var valueObj = this.AdbGetElement(unitPath, AdbTopProvider).value;
+	            var unitElement = this.AdbGetElement(unitPath, AdbTopProvider);
+	            var valueObj = unitElement != null ? unitElement.value : null;
 
             	AdsField field = new AdsField()
                {
