@@ -136,7 +136,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep.Controls
             double standardTanTan;
             GeometryCalculator.ConvertUnit(TanTanLength.UnitsRow, TanTanLength.Value.Value, TanTanLength.Units, "meter", out standardTanTan);
             double standardCone;
-            GeometryCalculator.ConvertUnit(ConeHeight.UnitsRow, ConeHeight.Value.Value, ConeHeight.Units, "meter", out standardCone);
+            GeometryCalculator.ConvertUnit(ConeHeight.UnitsRow, ConeHeight.Value.GetValueOrDefault(), ConeHeight.Units, "meter", out standardCone);
             double? topHeadVolume = this.CalculateHeadVolume(TopHead.Value, standardDia, standardCone);
             double? bottomHeadVolume;
             // A horizontal pot uses the top head shape for both ends. The bottom head choice only
@@ -185,7 +185,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep.Controls
             double volume;
             GeometryCalculator.ConvertUnit(Volume.UnitsRow, Volume.Value.Value, Volume.Units, "cum", out volume);
             double standardCone;
-            GeometryCalculator.ConvertUnit(ConeHeight.UnitsRow, ConeHeight.Value.Value, ConeHeight.Units, "meter", out standardCone);
+            GeometryCalculator.ConvertUnit(ConeHeight.UnitsRow, ConeHeight.Value.GetValueOrDefault(), ConeHeight.Units, "meter", out standardCone);
             int topHead;
             int bottomHead;
             // As in the volume calculation, a horizontal pot repeats the top head shape at both
@@ -300,7 +300,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep.Controls
             double volume;
             GeometryCalculator.ConvertUnit(Volume.UnitsRow, Volume.Value.Value, Volume.Units, "cum", out volume);
             double cone;
-            GeometryCalculator.ConvertUnit(ConeHeight.UnitsRow, ConeHeight.Value.Value, ConeHeight.Units, "meter", out cone);
+            GeometryCalculator.ConvertUnit(ConeHeight.UnitsRow, ConeHeight.Value.GetValueOrDefault(), ConeHeight.Units, "meter", out cone);
             int topHead;
             int bottomHead;
             // A horizontal pot again uses the top head for both ends, so it keys into the matching
