@@ -81,7 +81,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
         _selectedOperatingStep = value;
         // The profile list is looked up again for the new step before the grid is notified, so the
         // grid reads the matching profile's data.
-        ResolveUpdateParameter("p_TPFQProfileListNo", ProfileListNo);
+        ResolveUpdateParameter("p_TPFQProfileListNo", ProfileListNo, true);
         OnPropertyChanged("SelectedOperatingStep");
         OnPropertyChanged("grdStageTPFQ_Step_GridData");
       }
