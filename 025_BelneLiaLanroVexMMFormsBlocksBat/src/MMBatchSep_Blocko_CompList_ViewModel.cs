@@ -145,10 +145,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
             
             static grdFeedProducts_GridData_ItemTemplate()
             {
-                // Exposed as a real value and shown in upper case; it reads the same COMP_GROUP
-                // child as MMComboBox5_var1, which exposes it as a character value instead.
+                // Exposed as a character value and shown in upper case; it reads the same COMP_GROUP
+                // child as MMComboBox5_var1, which also exposes it as a character value.
                 CxvPropertyDeclaration argument_Property_8_0 = CxvPropertyDeclaration.Register("MMTextBox1_var1", typeof(grdFeedProducts_GridData_ItemTemplate), new CxvVariableProperty {
-                            ExposeAs = CxvVariableTypeCode.CompRealValue, 
+                            ExposeAs = CxvVariableTypeCode.CompChrValue, 
                             DataPath = "@main.Input.COMP_GROUP.@y", 
                             DisplayedCase = CxsDisplayedCase.Upper
                         });
