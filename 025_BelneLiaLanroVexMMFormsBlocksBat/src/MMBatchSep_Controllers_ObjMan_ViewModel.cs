@@ -195,6 +195,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 					if (rcb != null && rcb.Count > 0)
 					{
 						grdColumns_GridData_ItemTemplate_Selected = rcb[0].DataItem as grdColumns_GridData_ItemTemplate;
+						nSource_row_index = gridData.IndexOf(grdColumns_GridData_ItemTemplate_Selected);
 					}
 					else
 						grdColumns_GridData_ItemTemplate_Selected = gridData[0] as grdColumns_GridData_ItemTemplate;
