@@ -50,7 +50,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
                         new CxvLogicalTest() { DataPath="@main.Input.DCOMPBASIS", Value="MASS-HOLDUP", Operator=CxvLogicalOperator.IsEqualTo},
                         new CxvLogicalTest() { DataPath="@main.Input.DCOMPBASIS", Value="MOLE-HOLDUP", Operator=CxvLogicalOperator.IsEqualTo}
                     },
-                    Operator = CxvLogicalOperator.And,
+                    Operator = CxvLogicalOperator.Or,
                     Property = new CxvVariableProperty() { IsEnabledCondition = new CxvLogicalTest() { DataPath="@main.CC Nodes.TINITCHG"} }
                 }
             }
