@@ -198,14 +198,14 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 			}
 		}
 		/// <summary>
-		/// Duplicate requires at least one existing plot and exactly two selected records.
+		/// Duplicate requires at least one existing plot and exactly one selected record.
 		/// </summary>
 		public static CxvPropertyDeclaration DuplicateCanExecuteProperty = CxvPropertyDeclaration.Register("DuplicateCanExecute", typeof(MMBatchSep_Plots_ObjectManager_ViewModel), new CxvLogicalProperty()
 		{
 			Tests = 
 			{ 
 				new CxvLogicalTest() { DataPath = "@main", DataAttribute = "child_count", Operator = CxvLogicalOperator.GreaterThan, Value = 0 },
-				new CxvLogicalTest() { PropertyPath = "AllSelectedRecordsCount", Operator = CxvLogicalOperator.Equals, Value = 2 }
+				new CxvLogicalTest() { PropertyPath = "AllSelectedRecordsCount", Operator = CxvLogicalOperator.Equals, Value = 1 }
 			},
 			Operator = CxvLogicalOperator.And
 		});
