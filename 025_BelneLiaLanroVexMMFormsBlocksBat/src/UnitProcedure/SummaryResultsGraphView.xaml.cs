@@ -204,9 +204,18 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep.UnitProcedure
                 // The replaced collection is unhooked, so its later changes no longer trigger
                 // rebuilds of this view.
                 this.Procedures.CollectionChanged -= this.Procedures_CollectionChanged;
+                foreach (ProcedureData old in this.Procedures)
+                {
+                    old.StepsChanged -= this.ProcedureData_StepsChanged;
+                }
             }
             this.Procedures = procedures;
             this.Procedures.CollectionChanged += this.Procedures_CollectionChanged;
+            foreach (ProcedureData procedure in this.Procedures)
+            {
+                procedure.StepsChanged += this.ProcedureData_StepsChanged;
+            }
+            this.InvalidateRows();
         }
 
 
