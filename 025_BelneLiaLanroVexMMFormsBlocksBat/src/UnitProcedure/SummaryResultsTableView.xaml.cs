@@ -119,9 +119,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep.UnitProcedure
         }
 
         /// <summary>
-        /// Replaces the displayed collection and moves the change subscription to it. Step handlers
-        /// on items of the old collection stay attached, and rows are rebuilt only at the next
-        /// collection change.
+        /// Replaces the displayed collection and moves the change and step subscriptions to it,
+        /// then rebuilds the rows.
         /// </summary>
         public void InitializeProcedures(ObservableCollection<ProcedureData> procedures)
         {
@@ -134,10 +133,20 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep.UnitProcedure
             {
                 // Detaching first stops the old collection from still triggering rebuilds.
                 Procedures.CollectionChanged -= Procedures_CollectionChanged;
+                foreach (ProcedureData oldProcedure in Procedures)
+                {
+                    oldProcedure.StepsChanged -= ProcedureData_StepsChanged;
+                }
             }
 
             Procedures = procedures;
             Procedures.CollectionChanged += Procedures_CollectionChanged;
+            foreach (ProcedureData procedure in Procedures)
+            {
+                procedure.StepsChanged += ProcedureData_StepsChanged;
+            }
+
+            InvalidateRows();
         }
 
         private void Procedures_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
