@@ -14,7 +14,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep {
     /// <summary>
     /// Interaction logic for MMBatchSep_HeatXfer_ExtExchHeating.xaml
     /// </summary>
-    [System.Runtime.InteropServices.ProgIdAttribute("MMBatchSep.MMBatchSep_HeatXfer_Config")]
+    [System.Runtime.InteropServices.ProgIdAttribute("MMBatchSep.MMBatchSep_HeatXfer_ExtExchHeating")]
     public partial class MMBatchSep_HeatXfer_ExtExchHeating : MMInputTabPage {
         
         /// <summary>
