@@ -123,12 +123,12 @@ public class MMBatchSep_Main_ViewModel : MMTabPageViewModel
                         if (((View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher))
                         {
                             // Hint 117 is posted at most once until OnRefresh runs and clears the
-                            // flag, so a burst of 117 messages yields one refresh. The return also
-                            // skips any later messages in the same batch.
+                            // flag, so a burst of 117 messages yields one refresh. Later messages
+                            // in the same batch are still handled.
                             if (hint == 117)
                             {
                                 if (queued_117)
-                                    return;
+                                    continue;
                                 else
                                     queued_117 = true;
                             }
