@@ -45,7 +45,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
                   Values = { new CxvMultiMapValue{Variable="MMComboBox3_7_var1",Value=@"RAD/SEC"} }
                },
                new CxvMultiMapOption { Display = "rps", Value="MMComboBox3_7_MultiMapOption_4",
-                  Values = { new CxvMultiMapValue{Variable="MMComboBox3_7_var1",Value=@"RRPS"} }
+                  Values = { new CxvMultiMapValue{Variable="MMComboBox3_7_var1",Value=@"RPS"} }
                },
                new CxvMultiMapOption { Display = "krpm", Value="MMComboBox3_7_MultiMapOption_5",
                   Values = { new CxvMultiMapValue{Variable="MMComboBox3_7_var1",Value=@"KPRM"} }
