@@ -22,6 +22,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
 
         private ObservableCollection<int> _selectedRowIndexes;
 
+        private static readonly string[] PolyCurveBlocks = (from p in new[] { "HEAD", "HEADC", "POWER", "PRES", "PRATIO", "DELP" }
+                                                            from s in new[] { "COEF1", "COEF2", "COEF3", "COEF4", "SURGE", "SWALL" }
+                                                            select p + "_" + s).Concat(new[] { "EFF_COEF1", "EFF_COEF2", "EFF_COEF3", "EFF_COEF4" }).ToArray();
+
         #endregion
 
         #region ViewModels
@@ -1087,6 +1091,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
                 DeleteChildren(ExpandDataPath("@main.Input.DELP_DATA"), deletedIds, true);
                 DeleteChildren(ExpandDataPath("@main.Input.EFF_DATA"), deletedIds, true);
                 DeleteChildren(ExpandDataPath("@main.Input.EFF_POLY"), deletedIds, true);
+                foreach (string block in PolyCurveBlocks)
+                    DeleteChildren(ExpandDataPath("@main.Input." + block), deletedIds, true);
 
                 // The surviving ids are taken from the snapshot read before deletion, so they keep
                 // the order SHAFT_SPEED had. Reading child_ids again at this point would give the
@@ -1117,6 +1123,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
                         ExpandDataPathAndSet("@main.Input.PRES_DATA." + sOldId, "id", i.ToString());
                         ExpandDataPathAndSet("@main.Input.PRATIO_DATA." + sOldId, "id", i.ToString());
                         ExpandDataPathAndSet("@main.Input.DELP_DATA." + sOldId, "id", i.ToString());
+                        foreach (string block in PolyCurveBlocks)
+                            ExpandDataPathAndSet("@main.Input." + block + "." + sOldId, "id", i.ToString());
                     }
                 }
 
