@@ -541,7 +541,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
 		/// too. Tab 1 (descm) and tabs 5 to 7 are not included in this tab.
 		/// </summary>
 		public static readonly CxvPropertyDeclaration tab8_var_Property =
-		    CxvPropertyDeclaration.Register("tab8_var", typeof(MMcompr_perfcu_ViewModel), new CxvTabItemProperty { CompleteDataPaths = { "@cset", "@datareg2", "@optcurv2", "@descm1", "@cdat1", "@cdat2", "@cdat3", "@cdat4", "@cdat5", "@cdat6", "@cdat7", "@cdat8", "@cdat9", "@cdcm3", "@hcorm", "@ceff1", "@POWCV", "@PWTM3" }, AccessibleDataPaths = { "@aset", "@adat", "@aset", "@cpower2" }, EnteredDataPaths = { "@aset", "@entcurv", "@enteff", "@entpow" } });
+		    CxvPropertyDeclaration.Register("tab8_var", typeof(MMcompr_perfcu_ViewModel), new CxvTabItemProperty { CompleteDataPaths = { "@cset", "@datareg2", "@optcurv2", "@descm1", "@cdat1", "@cdat2", "@cdat3", "@cdat4", "@cdat5", "@cdat6", "@cdat7", "@cdat8", "@cdat9", "@cdcm3", "@hcorm", "@ceff1", "@POWCV", "@PWTM3" }, AccessibleDataPaths = { "@aset", "@adat", "@aset", "@cpower2" }, EnteredDataPaths = { "@entcurv", "@enteff", "@entpow" } });
 		#endregion
 	}
 }
