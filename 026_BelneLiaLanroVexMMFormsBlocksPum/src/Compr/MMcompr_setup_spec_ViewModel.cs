@@ -141,7 +141,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
 		/// model and has no setter, so it cannot be assigned from the view.
 		/// </summary>
 		public object IsComboReadOnly { get { return this.GetValue( IsComboReadOnly_Property ); } }
-		public static CxvPropertyDeclaration IsComboReadOnly_Property = CxvPropertyDeclaration.Register( "IsComboReadOnly", typeof(MMcompr_setup_spec_ViewModel), new CxvLogicalProperty { DataPath = "@main.CC_Nodes.OPTTURB", Operator = CxvLogicalOperator.Equals, Value = 0 } );
+		public static CxvPropertyDeclaration IsComboReadOnly_Property = CxvPropertyDeclaration.Register( "IsComboReadOnly", typeof(MMcompr_setup_spec_ViewModel), new CxvLogicalProperty { DataPath = "@main.CC Nodes.OPTTURB", Operator = CxvLogicalOperator.Equals, Value = 0 } );
 
 		#endregion
 	}
