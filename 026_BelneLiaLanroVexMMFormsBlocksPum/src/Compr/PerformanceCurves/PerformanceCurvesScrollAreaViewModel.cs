@@ -114,7 +114,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr.PerformanceCurves
         /// strings only key the combo box entries, and the Value inside each CxvMultiMapValue is
         /// what reaches the data node.
         /// </summary>
-        public static readonly CxvPropertyDeclaration ActualFlowUnits_Property = CxvPropertyDeclaration.Register("ActualFlowUnits", typeof(MMcompr_perfcu_PerformanceCurves_ViewModel), new CxvMultiMapProperty
+        public static readonly CxvPropertyDeclaration ActualFlowUnits_Property = CxvPropertyDeclaration.Register("ActualFlowUnits", typeof(PerformanceCurvesScrollAreaViewModel), new CxvMultiMapProperty
         {
             Variables = { new CxvMultiMapVariable { Name = "MMComboBox26_var1", DataPath = "@main.Input.EF_FLOW_UNIT" } },
             Options =
