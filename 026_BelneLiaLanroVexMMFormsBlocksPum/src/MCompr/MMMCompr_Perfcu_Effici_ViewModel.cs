@@ -23,13 +23,13 @@ public static readonly CxvPropertyDeclaration MMTextBox5_0_var1_Property = CxvPr
 public object MMTextBox5_0_var1 { get { return GetValue(MMTextBox5_0_var1_Property); } }
 
 /// <summary>
-/// This cell reads the same node as MMTextBox5_0_var1 without ExposeAs. Both cells on the
-/// shaft-speed row are read-only, so the row cannot be edited here.
+/// This cell reads the same node as MMTextBox5_0_var1 without ExposeAs. It is the editable cell
+/// on the shaft-speed row, and MMTextBox5_0_var1 shows the value read-only.
 /// </summary>
 public static readonly CxvPropertyDeclaration MMTextBox4_0_var1_Property = CxvPropertyDeclaration.Register(
 "MMTextBox4_0_var1", typeof(MMScrollArea1_0_GridData_ItemTemplate), new CxvVariableProperty
 {
-	IsReadOnly = true,
+	IsReadOnly = false,
 	DataPath = "@main.Input.SHAFT_SPEED.@Shid.@Curve_Effici",
 });
 public object MMTextBox4_0_var1 { get { return GetValue(MMTextBox4_0_var1_Property); } }
