@@ -79,8 +79,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
                     typeof(MMMCompr_Setup_Materi_ViewModel.MMScrollArea3_GridData_ItemTemplate),
                     new CxvVariableProperty
                     {
-                        DataPath = "@main.Input.PROD_STAGE.@x",
-                        ExposeAs = CxvVariableTypeCode.DateTime
+                        DataPath = "@main.Input.PROD_STAGE.@x"
                     });
 
             public object MMTextBox2_var1
@@ -255,8 +254,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
                     typeof(MMMCompr_Setup_Materi_ViewModel.MMScrollArea1_GridData_ItemTemplate),
                     new CxvVariableProperty
                     {
-                        DataPath = "@main.Input.FEED_STAGE.@x",
-                        ExposeAs = CxvVariableTypeCode.DateTime
+                        DataPath = "@main.Input.FEED_STAGE.@x"
                     });
 
             public object MMTextBox1_var1
