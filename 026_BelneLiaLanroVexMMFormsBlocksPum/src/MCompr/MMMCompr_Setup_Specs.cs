@@ -266,8 +266,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
 			
 			/// <summary>
 			/// The first choice whose condition holds supplies the property, checked in the order
-			/// pressure, pressure change, power, ratio. These tests read "CC_Nodes", while the
-			/// other declarations read "CC Nodes".
+			/// pressure, pressure change, power, ratio. These tests read "CC Nodes", like the
+			/// other declarations.
 			/// </summary>
 			public static readonly CxvPropertyDeclaration MMLBUText1234_var1_Property = CxvPropertyDeclaration.Register("MMLBUText1234_var1", typeof(MMMCompr_Setup_Specs_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvPropertySelector()
 			{
@@ -279,7 +279,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
 						{
 							new CxvLogicalTest()
 							{
-								DataPath = "@main.CC_Nodes.SPRES.@y",
+								DataPath = "@main.CC Nodes.SPRES.@y",
 							},
 						},
 						Property = new CxvVariableProperty()
@@ -287,7 +287,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
 							DataPath = "@main.Input.C_S_PRES.@y",
 							IsEnabledCondition = new CxvLogicalTest()
 							{
-								DataPath = "@main.CC_Nodes.SPRES.@y",
+								DataPath = "@main.CC Nodes.SPRES.@y",
 							},
 						},
 					},
@@ -297,7 +297,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
 						{
 							new CxvLogicalTest()
 							{
-								DataPath = "@main.CC_Nodes.SDELP.@y",
+								DataPath = "@main.CC Nodes.SDELP.@y",
 							},
 						},
 						Property = new CxvVariableProperty()
@@ -305,7 +305,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
 							DataPath = "@main.Input.DELP.@y",
 							IsEnabledCondition = new CxvLogicalTest()
 							{
-								DataPath = "@main.CC_Nodes.SDELP.@y",
+								DataPath = "@main.CC Nodes.SDELP.@y",
 							},
 						},
 					},
@@ -315,7 +315,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
 						{
 							new CxvLogicalTest()
 							{
-								DataPath = "@main.CC_Nodes.SPOWER.@y",
+								DataPath = "@main.CC Nodes.SPOWER.@y",
 							},
 						},
 						Property = new CxvVariableProperty()
@@ -323,7 +323,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
 							DataPath = "@main.Input.POWER.@y",
 							IsEnabledCondition = new CxvLogicalTest()
 							{
-								DataPath = "@main.CC_Nodes.SPOWER.@y",
+								DataPath = "@main.CC Nodes.SPOWER.@y",
 							},
 						},
 					},
@@ -333,7 +333,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
 						{
 							new CxvLogicalTest()
 							{
-								DataPath = "@main.CC_Nodes.SPRATIO.@y",
+								DataPath = "@main.CC Nodes.SPRATIO.@y",
 							},
 						},
 						Property = new CxvVariableProperty()
@@ -341,7 +341,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr
 							DataPath = "@main.Input.PRATIO.@y",
 							IsEnabledCondition = new CxvLogicalTest()
 							{
-								DataPath = "@main.CC_Nodes.SPRATIO.@y",
+								DataPath = "@main.CC Nodes.SPRATIO.@y",
 							},
 						},
 					},
