@@ -397,15 +397,15 @@ CreateNewPromptResourceKey = "MMPump_Perfor_Effici_ViewModel__CxvAdvCollectionPr
                 {
                     IsReadOnly = true,
                     ExposeAs   = CxvVariableTypeCode.Speed,
-                    DataPath   = @"@main.Input.EFF_DATA.@CurveEff.@Point"
+                    DataPath   = @"@main.Input.SHAFT_SPEED.@CurveEff"
                 });
             /// <summary>
             /// Accesses the MMTextBox6_7_var1 children of the MMScrollArea2_7_GridData vector item
             /// </summary>
             public object MMTextBox6_7_var1
             {
-                // This is read-only and bound to the same EFF_DATA point as MMTextBox7_7_var1, but
-                // exposed as a Speed quantity.
+                // This is read-only and bound to the shaft speed of the selected curve, exposed as
+                // a Speed quantity.
                 get { return GetValue(MMTextBox6_7_var1_Property); }
             }
             
