@@ -161,6 +161,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
         }
         public static readonly CxvPropertyDeclaration grdComp_GridHeader_Property;
         public object grdCom_GridHeader { get { return GetValue(grdComp_GridHeader_Property); } }
+        public object grdComp_GridHeader { get { return GetValue(grdComp_GridHeader_Property); } }
         /// <summary>
         /// A change to a multimap's selection arrives as a sub-property change. Each check
         /// re-raises it under the matching SelectedItem name so bound views re-read the wrapper.
