@@ -913,7 +913,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
             // "0.1234568".
             if (Math.Abs(cvtval) < 0.000001)
             {
-                str = "0.#####E-##";
+                str = "0.#####E-00";
             }
             else if (Math.Abs(cvtval) < 1)
             {
@@ -940,7 +940,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
             {
                 // At 10000 and above the value switches to exponent form. For example, 12345.6
                 // formats as "1.23456E+04".
-                str = "0.#####E+##";
+                str = "0.#####E+00";
             }
             return str;
         }
