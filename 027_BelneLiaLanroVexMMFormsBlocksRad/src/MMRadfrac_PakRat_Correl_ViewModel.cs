@@ -131,11 +131,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 		/// </summary>
 		public static readonly CxvPropertyDeclaration RSCL_Property = 
 			CxvPropertyDeclaration.Register("RSCL", typeof(MMRadfrac_PakRat_Correl_ViewModel), 
-				new CxvVariableProperty {DataPath = "@main.CC_Nodes.RSCL.@id" }
+				new CxvVariableProperty {DataPath = "@main.CC Nodes.RSCL.@id" }
 				);
 		public static readonly CxvPropertyDeclaration RSCV_Property = 
 			CxvPropertyDeclaration.Register("RSCV", typeof(MMRadfrac_PakRat_Correl_ViewModel), 
-				new CxvVariableProperty {DataPath = "@main.CC_Nodes.RSCV.@id" }
+				new CxvVariableProperty {DataPath = "@main.CC Nodes.RSCV.@id" }
 				);
 
 		public object MMLBUText3_var1 { get {return GetValue(MMLBUText3_var1_Property); }  } 
@@ -162,13 +162,18 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 		public object RSCV { get { return GetValue(RSCV_Property); } }
 		protected override void OnSubPropertyDataChanged(CxvPropertyDeclaration pd, string subPropertyName)
 		{
-			// A change to the Value sub-property of the PR_MTRFCC declaration re-queries the
-			// PR_INTFAC display and its options. Other sub-properties and declarations only go to
+			// A change to the Value sub-property of the PR_INTFAC or PR_MTRFCC declaration re-queries
+			// the matching display and its options. Other sub-properties and declarations only go to
 			// the base handling.
-			if (ReferenceEquals(pd, cboPack_mtr_PR_MTRFCC_Property) && subPropertyName == "Value")
+			if (ReferenceEquals(pd, cboPack_iar_PR_INTFAC_Property) && subPropertyName == "Value")
 			{
 				OnPropertyChanged("Display_iar");
 				OnPropertyChanged("DisplayOptions_iar");
+			}
+			if (ReferenceEquals(pd, cboPack_mtr_PR_MTRFCC_Property) && subPropertyName == "Value")
+			{
+				OnPropertyChanged("Display_mtr");
+				OnPropertyChanged("DisplayOptions_mtr");
 			}
 
 			// The base call runs after the extra notifications for every declaration and
