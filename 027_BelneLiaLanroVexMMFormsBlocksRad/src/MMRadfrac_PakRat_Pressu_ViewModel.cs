@@ -39,7 +39,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
             // The group's visibility, not its enablement, follows the GEPRSTICHL2 node.
             MMGroupBox_2_state_Property = CxvPropertyDeclaration.Register(
                 "MMGroupBox_2_state",
-                typeof(MMRadfrac_Design_Compon_ViewModel),
+                typeof(MMRadfrac_PakRat_Pressu_ViewModel),
                 new CxvGroupBoxProperty()
                 {
                     IsVisibleCondition = new CxvLogicalTest()
