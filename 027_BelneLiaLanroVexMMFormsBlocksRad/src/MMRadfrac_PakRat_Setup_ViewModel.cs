@@ -76,7 +76,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
         public static readonly CxvPropertyDeclaration tab2_var_Property = CxvPropertyDeclaration.Register("tab2_var", typeof(MMRadfrac_PakRat_Setup_ViewModel),
           new CxvTabItemProperty
           {
-              CompleteDataPaths = { "@PROK3", "@RSNEEDC123", "@SURAREA", "@VOIDFRC", "@STICR" },
+              CompleteDataPaths = { "@PROK3", "@RSNEEDC123", "@SURAREA", "@VOIDFRC", "@STICHLMR" },
               EnteredDataPaths={ "@UENTPRSTCH"},
               IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.CC Nodes.GEPRSTICHLM.@id" }
           });
