@@ -559,6 +559,17 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 
                  
 
+        public static readonly CxvPropertyDeclaration advcboBasis1_var1_Property = CxvPropertyDeclaration.Register(nameof(advcboBasis1_var1),
+            typeof(MMRadfrac_Profil_Hydana_ViewModel), new CxvParameterProperty()
+            {
+                Parameter = "_basis1"
+            });
+
+        public object advcboBasis1_var1
+        {
+            get { return GetValue(advcboBasis1_var1_Property); }
+        }
+
         /// <summary>
         /// Fixed choice of basis: mole, mass or standard volume. Its Display texts are the values
         /// UpdateColumnSet compares against.
