@@ -53,11 +53,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
         public static CxvPropertyDeclaration No_RATESEP_Property = CxvPropertyDeclaration.Register("No_RATESEP", typeof (MMRadfrac_Profil_Reacti_ViewModel), new CxvLogicalProperty {PropertyPath="RATESEP.Value", Operator=CxvLogicalOperator.EqualTo, Value=false });
         public object No_RATESEP { get { return GetValue(No_RATESEP_Property); } } 
         /// <summary>
-        /// True only when the RATESEP output is defined, is not 2, and equals DBNull; all three
+        /// True only when the RATESEP output is defined, is not 2, and is not DBNull; all three
         /// tests must hold under BooleanAnd.
         /// </summary>
         public static CxvPropertyDeclaration RATESEP_Property = CxvPropertyDeclaration.Register("RATESEP", typeof (MMRadfrac_Profil_Reacti_ViewModel), new CxvLogicalProperty { Operator=CxvLogicalOperator.BooleanAnd, Tests =
-			{ new CxvLogicalTest { DataPath="@main.Output.RATESEP", Operator=CxvLogicalOperator.NotEqualTo, Value=2 }, new CxvLogicalTest { DataPath="@main.Output.RATESEP", Operator=CxvLogicalOperator.EqualTo, Value=DBNull.Value }, new CxvLogicalTest { DataPath="@main.Output.RATESEP", Operator=CxvLogicalOperator.IsNotUndefined}	} });
+			{ new CxvLogicalTest { DataPath="@main.Output.RATESEP", Operator=CxvLogicalOperator.NotEqualTo, Value=2 }, new CxvLogicalTest { DataPath="@main.Output.RATESEP", Operator=CxvLogicalOperator.NotEqualTo, Value=DBNull.Value }, new CxvLogicalTest { DataPath="@main.Output.RATESEP", Operator=CxvLogicalOperator.IsNotUndefined}	} });
         public object RATESEP { get { return GetValue(RATESEP_Property); } } 
         /// <summary>
         /// Chooses the CRXNR child that matches the selected phase text; a value other than "Vapor"
