@@ -165,7 +165,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                 {
                     // The header is read as a string through CxvVariableData. The prefix checks
                     // below call a method on the result, so they need a non-null string here.
-                    var value = (GetValue(Header_Property) as CxvVariableData).Value as string;
+                    var headerData = GetValue(Header_Property);
+                    var variableData = headerData as CxvVariableData;
+                    var value = variableData == null ? null : variableData.Value as string;
+                    if (value == null)
+                        return headerData;
                     // Only the first prefix that matches is translated, so the order of these
                     // checks matters whenever one keyword begins with another.
                     if (value.StartsWith("VAPOR MOLEFLOW"))
