@@ -174,8 +174,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac {
                 System.Nullable<int> childHRVAL_LIST = BelneLia.CydaRa.CxsConverter.ValueToInt32(this.ExpandDataPathAndGet("@main.Input.HRVAL_LIST", "child_count"));
                 System.Nullable<int> childHIVAL_LIST = BelneLia.CydaRa.CxsConverter.ValueToInt32(this.ExpandDataPathAndGet("@main.Input.HIVAL_LIST", "child_count"));
                 if (((!childHRVAL_LIST.HasValue && !childHIVAL_LIST.HasValue) 
-                            || ((childHRVAL_LIST.Value == 0) 
-                            && (childHIVAL_LIST.Value == 0)))) {
+                            || ((childHRVAL_LIST == 0) 
+                            && (childHIVAL_LIST == 0)))) {
                     this.AddChild("@main.Input.HRVAL_LIST", 0);
                     this.AddChild("@main.Input.HIVAL_LIST", 0);
                 }
