@@ -251,7 +251,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                 int? hui = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.HUIVAL_LIST", "child_count"));
                 // Seeds one child in each list when both hold nothing, so the grids have a first
                 // row to show.
-                if((!hu.HasValue && !hui.HasValue) || (hu.Value == 0 && hui.Value == 0))
+                if((!hu.HasValue && !hui.HasValue) || (hu == 0 && hui == 0))
                 {
                     AddChild("@main.Input.HURVAL_LIST", 0);
                     AddChild("@main.Input.HUIVAL_LIST", 0);
