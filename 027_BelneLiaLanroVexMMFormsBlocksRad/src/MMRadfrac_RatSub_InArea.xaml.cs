@@ -323,7 +323,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
             int? childCountAIVALLIST = CxsConverter.ValueToInt32(this.ExpandDataPathAndGet("@main.Input.AIVAL_LIST", "child_count"));
             // Both lists are seeded only when both are missing or both are empty. A list with rows
             // is never overwritten, so existing parameters are kept.
-            if(childCountARVALLIST == null && childCountAIVALLIST == null || childCountARVALLIST.Value == 0 && childCountAIVALLIST.Value == 0)
+            if(childCountARVALLIST == null && childCountAIVALLIST == null || childCountARVALLIST == 0 && childCountAIVALLIST == 0)
             {
                 // One child is added at index 0 to each list, so both grids start with a row and
                 // the child-count index bases have something to bind.
