@@ -231,7 +231,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                 int? SpinIntVal = CxsConverter.ValueToInt32(ExpandDataPathAndGet(@"@main.Input.MRVAL_LIST", "child_count"));
                 int? SpinRealVal = CxsConverter.ValueToInt32(ExpandDataPathAndGet(@"@main.Input.MIVAL_LIST", "child_count"));
                 if(((SpinIntVal == null && SpinRealVal == null) ||
-                    (SpinIntVal.Value == 0 && SpinRealVal.Value == 0)))
+                    (SpinIntVal == 0 && SpinRealVal == 0)))
                 {
                     AddChild("@main.Input.MRVAL_LIST", 0);
                     AddChild("@main.Input.MIVAL_LIST", 0);
