@@ -699,10 +699,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 				{
 				    new CxvLogicalTest
 				    {
-				        // This path spells the node as "CC_Nodes" with an underscore, while the
-				        // combo boxes in the feed grid test "CC Nodes" with a space; the two flags
-				        // only agree when both paths resolve to the same node.
-				        DataPath = "@main.CC_Nodes.GEFDCONV3"
+				        // This path spells the node as "CC Nodes" with a space, as the combo
+				        // boxes in the feed grid do, so both paths resolve to the same node.
+				        DataPath = "@main.CC Nodes.GEFDCONV3"
 				    }
 				},
                 Value = true
@@ -713,10 +712,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 				{
 				    new CxvLogicalTest
 				    {
-				        // Same spelling difference as Conv1Visible: this flag reads
-				        // "CC_Nodes.GEFDCONV2", the row combo cboConve2 is shown by "CC
-				        // Nodes.GEFDCONV2".
-				        DataPath = "@main.CC_Nodes.GEFDCONV2"
+				        // Same spelling as Conv1Visible: this flag reads "CC Nodes.GEFDCONV2",
+				        // the node by which the row combo cboConve2 is shown.
+				        DataPath = "@main.CC Nodes.GEFDCONV2"
 				    }
 				},
                 Value = true
