@@ -7,8 +7,6 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
    {
       DL,
       DV,
-      LV,
-      // The name GeometryBase uses for DL: the volume is calculated.
-      VV = DL
+      LV
    }
 }

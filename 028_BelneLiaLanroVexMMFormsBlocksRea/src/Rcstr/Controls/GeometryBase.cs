@@ -104,7 +104,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             {
                 // GeoSpec picks the one variable to derive from the other two. Any other GeoSpec
                 // value leaves all three untouched.
-                if (GeoSpec == GeoSpec.VV && Volume != null)
+                if (GeoSpec == GeoSpec.DL && Volume != null)
                 {
                     // The value is written before the data-source flags change, so the new value
                     // is already in place when the flags are updated.
