@@ -732,7 +732,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
                 firstProduct = lentalDiamter * length;
             }
 
-            const double coneHeightDiameter = 2.0;
+            const double coneHeightDiameter = 1.0;
             double? secondProduct = coneHeightDiameter * coneHeight;
 
             double? thirdPart = firstProduct + secondProduct;
@@ -740,7 +740,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             // multiplication of secondPart and thirdPart
             //
             if (secondPart == null || thirdPart == null) return null;
-            // The volume is (pi/12) * D^2 * (3 * length + 2 * coneHeight), which is the cylinder
+            // The volume is (pi/12) * D^2 * (3 * length + coneHeight), which is the cylinder
             // plus one cone of pi * D^2 * coneHeight / 12. It is quadratic in D, so the flat-flat
             // start is exact when coneHeight is 0.
             return secondPart * thirdPart;
@@ -762,7 +762,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             double? firstProductA = firstIndexLental * length;
 
 
-            const double secondIndexConeHeight = 2.0;
+            const double secondIndexConeHeight = 1.0;
             double? firstProductB = secondIndexConeHeight * coneHeight;
 
 
@@ -771,7 +771,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             // multiplication of firstPart and secondPart
             //
             if (firstPart == null || secondPart == null) return null;
-            // -(pi/6) * D * (3 * length + 2 * coneHeight) is the negated derivative of the volume
+            // -(pi/6) * D * (3 * length + coneHeight) is the negated derivative of the volume
             // above.
             return firstPart * secondPart;
         }
@@ -846,7 +846,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
                 firstProduct = lentalDiamter * length;
             }
 
-            const double coneHeightDiameter = 4.0;
+            const double coneHeightDiameter = 2.0;
             double? secondProduct;
             // multiplication of coneHeightDiameter and coneHeight
             //
@@ -865,7 +865,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             // multiplication of secondPart and fourthPart
             //
             if (secondPart == null || fourthPart == null) return null;
-            // The volume is (pi/24) * D^2 * (6 * length + 4 * coneHeight + D), which is the
+            // The volume is (pi/24) * D^2 * (6 * length + 2 * coneHeight + D), which is the
             // cylinder plus a cone (pi * D^2 * coneHeight / 12) and an elliptical head (pi * D^3 /
             // 24).
             return secondPart * fourthPart;
@@ -883,7 +883,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             const double primeTangent = -Math.PI / 24;
             double? firstPart = primeTangent * resultDiameter;
 
-            const double firstIndexConeHeight = 8.0;
+            const double firstIndexConeHeight = 4.0;
             double? firstProductA = firstIndexConeHeight * coneHeight;
 
 
@@ -902,7 +902,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             // multiplication of firstPart and secondPart
             //
             if (firstPart == null || secondPart == null) return null;
-            // -(pi/24) * D * (8 * coneHeight + 3 * (4 * length + D)) is the negated derivative of
+            // -(pi/24) * D * (4 * coneHeight + 3 * (4 * length + D)) is the negated derivative of
             // the conical-elliptical volume.
             return firstPart * secondPart;
         }
@@ -977,7 +977,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
                 firstProduct = lentalDiamter * length;
             }
 
-            const double coneHeightDiameter = 2.0;
+            const double coneHeightDiameter = 1.0;
             double? secondProduct;
             // multiplication of coneHeightDiameter and coneHeight
             //
@@ -996,7 +996,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             // multiplication of secondPart and fourthPart
             //
             if (secondPart == null || fourthPart == null) return null;
-            // The volume is (pi/12) * D^2 * (3 * length + 2 * coneHeight + D), which is the
+            // The volume is (pi/12) * D^2 * (3 * length + coneHeight + D), which is the
             // cylinder plus a cone and a hemispherical head.
             return secondPart * fourthPart;
         }
@@ -1016,7 +1016,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             const double firstIndexLental = 6.0;
             double? firstProductA = firstIndexLental * length;
 
-            const double firstIndexConeHeight = 4.0;
+            const double firstIndexConeHeight = 2.0;
             double? firstProductB = firstIndexConeHeight * coneHeight;
             double? secondPart = firstProductA + firstProductB;
 
@@ -1028,7 +1028,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             // multiplication of firstPart and fourthPart
             //
             if (firstPart == null || fourthPart == null) return null;
-            // -(pi/12) * D * (6 * length + 4 * coneHeight + 3 * D) is the negated derivative of
+            // -(pi/12) * D * (6 * length + 2 * coneHeight + 3 * D) is the negated derivative of
             // the conical-hemispherical volume.
             return firstPart * fourthPart;
         }
@@ -1064,8 +1064,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
                 x0 = x1;
                 double? y = x1;
                 // The three-argument overloads are called here. Their volume is (pi/12) * D^2 * (3
-                // * length + 2 * coneHeight), which is the same as the flat-conical pair. Changing
-                // that overload changes this solver as well.
+                // * length + 2 * coneHeight), the cylinder plus two cones of pi * D^2 * coneHeight /
+                // 12. Changing that overload changes this solver as well.
                 double? numerator = volume - GetFlatEllipticalDiameter(length, x1, coneHeight);
                 double? denominator = GetPrimeFlatEllipticalDiameter(length, x1, coneHeight);
                 delta = numerator / denominator;
@@ -1617,7 +1617,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
                 secondProduct = firstProduct * resultDiameter;
             }
             double? fourthPart = thirdPart + secondProduct;
-            const double forthIndex = 6.0;
+            const double forthIndex = 12.0;
             double? fifthPart = coneHeight / forthIndex;
 
             double? sixthPart = fourthPart + fifthPart;
@@ -1625,9 +1625,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             // multiplication of secondPart and sixthPart
             //
             if (secondPart == null || sixthPart == null) return null;
-            // The volume is pi * D^2 * (length / 4 + T * D + coneHeight / 6), which is the
-            // cylinder plus a torispherical head and a cone (pi * D^2 * coneHeight / 6 written in
-            // this form).
+            // The volume is pi * D^2 * (length / 4 + T * D + coneHeight / 12), which is the
+            // cylinder plus a torispherical head and a cone (pi * D^2 * coneHeight / 12).
             return secondPart * sixthPart;
         }
 
@@ -1647,7 +1646,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
 
             const double lentalDiamter = 3.0;
 
-            const double sextPartBase = 2.0;
+            const double sextPartBase = 1.0;
             double? secondPart = sextPartBase * coneHeight;
 
             const double sixthPartBase = 6.0;
@@ -1680,7 +1679,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             // multiplication of firstPart and fifthPart
             //
             if (firstPart == null || fifthPart == null) return null;
-            // -(pi/6) * D * (2 * coneHeight + 3 * (length + 6 * T * D)) is the negated derivative
+            // -(pi/6) * D * (coneHeight + 3 * (length + 6 * T * D)) is the negated derivative
             // of the torispherical-conical volume.
             return firstPart * fifthPart;
         }
@@ -1849,10 +1848,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             // All terms here are dimensionless and depend only on fD, kD and the angle. Callers
             // multiply the result by pi * D^3, so it must stay free of the diameter.
             double firstPart = (fD.Value * fD.Value * fD.Value / 6) * (1 - 3 * Math.Cos(tryAngle) + 3 * squareCosine - cubedCosine + 3 * squareSine - 3 * Math.Cos(tryAngle) * squareSine);
-            double secondPart = (Math.Cos(tryAngle) / 4) * (kD.Value - 2 * squareKD + 4 * cubedKD);
+            double secondPart = (Math.Cos(tryAngle) / 4) * (kD.Value - 4 * squareKD + 4 * cubedKD);
             double thirdPart = cubedKD * Math.Cos(tryAngle) * (squareSine + 2 * squareCosine / 3);
             double fourthPart = Math.Cos(tryAngle) * Math.Sin(tryAngle) * (squareKD / 2 - cubedKD);
-            double fifthPart = (Math.Asin(Math.Cos(tryAngle)) / 2) * (squareKD - cubedKD);
+            double fifthPart = (Math.Asin(Math.Cos(tryAngle)) / 2) * (squareKD - 2 * cubedKD);
             // Example: fD = 1, kD = 0.1 gives an angle near 0.4606 rad. The sum is a fixed number
             // that the torispherical Get/GetPrime pairs use as T in pi * D^2 * (T * D) and its
             // slope.
