@@ -189,7 +189,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
             GeometryCalculator.ConvertUnit(this.TanTanLength.UnitsRow, this.TanTanLength.Value.Value, this.TanTanLength.Units, "meter", out tanLength);
             // The cone height is converted for every head type. It only changes the result when a
             // head is conical.
-            GeometryCalculator.ConvertUnit(this.ConeHeight.UnitsRow, this.ConeHeight.Value.Value, this.ConeHeight.Units, "meter", out coneHeight);
+            GeometryCalculator.ConvertUnit(this.ConeHeight.UnitsRow, this.ConeHeight.Value.GetValueOrDefault(), this.ConeHeight.Units, "meter", out coneHeight);
 
             //top head volume.
             headVolume =  this.CalculateHeadVolume(TopHead.Value, diameter, coneHeight);
@@ -320,7 +320,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
 
                 //get coneHeight in m.
                 double cone;
-                GeometryCalculator.ConvertUnit(this.ConeHeight.UnitsRow, this.ConeHeight.Value.Value, this.ConeHeight.Units, "meter", out cone);
+                GeometryCalculator.ConvertUnit(this.ConeHeight.UnitsRow, this.ConeHeight.Value.GetValueOrDefault(), this.ConeHeight.Units, "meter", out cone);
 
                 //account for header types, sum of header types
                 int sumOfHeaders = headType1 * headType2 + headType1 + headType2;
@@ -443,7 +443,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
 
             //get coneHeight in m.
             double cone;
-            GeometryCalculator.ConvertUnit(this.ConeHeight.UnitsRow, this.ConeHeight.Value.Value, this.ConeHeight.Units, "meter", out cone);
+            GeometryCalculator.ConvertUnit(this.ConeHeight.UnitsRow, this.ConeHeight.Value.GetValueOrDefault(), this.ConeHeight.Units, "meter", out cone);
 
             //General Rule:
             //For horizontal paint, vessel header 1 is left(stands for TopHead), header2 is right(stands for BottomHead)
