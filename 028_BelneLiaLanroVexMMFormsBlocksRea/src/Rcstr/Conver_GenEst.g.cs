@@ -119,6 +119,14 @@ Parameter = "UPDATE",
         {                               
             #region Update Data
             #region Before Update Data
+            string selectedBasis = (MMOptionGroup1_MultiMap as CxvMultiMapPropertyData).SelectedItem;
+            string outputFlowPath = selectedBasis == Resources.MMRCSTR_Conver_GenEst_ViewModel__CxvMultiMapOption_Display_Mole ? "@main.Output.MOLEFLOW"
+                : selectedBasis == Resources.MMRCSTR_Conver_GenEst_ViewModel__CxvMultiMapOption_Display_Mass ? "@main.Output.MASSFLOW"
+                : selectedBasis == Resources.MMRCSTR_Conver_GenEst_ViewModel__CxvMultiMapOption_Display_StdVol ? "@main.Output.STDVFLOW" : null;
+            if (outputFlowPath != null && CxsConverter.ValueToOptionArray(ExpandDataPathAndGet(outputFlowPath, "child_ids")) == null)
+            {
+                return;
+            }
             string[] existingFlowIds = CxsConverter.ValueToOptionArray(ExpandDataPathAndGet("@main.Input.FLOW", "child_ids"));
             if (existingFlowIds != null && existingFlowIds.Length != 0)
             {
