@@ -26,6 +26,20 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Helpers
     private const int CCTrue = 1;
 
     /// <summary>
+    /// Reads the current element's content as a double and stays on its end tag, so the caller's
+    /// next Read lands on the following node.
+    /// </summary>
+    private static double ReadCoefficient(XmlReader reader)
+    {
+      if (reader.IsEmptyElement)
+      {
+        return reader.ReadElementContentAsDouble();
+      }
+      reader.Read();
+      return reader.ReadContentAsDouble();
+    }
+
+    /// <summary>
     /// Slot layout: MULDIP A..Tupper go to #0-#6, CPLDIP to #7-#13, DNLDIP to #14-#20, KLDIP to
     /// #21-#27, MW to #28, THRSWT RHOL/CPL to #29/#30, and TRNSWT VISL/KL to #31/#32. Elements
     /// missing from the file leave their slots unchanged.
@@ -75,31 +89,31 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Helpers
                           {
                             case "A":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#0", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#0", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "B":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#1", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#1", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "C":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#2", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#2", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "D":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#3", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#3", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "E":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#4", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#4", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "Tlower":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#5", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#5", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "Tupper":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#6", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#6", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                           }
                         }
@@ -114,31 +128,31 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Helpers
                           {
                             case "A":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#7", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#7", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "B":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#8", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#8", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "C":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#9", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#9", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "D":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#10", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#10", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "E":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#11", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#11", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "Tlower":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#12", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#12", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "Tupper":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#13", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#13", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                           }
                         }
@@ -153,31 +167,31 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Helpers
                           {
                             case "A":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#14", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#14", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "B":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#15", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#15", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "C":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#16", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#16", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "D":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#17", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#17", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "E":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#18", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#18", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "Tlower":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#19", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#19", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "Tupper":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#20", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#20", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                           }
                         }
@@ -192,31 +206,31 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Helpers
                           {
                             case "A":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#21", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#21", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "B":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#22", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#22", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "C":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#23", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#23", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "D":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#24", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#24", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "E":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#25", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#25", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "Tlower":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#26", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#26", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "Tupper":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                  "@main.Input." + varName + ".#27", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                  "@main.Input." + varName + ".#27", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                           }
                         }
@@ -243,11 +257,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Helpers
                           {
                             case "RHOL":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                "@main.Input." + varName + ".#29", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                "@main.Input." + varName + ".#29", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "CPL":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                              "@main.Input." + varName + ".#30", "value", elementsInnerReader.ReadElementContentAsDouble());
+                              "@main.Input." + varName + ".#30", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                           }
                         }
@@ -262,11 +276,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Helpers
                           {
                             case "VISL":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                                "@main.Input." + varName + ".#31", "value", elementsInnerReader.ReadElementContentAsDouble());
+                                "@main.Input." + varName + ".#31", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                             case "KL":
                               ((CxvViewModel)model).ExpandDataPathAndSet(
-                              "@main.Input." + varName + ".#32", "value", elementsInnerReader.ReadElementContentAsDouble());
+                              "@main.Input." + varName + ".#32", "value", HeatXferHelper.ReadCoefficient(elementsInnerReader));
                             break;
                           }
                         }
