@@ -168,7 +168,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
                                                 // script name is used for ID.
                                                 Conditions =
                                                 {
-                                                    new CxvLogicalTest { DataPath = "@main.CC_Nodes.GLOBSC.@y" },
+                                                    new CxvLogicalTest { DataPath = "@main.CC Nodes.GLOBSC.@y" },
                                                 },
                                                 Property = new CxvVariableProperty { ExposeAs = CxvVariableTypeCode.StringVar, DataPath = "@main.Input.GLOBALSCRIPT.@y", },
                                             },
@@ -176,7 +176,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
                                             {
                                                 Conditions =
                                                 {
-                                                    new CxvLogicalTest { DataPath = "@main.CC_Nodes.LOCASC.@y" },
+                                                    new CxvLogicalTest { DataPath = "@main.CC Nodes.LOCASC.@y" },
                                                 },
                                                 Property = new CxvVariableProperty { ExposeAs = CxvVariableTypeCode.StringVar, DataPath = "@main.Input.LOCALSCRIPT.@y", },
                                             },
