@@ -325,7 +325,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
         private void _heatXferGeometry_PasteRequested(object sender, EventArgs e)
         {
             double value;
-            if (double.TryParse(ClipboardWrapper.GetData(DataFormats.Text).ToString(), out value))
+            if (double.TryParse(ClipboardWrapper.GetData(DataFormats.Text)?.ToString(), out value))
             {
                 (sender as GeometryVariable).Value = value;
             }
@@ -363,9 +363,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
 
             var currValue = this.ExpandDataPathAndGet((sender as InputVariable).DataPath, e.Attribute);
 
-            // A change is written only when both the new and stored values are non-null and their
-            // text differs. Re-entering the same value therefore causes no write.
-            if (e.Value != null && currValue != null && currValue.ToString() != e.Value.ToString())
+            // A change is written only when the new value is non-null and either nothing is stored
+            // yet or their text differs. Re-entering the same value therefore causes no write.
+            if (e.Value != null && (currValue == null || currValue.ToString() != e.Value.ToString()))
             {
                 bool setResult = true;
                 // A units change rewrites "value" with the new units and the current numeric value
