@@ -81,8 +81,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
             // The grid's indexer path is cleared before the refresh. That way UpdateDataGrid binds
             // to nothing and shows an empty grid, not the last run's rates.
             ReactionType = string.Empty;
-            this._view.grdReacRates.IndexerPath = string.Empty;
-            this._view.grdReacRates.UpdateDataGrid();
+            if (this._view != null && this._view.grdReacRates != null)
+            {
+                this._view.grdReacRates.IndexerPath = string.Empty;
+                this._view.grdReacRates.UpdateDataGrid();
+            }
 
         }
 
@@ -139,9 +142,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
             set
             {
                 _reactionSet_Selected = value;
-                // This assigns the value even when it equals the current one, and it raises no
+                // This assigns the value even when it equals the current one, and it raises a
                 // change notification for ReactionSet_Selected itself. A combo box bound TwoWay
-                // only sees the value when it changes it itself.
+                // sees the value whether or not it changed it itself.
+                OnPropertyChanged("ReactionSet_Selected");
                 this.ResolveUpdateParameter("ReactionSet", _reactionSet_Selected, true);
                 SetUnitForFields();
                 RefreshGrid();
