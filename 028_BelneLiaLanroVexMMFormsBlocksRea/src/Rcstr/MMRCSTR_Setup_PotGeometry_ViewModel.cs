@@ -272,7 +272,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
                         (sender as GeometryVariable).Value = CxsConverter.ValueToDouble(ExpandDataPathAndGet(variable.DataPath, e.Attribute));
                     }
                 }
-                else if (cellValue != null && cellValue.ToString() != e.Value.ToString())
+                else if (cellValue == null || cellValue.ToString() != e.Value.ToString())
                 {
                     // When the store rejects the value, the display goes back to the stored value
                     // and the whole cache is refreshed.
