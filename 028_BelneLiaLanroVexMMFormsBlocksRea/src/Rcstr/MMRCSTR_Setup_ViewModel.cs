@@ -274,7 +274,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
             
         }
         public static readonly CxvPropertyDeclaration dynamicsFlag_Property =
-            CxvPropertyDeclaration.Register("dynamicsFlag", typeof(MMRCSTR_Dynam_ViewModel),
+            CxvPropertyDeclaration.Register("dynamicsFlag", typeof(MMRCSTR_Setup_ViewModel),
                 new CxvVariableProperty() { DataPath = "@main.CC Nodes.DYNA_RIGOR" });
         public object dynamicsFlag
         {
