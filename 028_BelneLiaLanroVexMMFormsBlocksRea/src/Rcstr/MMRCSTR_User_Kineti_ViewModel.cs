@@ -171,7 +171,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
 
 			// If either count has no integer value, visibility and read-only states stay as they
 			// were.
-			if (iCount.HasValue && rCount.HasValue && iCount.HasValue && rCount.HasValue)
+			if (iCount.HasValue && rCount.HasValue && grdIntData != null && grdRealData != null)
 			{
 				// Equal counts pick the integer grid, and no real cell is locked.
 				if (iCount.Value >= rCount.Value)
