@@ -89,9 +89,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
                         // The cache is refreshed after every single deletion, not once at the end,
                         // so later reads see the list as it is after that removal.
                         base.ResolvedCxsProvider.UpdateDataCache();
+                        continue;
                     }
-                    // The index counts positions in the child_ids array read before the loop,
-                    // including entries already deleted.
+                    // The index counts positions in the current list, so entries already deleted
+                    // are not counted.
                     index++;
                 }
             }
