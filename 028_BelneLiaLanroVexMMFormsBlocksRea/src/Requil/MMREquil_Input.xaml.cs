@@ -99,7 +99,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
       public object tab4_var { get { return GetValue(tab4_var_Property); } }
 
       /// <summary>Dependency Property Definition</summary>
-      public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration tab5_var_Property = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("tab8_var", typeof(MMREquil_Input_ViewModel), new BelneLia.CydaRa.CxsViewModel.CxvTabItemProperty {CompleteDataPaths = {"@psdovdist","@psdsubdist","@SUBLOCC",}, EnteredDataPaths = {"@entpsd",}, });
+      public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration tab5_var_Property = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("tab5_var", typeof(MMREquil_Input_ViewModel), new BelneLia.CydaRa.CxsViewModel.CxvTabItemProperty {CompleteDataPaths = {"@psdovdist","@psdsubdist","@SUBLOCC",}, EnteredDataPaths = {"@entpsd",}, });
 
       /// <summary>tab5_var Property</summary>
       public object tab5_var { get { return GetValue(tab5_var_Property); } }
