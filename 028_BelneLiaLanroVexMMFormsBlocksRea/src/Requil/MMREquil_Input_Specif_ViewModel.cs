@@ -197,6 +197,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
                     {
                         OnPropertyChanged("IsOpt2Enabled");
                         OnPropertyChanged("cboSpecOpt_AdvCollection1");
+                        OnPropertyChanged("cboSpecOpt_AdvCollection2");
                     };
                 }
 
