@@ -94,7 +94,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rgibbs
                     {
                         Name = "colid",
                         DataPath = "@main.Input.ATOM_COEF.#0",
-                        UseChildId = false
+                        UseChildId = true
                     },
                     ItemType = typeof(GridData_Column_VM)
                 });
