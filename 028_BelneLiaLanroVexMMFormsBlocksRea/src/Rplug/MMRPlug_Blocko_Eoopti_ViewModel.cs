@@ -897,7 +897,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rplug
                         {
                             new CxvLogicalTest
                             {
-                                DataPath = "@main.CC_Nodes.GLOBSC.@y",
+                                DataPath = "@main.CC Nodes.GLOBSC.@y",
                             },
                         },
                         Property = new CxvVariableProperty
@@ -912,7 +912,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rplug
                         {
                             new CxvLogicalTest
                             {
-                                DataPath = "@main.CC_Nodes.LOCASC.@y",
+                                DataPath = "@main.CC Nodes.LOCASC.@y",
                             },
                         },
                         Property = new CxvVariableProperty
