@@ -123,13 +123,13 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rplug
 			});
 
         /// <summary>
-        /// Units are read from the whole LENGTH_SAT node, not from the selected substream.
+        /// Units are read from the length variable of the selected substream.
         /// </summary>
         public static CxvPropertyDeclaration txtLengthUnits_Property = CxvPropertyDeclaration.Register(
             "txtLengthUnits", typeof(MMRPlug_Profil_SubsAt_ViewModel),
             new CxvVariableProperty
             {
-                DataPath = "@main.Output.LENGTH_SAT"
+                DataPath = "@main.Output.LENGTH_SAT.@_sel_substr3"
             });
 
         public object LENGTHoutp => GetValue(LENGTHoutp_Property);
