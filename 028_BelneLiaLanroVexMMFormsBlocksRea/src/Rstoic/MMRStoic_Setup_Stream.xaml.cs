@@ -66,7 +66,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rstoic
                 // read-only.
                 txtPROD_STAGE_var1_Property = CxvPropertyDeclaration.Register("txtPROD_STAGE_var1", typeof(BelneLia.LanroVex.MMForms.Blocks.Reactor.Rstoic.MMRStoic_Setup_Stream_ViewModel.grdOutlet_GridData_ItemTemplate), new CxvVariableProperty
                 {
-                    ExposeAs = CxvVariableTypeCode.Int,
+                    ExposeAs = CxvVariableTypeCode.String,
                     DataPath = "@main.Input.PROD_PHASE.@y",
                     DisplayedCase = CxsDisplayedCase.Lower,
                     IsEnabledCondition = new CxvLogicalTest
