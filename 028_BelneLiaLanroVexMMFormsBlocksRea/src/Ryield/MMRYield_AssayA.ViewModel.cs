@@ -615,7 +615,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Ryield
             CxvPropertyDeclaration.Register(nameof(tab3_var), typeof(MMRyield_AssayA_ViewModel),
             new CxvTabItemProperty
             {
-                CompleteDataPaths = { "@CPOCMWCUR"},
+                CompleteDataPaths = { "@CPOCMWCUR", "@CPOCPCH5" },
                 AccessibleDataPaths = { "@ENOCTGM" },
                 EnteredDataPaths = { "@UNOCMWBULK", "@UNOCMWCUR" }
             });
