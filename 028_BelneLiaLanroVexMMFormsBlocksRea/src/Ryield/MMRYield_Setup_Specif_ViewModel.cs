@@ -590,10 +590,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Ryield
 				{
 					_varHSDependencies_PropertyDependencyChangedHandler = (object sender, EventArgs e) =>
 					{
-						// Both notifications are needed: the enabled flag and the var1 list both
+						// All three notifications are needed: the enabled flag and both lists
 						// depend on the heat-stream state.
 						OnPropertyChanged("IsOpt2Enabled");
 						OnPropertyChanged("cboSpecOpt_AdvCollection1");
+						OnPropertyChanged("cboSpecOpt_AdvCollection2");
 					};
 				}
 				return _varHSDependencies_PropertyDependencyChangedHandler;
