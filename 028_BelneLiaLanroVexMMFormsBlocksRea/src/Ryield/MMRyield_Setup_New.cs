@@ -93,8 +93,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Ryield
             ExpandDataPathAndSet("@main.Input.FRAC." + view.cboRxnId.Value, "id", "");
           }
 
-          // Position of the id in the list read before any creation. It stays 0 when the id was
-          // not in that list.
+          // The list is read again after any creation, so a newly created id is present in it.
+          rxnIdOptionsCollection = CxsConverter.ValueToOptionsCollection(ExpandDataPathAndGet("@main.Input.FRAC", "child_ids_options"));
+          // Position of the id in that list. It stays 0 when the id was not in that list.
           int idx = 0;
           if (rxnIdOptionsCollection != null)
           {
