@@ -56,10 +56,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.Hierarchy
       public object cboInout_1_MultiMap { get { return GetValue(cboInout_1_MultiMap_Property); } }
 
       /// <summary>
-      /// This column shows the external entry as a read-only integer, displayed in lowercase.
+      /// This column shows the row's stage entry as a read-only integer, displayed in lowercase.
       /// </summary>
       public static readonly CxvPropertyDeclaration txtPROD_STAGE_var1_Property = CxvPropertyDeclaration.Register(
-        "txtPROD_STAGE_var1", typeof(grdOutlet_GridData_ItemTemplate), new CxvVariableProperty { ExposeAs = CxvVariableTypeCode.Integer, DataPath = "@main.Input.EXTERNAL.@y", DisplayedCase = CxsDisplayedCase.Lowercase, IsReadOnly = true, });
+        "txtPROD_STAGE_var1", typeof(grdOutlet_GridData_ItemTemplate), new CxvVariableProperty { ExposeAs = CxvVariableTypeCode.Integer, DataPath = "@main.Input.PROD_STAGE.@y", DisplayedCase = CxsDisplayedCase.Lowercase, IsReadOnly = true, });
 
       public object txtPROD_STAGE_var1 { get { return GetValue(txtPROD_STAGE_var1_Property); } }
 
