@@ -32,12 +32,12 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.PolFrac2
                                                                                           });
 
         /// <summary>
-        /// This vector is read from the Input tree, while the other two vectors come from Output.
+        /// This vector is read from the Output tree, as are the other two vectors.
         /// </summary>
         public static readonly CxvPropertyDeclaration MMTextBox1_yvec2_Property = CxvPropertyDeclaration.Register(nameof(MMTextBox1_yvec2), typeof(PolyfracResults_ViewModel),
                                                                                           new CxvVariableProperty()
                                                                                           {
-                                                                                              DataPath = "@main.Input.User Tree.YVEC2.@row",
+                                                                                              DataPath = "@main.Output.User Tree.YVEC2.@row",
                                                                                               DisplayedCase = CxsDisplayedCase.Upper
                                                                                           });
 
