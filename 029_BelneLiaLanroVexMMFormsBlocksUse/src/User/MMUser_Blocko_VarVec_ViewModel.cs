@@ -349,7 +349,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User
             {
                 e,
                 itemTemplate = e.dataList[e.index] as grdDefine_GridData_ItemTemplate
-            }).OrderBy(e => e.e.index).Select(e => CxsConverter.ValueToString(e.itemTemplate.ExpandDataPathAndGet("@main.Input.FVN_VARTYPE.@y", "value")));
+            }).OrderBy(e => e.e.index).Select(e => CxsConverter.ValueToString(e.itemTemplate.ResolveParameter("y")));
 
             // The query is deferred, so it reads the grid rows here, before the children are
             // removed.
