@@ -107,7 +107,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User2
         /// with the quantity input mask.
         /// </summary>
         public static readonly CxvPropertyDeclaration MMAdvCombo3_var1_Property = CxvPropertyDeclaration.Register(
-            "MMAdvCombo3_var1", typeof(MMUser2_PChar_Visc_ViewModel), new CxvAdvCollectionProperty { IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.CC Nodes.SHOCKVCCUR.@strStrm" }, DataPath = "@main.Input.KVC_VAL.@strStrm", SelectedItemBinding = "MMAdvCombo3_var2.Value", CreateNewPrompt = "Temperature:", CreateNewPromptResourceKey = "MMUser2_PChar_Visc_ViewModel__CxvAdvCollectionProperty_CreateNewPrompt_Temperature__1", CreateNewInputMask = InputMask.Quantity, CompletePaths = { "@main.CC Nodes.CPOCVCCUR.@strStrm" } });
+            "MMAdvCombo3_var1", typeof(MMUser2_PChar_Visc_ViewModel), new CxvAdvCollectionProperty { IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.CC Nodes.SHOCKVCCUR.@strStrm" }, DataPath = "@main.Input.KVC_VAL.@strStrm", SelectedItemBinding = "MMAdvCombo3_var2.Value", CreateNewPrompt = "Temperature:", CreateNewPromptResourceKey = "MMUser2_PChar_Visc_ViewModel__CxvAdvCollectionProperty_CreateNewPrompt_Temperature__1", CreateNewInputMask = InputMask.Quantity, CompletePaths = { "@main.CC Nodes.CPOCKVCCUR.@strStrm" } });
         
         public object MMLBUText5_var1 { get { return this.GetValue(MMLBUText5_var1_Property); } }
         /// <summary>
