@@ -22,7 +22,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User2
 			// Each Register call binds a view property to a data path. The parameter names in the
 			// IsVisibleCondition tests must match the strings passed to ResolveUpdateParameter
 			// below.
-			spnNint_NINT_Property = CxvPropertyDeclaration.Register("spnNint_NINT", typeof(MMUser2_Result_Summar_ViewModel), new CxvVariableProperty {DataPath = "@main.Output.NINT" });
+			spnNint_NINT_Property = CxvPropertyDeclaration.Register("spnNint_NINT", typeof(MMUser2_Result_Summar_ViewModel), new CxvVariableProperty {DataPath = "@main.Input.NINT" });
 			spnNreal_NREAL_Property = CxvPropertyDeclaration.Register("spnNreal_NREAL", typeof(MMUser2_Result_Summar_ViewModel), new CxvVariableProperty {DataPath = "@main.Input.NREAL" });
 			// Row count follows the child count of the array at DataPath. Each row's index is
 			// published under the parameter name "Row", which txtRowNo_RowNo reads.
@@ -262,12 +262,12 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User2
                                     // IsCalculated is set to null here, while the second loop sets
                                     // it to false.
                                     case 1:
-                                         (item.txtInteger_varid as CxvVariableData).UnsetReadOnly();
-									     (item.txtInteger_varid as CxvVariableData).IsCalculated = null;
+                                         (item.txtInteger_valuelist as CxvVariableData).UnsetReadOnly();
+									     (item.txtInteger_valuelist as CxvVariableData).IsCalculated = null;
                                         break;
 									 case 2:
-									     (item.txtReal_varval as CxvVariableData).UnsetReadOnly();
-									     (item.txtReal_varval as CxvVariableData).IsCalculated = null;
+									     (item.txtReal_rvaluelist as CxvVariableData).UnsetReadOnly();
+									     (item.txtReal_rvaluelist as CxvVariableData).IsCalculated = null;
 										break;
 									 case 3:
 									     (item.txtChar_charlist as CxvVariableData).UnsetReadOnly();
