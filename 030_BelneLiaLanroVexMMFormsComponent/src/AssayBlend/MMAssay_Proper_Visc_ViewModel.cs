@@ -88,7 +88,7 @@ namespace BelneLia.LanroVex.MMForms.Components.AssayBlend
         /// </summary>
         public static readonly CxvPropertyDeclaration MMFrame1_tempid_Property = CxvPropertyDeclaration.Register("MMFrame1_tempid", typeof(MMAssay_Proper_Visc_ViewModel), new CxvParameterProperty() { Parameter = "tempid" });
         public object MMFrame1_tempid { get { return GetValue(MMFrame1_tempid_Property); } }
-        public static readonly CxvPropertyDeclaration MMLBUText2_KViscUnits_Property = CxvPropertyDeclaration.Register("MMLBUText2_KViscUnits", typeof(MMAssay_Proper_Visc_ViewModel), new CxvVariableProperty() { DataPath = "@main.Input.KVISCOSITY.@tempid" });
+        public static readonly CxvPropertyDeclaration MMLBUText2_KViscUnits_Property = CxvPropertyDeclaration.Register("MMLBUText2_KViscUnits", typeof(MMAssay_Proper_Visc_ViewModel), new CxvVariableProperty() { DataPath = "@main.Input.KVISCOSITY.@ktempid" });
         public object MMLBUText2_KViscUnits { get { return GetValue(MMLBUText2_KViscUnits_Property); } }
         /// <summary>
         /// Named AVCOMP but reads KVCOMP, the kinematic completion flag.
