@@ -80,13 +80,13 @@ namespace BelneLia.LanroVex.MMForms.Components.PetroleumCharacterization
                                 cIncr.Add((double)CxsConverter.ValueToDouble(upperT));                             }                             else                             {
                                 cIncr.Add(0);                             }                         }                         UpgradeFlag = true;                     }                     else                     {                         SetDefaultCutsList(ref cutEnd, ref LowerIdealCutTemp, cUpperCutTemp, cIncr, cNInc);                         UpgradeFlag = true;                     }                     break;                 default:                     _numRows = 0;                     UpgradeFlag = false;                     break;             }
             // Walks the cuts from the lower temperature. A nonzero NINC sets the step to
-            // span/NINC, so 100 to 800 with NINC 7 gives 100. A cut with NINC 0 and INCR 0 stops
-            // the walk.
+            // span/NINC, so 100 to 800 with NINC 7 gives 100. A cut with NINC 0 and INCR 0, or a
+            // negative INCR whose first step falls below the upper bound, stops the walk.
             if (UpgradeFlag == true)             {                 PreviewSource.Clear();                 _numRows = 0;                 cLowerCutTemp = LowerIdealCutTemp;
                 for (int k = 0; k <= cutEnd; k++)
                 {                     if (k >= cNInc.Count)                     {                         break;                     }                     if (cNInc[k] != 0)
                     {
-                        cIncr[k] = (cUpperCutTemp[k] - cLowerCutTemp) / cNInc[k];                     }                     else if (cIncr[k] == 0)                     {                         break;                     }
+                        cIncr[k] = (cUpperCutTemp[k] - cLowerCutTemp) / cNInc[k];                     }                     else if (cIncr[k] == 0 || (cIncr[k] < 0 && cLowerCutTemp + cIncr[k] < cUpperCutTemp[k]))                     {                         break;                     }
                     // The do-while adds at least one row per cut, and the last row can pass the
                     // cut's upper bound; the next cut then starts exactly at that bound.
                     do                     {                         var template = new PreviewTemplate();
