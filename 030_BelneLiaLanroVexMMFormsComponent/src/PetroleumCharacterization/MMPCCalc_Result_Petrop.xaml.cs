@@ -128,8 +128,8 @@ namespace BelneLia.LanroVex.MMForms.Components.PetroleumCharacterization
                 }
 
                 /// <summary>
-                /// Reads the unit first, then the value in that unit. The watch records only what
-                /// the unit read depended on.
+                /// Reads the unit first, then the value in that unit. The watch records what
+                /// both reads depended on.
                 /// </summary>
                 private string GetMMLBUText_value()
                 {
@@ -145,6 +145,9 @@ namespace BelneLia.LanroVex.MMForms.Components.PetroleumCharacterization
                         varDefnDependencies = new CxvPropertyWatch();
                     }
                     string units = CxsConverter.ValueToString(ExpandDataPathAndGet("@TRAYoutp.@y.@z", "uom", null, varDefnDependencies));
+                    // This read passes the same watch, so a change to the value alone also raises
+                    // a notification from here.
+                    string value = CxsConverter.ValueToString(ExpandDataPathAndGet("@TRAYoutp.@y.@z", "value", units, varDefnDependencies));
                     // With no recorded dependencies the watch is dropped, and the next call starts
                     // a new one.
                     if (!varDefnDependencies.IsEmpty)
@@ -155,9 +158,7 @@ namespace BelneLia.LanroVex.MMForms.Components.PetroleumCharacterization
                     {
                         varDefnDependencies = null;
                     }
-                    // This read passes no watch, so a change to the value alone does not raise a
-                    // notification from here.
-                    return CxsConverter.ValueToString(ExpandDataPathAndGet("@TRAYoutp.@y.@z", "value", units));
+                    return value;
                 }
 
                 /// <summary>
