@@ -218,6 +218,7 @@ namespace BelneLia.LanroVex.MMForms.Components.Polymers
                 pd.Name == "mnuPolymer_View" && subPropertyName == "Value")
             {
                 this.OnPropertyChanged("grdPolAtt_GridData");
+                RefreshModifiedVisibility();
             }
         }
 
@@ -381,7 +382,7 @@ namespace BelneLia.LanroVex.MMForms.Components.Polymers
         #region lblModified
         /// <summary>
         /// The label is refreshed on the first update only; after that it is refreshed again when
-        /// the editor closes.
+        /// the editor closes or the selection changes.
         /// </summary>
         protected override void OnUpdateData()
         {
