@@ -693,7 +693,7 @@ namespace BelneLia.LanroVex.MMForms.Components.Pseudocomponents
                 new CxvVariableProperty
                 {
                     ExposeAs = CxvVariableTypeCode.String,
-                    DataPath = "@main.Specifications.Input.NBP.@y",
+                    DataPath = "@main.Specifications.Input.PCOPSETNAME.@y",
                 });
             
             /// <summary>
@@ -701,7 +701,7 @@ namespace BelneLia.LanroVex.MMForms.Components.Pseudocomponents
             /// </summary>
             public object txtPCID2_PCID
             {
-                // Exposed as a string from NBP.@y.
+                // Exposed as a string from PCOPSETNAME.@y.
                 get
                 {
                     return GetValue(txtPCID2_PCID_Property);
