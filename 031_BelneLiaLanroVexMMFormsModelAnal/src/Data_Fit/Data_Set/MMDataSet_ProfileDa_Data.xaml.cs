@@ -135,7 +135,7 @@ namespace BelneLia.LanroVex.MMForms.ModelAnalysis.Data_Fit.Data_Set
 						{
 							Display = "Ignore",
 							DisplayResourceKey = "MMDataSet_ProfilDa_ViewModel__CxvMultiMapOption_Display_Ignore",
-							Value = "UseVar_MultiMapOption_2",
+							Value = "UseVar_MultiMapOption_3",
 							Values = 
 							{
 								new CxvMultiMapValue
