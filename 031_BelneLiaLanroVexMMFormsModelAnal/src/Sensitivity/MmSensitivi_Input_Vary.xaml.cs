@@ -106,10 +106,10 @@ namespace BelneLia.LanroVex.MMForms.ModelAnalysis.Sensitivity {
         protected override void OnUpdateData() {
             base.OnUpdateData();
             // Variable types and prompts are built once, on the first update. Later updates reuse
-            // the same lists, so a change to the VARYVARTYPE option list after that is not picked
+            // the same lists, so a change to the VARY_VARTYPE option list after that is not picked
             // up here.
             if ( IsInitialUpdate ) {
-                var values = BelneLia.CydaRa.CxsConverter.ValueToStringCollection(ExpandDataPathAndGet("@main.Input.VARYVARTYPE", "option_list"));
+                var values = BelneLia.CydaRa.CxsConverter.ValueToStringCollection(ExpandDataPathAndGet("@main.Input.VARY_VARTYPE", "option_list"));
                 _varTypes = VarAccessing.VAVarTypeInit(values);
                 _prompts = VarAccessing.VAVaryPromptInit();
             }
