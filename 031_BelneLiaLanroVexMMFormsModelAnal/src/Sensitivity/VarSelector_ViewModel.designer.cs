@@ -291,7 +291,7 @@ namespace BelneLia.LanroVex.MMForms.ModelAnalysis.Sensitivity
 			CxvPropertyDeclaration.Register(
 				"txtRowsvw_0_var1", typeof(VarSelector_ViewModel),
 				new CxvVariableProperty {
-					DataPath = "@main.Input.@vwrow0.@ADV",
+					DataPath = "@main.Input.@vwrow0.@xVarName",
 					IsVisibleCondition = new CxvLogicalTest {
 						Parameter = "Rowsvw_0_Text_Visible",
 						Operator = CxvLogicalOperator.Equals,
