@@ -345,13 +345,13 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.ACMUser
                     new CxvVariableProperty
                         {
                             ExposeAs = CxvVariableTypeCode.UnitSet,
-                            DataPath = "@main.Input.RXN_UOM.@REAC_CLASS.@y",
+                            DataPath = "@main.Input.RXN_UOM.@REAC_ID.@y",
                             Sorted = true,
                             IsEnabledCondition =
                                 new CxvLogicalTest
                                     {
                                         DataPath =
-                                            "@main.CC Nodes.EXTRXNPHYS.@REACID.@y"
+                                            "@main.CC Nodes.EXTRXNPHYS.@REAC_ID.@y"
                                     }
                         }
                     );
