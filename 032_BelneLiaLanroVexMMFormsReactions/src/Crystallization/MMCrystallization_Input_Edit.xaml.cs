@@ -101,9 +101,9 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Crystallization
 			CloseForm();
 		}
  		/// <summary>
- 		/// Registered under "reactionNO", which differs in case from the property name.
+ 		/// Registered under "reactionNo", the property name itself.
  		/// </summary>
- 		public static readonly CxvPropertyDeclaration reactionNo_Property = CxvPropertyDeclaration.Register("reactionNO", typeof(MMCrystallization_Input_Edit_ViewModel), new CxvParameterProperty {Parameter = @"reactionNoPassed"});
+ 		public static readonly CxvPropertyDeclaration reactionNo_Property = CxvPropertyDeclaration.Register("reactionNo", typeof(MMCrystallization_Input_Edit_ViewModel), new CxvParameterProperty {Parameter = @"reactionNoPassed"});
 		public object reactionNo
 		{
 			get { return GetValue(reactionNo_Property); }
