@@ -757,7 +757,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Crystallization
                         new CxvLogicalTest()
                         {
                             PropertyPath = "indexLabel.Value",
-                            Operator = CxvLogicalOperator.Equal,
+                            Operator = CxvLogicalOperator.NotEqual,
                             Value = string.Empty
                         }
                     }
