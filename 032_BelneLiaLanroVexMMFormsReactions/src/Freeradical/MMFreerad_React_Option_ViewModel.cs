@@ -358,7 +358,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Freeradical
         /// </summary>
         protected override void OnSubPropertyDataChanged(CxvPropertyDeclaration pd, string subPropertyName)
         {
-             if (pd.Name == "ogrQSSA_MultiMap_Property" && subPropertyName == "Value")
+             if (pd == ogrQSSA_MultiMap_Property && subPropertyName == "Value")
                 {
                     // Reads OPT_MOMENT back from the data path rather than the option key, because
                     // the multi-map stores "ALL" or "SELECTED" there, not
