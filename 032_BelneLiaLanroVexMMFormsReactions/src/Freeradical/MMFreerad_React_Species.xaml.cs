@@ -144,8 +144,8 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Freeradical
         public object grdMonomer_GridData => this.GetValue(grdMonomer_GridData_Property);
 
         /// <summary>
-        /// This list counts the children of MONOMER like grdMonomer does, but UseChildValue is
-        /// false and UseChildId is not set, so its items are not keyed by child id.
+        /// This list counts the children of MONOMER like grdMonomer does; UseChildValue is
+        /// false and UseChildId is set, so its items are keyed by child id.
         /// </summary>
         public static readonly CxvPropertyDeclaration grdREG_GridData_Property = CxvPropertyDeclaration.Register("grdREG_GridData", typeof(MMFreerad_React_Species_ViewModel), new CxvVectorProperty
         {
@@ -154,7 +154,8 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Freeradical
             {
                 Name = "Reg",
                 DataPath = "@main.Input.MONOMER",
-                UseChildValue = false
+                UseChildValue = false,
+                UseChildId = true
             }
         });
 
