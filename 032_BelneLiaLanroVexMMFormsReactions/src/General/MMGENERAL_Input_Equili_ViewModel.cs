@@ -304,7 +304,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.General
                             new CxvMultiMapValue {Variable = "cboR_D_KBASIS_kbasis", Value = "MASSCONC"},
                         },
                     },
-                },IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC_Nodes.KEQG.@reactnoe" }
+                },IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC Nodes.KEQG.@reactnoe" }
             });
 
             // strStoicRoller_var and strEquil_var1 are declared with the same data path, filter,
