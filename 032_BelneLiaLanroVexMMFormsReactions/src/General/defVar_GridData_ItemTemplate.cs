@@ -691,7 +691,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.General
 
                         Display = @"SOLID",
                         DisplayResourceKey = @"defVar_GridData_ItemTemplate_CxvMultiMapOption_Display_Phase_SOLID",
-                        Value = @"varPhase_MultiMapOption_1",
+                        Value = @"varPhase_MultiMapOption_SOLID",
                       },
                     },
 
