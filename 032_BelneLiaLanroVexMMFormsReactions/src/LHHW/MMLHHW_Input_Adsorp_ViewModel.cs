@@ -268,8 +268,8 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.LHHW
 		}
 
 		/// <summary>
-		/// The column headers count children directly under ADS_EXPONENT, with no reaction number
-		/// in the path. The rows, by contrast, count under the current reaction.
+		/// The column headers count the term children under the first row of the current
+		/// reaction, matching the inner term cells.
 		/// </summary>
 		public static readonly CxvPropertyDeclaration grdConcExp_GridData_Column_Property = CxvPropertyDeclaration.Register("grdConcExp_GridData_Column", typeof(MMLHHW_Input_Adsorp_ViewModel), new CxvVectorProperty
 		{
@@ -277,7 +277,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.LHHW
 			IndexBasis = new CxvChildCountIndexBasis
 			{
 				Name = "ColumnId", 
-				DataPath = "@main.Input.ADS_EXPONENT", 
+				DataPath = "@main.Input.ADS_EXPONENT.@reactno.#0.#0", 
 				UseChildId = true
 			}
 		});
@@ -333,12 +333,12 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.LHHW
 			#region Dependency Properties
 
 			/// <summary>
-			/// The term number reads the same ADS_A node as coefficient A. It is only shown as an
-			/// integer up-down, so editing it would write into coefficient A.
+			/// The term number is the row's own index. It is shown as an integer up-down and is
+			/// not a value stored in the reaction data.
 			/// </summary>
 			public static readonly CxvPropertyDeclaration lbtuTermNo_var1_Property = CxvPropertyDeclaration.Register("lbtuTermNo_var1", typeof(grdAdsCoef_GridData_ItemTemplate), new CxvVariableProperty
 			{
-				DataPath = "@main.Input.ADS_A.@reactno.@colid", ExposeAs=CxvVariableTypeCode.Integer__UpDown_
+				DataPath = "@colid", ExposeAs=CxvVariableTypeCode.Integer__UpDown_
 			});
 
 			public static readonly CxvPropertyDeclaration txtCoefD_var1_Property = CxvPropertyDeclaration.Register("txtCoefD_var1", typeof(grdAdsCoef_GridData_ItemTemplate), new CxvVariableProperty
