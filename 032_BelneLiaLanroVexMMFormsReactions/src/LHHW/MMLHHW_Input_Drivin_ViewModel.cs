@@ -254,7 +254,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.LHHW
                     // not with a key. A renamed resource string, or a selected item that matches
                     // neither text, runs neither branch, and the parameters keep pointing at
                     // whatever term they last resolved to.
-                    if (collectionPropertyData.SelectedItem == Resources.MMLHHW_Input_Drivin_ViewModel__CxvAdvCollectionItem_Display_Term_2)
+                    if (collectionPropertyData.SelectedItem == Resources.MMLHHW_Input_Drivin_ViewModel__CxvAdvCollectionItem_Display_Term_1)
                     {
                         // Each branch resolves all seven parameters together. Leaving one out
                         // would let the exponent grids, the coefficient fields or TermNumber still
@@ -267,7 +267,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.LHHW
                         ResolveUpdateParameter("df4", "DF1_D");
                         ResolveUpdateParameter("TermNumber", Resources.MMLHHW_Input_Drivin_ViewModel__CxvAdvCollectionItem_Display_Term_1);
                     }
-                    else if (collectionPropertyData.SelectedItem == Resources.MMLHHW_Input_Drivin_ViewModel__CxvAdvCollectionItem_Display_Term_1)
+                    else if (collectionPropertyData.SelectedItem == Resources.MMLHHW_Input_Drivin_ViewModel__CxvAdvCollectionItem_Display_Term_2)
                     {
                         ResolveUpdateParameter("exponent", "EXPON");
                         ResolveUpdateParameter("exponent1", "EXPON1");
