@@ -204,10 +204,10 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Reactdistil
         }
         else
         {
-          // Convert.ToInt32 throws on non-numeric text. Only a number from 1 to 999 inclusive
+          // Non-numeric text fails the next check. Only a number from 1 to 999 inclusive
           // passes the next check.
-          int rxnNumber = Convert.ToInt32(rxnNo);
-          if (rxnNumber < 1 || rxnNumber > 999)
+          int rxnNumber;
+          if (!int.TryParse(rxnNo, out rxnNumber) || rxnNumber < 1 || rxnNumber > 999)
           {
             this.ShowMessageBox(new ShowMessageBoxEventArgs()
             {
