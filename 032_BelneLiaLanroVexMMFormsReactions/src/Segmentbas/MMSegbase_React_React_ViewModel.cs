@@ -90,9 +90,9 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 				{
 					new CxvLogicalTest()
  					{
-						// The test is true only while COEF has no children, so with Operator None
-						// the edit button's enabled state follows the empty-list case.
-						DataPath = "@main.Input.COEF", DataAttribute = "child_count", Operator = CxvLogicalOperator.Equal, Value="0",
+						// The test is true only while COEF has children, so with Operator None
+						// the edit button is enabled only when a reaction exists.
+						DataPath = "@main.Input.COEF", DataAttribute = "child_count", Operator = CxvLogicalOperator.NotEqual, Value="0",
 					},
 				}
 			});
@@ -234,7 +234,20 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 			string rxnno = "1";
 			if (childCount != null)
 			{
-				rxnno = (childCount.Value + 1).ToString();
+				int maxId = childCount.Value;
+				string[] existingIds = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.COEF", "child_ids"));
+				if (existingIds != null)
+				{
+					foreach (string existingId in existingIds)
+					{
+						int n;
+						if (int.TryParse(existingId, out n) && n > maxId)
+						{
+							maxId = n;
+						}
+					}
+				}
+				rxnno = (maxId + 1).ToString();
 			}
 			else {
 				childCount = 0;
@@ -242,8 +255,8 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 			// The child is inserted at the position equal to the old count, and the next line
 			// addresses it by that position ("#3") to stamp its id.
 			AddChild("@main.Input.COEF", childCount.Value);
-			// The id is set from count plus one, not from the highest existing id, so after
-			// deletions it can match an id already in use.
+			// The id is set from the highest existing id or the count, whichever is larger,
+			// plus one, so it does not match an id already in use.
 			ExpandDataPathAndSet("@main.Input.COEF.#" + childCount.ToString(), "id", rxnno);
 			((Dictionary<string, object>)e.Parameters).Add("RXNNO", rxnno);
             DisplayForm(e);
