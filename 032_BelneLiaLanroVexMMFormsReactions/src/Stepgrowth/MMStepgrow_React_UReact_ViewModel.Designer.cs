@@ -123,7 +123,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
                 
                 if(children.Count() == 1)
                 {
-                    if (showMsgArgs.DialogResult == (int)MsgBoxResult.mbrOK)
+                    if (showMsgArgs.DialogResult == (int)MsgBoxResult.mbrYes || showMsgArgs.DialogResult == (int)MsgBoxResult.mbrOK)
                     {
                         need_delete.Add(children.ElementAt(i));
                     }
