@@ -161,14 +161,14 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
                 DataPath = "@main.Input.PRE_EXP1",
             });
 
-            // Rows here are counted from CATALYST1's children, not PRE_EXP1's. A set that has
-            // values but no catalyst child gets no row.
+            // Rows here are counted from PRE_EXP1's children, as in the per-reaction grid. A set
+            // that has values but no catalyst child still gets a row.
             grdURcSets_GridData_Property = CxvPropertyDeclaration.Register("grdURcSets_GridData", typeof(MMStepgrow_React_Usumtop_ViewModel), new CxvVectorProperty()
             {
                 ItemType = typeof(grdURcSets_GridData_ItemTemplate),
                 IndexBasis = new CxvChildCountIndexBasis
                 {
-                    DataPath = "@main.Input.CATALYST1",
+                    DataPath = "@main.Input.PRE_EXP1",
                     Name = "Reac",
                     UseChildId = true,
                 },
@@ -320,9 +320,8 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
                     DataPath = "@main.Input.PRE_EXP1.@Reac",
                 });
 
-                // Both this text box and MMComboBox1 bind to CATALYST1, the node that also sets
-                // the row count. Catalyst edits therefore act on the same children that define the
-                // rows.
+                // Both this text box and MMComboBox1 bind to CATALYST1, under the child id of the
+                // row. Catalyst edits therefore act on the same set that the row shows.
                 MMTextBox5_var1_Property = CxvPropertyDeclaration.Register("MMTextBox5_var1", typeof(grdURcSets_GridData_ItemTemplate), new CxvVariableProperty()
                 {
                     ExposeAs = CxvVariableTypeCode.StreamReference,
