@@ -344,9 +344,9 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Zieglernatta
                     // call would add another handler and keep stale dependencies.
                     this.watch3.PropertyDependencyChanged -= this.watch3_PropertyDependencyChanged;
                     this.watch3.Clear();
-                    var schemeType = CxsConverter.ValueToString(this.ExpandDataPathAndGet("@main.Input.ZINTYPE.@Reac", "value"));
-                    // Only CID1 and CID2 are watched here, so a change to them alone refreshes the
-                    // reactants and products. ZINTYPE is read without a watch.
+                    var schemeType = CxsConverter.ValueToString(this.ExpandDataPathAndGet("@main.Input.ZINTYPE.@Reac", "value", null, this.watch3));
+                    // ZINTYPE, CID1 and CID2 are watched here, so a change to any of them refreshes
+                    // the reactants and products.
                     var cationIndex = CxsConverter.ValueToString(this.ExpandDataPathAndGet("@main.Input.CID1.@Reac", "value", null, this.watch3));
                     var monomerIndex = CxsConverter.ValueToString(this.ExpandDataPathAndGet("@main.Input.CID2.@Reac", "value", null, this.watch3));
                     // A fixed en-US culture keeps title casing the same on every user's locale.
