@@ -292,7 +292,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
       {
         if (_cmdDelete_Command == null)
         {
-          _cmdDelete_Command = new CxvDelegateCommand<object>(this.cmdDelete_CommandExecute);
+          _cmdDelete_Command = new CxvDelegateCommand<object>(this.cmdDelete_CommandExecute, this, cmdDeleteCanExecuteProperty.Name + ".Value");
         }
 
         return _cmdDelete_Command;
