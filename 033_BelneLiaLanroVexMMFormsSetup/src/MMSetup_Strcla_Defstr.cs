@@ -75,7 +75,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         /// <summary>
         /// Register the lstStreams_state property.
         /// </summary>
-        public static readonly CxvPropertyDeclaration lstStreams_state_Property = CxvPropertyDeclaration.Register("lstStreams_state", typeof(MMSetup_Strcla_Defstr_ViewModel), new CxvGroupBoxProperty() { IsEnabledCondition = new CxvLogicalTest()  {Parameter = "_class", Operator = CxvLogicalOperator.IsNullOrEmpty }
+        public static readonly CxvPropertyDeclaration lstStreams_state_Property = CxvPropertyDeclaration.Register("lstStreams_state", typeof(MMSetup_Strcla_Defstr_ViewModel), new CxvGroupBoxProperty() { IsEnabledCondition = new CxvLogicalTest()  {Parameter = "_class", Operator = CxvLogicalOperator.IsNotNullOrEmpty }
  }
 );
 
