@@ -76,6 +76,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
 
                 if (!varDefnDependencies.IsEmpty)
                 {
+                    varDefnDependencies.PropertyDependencyChanged -= varDefnDependencies_PropertyDependencyChangedHandler;
                     varDefnDependencies.PropertyDependencyChanged += varDefnDependencies_PropertyDependencyChangedHandler;
                 }
                 else
