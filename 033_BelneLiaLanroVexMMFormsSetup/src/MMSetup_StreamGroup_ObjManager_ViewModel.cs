@@ -349,9 +349,12 @@ namespace BelneLia.LanroVex.MMForms.Setup
             var newIds = CxsConverter.ValueToStringCollection(ExpandDataPathAndGet("@main", "child_ids")).Except(oldIds);
             if (newIds != null)
             {
+                int pasteIndex = newIds.Count() - 1;
                 foreach (var item in newIds)
                 {
-                    SetDefaultPriorityForNewGroup(item);
+                    string priorityPath = string.Format("@main.{0}.Input.PRIORITY", item);
+                    int? count = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main", "child_count"));
+                    ExpandDataPathAndSet(priorityPath, "value", count - pasteIndex--);
                 }
             }
         }
@@ -419,20 +422,27 @@ namespace BelneLia.LanroVex.MMForms.Setup
             if (delCount > 0 && countAfterDelete > 7 && grdChild_GridData is IList)
             {
                 var childIds = CxsConverter.ValueToStringCollection(ExpandDataPathAndGet("@main", "child_ids"));
-                // Every surviving group whose priority lies above the first removed one moves down
-                // by the number removed. Example: priorities 8..12, deleting 9 and 10 gives
-                // delCount 2, so 11 becomes 9 and 12 becomes 10, closing the gap.
+                // Every surviving group whose priority lies at or above the first removed one is
+                // renumbered consecutively from it, in priority order. Example: priorities 8..12,
+                // deleting 9 and 11 makes 10 become 9 and 12 become 10, closing the gaps.
                 int lastpriority = firstDeletedPriority;
+                var survivors = new List<KeyValuePair<string, int>>();
 
                 foreach (var childId in childIds)
                 {
                     string path = string.Format("@main.{0}.Input.PRIORITY", childId);
                     int? priority = CxsConverter.ValueToInt32(ExpandDataPathAndGet(path, "value"));
-                    if (priority.HasValue && priority.HasValue && priority.Value > lastpriority)
+                    if (priority.HasValue && priority.HasValue && priority.Value >= lastpriority)
                     {
-                        //change priority
-                        ExpandDataPathAndSet(path, "value", priority - delCount);
+                        survivors.Add(new KeyValuePair<string, int>(path, priority.Value));
                     }
+                }
+                foreach (var entry in survivors.OrderBy(s => s.Value))
+                {
+                    //change priority
+                    if (entry.Value != lastpriority)
+                        ExpandDataPathAndSet(entry.Key, "value", lastpriority);
+                    lastpriority++;
                 }
 
 
