@@ -133,7 +133,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
 		
 		//scrSearch
 		
-		const int varCount = 114;
+		const int varCount = 117;
 		
 		/// <summary>
 		/// Display labels for the grid rows, indexed by the row index "y". The order must match
@@ -144,7 +144,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
 		};
 		/// <summary>
 		/// Parallel to VarLabel: entry i here is the unit-type key for the row whose label is
-		/// VarLabel[i]. Both lists must keep the same order and exactly varCount (114) entries; a
+		/// VarLabel[i]. Both lists must keep the same order and exactly varCount (117) entries; a
 		/// missing or extra entry shifts every later row onto the wrong type, and a shorter list
 		/// throws in EnsureData.
 		/// </summary>
