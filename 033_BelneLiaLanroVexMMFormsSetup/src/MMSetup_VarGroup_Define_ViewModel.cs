@@ -544,10 +544,10 @@ namespace BelneLia.LanroVex.MMForms.Setup
 					base.DeleteChild("@main.Input.FVN_VARIABLE", num2);
 					num2--;
 				}
-				this.SelectedRowIndexes = new ObservableCollection<int>
+				this.SelectedRowIndexes = (num2 >= 0) ? new ObservableCollection<int>
 				{
 					num2
-				};
+				} : new ObservableCollection<int>();
 				this.UpdateEditDetail();
 			}
 		}
