@@ -800,7 +800,7 @@ namespace BelneLia.LanroVex.MolecularDrawing
         private static void OnHydrogenNamePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             AtomElement element = d as AtomElement;
-            element.BindingTopRightText();
+            element?.BindingTopRightText();
         }
 
         /// <summary>
