@@ -309,9 +309,9 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor.ElementServices
 			}
 
             double fontSize;
-            // Parsing uses the current culture. Unparsable text is replaced by the current size,
-            // so the box never keeps invalid input.
-            if (double.TryParse(comboBox.Text, out fontSize))
+            // Parsing uses the current culture. Unparsable or out-of-range text is replaced by the
+            // current size, so the box never keeps invalid input.
+            if (double.TryParse(comboBox.Text, out fontSize) && Control.FontSizeProperty.IsValidValue(fontSize))
             {
                 FontSize = fontSize;
             }
