@@ -220,11 +220,11 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor.ElementServices
             {
                 if (transactionGroup.ShouldCreateChangeRecord && diagram.IsElementInPrimaryLayer(element))
                 {
-                    // Undo applies the negated stored delta, which is the one after the flip
-                    // correction.
+                    // Undo applies the negated requested angle, and the replay applies the flip
+                    // correction again.
                     transactionGroup.AddChangeRecord(
-                        () => diagram.RotateElement(element, -actionAngle),
-                        () => diagram.RotateElement(element, actionAngle));
+                        () => diagram.RotateElement(element, -angle),
+                        () => diagram.RotateElement(element, angle));
                 }
 
                 if (transactionGroup.ShouldRaiseEvents && diagram.IsElementInPrimaryLayer(element))
@@ -273,11 +273,8 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor.ElementServices
             {
                 if (transactionGroup.ShouldCreateChangeRecord && diagram.IsElementInPrimaryLayer(element))
                 {
-                    // This is read after the new transform is assigned, so it reflects the state
-                    // after the flip.
-                    FlipAxis originalFlipAxis = diagram.GetElementFlipAxis(element);
                     transactionGroup.AddChangeRecord(
-                        () => diagram.FlipElement(element, originalFlipAxis),
+                        () => diagram.FlipElement(element, flipAxis),
                         () => diagram.FlipElement(element, flipAxis));
                 }
 
