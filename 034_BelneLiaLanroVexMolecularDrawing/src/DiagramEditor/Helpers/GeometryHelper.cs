@@ -1144,7 +1144,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor.Helpers
                     return 90.0;
                 }
 
-                return 180;
+                return -90.0;
             }
 
             if (deltaY == 0.0)
