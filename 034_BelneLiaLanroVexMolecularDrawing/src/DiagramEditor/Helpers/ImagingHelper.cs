@@ -187,9 +187,17 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor.Helpers
                 // itself.
                 Transform originalTransform = rawElement.RenderTransform;
                 rawElement.RenderTransform = Transform.Identity;
-                // A zero margin makes the bitmap match the element's own size.
-                RenderTargetBitmap bitmap = GetBitmapSourceFrom(rawElement, background, zoomScale, new Thickness(0));
-                rawElement.RenderTransform = originalTransform;
+                RenderTargetBitmap bitmap;
+                try
+                {
+                    // A zero margin makes the bitmap match the element's own size. A stand-in is
+                    // rendered, because the element may still have a visual parent.
+                    bitmap = GetBitmapSourceFrom((FrameworkElement)GetImagingElement(rawElement, new Size(rawElement.Width, rawElement.Height)), background, zoomScale, new Thickness(0));
+                }
+                finally
+                {
+                    rawElement.RenderTransform = originalTransform;
+                }
                 copyElement = new Viewbox { Child = new Image { Source = bitmap } };
             }
 
