@@ -156,10 +156,14 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor
         /// </summary>
         protected override void OnRenderSizeChanged(SizeChangedInfo sizeInfo)
         {
-            // we need to verify the projection for the anchors
-            foreach (var anchor in _symbolAnchors)
+            // we need to verify the projection for the anchors; a previous size of 0 gives no
+            // ratio to scale by, so the anchors are left alone then
+            if (sizeInfo.PreviousSize.Width != 0 && sizeInfo.PreviousSize.Height != 0)
             {
-                anchor.VerifyDimension(sizeInfo.PreviousSize.Width, sizeInfo.NewSize.Width, sizeInfo.PreviousSize.Height, sizeInfo.NewSize.Height);
+                foreach (var anchor in _symbolAnchors)
+                {
+                    anchor.VerifyDimension(sizeInfo.PreviousSize.Width, sizeInfo.NewSize.Width, sizeInfo.PreviousSize.Height, sizeInfo.NewSize.Height);
+                }
             }
             base.OnRenderSizeChanged(sizeInfo);
         }
