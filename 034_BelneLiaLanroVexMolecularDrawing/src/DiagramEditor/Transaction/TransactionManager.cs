@@ -424,8 +424,8 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor.Transaction
                     DoingUndo = false;
                     DoingRedo = true;
 
-                    // Aborts every open transaction, including the temporary "Undo" one.
-                    while (TransactionNesting > 0)
+                    // Aborts every open transaction except the temporary "Undo" one.
+                    while (TransactionNesting > 1)
                     {
                         AbortTransaction();
                     }
