@@ -65,6 +65,9 @@ namespace BelneLia.LanroVex.MolecularDrawing
             }
 
             Fragment = fragment;
+            AtomElements.Clear();
+            BondElements.Clear();
+            _canvas.Children.Clear();
 
             // An empty fragment builds no elements and skips Update, which would fail on
             // AtomElements[0].
