@@ -97,6 +97,13 @@ namespace BelneLia.LanroVex.MolecularDrawing.Helpers
 
                 // With two bonds, the bisector of the two bonds is found and the new atom goes on
                 // the opposite side, which is the widest gap.
+                // When the two bonds lie on a straight line there is no bisector, so the new atom
+                // goes at a right angle to them.
+                if (IsRoughlyEqual(Math.Abs(GetAngleBetween(fromPoint1 - eleStartPoint, fromPoint2 - eleStartPoint)), 180))
+                {
+                    return GetAnotherBondPosition(eleStartPoint, fromPoint1 - eleStartPoint, 90, defaultBondLength);
+                }
+
                 Point centerOfPoint = GetCenterAngledPosition(eleStartPoint, fromPoint1, fromPoint2, defaultBondLength);
                 return eleStartPoint + (eleStartPoint - centerOfPoint);
             }
