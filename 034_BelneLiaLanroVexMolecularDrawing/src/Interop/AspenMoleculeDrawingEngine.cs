@@ -65,6 +65,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.Interop
                     Frames = { BitmapFrame.Create(imageResult.BitmapImage) }
                 };
                 encoder.Save(ms);
+                ms.Position = 0;
 
                 // The picture is created before the stream is disposed, because Image.FromStream
                 // needs the stream while it decodes.
@@ -85,6 +86,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.Interop
                     Frames = { BitmapFrame.Create(image) }
                 };
                 encoder.Save(ms);
+                ms.Position = 0;
 
                 return PictureAxHost.GetIPictureFromImage(Image.FromStream(ms));
             }
