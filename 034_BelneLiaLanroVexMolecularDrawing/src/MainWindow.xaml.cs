@@ -285,7 +285,13 @@ namespace BelneLia.LanroVex.MolecularDrawing
         private void ZoomRatioComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // The first two items hold the command texts that ZoomFromComboBox matches by string.
-            ZoomFromComboBox(((ComboBoxItem)ZoomRatioComboBox.SelectedItem).Content.ToString());
+            ComboBoxItem selectedItem = ZoomRatioComboBox.SelectedItem as ComboBoxItem;
+            if (selectedItem == null)
+            {
+                return;
+            }
+
+            ZoomFromComboBox(selectedItem.Content.ToString());
         }
 
         private void ZoomFromComboBox(string comboValue)
