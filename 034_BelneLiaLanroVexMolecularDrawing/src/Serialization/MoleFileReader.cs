@@ -273,7 +273,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.Serialization
                 {
                     // An alias with no matching resource atom becomes a generic "X" atom renamed
                     // to the alias text.
-                    atom = reference.FindResourceAtomWithName("X");
+                    atom = reference.FindResourceAtomWithName("X").Clone();
                     atom.Name = atomAlias;
                 }
             }
