@@ -278,8 +278,14 @@ namespace BelneLia.LanroVex.MolecularDrawing.Serialization
         private static int GetMassDifferenceDigit(Atom atom, Atom defaultAtom, out bool processed)
         {
             processed = true;
-            // Assumes defaultAtom is non-null; only differences -3..+4 that are whole to within
-            // 0.001 fit the atom line.
+            // Without a defaultAtom the mass is left for the "M  ISO" lines; only differences
+            // -3..+4 that are whole to within 0.001 fit the atom line.
+            if (defaultAtom == null)
+            {
+                processed = false;
+                return 0;
+            }
+
             double massDifference = atom.Mass - defaultAtom.Mass;
             int intMassDifference = (int)Math.Round(massDifference);
             double tinyDifference = Math.Abs(intMassDifference - massDifference);
