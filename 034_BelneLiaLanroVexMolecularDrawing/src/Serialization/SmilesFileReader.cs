@@ -1787,7 +1787,10 @@ namespace BelneLia.LanroVex.MolecularDrawing.Serialization
 
             var otherCharsCount = 0;
             var isAromaticElement = false;
-            var atom2 = GetNewAtomFromResource(reference, chr, nextChr, out otherCharsCount, out isAromaticElement);
+            // Outside brackets only the organic subset may be written, so a two-letter symbol is
+            // read only when it names an organic element such as Cl or Br.
+            var organicNextChr = nextChr != null && OrganicElements.Any(oe => oe.Length == 2 && oe.ToUpper() == nextChr.ToUpper()) ? nextChr : null;
+            var atom2 = GetNewAtomFromResource(reference, chr, organicNextChr, out otherCharsCount, out isAromaticElement);
             nextIndex = startIndex + otherCharsCount;
             isAromatic = isAromaticElement;
             chiralFlag = default(ChiralFlag);
