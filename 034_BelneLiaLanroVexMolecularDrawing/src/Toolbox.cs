@@ -450,6 +450,10 @@ namespace BelneLia.LanroVex.MolecularDrawing
             {
                 oldEditor.Diagram.PrimaryLayer.PreviewMouseRightButtonDown -= toolbox.PrimaryLayer_PreviewMouseRightButtonDown;
                 oldEditor.Diagram.PrimaryLayer.PreviewKeyDown -= toolbox.PrimaryLayer_PreviewKeyDown;
+                if (toolbox.ActiveTool != null)
+                {
+                    toolbox.ActiveTool.UnregisterDrawingCanvas(oldEditor);
+                }
             }
             MolecularDrawingCanvas newEditor = e.NewValue as MolecularDrawingCanvas;
             if (newEditor != null)
@@ -570,12 +574,14 @@ namespace BelneLia.LanroVex.MolecularDrawing
                 {
                     // Key is set before IsChecked so the check handler stores the new key as the
                     // editor's active atom. The key change also refreshes the tooltip.
+                    RandomAtom1.IsChecked = false;
                     RandomAtom1.Key = window.SelectedResourceKey;
                     RandomAtom1.Source = window.SelectedImageSource;
                     RandomAtom1.IsChecked = true;
                 }
                 else
                 {
+                    RandomAtom2.IsChecked = false;
                     RandomAtom2.Key = window.SelectedResourceKey;
                     RandomAtom2.Source = window.SelectedImageSource;
                     RandomAtom2.IsChecked = true;
