@@ -565,6 +565,10 @@ namespace BelneLia.LanroVex.MolecularDrawing.Tools
             {
                 if (FragmentElement != null)
                 {
+                    // Snapping ends any dock
+                    CleanDockingAtomElement();
+                    CleanDockingBondElement();
+
                     // Follow the mouse dragging the complete fragment
                     Point firstAtomPos = mousePosition - FragmentElement.FirstElementVector;
                     // The first fragment atom that would land on an existing atom decides the
