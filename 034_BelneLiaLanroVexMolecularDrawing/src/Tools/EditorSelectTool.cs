@@ -148,7 +148,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.Tools
 					Diagram.Select(MouseDownElement);
 				}
 
-				var atomElements = Diagram.Selection.OfType<AtomElement>().ToList();
+				var atomElements = _oldPositions.Count == 0 ? Diagram.Selection.OfType<AtomElement>().ToList() : _oldPositions.Keys.ToList();
 				// Filled only on the first call of a gesture; later preview calls reuse the same
 				// atom list and original positions.
 				if (_oldPositions.Count == 0)
