@@ -607,6 +607,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
                 // Destruction runs before the memory is freed, and the size must match the 1 byte
                 // allocated in the constructor.
                 Module1.delete((void*)methods, 1ul);
+                m_ADMethods = null;
             }
         }
 
@@ -683,6 +684,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
                 // the order used for the dynamics methods.
                 Module1.DestructEDRHeatExchangerMethods(methods);
                 Module1.delete((void*)methods, 40ul);
+                m_EDRHXMethods = null;
             }
         }
 
