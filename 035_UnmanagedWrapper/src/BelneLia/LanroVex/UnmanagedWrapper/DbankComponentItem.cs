@@ -33,7 +33,7 @@ public class DbankComponentItem
         if (other != null && !(GetType() != other.GetType()))
         {
             var otherItem = other as DbankComponentItem;
-            return _dbname.Equals(otherItem._dbname);
+            return string.Equals(_dbname, otherItem._dbname);
         }
         return false;
     }
