@@ -67,7 +67,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
 
         /// <summary>
         /// Managed resources are released only when called from Dispose; native resources are
-        /// released only on the finalizer path. The base Dispose still runs if either release
+        /// released on both paths. The base Dispose still runs if either release
         /// throws.
         /// </summary>
         protected override void Dispose(bool disposing)
@@ -76,7 +76,14 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
             {
                 try
                 {
-                    ReleaseManagedResources();
+                    try
+                    {
+                        ReleaseManagedResources();
+                    }
+                    finally
+                    {
+                        ReleaseNativeResources();
+                    }
                 }
                 finally
                 {
