@@ -869,7 +869,7 @@ internal partial class Module1 {
 		else {
 			isDifferent = (1);
 		}
-		return ((byte)isDifferent) != 0;
+		return ((byte)isDifferent) == 0;
 	}
 
 	internal static unsafe NativeCppLayouts.NativeRecord062* ZeroRg(NativeCppLayouts.NativeRecord062* self) {
