@@ -1080,9 +1080,9 @@ internal static partial class Module1
 				return 5;
 			}
 		}
-		// Any unmatched combination returns 6, which maps back as alternate mode, Variable and All
-		// rather than as invalid.
-		return 6;
+		// Any unmatched combination returns -1, which maps back as invalid object and collection
+		// types with normal mode.
+		return -1;
 	}
 
 	/// <summary>
