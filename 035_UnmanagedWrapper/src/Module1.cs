@@ -231,7 +231,7 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool AreStringsEqual(NativeCppLayouts.RegistryString* str1, NativeCppLayouts.RegistryString* str2) {
-        return CompareString(str1, GetStringChars((NativeCppLayouts.StringView*)str2)) != 0;
+        return CompareString(str1, GetStringChars((NativeCppLayouts.StringView*)str2)) == 0;
     }
     /// <summary>
     /// The BSTR field is not cleared afterwards, so the holder must not be freed again or read
