@@ -744,7 +744,7 @@ namespace BelneLia.ASWXL
 					try {
 						if(_appPrefs.WbSerializeCheck && Global.Application.UnderlyingObject != null && Global.Application.UnderlyingObject.Workbooks != null)
 						{
-							for (int i = 0; i < Global.Application.UnderlyingObject.Workbooks.Count; i++)
+							for (int i = Global.Application.UnderlyingObject.Workbooks.Count - 1; i >= 0; i--)
 							{
 								try
 								{
@@ -1024,6 +1024,8 @@ namespace BelneLia.ASWXL
 			if(!_isAnyAswWorkbookEnabled)
 				return;
 			Excel.Worksheet sheet = Sh as Excel.Worksheet;
+			if(sheet == null)
+				return;
 			Excel.Workbook workbook = sheet.Parent as Excel.Workbook;
 			Workbook wb = _workbooks.FindWorkbook(workbook);
 			if(wb != null) {
@@ -1478,9 +1480,9 @@ namespace BelneLia.ASWXL
 					if(members != null && members.Length > 0) {
 						MemberInfo mi = members[0];
 						if(mi.MemberType == MemberTypes.Method || mi.MemberType == MemberTypes.Property) {
-							MethodInfo mthInfo = mi as MethodInfo;
+							MethodInfo mthInfo = mi as MethodInfo ?? ((PropertyInfo)mi).GetGetMethod();
 							if(mthInfo.IsStatic) {
-								if(args.GetType().IsArray) {
+								if(args == null || args.GetType().IsArray) {
 									return mthInfo.Invoke(null, args as object[]);
 								} else {
 									return mthInfo.Invoke(null, new object[] { args } );
