@@ -312,6 +312,9 @@ namespace BelneLia.ASWXL
                     case "Left":
                         Left = XmlReaderHelper.ReadInt32Element(reader);
                         break;
+                    case "Top":
+                        Top = XmlReaderHelper.ReadInt32Element(reader);
+                        break;
                     case "Width":
                         Width = XmlReaderHelper.ReadInt32Element(reader);
                         break;
