@@ -38,11 +38,10 @@ namespace BelneLia.ASWXL.Commands
         {
             get
             {
-                // This guard tests ProfileModelVarTableController, while the next line reads
-                // ModelVarTableController.
+                // This guard tests ModelVarTableController, which the next line reads.
                 if (Global.Application != null && Global.Application.ActiveWorkbook != null &&
                    Global.Application.ActiveWorkbook.DataSetController != null &&
-                    Global.Application.ActiveWorkbook.DataSetController.ProfileModelVarTableController != null)
+                    Global.Application.ActiveWorkbook.DataSetController.ModelVarTableController != null)
                 {
                     return Global.Application.ActiveWorkbook.DataSetController.ModelVarTableController.CreateTableFeature;
                 }
