@@ -115,12 +115,17 @@ namespace BelneLia.ASWXL.Commands
 					else
 					{
 						// Alerts are off only around the delete so Excel prompts do not interrupt
-						// it. If Delete throws, the old setting is not put back, because the outer
-						// catch skips the restore line.
+						// it. The old setting is put back even if Delete throws.
 						bool bOldAlerts = Global.Application.UnderlyingObject.DisplayAlerts;
 						Global.Application.UnderlyingObject.DisplayAlerts = false;
-						Workbook.Delete(currentExcelWb);
-						Global.Application.UnderlyingObject.DisplayAlerts = bOldAlerts;
+						try
+						{
+							Workbook.Delete(currentExcelWb);
+						}
+						finally
+						{
+							Global.Application.UnderlyingObject.DisplayAlerts = bOldAlerts;
+						}
 						// Rebuilds the workbook list after the delete, then recomputes the button
 						// state from the workbook just removed.
 						Global.Application.UpdateListOfAswWorkbooks();
