@@ -117,18 +117,20 @@ namespace BelneLia.ASWXL.Commands
 			try
 			{
 				// Unregister the events from Variable browser
-				if (_browser != null)
+				FormVariableBrowser browser = sender as FormVariableBrowser;
+				if (browser != null)
 				{
-					_browser.Closed -= this.FormVariableBrowser_Closed;
-					_browser.VariableBrowser.VariablesAdded -= this.VariableBrowser_VariablesAdded;
-					_browser.VariableBrowser.ClickSelectItemsFromClipboard -= this.VariableBrowser_ClickSelectItemsFromClipboard;
-					_browser.Dispose();
+					browser.Closed -= this.FormVariableBrowser_Closed;
+					browser.VariableBrowser.VariablesAdded -= this.VariableBrowser_VariablesAdded;
+					browser.VariableBrowser.ClickSelectItemsFromClipboard -= this.VariableBrowser_ClickSelectItemsFromClipboard;
+					browser.Dispose();
 				}
 			}
 			finally
 			{
-				// Cleared in finally so _browser is reset even if Dispose throws.
-				_browser = null;
+				// Cleared in finally so _browser is reset even if Dispose throws, when it is the closed form.
+				if (_browser == sender as FormVariableBrowser)
+					_browser = null;
 			}
 		}
 
