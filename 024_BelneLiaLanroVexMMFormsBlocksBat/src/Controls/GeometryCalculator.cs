@@ -418,10 +418,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls
 
         private static double? GetFlatConicalDiameter(double? length, double? resultDiameter, double? coneHeight)
         {
-            // The constant is pi/12, so V = pi * d^2 * (3L + 2h) / 12, which is the cylinder plus
-            // a cone of height h.
+            // The constant is pi/12, so V = pi * d^2 * (3L + h) / 12, which is the cylinder plus
+            // a cone of height h (pi * d^2 * h / 12).
             var c = 0.2617993877991494 * resultDiameter * resultDiameter;
-            var e = 3 * length + 2 * coneHeight;
+            var e = 3 * length + coneHeight;
             return c * e;
         }
 
@@ -429,7 +429,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls
         {
             // The constant is pi/6.
             var c = -0.5235987755982988 * resultDiameter;
-            var e = 3 * length + 2 * coneHeight;
+            var e = 3 * length + coneHeight;
             return c * e;
         }
 
@@ -466,16 +466,16 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls
 
         private static double? GetConicalEllipticalDiameter(double? length, double? resultDiameter, double? coneHeight)
         {
-            // The constant is pi/24, so V = pi * d^2 * (6L + 4h + d) / 24.
+            // The constant is pi/24, so V = pi * d^2 * (6L + 2h + d) / 24.
             var c = 0.1308996938995747 * resultDiameter * resultDiameter;
-            var e = 6 * length + 4 * coneHeight + resultDiameter;
+            var e = 6 * length + 2 * coneHeight + resultDiameter;
             return c * e;
         }
 
         private static double? GetPrimeConicalEllipticalDiameter(double? length, double? resultDiameter, double? coneHeight)
         {
             var c = -0.1308996938995747 * resultDiameter;
-            var e = 8 * coneHeight + 3 * (4 * length + resultDiameter);
+            var e = 4 * coneHeight + 3 * (4 * length + resultDiameter);
             return c * e;
         }
 
@@ -511,16 +511,16 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls
         }
         private static double? GetConicalHemisphericalDiameter(double? length, double? resultDiameter, double? coneHeight)
         {
-            // The constant is pi/12, so V = pi * d^2 * (3L + 2h + d) / 12.
+            // The constant is pi/12, so V = pi * d^2 * (3L + h + d) / 12.
             var c = 0.2617993877991494 * resultDiameter * resultDiameter;
-            var e = 3 * length + 2 * coneHeight + resultDiameter;
+            var e = 3 * length + coneHeight + resultDiameter;
             return c * e;
         }
 
         private static double? GetPrimeConicalHemisphericalDiameter(double? length, double? resultDiameter, double? coneHeight)
         {
             var c = -0.2617993877991494 * resultDiameter;
-            var e = 6 * length + 4 * coneHeight + 3 * resultDiameter;
+            var e = 6 * length + 2 * coneHeight + 3 * resultDiameter;
             return c * e;
         }
 
@@ -557,7 +557,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls
 
         private static double? GetFlatEllipticalDiameter(double? length, double? resultDiameter, double? coneHeight)
         {
-            // Model used by the conical-conical solver: pi * d^2 * (3L + 2h) / 12.
+            // Model used by the conical-conical solver: pi * d^2 * (3L + 2h) / 12, the cylinder plus
+            // two cones of pi * d^2 * h / 12.
             var c = 0.2617993877991494 * resultDiameter * resultDiameter;
             var e = 3 * length + 2 * coneHeight;
             return c * e;
@@ -566,7 +567,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls
         private static double? GetPrimeFlatEllipticalDiameter(double? length, double? resultDiameter, double? coneHeight)
         {
             var c = -0.5235987755982988 * resultDiameter;
-            var e = 3 * length + 4 * coneHeight;
+            var e = 3 * length + 2 * coneHeight;
             return c * e;
         }
 
@@ -750,15 +751,15 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls
             var c = Math.PI * resultDiameter * resultDiameter;
             var e = length / 4;
             var f = CalculateToriValue(fD, kD) * resultDiameter;
-            // h/6 inside the bracket adds pi * d^2 * h / 6 for the cone term.
-            var g = coneHeight / 6;
+            // h/12 inside the bracket adds pi * d^2 * h / 12 for the cone term.
+            var g = coneHeight / 12;
             return c * (e + f + g);
         }
 
         private static double? GetPrimeTorisphericalConicalDiameter(double? length, double? resultDiameter, double? fD, double? kD, double? coneHeight)
         {
             var c = -(Math.PI * resultDiameter / 6);
-            var e = 2 * coneHeight + 3 * (length + 6 * CalculateToriValue(fD, kD) * resultDiameter);
+            var e = coneHeight + 3 * (length + 6 * CalculateToriValue(fD, kD) * resultDiameter);
             return c * e;
         }
 
@@ -832,8 +833,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp.Controls
             var cosAlphaCube = cosAlphaSquare * Math.Cos(alpha);
 
             return fD * fD * fD / 6 * (1 - 3 * Math.Cos(alpha) + 3 * cosAlphaSquare - cosAlphaCube + 3 * sinAlphaSquare - 3 * Math.Cos(alpha) * sinAlphaSquare) +
-                Math.Cos(alpha) / 4 * (kD - 2 * kD2 + 4 * kD3) + kD3 * Math.Cos(alpha) * (sinAlphaSquare + 2 * cosAlphaSquare / 3) +
-                Math.Cos(alpha) * Math.Sin(alpha) * (kD2 / 2 - kD3) + (Math.Asin(Math.Cos(alpha)) / 2) * (kD2 - kD3);
+                Math.Cos(alpha) / 4 * (kD - 4 * kD2 + 4 * kD3) + kD3 * Math.Cos(alpha) * (sinAlphaSquare + 2 * cosAlphaSquare / 3) +
+                Math.Cos(alpha) * Math.Sin(alpha) * (kD2 / 2 - kD3) + (Math.Asin(Math.Cos(alpha)) / 2) * (kD2 - 2 * kD3);
         }
 
         #endregion
