@@ -151,7 +151,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
 		private void _potGeometry_PasteRequested(object sender, EventArgs e)
 		{
 			GeometryVariable geometry = sender as GeometryVariable;
-			string text = ClipboardWrapper.GetData(DataFormats.Text).ToString();
+			string text = ClipboardWrapper.GetData(DataFormats.Text)?.ToString();
 			double value;
 
 			if (double.TryParse(text, out value))
