@@ -789,7 +789,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
         void _refluxGeometry_PasteRequested(object sender, EventArgs e)
         {
             double value;
-            if (Double.TryParse(ClipboardWrapper.GetData(System.Windows.DataFormats.Text).ToString(), out value))
+            if (Double.TryParse(ClipboardWrapper.GetData(System.Windows.DataFormats.Text)?.ToString(), out value))
             {
                 (sender as GeometryVariable).Value =value ;
             }
