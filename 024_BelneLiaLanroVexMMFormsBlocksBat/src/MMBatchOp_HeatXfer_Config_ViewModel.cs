@@ -624,15 +624,15 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
         }
 
         /// <summary>
-        /// Handles an edit in the diagram. A non-null value is written only when the stored
-        /// attribute exists and its text differs, so repeating the same entry causes no write. A
-        /// null value clears the stored value instead.
+        /// Handles an edit in the diagram. A non-null value is written when the stored attribute is
+        /// empty or its text differs, so repeating the same entry causes no write. A null value
+        /// clears the stored value instead.
         /// </summary>
         private void _heatXferGeometry_InputChanged(object sender, Controls.InputChangedEventArgs e)
         {
             var oldValue = ExpandDataPathAndGet((sender as Controls.InputVariable).DataPath, e.Attribute);
 
-            if (e.Value != null && oldValue != null && oldValue.ToString() != e.Value.ToString())
+            if (e.Value != null && (oldValue == null || oldValue.ToString() != e.Value.ToString()))
             {
                 bool rzult = true;
 
