@@ -226,7 +226,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
         void _heatXferGeometry_PasteRequested(object sender, EventArgs e)
         {
             double newValue;
-            if (double.TryParse(ClipboardWrapper.GetData(DataFormats.Text).ToString(), out newValue))
+            if (double.TryParse(ClipboardWrapper.GetData(DataFormats.Text)?.ToString(), out newValue))
                 (sender as GeometryVariable).Value = newValue;
         }
 
@@ -267,15 +267,15 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
         }
 
         /// <summary>
-        /// Writes an edit from the geometry panel back to the data. An attribute is written only
-        /// when both the old and new values are non-null and their text forms differ. Equal text,
-        /// such as 2 and "2", counts as no change.
+        /// Writes an edit from the geometry panel back to the data. A non-null value is written
+        /// when the old value is null or their text forms differ. Equal text, such as 2 and "2",
+        /// counts as no change.
         /// </summary>
         void _heatXferGeometry_InputChanged(object sender, InputChangedEventArgs e)
         {
             //if the new value is diffent from the old value
             object currentValue = this.ExpandDataPathAndGet((sender as InputVariable).DataPath, e.Attribute);
-            if (e.Value != null && currentValue != null && currentValue.ToString() != e.Value.ToString())
+            if (e.Value != null && (currentValue == null || currentValue.ToString() != e.Value.ToString()))
             {
                 bool ok = true;
                 // For a unit change, the stored "value" is written with the new unit as the third
