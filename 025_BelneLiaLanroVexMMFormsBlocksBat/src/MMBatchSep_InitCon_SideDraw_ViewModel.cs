@@ -226,7 +226,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
                                     Operator = CxvLogicalOperator.Equals
                                 }
                             },
-                            Operator = CxvLogicalOperator.And,
+                            Operator = CxvLogicalOperator.Or,
                             Property = new CxvVariableProperty {
                                 IsEnabledCondition = new CxvLogicalTest {
                                     DataPath = "@main.CC Nodes.SDINITCHG"
