@@ -76,5 +76,58 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(2.5, reported.Value);
             Assert.Equal("@main.Input.POTDIAM", pot.Diameter.DataPath);
         }
+
+        [Fact]
+        public void TorisphericalHeads_WithoutADishRatio_GiveNoDiameter()
+        {
+            var pot = Pot(GeoSpec.LV, HeadType.TORISPHERICAL, HeadType.ELLIPTICAL);
+            pot.TanTanLength.Value = 3;
+            pot.Volume.Value = 20;
+            pot.KnuckeRadiusRatio.Value = 0.1;
+            pot.LoadCompleted = true;
+
+            pot.CalculateGeometry();
+
+            Assert.Null(pot.Diameter.Value);
+        }
+
+        [Fact]
+        public void TorisphericalHeads_TheSolvedDiameter_GivesTheVolumeBack()
+        {
+            var solve = Pot(GeoSpec.LV, HeadType.TORISPHERICAL, HeadType.TORISPHERICAL);
+            solve.DishRadiusRatio.Value = 1;
+            solve.KnuckeRadiusRatio.Value = 0.1;
+            solve.TanTanLength.Value = 3;
+            solve.Volume.Value = 20;
+            solve.LoadCompleted = true;
+            solve.CalculateGeometry();
+
+            var check = Pot(GeoSpec.DL, HeadType.TORISPHERICAL, HeadType.TORISPHERICAL);
+            check.DishRadiusRatio.Value = 1;
+            check.KnuckeRadiusRatio.Value = 0.1;
+            check.TanTanLength.Value = 3;
+            check.Diameter.Value = solve.Diameter.Value;
+            check.LoadCompleted = true;
+            check.CalculateGeometry();
+
+            Assert.Equal(20, check.Volume.Value.Value, 3);
+        }
+
+        [Fact]
+        public void TwoConicalHeads_HoldMoreThanOne_SoTheDiameterIsSmaller()
+        {
+            var two = Pot(GeoSpec.LV, HeadType.CONICAL, HeadType.CONICAL);
+            var one = Pot(GeoSpec.LV, HeadType.CONICAL, HeadType.FLAT);
+            foreach (var pot in new[] { two, one })
+            {
+                pot.TanTanLength.Value = 3;
+                pot.Volume.Value = 20;
+                pot.ConeHeight.Value = 1;
+                pot.LoadCompleted = true;
+                pot.CalculateGeometry();
+            }
+
+            Assert.True(two.Diameter.Value < one.Diameter.Value - 0.01);
+        }
     }
 }
