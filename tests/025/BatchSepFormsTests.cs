@@ -36,7 +36,8 @@ namespace BelneLia.Suite.Tests
                 Block + ".Input.XH_OPT|value=LMTD\n" +
                 Block + ".CC Nodes.XCLMTD|value=1\n" +
                 Block + ".CC Nodes.XCMDTMP|value=1\n" +
-                Block + ".Input.XC_OPT|value=LMTD\n");
+                Block + ".Input.XC_OPT|value=LMTD\n" +
+                Block + ".Input.JH_OPT|value=DUTY\n");
             _case = new CxsCase { CaseFilePath = _path };
             _case.OpenCase();
             var container = new UnityContainer();
@@ -116,6 +117,32 @@ namespace BelneLia.Suite.Tests
             drum.CalculateGeometry();
 
             Assert.Equal(2, drum.Diameter.Value.Value, 4);
+        }
+
+        [Fact]
+        public void JacketResults_HeatingOptionDuty_MatchesTheHeatingOptionGroup()
+        {
+            var form = new MMBatchSep_AdsResults_Jacket_ViewModel { SpecifiedMainPath = Block, ResolvedCxsProvider = _provider };
+            var heating = ((CxvLogicalProperty)MMBatchSep_AdsResults_Jacket_ViewModel.JHOPT_Property.Metadata).Tests[0];
+
+            Assert.True(heating.Evaluate(null, form, null));
+        }
+
+        [Fact]
+        public void Pot_DiameterAndLength_GiveTheVolume_WithoutAConeHeight()
+        {
+            var pot = new BelneLia.LanroVex.MMForms.Blocks.BatchSep.Controls.PotGeometry { GeoSpec = GeoSpec.DL, IsVertical = true };
+            pot.TopHead.Value = HeadType.FLAT;
+            pot.BottomHead.Value = HeadType.HEMISPHERICAL;
+            pot.Diameter.Units = pot.TanTanLength.Units = pot.ConeHeight.Units = "meter";
+            pot.Volume.Units = "cum";
+            pot.Diameter.Value = 2;
+            pot.TanTanLength.Value = 3;
+            pot.LoadCompleted = true;
+
+            pot.CalculateGeometry();
+
+            Assert.Equal(Math.PI * 3 + 2 * Math.PI / 3, pot.Volume.Value.Value, 4);
         }
     }
 }
