@@ -4,6 +4,7 @@ using BelneLia.CydaRa;
 using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
+using BelneLia.LanroVex.MMControls.CompositeEvents;
 using BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr;
 using BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.MCompr;
 using BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Pump;
@@ -27,7 +28,7 @@ namespace BelneLia.Suite.Tests
         {
             CxsAdapterServices.RegisterAdapterTraits(new SimulationHostAdapterTraits());
             _path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".simcase");
-            File.WriteAllText(_path,
+            string text =
                 Pump + ".Input.PRES|value=5\n" +
                 Pump + ".Input.OPT_SPEC|value=PRES\n" +
                 Pump + ".CC Nodes.PRES|value=1\n" +
@@ -38,7 +39,17 @@ namespace BelneLia.Suite.Tests
                 Compr + ".Output.KODE|value=15\n" +
                 MCompr + ".Input.NSTAGE|value=3\n" +
                 MCompr + ".Input.TYPE|value=ASME-POLYTROPIC\n" +
-                MCompr + ".CC Nodes.PRES|value=0\n");
+                MCompr + ".CC Nodes.PRES|value=0\n" +
+                Compr + ".Input.NCURVES|value=3\n" +
+                Compr + ".Input.OPT_CFORMAT|value=POLY\n" +
+                Compr + ".Input.DEP_VAR|value=HEAD\n" +
+                Compr + ".Input.PL_SP_UNIT|value=RPM\n" +
+                Compr + ".CC Nodes.OPTTURB|value=0\n";
+            // Three polynomial head curves, with their efficiency coefficients.
+            foreach (string block in new[] { "SHAFT_SPEED", "HEAD_COEF1", "HEAD_SURGE", "EFF_COEF1" })
+                for (int n = 1; n <= 3; n++)
+                    text += Compr + ".Input." + block + "." + n + "|value=" + n + "0\n";
+            File.WriteAllText(_path, text);
             _case = new CxsCase { CaseFilePath = _path };
             _case.OpenCase();
             IUnityContainer container = new UnityContainer();
@@ -103,6 +114,45 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(3, CxsConverter.ValueToInt32(((CxvVariableData)form.MMSpinBox1_var1).Value));
             Assert.Equal("MMOptionGroup1_MultiMapOption_4", ((CxvMultiMapPropertyData)form.MMOptionGroup1_MultiMap).Value);
             Assert.False(((CxvVariableData)form.MMLBUText1_var1).IsEnabled);
+        }
+
+        [Fact]
+        public void DeletingAPolynomialCurve_RenumbersItsCoefficientsWithTheRest()
+        {
+            var forms = new UnityContainer();
+            forms.RegisterInstance<IEventAggregator>(new AggregatorWithoutDispatcherEvents());
+            var form = new MMcompr_perfcu_PerformanceCurves_ViewModel { UnityContainer = forms, SpecifiedMainPath = Compr, ResolvedCxsProvider = _provider };
+
+            form.DeleteShaftSpeedCommand.Execute("2");
+
+            // Curve 3 is now curve 2, its coefficients with it.
+            foreach (string block in new[] { "SHAFT_SPEED", "HEAD_COEF1", "HEAD_SURGE", "EFF_COEF1" })
+            {
+                Assert.Equal("1\n2", _case.ResolveNode(Compr + ".Input." + block).GetStringAttribute("child_ids"));
+                Assert.Equal(30, _case.ResolveNode(Compr + ".Input." + block + ".2").RealValue);
+            }
+        }
+
+        [Fact]
+        public void CompressorSetup_RpsSpeedUnitWritesItsToken_AndTurbineOptionFollowsTheCCNode()
+        {
+            var ploss = new MMCompr_setup_ploss_ViewModel { ResolvedCxsProvider = _provider, SpecifiedMainPath = Compr };
+            ((CxvMultiMapPropertyData)ploss.MMComboBox3_7_MultiMap).Value = "MMComboBox3_7_MultiMapOption_4";
+            Assert.Equal("RPS", _case.ResolveNode(Compr + ".Input.PL_SP_UNIT").Value);
+
+            var spec = new MMcompr_setup_spec_ViewModel { ResolvedCxsProvider = _provider, SpecifiedMainPath = Compr };
+            Assert.Equal(true, ((CxvLogicalPropertyData)spec.IsComboReadOnly).Value);
+        }
+
+        // Mono has no WPF dispatcher for the deleted-anywhere event, so the forms' aggregator leaves it out.
+        private class AggregatorWithoutDispatcherEvents : IEventAggregator
+        {
+            private readonly EventAggregator _events = new EventAggregator();
+
+            public TEventType GetEvent<TEventType>() where TEventType : EventBase
+            {
+                return typeof(TEventType) == typeof(ObjectDeletedAnywhereEvent) ? null : _events.GetEvent<TEventType>();
+            }
         }
     }
 }
