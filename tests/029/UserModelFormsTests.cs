@@ -5,6 +5,7 @@ using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMForms.Blocks.User.User;
+using BelneLia.LanroVex.MMForms.Blocks.User.User2;
 using CxsSimulationHost;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
@@ -24,7 +25,17 @@ namespace BelneLia.Suite.Tests
             "Top.B1.Output.VARID.1|value=7\n" +
             "Top.B1.Output.VAR_VAL|value=\n" +
             "Top.B1.Output.VAR_VAL.1|value=1.5\n" +
-            "Top.B1.Output.VAR_VAL.2|value=2.5\n";
+            "Top.B1.Output.VAR_VAL.2|value=2.5\n" +
+            "Top.B2|value=USER2\n" +
+            "Top.B2.Input.NINT|value=1\n" +
+            "Top.B2.Input.NREAL|value=3\n" +
+            "Top.B2.Input.NCHAR|value=0\n" +
+            "Top.B2.Output.NINT|value=1\n" +
+            "Top.B2.Output.VARID.1|value=7\n" +
+            "Top.B2.Output.VAR_VAL.1|value=1.5\n" +
+            "Top.B2.Output.VAR_VAL.2|value=2.5\n" +
+            "Top.B2.Output.VAR_VAL.3|value=3.5\n" +
+            "Top.B2.Output.VAL_STRING|value=\n";
 
         private readonly string _path;
         private readonly CxsCase _case;
@@ -75,6 +86,18 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("1", vm.ResolveParameter("ParamArrayRealVisible"));
             Assert.Equal("0", vm.ResolveParameter("ParamArrayIntVisible"));
             Assert.Equal(2, ((CxvVectorPropertyData)vm.grdParamArray_Real_GridData).Count);
+        }
+
+        [Fact]
+        public void User2ResultSummar_EnteredIntegerCount_SwitchesTheShownGrid()
+        {
+            var vm = new MMUser2_Result_Summar_ViewModel { UnityContainer = _container, SpecifiedMainPath = "Top.B2", ResolvedCxsProvider = _provider };
+            Assert.Equal("1", vm.ResolveParameter("ParamArrayRealVisible"));
+
+            ((CxvVariableData)vm.spnNint_NINT).Value = 5;
+
+            Assert.Equal("1", vm.ResolveParameter("ParamArrayIntVisible"));
+            Assert.Equal("0", vm.ResolveParameter("ParamArrayRealVisible"));
         }
     }
 }
