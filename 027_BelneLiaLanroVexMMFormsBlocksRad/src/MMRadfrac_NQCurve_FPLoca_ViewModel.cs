@@ -189,7 +189,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac {
 					ExposeAs = CxvVariableTypeCode.Text,
 					DataPath = "@main.Input.SDRAW_OPT.@id.@y",
 					IsEnabledCondition = new CxvLogicalTest {
-						DataPath = "@main.CC_Nodes.LCPRODS"
+						DataPath = "@main.CC Nodes.LCPRODS"
 					},
 				});
 			}
@@ -315,7 +315,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac {
 					ExposeAs = CxvVariableTypeCode.Text,
 					DataPath = "@main.Input.REMAIN_OPT.@id.@y",
 					IsEnabledCondition = new CxvLogicalTest {
-						DataPath = "@main.CC_Nodes.LCFEEDS"
+						DataPath = "@main.CC Nodes.LCFEEDS"
 					},
 				});
 			}
