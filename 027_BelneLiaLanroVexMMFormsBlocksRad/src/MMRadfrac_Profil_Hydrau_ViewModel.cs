@@ -1024,16 +1024,15 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
         }
 
         /// <summary>
-        /// This is true when the EXTHYD1 node is anything other than 0. It reads "CC_Nodes" with an
-        /// underscore, while the group box conditions on this page read "CC Nodes" with a space.
-        /// The two paths are separate strings and are not interchangeable.
+        /// This is true when the EXTHYD1 node is anything other than 0. It reads "CC Nodes" with a
+        /// space, the node the group box conditions on this page read.
         /// </summary>
         public static CxvPropertyDeclaration EXTHYD1_Property =
             CxvPropertyDeclaration.Register("EXTHYD1", typeof(MMRadfrac_Profil_Hydrau_ViewModel),
 
                    new CxvLogicalProperty
                    {
-                       DataPath = "@main.CC_Nodes.EXTHYD1",
+                       DataPath = "@main.CC Nodes.EXTHYD1",
                        Operator = CxvLogicalOperator.NotEqualTo,
                        Value = 0
                    });
@@ -1059,7 +1058,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 
                    new CxvLogicalProperty
                    {
-                       DataPath = "@main.CC_Nodes.EXTHYD2",
+                       DataPath = "@main.CC Nodes.EXTHYD2",
                        Operator = CxvLogicalOperator.NotEqualTo,
                        Value = 0
                    });
