@@ -30,7 +30,14 @@ namespace BelneLia.Suite.Tests
                 Column + ".Input.VIEW_PRES|value=TOP/BOTTOM\n" +
                 Column + ".CC Nodes.PRESB|value=1\n" +
                 Column + ".CC Nodes.PRESA|value=0\n" +
-                Column + ".Output.REB_USAGE|value=42.5\n");
+                Column + ".Output.REB_USAGE|value=42.5\n" +
+                Column + ".Output.RATESEP|value=1\n" +
+                // Each rate-based subroutine page keeps a real and an integer parameter list;
+                // here the real list is there but empty and the integer list is missing.
+                Column + ".Input.HRVAL_LIST\n" +
+                Column + ".Input.HURVAL_LIST\n" +
+                Column + ".Input.ARVAL_LIST\n" +
+                Column + ".Input.MRVAL_LIST\n");
             _case = new CxsCase { CaseFilePath = _path };
             _case.OpenCase();
             IUnityContainer container = new UnityContainer();
@@ -82,6 +89,29 @@ namespace BelneLia.Suite.Tests
             var form = new MMRadfrac_Result_Utility_ViewModel { ResolvedCxsProvider = _provider, SpecifiedMainPath = Column };
 
             Assert.Equal(42.5, CxsConverter.ValueToDouble(((CxvVariableData)form.MMLBUText10_var1).Value));
+        }
+
+        [Theory]
+        [InlineData(typeof(MMRadfrac_RatSub_HeatTr_ViewModel))]
+        [InlineData(typeof(MMRadfrac_RatSub_Holdup_ViewModel))]
+        [InlineData(typeof(MMRadfrac_RatSub_InArea_ViewModel))]
+        [InlineData(typeof(MMRadfrac_RatSub_MassTr_ViewModel))]
+        public void RateSubroutinePage_OpensWhenOneParameterListIsMissing(Type page)
+        {
+            var form = (CxvViewModel)Activator.CreateInstance(page);
+            form.SpecifiedMainPath = Column;
+
+            form.ResolvedCxsProvider = _provider;
+
+            Assert.False(form.IsInitialUpdate);
+        }
+
+        [Fact]
+        public void ReactionProfiles_RateBasedColumn_ReadsAsRateBased()
+        {
+            var form = new MMRadfrac_Profil_Reacti_ViewModel { SpecifiedMainPath = Column, ResolvedCxsProvider = _provider };
+
+            Assert.True(((CxvLogicalPropertyData)form.RATESEP).Value);
         }
     }
 }
