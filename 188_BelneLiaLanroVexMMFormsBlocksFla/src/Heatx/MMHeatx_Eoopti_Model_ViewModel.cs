@@ -539,9 +539,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
                                 {
                                     new CxvLogicalTest()
                                     {
-                                        // This path uses "CC_Nodes" with an underscore, while the
-                                        // visibility tests in this class use "CC Nodes".
-                                        DataPath = "@main.CC_Nodes.GLOBSC.@y"
+                                        DataPath = "@main.CC Nodes.GLOBSC.@y"
                                     }
                                 },
                             
@@ -557,7 +555,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
                                 {
                                     new CxvLogicalTest()
                                     {
-                                        DataPath = "@main.CC_Nodes.LOCASC.@y"
+                                        DataPath = "@main.CC Nodes.LOCASC.@y"
                                     }
                                 },
                             
