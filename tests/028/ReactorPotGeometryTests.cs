@@ -33,5 +33,16 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal(2, GeometryCalculator.CalculateFlatTorisphericalDiameter(3, volume, 1, 0.1).Value, 4);
         }
+
+        [Fact]
+        public void ConicalDiameters_AreTheOnesWhoseVolumeWasGiven()
+        {
+            // A 2 m pot, 3 m long, with 1 m cones: each cone holds pi * 1 * 1 / 3.
+            double? body = GeometryCalculator.CalculateBodyVolume(2, 3), cone = GeometryCalculator.CalculateConicalVolume(2, 1);
+
+            Assert.Equal(2, GeometryCalculator.CalculateFlatConicalDiameter(3, body + cone, 1).Value, 4);
+            Assert.Equal(2, GeometryCalculator.CalculateConicalConicalDiameter(3, body + 2 * cone, 1).Value, 4);
+            Assert.Equal(2, GeometryCalculator.CalculateConicalHemisphericalDiameter(3, body + cone + GeometryCalculator.CalculateHemisphericalVolume(2), 1).Value, 4);
+        }
     }
 }
