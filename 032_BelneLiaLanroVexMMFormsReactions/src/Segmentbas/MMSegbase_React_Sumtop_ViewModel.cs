@@ -119,7 +119,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 			AllowCollectionChange = new bool?(false)
 		});
 		/// <summary>
-		/// Rows here come from the children of CATALYST1, not PRE_EXP1. Adding or removing rows is
+		/// Rows here come from the children of PRE_EXP1, as in grdRcEach. Adding or removing rows is
 		/// disabled, so the row set follows the input tree. Unlike grdRcEach, ProxyRow is left
 		/// unset.
 		/// </summary>
@@ -128,9 +128,9 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 			ItemType = typeof (MMSegbase_React_Sumtop_ViewModel.grdRcSets_GridData_ItemTemplate),
 			IndexBasis = ((CxvIndexBasisBase) new CxvChildCountIndexBasis()
 			{
-				// CATALYST1 sets the row count for all per-set columns, so the other *1 inputs
-				// need the same child ids.
-				DataPath = "@main.Input.CATALYST1",
+				// PRE_EXP1 sets the row count for all per-set columns, so the other *1 inputs
+				// need the same child ids; a set without a catalyst still gets a row.
+				DataPath = "@main.Input.PRE_EXP1",
 				Name = "Reac",
 				UseChildId = true
 			}),
@@ -243,7 +243,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas
 			public static readonly CxvPropertyDeclaration MMTextBox9_var1_Property = CxvPropertyDeclaration.Register("MMTextBox9_var1", typeof (MMSegbase_React_Sumtop_ViewModel.grdRcSets_GridData_ItemTemplate), (CxvPropertyBase) new CxvVariableProperty()
 			{
 				// CATALYST1 is exposed twice, as in the other grid, with type codes 6 and 2 in
-				// cboCat1_var1. It is also the node that drives this grid's row count.
+				// cboCat1_var1.
 				ExposeAs = (CxvVariableTypeCode) 6,
 				DataPath = "@main.Input.CATALYST1.@Reac"
 			});
