@@ -1,10 +1,12 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMForms.Components.AssayBlend;
+using BelneLia.LanroVex.MMForms.Components.PetroleumCharacterization;
 using BelneLia.LanroVex.MMForms.Components.Polymers;
 using CxsSimulationHost;
 using Microsoft.Practices.Composite.Events;
@@ -23,7 +25,14 @@ namespace BelneLia.Suite.Tests
             "Top.P1.Input.SP_THRESHOLD|value=0.5\n" +
             "Top.B1|value=BLEND\n" +
             "Top.B1.Output.TLVCONC|value=0.02\n" +
-            "Top.B1.Output.COMPID|value=OIL1\n";
+            "Top.B1.Output.COMPID|value=OIL1\n" +
+            // Cuts by range from 100 F: one cut up to 800 F with no step count and a negative increment.
+            "Top.N1|value=PC-CALC\n" +
+            "Top.N1.Input.OPT_CUTS|value=RANGE\n" +
+            "Top.N1.Input.LTEMP|value=100\n" +
+            "Top.N1.Input.UTEMP.1|value=800\n" +
+            "Top.N1.Input.NINC.1|value=0\n" +
+            "Top.N1.Input.INCR.1|value=-25\n";
 
         private readonly string _path;
         private readonly CxsCase _case;
@@ -79,6 +88,20 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal(0.02, ((CxvVariableData)vm.ACCLENDS).Value);
             Assert.Equal("OIL1", ((CxvVariableData)vm.ACCPSEUDO).Value);
+        }
+
+        [Fact]
+        public void CutNamingPreview_RangeCutWithANegativeIncrement_StopsTheWalk()
+        {
+            MMPCCalc_Gen_Naming_ViewModel vm = null;
+            var open = Task.Run(() =>
+            {
+                vm = new MMPCCalc_Gen_Naming_ViewModel { SpecifiedMainPath = "Top.N1", ResolvedCxsProvider = _provider };
+                vm.UpdateData();
+            });
+
+            Assert.True(open.Wait(TimeSpan.FromSeconds(20)));
+            Assert.Empty(vm.PreviewSource);
         }
     }
 }
