@@ -4,7 +4,10 @@ using BelneLia.CydaRa;
 using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
+using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
+using BelneLia.LanroVex.MMForms.Reactions.Reactions.Freeradical;
 using BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas;
+using BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth;
 using CxsSimulationHost;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
@@ -27,7 +30,15 @@ namespace BelneLia.Suite.Tests
             "Top.R1.Input.INCRXP.2|value=NO\n" +
             "Top.R1.Input.INURXA.1|value=\n" +
             "Top.R1.Input.INURXA.2|value=\n" +
-            "Top.R1.Input.INURXA.3|value=\n";
+            "Top.R1.Input.INURXA.3|value=\n" +
+            // A free-radical reactions block computing all moments, and a step-growth one with two user reactions.
+            "Top.FR1|value=FREE-RAD\n" +
+            "Top.FR1.CC Nodes.SSAOPT|value=1\n" +
+            "Top.FR1.Input.OPT_MOMENT|value=ALL\n" +
+            "Top.FR1.Input.QSSA|value=YES\n" +
+            "Top.SG1|value=STEP-GROWTH\n" +
+            "Top.SG1.Input.COEF.1.SEG-A|value=-1\n" +
+            "Top.SG1.Input.COEF.2.SEG-B|value=-1\n";
 
         private readonly string _path;
         private readonly CxsCase _case;
@@ -102,6 +113,37 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("NO", CxsConverter.ValueToString(vm.ExpandDataPathAndGet("@main.Input.INURXA.2", "value")));
             Assert.Contains(1, vm.GrayedOutRowIds);
             Assert.DoesNotContain(0, vm.GrayedOutRowIds);
+        }
+
+        [Fact]
+        public void ReactionsList_EditIsEnabledWhileReactionsExist()
+        {
+            var vm = OpenReactionsForm();
+
+            Assert.True(vm.cmdRxnEditCanExecute.Value);
+        }
+
+        [Fact]
+        public void FreeRadicalOptions_SelectedMomentsTurnsQssaOff()
+        {
+            var vm = new MMFreerad_React_Option_ViewModel { UnityContainer = _container, SpecifiedMainPath = "Top.FR1", ResolvedCxsProvider = _provider };
+
+            ((CxvMultiMapPropertyData)vm.ogrQSSA_MultiMap).Value = "ogrQSSA_MultiMapOption_2";
+
+            Assert.Equal("SELECTED", _case.ResolveNode("Top.FR1.Input.OPT_MOMENT").StringValue);
+            Assert.Equal("NO", _case.ResolveNode("Top.FR1.Input.QSSA").StringValue);
+        }
+
+        [Fact]
+        public void StepGrowthUserReactions_DeletingOneReactionAnsweredYes_DeletesIt()
+        {
+            _container.Resolve<IEventAggregator>().GetEvent<ShowMMMessageBoxEvent>().Subscribe(a => a.DialogResult = 6, true); // Yes
+            var vm = new MMStepgrow_React_UReact_ViewModel { UnityContainer = _container, SpecifiedMainPath = "Top.SG1", ResolvedCxsProvider = _provider };
+
+            vm.cmdDelete_Command.Execute("2");
+            _provider.UpdateDataCache(); // the shell's refresh after an action
+
+            Assert.Equal(new[] { "1" }, CxsConverter.ValueToStringArray(vm.ExpandDataPathAndGet("@main.Input.COEF", "child_ids")));
         }
     }
 }
