@@ -650,6 +650,13 @@ namespace BelneLia.LanroVex.MolecularDrawing.Helpers
             // The two points used only once are the ends of the chain, that is, the two sides of
             // the remaining gap.
             List<Point> finishedVectors = new List<Point>(usedTimes.Keys.Where(p => usedTimes[p] == 1));
+            // When the two end points lie on a straight line there is no bisector, so the new atom
+            // goes opposite the other neighbours, which all lie on one side of that line.
+            if (IsRoughlyEqual(Math.Abs(GetAngleBetween(finishedVectors[0] - position, finishedVectors[1] - position)), 180))
+            {
+                Vector toNeighbours = allPointsOfVectors.Aggregate(new Vector(), (sum, p) => sum + (p - position));
+                return position - GetLengthedVector(toNeighbours, length);
+            }
             // If the linked angles add up to more than 180°, the bisector of the two end points
             // already points into the gap. Otherwise it points across the chain, so its mirror
             // image is used.
