@@ -1119,7 +1119,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Helpers
                 }
                 else
                 {
-                    return 180;
+                    return -90;
                 }
             }
             if (dbDy == 0)
