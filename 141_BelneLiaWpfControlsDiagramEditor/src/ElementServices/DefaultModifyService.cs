@@ -320,10 +320,9 @@ namespace BelneLia.WpfControls.DiagramEditor.ElementServices
             if (transaction.ShouldCreateChangeRecord && diagram.IsElementInPrimaryLayer(element))
             {
 				// Undo applies the negated delta rather than restoring an absolute angle, so it
-				// relies on redo and undo running in matched pairs. Both lambdas use actionAngle,
-				// which already has the flip correction, so the flip axis is not checked again at
-				// replay.
-				transaction.AddChangeRecord(() => diagram.RotateElement(element, -actionAngle), () => diagram.RotateElement(element, actionAngle));
+				// relies on redo and undo running in matched pairs. Both lambdas use the requested
+				// angle, because the replay applies the flip correction again.
+				transaction.AddChangeRecord(() => diagram.RotateElement(element, -angle), () => diagram.RotateElement(element, angle));
             }
 
             if (transaction.ShouldRaiseEvents && diagram.IsElementInPrimaryLayer(element))
@@ -392,8 +391,7 @@ namespace BelneLia.WpfControls.DiagramEditor.ElementServices
             using var transaction = new Transaction.TransactionContext(diagram.TransactionManager, "Flip Element");
             if (transaction.ShouldCreateChangeRecord && diagram.IsElementInPrimaryLayer(element))
             {
-	            var originalFlipAxis = diagram.GetElementFlipAxis(element);
-	            transaction.AddChangeRecord(() => diagram.FlipElement(element, originalFlipAxis), () => diagram.FlipElement(element, flipAxis));
+	            transaction.AddChangeRecord(() => diagram.FlipElement(element, flipAxis), () => diagram.FlipElement(element, flipAxis));
             }
 
             if (transaction.ShouldRaiseEvents && diagram.IsElementInPrimaryLayer(element))
