@@ -138,7 +138,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.ElementServices
             using var transaction = new Transaction.TransactionContext(diagram.TransactionManager, "Rotate Element");
             if (transaction.ShouldCreateChangeRecord && diagram.IsElementInPrimaryLayer(element))
             {
-				transaction.AddChangeRecord(() => diagram.RotateElement(element, -actionAngle), () => diagram.RotateElement(element, actionAngle));
+				transaction.AddChangeRecord(() => diagram.RotateElement(element, -angle), () => diagram.RotateElement(element, angle));
             }
             if (transaction.ShouldRaiseEvents && diagram.IsElementInPrimaryLayer(element))
             {
