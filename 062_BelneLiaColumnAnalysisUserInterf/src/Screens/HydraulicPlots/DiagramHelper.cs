@@ -29,6 +29,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
             pngEncoder.Frames.Add(BitmapFrame.Create(renderImage));
             MemoryStream ms = new MemoryStream();
             pngEncoder.Save(ms);
+            ms.Position = 0;
 
             // The Bitmap is built from the stream and is closed straight after; callers own the
             // returned image.
