@@ -343,6 +343,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
             {
                 // Saves the image into a stream using the encoder
                 encoder.Save(stream);
+                stream.Position = 0;
                 // A Bitmap built from a stream needs that stream open for its whole lifetime, so
                 // this copies it into a standalone Bitmap before the MemoryStream is disposed.
                 using (System.Drawing.Bitmap decoded = new System.Drawing.Bitmap(stream))
