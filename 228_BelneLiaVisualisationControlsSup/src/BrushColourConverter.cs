@@ -56,6 +56,7 @@ namespace BelneLia.Visualisation.Controls.Support
             using (var stream = new System.IO.MemoryStream())
             {
                 encoder.Save(stream);
+                stream.Position = 0;
                 using (var bitmap = new System.Drawing.Bitmap(stream))
                 {
                     // The copy no longer needs the stream.
