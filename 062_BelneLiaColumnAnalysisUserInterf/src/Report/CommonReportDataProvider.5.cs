@@ -631,6 +631,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Report
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 encoder.Save(memoryStream);
+                memoryStream.Position = 0;
                 return new System.Drawing.Bitmap(memoryStream);
             }
         }
