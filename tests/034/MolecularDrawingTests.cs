@@ -60,5 +60,37 @@ namespace BelneLia.Suite.Tests
 
             Assert.False(manager.CanUndo);
         }
+
+        [Fact]
+        public void FailedUndo_RedoesThePartialRecord_WithoutRecordingItAgain()
+        {
+            // A change whose undo throws leaves a partial undo that is redone; the redo step
+            // records its change through a transaction, as the drawing calls do.
+            var manager = new TransactionManager();
+            int y = 0;
+            using (var transaction = new TransactionContext(manager, "Edit"))
+            {
+                transaction.AddChangeRecord(() => { throw new System.InvalidOperationException(); }, () => { });
+                y = 1;
+                transaction.AddChangeRecord(() => y = 0, () =>
+                {
+                    using (var move = new TransactionContext(manager, "Move"))
+                    {
+                        y = 1;
+                        move.AddChangeRecord(() => y = 0, () => y = 1);
+                    }
+                });
+            }
+            using (var transaction = new TransactionContext(manager, "Other"))
+            {
+                transaction.AddChangeRecord(() => { }, () => { });
+            }
+            manager.Undo(1);
+
+            Assert.Equal(0, manager.Undo(1));
+            Assert.Equal(1, y);
+            Assert.Equal(new[] { "Edit" }, manager.UndoStackDescriptions);
+            Assert.True(manager.CanRedo);
+        }
     }
 }
