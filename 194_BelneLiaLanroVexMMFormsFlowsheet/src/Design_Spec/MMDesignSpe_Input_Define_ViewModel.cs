@@ -218,7 +218,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Design_Spec
                 index--;
             }
 
-            SelectedRowIndexes = new ObservableCollection<int>() { index };
+            SelectedRowIndexes = index >= 0 ? new ObservableCollection<int>() { index } : new ObservableCollection<int>();
             UpdateEditDetail();
         }
 
