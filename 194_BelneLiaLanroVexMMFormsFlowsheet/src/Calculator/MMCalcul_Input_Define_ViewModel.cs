@@ -145,14 +145,14 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
             ResolvedCxsProvider.UpdateDataCache();
             string phrase = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.FVN_VARIABLE.#" + NumberVar.ToString(), "id"));
             // If the stored id does not match the name typed in, the child is removed again and
-            // the selection moves to the previous row. With no existing rows that row is -1.
+            // the selection moves to the previous row. With no existing rows nothing is selected.
             if (!phrase.Equals(igui.NewID, StringComparison.InvariantCultureIgnoreCase))
             {
                 DeleteChild("@main.Input.FVN_VARIABLE", NumberVar);
                 NumberVar--;
             }
             
-            SelectedRowIndexes = new ObservableCollection<int> { NumberVar };
+            SelectedRowIndexes = NumberVar >= 0 ? new ObservableCollection<int> { NumberVar } : new ObservableCollection<int>();
             UpdateEditDetail();
         }
 
