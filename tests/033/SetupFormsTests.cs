@@ -107,5 +107,13 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal("NOCONSTRAINT", _case.ResolveNode("Top.R1.ReportOptions.Flowsheet-Report.Input.CONSTRAINT").Value);
         }
+
+        [Fact]
+        public void UnitsSearch_ShowsARowForEveryUnitType()
+        {
+            var vm = new MMSetup_Units_Search_ViewModel { SpecifiedMainPath = "Top.U1", UnityContainer = _container, ResolvedCxsProvider = _provider };
+
+            Assert.Equal(117, ((CxvVectorPropertyData)vm.scrSearch_GridData).Count);
+        }
     }
 }
