@@ -1083,7 +1083,7 @@ namespace BelneLia.LanroVex.MMControls
         // In horizontal orientation fields are laid out as rows, so the field's ActualPosition.Row
         // is used as the cell index.
         int colIndex = firstCell.Field.ActualPosition.Row;
-        int recordIndex = firstCell.Record.VisibleIndex;
+        int recordIndex = firstCell.Record.Index;
 
         List<string> rows = BelneLia.WpfControls.Engineering.ClipboardWrapper.GetText().Split('\n').ToList();
         int startRow = GetStartRowIndexForPaste();
