@@ -229,7 +229,7 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
             }
 
             // Parses the actionresult.result to a int
-            int.TryParse(actionResult.Result.ToString(), out var result);
+            int.TryParse(actionResult.Result?.ToString(), out var result);
 
             // If result equals zero
             if (result == 0)
@@ -270,7 +270,7 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
             }
 
             // Parses the actionresult.result to a int
-            int.TryParse(actionResult.Result.ToString(), out var result);
+            int.TryParse(actionResult.Result?.ToString(), out var result);
 
             // If result equals zero
             if (result == 0)
@@ -329,7 +329,7 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
             }
 
             // Parses the actionresult.result to a int
-            int.TryParse(actionResult.Result.ToString(), out var result);
+            int.TryParse(actionResult.Result?.ToString(), out var result);
 
             // If result equals zero
             if (result == 0)
@@ -370,7 +370,7 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
             }
 
             // Parses the actionresult.result to a int
-            int.TryParse(actionResult.Result.ToString(), out var result);
+            int.TryParse(actionResult.Result?.ToString(), out var result);
 
             // If result equals zero
             if (result == 0)
@@ -553,7 +553,7 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
             }
 
             // Parses the actionresult.result to a int
-            int.TryParse(actionResult.Result.ToString(), out var result);
+            int.TryParse(actionResult.Result?.ToString(), out var result);
 
             // If result equals zero
             if (result == 0)
@@ -597,7 +597,7 @@ namespace BelneLia.LanroVex.MMControls.ViewModelExtensions
             }
 
             // Parses the actionresult.result to a int
-            int.TryParse(actionResult.Result.ToString(), out var result);
+            int.TryParse(actionResult.Result?.ToString(), out var result);
 
             // If result equals zero
             if (result == 0)
