@@ -3971,7 +3971,7 @@ dictIdVarToValue)
                               sElement, sGroup,
                               string.Empty, string.Empty, string.Empty, string.Empty, string.Empty
                         });
-                        if (result != null)
+                        if (result != null && result.Result != null)
                         {
                             sAccesVarNameString = result.Result.ToString();
                         }
