@@ -41,6 +41,9 @@ namespace BelneLia.ASWXL {
         if( a1.Rank == 2 ) {
           int ubound = a2.GetLowerBound( 0 ), lbound = a2.GetUpperBound( 0 );
           int ubound1 = a2.GetLowerBound( 1 ), lbound1 = a2.GetUpperBound( 1 );
+          if( a1.GetLowerBound( 0 ) != ubound || a1.GetUpperBound( 0 ) != lbound ||
+              a1.GetLowerBound( 1 ) != ubound1 || a1.GetUpperBound( 1 ) != lbound1 )
+            return false;
           int[] l = new int[rank];
           for( l[0] = ubound; l[0] <= lbound; l[0]++ ) {
             for( l[1] = ubound1; l[1] <= lbound1; l[1]++ ) {
