@@ -53,9 +53,9 @@ namespace BelneLia.ASWXL.Commands
                     // clipboard items.
                     DataRow[] rlist = Global.Application.ActiveWorkbook.DataSetController.ModelVariableController.AddVariables(reference.Items);
                     if (rlist != null && rlist.Length > 0)
-                        MessageBox.Show(Global.GetString("NumberOfVariablesSuccessfullyImported" + Global.TgtResStr.messageBox, "ImportVariablesFromClipboardCommand") + rlist.Length, Global.AppDisplayName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(Global.GetString("NumberOfVariablesSuccessfullyImported", Global.TgtResStr.messageBox, "ImportVariablesFromClipboardCommand") + rlist.Length, Global.AppDisplayName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     else
-                        MessageBox.Show(Global.GetString("NoVariablesWereImported" + Global.TgtResStr.messageBox, "ImportVariablesFromClipboardCommand"), Global.AppDisplayName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(Global.GetString("NoVariablesWereImported", Global.TgtResStr.messageBox, "ImportVariablesFromClipboardCommand"), Global.AppDisplayName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             else
