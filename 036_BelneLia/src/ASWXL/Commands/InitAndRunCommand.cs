@@ -131,8 +131,10 @@ namespace BelneLia.ASWXL.Commands
           }
         }
       }
-      catch
-      { }
+      catch (System.Exception ex)
+      {
+        log.Error("Init/Run of the active simulation failed.", ex);
+      }
     }
 
     protected override void OnWorkbookActivate(Workbook wb)
