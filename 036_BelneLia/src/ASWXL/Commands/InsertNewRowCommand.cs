@@ -50,6 +50,12 @@ namespace BelneLia.ASWXL.Commands
                             {
                                 Range r = ranges[i];
                                 IRangeOwner rangeOwner = r.RangeOwner;
+                                // CanExecute checked the first table only; the others are checked
+                                // here and skipped without the rights to modify them.
+                                if (i > 0 && !excelWorkbook.CanAccessFeature(GetTableFeature(rangeOwner)))
+                                {
+                                    continue;
+                                }
                                 // Only table wrappers accept inserts; other owners are skipped.
                                 ParentTableController.TableWrapper wrapper = rangeOwner as ParentTableController.TableWrapper;
                                 if (wrapper != null)
@@ -142,7 +148,7 @@ namespace BelneLia.ASWXL.Commands
             {
                 // find TableType
 
-                TableType tableType = TableType.None;
+                IRangeOwner rangeOwner = null;
                 // This getter also runs inside CanExecute, so a missing workbook must leave the
                 // base feature.
                 Workbook excelWorkbook = Global.Application.ActiveWorkbook;
@@ -152,82 +158,89 @@ namespace BelneLia.ASWXL.Commands
                     if (excelWorkbook.RangeManager.Intersects(sel))
                     {
                         Range[] ranges = excelWorkbook.RangeManager.GetIntersections(sel);
-                        // Only the first intersecting range decides the table type, because the
-                        // loop always breaks after one pass. A range with no owner leaves None.
-                        for (int i = 0; i < ranges.Length; i++)
+                        // Only the first intersecting range decides the table type. A range with
+                        // no owner leaves None.
+                        if (ranges.Length > 0)
                         {
-                            Range r = ranges[i];
-                            IRangeOwner rangeOwner = r.RangeOwner;
-                            if (rangeOwner == null)
-                            {
-                                break;
-                            }
-                            // The Tag strings must match the owners' tags exactly; unknown tags
-                            // keep None.
-                            switch (rangeOwner.Tag)
-                            {
-                                case @"ModelVariableTable":
-                                    tableType = TableType.Variable;
-                                    break;
-                                case @"ScenarioStudyTable":
-                                    tableType = TableType.Scenario;
-                                    break;
-                                case @"TagVariableTable":
-                                    tableType = TableType.Tag;
-                                    break;
-                                case @"Tag2ModelTable":
-                                    tableType = TableType.Tag2Model;
-                                    break;
-                                case @"ProfileModelVariableTable":
-                                    tableType = TableType.Profile;
-                                    break;
-                            }
-                            break;
+                            rangeOwner = ranges[0].RangeOwner;
                         }
                     }
                 }
 
-                // A selection outside known tables is checked against the command's default
-                // feature.
-                if (tableType == TableType.None)
+                return GetTableFeature(rangeOwner);
+            }
+        }
+
+        /// <summary>
+        /// The modify feature of the table that owns a range, or the command's default feature
+        /// for an owner that is not a known table.
+        /// </summary>
+        private string GetTableFeature(IRangeOwner rangeOwner)
+        {
+            TableType tableType = TableType.None;
+            if (rangeOwner != null)
+            {
+                // The Tag strings must match the owners' tags exactly; unknown tags keep None.
+                switch (rangeOwner.Tag)
                 {
-                    return base.Feature;
+                    case @"ModelVariableTable":
+                        tableType = TableType.Variable;
+                        break;
+                    case @"ScenarioStudyTable":
+                        tableType = TableType.Scenario;
+                        break;
+                    case @"TagVariableTable":
+                        tableType = TableType.Tag;
+                        break;
+                    case @"Tag2ModelTable":
+                        tableType = TableType.Tag2Model;
+                        break;
+                    case @"ProfileModelVariableTable":
+                        tableType = TableType.Profile;
+                        break;
                 }
+            }
 
-                // Each table type has its own modify feature; a missing controller falls back to
-                // the base feature.
-                if (Global.Application != null && Global.Application.ActiveWorkbook != null && Global.Application.ActiveWorkbook.DataSetController != null)
-                {
-                    switch (tableType)
-                    {
-                        case TableType.None:
-                            break;
-                        case TableType.Variable:
-                            if(Global.Application.ActiveWorkbook.DataSetController.ModelVarTableController != null)
-                                return Global.Application.ActiveWorkbook.DataSetController.ModelVarTableController.ModifyTableFeature;
-                            break;
-                        case TableType.Scenario:
-                            if(Global.Application.ActiveWorkbook.DataSetController.ScenarioStudyTableController != null)
-                                return Global.Application.ActiveWorkbook.DataSetController.ScenarioStudyTableController.ModifyTableFeature;
-                            break;
-                        case TableType.Profile:
-                            if (Global.Application.ActiveWorkbook.DataSetController.ProfileModelVarTableController != null)
-                                return Global.Application.ActiveWorkbook.DataSetController.ProfileModelVarTableController.ModifyTableFeature;
-                            break;
-                        case TableType.Tag:
-                            if(Global.Application.ActiveWorkbook.DataSetController.TagVarTableController != null)
-                                return Global.Application.ActiveWorkbook.DataSetController.TagVarTableController.ModifyTableFeature;
-                            break;
-                        case TableType.Tag2Model:
-                            if(Global.Application.ActiveWorkbook.DataSetController.Tag2ModelTableController != null)
-                                return Global.Application.ActiveWorkbook.DataSetController.Tag2ModelTableController.ModifyTableFeature;
-                            break;
-                    }
-
-                }
-
+            // A selection outside known tables is checked against the command's default
+            // feature.
+            if (tableType == TableType.None)
+            {
                 return base.Feature;
             }
+
+            // Each table type has its own modify feature; a missing controller falls back to
+            // the base feature.
+            if (Global.Application != null && Global.Application.ActiveWorkbook != null && Global.Application.ActiveWorkbook.DataSetController != null)
+            {
+                switch (tableType)
+                {
+                    case TableType.None:
+                        break;
+                    case TableType.Variable:
+                        if(Global.Application.ActiveWorkbook.DataSetController.ModelVarTableController != null)
+                            return Global.Application.ActiveWorkbook.DataSetController.ModelVarTableController.ModifyTableFeature;
+                        break;
+                    case TableType.Scenario:
+                        if(Global.Application.ActiveWorkbook.DataSetController.ScenarioStudyTableController != null)
+                            return Global.Application.ActiveWorkbook.DataSetController.ScenarioStudyTableController.ModifyTableFeature;
+                        break;
+                    case TableType.Profile:
+                        if (Global.Application.ActiveWorkbook.DataSetController.ProfileModelVarTableController != null)
+                            return Global.Application.ActiveWorkbook.DataSetController.ProfileModelVarTableController.ModifyTableFeature;
+                        break;
+                    case TableType.Tag:
+                        if(Global.Application.ActiveWorkbook.DataSetController.TagVarTableController != null)
+                            return Global.Application.ActiveWorkbook.DataSetController.TagVarTableController.ModifyTableFeature;
+                        break;
+                    case TableType.Tag2Model:
+                        if(Global.Application.ActiveWorkbook.DataSetController.Tag2ModelTableController != null)
+                            return Global.Application.ActiveWorkbook.DataSetController.Tag2ModelTableController.ModifyTableFeature;
+                        break;
+                }
+
+            }
+
+            return base.Feature;
         }
     }
 }
