@@ -20,8 +20,8 @@ namespace BelneLia.ASWXL.Commands
                    Global.Application != null &&
                    Global.Application.ActiveWorkbook != null &&
                    Global.Application.ActiveWorkbook.DataSetController != null &&
-                   Global.Application.ActiveWorkbook.DataSetController.ModelVariableController != null &&
-                   Global.Application.ActiveWorkbook.DataSetController.ModelVariableController.ParentTableController != null;
+                   Global.Application.ActiveWorkbook.DataSetController.Tag2ModelController != null &&
+                   Global.Application.ActiveWorkbook.DataSetController.Tag2ModelController.ParentTableController != null;
             return controllerExists;
         }
 
