@@ -21,8 +21,8 @@ namespace BelneLia.ASWXL.Commands
                    Global.Application != null &&
                    Global.Application.ActiveWorkbook != null &&
                    Global.Application.ActiveWorkbook.DataSetController != null &&
-                   Global.Application.ActiveWorkbook.DataSetController.ModelVariableController != null &&
-                   Global.Application.ActiveWorkbook.DataSetController.ModelVariableController.ParentTableController != null;
+                   Global.Application.ActiveWorkbook.DataSetController.TagVariableController != null &&
+                   Global.Application.ActiveWorkbook.DataSetController.TagVariableController.ParentTableController != null;
             return controllerExists;
         }
 
