@@ -19,7 +19,7 @@ namespace BelneLia.ASWXL.Commands
                     wb.DataSetController.TagVarTableController.UpdateVariablesFromExcel();
                 }
             }
-            catch { }
+            catch { throw; }
         }
     }
 }
