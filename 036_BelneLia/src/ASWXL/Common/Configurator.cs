@@ -111,6 +111,7 @@ namespace BelneLia.ASWXL.Common
                     using (Stream strm = File.Open(path, System.IO.FileMode.Open))
                     {
                         System.Runtime.Serialization.IFormatter formatter = new BinaryFormatter();
+                        formatter.Binder = new PreferencesBinder();
                         _sharedPreferences = (Hashtable)formatter.Deserialize(strm);
                     }
                 }
@@ -119,6 +120,27 @@ namespace BelneLia.ASWXL.Common
             {
                 if (log.IsErrorEnabled)
                     log.Error("Failure while retrieving shared preferences", e);
+            }
+        }
+
+        private sealed class PreferencesBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !IsAllowed(type))
+                    throw new System.Runtime.Serialization.SerializationException("Unexpected type in preferences: " + typeName);
+                return type;
+            }
+
+            private static bool IsAllowed(Type type)
+            {
+                if (type.IsArray)
+                    return IsAllowed(type.GetElementType());
+                return type == typeof(Hashtable) || type.IsPrimitive || type.IsEnum || type == typeof(string)
+                    || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(TimeSpan)
+                    || type == typeof(Guid) || type == typeof(object)
+                    || type.Assembly.GetName().Name.StartsWith("BelneLia", StringComparison.Ordinal);
             }
         }
 
