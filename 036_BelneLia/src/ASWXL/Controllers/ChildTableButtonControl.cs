@@ -95,6 +95,7 @@ namespace BelneLia.ASWXL.Controllers
 					}
 				}
 			}
+			SetButtonVisible(GetEnabled(Workbook));
 		}
 
 		protected ChildTableButtonControl(OfficeCommandBarControl ownerControl)
