@@ -478,10 +478,10 @@ namespace BelneLia.ASWXL.Controllers
 											
 											if (optionlist != null && optionlist.Length > 0)
 											{
-												// Every separator is a single character, so a CR LF
-												// pair leaves an empty entry. For example,
-												// "m;ft\r\nin" gives "m", "ft", "", "in".
-												units = optionlist.Split('\n','\r',';');
+												// Every separator is a single character, and empty
+												// entries, such as the one inside a CR LF pair, are
+												// dropped. For example, "m;ft\r\nin" gives "m", "ft", "in".
+												units = optionlist.Split(new char[] {'\n','\r',';'}, StringSplitOptions.RemoveEmptyEntries);
 												
 												// Button order follows this sorted array.
 												Array.Sort(units);
