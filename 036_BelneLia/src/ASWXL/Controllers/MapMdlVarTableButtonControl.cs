@@ -289,6 +289,11 @@ namespace BelneLia.ASWXL.Controllers
 			{
 			}
 			
+			if (_command != null)
+			{
+				_command.UpdateState -= new EventHandler(Command_UpdateState);
+			}
+
 			_owner = null;
 			_cbb = null;
 			
