@@ -577,6 +577,9 @@ namespace BelneLia.ASWXL.Controls {
               if (this.DisplayMember != null && this.DisplayMember.Length > 0) {
                 ((AdvComboProxyCollection)base.DataSource).DisplayMember = this.DisplayMember;
               }
+              if (base.ValueMember != null && base.ValueMember.Length > 0) {
+                ((AdvComboProxyCollection)base.DataSource).ValueMember = base.ValueMember;
+              }
             }
           } finally {
             this.lockAddNew--;
@@ -603,6 +606,7 @@ namespace BelneLia.ASWXL.Controls {
         if (base.DataSource is AdvComboProxyCollection) {
           ((AdvComboProxyCollection)base.DataSource).DisplayMember = value;
         }
+        base.DisplayMember = value;
       }
     }
 
