@@ -161,7 +161,7 @@ namespace BelneLia.ASWXL
                         // See if this particular field has the CopyProperty attibutes
                         Object[] attribs;
                         attribs = info.GetCustomAttributes(typeof(CopyPropertyAttribute),false); 
-                        copyattr = attribs != null ? (attribs[0] as CopyPropertyAttribute) : new CopyPropertyAttribute();
+                        copyattr = (attribs != null) && (attribs.Length > 0) ? (attribs[0] as CopyPropertyAttribute) : new CopyPropertyAttribute();
 
                         // If no copy flags are set then we ignore the variable
                         // completely and don't even try to copy it
