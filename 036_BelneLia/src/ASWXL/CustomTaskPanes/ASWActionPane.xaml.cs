@@ -174,6 +174,19 @@ namespace BelneLia.ASWXL.CustomTaskPanes
                     // tables.
                     Separator1.Visibility = System.Windows.Visibility.Hidden;
                     Separator2.Visibility = System.Windows.Visibility.Hidden;
+                    btnModifyTable.Visibility = System.Windows.Visibility.Hidden;
+                    btnMoveTable.Visibility = System.Windows.Visibility.Hidden;
+                    btnDeleteTable.Visibility = System.Windows.Visibility.Hidden;
+                    btnDuplicateTable.Visibility = System.Windows.Visibility.Hidden;
+                    btnCreateProfilePlot.Visibility = System.Windows.Visibility.Hidden;
+                    btnInsert.Visibility = System.Windows.Visibility.Hidden;
+                    btnRemove.Visibility = System.Windows.Visibility.Hidden;
+                    btnAdd.Visibility = System.Windows.Visibility.Hidden;
+                    btnSelectVariable.Visibility = System.Windows.Visibility.Hidden;
+                    btnRefreshTable.Visibility = System.Windows.Visibility.Hidden;
+                    btnCreateTemplate.Visibility = System.Windows.Visibility.Hidden;
+                    btnRunScenario.Visibility = System.Windows.Visibility.Hidden;
+                    btnRunActiveScenarios.Visibility = System.Windows.Visibility.Hidden;
                     TableName = "No table selected";
                     break;
                 case TableType.Profile:
