@@ -329,7 +329,7 @@ namespace BelneLia.ASWXL.Data
 					{
 						// An older CondValue column, whether typed double or computed, is dropped
 						// so that the merge takes the current column.
-						if (condValue.DataType == typeof(double) || condValue.Expression != null)
+						if (condValue.DataType == typeof(double) || !string.IsNullOrEmpty(condValue.Expression))
 						{
 							variables.Columns.Remove(condValue);
 						}
