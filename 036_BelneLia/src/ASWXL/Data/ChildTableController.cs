@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
+using System.Globalization;
 using System.Runtime.Serialization;
 using System.Text;
 
@@ -91,7 +92,36 @@ namespace BelneLia.ASWXL.Data
 				// Runs on every restore but only acts while CondValue is still typed double.
 				if (dc != null && dc.DataType == typeof(double))
 				{
-					dc.DataType = typeof(string);
+					if (DataTable.Rows.Count == 0)
+					{
+						dc.DataType = typeof(string);
+					}
+					else
+					{
+						// The type of a column holding data cannot change, so the values move to a
+						// new string column that then takes the old column's name and position.
+						int ordinal = dc.Ordinal;
+						DataColumn sc = DataTable.Columns.Add("CondValue_v13", typeof(string));
+						SuspendExcel++;
+						try
+						{
+							foreach (DataRow dr in DataTable.Rows)
+							{
+								if (dr.RowState == DataRowState.Deleted) continue;
+								bool unchanged = dr.RowState == DataRowState.Unchanged;
+								object val = dr[dc];
+								dr[sc] = val == DBNull.Value ? DBNull.Value : (object) Convert.ToString(val, CultureInfo.InvariantCulture);
+								if (unchanged) dr.AcceptChanges();
+							}
+						}
+						finally
+						{
+							SuspendExcel--;
+						}
+						DataTable.Columns.Remove(dc);
+						sc.ColumnName = "CondValue";
+						sc.SetOrdinal(ordinal);
+					}
 				}
 			}
 		}
@@ -218,9 +248,14 @@ namespace BelneLia.ASWXL.Data
 			// at the decrement.
 			SuspendDataRefresh++;
 			
-			OnDataTableColumnChanged(sender, e);
-
-			SuspendDataRefresh--;
+			try
+			{
+				OnDataTableColumnChanged(sender, e);
+			}
+			finally
+			{
+				SuspendDataRefresh--;
+			}
 		}
 
 		protected virtual void OnDataTableColumnChanged(object sender, DataColumnChangeEventArgs e)
