@@ -86,9 +86,11 @@ namespace BelneLia.ASWXL.Data
         {
             if (DataTable != null)
             {
-                // Only ColumnChanged is detached here, so the row change and row delete handlers
-                // keep running while events are disabled; Dispose is what removes all four.
+                // All four handlers are detached here, matching what EnableEvents attaches.
                 DataTable.ColumnChanged -= new DataColumnChangeEventHandler(DataTable_ColumnChanged);
+                DataTable.RowChanged -= new DataRowChangeEventHandler(DataTable_RowChanged);
+                DataTable.RowDeleting -= new DataRowChangeEventHandler(DataTable_RowDeleting);
+                DataTable.RowDeleted -= new DataRowChangeEventHandler(DataTable_RowDeleted);
             }
         }
 
