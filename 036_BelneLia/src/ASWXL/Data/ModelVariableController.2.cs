@@ -237,7 +237,8 @@ namespace BelneLia.ASWXL.Data
 						PropertyDescriptor pd = pdc.Find(e.Attribute, false);
 						if (pd != null)
 						{
-							r[e.Attribute] = pd.GetValue(Variable);
+							object value = pd.GetValue(Variable);
+							r[e.Attribute] = (value == null) ? (object)DBNull.Value : value;
 						}
 					}
 				}
