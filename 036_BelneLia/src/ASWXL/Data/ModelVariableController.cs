@@ -1636,6 +1636,7 @@ namespace BelneLia.ASWXL.Data
 			bool updateAll = false;
 
 			VariableCollection changedVars = null;
+			List<VariableCollection> changedLists = new List<VariableCollection>();
 
 			// Records are created here for simulations that are active but have not reported yet,
 			// so that they get their initial full update.
@@ -1674,10 +1675,10 @@ namespace BelneLia.ASWXL.Data
 					}
 					else
 					{
-						// Only the last active simulation's change list is kept. If more than one
-						// simulation is active, changes recorded by the earlier ones are dropped
-						// on this pass.
+						// Each active simulation's change list is kept and applied on this pass.
 						changedVars = updateRec.ChangedVariables;
+						if (changedVars != null)
+							changedLists.Add(changedVars);
 
 						updateRec.ChangedVariables = null;
 					}
@@ -1686,10 +1687,14 @@ namespace BelneLia.ASWXL.Data
 
 			if (updateAll)
 				return UpdateAllRowsFromVariables(ref rows);
-			else if (changedVars == null || changedVars.Count == 0)
-				return false;
-			else
-				return UpdateOnlyRowsFromVariables(changedVars, ref rows);
+
+			bool anyUpdated = false;
+			foreach (VariableCollection list in changedLists)
+			{
+				if (list.Count != 0 && UpdateOnlyRowsFromVariables(list, ref rows))
+					anyUpdated = true;
+			}
+			return anyUpdated;
 		}
 
 		public bool UpdateOnlyRowsFromVariables(VariableCollection varlist, ref IntArray rows)
@@ -2171,10 +2176,10 @@ namespace BelneLia.ASWXL.Data
 					string name = (string)row[simCol];
 					if (col.ContainsKey(name))
 						sim = col[name];
-					// The first row whose simulation is not in the workbook stops the grouping, so
-					// later rows are not recovered either, even those with a known simulation.
+					// A row whose simulation is not in the workbook is skipped; later rows are
+					// still grouped.
 					if (null == sim)
-						break;
+						continue;
 					if (groupHash.ContainsKey(sim))
 					{
 						(groupHash[sim] as ArrayList).Add(row);
@@ -2195,6 +2200,7 @@ namespace BelneLia.ASWXL.Data
 					int[] ids = new int[rowColl.Count];
 					List<string> paths = new List<string>();
 					List<string> pathIDs = new List<string>();
+					List<int> boundIds = new List<int>();
 
 					for (int i = 0; i < rowColl.Count; i++)
 					{
@@ -2212,12 +2218,13 @@ namespace BelneLia.ASWXL.Data
 						if (!string.IsNullOrEmpty(path))
 						{
 							paths.Add(path);
+							boundIds.Add(ids[i]);
 						}
 						else
 						{
 							// A row with no path adds its DisplayName to a side list and does not
-							// add to paths. If BindToPaths keys its results by position in paths,
-							// those keys then no longer match ids.
+							// add to paths. BindToPaths results are matched by position in paths
+							// through boundIds.
 							pathIDs.Add((string)row["DisplayName"]);
 						}
 					}
@@ -2238,7 +2245,7 @@ namespace BelneLia.ASWXL.Data
 							if (variable == null)
 								continue;
 
-							int keyID = ids[pos];
+							int keyID = boundIds[pos];
 							_variables.Add(keyID, new VariableWrapper(this, keyID, variable));
 						}
 						catch
@@ -2493,13 +2500,18 @@ namespace BelneLia.ASWXL.Data
 			bool updateProperties = false;
 			// First...add the row..
 			DataRow row = DataTable.Rows.Find(RowId);
-			// These early returns happen after ignoreInternalEvents has already been set to true,
-			// and they leave it set.
+			// These early returns put ignoreInternalEvents back to its previous value.
 			if (row == null)
+			{
+				ignoreInternalEvents = oldIgnoreInternalEvents;
 				return false; // need to return id that was not found in find
+			}
 
 			if (variable == null)
+			{
+				ignoreInternalEvents = oldIgnoreInternalEvents;
 				return false;
+			}
 
 			// Now...update the data set schema to reflect
 			// the new variables.
