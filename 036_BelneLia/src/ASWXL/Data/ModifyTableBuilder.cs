@@ -85,7 +85,7 @@ namespace BelneLia.ASWXL.Data
             UpdateRange(_range);
             if (_importMode)
             {
-                UpdateAttributes();
+                UpdateAttributes(_memento.HasTitleRow, _memento.HasHeaderRow);
             }
         }
 
@@ -201,6 +201,10 @@ namespace BelneLia.ASWXL.Data
         
         public void UpdateAttributes()
         {
+            if (_range == null)
+            {
+                return;
+            }
             int cols = _range.Columns.Count;
 
             // First, we need to check to see if there is a title row
@@ -261,6 +265,10 @@ namespace BelneLia.ASWXL.Data
 
         public void UpdateAttributes(bool hasTitleRow, bool hasHeaderRow)
         {
+            if (_range == null)
+            {
+                return;
+            }
             Memento.HasTitleRow = hasTitleRow;
             Memento.HasHeaderRow = hasHeaderRow;
 
@@ -334,6 +342,7 @@ namespace BelneLia.ASWXL.Data
             // SuspendNotifications returns to zero.
             if (SuspendNotifications > 0)
             {
+                _range = range;
                 _needUpdateRange = true;
                 return;
             }
