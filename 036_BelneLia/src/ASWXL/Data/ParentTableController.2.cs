@@ -260,7 +260,7 @@ namespace BelneLia.ASWXL.Data
                                                     // The bound here is the pasted row count, because in
                                                     // a flipped table each property heading sits on its
                                                     // own sheet row.
-                                                    if (colIndex >= 0 && colIndex <= newRows)
+                                                    if (colIndex >= 0 && invertedTableNameColumnIndex + colIndex < newRows)
                                                     {
                                                         // if the row has no name then the name will be column.(i+1) but we dont want to store this unless it is different from the source or equal to blank.
                                                         col = relationRow.Table.Columns["Heading"];
@@ -370,7 +370,7 @@ namespace BelneLia.ASWXL.Data
                                                     if ((bool)property["Ignored"])
                                                         continue;
                                                     int propertyColIndex = (int)property["Column"];
-                                                    if (propertyColIndex >= 0 && propertyColIndex <= newRows)
+                                                    if (propertyColIndex >= 0 && invertedTableNameColumnIndex + propertyColIndex < newRows)
                                                     {
                                                         string propertyName = (string)property["Attribute"];
                                                         DataColumn destPropertyCol = sourceRowChild.Table.Columns[propertyName];
@@ -900,11 +900,11 @@ namespace BelneLia.ASWXL.Data
                                                                             // "MM" allowed, typing "mm" picks "mm". Typing "Mm"
                                                                             // matches both with no exact match, so it is
                                                                             // rejected as ambiguous.
-                                                                            if (String.Compare(_unitslst[i], range.Value2.ToString(), true) == 0)
+                                                                            if (String.Compare(_unitslst[i], Convert.ToString(range.Value2), true) == 0)
                                                                             {
                                                                                 matching++;
                                                                                 if (!exactMatch) _units = _unitslst[i];
-                                                                                if (String.Compare(_unitslst[i], range.Value2.ToString(), false) == 0)
+                                                                                if (String.Compare(_unitslst[i], Convert.ToString(range.Value2), false) == 0)
                                                                                 {
                                                                                     exactMatch = true;
                                                                                 }
