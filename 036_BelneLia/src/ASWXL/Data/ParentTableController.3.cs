@@ -255,6 +255,8 @@ namespace BelneLia.ASWXL.Data
 
 				bool oldIgnoreEventsFromExcel = ignoreEventsFromExcel;
 				ignoreEventsFromExcel = true;
+				try
+				{
 
 				DataRow row = e.Row;
 				if (row != null)
@@ -290,8 +292,12 @@ namespace BelneLia.ASWXL.Data
 						}
 					}
 				}
-				IgnoreEventsFromDataTable = false;
-				ignoreEventsFromExcel = oldIgnoreEventsFromExcel;
+				}
+				finally
+				{
+					IgnoreEventsFromDataTable = false;
+					ignoreEventsFromExcel = oldIgnoreEventsFromExcel;
+				}
 			}
 			internal void UpdateChildRow(DataRow childRow, DataRow listRow)
 			{
@@ -308,6 +314,8 @@ namespace BelneLia.ASWXL.Data
 
 				bool oldIgnoreEventsFromExcel = ignoreEventsFromExcel;
 				ignoreEventsFromExcel = true;
+				try
+				{
 
 				if (childRow != null)
 				{
@@ -343,8 +351,12 @@ namespace BelneLia.ASWXL.Data
 					}
 				}
 
-				IgnoreEventsFromDataTable = false;
-				ignoreEventsFromExcel = oldIgnoreEventsFromExcel;
+				}
+				finally
+				{
+					IgnoreEventsFromDataTable = false;
+					ignoreEventsFromExcel = oldIgnoreEventsFromExcel;
+				}
 			}
 			#endregion
 			#region User Actions
@@ -520,6 +532,10 @@ namespace BelneLia.ASWXL.Data
 										{
 											hitTest |= TableHitTest.Title;
 										}
+										else if (localRow == 1)
+										{
+											hitTest |= TableHitTest.Header;
+										}
 									}
 									else if (localRow == 0 && rowCount > 0)
 									{
@@ -681,9 +697,9 @@ namespace BelneLia.ASWXL.Data
 					if (_lstModelVarTableCreatedIds != null)
 						return TableCreationStatus.TableCreatedSuccessfully;
 
-					// This reads the public ErrorDesc property, while CreateTable records its
-					// errors in _errorDesc.
-					if (string.IsNullOrEmpty(ErrorDesc))
+					// This reads the public ErrorDesc property and _errorDesc, where CreateTable
+					// records its errors.
+					if (string.IsNullOrEmpty(ErrorDesc) && string.IsNullOrEmpty(_errorDesc))
 						return TableCreationStatus.ReadyToCreateTable;
 					else
 						return TableCreationStatus.ErrorCreatingTable;
