@@ -96,7 +96,7 @@ namespace BelneLia.ASWXL.Data
             List<string> originalOrderPaths = new List<string>();
             Dictionary<string, string> pathsInCommentUnits = new Dictionary<string, string>();
             List<string> neededVariableAttributes = new List<string>();
-            string[] neededAttributes = null;
+            string[] neededAttributes = new string[0];
 
             // Cells are scanned row by row, left to right, so each path keeps the position of the
             // first cell that names it. That position later decides where its table chunk starts.
@@ -192,7 +192,7 @@ namespace BelneLia.ASWXL.Data
                     }
                 }
             }
-            // neededAttributes stays null when no cell comment lists any attributes.
+            // neededAttributes stays empty when no cell comment lists any attributes.
             if (neededVariableAttributes.Count > 0)
             {
                 neededAttributes = neededVariableAttributes.ToArray();
@@ -559,10 +559,31 @@ namespace BelneLia.ASWXL.Data
                     {
                         errorDesc = Global.GetString("FailureCreatingTableAtAddress", Global.TgtResStr.log, "BaseTableController") +
                             tableRange.get_AddressLocal(Type.Missing, Type.Missing, XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
+                        try
+                        {
+                            tableRange.Value2 = data;
+                        }
+                        catch { }
+                        if (copiedFormat)
+                        {
+                            CopyFormatFromTempLocation(tableRange);
+                        }
+                        RemoveTempWsForFormattingPreservation();
                         return null;
 
                     }
-                    if (nameColIndex != -99)
+                    if (nameColIndex != -99 && isHorizontal)
+                    {
+                        for (var colIdx = 0; colIdx < data.GetLength(1); colIdx++)
+                        {
+                            try
+                            {
+                                ((Range)tableRange.Cells[nameColIndex, colIdx + 1]).Value2 = data[nameColIndex - 1, colIdx];
+                            }
+                            catch { }
+                        }
+                    }
+                    else if (nameColIndex != -99)
                     {
                         for (var rowIdx = 0; rowIdx < data.GetLength(0); rowIdx++)
                         {
@@ -575,6 +596,18 @@ namespace BelneLia.ASWXL.Data
                     }
                     foreach (int colToIgnore in attributesToIgnore)
                     {
+                        if (isHorizontal)
+                        {
+                            for (int colIdx = 0, colLen = data.GetLength(1); colIdx < colLen; colIdx++)
+                            {
+                                try
+                                {
+                                    ((Range)tableRange.Cells[colToIgnore, colIdx + 1]).Value2 = data[colToIgnore - 1, colIdx];
+                                }
+                                catch { }
+                            }
+                            continue;
+                        }
                         for (int rowIdx = 0, len = data.GetLength(0); rowIdx < len; rowIdx++)
                         {
                             try
