@@ -402,9 +402,9 @@ namespace BelneLia.ASWXL.Data
 				DataTable parentTable = ParentDataTable;
 				DataTable attributeTable = AttributeDataTable;
 				DataRow tableRow = parentTable.Rows.Find(tableRowID);
-				bool hadTitleRow = (bool)tableRow["HasDescriptionRow"];
-				bool hadHeaderRow = (bool)tableRow["HasHeaderRow"];
-				bool hadUnitsRow = (bool)tableRow["HasUnitsRow"];
+				bool hadTitleRow = (!tableRow.IsNull("HasDescriptionRow") && (bool)tableRow["HasDescriptionRow"]);
+				bool hadHeaderRow = (tableRow.IsNull("HasHeaderRow") || (bool)tableRow["HasHeaderRow"]);
+				bool hadUnitsRow = (tableRow.IsNull("HasUnitsRow") || (bool)tableRow["HasUnitsRow"]);
 				string tableAddress = builder.TableAddress;
 
 				Excel.Worksheet workspace = null;
@@ -533,11 +533,11 @@ namespace BelneLia.ASWXL.Data
 					}
 					if (hadUnitsRow && !builder.Memento.HasUnitsRow)
 					{
-						helper.DeleteMappedRow(hadUnitsRow ? 1 : 0);
+						helper.DeleteMappedRow((hadTitleRow ? 1 : 0) + (hadHeaderRow ? 1 : 0));
 					}
 					else if (!hadUnitsRow && builder.Memento.HasUnitsRow)
 					{
-						helper.InsertRow(builder.Memento.HasUnitsRow ? 1 : 0);
+						helper.InsertRow((builder.Memento.HasTitleRow ? 1 : 0) + (builder.Memento.HasHeaderRow ? 1 : 0));
 					}
 
 					// Table settings
