@@ -550,10 +550,10 @@ namespace BelneLia.ASWXL.Data
 				// The stored flags describe the table as it is now on the sheet, and the memento
 				// flags describe the requested layout. The deletions below use stored positions;
 				// the insertions use positions in the new layout.
-				bool hasOptionalRow = (bool)dataRow["HasDescriptionRow"];
-				bool hasIABannerRow = (bool)dataRow["HasIOBannerRow"];
-				bool hasHeaderRow = (bool)dataRow["HasHeaderRow"];
-				bool hasUnitsRow = (bool)dataRow["HasUnitsRow"];
+				bool hasOptionalRow = !dataRow.IsNull("HasDescriptionRow") && (bool)dataRow["HasDescriptionRow"];
+				bool hasIABannerRow = dataRow.IsNull("HasIOBannerRow") || (bool)dataRow["HasIOBannerRow"];
+				bool hasHeaderRow = dataRow.IsNull("HasHeaderRow") || (bool)dataRow["HasHeaderRow"];
+				bool hasUnitsRow = dataRow.IsNull("HasUnitsRow") || (bool)dataRow["HasUnitsRow"];
 				string tableAddress = (string)dataRow["Range"];
                 // This is the requested orientation. All row and column edits below work on the
                 // table after any flip.
@@ -2261,7 +2261,7 @@ namespace BelneLia.ASWXL.Data
                     // starts as active with "*". With no previous values every case starts active.
                     if (baseArray == null)
                         ret.SetValue("*", tmpOffset);
-                    else if (baseArray.GetValue(tmpOffset[0], tmpOffset[1] - 1) == null)
+                    else if (tmpOffset[0] > baseArray.GetUpperBound(0) || baseArray.GetValue(tmpOffset[0], tmpOffset[1] - 1) == null)
 					    ret.SetValue("*", tmpOffset);
 				}
 			}
@@ -3293,8 +3293,8 @@ namespace BelneLia.ASWXL.Data
 										for (int c = lb2; c <= ub2; c++)
 										{
 											object val = valueArray.GetValue(r, c);
-											if ((r == 0 && relRow == 0) && currHasDescription &&
-                                                    nRows > 0 && relCol == 0)
+											if ((r == lb1 && relRow == 0) && currHasDescription &&
+                                                    nRows > 0 && relCol == 0 && c == lb2)
 											{
 												object vall = val;
 												if (vall is string && ((string)vall).Length == 0)
