@@ -893,18 +893,13 @@ namespace BelneLia.ASWXL.Data
 					}
 
 					// Update rows.
-					int rowOffsetChange = 0;
-					int currVarRowsOffsetChange = 0;
-
 					if (hasOptionalRow && !builder.Memento.HasTitleRow)
 					{
 						oRange.DeleteMappedRow(0);
-						rowOffsetChange -= 1;
 					}
 					else if (!hasOptionalRow && builder.Memento.HasTitleRow)
 					{
 						oRange.InsertRow(0);
-						rowOffsetChange += 1;
 					}
 
 					// A header delete is placed after the old title and old banner. A header
@@ -913,14 +908,12 @@ namespace BelneLia.ASWXL.Data
 					{
                         if (currFlipStatus)
                         {
-                            oRange.DeleteMappedColumn(hasIABannerRow ? 1 : 0, currVarRowsOffsetChange);
+                            oRange.DeleteMappedColumn(hasIABannerRow ? 1 : 0);
                         }
                         else
                         {
-						    oRange.DeleteMappedRow(blankHeaderRows + (hasIABannerRow ? 1 : 0), rowOffsetChange);
+						    oRange.DeleteMappedRow(blankHeaderRows + (hasIABannerRow ? 1 : 0));
                         }
-						rowOffsetChange -= 1;
-						currVarRowsOffsetChange -= 1;
 					}
 					else if (!hasHeaderRow && builder.Memento.HasHeaderRow)
 					{
@@ -932,8 +925,6 @@ namespace BelneLia.ASWXL.Data
                         {
 						    oRange.InsertRow(rowOffset + (builder.Memento.HasIOBannerRow ? 1 : 0));
                         }
-						rowOffsetChange += 1;
-						currVarRowsOffsetChange += 1;
 					}
 
 					// The units row or column follows the banner and the header, counted in the
@@ -942,14 +933,12 @@ namespace BelneLia.ASWXL.Data
 					{
                         if (currFlipStatus)
                         {
-                            oRange.DeleteMappedColumn((hasIABannerRow ? 1 : 0) + (hasHeaderRow ? 1 : 0), currVarRowsOffsetChange);
+                            oRange.DeleteMappedColumn((hasIABannerRow ? 1 : 0) + (hasHeaderRow ? 1 : 0));
                         }
                         else
                         {
-						    oRange.DeleteMappedRow(blankHeaderRows + (hasIABannerRow ? 1 : 0) + (hasHeaderRow ? 1 : 0), rowOffsetChange);
+						    oRange.DeleteMappedRow(blankHeaderRows + (hasIABannerRow ? 1 : 0) + (hasHeaderRow ? 1 : 0));
                         }
-						rowOffsetChange -= 1;
-						currVarRowsOffsetChange -= 1;
 					}
 					else if (!hasUnitsRow && builder.Memento.HasUnitsRow)
 					{
@@ -961,8 +950,6 @@ namespace BelneLia.ASWXL.Data
                         {
 						    oRange.InsertRow(rowOffset + (builder.Memento.HasIOBannerRow ? 1 : 0) + (builder.Memento.HasHeaderRow ? 1 : 0));
                         }
-						rowOffsetChange += 1;
-						currVarRowsOffsetChange += 1;
 					}
 
 					// Update attribute bindings.

@@ -86,10 +86,9 @@ namespace BelneLia.ASWXL.Data
 				throw new ArgumentOutOfRangeException(Global.GetString("column", Global.TgtResStr.exception, "TableRangeHelper"));
 			}
 
-			// The sheet column is computed from the data index, not from pos, so it matches the
-			// mapped position only while the two still agree.
+			// The sheet column is computed from the mapped position pos.
 			bool result = RangeManager.DeleteEntireColumn(_ws,
-				_coloff + column + additionalOffset);
+				_coloff + pos + additionalOffset);
 
 			// The map is changed only when Excel reported success, so a failed delete leaves both
 			// sheet and map as they were.
@@ -129,9 +128,9 @@ namespace BelneLia.ASWXL.Data
 				throw new ArgumentOutOfRangeException(Global.GetString("row", Global.TgtResStr.exception, "TableRangeHelper"));
 			}
 
-			// The sheet row is computed from the data index, not from pos.
+			// The sheet row is computed from the mapped position pos.
 			bool result = RangeManager.DeleteEntireRow(_ws,
-				_rowoff + row + additionalRowOffset);
+				_rowoff + pos + additionalRowOffset);
 
 			if (result)
 			{
@@ -265,7 +264,7 @@ namespace BelneLia.ASWXL.Data
 			RangeManager.InsertRow(_ws.Cells[row + 1, 1] as Range);
 			for (int xx = 0; xx < _maprows.Length; xx++)
 			{
-				if (_maprows[xx] >= row)
+				if (_maprows[xx] >= row + 1 - _rowoff)
 				{
 					_maprows[xx]++;
 				}
@@ -282,7 +281,7 @@ namespace BelneLia.ASWXL.Data
 			RangeManager.InsertColumn(_ws.Cells[1, column + 1] as Range);
 			for (int xx = 0; xx < _mapcols.Length; xx++)
 			{
-				if (_mapcols[xx] >= column)
+				if (_mapcols[xx] >= column + 1 - _coloff)
 				{
 					_mapcols[xx]++;
 				}
