@@ -312,8 +312,11 @@ namespace BelneLia.ASWXL.Data
             }
             catch
             {
-                // create a new collection
-                _templates = new TableTemplateCollection();
+                // create a new collection if none was loaded
+                if (_templates == null)
+                {
+                    _templates = new TableTemplateCollection();
+                }
             }
             finally
             {
