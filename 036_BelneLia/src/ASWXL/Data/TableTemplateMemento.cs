@@ -929,11 +929,16 @@ namespace BelneLia.ASWXL.Data
         /// <returns>A new object that is a copy of this instance.</returns>
         object ICloneable.Clone()
         {
-            // The memberwise copy also copies the backing fields of every event, so handlers
-            // attached to this instance are attached to the clone as well until they are removed
-            // from it. Value fields and style names are copied directly, and the three collections
+            // The memberwise copy also copies the backing fields of every event, so they are
+            // cleared below and the clone starts with no handlers attached. Value fields and style
+            // names are copied directly, and the three collections
             // are replaced below so the clone does not share them.
             TableTemplateMemento aClone = this.MemberwiseClone() as TableTemplateMemento;
+            aClone.FlipTableStatusChanged = null; aClone.HasTitleRowChanged = null; aClone.HasHeaderRowChanged = null; aClone.HasUnitsRowChanged = null;
+            aClone.HasIOBannerRowChanged = null; aClone.TitleChanged = null; aClone.ColumnAutoWidthChanged = null; aClone.OrientationChanged = null;
+            aClone.ColorIndexChanged = null; aClone.BorderWeightChanged = null; aClone.LineStyleChanged = null; aClone.AutoFormatChanged = null;
+            aClone.OverrideChanged = null; aClone.TableStyleChanged = null; aClone.TitleStyleChanged = null; aClone.HeadingStyleChanged = null;
+            aClone.InnerColorIndexChanged = null; aClone.InnerBorderWeightChanged = null; aClone.InnerLineStyleChanged = null; aClone.MergeAndCenterTitleChanged = null;
             // This reads this._attributes directly, so the Attributes property must not have been
             // set to null before cloning. Because of the "as" cast, the clone's list is null if
             // Clone returns anything other than a BindingObjectList.
