@@ -239,6 +239,8 @@ namespace BelneLia.ASWXL.Data
 			if (_isUpdatingValues || _isCopyingModelValsToTags)
 				return;
 			_isUpdatingValues = true;
+			try
+			{
 
 			//clear errors
 			if (row.HasErrors)
@@ -446,8 +448,8 @@ namespace BelneLia.ASWXL.Data
 									conditionedValue /= row.TagMult;
 								
 								//determine difference
-								if (!tr.IsValueNull())
-									row.Difference = conditionedValue - tr.Value;
+								if (!isModelValNull)
+									row.Difference = conditionedValue - dblModelValue;
 								else
 									row.SetDifferenceNull();
 							}
@@ -462,7 +464,7 @@ namespace BelneLia.ASWXL.Data
 						if (!row.IsUpperNull() &&
 							conditionedValue > row.Upper)
 						{
-							if (!row.IsUpperClampNull())
+							if (!row.IsUpperClampNull() && row.UpperClamp == true)
 							{
 								conditionedValue = row.Upper;
 								condQualityString = GetCondQualityStatusString(CondQuality.UL_Clamped);
@@ -473,7 +475,7 @@ namespace BelneLia.ASWXL.Data
 						if (!row.IsLowerNull() &&
 							conditionedValue < row.Lower)
 						{
-							if (!row.IsLowerClampNull())
+							if (!row.IsLowerClampNull() && row.LowerClamp == true)
 							{
 								conditionedValue = row.Lower;
 								condQualityString = GetCondQualityStatusString(CondQuality.LL_Clamped);
@@ -537,7 +539,11 @@ namespace BelneLia.ASWXL.Data
 				row.SetDifferenceNull();
 			}
 
-			_isUpdatingValues = false;
+			}
+			finally
+			{
+				_isUpdatingValues = false;
+			}
 		}
 
 		private void UpdateValues(ASWXLData.Tag2ModelRow row)
@@ -677,6 +683,7 @@ namespace BelneLia.ASWXL.Data
 			finally
 			{
 				ds.ModelVariable.EndLoadData();
+				Owner.TagVariableController.SuspendExcel--;
 				--Global.Application.SuspendScreenUpdates;
 			}
 		}
