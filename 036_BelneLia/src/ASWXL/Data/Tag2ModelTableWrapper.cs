@@ -43,7 +43,7 @@ namespace BelneLia.ASWXL.Data
 			if (args is object[])
 			{
 				object[] arr = args as object[];
-				if (arr.Length > 1 && arr[0] is string && string.Compare(arr[0] as string, "RefreshTable") == 0)
+				if (arr.Length > 0 && arr[0] is string && string.Compare(arr[0] as string, "RefreshTable") == 0)
 					UpdateFromData();
 			}
 			return null;
