@@ -177,7 +177,11 @@ namespace BelneLia.ASWXL
             // the same name would end it early.
             string root = reader.Name;
             // The reader starts on the popup's start tag; a self-closing popup has no end tag, so
-            // this loop would read past it.
+            // it is returned from here without reading further.
+            if (reader.IsEmptyElement)
+            {
+                return;
+            }
             while (reader.Read())
             {
                 if (reader.NodeType == XmlNodeType.EndElement &&
