@@ -58,25 +58,20 @@ namespace BelneLia.ASWXL {
       object x1 = _t.IsAssignableFrom(x.GetType()) ? _fi.GetValue(x) : x;
       object y1 = _t.IsAssignableFrom(y.GetType()) ? _fi.GetValue(y) : y;
       IComparable c1, c2;
+      if (x1 == null || y1 == null)
+        return x1 == y1 ? 0 : ((x1 == null) != _reverse ? -1 : 1);
       if (_reverse) {
         c1 = y1 as IComparable;
         if (c1 != null)
           return c1.CompareTo(x1);
-        // For values that are not IComparable, unequal pairs always report -1 whichever order they
-        // come in, so the ordering is not consistent for such values.
-        if (y1.Equals(x1))
-          return 0;
-        else
-          return -1;
+        // Values that are not IComparable are compared as if they are equal.
+        return 0;
       }
       else {
         c1 = x1 as IComparable;
         if (c1 != null)
           return c1.CompareTo(y1);
-        if (x1.Equals(y1))
-          return 0;
-        else
-          return -1;
+        return 0;
       }
     }
   }
