@@ -69,7 +69,7 @@ namespace BelneLia.ASWXL.Forms
             // This mirrors the design-mode check in BaseInitialize; outside design mode gridHelper
             // was created and its handlers attached, so they are detached here before the base
             // class disposes the grid.
-            if (!this.DesignMode)
+            if (!this.DesignMode && this.gridHelper != null)
             {
                 this.gridHelper.QueryDragNodes -= this.gridHelper_QueryDragNodes;
                 this.gridHelper.AfterDragNodes -= this.gridHelper_AfterDragNodes;
@@ -416,7 +416,8 @@ namespace BelneLia.ASWXL.Forms
                 }
 
                 // The organizer is shown again whatever the user entered or cancelled. The panel
-                // itself stays hidden, since Visible is never set back to true here.
+                // itself is made visible again as well.
+                this.Visible = true;
                 if (bShowOrganizer)
                 {
                     // Don't forget to restore the organizer if it was visible.
@@ -502,6 +503,7 @@ namespace BelneLia.ASWXL.Forms
                     }
                 }
 
+                this.Visible = true;
                 if (bShowOrganizer)
                 {
                     // Don't forget to restore the organizer if it was visible.
