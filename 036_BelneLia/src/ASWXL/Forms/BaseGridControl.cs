@@ -792,7 +792,8 @@ namespace BelneLia.ASWXL.Forms
 				_activeWorkbook = Global.Application.ActiveWorkbook;
 			}
 			
-			RestoreState(ActiveWorkbook);
+			if (ActiveWorkbook != null)
+				RestoreState(ActiveWorkbook);
 
 			// A customization form left open would outlive the hidden grid.
 			if (!Visible && GridView != null)
