@@ -342,6 +342,7 @@ namespace BelneLia.ASWXL.Forms
                     }
                 }
             }
+            Visible = true;
             // This runs after cancel, rejection and creation alike, so the organizer is shown
             // again only if it was visible when the command started.
             if (organizerVisible)
