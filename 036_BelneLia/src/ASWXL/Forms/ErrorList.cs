@@ -348,7 +348,10 @@ namespace BelneLia.ASWXL.Forms
             // keep the default colours.
             if ((((int)(nmlvcustomdraw.nmcd.dwDrawStage) & (int)CustomDrawStage.CDDS_ITEM) | (int)CustomDrawStage.CDDS_PREPAINT) == ((int)CustomDrawStage.CDDS_ITEM | (int)CustomDrawStage.CDDS_PREPAINT))
             {
-                EventMessage message = DataSource[(int)nmlvcustomdraw.nmcd.dwItemSpec.ToUInt32()];
+                int itemIndex = (int)nmlvcustomdraw.nmcd.dwItemSpec.ToUInt32();
+                if (itemIndex >= DataSource.Count)
+                    return;
+                EventMessage message = DataSource[itemIndex];
                 if (message.Event.Level >= Level.Error)
                 {
                     nmlvcustomdraw.clrText = (uint)ColorTranslator.ToWin32(Color.White);
