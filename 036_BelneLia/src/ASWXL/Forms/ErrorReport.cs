@@ -397,12 +397,13 @@ namespace BelneLia.ASWXL.Forms
         #region Framework Implementation
         
         /// <summary>
-        /// Assumes a data source is bound, and clears the shared message array itself, not just
-        /// this view.
+        /// Does nothing when no data source is bound; otherwise clears the shared message array
+        /// itself, not just this view.
         /// </summary>
         private void menuClearAll_Select(object sender, System.EventArgs e)
         {
-            this.listView1.DataSource.Clear();
+            if (this.listView1.DataSource != null)
+                this.listView1.DataSource.Clear();
         }
 
         private void menuCopy_Select(object sender, System.EventArgs e)
@@ -453,7 +454,8 @@ namespace BelneLia.ASWXL.Forms
         /// </summary>
         private void btnPurge_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.listView1.DataSource.Clear();
+            if (this.listView1.DataSource != null)
+                this.listView1.DataSource.Clear();
         }
 
         /// <summary>
