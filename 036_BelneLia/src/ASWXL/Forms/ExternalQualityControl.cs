@@ -36,6 +36,7 @@ namespace BelneLia.ASWXL.Forms
 
 				if(Global.Application != null)
 				{
+                    Global.Application.OnWorkbookBeforeSave += new WorkbookBeforeSaveEventHandler(Application_OnWorkbookBeforeSave);
                     Global.Application.OnWorkbookActivate += new WorkbookActivateEventHandler(Application_OnWorkbookActivate);
                     Global.Application.OnWorkbookDeactivate += new WorkbookDeactivateEventHandler(Application_OnWorkbookDeactivate);
                     Global.Application.WorkbookGroupAccessChange += new WorkbookGroupAccessChangeEventHandler(Application_WorkbookGroupAccessChange);
@@ -54,6 +55,7 @@ namespace BelneLia.ASWXL.Forms
 					Global.Application.OnWorkbookBeforeSave -= new WorkbookBeforeSaveEventHandler(Application_OnWorkbookBeforeSave);
 					Global.Application.OnWorkbookActivate -= new WorkbookActivateEventHandler(Application_OnWorkbookActivate);
                     Global.Application.OnWorkbookDeactivate -= new WorkbookDeactivateEventHandler(Application_OnWorkbookDeactivate);
+                    Global.Application.WorkbookGroupAccessChange -= new WorkbookGroupAccessChangeEventHandler(Application_WorkbookGroupAccessChange);
 					VisibleChanged -= new EventHandler(This_VisibleChanged);
 				}
 				if(components != null)
