@@ -207,7 +207,7 @@ namespace BelneLia.ASWXL.Forms
                     if ((rowHandles != null) && (rowHandles.Length > 0))
                     {
                         // A description is given only when every selected handle is a data row and
-                        // no two share a parent group row; otherwise groupRow is reset to -1 and
+                        // all share the same parent group row; otherwise groupRow is reset to -1 and
                         // no description is set.
                         foreach (int row in rowHandles)
                         {
@@ -217,7 +217,7 @@ namespace BelneLia.ASWXL.Forms
                                 break;
                             }
                             int currentGroupRow = gridView.GetParentRowHandle(row);
-                            if ((groupRow != -1) && (currentGroupRow == groupRow))
+                            if (currentGroupRow != gridView.GetParentRowHandle(rowHandles[0]))
                             {
                                 groupRow = -1;
                                 break;
@@ -233,9 +233,9 @@ namespace BelneLia.ASWXL.Forms
                                     groupDescription.Append(' ');
 
                                 DataColumn dc = dataView.Table.Columns[gc.ColumnHandle];
-                                // The group values are read from the first selected handle used as
-                                // a view index, which assumes handle and view position agree.
-                                DataRowView dr = dataView[rowHandles[0]];
+                                // The group values are read from the data row behind the first
+                                // selected handle.
+                                DataRow dr = gridView.GetDataRow(rowHandles[0]);
                                 groupDescription.Append(dr[gc.ColumnHandle].ToString());
                                 
                             }
