@@ -38,6 +38,9 @@ namespace BelneLia.ASWXL.Forms
 
         private DevExpress.XtraBars.BarButtonItem btnRestoreTable;
 
+        // Workbook whose controller the restore table listener was added to.
+        private Workbook _listenedWorkbook;
+
         public ModelVariableTableControl()
             : base()
         {
@@ -61,6 +64,7 @@ namespace BelneLia.ASWXL.Forms
             if (Global.Application.ActiveWorkbook != null && Global.Application.ActiveWorkbook.DataSetController.ModelVarTableController != null)
             {
                 Global.Application.ActiveWorkbook.DataSetController.ModelVarTableController.TableDisconnectedOrRestored += new EventHandler(this.Controller_TableDisconnected);
+                _listenedWorkbook = Global.Application.ActiveWorkbook;
             }
         }
 
@@ -86,11 +90,12 @@ namespace BelneLia.ASWXL.Forms
                 }
 
                 // Stop listening for restore table event
-                if (Global.Application.ActiveWorkbook != null && Global.Application.ActiveWorkbook.DataSetController.ModelVarTableController != null)
+                if (_listenedWorkbook != null && _listenedWorkbook.DataSetController.ModelVarTableController != null)
                 {
                     // A new delegate for the same instance method matches the one added in the
                     // constructor, so removal works.
-                    Global.Application.ActiveWorkbook.DataSetController.ModelVarTableController.TableDisconnectedOrRestored -= new EventHandler(this.Controller_TableDisconnected);
+                    _listenedWorkbook.DataSetController.ModelVarTableController.TableDisconnectedOrRestored -= new EventHandler(this.Controller_TableDisconnected);
+                    _listenedWorkbook = null;
                 }
             }
             base.Dispose(disposing);
