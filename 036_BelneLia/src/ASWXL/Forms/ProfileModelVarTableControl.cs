@@ -321,8 +321,10 @@ namespace BelneLia.ASWXL.Forms
             if (e.Button.ButtonType == NavigatorButtonType.Append)
             {
                 e.Handled = true;
-                // The cast assumes TableController is a ProfileModelVarTableController; it also
-                // throws if no workbook is active, because TableController is then null.
+                // The cast assumes TableController is a ProfileModelVarTableController; if no
+                // workbook is active, TableController is null and nothing is created.
+                if (this.TableController == null)
+                    return;
                 if (((ProfileModelVarTableController)this.TableController).CanCreateProfileTable() == false)
                     return;
                 this.CreateTable();   
