@@ -1246,7 +1246,10 @@ namespace BelneLia.ASWXL.Forms
 
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(Global.ExcelWin, ex.Message, Global.AppDisplayName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
         /// <summary>
         /// Verify the selected variables and existing profiles are from the same simulation
