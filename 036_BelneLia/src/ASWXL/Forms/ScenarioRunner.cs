@@ -557,6 +557,7 @@ namespace BelneLia.ASWXL.Forms
                         }
                         switch (solver.RunState)
                         {
+                            case CxsSolverRunState.csrFailed:
                             case CxsSolverRunState.csrRunFailed:
                             case CxsSolverRunState.csrPassed:
                             case CxsSolverRunState.csrPausePending:
@@ -639,9 +640,9 @@ namespace BelneLia.ASWXL.Forms
                         if (SaveCopy && !string.IsNullOrWhiteSpace(SaveLocation))
                         {
                             // A scenario with label "Case 1" in simulation "Sim" with extension
-                            // ".xyz" becomes "Sim_Case1.xyz" in the save folder. The label must
-                            // not be null here.
-                            string sNewName =GetScenarioLabel(index).Replace(" ", "");
+                            // ".xyz" becomes "Sim_Case1.xyz" in the save folder. An empty label
+                            // is treated as an empty string.
+                            string sNewName =(GetScenarioLabel(index) ?? string.Empty).Replace(" ", "");
                             string sext =System.IO.Path.GetExtension(_Simulation.FullCasePath);
                             sNewName = _Simulation.Name + "_" + sNewName+ sext;
                             string sSaveLocation = System.IO.Path.Combine(SaveLocation, sNewName);
@@ -712,6 +713,10 @@ namespace BelneLia.ASWXL.Forms
                 if ((GetScenarioEnabled(i))) // Only enabled scenarios
                 {
                     RunScenario(i);
+                    if (PauseRun)
+                    {
+                        break;
+                    }
 
                     // j counts only enabled scenarios. When NCases is 0, the case restarts after
                     // every scenario. When NCases is 3, it restarts after the 3rd, 6th and so on.
