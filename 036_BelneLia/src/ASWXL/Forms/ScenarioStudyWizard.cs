@@ -2038,7 +2038,7 @@ namespace BelneLia.ASWXL.Forms
 								int rightC2 = c2 + u.Columns.Count;
 								if(rightC2 >= c)
 								{
-									if(c2 < c || rightC2 > rightC)
+									if(r2 < r || lowR2 > lowR)
 									{
 										overrideError = "One or more tables right of insert range cannot be shifted.";
 										break;
