@@ -582,7 +582,10 @@ namespace BelneLia.ASWXL.Forms
                 if (sims != null)
                 {
                     ZALDETIA.ZALDETIASimulation sim = sims[e.NewIndex] as ZALDETIA.ZALDETIASimulation;
-                    sim.PropertyChanged += new PropertyChangedEventHandler(Simulation_PropertyChanged);
+                    if (sim != null)
+                    {
+                        sim.PropertyChanged += new PropertyChangedEventHandler(Simulation_PropertyChanged);
+                    }
                 }
             }
         }
@@ -988,9 +991,13 @@ namespace BelneLia.ASWXL.Forms
             // The text is written to the case and read back, so the boxes show what the case
             // actually stored before the test uses them.
             _curSelectedSim.RemoteHost = txtedRemoteHostName.Text;
-            _curSelectedSim.RemotePort = Convert.ToInt32(txtedRemotePort.Text);
+            if (txtedRemotePort.Text != string.Empty)
+            {
+                int port;
+                _curSelectedSim.RemotePort = int.TryParse(txtedRemotePort.Text, out port) ? port : 0;
+                txtedRemotePort.Text = _curSelectedSim.RemotePort.ToString();
+            }
             txtedRemoteHostName.Text = _curSelectedSim.RemoteHost;
-            txtedRemotePort.Text = _curSelectedSim.RemotePort.ToString();
 
             TestRemoteConnection();
         }
@@ -1536,13 +1543,19 @@ namespace BelneLia.ASWXL.Forms
                 if (map == null)
                     return null;
                 // The lookup uses the display name exactly as shown, with case-sensitive
-                // dictionary matching.
-                return map.StrToEnum[(string)value];
+                // dictionary matching. Other text is handled by EnumConverter.
+                object result;
+                if (map.StrToEnum.TryGetValue((string)value, out result))
+                {
+                    return result;
+                }
+                return base.ConvertFrom(context, culture, value);
             }
 
             public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
             {
-                // Every enum value becomes its display name whatever the destination type. The map
+                // Every enum value becomes its display name, or its default text when it has none,
+                // whatever the destination type. The map
                 // is keyed by the value's own type, not by the type this converter was made for.
                 if (value == null || !value.GetType().IsEnum)
                 {
@@ -1563,7 +1576,12 @@ namespace BelneLia.ASWXL.Forms
                 map = _enumDescMaps[value.GetType()];
                 if (map == null)
                     return null;
-                return map.EnumToStr[value];
+                string text;
+                if (map.EnumToStr.TryGetValue(value, out text))
+                {
+                    return text;
+                }
+                return value.ToString();
             }
 
             public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
