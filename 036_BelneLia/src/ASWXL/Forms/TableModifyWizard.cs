@@ -597,6 +597,15 @@ public class TableModifyWizard : TableWizardBase
 
 		TableBuilder.RangeChanged += new EventHandler( Builder_RangeChanged );
 
+		TableBuilder.Memento.OverrideChanged -= new EventHandler( Memento_OverrideChanged );
+		TableBuilder.Memento.HasTitleRowChanged -= new EventHandler( Memento_HasTitleRowChanged );
+		TableBuilder.Memento.HasHeaderRowChanged -= new EventHandler( Memento_HasHeaderRowChanged );
+		TableBuilder.Memento.OverrideChanged += new EventHandler( Memento_OverrideChanged );
+		TableBuilder.Memento.HasTitleRowChanged += new EventHandler( Memento_HasTitleRowChanged );
+		TableBuilder.Memento.HasHeaderRowChanged += new EventHandler( Memento_HasHeaderRowChanged );
+		_templateBuilder.CurrentTemplateChanged -= new EventHandler( _templateBuilder_CurrentTemplateChanged );
+		_templateBuilder.CurrentTemplateChanged += new EventHandler( _templateBuilder_CurrentTemplateChanged );
+
 		flipTableStatusCheckBox.Checked = Builder.Memento.FlipTableStatus;
 
 		RangeManager.Select( TableBuilder.TableRange );
@@ -814,7 +823,7 @@ public class TableModifyWizard : TableWizardBase
 
 							if ( lastInnerCol >= column )
 							{
-								if ( innerCol < column || lastInnerCol > lastCol )
+								if ( innerRow < row || lastInnerRow > lastRow )
 								{
 									overrideError = Global.GetString( "OneOrMoreTablesBelowInserRangeCantBeShifted", Global.TgtResStr.error, "TableModifyWizard" );
 									break;
