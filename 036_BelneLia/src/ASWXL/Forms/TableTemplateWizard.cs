@@ -817,7 +817,7 @@ namespace BelneLia.ASWXL.Forms
                 {
                     string pattern = this._patterns[(int)selectedIndex];
                     //define a new pattern
-                    if (pattern != null && pattern.Contains(node.Name))
+                    if (pattern != null && (pattern == node.Name || pattern.StartsWith(node.Name + ".", StringComparison.Ordinal)))
                     {
                         // The pattern must begin with the node's full key. For node "A.B.C" and
                         // pattern "A.B.C.D", patternEnd is ".D" and the new pattern is "A.B.*.D".
