@@ -982,6 +982,7 @@ namespace BelneLia.ASWXL.Forms {
 			//create list of current simulations
 			for (int i = 0; i < SelectedTag2ModelVars.Count; ++i )
 			{
+				if (string.IsNullOrEmpty(SelectedTag2ModelVars[i].ModelVarID)) continue;
 				DataRow[] rows = _modelVariableController.DataTable.Select("ID = " + SelectedTag2ModelVars[i].ModelVarID);
 
 				foreach (DataRow row in rows)
@@ -1961,14 +1962,13 @@ namespace BelneLia.ASWXL.Forms {
 				{
 					bool varexists = false;
 					// Rebuilt on every pass, so a tag added for an earlier entry of this file is
-					// found again and updated instead of added twice. Any property value, not only
-					// the name, that equals an existing tag name counts as a match. The last such
-					// value decides which row is updated.
+					// found again and updated instead of added twice. Only the Name value is
+					// matched against existing tag names.
 					FillExistingTagVars(ref importStructure);
 
 					foreach (KeyValuePair<string, string> pair in curTagVarData) 
 					{
-						if (importStructure.existingTagVars.ContainsKey(pair.Value)) 
+						if (pair.Key == "Name" && importStructure.existingTagVars.ContainsKey(pair.Value)) 
 						{
 							varexists = true;
 
