@@ -317,8 +317,8 @@ namespace BelneLia.ASWXL.Forms
     {
       BuildGotoMenu(findRangeMenuItem);
       findRangeMenuItemSeparator.Visible = findRangeMenuItem.Visible;
-      // The popup recalculates enablement from the selection each time it opens, overwriting
-      // values set earlier by UpdateState.
+      // The popup recalculates enablement from the selection each time it opens, while still
+      // honouring the feature access rights applied by UpdateState.
       int[] gridSelection = GridView.GetSelectedRows();
       // No selection disables every item that needs a target row.
       if (gridSelection == null)
@@ -361,6 +361,12 @@ namespace BelneLia.ASWXL.Forms
           modifyTableMenu.Enabled = false;
           restoreTableMenu.Enabled = false;
         }
+      }
+      Workbook popupWorkbook = (Global.Application != null) ? Global.Application.ActiveWorkbook : null;
+      if ((TableController != null) && (popupWorkbook != null))
+      {
+        removeSelectionItem.Enabled = removeSelectionItem.Enabled && popupWorkbook.CanAccessFeature(TableController.RemoveTableFeature);
+        modifyTableMenu.Enabled = modifyTableMenu.Enabled && popupWorkbook.CanAccessFeature(TableController.ModifyTableFeature);
       }
     }
 
@@ -420,8 +426,8 @@ namespace BelneLia.ASWXL.Forms
     }
 
     /// <summary>
-    /// Applies workbook feature access rights to the context menu; the popup handler may later
-    /// re-enable modify or remove regardless of these rights.
+    /// Applies workbook feature access rights to the context menu; the popup handler applies
+    /// the same rights to modify and remove when it recalculates them.
     /// </summary>
     protected override void UpdateState()
     {
