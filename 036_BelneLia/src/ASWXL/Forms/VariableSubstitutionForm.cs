@@ -52,7 +52,7 @@ namespace BelneLia.ASWXL.Forms
         /// <summary>
         /// Two-way map between model objects and the tree nodes currently built for them. Entries
         /// exist only for loaded nodes: the Add*Node methods add them and BeforeCollapse removes
-        /// those of the direct children. Dictionary.Add throws on a key already present, so each
+        /// those of the children and grandchildren. Dictionary.Add throws on a key already present, so each
         /// object and each node can be mapped only once.
         /// </summary>
         Dictionary<object, TreeListNode> nodeMap = new Dictionary<object, TreeListNode>();
@@ -328,13 +328,22 @@ namespace BelneLia.ASWXL.Forms
         }
 
         /// <summary>
-        /// Unmaps only the direct children. BeforeExpand clears and re-adds them, so they are
+        /// Unmaps the children and their children. BeforeExpand clears and re-adds them, so they are
         /// mapped again on the next expand.
         /// </summary>
         private void dxtlSubVars_BeforeCollapse(object sender, BeforeCollapseEventArgs e)
         {
             foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in e.Node.Nodes)
             {
+                foreach (TreeListNode child in node.Nodes)
+                {
+                    if (objMap.ContainsKey(child))
+                    {
+                        nodeMap.Remove(objMap[child]);
+                        objMap.Remove(child);
+                    }
+                }
+
                 if (objMap.ContainsKey(node))  // filter out the empty node that we use for the collapsed
                 {
                     object obj = objMap[node];
