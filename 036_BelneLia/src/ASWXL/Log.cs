@@ -69,7 +69,10 @@ namespace BelneLia.ASWXL
 				});
 			log.Error(exceptionText, e);
 			// With a debugger attached, execution halts here.
-			System.Diagnostics.Debugger.Break();
+			if (System.Diagnostics.Debugger.IsAttached)
+			{
+				System.Diagnostics.Debugger.Break();
+			}
 		}
 
 		public static void Method(ILog log, MemberInfo mi, String message)
@@ -207,6 +210,7 @@ namespace BelneLia.ASWXL
 					"Log",
 					new String[]
 					{
+						mi.ReflectedType.Name,
 						mi.Name, 
 						e.Message
 					});
