@@ -10,6 +10,7 @@ namespace BelneLia.ASWXL
 	using System.Drawing;
 	using System.IO;
     using System.Reflection;
+    using System.Runtime.InteropServices;
     using System.Text;
 	using System.Windows.Forms;
     using System.Xml;
@@ -1132,7 +1133,7 @@ namespace BelneLia.ASWXL
                         // A control name missing from controlTypes gives the item controller a
                         // null Type.
                         string controlTypeName = itemExtendedProperties.Get("control");
-                        Type controlType = (Type)controlTypes[controlTypeName];
+                        Type controlType = controlTypeName != null ? (Type)controlTypes[controlTypeName] : null;
 
                         object obj = ConstructNavItemController(group, itemName, controlType, itemExtendedProperties);
                     }
@@ -1575,6 +1576,9 @@ namespace BelneLia.ASWXL
             }
         }
 
+        [DllImport("user32.dll", EntryPoint = "SendMessage")]
+        private static extern IntPtr ForwardClipboardMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+
         protected override void WndProc(ref Message m)
         {
             // PR #305
@@ -1590,13 +1594,18 @@ namespace BelneLia.ASWXL
             {
                 // Keeps the next clipboard viewer current so Dispose unhooks against the right
                 // window.
-                this._nextHwnd = m.LParam;
+                if (m.WParam == this._nextHwnd)
+                    this._nextHwnd = m.LParam;
+                else if (this._nextHwnd != IntPtr.Zero)
+                    ForwardClipboardMessage(this._nextHwnd, m.Msg, m.WParam, m.LParam);
             }
             else if (m.Msg == (int)WM.DRAWCLIPBOARD)
             {
                 // Raised for each clipboard change this window is notified of.
                 if (this.ClipboardChanged != null)
                     this.ClipboardChanged.Invoke(this, EventArgs.Empty);
+                if (this._nextHwnd != IntPtr.Zero)
+                    ForwardClipboardMessage(this._nextHwnd, m.Msg, m.WParam, m.LParam);
             }
             base.WndProc(ref m);
         }
@@ -1747,6 +1756,8 @@ namespace BelneLia.ASWXL
             {
                 // Detaches from the command and the button so the application-level command no
                 // longer calls into this wrapper.
+                if (this.Command == null || this.ButtonItem == null)
+                    return;
                 this.Command.UpdateState -= new EventHandler(this.Command_UpdateState);
                 this.ButtonItem.ItemClick -= new ItemClickEventHandler(this.ButtonItem_ItemClick);
                 this.Command = null;
