@@ -72,6 +72,19 @@ namespace BelneLia.ASWXL {
       return num3;
     }
 
+    private static int natsrt_cmp(string str1, int start1, int len1, string str2, int start2, int len2)
+    {
+      while (len1 > 1 && str1[start1] == '0') { start1++; len1--; }
+      while (len2 > 1 && str2[start2] == '0') { start2++; len2--; }
+      if (len1 != len2) return len1 - len2;
+      for (int i = 0; i < len1; i++)
+      {
+        int d = ((int)str1[start1 + i] - 48) - ((int)str2[start2 + i] - 48);
+        if (d != 0) return d;
+      }
+      return 0;
+    }
+
     protected static int natsrt(string str1, string str2, CompareOptions options)
     {
       double dub1, dub2;
@@ -122,10 +135,12 @@ namespace BelneLia.ASWXL {
         if (char.IsNumber(ch1) && char.IsNumber(ch2))
         {
           int subidx1;
-          // Equal digit runs compare by value, for example "14" against "100" gives 14 - 100, a
+          int start1 = idx1, start2 = idx2;
+          // Equal digit runs compare by value, for example "14" against "100" gives a
           // negative result.
-          int num1 = natsrt_get(str1, n1, ref idx1, out subidx1) -
+          natsrt_get(str1, n1, ref idx1, out subidx1);
           natsrt_get(str2, n2, ref idx2, out int subidx2);
+          int num1 = natsrt_cmp(str1, start1, subidx1, str2, start2, subidx2);
           if (num1 != 0) return (num1);
           // Equal values with different digit counts are ordered by length, so "007" sorts before
           // "7".
