@@ -44,6 +44,12 @@ using log4net.Core;
             _item.Tag = this;
             _navBar = navBar;
             _extendedProperties = extendedProperties;
+            _feature = _extendedProperties != null ? _extendedProperties["feature"] : null;
+            // Access-change tracking starts here, so an item hidden for its feature shows again
+            // once access is granted. Dispose unsubscribes under the same non-empty test.
+            if (_feature != null && _feature.Length > 0) {
+                Global.Application.WorkbookGroupAccessChange += new WorkbookGroupAccessChangeEventHandler(Application_WorkbookGroupAccessChange);
+            }
             UpdateState();
         }
         public NavBarItem Item 
@@ -101,18 +107,6 @@ using log4net.Core;
                     // saves workbook state through Parent_VisibleChanged.
                     _control.Parent.Parent.VisibleChanged += new EventHandler(Parent_VisibleChanged);
                 }
-            }
-            try {
-                // The feature is read here and not in the constructor, so access-change tracking
-                // starts on first construction. Dispose unsubscribes under the same non-empty
-                // test.
-                _feature = _extendedProperties["feature"];
-                if (_feature != null &&  _feature.Length > 0) {
-                    Global.Application.WorkbookGroupAccessChange += new WorkbookGroupAccessChangeEventHandler(Application_WorkbookGroupAccessChange);
-                }
-            }
-            catch {
-
             }
         }
 
@@ -401,10 +395,8 @@ using log4net.Core;
             catch {
             }
 
-            // Leaves one extra suspension count on every Activate, beyond the count the Suspended
-            // property manages.
+            // The Suspended property manages the suspension count.
             Suspended = true;
-            Global.Application.Events.SuspendCurrentLevelChanges++;
         }
 
         public override void Deactivate() {
