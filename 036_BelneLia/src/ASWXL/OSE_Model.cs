@@ -423,12 +423,12 @@ namespace BelneLia.ASWXL
       object oRoot = sim.Root;
       if (oRoot != null)
       {
-        // A child node is added only when the converter registered for this node type can produce
-        // a TreeNode; that converter turns a node into the simulation object, not into a TreeNode.
-        TypeConverter converter = System.ComponentModel.TypeDescriptor.GetConverter(this.GetType());
+        // A child node is added only when the converter registered for the root object can produce
+        // a TreeNode.
+        TypeConverter converter = System.ComponentModel.TypeDescriptor.GetConverter(oRoot);
         if (converter.CanConvertTo(typeof(TreeNode)))
         {
-          TreeNode trNode = converter.ConvertTo(this, typeof(TreeNode)) as TreeNode;
+          TreeNode trNode = converter.ConvertTo(oRoot, typeof(TreeNode)) as TreeNode;
           Nodes.Add(trNode);
         }
       }
