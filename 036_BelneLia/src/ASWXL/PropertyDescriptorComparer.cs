@@ -120,7 +120,7 @@ namespace BelneLia.ASWXL
         if( _comparers[i] != null )
           res = _comparers[i].Compare( x1, y1 );
         else
-          return Comparer.Default.Compare( x1, y1 );
+          res = Comparer.Default.Compare( x1, y1 );
         if( res != 0 )
           return res;
       }
