@@ -40,6 +40,7 @@ namespace BelneLia.ASWXL
 		/// </summary>
 		private RangeCollection(Tag tag)
 		{
+			GC.SuppressFinalize(this);
 		}
 
 		/// <summary>
@@ -550,6 +551,7 @@ namespace BelneLia.ASWXL
 						}
 					}
 				}
+				count = _count;
 				if (count > length)
 				{
 					// Surplus trailing items are disposed and reported from the end backwards, so
@@ -615,7 +617,10 @@ namespace BelneLia.ASWXL
 			
 			for (int i = 0; i < count; i++)
 			{
-				((IDisposable)temp[i]).Dispose();
+				if ((object)temp[i] != null)
+				{
+					((IDisposable)temp[i]).Dispose();
+				}
 			}
 			
 			Array.Clear(temp, 0, count);
@@ -977,7 +982,10 @@ namespace BelneLia.ASWXL
 			// live object. The slot has already been cleared and the remaining items shifted down
 			// by then.
 			OnRemoveComplete(index, temp);
-			((IDisposable)temp).Dispose();
+			if ((object)temp != null)
+			{
+				((IDisposable)temp).Dispose();
+			}
 
 			if (ListChanged != null)
 			{
@@ -1063,10 +1071,10 @@ namespace BelneLia.ASWXL
 
 			if (ListChanged != null)
 			{
-				for (int i = _count / 2, j = 0; j > i; j--)
+				for (int i = _count - 1, j = 0; j < i; j++, i--)
 				{
 					ListChanged(this, new ListChangedEventArgs(ListChangedType.ItemMoved,
-						_count - j, j));
+						j, i));
 				}
 			}
 		}
@@ -1297,7 +1305,7 @@ namespace BelneLia.ASWXL
 		/// </summary>
 		private void CheckEnumIndex(int index)
 		{
-			if (index < 0 || index >= _count)
+			if (index < 0 || index >= Count)
 			{
 				throw new InvalidOperationException(Global.GetString("EnumNotACol", Global.TgtResStr.exception, this));
 			}
