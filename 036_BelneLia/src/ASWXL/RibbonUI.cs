@@ -712,7 +712,10 @@ namespace BelneLia.ASWXL
                     if (_ValidRunModes == null || string.IsNullOrWhiteSpace(_CurrentRunMode))
                     {
                         LoadRunModes();
-                        Global.Application.ASWComAddin.InvalidateRibbon();
+                        if (_ValidRunModes != null && !string.IsNullOrWhiteSpace(_CurrentRunMode))
+                        {
+                            Global.Application.ASWComAddin.InvalidateRibbon();
+                        }
                     }
                 }
                 return retVal;
@@ -732,7 +735,10 @@ namespace BelneLia.ASWXL
                     if (_ValidEnvironments == null || string.IsNullOrWhiteSpace(_ActiveEnvironment))
                     {
                         LoadRunModes();
-                        Global.Application.ASWComAddin.InvalidateRibbon();
+                        if (_ValidEnvironments != null && !string.IsNullOrWhiteSpace(_ActiveEnvironment))
+                        {
+                            Global.Application.ASWComAddin.InvalidateRibbon();
+                        }
                     }
                 }
                 return retVal;
