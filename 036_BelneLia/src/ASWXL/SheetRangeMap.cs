@@ -122,6 +122,7 @@ namespace BelneLia.ASWXL {
             }
             // Copies only the table; both maps then share the same sheet and range objects.
             this._innerHash = new Hashtable(dictionary._innerHash);
+            GC.SuppressFinalize(this);
         }
         public SheetRangeMap(IDictionary dictionary) {
             // Hashtable copies entries without checking their types, so a foreign key or value
@@ -164,6 +165,7 @@ namespace BelneLia.ASWXL {
         /// </summary>
         public virtual object Clone() {
             SheetRangeMap dictionary = new SheetRangeMap(Tag.Default);
+            GC.SuppressFinalize(dictionary);
             dictionary._innerHash = (Hashtable)(this._innerHash.Clone());
             return dictionary;
 
@@ -252,6 +254,7 @@ namespace BelneLia.ASWXL {
                 throw new ArgumentNullException("dictionary");
             }
             SheetRangeMap map = new ReadOnlyDictionary();
+            GC.SuppressFinalize(map);
             // The wrapper shares the source's table rather than copying it, so later changes made
             // through the source are visible here; only writes through the wrapper itself are
             // blocked.
@@ -268,6 +271,7 @@ namespace BelneLia.ASWXL {
                 throw new ArgumentNullException("dictionary");
             }
             SheetRangeMap map = new SheetRangeMap(Tag.Default);
+            GC.SuppressFinalize(map);
             map._innerHash = Hashtable.Synchronized(dictionary._innerHash);
             // A ReadOnlyDictionary reports read-only while its table does not, so this re-wraps
             // the synchronized map to keep the source's read-only behaviour.
@@ -580,12 +584,14 @@ namespace BelneLia.ASWXL {
             if (this._innerHash != null) {
                 IDictionaryEnumerator enumerator = this._innerHash.GetEnumerator();
                 while (enumerator.MoveNext()) {
-                    (enumerator.Key as IDisposable).Dispose();//here I assume keys are IDisposable
-                    (enumerator.Value as IDisposable).Dispose(); //here I assume values are IDisposable
+                    IDisposable disposableKey = enumerator.Key as IDisposable;
+                    if (disposableKey != null) disposableKey.Dispose();//keys that are not IDisposable are skipped
+                    IDisposable disposableValue = enumerator.Value as IDisposable;
+                    if (disposableValue != null) disposableValue.Dispose(); //null or non-IDisposable values are skipped
                 }
                 // Clear runs only after the loop ends, because a Hashtable enumerator throws once
                 // the table changes, so removing entries inside the loop would break enumeration.
-                this.Clear();//instead of some for loop or while loop
+                if (!this.IsReadOnly) this.Clear();//instead of some for loop or while loop
             }
         }
         void IDisposable.Dispose() {
