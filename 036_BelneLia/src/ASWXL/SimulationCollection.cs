@@ -68,6 +68,7 @@ namespace BelneLia.ASWXL
             // AddRange runs OnValidate and OnInsertRange for the copied items.
             _array = new ISimulation[collection.Count];
             AddRange(collection);
+            GC.SuppressFinalize(this);
             }
 
         /// <include file='Docs/scripting.xml' path='docs/package[@id="ASWXLScripting"]/class[@name="SimulationCollection"]/construct[@name="(Object[])"]/*'/>
@@ -381,6 +382,8 @@ namespace BelneLia.ASWXL
                         // not called here, so its simulation event hooks come from the re-attach
                         // in the finally block.
                         if (index < 0) {
+                            if (_count == _array.Length)
+                                EnsureCapacity(_count + 1);
                             if (i < _count)
                                 Array.Copy(_array, i, _array, i + 1, _count - i);
 
@@ -410,6 +413,7 @@ namespace BelneLia.ASWXL
                     }
 
                 // remove old items
+                curCount = _count;
                 if (curCount > max) {
                     // Walks from the end, so each ItemDeleted index still names a live position at
                     // the moment it is raised.
@@ -462,7 +466,8 @@ namespace BelneLia.ASWXL
             _version++;
             // Every item is disposed, since the collection owns them.
             for(int i=0; i<_count; i++)
-                (_array[i] as IDisposable).Dispose();
+                if (_array[i] is IDisposable)
+                    ((IDisposable) _array[i]).Dispose();
             Array.Clear(_array, 0, _count);
             _count = 0;
 
@@ -484,6 +489,7 @@ namespace BelneLia.ASWXL
             Array.Copy(_array, 0, clone._array, 0, _count);
             clone._count   = _count;
             clone._version = _version;
+            GC.SuppressFinalize(clone);
             
             return clone;
             }
@@ -530,7 +536,7 @@ namespace BelneLia.ASWXL
             {
             // A missing key gives null, not an exception. This also backs the string indexer.
             int index = IndexOfKey(key);
-            return index >= 0 ? _array[index] : null;
+            return index >= 0 ? this[index] : null;
             }
 
         /// <include file='Docs/scripting.xml' path='docs/package[@id="ASWXLScripting"]/class[@name="SimulationCollection"]/method[@name="GetByKey(Guid)"]/*'/>
@@ -538,7 +544,7 @@ namespace BelneLia.ASWXL
             {
             // A missing key gives null, not an exception. This also backs the Guid indexer.
             int index = IndexOfKey(key);
-            return index >= 0 ? _array[index] : null;
+            return index >= 0 ? this[index] : null;
             }
 
         /// <summary>
@@ -563,8 +569,8 @@ namespace BelneLia.ASWXL
             {
             // Linear scan that returns the first match. Null slots are skipped, and names are
             // compared with ordinal, case-sensitive string equality.
-            for (int i = 0; i < _count; i++)
-                if (_array[i] != null && _array[i].Name == key)
+            for (int i = 0; i < Count; i++)
+                if (this[i] != null && this[i].Name == key)
                     return i;
 
             return -1;
@@ -574,8 +580,8 @@ namespace BelneLia.ASWXL
         public virtual int IndexOfKey (Guid key)
             {
             // First match on InstanceGuid. Null slots are skipped.
-            for (int i = 0; i < _count; i++)
-                if (_array[i] != null && _array[i].InstanceGuid == key)
+            for (int i = 0; i < Count; i++)
+                if (this[i] != null && this[i].InstanceGuid == key)
                     return i;
 
             return -1;
@@ -680,7 +686,8 @@ namespace BelneLia.ASWXL
             // OnRemoveComplete has seen it.
             OnRemoveComplete(index, value);
 
-            (value as IDisposable).Dispose();
+            if (value is IDisposable)
+                ((IDisposable) value).Dispose();
 
             if (this.ListChanged != null)
                 this.ListChanged(this, new ListChangedEventArgs(ListChangedType.ItemDeleted, index));
@@ -738,8 +745,8 @@ namespace BelneLia.ASWXL
 
             if (this.ListChanged != null) {
                 int index = _count / 2;
-                for(int i=0; i>index; i--)
-                    this.ListChanged(this, new ListChangedEventArgs(ListChangedType.ItemMoved, _count - i, i));
+                for(int i=0; i<index; i++)
+                    this.ListChanged(this, new ListChangedEventArgs(ListChangedType.ItemMoved, _count - 1 - i, i));
                 }
             }
 
@@ -764,8 +771,8 @@ namespace BelneLia.ASWXL
 
             if (this.ListChanged != null) {
                 int middle = count / 2;
-                for(int i=index; i>middle; i--)
-                    this.ListChanged(this, new ListChangedEventArgs(ListChangedType.ItemMoved, count - i, i));
+                for(int i=0; i<middle; i++)
+                    this.ListChanged(this, new ListChangedEventArgs(ListChangedType.ItemMoved, index + count - 1 - i, index + i));
                 }
             }
 
