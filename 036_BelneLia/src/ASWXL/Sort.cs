@@ -50,9 +50,9 @@ namespace BelneLia.ASWXL {
       int lBound = array.GetLowerBound( 0 ), uBound = array.GetUpperBound( 0 );
       if( index < lBound && index > uBound )
         throw new ArgumentOutOfRangeException( "index" );
-      // The end passed on is index + count, which is one past the last element in the range and is
-      // itself included by the inclusive sort.
-      int index1 = index + count;
+      // The end passed on is index + count - 1, which is the last element in the range, as the sort
+      // is inclusive.
+      int index1 = index + count - 1;
       if( index1 < lBound && index1 > uBound )
         throw new ArgumentOutOfRangeException( "count" );
       MergeSortInternal( array, (Array) array.Clone(), index, index1, comparer );
@@ -106,7 +106,7 @@ namespace BelneLia.ASWXL {
       int lBound = 0, uBound = array.Count - 1;
       if( index < lBound && index > uBound )
         throw new ArgumentOutOfRangeException( "index" );
-      int index1 = index + count;
+      int index1 = index + count - 1;
       if( index1 < lBound && index1 > uBound )
         throw new ArgumentOutOfRangeException( "count" );
       Array tmparray = Array.CreateInstance( typeof( object ), array.Count );
