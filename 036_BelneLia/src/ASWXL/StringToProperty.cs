@@ -198,9 +198,9 @@ namespace BelneLia.ASWXL {
             uint d1 = (t1 == tolT) ? (uint) x : (uint) System.Convert.ChangeType( x, tolT );
             uint d2 = (t2 == tolT) ? (uint) y : (uint) System.Convert.ChangeType( y, tolT );
             uint tol = (uint) tolerance;
-            // The unsigned difference wraps when d1 < d2, so the sign comes from comparing d1 and
-            // d2 directly below.
-            uint delta = d1 - d2;
+            // The unsigned difference is taken as a magnitude, so the sign comes from comparing d1
+            // and d2 directly below.
+            uint delta = d1 >= d2 ? d1 - d2 : d2 - d1;
             if( delta == 0 || Math.Abs ((double)(delta / ( ( d1 + d2 ) / 2 ))) < tol )
               return 0;
             return d1 < d2 ? -1 : 1;
