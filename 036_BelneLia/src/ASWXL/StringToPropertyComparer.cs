@@ -55,8 +55,8 @@ namespace BelneLia.ASWXL
         x1 = _pi.GetValue( x, args ) as string;
         y1 = y as string;
       }
-      // A null property value or a non-string property makes x1 or y1 null; a null x1 throws here.
-      return x1.CompareTo( y1 );
+      // A null property value or a non-string property makes x1 or y1 null; a null sorts before any string.
+      return string.Compare( x1, y1 );
     }
   }
 }
