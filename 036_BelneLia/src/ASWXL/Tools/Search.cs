@@ -154,7 +154,7 @@ namespace BelneLia.ASWXL.Tools
 			}
 			// Rejects a range that runs past the end. For example, Length 10, index 8 and length 3
 			// gives 10 - 8 = 2 < 3, so it throws.
-			if (array.Length - index < length)
+			if (array.Length - (index - lowBnd) < length)
 			{
 				throw new ArgumentException(GetResourceString("Argument_InvalidOffLen"));
 			}
@@ -400,7 +400,7 @@ namespace BelneLia.ASWXL.Tools
 					GetResourceString("ArgumentOutOfRange_NeedNonNegNum"));
 			}
 			// The range has to fit inside both keys and idxArray.
-			if (keys.Length - (index + keys.GetLowerBound(0)) < length || (idxArray != null && index > idxArray.Length - length))
+			if (keys.Length - (index - keys.GetLowerBound(0)) < length || (idxArray != null && index - keys.GetLowerBound(0) > idxArray.Length - length))
 			{
 				throw new ArgumentException(GetResourceString("Argument_InvalidOffLen"));
 			}
