@@ -35,7 +35,7 @@ namespace BelneLia.ASWXL.Tools
 				value = owner.GetType().InvokeMember(property, BindingFlags.Instance | BindingFlags.Public | BindingFlags.GetProperty, 
 					null, owner, null);
 
-			if (value == null) 
+			if (!prop.CanRead) 
 				throw new ArgumentNullException("property", "Object does not have requested property."); 
      
 			object[] attribs = (object[])prop.GetCustomAttributes(typeof(EditorAttribute), true);
@@ -48,7 +48,9 @@ namespace BelneLia.ASWXL.Tools
 				throw new ArgumentException("Property does not have a valid Type Editor defined.", "property");
 
 			// Check to see if it's a UITypeEditor.
-			object edObject = Activator.CreateInstance(editType, new object[] {value.GetType()});
+			object edObject = editType.GetConstructor(new Type[] {typeof(Type)}) != null
+				? Activator.CreateInstance(editType, new object[] {value != null ? value.GetType() : prop.PropertyType})
+				: Activator.CreateInstance(editType);
 			UITypeEditor editor = edObject as UITypeEditor;
 			if (editor == null)
 				throw new ArgumentException("Property does not have a Type Editor derived from UITypeEditor", "property");
