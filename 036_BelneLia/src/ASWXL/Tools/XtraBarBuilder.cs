@@ -69,7 +69,7 @@ namespace BelneLia.ASWXL.Tools
             bool retVal = true;
             foreach (XtraCommandBar xcb in CommandBars)
             {
-                retVal |= xcb.Uninstall(this);
+                retVal &= xcb.Uninstall(this);
             }
             CommandBars = null;
             return retVal;
@@ -332,7 +332,7 @@ namespace BelneLia.ASWXL.Tools
             // therefore still has its controls uninstalled, each according to its own action.
             foreach(XtraCommandBarControl xcb in CommandBarControls)
             {
-                retVal |= xcb.Uninstall(this);
+                retVal &= xcb.Uninstall(this);
             }
 
             try
