@@ -1685,8 +1685,7 @@ namespace BelneLia.ASWXL.VariableBrowser
                 int Multiple = Matches % NodesWithRefresh;
                 if (Multiple >= 0 && Multiple <= 9 && Matches >= NodesWithRefresh)
                 {
-                    // ViewResults appends, so each refresh adds the current matched set again on
-                    // top of the rows already shown.
+                    // Each refresh replaces the rows already shown with the current matched set.
                     int Iteration = this.searchEngine.MatchedNodes.Count / NodesWithRefresh;
                     if (this.oldIteration != Iteration)
                     {
@@ -1820,6 +1819,8 @@ namespace BelneLia.ASWXL.VariableBrowser
                     this.gridView.BeginDataChange();
                     try
                     {
+                        this._vDataTable.Rows.Clear();
+                        this._variables.Clear();
                         this.ViewResults(results.ToArray());
                     }
                     finally
