@@ -369,7 +369,7 @@ namespace BelneLia.ASWXL
 
 		private void CheckEnumIndex(int index)
 		{
-			if (index < 0 || index >= _count) throw new InvalidOperationException("Enumerator is not on a collection element.");
+			if (index < 0 || index >= Count) throw new InvalidOperationException("Enumerator is not on a collection element.");
 		}
 
 		private void CheckEnumVersion(int version)
@@ -812,9 +812,9 @@ namespace BelneLia.ASWXL
 			int originalCount = (int) array.Length;
 			int knownCount    = _count;
 
-			// Always grows the array (doubling, or to at least originalCount), even when it is
-			// already large enough.
-			EnsureCapacity(originalCount);
+			// Grows the array (doubling, or to at least originalCount) only when it is too
+			// small.
+			if (originalCount > _array.Length) EnsureCapacity(originalCount);
 
 			if (_ListChanged == null)
 			{
@@ -830,6 +830,7 @@ namespace BelneLia.ASWXL
 				{
 					Array.Clear(_array, originalCount, diff);
 				}
+				_count = originalCount;
 			}
 			else
 			{
@@ -854,6 +855,11 @@ namespace BelneLia.ASWXL
 							//
 							// This is a new item that we need to add at this index.
 							//
+
+							if (_count == _array.Length)
+							{
+								EnsureCapacity(_count + 1);
+							}
 
 							if (k < _count)
 							{
@@ -888,6 +894,7 @@ namespace BelneLia.ASWXL
 				// Remove the surplus entries from the end of the list, last one first.
 				//
 
+				knownCount = _count;
 				if (knownCount > originalCount)
 				{
 					// Removal events run from the highest index down, so each reported index is
@@ -1192,9 +1199,9 @@ namespace BelneLia.ASWXL
 			Array.Reverse(_array, 0, _count);
 			if (_ListChanged != null)
 			{
-				for (int j = _count / 2, i = 0; i > j; i--)
+				for (int j = _count - 1, i = 0; i < j; i++)
 				{
-					_ListChanged(this, new ListChangedEventArgs(ListChangedType.ItemMoved, _count - i, i));
+					_ListChanged(this, new ListChangedEventArgs(ListChangedType.ItemMoved, i, j));
 				}
 			}
 		}
@@ -1226,9 +1233,9 @@ namespace BelneLia.ASWXL
 			Array.Reverse(_array, index, count);
 			if (_ListChanged != null)
 			{
-				for (int j = count / 2, i = index; i > j; i--)
+				for (int j = index + count - 1, i = index; i < j; i++)
 				{
-					_ListChanged(this, new ListChangedEventArgs(ListChangedType.ItemMoved, count - i, i));
+					_ListChanged(this, new ListChangedEventArgs(ListChangedType.ItemMoved, i, j));
 				}
 			}
 		}
