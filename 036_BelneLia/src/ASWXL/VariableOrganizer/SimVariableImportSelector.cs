@@ -148,9 +148,27 @@ namespace BelneLia.ASWXL.VariableOrganizer
                 }
             }
             this.selectedVariables = new List<Dictionary<string, string>>();
-            foreach (int selRowIdx in chlVariables.CheckedIndices)
+            List<string> checkedVarNames = new List<string>();
+            if (chkImportAllSimulations.Checked)
             {
-                string varnameForuser=chlVariables.Items[selRowIdx].ToString();
+                // Variables hidden by unticked simulations still count, using their saved state.
+                foreach (KeyValuePair<string, bool> varVal in varIsChecked)
+                {
+                    if (varVal.Value)
+                    {
+                        checkedVarNames.Add(varVal.Key);
+                    }
+                }
+            }
+            else
+            {
+                foreach (int selRowIdx in chlVariables.CheckedIndices)
+                {
+                    checkedVarNames.Add(chlVariables.Items[selRowIdx].ToString());
+                }
+            }
+            foreach (string varnameForuser in checkedVarNames)
+            {
                 // The list text is the display name, which is how an item maps back to its
                 // dictionary.
                 Dictionary<string, string> varInfo = dicDisplayedNameToVar[varnameForuser];
