@@ -1727,10 +1727,10 @@ namespace BelneLia.ASWXL.VariableOrganizer
         /// </summary>
         protected int[] GetAllVariableIDs()
         {
-            int[] iDataRows = new int[gridView.RowCount];
-
             DataView dvModelVariables = gridView.DataSource as DataView;
-            for (int i = 0; i < gridView.RowCount; i++)
+            int[] iDataRows = new int[dvModelVariables.Count];
+
+            for (int i = 0; i < dvModelVariables.Count; i++)
             {
                 iDataRows[i] = (int)dvModelVariables[i].Row["ID"];
             }
@@ -1907,7 +1907,8 @@ namespace BelneLia.ASWXL.VariableOrganizer
             {
                 int gridRowHandle = gridView.GetVisibleRowHandle(i);
 
-                rows.AddRange(GetAllChildRows(gridRowHandle));
+                if (!gridView.IsGroupRow(gridView.GetParentRowHandle(gridRowHandle)))
+                    rows.AddRange(GetAllChildRows(gridRowHandle));
             }
 
             return rows.ToArray();
