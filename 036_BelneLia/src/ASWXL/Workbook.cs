@@ -573,6 +573,8 @@ namespace BelneLia.ASWXL
       {
          if (_Workbook != null)
          {
+            string wbName = string.Empty;
+            try { wbName = _Workbook.Name; } catch { }
             DisableEvents();
             _Workbook = null;
 
@@ -584,7 +586,7 @@ namespace BelneLia.ASWXL
                   if (Global.Application.UnderlyingObject != null)
                   {
                      Msft.Workbooks wbs = Global.Application.UnderlyingObject.Workbooks;
-                     Msft.Workbook wb = wbs[this.Name];
+                     Msft.Workbook wb = wbs[wbName];
                      if (wb != null)
                      {
                         _Workbook = wb;
