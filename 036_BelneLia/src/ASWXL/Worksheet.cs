@@ -46,8 +46,8 @@ namespace BelneLia.ASWXL {
 		}
 
 		~Worksheet() {
-			// This can raise OnInvalidObject on the finalizer thread.
-			Invalidate();
+			// Only the reference is dropped here; OnInvalidObject is not raised on the finalizer thread.
+			_Worksheet = null;
 		}
 
 
