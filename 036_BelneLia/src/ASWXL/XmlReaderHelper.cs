@@ -41,6 +41,8 @@ namespace BelneLia.ASWXL
         return string.Empty;
 
       reader.Read();
+      if (reader.NodeType == XmlNodeType.EndElement)
+        return string.Empty;
       // Comments, CDATA or child elements inside the element are rejected.
       if (reader.NodeType != XmlNodeType.Text)
         throw new ApplicationException("Element is not a simple element");
@@ -143,6 +145,7 @@ namespace BelneLia.ASWXL
       // The container element's own name marks where reading stops; every child must be
       // ChildElementName or loading fails.
       string ElementName = reader.Name;
+      if (reader.IsEmptyElement) return;
       while (reader.Read() )
       {
         if (reader.NodeType == XmlNodeType.EndElement && reader.Name == ElementName)
