@@ -754,13 +754,15 @@ namespace BelneLia.ASWXL.ZALDETIA
 
                 case CaseState.CaseActiveLinked:
                 case CaseState.CaseActiveEmbedded:
-                    // A failed save is swallowed, and the previous bytes are kept.
+                    // A failed save is logged and passed on to the caller, and the previous bytes are kept.
                     try
                     {
                         _FileData = _Case.SaveAndCopyToByteArray();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        log.Error(Global.GetString("CannotSave", Global.TgtResStr.log, this) + " " + FilePath, ex);
+                        throw;
                     }
                     break;
             }
