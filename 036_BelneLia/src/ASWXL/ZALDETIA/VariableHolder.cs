@@ -218,11 +218,11 @@ namespace BelneLia.ASWXL.ZALDETIA
 			_values[index].Count = count; }
 
 		/// <summary>
-		/// Orders by hash code first, then by case-insensitive Path, then by simulation hash. The
-		/// subtraction can overflow for distant hash codes, which flips the sign.
+		/// Orders by hash code first, then by case-insensitive Path, then by simulation hash. Hash
+		/// codes are compared directly, so distant values keep a consistent order.
 		/// </summary>
 		private Int32 Compare(IVariable x, IVariable y) {
-			Int32 result = y.GetHashCode() - x.GetHashCode();
+			Int32 result = y.GetHashCode().CompareTo(x.GetHashCode());
 			if (result == 0) {
 				if (Object.ReferenceEquals(x, y)) {
 					return 0; }
@@ -232,7 +232,7 @@ namespace BelneLia.ASWXL.ZALDETIA
 				if (result == 0) {
 					if (Object.ReferenceEquals(x.Simulation, y.Simulation)) {
 						return 0; }
-					result = y.Simulation.GetHashCode() - x.Simulation.GetHashCode(); } }
+					result = y.Simulation.GetHashCode().CompareTo(x.Simulation.GetHashCode()); } }
 			return result; }
 
 		private int BinaryKeySearch(IVariable key)
