@@ -48,7 +48,7 @@ namespace BelneLia.ASWXL
         {
             if (log.IsDebugEnabled) Log.Method(log, System.Reflection.MethodBase.GetCurrentMethod());
 
-            // Load and parse errors are caught and logged only at debug level, so a bad file does
+            // Load and parse errors are caught and logged as errors, so a bad file does
             // not fail type initialization.
             try
             {
@@ -72,6 +72,7 @@ namespace BelneLia.ASWXL
             }
             catch (Exception ex)
             {
+                log.Error("Failed to load the access feature map.", ex);
                 if (log.IsDebugEnabled) Log.MethodException(log, System.Reflection.MethodBase.GetCurrentMethod(), ex);
             }
         }
