@@ -894,10 +894,8 @@ namespace BelneLia.ASWXL
             }
             catch
             {
-                // A failed lookup logs through GetString itself. If that lookup also throws, the
-                // nested call's own catch runs again, so recursion depends on the resource manager
-                // failing the same way each time.
-                log.Error(GetString("ErrorRetrievingResourceString", Global.TgtResStr.exception, "Global", new string[1] { rKey.ToString() }));
+                // A failed lookup is logged with the raw key, without another resource lookup.
+                log.Error("Error retrieving resource string (" + rKey.ToString() + ")");
                 return string.Empty;
             }
             // An empty or missing resource value gives an empty string, never null, so callers can
