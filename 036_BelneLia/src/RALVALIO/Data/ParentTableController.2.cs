@@ -798,10 +798,17 @@ namespace BelneLia.ASWXL.Data
                             if (col >= 0 && col <= lengths[0])
                             {
                                 index[0] = lowerBounds[0] + col;
-                                // Unlike the untransposed builder, a null Attribute is not checked
-                                // here and throws a cast error outside the try.
-                                string attr = (string)attrRow["Attribute"];
-                                object value = childRow[attr];
+                                // As in the untransposed builder, a null or blank Attribute yields an
+                                // empty string.
+                                string attr = System.String.Empty;
+                                object value = System.String.Empty;
+                                if (!attrRow.IsNull("Attribute"))
+                                {
+                                    attr = (string)attrRow["Attribute"];
+                                    value = System.String.IsNullOrWhiteSpace(attr) ? 
+                                        System.String.Empty : 
+                                        childRow[attr];
+                                }
                                 try
                                 {
                                     valueArray.SetValue(value, index);
