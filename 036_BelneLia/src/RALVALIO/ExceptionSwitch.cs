@@ -51,9 +51,8 @@ namespace BelneLia.ASWXL
 
             _level = (ExceptionSwitchLevel)value;
             _message = _level >= ExceptionSwitchLevel.Message;
-            // Verbose holds only at exactly that level, while Message and Break hold at their
-            // level and above.
-            _verbose = _level == ExceptionSwitchLevel.Verbose;
+            // Message, Verbose and Break each hold at their level and above.
+            _verbose = _level >= ExceptionSwitchLevel.Verbose;
             _break = _level >= ExceptionSwitchLevel.Break;
         }
 
