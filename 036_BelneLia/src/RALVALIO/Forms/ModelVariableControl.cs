@@ -731,10 +731,6 @@ namespace BelneLia.ASWXL.Forms
             DevExpress.Data.Filtering.CriteriaOperator previousFilter = this.VOMVarCtrl.GridView.ActiveFilterCriteria;
 
 
-            // Saved so RemoveCheckLinks can put back the user's filter as it was before the
-            // bad-links clause was chained on; it is overwritten on each check run.
-            _OriginalCheckLinksFilter = previousFilter;
-
             // AND the user's existing filter with the bad-links clause so only broken rows that
             // also pass the user's filter are shown.
             DevExpress.Data.Filtering.GroupOperator tempOp = new DevExpress.Data.Filtering.GroupOperator();
@@ -808,9 +804,20 @@ namespace BelneLia.ASWXL.Forms
         {
             this.btnCheckLinks.Down = false;
             _CheckingLinks = false;
-            // Puts back the filter saved when checking started; before any check it is null, which
-            // clears the filter.
-            this.VOMVarCtrl.GridView.ActiveFilterCriteria = _OriginalCheckLinksFilter as DevExpress.Data.Filtering.CriteriaOperator;
+            // Takes only the bad-links clause out of the current filter, keeping the rest of the
+            // user's filter as it is now.
+            DevExpress.Data.Filtering.CriteriaOperator currentFilter = this.VOMVarCtrl.GridView.ActiveFilterCriteria;
+            DevExpress.Data.Filtering.GroupOperator groupOp = currentFilter as DevExpress.Data.Filtering.GroupOperator;
+            if ((groupOp != null) && groupOp.Operands.Contains(_checkLinksfilterOp))
+            {
+                groupOp.Operands.Remove(_checkLinksfilterOp);
+                this.VOMVarCtrl.GridView.ActiveFilterCriteria = null;
+                this.VOMVarCtrl.GridView.ActiveFilterCriteria = (groupOp.Operands.Count > 0) ? groupOp : null;
+            }
+            else if ((groupOp == null) && (currentFilter != null) && currentFilter.Equals(_checkLinksfilterOp))
+            {
+                this.VOMVarCtrl.GridView.ActiveFilterCriteria = null;
+            }
         }
 
         private void btnExportToXmlFile_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -1188,7 +1195,6 @@ namespace BelneLia.ASWXL.Forms
         /// the same criteria for those checks to keep matching.
         /// </summary>
         private static DevExpress.Data.Filtering.CriteriaOperator _checkLinksfilterOp = new DevExpress.Data.Filtering.BinaryOperator(new DevExpress.Data.Filtering.OperandProperty("LinkCondition"), new DevExpress.Data.Filtering.OperandValue("Bad"), DevExpress.Data.Filtering.BinaryOperatorType.Equal);
-        private object _OriginalCheckLinksFilter;
         private DevExpress.Data.Filtering.CriteriaOperator _userFilters;
         private List<ColumnLayout> _columnLayout;
         private bool _CheckingLinks;
