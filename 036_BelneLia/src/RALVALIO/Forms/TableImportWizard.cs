@@ -535,9 +535,11 @@ namespace BelneLia.ASWXL.Forms
         private void RebuildAttributeList()
         {
             attributeList.Clear();
-            int count = _builder.Memento.Attributes.Count;
+            // With no table range there are no column letters, so the list stays empty.
+            Microsoft.Office.Interop.Excel.Range range = _builder.TableRange;
+            int count = (range == null) ? 0 : _builder.Memento.Attributes.Count;
             // Range.Column is 1-based, which matches the "- 1" in the column-letter calculation.
-            int startColumnOffset = _builder.TableRange.Column;
+            int startColumnOffset = (range == null) ? 0 : range.Column;
             for (int i = 0; i < count; i++)
             {
                 attributeList.Add(
