@@ -249,8 +249,8 @@ namespace BelneLia.ASWXL.Forms
 
                                 // Tables ending above the target are skipped. A table covering
                                 // rows 2-4 gives numrow4 = 5, and with a target starting at row 5
-                                // it still counts, because 5 >= 5.
-                                if (numrow4 >= numrow1)
+                                // it is skipped, because 5 is not > 5.
+                                if (numrow4 > numrow1)
                                 {
                                     // The table sticks out to the left or right of the target's
                                     // columns, so shifting only those columns down would split it.
@@ -293,7 +293,7 @@ namespace BelneLia.ASWXL.Forms
                                 
                                 // Tables ending left of the target are skipped, using the same
                                 // exclusive-end arithmetic as for rows.
-                                if (numcol4 >= numcol1)
+                                if (numcol4 > numcol1)
                                 {
                                     // The table extends above or below the target's rows, so
                                     // shifting only those rows right would split it.
@@ -502,6 +502,7 @@ namespace BelneLia.ASWXL.Forms
             resources.ApplyResources(this.btnOK, "btnOK");
             this.btnOK.Name = "btnOK";
             this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.MouseClick += new System.Windows.Forms.MouseEventHandler(this.btnOK_Click);
             //
             // errorProvider1
