@@ -1396,7 +1396,7 @@ namespace BelneLia.ASWXL
                     }
                     catch (Exception ee)
                     {
-                        (ws.Cells.get_Item(source, 1) as Microsoft.Office.Interop.Excel.Range).EntireRow.Cut(ws.Cells.get_Item(source, (ws.Cells.get_Item(source, 1) as Microsoft.Office.Interop.Excel.Range).EntireRow.Column));
+                        (ws.Cells.get_Item(dest, 1) as Microsoft.Office.Interop.Excel.Range).EntireRow.Cut(ws.Cells.get_Item(source, (ws.Cells.get_Item(source, 1) as Microsoft.Office.Interop.Excel.Range).EntireRow.Column));
                         throw ee;
                     }
                     // Reached only when insert, cut and delete all succeeded. Every failure ends
@@ -1467,7 +1467,7 @@ namespace BelneLia.ASWXL
                 }
                 catch (Exception ee)
                 {
-                    (ws.Cells.get_Item(1, source) as Microsoft.Office.Interop.Excel.Range).EntireColumn.Delete(Microsoft.Office.Interop.Excel.XlDeleteShiftDirection.xlShiftToLeft);
+                    (ws.Cells.get_Item(1, dest) as Microsoft.Office.Interop.Excel.Range).EntireColumn.Delete(Microsoft.Office.Interop.Excel.XlDeleteShiftDirection.xlShiftToLeft);
                     throw ee;
                 }
             }
@@ -1645,7 +1645,7 @@ namespace BelneLia.ASWXL
                             {
                                 // Area cells beyond the matrix size stay null. This copy indexes
                                 // the matrix from zero.
-                                if ((colIndex < openMatrixCols) && (rowIndex < openMatrixRows))
+                                if ((colIndex + programColIndex < openMatrixCols) && (rowIndex + programRowIndex < openMatrixRows))
                                 {
                                    programOSValues[rowIndex, colIndex] = os[rowIndex + programRowIndex, colIndex + programColIndex];
                                 }
@@ -1986,7 +1986,6 @@ namespace BelneLia.ASWXL
 
                 if (!foundSheet)
                 {
-                    tablesBeingRemoved = new List<ParentTableController.TableWrapper>();
 
                     for (int i = 0; i < pair.Value.Count; i++)
                     {
@@ -2004,6 +2003,7 @@ namespace BelneLia.ASWXL
 
                     worksheetsBeginRemoved.Add(pair.Key);
                 }
+            }
                 
                 foreach (ParentTableController.TableWrapper table in tablesBeingRemoved)
                 {
@@ -2047,7 +2047,6 @@ namespace BelneLia.ASWXL
                         continue;
                     }
                 }
-            }
         }
 
     }
