@@ -41,9 +41,17 @@ namespace BelneLia.ASWXL.VariableBrowser
 		{
 			if (text != string.Empty)
 			{
-				// Text is split on single spaces, so a multi-word operator such as "starts with"
-				// is read as operator "starts" and the rest goes into the value.
+				// Text is split on single spaces; a two-word operator such as "starts with"
+				// is rejoined into one token before the value is read.
 				string[] components = text.Split(' ');
+				if (components.Length > 2 && (components[1] == "starts" || components[1] == "ends") && components[2] == "with")
+				{
+					string[] merged = new string[components.Length - 1];
+					merged[0] = components[0];
+					merged[1] = components[1] + " " + components[2];
+					System.Array.Copy(components, 3, merged, 2, components.Length - 3);
+					components = merged;
+				}
 				if (components.Length > 0)
 				{
 					_TestProperty = components[0];
