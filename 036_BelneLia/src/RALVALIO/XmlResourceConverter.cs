@@ -114,8 +114,8 @@ namespace BelneLia.ASWXL
             //Convert the string to xml doc.
             try
             {
-                // Text is encoded as ASCII, so any non-ASCII characters become '?' before parsing.
-                byte[] byteArray = Encoding.ASCII.GetBytes(xmlInput);
+                // Text is encoded as UTF-8 before parsing, so non-ASCII characters are kept.
+                byte[] byteArray = Encoding.UTF8.GetBytes(xmlInput);
                 using (Stream mem = new MemoryStream(byteArray))
                 {
                     mem.Position = 0;
