@@ -583,6 +583,7 @@ namespace BelneLia.ASWXL.Helper
         public static void ASWFormatRange(this Range range, int Color, int Background, bool isBold)
         {
             dynamic font = null;
+            dynamic interior = null;
 
             try
             {
@@ -590,12 +591,14 @@ namespace BelneLia.ASWXL.Helper
                 font.Color = Color;
                 // Colour, background and bold are always set together. Use ASWSetRangeForeground
                 // to change only the colour.
-                font.Background = Background;
+                interior = range.Interior;
+                interior.Color = Background;
                 font.Bold = isBold;
             }
             finally
             {
                 ASWReleaseComObject(font);
+                ASWReleaseComObject(interior);
             }
         }
 
