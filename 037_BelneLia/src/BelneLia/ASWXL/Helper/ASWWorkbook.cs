@@ -131,7 +131,7 @@ namespace BelneLia.ASWXL.Helper {
 			if(macroEnabled)
 				ASWExcelExtensions.ASWSaveAs(_workbook, filePath, Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled);
 			else
-				ASWExcelExtensions.ASWSaveAs(_workbook, filePath, Excel.XlFileFormat.xlWorkbookNormal);
+				ASWExcelExtensions.ASWSaveAs(_workbook, filePath, Excel.XlFileFormat.xlOpenXMLWorkbook);
 			// The remembered path changes only after the save call returns, so the launch methods
 			// then use the new file.
 			_workbookPath = filePath;
