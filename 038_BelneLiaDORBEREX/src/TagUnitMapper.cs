@@ -127,7 +127,7 @@ namespace BelneLia.DORBEREX
                     AddMappingRule(MapRuleOperation.Regex.ToString(), @"^[0-9]*:??[AaLl].+?", ApplicableProperty.Name, "CONTENTS", "percent", allowOverwrite: true);
                     AddMappingRule(MapRuleOperation.Regex.ToString(), @"^[0-9]*:??[Ww].+?", ApplicableProperty.Name, "ENTHALPY-FLO", "MW", allowOverwrite: true);
                     AddMappingRule(MapRuleOperation.Regex.ToString(), @"^[0-9]*:??[Bb].+?", ApplicableProperty.Name, "ENERGY", "Btu", allowOverwrite: true);
-                    AddMappingRule(MapRuleOperation.Regex.ToString(), @" ^[0 - 9] *:??[Ee].+? ", ApplicableProperty.Name, "VOLTAGE", "Volt", allowOverwrite: true);
+                    AddMappingRule(MapRuleOperation.Regex.ToString(), @"^[0-9]*:??[Ee].+?", ApplicableProperty.Name, "VOLTAGE", "Volt", allowOverwrite: true);
                     // UOM rules use IS and match the engineering unit text as a whole value, not
                     // as a prefix or suffix. That is why "kg/hr" and "lbs/hour" each need their
                     // own entry even where they map to the same unit.
@@ -204,7 +204,7 @@ namespace BelneLia.DORBEREX
                     // physical type named as the EU catalogue names it.
                     mapRuleParameters = new MapRuleParameters() { RuleOperation = MapRuleOperation.EndsWith, RuleCondition = "PCT" };
                     mapRuleParameters.OR(new MapRuleParameters() { RuleOperation = MapRuleOperation.EndsWith, RuleCondition = "pct" });
-                    mapRuleParameters.OR(new MapRuleParameters() { RuleOperation = MapRuleOperation.Regex, RuleCondition = @"^[0 - 9] *:??[Tt].+?" });
+                    mapRuleParameters.OR(new MapRuleParameters() { RuleOperation = MapRuleOperation.Regex, RuleCondition = @"^[0-9]*:??[Tt].+?" });
                     // Type names in this branch use the EU catalogue spelling, such as
                     // "Temperature" or "Mass Flow", so they must match that catalogue rather than
                     // the FriendlyName one.
@@ -217,7 +217,7 @@ namespace BelneLia.DORBEREX
                     AddMappingRule(MapRuleOperation.Regex.ToString(), @"^[0-9]*:??[AaLl].+?", ApplicableProperty.Name, "Percent", "%", allowOverwrite: true);
                     AddMappingRule(MapRuleOperation.Regex.ToString(), @"^[0-9]*:??[Ww].+?", ApplicableProperty.Name, "Large Heat Flow", "MW", allowOverwrite: true);
                     AddMappingRule(MapRuleOperation.Regex.ToString(), @"^[0-9]*:??[Bb].+?", ApplicableProperty.Name, "Electric Potential", "Btu", allowOverwrite: true);
-                    AddMappingRule(MapRuleOperation.Regex.ToString(), @" ^[0 - 9] *:??[Ee].+? ", ApplicableProperty.Name, "Electric Potential", "V", allowOverwrite: true);
+                    AddMappingRule(MapRuleOperation.Regex.ToString(), @"^[0-9]*:??[Ee].+?", ApplicableProperty.Name, "Electric Potential", "V", allowOverwrite: true);
                     // From here on, each unit-text rule mirrors the FriendlyName list above but
                     // targets the EU catalogue names.
                     AddMappingRule(MapRuleOperation.IS.ToString(), "%", ApplicableProperty.UOM, "Percent", "%", allowOverwrite: true);
@@ -226,11 +226,11 @@ namespace BelneLia.DORBEREX
                     AddMappingRule(MapRuleOperation.IS.ToString(), "barg", ApplicableProperty.UOM, "Pressure", "bar_g", allowOverwrite: true);
                     AddMappingRule(MapRuleOperation.IS.ToString(), "Bbl/day", ApplicableProperty.UOM, "Act. Vol. Flow", "barrel/day", allowOverwrite: true);
                     AddMappingRule(MapRuleOperation.IS.ToString(), "bpd", ApplicableProperty.UOM, "Act. Vol. Flow", "kbpd", allowOverwrite: true);
-                    AddMappingRule(MapRuleOperation.IS.ToString(), "C", ApplicableProperty.UOM, "Temperature ", "C", allowOverwrite: true);
-                    AddMappingRule(MapRuleOperation.IS.ToString(), "degC", ApplicableProperty.UOM, "Temperature ", "C", allowOverwrite: true);
-                    AddMappingRule(MapRuleOperation.IS.ToString(), "DegF", ApplicableProperty.UOM, "Temperature ", "F", allowOverwrite: true);
+                    AddMappingRule(MapRuleOperation.IS.ToString(), "C", ApplicableProperty.UOM, "Temperature", "C", allowOverwrite: true);
+                    AddMappingRule(MapRuleOperation.IS.ToString(), "degC", ApplicableProperty.UOM, "Temperature", "C", allowOverwrite: true);
+                    AddMappingRule(MapRuleOperation.IS.ToString(), "DegF", ApplicableProperty.UOM, "Temperature", "F", allowOverwrite: true);
                     AddMappingRule(MapRuleOperation.IS.ToString(), "degrees", ApplicableProperty.UOM, "Angle", "deg", allowOverwrite: true);
-                    AddMappingRule(MapRuleOperation.IS.ToString(), "F", ApplicableProperty.UOM, "Temperature ", "F", allowOverwrite: true);
+                    AddMappingRule(MapRuleOperation.IS.ToString(), "F", ApplicableProperty.UOM, "Temperature", "F", allowOverwrite: true);
                     AddMappingRule(MapRuleOperation.IS.ToString(), "feet", ApplicableProperty.UOM, "Length", "fl", allowOverwrite: true);
                     AddMappingRule(MapRuleOperation.IS.ToString(), "feet/sec", ApplicableProperty.UOM, "Velocity", "ft/s", allowOverwrite: true);
                     AddMappingRule(MapRuleOperation.IS.ToString(), "fraction", ApplicableProperty.UOM, "Percent", @"frac.", allowOverwrite: true);
