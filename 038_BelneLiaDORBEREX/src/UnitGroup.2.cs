@@ -670,9 +670,16 @@ namespace BelneLia.DORBEREX
                     }
                     if (!string.IsNullOrEmpty(param.Name))
                     {
-                        // The new name is not checked against other names in the physical type, so
-                        // an update can create the duplicates that GetUnit reports.
+                        // The new name is checked against every alias of the other units in the
+                        // physical type, as in Add.
+                        if (AllUnits.Any(u => u != unit && string.Equals(u.PhysicalType, unit.PhysicalType, StringComparison.InvariantCultureIgnoreCase) && u.AllNames.Any(n => n.Equals(param.Name, StringComparison.InvariantCultureIgnoreCase))))
+                        {
+                            ret = $"There's already an unit with name {param.Name} under physical type {unit.PhysicalType}.";
+                            goto exit_here;
+                        }
                         unit.Name = param.Name;
+                        unit.NameInAPlus = param.Name;
+                        unit.NameInHYSYS = param.Name;
                     }
                     if (param.Factor.HasValue)
                     {
