@@ -202,8 +202,8 @@ namespace BelneLia.DORBEREX
             string errMsg = "";
             try
             {
-                // GetTypeAndUnits reports only exceptions. A name that is not found gives null
-                // type or unit with no error, and the rule is still created with those values.
+                // GetTypeAndUnits reports lookup failures and exceptions. No rule is created when
+                // it returns an error.
                 errMsg = GetTypeAndUnits(physicalTypeName, unitName, out PhysicalType xPhysicalType, out Unit xUnit);
                 if (errMsg.Length > 0) { goto here; }
                 MapRule rule = new MapRule(ruleOperation, ruleCondition, applyOn, xPhysicalType, xUnit);
@@ -438,10 +438,10 @@ namespace BelneLia.DORBEREX
             unit = null;
             try
             {
-                 // Both lookups run even if the first fails. Their error texts are ignored, and
-                 // only exceptions become the returned message.
-                 CurrentPhysicalTypeGroup.GetPhysicalTypeByName(typeName, Source, out type);
-                 CurrentUnitGroup.GetUnitByName(uomStr, typeName, Source, out unit);
+                 // The unit lookup runs only if the type lookup succeeds. Error texts from either
+                 // lookup, and exceptions, become the returned message.
+                 errMsg = CurrentPhysicalTypeGroup.GetPhysicalTypeByName(typeName, Source, out type);
+                 if (errMsg.Length == 0) { errMsg = CurrentUnitGroup.GetUnitByName(uomStr, typeName, Source, out unit); }
             }
             catch (Exception ex)
             {
@@ -634,12 +634,12 @@ namespace BelneLia.DORBEREX
                     goto here;
                 }
                 IList<MapRule> allRules = GetAllMappingRules();
-                // Every rule in the list is tried regardless of IsActive or ApplyOn, in
-                // default-then-custom order. The first rule whose condition holds supplies both
-                // outputs.
+                // Only active rules that apply to names are tried, in default-then-custom order.
+                // The first rule whose condition holds supplies both outputs.
                 for (int i = 0; i < allRules.Count; i++)
                 {
                     MapRule mapRule = allRules[i];
+                    if (!mapRule.IsActive || mapRule.ApplyOn != ApplicableProperty.Name) { continue; }
                     mapRule.Compile(out Func<string, bool> rule);
                     if (mapRule.ApplyTo(variableName))
                     {
