@@ -67,7 +67,7 @@ namespace BelneLia.DORBEREX
                                             type, unit);
                
                 // The inner overload appends its own routine line to any error it returns.
-                AddMappingRule(unitMapper, rule, IsDefault);
+                error = AddMappingRule(unitMapper, rule, IsDefault);
 
             }
             catch (Exception exp)
