@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
@@ -638,10 +639,9 @@ namespace BelneLia.AVCA.Infrastructure
             // add value attribute if it exists
             if (this.Value != null)
             {
-                // The value is written with the current culture's number format and read back with
-                // Double.Parse in the same way, so files move between cultures only if the formats
-                // match.
-                element.Add(new XAttribute(prefix + "v", Value.ToString()));
+                // The value is written with the invariant culture's number format so that files
+                // read the same on any machine.
+                element.Add(new XAttribute(prefix + "v", Value.Value.ToString(CultureInfo.InvariantCulture)));
             }
 
             // add units attribute if it exists
@@ -672,7 +672,12 @@ namespace BelneLia.AVCA.Infrastructure
 
                 if (attrV != null)
                 {
-                    diffVal.Value = Double.Parse(attrV.Value);
+                    double parsedValue;
+                    if (!Double.TryParse(attrV.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out parsedValue))
+                    {
+                        parsedValue = Double.Parse(attrV.Value);
+                    }
+                    diffVal.Value = parsedValue;
                 }
 
                 if (attrU != null)
