@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace BelneLia.AVCA.Infrastructure
@@ -75,7 +76,7 @@ namespace BelneLia.AVCA.Infrastructure
             int first = version.IndexOf(".");
             version = version.Substring(0, first + 1) + version.Substring(first + 1).Replace(".", "");
           }
-          result = Double.Parse(version);
+          result = Double.Parse(version, CultureInfo.InvariantCulture);
         }
         catch (Exception) { }
       }
@@ -83,8 +84,8 @@ namespace BelneLia.AVCA.Infrastructure
     }
 
     /// <summary>
-    /// Any exception, including a cast failure or a null file when sorting by version, is swallowed
-    /// and the pair is reported equal.
+    /// Any exception, such as a cast failure, is swallowed and the pair is reported equal; a null
+    /// file when sorting by version counts as version 0.
     /// </summary>
     public int Compare(object xx, object yy)
     {
@@ -112,13 +113,13 @@ namespace BelneLia.AVCA.Infrastructure
         }
         else if (_sortMember.Equals("BaselineFile.Version"))
         {
-          xvc = ParseVersion(x.BaselineFile.Version);
-          yvc = ParseVersion(y.BaselineFile.Version);
+          xvc = x.BaselineFile == null ? 0.0 : ParseVersion(x.BaselineFile.Version);
+          yvc = y.BaselineFile == null ? 0.0 : ParseVersion(y.BaselineFile.Version);
         }
         else if (_sortMember.Equals("NewFile.Version"))
         {
-          xvc = ParseVersion(x.NewFile.Version);
-          yvc = ParseVersion(y.NewFile.Version);
+          xvc = x.NewFile == null ? 0.0 : ParseVersion(x.NewFile.Version);
+          yvc = y.NewFile == null ? 0.0 : ParseVersion(y.NewFile.Version);
         }
         else if (_sortMember.Equals("Status"))
         {
@@ -141,11 +142,11 @@ namespace BelneLia.AVCA.Infrastructure
         }
         else if (xsort == ysort)
         {
-          // An unrecognised member leaves xvc null, so x always sorts before y within the same
-          // category.
+          // An unrecognised member leaves xvc null; a null value counts as the smallest, and two
+          // nulls tie like equal values.
           if (xvc == null)
           {
-            result = -1;
+            result = yvc != null ? (_ascending ? 1 : -1) : (_ascending ? y.SortOrder - x.SortOrder : x.SortOrder - y.SortOrder);
           }
           else if (xvc.CompareTo(yvc) < 0)
           {
