@@ -239,16 +239,20 @@ namespace BelneLia.AVCA.Infrastructure
       var foldersFile = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), SubFolder), FoldersFileName);
       if (!File.Exists(foldersFile)) return null;
       Dictionary<string, int> result = new Dictionary<string, int>();
-      var newDoc = new XmlDocument();
-      newDoc.Load(foldersFile);
-      var foldersNode = newDoc.SelectSingleNode("Folders");
-      var folders = foldersNode.SelectNodes("Folder");
-      foreach (XmlNode attr in folders)
+      try
       {
-        var name = attr.Attributes.GetNamedItem("Name").InnerText;
-        var index = attr.Attributes.GetNamedItem("Index").InnerText;
-        result[name] = int.Parse(index);
+        var newDoc = new XmlDocument();
+        newDoc.Load(foldersFile);
+        var foldersNode = newDoc.SelectSingleNode("Folders");
+        var folders = foldersNode.SelectNodes("Folder");
+        foreach (XmlNode attr in folders)
+        {
+          var name = attr.Attributes.GetNamedItem("Name").InnerText;
+          var index = attr.Attributes.GetNamedItem("Index").InnerText;
+          result[name] = int.Parse(index);
+        }
       }
+      catch (Exception) { return null; }
       return result;
     }
 
@@ -285,9 +289,11 @@ namespace BelneLia.AVCA.Infrastructure
         {
           if (File.Exists(SaveDataFile))
           {
-            // LoadXml on a malformed file throws here, outside the try below.
-            _doc.LoadXml(File.ReadAllText(SaveDataFile));
-            if (!_doc.DocumentElement.HasAttribute("Version") || !FileVersion.Equals(_doc.DocumentElement.Attributes.GetNamedItem("Version").Value))
+            // A malformed file is deleted like one with a different version.
+            bool docLoaded = true;
+            try { _doc.LoadXml(File.ReadAllText(SaveDataFile)); }
+            catch (XmlException) { docLoaded = false; }
+            if (!docLoaded || !_doc.DocumentElement.HasAttribute("Version") || !FileVersion.Equals(_doc.DocumentElement.Attributes.GetNamedItem("Version").Value))
             {
               _doc = new XmlDocument();
               File.Delete(SaveDataFile);
@@ -404,7 +410,7 @@ namespace BelneLia.AVCA.Infrastructure
     }
 
     /// <summary>
-    /// No entry is ever put into removeKey, so nothing is removed.
+    /// Removes saved entries that match none of the given details.
     /// </summary>
     public static void RemoveUnreferenced(List<ComparisonDetail[]> allDetails)
     {
@@ -432,6 +438,7 @@ namespace BelneLia.AVCA.Infrastructure
           }
           if (notFound) break;
         }
+        if (!notFound) removeKey.Add(kv);
       }
       foreach (var kv in removeKey)
       {
