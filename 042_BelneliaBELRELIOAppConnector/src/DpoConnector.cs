@@ -65,10 +65,12 @@ namespace Belnelia.BELRELIO.AppConnector
 
         try
         {
-          IDbConnection conn = adoUtil.OpenDbConnection();
+          using (IDbConnection conn = adoUtil.OpenDbConnection())
           if (conn != null)
           {
             IDbCommand command = conn.CreateCommand();
+            try
+            {
             // A null type or empty subtype loads all three kinds through the same command, each
             // overwriting CommandText in turn.
             if ((objectType == null || objectType == typeof(IEquipmentDefinition))) // Node is implemented with an EquipmentDefiniton object
@@ -102,6 +104,11 @@ namespace Belnelia.BELRELIO.AppConnector
                 command.CommandText = "SELECT 0, CASE_TAG, DESCRIPTION FROM DPI_CASES";
                 ReadFromTable(typeof(IGenericItem), "DPO Case", ref command, null);
               }
+            }
+            finally
+            {
+              command.Dispose();
+            }
           }
         }
         catch (Exception)
