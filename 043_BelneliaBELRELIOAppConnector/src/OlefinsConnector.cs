@@ -61,12 +61,14 @@ namespace Belnelia.BELRELIO.AppConnector
             {
                 try
                 {
-                    IDbConnection conn = adoUtil.OpenDbConnection();
+                    using (IDbConnection conn = adoUtil.OpenDbConnection())
                     if (conn != null)
                     {
                         // One command is reused for every query. Each block replaces CommandText
                         // before reading, so the order of the blocks does not matter.
                         IDbCommand cmd = conn.CreateCommand();
+                        try
+                        {
 
                         // A null objectType loads every type, and an empty or null objectSubType
                         // loads every sub type of the chosen type. Because of this, one call with
@@ -123,9 +125,17 @@ namespace Belnelia.BELRELIO.AppConnector
                         {
                             LoadPropListItems();
                         }
+                        }
+                        finally
+                        {
+                            cmd.Dispose();
+                        }
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    AddErrorMessage(ex.Message);
+                }
             }
         }
         #endregion
@@ -324,7 +334,7 @@ namespace Belnelia.BELRELIO.AppConnector
         {
             // Every property item gets id 0. The code string is its name and the text is its
             // description.
-            IAppItemInfo propObj = new AppItemInfo(typeof(Belnelia.BELRELIO.Property.IPropertyDefinition), "Physical Property", 0, name, desc);
+            IAppItemInfo propObj = new AppItemInfo(typeof(Belnelia.BELRELIO.Property.IPropertyDefinition), "Physical Properties", 0, name, desc);
             AddAppItem(propObj);
         }
 
