@@ -58,7 +58,7 @@ namespace Belnelia.BELRELIO.AppConnector
             {
                 try
                 {
-                    IDbConnection conn = adoUtil.OpenDbConnection();
+                    using (IDbConnection conn = adoUtil.OpenDbConnection())
                     if (conn != null)
                     {
                         Dictionary<string, string> tagLookup = new Dictionary<string, string>();
