@@ -420,7 +420,24 @@ namespace Belnelia.BELRELIO.AppConnector
             // fills the cache.
             LoadDataByType(objectType, objectSubType);
 
-            if (itemsByTypeBySubType.ContainsKey(objectType))
+            if (objectType == null)
+            {
+                // A null type applies no type filter, as in ItemDataRequest: the sub type lists
+                // of every type are joined.
+                items = new Dictionary<string, List<IAppItemInfo>>();
+                foreach (Dictionary<string, List<IAppItemInfo>> lookUpBySubType in itemsByTypeBySubType.Values)
+                {
+                    foreach (KeyValuePair<string, List<IAppItemInfo>> kvp in lookUpBySubType)
+                    {
+                        if (!items.ContainsKey(kvp.Key))
+                        {
+                            items.Add(kvp.Key, new List<IAppItemInfo>());
+                        }
+                        items[kvp.Key].AddRange(kvp.Value);
+                    }
+                }
+            }
+            else if (itemsByTypeBySubType.ContainsKey(objectType))
             {
                 items = itemsByTypeBySubType[objectType];
             }
@@ -711,15 +728,16 @@ namespace Belnelia.BELRELIO.AppConnector
             // The subtype index is filled for every item and without a duplicate check.
             // GetItemInfo reads this index, so a re-added item appears there more than once.
             items = null;
-            if (lookUpBySubType.ContainsKey(item.ObjectSubType))
+            string subTypeKey = item.ObjectSubType ?? string.Empty;
+            if (lookUpBySubType.ContainsKey(subTypeKey))
             {
-                items = lookUpBySubType[item.ObjectSubType];
+                items = lookUpBySubType[subTypeKey];
             }
 
             if (items == null)
             {
                 items = new List<IAppItemInfo>();
-                lookUpBySubType.Add(item.ObjectSubType, items);
+                lookUpBySubType.Add(subTypeKey, items);
             }
 
             //Add item to cache
