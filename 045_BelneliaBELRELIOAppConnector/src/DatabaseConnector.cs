@@ -124,7 +124,10 @@ namespace Belnelia.BELRELIO.AppConnector
 									if (!typeLookup.ContainsKey(compType))
 									{
 										typeLookup.Add(compType, t);
-										typeStringLookup.Add(t, compType);
+										if (!typeStringLookup.ContainsKey(t))
+										{
+											typeStringLookup.Add(t, compType);
+										}
 									}
 
 									List<string> subTypes;
@@ -240,7 +243,10 @@ namespace Belnelia.BELRELIO.AppConnector
 		protected override void OnCacheCleared()
 		{
 			// reload supported types
-			LoadSupportedTypes();
+			if (adoUtil != null)
+			{
+				LoadSupportedTypes();
+			}
 		}
 
 		protected override bool ConnectionStringTest(string connectionString)
