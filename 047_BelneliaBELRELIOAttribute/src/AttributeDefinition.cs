@@ -304,7 +304,7 @@ namespace Belnelia.BELRELIO.Attribute
 			// The property returns a copy, so this loop cannot alter the cached categories.
 			ICategory[] applicableCategories = this.ApplicableCategories;
 
-			foreach(ICategory category in applicableCategories)
+			foreach(ICategory category in applicableCategories ?? new ICategory[0])
 			{
 				// A category with no categorized type is accepted; only a type that is not an
 				// attributed item is an error.
@@ -439,7 +439,7 @@ namespace Belnelia.BELRELIO.Attribute
 			get 
 			{
 				// Converted once and cached. If no initial categories were given, the cached array
-				// stays null and the Clone below throws.
+				// stays null and null is returned.
 				if (applicableCategories == null
 					&& initialApplicableCategories != null)
 				{
@@ -458,7 +458,7 @@ namespace Belnelia.BELRELIO.Attribute
 					applicableCategories = converted;
 				}
 				// A copy is returned so callers cannot change the cached array.
-				return (ICategory[])applicableCategories.Clone();
+				return applicableCategories == null ? null : (ICategory[])applicableCategories.Clone();
 			}
 		}
 
@@ -477,6 +477,8 @@ namespace Belnelia.BELRELIO.Attribute
 			// Check that this object is considered to exist at the builder's TimeBegin.
 			if (TimeBegin <= builder.TimeBegin && builder.TimeBegin < TimeEnd)
 			{
+				if (ApplicableCategories == null)
+					return true;
 				// Attribute is applicable if any of its applicable categories reports that the
 				// builder is a match for that category.
 				foreach (ICategory cat in ApplicableCategories)
@@ -503,6 +505,8 @@ namespace Belnelia.BELRELIO.Attribute
 
 			if (TimeBegin <= item.TimeBegin && item.TimeBegin < TimeEnd)
 			{
+				if (ApplicableCategories == null)
+					return true;
 				// Attribute is applicable if any of its applicable categories reports that 
 				// the entity is part of that category.
 				foreach (ICategory cat in ApplicableCategories)
