@@ -63,9 +63,9 @@ namespace Belnelia.BELRELIO.Attribute
 			if (array.Rank != 1)
 				throw LogHelper.Throwing(diagnosticLog, Level.Info, null,
 					"CopyTo", new ArgumentException("must be rank 1", "array"));
-			if (index >= Count)
+			if (index > array.Length)
 				throw LogHelper.Throwing(diagnosticLog, Level.Info, null,
-					"CopyTo", new ArgumentException("must be less than Count", "index"));
+					"CopyTo", new ArgumentException("must not be greater than the array length", "index"));
 			if (array.Length - index < this.Count)
 				throw LogHelper.Throwing(diagnosticLog, Level.Info, null,
 					"Constructor", new ArgumentException("Not enough space to copy", "index"));
