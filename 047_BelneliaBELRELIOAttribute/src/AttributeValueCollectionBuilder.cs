@@ -110,11 +110,15 @@ namespace Belnelia.BELRELIO.Attribute
 				// ValidateAttributeValues only checks them for a null value.
 				values.Add( attrIDfromDef, new object[] { attrIDfromDef, newVal.Value, newVal.UOMID } );
 			}
-			// When the source carries no ID, the previous ID is kept even though the contents were
+			// When the source carries no ID, the ID is reset to zero because the contents were
 			// replaced.
 			if ( source is IAttributeValuesID )
 			{
 				attributeValuesID = ((IAttributeValuesID)source).AttributeValuesID;;
+			}
+			else
+			{
+				attributeValuesID = 0;	// any time the collection changes, ID's are no longer valid.
 			}
 		}
 
