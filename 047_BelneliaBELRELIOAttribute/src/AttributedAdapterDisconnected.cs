@@ -31,6 +31,7 @@ namespace Belnelia.BELRELIO.Attribute
 			// keeps whatever generators are already registered.
 			if (originalAdapter != null)
 			{
+				bool initializing = false;
 				foreach (IRepositoryItemCollection coll in initialRepo.Collections)
 				{
 					if ((! coll.IsFixed) && typeof(IAttributedItem).IsAssignableFrom(coll.ItemType))
@@ -51,10 +52,10 @@ namespace Belnelia.BELRELIO.Attribute
 								typeof(IAttributeValueCollection));
 							genAdded = true;
 						}
-						// The scan runs only while the generator still needs initialization, so it
-						// is raised once, to the highest identifier loaded; an empty collection
-						// passes zero.
-						if ((gen != null) && gen.NeedsInitialization)
+						// The scan runs while the generator still needs initialization, and for every
+						// later collection once initialization started here, so it is raised to the
+						// highest identifier loaded; an empty collection passes zero.
+						if ((gen != null) && (initializing || gen.NeedsInitialization))
 						{
 							int maxID = 0;
 							foreach (IAttributeValuesID item in coll)
@@ -65,6 +66,7 @@ namespace Belnelia.BELRELIO.Attribute
 								}
 							}
 							gen.UpdateMaxValue(maxID);
+							initializing = true;
 						}
 						// A null generator from the factory is never registered, so a later
 						// attributed collection asks the factory again.
