@@ -154,11 +154,11 @@ namespace Belnelia.BELRELIO.Attribute
                for (int i = 0; (bResult) && (i < this.attributeIDs.Length); i++)
                {
                   // Values are compared by position, so the same values in a different order count
-                  // as unequal. Each value is compared with Equals on this item's element, which
-                  // assumes no stored value is null.
+                  // as unequal. Each value is compared with the static Object.Equals, so a null
+                  // value equals only another null value.
                   bResult = ((this.attributeIDs[i] == otherAsAttributedItem.attributeIDs[i]) &&
                              (this.attributeUOMIDs[i] == otherAsAttributedItem.attributeUOMIDs[i]) &&
-                             (this.attributeValues[i].Equals(otherAsAttributedItem.attributeValues[i])));
+                             (Object.Equals(this.attributeValues[i], otherAsAttributedItem.attributeValues[i])));
                }
             }
          }
