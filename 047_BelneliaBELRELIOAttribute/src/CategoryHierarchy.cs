@@ -119,10 +119,9 @@ namespace Belnelia.BELRELIO.Attribute
 						if (subsets == null)
 						{
 							subsets = new ArrayList();
+							// possibleChild takes the place of the first displaced child only.
+							newChildren.Add( possibleChild );
 						}
-						// possibleChild is added once for each displaced child, so it can appear
-						// more than once in this list.
-						newChildren.Add( possibleChild );
 						subsets.Add( child );
 					}
 					else
@@ -160,12 +159,24 @@ namespace Belnelia.BELRELIO.Attribute
 
 					if (subsets != null && subsets.Count > 0 )
 					{
+						ICategory[] existing = (ICategory[]) this.categoriesByParent[ possibleChild ];
+						if ( existing != null )
+						{
+							foreach ( ICategory sub in existing )
+							{
+								if ( !subsets.Contains( sub ) )
+								{
+									subsets.Add( sub );
+								}
+							}
+						}
+
 						ICategory[] cats2;
 						cats2 = new ICategory[subsets.Count];
 						subsets.CopyTo(cats2, 0);
 
-						// Add throws if possibleChild already has a children entry.
-						this.categoriesByParent.Add( possibleChild, cats2 );
+						// Any children possibleChild already had are kept alongside the new ones.
+						this.categoriesByParent[ possibleChild ] = cats2;
 					}
 				}
 			}
