@@ -216,6 +216,18 @@ namespace Belnelia.BELRELIO.Calculation
 			}
 			catch (Exception e)
 			{
+				if (calculationAppDomain.appDomain != null && calculationAppDomains[calculation.CalculationGroupID] != calculationAppDomain)
+				{
+					calculationAppDomain.ReleaseSponsor();
+					try
+					{
+						AppDomain.Unload(calculationAppDomain.appDomain);
+					}
+					catch (Exception)
+					{
+						;
+					}
+				}
 				throw LogHelper.Throwing(diagnosticLog, Level.Info,
 					"CalculationAppDomainController", "LoadCalculationAppDomain", e);
 			}
