@@ -388,9 +388,9 @@ namespace Belnelia.BELRELIO.Calculation
                 if (reflectedPropertyName.StartsWith("@"))
                 {
                     // The first element after "@" is the class name, and at least one attribute
-                    // must follow it: with "@Order" alone, index 1 is out of range for Find.
+                    // must follow it: "@Order" alone is reported as invalid.
                     string[] nameElements = reflectedPropertyName.Substring(1).Split(new char[] { '.' });
-                    if (nameElements.Length > 0)
+                    if (nameElements.Length > 1)
                     {
                         IQuery query = new TypeQualifiedName(typeof(IClassDefinition), nameElements[0]);
                         IClassDefinition thisClass = (IClassDefinition)queryProcessor.Find(query);
