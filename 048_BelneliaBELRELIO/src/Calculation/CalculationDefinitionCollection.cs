@@ -325,8 +325,8 @@ namespace Belnelia.BELRELIO.Calculation
 		/// <summary>
 		/// Collects references from every definition in the collection, whatever its group. A
 		/// stored definition with the same ID as calculationDefinition is replaced by
-		/// calculationDefinition. A calculationDefinition not yet in the collection is not visited
-		/// here.
+		/// calculationDefinition. A calculationDefinition not yet in the collection is visited
+		/// after the stored ones.
 		/// </summary>
 		private void GetReferences( ICalculationDefinition calculationDefinition, System.Collections.ArrayList referencedAssemblies, System.Collections.ArrayList referencedNamespaces )
 		{
@@ -338,6 +338,12 @@ namespace Belnelia.BELRELIO.Calculation
 					cDef = (CalculationDefinition)calculationDefinition;
 				else
 					cDef = calcDef;
+				AddUniqueEntries( cDef.ReferencedAssemblies, referencedAssemblies );
+				AddUniqueEntries( cDef.ReferencedNamespaces, referencedNamespaces );
+			}
+			if ( calculationDefinition != null && this.Find( calculationDefinition.ID ) == null )
+			{
+				cDef = (CalculationDefinition)calculationDefinition;
 				AddUniqueEntries( cDef.ReferencedAssemblies, referencedAssemblies );
 				AddUniqueEntries( cDef.ReferencedNamespaces, referencedNamespaces );
 			}
