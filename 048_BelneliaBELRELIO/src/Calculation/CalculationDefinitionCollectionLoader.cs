@@ -23,6 +23,7 @@ namespace Belnelia.BELRELIO.Calculation
 
         private IDbConnection dbParametersConnection;
         private IDbCommand parameterInsertCmd;
+        private RdbmsUpdateController parameterInsertController;
         private IDbCommand parameterDeleteCmd;
         private IDataReader adoParametersDataReader;
 
@@ -327,11 +328,12 @@ namespace Belnelia.BELRELIO.Calculation
         {
             // Setup the insert parameters using the given RdbmsUpdateController object
             // the command is cached in the RdbmsUpdateController object.
-            if (parameterInsertCmd == null)
+            if (parameterInsertCmd == null || parameterInsertController != updateController)
             {
-                // The command is built once and kept for the life of the loader; later calls only
-                // set new values on it.
+                // The command is built once per update controller; later calls with the same
+                // controller only set new values on it.
                 InsertDataParameters(updateController, updateController.PreFix);
+                parameterInsertController = updateController;
             }
             // The return value is written as an ordinary parameter row, which is how the loader
             // recognises it again by its mode.
