@@ -74,7 +74,21 @@ namespace Belnelia.BELRELIO.Calculation
 		/// <param name="context">The context to serialize</param>
 		protected CalculationGroupDefinition(SerializationInfo info, StreamingContext context): base(info, context)
 		{
+            description = info.GetString("description");
+            userIDCreated = info.GetInt32("userIDCreated");
+            timeCreated = info.GetDateTime("timeCreated");
 		}
+
+        /// <summary>Writes the group's values for passing within MarshalByRefObjectes</summary>
+        /// <param name="info">The serialization info</param>
+        /// <param name="context">The context to serialize</param>
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("description", description);
+            info.AddValue("userIDCreated", userIDCreated);
+            info.AddValue("timeCreated", timeCreated);
+        }
 
         protected override IIdentifier CreateIdentifierForItem()
         {
