@@ -109,12 +109,19 @@ namespace Belnelia.BELRELIO.Calculation
         /// <param name="initialState">description</param>
         public override void Copy(IIdentity initialState)
         {
-            // Copy takes only the description from the initial state, so UserIDCreated and
-            // TimeCreated keep whatever values this builder already had.
+            // Copy takes the description, UserIDCreated and TimeCreated from the initial state.
             base.Copy(initialState);
             // The initial state must be an ICalculationGroupDefinition, or this cast throws.
             ICalculationGroupDefinition cgd = (ICalculationGroupDefinition)initialState;            
             this.description = cgd.Description;            
+            // The interface carries no creator or creation time, so they are read from the
+            // concrete group.
+            CalculationGroupDefinition group = initialState as CalculationGroupDefinition;
+            if (group != null)
+            {
+                this.userIDCreated = group.UserIDCreated;
+                this.timeCreated = group.TimeCreated;
+            }
         }
 
         /// <summary>
