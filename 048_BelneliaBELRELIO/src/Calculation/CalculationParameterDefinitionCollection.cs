@@ -159,10 +159,10 @@ namespace Belnelia.BELRELIO.Calculation
             if (array.Rank != 1)
                 throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 
-            // Because the index must be below Count, CopyTo throws for every index when the
-            // collection is empty.
-            if (index >= this.Count)
-                throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+            // The index may not lie beyond the end of the array; an empty collection can be
+            // copied at any index up to the array's Length.
+            if (index > array.Length)
+                throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must not be greater than the array length", "index"));
 
             // The free space from the index onward must hold every item. For example, Length 10,
             // index 7 and Count 4 leave 3 slots, so the copy is refused.
