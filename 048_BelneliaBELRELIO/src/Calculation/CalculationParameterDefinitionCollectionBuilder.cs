@@ -364,9 +364,9 @@ namespace Belnelia.BELRELIO.Calculation
 			{
 				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			}
-			if (index >= Count)
+			if (index > array.Length)
 			{
-				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must not be greater than the array length", "index"));
 			}
 			if (array.Length - index < Count)
 			{
