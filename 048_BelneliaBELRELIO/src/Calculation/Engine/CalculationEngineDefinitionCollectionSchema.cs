@@ -48,17 +48,17 @@ namespace Belnelia.BELRELIO.Calculation.Engine
 		/// </summary>
 		protected override void	GetTableDefinitions( ref int index )
 		{
-			// Advances index by two before the base definitions as well as after them, so the two
-			// name fields are placed after the base fields at an offset two higher than the
-			// starting index.
+			// Advances index by two before the base definitions, because the base sizes the field
+			// array from the index it is given; the base fields come first, then the two name
+			// fields, matching the field value order and the column order that the loader reads.
 			index = index + 2;
 
 			base.GetTableDefinitions( ref index );
 
 			tableDefs.AddFieldDefinition( index, new ObjectFieldDefinition( index, tableDefs.TimespanTable, Constants.AssemblyName, typeof( string ), Constants.AssemblyName, SqlDbType.NVarChar, 100, 0, 0, 0 ) );
-			// Here the map key is index + 1 but the field definition is given index + 2, so the
-			// two numbers differ for the class name field.
-			tableDefs.AddFieldDefinition( index + 1, new ObjectFieldDefinition( index + 2, tableDefs.TimespanTable, Constants.ClassName, typeof( string ), Constants.ClassName, SqlDbType.NVarChar, 100, 0, 0, 0 ) );
+			// Here the map key and the field definition are both given index + 1 for the class
+			// name field.
+			tableDefs.AddFieldDefinition( index + 1, new ObjectFieldDefinition( index + 1, tableDefs.TimespanTable, Constants.ClassName, typeof( string ), Constants.ClassName, SqlDbType.NVarChar, 100, 0, 0, 0 ) );
 			index += 2;
 		}
 
