@@ -62,6 +62,7 @@ namespace Belnelia.BELRELIO.Class
 		{
 			this.queryProcessor	= queryProcessor;
 			this.metaData = metaData;
+			this.isReadOnly = isReadOnly;
 			this.reflectedItem = item;
             fixedReflectedItem = true;
 
@@ -92,9 +93,8 @@ namespace Belnelia.BELRELIO.Class
 				// With no definition, the ID and name are read from the XML.
 				this.ParseMetaData(true);
 			}
-            // The read-only flag is assigned only after parsing, so isReadOnly is still false
-            // while ParseMetaData runs. LoadParameterValues therefore copies false onto the
-            // collection.
+            // The read-only flag is already assigned before parsing, so LoadParameterValues
+            // copies it onto the collection.
             this.isReadOnly = isReadOnly;
 		}
 
@@ -199,10 +199,18 @@ namespace Belnelia.BELRELIO.Class
                         ICalculationDefinition calcDef = queryProcessor.Find(query) as ICalculationDefinition;
                         if(calcDef!=null)
                         {
-                            // This goes through the property setter, so it can throw if the object
-                            // is read-only. When the ID changes, it also clears metaData while
-                            // parsing is still under way.
-                            this.CalculationDefinitionID = ((IIdentity)calcDef).ID;
+                            // The field is set directly, so loading also works on a read-only
+                            // object. When the ID changes, the builders are reset as in the setter.
+                            int id = ((IIdentity)calcDef).ID;
+                            if(calculationDefinitionID != id)
+                            {
+                                if(parameterValueCollection!=null)
+                                {
+                                    parameterValueCollection.ReInitalizeBuilders(calcDef.ParameterDefinitions);
+                                }
+                                this.returnValue = new ParameterValueBuilder(parameterValueCollection, calcDef.ReturnValue);
+                            }
+                            calculationDefinitionID = id;
                         }
                     }
                     else if(reader.LocalName == "Ps")
@@ -222,10 +230,15 @@ namespace Belnelia.BELRELIO.Class
 
         private void LoadParameterValues(bool loadCalculationID, XmlReader reader)
         {
-            // Reading the CalculationDefinition property may parse again if the ID is still 0.
-            // When no definition resolves, the whole <Ps> block is skipped, and the reader is left
-            // inside it.
-            ICalculationDefinition calcDef = CalculationDefinition;
+            // The definition is looked up from the field, so no second parse starts if the ID is
+            // still 0; an ID of 0 names no definition. When no definition resolves, the whole <Ps>
+            // block is skipped, and the reader is left inside it.
+            ICalculationDefinition calcDef = null;
+            if(calculationDefinitionID != 0)
+            {
+                IQuery query = new TypeQualifiedIdentifier(typeof(ICalculationDefinition), calculationDefinitionID);
+                calcDef = queryProcessor.Find(query) as ICalculationDefinition;
+            }
 
             if(calcDef != null)
             {
@@ -399,15 +412,20 @@ namespace Belnelia.BELRELIO.Class
             metaDataWriter.WriteStartElement("MetaData");
             
             metaDataWriter.WriteElementString("cdID",TimespanElementXmlWriter.XmlConvertToString((Object)this.calculationDefinitionID));
-            // Throws if the current ID resolves to no definition, because the cast result is
-            // dereferenced.
-            metaDataWriter.WriteElementString("cdNm",TimespanElementXmlWriter.XmlConvertToString((Object)((IIdentity)this.CalculationDefinition).Name));
+            // The name is written only when the current ID resolves to a definition; otherwise
+            // the cdID value is kept on reload.
+            ICalculationDefinition currentDefinition = this.CalculationDefinition;
+            if(currentDefinition != null)
+            {
+                metaDataWriter.WriteElementString("cdNm",TimespanElementXmlWriter.XmlConvertToString((Object)((IIdentity)currentDefinition).Name));
+            }
 
 			metaDataWriter.WriteStartElement("Ps");
 			
 			// Only overridden entries are written. Values inherited from the definition are left
-			// out, so the XML holds only deltas.
-			if(returnValue.IsOverridden == true)
+			// out, so the XML holds only deltas. Without a resolving definition there may be no
+			// return value or parameter collection, and then nothing is written for them.
+			if(returnValue != null && returnValue.IsOverridden == true)
 			{
 				metaDataWriter.WriteStartElement("P");
 
@@ -439,7 +457,7 @@ namespace Belnelia.BELRELIO.Class
 				metaDataWriter.WriteEndElement();
 			}
             
-			foreach(ParameterValueBuilder parameterValueBuilder in parameterValues)
+			foreach(ParameterValueBuilder parameterValueBuilder in (System.Collections.IEnumerable)parameterValues ?? new ParameterValueBuilder[0])
 			{
 				if(parameterValueBuilder.IsOverridden == true)
 				{
