@@ -143,6 +143,7 @@ namespace Belnelia.BELRELIO.Class
                     
 					if(possibleChild.IsSubsetOf(existingChild))
 					{
+                        childPlaced = true;
                         newChildList.Add(existingChild);
                         // The category is pushed down into every existing child it is a subset of,
                         // so with overlapping sets it can appear under several parents.
@@ -157,9 +158,11 @@ namespace Belnelia.BELRELIO.Class
                         }
 
                         // The new category takes the place of each child it contains. When it
-                        // contains several, it is added once for each of them, so the parent's
-                        // list can hold it more than once.
-                        newChildList.Add(possibleChild);
+                        // contains several, it is added to the parent's list only once.
+                        if(!newChildList.Contains(possibleChild))
+                        {
+                            newChildList.Add(possibleChild);
+                        }
                         grandChildren.Add(existingChild);
 					}
 					else
