@@ -90,8 +90,7 @@ namespace Belnelia.BELRELIO.Class
 			imgName = builder.ImageName;
 			imgOpenName = builder.ImageOpenName;
 			sortIdx = builder.SortIndex;
-			// Can be null. LookupDisplayInfo iterates this array, so a null here would fail on the
-			// first display lookup.
+			// Can be null. LookupDisplayInfo treats a null here as having no entries.
 			displayInformation = ((ClassAttributeDefinitionBuilder)builder).GetAllDisplayInformation();
 
 			encodedAttributesData = ((ClassAttributeDefinitionBuilder)builder).EncodedAttributesData; // lazy init
@@ -330,6 +329,7 @@ namespace Belnelia.BELRELIO.Class
 		private IDisplayInformation LookupDisplayInfo(int localeID, int businessProcessID)
 		{
 			IDisplayInformation result = null;
+			if (displayInformation == null) return result;
 			foreach (IDisplayInformation di in displayInformation)
 			{
 				if (di.LocaleID == localeID && di.BusinessProcessID == businessProcessID)
