@@ -354,11 +354,10 @@ namespace Belnelia.BELRELIO.Class
 				throw Belnelia.Enterprise.LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			}
 
-			// Because this check comes before the space check, copying an empty collection always
-			// throws, even at index 0.
-			if (index >= this.Count)
+			// An index past the end of the array is rejected before the space check.
+			if (index > array.Length)
 			{
-				throw Belnelia.Enterprise.LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+				throw Belnelia.Enterprise.LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must not exceed the array length", "index"));
 			}
 
 			if ((array.Length - index) < Count)
