@@ -218,7 +218,11 @@ namespace Belnelia.BELRELIO.Class
 			classAttributeDefinitionBuilder.CreateIdentity();
 
 			// Setup sort order index
-			classAttributeDefinitionBuilder.SortIndex = classAttributeBuilders.Count;
+			int nextSortIndex = 0;
+			foreach (IClassAttributeDefinitionBuilder existing in classAttributeBuilders.Values)
+				if (existing.SortIndex >= nextSortIndex)
+					nextSortIndex = existing.SortIndex + 1;
+			classAttributeDefinitionBuilder.SortIndex = nextSortIndex;
 
 
 			classAttributeBuilders.Add(
@@ -292,11 +296,10 @@ namespace Belnelia.BELRELIO.Class
 			if (array.Rank != 1)
 				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException(
 							"must be rank 1", "array"));
-			// The index must also be below Count. With Count 3 and an array of length 5, index 2
-			// passes and index 3 throws.
-			if (index >= Count)
+			// When there are items to copy, the index must also be below the array length.
+			if (Count > 0 && index >= array.Length)
 				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException(
-							"must be less than Count", "index"));
+							"must be less than the array length", "index"));
 			if (array.Length - index < Count)
 				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "Constructor", new ArgumentException(
 								"Not enough space to copy", "index"));
