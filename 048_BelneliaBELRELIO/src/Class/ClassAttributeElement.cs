@@ -104,8 +104,8 @@ namespace Belnelia.BELRELIO.Class
 			}
 		
 			// The comparisons below are exact and case sensitive. "datetime" and "classreference"
-			// match only in lower case, and the documented "floatingPoint", "fixedPoint" and
-			// "dateTime" fall through to the final else.
+			// match in lower case and in the documented "dateTime" and "classReference" forms, and
+			// the documented "floatingPoint" and "fixedPoint" fall through to the final else.
 			if (valueType == null || 
 				valueType.Length == 0)
 			{
@@ -123,11 +123,11 @@ namespace Belnelia.BELRELIO.Class
 			{
 				this.valueType = typeof(bool);
 			}
-			else if (valueType == "datetime")
+			else if (valueType == "datetime" || valueType == "dateTime")
 			{
 				this.valueType = typeof(DateTime);
 			}
-			else if (valueType == "classreference")
+			else if (valueType == "classreference" || valueType == "classReference")
 			{
 				this.valueType = typeof(IClassDefinition);
 			}
