@@ -73,6 +73,7 @@ namespace Belnelia.BELRELIO.Class
             // The cast assumes every ClassDefinition passed here is a TimespanElement; otherwise
             // InvalidCastException.
             this.classDefinitionID = ((TimespanElement)classDefinition).ID;
+            this.builder = builder;
             this.attributeMap = new Hashtable(builder.ClassAttributeMapInstance.AttributeMap);
         }
 
