@@ -483,10 +483,10 @@ namespace Belnelia.BELRELIO.Class
 			{
 				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			}
-			// An empty collection always throws here, because every index is at least Count.
-			if (index >= Count)
+			// A non-empty collection needs the index to fall inside the destination array.
+			if (Count > 0 && index >= array.Length)
 			{
-				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must be less than array length", "index"));
 			}
 			// Insure the array is long enough to contain the requested data
 			if ((array.Length - index) < Count)
