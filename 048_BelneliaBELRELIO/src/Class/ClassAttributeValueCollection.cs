@@ -271,8 +271,7 @@ namespace Belnelia.BELRELIO.Class
         }
 
          /// <summary>
-         /// Copies in definition order. index must be below Count, so an empty collection always
-         /// throws.
+         /// Copies in definition order. index must not exceed the array length.
          /// </summary>
          public void CopyTo(Array array, int index) {
             if (array == null) {
@@ -284,8 +283,8 @@ namespace Belnelia.BELRELIO.Class
             if (array.Rank != 1) {
                 throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new System.ArgumentException("must be rank 1", nameof(array)));
             }
-            if (index >= this.Count) {
-                throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new System.ArgumentException("must be less than Count", "index"));
+            if (index > array.Length) {
+                throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new System.ArgumentException("must not exceed array length", "index"));
             }
             // Needs Count free slots from index on, e.g. Count 3 and index 2 need an array Length
             // of at least 5.
