@@ -80,7 +80,7 @@ namespace Belnelia.BELRELIO.Class
 
         public void DeleteCachedData() {
             foreach (IClassValueBuilderBase classBuilder in this) {
-                if (classBuilder is ClassAttributeValue) {
+                if (classBuilder is ClassAttributeValueBuilder) {
                     ((ClassAttributeValueBuilder)classBuilder).DeleteCachedData();
                 }
                 else {
@@ -295,9 +295,9 @@ namespace Belnelia.BELRELIO.Class
             if (array.Rank != 1) {
                 throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", nameof(array)));
             }
-            // index must be below Count, so an empty collection always throws.
-            if (index >= this.Count) {
-                throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+            // index must not be past the end of the array.
+            if (index > array.Length) {
+                throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must not exceed array length", "index"));
             }
             if (array.Length - index < this.Count) {
                 throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "Constructor", new ArgumentException("Not enough space to copy", "index"));
