@@ -77,9 +77,8 @@ namespace Belnelia.BELRELIO.Class
         {
             get
             {
-                // Returns the root of the tree rather than the direct owner passed to the
-                // constructor.
-                return this.classValueMetaData.RootClassValueMetaData;
+                // Returns the direct owner passed to the constructor.
+                return this.classValueMetaData;
             }
         }
 

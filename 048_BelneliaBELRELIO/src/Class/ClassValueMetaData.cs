@@ -86,8 +86,9 @@ namespace Belnelia.BELRELIO.Class
 		{
 			get
 			{
+				// The owning attribute gives the direct owner, whose root is this one's root.
 				if ( classAttributeValueMetaData != null )
-					return classAttributeValueMetaData.ClassValueMetaData;
+					return ((ClassValueMetaData) classAttributeValueMetaData.ClassValueMetaData).RootClassValueMetaData;
 				else
 					return this;
 			}
