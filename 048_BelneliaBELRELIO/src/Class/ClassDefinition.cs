@@ -617,6 +617,14 @@ namespace Belnelia.BELRELIO.Class
             IStatusIndicatorSelectionOperator siso,
             IStatusIndicatorSelectionOperator otherSiso, bool baseItemIsNew, bool reportOnlyDifferences)
         {
+            // An operator present only on the other side is placed in the base position with
+            // baseItemIsNew inverted, as for other one-sided entries.
+            if (siso == null)
+            {
+                siso = otherSiso;
+                otherSiso = null;
+                baseItemIsNew = !baseItemIsNew;
+            }
             // Each position gets its own node, e.g. "StatusIndicatorOperator[2]".
             ItemDifference classAttributeDifference = new ItemDifference(string.Format("StatusIndicatorOperator[{0}]", index), sivdDiff);
             object otherValue = null;
@@ -1339,7 +1347,7 @@ namespace Belnelia.BELRELIO.Class
                 // Check for dup between CADs in this class and any in parent class
                 IClassDefinition cd2;
                 // Every ancestor holding the same name raises its own error.
-                for ( cd2 = parent; cd2 != null; cd2 = cd2.ParentClass )
+                for ( cd2 = parent; cd2 != null && cd2.ID != this.ID; cd2 = cd2.ParentClass )
                 {
                     IClassAttributeDefinition cad2;
                     if ( ( cad2 = cd2.ClassAttributeDefinitions.Find( cad.Name ) ) != null )
@@ -2048,7 +2056,7 @@ namespace Belnelia.BELRELIO.Class
                 string[] nameElements, int index)
         {
             bool found = false;
-            IClassAttributeDefinition cad = classDef.ClassAttributeDefinitions.Find(nameElements[index]);
+            IClassAttributeDefinition cad = nameElements.Length > index ? classDef.ClassAttributeDefinitions.Find(nameElements[index]) : null;
             if (cad != null)
             {
                 IClassDefinition refClassDef = cad.ReferencedClass;
