@@ -150,23 +150,23 @@ namespace Belnelia.BELRELIO.Class
 
                     // Only generators still flagged are updated, so a generator that is already
                     // seeded keeps its current value.
-                    if (adgen.NeedsInitialization)
+                    if (adgen != null && adgen.NeedsInitialization)
                     {
                         adgen.UpdateMaxValue(maxadid);
                     }
-                    if (amgen.NeedsInitialization)
+                    if (amgen != null && amgen.NeedsInitialization)
                     {
                         amgen.UpdateMaxValue(maxamid);
                     }
-                    if (cagen.NeedsInitialization)
+                    if (cagen != null && cagen.NeedsInitialization)
                     {
                         cagen.UpdateMaxValue(maxcaid);
                     }
-                    if (caggen.NeedsInitialization)
+                    if (caggen != null && caggen.NeedsInitialization)
                     {
                         caggen.UpdateMaxValue(maxcagid);
                     }
-                    if (pdgen.NeedsInitialization)
+                    if (pdgen != null && pdgen.NeedsInitialization)
                     {
                         pdgen.UpdateMaxValue(maxpdid);
                     }
