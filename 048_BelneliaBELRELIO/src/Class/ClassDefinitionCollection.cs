@@ -202,7 +202,7 @@ namespace Belnelia.BELRELIO.Class
 		/// <returns>The deleted version of the item.</returns>
 		public IClassDefinition DeleteAt( IClassDefinition origItem, DateTime endTime )
 		{
-			return (IClassDefinition) DeleteAt( (ITimespanElement) origItem, origItem.LifetimeBegin );
+			return (IClassDefinition) DeleteAt( (ITimespanElement) origItem, endTime );
 		}
 
 		/// <summary>
@@ -221,7 +221,7 @@ namespace Belnelia.BELRELIO.Class
 		/// the version of the item requested.</returns>
 		public IClassDefinitionBuilder ModifyAt( IClassDefinition origItem, DateTime endTime )
 		{
-			return (IClassDefinitionBuilder) ModifyAt( (ITimespanElement) origItem, origItem.LifetimeBegin );
+			return (IClassDefinitionBuilder) ModifyAt( (ITimespanElement) origItem, endTime );
 		}
 
 		#endregion
@@ -653,6 +653,7 @@ namespace Belnelia.BELRELIO.Class
 			if ( !string.IsNullOrEmpty(required) )
 			{
 				bool value = ConvertToBool(required);
+				newClass.Required = value;
 			}
 
 
