@@ -57,13 +57,18 @@ namespace Belnelia.BELRELIO.Class
 		/// <summary>
 		/// A definition counts as having required attributes when any attribute is Required, or
 		/// when an attribute refers to a class whose own attributes, searched recursively, include
-		/// a required one. A cycle of class references with no required attribute would recurse
-		/// without end.
+		/// a required one. Each class in a cycle of class references is searched only once.
 		/// </summary>
 		private bool HasRequiredAttributes(IClassDefinition classDef)
 		{
-			if (classDef != null)
+			return this.HasRequiredAttributes(classDef, new Hashtable());
+		}
+
+		private bool HasRequiredAttributes(IClassDefinition classDef, Hashtable visited)
+		{
+			if (classDef != null && !visited.Contains(classDef.ID))
 			{
+				visited.Add(classDef.ID, null);
 				foreach(IClassAttributeDefinition cad in classDef.ClassAttributeDefinitions)
 				{
 					if (cad.Required)
@@ -72,7 +77,7 @@ namespace Belnelia.BELRELIO.Class
 					}
 					else if (cad.ValueType == typeof(IClassDefinition))
 					{
-						if (this.HasRequiredAttributes(cad.ReferencedClass))
+						if (this.HasRequiredAttributes(cad.ReferencedClass, visited))
 						{
 							return true;
 						}
