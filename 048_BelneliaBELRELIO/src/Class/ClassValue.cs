@@ -606,8 +606,8 @@ namespace Belnelia.BELRELIO.Class
 				throw LogHelper.Throwing(ClassValue.diagnosticLog, log4net.Core.Level.Info, null, "CopyTo",
 					new ArgumentException("must be rank 1", "array"));
 			}
-			// An empty value therefore always throws here, even for index 0.
-			if (index >= this.Count) 
+			// An empty value skips this check, as there is nothing to copy.
+			if (this.Count > 0 && index >= this.Count) 
 			{
 				throw LogHelper.Throwing(ClassValue.diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", 
 					new ArgumentException("must be less than Count", "index"));
