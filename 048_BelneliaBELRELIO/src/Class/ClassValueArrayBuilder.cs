@@ -275,10 +275,9 @@ namespace Belnelia.BELRELIO.Class {
 			if (array.Rank != 1) {
 				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			}
-			// This also rejects every call on an empty array, because index >= 0 is then never
-			// less than Count.
-			if (index >= Count) {
-				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+			// The index may equal the target length only when nothing is to be copied.
+			if (index > array.Length) {
+				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must not be greater than array length", "index"));
 			}
 			if (array.Length - index < Count) {
 				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "Constructor", new ArgumentException("Not enough space to copy", "index"));
