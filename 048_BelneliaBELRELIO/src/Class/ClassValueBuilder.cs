@@ -300,7 +300,7 @@ namespace Belnelia.BELRELIO.Class {
 			foreach (IClassValueBuilderBase cavBuilder in builder.classAttributeValues) {
 				// Entries are keyed by root class, attribute unique ID and parent path hash, so
 				// this clears only the entries under this builder's own path.
-				cavcBuilder.ClearDataEntries(RootClassDefinitionID, cavBuilder.UniqueID, ComputeFw11StringHashcode.GetHashCode(builder.ParentIndexInfo()));
+				(cavcBuilder ?? classAttributeValues).ClearDataEntries(RootClassDefinitionID, cavBuilder.UniqueID, ComputeFw11StringHashcode.GetHashCode(builder.ParentIndexInfo()));
 				// Nested values and arrays are cleared recursively so no child data remains under
 				// stale index paths.
 				if (cavBuilder is ClassValueBuilder) {
