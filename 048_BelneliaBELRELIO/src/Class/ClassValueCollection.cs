@@ -169,9 +169,9 @@ namespace Belnelia.BELRELIO.Class {
 			if (array.Rank != 1) {
 				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			}
-			// An empty collection always throws here, since no index is less than a Count of 0.
-			if (index >= Count) {
-				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+			// The start index may not lie beyond the end of the target array.
+			if (index > array.Length) {
+				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must not be greater than the array length", "index"));
 			}
 			if (array.Length - index < Count) {
 				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "Constructor", new ArgumentException("Not enough space to copy", "index"));
