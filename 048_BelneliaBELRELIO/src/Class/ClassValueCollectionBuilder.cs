@@ -740,11 +740,11 @@ namespace Belnelia.BELRELIO.Class
 			{
 				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			}
-			// An array with a starting index equal to Count is refused even when the collection is
-			// empty, so an empty collection always throws here.
-			if (index >= Count)
+			// A starting index past the end of the array is refused; an index equal to the array
+			// length is allowed when there is nothing to copy.
+			if (index > array.Length)
 			{
-				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must not exceed array length", "index"));
 			}
 			if (array.Length - index < Count)
 			{
