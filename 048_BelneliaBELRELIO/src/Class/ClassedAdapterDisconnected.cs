@@ -65,25 +65,20 @@ namespace Belnelia.BELRELIO.Class
 		                if (rCol is IClassedItemCollection)		// Exclude ClassDefinitions
 		                {
 			                // Do each item where TimespanUnique === MIN_VALUE (i.e. CurrentDateTime)
-			                //  Return when item found whose ID < maxID
+			                //  Keep the highest IDs found over all items
 			                foreach (object itemObj in rCol)
 			                {
                                 if (itemObj is ClassedItem)
                                 {
 	                                maxID = this.GetMaxID(maxID, ((ClassedItem) itemObj).ClassValueData.ClassValueData);
-                                }
 
-                                // This stops scanning a collection at the first item whose
-                                // ClassValuesID is no greater than the running maximum. maxCVID
-                                // therefore grows only along a rising run at the start of each
-                                // collection. This cast also runs for items that failed the
-                                // ClassedItem check above.
-                                if (((ClassedItem)itemObj).ClassValuesID <= maxCVID)
-                                {
-                                    break;
+                                    // maxCVID grows to the highest ClassValuesID among the
+                                    // ClassedItem objects of each collection.
+                                    if (((ClassedItem)itemObj).ClassValuesID > maxCVID)
+                                    {
+                                        maxCVID = ((ClassedItem) itemObj).ClassValuesID;
+                                    }
                                 }
-
-                                maxCVID = ((ClassedItem) itemObj).ClassValuesID;
 			                }
 		                }
 	                }
