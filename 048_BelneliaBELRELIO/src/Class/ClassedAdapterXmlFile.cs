@@ -86,7 +86,7 @@ namespace Belnelia.BELRELIO.Class
                 // in the element and no further node is read.
                 if( datatype != null && datatype == "Other")
                     valueType = otherDataType;
-                else
+                else if( datatype != null )
                     valueType = datatype;
             }
         }
