@@ -1395,7 +1395,7 @@ namespace Belnelia.BELRELIO.Class
 					 * This Object doesn't have any other Timespans that share the same Class record.
 					 * Remove the values from the Class Value tables.
 					 */
-					string[] tableNames = { "ATBPCClassValueDateTime", "AtBELRELIOClassValueDouble", "ATBPCClassValueDynamicData", "ATBPCClassValueIdentifier", "ATBPCClassValueInteger", "ATBPCClassValueNull" };
+					string[] tableNames = { "ATBPCClassValueDateTime", "AtBELRELIOClassValueDouble", "ATBPCClassValueDynamicData", "ATBPCClassValueIdentifier", "ATBPCClassValueInteger", "ATBPCClassValueString", "ATBPCClassValueNull" };
 					foreach (string tableName in tableNames)
 					{
 						cmd.CommandText = string.Format("delete from {0} where fkClassValuesID = {1} and (({2}) = 0)", tableName, originalItem.ClassValuesID, selectString);
