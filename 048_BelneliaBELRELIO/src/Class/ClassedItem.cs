@@ -1123,9 +1123,7 @@ namespace Belnelia.BELRELIO.Class
 							IClassValue otherCV = otherItem.ClassValues.Find(cv.ClassDefinitionID);
 							if (otherCV != null)
 							{
-								if (cv.ClassAttributeValues.Count == otherCV.ClassAttributeValues.Count)
-									return true;
-								else
+								if (cv.ClassAttributeValues.Count != otherCV.ClassAttributeValues.Count)
 									return false;
 							}
 							else
@@ -1133,6 +1131,7 @@ namespace Belnelia.BELRELIO.Class
 								return false;
 							}
 						}
+						return true;
 					}
 				}
 			}
@@ -1576,7 +1575,6 @@ namespace Belnelia.BELRELIO.Class
 								IdentifierID identifier = obj as IdentifierID;
 								if (identifierList.Capacity >= 1)
 								{
-									result = true;
 									if (result)
 									{
 										identifierList.Add(identifier);
@@ -1718,9 +1716,12 @@ namespace Belnelia.BELRELIO.Class
 									{
 										value = cad.DefaultValue;
 									}
-									if (!string.IsNullOrWhiteSpace(value.ToString()) && value.GetType() != typeof(double))
+									if (!string.IsNullOrWhiteSpace(value.ToString()))
 									{
-										value = double.Parse(value.ToString());
+										if (value.GetType() != typeof(double))
+										{
+											value = double.Parse(value.ToString());
+										}
 										if (!ValidateDoubleValue(identifierFactory, cad, value, cav, -1, defectTime, listener))
 										{
 											result = false;
@@ -1800,7 +1801,7 @@ namespace Belnelia.BELRELIO.Class
 								}
 								else
 								{
-									if (cad.GetType().IsAssignableFrom(typeof(UriValue)))
+									if (cad.ValueType.IsAssignableFrom(typeof(UriValue)))
 									{
 										if (value.GetType().IsAssignableFrom(typeof(UriValue)))
 										{
@@ -1993,6 +1994,10 @@ namespace Belnelia.BELRELIO.Class
 						"Class Attribute UnitOfMeasure", message);
 					listener.RaiseEvent(ex, this);
 					result = false;
+				}
+				else
+				{
+					castValue = (IComparable) caValue;
 				}
 				// Range checks are skipped once a unit error has been reported.
 				if (result)
