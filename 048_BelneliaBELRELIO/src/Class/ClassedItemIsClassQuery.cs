@@ -32,7 +32,7 @@ namespace Belnelia.BELRELIO.Class
             // others return false.
             if (this.itemType.IsAssignableFrom(item.GetType()) == true)
             {
-                if (item.GetType() is IClassedItem)
+                if (item is IClassedItem)
                 {
                     IClassValue classValue = ((IClassedItem)item).ClassValues.Find(this.classDefinitionID);
                     if (classValue != null)
