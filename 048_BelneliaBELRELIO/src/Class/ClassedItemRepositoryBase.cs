@@ -705,7 +705,7 @@ namespace Belnelia.BELRELIO.Class
             {
                 // The mask is tested against the root class name, the base path and the attribute
                 // name, joined by dots.
-                if (IsSelectedClassAttribute(string.Format("{0}.{1}.{2}", rootClass.Name, baseName, cad.Name), classFilter))
+                if (IsSelectedClassAttribute(string.IsNullOrEmpty(baseName) ? string.Format("{0}.{1}", rootClass.Name, cad.Name) : string.Format("{0}.{1}.{2}", rootClass.Name, baseName, cad.Name), classFilter))
                 {
                     if (baseName == null || baseName.Length == 0)
                     {
