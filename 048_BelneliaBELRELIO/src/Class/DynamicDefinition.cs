@@ -792,7 +792,10 @@ namespace Belnelia.BELRELIO.Class {
                                     ValidateReflectedExpression(reflectedList, item, classAttributePath, validationExceptions);
                                     if (item != null && validationExceptions.Count == 0) {
                                         displayValue = FormatDataFieldAttributeValue(
-                                                attribute, item, classAttributePath, reflectedList, validationExceptions);
+                                                new DataFieldAttributeValue(attribute.Name, attribute.Description,
+                                                attribute.Required, stringValue, displayValue, attribute.DataType,
+                                                attribute.CanOverride, attribute.ReflectedProperty, attribute.SeparatorToken),
+                                                item, classAttributePath, reflectedList, validationExceptions);
                                     }
                                 }
                             }
@@ -926,10 +929,9 @@ namespace Belnelia.BELRELIO.Class {
         /// <param name="validationExceptions"></param>
         public static void ValidateReflectedExpression(List<string> reflectedList,
                 IRepositoryItem item, string classAttributePath, List<ValidationException> validationExceptions) {
-            // classAttributePath must be non-null here, because Split is called on it directly. A
-            // path with fewer than two dot-separated parts skips every check, including the syntax
-            // check.
-            string[] classAttrPathParts = classAttributePath.Split('.');
+            // A null classAttributePath is treated as a path with no parts. A path with fewer than
+            // two dot-separated parts skips every check, including the syntax check.
+            string[] classAttrPathParts = (classAttributePath != null) ? classAttributePath.Split('.') : new string[0];
 
             if (classAttrPathParts.Length >= 2) {
                 string classNameOfAttribute = classAttrPathParts[0].Trim();
@@ -1169,6 +1171,10 @@ namespace Belnelia.BELRELIO.Class {
         }
 
         private void DecodeDataReferenceString(string dataRefString, SortedList ht) {
+            if (dataRefString == null) {
+                return;
+            }
+
             string attrName;
             string attValue;
             string attValue2;
