@@ -294,7 +294,8 @@ namespace Belnelia.BELRELIO.Class
 			    rtVal = true;
 		    else
 		    {
-				rtVal = InstanceCompare(inputValue,this.limitValue);
+				if(this.limitValue != null)
+					rtVal = InstanceCompare(inputValue,this.limitValue);
 			}
 
 			return rtVal;
