@@ -37,10 +37,11 @@ namespace Belnelia.BELRELIO.Class
 			soInfo[2] = false;
 			soInfo[3] = StatusIndicatorValueAdjustOperator.None;
 			soInfo[4] = null;
+			bool isEmpty = reader.IsEmptyElement;
 
 			// Each ReadString leaves the reader past the child's content, so the loop goes
 			// straight on to the next sibling.
-			while  ( reader.Read() )
+			while  ( !isEmpty && reader.Read() )
 			{
 				if(reader.NodeType==XmlNodeType.Element)
 				{
@@ -145,7 +146,7 @@ namespace Belnelia.BELRELIO.Class
 						// details uri
 						svInfo[3] = reader.ReadString();
 					}
-					else if (reader.LocalName =="soc")
+					else if (reader.LocalName =="soc" && !reader.IsEmptyElement)
 					{
 						// The nested reader consumes up to the closing "soc" tag, so this loop
 						// carries on with the remaining children of "sv".
