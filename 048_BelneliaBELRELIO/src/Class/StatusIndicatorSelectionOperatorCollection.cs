@@ -127,8 +127,8 @@ namespace Belnelia.BELRELIO.Class
 		}
 
 		/// <summary>
-		/// Copies entries in enumeration order starting at index. An empty collection always throws
-		/// here, because any index is then at or past Count.
+		/// Copies entries in enumeration order starting at index. The array must have room for
+		/// Count entries from index onward.
 		/// </summary>
 		public void CopyTo(Array array, int index)
 		{
@@ -148,9 +148,9 @@ namespace Belnelia.BELRELIO.Class
 				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			}
 
-			if (index >= this.Count)
+			if (index > array.Length)
 			{
-				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must not exceed array length", "index"));
 			}
 
 			if (array.Length - index < this.Count)
