@@ -227,9 +227,9 @@ namespace Belnelia.BELRELIO.Class
 				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			}
 
-			if (index >= this.Count)
+			if (index > array.Length)
 			{
-				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must not be greater than the array length", "index"));
 			}
 
 			if (array.Length - index < this.Count)
