@@ -84,7 +84,7 @@ namespace Belnelia.BELRELIO.Class
 		}
 
 		/// <summary>
-		/// An empty collection always throws, because any index is then at or past Count.
+		/// An index past the end of the array throws.
 		/// </summary>
 		public void CopyTo(Array array, int index)
 		{
@@ -104,9 +104,9 @@ namespace Belnelia.BELRELIO.Class
 				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			}
 
-			if (index >= this.Count)
+			if (index > array.Length)
 			{
-				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must not exceed array length", "index"));
 			}
 
 			if (array.Length - index < this.Count)
