@@ -117,11 +117,12 @@ namespace Belnelia.BELRELIO.Connector
                 if (this.wsConnection == null)
                 {
                     // connect to the Workspace
-                    this.wsConnection = new Enterprise.Workspace.Connection();
+                    Enterprise.Workspace.IConnection connection = new Enterprise.Workspace.Connection();
 
-                    // If Open throws, wsConnection is already assigned, so a later Connect skips
-                    // reopening and the workspace stays null.
-                    this.wsConnection.Open(this.workspaceName);
+                    // wsConnection is assigned only after Open succeeds, so a later Connect retries
+                    // the open if it throws.
+                    connection.Open(this.workspaceName);
+                    this.wsConnection = connection;
 
                     this.workspace = this.wsConnection.Workspace;
                     this.appState = AT_XmlMessageCOMLib.APPLICATION_STATE.appConnected;
@@ -141,9 +142,10 @@ namespace Belnelia.BELRELIO.Connector
         {
             if (this.wsConnection != null)
             {
-                // wsConnection is not cleared, so a later Connect finds it non-null and neither
-                // reopens the connection nor restores the workspace.
+                // wsConnection is cleared, so a later Connect reopens the connection and restores
+                // the workspace.
                 this.wsConnection.Close();
+                this.wsConnection = null;
                 this.workspace = null;
             }
             this.appState = AT_XmlMessageCOMLib.APPLICATION_STATE.appNotConnected;
