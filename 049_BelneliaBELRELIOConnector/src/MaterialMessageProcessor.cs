@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Xml;
 using Belnelia.BELRELIO.Alias;
@@ -95,14 +94,17 @@ namespace Belnelia.BELRELIO.Connector
 
                 // A deletion flag removes the material only if it exists. The alias itself is
                 // kept.
-                if (externalMaterialDefinition.DeletionFlag && oldMaterial != null)
+                if (externalMaterialDefinition.DeletionFlag)
                 {
-                    materials.Remove(oldMaterial);
+                    if (oldMaterial != null)
+                    {
+                        materials.Remove(oldMaterial);
+                    }
                 }
                 else
                 {
-                    // A deletion request for an alias whose material is already gone falls through
-                    // to here and re-creates the material.
+                    // An update for an alias whose material is already gone re-creates the
+                    // material.
                     if (oldMaterial == null)
                     {
                         AddMaterial(materialBuilder, externalMaterialDefinition);
@@ -118,10 +120,10 @@ namespace Belnelia.BELRELIO.Connector
                     }
                 }
             }
-            else
+            else if (!externalMaterialDefinition.DeletionFlag)
             {
-                // Unknown materials are always added, even when the message carries a deletion
-                // flag. AddMaterial runs first so that materialBuilder.ID holds the new identity
+                // Unknown materials are added unless the message carries a deletion flag.
+                // AddMaterial runs first so that materialBuilder.ID holds the new identity
                 // used in SetID below.
                 AddMaterial(materialBuilder, externalMaterialDefinition);
 
@@ -227,9 +229,8 @@ namespace Belnelia.BELRELIO.Connector
 
                 if (attributeValue != null)
                 {
-                    // An existing value is replaced with fixed text, not with the value from the
-                    // message.
-                    materialBuilder.AttributeValues.Replace(attributeValue.AttributeDefinitionID, "Updated Attribute Value from SAP", 0);
+                    // An existing value is replaced with the value from the message.
+                    materialBuilder.AttributeValues.Replace(attributeValue.AttributeDefinitionID, attributeProperty.Values.ValueString, 0);
                 }
                 else
                 {
@@ -274,10 +275,8 @@ namespace Belnelia.BELRELIO.Connector
                     propertyController.Update(propertyRepo);
                 }
 
-                // The property ID must parse as an invariant Int32. For example, "12" finds
-                // property value 12, while a non-numeric ID throws FormatException and aborts the
-                // whole message.
-                IPropertyValue propertyValue = materialBuilder.PropertyValues.Find(Int32.Parse(materialDefinitionProperty.ID, CultureInfo.InvariantCulture));
+                // The existing value is looked up by the identity of the property definition.
+                IPropertyValue propertyValue = materialBuilder.PropertyValues.Find(propertyDefinition.ID);
 
                 if (propertyValue != null)
                 {
