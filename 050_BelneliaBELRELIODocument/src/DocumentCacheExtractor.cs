@@ -265,9 +265,9 @@ namespace Belnelia.BELRELIO.Document
 
 				dbConn = _adoUtil.OpenDbConnection();
 				IDbCommand cmdUpdWo = dbConn.CreateCommand();		
-				string sql = "update ATBPCDocWorkOrder set Status = '{0}', fkProcessingComputerID = '{1}' , ProcessedDateTime = {4}ProcessedDateTime where Status = '{2}' and fkProcessorID = '{3}'";
-				// Work orders still InProcess for this processor are reset to Pending and claimed
-				// by this host, so a host that stopped mid-run gets them back on its next
+				string sql = "update ATBPCDocWorkOrder set Status = '{0}', fkProcessingComputerID = '{1}' , ProcessedDateTime = {4}ProcessedDateTime where Status = '{2}' and fkProcessorID = '{3}' and fkProcessingComputerID = '{1}'";
+				// Work orders still InProcess for this processor and this host are reset to
+				// Pending, so a host that stopped mid-run gets them back on its next
 				// extraction. This has to run before GetDocumentsByWorkOrdersStatus, which selects
 				// only Pending rows already assigned to this host.
 				cmdUpdWo.CommandText = string.Format(sql, 
@@ -417,7 +417,7 @@ namespace Belnelia.BELRELIO.Document
 			{
 				//Pull out all work order records with the given status along with their dependencies.
 				string sql = string.Format("select DISTINCT a.fkDocumentID, b.DependentDocKey, (select t1.Status from ATBPCDocument t0, ATBPCDocWorkOrder t1 where " +
-					"t0.DocKey = b.DependentDocKey and t1.fkDocumentID = t0.ID), (select t2.DocKey from ATBPCDocument t2 where t2.ID = a.fkDocumentID) " +
+					"t0.DocKey = b.DependentDocKey and t1.fkDocumentID = t0.ID and t1.fkProcessorID = '{3}'), (select t2.DocKey from ATBPCDocument t2 where t2.ID = a.fkDocumentID) " +
 					"from ATBPCDocWorkOrder a  LEFT OUTER JOIN ATBPCDocDependency b " +
 					"on a.fkDocumentID = b.fkDocumentID  where a.Status = '{0}' and   a.fkProcessingComputerID = '{2}' and   " +
 					"fkProcessorID = '{3}' order by a.fkDocumentID",
