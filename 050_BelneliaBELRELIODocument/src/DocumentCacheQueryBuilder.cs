@@ -55,6 +55,7 @@ namespace Belnelia.BELRELIO.Document
 			serviceIdList.Clear();
 			hostIdList.Clear();
 			processorIdList.Clear();
+			stateList.Clear();
 			docKeyFilter = null; 
 			fromID = 0;
 			toID = 0;
