@@ -2,7 +2,10 @@ using System;
 using System.Collections;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using BelneLia.ASWXL;
+using BelneLia.ASWXL.Data;
 using BelneLia.ASWXL.ZALDETIA;
 using BelneLia.CydaRa.RemotingServices;
 using Xunit;
@@ -53,6 +56,45 @@ namespace BelneLia.Suite.Tests
                 sim.Active = false;
             }
             Assert.False(sim.Active);
+        }
+
+        [Fact]
+        public void VariableListAssignedWithoutListenersHoldsEveryNewItem()
+        {
+            ZALDETIASimulation sim = new ZALDETIASimulation(_path);
+            sim.Active = true;
+            try
+            {
+                IVariable feed = sim.ResolveVariable("Top.Feed"), product = sim.ResolveVariable("Top.Product");
+                VariableCollection list = new VariableCollection(new IVariable[] { feed });
+                list.Assign(new IVariable[] { product, feed });
+                Assert.Equal(2, list.Count);
+                Assert.Same(product, list[0]);
+                Assert.Same(feed, list[1]);
+            }
+            finally
+            {
+                sim.Active = false;
+            }
+        }
+
+        [Fact]
+        public void SavedDataKeepsItsConditionedValuesWhenRestored()
+        {
+            var saved = new ASWXLData();
+            ASWXLData.ModelVariableRow row = saved.ModelVariable.NewModelVariableRow();
+            row.Name = "Feed";
+            row.CondValue = "12.5";
+            saved.ModelVariable.AddModelVariableRow(row);
+
+            // The workbook reads its saved data through its surrogate selector, as it opens a workbook.
+            var stream = new MemoryStream();
+            new BinaryFormatter().Serialize(stream, saved);
+            stream.Position = 0;
+            var selector = (ISurrogateSelector)Activator.CreateInstance(typeof(Workbook).Assembly.GetType("BelneLia.ASWXL.WorkbookSurrogateSelector"), true);
+            var restored = (ASWXLData)new BinaryFormatter(selector, new StreamingContext(StreamingContextStates.File | StreamingContextStates.Persistence)).Deserialize(stream);
+
+            Assert.Equal("12.5", restored.ModelVariable[0].CondValue);
         }
 
         [Fact]
