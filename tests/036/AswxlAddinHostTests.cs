@@ -79,5 +79,19 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(0, before);
             Assert.Equal(1, after);
         }
+
+        [Fact]
+        public void TableBuilder_KeepsARangeAssignedWhileNotificationsAreSuspended()
+        {
+            var excel = new Excel.Application();
+            excel.Workbooks.Open("Study.xlsx");
+            Excel.Range range = ((Excel.Worksheet)excel.ActiveSheet).Range["B2"];
+            var builder = new BelneLia.ASWXL.Data.ModifyTableBuilder(false);
+            builder.SuspendNotifications++;
+            builder.TableRange = range;
+            Assert.Same(range, builder.TableRange);
+            builder.SuspendNotifications--;
+            Assert.Same(range, builder.TableRange);
+        }
     }
 }
