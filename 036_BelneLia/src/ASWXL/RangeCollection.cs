@@ -1118,10 +1118,10 @@ namespace BelneLia.ASWXL
 
 			if (ListChanged != null)
 			{
-				for (int i = count / 2, j = index; j > i; j--)
+				for (int i = index + count - 1, j = index; j < i; j++, i--)
 				{
 					ListChanged(this, new ListChangedEventArgs(ListChangedType.ItemMoved,
-						count - j, j));
+						j, i));
 				}
 			}
 		}
