@@ -531,6 +531,10 @@ namespace BelneLia.ASWXL
 					{
 						if (j < 0)
 						{
+							if (_count == _array.Length)
+							{
+								EnsureCapacity(_count + 1);
+							}
 							if (i < _count)
 							{
 								Array.Copy(_array, i, _array, i + 1, (_count - i));
