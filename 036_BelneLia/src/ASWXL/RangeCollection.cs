@@ -105,6 +105,7 @@ namespace BelneLia.ASWXL
 			// gives a zero-length array.
 			_array = new Range[collection.Count];
 			AddRange(collection);
+			GC.SuppressFinalize(this);
 		}
 
 		/// <summary>
@@ -650,6 +651,7 @@ namespace BelneLia.ASWXL
 			Array.Copy(_array, 0, rangeCollection._array, 0, _count);
 			rangeCollection._count = _count;
 			rangeCollection._version = _version;
+			GC.SuppressFinalize(rangeCollection);
 
 			return rangeCollection;
 		}
