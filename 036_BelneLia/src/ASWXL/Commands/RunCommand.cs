@@ -136,8 +136,9 @@ namespace BelneLia.ASWXL.Commands
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                log.Error("Run of the active simulation failed.", ex);
             }
         }
         internal void OnAutoSolveStateChange(bool bNewState)
