@@ -110,8 +110,9 @@ namespace BelneLia.ASWXL.Commands
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                log.Error("Run of the active simulation failed.", ex);
             }
         }
         public override string Feature
