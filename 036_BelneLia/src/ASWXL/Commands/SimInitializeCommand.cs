@@ -74,7 +74,10 @@ namespace BelneLia.ASWXL.Commands
                     CommandHelper.Execute(typeof(Model2ExcelCommand));
                 }
             }
-            catch { }
+            catch (System.Exception ex)
+            {
+                Logger.Error("Initialize of the active simulation failed.", ex);
+            }
         }
 
         /// <summary>
