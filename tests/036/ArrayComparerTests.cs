@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using BelneLia.ASWXL;
 using Xunit;
 
@@ -16,6 +19,72 @@ namespace BelneLia.Suite.Tests
             Assert.False(ArrayComparer.Equivalent(fromTable, fromRange));
             Assert.False(ArrayComparer.Equivalent(fromTable, fromRange, 1e-6));
             Assert.True(ArrayComparer.Equivalent(new object[2, 2], fromTable));
+        }
+
+        public class Row
+        {
+            public string Name;
+            public string Unit { get; set; }
+            public int Order { get; set; }
+        }
+
+        // Names with long numbers, such as timestamps, keep their natural order.
+        [Fact]
+        public void NaturalOrderComparesLongDigitRunsByValue()
+        {
+            Assert.True(new NaturalStringComparer().Compare("file12345678901", "file9") > 0);
+        }
+
+        // A row whose field is unset sorts first instead of failing the sort.
+        [Fact]
+        public void FieldComparerSortsUnsetFieldFirst()
+        {
+            Row[] rows = { new Row { Name = "b" }, new Row(), new Row { Name = "a" } };
+            Array.Sort(rows, new FieldComparer(typeof(Row), "Name", false));
+            Assert.Equal(new[] { null, "a", "b" }, rows.Select(r => r.Name));
+        }
+
+        // Rows equal on the first property are ordered by the next one.
+        [Fact]
+        public void PropertyComparerBreaksTiesOnTheNextProperty()
+        {
+            IComparer comparer = new PropertyDescriptorComparer(typeof(Row), new[] { "Unit", "Order" });
+            Assert.True(comparer.Compare(new Row { Unit = "m", Order = 2 }, new Row { Unit = "m", Order = 1 }) > 0);
+        }
+
+        // The last three items of the list are sorted and the rest is left alone.
+        [Fact]
+        public void MergeSortSortsOnlyTheGivenRange()
+        {
+            var list = new ArrayList { 5, 4, 3, 2, 1 };
+            Sort.MergeSort(list, 2, 3, Comparer.Default);
+            Assert.Equal(new object[] { 5, 4, 1, 2, 3 }, list.ToArray());
+        }
+
+        // A collection that holds null items is emptied and keeps working.
+        [Fact]
+        public void RangeCollectionClearsNullItems()
+        {
+            var ranges = new RangeCollection();
+            ranges.Add(null);
+            ranges.Add(null);
+            ranges.Clear();
+            Assert.Equal(0, ranges.Count);
+            ranges.Add(null);
+            Assert.Equal(1, ranges.Count);
+        }
+
+        // A bound view is told where each item of a reversed collection went.
+        [Fact]
+        public void RangeCollectionReverseReportsEachMove()
+        {
+            var ranges = new RangeCollection();
+            for (int i = 0; i < 4; i++)
+                ranges.Add(null);
+            var moves = new List<string>();
+            ranges.ListChanged += (s, e) => moves.Add(e.NewIndex + "<" + e.OldIndex);
+            ranges.Reverse();
+            Assert.Equal(new[] { "0<3", "1<2" }, moves);
         }
     }
 }
