@@ -563,7 +563,10 @@ namespace BelneLia.ASWXL
 					// each deleted index is still in range when it is raised.
 					for (int i = count - 1; i >= length; i--)
 					{
-						((IDisposable)(_array[i])).Dispose();
+						if ((object)_array[i] != null)
+						{
+							((IDisposable)(_array[i])).Dispose();
+						}
 						_count--;
 						_version++;
 
@@ -1039,7 +1042,10 @@ namespace BelneLia.ASWXL
 			// items are shifted.
 			for (int i = index + count - 1; i >= index; i--)
 			{
-				((IDisposable)_array[i]).Dispose();
+				if ((object)_array[i] != null)
+				{
+					((IDisposable)_array[i]).Dispose();
+				}
 			}
 
 			_version++;
