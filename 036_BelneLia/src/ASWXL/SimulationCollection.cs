@@ -421,7 +421,8 @@ namespace BelneLia.ASWXL
                         object item = _array[i];
                         // Value-changed hooks come off before the item is disposed.
                         RemoveAllValueChanged(item, itr);
-                        (item as IDisposable).Dispose();
+                        if (item is IDisposable)
+                            ((IDisposable) item).Dispose();
                         _count--;
                         _version++;
                         if (this.ListChanged != null)
@@ -714,7 +715,8 @@ namespace BelneLia.ASWXL
 
             // Disposes from last to first while the items still sit in their slots.
             for(int i = index+count-1; i>=index; i--)
-                (_array[i] as IDisposable).Dispose();
+                if (_array[i] is IDisposable)
+                    ((IDisposable) _array[i]).Dispose();
 
             _version++;
             // Example: with 6 items, index 1 and count 2 leave Count 4. Slots 3–5 move to 1–3, and
