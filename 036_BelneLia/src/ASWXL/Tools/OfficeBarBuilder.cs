@@ -64,7 +64,7 @@ namespace BelneLia.ASWXL.Tools
 				foreach (OfficeCommandBar ocb in CommandBars)
 				{
 					if (ocb != null)
-						rc |= ocb.Uninstall(this);
+						rc &= ocb.Uninstall(this);
 				}
 				CommandBars = null;
 				return rc;
@@ -407,7 +407,7 @@ namespace BelneLia.ASWXL.Tools
 			foreach (OfficeCommandBarControl cbc in CommandBarControls)
 			{
 				if(cbc != null)
-					rc |= cbc.Uninstall(this);
+					rc &= cbc.Uninstall(this);
 			}
 			
 			try
