@@ -86,5 +86,15 @@ namespace BelneLia.Suite.Tests
             ranges.Reverse();
             Assert.Equal(new[] { "0<3", "1<2" }, moves);
         }
+
+        [Fact]
+        public void WholeOneBasedArrayIsSearched()
+        {
+            Array fromRange = Array.CreateInstance(typeof(object), new[] { 3 }, new[] { 1 });
+            fromRange.SetValue(10, 1);
+            fromRange.SetValue(20, 2);
+            fromRange.SetValue(30, 3);
+            Assert.Equal(2, BelneLia.ASWXL.Tools.Search.BinarySearch(fromRange, 20, System.Collections.Comparer.DefaultInvariant));
+        }
     }
 }

@@ -45,6 +45,59 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void SheetDeleted_ItsTablesAreRemoved()
+        {
+            var excel = new Excel.Application();
+            excel.Workbooks.Open("Study.xlsx");
+            var addIn = AswxlSimulationTests.ConnectAddin(excel);
+            Assert.True(((IASWManagedAddin)addIn).CreateWorkbookData(excel.ActiveWorkbook));
+            Workbook wb = Global.Application.ActiveWorkbook;
+
+            // A variable table at B2 of a second sheet, which the user then deletes.
+            Excel.Worksheet sheet = excel.ActiveWorkbook.Worksheets.Add();
+            var tables = wb.DataSetController.ModelVarTableController;
+            var builder = new BelneLia.ASWXL.Data.ModifyTableBuilder(false) { Owner = wb, ParentTable = tables.ParentTable, ChildTable = tables.ChildTable };
+            builder.TableRange = sheet.Range["B2"];
+            int id = tables.AddTable(builder);
+            sheet.Delete();
+            try
+            {
+                wb.RangeManager.RemoveTablesAndRangesFromMissingSheets();
+            }
+            finally
+            {
+                Global.Application.OnExcelWorkbookDeactivate(excel.ActiveWorkbook);
+            }
+            Assert.Null(tables.GetTable(id));
+        }
+
+        [Fact]
+        public void ImportWizard_OpenedWithoutARange_RefusesOk()
+        {
+            var excel = new Excel.Application();
+            excel.Workbooks.Open("Study.xlsx");
+            var addIn = AswxlSimulationTests.ConnectAddin(excel);
+            Assert.True(((IASWManagedAddin)addIn).CreateWorkbookData(excel.ActiveWorkbook));
+
+            // As the import command sets up its builder, before any table range is chosen.
+            var wizard = new BelneLia.ASWXL.Forms.TableImportWizard();
+            wizard.Builder.ParentTable = "TagVarTable";
+            wizard.Builder.ChildTable = "TagVariable";
+            wizard.Builder.Owner = Global.Application.ActiveWorkbook;
+            try
+            {
+                wizard.Show();
+                Assert.True(wizard.Visible);
+                Assert.False(((Button)wizard.Controls.Find("btnOK", true)[0]).Enabled);
+            }
+            finally
+            {
+                wizard.Dispose();
+                Global.Application.OnExcelWorkbookDeactivate(excel.ActiveWorkbook);
+            }
+        }
+
+        [Fact]
         public void TemplateWizard_OpenedOverAnEnabledWorkbook_StepsToItsNextPage()
         {
             var excel = new Excel.Application();
