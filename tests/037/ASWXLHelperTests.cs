@@ -32,6 +32,18 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void FormatRangeColoursTheCellBackground()
+        {
+            var app = new Excel.Application();
+            Excel.Workbook wb = app.ASWAddWorkbook();
+            Excel.Range cell = wb.ASWGetExistingSheet("Sheet1").ASWGetCell(0, 0);
+            cell.ASWFormatRange(System.Drawing.Color.Red, System.Drawing.Color.Yellow, true);
+            Assert.Equal(System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.Yellow), cell.Interior.Color);
+            Assert.Equal(true, cell.Font.Bold);
+            app.Quit();
+        }
+
+        [Fact]
         public void SaveAsWithoutFileNameIsRefused()
         {
             var app = new Excel.Application();
