@@ -278,11 +278,11 @@ namespace Belnelia.BELRELIO.Calculation
             {
                 throw LogHelper.Throwing(logger, log4net.Core.Level.Info, new ArgumentException("must be rank 1", "array"));
             }
-            // On an empty collection any index up to the array length is accepted, because nothing
-            // is copied.
-            if(Count > 0 && index >= this.Count)
+            // Any index up to the array length is accepted; the space check below decides whether
+            // the items fit.
+            if(index > array.Length)
             {
-                throw LogHelper.Throwing(logger, log4net.Core.Level.Info, new ArgumentException("must be less than Count", "index"));
+                throw LogHelper.Throwing(logger, log4net.Core.Level.Info, new ArgumentException("must not be greater than the array length", "index"));
             }
             if(array.Length - index < this.Count)
             {
