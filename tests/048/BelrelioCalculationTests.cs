@@ -1,6 +1,7 @@
 using System;
 using Belnelia.BELRELIO.Calculation;
 using Belnelia.BELRELIO.Class;
+using Belnelia.Enterprise;
 using Xunit;
 
 namespace BelneLia.Suite.Tests
@@ -32,6 +33,64 @@ namespace BelneLia.Suite.Tests
             object result = power.GetExecuter().Execute(20.0, 50.0);
 
             Assert.Equal(9.81, (double)result, 6);
+        }
+
+        [Fact]
+        public void CalculationGroupKeepsItsDescriptionWhenSerialized()
+        {
+            ClassRepository repository = BelrelioClassTests.OpenClassRepository();
+            CalculationGroupDefinitionBuilder group = new CalculationGroupDefinitionBuilder(repository);
+            group.SetIdentity(3, Guid.NewGuid(), "Utilities");
+            group.Description = "Steam and power";
+            ICalculationGroupDefinition original = group.CreateCalculationGroupDefinition();
+            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter =
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+
+            formatter.Serialize(stream, original);
+            stream.Position = 0;
+            ICalculationGroupDefinition copy = (ICalculationGroupDefinition)formatter.Deserialize(stream);
+
+            Assert.Equal("Utilities", copy.Name);
+            Assert.Equal("Steam and power", copy.Description);
+        }
+
+        [Fact]
+        public void NewDefinitionWithItsOwnNamespaceCompiles()
+        {
+            ClassRepository repository = BelrelioClassTests.OpenClassRepository();
+            CalculationGroupDefinitionBuilder group = new CalculationGroupDefinitionBuilder(repository);
+            group.SetIdentity(2, Guid.NewGuid(), "Labels");
+            ((CalculationGroupDefinitionCollection)repository.CalculationGroupDefinitions).Add(group.CreateCalculationGroupDefinition());
+            CalculationDefinitionBuilder builder = new CalculationDefinitionBuilder(repository);
+            builder.SetIdentity(802, Guid.NewGuid(), "LabelLength");
+            builder.CalculationGroupID = 2;
+            builder.CalculationType = CalculationTypes.CSharpCode;
+            builder.ReturnDataType = TypeCode.Int32;
+            builder.ReferencedNamespaces = new string[] { "System.Text" };
+            builder.Code = "new StringBuilder(\"P-101\").Length";
+            ICalculationDefinition labelLength = (ICalculationDefinition)builder.Create();
+
+            CompilationException error = ((CalculationDefinitionCollection)repository.CalculationDefinitions).Compile(labelLength);
+
+            Assert.Null(error);
+        }
+
+        [Fact]
+        public void DefinitionWithoutParametersCopiesItsEmptyParameterList()
+        {
+            ClassRepository repository = BelrelioClassTests.OpenClassRepository();
+            CalculationDefinitionBuilder builder = new CalculationDefinitionBuilder(repository);
+            builder.SetIdentity(803, Guid.NewGuid(), "Constant");
+            builder.CalculationType = CalculationTypes.CSharpCode;
+            builder.ReturnDataType = TypeCode.Double;
+            builder.Code = "9.81";
+            ICalculationDefinition constant = (ICalculationDefinition)builder.Create();
+            IParameterDefinition[] copy = new IParameterDefinition[0];
+
+            ((CalculationParameterDefinitionCollection)constant.ParameterDefinitions).CopyTo(copy, 0);
+
+            Assert.Empty(copy);
         }
     }
 }

@@ -77,5 +77,60 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(71, flow.DefaultUOMID);
             Assert.Equal(2, found.ClassAttributeDefinitions.Count);
         }
+
+        [Fact]
+        public void ClassReadFromXmlKeepsItsRequiredFlag()
+        {
+            ClassRepository repository = OpenClassRepository();
+
+            IRepositoryItemBuilder[] builders = ((ClassDefinitionCollection)repository.Classes).CreateBuildersFromXml(
+                "<ClassDefinition Name=\"Pump\" Required=\"true\"></ClassDefinition>", false);
+
+            Assert.Single(builders);
+            Assert.True(((IClassDefinitionBuilder)builders[0]).Required);
+        }
+
+        [Fact]
+        public void StatusValueWithoutOperatorsKeepsTheValuesAfterIt()
+        {
+            object[] metaData = StatusIndicatorMetaDataParser.Parse(
+                "<MetaData><svc><sv><n>Stopped</n><soc/></sv><sv><n>Running</n></sv></svc></MetaData>");
+
+            ArrayList values = (ArrayList)metaData[6];
+            Assert.Equal(2, values.Count);
+            Assert.Equal("Running", ((object[])values[1])[0]);
+        }
+
+        [Fact]
+        public void DynamicDefinitionWithoutReferenceStringIsSameAsItsCopy()
+        {
+            string text = "<DynamicDefinition><ID>7</ID><SourceDefinitionID>3</SourceDefinitionID>" +
+                "<SubSourceDefinitionID>0</SubSourceDefinitionID><DataType>string</DataType></DynamicDefinition>";
+
+            DynamicDefinition first = DynamicDefinition.Parse(null, text);
+            DynamicDefinition second = DynamicDefinition.Parse(null, text);
+
+            Assert.True(first.IsSameDefinition(second));
+        }
+
+        [Fact]
+        public void ClassNamingItselfAsParentFailsValidation()
+        {
+            ClassRepository repository = OpenClassRepository();
+            ClassDefinitionBuilder builder = new ClassDefinitionBuilder(repository);
+            builder.SetIdentity(502, Guid.NewGuid(), "Valve");
+            builder.ParentClassID = 502;
+            IClassAttributeDefinitionBuilder tag = builder.ClassAttributeDefinitions.Add();
+            tag.Name = "Tag";
+            tag.ValueType = typeof(string);
+            IClassDefinition valve = (IClassDefinition)builder.Create();
+            ((ClassDefinitionCollection)repository.Classes).Add(valve);
+
+            System.Threading.Tasks.Task<bool> validation = System.Threading.Tasks.Task.Run(
+                () => ((ClassDefinition)valve).ValidateElement(repository, null, null));
+
+            Assert.True(validation.Wait(TimeSpan.FromSeconds(30)), "validation did not finish");
+            Assert.False(validation.Result);
+        }
     }
 }
