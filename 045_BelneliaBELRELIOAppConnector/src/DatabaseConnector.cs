@@ -199,7 +199,10 @@ namespace Belnelia.BELRELIO.AppConnector
 					string sqlType = "";
 					// If the type is not registered, sqlType stays null and no ComponentType
 					// filter is added. The query then returns every type in the domain.
-					this.typeStringLookup.TryGetValue(objectType, out sqlType);
+					if (objectType != null)
+					{
+						this.typeStringLookup.TryGetValue(objectType, out sqlType);
+					}
 
 					connection = adoUtil.OpenDbConnection();
 					System.Text.StringBuilder query = new System.Text.StringBuilder();
