@@ -139,8 +139,9 @@ namespace Belnelia.BELRELIO.AppConnector
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    AddErrorMessage(ex.Message);
                 }
             }
         }
