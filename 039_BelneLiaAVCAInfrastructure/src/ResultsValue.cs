@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Linq;
 
@@ -65,8 +66,9 @@ namespace BelneLia.AVCA.Infrastructure
             XAttribute valAttribute = elem.Attribute( "value" );
             double val;
             // A missing or unparsable "value" attribute leaves Value null, which is also what
-            // CreateXml writes when there is no number.
-            if ( valAttribute != null && double.TryParse( valAttribute.Value, out val ) )
+            // CreateXml writes when there is no number. A value in the current culture's format,
+            // as older files hold, is still read.
+            if ( valAttribute != null && ( double.TryParse( valAttribute.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out val ) || double.TryParse( valAttribute.Value, out val ) ) )
             {
                 this.Value = val;
             }
@@ -92,9 +94,8 @@ namespace BelneLia.AVCA.Infrastructure
             elem.Add( new XAttribute( "path", this.UserVarSel.Path ) );
             if ( Value.HasValue )
             {
-                // Formatted with the current culture and read back by TryParse with the current
-                // culture, so files move safely only between matching culture settings.
-                elem.Add( new XAttribute( "value", this.Value.ToString() ) );
+                // Formatted with the invariant culture so that files read the same on any machine.
+                elem.Add( new XAttribute( "value", this.Value.Value.ToString( CultureInfo.InvariantCulture ) ) );
             }
             if ( this.Units != null )
             {
