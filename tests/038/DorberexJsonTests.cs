@@ -34,5 +34,29 @@ namespace BelneLia.Suite.Tests
             Assert.Contains("Null Argument not allowed.", mapper.ImportCustomMapRules("[]"));
             Assert.Empty(mapper.MapRuleSets);
         }
+
+        [Fact]
+        public void AddingARuleToANamedSetRefusesAMisspelledPhysicalType()
+        {
+            var units = new UnitGroup();
+            var mapper = new UnitMapperCommon(units.CurrentPhysicalTypeGroup, units, UOMSource.APLUS);
+
+            Assert.NotEqual("", mapper.AddMappingRule("Contains", "TEMP", ApplicableProperty.Name, "TEMPERATUR", "C", "plant"));
+            Assert.False(mapper.MapRuleSets.ContainsKey("plant"));
+        }
+
+        [Fact]
+        public void NameMappingSkipsADeactivatedRule()
+        {
+            var units = new UnitGroup();
+            Assert.Equal("", units.CurrentPhysicalTypeGroup.GetPhysicalTypeByName("TEMPERATURE", out PhysicalType temperature));
+            var mapper = new UnitMapperCommon(units.CurrentPhysicalTypeGroup, units, UOMSource.APLUS);
+            var rule = new MapRule("Contains", "TEMP", ApplicableProperty.Name, temperature, new Unit());
+            Assert.Equal("", mapper.AddMappingRule(rule));
+            rule.IsActive = false;
+
+            Assert.Contains("does not pass rule tests", mapper.GetMapWithName("TEMP1", out PhysicalType type, out Unit unit));
+            Assert.Null(type);
+        }
     }
 }
