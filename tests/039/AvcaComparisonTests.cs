@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Xml.Linq;
 using BelneLia.AVCA.Infrastructure;
 using Xunit;
@@ -68,6 +70,25 @@ namespace BelneLia.Suite.Tests
 
             Assert.False(selection.CompareValues(new ResultsValue { Value = 10, Units = "bar" }, new ResultsValue { Value = null }, out difference));
             Assert.Null(difference.Value);
+        }
+
+        [Fact]
+        public void ADiffValueSavedUnderACommaCultureReadsTheSameUnderADotCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                var element = new XElement("Diff");
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                new DiffValue(null, false, false) { Value = 1.5 }.WriteXmlAttributes(element, "b");
+
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Assert.Equal(1.5, DiffValue.ReadXml(element, "b", null, false, false).Value);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
