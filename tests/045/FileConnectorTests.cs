@@ -68,5 +68,16 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("0.70", naphtha.ItemValues.Single(v => v.Name == "Density").Value);
             Assert.Empty(connector.GetItemData(typeof(IMaterialDefinition), null, "Ethane", 11));
         }
+
+        [Fact]
+        public void FileConnectorGivesEveryItemForANullObjectType()
+        {
+            Workspace workspace = DefinitionSelector058Tests.OpenWorkspace("Materials", typeof(MaterialController));
+            string file = Materials(Path.Combine(Path.GetTempPath(), "ws" + Guid.NewGuid().ToString("N")), Material(11, "Naphtha", "0.70"), Material(12, "Ethane", "0.57"));
+
+            FileConnector connector = new FileConnector(workspace, "Plant", "Cracker", file);
+
+            Assert.Equal(new[] { "Naphtha", "Ethane" }, connector.GetItemInfo(null, null).Select(i => i.Name).ToArray());
+        }
     }
 }
