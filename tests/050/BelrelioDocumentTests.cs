@@ -26,5 +26,16 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("MaterialSync", reader.LocalName);
             Assert.Throws<XmlException>(() => new Document("<MaterialSync>", 13, 3, false));
         }
+
+        [Fact]
+        public void ClearingTheQueryBuilderDropsItsStateFilter()
+        {
+            var builder = new DocumentCacheQueryBuilder();
+            builder.AddState(DocumentProcessingState.Pending);
+
+            builder.Clear();
+
+            Assert.Empty(builder.CreateQuery().States);
+        }
     }
 }
