@@ -19,6 +19,19 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void ConnectAfterDisconnectConnectsAgain()
+        {
+            Connection connection = new Connection();
+            connection.Initialize(new object[] { "WorkspaceName" }, new object[] { "NoSuchWorkspace" });
+            connection.Connect();
+            connection.Disconnect();
+
+            connection.Connect();
+
+            Assert.Equal(APPLICATION_STATE.appConnected, connection.State);
+        }
+
+        [Fact]
         public void UnknownTopicIsRefused()
         {
             Assert.Throws<InvalidOperationException>(() => RequestResponseFactory.Instance.CreateMessageReceive("NoSuchTopic", null));
