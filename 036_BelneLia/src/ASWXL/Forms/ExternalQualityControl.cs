@@ -306,9 +306,10 @@ namespace BelneLia.ASWXL.Forms
 
 		private void This_VisibleChanged(object sender, EventArgs e)
 		{
-            // ActiveWorkbook may be null here; the resulting exception is caught inside
-            // RestoreState, which then still marks the state as loaded.
-            RestoreState(Global.Application.ActiveWorkbook);
+            // With no active workbook nothing is restored, so the state is not marked as loaded
+            // and the next activation restores it.
+            if (Global.Application.ActiveWorkbook != null)
+                RestoreState(Global.Application.ActiveWorkbook);
         }
 
         /// <summary>
