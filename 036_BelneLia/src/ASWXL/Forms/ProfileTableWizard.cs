@@ -1674,10 +1674,10 @@ namespace BelneLia.ASWXL.Forms
                                 int r = l + underlying.Columns.Count;
                                 // This is the same rule as Shift Down, turned sideways. Tables in
                                 // the same rows whose right edge reaches leftCol must lie within
-                                // the insert range's columns.
+                                // the insert range's rows.
                                 if (r >= leftCol)
                                 {
-                                    if (l < leftCol || r > rightCol)
+                                    if (t < topRow || b > bottomRow)
                                     {
                                         upDownError = "One or more tables right of insert range cannot be shifted.";
                                         break;
