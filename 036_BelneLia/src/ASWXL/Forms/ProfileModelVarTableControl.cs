@@ -27,6 +27,9 @@ namespace BelneLia.ASWXL.Forms
         /// <summary>
         /// Constructor.
         /// </summary>
+        // Workbook whose controller the restore table listener was added to.
+        private Workbook _listenedWorkbook;
+
         public ProfileModelVarTableControl()
         {
             InitializeComponent();
@@ -46,12 +49,12 @@ namespace BelneLia.ASWXL.Forms
             base.BaseInitialize();
 
             // The handler is attached to the controller of the workbook active at construction.
-            // Dispose detaches from whichever workbook is active then, so if the active workbook
-            // changes, the handler stays on the first one.
+            // Dispose detaches from that same workbook's controller.
             if (Global.Application.ActiveWorkbook != null && Global.Application.ActiveWorkbook.DataSetController.ProfileModelVarTableController != null)
             {
                 // Subscribe to Table disconnected event
                 Global.Application.ActiveWorkbook.DataSetController.ProfileModelVarTableController.TableDisconnectedOrRestored += new EventHandler(Controller_TableDisconnected);
+                _listenedWorkbook = Global.Application.ActiveWorkbook;
             }
         }
 
@@ -77,10 +80,11 @@ namespace BelneLia.ASWXL.Forms
                     components.Dispose();
                 }
 
-                if (Global.Application.ActiveWorkbook != null && Global.Application.ActiveWorkbook.DataSetController.ProfileModelVarTableController != null)
+                if (_listenedWorkbook != null && _listenedWorkbook.DataSetController.ProfileModelVarTableController != null)
                 {
 	                // UnSubscribe Table disconnected event
-    	            Global.Application.ActiveWorkbook.DataSetController.ProfileModelVarTableController.TableDisconnectedOrRestored -= new EventHandler(Controller_TableDisconnected);
+    	            _listenedWorkbook.DataSetController.ProfileModelVarTableController.TableDisconnectedOrRestored -= new EventHandler(Controller_TableDisconnected);
+    	            _listenedWorkbook = null;
                 }
             }
             base.Dispose(disposing);
