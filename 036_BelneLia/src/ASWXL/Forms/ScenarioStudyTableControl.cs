@@ -48,6 +48,9 @@ namespace BelneLia.ASWXL.Forms
 		private ArrayList _rowViews = new ArrayList();
     #endregion
 
+        // Workbook whose controller the restore table listener was added to.
+        private Workbook _listenedWorkbook;
+
         public ScenarioStudyTableControl()
         {
             // This call is required by the Windows.Forms Designer.
@@ -69,11 +72,11 @@ namespace BelneLia.ASWXL.Forms
             BaseInitialize();
 
             // Subscribes to the controller of the workbook active at construction; Dispose
-            // unsubscribes from whichever workbook is active then, so the handler is removed only
-            // if it is still the same workbook.
+            // unsubscribes from the same one.
             if (Global.Application.ActiveWorkbook != null && Global.Application.ActiveWorkbook.DataSetController.ScenarioStudyTableController != null)
             {
                 Global.Application.ActiveWorkbook.DataSetController.ScenarioStudyTableController.TableDisconnectedOrRestored += new EventHandler(Controller_TableDisconnected);
+                _listenedWorkbook = Global.Application.ActiveWorkbook;
             }
         }
 
@@ -99,9 +102,10 @@ namespace BelneLia.ASWXL.Forms
 
                 // Unsubscribing with a new delegate works because delegate equality compares
                 // target and method, matching the one added in the constructor.
-                if (Global.Application.ActiveWorkbook != null && Global.Application.ActiveWorkbook.DataSetController.ScenarioStudyTableController != null)
+                if (_listenedWorkbook != null && _listenedWorkbook.DataSetController.ScenarioStudyTableController != null)
                 {
-                    Global.Application.ActiveWorkbook.DataSetController.ScenarioStudyTableController.TableDisconnectedOrRestored -= new EventHandler(Controller_TableDisconnected);
+                    _listenedWorkbook.DataSetController.ScenarioStudyTableController.TableDisconnectedOrRestored -= new EventHandler(Controller_TableDisconnected);
+                    _listenedWorkbook = null;
                 }
             }
             base.Dispose(disposing);
