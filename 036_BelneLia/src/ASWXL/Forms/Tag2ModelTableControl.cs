@@ -43,6 +43,9 @@ namespace BelneLia.ASWXL.Forms
     private System.Windows.Forms.MenuItem modifyTableMenu;
 
 
+    // Workbook whose controller the restore table listener was added to.
+    private Workbook _listenedWorkbook;
+
     public Tag2ModelTableControl()
     {
       InitializeComponent();
@@ -66,6 +69,7 @@ namespace BelneLia.ASWXL.Forms
       if ((Global.Application.ActiveWorkbook != null) && (Global.Application.ActiveWorkbook.DataSetController.Tag2ModelTableController != null))
       {
         Global.Application.ActiveWorkbook.DataSetController.Tag2ModelTableController.TableDisconnectedOrRestored += new EventHandler(Controller_TableDisconnected);
+        _listenedWorkbook = Global.Application.ActiveWorkbook;
       }
     }
 
@@ -85,13 +89,13 @@ namespace BelneLia.ASWXL.Forms
         {
           components.Dispose();
         }
-        // Unsubscribing looks up the controller on the workbook active now, so if the active
-        // workbook has changed since construction, the original subscription is left in place.
-        if ((Global.Application.ActiveWorkbook != null) && (Global.Application.ActiveWorkbook.DataSetController.Tag2ModelTableController != null))
+        // Unsubscribes from the controller of the workbook subscribed to at construction.
+        if ((_listenedWorkbook != null) && (_listenedWorkbook.DataSetController.Tag2ModelTableController != null))
         {
           // A new delegate instance removes the earlier subscription because delegates with the
           // same target and method compare equal.
-          Global.Application.ActiveWorkbook.DataSetController.Tag2ModelTableController.TableDisconnectedOrRestored -= new EventHandler(Controller_TableDisconnected);
+          _listenedWorkbook.DataSetController.Tag2ModelTableController.TableDisconnectedOrRestored -= new EventHandler(Controller_TableDisconnected);
+          _listenedWorkbook = null;
         }
       }
       base.Dispose(disposing);
