@@ -43,6 +43,9 @@ namespace BelneLia.ASWXL.Forms
     private System.ComponentModel.IContainer components;
 
 
+    // Workbook whose controller the restore table listener was added to.
+    private Workbook _listenedWorkbook;
+
     public TagTableControl()
     {
 
@@ -64,6 +67,7 @@ namespace BelneLia.ASWXL.Forms
       if ((Global.Application.ActiveWorkbook != null) && (Global.Application.ActiveWorkbook.DataSetController.TagVarTableController != null))
       {
         Global.Application.ActiveWorkbook.DataSetController.TagVarTableController.TableDisconnectedOrRestored += new EventHandler(Controller_TableDisconnected);
+        _listenedWorkbook = Global.Application.ActiveWorkbook;
       }
     }
 
@@ -84,11 +88,11 @@ namespace BelneLia.ASWXL.Forms
           components.Dispose();
         }
 
-        // The controller is looked up again from the current active workbook, so the handler is
-        // removed from the original controller only if the same workbook is still active.
-        if ((Global.Application.ActiveWorkbook != null) && (Global.Application.ActiveWorkbook.DataSetController.TagVarTableController != null))
+        // The handler is removed from the controller it was added to at construction.
+        if ((_listenedWorkbook != null) && (_listenedWorkbook.DataSetController.TagVarTableController != null))
         {
-          Global.Application.ActiveWorkbook.DataSetController.TagVarTableController.TableDisconnectedOrRestored -= new EventHandler(Controller_TableDisconnected);
+          _listenedWorkbook.DataSetController.TagVarTableController.TableDisconnectedOrRestored -= new EventHandler(Controller_TableDisconnected);
+          _listenedWorkbook = null;
         }
       }
       base.Dispose(disposing);
