@@ -988,7 +988,7 @@ namespace BelneLia.ASWXL.Forms
                 }
 
                 // The organizer and this panel are hidden so the user can pick a range in Excel;
-                // the organizer is shown again only if it was visible before.
+                // the panel is shown again, the organizer only if it was visible before.
                 bool organizerVisible = Global.Application.Organizer.Visible;
                 if (organizerVisible)
                 {
@@ -1047,6 +1047,7 @@ namespace BelneLia.ASWXL.Forms
                         }
                     }
                 }
+                this.Visible = true;
                 //Add restore to organizer here.
                 if (organizerVisible)
                 {
@@ -1142,6 +1143,7 @@ namespace BelneLia.ASWXL.Forms
 
 
                 }
+                this.Visible = true;
                 //Add restore to organizer here.
                 if (organizerVisible)
                 {
