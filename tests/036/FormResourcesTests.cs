@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -82,6 +83,37 @@ namespace BelneLia.Suite.Tests
             // The base control is disposed by the control that initialises it (its grid helper is that control's).
             if (form.GetType() != typeof(BelneLia.ASWXL.Forms.BaseChildControl))
                 ((IDisposable)form).Dispose();
+        }
+
+        [Fact]
+        public void BaseChildControl_OpenedOnItsOwn_IsDisposed()
+        {
+            // Opened as the theory opens it, over an enabled workbook; with no grid of its own it wires no drag handlers.
+            var excel = new Excel.Application();
+            excel.Workbooks.Open("Study.xlsx");
+            var addIn = AswxlSimulationTests.ConnectAddin(excel);
+            Assert.True(((IASWManagedAddin)addIn).CreateWorkbookData(excel.ActiveWorkbook));
+            var control = new BelneLia.ASWXL.Forms.BaseChildControl();
+            Global.Application.OnExcelWorkbookDeactivate(null);
+            control.Dispose();
+            Assert.True(control.IsDisposed);
+        }
+
+        [Fact]
+        public void AdvComboBox_ShowsItemsByTheirDisplayMember()
+        {
+            var templates = new BindingList<NamedItem> { new NamedItem { Name = "Case 1" } };
+            using (var combo = new BelneLia.ASWXL.Controls.AdvComboBox())
+            {
+                combo.DisplayMember = "Name";
+                combo.DataSource = templates;
+                Assert.Equal("Case 1", combo.GetItemText(templates[0]));
+            }
+        }
+
+        public class NamedItem
+        {
+            public string Name { get; set; }
         }
 
         private static object Empty(Type type)
