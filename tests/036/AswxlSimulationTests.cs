@@ -98,6 +98,14 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void SimulationPageEnumConverter_WritesAFlagsCombination()
+        {
+            // The converter the simulation page registers for every enum, as a property grid asks it for an anchor's text.
+            var converter = new BelneLia.ASWXL.Forms.SimulationPageControl.CxsVerEnumTypeConverter(typeof(System.Windows.Forms.AnchorStyles));
+            Assert.Equal("Top, Left", converter.ConvertToString(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left));
+        }
+
+        [Fact]
         public void SimulationRunsTwoStreamCaseRemotelyAndLocally()
         {
             File.WriteAllText(_path, "Top.Streams.S1.Flow|value=100|uom=kg/h\nTop.Streams.S2.Flow|value=40|uom=kg/h\n");
