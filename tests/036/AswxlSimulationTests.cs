@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using BelneLia.ASWXL;
@@ -56,6 +57,24 @@ namespace BelneLia.Suite.Tests
                 sim.Active = false;
             }
             Assert.False(sim.Active);
+        }
+
+        // A restored workbook's variable rows match what the simulation binds by their position among its paths.
+        [Fact]
+        public void SimulationBindsPathsByTheirPosition()
+        {
+            ISimulation sim = new ZALDETIASimulation(_path);
+            sim.Active = true;
+            try
+            {
+                Hashtable bound = sim.BindToPaths(new[] { "Top.Missing", "Top.Feed" });
+                Assert.Equal(new object[] { 1 }, bound.Keys.Cast<object>());
+                Assert.Equal("Top.Feed", ((IVariable)bound[1]).Path);
+            }
+            finally
+            {
+                sim.Active = false;
+            }
         }
 
         [Fact]

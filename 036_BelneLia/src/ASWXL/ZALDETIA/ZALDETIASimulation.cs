@@ -387,7 +387,21 @@ namespace BelneLia.ASWXL.ZALDETIA
 			return var;
 		}
 
-		public Hashtable BindToPaths(string[] paths) { return BindToPaths(paths, false); }
+		/// <summary>
+		/// Maps the position of each path in paths to its variable; paths the case does not hold are
+		/// left out (ISimulation's callers match the results to their rows by that position).
+		/// </summary>
+		public Hashtable BindToPaths(string[] paths)
+		{
+			Hashtable result = new Hashtable();
+			for (int i = 0; i < paths.Length; i++)
+			{
+				ZALDETIACacheVariable var = ResolveVariable(paths[i]);
+				if (var != null)
+					result[i] = var;
+			}
+			return result;
+		}
 
 		/// <summary>
 		/// Maps each path to its variable; paths the case does not hold are left out, or (with
