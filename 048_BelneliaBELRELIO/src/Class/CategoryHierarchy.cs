@@ -197,15 +197,24 @@ namespace Belnelia.BELRELIO.Class
 
 					if(grandChildren !=null && grandChildren.Count > 0)
 					{
+						// If the new category already has children, they are kept alongside the
+						// displaced ones.
+						ICategory[] existingGrandChildren = (ICategory[])this.categoriesByParent[possibleChild];
+						if(existingGrandChildren != null)
+						{
+							foreach(ICategory existingGrandChild in existingGrandChildren)
+							{
+								if(!grandChildren.Contains(existingGrandChild))
+								{
+									grandChildren.Add(existingGrandChild);
+								}
+							}
+						}
+
 						ICategory[] cachedGrandChildren = new ICategory[grandChildren.Count];
 						grandChildren.CopyTo(cachedGrandChildren, 0); 
 
-						// If the new category already has children, the displaced ones are not
-						// merged in and drop out of the tree.
-						if(!this.categoriesByParent.Contains(possibleChild))
-						{
-							this.categoriesByParent.Add(possibleChild, cachedGrandChildren);
-						}
+						this.categoriesByParent[possibleChild] = cachedGrandChildren;
 					}
 				}
 			}
