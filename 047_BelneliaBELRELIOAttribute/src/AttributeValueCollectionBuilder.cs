@@ -82,10 +82,10 @@ namespace Belnelia.BELRELIO.Attribute
 			if ( array.Rank != 1 ) {
 				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException( "must be rank 1", "array" ));
 			}
-			// With Count 3, index must be 0 to 2 and the array needs at least index + 3 slots; an
-			// empty collection accepts any non-negative index.
-			if ( Count > 0 && index >= Count ) {
-				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException( "must be less than Count", "index" ));
+			// With Count 3, index must lie inside the array and the array needs at least index + 3
+			// slots; an empty collection accepts any non-negative index.
+			if ( Count > 0 && index >= array.Length ) {
+				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException( "must be less than the array length", "index" ));
 			}
 			if ( array.Length - index < Count ) {
 				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException( "Not enough space to copy", "index" ));
