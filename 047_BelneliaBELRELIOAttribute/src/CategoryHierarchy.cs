@@ -195,8 +195,8 @@ namespace Belnelia.BELRELIO.Attribute
 			if ( array.Rank != 1 ) {
 				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException( "must be rank 1", "array" ));
 			}
-			if ( Count > 0 && index >= Count ) {
-				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException( "must be less than Count", "index" ));
+			if ( Count > 0 && index >= array.Length ) {
+				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException( "must be less than the array length", "index" ));
 			}
 			if ( array.Length - index < Count ) {
 				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException( "Not enough space to copy", "index" ));
