@@ -236,10 +236,9 @@ namespace Belnelia.BELRELIO.Class
 			if(array.Rank != 1)
 				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 
-			// An index past Count is rejected even when the array is large enough. For example,
-			// Count 3 with index 3 throws, while index 0 to 2 passes.
-			if(Count > 0 && index >= Count)
-				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+			// The index must lie inside the array when there is anything to copy.
+			if(Count > 0 && index >= array.Length)
+				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("must be less than the array length", "index"));
 			
 			if(array.Length - index < this.Count)
 				throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "CopyTo", new ArgumentException("Not enough space to copy", "index"));
