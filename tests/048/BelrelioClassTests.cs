@@ -132,5 +132,52 @@ namespace BelneLia.Suite.Tests
             Assert.True(validation.Wait(TimeSpan.FromSeconds(30)), "validation did not finish");
             Assert.False(validation.Result);
         }
+
+        // Overlapping category types: a type implementing an interface lies inside that interface's category.
+        public interface IArea { }
+        public interface IBasin { }
+        public interface IAreaPart : IArea { }
+        public interface IPlant : IArea, IBasin { }
+        public interface IPump : IAreaPart, IPlant { }
+        public interface IValve : IPlant { }
+        public interface IMeter : IPlant { }
+
+        private static ICategory Category(Type type)
+        {
+            return new TypeCategory(type);
+        }
+
+        [Fact]
+        public void CategoryHierarchyPlacesASubsetOnlyUnderItsParent()
+        {
+            CategoryHierarchy hierarchy = new CategoryHierarchy(new ICategory[] { Category(typeof(IArea)), Category(typeof(IAreaPart)) });
+
+            Assert.Equal(new ICategory[] { Category(typeof(IArea)) }, hierarchy.GetSubcategories(null));
+            Assert.Equal(new ICategory[] { Category(typeof(IAreaPart)) }, hierarchy.GetSubcategories(Category(typeof(IArea))));
+        }
+
+        [Fact]
+        public void CategoryHierarchyListsASupersetOfTwoSiblingsOnce()
+        {
+            CategoryHierarchy hierarchy = new CategoryHierarchy(new ICategory[] { Category(typeof(IValve)), Category(typeof(IMeter)), Category(typeof(IPlant)) });
+
+            Assert.Equal(new ICategory[] { Category(typeof(IPlant)) }, hierarchy.GetSubcategories(null));
+            Assert.Equal(2, hierarchy.GetSubcategories(Category(typeof(IPlant))).Length);
+        }
+
+        [Fact]
+        public void CategoryHierarchyKeepsTheChildrenAnOverlappingCategoryDisplacesUnderEachParent()
+        {
+            // The plant lies inside area and basin. Under the area it displaces the valve; under the
+            // basin it displaces the pump and the valve (the pump sits deeper under the area).
+            CategoryHierarchy hierarchy = new CategoryHierarchy(new ICategory[] {
+                Category(typeof(IArea)), Category(typeof(IBasin)), Category(typeof(IAreaPart)),
+                Category(typeof(IPump)), Category(typeof(IValve)), Category(typeof(IPlant)) });
+
+            ICategory[] plantChildren = hierarchy.GetSubcategories(Category(typeof(IPlant)));
+            Assert.Contains(Category(typeof(IPump)), plantChildren);
+            Assert.Contains(Category(typeof(IValve)), plantChildren);
+            Assert.Equal(2, plantChildren.Length);
+        }
     }
 }
