@@ -92,5 +92,32 @@ namespace BelneLia.Suite.Tests
 
             Assert.Empty(copy);
         }
+
+        [Fact]
+        public void ReadOnlyCalculationMetaDataNamingItsDefinitionGivesItsParameters()
+        {
+            ClassRepository repository = BelrelioClassTests.OpenClassRepository();
+            CalculationGroupDefinitionBuilder group = new CalculationGroupDefinitionBuilder(repository);
+            group.SetIdentity(1, Guid.NewGuid(), "Pumps");
+            ((CalculationGroupDefinitionCollection)repository.CalculationGroupDefinitions).Add(group.CreateCalculationGroupDefinition());
+            CalculationDefinitionBuilder builder = new CalculationDefinitionBuilder(repository);
+            builder.SetIdentity(802, Guid.NewGuid(), "PumpHead");
+            builder.CalculationGroupID = 1;
+            builder.CalculationType = CalculationTypes.CSharpCode;
+            builder.ReturnDataType = TypeCode.Double;
+            builder.Code = "head * 2.0";
+            IParameterDefinitionBuilder head = builder.ParameterDefinitionsBuilder.Add();
+            head.Name = "head";
+            head.DataType = TypeCode.Double;
+            ((CalculationDefinitionCollection)repository.CalculationDefinitions).Add((ICalculationDefinition)builder.Create());
+
+            CalculationMethodMetaDataBase metaData = new CalculationMethodMetaDataBase(repository,
+                "<MetaData><cdNm>PumpHead</cdNm><Ps></Ps></MetaData>", true);
+
+            IParameterValueCollection parameters = metaData.ParameterValueCollection;
+
+            Assert.NotNull(parameters.Find("head"));
+            Assert.Equal(802, metaData.CalculationDefinitionID);
+        }
     }
 }
