@@ -119,5 +119,28 @@ namespace BelneLia.Suite.Tests
             Assert.NotNull(parameters.Find("head"));
             Assert.Equal(802, metaData.CalculationDefinitionID);
         }
+
+        [Fact]
+        public void CalculationMetaDataWhoseDefinitionIsGoneIsSerialisedWithItsID()
+        {
+            ClassRepository repository = BelrelioClassTests.OpenClassRepository();
+            CalculationMethodMetaDataBase metaData = new CalculationMethodMetaDataBase(repository,
+                "<MetaData><cdID>999</cdID><Ps></Ps></MetaData>", false);
+            Assert.Null(metaData.ParameterValueCollection);
+
+            string xml = metaData.MetaData;
+
+            Assert.Contains("<cdID>999</cdID>", xml);
+        }
+
+        [Fact]
+        public void CalculationMetaDataNamingAnUnknownDefinitionHasNoParameters()
+        {
+            ClassRepository repository = BelrelioClassTests.OpenClassRepository();
+            CalculationMethodMetaDataBase metaData = new CalculationMethodMetaDataBase(repository,
+                "<MetaData><cdNm>NoSuchCalculation</cdNm><Ps></Ps></MetaData>", false);
+
+            Assert.Null(metaData.ParameterValueCollection);
+        }
     }
 }
