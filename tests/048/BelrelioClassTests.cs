@@ -133,6 +133,18 @@ namespace BelneLia.Suite.Tests
             Assert.False(validation.Result);
         }
 
+        [Fact]
+        public void NestedClassAttributeMetaDataGivesItsDirectOwnerAndTheTopLevelRoot()
+        {
+            ClassValueMetaData pump = new ClassValueMetaData((ClassedItemBuilder)null, new TypeQualifiedIdentifier(typeof(IClassDefinition), 501));
+            ClassValueMetaData motor = (ClassValueMetaData)pump.AddClassAttribute("Motor").AddReferencedClass();
+            ClassAttributeValueMetaData bearing = (ClassAttributeValueMetaData)motor.AddClassAttribute("Bearing");
+            ClassValueMetaData bearingClass = (ClassValueMetaData)bearing.AddReferencedClass();
+
+            Assert.Same(motor, bearing.ClassValueMetaData);
+            Assert.Same(pump, bearingClass.RootClassValueMetaData);
+        }
+
         // Overlapping category types: a type implementing an interface lies inside that interface's category.
         public interface IArea { }
         public interface IBasin { }
