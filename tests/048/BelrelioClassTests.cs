@@ -78,6 +78,20 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(2, found.ClassAttributeDefinitions.Count);
         }
 
+        private static ClassAttributeElement ReadClassAttributeElement(string xml)
+        {
+            System.Xml.XmlReader reader = System.Xml.XmlReader.Create(new StringReader(xml));
+            reader.MoveToContent();
+            return new ClassAttributeElement(reader);
+        }
+
+        [Fact]
+        public void ClassAttributeElementsTakeTheDocumentedValueTypes()
+        {
+            Assert.Equal(typeof(DateTime), ReadClassAttributeElement("<ClassAttributeDefinition Name=\"Installed\" ValueType=\"dateTime\" />").valueType);
+            Assert.Equal(typeof(IClassDefinition), ReadClassAttributeElement("<ClassAttributeDefinition Name=\"Motor\" ValueType=\"classReference\" ReferenceClass=\"Motor\" />").valueType);
+        }
+
         [Fact]
         public void ClassReadFromXmlKeepsItsRequiredFlag()
         {
