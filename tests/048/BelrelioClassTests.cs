@@ -205,5 +205,71 @@ namespace BelneLia.Suite.Tests
             Assert.Contains(Category(typeof(IValve)), plantChildren);
             Assert.Equal(2, plantChildren.Length);
         }
+
+        // A classed item holding values of the class "Pump"; class definitions are classed items too.
+        private static IClassDefinition DefineSkidWithPumpValues(ClassRepository repository)
+        {
+            ClassDefinitionBuilder builder = new ClassDefinitionBuilder(repository);
+            builder.SetIdentity(502, Guid.NewGuid(), "Skid");
+            IClassValueBuilder values = builder.ClassValues.Add("Pump");
+            ((IClassAttributeValueBuilder)values.ClassAttributeValues.Find("Tag")).Value = "P-101A";
+            return (IClassDefinition)builder.Create();
+        }
+
+        [Fact]
+        public void IsClassQueryMatchesAnItemHoldingValuesOfTheClass()
+        {
+            ClassRepository repository = OpenClassRepository();
+            IClassDefinition pump = DefinePump(repository);
+            ((ClassDefinitionCollection)repository.Classes).Add(pump);
+            IClassDefinition skid = DefineSkidWithPumpValues(repository);
+
+            ClassedItemIsClassQuery query = new ClassedItemIsClassQuery(repository, typeof(IClassDefinition), pump.ID);
+            Assert.True(query.IsMatch(skid));
+            Assert.False(query.IsMatch(pump));
+        }
+
+        [Fact]
+        public void ItemsWhoseSecondClassValueIsOfAnotherClassAreNotEqual()
+        {
+            ClassRepository repository = OpenClassRepository();
+            ((ClassDefinitionCollection)repository.Classes).Add(DefinePump(repository));
+            foreach (string name in new string[] { "Motor", "Valve" })
+            {
+                ClassDefinitionBuilder cls = new ClassDefinitionBuilder(repository);
+                cls.SetIdentity(name == "Motor" ? 503 : 504, Guid.NewGuid(), name);
+                IClassAttributeDefinitionBuilder rating = cls.ClassAttributeDefinitions.Add();
+                rating.Name = "Rating";
+                rating.ValueType = typeof(string);
+                ((ClassDefinitionCollection)repository.Classes).Add((IClassDefinition)cls.Create());
+            }
+            Guid guid = Guid.NewGuid();
+            IClassDefinition[] skids = new IClassDefinition[2];
+            string[] second = { "Motor", "Valve" };
+            for (int i = 0; i < 2; i++)
+            {
+                ClassDefinitionBuilder builder = new ClassDefinitionBuilder(repository);
+                builder.SetIdentity(502, guid, "Skid");
+                builder.ClassValues.Add("Pump");
+                builder.ClassValues.Add(second[i]);
+                skids[i] = (IClassDefinition)builder.Create();
+            }
+
+            Assert.False(((TimespanElement)skids[0]).TimespanEquals((TimespanElement)skids[1]));
+        }
+
+        [Fact]
+        public void ClassValuesCopyIntoALargerArrayAtAnOffsetPastTheirCount()
+        {
+            ClassRepository repository = OpenClassRepository();
+            IClassDefinition pump = DefinePump(repository);
+            ((ClassDefinitionCollection)repository.Classes).Add(pump);
+            IClassDefinition skid = DefineSkidWithPumpValues(repository);
+
+            object[] target = new object[3];
+            ((ClassValueCollection)skid.ClassValues).CopyTo(target, 2);
+            Assert.Null(target[1]);
+            Assert.Same(skid.ClassValues.Find(pump.ID), target[2]);
+        }
     }
 }
