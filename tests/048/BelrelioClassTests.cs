@@ -258,6 +258,46 @@ namespace BelneLia.Suite.Tests
             Assert.False(((TimespanElement)skids[0]).TimespanEquals((TimespanElement)skids[1]));
         }
 
+        private class CollectingListener : IValidationEventListener
+        {
+            public readonly ArrayList Messages = new ArrayList();
+
+            public void RaiseEvent(ValidationException ex, object validationObject)
+            {
+                Messages.Add(ex.Message);
+            }
+        }
+
+        private class NoIdentifiers : IIdentifierFactory
+        {
+            public IIdentifier CreateIdentifier(object item)
+            {
+                return null;
+            }
+        }
+
+        [Fact]
+        public void ReadingBelowItsMinimumFailsValidation()
+        {
+            ClassRepository repository = OpenClassRepository();
+            ClassDefinitionBuilder gauge = new ClassDefinitionBuilder(repository);
+            gauge.SetIdentity(505, Guid.NewGuid(), "Gauge");
+            IClassAttributeDefinitionBuilder reading = gauge.ClassAttributeDefinitions.Add();
+            reading.Name = "Reading";
+            reading.ValueType = typeof(double);
+            reading.MinimumValue = 0.0;
+            ((ClassDefinitionCollection)repository.Classes).Add((IClassDefinition)gauge.Create());
+            ClassDefinitionBuilder builder = new ClassDefinitionBuilder(repository);
+            builder.SetIdentity(502, Guid.NewGuid(), "Skid");
+            IClassValueBuilder values = builder.ClassValues.Add("Gauge");
+            ((IClassAttributeValueBuilder)values.ClassAttributeValues.Find("Reading")).Value = -5.0;
+            ClassedItem skid = (ClassedItem)builder.Create();
+
+            CollectingListener listener = new CollectingListener();
+            Assert.False(skid.ValidateElement(repository, new NoIdentifiers(), listener));
+            Assert.Contains(listener.Messages.ToArray(), m => ((string)m).Contains("less than the defined minumum"));
+        }
+
         [Fact]
         public void ClassValuesCopyIntoALargerArrayAtAnOffsetPastTheirCount()
         {
