@@ -18,10 +18,16 @@ namespace BelneLia.Suite.Tests
         // Opens a workspace whose class component reads an XML file, as a program does.
         internal static Workspace OpenClassWorkspace()
         {
+            return OpenClassWorkspace("");
+        }
+
+        // classDefinitions is the content of the class file's ClassConfigurationDetails element.
+        internal static Workspace OpenClassWorkspace(string classDefinitions)
+        {
             string dir = Path.Combine(Path.GetTempPath(), "cls" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "working"));
             File.WriteAllText(Path.Combine(dir, "working", "Classes.xml"),
-                "<ClassConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Class\" />");
+                "<ClassConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Class\">" + classDefinitions + "</ClassConfigurationDetails>");
             File.WriteAllText(Path.Combine(dir, "Ws.xml"),
                 "<workspace><name>Ws</name><versionStrategy>Working</versionStrategy>" +
                 "<workspaceComponent><name>Class</name><ID>" + Constants.DefaultComponentID + "</ID>" +
@@ -296,6 +302,24 @@ namespace BelneLia.Suite.Tests
             CollectingListener listener = new CollectingListener();
             Assert.False(skid.ValidateElement(repository, new NoIdentifiers(), listener));
             Assert.Contains(listener.Messages.ToArray(), m => ((string)m).Contains("less than the defined minumum"));
+        }
+
+        [Fact]
+        public void ClassValueWithItsTypeBeforeAQuantityWithoutDataTypeIsLoaded()
+        {
+            Workspace workspace = OpenClassWorkspace(
+                "<ClassDefinition><BELRELIOKey><ID>501</ID><GUID>" + Guid.NewGuid().ToString("N") + "</GUID><Name>Pump</Name></BELRELIOKey>" +
+                "<ClassDefinitionHistorizedInstance><Required>false</Required></ClassDefinitionHistorizedInstance></ClassDefinition>" +
+                "<ClassDefinition><BELRELIOKey><ID>502</ID><GUID>" + Guid.NewGuid().ToString("N") + "</GUID><Name>Skid</Name></BELRELIOKey>" +
+                "<ClassDefinitionHistorizedInstance><ClassAttributes><ClassAttributeInstance>" +
+                "<ClassDefinitionID>501</ClassDefinitionID><UniqueID>2</UniqueID><ValueType>string</ValueType>" +
+                "<BELRELIOQuantity><ValueString>P-101A</ValueString></BELRELIOQuantity>" +
+                "</ClassAttributeInstance></ClassAttributes></ClassDefinitionHistorizedInstance></ClassDefinition>");
+            IRepositoryController controller = (IRepositoryController)workspace.Find(typeof(ClassRepositoryController));
+            ClassRepository repository = (ClassRepository)controller.GetRepository(AllItemQuery.CreateQuery());
+
+            ClassedItem skid = (ClassedItem)repository.Classes.Find("Skid");
+            Assert.Equal("P-101A", skid.ClassValueData.GetDataValue(501, 2, ComputeFw11StringHashcode.GetHashCode("")));
         }
 
         [Fact]
