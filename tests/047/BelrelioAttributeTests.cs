@@ -3,25 +3,13 @@ using Belnelia.BELRELIO.Attribute;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Xunit;
+using static BelneLia.Suite.Tests.BelrelioClassTests;
 
 namespace BelneLia.Suite.Tests
 {
+    // The overlapping category types and Category are BelrelioClassTests' (048's copy of the hierarchy).
     public class BelrelioAttributeTests
     {
-        // Overlapping category types: a type implementing an interface lies inside that interface's category.
-        public interface IArea { }
-        public interface IBasin { }
-        public interface IAreaPart : IArea { }
-        public interface IPlant : IArea, IBasin { }
-        public interface IPump : IAreaPart, IPlant { }
-        public interface IValve : IPlant { }
-        public interface IMeter : IPlant { }
-
-        private static ICategory Category(Type type)
-        {
-            return new TypeCategory(type);
-        }
-
         [Fact]
         public void CategoryHierarchyIsBuiltWhenAnOverlappingCategoryDisplacesChildrenUnderTwoParents()
         {

@@ -174,7 +174,7 @@ namespace BelneLia.Suite.Tests
         public interface IValve : IPlant { }
         public interface IMeter : IPlant { }
 
-        private static ICategory Category(Type type)
+        internal static ICategory Category(Type type)
         {
             return new TypeCategory(type);
         }
