@@ -157,7 +157,10 @@ namespace Belnelia.BELRELIO.Document
 					tempString = ", ";
 				}
 				query.Append(") order by t0.fkDocumentID");
-				IDbCommand cmd = _adoUtil.OpenDbConnection().CreateCommand();
+				IDbConnection dbConn = _adoUtil.OpenDbConnection();
+				try
+				{
+				IDbCommand cmd = dbConn.CreateCommand();
 				cmd.CommandText = query.ToString();
 				IDataReader rdr = cmd.ExecuteReader();
 				if (rdr != null)
@@ -186,6 +189,11 @@ namespace Belnelia.BELRELIO.Document
 					}
 				}
 				cmd.Dispose();
+				}
+				finally
+				{
+					dbConn.Close();
+				}
 			}
 			return documentInformationList.ToArray();
 		}
@@ -215,7 +223,10 @@ namespace Belnelia.BELRELIO.Document
 					tempString = " and ";
 				}
 				query.Append(") and t0.ID = t1.fkDocumentID group by t1.SubmittedDateTime, t0.ID order by t1.SubmittedDateTime desc");
-				IDbCommand cmd = _adoUtil.OpenDbConnection().CreateCommand();
+				IDbConnection dbConn = _adoUtil.OpenDbConnection();
+				try
+				{
+				IDbCommand cmd = dbConn.CreateCommand();
 				cmd.CommandText = query.ToString();
 				cmd.CommandTimeout = 360;
 				IDataReader rdr = cmd.ExecuteReader();
@@ -235,6 +246,11 @@ namespace Belnelia.BELRELIO.Document
 					}
 				}
 				cmd.Dispose();
+				}
+				finally
+				{
+					dbConn.Close();
+				}
 			}
 			return rtnList;
 		}
@@ -250,7 +266,10 @@ namespace Belnelia.BELRELIO.Document
 				int paramIndex = 0;
 				rtnList = new List<int>();
 				StringBuilder query = new StringBuilder();
-				IDbCommand cmd = _adoUtil.OpenDbConnection().CreateCommand();
+				IDbConnection dbConn = _adoUtil.OpenDbConnection();
+				try
+				{
+				IDbCommand cmd = dbConn.CreateCommand();
 				query.Append("select distinct(t0.fkDocumentID), count(t0.fkDocumentID), t1.SubmittedDateTime from ATBPCHistorizedDocKeys t0, ATBPCDocSubmissionLog t1 where (");
 				foreach (INameValuePair nameValuePair in keys)
 				{
@@ -307,7 +326,7 @@ namespace Belnelia.BELRELIO.Document
 						{
 							throw new InvalidOperationException("The 'Between' operator requires two limit values.");
 						}
-						query.AppendFormat("{0}((t0.KeyName = {1} and t0.KeyValue >= {2}) or (t0.KeyName = {1} and t0.KeyValue < {3}))",
+						query.AppendFormat("{0}(t0.KeyName = {1} and t0.KeyValue >= {2} and t0.KeyValue < {3})",
 							tempString, AddQueryParameter(cmd, "KeyName" + paramIndex, nameValuePair.Name),
 							AddQueryParameter(cmd, "KeyValueLow" + paramIndex, keyValueLow),
 							AddQueryParameter(cmd, "KeyValueHigh" + paramIndex, keyValueHigh));
@@ -346,6 +365,11 @@ namespace Belnelia.BELRELIO.Document
 					}
 				}
 				cmd.Dispose();
+				}
+				finally
+				{
+					dbConn.Close();
+				}
 			}
 			return rtnList;
 		}
@@ -441,7 +465,10 @@ namespace Belnelia.BELRELIO.Document
 			object compressedDocument = null;
 			string documentString = null;
 			string xmlDocString = null;
-			IDbCommand cmd = _adoUtil.OpenDbConnection().CreateCommand();
+			IDbConnection dbConn = _adoUtil.OpenDbConnection();
+			try
+			{
+			IDbCommand cmd = dbConn.CreateCommand();
 			StringBuilder sb = new StringBuilder();
 
 			if (!nativeXmlSupport)
@@ -496,6 +523,11 @@ namespace Belnelia.BELRELIO.Document
 				}
 			}
 			cmd.Dispose();
+			}
+			finally
+			{
+				dbConn.Close();
+			}
 			docKey = documentString;
 			return xmlDocString;
 		}
@@ -1625,7 +1657,7 @@ namespace Belnelia.BELRELIO.Document
 				"select DISTINCT b.ID from ATBPCDocWorkOrder a, ATBPCDocument b "
 						+ "JOIN ATBPCDocDependency c ON b.ID = c.fkDocumentID "
 						+ "LEFT OUTER JOIN ATBPCDocument d ON c.DependentDocKey = d.DocKey "
-					+ "where a.fkDocumentID = b.ID and a.Status = '{0}' and d.ID = '0'",
+					+ "where a.fkDocumentID = b.ID and a.Status = '{0}' and d.ID is null",
 									 (int)DocumentProcessingState.Pending);
 			IDataReader result = _adoUtil.CreateReader(query, dbConn);
 			try
@@ -1915,6 +1947,8 @@ namespace Belnelia.BELRELIO.Document
 				IDataParameter param = null;
 
 				IDbConnection dbConnection = _adoUtil.OpenDbConnection();
+				try
+				{
 				string dbQuotePre = "[";
 				string dbQuotePost = "]";
 				if (_adoUtil.DatabaseType() == "Oracle")
@@ -1966,6 +2000,12 @@ namespace Belnelia.BELRELIO.Document
 				}
 				
 				queryResult = theCommand.ExecuteNonQuery();
+				theCommand.Dispose();
+				}
+				finally
+				{
+					dbConnection.Close();
+				}
 
 			
 			}
