@@ -101,7 +101,7 @@ namespace Belnelia.BELRELIO.Document
 
         /// <summary>
         /// Failures are recorded as initialize errors and null is returned, never thrown; a class
-        /// name that cannot be found adds no error.
+        /// name that cannot be found adds an error.
         /// </summary>
         private IDocumentProcessorBase CreateInstanceOfProcessor(string assemblyName, string className)
         {
@@ -124,6 +124,10 @@ namespace Belnelia.BELRELIO.Document
                         {
                             AddInitializeError(string.Format("Created Type '{0}' does not implement 'IDocumentProcessorBase'", processor.GetType().Name));
                         }
+                    }
+                    else
+                    {
+                        AddInitializeError(string.Format("Type '{0}' not found in assembly '{1}'.", className, assemblyName));
                     }
                 }
                 else
