@@ -54,10 +54,11 @@ namespace Belnelia.BELRELIO.Document
 			ArrayList badDocumentKeys = new ArrayList();
 			
 			bool processed = true;
+			bool anyDocsProcessed = false;
 			if (services != null  &&  services.Count > 0)  // no services, no processing.
 			{
-                // The lists are cleared on each pass, so the final return reflects only the last
-                // pass, which is the empty one that ends the loop.
+                // The lists are cleared on each pass, so whether any pass produced documents is
+                // tracked separately for the final return.
                 do
                 {
 					// (re)initialize the document keys.
@@ -176,6 +177,8 @@ namespace Belnelia.BELRELIO.Document
                     // persists them runs.
                     foreach (IDocument document in processedDocIds)
                         LogDocumentProcesing(this.ProcessorDefinition.ID, document, ProcessingLogOperation.Created, null);
+                    if (processedDocIds.Count > 0)
+                        anyDocsProcessed = true;
 
                     //
                     // if the documentProcessor has a publisherToken notify it that documents has been generated.
@@ -198,9 +201,8 @@ namespace Belnelia.BELRELIO.Document
 			}
             LogHelper.Exiting(diagnosticLog, log4net.Core.Level.Debug, null, methodFullName, threadID);
 
-            // Because of the clearing at the top of each pass, this is true only if the last pass
-            // produced documents.
-            return processedDocIds.Count > 0;
+            // This is true if any pass produced documents.
+            return anyDocsProcessed;
         }
         
 		/// <summary>
