@@ -29,8 +29,9 @@ namespace Belnelia.BELRELIO.Document
         {
             base.Initialize(processorDefinition);
 
-            // Indexing [0] throws if the definition has no service references at all.
-            if (processorDefinition.ProcessorServiceReferences[0] != null)
+            // The count is checked first, as a definition may have no service references at all.
+            if (processorDefinition.ProcessorServiceReferences.Length > 0
+                && processorDefinition.ProcessorServiceReferences[0] != null)
             {
                 this.processorServiceReference = ((ProcessorServiceReference)processorDefinition.ProcessorServiceReferences[0]).Clone() as ProcessorServiceReference;
             }
