@@ -616,11 +616,10 @@ namespace Belnelia.BELRELIO.Document
             this.enabled = source.Enabled;
             this.processRate = source.processRate;
 
-            // The shallow Hashtable copy is discarded in practice. The loop below adds each ID
-            // again through AddServiceDefinitionReference, which returns the existing builder
-            // object shared with the source and then overwrites its fields with the same values.
-            // The two builders therefore share reference builders.
-            this.services = new System.Collections.Hashtable(source.services);
+            // The services table starts empty. The loop below adds each ID through
+            // AddServiceDefinitionReference, which creates a new builder owned by this instance
+            // and then copies the source's field values into it.
+            this.services = new System.Collections.Hashtable();
             this.processorType = source.processorType;
             this.subscribeProcessingMode = source.subscribeProcessingMode;
             this.hosts = new System.Collections.Hashtable(source.hosts);
