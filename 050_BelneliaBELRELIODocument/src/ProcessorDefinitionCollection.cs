@@ -161,7 +161,9 @@ namespace Belnelia.BELRELIO.Document {
         }
 
         protected override bool CollectionLevelValidation(IRepositoryItem item, IValidationEventListener listener) {
-            ValidationException[] exceptions = ValidateRequestResponseProcessor(item);
+            ValidationException[] exceptions = ((IProcessorDefinition)item).ProcessorType == ProcessorType.RequestResponse
+                ? ValidateRequestResponseProcessor(item)
+                : new ValidationException[0];
             if (listener != null)
             {
                 foreach (ValidationException exception in exceptions)
