@@ -192,6 +192,17 @@ namespace Belnelia.BELRELIO.Document
 
 			if ( service != null )
 			{
+				comparedValue = service.SubscribeResponseServiceID;
+			}
+
+			this.ComparePropertyValue( crBuilder, null,
+				"SubscribeResponseServiceID",
+				subscribeResponseServiceID,
+				comparedValue,
+				baseItemIsNew, reportOnlyDifferences );
+
+			if ( service != null )
+			{
 				comparedValue = service.Enabled;
 			}
 
