@@ -303,7 +303,7 @@ namespace Belnelia.BELRELIO.Document
 				}
 				// When names repeat within a type, the first definition in enumeration order is
 				// kept and later ones are ignored.
-				if (!nameLookup.Contains(sd.AdapterServiceName))
+				if (sd.AdapterServiceName != null && !nameLookup.Contains(sd.AdapterServiceName))
 				{
 					nameLookup.Add(sd.AdapterServiceName, sd);
 				}
