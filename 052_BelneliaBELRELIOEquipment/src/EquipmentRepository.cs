@@ -124,6 +124,7 @@ namespace Belnelia.BELRELIO.Equipment
 		{
 			base.Clear();
 			equipment.Clear();
+			equipmentTypes.Clear();
 		}
 
 		/// <summary>
