@@ -123,6 +123,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                 this.treeView1.Nodes[0].Expand();
             }
             initializing = false;
+            RefreshTree();
         }
 
         protected override IContainer Components { get { return components; } }
@@ -231,6 +232,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
 
             this.treeView1.Nodes.Add(rootNode);
             this.treeView1.Nodes[0].Expand();
+            RefreshTree();
         }
 
         public void LoadComponentCategories(ICategory parentCat, TreeNode parentNode)
