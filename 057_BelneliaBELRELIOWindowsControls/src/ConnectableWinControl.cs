@@ -250,8 +250,8 @@ namespace Belnelia.BELRELIO.Windows.Controls
 		}
 
         /// <summary>
-        /// Intended to run on a worker thread through ConnectionDelegate. Errors are shown from
-        /// that thread.
+        /// Intended to run on a worker thread through ConnectionDelegate. Errors are shown on
+        /// the control's own thread.
         /// </summary>
         public void OpenConnection(ControlServices controlServices)
         {
@@ -267,10 +267,13 @@ namespace Belnelia.BELRELIO.Windows.Controls
             }
             catch (Exception ex)
             {
-                ExceptionDetailForm errorForm = new ExceptionDetailForm(ex);
-                errorForm.StartPosition = FormStartPosition.CenterParent;
-                Application.DoEvents();
-                errorForm.ShowDialog(this);
+                this.BeginInvoke(new MethodInvoker(delegate
+                {
+                    ExceptionDetailForm errorForm = new ExceptionDetailForm(ex);
+                    errorForm.StartPosition = FormStartPosition.CenterParent;
+                    Application.DoEvents();
+                    errorForm.ShowDialog(this);
+                }));
             }
         }
 
@@ -285,9 +288,9 @@ namespace Belnelia.BELRELIO.Windows.Controls
                     && controlServices.Connection != null && !controlServices.Connection.IsConnected)
                 {
                     ConnectionDelegate del = new ConnectionDelegate(OpenConnection);
-                    // This passes the ControlServices property, not the parameter, so the
-                    // connection opened is the one this control holds.
-                    del.BeginInvoke(ControlServices, null, null);
+                    // This passes the parameter, so the connection opened is the one the
+                    // caller supplied.
+                    del.BeginInvoke(controlServices, null, null);
                 }
                 else if (this.ControlServices.Workspace != null)
                 {
