@@ -236,8 +236,8 @@ namespace Belnelia.BELRELIO.Windows.Controls
                 collection = this.GetCollection(typeof(IAllocationDefinition));
                 // From here on, each block follows the same pattern for one definition type. First
                 // it checks the attached class values for a value that refers to item. Then it
-                // checks for class values whose class is item. Finally, the else branches check
-                // display information for business process or locale references.
+                // checks for class values whose class is item. Finally, it checks display
+                // information for business process or locale references.
                 if (collection != null && collection.Count >= 1)
                 {
                     foreach (IAllocationDefinition definition9 in (IEnumerable)collection)
@@ -294,7 +294,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition9.GetAllDisplayInformation().Length != 0)
+                        if (!(definition9.LifetimeEnd.Equals(definition9.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition9.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis;
                             // GetAllDisplayInformation is called again on every pass through the
@@ -310,7 +310,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
 
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition9.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition9.LifetimeEnd.Equals(definition9.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition9.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis2;
                             // Each display entry whose LocaleID equals item.ID adds its own
@@ -1611,7 +1611,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                     }
                                 }
                             }
-                            else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition27.GetAllDisplayInformation().Length != 0)
+                            if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition27.GetAllDisplayInformation().Length != 0)
                             {
                                 IDisplayInformation[] ibis37;
                                 for (int num31 = 0; num31 < (ibis37 = definition27.GetAllDisplayInformation()).Length; num31++)
