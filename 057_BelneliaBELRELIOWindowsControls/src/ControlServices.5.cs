@@ -414,11 +414,11 @@ namespace Belnelia.BELRELIO.Windows.Controls
 				// Change the message if the user is trying to delete built-in definitions
 				if (numBuiltInDefs > 0)
 				{
-					dr = System.Windows.Forms.MessageBox.Show(string.Format("The list of items to delete contained {0} built-in definition(s) that cannot be deleted.  Do you want to continue deleting the remaining items?",numBuiltInDefs), "Delete Confirmation", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, MessageBoxDefaultButton.Button3);
+					dr = System.Windows.Forms.MessageBox.Show(string.Format("The list of items to delete contained {0} built-in definition(s) that cannot be deleted.  Do you want to continue deleting the remaining items?",numBuiltInDefs), "Delete Confirmation", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 				}
 				else
 				{
-					dr = System.Windows.Forms.MessageBox.Show("Are you sure you want to delete the selected data definition(s)?", "Delete Confirmation", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, MessageBoxDefaultButton.Button3);
+					dr = System.Windows.Forms.MessageBox.Show("Are you sure you want to delete the selected data definition(s)?", "Delete Confirmation", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 				}
 
 				if (dr == DialogResult.Yes)
