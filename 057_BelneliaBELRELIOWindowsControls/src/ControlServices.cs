@@ -1116,7 +1116,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
 				rtValue = this.GetRepository(controller);
 				if (rtValue != null)
 				{
-					rtValue.Filter( query );
+					rtValue = rtValue.Filter( query );
 				}
 			}
 			
