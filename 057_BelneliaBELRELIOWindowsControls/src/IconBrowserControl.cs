@@ -220,7 +220,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
 				if (index > 0)
 				{
 					currentName = remaining.Substring(0, index);
-					remaining = remaining.Replace(currentName + ".", "");
+					remaining = remaining.Substring(index + 1);
 				}
 				else
 				{
