@@ -328,9 +328,9 @@ namespace Belnelia.BELRELIO.Windows.Controls
                             }
                             else
                             {
-                                // caValue.Value is read again here even when it threw above; if
-                                // that read throws again, the exception leaves this method.
-                                hasValue = !(caValue.Value == null || (caValue.Value is string && caValue.Value.ToString() == string.Empty));
+                                // A read that threw above goes on to the live read, where the
+                                // error is reported as text.
+                                hasValue = valueException != null || !(tmpValue == null || (tmpValue is string && tmpValue.ToString() == string.Empty));
                             }
                             if (hasValue)
                             {
@@ -403,11 +403,10 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                                         attributeValue += entry.ErrorMessage.Substring(dupeRemoveOffset);
                                                     }
                                                 }
-                                                else
+                                                else if (dataValue.Samples.Length > 0)
                                                 {
                                                     // Only the last sample is shown; an empty Samples
-                                                    // array makes this index -1 and the read throws,
-                                                    // which nothing here catches.
+                                                    // array leaves the text empty.
                                                     ISample sample = dataValue.Samples[dataValue.Samples.Length - 1];
                                                     if (sample != null)
                                                     {
