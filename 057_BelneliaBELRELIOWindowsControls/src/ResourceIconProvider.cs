@@ -38,9 +38,10 @@ namespace Belnelia.BELRELIO.Windows.Controls
 					BELRELIOIcon newIcon = new BELRELIOIcon();
 					newIcon.FullName = resourceName.ToLower();
 									
-					// A name with no period gives -1 here, and Remove then throws. "Save.ico"
+					// A name with no period keeps the whole name and an empty Extension. "Save.ico"
 					// gives DisplayName "Save" and Extension ".ico".
 					int periodIndex = resourceName.LastIndexOf(".");
+					if (periodIndex < 0) periodIndex = resourceName.Length;
 					newIcon.DisplayName = resourceName.Remove(periodIndex , resourceName.Length-periodIndex);
 					newIcon.Extension = resourceName.Substring(periodIndex ,resourceName.Length - periodIndex).ToLower() ;
 							
