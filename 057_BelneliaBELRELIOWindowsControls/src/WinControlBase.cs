@@ -317,9 +317,9 @@ namespace Belnelia.BELRELIO.Windows.Controls
 				{
 					if(DefinitionItemType != null)
 					{
-						// Only the first element is type-checked, and an empty list throws
-						// ArgumentOutOfRangeException here rather than ArgumentException.
-						if(DefinitionItemType.IsInstanceOfType(value[0]))
+						// Only the first element is type-checked, and an empty list is
+						// stored as is.
+						if(value.Count == 0 || DefinitionItemType.IsInstanceOfType(value[0]))
 						{
 							definitionItemsVar = value;
 						}
