@@ -339,6 +339,8 @@ namespace Belnelia.BELRELIO.Windows.Controls
             else if (this.radioButtonPublishedVersion.Enabled && this.radioButtonPublishedVersion.Checked)
             {
                 IAliasDefinition aliasDef = GetSelectedAliasDef();
+                if (aliasDef == null)
+                    return;
                 if (aliasDef != null)
                 {
                     IDirectory directory = this.conn.GetDirectory();
