@@ -793,6 +793,8 @@ namespace Belnelia.BELRELIO.Windows.Forms
                 f.Close();
             formList.Clear();
 
+            UnsubscribeToControlServicesEvents();
+
             if (ControlServices != null)
             {
                 // Close the workspace
@@ -811,6 +813,10 @@ namespace Belnelia.BELRELIO.Windows.Forms
                 if (this.workspaceVersionChangeEvent != null)
                     this.ControlServices.WorkspaceVersionChangeEvent -= this.workspaceVersionChangeEvent;
                 this.workspaceVersionChangeEvent = null;
+
+                if (this.requestChangeActiveDateHandler != null)
+                    this.ControlServices.RequestChangeActiveDateEvent -= this.requestChangeActiveDateHandler;
+                this.requestChangeActiveDateHandler = null;
             }
         }
 
