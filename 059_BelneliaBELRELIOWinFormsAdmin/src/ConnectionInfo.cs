@@ -205,6 +205,7 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                             IDbConnection dbConn = adoUtil.OpenDbConnection();
 
                             if (dbConn != null)
+                            using (dbConn)
                             {
                                 IDataReader dr = null;
                                 try
@@ -255,7 +256,12 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
             {
                 string connString = null;
                 
-                if (this.DefaultConnectionType != WorkspaceConnectionType.WebService)
+                WorkspaceConnectionType connType = this.DefaultConnectionType;
+                if (this.config == null)
+                {
+                    return connString;
+                }
+                if (connType != WorkspaceConnectionType.WebService)
                     {
                         IAliasDefinition workspace = this.config.GetDefaultWorkspace(WorkspaceConnectionType.Database);
                         if (workspace != null && workspace.WorkspaceDefinition != null)
