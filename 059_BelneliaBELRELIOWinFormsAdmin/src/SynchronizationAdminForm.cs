@@ -378,6 +378,23 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
               MessageBoxButtons.YesNo,
               MessageBoxIcon.Question,
               MessageBoxDefaultButton.Button3) == DialogResult.Yes;
+
+          if (errored)
+          {
+            //  Discard the unsaved changes by rereading the settings from disk
+            if (tabName == "Target")
+            {
+              needsTargetSave = false;
+              LoadTargetData();
+              errored = synchTarget != null;
+            }
+            else
+            {
+              needsSourceSave = false;
+              LoadSourceData();
+              errored = synchSource != null;
+            }
+          }
         }
 
         //  Confirm the deletion
@@ -535,6 +552,16 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
               listViewSources.Items.Clear();
               LoadTargetData();
             }
+          }
+
+          //  Report any folders that could not be deleted
+          if (!string.IsNullOrEmpty(allErrors))
+          {
+            MessageBox.Show(
+                allErrors,
+                "Aspen mMDM Error",
+                MessageBoxButtons.OK,
+                MessageBoxIcon.Error);
           }
 
           //  Update enabled states
