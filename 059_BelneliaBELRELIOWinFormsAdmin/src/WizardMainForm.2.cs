@@ -198,13 +198,17 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
             }
 
             // If the target folder could not be created, nothing is saved and the DOM is kept in
-            // memory. The exception is not reported.
+            // memory. The exception is passed on to the caller.
             if (ex == null)
             {
                 SaveXmlDom(path, eifConfigFileXmlDoc, false);
                 // The DOM is dropped after a successful save, so later code must reload it before
                 // editing again.
                 eifConfigFileXmlDoc = null;
+            }
+            else
+            {
+                throw ex;
             }
         }
 
@@ -493,6 +497,7 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
             foreach (XmlNode node in elemList)
             {
                 prevValElem = null;
+                foundName = false;
                 foreach (XmlNode elem in node.ChildNodes)
                 {
                     if (elem.Name == "Type" && ((pubsubType=="publisher" && elem.InnerXml=="Publish") || (pubsubType=="subscriber" && elem.InnerXml=="Subscribe")))
@@ -715,7 +720,16 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                 // Publisher and subscriber changes both edit the in-memory EIF document. It is
                 // written once, only if either call reported a change.
                 if (fileModified)
-                    this.SaveEifConfigFile();
+                {
+                    try
+                    {
+                        this.SaveEifConfigFile();
+                    }
+                    catch (Exception ex)
+                    {
+                        msgs += "\n  Failed to save EIF adapter file: OdmCacheUpdate.xml. " + ex.Message + (ex.InnerException != null ? " (" + ex.InnerException.Message + ")" : "");
+                    }
+                }
 
                 msg = this.ExecuteIncrementalUpdateTasks(taskFlags);
                 if (!String.IsNullOrEmpty(msg))
