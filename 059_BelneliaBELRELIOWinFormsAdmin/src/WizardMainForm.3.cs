@@ -529,13 +529,14 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                     if (!settingLog4netSectionFound || !settingLoggingEnabled || taskFlags.modifyLogging)
                     {
                         string newLogLevel = ConvertStringToLogLevel(comboBoxServiceLogLevel.Text);
-                        // This assignment replaces the earlier value of modified, so a failed
-                        // EnableLoggers here stops the structure changes above from being saved.
-                        modified = EnableLoggers(doc, newLogLevel, 
+                        // The result is kept apart from modified, so the structure changes above
+                        // are still saved when EnableLoggers changes nothing.
+                        bool loggersModified = EnableLoggers(doc, newLogLevel, 
                                                  taskFlags.enableDetailedDebugging, 
                                                  taskFlags.disableDetailedDebugging);
-                        if ( modified )
+                        if ( loggersModified )
                         {
+                            modified = true;
                             changes += "\n  Modified log level to \"" + newLogLevel + "\").";
 
                             if (taskFlags.enableDetailedDebugging)
@@ -594,8 +595,8 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
                     {
                         // The uninstall switch is placed ahead of the log file and service path
                         // that are already in the string.
-                        parameters = " /u " + parameters;
-                        ExecuteCommandScript(installUtilPath, parameters, "uninstall mMDM service");
+                        string uninstallParameters = " /u " + parameters;
+                        ExecuteCommandScript(installUtilPath, uninstallParameters, "uninstall mMDM service");
 
                         changes += "\n  The mMDM service was successfully uninstalled.";
                     }
