@@ -559,7 +559,10 @@ namespace Belnelia.BELRELIO.WinFormsAdmin {
 			e.AllowPageChange = true;
 
 			// Checks if user is done with the start page and about to enter the last page.
-			advancedWizard.BackButtonEnabled = e.NewTabIndex == this.startPageIndex;
+			// The start page always sits first: the welcome page, or a preset start page once the
+			// pages before it are removed. startPageIndex does not give it (on a plain start it is
+			// 1, the choose-task page).
+			advancedWizard.BackButtonEnabled = e.NewTabIndex > 0;
 
 			// If the user wants to go back to the start page, then re-enable the Next button
 			if (e.CurrentTabIndex == this.startPageIndex) { advancedWizard.NextButtonEnabled = true; }
