@@ -70,7 +70,7 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 			{
 				// Existing values are replaced by delete and then insert rather than an update;
 				// the delete removes every row with that name.
-				if(cp.Value != null && cp.Value != "" && cp.Value.ToLower() != "undefined")
+				if(cp.Value != null)
 				{
 					IDbCommand deleteCommand = sqlCmdProc1.CreateDbCommand();
 					string deleteCommandText = string.Format("delete from ATBPCConfigurationParameters where Name = {0}Name", parameterBindCharacter);
@@ -85,8 +85,8 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 					// for a new one.
 					cp.Value = null;
 				}
-				// A parameter loaded with an empty or "undefined" value is neither deleted nor
-				// inserted, so setting it leaves the database unchanged.
+				// A parameter loaded with an empty or "undefined" value is deleted and then
+				// inserted like any other stored value.
 				if(cp.Value == null)
 				{
 					IDbCommand insertCommand = sqlCmdProc1.CreateDbCommand();
