@@ -323,43 +323,43 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
                         Upgrade520();
 						Upgrade600();
 						Upgrade650();
-						break;
+						goto case "6.5.0";
 
 					case "5.0.0":
                         Upgrade520();
 						Upgrade600();
 						Upgrade650();
-						break;
+						goto case "6.5.0";
 
 					case "5.2.0":
 						Upgrade600();
 						Upgrade650();
-						break;
+						goto case "6.5.0";
 
 					case "6.0.0":
 						Upgrade650();
-						break;
+						goto case "6.5.0";
 
-					// From 6.5.0 each case runs a single step, so reaching the current version
-					// from there depends on the stored version matching CURRENT_SCHEMA_VERSION
-					// after that one step.
+					// From 6.5.0 each case runs its own step and then continues with the
+					// next case, so every later step runs up to the current version.
 					case "6.5.0":
 						Upgrade660();
-						break;
+						goto case "6.6.0";
 
 					case "6.6.0":
 						Upgrade870();
-						break;
+						goto case "8.7.0";
 
 					case "8.7.0":
 						Upgrade900();
-						break;
+						goto case "9.0.0";
 
 					case "9.0.0":
 						Upgrade910();
 						break;
 
 					default:
+						this.UpdateSchemaVersion(schemaVersion);
 						throw new ArgumentException("Invalid Schema Version");
 				}
 
@@ -392,10 +392,9 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 
                 if (!string.IsNullOrEmpty(openedVersion))
                 {
-                    // A stored version that does not end in ".0", such as "XXX.6.5.0" left by a
-                    // failed run, counts as uncommitted. A value like "XXX.9.1.0" still ends in
-                    // ".0" and falls through to the comparisons below.
-                    if (openedVersion.EndsWith(".0"))
+                    // A stored version that does not end in ".0", or that carries the "XXX."
+                    // marker left by a failed run, counts as uncommitted.
+                    if (openedVersion.EndsWith(".0") && !openedVersion.StartsWith("XXX."))
                     {
                         // This is an ordinal string comparison, not a numeric one. For example,
                         // "10.0.0" sorts before "9.1.0", so a two-digit major version would not be
