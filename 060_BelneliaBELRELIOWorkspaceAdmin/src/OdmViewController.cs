@@ -780,7 +780,7 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 			long parentHashCode = ComputeFw11StringHashcode.GetHashCode(indexInfo);
 
 			// Check for duplicates
-			string key = String.Format("{0}{1}{2}{3}", baseCd.ID, cd.ID, uniqueID, parentHashCode);
+			string key = String.Format("{0}|{1}|{2}|{3}", baseCd.ID, cd.ID, uniqueID, parentHashCode);
 			if (!dupCheck.ContainsKey(key))
 			{
 				dupCheck.Add(key, null);
