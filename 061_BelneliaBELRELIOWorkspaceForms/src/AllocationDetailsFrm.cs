@@ -84,6 +84,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 			AllocationValueTypeCmbx.Items.Add(new ComboBoxDataObject("All Values", c++));
 			foreach(IAllocationStatusDefinition def in ((IAllocationRepository)repo).AllocationStatusDefinitions)
 				AllocationValueTypeCmbx.Items.Add(new ComboBoxDataObject(def.Name, c++, def.ID, def.Name, def.GetType(), def.Guid, def));
+			AllocationValueTypeCmbx.SelectedIndex = 0;
 		}
 
 		/// <summary>
