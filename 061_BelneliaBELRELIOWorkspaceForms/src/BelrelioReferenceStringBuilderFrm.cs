@@ -387,7 +387,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
                 itemObj.Add(iid);
             }
             stepList.Add(currentStep);
-            currentStep = new StepInfo("Select Component", selectStep,
+            currentStep = new StepInfo("Select Component", 10,
                                                 (int[])id.ToArray(typeof(int)),
                                                 (string[])name.ToArray(typeof(string)),
                                                 itemObj.ToArray(typeof(object)),
