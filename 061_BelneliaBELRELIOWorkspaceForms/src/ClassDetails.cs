@@ -821,7 +821,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
                         if (currentAttributeDef != null)
                         {
                             IClassAttributeMetaData basicMetaData = currentAttributeDef.ClassAttributeMetaData;
-                            if (basicMetaData != null)
+                            if (basicMetaData is IClassAttributeStatusIndicator)
                             {
                                 this.DisplayStatusIndicatorInfo((string)className, (IClassAttributeStatusIndicator)basicMetaData);
                                 return;
