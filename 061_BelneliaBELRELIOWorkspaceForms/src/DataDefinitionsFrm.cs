@@ -947,6 +947,13 @@ namespace Belnelia.BELRELIO.WorkspaceForms {
             DataDefinitionInfo ddInfo;
             DateTime t1;
 
+            if (ddCollection != null)
+            {
+                ddAdmin.Remove(ddCollection.ID);
+                ddCollection = null;
+                CollectionDeleted();
+            }
+
             if (DataDefinitionsSel.Checked)
             {
                 ddCollection = ddAdmin.Create("TestCollection", "");
