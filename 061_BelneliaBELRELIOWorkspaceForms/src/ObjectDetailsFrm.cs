@@ -377,8 +377,8 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 							elementValue = "null";
 						}
 
-						row["Value"] = elementValue.ToString();
-						row["DataType"] = elementValue.GetType().ToString();
+						row["Value"] = elementValue != null ? elementValue.ToString() : "null";
+						row["DataType"] = elementValue != null ? elementValue.GetType().ToString() : itemType.GetElementType().ToString();
 
 						// Add the new row
 						table.Rows.Add(row);
