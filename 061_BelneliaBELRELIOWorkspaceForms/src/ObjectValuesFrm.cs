@@ -450,6 +450,8 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 			this.dataGrid1.ReadOnly = true;
 			this.dataGrid1.Size = new System.Drawing.Size(584, 152);
 			this.dataGrid1.TabIndex = 4;
+			this.dataGrid1.DoubleClick += new System.EventHandler(this.dataGrid1_DoubleClick);
+			this.dataGrid1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dataGrid1_MouseDown);
 			// 
 			// PropertyValues
 			// 
@@ -472,6 +474,8 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 			this.dataGrid2.ReadOnly = true;
 			this.dataGrid2.Size = new System.Drawing.Size(584, 152);
 			this.dataGrid2.TabIndex = 5;
+			this.dataGrid2.DoubleClick += new System.EventHandler(this.dataGrid2_DoubleClick);
+			this.dataGrid2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dataGrid2_MouseDown);
 			// 
 			// DisplayNames
 			// 
