@@ -763,6 +763,8 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 		private void TimeSliceFld_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// The cast relies on every list entry carrying a DateTime as Item.
+			if (this.TimeSliceFld.SelectedItem == null)
+				return;
 			DateTime changeTime = (DateTime)((ComboBoxDataObject)this.TimeSliceFld.SelectedItem).Item;
 			// Before any query has run there is no repository, so nothing is rebound.
 			if (this.queryPriceRepo != null)
