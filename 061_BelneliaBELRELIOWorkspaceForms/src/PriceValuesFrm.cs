@@ -89,6 +89,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 				this.priceValuesBtn.Enabled = false;
 				this.bestPriceBetweenBtn.Enabled = false;
 				this.bestPriceAtBtn.Enabled = false;
+				this.useObjectTimesChk.Enabled = false;
 			}
 		}
 
