@@ -146,10 +146,13 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 					IDArray[0] = ((IIdentity) component).ID;
 					IDArray[1] = ((IIdentity) itemCollection).ID;
 
-					RepoItemTypeCmbx.Items.Add(itemCollection.ItemType.Name);
-					// Hashtable.Add throws ArgumentException if a second collection has the same
-					// item type name, which stops the load handler at that point.
-					itemTypeLookup.Add(itemCollection.ItemType.Name, IDArray);
+					// A later collection with the same item type name is skipped; the first one
+					// keeps the name.
+					if (!itemTypeLookup.ContainsKey(itemCollection.ItemType.Name))
+					{
+						RepoItemTypeCmbx.Items.Add(itemCollection.ItemType.Name);
+						itemTypeLookup.Add(itemCollection.ItemType.Name, IDArray);
+					}
 				}
 			}
 		}
@@ -200,6 +203,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 			// stores when the filter is not enabled.
 			if (clqFactory.TimeLastChanged > DateTime.MinValue)
 			{
+				TimeLastChangedEnableChk.Checked = true;
 				TimeLastChangedFld.Enabled = true;
 				TimeLastChangedBeforeChk.Enabled = true;
 
@@ -216,6 +220,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
 			}
 			else
 			{
+				TimeLastChangedEnableChk.Checked = false;
 				TimeLastChangedBeforeChk.Checked = false;
 				TimeLastChangedFld.Enabled = false;
 				TimeLastChangedBeforeChk.Enabled = false;
