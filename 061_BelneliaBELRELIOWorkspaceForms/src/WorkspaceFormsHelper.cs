@@ -236,6 +236,8 @@ namespace Belnelia.BELRELIO.WorkspaceForms {
                 return "UserDefinition";
             else if(objectType.Equals(typeof(UOM.IUOM)))
                 return "UOM";
+            else if(objectType.Equals(typeof(UnitOfMeasure.IUnitOfMeasureDefinition)))
+                return "UOM";
             else if(objectType.Equals(typeof(UOM.IQuantityType)))
                 return "QuantityType";
             else if(objectType.Equals(typeof(UnitOfMeasure.IQuantityTypeDefinition)))
