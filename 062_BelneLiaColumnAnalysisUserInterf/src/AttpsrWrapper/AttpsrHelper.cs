@@ -77,8 +77,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                 return 0;
             }
 
-            // An end index of 0 returns 0 even when the list has a value at index 0.
-            if (endIndex == 0) return 0;
+            // An end index of 0 with a later start index returns 0.
+            if (endIndex == 0 && startIndex != 0) return 0;
 
             if(startIndex > endIndex)
             {
@@ -248,7 +248,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                 // back.
                 while (VariableHelper.IsDoubleEqual(enner.x, ennerNext.x))
                 {
-                    if (ennerIndexNext < lineRef.Count - 2)
+                    if (ennerIndexNext < lineRef.Count - 1)
                     {
                         ennerIndexNext++;
                         ennerNext = lineRef[ennerIndexNext];
@@ -269,14 +269,15 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
 
                 PairDouble inserted = GetInsertPoint(enner, ennerNext, lineSource[i - 1].x);
                 // Records whether the reference line lies above the source at the start of this
-                // segment; after the loop it holds the state of the last segment, which is
-                // appended as the final entry of IsBelowList.
+                // segment; after the loop it holds the state of the last segment, past its
+                // crossing if it has one, which is appended as the final entry of IsBelowList.
                 firstIsBelow = inserted.y > lineSource[i - 1].y;
                 PairDouble intersectionPoint = GetIntersectionPoint(lineSource[i - 1], lineSource[i], enner, ennerNext);
                 if (null != intersectionPoint)
                 {
                     intersectionPoints.Add(intersectionPoint);
                     IsBelowList.Add(firstIsBelow);
+                    firstIsBelow = !firstIsBelow;
                     if (!intersectionPointIndex.Contains(i - 1))
                     {
                         intersectionPointIndex.Add(i - 1);
@@ -312,9 +313,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                 //for source
                 AnalyzedLine sourceFirst = new AnalyzedLine();
                 sourceFirst.IsBelow = IsBelowList[0];
-                // GetRange(0, index) leaves out the source point at the crossing segment's start
-                // index; the crossing point is appended in its place.
-                sourceFirst.Line.AddRange(lineSource.GetRange(0, intersectionPointIndex[0]));
+                // GetRange(0, index + 1) keeps the source points up to the crossing segment's
+                // start index; the crossing point is appended after them.
+                sourceFirst.Line.AddRange(lineSource.GetRange(0, intersectionPointIndex[0] + 1));
                 sourceFirst.Line.Add(intersectionPoints[0]);
                 lineSourceCutted.Add(sourceFirst);
                 // for ref
@@ -339,10 +340,10 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                 AnalyzedLine refSecond = new AnalyzedLine();
                 refSecond.IsBelow = !IsBelowList[1];
                 refSecond.Line.Add(intersectionPoints[0]);
-                if (intersectionPointIndex[0] <= lineRef.Count - 2)
+                if (shouldCalcRefLine[0] <= lineRef.Count - 2)
                 {
-                    // This uses the source crossing index to decide whether to copy the rest of
-                    // the reference line, while the copy itself starts from the reference index.
+                    // This uses the reference crossing index to decide whether to copy the rest
+                    // of the reference line, and the copy itself starts from the same index.
                     refSecond.Line.AddRange(lineRef.GetRange(shouldCalcRefLine[0] + 1, lineRef.Count - shouldCalcRefLine[0] - 1));
                 }
                 lineRefCutted.Add(refSecond);
@@ -353,7 +354,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
 
                 AnalyzedLine sourceCutted = new AnalyzedLine();
                 sourceCutted.IsBelow =IsBelowList[0];
-                sourceCutted.Line.AddRange(lineSource.GetRange(0, intersectionPointIndex[0]));
+                sourceCutted.Line.AddRange(lineSource.GetRange(0, intersectionPointIndex[0] + 1));
                 sourceCutted.Line.Add(intersectionPoints[0]);
                 lineSourceCutted.Add(sourceCutted);
 
@@ -369,7 +370,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                 sourceCutted.Line.Add(intersectionPoints[0]);
                 if (intersectionPointIndex[0] <= lineSource.Count - 2 && intersectionPointIndex.Count > 1)
                 {
-                    sourceCutted.Line.AddRange(lineSource.GetRange(intersectionPointIndex[0] + 1, intersectionPointIndex[1] - intersectionPointIndex[0] - 1));
+                    sourceCutted.Line.AddRange(lineSource.GetRange(intersectionPointIndex[0] + 1, intersectionPointIndex[1] - intersectionPointIndex[0]));
                 }
                 sourceCutted.Line.Add(intersectionPoints[1]);
                 lineSourceCutted.Add(sourceCutted);
@@ -377,9 +378,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                 refCutted = new AnalyzedLine();
                 refCutted.IsBelow = !IsBelowList[1];
                 refCutted.Line.Add(intersectionPoints[0]);
-                if (intersectionPointIndex[0] <= lineRef.Count - 2 && shouldCalcRefLine.Count > 1)
+                if (shouldCalcRefLine[0] <= lineRef.Count - 2 && shouldCalcRefLine.Count > 1)
                 {
-                    refCutted.Line.AddRange(lineRef.GetRange(shouldCalcRefLine[0] + 1, shouldCalcRefLine[1] - shouldCalcRefLine[0] - 1));
+                    refCutted.Line.AddRange(lineRef.GetRange(shouldCalcRefLine[0] + 1, shouldCalcRefLine[1] - shouldCalcRefLine[0]));
                 }
                 refCutted.Line.Add(intersectionPoints[1]);
                 lineRefCutted.Add(refCutted);
@@ -398,7 +399,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                 refCutted = new AnalyzedLine();
                 refCutted.IsBelow = lastResult;
                 refCutted.Line.Add(intersectionPoints[1]);
-                if (intersectionPointIndex.Count > 1 && intersectionPointIndex[1] <= lineRef.Count - 2 && shouldCalcRefLine.Count > 1)
+                if (intersectionPointIndex.Count > 1 && shouldCalcRefLine.Count > 1 && shouldCalcRefLine[1] <= lineRef.Count - 2)
                 {
                     for (int i = shouldCalcRefLine[1] + 1; i < lineRef.Count; i++)
                     {
@@ -680,10 +681,10 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     }
                     else
                     {
-                        // When xVal lies at or before the first x, pos and posX are both 0, so the
-                        // slope divides zero by zero and the result is NaN unless an exact match
-                        // already returned.
+                        // When xVal lies before the first x, there is nothing to interpolate
+                        // from, so the result is null, as beyond the last x.
                         pos = i;
+                        return null;
                     }
                     // This is linear interpolation between the neighbouring points. For example,
                     // (1,10) and (3,30) at x=2 give 20.
