@@ -287,9 +287,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                                                     // surface area, void fraction, diameter and packing
                                                     // factor. The Stichlmair constants are fixed at 3.0,
                                                     // 2.1 and 0.31.
-                                                    if (!_AllPackDimensions.ContainsKey(9999))
+                                                    if (!_AllPackDimensions.ContainsKey(99999))
                                                     {
-                                                        _AllPackDimensions.Add(9999, new CADataType.CACodeNameP(9999, "STANDARD"));
+                                                        _AllPackDimensions.Add(99999, new CADataType.CACodeNameP(99999, "STANDARD"));
                                                     }
                                                     AddPackingData(packType.code, packType.name, vendor.code, vendor.name, matId.code, matId.name, 99999, "STANDARD",
                                                         new CAPackingData(1e+35, 1e+35, 1e+35, 1e+35, 3.0, 2.1, 0.31));
@@ -449,7 +449,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
         {
             options = null;
             int theIndex = 99999999;
-            if (packingType == null || packingType.IsEmpty() || packingVendor == null || packingVendor.IsEmpty() || packingVendor == null || packingVendor.IsEmpty())
+            if (packingType == null || packingType.IsEmpty() || packingVendor == null || packingVendor.IsEmpty() || packingMaterial == null || packingMaterial.IsEmpty())
             {
                 return theIndex;
             }
@@ -605,7 +605,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
             // packing data, for example the USER type.
             NameList ml = _AllPackingsData[packingType.Value];
             SortedList<int, CADataType.CADisplayElementPack> nameMaterials = new SortedList<int, CADataType.CADisplayElementPack>();
-            if (ml.List.ContainsKey(packingVendor.Value))
+            if (ml.List.ContainsKey(packingVendor.Value == MTLCode ? GLITSCHCode : packingVendor.Value))
             {
                 int thePackingVendorIndex = packingVendor.Value;
                 // MTL has no entries of its own in the packing data. Its materials are read from
@@ -632,7 +632,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
         internal SortedList<int, CADataType.CADisplayElementPack> GetPackDimensions(CAIntegerVariable packingType, CAIntegerVariable packingVendor, CAIntegerVariable packingMaterial, out NameList mvarMaterialSizes)
         {
             mvarMaterialSizes = new NameList();
-            if (packingType == null || packingType.IsEmpty() || packingVendor == null || packingVendor.IsEmpty() || packingVendor == null || packingVendor.IsEmpty())
+            if (packingType == null || packingType.IsEmpty() || packingVendor == null || packingVendor.IsEmpty() || packingMaterial == null || packingMaterial.IsEmpty())
             {
                 return null;
             }
@@ -682,7 +682,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
             // Gives null when a selection is empty, when the combination is unknown, or when the
             // size code is not stored for the material.
             SortedList<int, CADataType.CADisplayElementPack> thePackDimensions = GetPackDimensions(packingType, packingVendor, packingMaterial, out mvarMaterialSizes);
-            if (thePackDimensions != null)
+            if (thePackDimensions != null && mvarMaterialSizes.List != null)
             {
                 if (mvarMaterialSizes.List.ContainsKey(packingDimenstion.Value))
                 {
