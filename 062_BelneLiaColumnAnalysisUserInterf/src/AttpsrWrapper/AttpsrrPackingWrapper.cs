@@ -769,7 +769,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     stageDiagram.ReturnData.WarningStatusLimit = caPackRatingSection.WarningStatusToLimit.Value;
                 }
 
-                double TrayDiameter = rOut[9];
+                double TrayDiameter = rOut[0];
                 double pressureDrop = rOut[5];
 
                 // A value of 1 in engine message slot 4 keeps the stage's data shown even if the
