@@ -197,8 +197,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     File.Delete(path); ;
                 }
 
-                // These counters are not reset per stage, so each stage header shows running
-                // totals. For example, 2 differences in stage 1 and 3 in stage 2 show 2, then 5.
+                // These counters are reset at the start of each stage, so each stage header shows
+                // only that stage's differences.
                 int differenceCountInt = 0;
                 int differenceCountReal = 0;
                 //Fill the information
@@ -212,6 +212,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     for (int i = 0; i < CaDebugPlotInputData_OutPut.InputData.Count; i++)
                     {
                         List<string> results = new List<string>();
+                        differenceCountInt = 0;
+                        differenceCountReal = 0;
 
                         results.Add("Integer input variables");
                         string titleInt = string.Format("Attpsr Index, Attpsr Name, Baseline Value, Current case Value, Difference(baseline - current)");
