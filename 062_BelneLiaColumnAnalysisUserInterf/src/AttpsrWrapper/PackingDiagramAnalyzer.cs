@@ -25,7 +25,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
             bool bShowPressureLegend = false, bShowCapacityLegend = false;
             // With 25 pressure lines this is 25 / 10 + 1 = 3, so every third line (0, 3, 6, ...)
             // gets a label; with fewer than 10 lines it is 1 and every line is labelled.
-            int countPreLabel = (exclosedData.PressureLines.Count / preLabelLinesSwich) + 1;
+            int countPreLabel = exclosedData.PressureLines == null ? 1 : (exclosedData.PressureLines.Count / preLabelLinesSwich) + 1;
 
             int minIndex = 0;
             // Each pressure drop value is a column of VaporFlowValues, indexed as [liquid index,
@@ -164,7 +164,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
             // When the return value is true, the first enclosed line is drawn as the lower
             // pressure drop limit; only that flag is used here.
             bool ifExit = data.GetMinimumPressureDropCurve(out minimumLiqLoadList, out minimumVapLoadList, out minimumLiqIndex);
-            int countPreLabel = (exclosedData.PressureLines.Count / preLabelLinesSwich) + 1;
+            int countPreLabel = exclosedData.PressureLines == null ? 1 : (exclosedData.PressureLines.Count / preLabelLinesSwich) + 1;
 
             // A single enclosed pressure line is not drawn; at least two are needed.
             if (exclosedData.PressureLines != null && exclosedData.PressureLines.Count > 1)
