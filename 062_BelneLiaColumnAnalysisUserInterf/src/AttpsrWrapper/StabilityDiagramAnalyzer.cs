@@ -533,6 +533,10 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                         bAddOne = true;
                         break;
                     }
+                    if (i == upindex - 1)
+                    {
+                        startPoint = i;
+                    }
                 }
             }
 
