@@ -334,7 +334,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
                 if (!File.Exists(filePath))
                     return null;
 
-                using (var fileStreamToWrite = new FileStream(filePath, FileMode.Open))
+                using (var fileStreamToWrite = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     XmlSerializer xmlSerializer = new XmlSerializer(exportType);
                     objet = xmlSerializer.Deserialize(fileStreamToWrite);
