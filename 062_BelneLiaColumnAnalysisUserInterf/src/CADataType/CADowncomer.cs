@@ -137,7 +137,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
                 return false;
             }
 
-            return OffCenterDistanceToTrayCenter.Equals(compDW.OffCenterDistanceToTrayCenter);
+            return base.Equals(obj) && OffCenterDistanceToTrayCenter.Equals(compDW.OffCenterDistanceToTrayCenter);
         }
     }
 
