@@ -49,7 +49,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// Starts empty here. The constructor then fills it with three entries.
         /// </summary>
         private List<DowncomerDefault> _Downcomers = new List<DowncomerDefault>();
-        private CARealVariable _MinimumDCAreaPercentOfTotalTrayArea = new CARealVariable(QuantityTypeEnum.Area);
+        private CARealVariable _MinimumDCAreaPercentOfTotalTrayArea = new CARealVariable(QuantityTypeEnum.None);
         private CARealVariable _MaximumPressureDrop = new CARealVariable(QuantityTypeEnum.PressureDrop);
         private CARealVariable _MaxPercentJetFlood = new CARealVariable(QuantityTypeEnum.None);
         /// <summary>
