@@ -536,16 +536,16 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
                                                                         out BelowUltimate,
                                                                         out aboveUltimate);
                     // Only the first part below the ultimate curve is used. Its pressure drop is
-                    // recorded even when the part has a single point and its line is dropped.
+                    // recorded only when its line is kept.
                     foreach (AttpsrHelper.AnalyzedLine item in BelowUltimate)
                     {
                         if (item.IsBelow)
                         {
-                            pressureDrops.Add(originalPressureDrops[i]);
                             if (item.Line.Count <= 1)
                             {
                                 break;
                             }
+                            pressureDrops.Add(originalPressureDrops[i]);
                             pressureLines.Add(item.Line);
                             break;
                         }
@@ -575,11 +575,13 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
             }
             else
             {
-                List<List<PairDouble>> pressurePairLines = ConvertPressureOriginalLinesToPair(diagramObject, pressureDrops);
+                List<double> allPressureDrops = new List<double>();
+                List<List<PairDouble>> pressurePairLines = ConvertPressureOriginalLinesToPair(diagramObject, allPressureDrops);
                 for (int i = 0; i < pressurePairLines.Count; i++)
                 {
                     if (pressurePairLines[i].Count > 1)
                     {
+                        pressureDrops.Add(allPressureDrops[i]);
                         pressureLines.Add(pressurePairLines[i]);
                     }
                 }
@@ -916,7 +918,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
                 {
                     // Starts at the second-from-top line and stops before the lowest line. The
                     // lowest line is used for the lower end.
-                    for (int ipre = 2; ipre < enclosedData.PressureLines.Count - 1; ipre++)
+                    for (int ipre = 2; ipre < enclosedData.PressureLines.Count; ipre++)
                     {
                         findPoint = AttpsrHelper.GetIntersectionPoint(enclosedData.PressureLines[enclosedData.PressureLines.Count - ipre], operationPoint, out updownIndexs, out belowResult, out aboveResult);
                         if (findPoint != null && findPoint.Count > 0)
