@@ -325,8 +325,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
             /// Special map from QuantityTypeEnum.PressureDrop
             HYSYS_SISetUnits.Add(QuantityTypeEnum.SmallPressureDrop, "Pa");
 
-            // The two small pressure-drop entries give the unit text Pa and N/cum, while their
-            // coefficients below are 1000.
+            // The two small pressure-drop entries give the unit text Pa and N/cum, so their
+            // coefficients below are 1.
             HYSYS_SISetUnits.Add(QuantityTypeEnum.SmallPressureDropDivideHeight, "N/cum");
 
         }
@@ -360,8 +360,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
 
             HYSYS_SISetUnitsCoeficient.Add(QuantityTypeEnum.FlowRateMassPerArea, 1);
 
-            // FlowRateGasVol is listed as ACT_m3/h and multiplied by 3600 here.
-            HYSYS_SISetUnitsCoeficient.Add(QuantityTypeEnum.FlowRateGasVol, 3600);
+            // FlowRateGasVol is listed as ACT_m3/h and divided by 3600 here.
+            HYSYS_SISetUnitsCoeficient.Add(QuantityTypeEnum.FlowRateGasVol, 1.0 / 3600);
 
             HYSYS_SISetUnitsCoeficient.Add(QuantityTypeEnum.Density, 1.0);
 
@@ -373,9 +373,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
             HYSYS_SISetUnitsCoeficient.Add(QuantityTypeEnum.Time, 1);
 
             /// Special map from QuantityTypeEnum.PressureDrop
-            HYSYS_SISetUnitsCoeficient.Add(QuantityTypeEnum.SmallPressureDrop, 1000);
+            HYSYS_SISetUnitsCoeficient.Add(QuantityTypeEnum.SmallPressureDrop, 1);
 
-            HYSYS_SISetUnitsCoeficient.Add(QuantityTypeEnum.SmallPressureDropDivideHeight, 1000);
+            HYSYS_SISetUnitsCoeficient.Add(QuantityTypeEnum.SmallPressureDropDivideHeight, 1);
 
         }
 
