@@ -939,9 +939,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls
 
 		int MapStageToDisplay(int topDownStage)
 		{
-			// In bottom-up order the numbers are mirrored against the larger end stage. Example:
-			// top 11, bottom 2 shows stage 2 as 11 - 1 = 10.
-			return IsTopDownOrdering ? topDownStage : (Math.Max(TopStageNumber, BottomStageNumber) - (topDownStage - 1));
+			// In bottom-up order the numbers are mirrored against the total stage count. Example:
+			// 12 stages shows stage 2 as 12 - 1 = 11.
+			return IsTopDownOrdering ? topDownStage : (TotalStages - (topDownStage - 1));
 		}
 
 		private void UpdateSteamsHorizontalMargins()
