@@ -17,24 +17,23 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls.Primitive
                 new FrameworkPropertyMetadata(Dock.Right, FrameworkPropertyMetadataOptions.AffectsRender));
 
         /// <summary>
-        /// Changes to the visibility flags below do not trigger a re-render on their own, unlike
-        /// Orientation.
+        /// Changes to the visibility flags below trigger a re-render, like Orientation.
         /// </summary>
         public static readonly DependencyProperty IsFirstMarginalLineVisibleProperty =
             DependencyProperty.Register("IsFirstMarginalLineVisible", typeof(bool), typeof(ArrowReferenceLine),
-                new FrameworkPropertyMetadata(false));
+                new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.AffectsRender));
 
         public static readonly DependencyProperty IsSecondMarginalLineVisibleProperty =
             DependencyProperty.Register("IsSecondMarginalLineVisible", typeof(bool), typeof(ArrowReferenceLine),
-                new FrameworkPropertyMetadata(false));
+                new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.AffectsRender));
 
         public static readonly DependencyProperty IsFirstArrowVisibleProperty =
             DependencyProperty.Register("IsFirstArrowVisible", typeof(bool), typeof(ArrowReferenceLine),
-                new FrameworkPropertyMetadata(true));
+                new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.AffectsRender));
 
         public static readonly DependencyProperty IsSecondArrowVisibleProperty =
             DependencyProperty.Register("IsSecondArrowVisible", typeof(bool), typeof(ArrowReferenceLine),
-                new FrameworkPropertyMetadata(false));
+                new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.AffectsRender));
 
         private const double ArrowWidth = 4.0;
         private const double ArrowHeight = 7.0;
