@@ -251,8 +251,13 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls.Primitive
                 dataObject.SetText(_parent.SelectedText, TextDataFormat.Text);
 
                 // Tag must hold a StringVariable at this point. Otherwise the as-cast yields null
-                // and the event-args constructor throws before any drag begins.
-                var dragStartEventArgs = new ComBoEditorDataDragStartingEventArgs(ComBoEditorDataDragStartingEvent, _parent, dataObject, _parent.Tag as StringVariable);
+                // and no drag begins.
+                var stringVariable = _parent.Tag as StringVariable;
+                if (stringVariable == null)
+                {
+                    return;
+                }
+                var dragStartEventArgs = new ComBoEditorDataDragStartingEventArgs(ComBoEditorDataDragStartingEvent, _parent, dataObject, stringVariable);
                 // The event bubbles from this control. A handler can add formats to dataObject, or
                 // set Handled to cancel the drag, before DoDragDrop is called.
                 _parent.OnDataDragStarting(dragStartEventArgs);
