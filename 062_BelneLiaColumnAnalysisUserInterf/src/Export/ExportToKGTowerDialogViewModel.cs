@@ -100,10 +100,13 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
 
                 Sections = sectionList;
 
-                // Needs at least one section range, because indexing an empty list throws.
-                // Assigning through the setter rebuilds the grid for that section and replaces the
-                // fill made above.
-                SelectedSection = sectionList[0];
+                // Only done when there is at least one section range, because indexing an empty
+                // list throws. Assigning through the setter rebuilds the grid for that section and
+                // replaces the fill made above.
+                if (sectionList.Count > 0)
+                {
+                    SelectedSection = sectionList[0];
+                }
             }
         }
 
