@@ -146,8 +146,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 CAStage stage = columnData.Stages[startStage - 1];
                 // A mass flow in kg/s is multiplied by 3600 / 0.45359237 to give lb/h. Worked
                 // example: 2.5 kg/s is written as 19841.6 lb/h. Doubles are formatted by string
-                // interpolation, which uses the current culture.
-                valueText = $"{stage.MassFlowVapor.Value * 7936.6414386555925}";
+                // interpolation with the invariant culture.
+                valueText = FormattableString.Invariant($"{stage.MassFlowVapor.Value * 7936.6414386555925}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 // The file stores US units. The RawValue multiplied by ConversionFactorToSI gives
@@ -161,7 +161,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 WriteContentToRecords("</serializable>", wrap: true);
                 WriteContentToRecords("<serializable name=\"FlowL\" type=\"CValue\">", wrap: true);
                 WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
-                valueText = $"{stage.MassFlowLiquid.Value * 7936.6414386555925}";
+                valueText = FormattableString.Invariant($"{stage.MassFlowLiquid.Value * 7936.6414386555925}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"0.45359237\"/>", wrap: true);
@@ -174,7 +174,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
                 // Density in kg/m3 × 0.0624279 gives lb/ft3. Worked example: 800 kg/m3 is written
                 // as 49.942 lb/ft3, and the reader multiplies back by 16.01848396.
-                valueText = $"{stage.DensityVapor.Value * 0.06242788034729848}";
+                valueText = FormattableString.Invariant($"{stage.DensityVapor.Value * 0.06242788034729848}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"16.01848396\"/>", wrap: true);
@@ -185,7 +185,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 WriteContentToRecords("</serializable>", wrap: true);
                 WriteContentToRecords("<serializable name=\"RhoL\" type=\"CValue\">", wrap: true);
                 WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
-                valueText = $"{stage.DensityLiquid.Value * 0.06242788034729848}";
+                valueText = FormattableString.Invariant($"{stage.DensityLiquid.Value * 0.06242788034729848}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"16.01848396\"/>", wrap: true);
@@ -198,7 +198,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
                 // Surface tension in N/m × 1000 gives mN/m, which equals dyne/cm. Worked example:
                 // 0.02 N/m is written as 20. That is why the SI factor is 1.
-                valueText = $"{stage.SurfaceTension.Value * 1000.0}";
+                valueText = FormattableString.Invariant($"{stage.SurfaceTension.Value * 1000.0}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"1\"/>", wrap: true);
@@ -211,7 +211,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
                 // Viscosity in Pa·s × 1000 gives cP. Worked example: 0.0003 Pa·s is written as 0.3
                 // cP. US and SI labels are both cP, with factor 1.
-                valueText = $"{stage.ViscosityVapor.Value * 1000.0}";
+                valueText = FormattableString.Invariant($"{stage.ViscosityVapor.Value * 1000.0}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"1\"/>", wrap: true);
@@ -222,7 +222,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 WriteContentToRecords("</serializable>", wrap: true);
                 WriteContentToRecords("<serializable name=\"EtaL\" type=\"CValue\">", wrap: true);
                 WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
-                valueText = $"{stage.ViscosityLiquid.Value * 1000.0}";
+                valueText = FormattableString.Invariant($"{stage.ViscosityLiquid.Value * 1000.0}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"1\"/>", wrap: true);
@@ -250,7 +250,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 // From here on, stage is the section's ending stage, and all of Load2 reads from
                 // it.
                 stage = columnData.Stages[endStage - 1];
-                valueText = $"{stage.MassFlowVapor.Value * 7936.6414386555925}";
+                valueText = FormattableString.Invariant($"{stage.MassFlowVapor.Value * 7936.6414386555925}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"0.45359237\"/>", wrap: true);
@@ -261,7 +261,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 WriteContentToRecords("</serializable>", wrap: true);
                 WriteContentToRecords("<serializable name=\"FlowL\" type=\"CValue\">", wrap: true);
                 WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
-                valueText = $"{stage.MassFlowLiquid.Value * 7936.6414386555925}";
+                valueText = FormattableString.Invariant($"{stage.MassFlowLiquid.Value * 7936.6414386555925}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"0.45359237\"/>", wrap: true);
@@ -272,7 +272,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 WriteContentToRecords("</serializable>", wrap: true);
                 WriteContentToRecords("<serializable name=\"RhoG\" type=\"CValue\">", wrap: true);
                 WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
-                valueText = $"{stage.DensityVapor.Value * 0.06242788034729848}";
+                valueText = FormattableString.Invariant($"{stage.DensityVapor.Value * 0.06242788034729848}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"16.01848396\"/>", wrap: true);
@@ -283,7 +283,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 WriteContentToRecords("</serializable>", wrap: true);
                 WriteContentToRecords("<serializable name=\"RhoL\" type=\"CValue\">", wrap: true);
                 WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
-                valueText = $"{stage.DensityLiquid.Value * 0.06242788034729848}";
+                valueText = FormattableString.Invariant($"{stage.DensityLiquid.Value * 0.06242788034729848}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"16.01848396\"/>", wrap: true);
@@ -294,7 +294,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 WriteContentToRecords("</serializable>", wrap: true);
                 WriteContentToRecords("<serializable name=\"Sigma\" type=\"CValue\">", wrap: true);
                 WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
-                valueText = $"{stage.SurfaceTension.Value * 1000.0}";
+                valueText = FormattableString.Invariant($"{stage.SurfaceTension.Value * 1000.0}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"1\"/>", wrap: true);
@@ -305,7 +305,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 WriteContentToRecords("</serializable>", wrap: true);
                 WriteContentToRecords("<serializable name=\"EtaG\" type=\"CValue\">", wrap: true);
                 WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
-                valueText = $"{stage.ViscosityVapor.Value * 1000.0}";
+                valueText = FormattableString.Invariant($"{stage.ViscosityVapor.Value * 1000.0}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"1\"/>", wrap: true);
@@ -316,7 +316,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 WriteContentToRecords("</serializable>", wrap: true);
                 WriteContentToRecords("<serializable name=\"EtaL\" type=\"CValue\">", wrap: true);
                 WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
-                valueText = $"{stage.ViscosityLiquid.Value * 1000.0}";
+                valueText = FormattableString.Invariant($"{stage.ViscosityLiquid.Value * 1000.0}");
                 WriteContentToRecords(valueText, wrap: false);
                 WriteContentToRecords("\"/>", wrap: true);
                 WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"1\"/>", wrap: true);
@@ -349,7 +349,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     {
                         WriteContentToRecords("<serializable name=\"SystemFactor\" type=\"CValue\">", wrap: true);
                         WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
-                        valueText = $"{packingSectionData.SystemFoamingFactor.Value}";
+                        valueText = FormattableString.Invariant($"{packingSectionData.SystemFoamingFactor.Value}");
                         WriteContentToRecords(valueText, wrap: false);
                         WriteContentToRecords("\"/>", wrap: true);
                         WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"1\"/>", wrap: true);
@@ -364,7 +364,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                 {
                     WriteContentToRecords("<serializable name=\"SystemFactor\" type=\"CValue\">", wrap: true);
                     WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
-                    valueText = $"{traySectionData.SystemFoamingFactor.Value}";
+                    valueText = FormattableString.Invariant($"{traySectionData.SystemFoamingFactor.Value}");
                     WriteContentToRecords(valueText, wrap: false);
                     WriteContentToRecords("\"/>", wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"1\"/>", wrap: true);
@@ -742,7 +742,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
                     // Metres × 39.3700787 gives inches. Worked example: a 1.2 m diameter is
                     // written as 47.244 in, and the reader multiplies by 25.4 to get mm.
-                    valueText = $"{packingSectionData.Diameter.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{packingSectionData.Diameter.Value * 39.37007874015748}");
                     WriteContentToRecords(valueText, wrap: false);
                     WriteContentToRecords("\"/>", wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -770,7 +770,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     {
                         WriteContentToRecords("<serializable name=\"HETP\" type=\"CValue\">", wrap: true);
                         WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
-                        valueText = $"{packingSectionData.HETP.Value * 39.37007874015748}";
+                        valueText = FormattableString.Invariant($"{packingSectionData.HETP.Value * 39.37007874015748}");
                         WriteContentToRecords(valueText, wrap: false);
                         WriteContentToRecords("\"/>", wrap: true);
                         WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -789,7 +789,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     if (!packingSectionData.PackingHeight.IsEmpty())
                     {
                         WriteContentToRecords("<serializable name=\"Height\" type=\"CValue\">", wrap: true);
-                        WriteContentToRecords($"<field name=\"RawValue\" type=\"Double\" value=\"{packingSectionData.PackingHeight.Value * 3.280839895013123}\"/>", wrap: true);
+                        WriteContentToRecords(FormattableString.Invariant($"<field name=\"RawValue\" type=\"Double\" value=\"{packingSectionData.PackingHeight.Value * 3.280839895013123}\"/>"), wrap: true);
                         WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\".3048\"/>", wrap: true);
                         WriteContentToRecords("<field name=\"ConversionOffsetToSI\" type=\"Double\" value=\"0\"/>", wrap: true);
                         WriteContentToRecords("<field name=\"LabelUS\" type=\"String\" value=\"[ft]\"/>", wrap: true);
@@ -843,7 +843,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     {
                         WriteContentToRecords("<serializable name=\"Diameter\" type=\"CValue\">", wrap: true);
                         WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
-                        valueText = $"{traySectionData.Diameter.Value * 39.37007874015748}";
+                        valueText = FormattableString.Invariant($"{traySectionData.Diameter.Value * 39.37007874015748}");
                         WriteContentToRecords(valueText, wrap: false);
                         WriteContentToRecords("\"/>", wrap: true);
                         WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -882,7 +882,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                         // diameter of 3.0 m and a centre distance of 0.9 m give 1.5 − 0.9 = 0.6 m,
                         // which is written as 23.622 in.
                         double offCenterDistance = traySectionData.Diameter.Value / 2.0 - (traySectionData.Downcomers[2] as OffCenterDowncomer).OffCenterDistanceToTrayCenter.Value;
-                        valueText = $"{offCenterDistance * 39.37007874015748}";
+                        valueText = FormattableString.Invariant($"{offCenterDistance * 39.37007874015748}");
                         fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                         WriteContentToRecords(fieldLine, wrap: true);
                         WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -894,7 +894,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                         // The bottom distance reuses the top value, so Top and Btm are always
                         // equal in the file.
                         WriteContentToRecords("<serializable name=\"OffCenterDistanceBtm\" type=\"CValue\">", wrap: true);
-                        valueText = $"{offCenterDistance * 39.37007874015748}";
+                        valueText = FormattableString.Invariant($"{offCenterDistance * 39.37007874015748}");
                         fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                         WriteContentToRecords(fieldLine, wrap: true);
                         WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -916,7 +916,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<field name=\"RawValue\" type=\"Boolean\" value=\"0\"/>", wrap: true);
                     WriteContentToRecords("</serializable>", wrap: true);
                     WriteContentToRecords("<serializable name=\"TopWidth\" type=\"CValue\">", wrap: true);
-                    valueText = $"{traySectionData.Downcomers[0].TopWidth.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.Downcomers[0].TopWidth.Value * 39.37007874015748}");
                     fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                     WriteContentToRecords(fieldLine, wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -926,7 +926,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<field name=\"IsUserInput\" type=\"Boolean\" value=\"0\"/>", wrap: true);
                     WriteContentToRecords("</serializable>", wrap: true);
                     WriteContentToRecords("<serializable name=\"BottomWidth\" type=\"CValue\">", wrap: true);
-                    valueText = $"{traySectionData.Downcomers[0].BottomWidth.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.Downcomers[0].BottomWidth.Value * 39.37007874015748}");
                     fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                     WriteContentToRecords(fieldLine, wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -936,7 +936,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<field name=\"IsUserInput\" type=\"Boolean\" value=\"0\"/>", wrap: true);
                     WriteContentToRecords("</serializable>", wrap: true);
                     WriteContentToRecords("<serializable name=\"ClearanceHeight\" type=\"CValue\">", wrap: true);
-                    valueText = $"{traySectionData.Downcomers[0].Clearence.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.Downcomers[0].Clearence.Value * 39.37007874015748}");
                     fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                     WriteContentToRecords(fieldLine, wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -946,7 +946,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<field name=\"IsUserInput\" type=\"Boolean\" value=\"0\"/>", wrap: true);
                     WriteContentToRecords("</serializable>", wrap: true);
                     WriteContentToRecords("<serializable name=\"OutletWeirHeight\" type=\"CValue\">", wrap: true);
-                    valueText = $"{traySectionData.Weirs[0].Height.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.Weirs[0].Height.Value * 39.37007874015748}");
                     fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                     WriteContentToRecords(fieldLine, wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -961,7 +961,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                         // Open weir length = (1 − PicketingFraction) × Width, converted from
                         // metres to inches. Worked example: a fraction of 0.25 on a 0.5 m weir
                         // gives 0.375 m, which is written as 14.764 in.
-                        valueText = $"{(1.0 - traySectionData.Weirs[0].PicketingFraction.Value) * traySectionData.Weirs[0].Width.Value * 39.37007874015748}";
+                        valueText = FormattableString.Invariant($"{(1.0 - traySectionData.Weirs[0].PicketingFraction.Value) * traySectionData.Weirs[0].Width.Value * 39.37007874015748}");
                         fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                         WriteContentToRecords(fieldLine, wrap: true);
                         WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -978,7 +978,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<field name=\"RawValue\" type=\"Boolean\" value=\"0\"/>", wrap: true);
                     WriteContentToRecords("</serializable>", wrap: true);
                     WriteContentToRecords("<serializable name=\"TopWidth\" type=\"CValue\">", wrap: true);
-                    valueText = $"{traySectionData.Downcomers[1].TopWidth.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.Downcomers[1].TopWidth.Value * 39.37007874015748}");
                     fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                     WriteContentToRecords(fieldLine, wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -988,7 +988,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<field name=\"IsUserInput\" type=\"Boolean\" value=\"0\"/>", wrap: true);
                     WriteContentToRecords("</serializable>", wrap: true);
                     WriteContentToRecords("<serializable name=\"BottomWidth\" type=\"CValue\">", wrap: true);
-                    valueText = $"{traySectionData.Downcomers[1].BottomWidth.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.Downcomers[1].BottomWidth.Value * 39.37007874015748}");
                     fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                     WriteContentToRecords(fieldLine, wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -998,7 +998,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<field name=\"IsUserInput\" type=\"Boolean\" value=\"0\"/>", wrap: true);
                     WriteContentToRecords("</serializable>", wrap: true);
                     WriteContentToRecords("<serializable name=\"ClearanceHeight\" type=\"CValue\">", wrap: true);
-                    valueText = $"{traySectionData.Downcomers[1].Clearence.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.Downcomers[1].Clearence.Value * 39.37007874015748}");
                     fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                     WriteContentToRecords(fieldLine, wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -1017,7 +1017,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<field name=\"isuserinput\" type=\"boolean\" value=\"0\"/>", wrap: true);
                     WriteContentToRecords("</serializable>", wrap: true);
                     WriteContentToRecords("<serializable name=\"OutletWeirHeight\" type=\"CValue\">", wrap: true);
-                    valueText = $"{traySectionData.Weirs[1].Height.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.Weirs[1].Height.Value * 39.37007874015748}");
                     fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                     WriteContentToRecords(fieldLine, wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -1032,7 +1032,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                         // For Col_2 the open length is doubled. Worked example: a fraction of 0.25
                         // on a 0.5 m weir gives 0.375 m, doubled to 0.75 m, which is written as
                         // 29.528 in.
-                        valueText = $"{(1.0 - traySectionData.Weirs[1].PicketingFraction.Value) * traySectionData.Weirs[1].Width.Value * 2.0 * 39.37007874015748}";
+                        valueText = FormattableString.Invariant($"{(1.0 - traySectionData.Weirs[1].PicketingFraction.Value) * traySectionData.Weirs[1].Width.Value * 2.0 * 39.37007874015748}");
                         fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                         WriteContentToRecords(fieldLine, wrap: true);
                         WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -1049,7 +1049,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<field name=\"RawValue\" type=\"Boolean\" value=\"0\"/>", wrap: true);
                     WriteContentToRecords("</serializable>", wrap: true);
                     WriteContentToRecords("<serializable name=\"TopWidth\" type=\"CValue\">", wrap: true);
-                    valueText = $"{traySectionData.Downcomers[2].TopWidth.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.Downcomers[2].TopWidth.Value * 39.37007874015748}");
                     fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                     WriteContentToRecords(fieldLine, wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -1059,7 +1059,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<field name=\"IsUserInput\" type=\"Boolean\" value=\"0\"/>", wrap: true);
                     WriteContentToRecords("</serializable>", wrap: true);
                     WriteContentToRecords("<serializable name=\"BottomWidth\" type=\"CValue\">", wrap: true);
-                    valueText = $"{traySectionData.Downcomers[2].BottomWidth.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.Downcomers[2].BottomWidth.Value * 39.37007874015748}");
                     fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                     WriteContentToRecords(fieldLine, wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -1069,7 +1069,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<field name=\"IsUserInput\" type=\"Boolean\" value=\"0\"/>", wrap: true);
                     WriteContentToRecords("</serializable>", wrap: true);
                     WriteContentToRecords("<serializable name=\"ClearanceHeight\" type=\"CValue\">", wrap: true);
-                    valueText = $"{traySectionData.Downcomers[2].Clearence.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.Downcomers[2].Clearence.Value * 39.37007874015748}");
                     fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                     WriteContentToRecords(fieldLine, wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -1087,7 +1087,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<field name=\"IsUserInput\" type=\"Boolean\" value=\"0\"/>", wrap: true);
                     WriteContentToRecords("</serializable>", wrap: true);
                     WriteContentToRecords("<serializable name=\"OutletWeirHeight\" type=\"CValue\">", wrap: true);
-                    valueText = $"{traySectionData.Weirs[2].Height.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.Weirs[2].Height.Value * 39.37007874015748}");
                     fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                     WriteContentToRecords(fieldLine, wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -1102,7 +1102,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                         // the reverse of the element order. Keep this pairing if either is
                         // changed.
                         WriteContentToRecords("<serializable name=\"OutletWeirPicketingOutboard\" type=\"CValue\">", wrap: true);
-                        valueText = $"{(1.0 - traySectionData.Weirs[3].PicketingFraction.Value) * traySectionData.Weirs[3].Width.Value * 39.37007874015748}";
+                        valueText = FormattableString.Invariant($"{(1.0 - traySectionData.Weirs[3].PicketingFraction.Value) * traySectionData.Weirs[3].Width.Value * 39.37007874015748}");
                         fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                         WriteContentToRecords(fieldLine, wrap: true);
                         WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -1112,7 +1112,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                         WriteContentToRecords("<field name=\"IsUserInput\" type=\"Boolean\" value=\"0\"/>", wrap: true);
                         WriteContentToRecords("</serializable>", wrap: true);
                         WriteContentToRecords("<serializable name=\"OutletWeirPicketingInboard\" type=\"CValue\">", wrap: true);
-                        valueText = $"{(1.0 - traySectionData.Weirs[2].PicketingFraction.Value) * traySectionData.Weirs[2].Width.Value * 39.37007874015748}";
+                        valueText = FormattableString.Invariant($"{(1.0 - traySectionData.Weirs[2].PicketingFraction.Value) * traySectionData.Weirs[2].Width.Value * 39.37007874015748}");
                         fieldLine = $"<field name=\"RawValue\" type=\"Double\" value=\"{valueText}\"/>";
                         WriteContentToRecords(fieldLine, wrap: true);
                         WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -1135,7 +1135,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                         WriteContentToRecords("<serializable name=\"ValveThickness\" type=\"CValue\">", wrap: true);
                         // The thickness comes from the helper and is scaled by the
                         // metres-to-inches factor.
-                        WriteContentToRecords($"<field name=\"RawValue\" type=\"Double\" value=\"{GetValveThickness(thicknessLayout.ValveThickness.Value) * 39.37007874015748}\"/>", wrap: true);
+                        WriteContentToRecords(FormattableString.Invariant($"<field name=\"RawValue\" type=\"Double\" value=\"{GetValveThickness(thicknessLayout.ValveThickness.Value) * 39.37007874015748}\"/>"), wrap: true);
                         WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
                         WriteContentToRecords("<field name=\"ConversionOffsetToSI\" type=\"Double\" value=\"0\"/>", wrap: true);
                         WriteContentToRecords("<field name=\"LabelUS\" type=\"String\" value=\"[in]\"/>", wrap: true);
@@ -1161,7 +1161,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                         ValveTrayLayout liftLayout = liftNutterSection.TrayLayout;
                         WriteContentToRecords("<serializable name=\"ValveLift\" type=\"CValue\">", wrap: true);
                         // The lift is already in inches, so it is written without conversion.
-                        WriteContentToRecords($"<field name=\"RawValue\" type=\"Double\" value=\"{GetValveLiftDoubleValue(liftLayout.ValveLift.Value)}\"/>", wrap: true);
+                        WriteContentToRecords(FormattableString.Invariant($"<field name=\"RawValue\" type=\"Double\" value=\"{GetValveLiftDoubleValue(liftLayout.ValveLift.Value)}\"/>"), wrap: true);
                         WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
                         WriteContentToRecords("<field name=\"ConversionOffsetToSI\" type=\"Double\" value=\"0\"/>", wrap: true);
                         WriteContentToRecords("<field name=\"LabelUS\" type=\"String\" value=\"[in]\"/>", wrap: true);
@@ -1180,7 +1180,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                         if (!traySectionData.SweptBackDimensionA.IsEmpty())
                         {
                             WriteContentToRecords("<serializable name=\"SweptBackA\" type=\"CValue\">", wrap: true);
-                            WriteContentToRecords($"<field name=\"RawValue\" type=\"Double\" value=\"{traySectionData.SweptBackDimensionA.Value * 39.37007874015748}\"/>", wrap: true);
+                            WriteContentToRecords(FormattableString.Invariant($"<field name=\"RawValue\" type=\"Double\" value=\"{traySectionData.SweptBackDimensionA.Value * 39.37007874015748}\"/>"), wrap: true);
                             WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
                             WriteContentToRecords("<field name=\"ConversionOffsetToSI\" type=\"Double\" value=\"0\"/>", wrap: true);
                             WriteContentToRecords("<field name=\"LabelUS\" type=\"String\" value=\"[in]\"/>", wrap: true);
@@ -1192,7 +1192,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                         if (!traySectionData.SweptBackDimensionB.IsEmpty())
                         {
                             WriteContentToRecords("<serializable name=\"SweptBackB\" type=\"CValue\">", wrap: true);
-                            WriteContentToRecords($"<field name=\"RawValue\" type=\"Double\" value=\"{traySectionData.SweptBackDimensionB.Value * 39.37007874015748}\"/>", wrap: true);
+                            WriteContentToRecords(FormattableString.Invariant($"<field name=\"RawValue\" type=\"Double\" value=\"{traySectionData.SweptBackDimensionB.Value * 39.37007874015748}\"/>"), wrap: true);
                             WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
                             WriteContentToRecords("<field name=\"ConversionOffsetToSI\" type=\"Double\" value=\"0\"/>", wrap: true);
                             WriteContentToRecords("<field name=\"LabelUS\" type=\"String\" value=\"[in]\"/>", wrap: true);
@@ -1204,7 +1204,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                         if (!traySectionData.SweptBackDimensionS.IsEmpty())
                         {
                             WriteContentToRecords("<serializable name=\"SweptBackS\" type=\"CValue\">", wrap: true);
-                            WriteContentToRecords($"<field name=\"RawValue\" type=\"Double\" value=\"{traySectionData.SweptBackDimensionS.Value * 39.37007874015748}\"/>", wrap: true);
+                            WriteContentToRecords(FormattableString.Invariant($"<field name=\"RawValue\" type=\"Double\" value=\"{traySectionData.SweptBackDimensionS.Value * 39.37007874015748}\"/>"), wrap: true);
                             WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
                             WriteContentToRecords("<field name=\"ConversionOffsetToSI\" type=\"Double\" value=\"0\"/>", wrap: true);
                             WriteContentToRecords("<field name=\"LabelUS\" type=\"String\" value=\"[in]\"/>", wrap: true);
@@ -1253,7 +1253,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords("<serializable name=\"TraySpacing\" type=\"CValue\">", wrap: true);
                     WriteContentToRecords("<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
                     // Worked example: a 0.6096 m tray spacing is written as 24 in.
-                    valueText = $"{traySectionData.TraySpacing.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.TraySpacing.Value * 39.37007874015748}");
                     WriteContentToRecords(valueText, wrap: false);
                     WriteContentToRecords("\"/>", wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
@@ -1266,7 +1266,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Export
                     WriteContentToRecords($"<field name=\"RawValue\" type=\"Double\" value=\"", wrap: false);
                     // The deck thickness is taken from DeckThicknessRealValue, in metres, and
                     // converted to inches.
-                    valueText = $"{traySectionData.DeckThicknessRealValue.Value * 39.37007874015748}";
+                    valueText = FormattableString.Invariant($"{traySectionData.DeckThicknessRealValue.Value * 39.37007874015748}");
                     WriteContentToRecords(valueText, wrap: false);
                     WriteContentToRecords("\"/>", wrap: true);
                     WriteContentToRecords("<field name=\"ConversionFactorToSI\" type=\"Double\" value=\"25.4\"/>", wrap: true);
