@@ -632,7 +632,10 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Report
             {
                 encoder.Save(memoryStream);
                 memoryStream.Position = 0;
-                return new System.Drawing.Bitmap(memoryStream);
+                using (System.Drawing.Bitmap streamBitmap = new System.Drawing.Bitmap(memoryStream))
+                {
+                    return new System.Drawing.Bitmap(streamBitmap);
+                }
             }
         }
         /// <summary>
