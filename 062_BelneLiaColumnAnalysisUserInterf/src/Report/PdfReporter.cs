@@ -376,7 +376,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Report
                 // Counts subclasses of CATraySectionData as tray sections; every other input is
                 // treated as packing and cast to CAPackingSectionData below.
                 bool isTraySection = input.GetType() == typeof(CATraySectionData) || input.GetType().IsSubclassOf(typeof(CATraySectionData));
-                //the checking for IsMDTray will fail if Result data is null. CTT-3438
+                //IsMDTray stays false if Result data is null. CTT-3438
                 bool isMDTray = false;
                 bool isCustomTray = false;
 
@@ -394,10 +394,14 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Report
 
                 if (isTraySection)
                 {
-                    // For tray sections these casts assume the result is TraySectionResultData and
-                    // not null; a null or other result throws here and aborts the whole report.
-                    isMDTray = (result as TraySectionResultData).IsMDTray;
-                    isCustomTray = (result as TraySectionResultData).IsCustomTray;
+                    // For tray sections a missing result, or one of another type, leaves both
+                    // flags false.
+                    var trayResult = result as TraySectionResultData;
+                    if (trayResult != null)
+                    {
+                        isMDTray = trayResult.IsMDTray;
+                        isCustomTray = trayResult.IsCustomTray;
+                    }
                 }
 
                 section.AddPageBreak();
