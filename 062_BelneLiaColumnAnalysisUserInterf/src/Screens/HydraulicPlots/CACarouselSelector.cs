@@ -89,7 +89,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
                 CarouselItemViewModel itemViewModel = UIselected.DataContext as CarouselItemViewModel;
                 // A click on the diagram that is already selected is ignored, which also leaves
                 // _BtriggeredSelf unset.
-                if (itemViewModel != null && dataModel.SelectedItemSV != null && dataModel.SelectedItemSV.StageNumber != itemViewModel.StageNumber)
+                if (itemViewModel != null && (selector.Name == "selectorPlotsWarnings"
+                    ? (dataModel.SelectedItemSVWarning == null || dataModel.SelectedItemSVWarning.StageNumber != itemViewModel.StageNumber)
+                    : (dataModel.SelectedItemSV != null && dataModel.SelectedItemSV.StageNumber != itemViewModel.StageNumber)))
                 {
                     // Set before the selection changes so that OnSelectionChanged skips scrolling
                     // for a click-driven change.
