@@ -98,7 +98,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
             // UpdateLayout forces a measure and arrange pass so the plot has a current size before
             // it is rendered.
             UpdateLayout();
-            return DiagramHelper.GetImageRenderTargetBitmap(_PlotView.RenderPlotToBitmap((int)_PlotView.Width, (int)_PlotView.Height));
+            return DiagramHelper.GetImageRenderTargetBitmap(_PlotView.RenderPlotToBitmap((int)(_PlotView.ActualWidth * ratio), (int)(_PlotView.ActualHeight * ratio)));
         }
         private void plot_GetContextActions(object sender, GetActionsEventArgs<PlotClickEventArgs> e)
         {
