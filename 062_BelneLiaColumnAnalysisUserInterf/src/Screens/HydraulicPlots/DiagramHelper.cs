@@ -33,7 +33,11 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
 
             // The Bitmap is built from the stream and is closed straight after; callers own the
             // returned image.
-            System.Drawing.Bitmap bitmap2 = new System.Drawing.Bitmap(ms);
+            System.Drawing.Bitmap bitmap2;
+            using (System.Drawing.Bitmap streamBitmap = new System.Drawing.Bitmap(ms))
+            {
+                bitmap2 = new System.Drawing.Bitmap(streamBitmap);
+            }
             ms.Close();
             ms.Dispose();
 
@@ -78,7 +82,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
                     Background.Arrange(new Rect(size));
                     //Render the source 
                     ImageSource = new RenderTargetBitmap(
-                    (int)size.Width, (int)size.Height, dpi, dpi, PixelFormats.Pbgra32);
+                    (int)(size.Width * dpi / 96d), (int)(size.Height * dpi / 96d), dpi, dpi, PixelFormats.Pbgra32);
                     SourceVisual.Measure(size);
                     SourceVisual.Arrange(new Rect(size));
                     // The white rectangle is drawn first so transparent plot areas come out white
@@ -142,7 +146,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
 
             //Creating the totalimage
             RenderTargetBitmap TotalImage = new RenderTargetBitmap(
-              (int)totalImage.Width, (int)totalImage.Height, dpi, dpi, PixelFormats.Pbgra32);
+              (int)(totalImage.Width * dpi / 96d), (int)(totalImage.Height * dpi / 96d), dpi, dpi, PixelFormats.Pbgra32);
             
             //Adding the background and drawing visual
             TotalImage.Render(bg);
@@ -172,7 +176,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
                 bg.Measure(size);
                 bg.Arrange(new Rect(size));
                 RenderTargetBitmap image = new RenderTargetBitmap(
-                    (int)size.Width, (int)size.Height, dpi, dpi, PixelFormats.Pbgra32);
+                    (int)(size.Width * dpi / 96d), (int)(size.Height * dpi / 96d), dpi, dpi, PixelFormats.Pbgra32);
                 image.Render(bg);
                 //The textblock does not render equally because of pixelation handling of Wpf text.
                 //So the extra drawing will increase the overall replicaiton quality
