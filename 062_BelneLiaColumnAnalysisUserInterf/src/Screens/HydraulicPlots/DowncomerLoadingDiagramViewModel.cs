@@ -638,6 +638,11 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
             // Annotations are cleared first so that repeated calls do not stack duplicate labels.
             Graph.AnnotationCollection.Clear();
             TraySectionResultData traySectionResultData = _hydraulicPlotsViewData.GetSecResultOfCurrentStage() as TraySectionResultData;
+            if (traySectionResultData == null)
+            {
+                return;
+            }
+
             PlotsHelper plotsHelper = new PlotsHelper(_container);
             double dataValue = 0;
             double chokeValue = 0;
