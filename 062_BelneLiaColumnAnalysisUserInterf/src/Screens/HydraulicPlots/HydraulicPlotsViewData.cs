@@ -726,8 +726,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
 
         /// <summary>
         /// Treats incoming section data as mass flow already in SI units, so it skips the
-        /// back-to-SI step (needConvertToSI is false). Only PackingQuantityTypeVapor is reassigned
-        /// here, and the liquid quantity type keeps its current value.
+        /// back-to-SI step (needConvertToSI is false). Both packing quantity types are reassigned
+        /// here to the new bases.
         /// </summary>
         internal void UpdatePackingBasis(PackingDiagramSectionData dsecdata, PackingLiquidBasisEnum liquidBasis, PackingVapordBasisEnum vapordBasis)
         {
@@ -739,6 +739,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
 
             ConvertPackingBasis(simulatorCADataProvider, dsecdata, preLiquidBasis, liquidBasis, preVaporBasis, vapordBasis,false);
 
+            PackingQuantityTypeLiquid = VariableHelper.GetPackingLiquidBasis(liquidBasis);
             PackingQuantityTypeVapor = VariableHelper.GetPackingVaporBasis(vapordBasis);
             UpdatePlotDataWhenUnitChanged();
         }
