@@ -396,10 +396,10 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
                 }
             }
 
-            var xMax = FoundRangeList(xMinValue, true);
-            var yMax = FoundRangeList(yMinValue, true);
-            var xMin = FoundRangeList(xMaxLimited, true);
-            var yMin = FoundRangeList(yMaxLimited, true);
+            var xMax = FoundRangeList(xMaxLimited, true);
+            var yMax = FoundRangeList(yMaxLimited, true);
+            var xMin = FoundRangeList(xMinValue, false);
+            var yMin = FoundRangeList(yMinValue, false);
 
             /* axis requires that x(min) < y(max)
               so that the chart will not flip over */
