@@ -173,6 +173,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
                         Width = grid.ActualWidth,
                         Height = grid.ActualHeight
                     };
+                    root.Measure(new Size(grid.ActualWidth, grid.ActualHeight));
+                    root.Arrange(new Rect(0, 0, grid.ActualWidth, grid.ActualHeight));
                     printDialog.PrintVisual(root, _columnNameTextBlock.Text);
                 }
             }
