@@ -1548,6 +1548,13 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Template
                                 sectionData.DryDPMultiplier.VariableStatus = VariableStatusEnum.Input;
                             }
                             break;
+                        case "OldCorrelation":
+                            if (int.TryParse(value, NumberStyles.Integer, CultureInfo.CurrentCulture, out parsedInt))
+                            {
+                                sectionData.OldCorrelation.Value = parsedInt;
+                                sectionData.OldCorrelation.VariableStatus = VariableStatusEnum.Input;
+                            }
+                            break;
                       
                    }
                 }
