@@ -82,9 +82,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Template
          dlg.Title = Properties.Resources.ExportTemplateDialog_SaveTemplate;
          dlg.CheckPathExists = true;
          dlg.RestoreDirectory = true;
-         // The save dialog suggests the section name as the file name. This needs a selected item,
-         // otherwise ToString throws.
-         dlg.FileName = this.cboSection.SelectedItem.ToString();
+         // The save dialog suggests the section name as the file name. With no selected item,
+         // no name is suggested.
+         dlg.FileName = this.cboSection.SelectedItem != null ? this.cboSection.SelectedItem.ToString() : string.Empty;
          if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
          {
             this.txtFileName.Text = dlg.FileName;
