@@ -70,6 +70,7 @@ namespace BelneLia.CompositeDoc
 		{
 			m_Package = package;
 			m_Uri = uri;
+			m_IsRoot = isRoot;
 
 			// parse additional part info from comment field of part
 			ParsePartInfo(xml);
@@ -500,10 +501,9 @@ namespace BelneLia.CompositeDoc
         public bool Refresh()
         {
             // Read data in from disk
-            string filePath = this.FilePath;
+            string filePath = m_Uri;
             AbstractFile file = m_Package.Archive.GetFile( m_Uri );
-            // The data comes from FilePath, which is the part's folder rather than its file, so
-            // the read depends on what that path points to on disk.
+            // The data comes from the file at the part's Uri on disk.
             FileStream fs = File.OpenRead( filePath );
             try
             {
