@@ -1053,6 +1053,10 @@ namespace BelneLia.CompositeDoc
 					// Launch the file
 					LaunchAppFile(path, true);
 				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(string.Format("{0}: {1}", Global.GetString("ManifestForm___ErrorWhileAttemptingToViewFile"), ex.Message), _aspenCompoundFile, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				}
 				finally
 				{
 					// Cleanup
