@@ -71,10 +71,18 @@ namespace BelneLia.EDR.Components.Configuration
                     // Lets the section be stored in per-user files. Without this, adding it to a
                     // roaming user configuration is refused.
                     SettingsSection.SectionInformation.AllowExeDefinition = ConfigurationAllowExeDefinition.MachineToLocalUser;
-                    Config.Sections.Add("progSettings", SettingsSection);
-                    Config.Save(ConfigurationSaveMode.Modified);
-                    // Drops the cached copy so the next read sees the section just written.
-                    ConfigurationManager.RefreshSection("progSettings");
+                    try
+                    {
+                        Config.Sections.Add("progSettings", SettingsSection);
+                        Config.Save(ConfigurationSaveMode.Modified);
+                        // Drops the cached copy so the next read sees the section just written.
+                        ConfigurationManager.RefreshSection("progSettings");
+                    }
+                    catch (Exception)
+                    {
+                        // A section already declared under that name is left as stored; the
+                        // default is then used in memory only.
+                    }
                 }
             }
 
