@@ -26,7 +26,8 @@ namespace BelneLia.EDR.Components.ExcelSheet
             : base(app, fileName, sheetName, tabCaption, 0, true)
         {
             ComboData = null;
-            ComboVariable = null;
+            ComboVariable = comboVaraible;
+            _ComboStr = comboStr;
             IsStream = false;
 
             object control = _ExcelControl;
@@ -258,9 +259,9 @@ namespace BelneLia.EDR.Components.ExcelSheet
                 string varName = GetVarNameFromComment(commentText, out isResult);
                 if (!string.IsNullOrEmpty(varName))
                 {
-                    // Character 13 is the first type letter after "JALDEVIKVariable."; "R" picks the
+                    // Character 17 is the first type letter after "JALDEVIKVariable."; "R" picks the
                     // result arrays, any other letter the input arrays.
-                    IATVArray arrayData = string.Compare(commentText[13].ToString(), "R", StringComparison.OrdinalIgnoreCase) == 0
+                    IATVArray arrayData = string.Compare(commentText[17].ToString(), "R", StringComparison.OrdinalIgnoreCase) == 0
                         ? _App.ResultArrays[varName]
                         : _App.Arrays[varName];
                     if (arrayData != null)
@@ -274,15 +275,15 @@ namespace BelneLia.EDR.Components.ExcelSheet
                                 // Input ranges are one block per data set; with size 10 and data
                                 // set 3 the note becomes name@21-30.
                                 int index = (DataSet - 1) * size + 1;
-                                // The first 18 characters keep the prefix and type code, and only
+                                // The first 22 characters keep the prefix and type code, and only
                                 // the name and index part is rebuilt.
-                                xlComment.Text(commentText.Substring(0, 18) + varName + "@" + index + "-" + (index - 1 + size));
+                                xlComment.Text(commentText.Substring(0, 22) + varName + "@" + index + "-" + (index - 1 + size));
                             }
                         }
                         else
                         {
                             //Result Array
-                            xlComment.Text(commentText.Substring(0, 18) + varName + "@" + DataSet);
+                            xlComment.Text(commentText.Substring(0, 22) + varName + "@" + DataSet);
                         }
                     }
                 }
@@ -372,7 +373,7 @@ namespace BelneLia.EDR.Components.ExcelSheet
                 // Clears the cells past the new length when the list shrinks.
                 for (int extendIndex = maxSize; extendIndex < orgSize; extendIndex++)
                 {
-                    currRange = isHorizontal ? cell.Offset[0, index] : cell.Offset[index, 0];
+                    currRange = isHorizontal ? cell.Offset[0, extendIndex] : cell.Offset[extendIndex, 0];
                     currRange.Value2 = string.Empty;
                 }
             }
