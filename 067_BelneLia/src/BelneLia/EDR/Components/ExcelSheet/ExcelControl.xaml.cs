@@ -218,15 +218,14 @@ namespace BelneLia.EDR.Components.ExcelSheet
                 FillSheetValues(xlappTemp);
 
                 // Change and SelectionChange are attached after the fill, so the values written by
-                // the macro raise no events here. The workbook is closed a few lines below, and
-                // this instance's Application is never quit.
+                // the macro raise no events here. The workbook stays open until Close, which also
+                // quits this instance's Application.
+                this._xlApp = xlappTemp;
                 this.Sheet = (MsExcel.Worksheet)Sheets.get_Item(this._SheetName);
                 this.Sheet.Change += Sheet_Change;
                 this.Sheet.SelectionChange += Sheet_SelectionChange;
 
                 wbTemp.Save();
-                wbTemp.Close();
-                wbsTemp.Close();
                 xlappTemp.ScreenUpdating = true;
             }
         }
@@ -299,10 +298,10 @@ namespace BelneLia.EDR.Components.ExcelSheet
 
             string[] commentStrs = System.IO.File.ReadAllLines(CommentFileName);
             // Lines come in pairs, an address line then a comment line, starting at index 0. The
-            // loop runs while index < Length - 1, so with 5 lines it reads pairs (0,1) and (2,3)
-            // and drops line 4. A lone trailing address is skipped, and with an even count the
-            // last full pair is also left unread.
-            for (int index = 1; index < commentStrs.Length - 1; index += 2)
+            // loop runs while index < Length, so with 5 lines it reads pairs (0,1) and (2,3)
+            // and drops line 4. A lone trailing address is skipped, and with an even count
+            // every pair is read.
+            for (int index = 1; index < commentStrs.Length; index += 2)
             {
                 _CommentList.Add(new CellInfo()
                     {
@@ -382,6 +381,12 @@ namespace BelneLia.EDR.Components.ExcelSheet
             {
                 WorkBook.Close();
                 Marshal.ReleaseComObject(WorkBook);
+                if (_xlApp != null)
+                {
+                    _xlApp.Quit();
+                    Marshal.ReleaseComObject(_xlApp);
+                    _xlApp = null;
+                }
                 this.browser.Dispose();
                 this.browser = null;
             }
