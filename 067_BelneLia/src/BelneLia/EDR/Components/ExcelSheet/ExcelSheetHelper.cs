@@ -130,16 +130,29 @@ namespace BelneLia.EDR.Components.ExcelSheet
                 return null;
             }
 
-            System.Drawing.Bitmap map = (System.Drawing.Bitmap)current.GetData(System.Windows.Forms.DataFormats.Bitmap);
-            if (map == null)
+            using (System.Drawing.Bitmap map = (System.Drawing.Bitmap)current.GetData(System.Windows.Forms.DataFormats.Bitmap))
             {
-                return null;
-            }
+                if (map == null)
+                {
+                    return null;
+                }
 
-            // The HBITMAP made by GetHbitmap is a GDI handle. It is not released here, and the
-            // Bitmap is not disposed.
-            return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(map.GetHbitmap(), IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                // The HBITMAP made by GetHbitmap is a GDI handle. It is released once the
+                // BitmapSource has been created, and the Bitmap is disposed.
+                IntPtr hBitmap = map.GetHbitmap();
+                try
+                {
+                    return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+                }
+                finally
+                {
+                    DeleteObject(hBitmap);
+                }
+            }
         }
+
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         /// <summary>
         /// Overload for untyped cells. It gives an empty string for null and also for any other
