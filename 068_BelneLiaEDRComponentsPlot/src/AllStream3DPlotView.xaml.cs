@@ -94,7 +94,7 @@ namespace BelneLia.EDR.Components.Plot
 
         public void Zoom(double oldValue, double newValue)
         {
-            if (PlotControlInstance == null)
+            if (PlotControlInstance == null || PlotControlInstance.PlotCtrlOuter == null)
             {
                 return;
             }
@@ -105,7 +105,7 @@ namespace BelneLia.EDR.Components.Plot
 
         public void ZoomToFit()
         {
-            if (PlotControlInstance == null)
+            if (PlotControlInstance == null || PlotControlInstance.PlotCtrlOuter == null)
             {
                 return;
             }
