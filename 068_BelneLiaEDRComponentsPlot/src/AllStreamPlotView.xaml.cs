@@ -105,7 +105,7 @@ namespace BelneLia.EDR.Components.Plot
         /// <param name="newValue"></param>
         public void Zoom(double oldValue, double newValue)
         {
-            if (PlotControlInstance == null) { return; }
+            if (PlotControlInstance == null || PlotControlInstance.PlotCtrlOuter == null) { return; }
             // Converts the shell ratio back to a percentage, so 1.5 becomes 150.
             PlotControlInstance.PlotCtrlOuter.ZoomFactor = newValue * 100;
         }
@@ -117,7 +117,7 @@ namespace BelneLia.EDR.Components.Plot
         /// </summary>
         public void ZoomToFit()
         {
-            if (PlotControlInstance == null) { return; }
+            if (PlotControlInstance == null || PlotControlInstance.PlotCtrlOuter == null) { return; }
             // 100 percent is the fit level and matches a shell ratio of 1.
             PlotControlInstance.PlotCtrlOuter.ZoomFactor = 100;
         }
