@@ -104,7 +104,7 @@ namespace BelneLia.EDR.Components.Plot
             newGraph.xTitle = xUnit;
             string yProp = $"{yVar}1";
             IATVArray yarr = mApp.ResultArrays[yProp];
-            string yUnit = $"Temperature ({yarr.Uom})";
+            string yUnit = $"Temperature ({yarr?.Uom})";
             newGraph.yTitle = yUnit;
             newGraph.Title = $"{m_ChartTitle} Stream Temperatures vs {xCaption}";
 
