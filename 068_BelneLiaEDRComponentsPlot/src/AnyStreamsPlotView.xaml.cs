@@ -88,7 +88,7 @@ namespace BelneLia.EDR.Components.Plot
 		/// </summary>
 		public void Zoom(double oldValue, double newValue)
 		{
-			if (this.PlotControlInstance == null)
+			if (this.PlotControlInstance == null || this.PlotControlInstance.PlotCtrlOuter == null)
 				return;
 			this.PlotControlInstance.PlotCtrlOuter.ZoomFactor = newValue * 100;
 		}
