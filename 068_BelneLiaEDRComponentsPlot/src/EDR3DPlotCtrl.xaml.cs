@@ -14,6 +14,7 @@ namespace BelneLia.EDR.Components.Plot
         public EDR3DPlotCtrl()
         {
             InitializeComponent();
+            PlotCtrlOuter = myPlotControl;
             Loaded += EDRPlotCtrl_Loaded;
         }
 
@@ -145,8 +146,8 @@ namespace BelneLia.EDR.Components.Plot
             // Unloaded is attached here and removed in UnSubscribe, so each Loaded/Unloaded pair
             // attaches and removes the handlers once.
             Unloaded += EDRPlotCtrl_Unloaded;
-            // PlotCtrlOuter is set in Init_Plot, which runs only from MyGraphChanged; if the
-            // control loads before a graph is assigned, this is null.
+            // PlotCtrlOuter is set in the constructor and again in Init_Plot, so it is available
+            // even if the control loads before a graph is assigned.
             PlotCtrlOuter.MouseDoubleClick += OnMouseDoubleClick;
             PlotCtrlOuter.MouseWheel += _plotctrl_MouseWheel;
         }
@@ -165,8 +166,7 @@ namespace BelneLia.EDR.Components.Plot
         }
 
         /// <summary>
-        /// Rebuilds the whole chart from the new value; e.NewValue must be non-null because its
-        /// properties are read without a check.
+        /// Rebuilds the whole chart from the new value; a null e.NewValue leaves the chart empty.
         /// </summary>
         private static void MyGraphChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -177,6 +177,11 @@ namespace BelneLia.EDR.Components.Plot
             //clear existing data if any
             _EDR3DPlotCtrl.myGraph.DataSeriesCollection.Clear();
             EDRGraph _newEDRGraph = (EDRGraph)e.NewValue;
+            if (_newEDRGraph == null)
+            {
+                _EDR3DPlotCtrl.PlotCtrlOuter.Refresh();
+                return;
+            }
             //set graph title
             _EDR3DPlotCtrl.myGraph.Title = _newEDRGraph.Title;
 
