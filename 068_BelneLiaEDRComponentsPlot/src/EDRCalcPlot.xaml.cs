@@ -145,8 +145,8 @@ namespace BelneLia.EDR.Components.Plot
 
             if (!string.IsNullOrEmpty(m_PlotXVariable))
             {
-                // Entries are trimmed here, but the "+" parts inside an entry are trimmed only
-                // when captions are built, not when arrays are looked up.
+                // Entries are trimmed here; the "+" parts inside an entry are trimmed when
+                // captions are built and when arrays are looked up.
                 m_XVariables = m_PlotXVariable.Split(new char[] { ',' });
 
                 for (int i = 0; i < m_XVariables.Length; i++)
@@ -329,23 +329,25 @@ namespace BelneLia.EDR.Components.Plot
             plot.CreateFrame(new Rect(0, 0, 1, 1), graph.GraphLayout);
 
             // Remembered so the next Plot call can detach from these arrays.
-            m_LastXVar = xVariable.Split('+');
-            m_LastYVar = yVariable.Split('+');
+            m_LastXVar = Array.ConvertAll(xVariable.Split('+'), s => s.Trim());
+            m_LastYVar = Array.ConvertAll(yVariable.Split('+'), s => s.Trim());
             nXTemp = m_LastXVar.Length;
             nYTemp = m_LastYVar.Length;
             IATVArray[] xATVArrays = new IATVArray[nXTemp];
             for (i = 0; i <= nXTemp - 1; i++)
             {
-                // Each named array must exist here; a missing one throws at AddControl.
+                // A missing array is not attached; PrepareData then gives 0 points for it.
                 xATVArrays[i] = mApp.ResultArrays[m_LastXVar[i]];
-                xATVArrays[i].AddControl(this);
+                if (xATVArrays[i] != null)
+                    xATVArrays[i].AddControl(this);
             }
 
             IATVArray[] yATVArrays = new IATVArray[nYTemp];
             for (j = 0; j <= nYTemp - 1; j++)
             {
                 yATVArrays[j] = mApp.ResultArrays[m_LastYVar[j]];
-                yATVArrays[j].AddControl(this);
+                if (yATVArrays[j] != null)
+                    yATVArrays[j].AddControl(this);
             }
 
             IDataSeries[] dataSeries = new IDataSeries[nYTemp];
@@ -370,9 +372,9 @@ namespace BelneLia.EDR.Components.Plot
                 dataSeries[j] = graph.NewDataSeries();
                 dataStores[j] = dataSeries[j].DataSource as DataStore;
                 string tempLabel = null;
-                // The point count comes from the y array for the selected stream, even when
-                // nStream differs; 0 when either array is missing.
-                num[j] = PrepareData(m_LastXVar[i], m_LastYVar[j], out xtitle, out tempLabel, m_Stream);
+                // The point count comes from the y array for the plotted stream nStream; 0 when
+                // either array is missing.
+                num[j] = PrepareData(m_LastXVar[i], m_LastYVar[j], out xtitle, out tempLabel, nStream);
                 yTitle = yTitle + stepSign + tempLabel;
                 for (short k = 1; k <= num[j]; k++)
                 {
