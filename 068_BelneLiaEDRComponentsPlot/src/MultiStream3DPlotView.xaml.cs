@@ -87,14 +87,14 @@ namespace BelneLia.EDR.Components.Plot
 		/// </summary>
 		public void Zoom(double oldValue, double newValue)
 		{
-			if (plotView.PlotControlInstance == null)
+			if (plotView.PlotControlInstance == null || plotView.PlotControlInstance.PlotCtrlOuter == null)
 				return;
 			plotView.PlotControlInstance.PlotCtrlOuter.ZoomFactor = newValue * 100;
 		}
 
 		public void ZoomToFit()
 		{
-			if (plotView.PlotControlInstance == null)
+			if (plotView.PlotControlInstance == null || plotView.PlotControlInstance.PlotCtrlOuter == null)
 				return;
 
 			plotView.PlotControlInstance.PlotCtrlOuter.ZoomFactor = 100;
