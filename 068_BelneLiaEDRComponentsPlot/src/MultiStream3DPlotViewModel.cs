@@ -355,7 +355,7 @@ namespace BelneLia.EDR.Components.Plot
                 // Taken straight from the Z variable; unparsable entries stay zero.
                 for (short i = 0; i < r_iValidShellContate; i++)
                 {
-                    if (double.TryParse((string)(zVariable.get_szValues2(i, m_Stream)), out dValue))
+                    if (double.TryParse((string)(zVariable.get_szValues2((short)(i + 1), m_Stream)), out dValue))
                     {
                         zArray[i] = dValue;
                     }
