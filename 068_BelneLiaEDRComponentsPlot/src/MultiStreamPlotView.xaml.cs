@@ -89,7 +89,7 @@ namespace BelneLia.EDR.Components.Plot
 
         public void Zoom(double oldValue, double newValue)
         {
-            if (plotView.PlotControlInstance == null)
+            if (plotView.PlotControlInstance == null || plotView.PlotControlInstance.PlotCtrlOuter == null)
             {
                 return;
             }
