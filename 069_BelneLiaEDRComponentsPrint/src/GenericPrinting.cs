@@ -75,7 +75,7 @@ namespace BelneLia.EDR.Components.Print
             var parentWindow = shellApp.ActiveWindow as Window;
 
             // The wait cursor stays until the preview window has loaded; if building the document
-            // throws InvalidOperationException, the catch leaves the override in place.
+            // throws InvalidOperationException, the catch clears the override.
             Mouse.OverrideCursor = Cursors.Wait;
             var pageSettings = PrintHelper.DefaultPageSettings;
             if (isDiagram)
@@ -118,6 +118,7 @@ namespace BelneLia.EDR.Components.Print
             }
             catch (InvalidOperationException)
             {
+                Mouse.OverrideCursor = null;
             }
         }
 
