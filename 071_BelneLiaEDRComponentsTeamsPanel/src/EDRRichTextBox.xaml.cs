@@ -53,6 +53,7 @@ namespace BelneLia.EDR.Components.TeamsPanel
                     var ms = new MemoryStream(Encoding.ASCII.GetBytes(item));
                     // Each fragment is read as RTF bytes through the selection, in list order.
                     box.Box.Selection.Load(ms, DataFormats.Rtf);
+                    box.Box.Selection.Select(box.Box.Document.ContentEnd, box.Box.Document.ContentEnd);
                     ms.Dispose();
                 }
             }
