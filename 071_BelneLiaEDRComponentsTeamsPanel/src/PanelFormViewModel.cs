@@ -61,8 +61,12 @@ namespace BelneLia.EDR.Components.TeamsPanel
         {
             // Tabs are reset only when a run changed the format, so the user's selected tab
             // survives otherwise.
-            if (IsPanelRTF() != _isRTF)
+            bool isRTF = IsPanelRTF();
+            if (isRTF != _isRTF)
+            {
+                _isRTF = isRTF;
                 CheckTab();
+            }
         }
 
         public override void UpdateTabStatus()
