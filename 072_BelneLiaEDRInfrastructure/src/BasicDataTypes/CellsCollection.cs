@@ -91,7 +91,8 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         {
             if (_waitForProcessClear)
             {
-                Clear();
+                base.Clear();
+                OnCollectionChanged(this, NotifyCollectionChangedAction.Reset);
                 _waitForProcessClear = false;
                 m_bProcessed = false;
             }
@@ -135,7 +136,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         /// <summary>
         /// Setting true replays queued work in a fixed order: adds, removes, clear, then
         /// set-values. A key both added and removed ends up absent. Set-values go last, so they
-        /// overwrite queued adds. Replay goes through Add, Remove and Clear, which queue again
+        /// overwrite queued adds. Replay goes through Add and Remove, which queue again
         /// while CurrentlyProcessing is true. Each step with pending work resets m_bProcessed to
         /// false, so Processed reads true afterwards only if nothing was queued.
         /// </summary>
@@ -216,14 +217,14 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         }
 
         /// <summary>
-        /// Outside processing this only flags the collection for clearing and returns. During
+        /// During processing this only flags the collection for clearing and returns. Outside
         /// processing it empties the collection at once and raises Reset.
         /// </summary>
         public new void Clear()
         {
             // Using for Flush() step to reset CellsCollection object.
 
-            if (!CurrentlyProcessing)
+            if (CurrentlyProcessing)
             {
                 // Using Processed property to Clear all items in this collection.
                 _waitForProcessClear = true;
