@@ -74,7 +74,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
 
         public string ReadProperty(string key, object defaultValue)
         {
-            return m_sdProperties.ContainsKey(key) ? m_sdProperties[key].ToString() : defaultValue.ToString();
+            return m_sdProperties.ContainsKey(key) ? m_sdProperties[key]?.ToString() : defaultValue?.ToString();
         }
 
         #endregion
