@@ -35,7 +35,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         /// </summary>
         public override int GetHashCode()
         {
-            return AppName.GetHashCode() ^ FileName.GetHashCode();
+            return (AppName == null ? 0 : AppName.GetHashCode()) ^ (FileName == null ? 0 : FileName.GetHashCode());
         }
  
         #endregion
