@@ -55,10 +55,11 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
  	        // subscribers.
  	        if(!IsCancel)
             {
-                // A value above the current Maximum is ignored, but subscribers are still told.
+                // A value above the current Maximum is ignored unless it carries new limits, but
+                // subscribers are still told.
                 // New limits are applied after Value, e.g. Reset(10, 50) sets Value 10, then
                 // Minimum 10, Maximum 50.
-                if(e.ProgressPercentage<=Maximum)
+                if(e.ProgressPercentage<=Maximum||e.UserState!=null)
                 {
                     Value=e.ProgressPercentage;
                     if(e.UserState!=null)
