@@ -33,6 +33,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
                 else
                     findWithCase = false;
 
+                defaultValue = string.Empty;
                 if (App.Arrays[key].Category == ATVArray.Categories.Envelope)
                 {
                     defaultValue = "0";
