@@ -35,8 +35,8 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 
             //Setting the size per set
             var sizePerSet = array.SizePerSet;
-            // Element offset of the chosen set; e.g. set 3 with 4 per set starts after element 8.
-            var startIndex = (short)((this._ATVArrayData[name].DataSet - 1) * sizePerSet);
+            // Element offset of the chosen stream and set; e.g. set 3 with 4 per set starts after element 8 in stream 1.
+            var startIndex = (short)(((this._ATVArrayData[name].StreamNumber - 1) * array.SetsPerStream + this._ATVArrayData[name].DataSet - 1) * sizePerSet);
 
             //Filling the value
             for (int i = 0; i < this.TotalRecords; i++)
