@@ -144,8 +144,8 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
                     }
 
                     // This also runs for arrays that were never registered with AddControl, so
-                    // RemoveControl is expected to accept them. Data must be non-null here.
-                    this._ATVArrayData[key].Data.RemoveControl(this);
+                    // RemoveControl is expected to accept them. Rows without array data are skipped.
+                    this._ATVArrayData[key].Data?.RemoveControl(this);
                 }
 
                 if (this.TabViewModel != null)
@@ -457,9 +457,13 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
             IATVArray data = this._ATVArrayData[itemName].Data;
             CellValueType valueType = this._ATVArrayData[itemName].ValueType;
             short sizePerSet = data.SizePerSet;
-            // Unlike RefreshRow, this offset leaves out the stream, so on streams above 1 it can
-            // read a different element from the one the grid shows.
+            // Like RefreshRow, this offset includes the stream, so it reads the element the grid
+            // shows.
             short offset = (short)((this._ATVArrayData[itemName].DataSet - 1) * sizePerSet);
+            if (this._ATVArrayData[itemName].StreamNumber > 1)
+            {
+                offset += (short)((this._ATVArrayData[itemName].StreamNumber - 1) * sizePerSet * data.SetsPerStream);
+            }
             object val = string.Empty;
 
             if (valueType == CellValueType.Value)
