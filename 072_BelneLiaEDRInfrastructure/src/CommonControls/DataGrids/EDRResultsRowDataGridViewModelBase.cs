@@ -97,6 +97,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         protected List<string> RecordNames = new List<string>();
         private System.Threading.Tasks.Task _currentTask;
         private bool _recallUpdateData;
+        private readonly object _updateLock = new object();
         #endregion
 
         #region Public
@@ -181,29 +182,37 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         {
             // Only one refresh task runs at a time. A request made while it runs only sets a flag,
             // so any number of such requests collapse into a single rerun after the current pass.
-            if (_currentTask != null && _currentTask.Status == TaskStatus.Running)
+            lock (_updateLock)
             {
-                _recallUpdateData = true;
-                return;
-            }
-
-            _currentTask = new Task(() =>
-            {
-                RefreshSource();
-                if (_recallUpdateData)
+                if (_currentTask != null && !_currentTask.IsCompleted)
                 {
-                    _recallUpdateData = false;
-                    // The reference is cleared first because this task is still Running here.
-                    // Otherwise the recursive call would see it, set the flag again and return
-                    // without refreshing.
-                    _currentTask = null;
-                    UpdateData();
+                    _recallUpdateData = true;
+                    return;
                 }
-            });
 
-            // The task runs on the thread pool, so RefreshSource and every RefreshRow override
-            // execute off the UI thread.
-            _currentTask.Start();
+                _currentTask = new Task(() =>
+                {
+                    RefreshSource();
+                    bool recall;
+                    lock (_updateLock)
+                    {
+                        recall = _recallUpdateData;
+                        _recallUpdateData = false;
+                        // The reference is cleared first because this task is still running here.
+                        // Otherwise the recursive call would see it, set the flag again and return
+                        // without refreshing.
+                        _currentTask = null;
+                    }
+                    if (recall)
+                    {
+                        UpdateData();
+                    }
+                });
+
+                // The task runs on the thread pool, so RefreshSource and every RefreshRow override
+                // execute off the UI thread.
+                _currentTask.Start();
+            }
         }
 
         virtual public void RefreshSource()
