@@ -24,12 +24,17 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
 
         /// <summary>
         /// Both menu items are enabled only if CanUserSetCellData returns true for at least one
-        /// column of the first selected row. The first selected cell is read with no count check,
-        /// so the menu assumes a selection exists.
+        /// column of the first selected row. If no cell is selected, both menu items are disabled.
         /// </summary>
         private void ColumnDataGridContextMenu_Opened(object sender, RoutedEventArgs e)
         {
             EDRInputLayerTypesDataGridViewModel viewModel = this.DataContext as EDRInputLayerTypesDataGridViewModel;
+            if (SelectedCells.Count == 0)
+            {
+                addRow.IsEnabled = false;
+                deleteRow.IsEnabled = false;
+                return;
+            }
             var vm = SelectedCells[0].Item as IOnPropertyChanged;
             bool isReadOnly = false;
             foreach (DataGridColumn col in this.Columns)
