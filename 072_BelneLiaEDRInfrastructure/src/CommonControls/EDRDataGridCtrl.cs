@@ -1066,6 +1066,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
             }
             catch
             {
+                m_bNewRecAdded = false;
                 string strMessage = "Record added error.";
 
                 // Record error message
@@ -1134,7 +1135,10 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
 
 
             // Send Selected Items 
-            (DataContext as EDRGridViewModel).SelectedItems = this.SelectedItems;
+            if (DataContext is EDRGridViewModel)
+            {
+                (DataContext as EDRGridViewModel).SelectedItems = this.SelectedItems;
+            }
 
             // Initialize context menu for the grid
             InitializeContextMenu();
