@@ -154,10 +154,11 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
         binding.UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged;
         binding.Converter = new DisableReadonlyConverter();
 
-        // This is added after the switch so every control type gets it. Read-only follows
+        // This is added after the switch so every control type except a label gets it. Read-only follows
         // ColumnInfo.Enabled through DisableReadonlyConverter and updates whenever Enabled
         // changes.
-        editorStyle.Setters.Add(new Setter(XamTextEditor.IsReadOnlyProperty, binding));
+        if (cellInfo.ControlType != GridControlInfo.LabelCtrl)
+            editorStyle.Setters.Add(new Setter(XamTextEditor.IsReadOnlyProperty, binding));
 
         return editorStyle;
     }
