@@ -61,6 +61,7 @@ namespace BelneLia.EDR.Infrastructure.CommonTools
             // Positions are taken relative to the window, so the start point and the later move
             // points are in the same coordinates.
             _StartPoint = e.GetPosition(null);
+            (sender as UIElement).PreviewMouseMove -= DragSource_PreviewMouseMove;
             (sender as UIElement).PreviewMouseMove += DragSource_PreviewMouseMove;
         }
 
@@ -191,6 +192,8 @@ namespace BelneLia.EDR.Infrastructure.CommonTools
                 if (string.IsNullOrEmpty(textBox.SelectedText) ||
                     (textBox.ContextMenu != null && textBox.ContextMenu.IsVisible))
                     return;
+
+                iTrigFactor = iMaterialTrigFactor;
             }
 
             if (sender.GetType() == typeof(EDRPQEdit))
@@ -224,10 +227,10 @@ namespace BelneLia.EDR.Infrastructure.CommonTools
                 return;
             }
 
-            // The move must pass the threshold on both axes; for example, with a 4-pixel system
-            // minimum and a factor of 6, it needs more than 24 pixels in both X and Y. Row headers
+            // The move must pass the threshold on either axis; for example, with a 4-pixel system
+            // minimum and a factor of 6, it needs more than 24 pixels in X or Y. Row headers
             // start a drag right away.
-            if (Math.Abs(diff.X) > iTrigFactor * SystemParameters.MinimumHorizontalDragDistance &&
+            if (Math.Abs(diff.X) > iTrigFactor * SystemParameters.MinimumHorizontalDragDistance ||
                 Math.Abs(diff.Y) > iTrigFactor * SystemParameters.MinimumVerticalDragDistance ||
                 (sender.GetType() == typeof(DataGridRowHeader)))
             {
@@ -245,6 +248,7 @@ namespace BelneLia.EDR.Infrastructure.CommonTools
                     // control's bounds, so moves inside the grid stay local.
                     if (controlRect.Contains(point))
                     {
+                        (sender as UIElement).PreviewMouseMove += DragSource_PreviewMouseMove;
                         return;
                     }
                 }
