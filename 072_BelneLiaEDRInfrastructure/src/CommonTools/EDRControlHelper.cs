@@ -211,7 +211,7 @@ namespace BelneLia.EDR.Infrastructure.CommonTools
 			// notify the host application
 			if( null != pApp.ATVBrowser )
 				pApp.ATVBrowser.GetType().InvokeMember( "StatusNotify",
-					BindingFlags.InvokeMethod, null, pApp.ATVBrowser, new object[] { 1, name, isVar } );
+					BindingFlags.InvokeMethod, null, pApp.ATVBrowser, new object[] { newStatus, name, isVar } );
 		}
 
 		/// <summary>
