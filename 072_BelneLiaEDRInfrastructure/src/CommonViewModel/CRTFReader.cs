@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using BelneLia.EDR.Infrastructure.ErrorReporter;
@@ -145,8 +146,8 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
 
             IATVScalar mScal;
             IATVArray mArr;
-            StreamReader mSR = new StreamReader(mFileStreamIn);
-            StreamWriter mSW = new StreamWriter(mFileStreamOut);
+            StreamReader mSR = new StreamReader(mFileStreamIn, Encoding.Default);
+            StreamWriter mSW = new StreamWriter(mFileStreamOut, Encoding.Default);
 
 
             if (!mSR.EndOfStream)
@@ -189,6 +190,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                             //error parsing !!
                             string sErrMsg = "Parse Error on Section Start.";
                             ErrorReporter.ErrorReporter.ReportError("EDRText", ErrorLevel.Information, sErrMsg, true, true, true);
+                            sLine1 = sLine12;
                             continue;
                         }
                         else
@@ -247,23 +249,23 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                             {
                                 // found comment 
                                 sLine1 = sLine12.Substring(0, StartPos);  // line upto start of "!SectionStart".
+                                sLine12 = sLine12.Substring(WindowsX + 1);  // rest of the line after the start marker
 
                                 // remove empty paragraph, text before "!SectionStart"&"!SectionEnd" has been after log comment merge .
 
                                 WindowsX = 0;
-                                // Strips paragraph marks at the start of the kept text. Both
-                                // searches find "\par", so each pass removes it together with the
-                                // character after it.
+                                // Strips paragraph marks at the start of the kept text: "\par "
+                                // with its space, or "\par" when no letter follows it.
                                 while (WindowsX == 0)
                                 {
-                                    WindowsX = sLine1.IndexOf("\\par");
+                                    WindowsX = sLine1.IndexOf("\\par ");
                                     if (WindowsX != 0)
-                                        WindowsX = sLine1.IndexOf("\\par");
+                                        WindowsX = sLine1.IndexOf("\\par ");
                                     StartPos = sLine1.IndexOf("\\par");
 
                                     if (WindowsX == 0)
                                         sLine1 = sLine1.Substring(5);
-                                    else if (StartPos == 0)
+                                    else if (StartPos == 0 && (sLine1.Length == 4 || !char.IsLetter(sLine1[4])))
                                         sLine1 = sLine1.Substring(4);
 
                                 }
@@ -277,8 +279,6 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                                 while (Value == 0)
                                 {
                                     //look for end
-
-                                    sLine12 = mSR.ReadLine();
 
                                     // The end name starts 12 characters after the marker: 11 for
                                     // "!SectionEnd" and one for the separator.
@@ -294,22 +294,25 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                                             string sErrMsg = "Parse Error on Section End.";
                                             ErrorReporter.ErrorReporter.ReportError("EDRText", ErrorLevel.Information, sErrMsg, true, true, true);
                                         }
-                                        if (sName.ToUpper() == (sLine12.Substring(WindowsX + 12, StartPos - WindowsX - 12)).ToUpper())
+                                        else if (sName.ToUpper() == (sLine12.Substring(WindowsX + 12, StartPos - WindowsX - 12)).ToUpper())
                                             //Found end of comment block, sLine12 = rest of line with end string in it
                                             Value = 1;  //Break out of loop to check rest of line 
                                     }
 
 
                                     // Check for overRun condition
-                                    if (mSR.EndOfStream)
+                                    if (Value == 0 && mSR.EndOfStream)
                                     {
                                         // If the input runs out before the matching end marker,
-                                        // this is reported and the loop stops. The last line read
-                                        // is then treated as if it held the end.
+                                        // this is reported and the loop stops. The rest of the
+                                        // input is then dropped.
                                         string sErrMsg = "Unterminated off Block.";
                                         ErrorReporter.ErrorReporter.ReportError("EDRText", ErrorLevel.Information, sErrMsg, true, true, true);
+                                        StartPos = sLine12.Length - 1;
                                         break;
                                     }
+                                    if (Value == 0)
+                                        sLine12 = mSR.ReadLine();
 
 
                                 }
@@ -334,7 +337,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
 
                                     if (WindowsX == 0)
                                         sLine1 = sLine1.Substring(5);
-                                    else if (StartPos == 0)
+                                    else if (StartPos == 0 && (sLine1.Length == 4 || !char.IsLetter(sLine1[4])))
                                         sLine1 = sLine1.Substring(4);
 
                                 }
@@ -358,7 +361,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
 
                                     if (WindowsX == 0)
                                         sLine1 = sLine1.Substring(5);
-                                    else if (StartPos == 0)
+                                    else if (StartPos == 0 && (sLine1.Length == 4 || !char.IsLetter(sLine1[4])))
                                         sLine1 = sLine1.Substring(4);
 
                                 }
@@ -384,6 +387,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                             //error parsing !!
                             string sErrMsg = "Parse Error on Section End.";
                             ErrorReporter.ErrorReporter.ReportError("EDRText", ErrorLevel.Information, sErrMsg, true, true, true);
+                            StartPos = ATRFEndPos + 10;   // drop only the "!SectionEnd" word
                         }
 
                         sLine1 = sLine12.Substring(0, ATRFEndPos) + sLine12.Substring(StartPos + 1);
@@ -426,12 +430,14 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                                 // More lines are read until one appears.
                                 StartPos = sLine12.IndexOf('}', WindowsX + 1);   // Find the second }
                                 ATRFEndPos = sLine12.IndexOf('{', WindowsX + 1);   // Find the second {
-                                if (ATRFEndPos < StartPos)
+                                if (ATRFEndPos != -1 && (StartPos == -1 || ATRFEndPos < StartPos))
                                     StartPos = ATRFEndPos;
                                 if (StartPos == -1)
                                 {
+                                    if (mSR.EndOfStream)
+                                        break;
                                     sLine2 = mSR.ReadLine();
-                                    sLine12 = sLine1 + sLine2;
+                                    sLine12 = sLine12 + sLine2;
                                 }
                             }
                             sLine12 = sLine12.Substring(WindowsX);   //End of line above, now read to {*\atrfend 666}
@@ -444,9 +450,17 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                                 WindowsX = sLine12.IndexOf("}}}{");
                                 if (WindowsX == -1)
                                 {
+                                    if (mSR.EndOfStream)
+                                        break;
                                     sLine2 = mSR.ReadLine();
                                     sLine12 = sLine12 + sLine2;
                                 }
+                            }
+                            // A field left open at the end of input is kept as it is.
+                            if (WindowsX == -1)
+                            {
+                                sLine1 = CommentString + sLine12.Substring(1);
+                                continue;
                             }
 
                             // sLine12 now has corrected string
@@ -568,12 +582,12 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                         }
                     }
                 }
-                // The window moves on only while input remains. At the end of input, sLine2 still
-                // holds the last line, and it is written after the loop.
+                // The window moves on only while input remains. At the end of input, sLine1 holds
+                // the text still pending, and it is written after the loop.
                 if (!mSR.EndOfStream)
                     sLine1 = sLine2;
             }
-            mSW.Write(sLine2);
+            mSW.Write(sLine1);
             // The writer is never closed, so this flush is what puts the buffered text into the
             // stream before LoadRTF rewinds it.
             mSW.Flush();
