@@ -840,8 +840,8 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
 
         protected void SetOuterRowHeader()
         {
-            // Each heading name becomes one row label. With two heading lines the same first-list
-            // label also fills the sub-row label.
+            // Each heading name becomes one row label. With two heading lines the second list
+            // supplies the sub-row label at the same position.
             if (RowsInfo.HeadingLine > 0)
             {
                 int nindx = 0;
@@ -851,7 +851,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                     rInfo.RowHeaderInfo = m_Service.GetLabel(m_strAppName, strRowHeading, m_nLanguage);
                     if (RowsInfo.HeadingLine > 1)
                     {
-                        rInfo.SubRowHeaderInfo = m_Service.GetLabel(m_strAppName, strRowHeading, m_nLanguage);
+                        rInfo.SubRowHeaderInfo = m_Service.GetLabel(m_strAppName, RowsInfo.HeadingVariable[1][nindx], m_nLanguage);
                     }
                     RowsInfo.Add(rInfo);
                     ++nindx;
@@ -917,9 +917,9 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                 nCol += lyr1.SubColumnNumber;
                 
             }
-            if (nCol < workColumn.Count)
+            if (nIndx < workColumn.Count)
             {
-                for (int nx = nCol; nx <workColumn.Count; nx ++)
+                for (int nx = nIndx; nx <workColumn.Count; nx ++)
                 {
                     ColumnInfo cinfo = GetBlankHeaderColumn("");
                     cinfo.SubColumns.Add(workColumn[nx]);
