@@ -240,6 +240,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
             }
             catch (Exception ex)
             {
+                m_bInit = false;
                 ErrorReporter.ErrorReporter.ReportError(ex, false, true, true);
             }
         }
@@ -344,7 +345,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                         IATVList listarray = EDRControlHelper.GetList(this.m_Service, this.ContainerApp, Array.VType, m_nLanguage);
 
                         // clear cache
-                        column.ColumnHeaderInfo.InternalList.Clear();
+                        column.ColumnCellInfo.BaseCellInfo.InternalList.Clear();
 
                         for (int x = 0; x < listarray.Count; x++)
                         {
@@ -361,6 +362,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                         }
                     }
                 }
+                GridColIndex++;
             }
         }
 
@@ -1750,7 +1752,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                 {
                     //MaterialID cannot be greater than 100,000
                     //it will makes the "Material_No.[1]" the biggest value, which will error materialName
-                    if (System.Convert.ToSingle(curValue) > 99999)
+                    if (!string.IsNullOrEmpty(curValue) && System.Convert.ToSingle(curValue) > 99999)
                     {
                         this.GridData.Rows[editCell.Coordinate.RowIndex][editCell.Coordinate.ColIndex] =
                                             editColumn.WorkData.get_szValues3((short)(editCell.Coordinate.RowIndex + 1), (short)DataSet, (short)Stream);
@@ -1858,7 +1860,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
 
             if (matIndx != ATVUNDEFINEDINT)
             {
-                matName = matNameList[matIndx + 1].Item;
+                matName = matNameList[matIndx].Item;
             }
             else
             {
@@ -1882,7 +1884,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                 }
             }
 
-            if (editColumn.WorkData.get_Source2((short)editCell.Coordinate.ColIndex, (short)0) == ATVDataSource.atvSourceDefaultValue)
+            if (editColumn.WorkData.get_Source3((short)(editCell.Coordinate.RowIndex + 1), (short)DataSet, (short)Stream) == ATVDataSource.atvSourceDefaultValue)
             {
                 // set as default color
 
