@@ -22,6 +22,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
         protected ControlStatus m_ForeGroundStatus;
 
         private int m_Unit;
+        private String m_UOMTableCategory;
         private ObservableCollection<String> m_UOMList = new ObservableCollection<String>();
 
         public Func<int> AppUOMChangedAction;
@@ -145,6 +146,8 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                     UnitChanged(this);
                 }
                 NotifyPropertyChanged("Unit");
+                NotifyPropertyChanged("UnitString");
+                NotifyPropertyChanged("Text");
             }
         }
 
@@ -259,11 +262,12 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                 return;
             }
 
-            // The table is fetched only on the first refresh with a non-blank category.
-            if (UOMTable == null)
+            // The table is fetched again whenever the category differs from the one it was fetched for.
+            if (UOMTable == null || !Category.Equals(m_UOMTableCategory))
             {
                 ATVInterfacesVB.IATVService atvService = ContainerApp.ATVService as ATVInterfacesVB.IATVService;
                 UOMTable = atvService.GetUom(Category);
+                m_UOMTableCategory = Category;
             }
 
             // The unit is saved before the list is cleared. A unit of -1 maps to the first entry.
