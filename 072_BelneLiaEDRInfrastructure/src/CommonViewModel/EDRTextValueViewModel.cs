@@ -232,7 +232,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                     textviewmodel.Value.UpdateValue = null;
                     textviewmodel.Value.TabViewModel = null;
                     textviewmodel.Value.ContainerApp = null;
-                    textviewmodel.Value.ScalarData.RemoveControl(textviewmodel.Value);
+                    textviewmodel.Value.ScalarData?.RemoveControl(textviewmodel.Value);
                 }
                 _EDRTextValueViewModels[app].Clear();
                 _EDRTextValueViewModels.Remove(app);
