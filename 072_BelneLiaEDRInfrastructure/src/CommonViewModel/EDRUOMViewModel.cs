@@ -399,7 +399,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                             RefillUOM(false);
                         }
 
-                        if (scalar.Uom.ToUpper() != UnitString.ToUpper())
+                        if (scalar.Uom == null || scalar.Uom.ToUpper() != UnitString.ToUpper())
                         {
                             // An empty scalar takes the selector's unit; a scalar with a value
                             // moves the selector to its own unit.
