@@ -19,7 +19,7 @@ namespace BelneLia.EDR.Infrastructure
         {
             SimpleNavigatorTreeNode newNode;
 
-            foreach (XElement el in xml.Nodes())
+            foreach (XElement el in xml.Elements())
             {
                 if (el.HasElements)
                 {
