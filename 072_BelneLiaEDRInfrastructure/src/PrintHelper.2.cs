@@ -183,12 +183,13 @@ namespace BelneLia.EDR.Infrastructure
                 }
 
                 // A new page starts when the rows so far, plus header, compressed row, tab caption
-                // and footer, would exceed the printable height plus the header height; the header
+                // and footer, would exceed the printable height plus the header height, unless the
+                // row is the first on its page, which is always placed; the header
                 // is counted on both sides, so it cancels out and only the printable height limits
                 // the body.
                 if (spaceRowHeight*TextRowHeight + EDRPageHeaderHeight +
                     rowSpaceHeight + EDRTabCaptionHeight + EDRPageFooterHeight >
-                    PrintableArea.Height + EDRPageHeaderHeight)
+                    PrintableArea.Height + EDRPageHeaderHeight && rowIndex != startIndex)
                 {
                     // The row that overflowed is not consumed here: rowIndex stays put, so the
                     // same record is measured again as the first row of the next page. iStartIndex
