@@ -403,7 +403,7 @@ namespace BelneLia.EDR.Infrastructure
 
                         // Super header
 
-                        if (spOld.Children[0] is Grid)
+                        if (spOld.Children.Count > 0 && spOld.Children[0] is Grid)
                         {
                             Grid gSuperHeaderOld = spOld.Children[0] as Grid;
                             Grid gSuperHeaderNew = new Grid();
