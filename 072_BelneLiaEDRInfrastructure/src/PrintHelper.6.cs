@@ -464,8 +464,13 @@ namespace BelneLia.EDR.Infrastructure
                             : 0;
 
                         int currentColumnIndex = 0;
-                        for (int k = sectionStartIndexToPrint; k <= sectionEndIndexToPrint; k++)
+                        for (int k = sectionStartIndexToPrint; sectionStartIndexToPrint != -1 && k <= sectionEndIndexToPrint; k++)
                         {
+                            int columnsLeftOnPage = columns.Count - (sectionStartIndexToPrint == 0 ? currentColumnIndex : currentColumnIndex + frozenColumns);
+                            if (occupiedColumnLengths[k] > columnsLeftOnPage)
+                            {
+                                occupiedColumnLengths[k] = columnsLeftOnPage;
+                            }
                             double superHeaderWidth = 0;
                             for (int l = 0; l < occupiedColumnLengths[k]; l++)
                             {
