@@ -198,7 +198,7 @@ namespace BelneLia.EDR.Infrastructure
 
                // When there are two row header columns, the first super header entry covers both
                // of them, so its span is forced to 2.
-               if( rowHeaders == 2 )
+               if( rowHeaders == 2 && spanList.Count > 0 )
                {
                   spanList[0] = 2;
                }
@@ -266,7 +266,7 @@ namespace BelneLia.EDR.Infrastructure
 
                // If no span reached the first or last column index, begin or end stays at -1 and
                // this loop adds no super header cells.
-               for( int i = begin; i <= end; i++ )
+               for( int i = begin; begin >= 0 && i <= end; i++ )
                {
                   if( spanList[i] > 0 )
                   {
@@ -550,7 +550,7 @@ namespace BelneLia.EDR.Infrastructure
             if( nColumnSpanSum > nColumnsCount )
             {
                // clean out the rest columnspan from current index position
-               if( nColumnSpanSum - lstColumnSpan[i - 1] == nColumnsCount )
+               if( nColumnSpanSum - lstColumnSpan[i] == nColumnsCount )
                {
                   for( int j = i; j < lstColumnSpan.Count; j++ )
                   {
