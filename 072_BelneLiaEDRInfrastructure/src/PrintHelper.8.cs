@@ -350,7 +350,7 @@ namespace BelneLia.EDR.Infrastructure
                         {
                             // When the image has not been laid out yet, its ActualHeight is 0 or
                             // NaN, so MaxHeight is used instead; MaxHeight defaults to infinity,
-                            // which would carry through into the total.
+                            // which is treated as zero below.
                             dUpContentImgHeight = img.MaxHeight;
                         }
                         else
@@ -360,7 +360,7 @@ namespace BelneLia.EDR.Infrastructure
                             dUpContentImgHeight = img.ActualHeight;
                         }
 
-                        if (double.IsNaN(dUpContentImgHeight))
+                        if (double.IsNaN(dUpContentImgHeight) || double.IsInfinity(dUpContentImgHeight))
                         {
                             dUpContentImgHeight = 0;
                         }
