@@ -207,7 +207,7 @@ namespace BelneLia.EDR.Infrastructure
                             startingColumnSuperHeaderIndex = superIndex;
                         }
                     }
-                    int columnIndex = 0;
+                    int columnIndex = rowHeaderColumn;
 
                     // Only entries between the start and end indexes are measured. If no data
                     // column was matched, both stay -1 and this loop does not run, leaving the
@@ -218,8 +218,9 @@ namespace BelneLia.EDR.Infrastructure
                         {
                             double width = 0;
                             // Sums the widths of the next data columns covered by this entry.
-                            // columnIndex carries over between entries, so the spans must add up
-                            // to no more than columns.Count.
+                            // columnIndex starts after the row header columns and carries over
+                            // between entries, as in CreateEDRDataGridBody2, so the spans must add
+                            // up to no more than the columns after the row headers.
                             for (int ii = 0; ii < lstSuperHeaderColumnSpan[i]; ii++)
                             {
                                 width += GetDataColumnWidth(columns[columnIndex]);
