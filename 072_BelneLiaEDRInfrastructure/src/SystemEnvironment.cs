@@ -120,9 +120,8 @@ namespace BelneLia.EDR.Infrastructure
             {
                 if (_executablePath == null)
                 {
-                    // Worked out once and cached; this is the module path of the assembly holding
-                    // this class, which may not be the process executable.
-                    _executablePath = Assembly.GetExecutingAssembly().GetModules(false).First().FullyQualifiedName;
+                    // Worked out once and cached; this is the path of the process executable.
+                    _executablePath = Process.GetCurrentProcess().MainModule.FileName;
                 }
                 return _executablePath;
             }
