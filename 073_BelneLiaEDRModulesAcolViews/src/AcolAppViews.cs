@@ -39,9 +39,9 @@ namespace BelneLia.EDR.Modules.AcolViews
             : base(container)
         {
             _ApplicationName = "Acol";
-            // The service is passed through an "as" cast, so RunModeContent may receive null if
-            // the service is of another type.
-            RunModeContent = new RunModeContent(ATVApplication.ATVService as IATVService, container);
+            // The module's own data service is passed, so the run mode buttons work whether or not
+            // the application object exists yet.
+            RunModeContent = new RunModeContent(_dataService, container);
             ModelSetupContent = new ModelSetupContent(_ApplicationName, eventAggregator, _dataService);
             ResultsContent = new ResultsContent(_ApplicationName, eventAggregator, _dataService);
 
