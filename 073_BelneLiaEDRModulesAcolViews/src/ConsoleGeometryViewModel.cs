@@ -807,7 +807,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 managerData.WriteProperty("TabViewModel", this);
                 // The variable name given here is the one looked up. If it does not resolve, the
                 // control stays null and the tab still loads.
-                managerData.WriteProperty("Variable", "CostOperting");
+                managerData.WriteProperty("Variable", "CostOperating");
                 managerData.WriteProperty("ElementInArray", 0);
                 managerData.WriteProperty("CaptionVisibility", CBCaptionStyle.Left);
                 CostOperating = EDREditViewModel.GetEDREditViewModel(pApp, managerData);
