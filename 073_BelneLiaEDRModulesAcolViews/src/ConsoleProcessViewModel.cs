@@ -325,9 +325,9 @@ namespace BelneLia.EDR.Modules.AcolViews
             try
             {
                 EDRPropertyBag dcPropertyBag = new EDRPropertyBag();
-                // The variable name passed here begins with an underscore, unlike the other
+                // The variable name passed here matches the scalar name, like the other
                 // "Variable" entries in this method.
-                dcPropertyBag.WriteProperty("Variable", "_PresOperOutTS");
+                dcPropertyBag.WriteProperty("Variable", "PresOperOutTS");
                 dcPropertyBag.WriteProperty("ElementInArray", 0);
                 dcPropertyBag.WriteProperty("CaptionWidth", 3600);
                 dcPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.None);
@@ -872,7 +872,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 textVM.UpdateValue.Invoke();
 
                 // Assigned only after the first refresh has succeeded. If that refresh throws, the
-                // property stays null and PApp_RunFinished will fail on it.
+                // property stays null and PApp_RunFinished skips it.
                 this.PresDropCalcTSR = textVM;
             }
             catch
@@ -1120,12 +1120,12 @@ namespace BelneLia.EDR.Modules.AcolViews
         /// </summary>
         private void PApp_RunFinished()
         {
-            // All four refreshes run in sequence with no guard. If any of these properties failed
-            // to build and is null, the call throws and the rows after it are not refreshed.
-            this.PresDropCalcTSR.UpdateValue();
-            this.PresDropCalcOTR.UpdateValue();
-            this.PresDropCalcTSP.UpdateValue();
-            this.PresDropCalcOTP.UpdateValue();
+            // All four refreshes run in sequence. A property that failed to build and is null
+            // is skipped, and the other rows are still refreshed.
+            if (this.PresDropCalcTSR != null) this.PresDropCalcTSR.UpdateValue();
+            if (this.PresDropCalcOTR != null) this.PresDropCalcOTR.UpdateValue();
+            if (this.PresDropCalcTSP != null) this.PresDropCalcTSP.UpdateValue();
+            if (this.PresDropCalcOTP != null) this.PresDropCalcOTP.UpdateValue();
         }
 
         public override void UnRegisterEvents()
