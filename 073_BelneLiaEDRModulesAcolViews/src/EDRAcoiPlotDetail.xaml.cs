@@ -260,7 +260,7 @@ namespace BelneLia.EDR.Modules.AcolViews
             yAxis.AxisAnnotator = new LinearAxisAnnotator();
 
             // With no series or no steps, only empty axes are drawn.
-            if (Points == 0 || Passes == 0 || Points == -1)
+            if (Points == 0 || Points == -1 || this.NumberOfPoints.All(n => n == 0))
             {
                 this.myPlotControl.Refresh();
                 return;
@@ -557,6 +557,14 @@ namespace BelneLia.EDR.Modules.AcolViews
 
                                 z = 2;
                             }
+                            else
+                            {
+                                for (int k = siPrevSteps; k <= (iSteps - 1); k++)
+                                {
+                                    X[k - 1, i - 1] = X[k, i - 1];
+                                    sX[k - 1, i - 1] = sX[k, i - 1];
+                                }
+                            }
 
                             // A dropped step frees its slot, so the next step reuses the same
                             // index.
@@ -676,6 +684,14 @@ namespace BelneLia.EDR.Modules.AcolViews
                                 }
 
                                 z = 2;
+                            }
+                            else
+                            {
+                                for (int k = siPrevSteps; k <= iSteps - 1; k++)
+                                {
+                                    X[k - 1, i - 1] = X[k, i - 1];
+                                    sX[k - 1, i - 1] = sX[k, i - 1];
+                                }
                             }
 
                             siPrevSteps = siPrevSteps - 1;
