@@ -49,8 +49,8 @@ namespace BelneLia.EDR.Modules.AcolViews
         {
             mApp = pApp;
 
-            // With no app, nothing is built, and UnRegisterEvents would then call Dispose on a
-            // null plot view model.
+            // With no app, nothing is built, and UnRegisterEvents then skips Dispose on the
+            // plot view model.
             if (mApp == null) { return; }
 
             plotsViewPropertyBag = new EDRPropertyBag();
@@ -80,7 +80,10 @@ namespace BelneLia.EDR.Modules.AcolViews
         public override void UnRegisterEvents()
         {
             UnitContainer.Resolve<IEventAggregator>().GetEvent<RunCompletedEvent>().Unsubscribe(OnRunCompleted);
-            EdrPlotVMWithRadio.Dispose();
+            if (EdrPlotVMWithRadio != null)
+            {
+                EdrPlotVMWithRadio.Dispose();
+            }
             base.UnRegisterEvents();
         }
     #endregion
