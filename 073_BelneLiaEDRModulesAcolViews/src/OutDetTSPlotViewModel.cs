@@ -64,7 +64,7 @@ namespace BelneLia.EDR.Modules.AcolViews
             mApp = pApp;
 
             // With no app, nothing is built and EdrPlotVMWithRadio stays null; UnRegisterEvents
-            // then calls Dispose on it without a check.
+            // checks for that before calling Dispose.
             if (mApp == null) { return; }
 
             EDRPropertyBag epbag = new EDRPropertyBag();
@@ -124,9 +124,9 @@ namespace BelneLia.EDR.Modules.AcolViews
             }
 
             UnitContainer.Resolve<IEventAggregator>().GetEvent<RunCompletedEvent>().Unsubscribe(OnRunCompleted);
-            // Assumes InitViewModel ran with a non-null app; otherwise EdrPlotVMWithRadio is null
+            // If InitViewModel ran with no app, EdrPlotVMWithRadio is null
             // at this point.
-            EdrPlotVMWithRadio.Dispose();
+            if (EdrPlotVMWithRadio != null) { EdrPlotVMWithRadio.Dispose(); }
             base.UnRegisterEvents();
         }
 
