@@ -116,12 +116,14 @@ namespace BelneLia.EDR.Modules.AcolViews
             }
 
 
-            // Parsing uses the current culture and throws on text that is not a number; that would
-            // propagate out of InitView, since this call is outside its try block.
-            double temIn = double.Parse(TempInTS.szValue);
-            double temOut = double.Parse(TempOutTS.szValue);
-            double massQulattyIn = double.Parse(MassQualPhaseInTS.szValue);
-            double massQulattyOut = double.Parse(MassQualPhaseOutTS.szValue);
+            // Parsing uses the current culture; text that is not a number leaves variable unset,
+            // so InitView skips the plot.
+            double temIn, temOut, massQulattyIn, massQulattyOut;
+            if (!double.TryParse(TempInTS.szValue, out temIn) || !double.TryParse(TempOutTS.szValue, out temOut) ||
+                !double.TryParse(MassQualPhaseInTS.szValue, out massQulattyIn) || !double.TryParse(MassQualPhaseOutTS.szValue, out massQulattyOut))
+            {
+                return;
+            }
 
             // Falling temperature and falling vapour quality means condensing, so the condensation
             // coefficient is plotted; for example 80 to 60 with quality 1.0 to 0.2.
