@@ -236,7 +236,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                     arXTempName = this._ArXTempAlogBundVar + j;
                     // A zero mean, for example when all flows are zero, blanks the flow entries
                     // instead of dividing by zero.
-                    if (!this._App.Arrays[arXFlowName].IsEmpty() && mTotalMeans > 0)
+                    if (!this._App.Arrays[arXFlowName].IsEmpty() && mTotalMeans > 0 && this._App.Arrays[arXFlowName].get_Values(i, null) != null)
                     {
                         this._App.Arrays[this._ArXFlowElementVar].set_szValues(mJ, ((alogBund - i + 1) * 10 + j).ToString());
                         if (this._App.Arrays[arXFlowName].get_Values(i, null) != null)
@@ -249,7 +249,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                         this._App.Arrays[this._ArXFlowElementVar].set_szValues(mJ, string.Empty);
                         this._App.Arrays[this._ArXFlowValueVar].set_szValues(mJ, string.Empty);
                     }
-                    if (!this._App.Arrays[arXTempName].IsEmpty())
+                    if (!this._App.Arrays[arXTempName].IsEmpty() && this._App.Arrays[arXTempName].get_Values(i, null) != null)
                     {
                         this._App.Arrays[this._ArXTempElementVar].set_szValues(mJ, ((alogBund - i + 1) * 10 + j).ToString());
                         this._App.Arrays[this._ArXTempValueVar].set_szValues(mJ, this._App.Arrays[arXTempName].get_Values(i, null).ToString());
@@ -292,16 +292,20 @@ namespace BelneLia.EDR.Modules.AcolViews
                     if (!this._App.Arrays[this._ArXFlowElementVar].IsEmpty())
                     {
                         // Element codes are expected in ascending order. The read index advances
-                        // only on a code match, so a missing code is skipped without consuming the
-                        // stored entry.
-                        if (int.Parse(this._App.Arrays[this._ArXFlowElementVar].get_szValues(mJ1)) == (alogBund - i + 1) * 10 + j)
+                        // only on a code match or a blank entry, so a missing code is skipped
+                        // without consuming the stored entry.
+                        if (string.IsNullOrEmpty(this._App.Arrays[this._ArXFlowElementVar].get_szValues(mJ1)))
                         {
-                            this._App.Arrays[arXFlowName].set_szValues(mJ1, (Convert.ToDouble(this._App.Arrays[this._ArXFlowElementVar].get_Values(i, null)) * mMean).ToString());
+                            mJ1++;
+                        }
+                        else if (int.Parse(this._App.Arrays[this._ArXFlowElementVar].get_szValues(mJ1)) == (alogBund - i + 1) * 10 + j)
+                        {
+                            this._App.Arrays[arXFlowName].set_szValues(i, (Convert.ToDouble(this._App.Arrays[this._ArXFlowValueVar].get_Values(mJ1, null)) * mMean).ToString());
                             mJ1++;
                         }
                         else if (int.Parse(this._App.Arrays[this._ArXFlowElementVar].get_szValues(mJ1)) > (alogBund - i + 1) * 10 + j)
                         {
-                            this._App.Arrays[arXFlowName].set_szValues(mJ1, (Convert.ToDouble(this._App.Arrays[this._ArXFlowElementVar].get_Values(i, null)) * mMean).ToString());
+                            this._App.Arrays[arXFlowName].set_szValues(i, string.Empty);
                         }
                     }
                 }
@@ -316,14 +320,18 @@ namespace BelneLia.EDR.Modules.AcolViews
                     arXTempName = this._ArXTempAlogBundVar + j;
                     if (!this._App.Arrays[this._ArXTempElementVar].IsEmpty())
                     {
-                        if (int.Parse(this._App.Arrays[this._ArXTempElementVar].get_szValues(mJ1)) == (alogBund - i + 1) * 10 + j)
+                        if (string.IsNullOrEmpty(this._App.Arrays[this._ArXTempElementVar].get_szValues(mJ1)))
                         {
-                            this._App.Arrays[arXTempName].set_szValues2PureSI(mJ1, mJ2, this._App.Arrays[this._ArXTempValueVar].get_szValues2PureSI(i, mJ2));
                             mJ1++;
                         }
-                        else if (int.Parse(this._App.Arrays[this._ArXFlowElementVar].get_szValues(mJ1)) > (alogBund - i + 1) * 10 + j)
+                        else if (int.Parse(this._App.Arrays[this._ArXTempElementVar].get_szValues(mJ1)) == (alogBund - i + 1) * 10 + j)
                         {
-                            this._App.Arrays[arXTempName].set_szValues2PureSI(mJ1, mJ2, this._App.Arrays[this._ArXTempValueVar].get_szValues2PureSI(i, mJ2));
+                            this._App.Arrays[arXTempName].set_szValues2PureSI(i, mJ2, this._App.Arrays[this._ArXTempValueVar].get_szValues2PureSI(mJ1, mJ2));
+                            mJ1++;
+                        }
+                        else if (int.Parse(this._App.Arrays[this._ArXTempElementVar].get_szValues(mJ1)) > (alogBund - i + 1) * 10 + j)
+                        {
+                            this._App.Arrays[arXTempName].set_szValues2PureSI(i, mJ2, string.Empty);
                         }
                     }
                 }
