@@ -101,7 +101,7 @@ namespace BelneLia.EDR.Modules.AcolViews
             // below.
             userspvisibility = true;
 
-            // Called with null because the argument is not used; this sets currentDBUsed before
+            // Called with null because the argument is not used; this sets the visibility before
             // any run completes.
             updatevisibility(null);
             
@@ -115,8 +115,8 @@ namespace BelneLia.EDR.Modules.AcolViews
         /// </summary>
         private void updatevisibility(string obj)
         {
-            currentDBUsed = PropertiesViewsHelper.GetCurrentDatabase(App, iHE.CircumferentialBars);
-            if (currentDBUsed == (int)Enumerators.DBName.JALDEVIK)
+            int currentDatabase = PropertiesViewsHelper.GetCurrentDatabase(App, iHE.CircumferentialBars);
+            if (currentDatabase == (int)Enumerators.DBName.JALDEVIK)
             {
                 userspvisibility = false;
             }
@@ -131,9 +131,8 @@ namespace BelneLia.EDR.Modules.AcolViews
             // RunCompletedEvent is shared by all applications; runs of any other application are
             // ignored here.
             if (appName != App.Name) return;
-            // currentDBUsed is only refreshed by CreategrdbOTRef and updatevisibility; since
-            // updatevisibility also handles RunCompletedEvent and may run first, this comparison
-            // can see the new database already and skip the rebuild.
+            // currentDBUsed is only refreshed by CreategrdbOTRef, so this comparison sees the
+            // database of the grid last built, whichever handler runs first.
             if (currentDBUsed != PropertiesViewsHelper.GetCurrentDatabase(App, iHE.CircumferentialBars))
             {
                 // The old grid is disposed before the replacement is built, so its columns for the
