@@ -224,10 +224,10 @@ namespace BelneLia.EDR.Modules.AcolViews
       // here.
       double width = printableArea.Width - margin.Value.Left - margin.Value.Right;
       double height = printableArea.Height - margin.Value.Top - margin.Value.Bottom - 72; //72 is to leave space for labels etc.
-      // The longer side is fitted to the shorter one. With a width of 700, a height of 500 and an
-      // aspect ratio of 0.5, the width becomes 1000; the height is then set again from the width
-      // below, which gives 500.
-      if (width >= height)
+      // The drawing is fitted inside the available area. With a width of 700, a height of 500 and an
+      // aspect ratio of 0.5, the width stays 700; the height is then set again from the width
+      // below, which gives 350.
+      if (width * aspectRatio > height)
       {
         width = height / aspectRatio;
       }
