@@ -83,9 +83,8 @@ namespace BelneLia.EDR.Modules.AcolViews
         {
             App = pApp;
             // UpdateGrid and updatevisibility both respond to every RunCompletedEvent.
-            // updatevisibility also overwrites currentDBUsed with the current database. UpdateGrid
-            // detects a database change by comparing against that field, so the comparison only
-            // finds a change if UpdateGrid reads the field before updatevisibility writes it.
+            // UpdateGrid detects a database change by comparing against currentDBUsed, which only
+            // CreategrdbTSRef writes, so the order of the two handlers does not matter.
             EventAggregator.GetEvent<RunCompletedEvent>().Subscribe(UpdateGrid);
             EventAggregator.GetEvent<RunCompletedEvent>().Subscribe(updatevisibility);
             // CreategrdbTSRef records the database its columns were built for in currentDBUsed.
@@ -104,12 +103,12 @@ namespace BelneLia.EDR.Modules.AcolViews
 
         /// <summary>
         /// Database number 4 hides the content bound to userspvisibility, and any other number
-        /// shows it. This method also updates currentDBUsed as a side effect.
+        /// shows it.
         /// </summary>
         private void updatevisibility(string obj)
         {
-            currentDBUsed = PropertiesViewsHelper.GetCurrentDatabase(App, 1);
-            if (currentDBUsed == 4)
+            var currentDB = PropertiesViewsHelper.GetCurrentDatabase(App, 1);
+            if (currentDB == 4)
                 userspvisibility = false;
             else
                 userspvisibility = true;
