@@ -40,6 +40,7 @@ namespace BelneLia.EDR.Modules.AcolViews.XAMLViews
       private AcolDrawings acolSettingPlan = null;
       private AcolPlotViewModel acolTSPlotVM;
       private ATVBundleDiagram.ATVBundleDiagram acolTubeLayout = null;
+      private ConsolePlotView mPlotTS = null;
 
       //containing app object
       private IATVApp mApp = null;
@@ -61,7 +62,9 @@ namespace BelneLia.EDR.Modules.AcolViews.XAMLViews
      {
          if (acolTubeLayout != null)
          {
+            mainGrid.Children.Remove(acolTubeLayout);
             acolTubeLayout.Dispose();
+            acolTubeLayout = null;
          }
       
          if (acolTSPlotVM != null)
@@ -125,6 +128,12 @@ namespace BelneLia.EDR.Modules.AcolViews.XAMLViews
 
             if (cPlotTS != null)
             {
+               if (mPlotTS != null)
+               {
+                  mainGrid.Children.Remove(mPlotTS);
+               }
+               mPlotTS = cPlotTS;
+
                // add a charts user control to the main grid
                mainGrid.Children.Add(cPlotTS);
               
