@@ -128,7 +128,7 @@ namespace BelneLia.EDR.Modules.EnseaViews
                 }
             }
 
-            if(string.IsNullOrEmpty(sMessage))
+            if(!string.IsNullOrEmpty(sMessage))
             {
                 var ATVService = this.App.ATVService as IATVService;
                 // The message box is shown only when the service can be cast to IATVService.
