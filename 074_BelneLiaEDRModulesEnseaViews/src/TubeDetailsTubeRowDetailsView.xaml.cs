@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using BelneLia.EDR.Infrastructure.CommonControls;
 
@@ -28,9 +29,9 @@ namespace BelneLia.EDR.Modules.EnseaViews
             this.GrdTubeDetails.MaxHeight = newHeight;
             // The three right-hand grids share the height left after 60 units; for 460 high, each
             // gets at most 200.
-            this.GrdTieRod.MaxHeight = (e.NewSize.Height - 60) / 2;
-            this.GrdPassRibDist.MaxHeight = (e.NewSize.Height - 60) / 2;
-            this.GrdBafCut.MaxHeight = (e.NewSize.Height - 60) / 2;
+            this.GrdTieRod.MaxHeight = Math.Max(0.0, (e.NewSize.Height - 60) / 2);
+            this.GrdPassRibDist.MaxHeight = Math.Max(0.0, (e.NewSize.Height - 60) / 2);
+            this.GrdBafCut.MaxHeight = Math.Max(0.0, (e.NewSize.Height - 60) / 2);
         }
     }
 }
