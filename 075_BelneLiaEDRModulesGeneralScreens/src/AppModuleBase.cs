@@ -240,7 +240,7 @@ namespace BelneLia.EDR.Modules.GeneralScreens
 
         protected void ClearAppCompleteness(CleanAppEventArgs args)
         {
-            switch (args.AppName)
+            switch (args.AppName == string.Empty ? ApplicationName : args.AppName)
             {
                 case "PlateFin":
                     PlateFinCompletenessHelper.ClearPlatefinCompletenessActions();
@@ -365,8 +365,8 @@ namespace BelneLia.EDR.Modules.GeneralScreens
         }
 
         /// <summary>
-        /// Only the application named in the event handles it; the wait event is set on success or
-        /// when no view exists, so a waiting caller is released.
+        /// Only the application named in the event handles it; the wait event is always set once
+        /// handling ends, so a waiting caller is released.
         /// </summary>
         private void CopyDrawingToClipboard(CopyDrawingEventArgs args)
         {
@@ -417,6 +417,7 @@ namespace BelneLia.EDR.Modules.GeneralScreens
                     FormTabViewModelBase.DrawingCopiedEvent.Set();
                 }
             }
+            FormTabViewModelBase.DrawingCopiedEvent.Set();
         }
 
         public virtual List<PrintableNode> GetPrintableNodes()
