@@ -74,7 +74,10 @@ namespace BelneLia.EDR.Modules.GeneralScreens
         /// </summary>
         protected override void OnClosing(CancelEventArgs args)
         {
-            this._eventAggregator.GetEvent<MessageEvent>().Unsubscribe(this._messageSubscription);
+            if (this._eventAggregator != null)
+            {
+                this._eventAggregator.GetEvent<MessageEvent>().Unsubscribe(this._messageSubscription);
+            }
         }
 
         /// <summary>
