@@ -55,12 +55,12 @@ namespace BelneLia.EDR.Modules.GeneralScreens
         public override void InitViewModel(IATVApp pApp)
         {
             App = pApp;
-            Init();
+            if (_Service != null)
+                Init();
         }
 
         /// <summary>
-        /// Requires _Service to be set; InitViewModel calls this even when the constructor left
-        /// _Service null.
+        /// Requires _Service to be set; InitViewModel calls this only when _Service is set.
         /// </summary>
         private void Init()
         {
@@ -257,7 +257,7 @@ namespace BelneLia.EDR.Modules.GeneralScreens
 
                 #region Section 2 (Filename and Time printed)
 
-                string FilenameText = "File: " + _Service.Filename;
+                string FilenameText = "File: " + _Service?.Filename;
                 string FilenameSpacer = string.Empty;
                 string FilenameTimestamp = "Printed: " + DateTime.Now.Date.ToShortDateString() + " at " + DateTime.Now.ToLongTimeString();
                 FilenameSpacer = "";
@@ -341,7 +341,7 @@ namespace BelneLia.EDR.Modules.GeneralScreens
 
                 dialog.UserPageRangeEnabled = true;
 
-                dialog.PrintDocument(paginator, _Service.Filename);
+                dialog.PrintDocument(paginator, _Service?.Filename ?? string.Empty);
             }
 
             return true;
