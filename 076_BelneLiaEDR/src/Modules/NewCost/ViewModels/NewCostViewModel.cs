@@ -487,12 +487,23 @@ namespace BelneLia.EDR.Modules.NewCost.ViewModels
                 // The stored currency code is 1-based and maps to a row of the currency table
                 // through cIdx. For example, a stored value of 3 reads cIdx[2] and converts from
                 // row 4 to row 0. A code outside 1..9 is out of range for this array.
+                _convertDatabase = true;
                 int[] cIdx = { 1, 11, 4, 9, 14, 3, 7, 2, 10 };
                 this.CurrencyChange(cIdx[(int)(float)_stdLab.GetValue(1) - 1], 0);
                 _stdLab.SetValue(1, 1);
             }
 
             // Save the converted database to database files.
+            if (_convertDatabase)
+            {
+                foreach (DataGrid convertedGrid in this._dataGrids)
+                {
+                    convertedGrid.Tag = "HasChange";
+                }
+
+                this._fileChange[0] = true;
+            }
+
             this.SaveChanges(null);
             _convertDatabase = false;
         }
@@ -532,7 +543,7 @@ namespace BelneLia.EDR.Modules.NewCost.ViewModels
                     int chLen = ch.Length;
                     if (ch.Length > 0)
                     {
-                        for (int j = 0; j < chLen; j++)
+                        for (int j = 0; j < chLen && j < 3; j++)
                         {
                             Array buffer = BitConverter.GetBytes((char)ch.GetValue(j));
                             // Only the low byte of each character is stored, at three bytes per
