@@ -31,7 +31,7 @@ namespace BelneLia.EDR.Modules.PropsViews
         /// that changes one has to change the other to keep the names consistent.
         /// </summary>
         internal bool _isCS = true;
-        internal string _CHString = "HS";
+        internal string _CHString = "CS";
         /// <summary>
         /// Filled by InitProcess in a fixed order: molecular weight and molar volume, then point 1
         /// and point 2 of each of the twelve _Prop names, then critical pressure and critical
@@ -323,7 +323,7 @@ namespace BelneLia.EDR.Modules.PropsViews
             short num = this._Symb.GetNonEmptySize();
             if (num == 0)
             {
-                this.TabsInForm[0].TabIsEnabled = false;
+                this.TabsInForm[1].TabIsEnabled = false;
             }
             else
             {
