@@ -80,7 +80,7 @@ namespace BelneLia.EDR.Components.Plot
             newGraph.xTitle = xUnit;
             string yProp = $"{yVar}1";
             IATVArray yarr = mApp.ResultArrays[yProp];
-            string yUnit = $"{Localization.BelneLiaEDRComponentsPlot.Temperature} ({yarr.Uom})";
+            string yUnit = $"{Localization.BelneLiaEDRComponentsPlot.Temperature} ({yarr?.Uom})";
             newGraph.yTitle = yUnit;
             string yCaption = string.Empty;
             string zCaption = string.Empty;
