@@ -66,10 +66,10 @@ namespace BelneLia.EDR.Components.Plot
             xCaption = xarr.Uom;
             string yProp = $"{yVar}1";
             IATVArray yarr = mApp.ResultArrays[yProp];
-            string yUnit = $"Temperature ({yarr.Uom})";
+            string yUnit = $"Temperature ({yarr?.Uom})";
             newGraph.yTitle = yUnit;
             // Holds the Y unit, used to read values and to label each line.
-            yCaption = yarr.Uom;
+            yCaption = yarr?.Uom;
             newGraph.Title = $"{m_ChartTitle} Stream Temperatures vs {xCaptionWithUnit}";
 
             //Pass the values to the graph
