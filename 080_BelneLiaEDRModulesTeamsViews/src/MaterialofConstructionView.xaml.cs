@@ -76,7 +76,7 @@ namespace BelneLia.EDR.Modules.TeamsViews
 
     private void OnSizeChanged(object sender, SizeChangedEventArgs e)
     {
-      grdrTeaOutMats.MaxHeight = e.NewSize.Height - 60;
+      grdrTeaOutMats.MaxHeight = Math.Max(0.0, e.NewSize.Height - 60);
     }
   }
 }
