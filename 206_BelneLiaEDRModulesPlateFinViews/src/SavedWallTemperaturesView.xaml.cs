@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
@@ -77,8 +78,8 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         /// </summary>
         private void EDRTabPage_SizeChanged(object sender, SizeChangedEventArgs e)
 		{
-            // Nothing stops these values going negative on a very small page.
-            this.grdbSavedWallTemperatures.MaxHeight = e.NewSize.Height - 50;
+            // Nothing stops the width going negative on a very narrow page.
+            this.grdbSavedWallTemperatures.MaxHeight = Math.Max(0.0, e.NewSize.Height - 50);
             this.grdbSavedWallTemperatures.MaxWidth = e.NewSize.Width - 30;
 		}
 		#endregion
