@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Documents;
 using BelneLia.EDR.Infrastructure;
@@ -62,7 +63,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         /// </summary>
         private void EDRTabPage_SizeChanged(object sender, SizeChangedEventArgs e)
         {
-            grdbTemperatureQuality.MaxHeight = e.NewSize.Height - 50;
+            grdbTemperatureQuality.MaxHeight = Math.Max(0.0, e.NewSize.Height - 50);
             grdbTemperatureQuality.MaxWidth = e.NewSize.Width - 20;
         }
     }
