@@ -123,8 +123,7 @@ namespace BelneLia.EDR.Infrastructure
                     }
                     
                     // With two row header columns, the first super header entry must cover both.
-                    // This assumes the list is not empty at this point.
-                    if (rowHeaderColumn == 2)
+                    if (rowHeaderColumn == 2 && lstSuperHeaderColumnSpan.Count > 0)
                     {
                         // when it has more than 1 row header column
                         // it means that first column has 2 span 
@@ -212,7 +211,7 @@ namespace BelneLia.EDR.Infrastructure
                     // Only entries between the start and end indexes are measured. If no data
                     // column was matched, both stay -1 and this loop does not run, leaving the
                     // default row height.
-                    for (int i = startingColumnSuperHeaderIndex; i <= endingColumnSuperHeaderIndex; i++)
+                    for (int i = startingColumnSuperHeaderIndex; startingColumnSuperHeaderIndex >= 0 && i <= endingColumnSuperHeaderIndex; i++)
                     {
                         if (lstSuperHeaderColumnSpan[i] > 0)
                         {
