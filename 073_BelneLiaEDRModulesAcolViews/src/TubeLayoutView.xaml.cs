@@ -216,11 +216,11 @@ namespace BelneLia.EDR.Modules.AcolViews
       }
 
       // margin.Value throws if no margin is passed. Fitting then works as in the setting plan:
-      // with a width of 700, a height of 500 and an aspect ratio of 0.5, the width becomes 1000
-      // and the height 500.
+      // with a width of 700, a height of 500 and an aspect ratio of 0.5, the width stays 700
+      // and the height becomes 350.
       double width = printableArea.Width - margin.Value.Left - margin.Value.Right;
       double height = printableArea.Height - margin.Value.Top - margin.Value.Bottom - 72; //72 is to leave space for labels etc.
-      if (width >= height)
+      if (width * aspectRatio > height)
       {
         width = height / aspectRatio;
       }
