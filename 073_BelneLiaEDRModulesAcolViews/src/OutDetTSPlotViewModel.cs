@@ -152,23 +152,22 @@ namespace BelneLia.EDR.Modules.AcolViews
             double MassQualVapOutTS_Value = 0;
             int ApplTypeTS_Value = 0;
 
-            // An empty string counts as 0. Any other non-numeric text makes Parse throw, because
-            // no TryParse is used.
+            // An empty string, or any other text that does not parse, counts as 0.
             if (TempInTS.szValue != "")
             {
-                TempInTS_Value = double.Parse(TempInTS.szValue);
+                double.TryParse(TempInTS.szValue, out TempInTS_Value);
             }
             if (TempOutTS.szValue != "")
             {
-                TempOutTS_Value = double.Parse(TempOutTS.szValue);
+                double.TryParse(TempOutTS.szValue, out TempOutTS_Value);
             }
             if (MassQualVapInTS.szValue != "")
             {
-                MassQualVapInTS_Value = double.Parse(MassQualVapInTS.szValue);
+                double.TryParse(MassQualVapInTS.szValue, out MassQualVapInTS_Value);
             }
             if (MassQualVapOutTS.szValue != "")
             {
-                MassQualVapOutTS_Value = double.Parse(MassQualVapOutTS.szValue);
+                double.TryParse(MassQualVapOutTS.szValue, out MassQualVapOutTS_Value);
             }
             // ApplTypeTS is read from input scalars, not results, and is dereferenced without the
             // null check given to the other four.
