@@ -97,27 +97,26 @@ namespace BelneLia.EDR.Modules.AcolViews
                 return;
             }
 
-            // An empty value counts as 0; double.Parse uses the current culture and throws on text
-            // it cannot read.
+            // An empty value, or text the current culture cannot read, counts as 0.
             double dTempIn_TS = 0.0;
             double dTempOut_TS = 0.0;
             double dMassQualVapIn_TS = 0.0;
             double dMassQualVapOut_TS = 0.0;
             if(TempIn_TS.szValue != "")
             {
-                dTempIn_TS = double.Parse(TempIn_TS.szValue);
+                double.TryParse(TempIn_TS.szValue, out dTempIn_TS);
             }
             if(TempOut_TS.szValue != "")
             {
-                dTempOut_TS = double.Parse(TempOut_TS.szValue);
+                double.TryParse(TempOut_TS.szValue, out dTempOut_TS);
             }
             if(MassQualVapIn_TS.szValue != "")
             {
-                dMassQualVapIn_TS = double.Parse(MassQualVapIn_TS.szValue);
+                double.TryParse(MassQualVapIn_TS.szValue, out dMassQualVapIn_TS);
             }
             if(MassQualVapOut_TS.szValue != "")
             {
-                dMassQualVapOut_TS = double.Parse(MassQualVapOut_TS.szValue);
+                double.TryParse(MassQualVapOut_TS.szValue, out dMassQualVapOut_TS);
             }
 
             // Temperature does not rise and vapor quality falls, e.g. 0.9 in and 0.1 out:
