@@ -33,5 +33,19 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("8", app.Scalars["XsideFoulThk1"].szValue);
             Assert.True(tab.XsideFoulThk1.IsOutOfBounds);
         }
+
+        [Fact]
+        public void ConsoleGeometryTab_ShowsTheOperatingCost()
+        {
+            ATVApp app = new ATVApp(new ATVService(), "Acol");
+            app.AddScalar("CostOperating", "", "1200");
+            IUnityContainer container = new UnityContainer();
+            container.RegisterInstance<IEventAggregator>(new EventAggregator());
+
+            var tab = new ConsoleGeometryViewModel(container);
+            tab.InitViewModel(app);
+
+            Assert.Equal("1200", tab.CostOperating.TextValue);
+        }
     }
 }
