@@ -215,6 +215,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
                     // the caption and status rows, so it may scale differently from the rendered
                     // bitmap.
                     System.Windows.Controls.Image imagePlot = new System.Windows.Controls.Image { Source = bms, Width = ActualWidth, Height = ActualHeight };
+                    imagePlot.Measure(new Size(ActualWidth, ActualHeight));
+                    imagePlot.Arrange(new Rect(0, 0, ActualWidth, ActualHeight));
 
                     printDialog.PrintVisual(imagePlot, ViewModel.Title);
                 }
