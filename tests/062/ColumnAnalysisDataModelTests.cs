@@ -1,10 +1,14 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Xml;
 using BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using BelneLia.ColumnAnalysis.UserInterfaces.Export;
+using BelneLia.ColumnAnalysis.UserInterfaces.Template;
 using Xunit;
 
 namespace BelneLia.Suite.Tests
@@ -90,6 +94,28 @@ namespace BelneLia.Suite.Tests
 
             Assert.False(new KGTowerExport(null).ValidateExportToKGFile(column, null, new List<int> { 1 }, new List<string>(), true, false, ref errorType));
             Assert.Equal(2, errorType);
+        }
+
+        [Fact]
+        public void TrayTemplateImportKeepsTheOldCorrelationEntered()
+        {
+            CASieveTraySectionData section = new CASieveTraySectionData(null) { IsMDTray = false };
+            section.OldCorrelation.Value = 1;
+            section.OldCorrelation.VariableStatus = VariableStatusEnum.Input;
+            StringBuilder xml = new StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(xml))
+            {
+                writer.WriteStartElement("CATemplate");
+                typeof(CATemplateHelper).GetMethod("ExportTraySectionData", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { section, writer });
+            }
+
+            XmlTextReader reader = new XmlTextReader(new StringReader(xml.ToString()));
+            reader.ReadToFollowing("CATemplate");
+            CATraySectionData imported = (CATraySectionData)typeof(CATemplateHelper).GetMethod("ReadTraySectionTemplate", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { null, reader });
+
+            Assert.Equal(1, imported.OldCorrelation.Value);
+            Assert.Equal(VariableStatusEnum.Input, imported.OldCorrelation.VariableStatus);
         }
     }
 }
