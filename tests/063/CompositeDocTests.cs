@@ -1,6 +1,8 @@
 using System.IO;
 using System.Text;
 using BelneLia.CompositeDoc;
+using Xceed.FileSystem;
+using Xceed.Zip;
 using Xunit;
 
 namespace BelneLia.Suite.Tests
@@ -42,6 +44,57 @@ namespace BelneLia.Suite.Tests
                 Assert.True(reopened.Open(doc, FileMode.Open));
                 Assert.Single(reopened.GetParts());
                 reopened.Close();
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void RootPartStoredWithoutPartInfoIsStillTheRoot()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string doc = Path.Combine(dir, "case.aspen");
+            try
+            {
+                var package = new AspenPackage();
+                Assert.True(package.Open(doc, FileMode.Create));
+                package.CreateRootPart("flowsheet.xml", "text/xml");
+                package.Close();
+                using (var zip = new ZipArchive(new DiskFile(doc)))
+                {
+                    ((ZippedFile)zip.GetFile("flowsheet.xml")).Comment = "";
+                }
+
+                var reopened = new AspenPackage();
+                Assert.True(reopened.Open(doc, FileMode.Open));
+                Assert.True(reopened.RootPart.IsRoot);
+                reopened.Close();
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void RefreshReadsALinkedPartAgainFromItsFile()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string doc = Path.Combine(dir, "case.aspen");
+            string notes = Path.Combine(dir, "notes.txt");
+            File.WriteAllText(notes, "feed notes");
+            try
+            {
+                var package = new AspenPackage();
+                Assert.True(package.Open(doc, FileMode.Create));
+                IPart part = package.CreateLinkedPart(notes, "text/plain", false);
+                File.WriteAllText(notes, "new feed notes");
+                Assert.True(part.Refresh());
+                package.Close();
             }
             finally
             {
