@@ -426,7 +426,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
                     }
                 }
                 stepList.Add(currentStep);
-                currentStep = new StepInfo("Select Hierarchy", selectStep,
+                currentStep = new StepInfo("Select Hierarchy", 20,
                                                     (int[])id.ToArray(typeof(int)),
                                                     (string[])name.ToArray(typeof(string)),
                                                     itemObj.ToArray(typeof(object)),
@@ -454,7 +454,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
                     itemObj.Add(item);
                 }
                 stepList.Add(currentStep);
-                currentStep = new StepInfo("Select Collection", selectStep,
+                currentStep = new StepInfo("Select Collection", 11,
                                                     (int[])id.ToArray(typeof(int)),
                                                     (string[])name.ToArray(typeof(string)),
                                                     itemObj.ToArray(typeof(object)),
@@ -478,7 +478,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
                     itemObj.Add(item);
                 }
                 stepList.Add(currentStep);
-                currentStep = new StepInfo("Select Item", selectStep,
+                currentStep = new StepInfo("Select Item", 12,
                                                     (int[])id.ToArray(typeof(int)),
                                                     (string[])name.ToArray(typeof(string)),
                                                     itemObj.ToArray(typeof(object)),
@@ -508,7 +508,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
                     itemObj.Add(item);
                 }
                 stepList.Add(currentStep);
-                currentStep = new StepInfo("Select Property", selectStep,
+                currentStep = new StepInfo("Select Property", 13,
                                                     (int[])id.ToArray(typeof(int)),
                                                     (string[])name.ToArray(typeof(string)),
                                                     itemObj.ToArray(typeof(object)),
@@ -533,7 +533,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
                     itemObj.Add(item);
                 }
                 stepList.Add(currentStep);
-                currentStep = new StepInfo("Select Property", selectStep,
+                currentStep = new StepInfo("Select Property", 14,
                                                     (int[])id.ToArray(typeof(int)),
                                                     (string[])name.ToArray(typeof(string)),
                                                     itemObj.ToArray(typeof(object)),
@@ -558,7 +558,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
                     itemObj.Add(item);
                 }
                 stepList.Add(currentStep);
-                currentStep = new StepInfo("Select Property", selectStep,
+                currentStep = new StepInfo("Select Property", 14,
                                                     (int[])id.ToArray(typeof(int)),
                                                     (string[])name.ToArray(typeof(string)),
                                                     itemObj.ToArray(typeof(object)),
@@ -613,7 +613,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
                 }
             }
             stepList.Add(currentStep);
-            currentStep = new StepInfo(msg, selectStep,
+            currentStep = new StepInfo(msg, 15,
                                                 (int[])id.ToArray(typeof(int)),
                                                 (string[])name.ToArray(typeof(string)),
                                                 itemObj.ToArray(typeof(object)),
@@ -639,7 +639,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
                     itemObj.Add(node);
                 }
                 stepList.Add(currentStep);
-                currentStep = new StepInfo("Select Hierarchy Node", selectStep,
+                currentStep = new StepInfo("Select Hierarchy Node", 21,
                                                     (int[])id.ToArray(typeof(int)),
                                                     (string[])name.ToArray(typeof(string)),
                                                     itemObj.ToArray(typeof(object)),
@@ -680,7 +680,7 @@ namespace Belnelia.BELRELIO.WorkspaceForms
                     itemObj.Add(cnode);
                 }
                 stepList.Add(currentStep);
-                currentStep = new StepInfo("Select Hierarchy Node", selectStep,
+                currentStep = new StepInfo("Select Hierarchy Node", 21,
                                                     (int[])id.ToArray(typeof(int)),
                                                     (string[])name.ToArray(typeof(string)),
                                                     itemObj.ToArray(typeof(object)),
@@ -691,7 +691,6 @@ namespace Belnelia.BELRELIO.WorkspaceForms
             else if (tag is IRepositoryItem)
             {
                 // Jumping from a hierarchy node to its referenced item reuses the property step.
-                // selectStep is set first because Step12 records it in the new StepInfo.
                 selectItem = (IRepositoryItem)tag;
                 selectStep = 13;
                 Step12_LoadProperties(tag);
