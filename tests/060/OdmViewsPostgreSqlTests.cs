@@ -35,6 +35,15 @@ namespace BelneLia.Suite.Tests
             Assert.Empty(Names("select table_name from information_schema.views where table_schema = 'public'").Intersect(views));
         }
 
+        // A mode whose stored row reads "undefined" is written when set, so a new reader sees it.
+        [Fact]
+        public void SettingAModeStoredAsUndefinedWritesTheNewValue()
+        {
+            server.Execute("insert into ATBPCConfigurationParameters (Name, Description, Value, LastChangedDateTime) values ('SecurityEnableMode', 'Security Enable Mode', 'undefined', now())");
+            new ConfigurationParameters(server.ConnectionConfiguration).SecurityMode = SecurityMode.On;
+            Assert.Equal(SecurityMode.On, new ConfigurationParameters(server.ConnectionConfiguration).SecurityMode);
+        }
+
         private List<string> Names(string sql)
         {
             List<string> names = new List<string>();
