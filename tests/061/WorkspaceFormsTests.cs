@@ -1,6 +1,8 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Belnelia.BELRELIO.Equipment;
@@ -64,6 +66,43 @@ namespace BelneLia.Suite.Tests
                 Assert.Equal(16, publish.Icon.Width);
                 // No version component in this workspace: nothing to validate or publish.
                 Assert.False(publish.Controls.Find("PublishBtn", true)[0].Enabled);
+            }
+        }
+
+        public class Tagged { public string[] Tags { get { return new string[] { "a", null }; } } }
+
+        // An array property holding a null element is listed, with the others, in the details grid.
+        [Fact]
+        public void ObjectDetailsListAnArrayWithANullElement()
+        {
+            using (ObjectDetailsFrm details = new ObjectDetailsFrm("Tagged", null, new Tagged()))
+            {
+                DataGrid grid = (DataGrid)details.Controls.Find("ObjectInfoGrid", true)[0];
+                details.Show();
+                DataSet shown = Assert.IsType<DataSet>(grid.DataSource);
+                Assert.Equal(new[] { "Tags[0]", "Tags[1]" }, shown.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
+            }
+        }
+
+        // Back to the component list, then a component pick: the wizard goes on to that component's collections.
+        [Fact]
+        public void ReferenceBuilderPicksAComponentAfterBack()
+        {
+            using (BelrelioReferenceStringBuilderFrm builder = new BelrelioReferenceStringBuilderFrm(OpenEquipmentWorkspace(), null))
+            {
+                builder.Show();
+                ListView list = (ListView)builder.Controls.Find("listView1", true)[0];
+                Action pickFirst = () =>
+                {
+                    list.Items[0].Selected = true;
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+                };
+                pickFirst();
+                pickFirst();
+                Assert.Equal("Select Collection", builder.Controls.Find("NextStepFld", true)[0].Text);
+                ((Button)builder.Controls.Find("UndoBtn", true)[0]).PerformClick();
+                pickFirst();
+                Assert.Equal("Select Collection", builder.Controls.Find("NextStepFld", true)[0].Text);
             }
         }
     }
