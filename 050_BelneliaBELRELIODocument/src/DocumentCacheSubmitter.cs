@@ -543,7 +543,10 @@ namespace Belnelia.BELRELIO.Document
 			string xmlDocString = null;
 			string documentString = null;
 
-			IDbCommand cmd = _adoUtil.OpenDbConnection().CreateCommand();
+			IDbConnection dbConn = _adoUtil.OpenDbConnection();
+			try
+			{
+			IDbCommand cmd = dbConn.CreateCommand();
 			StringBuilder sb = new StringBuilder();
 			sb.AppendFormat("select t0.DocKey, t0.Data from ATBPCDocRejectedDocument t0 where t0.ID = {0}ID",
 				 _adoUtil.ParameterNamePrefix);
@@ -570,6 +573,11 @@ namespace Belnelia.BELRELIO.Document
 				}
 			}
 			cmd.Dispose();
+			}
+			finally
+			{
+				dbConn.Close();
+			}
 			docKey = documentString;
 			return xmlDocString;
 		}
