@@ -64,5 +64,18 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(12.5, pump.ClassValueFind("Pump.Flow"));
             Assert.Equal("P-101A", pump.ClassAttributeValueFind("Pump.Tag").Value);
         }
+
+        [Fact]
+        public void ClearingTheRepositoryDropsItsEquipmentTypes()
+        {
+            EquipmentRepository equipment = new EquipmentRepository((IRepositoryController)null);
+            EquipmentTypeBuilder pumps = new EquipmentTypeBuilder(equipment);
+            pumps.SetIdentity(7001, Guid.NewGuid(), "Pumps");
+            ((EquipmentTypeCollection)equipment.EquipmentTypes).Add(pumps.CreateEquipmentType());
+
+            equipment.Clear();
+
+            Assert.Equal(0, ((EquipmentTypeCollection)equipment.EquipmentTypes).Count);
+        }
     }
 }
