@@ -404,7 +404,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
 
                             if (WindowsX == 0)
                                 sLine1 = sLine1.Substring(5);
-                            else if (StartPos == 0)
+                            else if (StartPos == 0 && (sLine1.Length == 4 || !char.IsLetter(sLine1[4])))
                                 sLine1 = sLine1.Substring(4);
 
                         }
