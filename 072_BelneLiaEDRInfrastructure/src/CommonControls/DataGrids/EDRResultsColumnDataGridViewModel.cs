@@ -39,6 +39,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
         private readonly ObservableCollection<IOnPropertyChanged> _source = new ObservableCollection<IOnPropertyChanged>();
         private Task _currentTask;
         private bool _recallUpdateData;
+        private readonly object _updateLock = new object();
         private int _selectedIndex = -1;
 
         #endregion Fields
@@ -152,23 +153,31 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
                 return;
             }
 
-            if (_currentTask != null && _currentTask.Status == TaskStatus.Running)
+            lock (_updateLock)
             {
-                _recallUpdateData = true;
-                return;
-            }
-
-            _currentTask = new Task(() =>
-            {
-                RefreshSource();
-                if (_recallUpdateData)
+                if (_currentTask != null && !_currentTask.IsCompleted)
                 {
-                    _recallUpdateData = false;
-                    _currentTask = null;
-                    UpdateData();
+                    _recallUpdateData = true;
+                    return;
                 }
-            });
-            _currentTask.Start();
+
+                _currentTask = new Task(() =>
+                {
+                    RefreshSource();
+                    bool recall;
+                    lock (_updateLock)
+                    {
+                        recall = _recallUpdateData;
+                        _recallUpdateData = false;
+                        _currentTask = null;
+                    }
+                    if (recall)
+                    {
+                        UpdateData();
+                    }
+                });
+                _currentTask.Start();
+            }
         }
 
         /// <summary>
