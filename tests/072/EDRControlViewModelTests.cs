@@ -89,5 +89,24 @@ namespace BelneLia.Suite.Tests
             edit.EditBoxLostFocus();
             Assert.True(edit.CheckDataIncompleteness());
         }
+
+        [Fact]
+        public void GridRefresh_ReplacesTheCachedCellStatus_AndTheStylingPassKeepsIt()
+        {
+            CellsCollection cells = new CellsCollection();
+            GridCoord coord = new GridCoord(0, 1);
+            cells.Add(coord, new BodyCellInfo { Coordinate = coord, EditStatus = ControlStatus.Error });
+
+            // Refresh clears the cached cells, then adds the statuses read anew.
+            cells.Clear();
+            cells.Add(coord, new BodyCellInfo { Coordinate = coord, EditStatus = ControlStatus.Default });
+
+            // The grid's styling pass.
+            cells.CurrentlyProcessing = true;
+            cells.CurrentlyProcessing = false;
+            cells.Processed = true;
+
+            Assert.Equal(ControlStatus.Default, cells[coord].EditStatus);
+        }
     }
 }
