@@ -287,9 +287,9 @@ namespace Belnelia.BELRELIO.Windows.Controls
 				{
 					if(DefinitionItemType != null)
 					{
-						// Only element zero is validated, and an empty list throws
-						// ArgumentOutOfRangeException.
-						if(DefinitionItemType.IsInstanceOfType(value[0]))
+						// Only element zero is validated, and an empty list is stored as
+						// is.
+						if(value.Count == 0 || DefinitionItemType.IsInstanceOfType(value[0]))
 						{
 							definitionItemsVar = value;
 						}
