@@ -310,8 +310,8 @@ namespace Belnelia.BELRELIO.Windows.Controls
 					// Create an instance of the ConnectionDelegate
 					ConnectionDelegate conDel = new ConnectionDelegate(this.OpenConnection);
 					// The delegate's result is never collected, so errors are seen only through
-					// ShowProgress. It uses this.ControlServices rather than the argument.
-					conDel.BeginInvoke(this.ControlServices, null, null);
+					// ShowProgress. It opens the connection the caller supplied.
+					conDel.BeginInvoke(controlServices, null, null);
 				}
 				else if ((this.ControlServices == null) || (this.ControlServices.Workspace == null))
 				{
