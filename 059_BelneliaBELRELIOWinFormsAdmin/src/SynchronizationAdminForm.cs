@@ -377,7 +377,7 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
               "mMDM Delete Action",
               MessageBoxButtons.YesNo,
               MessageBoxIcon.Question,
-              MessageBoxDefaultButton.Button3) == DialogResult.Yes;
+              MessageBoxDefaultButton.Button2) == DialogResult.Yes;
 
           if (errored)
           {
@@ -405,7 +405,7 @@ namespace Belnelia.BELRELIO.WinFormsAdmin
               "mMDM Delete Confirmation",
               MessageBoxButtons.YesNo,
               MessageBoxIcon.Question,
-              MessageBoxDefaultButton.Button3) == DialogResult.Yes;
+              MessageBoxDefaultButton.Button2) == DialogResult.Yes;
         }
 
         //  Delete instances
