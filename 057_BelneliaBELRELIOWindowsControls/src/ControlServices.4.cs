@@ -375,7 +375,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition10.GetAllDisplayInformation().Length != 0)
+                        if (!(definition10.LifetimeEnd.Equals(definition10.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition10.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis3;
                             for (int k = 0; k < (ibis3 = definition10.GetAllDisplayInformation()).Length; k++)
@@ -387,7 +387,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition10.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition10.LifetimeEnd.Equals(definition10.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition10.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis4;
                             for (int l = 0; l < (ibis4 = definition10.GetAllDisplayInformation()).Length; l++)
@@ -449,7 +449,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition11.GetAllDisplayInformation().Length != 0)
+                        if (!(definition11.LifetimeEnd.Equals(definition11.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition11.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis5;
                             for (int m = 0; m < (ibis5 = definition11.GetAllDisplayInformation()).Length; m++)
@@ -461,7 +461,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition11.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition11.LifetimeEnd.Equals(definition11.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition11.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis6;
                             for (int n = 0; n < (ibis6 = definition11.GetAllDisplayInformation()).Length; n++)
@@ -522,7 +522,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition12.GetAllDisplayInformation().Length != 0)
+                        if (!(definition12.LifetimeEnd.Equals(definition12.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition12.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis7;
                             for (int num = 0; num < (ibis7 = definition12.GetAllDisplayInformation()).Length; num++)
@@ -534,7 +534,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition12.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition12.LifetimeEnd.Equals(definition12.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition12.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis8;
                             for (int num2 = 0; num2 < (ibis8 = definition12.GetAllDisplayInformation()).Length; num2++)
@@ -602,7 +602,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition13.GetAllDisplayInformation().Length != 0)
+                        if (!(definition13.LifetimeEnd.Equals(definition13.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition13.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis9;
                             for (int num3 = 0; num3 < (ibis9 = definition13.GetAllDisplayInformation()).Length; num3++)
@@ -614,7 +614,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition13.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition13.LifetimeEnd.Equals(definition13.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition13.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis10;
                             for (int num4 = 0; num4 < (ibis10 = definition13.GetAllDisplayInformation()).Length; num4++)
@@ -675,7 +675,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition14.GetAllDisplayInformation().Length != 0)
+                        if (!(definition14.LifetimeEnd.Equals(definition14.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition14.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis11;
                             for (int num5 = 0; num5 < (ibis11 = definition14.GetAllDisplayInformation()).Length; num5++)
@@ -687,7 +687,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition14.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition14.LifetimeEnd.Equals(definition14.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition14.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis12;
                             for (int num6 = 0; num6 < (ibis12 = definition14.GetAllDisplayInformation()).Length; num6++)
@@ -748,7 +748,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition15.GetAllDisplayInformation().Length != 0)
+                        if (!(definition15.LifetimeEnd.Equals(definition15.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition15.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis13;
                             for (int num7 = 0; num7 < (ibis13 = definition15.GetAllDisplayInformation()).Length; num7++)
@@ -760,7 +760,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition15.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition15.LifetimeEnd.Equals(definition15.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition15.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis14;
                             for (int num8 = 0; num8 < (ibis14 = definition15.GetAllDisplayInformation()).Length; num8++)
@@ -821,7 +821,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition16.GetAllDisplayInformation().Length != 0)
+                        if (!(definition16.LifetimeEnd.Equals(definition16.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition16.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis15;
                             for (int num9 = 0; num9 < (ibis15 = definition16.GetAllDisplayInformation()).Length; num9++)
@@ -833,7 +833,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition16.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition16.LifetimeEnd.Equals(definition16.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition16.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis16;
                             for (int num10 = 0; num10 < (ibis16 = definition16.GetAllDisplayInformation()).Length; num10++)
@@ -894,7 +894,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition17.GetAllDisplayInformation().Length != 0)
+                        if (!(definition17.LifetimeEnd.Equals(definition17.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition17.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis17;
                             for (int num11 = 0; num11 < (ibis17 = definition17.GetAllDisplayInformation()).Length; num11++)
@@ -906,7 +906,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition17.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition17.LifetimeEnd.Equals(definition17.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition17.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis18;
                             for (int num12 = 0; num12 < (ibis18 = definition17.GetAllDisplayInformation()).Length; num12++)
@@ -967,7 +967,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition18.GetAllDisplayInformation().Length != 0)
+                        if (!(definition18.LifetimeEnd.Equals(definition18.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition18.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis19;
                             for (int num13 = 0; num13 < (ibis19 = definition18.GetAllDisplayInformation()).Length; num13++)
@@ -979,7 +979,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition18.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition18.LifetimeEnd.Equals(definition18.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition18.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis20;
                             for (int num14 = 0; num14 < (ibis20 = definition18.GetAllDisplayInformation()).Length; num14++)
@@ -1040,7 +1040,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition19.GetAllDisplayInformation().Length != 0)
+                        if (!(definition19.LifetimeEnd.Equals(definition19.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition19.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis21;
                             for (int num15 = 0; num15 < (ibis21 = definition19.GetAllDisplayInformation()).Length; num15++)
@@ -1052,7 +1052,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition19.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition19.LifetimeEnd.Equals(definition19.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition19.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis22;
                             for (int num16 = 0; num16 < (ibis22 = definition19.GetAllDisplayInformation()).Length; num16++)
@@ -1113,7 +1113,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition20.GetAllDisplayInformation().Length != 0)
+                        if (!(definition20.LifetimeEnd.Equals(definition20.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition20.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis23;
                             for (int num17 = 0; num17 < (ibis23 = definition20.GetAllDisplayInformation()).Length; num17++)
@@ -1125,7 +1125,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition20.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition20.LifetimeEnd.Equals(definition20.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition20.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis24;
                             for (int num18 = 0; num18 < (ibis24 = definition20.GetAllDisplayInformation()).Length; num18++)
@@ -1186,7 +1186,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition21.GetAllDisplayInformation().Length != 0)
+                        if (!(definition21.LifetimeEnd.Equals(definition21.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition21.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis25;
                             for (int num19 = 0; num19 < (ibis25 = definition21.GetAllDisplayInformation()).Length; num19++)
@@ -1198,7 +1198,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition21.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition21.LifetimeEnd.Equals(definition21.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition21.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis26;
                             for (int num20 = 0; num20 < (ibis26 = definition21.GetAllDisplayInformation()).Length; num20++)
@@ -1259,7 +1259,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition22.GetAllDisplayInformation().Length != 0)
+                        if (!(definition22.LifetimeEnd.Equals(definition22.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition22.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis27;
                             for (int num21 = 0; num21 < (ibis27 = definition22.GetAllDisplayInformation()).Length; num21++)
@@ -1271,7 +1271,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition22.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition22.LifetimeEnd.Equals(definition22.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition22.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis28;
                             for (int num22 = 0; num22 < (ibis28 = definition22.GetAllDisplayInformation()).Length; num22++)
@@ -1332,7 +1332,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition23.GetAllDisplayInformation().Length != 0)
+                        if (!(definition23.LifetimeEnd.Equals(definition23.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition23.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis29;
                             for (int num23 = 0; num23 < (ibis29 = definition23.GetAllDisplayInformation()).Length; num23++)
@@ -1344,7 +1344,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition23.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition23.LifetimeEnd.Equals(definition23.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition23.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis30;
                             for (int num24 = 0; num24 < (ibis30 = definition23.GetAllDisplayInformation()).Length; num24++)
@@ -1405,7 +1405,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition24.GetAllDisplayInformation().Length != 0)
+                        if (!(definition24.LifetimeEnd.Equals(definition24.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition24.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis31;
                             for (int num25 = 0; num25 < (ibis31 = definition24.GetAllDisplayInformation()).Length; num25++)
@@ -1417,7 +1417,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition24.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition24.LifetimeEnd.Equals(definition24.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition24.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis32;
                             for (int num26 = 0; num26 < (ibis32 = definition24.GetAllDisplayInformation()).Length; num26++)
@@ -1478,7 +1478,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition25.GetAllDisplayInformation().Length != 0)
+                        if (!(definition25.LifetimeEnd.Equals(definition25.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition25.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis33;
                             for (int num27 = 0; num27 < (ibis33 = definition25.GetAllDisplayInformation()).Length; num27++)
@@ -1490,7 +1490,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition25.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition25.LifetimeEnd.Equals(definition25.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition25.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis34;
                             for (int num28 = 0; num28 < (ibis34 = definition25.GetAllDisplayInformation()).Length; num28++)
@@ -1551,7 +1551,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition26.GetAllDisplayInformation().Length != 0)
+                        if (!(definition26.LifetimeEnd.Equals(definition26.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition26.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis35;
                             for (int num29 = 0; num29 < (ibis35 = definition26.GetAllDisplayInformation()).Length; num29++)
@@ -1563,7 +1563,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition26.GetAllDisplayInformation().Length != 0)
+                        else if (!(definition26.LifetimeEnd.Equals(definition26.LifetimeBegin)) && item.RepositoryItemType.Equals(typeof(ILocaleDefinition)) && definition26.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis36;
                             for (int num30 = 0; num30 < (ibis36 = definition26.GetAllDisplayInformation()).Length; num30++)
@@ -1671,7 +1671,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                     }
                                 }
                             }
-                            else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && equipmentType.GetAllDisplayInformation().Length != 0)
+                            if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && equipmentType.GetAllDisplayInformation().Length != 0)
                             {
                                 IDisplayInformation[] ibis39;
                                 for (int num33 = 0; num33 < (ibis39 = equipmentType.GetAllDisplayInformation()).Length; num33++)
@@ -1730,7 +1730,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && materialType.GetAllDisplayInformation().Length != 0)
+                        if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && materialType.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis41;
                             for (int num35 = 0; num35 < (ibis41 = materialType.GetAllDisplayInformation()).Length; num35++)
@@ -1788,7 +1788,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                 }
                             }
                         }
-                        else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && material.GetAllDisplayInformation().Length != 0)
+                        if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && material.GetAllDisplayInformation().Length != 0)
                         {
                             IDisplayInformation[] ibis43;
                             for (int num37 = 0; num37 < (ibis43 = material.GetAllDisplayInformation()).Length; num37++)
@@ -1847,7 +1847,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                     }
                                 }
                             }
-                            else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && businessPartyTypeDefinition.GetAllDisplayInformation().Length != 0)
+                            if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && businessPartyTypeDefinition.GetAllDisplayInformation().Length != 0)
                             {
                                 IDisplayInformation[] ibis45;
                                 for (int num39 = 0; num39 < (ibis45 = businessPartyTypeDefinition.GetAllDisplayInformation()).Length; num39++)
@@ -1907,7 +1907,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                     }
                                 }
                             }
-                            else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && businessPartydefinition.GetAllDisplayInformation().Length != 0)
+                            if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && businessPartydefinition.GetAllDisplayInformation().Length != 0)
                             {
                                 IDisplayInformation[] ibis47;
                                 for (int num41 = 0; num41 < (ibis47 = businessPartydefinition.GetAllDisplayInformation()).Length; num41++)
@@ -1967,7 +1967,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                     }
                                 }
                             }
-                            else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definitionIGenericItem.GetAllDisplayInformation().Length != 0)
+                            if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definitionIGenericItem.GetAllDisplayInformation().Length != 0)
                             {
                                 IDisplayInformation[] ibis49;
                                 for (int num43 = 0; num43 < (ibis49 = definitionIGenericItem.GetAllDisplayInformation()).Length; num43++)
@@ -2027,7 +2027,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                     }
                                 }
                             }
-                            else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && personnelDefinition.GetAllDisplayInformation().Length != 0)
+                            if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && personnelDefinition.GetAllDisplayInformation().Length != 0)
                             {
                                 IDisplayInformation[] ibis51;
                                 for (int num45 = 0; num45 < (ibis51 = personnelDefinition.GetAllDisplayInformation()).Length; num45++)
@@ -2087,7 +2087,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                     }
                                 }
                             }
-                            else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && propertyDefinition.GetAllDisplayInformation().Length != 0)
+                            if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && propertyDefinition.GetAllDisplayInformation().Length != 0)
                             {
                                 IDisplayInformation[] ibis53;
                                 for (int num47 = 0; num47 < (ibis53 = propertyDefinition.GetAllDisplayInformation()).Length; num47++)
@@ -2147,7 +2147,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                     }
                                 }
                             }
-                            else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && locationType.GetAllDisplayInformation().Length != 0)
+                            if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && locationType.GetAllDisplayInformation().Length != 0)
                             {
                                 IDisplayInformation[] ibis55;
                                 for (int num49 = 0; num49 < (ibis55 = locationType.GetAllDisplayInformation()).Length; num49++)
@@ -2208,7 +2208,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                     }
                                 }
                             }
-                            else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && domainNamespaceType.GetAllDisplayInformation().Length != 0)
+                            if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && domainNamespaceType.GetAllDisplayInformation().Length != 0)
                             {
                                 IDisplayInformation[] ibis57;
                                 for (int num51 = 0; num51 < (ibis57 = domainNamespaceType.GetAllDisplayInformation()).Length; num51++)
@@ -2267,7 +2267,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                     }
                                 }
                             }
-                            else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && domainNS.GetAllDisplayInformation().Length != 0)
+                            if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && domainNS.GetAllDisplayInformation().Length != 0)
                             {
                                 IDisplayInformation[] ibis59;
                                 for (int num53 = 0; num53 < (ibis59 = domainNS.GetAllDisplayInformation()).Length; num53++)
@@ -2327,7 +2327,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                     }
                                 }
                             }
-                            else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition28.GetAllDisplayInformation().Length != 0)
+                            if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition28.GetAllDisplayInformation().Length != 0)
                             {
                                 IDisplayInformation[] ibis61;
                                 for (int num55 = 0; num55 < (ibis61 = definition28.GetAllDisplayInformation()).Length; num55++)
@@ -2387,7 +2387,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                     }
                                 }
                             }
-                            else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition29.GetAllDisplayInformation().Length != 0)
+                            if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition29.GetAllDisplayInformation().Length != 0)
                             {
                                 IDisplayInformation[] ibis63;
                                 for (int num57 = 0; num57 < (ibis63 = definition29.GetAllDisplayInformation()).Length; num57++)
@@ -2447,7 +2447,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                                     }
                                 }
                             }
-                            else if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition30.GetAllDisplayInformation().Length != 0)
+                            if (item.RepositoryItemType.Equals(typeof(IBusinessProcessDefinition)) && definition30.GetAllDisplayInformation().Length != 0)
                             {
                                 IDisplayInformation[] ibis65;
                                 for (int num59 = 0; num59 < (ibis65 = definition30.GetAllDisplayInformation()).Length; num59++)
