@@ -151,5 +151,27 @@ namespace BelneLia.Suite.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void EifTopicChangeForThePublisherLeavesTheSubscriberTopic()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "wizard059_" + System.Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(path, "<Adapter><ApplicationPortDefinition><Type>Publish</Type><Topic>Odm.%%Env%%.Pub</Topic></ApplicationPortDefinition>" +
+                                    "<ApplicationPortDefinition><Type>Subscribe</Type><Topic>Odm.%%Env%%.Sub</Topic></ApplicationPortDefinition></Adapter>");
+            try
+            {
+                using (WizardMainForm form = new WizardMainForm())
+                {
+                    Call(form, "ExecuteEifConfigTasks", path, true, false, "publisher", "DEV", "PROD", "Site", "Site", "Unit", "Unit");
+                    XmlNodeList topics = Field<XmlDocument>(form, "eifConfigFileXmlDoc").GetElementsByTagName("Topic");
+                    Assert.Equal("Odm.PROD.Pub", topics[0].InnerText);
+                    Assert.Equal("Odm.%%Env%%.Sub", topics[1].InnerText);
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
     }
 }
