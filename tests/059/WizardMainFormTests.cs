@@ -173,5 +173,34 @@ namespace BelneLia.Suite.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void EnablingLoggingAtTheSetLevelSavesTheAddedEventLogAppender()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "wizard059_" + System.Guid.NewGuid().ToString("N") + ".config");
+            File.WriteAllText(path, "<configuration><log4net><root><level value=\"WARN\" /></root></log4net></configuration>");
+            try
+            {
+                using (WizardMainForm form = new WizardMainForm())
+                {
+                    // The service's configuration file, which the wizard finds through the service scan Mono lacks.
+                    typeof(WizardMainForm).GetField("appConfigFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, path);
+                    Call(form, "GatherLog4NetSettings");
+                    Field<CheckBox>(form, "checkBoxTaskConfigLogging").Checked = true;
+                    Field<CheckBox>(form, "checkBoxLoggingEnable").Checked = true;
+                    Field<ComboBox>(form, "comboBoxServiceLogLevel").Text = "Warning";
+
+                    TaskFlags tasks = (TaskFlags)Call(form, "EvaluateTasks", true);
+                    Assert.True(tasks.enableLogging);
+                    Call(form, "ExecuteLoggingTasks", path, tasks);
+                }
+                Assert.Contains("log4net.Appender.EventLogAppender", File.ReadAllText(path));
+            }
+            finally
+            {
+                File.Delete(path);
+                File.Delete(path + ".bak");
+            }
+        }
     }
 }
