@@ -60,7 +60,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     File.Delete(path); ;
                 }
 
-                // These are running totals across stages, not per-stage counts.
+                // These counters are reset at the start of each stage, so each stage header shows
+                // only that stage's differences.
                 int differenceCountInt = 0;
                 int differenceCountReal = 0;
                 //Fill the information
@@ -79,6 +80,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                         // dictionaries must hold their stages in the same order.
                         int intKey = PackingInput.IntegerInputs.Keys.ToList()[i];
                         int basedIntKey = tempData.IntegerInputs.Keys.ToList()[i];
+                        differenceCountInt = 0;
+                        differenceCountReal = 0;
 
                         results.Add("Integer inputs variables");
                         string titleInt = string.Format("Attpsr Index, Attpsr Name, Baseline Value, Current case Value, " +
