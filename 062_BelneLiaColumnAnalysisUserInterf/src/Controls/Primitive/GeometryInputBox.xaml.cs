@@ -488,7 +488,12 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls.Primitive
 
         // Handlers of DataDragStarting run first. Setting Handled suppresses the default copy
         // drag, and they may use or replace the text in the data object.
-        var args = new DataDragStartingEventArgs(DataDragStartingEvent, _parent, data, _parent.Tag as LengthVariable);
+        var lengthVariable = _parent.Tag as LengthVariable;
+        if (lengthVariable == null)
+        {
+          return;
+        }
+        var args = new DataDragStartingEventArgs(DataDragStartingEvent, _parent, data, lengthVariable);
 
         _parent.OnDataDragStarting(args);
 
@@ -771,8 +776,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls.Primitive
         {
           Mode = BindingMode.OneWay
         });
-        // StartDrag reads Tag as a LengthVariable, so drag handlers get the bound object only when
-        // it is one. Otherwise they get null.
+        // StartDrag reads Tag as a LengthVariable, so a drag begins only when the bound object is
+        // one.
         gib.SetBinding(TagProperty, new Binding(gib.BindingPath)
         {
           Mode = BindingMode.OneWay
