@@ -117,5 +117,19 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(1, imported.OldCorrelation.Value);
             Assert.Equal(VariableStatusEnum.Input, imported.OldCorrelation.VariableStatus);
         }
+
+        [Fact]
+        public void LineCrossingInItsLastSegmentIsCutIntoPiecesOnBothSides()
+        {
+            List<PairDouble> source = new List<PairDouble> { new PairDouble(0, 0), new PairDouble(1, 0), new PairDouble(2, 2) };
+            List<PairDouble> reference = new List<PairDouble> { new PairDouble(0, 1), new PairDouble(2, 1) };
+
+            List<PairDouble> crossings = AttpsrHelper.GetIntersectionPoint(source, reference, out List<int> indexes,
+                out List<AttpsrHelper.AnalyzedLine> sourcePieces, out List<AttpsrHelper.AnalyzedLine> referencePieces);
+
+            Assert.Equal(new[] { 1.5, 1.0 }, new[] { crossings.Single().x, crossings.Single().y });
+            Assert.Equal(new[] { 0.0, 1.0, 1.5 }, sourcePieces[0].Line.Select(p => p.x));
+            Assert.NotEqual(sourcePieces[0].IsBelow, sourcePieces[1].IsBelow);
+        }
     }
 }
