@@ -131,5 +131,30 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(new[] { 0.0, 1.0, 1.5 }, sourcePieces[0].Line.Select(p => p.x));
             Assert.NotEqual(sourcePieces[0].IsBelow, sourcePieces[1].IsBelow);
         }
+
+        [Fact]
+        public void PackingPressureDropsStayAlignedWithTheLinesKept()
+        {
+            // No ultimate curve; the 100 curve has a single point, so only the 200 and 300 lines are kept.
+            PackingPlotReturnData data = new PackingPlotReturnData
+            {
+                NumberOfCurves = 3,
+                NumberOfLFlowVales = 3,
+                PressureDropValues = new[] { 100.0, 200.0, 300.0 },
+                LiquidFlowValues = new[] { 1.0, 2.0, 3.0 },
+                VaporFlowValuesSource = new[] { 1e+35, 1e+35, 5.0, 1.0, 2.0, 3.0, 2.0, 4.0, 6.0 },
+                UltimateCapacityCurveLiquidValues = new double[0],
+                UltimateCapacityCurveVaporValues = new double[0],
+                MinimumLiquidFlow = 1,
+                MaximumLiquidFlow = 3,
+                OperationPointX = 2,
+                OperationPointY = 3,
+            };
+
+            PackingPlotReturnData.PackingEnclosedAreaLines lines = data.EnclosedAreaLines;
+
+            Assert.Equal(2, lines.PressureLines.Count);
+            Assert.Equal(new[] { 200.0, 300.0 }, lines.PressureDropValues);
+        }
     }
 }
