@@ -156,5 +156,17 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(2, lines.PressureLines.Count);
             Assert.Equal(new[] { 200.0, 300.0 }, lines.PressureDropValues);
         }
+
+        [Fact]
+        public void OffCenterDowncomersDifferingInClearanceAreNotEqual()
+        {
+            OffCenterDowncomer first = new OffCenterDowncomer();
+            OffCenterDowncomer second = new OffCenterDowncomer();
+            first.OffCenterDistanceToTrayCenter.Value = 0.4;
+            second.OffCenterDistanceToTrayCenter.Value = 0.4;
+            second.Clearence.Value = 0.05;
+
+            Assert.NotEqual(first, second);
+        }
     }
 }
