@@ -168,5 +168,18 @@ namespace BelneLia.Suite.Tests
 
             Assert.NotEqual(first, second);
         }
+
+        [Fact]
+        public void LineCrossingTwiceKeepsEveryVertexInTheMiddlePieces()
+        {
+            List<PairDouble> source = new List<PairDouble> { new PairDouble(0, 0), new PairDouble(1, 2), new PairDouble(2, 2), new PairDouble(3, 0) };
+            List<PairDouble> reference = new List<PairDouble> { new PairDouble(0, 1), new PairDouble(1, 1), new PairDouble(2, 1), new PairDouble(3, 1) };
+
+            AttpsrHelper.GetIntersectionPoint(source, reference, out List<int> indexes,
+                out List<AttpsrHelper.AnalyzedLine> sourcePieces, out List<AttpsrHelper.AnalyzedLine> referencePieces);
+
+            Assert.Equal(new[] { 0.5, 1.0, 2.0, 2.5 }, sourcePieces[1].Line.Select(p => p.x));
+            Assert.Equal(new[] { 0.5, 1.0, 2.0, 2.5 }, referencePieces[1].Line.Select(p => p.x));
+        }
     }
 }
