@@ -193,12 +193,17 @@ namespace BelneLia.EDR.Modules.PropsViews
         {
             int value = 0;
             // Only the value 2 acts: the symbol column is locked and the search frame hidden.
-            // Other values, or text that does not parse, leave both as they are.
+            // Other values, or text that does not parse, unlock the column and show the frame.
             if (int.TryParse(App.Scalars["DBToBeUsed" + (_isCS ? "CS" : "HS")].szValue, out value)
                 && value == 2)
             {
                 ((EDRBaseGridViewModel)grdbCompSymb).LockVariable("JaldevikDBSymb" + (_isCS ? "CS" : "HS"), true);
                 SearchFrameVisible = Visibility.Collapsed;
+            }
+            else
+            {
+                ((EDRBaseGridViewModel)grdbCompSymb).LockVariable("JaldevikDBSymb" + (_isCS ? "CS" : "HS"), false);
+                SearchFrameVisible = Visibility.Visible;
             }
         }
         #region DELETE ROW COMMANDS
