@@ -222,7 +222,7 @@ namespace BelneLia.EDR.Modules.PropsViews
 					{
 						AppModuleBase.PrintableNodeInfo vleCS = new AppModuleBase.PrintableNodeInfo("VLE", "Vapor-Liquid Equilibrium", new string[]
 						{
-							"frmProCompCS"
+							"frmProOutVLECS"
 						}, null);
 						list.Add(vleCS);
 					}
@@ -230,7 +230,7 @@ namespace BelneLia.EDR.Modules.PropsViews
 					{
 						AppModuleBase.PrintableNodeInfo vleHS = new AppModuleBase.PrintableNodeInfo("VLE", "Vapor-Liquid Equilibrium", new string[]
 						{
-							"frmProCompHS"
+							"frmProOutVLEHS"
 						}, null);
 						list.Add(vleHS);
 					}
@@ -249,8 +249,8 @@ namespace BelneLia.EDR.Modules.PropsViews
 				};
 				ret.Add(item);
 			}
-			// The task is started but not awaited, so the caller can receive the list before the
-			// task has finished adding to it.
+			// The task runs synchronously, so the caller receives the list only after the task
+			// has finished adding to it.
 			Task task = new Task(delegate()
 			{
 				foreach (AppModuleBase.PrintableNodeInfo current2 in list)
@@ -258,7 +258,7 @@ namespace BelneLia.EDR.Modules.PropsViews
 					base.AddPrintNode(ref ret, current2.FolderName, current2.Caption, current2.NodeKeys, current2.TabsToPrint);
 				}
 			});
-			task.Start();
+			task.RunSynchronously();
 			return ret;
 		}
 		public override void UnsubscribeEvents()
@@ -544,7 +544,7 @@ namespace BelneLia.EDR.Modules.PropsViews
 					((CompositePresentationEvent<UpdateTabIsEnabledEventArgs>)this._eventAggregator.GetEvent<UpdateTabIsEnabledEvent>()).Publish(new UpdateTabIsEnabledEventArgs(formKey, 4, false));
 				}
 			}
-			(this._vmFactory.GetFormViewModel("frmProCompCS") as CompositionFormViewModel).Check();
+			(this._vmFactory.GetFormViewModel(formKey) as CompositionFormViewModel).Check();
 		}
 		private void ReplaceNodes()
 		{
