@@ -588,8 +588,8 @@ namespace BelneLia.EDR.Modules.ShellComponents
                 string pdaPath2;
                 string cfsPath = this.Service == null ? string.Empty : System.IO.Path.Combine(this.Service.GetPath(), "DAT");
                 string defaultPath = string.IsNullOrEmpty(cfsPath) ? string.Empty : System.IO.Path.Combine(cfsPath, "PDA");
-                pdaPath = System.IO.Path.Combine(custPath, fn);
-                pdaPath2 = System.IO.Path.Combine(custPath, fn2);
+                pdaPath = string.IsNullOrEmpty(custPath) ? string.Empty : System.IO.Path.Combine(custPath, fn);
+                pdaPath2 = string.IsNullOrEmpty(custPath) ? string.Empty : System.IO.Path.Combine(custPath, fn2);
                 // With a customized folder, each profile file missing there is first copied from
                 // the default PDA folder, and the copy is read afterwards. File.Copy does not
                 // overwrite, so an existing customized file is never replaced. A failed copy lands
