@@ -41,6 +41,8 @@ namespace BelneLia.EDR.Modules.ShellComponents
     {
         #region private
 
+        private DispatcherTimer _autoSaveTimer;
+
 
         private void bw_OpenFile(object sender, DoWorkEventArgs e)
         {
@@ -161,12 +163,13 @@ namespace BelneLia.EDR.Modules.ShellComponents
 
                 ShowDefaultForm();
                 #region Autosave
-                // A separate timer starts for each selected app that reaches this point. AutoSave
+                // One timer starts for the open document and is stopped when it closes. AutoSave
                 // is in minutes, so a value of 10 gives a 10-minute interval.
-                if (_ATVService.AutoSave > 0)
+                if (_ATVService.AutoSave > 0 && _autoSaveTimer == null)
                 {
                     DispatcherTimer timer = new DispatcherTimer(new TimeSpan(0, (int)_ATVService.AutoSave, 0), DispatcherPriority.Background, new EventHandler(AutoSaveTimerCallback),
                      Dispatcher.CurrentDispatcher);
+                    _autoSaveTimer = timer;
                     timer.Start();
                 }
                 #endregion
@@ -201,6 +204,12 @@ namespace BelneLia.EDR.Modules.ShellComponents
             {
                 isCloseFile = false;
                 return isCloseFile;
+            }
+
+            if (_autoSaveTimer != null)
+            {
+                _autoSaveTimer.Stop();
+                _autoSaveTimer = null;
             }
 
             // Names are collected first because the loop below removes entries from
