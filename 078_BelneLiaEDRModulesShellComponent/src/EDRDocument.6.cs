@@ -665,7 +665,7 @@ namespace BelneLia.EDR.Modules.ShellComponents
                         {
                             //Find the tab page which is not complete and display it
                             //if the taget tab page index larger than total, reinitial to zero
-                            if (EDRForm.TabsInForm[EDRForm.SelectedTabIndex].IsComplete)
+                            if (EDRForm.TabsInForm.Count > 0 && EDRForm.TabsInForm[EDRForm.SelectedTabIndex].IsComplete)
                             {
                                 bool find = false;
                                 // Counts how many times the scan has run past the last tab. After
