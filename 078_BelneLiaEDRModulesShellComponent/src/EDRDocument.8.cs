@@ -99,7 +99,14 @@ namespace BelneLia.EDR.Modules.ShellComponents
                     // controls on the UI thread.
                     var bw = new System.ComponentModel.BackgroundWorker();
                     bw.DoWork += new System.ComponentModel.DoWorkEventHandler(bw_Run);
-                    bw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(bw_RunCompleted);
+                    bw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler((s, e) =>
+                    {
+                        bw_RunCompleted(s, e);
+                        if (e.Error != null)
+                        {
+                            MessageBox.Show("Error running: \n" + e.Error.Message, ApplicationConstants.EDRApplication.APPLICATION_NAME, MessageBoxButton.OK, MessageBoxImage.Stop);
+                        }
+                    });
                     bw.RunWorkerAsync();
                 }
             }
