@@ -385,6 +385,11 @@ namespace BelneLia.EDR.Modules.ShellComponents
 
             var contents = (DataContext as EDRDocument).ModelSetupContent;
 
+            if (contents == null)
+            {
+                return;
+            }
+
             foreach (ButtonTool ribbonButton in contents)
             {
                 if (ribbonButton.Name == strButtonName)
