@@ -155,7 +155,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 ret.Add(tempPrintNode);
             }
 
-            //execute in a different thread
+            //execute in a task on the calling thread
             Task worker = new Task(() =>
             {
                 foreach (var item in lstPrintableNodeInfo)
@@ -164,7 +164,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 }
 
             });
-            worker.Start();
+            worker.RunSynchronously();
             return ret;
         }
 
@@ -310,9 +310,11 @@ namespace BelneLia.EDR.Modules.TeamscViews
             if (ATVApplication == null)
                 return;
 
-            // The Specs form is re-enabled on every pass, before any of its tabs are switched off
-            // per type.
+            // The Specs form and its tabs 1 and 2 are re-enabled on every pass, before any of its
+            // tabs are switched off per type.
             UpdateFormEnabledStatus("frmTeacSpecs", true);
+            _eventAggregator.GetEvent<UpdateTabIsEnabledEvent>().Publish(new UpdateTabIsEnabledEventArgs("frmTeacSpecs", 1, true));
+            _eventAggregator.GetEvent<UpdateTabIsEnabledEvent>().Publish(new UpdateTabIsEnabledEventArgs("frmTeacSpecs", 2, true));
             ATVApplication.Scalars["DesPressVess"].Required = false;
             ATVApplication.Scalars["DesTempVess"].Required = false;
             ATVApplication.Scalars["DesPressVacVess"].Required = false;
@@ -394,8 +396,8 @@ namespace BelneLia.EDR.Modules.TeamscViews
                     ATVApplication.Scalars["TubeToTshJntType"].szValue = "0";
                     
                     // Tabs 1 and 2 of frmTeacSpecs are disabled for this type. Cases 2, 3, 4 and 7
-                    // publish nothing, so those tabs keep whatever state the previously selected
-                    // type left.
+                    // publish nothing, so those tabs keep the enabled state set before the
+                    // switch.
                     _eventAggregator.GetEvent<UpdateTabIsEnabledEvent>().Publish(new UpdateTabIsEnabledEventArgs("frmTeacSpecs", 1, false));
                     _eventAggregator.GetEvent<UpdateTabIsEnabledEvent>().Publish(new UpdateTabIsEnabledEventArgs("frmTeacSpecs", 2, false));
 
@@ -795,10 +797,12 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
             ATVApplication.Scalars["VessOD"].Enabled = true;
             ATVApplication.Scalars["VessID"].Enabled = true;
+            ATVApplication.Scalars["ShlCylOD"].Enabled = true;
+            ATVApplication.Scalars["ShlCylID"].Enabled = true;
 
             // OD and ID are mutually exclusive inputs. A filled field disables its partner, and if
-            // both are filled both end up disabled until one is cleared. The vessel pair is
-            // re-enabled first on every call.
+            // both are filled both end up disabled until one is cleared. The vessel and shell
+            // pairs are re-enabled first on every call.
             if (!ATVApplication.Scalars["VessOD"].IsEmpty())
                 ATVApplication.Scalars["VessID"].Enabled = false;
 
@@ -818,6 +822,8 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 return;
 
             var attachType = ATVApplication.Scalars["ExtLoadAttachType"].szValue;
+            if (attachType != "1")
+                ATVApplication.Scalars["AttachThk"].Enabled = true;
 
             // Attachment types 3 and 4 take no round OD or ID, so those fields are cleared of both
             // Required and Enabled. Type 3 also drops the attachment thickness.
@@ -853,8 +859,10 @@ namespace BelneLia.EDR.Modules.TeamscViews
             if (ATVApplication == null)
                 return;
 
-            // Hub slope and hub height are alternatives. Filling one disables the other. Neither
-            // is re-enabled here.
+            // Hub slope and hub height are alternatives. Filling one disables the other. Both
+            // are re-enabled first.
+            ATVApplication.Scalars["FlgHubSlopeVess"].Enabled = true;
+            ATVApplication.Scalars["FlgHubHeigthVess"].Enabled = true;
             if (!ATVApplication.Scalars["FlgHubSlopeVess"].IsEmpty())
                 ATVApplication.Scalars["FlgHubHeigthVess"].Enabled = false;
 
@@ -867,6 +875,8 @@ namespace BelneLia.EDR.Modules.TeamscViews
             if (ATVApplication == null)
                 return;
 
+            ATVApplication.Scalars["FlgHubSlopeHd"].Enabled = true;
+            ATVApplication.Scalars["FlgHubHeigthHd"].Enabled = true;
             if (!ATVApplication.Scalars["FlgHubSlopeHd"].IsEmpty())
                 ATVApplication.Scalars["FlgHubHeigthHd"].Enabled = false;
 
