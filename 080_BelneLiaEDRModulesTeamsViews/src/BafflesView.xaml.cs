@@ -29,7 +29,7 @@ namespace BelneLia.EDR.Modules.TeamsViews
                 }
             }
             // Any section whose data column is under 10 units wide is faded to half opacity.
-            // Nothing here restores full opacity when the column widens again.
+            // Full opacity is restored when the column widens again.
             CheckDataWidth();
         }
 
@@ -61,13 +61,25 @@ namespace BelneLia.EDR.Modules.TeamsViews
             {
                 fraTeaISBaf.Opacity = 0.5;
             }
+            else
+            {
+                fraTeaISBaf.Opacity = 1.0;
+            }
             if (fraTeaISBafMultSegDataCol.ActualWidth < 10)
             {
                 fraTeaISBafMultSeg.Opacity = 0.5;
             }
+            else
+            {
+                fraTeaISBafMultSeg.Opacity = 1.0;
+            }
             if (fraTeaISBafSupDataCol.ActualWidth < 10)
             {
                 fraTeaISBafSup.Opacity = 0.5;
+            }
+            else
+            {
+                fraTeaISBafSup.Opacity = 1.0;
             }
         }
     }
