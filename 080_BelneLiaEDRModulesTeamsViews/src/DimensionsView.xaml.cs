@@ -25,7 +25,7 @@ namespace BelneLia.EDR.Modules.TeamsViews
             if (width > 0)
             {
                 grdbTeaFlgDim.MaxWidth = width;
-                grdbTeaFlgDim.MaxHeight = height;
+                grdbTeaFlgDim.MaxHeight = height > 0 ? height : 0;
             }
             else
             {
