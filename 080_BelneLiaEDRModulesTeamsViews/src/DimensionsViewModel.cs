@@ -21,8 +21,8 @@ namespace BelneLia.EDR.Modules.TeamsViews
         /// </summary>
         private EDRInputRowDataGridViewModel _grdbTeaFlgDim;
         /// <summary>
-        /// Watches the ExchVess variable; kept in a field so the handler stays attached for the
-        /// life of this view model.
+        /// Watches the ExchVess variable; kept in a field so UnRegisterEvents can detach the
+        /// handler.
         /// </summary>
         private EDRScalarNotifyViewModel _EDRScalarsNotify;
         /// <summary>
@@ -216,6 +216,10 @@ namespace BelneLia.EDR.Modules.TeamsViews
         {
             // The grid may be null if it was never built; it is disposed before the base class
             // detaches its own events.
+            if (_EDRScalarsNotify != null)
+            {
+                _EDRScalarsNotify.ItemChanged -= _EDRScalarsNotify_ItemChanged;
+            }
             if (grdbTeaFlgDim != null)
             {
                 grdbTeaFlgDim.Dispose();
