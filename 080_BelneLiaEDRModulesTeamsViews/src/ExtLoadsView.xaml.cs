@@ -33,6 +33,10 @@ namespace BelneLia.EDR.Modules.TeamsViews
                 // int.Parse throws on a non-empty value that is not a whole number.
                 int val = int.Parse(OldVar.szValue);
 
+                // 0 means the new setting holds a choice with no old equivalent; keep it.
+                if (val == 0)
+                    return;
+
                 // Example: an old value of 3 becomes 4 and 5 becomes 6, while 1 and 2 are copied
                 // unchanged.
                 if (val >= 3)
