@@ -118,8 +118,8 @@ namespace BelneLia.EDR.Modules.TeamsViews
             currentInfo2.Key = "ArFitSide";
             currentInfo2.Header = vm.App.GetCaption(ref currentInfo2.Key, ref isTeamsCaption) as string;
             currentInfo2.Width = 110;
-            // The side column is shown as a check box rather than text.
-            currentInfo2.ValueType = CellValueType.BoolCheck;
+            // The side column is shown as text.
+            currentInfo2.ValueType = CellValueType.Memo;
             DataInfo currentInfo3 = new DataInfo();
             currentInfo3.Key = "ArFitOD";
             currentInfo3.Header = vm.App.GetCaption(ref currentInfo3.Key, ref isTeamsCaption) as string;
