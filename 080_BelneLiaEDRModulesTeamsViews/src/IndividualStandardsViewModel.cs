@@ -237,6 +237,8 @@ namespace BelneLia.EDR.Modules.TeamsViews
             // The grid is disposed here so that it does not outlive the tab.
             if (_grdbTeaFlgStds != null)
                 _grdbTeaFlgStds.Dispose();
+            if (_EDRScalarsNotify != null)
+                _EDRScalarsNotify.ItemChanged -= _EDRScalarsNotify_ItemChanged;
             base.UnRegisterEvents();
         }
 
