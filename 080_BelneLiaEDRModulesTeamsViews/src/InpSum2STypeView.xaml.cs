@@ -73,13 +73,25 @@ namespace BelneLia.EDR.Modules.TeamsViews
             {
                 this.fraTeaISIFH.Opacity = 0.5;    
             }
+            else
+            {
+                this.fraTeaISIFH.Opacity = 1.0;
+            }
             if (this.fraTeaISBkRngDataCol.ActualWidth < 10)
             {
                 this.fraTeaISBkRng.Opacity = 0.5;
             }
+            else
+            {
+                this.fraTeaISBkRng.Opacity = 1.0;
+            }
             if (this.fraTeaISBrFlngDataCol.ActualWidth < 10)
             {
                 this.fraTeaISBrFlng.Opacity = 0.5;
+            }
+            else
+            {
+                this.fraTeaISBrFlng.Opacity = 1.0;
             }
         }
     }
