@@ -65,6 +65,10 @@ namespace BelneLia.EDR.Modules.TeamsViews
             {
                 this.fraTeaISWType.Opacity = 0.5;    
             }
+            else
+            {
+                this.fraTeaISWType.Opacity = 1.0;
+            }
         }
     }
 }
