@@ -51,8 +51,8 @@ namespace BelneLia.EDR.Modules.TeamsViews
                 // full grid rebuild.
                 args.WriteProperty("Variable", "ExchVess");
                 _EDRScalarsNotify = new EDRScalarNotifyViewModel(pApp, args);
-                // The handler stays attached for the life of the notifier. UnRegisterEvents
-                // disposes only the grid.
+                // The handler stays attached until UnRegisterEvents detaches it and releases
+                // the notifier.
                 _EDRScalarsNotify.ItemChanged += new EventHandler<EventArgs>(_EDRScalarsNotify_ItemChanged);
             }
             catch
@@ -276,13 +276,19 @@ namespace BelneLia.EDR.Modules.TeamsViews
             MakeGrid();
         }
         /// <summary>
-        /// Disposes the current grid before the base class unregisters its own events.
+        /// Disposes the current grid and releases the notifier before the base class unregisters its own events.
         /// </summary>
         public override void UnRegisterEvents()
         {
             if (grdbTeaNubRec != null)
             {
                 grdbTeaNubRec.Dispose();
+            }
+            if (_EDRScalarsNotify != null)
+            {
+                _EDRScalarsNotify.ItemChanged -= _EDRScalarsNotify_ItemChanged;
+                _EDRScalarsNotify.UnloadControl();
+                _EDRScalarsNotify = null;
             }
             base.UnRegisterEvents();
         }
