@@ -229,10 +229,10 @@ namespace BelneLia.EDR.Modules.TeamsViews
 
             // Bind up the Column width to the width of the corresponding Super Header
             SuperHeaderHelper.BindGridColumnWidthToDataGridRowHeaderWidth(grdMiscDetails, SuperHeadergrdMiscDetails.ColumnDefinitions[0]);
-            // The super-header grid has two column definitions, so this indexes past the end once
-            // the results grid has more than one column; column i maps to definition i + 1 because
+            // Only the columns that have a matching super-header column definition are bound;
+            // column i maps to definition i + 1 because
             // definition 0 follows the row-header width.
-            for (int i = 0; i < resultsgrid.Columns.Count; i++)
+            for (int i = 0; i < resultsgrid.Columns.Count && i + 1 < SuperHeadergrdMiscDetails.ColumnDefinitions.Count; i++)
             {
                 SuperHeaderHelper.BindGridColumnWidthToDataGridColumnWidth(resultsgrid.Columns[i], SuperHeadergrdMiscDetails.ColumnDefinitions[i + 1]);
             }
