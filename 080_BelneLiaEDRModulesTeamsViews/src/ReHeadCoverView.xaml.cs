@@ -85,10 +85,8 @@ namespace BelneLia.EDR.Modules.TeamsViews
         private void CheckDataWidth()
         {
             // Here a data column narrower than 10 units is taken to mean there is no data, and its
-            // frame is dimmed. Opacity is never set back to 1, so a frame dimmed once stays dimmed
-            // for the life of the view.
-            if (fraTeaISHdReCovDetDataCol.ActualWidth < 10)
-                fraTeaISHdReCovDet.Opacity = 0.5;
+            // frame is dimmed. Opacity is set back to 1 once the column is wide enough again.
+            fraTeaISHdReCovDet.Opacity = fraTeaISHdReCovDetDataCol.ActualWidth < 10 ? 0.5 : 1.0;
 
             // All three detail frames are collapsed first, so that only the one matching the
             // current cover type is shown, or none for other values.
@@ -99,21 +97,18 @@ namespace BelneLia.EDR.Modules.TeamsViews
             {
                 case "3":
                     fraTeaISHdReEll.Visibility = Visibility.Visible;
-                    if (fraTeaISHdReEllDataCol.ActualWidth < 10)
-                        fraTeaISHdReEll.Opacity = 0.5;
+                    fraTeaISHdReEll.Opacity = fraTeaISHdReEllDataCol.ActualWidth < 10 ? 0.5 : 1.0;
                     break;
                 case "4":
                 case "11":
                 case "12":
                     fraTeaISHdReToris.Visibility = Visibility.Visible;
-                    if (fraTeaISHdReTorisDataCol.ActualWidth < 10)
-                        fraTeaISHdReToris.Opacity = 0.5;
+                    fraTeaISHdReToris.Opacity = fraTeaISHdReTorisDataCol.ActualWidth < 10 ? 0.5 : 1.0;
                     break;
                 case "6":
                 case "7":
                     fraTeaISHdReCone.Visibility = Visibility.Visible;
-                    if (fraTeaISHdReConeDataCol.ActualWidth < 10)
-                        fraTeaISHdReCone.Opacity = 0.5;
+                    fraTeaISHdReCone.Opacity = fraTeaISHdReConeDataCol.ActualWidth < 10 ? 0.5 : 1.0;
                     break;
             }
         }
