@@ -110,7 +110,7 @@ namespace BelneLia.EDR.Modules.TeamsViews
                 {
                     Frozen = new FrozenInfo { FrozenRows = 0, FrozenColumns = 0 },
                     DataGridName = this.grdbZick.Name,
-                    Label = lblZickAnal.Text,
+                    Label = lblZickAnalEN.Visibility == Visibility.Visible ? lblZickAnalEN.Text : (lblZickAnal.Visibility == Visibility.Visible ? lblZickAnal.Text : string.Empty),
                     SuperHeaderGrid = this.SuperHeaderTopgrdbZick
                 };
                 gridInfoList.Add(info1);
