@@ -218,8 +218,8 @@ namespace BelneLia.EDR.Modules.TeamsViews
                 lstPrintableNodeInfo.Add(new PrintableNodeInfo("Code Calculations", "Details - MAWP-MDMT-Hydrotest",
                                                                 new string[] { "frmTeaOutDetMAWP-MDMT-HY" }, default(int[])));
             }
-            // The returned list is filled with one node per entry right away, so the caller gets
-            // the full set of captions and folders even before the print fields are gathered.
+            // The returned list is filled with one node per entry; AddPrintNode below adds each
+            // entry's forms to its node.
             foreach (PrintableNodeInfo pni in lstPrintableNodeInfo)
             {
                 PrintableNode node = new PrintableNode();
@@ -230,7 +230,7 @@ namespace BelneLia.EDR.Modules.TeamsViews
             }
 
             // Pass on the printable nodes by copying the data from the PrintableNodeInfo list to the PrintNode list.
-            // This is done on a separate thread in order to improve the responsiveness of the UI.
+            // The task runs on the calling thread, so the list is complete when it is returned.
             System.Threading.Tasks.Task t1 = new System.Threading.Tasks.Task(() =>
                 {
                     // Create the print node list - parse through and get all the fields to print out
@@ -239,10 +239,9 @@ namespace BelneLia.EDR.Modules.TeamsViews
                         base.AddPrintNode(ref ret, pni.FolderName, pni.Caption, pni.NodeKeys, pni.TabsToPrint);
                     }
                 });
-            t1.Start();
+            t1.RunSynchronously();
 
 
-            // The returned list can still be changing while t1 runs.
             return ret;
         }
 
