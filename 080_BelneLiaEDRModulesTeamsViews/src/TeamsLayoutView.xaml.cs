@@ -73,9 +73,9 @@ namespace BelneLia.EDR.Modules.TeamsViews
             // null margin would fail.
             double tmpHeight = printableArea.Height - margin.Value.Top - margin.Value.Bottom - 72;
 
-            // The shorter side limits the size and the other follows the aspect ratio, so the
+            // The side that fits more tightly limits the size and the other follows the aspect ratio, so the
             // drawing fits the page without distortion.
-            if (tmpWidth < tmpHeight)
+            if (tmpWidth * aspectRatio <= tmpHeight)
             {
                 tmpHeight = tmpWidth * aspectRatio;
             }
