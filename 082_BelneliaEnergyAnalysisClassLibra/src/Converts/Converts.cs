@@ -258,9 +258,9 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
     {
         public ValueType Convert(ValueType source, bool isGHG = false)
         {
-            // These fixed-unit classes parse the value as an integer, and text that does not parse
+            // These fixed-unit classes parse the value as a number, and text that does not parse
             // as one becomes -1.
-            if (!int.TryParse(source.ToString(), out int value))
+            if (!Double.TryParse(source.ToString(), out double value))
             {
                 value = -1;
             }
@@ -280,7 +280,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
     {
         public ValueType Convert(ValueType source, bool isGHG = false)
         {
-            if (!int.TryParse(source.ToString(), out int value))
+            if (!Double.TryParse(source.ToString(), out double value))
             {
                 value = -1;
             }
@@ -317,7 +317,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
     {
         public ValueType Convert(ValueType source, bool isGHG = false)
         {
-            if (!int.TryParse(source.ToString(), out int value))
+            if (!Double.TryParse(source.ToString(), out double value))
             {
                 value = -1;
             }
@@ -336,7 +336,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
     {
         public ValueType Convert(ValueType source, bool isGHG = false)
         {
-            if (!int.TryParse(source.ToString(), out int value))
+            if (!Double.TryParse(source.ToString(), out double value))
             {
                 value = -1;
             }
@@ -356,7 +356,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
     {
         public ValueType Convert(ValueType source, bool isGHG = false)
         {
-            if (!int.TryParse(source.ToString(), out int value))
+            if (!Double.TryParse(source.ToString(), out double value))
             {
                 value = -1;
             }
@@ -376,14 +376,14 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
     {
         public ValueType Convert(ValueType source, bool isGHG = false)
         {
-            if (!int.TryParse(source.ToString(), out int value))
+            if (!Double.TryParse(source.ToString(), out double value))
             {
                 value = -1;
             }
 
-            // Integer division by 1,000,000, so the result is a whole number. Example: 2,500,000
-            // gives 2.
-            return value / 1000000;
+            // Division by 1,000,000, keeping the fractional part. Example: 2,500,000
+            // gives 2.5.
+            return value / 1000000.0;
         }
 
 
@@ -398,7 +398,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
     {
         public ValueType Convert(ValueType source, bool isGHG = false)
         {
-            if (!int.TryParse(source.ToString(), out int value))
+            if (!Double.TryParse(source.ToString(), out double value))
             {
                 value = -1;
             }
@@ -418,7 +418,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
     {
         public ValueType Convert(ValueType source, bool isGHG = false)
         {
-            if (!int.TryParse(source.ToString(), out int value))
+            if (!Double.TryParse(source.ToString(), out double value))
             {
                 value = -1;
             }
@@ -437,7 +437,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
     {
         public ValueType Convert(ValueType source, bool isGHG = false)
         {
-            if (!int.TryParse(source.ToString(), out int value))
+            if (!Double.TryParse(source.ToString(), out double value))
             {
                 value = -1;
             }
@@ -456,7 +456,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
     {
         public ValueType Convert(ValueType source, bool isGHG = false)
         {
-            if (!int.TryParse(source.ToString(), out int value))
+            if (!Double.TryParse(source.ToString(), out double value))
             {
                 value = -1;
             }
@@ -475,7 +475,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
     {
         public ValueType Convert(ValueType source, bool isGHG = false)
         {
-            if (!int.TryParse(source.ToString(), out int value))
+            if (!Double.TryParse(source.ToString(), out double value))
             {
                 value = -1;
             }
@@ -494,7 +494,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
     {
         public ValueType Convert(ValueType source, bool isGHG = false)
         {
-            if (!int.TryParse(source.ToString(), out int value))
+            if (!Double.TryParse(source.ToString(), out double value))
             {
                 value = -1;
             }
