@@ -6,7 +6,7 @@ using System.Threading;
 
 namespace Belnelia.EnergyAnalysis.ClassLibrary.Converts
 {
-    public class SystemUnit_Label
+    public class SystemUnit_Label : INotifyPropertyChanged
     {
         private static SystemUnit_Label _instance;
         private static String _enthalpyUserUnit = null;
