@@ -516,11 +516,32 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
+        [NonSerialized]
+        private WeakRelay _relay;
+
+        private sealed class WeakRelay
+        {
+            private readonly WeakReference _target;
+
+            public WeakRelay(ModifyHXSummaryUtilityInformationView view)
+            {
+                _target = new WeakReference(view);
+            }
+
+            public void Handler(object sender, PropertyChangedEventArgs e)
+            {
+                ModifyHXSummaryUtilityInformationView view = _target.Target as ModifyHXSummaryUtilityInformationView;
+                if (view != null)
+                    view.Instance_PropertyChanged(sender, e);
+            }
+        }
+
         public ModifyHXSummaryUtilityInformationView()
         {
             // Every change on the shared unit-label instance is re-raised by this view, so
             // bindings refresh when the user's units change.
-            SystemUnit_Label.Instance.PropertyChanged += new PropertyChangedEventHandler(Instance_PropertyChanged);
+            _relay = new WeakRelay(this);
+            SystemUnit_Label.Instance.PropertyChanged += new PropertyChangedEventHandler(_relay.Handler);
             SystemUnit_Label.Instance.AddProperty("Name");
         }
 
@@ -529,7 +550,8 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary
         /// </summary>
         ~ModifyHXSummaryUtilityInformationView()
         {
-            SystemUnit_Label.Instance.PropertyChanged -= new PropertyChangedEventHandler(Instance_PropertyChanged);
+            if (_relay != null)
+                SystemUnit_Label.Instance.PropertyChanged -= new PropertyChangedEventHandler(_relay.Handler);
             SystemUnit_Label.Instance.RemoveProperty("Name");
         }
 
