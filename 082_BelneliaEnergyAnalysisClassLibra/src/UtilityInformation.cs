@@ -444,8 +444,9 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary
                 }
                 // The existing collection is emptied and refilled in place, preserving the
                 // instance that clones copy from.
+                var items = value.ToList();
                 _heatExchangers.Clear();
-                foreach(var item in value)
+                foreach(var item in items)
                 {
                     _heatExchangers.Add(item);
                 }
