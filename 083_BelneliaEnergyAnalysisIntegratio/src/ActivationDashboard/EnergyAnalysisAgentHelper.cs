@@ -333,14 +333,13 @@ namespace Belnelia.EnergyAnalysis.Integration.ActivationDashboard
                 rs.GHGFlowSavingPercent = ((actualGHGt - targetsGHG) / (actualGHGt != 0 ? actualGHGt : 1.0)).ToString("P2");
 
                 // Costs were formatted with "G4" under the current culture and are parsed back
-                // under the invariant one. Under a comma-decimal culture this misreads or throws,
-                // and the result becomes null.
-                double currentHeatCost = Convert.ToDouble(rs.HeatingCurrentCost, CultureInfo.InvariantCulture);
-                double targetsHeatCost = Convert.ToDouble(rs.HeatingTotalCost, CultureInfo.InvariantCulture);
+                // under the same culture, so the decimal separator matches.
+                double currentHeatCost = Convert.ToDouble(rs.HeatingCurrentCost, CultureInfo.CurrentCulture);
+                double targetsHeatCost = Convert.ToDouble(rs.HeatingTotalCost, CultureInfo.CurrentCulture);
                 rs.HeatingCostSavingPercent = ((currentHeatCost - targetsHeatCost) / (currentHeatCost != 0 ? Math.Abs(currentHeatCost) : 1.0)).ToString("P2");
 
-                double currentCoolCost = Convert.ToDouble(rs.CoolingCurrentCost, CultureInfo.InvariantCulture);
-                double targetsCoolCost = Convert.ToDouble(rs.CoolingTotalCost, CultureInfo.InvariantCulture);
+                double currentCoolCost = Convert.ToDouble(rs.CoolingCurrentCost, CultureInfo.CurrentCulture);
+                double targetsCoolCost = Convert.ToDouble(rs.CoolingTotalCost, CultureInfo.CurrentCulture);
                 rs.CoolingCostSavingPercent = ((currentCoolCost - targetsCoolCost) / (currentCoolCost != 0 ? Math.Abs(currentCoolCost) : 1.0)).ToString("P2");
 
                 rs.TotalFlowDifference = (totalCurrent - totalTarget).ToString("G4");
@@ -619,7 +618,7 @@ namespace Belnelia.EnergyAnalysis.Integration.ActivationDashboard
             double value = 0;
             // The current culture is tried first, then the invariant one, so "0,8" and "0.8" both
             // parse where the current culture uses a comma.
-            if (double.TryParse(fetchCaseStdValue(DataMoniker.BuildMoniker(DataMonikerType.PROJECT_HX_APPROACHTEMP_RATIO, projectKey), false), NumberStyles.Any, CultureInfo.CurrentCulture, out value))
+            if (double.TryParse(fetchCaseStdValue(DataMoniker.BuildMoniker(DataMonikerType.PROJECT_HX_APPROACHTEMP_RATIO, projectKey), false), NumberStyles.Float, CultureInfo.CurrentCulture, out value))
             {
                 // no forced Culture invariant. 
                 ratio = value;
@@ -895,8 +894,7 @@ namespace Belnelia.EnergyAnalysis.Integration.ActivationDashboard
         /// <summary>
         /// Applies when the case sits in a folder whose name is eight characters long and a .hscz
         /// file with the case's name exists in the parent folder. The .xml and .hch are then copied
-        /// there. File.Copy throws if the targets already exist, and TrySaveEnergyAnalyzerResult
-        /// turns that into false.
+        /// there. Targets that already exist are overwritten.
         /// </summary>
         private void CopyIfCompFile()
         {
@@ -909,8 +907,8 @@ namespace Belnelia.EnergyAnalysis.Integration.ActivationDashboard
                 if (File.Exists(newPath + Path.GetFileNameWithoutExtension(_eac.CaseFilePath) + ".hscz"))
                 {
                     string caseFile = path + "\\" + Path.GetFileNameWithoutExtension(_eac.CaseFilePath);
-                    File.Copy(caseFile + ".xml", newPath + Path.GetFileNameWithoutExtension(_eac.CaseFilePath) + ".xml");
-                    File.Copy(caseFile + ".hch", newPath + Path.GetFileNameWithoutExtension(_eac.CaseFilePath) + ".hch");
+                    File.Copy(caseFile + ".xml", newPath + Path.GetFileNameWithoutExtension(_eac.CaseFilePath) + ".xml", true);
+                    File.Copy(caseFile + ".hch", newPath + Path.GetFileNameWithoutExtension(_eac.CaseFilePath) + ".hch", true);
                 }
             }
         }
@@ -925,6 +923,9 @@ namespace Belnelia.EnergyAnalysis.Integration.ActivationDashboard
             {
                 var dir = filePath.Substring(0, filePath.LastIndexOf('\\'));
                 Directory.GetAccessControl(dir);
+                using (File.Create(Path.Combine(dir, Path.GetRandomFileName()), 1, FileOptions.DeleteOnClose))
+                {
+                }
                 return true;
             }
             catch (UnauthorizedAccessException ex)
