@@ -192,9 +192,12 @@ namespace Belnelia.EnergyAnalysis.Integration.Dashboard
           {
             // Drops _nodeKey plus the '.' separator from the front of the key. Example: with
             // _nodeKey "P.S" (length 3) and key "P.S.Add New", Substring(4) gives "Add New". This
-            // assumes the step key starts with _nodeKey, and Substring throws if the key is
-            // shorter.
-            nodeInfo.DesignChange = this._addHXNodeKey.Substring(this._nodeKey.Length + 1);
+            // assumes the step key starts with _nodeKey. A key no longer than _nodeKey gives no
+            // result.
+            if (this._addHXNodeKey.Length > this._nodeKey.Length)
+            {
+              nodeInfo.DesignChange = this._addHXNodeKey.Substring(this._nodeKey.Length + 1);
+            }
             nodeInfo.NavigationPath = this._addHXNodeKey;
           }
         }
@@ -202,7 +205,10 @@ namespace Belnelia.EnergyAnalysis.Integration.Dashboard
         {
           if (this._relocateHXNodeKey != null && this._nodeKey != null)
           {
-            nodeInfo.DesignChange = this._relocateHXNodeKey.Substring(this._nodeKey.Length + 1);
+            if (this._relocateHXNodeKey.Length > this._nodeKey.Length)
+            {
+              nodeInfo.DesignChange = this._relocateHXNodeKey.Substring(this._nodeKey.Length + 1);
+            }
             nodeInfo.NavigationPath = this._relocateHXNodeKey;
           }
         }
@@ -442,8 +448,9 @@ namespace Belnelia.EnergyAnalysis.Integration.Dashboard
 
           string mniker_surfaceAreaViewOld = DataMoniker.BuildMoniker(DataMonikerType.SurfaceAreaHXandSegment, projectKey, scenarioKey, null, newHX.DesignIndex.ToString());
           // The surface-area view is looked up in the dictionary returned for the new-exchanger
-          // moniker, not resolved on its own.
-          SurfaceAreanEntityViewCollection surfaceAreaViewOld = data_newHXView.ContainsKey(mniker_surfaceAreaViewOld) ? data_newHXView[mniker_surfaceAreaViewOld] as SurfaceAreanEntityViewCollection : null;
+          // moniker, or resolved on its own when it is not there.
+          var data_surfaceAreaViewOld = data_newHXView.ContainsKey(mniker_surfaceAreaViewOld) ? data_newHXView : this.GetResolvedData(mniker_surfaceAreaViewOld);
+          SurfaceAreanEntityViewCollection surfaceAreaViewOld = data_surfaceAreaViewOld.ContainsKey(mniker_surfaceAreaViewOld) ? data_surfaceAreaViewOld[mniker_surfaceAreaViewOld] as SurfaceAreanEntityViewCollection : null;
           if (surfaceAreaViewOld == null)
           {
             surfaceAreaViewOld = new SurfaceAreanEntityViewCollection();
@@ -502,7 +509,8 @@ namespace Belnelia.EnergyAnalysis.Integration.Dashboard
           var oldSummaryUtilityItem = summaryUtil2.FirstOrDefault(item => item.DesignIndex == relocateHX.DesignIndex);
 
           string surfaceAreaViewKey = DataMoniker.BuildMoniker(DataMonikerType.SurfaceAreaRelocated, projectKey, scenarioKey, null, relocateHX.DesignIndex.ToString());
-          SurfaceAreanEntityViewCollection newSurfaceAreaItemCollection = data.ContainsKey(surfaceAreaViewKey) ? data[surfaceAreaViewKey] as SurfaceAreanEntityViewCollection : null;
+          var surfaceAreaData = data.ContainsKey(surfaceAreaViewKey) ? data : this.GetResolvedData(surfaceAreaViewKey);
+          SurfaceAreanEntityViewCollection newSurfaceAreaItemCollection = surfaceAreaData.ContainsKey(surfaceAreaViewKey) ? surfaceAreaData[surfaceAreaViewKey] as SurfaceAreanEntityViewCollection : null;
           if (newSurfaceAreaItemCollection == null)
           {
             newSurfaceAreaItemCollection = new SurfaceAreanEntityViewCollection();
