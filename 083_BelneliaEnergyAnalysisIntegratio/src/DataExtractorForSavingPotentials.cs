@@ -274,7 +274,7 @@ namespace Belnelia.EnergyAnalysis.Integration
             }
             if (objMessage == null || string.IsNullOrEmpty(message))
                 return null;
-            return objMessage.GetData(message.IndexOf(MonikerPrefix) >= 0 ? message : MonikerPrefix + message);
+            return objMessage.GetData(message.StartsWith(":", StringComparison.Ordinal) ? MonikerPrefix + message : message);
         } // End of ExtractData  
 
         /// <summary>
