@@ -390,6 +390,10 @@ namespace Belnelia.EnergyAnalysis.Integration
             // search.
             string[] hxNames = DataExtractor.ExtractData(BackDoorMessageTypeEnum.HeatExchangerName) as string[];
             int heatExchangerIndex = FindNewHeatExchangerIndex(hxNames);
+            if (heatExchangerIndex < 0)
+            {
+                return false;
+            }
             dataExtractor.HeatExchangerIndex = heatExchangerIndex;
 
             NewHeatExchangerView newHeatExchangerView = ProceedSignNewHeatExchanger(designIndex, heatExchangerIndex, baseDesignHeat, baseDesignCold);
@@ -515,9 +519,8 @@ namespace Belnelia.EnergyAnalysis.Integration
             double area = (double)DataExtractor.ExtractData(BackDoorMessageTypeEnum.RetrofitArea);
             double numberOfShell = (double)DataExtractor.ExtractData(BackDoorMessageTypeEnum.RetrofitNumberOfShell);
             // A name carrying the dummy cooler marker means the exchanger sits downstream of that
-            // unit; the marker becomes a space. Both names must be non-null here, or Contains
-            // throws.
-            if (!hotSideName.Contains("_DummyClrIgnore"))
+            // unit; the marker becomes a space. A null name is treated as having no marker.
+            if (!(hotSideName ?? string.Empty).Contains("_DummyClrIgnore"))
             {
                 hotSideName = "Upstream to " + hotSideName;
             }
@@ -526,7 +529,7 @@ namespace Belnelia.EnergyAnalysis.Integration
                 string tmp = hotSideName.Replace("_DummyClrIgnore", " ");
                 hotSideName = "Downstream to " + tmp;
             }
-            if (!coldSideName.Contains("_DummyHtrIgnore"))
+            if (!(coldSideName ?? string.Empty).Contains("_DummyHtrIgnore"))
             {
                 coldSideName = "Upstream to " + coldSideName;
             }
