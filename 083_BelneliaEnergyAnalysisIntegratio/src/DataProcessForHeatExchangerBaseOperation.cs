@@ -454,6 +454,7 @@ namespace Belnelia.EnergyAnalysis.Integration
 			bool flag = false;
 			bool canUpdate = false;
 			bool noSolution = false;
+			bool counted = false;
 			StartEnergyAnalysis startEnergyAnalysis = this.Container.Resolve<IEnergyAnalysis>() as StartEnergyAnalysis;
 			try
 			{
@@ -516,6 +517,7 @@ namespace Belnelia.EnergyAnalysis.Integration
 					// design being built.
 					int designViewerIndexer = this.RetrofitDesignIndex;
 					this.RetrofitDesignIndex = designViewerIndexer + 1;
+					counted = true;
 					flag = this.Process(null);
 					designViewerIndexer = this._designViewerIndexer;
 					this._designViewerIndexer = designViewerIndexer + 1;
@@ -532,8 +534,12 @@ namespace Belnelia.EnergyAnalysis.Integration
 				if (flag9)
 				{
 					int retrofitDesignIndex = this.RetrofitDesignIndex;
-					// Rolls back the design counted above; this also lowers both counters by one.
-					this.DoDeleteOperation(retrofitDesignIndex.ToString(), false, null);
+					// Rolls back the design counted above, if one was; this also lowers both counters
+					// by one. A run that failed before counting is only reported as failed.
+					if (counted)
+					{
+						this.DoDeleteOperation(retrofitDesignIndex.ToString(), false, null);
+					}
 					this._updateProgressBarArgs = new WorkflowControlStateArgs
 					{
 						ControlType = WorkflowControl.WorkflowFailed,
@@ -837,13 +843,13 @@ namespace Belnelia.EnergyAnalysis.Integration
 				{
 					for (int i = 0; i < num; i++)
 					{
-						// A missing approach temperature is replaced by the smallest hot or cold
-						// delta T and written back to the simulator. A null side counts as 0, so
-						// with one side missing the minimum is at most 0.
+						// A missing approach temperature is replaced by the smaller of this
+						// exchanger's hot and cold delta T and written back to the simulator. A
+						// null side counts as 0, so with one side missing the minimum is at most 0.
 						bool flag15 = hxEMAT[i] == -32767.0;
 						if (flag15)
 						{
-							array[i] = (deltaTCold ?? new double[1]).Union(deltaTHot ?? new double[1]).Min();
+							array[i] = Math.Min((deltaTCold == null || deltaTCold.Length <= i) ? 0.0 : deltaTCold[i], (deltaTHot == null || deltaTHot.Length <= i) ? 0.0 : deltaTHot[i]);
 							this.DataExtractor.SendBackDoorMessage(string.Format(CultureInfo.CurrentCulture, "/HIDesignViewerDesign.200.{2}:DeltaTemp.{0}.{1}", new object[]
 							{
 								605,
