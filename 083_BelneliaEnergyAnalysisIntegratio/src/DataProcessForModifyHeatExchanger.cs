@@ -139,11 +139,11 @@ namespace Belnelia.EnergyAnalysis.Integration
             // applied to the original cost below, so the two percentages stay comparable.
             double costSavingIndicator = 3600 * CalculateCostSaving(hotColdUtilityItems.Select(item => item.CostIndices), resultValuse, valueUnit);
 
-            // The first and last utility entries of this type serve as the hot and cold baselines
+            // The first and last total (type -1) entries serve as the hot and cold baselines
             // for the reduction percentage. If none exists, the dereference in Reduction throws.
-            var hot = utilityInformations.FirstOrDefault(item => item.UtilityType == UtilityType.Name);
+            var hot = utilityInformations.FirstOrDefault(item => item.UtilityType == UtilityType.Total);
 
-            var cold = utilityInformations.LastOrDefault(item => item.UtilityType == UtilityType.Name);
+            var cold = utilityInformations.LastOrDefault(item => item.UtilityType == UtilityType.Total);
 
             var currentHot = hotUtility;
 
