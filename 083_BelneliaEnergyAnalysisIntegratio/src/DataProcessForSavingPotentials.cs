@@ -90,7 +90,7 @@ namespace Belnelia.EnergyAnalysis.Integration
             switch (operation)
             {
                 case OperationEnum.InitialHXCalc:
-                    Create(state);
+                    Create(states != null && states.Length == 2 && states[0] is OperationEnum ? states[1] : state);
                     break;
                 case OperationEnum.SavePotentials:
                     Save(_projectKey);
@@ -822,7 +822,7 @@ namespace Belnelia.EnergyAnalysis.Integration
                 }
                 // On the first, non-refresh pass, every row's ΔTmin is recorded by position. This
                 // keeps _storedUtilDTMin in step with UtilityNames for the refresh check above.
-                if (!((DataExtractorForSavingPotentials)DataExtractor).isRefresh) //only store the value in the first time, since when refresh now, the value is being updated by the user
+                if (!((DataExtractorForSavingPotentials)DataExtractor).isRefresh && _storedUtilDTMin.Count <= i) //only store the value in the first time, since when refresh now, the value is being updated by the user
                 {
                     _storedUtilDTMin.Add(utility.DeltaMinTemperature);
                 }
@@ -1069,9 +1069,8 @@ namespace Belnelia.EnergyAnalysis.Integration
                 var resolver = Container.Resolve<IDataResolver>();
                 if (resolver != null)
                 {
-                    // The view is always read from "Project 1", not from _projectKey, so under any
-                    // other key the view is not found and no rebuild happens.
-                    view = resolver.ResolveData<UtilityView>(DataMoniker.BuildMoniker(DataMonikerType.UtilityView, "Project 1"));
+                    // The view is read under _projectKey, the same key it was written under.
+                    view = resolver.ResolveData<UtilityView>(DataMoniker.BuildMoniker(DataMonikerType.UtilityView, _projectKey));
 
                 }
                 var energyAnalyzer = Container.Resolve<IEnergyAnalysis>() as StartEnergyAnalysis;
