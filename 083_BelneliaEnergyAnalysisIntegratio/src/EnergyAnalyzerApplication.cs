@@ -228,6 +228,13 @@ namespace Belnelia.EnergyAnalysis.Integration
                 return;
             }
 
+            // Dispose quits the engine and releases its COM objects. The finalizer thread does not
+            // call into them; their runtime wrappers release them when collected.
+            if (isDisposing)
+            {
+                Quit();
+            }
+
             _isDisposed = true;
         }
 
