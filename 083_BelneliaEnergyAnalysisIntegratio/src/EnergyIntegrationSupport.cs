@@ -485,6 +485,7 @@ namespace Belnelia.EnergyAnalysis.Integration
                                 commandSuffix = string.Format(CultureInfo.CurrentCulture, "ExtraData.{0}.{1}", 502, tempModelIndx == -1 ? modelIndx : tempModelIndx);
 
                                 double tempVal;
+                                valueToSend = null;
                                 if (double.TryParse(singleModel[indx], out tempVal))
                                     valueToSend = double.Parse(singleModel[indx]);
                                 // An empty field defaults to 800. This boxed value is an int,
@@ -497,9 +498,10 @@ namespace Belnelia.EnergyAnalysis.Integration
                             {
                                 sender = new RealVariableMessage(this._backDoor);
                                 commandSuffix = string.Format(CultureInfo.CurrentCulture, "Enum.{0}.{1}", 101, tempModelIndx == -1 ? modelIndx : tempModelIndx);
-                                // Unlike the other fields, the enum field is parsed without a
-                                // fallback. Empty or non-numeric text throws FormatException here.
-                                valueToSend = double.Parse(singleModel[indx]);
+                                // Unlike the other fields, the enum field has no default. Empty or
+                                // non-numeric text leaves valueToSend null, so nothing is written.
+                                double tempVal;
+                                valueToSend = double.TryParse(singleModel[indx], out tempVal) ? (object)tempVal : null;
                                 break;
                             }
                         // This field is sent immediately and followed by ApplyNewBCValues. Setting
@@ -513,6 +515,7 @@ namespace Belnelia.EnergyAnalysis.Integration
                                 commandSuffix = string.Format(CultureInfo.CurrentCulture, "ExtraData.{0}.{1}", 503, tempModelIndx == -1 ? modelIndx : tempModelIndx);
 
                                 double tempVal;
+                                valueToSend = null;
                                 if (double.TryParse(singleModel[indx], out tempVal))
                                     valueToSend = double.Parse(singleModel[indx]);
                                 if (singleModel[indx] == string.Empty)
@@ -527,7 +530,7 @@ namespace Belnelia.EnergyAnalysis.Integration
 
                     // Item 5 has no case of its own, so its pass through the loop reuses the
                     // sender and suffix left by item 4. That resends the enum value, or resends
-                    // nothing if item 4 threw.
+                    // nothing if item 4 did not parse.
                     if (sender != null && !string.IsNullOrEmpty(commandSuffix))
                         sender.Send(string.Format(CultureInfo.CurrentCulture, "{0}/HIDesignViewerProject.200.0({1})/HIDesignViewerScenario.200.{2}:{3}", this._tmpStart, this._hysysHIProjectName, this._scenarioName, commandSuffix), valueToSend);
                 }
