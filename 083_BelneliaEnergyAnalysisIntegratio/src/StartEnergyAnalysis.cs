@@ -377,8 +377,7 @@ namespace Belnelia.EnergyAnalysis.Integration
 				// Extract Data and transfer to HDG
 				bool okay = ProceedHIProjectWithTransfer(_backDoor, SimName, FileName, hchExists, SimCase, paras);
 
-				// okay is always true, because ProceedHIProjectWithTransfer returns true even
-				// after an exception.
+				// okay is false when ProceedHIProjectWithTransfer caught an exception.
 				FinishTheAnalysis(okay, UtNames, UtilFactors, UtilDTmins, paras);
 
 				// show dashboard results
@@ -704,7 +703,8 @@ namespace Belnelia.EnergyAnalysis.Integration
 										 Object projectKey)
 		{
 			bool hchExists;
-			ActivateEACase(fileName, out hchExists);
+			if (!ActivateEACase(fileName, out hchExists))
+				return false;
 
 			return ProceedHIProjectWithTransfer(_backDoor, simName, fileName, hchExists, simulatorDispather, projectKey);
 		}
@@ -976,9 +976,8 @@ namespace Belnelia.EnergyAnalysis.Integration
 
 		/// <summary>
 		/// Builds or reuses the HI project for the project key, imports the simulator case into it
-		/// and pushes the DTmin and economic settings. Every exception is caught and only closes
-		/// the progress bar. The method returns true in all cases, so callers always take the
-		/// success path.
+		/// and pushes the DTmin and economic settings. Every exception is caught and closes
+		/// the progress bar. The method then returns false, so callers take the failure path.
 		/// </summary>
 		private bool ProceedHIProjectWithTransfer(BackDoor backDoor,
 												  String simName,
@@ -1301,18 +1300,19 @@ namespace Belnelia.EnergyAnalysis.Integration
 			catch (NullReferenceException)
 			{
 				CloseProgressBar();
-
+				return false;
 			}
 			catch (COMException)
 			{
 				CloseProgressBar();
-
+				return false;
 			}
 
 			catch (Exception e)
 			{
 				string errorMessage = e.Message;
 				CloseProgressBar();
+				return false;
 			}
 
 			return true;
@@ -1928,11 +1928,11 @@ namespace Belnelia.EnergyAnalysis.Integration
 				item = dataResolver.ResolveData<UtilityView>(DataMoniker.BuildMoniker(DataMonikerType.Utility, projKey, null, null, null));
 			if (item != null && item.UtilityItems != null && item.UtilityItems.Count > 0)
 			{
-				otherUtilities = item.UtilityItems.Except(new Belnelia.EnergyAnalysis.ClassLibrary.UtilityInformationView[] { LPSteam, HPSteam });
 				HPSteam = item.UtilityItems.FirstOrDefault(
 					(e) => e.UtilityType == UtilityEnum.Steam);
 				LPSteam = item.UtilityItems.LastOrDefault(
 					(e) => e.UtilityType == UtilityEnum.Steam);
+				otherUtilities = item.UtilityItems.Except(new Belnelia.EnergyAnalysis.ClassLibrary.UtilityInformationView[] { LPSteam, HPSteam });
 			}
 
 			else
@@ -2779,7 +2779,7 @@ namespace Belnelia.EnergyAnalysis.Integration
 				if (!string.IsNullOrEmpty(tempPath))
 					OpenFileIndependently(tempPath);
 
-				if (File.Exists(destPath) && originPathAvailable)
+				if (IsEnginAlive && File.Exists(destPath) && originPathAvailable)
 					File.Delete(destPath);
 
 			}
