@@ -287,9 +287,10 @@ namespace Belnelia.EnergyAnalysis.UserInterface
                                 return null;
                             }
                             lastSelectedDesign = filteredRelocateHXs.DesignIndex;
-                            // When no summary row has the chosen design index, a null entry is
+                            // When no summary row has the chosen design index, no entry is
                             // added.
-                            result.Add(summaries.FirstOrDefault(tmpItem => tmpItem.DesignIndex == filteredRelocateHXs.DesignIndex));
+                            SummaryUtilityInformationView chosenSummary = summaries.FirstOrDefault(tmpItem => tmpItem.DesignIndex == filteredRelocateHXs.DesignIndex);
+                            if (chosenSummary != null) { result.Add(chosenSummary); }
 
                             string surfaceKey = DataEngine.DataMoniker.BuildMoniker(Belnelia.EnergyAnalysis.ClassLibrary.DataEngine.DataMonikerType.RelocateHeatExchangerSurfaceArea, projectKey, scenarioID, null, filteredRelocateHXs.DesignIndex.ToString());
                             // With no surface data for the design, nothing is written, not even
