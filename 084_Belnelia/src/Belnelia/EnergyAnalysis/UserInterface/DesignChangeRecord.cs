@@ -57,7 +57,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface
 			set
 			{
 				_EnergySaving = value;
-				NotifyPropertyChanged("EnergySavingPercent");
+				NotifyPropertyChanged("EnergySaving");
 			}
 		}
 
