@@ -112,8 +112,8 @@ namespace Belnelia.EnergyAnalysis.UserInterface.Dialogs
             {
                 return;
             }            
-            // Each call adds another field layout to StreamGrid, so changing the source more than
-            // once leaves earlier layouts in place.
+            // Each call replaces the field layouts of StreamGrid, so only the current source's
+            // columns are shown.
             _obj.ConstructGrid();
             _obj.m_changeMatch = _obj.m_streams.MatcheChange;
             // Combo selections are restored only after the grid rows exist, because they are read
@@ -156,7 +156,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface.Dialogs
             coldStreamField.Column = 0;
             // The first column shows the cold stream name; its label is empty because it acts as
             // the row header.
-            coldStreamField.Binding = new Binding() { Path = new System.Windows.PropertyPath("ColdStream"), Source = RelativeSource.TemplatedParent };
+            coldStreamField.Binding = new Binding() { Path = new System.Windows.PropertyPath("ColdStream") };
             coldStreamField.Settings.LabelClickAction = LabelClickAction.Nothing;
             Style fistFieldStyle = this.TryFindResource("ColdStreamStyle") as Style;
             coldStreamField.Settings.CellValuePresenterStyle = fistFieldStyle ?? new Style();
@@ -184,6 +184,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface.Dialogs
                 layoutInit2.Fields.Add(field);
             }
 
+            StreamGrid.FieldLayouts.Clear();
             StreamGrid.FieldLayouts.Add(layoutInit2);
 
 
