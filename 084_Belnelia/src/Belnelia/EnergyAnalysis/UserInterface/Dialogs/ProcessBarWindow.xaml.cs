@@ -193,8 +193,12 @@ namespace Belnelia.EnergyAnalysis.UserInterface.Dialogs
         }
         private void ViewLogs(object arg)
         {
-            // With LogFile never set, the path is null and File.Exists returns false, so
-            // File.Create then throws.
+            // With LogFile never set, the path is null and there is no log to open.
+            if (string.IsNullOrEmpty(_logFile))
+            {
+                return;
+            }
+
             if (!File.Exists(_logFile))
             {
                 // An empty log is created first so the editor opens a file instead of reporting
