@@ -26,7 +26,6 @@ namespace Belnelia.EnergyAnalysis.UserInterface.Dialogs
             // returns an empty list.
             if(flowsheets == null)
             {
-                Close();
                 return;
             }
 
