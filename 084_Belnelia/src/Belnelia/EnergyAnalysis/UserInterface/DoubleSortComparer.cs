@@ -25,7 +25,9 @@ namespace Belnelia.EnergyAnalysis.UserInterface
             }
 
             double tempDoubleX, tempDoubleY;
-            if (double.TryParse(x.ToString(), out tempDoubleX) && double.TryParse(y.ToString(), out tempDoubleY) )
+            bool parsedX = double.TryParse(x.ToString(), out tempDoubleX);
+            bool parsedY = double.TryParse(y.ToString(), out tempDoubleY);
+            if (parsedX && parsedY)
             {
                 if (tempDoubleX > tempDoubleY)
                 { return 1; }
@@ -33,9 +35,13 @@ namespace Belnelia.EnergyAnalysis.UserInterface
                 { return 0; }
                 return -1;
             }
+            else if (parsedX != parsedY)
+            {
+                return parsedX ? -1 : 1;
+            }
             else
             {
-                return 0;
+                return string.CompareOrdinal(x.ToString(), y.ToString());
             }
         }
         #endregion
