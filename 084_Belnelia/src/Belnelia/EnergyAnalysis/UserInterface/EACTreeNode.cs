@@ -95,6 +95,10 @@ namespace Belnelia.EnergyAnalysis.UserInterface
             }
             // Listeners receive the node and the menu and may still add or remove entries before
             // the base class shows it.
+            if (this.EventAggregator == null)
+            {
+                this.EventAggregator = base.UnityContainer.Resolve<IEventAggregator>();
+            }
             this.EventAggregator.GetEvent<RoutedCompositePresentationEvent<KeyValuePair<string, object>>>().Publish(new KeyValuePair<string, object>("NavigatorTreeNodeContextMenuEventKey", new object[] { this, contextMenuToShow }));
             base.OnContextMenuOpening(e, contextMenuToShow);
         }
@@ -166,9 +170,8 @@ namespace Belnelia.EnergyAnalysis.UserInterface
                 if (_category == FormCategory.Project)
                 {
                     // A project node passes its selection to its first child unless the background
-                    // flag is set; the base handler is skipped either way, and a project with no
-                    // children fails here.
-                    if (!MMViewModelContainer.bIsBackground)
+                    // flag is set or it has no children; the base handler is skipped either way.
+                    if (!MMViewModelContainer.bIsBackground && this.Children.Count > 0)
                     {
                         this.IsSelected = false;
                         this.Children[0].IsSelected = true;
