@@ -16,11 +16,15 @@ namespace Belnelia.EnergyAnalysis.UserInterface
         [DefaultValue(null)]
         public string TabName { get; set; }
         /// <summary>
-        /// Initialized true through the DefaultValue attribute only; the auto-property itself
-        /// starts false.
+        /// Initialized true by the constructor, matching the DefaultValue attribute.
         /// </summary>
         [DefaultValue(true)]
         public bool IsSucceeded { get; set; }
+
+        public EAGoToNodeEventArgs()
+        {
+            IsSucceeded = true;
+        }
     }
 #pragma warning restore 1591
     /// <summary>
