@@ -183,8 +183,8 @@ namespace Belnelia.EnergyAnalysis.UserInterface.ItemPages
                 }
                 else if(e.Type == WarningType.SelfImprovements)
                 {
-                    tabControl.SelectedIndex = 1;
-                    eaAgent.LastOpenedTabIndex = 1;
+                    tabControl.SelectedIndex = 4;
+                    eaAgent.LastOpenedTabIndex = 4;
                 }
             }
         }
