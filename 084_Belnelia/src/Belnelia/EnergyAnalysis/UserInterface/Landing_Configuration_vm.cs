@@ -173,9 +173,9 @@ namespace Belnelia.EnergyAnalysis.UserInterface
                 }
             }
             var found = false;
-            // Existing entries are only searched when two or more were parsed; with a single
-            // stored entry a new pair is appended, even for the same flowsheet name.
-            if (item_array.Count > 1)
+            // Existing entries are searched whenever any were parsed; a new pair is appended only
+            // when the flowsheet name is not already stored.
+            if (item_array.Count > 0)
                 foreach (var item in item_array)
                 {
                     if (item[0] == flowsheetName)
@@ -459,8 +459,11 @@ namespace Belnelia.EnergyAnalysis.UserInterface
                 minDetaTMStr = string.Format(CultureInfo.CurrentCulture, UIResources.TypicalDTMinPrefix + range, dataItem.Item.ToLower(CultureInfo.CurrentCulture));
 
                 // The stored typical value is converted the same way for the tip text.
-                var converted = ((double)pThis.Convert(dataItem.Value, PropertyEnum.Temperature)).ToString("F1");
-                ApproachTempTip = string.Format(UIResources.ApproachTempTip, converted, SystemUnit_Label.Instance.TempUserUnit, dataItem.Item);
+                if (pThis != null)
+                {
+                    var converted = ((double)pThis.Convert(dataItem.Value, PropertyEnum.Temperature)).ToString("F1");
+                    ApproachTempTip = string.Format(UIResources.ApproachTempTip, converted, SystemUnit_Label.Instance.TempUserUnit, dataItem.Item);
+                }
             }
                 this.Container.Resolve<IEventAggregator>().GetEvent<WorkflowControlStateEvent>().Publish(new WorkflowControlStateArgs() { ControlType = WorkflowControl.Tranfer, State = true});
 
@@ -532,7 +535,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface
                 {
                     var splited = items.Split(',');
                     double val = 0;
-                    if (splited.Length >= 3 && !string.IsNullOrEmpty(splited[0]) && !string.IsNullOrEmpty(splited[2]) && double.TryParse(splited[1], out val))
+                    if (splited.Length >= 3 && !string.IsNullOrEmpty(splited[0]) && !string.IsNullOrEmpty(splited[2]) && double.TryParse(splited[1], NumberStyles.Float, CultureInfo.InvariantCulture, out val))
                     {
                         _processTypeModel[i + 1] = new ComboxItemData() { Item = splited[0].Trim(), Value = val, ToolTip = splited[2].Trim() };
                     }
