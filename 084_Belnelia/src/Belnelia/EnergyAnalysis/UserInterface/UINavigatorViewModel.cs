@@ -1396,6 +1396,10 @@ namespace Belnelia.EnergyAnalysis.UserInterface
                 switch (category)
                 {
                     case FormCategory.Setup:
+                        if (screenSubjectKey.StartsWith(nodeKey.Split('.')[0] + ".", StringComparison.Ordinal))
+                        {
+                            return screenSubjectKey;
+                        }
                         return string.Format(CultureInfo.CurrentCulture, "{0}.{1}", nodeKey.Split('.')[0], screenSubjectKey);
                     case FormCategory.SavingPotentials:
                     case FormCategory.ModifyHeatExchanger:
