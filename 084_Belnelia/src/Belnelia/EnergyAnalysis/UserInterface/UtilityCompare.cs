@@ -25,11 +25,11 @@ namespace Belnelia.EnergyAnalysis.UserInterface
             if (uiv1 != null && uiv2 == null)
                 return 1;
 
-            //We do not sort the total.
+            //The total sorts after every other row, so a descending sort shows it first.
             if (uiv1.UtilityType == Constants.Utilities.Total)
-                return 0;
+                return uiv2.UtilityType == Constants.Utilities.Total ? 0 : 1;
             if (uiv2.UtilityType == Constants.Utilities.Total)
-                return 0;
+                return -1;
 
             // Current must convert with invariant culture, so a string like "1,5" fails or reads
             // differently.
