@@ -56,7 +56,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface.ViewControls
             get
             {
                 var data = (GetValue(DataSourceProperty) as IEnumerable<SurfaceAreanEntityView>);
-                if (_displayAllHeatExchangers) return data;
+                if (_displayAllHeatExchangers || data == null) return data;
 
                 // When only adjustable exchangers are shown, the getter returns a filtered view.
                 // The stored collection stays whole, so toggling back restores every row.
