@@ -427,7 +427,10 @@ namespace RalriRex
 
                             var paybackNewHXMk = DataMoniker.BuildMoniker(DataMonikerType.NewHeatExchangerPayback, ProjejectKey, ScenarioIdentifier);
                             
-                            DataResolver.Write(paybackNewHXMk, double.Parse(hxPayback));
+                            if (!string.IsNullOrEmpty(hxPayback))
+                            {
+                                DataResolver.Write(paybackNewHXMk, double.Parse(hxPayback));
+                            }
                         }
                         // The key joins the scenario, "DesignIndex", the enum name and the
                         // retrofit index. For scenario "S1" at retrofit 2 that is
