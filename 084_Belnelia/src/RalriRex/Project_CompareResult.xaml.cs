@@ -89,8 +89,7 @@ namespace RalriRex
             layout1.Fields.Add(unboundField1);
 
             DataResolver resolver = new DataResolver(container, projectKey);
-            // The result can be null, and ConstructGridDataSource then reads its Count without a
-            // check, so that path throws.
+            // The result can be null, in which case the grid is given no data source.
             ScenarioComparationCollection dataSource = resolver.GetData("Result Comparison");
 
             //init unbound field according to scenario name
@@ -119,7 +118,7 @@ namespace RalriRex
 
             ScenariosGrid.FieldLayouts.Add(layout1);
 
-            ScenariosGrid.DataSource = ConstructGridDataSource(dataSource);
+            ScenariosGrid.DataSource = dataSource != null ? ConstructGridDataSource(dataSource) : null;
         }
 
         protected override void OnClosing(object sender, CancelEventArgs args)
