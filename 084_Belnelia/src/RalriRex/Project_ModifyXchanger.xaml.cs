@@ -127,7 +127,7 @@ namespace RalriRex
                 OnPropertyChanged("SurfaceAreaCollection");
             }
 
-            this._summaryItems = DataResolver.ResolveData<SummaryUtilities>(DataMoniker.BuildMoniker(DataMonikerType.ModifyHeatExchanger_SummaryUtility, this.ProjejectKey, scenarioIdentifer.ToString()));
+            this._summaryItems = DataResolver.ResolveData<SummaryUtilities>(DataMoniker.BuildMoniker(DataMonikerType.ModifyHeatExchanger_SummaryUtility, this.ProjejectKey, scenarioIdentifer.ToString())) ?? new SummaryUtilities();
             OnPropertyChanged("SummaryItems");
         }
         public IEnumerable<SummaryUtilityInformationView> SummaryItems
@@ -164,7 +164,14 @@ namespace RalriRex
                 {
                     if (this.Container.Parent != null)
                     {
-                        model = this.Container.Parent.Resolve<CaseDocument>();
+                        try
+                        {
+                            model = this.Container.Parent.Resolve<CaseDocument>();
+                        }
+                        catch (ResolutionFailedException)
+                        {
+                            return 0.8;
+                        }
                     }
                 }
                 // When there is no parent container, this re-reads the same model and gets the
