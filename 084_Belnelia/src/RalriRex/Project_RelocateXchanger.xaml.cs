@@ -621,7 +621,10 @@ namespace RalriRex
                                         this.ScenarioIdentifier,
                                         null,
                                         null);
-                            DataResolver.Write(indexer, double.Parse(selectedPayback));
+                            if (!string.IsNullOrEmpty(selectedPayback))
+                            {
+                                DataResolver.Write(indexer, double.Parse(selectedPayback));
+                            }
                         }
 
                         // Register DesginIndex          
