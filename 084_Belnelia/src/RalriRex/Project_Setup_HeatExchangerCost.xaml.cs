@@ -34,7 +34,7 @@ namespace RalriRex
         /// <summary>
         /// Keys "Default" and "Fired Heater" hold the localized built-in names, and other entries
         /// map a name to itself. Only those two and the names given on this page are present, so
-        /// the duplicate check does not see rules loaded from the document.
+        /// the duplicate check also looks at the names in the shown list.
         /// </summary>
         private Dictionary<string, string> _modelNames = new Dictionary<string, string>();
         private Visibility _fireHeatFomulaVisiblity = Visibility.Collapsed;
@@ -536,15 +536,19 @@ namespace RalriRex
                         return;
                     }
 
-                    // Duplicates are checked against the values of _modelNames with ordinal,
-                    // case-sensitive comparison.
-                    var bNameExisted = _modelNames.ContainsValue(oldValue.ToString());
+                    // Duplicates are checked against the values of _modelNames and the names of the
+                    // other rows with ordinal, case-sensitive comparison.
+                    var bNameExisted = _modelNames.ContainsValue(oldValue.ToString())
+                        || _heatExchangerCostModels.Any(item => item != heatExchanger && string.Equals(item.Name, oldValue.ToString()));
                     if (!bNameExisted)
                     {
                         string sOldName = heatExchanger.Name;
                         _modelNames.Remove(heatExchanger.Name);
                         heatExchanger.Name = oldValue.ToString();
-                        _modelNames.Add(oldValue.ToString(), oldValue.ToString());
+                        if (!_modelNames.ContainsKey(oldValue.ToString()))
+                        {
+                            _modelNames.Add(oldValue.ToString(), oldValue.ToString());
+                        }
                         // Only naming the placeholder row creates a rule. It gets the Default
                         // values, the list is cached and a fresh placeholder is appended after it.
                         // Renaming an existing rule sends nothing to the engine here; only the
@@ -758,12 +762,9 @@ namespace RalriRex
 
         private void HXGrid_RecordsDeleting(object sender, RecordsDeletingEventArgs e)
         {
-            XamDataGrid dataGrid = sender as XamDataGrid;
-
-            DataRecord dataRecord = dataGrid.ActiveRecord as DataRecord;
-            // Decided by the active record, not by the records carried in the event. Cancel and
-            // Handled are both set when the row is built-in.
-            e.Cancel = e.Handled = !((HeatExchangerCostView)dataRecord.DataItem).CanBeDeleted;
+            // Decided by the records carried in the event. Cancel and Handled are both set when
+            // any of them is built-in.
+            e.Cancel = e.Handled = e.Records.Any(record => (record.DataItem as HeatExchangerCostView)?.CanBeDeleted == false);
         }
 
         private Dictionary<string, string> GetValue(string path, bool isResultXmlSection = false)
