@@ -67,7 +67,7 @@ namespace RalriRex
         {
             get
             {
-                if (!_elsEnabled)
+                if (!ELSEnabled)
                 {
                     return Visibility.Collapsed;
                 }
@@ -224,23 +224,22 @@ namespace RalriRex
 
         /// <summary>
         /// Ignoring and treating pump recycle bypasses are two faces of one choice. Once _prbpTreat
-        /// is set, this property always returns the opposite of PRBPTreat, whatever the case holds.
+        /// is set, this property always returns the opposite of PRBPTreat.
         /// </summary>
         public bool PRBPIgnoreCheched
         {
             get
             {
-                // The cached choice wins over the case, so a change made on this page shows at
-                // once even before the case is re-read.
-                if (_prbpTreat.HasValue)
-                {
-                    return !_prbpTreat.Value;
-                }
-
                 Dictionary<string, string> temp = GetValue(DataMoniker.BuildMoniker(DataMonikerType.PumpRecycleBypassTreatedAsIgnored, Key, null, null, null));
                 if (temp != null && temp.Count > 0)
                 {
                     return temp.First().Key.Equals("1");
+                }
+
+                // The cached choice is used only when the case holds no value.
+                if (_prbpTreat.HasValue)
+                {
+                    return !_prbpTreat.Value;
                 }
                 // With no cached choice and nothing stored, bypasses count as ignored. PRBPTreat
                 // gives false in the same situation, so the pair stays consistent.
@@ -261,16 +260,16 @@ namespace RalriRex
         {
             get
             {
-                if (_prbpTreat.HasValue)
-                {
-                    return _prbpTreat.Value;
-                }
-
                 Dictionary<string, string> temp = GetValue(DataMoniker.BuildMoniker(DataMonikerType.PumpRecycleBypassTreatedAsIgnored, Key, null, null, null));
                 if (temp != null && temp.Count > 0)
                 {
                     // The stored 0 means treated, the inverse of the flag PRBPIgnoreCheched reads.
                     return temp.First().Key.Equals("0");
+                }
+
+                if (_prbpTreat.HasValue)
+                {
+                    return _prbpTreat.Value;
                 }
 
                 return false;
