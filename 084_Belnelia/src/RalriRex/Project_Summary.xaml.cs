@@ -146,8 +146,8 @@ namespace RalriRex
                 this._summaryItems = this.ParsePaybackCapitalCostSurface(this._summaryItems, scenarioIdentifer.ToString()) ?? this._summaryItems;
             }
 
-            // Listeners are only notified when there is something to show.
-            if (this._summaryItems != null && this._summaryItems.Count > 0)
+            // Listeners are notified whenever a list is present, including an empty one.
+            if (this._summaryItems != null)
             {
                 this.OnPropertyChanged("SummaryItems");
             }
@@ -191,10 +191,10 @@ namespace RalriRex
                 case UtilityBelongTo.OriginHX:
                     //relocate
                     string partKeyStr2 = DataEngine.DataMoniker.BuildMoniker(DataMonikerType.PacketRelocateHX, keyString, scenarioIdentifer.ToString(), this.RetrofitIndex.ToString());
-                    // Without a resolved packet no design is flagged and no fallback selection is
-                    // made.
+                    // Without a resolved packet or its collection no design is flagged and no
+                    // fallback selection is made.
                     Dictionary<string, object> exsitr2 = DataResolver.ResolveData(partKeyStr2);
-                    if (exsitr2 == null)
+                    if (exsitr2 == null || !exsitr2.ContainsKey(partKeyStr2))
                         return;
 
                     source = exsitr2[partKeyStr2] as RelocateHeatExchangerViewCollection;
@@ -203,7 +203,7 @@ namespace RalriRex
                     //newHX
                     string partKeyStr1 = DataEngine.DataMoniker.BuildMoniker(DataMonikerType.PacketNewHX, keyString, scenarioIdentifer.ToString(), this.RetrofitIndex.ToString());
                     Dictionary<string, object> exsit = DataResolver.ResolveData(partKeyStr1);
-                    if (exsit == null)
+                    if (exsit == null || !exsit.ContainsKey(partKeyStr1))
                         return;
 
                     source = exsit[partKeyStr1] as NewHeatExchangerViewCollection;
@@ -398,8 +398,8 @@ namespace RalriRex
                         {
                             return null;
                         }
-                        // If no summary row has the chosen DesignIndex, null is added to the list.
-                        returnItems.Add(source.FirstOrDefault(tmpItem => tmpItem.DesignIndex == relocateHX.DesignIndex));
+                        // If no summary row has the chosen DesignIndex, nothing is added to the list.
+                        foreach (var matchRow in source.Where(tmpItem => tmpItem.DesignIndex == relocateHX.DesignIndex).Take(1)) returnItems.Add(matchRow);
 
                         //surface
                         var partKeyStr1 = DataEngine.DataMoniker.BuildMoniker(DataMonikerType.PacketRelocateHXDataSurface, this.ProjejectKey, scenarioIdentifyer, null, relocateHX.DesignIndex.ToString());
@@ -450,7 +450,7 @@ namespace RalriRex
                             return null;
                         }
 
-                        returnItems.Add(source.FirstOrDefault(tmpItem => tmpItem.DesignIndex == newHX.DesignIndex));
+                        foreach (var matchRow in source.Where(tmpItem => tmpItem.DesignIndex == newHX.DesignIndex).Take(1)) returnItems.Add(matchRow);
 
                         var partKeyStr3 = DataEngine.DataMoniker.BuildMoniker(DataMonikerType.PacketNewHXDataSurface, this.ProjejectKey, scenarioIdentifyer, null, newHX.DesignIndex.ToString());
                         if (exsit2.ContainsKey(partKeyStr3))
