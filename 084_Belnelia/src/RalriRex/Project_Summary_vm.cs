@@ -106,6 +106,9 @@ namespace RalriRex
                 
             }
 
+            this.OnPropertyChanged("PaybackPenodLabel");
+            this.OnPropertyChanged("NewSurfaceAreaLabel");
+            this.OnPropertyChanged("TotalCapitalCostLabel");
         }
         /// <summary>
         /// Undoes the subscription and property registration made in the constructor, using a new
