@@ -302,7 +302,7 @@ namespace Belnelia.Enterprise.CommonDialogs
             DateTime minimum = CultureInfo.CurrentCulture.Calendar.MinSupportedDateTime.Date;
             DateTime maximum = CultureInfo.CurrentCulture.Calendar.MaxSupportedDateTime.Date;
 
-            int monthsInYear = CultureInfo.CurrentCulture.Calendar.GetMonthsInYear(year);
+            int monthsInYear = CultureInfo.InvariantCulture.Calendar.GetMonthsInYear(year);
 
             // An out-of-range year or month returns false before Clear, leaving the grid, the
             // selection and the events untouched.
@@ -311,7 +311,7 @@ namespace Belnelia.Enterprise.CommonDialogs
 
             DateTime firstDayInMonth = new DateTime(year, month, 1);
             int firstDayOfWeek = (int)firstDayInMonth.DayOfWeek;
-            int daysInMonth = CultureInfo.CurrentCulture.Calendar.GetDaysInMonth(year, month);
+            int daysInMonth = CultureInfo.InvariantCulture.Calendar.GetDaysInMonth(year, month);
             // An invalid day becomes the previous day number clamped to this month. A previous 31
             // in a 30-day month gives 30.
             if (day < 1 || day > daysInMonth) { day = Math.Max(1, Math.Min(mCurrent != null ? mCurrent.Day : 1, daysInMonth)); }
