@@ -47,7 +47,7 @@ namespace Belnelia.Enterprise.CommonDialogs
             // Must be created before the binding below reads Select, or the binding would get a
             // null command.
             mSelect = new RoutedUICommand("Select", "Select", typeof(CalendarDay));
-            CommandManager.RegisterClassCommandBinding(typeof(CalendarDay), new CommandBinding(CalendarDay.Select, OnSelect));
+            CommandManager.RegisterClassCommandBinding(typeof(FrameworkElement), new CommandBinding(CalendarDay.Select, OnSelect, OnCanSelect));
         }
 
         static RoutedUICommand mSelect;
@@ -59,7 +59,17 @@ namespace Belnelia.Enterprise.CommonDialogs
         private static void OnSelect(object sender, ExecutedRoutedEventArgs e)
         {
             Console.WriteLine("====");
-            (sender as CalendarDay).IsCurrent = true;
+            DayFor(sender, e.Parameter).IsCurrent = true;
+        }
+
+        private static void OnCanSelect(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = DayFor(sender, e.Parameter) != null;
+        }
+
+        private static CalendarDay DayFor(object sender, object parameter)
+        {
+            return parameter as CalendarDay ?? ((sender as FrameworkElement)?.DataContext as CalendarDay);
         }
         #endregion
 
