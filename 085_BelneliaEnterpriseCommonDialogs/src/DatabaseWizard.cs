@@ -97,7 +97,7 @@ namespace Belnelia.Enterprise.CommonDialogs
     public DatabaseWizard(string configString, bool allowFileSelection, bool allowConfigWorkspace, bool aliasDialog)
       : this(configString, allowFileSelection, allowConfigWorkspace)
     {
-		this.aliasDialog = true;
+		this.aliasDialog = aliasDialog;
     }
 
     private void DatabaseWizard_Load(object sender, EventArgs e)
@@ -1235,12 +1235,12 @@ namespace Belnelia.Enterprise.CommonDialogs
           {
             string loginUser = this.txtUserName.Text.Trim();
 
-            // These comparisons are case-sensitive and use only the machine name and "localhost".
+            // These comparisons ignore case and use only the machine name and "localhost".
             // Any other server name is treated as remote and needs the user name in Domain\User
             // form. Without a backslash, Substring throws and the catch below reports that as a
             // failed test.
-            if (string.Compare(this.AdoConfig.ServerName, Environment.MachineName) != 0 &&
-                string.Compare(this.AdoConfig.ServerName, "localhost") != 0)
+            if (string.Compare(this.AdoConfig.ServerName, Environment.MachineName, true) != 0 &&
+                string.Compare(this.AdoConfig.ServerName, "localhost", true) != 0)
             {
               this.AdoConfig.IsRemoteServer = true;
 
