@@ -254,8 +254,11 @@ namespace BelneLia.Enterprise.Integration.Database
 
 		private static IEnumerable<string> getDatabases( string serverName )
 		{
-			// The Server connection opened here is never disposed by this path.
-			return getDatabases( getServer( serverName ) );
+			// The Server connection opened here is disposed once the names have been read.
+			using ( Server server = getServer( serverName ) )
+			{
+				return getDatabases( server ).ToList();
+			}
 		}
 
 		private static IEnumerable<string> getDatabases( Server server )
@@ -284,7 +287,10 @@ namespace BelneLia.Enterprise.Integration.Database
 
 		private static IEnumerable<string> getCubes( string serverName, string databaseName )
 		{
-			return getCubes( getServer( serverName ), databaseName );
+			using ( Server server = getServer( serverName ) )
+			{
+				return getCubes( server, databaseName ).ToList();
+			}
 		}
 
 		private static IEnumerable<string> getCubes( Server server, string databaseName )
@@ -344,11 +350,11 @@ namespace BelneLia.Enterprise.Integration.Database
 
 			// The template must contain one Database with an ID, a Name and at least one
 			// DataSource ConnectionString, or SelectSingleNode returns null and this line throws.
-			_xmlDocument.SelectSingleNode( "//SSAS:Database/SSAS:ID", _xmlNamespaceManager ).InnerXml = databaseName;
-			_xmlDocument.SelectSingleNode( "//SSAS:Database/SSAS:Name", _xmlNamespaceManager ).InnerXml = databaseName;
+			_xmlDocument.SelectSingleNode( "//SSAS:Database/SSAS:ID", _xmlNamespaceManager ).InnerText = databaseName;
+			_xmlDocument.SelectSingleNode( "//SSAS:Database/SSAS:Name", _xmlNamespaceManager ).InnerText = databaseName;
 			// Only the first matching DataSource is repointed; any further data sources in the
 			// template keep their own connection strings.
-			_xmlDocument.SelectSingleNode( "//SSAS:Database/SSAS:DataSources/SSAS:DataSource/SSAS:ConnectionString", _xmlNamespaceManager ).InnerXml = dataSourceConnectionString;
+			_xmlDocument.SelectSingleNode( "//SSAS:Database/SSAS:DataSources/SSAS:DataSource/SSAS:ConnectionString", _xmlNamespaceManager ).InnerText = dataSourceConnectionString;
 			
 			return _xmlDocument.DocumentElement.OuterXml;
 		}
