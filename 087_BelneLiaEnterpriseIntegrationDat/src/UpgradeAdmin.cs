@@ -136,14 +136,17 @@ namespace BelneLia.Enterprise.Integration.Database
         }
 
         /// <summary>
-        /// Every target row is first given a single space. Rows that have no counterpart in the
+        /// Every target row of a text column is first given a single space. Rows that have no counterpart in the
         /// source therefore still hold a non-null value when the column is later made NOT NULL.
         /// </summary>
         private static void updateTable(DataTable source, DataTable target, ColumnType columnType)
         {
             foreach (DataRow row in target.Rows)
             {
-                row[columnType.Name] = SPACE;
+                if (target.Columns[columnType.Name].DataType == typeof(string))
+                {
+                    row[columnType.Name] = SPACE;
+                }
             }
 
             // source is null when the data set has no table of this name. In that case only the
@@ -157,7 +160,11 @@ namespace BelneLia.Enterprise.Integration.Database
                     string primaryKeyName = target.PrimaryKey.First().ColumnName;
                     foreach (DataRow row in source.Rows)
                     {
-                        target.Rows.Find(row[primaryKeyName])[columnType.Name] = row[columnType.Name];
+                        DataRow targetRow = target.Rows.Find(row[primaryKeyName]);
+                        if (targetRow != null)
+                        {
+                            targetRow[columnType.Name] = row[columnType.Name];
+                        }
                     }
                 }
             }
