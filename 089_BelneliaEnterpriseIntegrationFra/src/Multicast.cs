@@ -185,9 +185,9 @@ namespace Belnelia.Enterprise.Integration.Framework.Communication
                 // receiver on the same port in this process or on this host fails to bind, because
                 // no reuse option is set.
                 tempSocket.Bind(tempEndPoint);
-                // The membership names only the group, so the system chooses the joining interface
-                // instead of this socket's local address.
-                MulticastOption mcastOption = new MulticastOption(multicastAddr);
+                // The membership names the group and this socket's local address as the joining
+                // interface.
+                MulticastOption mcastOption = new MulticastOption(multicastAddr, local);
                 tempSocket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.AddMembership, mcastOption);
                 // The 7-second timeout makes ReceiveFrom return periodically as a SocketException,
                 // so the loop can check the stop handle. StopListening therefore takes up to about
@@ -246,9 +246,9 @@ namespace Belnelia.Enterprise.Integration.Framework.Communication
         /// <param name="socket">KeyValuePair of Socket and EndPoint, on which to listen.</param>
         private void ThreadListen(Object socket)
         {
-            // Datagrams longer than 1024 bytes do not fit. On Windows ReceiveFrom then throws a
-            // SocketException, which the catch below swallows, so the message is dropped.
-            byte[] buffer = new byte[1024];
+            // The buffer is large enough for the largest possible UDP datagram, so no message
+            // is cut off or dropped for its size.
+            byte[] buffer = new byte[65536];
             Socket sock =((KeyValuePair<Socket,EndPoint>)socket).Key;
             EndPoint tempEndPoint = ((KeyValuePair<Socket, EndPoint>)socket).Value;
             //Listen for receiving messages
@@ -267,15 +267,13 @@ namespace Belnelia.Enterprise.Integration.Framework.Communication
                     byte[] content = stream.ToArray();
 
                     //Fire Event
-                    if (this.MessageReceived != null)
+                    MulticastMessage handler = this.MessageReceived;
+                    if (handler != null)
                     {
-                        // BeginInvoke runs the handlers on the thread pool, so this loop is never
-                        // blocked and handlers may run at the same time and out of order. It needs
-                        // a single-subscriber delegate and is supported only on .NET Framework.
-                        this.MessageReceived.BeginInvoke(
-                            new DataTransform(content),
-                            null,
-                            null);
+                        // The handlers run on the thread pool, so this loop is never blocked and
+                        // handlers may run at the same time and out of order.
+                        DataTransform transform = new DataTransform(content);
+                        ThreadPool.QueueUserWorkItem(delegate(object state) { handler(transform); });
                     }
                 }
                 catch (SocketException)
