@@ -174,12 +174,12 @@ namespace Belnelia.Enterprise.Integration.Framework.Communication
 
       MemoryStream readerStream = new MemoryStream();
       byte[] data;
-      CertifiedMessageWrapper wrapper;
+      CertifiedMessageWrapper wrapper = null;
       do
       {
-        // A zero timeout means Receive throws at once if no chunk is waiting, including partway
-        // through a multi-chunk message.
-        data = ReadBody(queue.Receive(new TimeSpan(0)));
+        // A zero timeout on the first chunk means Receive throws at once if nothing is waiting;
+        // later chunks of the same message are waited for.
+        data = ReadBody(wrapper == null ? queue.Receive(new TimeSpan(0)) : queue.Receive());
         wrapper = CertifiedMessageWrapper.DeserializeWrapper(ref data);
         readerStream.Write(wrapper.Data, 0, wrapper.Data.Length);
       }
@@ -398,8 +398,10 @@ namespace Belnelia.Enterprise.Integration.Framework.Communication
 
     public void CleanQueues()
     {
-      // Iterates without taking the lock. GetQueue can add to _queues, but every name here already
+      // Iterates under the lock. GetQueue can add to _queues, but every name here already
       // exists.
+      lock (_queues)
+      {
       foreach (QueueItem item in _queues.Values)
       {
         MessageQueue queue = GetQueue(item.Name);
@@ -412,6 +414,7 @@ namespace Belnelia.Enterprise.Integration.Framework.Communication
       }
       _queues.Clear();
       _indexFile.Delete();
+      }
     }
 
     public void CleanQueueIndex()
@@ -513,10 +516,10 @@ namespace Belnelia.Enterprise.Integration.Framework.Communication
     {
       try
       {
-        // Truncate rewrites the whole index each time; callers hold the _queues lock while doing
+        // Create rewrites the whole index each time; callers hold the _queues lock while doing
         // so.
         FileStream indexWriter = new FileStream(_indexFile.FullName,
-                                                FileMode.Truncate,
+                                                FileMode.Create,
                                                 FileAccess.Write);
 
         QueueItem[] queuesAsArray = new QueueItem[_queues.Values.Count];
