@@ -144,7 +144,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                         // TransitionTemplate runs for every template up to the first one that
                         // reports Construct, so Edit/StopEdit toggles on those templates are
                         // applied in the same pass.
-                        for (int k = 0; k < node.Children.Length; k++)
+                        for (int k = 0; node.Children != null && k < node.Children.Length; k++)
                         {
                             NodeInformation templateNode = node.Children[k];
                             string str1, str2, str3;
