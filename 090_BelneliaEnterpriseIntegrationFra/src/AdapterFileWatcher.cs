@@ -49,15 +49,25 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
         { }
 
         /// <summary>
-        /// The caller must hold actionsLock. Items count as equal by FullPath, so a second event
-        /// for the same path is dropped and the first action type is kept. For example, Created
-        /// followed by Changed stays Add.
+        /// The caller must hold actionsLock. Items count as equal by FullPath, so a later Update or
+        /// Rename for the same path is dropped and the earlier action type is kept, while a later
+        /// Add or Remove replaces it; an Add after a Remove becomes Update, so the file is reloaded.
+        /// For example, Created followed by Changed stays Add.
         /// </summary>
         private void Add(ActionItem item)
         {
-            if (!actions.Contains(item))
+            int index = actions.IndexOf(item);
+            if (index < 0)
             {
                 actions.Add(item);
+            }
+            else if (item.Action == AdapterAction.Add && actions[index].Action == AdapterAction.Remove)
+            {
+                actions[index] = new ActionItem(item.FullPath, AdapterAction.Update);
+            }
+            else if (item.Action == AdapterAction.Add || item.Action == AdapterAction.Remove)
+            {
+                actions[index] = item;
             }
         }
 
@@ -107,7 +117,8 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
             }
 
             // Invoke the event to tell anyone who cares that soemthing changed.
-            if (AdapterChanged != null) AdapterChanged.BeginInvoke(this, new AdapterChangedEventArgs(tempArray), null, null);
+            System.EventHandler<AdapterChangedEventArgs> handler = AdapterChanged;
+            if (handler != null) handler(this, new AdapterChangedEventArgs(tempArray));
         }
 
         public void Start()
