@@ -233,6 +233,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                 KeyValuePair<Topic[], Topic[]> ports = GetportsForUser(foundApplication.Name);
 	            // BeginInvoke runs the handlers asynchronously, so subscribers do not run while
 	            // this thread holds _fileListLock.
+	            if (ConfigurationChange != null)
 	            ConfigurationChange.BeginInvoke(
                     foundApplication.Name,
                     foundApplication.Name,
@@ -272,9 +273,8 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
         }
 
         /// <summary>
-        /// Rewrites the file of an existing application from appInfo. The map entry itself is not
-        /// replaced here. The stored value is refreshed only if the watcher reports the write, and
-        /// the watcher is paused while writing.
+        /// Rewrites the file of an existing application from appInfo. The map entry is replaced
+        /// after the write, and subscribers are notified.
         /// </summary>
         public void ReplaceApplication(ApplicationInformation appInfo)
         {
@@ -284,6 +284,12 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                 if (_fileList.ContainsKey(appInfo.ApplicationName))
                 {
                     UpdateFileForAdapter(t);
+                    _fileList[appInfo.ApplicationName] = t;
+                    if (ConfigurationChange != null)
+                    {
+                        var ports = GetportsForUser(t.Name);
+                        ConfigurationChange.BeginInvoke(t.Name, t.Name, false, ports.Key, ports.Value, null, null);
+                    }
                 }
                 else
                 {
@@ -367,7 +373,8 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                 }
 
                 KeyValuePair<Topic[], Topic[]> ports = GetportsForUser(foundApplication.Name);
-                ConfigurationChange.BeginInvoke(foundApplication.Name, foundApplication.Name, false, ports.Key, ports.Value, null, null);
+                if (ConfigurationChange != null)
+                    ConfigurationChange.BeginInvoke(foundApplication.Name, foundApplication.Name, false, ports.Key, ports.Value, null, null);
             }
         }
         /// <summary>
@@ -413,7 +420,8 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                 }
 
                 KeyValuePair<Topic[], Topic[]> ports = GetportsForUser(foundApplication.Name);
-                ConfigurationChange.BeginInvoke(foundApplication.Name, foundApplication.Name, false, ports.Key, ports.Value, null, null);
+                if (ConfigurationChange != null)
+                    ConfigurationChange.BeginInvoke(foundApplication.Name, foundApplication.Name, false, ports.Key, ports.Value, null, null);
             }
         }
         #endregion
@@ -949,6 +957,11 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                 // later writes use.
                 appType.Name = GetPoliticallyCorrectFileName(file.Name,false);
 
+                if (appType.Ports == null)
+                {
+                    appType.Ports = new ApplicationPortDefinition[0];
+                }
+
                 foreach (ApplicationPortDefinition apd in appType.Ports)
                 {
                     if (string.IsNullOrEmpty(apd.ContentType))
@@ -994,8 +1007,8 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
             {
                 watcher.Stop();
 
-                // OpenOrCreate makes the file if it is missing.
-                FileStream stream = file.Open(FileMode.OpenOrCreate, FileAccess.Write);
+                // Create makes the file if it is missing and truncates an existing one.
+                FileStream stream = file.Open(FileMode.Create, FileAccess.Write);
                 ApplicationType.Serialize(application, stream);
                 stream.Close();
                 if (_logger.IsLevelEnabled(Belnelia.Enterprise.Integration.Framework.Utilities.LoggingLevel.Debug))
@@ -1188,7 +1201,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                 tab.Topics[0] = ConfigurationUtilties.CreateTopicProperty("Topic", "Topics", appType.Ports[i].ContentType, dfType, appType.Ports[i].Topic.Replace(";", "\n"));
                 tab.Topics[0].index = 2;
                 tab.Topics[0].indexSpecified = true;
-                tab.Topics[0].@readonly = (appType.AllowEdit && appType.Editable);
+                tab.Topics[0].@readonly = !(appType.AllowEdit && appType.Editable);
                 switch (appType.Ports[i].Type)
                 {
                     case PortType.Subscribe:
@@ -1456,6 +1469,8 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
 		{
 			foreach (ActionItem action in e.Actions)
 			{
+              try
+              {
                 switch (action.Action)
                 {
                     case AdapterAction.Add:
@@ -1471,6 +1486,11 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                         RenameApplication(action.OldFullPath, action.FullPath);
                         break;
                 }
+              }
+              catch (Exception ex)
+              {
+                  _logger.Log(GetLogKey() + "Error in handling a change to " + action.FullPath + ".", Belnelia.Enterprise.Integration.Framework.Utilities.LoggingLevel.Error, ex);
+              }
             }
 
         }
