@@ -309,6 +309,8 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
         public void Dispose()
         {
             _logger.Log(GetLogKey() + "Disposing...", LoggingLevel.DEBUG);
+            _callbackTimer.Stop();
+            _callbackTimer.Dispose();
             _utilities.Dispose();
 
             string[] topics = _qMan.GetListOfTopics(_gmname);
