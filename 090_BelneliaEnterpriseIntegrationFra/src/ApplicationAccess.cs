@@ -124,14 +124,14 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                     }
                 }
 
-                if (!exists)
+                if (!exists && !remove)
                 {   
                     user = new AppAccessUser(false, msgName);
                     _userList.Add(user.MessagingName, user);
                 }
-                else if (remove)
+                else if (exists && remove)
                 {
-                    _userList.Remove(msgName);
+                    _userList.Remove(user.MessagingName);
                     user.Dispose();
                 }
             }
@@ -143,7 +143,8 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
             foreach (Topic topic in responses)
                 topics.Add(topic);
 
-            user.SetTopics(topics.ToArray());
+            if (!remove)
+                user.SetTopics(topics.ToArray());
 
             SubscriptionChangeNotification.Invoke();
         }
@@ -185,12 +186,12 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
             }
 
             _host.AddServiceEndpoint(contractType, binding, string.Format("net.pipe://localhost/{0}", _pipeName));
-            _host.Open();
 
             _configManager.Start();
             _configManager.ConfigurationChange += new Configuration(_configManager_ConfigurationChange);
             
             StartAdaptersAndQueue();
+            _host.Open();
             if (_logger.IsLevelEnabled(LoggingLevel.Information))
                 _logger.Log(GetLogKey() + "Finished starting. Openned named pipe host.", LoggingLevel.Information);
         }
