@@ -257,6 +257,8 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
         public void Dispose()
         {
             _logger.Log(GetLogKey() + "Disposing...", LoggingLevel.DEBUG);
+            _callbackTimer.Stop();
+            _callbackTimer.Dispose();
             _utilities.Dispose();
         }
     }
