@@ -405,9 +405,9 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                         // inactive or every queue is empty.
                         while (queuedMessage.Key != null || queuedMessage.Value != null)
                         {
-                            // A message that fails is not dequeued. The next poll peeks the same
-                            // message again, unless CleanQueue emptied the queues or the user was
-                            // deactivated.
+                            // A message that fails is not dequeued, unless the application threw a
+                            // processing error for it. The next poll peeks the same message again,
+                            // unless CleanQueue emptied the queues or the user was deactivated.
                             Exception e = ProcessMessage(queuedMessage, active);
                             if (e != null)
                             {
@@ -763,6 +763,28 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
 
                     //Sleep to avoid the reliable queue cleaning out quickly (and avoid the ProcessMessage method from spinning).
                     Thread.Sleep(3500);
+
+                    //Drop the message the application could not process
+                    if (msgWaiting.Key != null)
+                    {
+                        _qMan.DequeueMessage(_queueName);
+                    }
+                    else if (msgWaiting.Value != null)
+                    {
+                        if (msgWaiting.Value.IsAdminMessage)
+                        {
+                            _adminQueue.Dequeue();
+                        }
+                        else
+                        {
+                            _publishQueue.Dequeue();
+                        }
+
+                        if (msgWaiting.Value.Message != null)
+                        {
+                            _publishQueueBytesWaiting -= msgWaiting.Value.Message.Message.Length;
+                        }
+                    }
                 }
                 //A more general system exception has occured -- Deactivate the user and clean the respective queue
                 else
