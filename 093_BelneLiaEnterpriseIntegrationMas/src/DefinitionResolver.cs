@@ -109,8 +109,10 @@ namespace BelneLia.Enterprise.Integration.MasterData.Tools
             where T : TypeAttribute
             {
                 string defType = ((TypeAttribute)(object)attribute).Type;
-                // A null property value throws here and stops the whole translation.
-                string fromValue = propertyInfo.GetValue(instance, emptyObjectArray).ToString();
+                // A null property value is an unset reference: it is left as it is, with no error.
+                object value = propertyInfo.GetValue(instance, emptyObjectArray);
+                if (value == null) return;
+                string fromValue = value.ToString();
 
                 // Properties tagged with a type not in the enum are skipped without an error.
                 if (nameToDefinitionMap.ContainsKey(defType))
@@ -130,7 +132,9 @@ namespace BelneLia.Enterprise.Integration.MasterData.Tools
             where T : TypeAttribute
             {
                 string defType = ((TypeAttribute)(object)attribute).Type;
-                string fromValue = propertyInfo.GetValue(instance, emptyObjectArray).ToString();
+                object value = propertyInfo.GetValue(instance, emptyObjectArray);
+                if (value == null) return;
+                string fromValue = value.ToString();
                 if (idToDefinitionMap.ContainsKey(defType))
                 {
                     if (idToDefinitionMap[defType].ContainsKey(fromValue))
@@ -148,7 +152,9 @@ namespace BelneLia.Enterprise.Integration.MasterData.Tools
             where T : TypeAttribute
             {
                 string defType = ((TypeAttribute)(object)attribute).Type;
-                string fromValue = propertyInfo.GetValue(instance, emptyObjectArray).ToString();
+                object value = propertyInfo.GetValue(instance, emptyObjectArray);
+                if (value == null) return;
+                string fromValue = value.ToString();
 
                 if (nameToDefinitionMap.ContainsKey(defType))
                 {
@@ -163,7 +169,9 @@ namespace BelneLia.Enterprise.Integration.MasterData.Tools
             where T : TypeAttribute
             {
                 string defType = ((TypeAttribute)(object)attribute).Type;
-                string fromValue = propertyInfo.GetValue(instance, emptyObjectArray).ToString();
+                object value = propertyInfo.GetValue(instance, emptyObjectArray);
+                if (value == null) return;
+                string fromValue = value.ToString();
 
                 if (idToDefinitionMap.ContainsKey(defType))
                 {
