@@ -68,6 +68,7 @@ namespace BelneLia.Enterprise.Integration.Schemas
             // is read.
             var facilityIds =
                 from accountingBoundary in instance.AccountingBoundaryCollection
+                where accountingBoundary.Type == AccountingBoundaryTypeType.Daily
                 select new
                 {
                     _accountingBoundary = accountingBoundary,
@@ -80,7 +81,6 @@ namespace BelneLia.Enterprise.Integration.Schemas
                     .FirstOrDefault()
                 }
                 into p
-                where p._accountingBoundary.Type == AccountingBoundaryTypeType.Daily
                 select p._facility.FacilityID;
 
             // Returns the IsNumeric result for the first Daily facility ID. With no Daily boundary
