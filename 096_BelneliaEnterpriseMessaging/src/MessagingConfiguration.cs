@@ -199,6 +199,12 @@ namespace Belnelia.Enterprise.Messaging
 			string errMsg = "";
 			System.Collections.ArrayList ary = new ArrayList();
 
+			if (reader.IsEmptyElement)
+			{
+				pd.destinationQueues = new string[0];
+				return errMsg;
+			}
+
 			while (reader.Read() == true && errMsg.Length == 0)
 			{
 				if (reader.NodeType == System.Xml.XmlNodeType.Element)
@@ -360,6 +366,12 @@ namespace Belnelia.Enterprise.Messaging
 			string errMsg = "";
 			System.Collections.ArrayList ary = new ArrayList();
 
+			if (reader.IsEmptyElement)
+			{
+				psd.supportedSubjectAliases = new string[0];
+				return errMsg;
+			}
+
 			while (reader.Read() == true && errMsg.Length == 0)
 			{
 				if (reader.NodeType == System.Xml.XmlNodeType.Element)
@@ -408,6 +420,11 @@ namespace Belnelia.Enterprise.Messaging
 			}
 
 			NameValuePair nvp = null;
+
+			if (reader.IsEmptyElement)
+			{
+				return errMsg;
+			}
 
 			while (reader.Read() == true && errMsg.Length == 0)
 			{
