@@ -153,34 +153,46 @@ namespace Belnelia.Enterprise.Repository
 				// Filter by itemqueries if set.
 				if (query.ItemQueries != null && query.ItemQueries.Length != 0)
 				{
+					bool anyQueryFits = false;
+					bool anyQueryMatches = false;
 					foreach(ITypeQualifiedQuery itemQuery in query.ItemQueries)
 					{
-						// Item queries whose type does not fit are ignored. Any item query that
-						// fits and does not match clears the selection.
+						// Item queries whose type does not fit are ignored. The selection is
+						// cleared when item queries fit and none of them matches.
 						if (item.RepositoryItemType.IsAssignableFrom(itemQuery.ItemType))
 						{
+							anyQueryFits = true;
+							bool queryMatches = true;
 							if (itemQuery is ITypeQualifiedName)
 							{
 								if (item.Name != ((ITypeQualifiedName)itemQuery).Name)
 								{
-									selectItem = false;
+									queryMatches = false;
 								}
 							}
 							else if (itemQuery is ITypeQualifiedIdentifier)
 							{
 								if (item.ID != ((ITypeQualifiedIdentifier)itemQuery).ID)
 								{
-									selectItem = false;
+									queryMatches = false;
 								}
 							}
 							else if (itemQuery is ITypeQualifiedGuid)
 							{
 								if (item.Guid != ((ITypeQualifiedGuid)itemQuery).Guid)
 								{
-									selectItem = false;
+									queryMatches = false;
 								}
 							}
+							if (queryMatches)
+							{
+								anyQueryMatches = true;
+							}
 						}
+					}
+					if (anyQueryFits && !anyQueryMatches)
+					{
+						selectItem = false;
 					}
 				}
 
