@@ -453,11 +453,13 @@ namespace Belnelia.Enterprise.Repository
 
 			string paramPrefix = adoUtil.ParameterNamePrefix;
 
-			// This reuses an open connection if one exists. Otherwise it opens one and stores it
-			// in the field without closing it here; CloseConnections releases it later.
+			// This reuses an open connection if one exists. Otherwise it opens one, stores it
+			// in the field, and closes it once the results have been read.
+			bool openedConnection = false;
 			if (dbConnection == null)
 			{
 				dbConnection = adoUtil.OpenDbConnection();
+				openedConnection = true;
 			}
 
 			// The category column is selected only when both the field definition and CategoryType
@@ -700,6 +702,7 @@ namespace Belnelia.Enterprise.Repository
 
 			}
 			reader.Close();
+			if (openedConnection) CloseConnections();
 
 			// The last item is added after the loop because no following ID change triggers it. No
 			// rows means nothing is added to changes.
