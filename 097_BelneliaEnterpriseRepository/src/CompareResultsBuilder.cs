@@ -167,11 +167,13 @@ namespace Belnelia.Enterprise.Repository {
 				if ( reader.NodeType == XmlNodeType.EndElement && reader.Depth <= rootElementDepth ) {
 					break;
 				}
-				if ( reader.NodeType == XmlNodeType.Element && ! reader.IsEmptyElement) {
+				if ( reader.NodeType == XmlNodeType.Element && ( ! reader.IsEmptyElement || reader.LocalName == "FieldNameFormatter" ) ) {
 					if ( reader.LocalName == "FieldNameFormatter" ) {
 						string formatStr = reader.GetAttribute("FormatString");
 						DifferenceReferencedItem refItem = new DifferenceReferencedItem(formatStr);
-						ReadDifferenceRefItem(reader, refItem);
+						if ( ! reader.IsEmptyElement ) {
+							ReadDifferenceRefItem(reader, refItem);
+						}
 						difference.FieldNameFormatter = refItem;
 						continue;
 					} else if ( reader.LocalName == "Difference" ) {
@@ -202,11 +204,13 @@ namespace Belnelia.Enterprise.Repository {
 					break;
 				}
 
-				if ( reader.NodeType == XmlNodeType.Element && ! reader.IsEmptyElement) {
+				if ( reader.NodeType == XmlNodeType.Element && ( ! reader.IsEmptyElement || reader.LocalName == "ReferencedItem" ) ) {
 					if ( reader.LocalName == "ReferencedItem" ) {
 						string formatStr = reader.GetAttribute("FormatString");
 						DifferenceReferencedItem refItem = new DifferenceReferencedItem(formatStr);
-						ReadDifferenceRefItem(reader, refItem);
+						if ( ! reader.IsEmptyElement ) {
+							ReadDifferenceRefItem(reader, refItem);
+						}
 						if ( readingNewValue ) {
 							difference.NewValueReferenceInfo = refItem;
 						} else {
@@ -343,8 +347,8 @@ namespace Belnelia.Enterprise.Repository {
 					writer.WriteEndElement();
 				}
 
-				// Compared with String.Empty only, so a null type name gets through this check.
-				if ( difference.OldTypeName != String.Empty ) {
+				// Null or empty type names are not written.
+				if ( ! String.IsNullOrEmpty(difference.OldTypeName) ) {
 					writer.WriteStartElement("TypeName", NameSpace);
 					writer.WriteString(difference.OldTypeName.ToString());
 					writer.WriteEndElement();
@@ -365,7 +369,7 @@ namespace Belnelia.Enterprise.Repository {
 					writer.WriteEndElement();
 				}
 
-				if ( difference.NewTypeName != String.Empty ) {
+				if ( ! String.IsNullOrEmpty(difference.NewTypeName) ) {
 					writer.WriteStartElement("TypeName", NameSpace);
 					writer.WriteString(difference.NewTypeName.ToString());
 					writer.WriteEndElement();
