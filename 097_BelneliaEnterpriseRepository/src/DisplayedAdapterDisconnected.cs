@@ -49,7 +49,7 @@ namespace Belnelia.Enterprise.Repository {
 					// use the repository: since the initial one will not exist for a new revision
 					// but this will be called in that case.
 					foreach(IRepositoryItemCollection iric in initialRepo.Collections) {
-						if (iric.ItemType is IDisplayedItem) {
+						if (typeof(IDisplayedItem).IsAssignableFrom(iric.ItemType)) {
 							// use a generic iter
 							foreach(object obj in iric) {
 								// must break unless the sequence (which it should be, given
