@@ -6,6 +6,7 @@ namespace Belnelia.Enterprise.Repository
     /// <summary>
     /// Immutable once built; builders share instances instead of copying them.
     /// </summary>
+    [Serializable]
     public class DisplayInformation : IDisplayInformation
     {
         private readonly int localeID;

@@ -40,7 +40,11 @@ namespace Belnelia.Enterprise.Repository
             displayInformationID = ((DisplayedItemBuilder)builder).DisplayInformationID;            
         }
        
-		protected DisplayedItem(SerializationInfo info, StreamingContext context) : base(info, context){}
+		protected DisplayedItem(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+			displayInformation   = (IDisplayInformation[])info.GetValue("DisplayedItem.displayInformation", typeof(IDisplayInformation[]));
+			displayInformationID = info.GetInt32("DisplayedItem.displayInformationID");
+		}
 
 		#endregion
 
@@ -53,8 +57,10 @@ namespace Belnelia.Enterprise.Repository
 		[SecurityPermission(SecurityAction.Demand, SerializationFormatter=true)]
 		public override void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
-			// Parent does all of the work
+			// Parent stores its own fields; display data is stored here
 			base.GetObjectData(info, context);
+			info.AddValue("DisplayedItem.displayInformation", displayInformation, typeof(IDisplayInformation[]));
+			info.AddValue("DisplayedItem.displayInformationID", displayInformationID);
 		}
 		#endregion
 
