@@ -301,6 +301,7 @@ namespace Belnelia.Enterprise.Repository
 			{
 				fetchDisplayNames = false;
 			}
+			displayNamesQuery = null;
 
 			if (fetchDisplayNames)
 			{
