@@ -58,14 +58,29 @@ namespace Belnelia.Enterprise.Repository.Query
 		protected NameQuery( SerializationInfo info, StreamingContext context ) 
 		{
 			name = info.GetString( "name" );
-			// The type is stored by its ToString name and resolved with Type.GetType, which yields
-			// null if that name cannot be resolved on the reading side.
-			itemType = Type.GetType( info.GetString( "itemType" ) );
+			// The type is stored by its ToString name and resolved with Type.GetType or, failing
+			// that, from the loaded assemblies; it is null if neither resolves it.
+			itemType = ResolveType( info.GetString( "itemType" ) );
             queryDescription = info.GetString("queryDescription");
 			// The comparison mode travels as its enum name, so renaming a member breaks reading
 			// earlier serialized queries.
 			comparisonMode = (NameQueryComparisonEnum)Enum.Parse( typeof(NameQueryComparisonEnum), info.GetString( "comparisonMode" ) );
 			caseSensitive = info.GetBoolean( "caseSensitive" );
+		}
+
+		private static Type ResolveType( string typeName )
+		{
+			Type type = Type.GetType( typeName );
+			if (type == null)
+			{
+				foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+				{
+					type = assembly.GetType( typeName );
+					if (type != null)
+						break;
+				}
+			}
+			return type;
 		}
 		// ISerializable members
 
@@ -106,21 +121,21 @@ namespace Belnelia.Enterprise.Repository.Query
 						match = itemName.Contains( qualName );
 					break;
 				case NameQueryComparisonEnum.LessThan :
-					// The ordering modes call CompareTo on the item name directly, so they need a
-					// non-null item name; CompareTo is culture-sensitive.
-					match = (itemName.CompareTo( qualName ) < 0);
+					// The ordering modes give no match for a null item name; CompareTo is
+					// culture-sensitive.
+					match = (itemName != null) && (itemName.CompareTo( qualName ) < 0);
 					break;
 				case NameQueryComparisonEnum.LessThanOrEqual :
-					match = (itemName.CompareTo( qualName ) <= 0);
+					match = (itemName != null) && (itemName.CompareTo( qualName ) <= 0);
 					break;
 				case NameQueryComparisonEnum.Equal :
-					match = (itemName.CompareTo( qualName ) == 0);
+					match = (itemName != null) && (itemName.CompareTo( qualName ) == 0);
 					break;
 				case NameQueryComparisonEnum.GreaterThanOrEqual :
-					match = (itemName.CompareTo( qualName ) >= 0);
+					match = (itemName != null) && (itemName.CompareTo( qualName ) >= 0);
 					break;
 				case NameQueryComparisonEnum.GreaterThan :
-					match = (itemName.CompareTo( qualName ) > 0);
+					match = (itemName != null) && (itemName.CompareTo( qualName ) > 0);
 					break;
 				// An unknown comparison mode gives no match.
 				default:
