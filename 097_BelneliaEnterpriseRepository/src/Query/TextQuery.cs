@@ -318,13 +318,16 @@ namespace Belnelia.Enterprise.Repository.Query
 			if ( other.GetType() == typeof( TextQuery) )
 			{
 				TextQuery otherQuery = (TextQuery) other;
-				// Not, ArrayProcessing, Description and ApplicableTypes are left out of the
-				// comparison, so two queries that differ only in those count as equal.
+				// Description is left out of the comparison, so two queries that differ only in
+				// that count as equal.
 				if ( this.QueryType == otherQuery.QueryType &&
 					this.QueryCount == otherQuery.QueryCount &&
 					this.FieldName == otherQuery.FieldName &&
 					this.FieldValue == otherQuery.FieldValue &&
-					this.QueryOperator == otherQuery.QueryOperator )
+					this.QueryOperator == otherQuery.QueryOperator &&
+					this.Not == otherQuery.Not &&
+					this.ArrayProcessing == otherQuery.ArrayProcessing &&
+					TypesEqual(this.applicableTypes, otherQuery.applicableTypes) )
 				{
 					// compare left and right side.
 					if (QueryType != QueryTypes.COMPARE)
@@ -346,6 +349,20 @@ namespace Belnelia.Enterprise.Repository.Query
 			}
 
 			return false ;
+		}
+
+		private static bool TypesEqual(System.Type[] a, System.Type[] b)
+		{
+			int aLen = a == null ? 0 : a.Length;
+			int bLen = b == null ? 0 : b.Length;
+			if (aLen != bLen)
+				return false;
+			for (int i = 0; i < aLen; ++i)
+			{
+				if (a[i] != b[i])
+					return false;
+			}
+			return true;
 		}
 
 		/// <summary>
@@ -371,8 +388,7 @@ namespace Belnelia.Enterprise.Repository.Query
 			// go through array of types
 			if (this.ApplicableTypes != null)
 			{
-				// The hash includes ApplicableTypes even though Equals ignores them. Two queries
-				// that are Equal but have different types therefore get different hashes.
+				// The hash includes ApplicableTypes in order, which Equals also compares in order.
 				foreach (System.Type type in this.ApplicableTypes)
 				{
 					result = result * 37 + type.GetHashCode();
