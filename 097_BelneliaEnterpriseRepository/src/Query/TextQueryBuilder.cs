@@ -67,8 +67,11 @@ namespace Belnelia.Enterprise.Repository.Query
 		public TextQueryBuilder( TextQueryBuilder source )
 		{
 			// The copy keeps the same parent, so NextNodeID and ApplicableTypes still resolve
-			// through the original parent. The nodeID is not copied and resets to 0.
+			// through the original parent. Copied children are linked to the copy, and node IDs
+			// are copied.
 			this.parentBuilder = source.parentBuilder ;
+			this.nodeID = source.nodeID ;
+			this.masterNodeID = source.masterNodeID ;
 			this.applicableTypes = source.applicableTypes ;
 			this.queryType = source.queryType ;
 			this.queryOperator = source.queryOperator ;
@@ -79,7 +82,11 @@ namespace Belnelia.Enterprise.Repository.Query
 			this.arrayProcessing = source.arrayProcessing ;
 
 			foreach (TextQueryBuilder qb in source.queries)
-				this.queries.Add( new TextQueryBuilder(qb) );
+			{
+				TextQueryBuilder copy = new TextQueryBuilder(qb) ;
+				copy.parentBuilder = this ;
+				this.queries.Add( copy );
+			}
 		}
 
 
@@ -179,16 +186,32 @@ namespace Belnelia.Enterprise.Repository.Query
 		/// <param name="ID">Instance id of the query node</param>
 		protected ITextQueryBuilder FindParentOfQueryNode(int ID)
 		{
-			// Only direct children are checked here; the search then walks up through the
-			// ancestors, never down.
+			// Descendants are checked first; the search then walks up through the ancestors.
+			ITextQueryBuilder found = FindParentBelow(ID) ;
+			if ( found != null )
+				return found ;
+
+			if ( parentBuilder != null )
+				return parentBuilder.FindParentOfQueryNode(ID);
+
+			return null ;
+		}
+
+		private ITextQueryBuilder FindParentBelow(int ID)
+		{
 			foreach (ITextQueryBuilder q in this.queries)
 			{
 				if ( q.NodeID == ID )
 					return this ;
-			}
 
-			if ( parentBuilder != null )
-				return parentBuilder.FindParentOfQueryNode(ID);
+				TextQueryBuilder tq = q as TextQueryBuilder ;
+				if ( tq != null && tq.QueryType != QueryTypes.COMPARE )
+				{
+					ITextQueryBuilder p = tq.FindParentBelow(ID) ;
+					if ( p != null )
+						return p ;
+				}
+			}
 
 			return null ;
 		}
@@ -213,7 +236,11 @@ namespace Belnelia.Enterprise.Repository.Query
 			else 
 			{
 				foreach (IQueryDefinition q in queryDefinition.Queries)
-					this.queries.Add( new TextQueryBuilder( defaultTypes, q) ) ;
+				{
+					TextQueryBuilder child = new TextQueryBuilder( this, NextNodeID ) ;
+					child.Initialize( q ) ;
+					this.queries.Add( child ) ;
+				}
 			}
 		}
 
@@ -284,8 +311,7 @@ namespace Belnelia.Enterprise.Repository.Query
 		/// <param name="ID"></param>
 		public void RemoveQueryByNodeID(int ID)
 		{
-			// The parent is searched for among this node's direct children and its ancestors, not
-			// among deeper descendants.
+			// The parent is searched for among this node's descendants and its ancestors.
 			ITextQueryBuilder parent = FindParentOfQueryNode( ID );
 
 			if ( parent != null )
