@@ -1006,6 +1006,7 @@ namespace Belnelia.Enterprise.Repository
 							{
 								if(element.TimeLastChanged > initialStateTime)
 								{
+									initialStateTime = element.TimeLastChanged;
 									changeItem = element;
 								}
 							}
@@ -1022,10 +1023,12 @@ namespace Belnelia.Enterprise.Repository
 								changeLogOperation = ItemChangeLogOperation.Modify;
 							}
 
+							initialStateTime = DateTime.MinValue;
 							foreach(IAuditedTimespanElement element in elements)
 							{
 								if(element.TimeLastChanged > initialStateTime)
 								{
+									initialStateTime = element.TimeLastChanged;
 									changeItem = element;
 								}
 							}
