@@ -340,7 +340,7 @@ namespace Belnelia.Enterprise.Repository
 
 			// The PropertyInfos are not serialized, so they are looked up again; a type or
 			// property that has since gone makes deserialization throw.
-			this.propInfos = GetPropertyInfos(this.reflectedTypes, this.propertyNames, this.val);
+			this.propInfos = this.reflectedTypes == null ? null : GetPropertyInfos(this.reflectedTypes, this.propertyNames, this.val);
 		}
 
 		/// <summary>
@@ -479,6 +479,8 @@ namespace Belnelia.Enterprise.Repository
 			foreach (object curItem in arrayProperty)
 			{
 				object cur = curItem;
+				bool reachedNested = false;
+				bool nestedResult = false;
 
 				// Each element walks the rest of the property chain starting at index, since the
 				// previous step already produced this collection.
@@ -495,16 +497,22 @@ namespace Belnelia.Enterprise.Repository
 
 					cur = propInfos[i].GetValue(cur, noArgs);
 
-					// Reaching a nested collection hands off to a recursive test that returns
-					// directly, so the remaining elements of this collection are not visited.
+					// Reaching a nested collection hands off to a recursive test whose result
+					// counts as this element's result.
 					if (propInfos[i].PropertyType.IsArray || (cur != null && typeof(ICollection).IsAssignableFrom(cur.GetType())))
 					{
-						return this.TestArrayProperty(i+1, (ICollection)cur);
+						nestedResult = this.TestArrayProperty(i+1, (ICollection)cur);
+						reachedNested = true;
+						break;
 					}
 				}
 
 				bool compareResult = false;
-				if (cur != null)
+				if (reachedNested)
+				{
+					compareResult = nestedResult;
+				}
+				else if (cur != null)
 				{
 					compareResult = InstanceCompare(this.val, cur);
 				}
@@ -665,9 +673,9 @@ namespace Belnelia.Enterprise.Repository
 					return true;
 				}
 
-				// With both sides null the item matches even for operators other than NullQuery,
-				// which InstanceCompare could not do since it dereferences the target.
-				if (val == cur) // two nulls
+				// With both sides null the item matches even for operators other than NullQuery
+				// (but not NotNullQuery), which InstanceCompare could not do since it dereferences the target.
+				if (val == cur && queryOperator != QueryOperators.NotNullQuery) // two nulls
 				{
 					return true;
 				}
