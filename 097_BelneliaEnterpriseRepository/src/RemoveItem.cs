@@ -8,6 +8,7 @@ namespace Belnelia.Enterprise.Repository
 	/// An implementation of IRemoveItem that is deserializable into the server
 	/// implementation of IRepositoryItem
 	/// </summary>
+	[Serializable]
 	public class RemoveItem: RepositoryChange, IRemoveItem
 	{
 		private readonly IRepositoryItemCollection collection;
