@@ -12,9 +12,11 @@ namespace Belnelia.Enterprise.Repository
 	{
 		/// <summary>
 		/// A private copy of the data; every Fill reads from it and Update swaps in a new copy,
-		/// both while holding a lock on it.
+		/// both while holding masterLock.
 		/// </summary>
 		private IRepository masterRepo;
+
+		private readonly object masterLock = new object();
 
 		protected readonly IDictionary uniqueIDGens;
 
@@ -138,7 +140,7 @@ namespace Belnelia.Enterprise.Repository
 			}
 			IRepository filteredMaster;
 			// Only the filtering holds the lock; the filtered copy is then read without it.
-			lock (this.masterRepo)
+			lock (this.masterLock)
 			{
 				filteredMaster = this.masterRepo.Filter(query);
 			}
@@ -184,7 +186,7 @@ namespace Belnelia.Enterprise.Repository
 			{
 				throw new ArgumentNullException("repositories");
 			}
-			lock (this.masterRepo) 
+			lock (this.masterLock) 
 			{
 				// Work off a copy of the master and write the changed copy
 				// back to the master after all operations complete
