@@ -438,11 +438,12 @@ namespace Belnelia.Enterprise.Repository
 		/// </summary>
 		public override void MarkModified(IRepository repo, List<int[]> idenList, List<object[]> auditElems)
 		{
+			IDbConnection dbConnection = null;
 			try
 			{
-				// This connection is never closed here; the change log is updated only when change
-				// logging is enabled.
-				IDbConnection dbConnection = this.adoUtil.OpenDbConnection();
+				// The connection is closed in the finally block; the change log is updated only when
+				// change logging is enabled.
+				dbConnection = this.adoUtil.OpenDbConnection();
 
 				RdbmsUpdateController rdbmsController = new RdbmsUpdateController(this.adoUtil, dbConnection, new RdbmsTableDefinitions());
 				ItemChangeLogEnable changeLogMode = repo.ChangeLogEnableMode;
@@ -459,6 +460,14 @@ namespace Belnelia.Enterprise.Repository
 				throw LogHelper.Throwing(diagnosticLog, log4net.Core.Level.Error, "RepositoryAdapterRDBMS" , "MarkModified",
 					new TransactionAbortedException(
 					string.Format("Caught an exception while doing mark-modified operation. Err: {0}", exp.Message), exp));
+			}
+			finally
+			{
+				if (dbConnection != null)
+				{
+					dbConnection.Close();
+					dbConnection.Dispose();
+				}
 			}
 		}
 
