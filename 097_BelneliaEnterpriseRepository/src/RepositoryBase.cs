@@ -95,8 +95,9 @@ namespace Belnelia.Enterprise.Repository
 		/// </summary>
 		protected RepositoryBase (SerializationInfo info, StreamingContext context)
 		{
-			// Deserialization restores only readOnly, query and the changes. The controller and
-			// joined processors start unset, and the stale marker and version start at zero.
+			// Deserialization restores only readOnly, query and the changes. The controller starts
+			// unset, the joined processors start empty, and the stale marker and version start at zero.
+			this.joinedProcessors = RepositoryBase.noJoinedProcessors;
 			this.readOnly = info.GetBoolean("readOnly");
 			this.query = (IQuery)info.GetValue("query", typeof(IQuery));
 			IRepositoryChange[] tmpChanges = (IRepositoryChange[])info.GetValue("changes", typeof(IRepositoryChange[]));
@@ -423,6 +424,7 @@ namespace Belnelia.Enterprise.Repository
 					{
 						builder.ResolveError = string.Format ("Property Identifier '{0}' referenced Item {1}, which does not exist at current time of {2} UTC.", 
 							builder.Name, itemName, now.ToLongTimeString());
+						return;
 					}
 
 					// Update with item identifier
