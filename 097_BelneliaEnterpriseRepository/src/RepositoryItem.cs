@@ -785,7 +785,7 @@ namespace Belnelia.Enterprise.Repository {
 					} else {
 						// Find all Properties if its not an Interface
 						PropertyInfo[] currentProperties = property.PropertyType.GetProperties ();
-						if (currentProperties != null) {
+						if (currentProperties != null && currentProperties.Length > 0) {
 							foreach (PropertyInfo p in currentProperties) {
 								ReflectedProperty rp = new ReflectedProperty (p.Name, p.PropertyType, p.CanRead, p.CanWrite);
 								propertyList.Add (rp);
