@@ -557,10 +557,10 @@ namespace Belnelia.Enterprise.Repository
                 }
                 else
                 {
-                    // When this item is the old one and there is no old ID, the old type name is
+                    // When this item is the old one and there is no old ID, the new type name is
                     // stored next to newID.
                     dif.OldValue = newID;
-                    dif.OldTypeName = oldTypeName;
+                    dif.OldTypeName = newTypeName;
                     dif.OldValueReferenceInfo = itemRef;
                 }
 
@@ -586,7 +586,7 @@ namespace Belnelia.Enterprise.Repository
             else
             {
                 dif2.OldValue = newID;
-                // Here the new type name goes with newID even in the old slot, unlike the branch
+                // Here the new type name goes with newID even in the old slot, as in the branch
                 // where there is no old ID.
                 dif2.OldTypeName = newTypeName;
             }
