@@ -150,12 +150,11 @@ namespace Belnelia.Enterprise.Repository
 					new ArgumentNullException("identifier"));			
 			}
 
-			// Instance form requires an exact type match, unlike the static overload below which
-			// accepts subtypes.
+			// Instance form accepts subtypes, like the static overload below.
 			if (identifier is ITypeQualifiedIdentifier)
 			{
 				ITypeQualifiedIdentifier key = (ITypeQualifiedIdentifier) identifier;
-				return key.ItemType == this.itemType;
+				return this.itemType.IsAssignableFrom(key.ItemType);
 			}
 			else // can't reason for identifier that do not reveal subject type.
 				return true;
