@@ -203,12 +203,12 @@ namespace Belnelia.Enterprise.Repository
                 }
                 else
                 {
-                    // For the last segment, every public property of its type is listed.
+                    // For the last segment of a composite type, every public property of its type is listed.
                     // GetProperties returns an empty array rather than null, so a type with no
                     // public properties adds nothing.
                     PropertyInfo[] subProperties = rootProperty.PropertyType.GetProperties();
 
-                    if(subProperties != null)
+                    if(subProperties != null && Type.GetTypeCode(rootProperty.PropertyType) == TypeCode.Object)
                     {
                         foreach(PropertyInfo property in subProperties)
                         {
