@@ -49,7 +49,7 @@ namespace Belnelia.Enterprise.Repository
 		}
 
 		/// <summary>
-		/// The repo list is only checked for null; none of its entries are added to the repo table.
+		/// The repo list is checked for null; each non-null entry is added to the repo table.
 		/// </summary>
 		public WorkspaceShell(IWorkspace ws, IRepository[] repoList)
 		{
@@ -64,6 +64,13 @@ namespace Belnelia.Enterprise.Repository
 			}
 
 			referenceWs = ws;
+			foreach(IRepository repo in repoList)
+			{
+				if(repo != null)
+				{
+					repos[repo] = repo;
+				}
+			}
 		}
 		#endregion Constructors
 
@@ -191,9 +198,13 @@ namespace Belnelia.Enterprise.Repository
 
 		protected IIdentity FindComponent(ITypeQualifiedQuery query)
 		{
-			// A cached item type is returned at once. Otherwise every component is scanned, and a
-			// second match of either kind throws MultipleMatchException.
+			// A cached component is returned at once if it can serve this query. Otherwise every
+			// component is scanned, and a second match of either kind throws MultipleMatchException.
 			IComponent component = (IComponent) systemTypeMap[query.ItemType];
+			if(component != null && query.ItemType != component.GetType() && !(component is IQueryProcessor && ((IQueryProcessor) component).CanProcess(query.GetType(), query.ItemType)))
+			{
+				component = null;
+			}
 			if(component == null)
 			{
 				foreach(IComponent comp in componentByID.Values)
@@ -225,7 +236,7 @@ namespace Belnelia.Enterprise.Repository
 				// the full scan.
 				if(component != null)
 				{
-					systemTypeMap.Add(query.ItemType, component);
+					systemTypeMap[query.ItemType] = component;
 				}
 			}
 			return (IIdentity) component;
