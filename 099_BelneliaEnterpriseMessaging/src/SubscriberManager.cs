@@ -237,15 +237,18 @@ namespace Belnelia.Enterprise.Messaging
 							// Starts true so the first pass always runs, even when
 							// numberOfIterations is non-zero.
 							bool processedMessageInLastIteration = true;
+							int iterationCount = 0;				// Count of passes performed
 
 							// Start processing loop...
 							diagnosticLog.Debug("Starting processing loop (" + diagnosticLog.Logger.Name + "." + tsmMethodName + ").");
 
-							// With numberOfIterations == 0 only ForceTerminate ends this loop. Any
-							// non-zero value acts alike: the loop repeats only while the flag says
-							// the last poll of the previous pass returned a message.
-							while ((processedMessageInLastIteration || numberOfIterations == 0) && !forceTerminate)
+							// With numberOfIterations == 0 only ForceTerminate ends this loop. A
+							// non-zero value caps the number of passes, and the loop repeats only
+							// while the flag says the last poll of the previous pass returned a message.
+							while ((processedMessageInLastIteration || numberOfIterations == 0)
+								&& (numberOfIterations == 0 || iterationCount < numberOfIterations) && !forceTerminate)
 							{
+								iterationCount++;
 								string bpdWorkspaceName = "";
 								string incomingRequest = null;
 								processedMessageInLastIteration = false;
