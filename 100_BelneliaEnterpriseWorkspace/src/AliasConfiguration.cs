@@ -145,6 +145,10 @@ namespace Belnelia.Enterprise.Workspace
                                 {
                                     error = AddAliasDefinition(ConfigurationType.ApplicationOnly, reader);
                                 }
+                                else if (localName == "defaults")
+                                {
+                                    error = LoadDefaults(reader);
+                                }
                                 //Break out of this loop when we hit the end of the aliasDefinitions node.
                                 if (reader.LocalName == "aliasDefinitions"
                                     && reader.NodeType == XmlNodeType.EndElement)
@@ -157,8 +161,7 @@ namespace Belnelia.Enterprise.Workspace
                     finally
                     {
                         // The reader is closed here, so the defaults loop below reads nothing more
-                        // from it. Any defaults that appear in the application file are never
-                        // loaded.
+                        // from it. Defaults in the application file are read by the loop above.
                         reader.Close();
                     }
                     //Load the defaults
@@ -202,7 +205,7 @@ namespace Belnelia.Enterprise.Workspace
                 }
             }
             // The machine file is read after the application file, into the same tables. A default
-            // key present in both files makes Dictionary.Add throw.
+            // key present in both files takes the machine file's value.
             if (configType == ConfigurationType.MachineOnly || configType == ConfigurationType.Both)
             {
                 string configFileBaseName = "machine.alias.config";
@@ -309,15 +312,15 @@ namespace Belnelia.Enterprise.Workspace
                 {
                     if (reader.LocalName == "XmlFiles")
                     {
-                        this.defaults.Add("XmlFiles", reader.ReadString());
+                        this.defaults["XmlFiles"] = reader.ReadString();
                     }
                     else if (reader.LocalName == "Database")
                     {
-                        this.defaults.Add("Database", reader.ReadString());
+                        this.defaults["Database"] = reader.ReadString();
                     }
                     else if (reader.LocalName == "WebService")
                     {
-                        this.defaults.Add("WebService", reader.ReadString());
+                        this.defaults["WebService"] = reader.ReadString();
                     }
                     else if (reader.LocalName == "default")
                     {
@@ -330,12 +333,12 @@ namespace Belnelia.Enterprise.Workspace
                                 // and is swallowed below, leaving no "default" entry and the mode
                                 // unchanged.
                                 this.defaultWorkspaceConnectionMode = (WorkspaceConnectionType)Enum.Parse(typeof(WorkspaceConnectionType), connectTypeValue);
-                                this.defaults.Add("default", connectTypeValue);
+                                this.defaults["default"] = connectTypeValue;
                             }
                             else
                             {
                                 this.defaultWorkspaceConnectionMode = WorkspaceConnectionType.Undefined;
-                                this.defaults.Add("default", WorkspaceConnectionType.Undefined.ToString());
+                                this.defaults["default"] = WorkspaceConnectionType.Undefined.ToString();
                             }
                         }
                         catch (Exception)
@@ -443,14 +446,15 @@ namespace Belnelia.Enterprise.Workspace
                 // every key can be written.
                 defaultsNode = this.CreateDefaultsNode(doc);
 
-                System.Xml.XmlNode firstChild = doc.FirstChild;
-                if (firstChild != null)
+                XmlNode aliasDefinitionsNode = doc.SelectSingleNode(@"//aliasDefinitions");
+                System.Xml.XmlNode firstChild = aliasDefinitionsNode.FirstChild;
+                if (firstChild == null)
                 {
-                    doc.AppendChild(defaultsNode);
+                    aliasDefinitionsNode.AppendChild(defaultsNode);
                 }
                 else
                 {
-                    doc.InsertBefore(defaultsNode, firstChild);
+                    aliasDefinitionsNode.InsertBefore(defaultsNode, firstChild);
                 }
             }
 
