@@ -143,9 +143,9 @@ namespace Belnelia.Enterprise.Workspace
 
         private void ValidateUniqueStringFormat(string argName, string stringFormat)
         {
-            // Requires the literal "{0}", so a format such as "{0:d5}" fails this check even
-            // though String.Format accepts it.
-            if (!string.IsNullOrEmpty(stringFormat) && (stringFormat.IndexOf("{0}") < 0))
+            // Requires a placeholder for argument 0, so formats such as "{0}" and "{0:d5}"
+            // both pass this check.
+            if (!string.IsNullOrEmpty(stringFormat) && (stringFormat.IndexOf("{0") < 0))
             {
                 throw new System.ArgumentException(string.Format("The '{0}' argument has to be a valid String.Format string. There is no '{1}0{2}' replacement argument in the {0} argument.", argName, "{", "}"), "uniqueStringFormat");
             }
