@@ -148,26 +148,40 @@ namespace Belnelia.Enterprise.Workspace
 
             public void Dispose()
             {
-                if (timer != null)
-                    timer.Dispose();
-                watcher.Dispose();
-                watcher = null;
-                handler = null;
+                lock (this)
+                {
+                    if (timer != null)
+                        timer.Dispose();
+                    timer = null;
+                    watcher.Dispose();
+                    watcher = null;
+                    handler = null;
+                }
             }
 
             private void Signal(object sender)
             {
                 // The timer is released and cleared before the handler runs, so the next change
                 // after this point starts a fresh 100 ms window.
-                timer.Dispose();
-                timer = null;
-                handler(this, baseDir);
+                CurrentVersionDirChangedHandler h;
+                lock (this)
+                {
+                    if (timer != null)
+                        timer.Dispose();
+                    timer = null;
+                    h = handler;
+                }
+                if (h != null)
+                    h(this, baseDir);
             }
 
             private void Changed()
             {
-                if (timer == null)
-                    timer = new System.Threading.Timer(new System.Threading.TimerCallback(Signal), null, 100, -1);
+                lock (this)
+                {
+                    if (timer == null && handler != null)
+                        timer = new System.Threading.Timer(new System.Threading.TimerCallback(Signal), null, 100, -1);
+                }
             }
 
             private void Changed(object sender, FileSystemEventArgs args)
@@ -850,8 +864,8 @@ namespace Belnelia.Enterprise.Workspace
 
                 foreach (IComponentSpecification compSpec in wsSpec.ComponentList.Values)
                 {
-                    if (!CreateComponent(this.wsSpec, compSpec))
-                        errorFound = false;
+                    if (CreateComponent(this.wsSpec, compSpec))
+                        errorFound = true;
                 }
                 if (errorFound)
                     throw LogHelper.Throwing(diagnosticLog, Level.Info, null, "InitializeWorkspaceFromXmlReader", new ApplicationException(loadStatus));
