@@ -16,7 +16,7 @@ namespace Belnelia.Enterprise.Workspace
 	{
 		/// <summary>
 		/// Reads workspace definitions from the application file first, then from
-		/// machine.workspace.config only while no definition has been found.
+		/// machine.workspace.config, whose workspaces the machine aliases name.
 		/// </summary>
 		private static log4net.ILog logger = log4net.LogManager.GetLogger(typeof(Belnelia.Enterprise.Workspace.WorkspaceConfiguration));
 		
@@ -237,6 +237,7 @@ namespace Belnelia.Enterprise.Workspace
 			XmlTextReader reader )
 		{
 			Boolean ReadyAdd = false;
+			Boolean skipRead = false;
 			
 			string name = String.Empty;
 			string assemblyName = String.Empty;
@@ -252,8 +253,9 @@ namespace Belnelia.Enterprise.Workspace
 
 			scope = configType;
 
-			while( reader.Read() && ReadyAdd == false ) 
+			while( (skipRead || reader.Read()) && ReadyAdd == false ) 
 			{	
+				skipRead = false;
 				if( reader.NodeType == XmlNodeType.Element ) 
 				{ 
 					switch( reader.LocalName ) 
@@ -277,6 +279,7 @@ namespace Belnelia.Enterprise.Workspace
 							break;
 						case "configurationAttributes":
 							configurationAttributes = (string)reader.ReadOuterXml();
+							skipRead = true;
 							break;
 						case "connectionType":
 							connTypeStr = (string)reader.ReadString();
@@ -313,7 +316,7 @@ namespace Belnelia.Enterprise.Workspace
 						workspaceDefObj.ClassTypeName = classTypeName;
 						// configurationPath is resolved against the directory of the file it came
 						// from, e.g. "C:\cfg\" plus "ws1" gives "C:\cfg\ws1".
-						workspaceDefObj.ConfigurationPath = Path.GetFullPath( Path.Combine( defaultPath, configFile ) );
+						workspaceDefObj.ConfigurationPath = Path.GetFullPath( Path.Combine( defaultPath.Length > 0 ? defaultPath : ".", configFile ) );
 						workspaceDefObj.ConfigurationSource = configurationSource;
 						workspaceDefObj.ConfigurationAttributes = configurationAttributes;
 						workspaceDefObj.Type = scope;
@@ -327,8 +330,7 @@ namespace Belnelia.Enterprise.Workspace
 					}
 					else
 					{
-						//	set ReadyAdd to true so that we break the loop after reading the first workspace element.
-						ReadyAdd = true;
+						//	an incomplete workspace element is skipped and not reported as found.
 						break;
 					}
 				}
