@@ -299,7 +299,7 @@ namespace Belnelia.Enterprise.Workspace {
             wsDef = (IWorkspaceDefinition)WSDefs[key];
             // if workspace is a RemoteDefinition type don't add to workspace list for non
             // Inproc hosts like bridge
-            if (InProc && (wsDef.Type != ConfigurationType.RemoteDefinition)) {
+            if (InProc || (wsDef.Type != ConfigurationType.RemoteDefinition)) {
               workspaceList.Add(key, wsDef);
             }
           }
