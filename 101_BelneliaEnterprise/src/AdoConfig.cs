@@ -490,7 +490,7 @@ namespace Belnelia.Enterprise
         {
           MemStream = AdoUtilities.GenerateCollectionStream(dbTypeString, serverName, integratedSecurity, catalog, timeout, customCfg);
         }
-        StreamReader ss = new StreamReader(new MemoryStream(MemStream.GetBuffer()));
+        StreamReader ss = new StreamReader(new MemoryStream(MemStream.ToArray()));
         string strConnectionString = ss.ReadToEnd();
         return strConnectionString;
 
