@@ -135,6 +135,11 @@ namespace Belnelia.Enterprise
 			}
 		}
 
+		private static string SplitCDataTerminator(object value)
+		{
+			return Convert.ToString(value).Replace("]]>", "]]]]><![CDATA[>");
+		}
+
 		private string EncodeAttributesData()
 		{
 			// An empty set encodes to null rather than "<nvs></nvs>"; parsing null yields the same
@@ -150,9 +155,9 @@ namespace Belnelia.Enterprise
 					// would be a null unboxed to bool.
 					requiredValue=this.requiredFlags[attrib.Key];
 					if(this.requiredFlags != null && (bool)requiredValue)
-						retval.AppendFormat("<{0} r=\"1\"><![CDATA[{1}]]></{0}>", attrib.Key, attrib.Value);
+						retval.AppendFormat("<{0} r=\"1\"><![CDATA[{1}]]></{0}>", attrib.Key, SplitCDataTerminator(attrib.Value));
 					else
-						retval.AppendFormat("<{0}><![CDATA[{1}]]></{0}>", attrib.Key, attrib.Value);
+						retval.AppendFormat("<{0}><![CDATA[{1}]]></{0}>", attrib.Key, SplitCDataTerminator(attrib.Value));
 				}
 				retval.Append("</nvs>");
 				return retval.ToString();
