@@ -325,6 +325,10 @@ namespace Belnelia.Enterprise
                             this.ConfigurationAttributes = DeserializeConfigurationAttributes(false, wsSpec.ConfigurationAttributes, reader);
                             readAheadComplete = true;
                             break;
+                        case "configuration":
+                            // the start element itself; its children are read on later passes
+                            readAheadComplete = true;
+                            break;
                     }
                     // make sure that no further processing is done
                     // if the Read() has already been done in the above
@@ -649,7 +653,7 @@ namespace Belnelia.Enterprise
                 do 
                 {
                     if ( reader.NodeType == XmlNodeType.Element && 
-                        !reader.IsEmptyElement) 
+                        (!reader.IsEmptyElement || reader.LocalName != "configurationAttributes")) 
                     {
                         string key = reader.LocalName;
                         // replace the existing attribute value with
@@ -1244,7 +1248,7 @@ namespace Belnelia.Enterprise
                             {
                                 // A node whose first child is not text, such as a child element,
                                 // yields true instead of a converted value.
-                                if ( node.FirstChild.NodeType == XmlNodeType.Text ) 
+                                if ( node.FirstChild != null && node.FirstChild.NodeType == XmlNodeType.Text ) 
                                 {
                                     retVal = this.ConvertXmlToValue(node.InnerText, def.DataType);
                                 }
