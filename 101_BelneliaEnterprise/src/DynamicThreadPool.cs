@@ -331,8 +331,8 @@ namespace Belnelia.Enterprise
                         Interlocked.Increment(ref idleThreads);
 
                         // AquireOne returns false on timeout, and each timeout is a chance to
-                        // retire. A worker only leaves once the shared deadline has passed and the
-                        // pool is above minPoolSize.
+                        // retire. A worker only leaves once the shared deadline has passed, the
+                        // pool is above minPoolSize and no item is waiting.
                         while (!threadNeededSemaphore.AquireOne(IDLE_TIMEOUT))
                         {
                             // Check to see if the thread should be released after being idle
@@ -340,7 +340,7 @@ namespace Belnelia.Enterprise
                             {
                                 lock (workerThreads.SyncRoot)
                                 {
-                                    if (this.minPoolSize < workerThreads.Count)
+                                    if (this.minPoolSize < workerThreads.Count && this.WaitQueueSize == 0)
                                     {
                                         // Leaving from the wait, so only idleThreads is
                                         // decremented. liveThreads was already given up when the
@@ -399,14 +399,14 @@ namespace Belnelia.Enterprise
                 }
                 finally
                 {
-                    // After each item, a worker retires once the shared deadline has passed and
-                    // the pool is above its minimum. A callback exception, swallowed above, does
-                    // not skip this check.
+                    // After each item, a worker retires once the shared deadline has passed, the
+                    // pool is above its minimum and no item is waiting. A callback exception,
+                    // swallowed above, does not skip this check.
                     if (!aborted && (this.threadReleaseTime < DateTime.UtcNow))
                     {
                         lock (workerThreads.SyncRoot)
                         {
-                            if (this.minPoolSize < workerThreads.Count)
+                            if (this.minPoolSize < workerThreads.Count && this.WaitQueueSize == 0)
                             {
                                 workerThreads.Remove(Thread.CurrentThread);
                                 Interlocked.Decrement(ref liveThreads);
