@@ -147,7 +147,7 @@ namespace Belnelia.Enterprise
             this.componentCollectionIDMap = new Hashtable();
             for (int i = 0; i < collectionIDs.Length; i++)
             {
-                this.componentCollectionIDMap.Add(new ComponentCollectionID(componentID, collectionIDs[i], i), itemTypes[i]);
+                this.componentCollectionIDMap.Add(new ComponentCollectionID(componentID, collectionIDs[i], this.componentCollectionIDMap.Contains(new ComponentCollectionID(componentID, collectionIDs[i], 0)) ? 1 : 0), itemTypes[i]);
             }
         }
 
