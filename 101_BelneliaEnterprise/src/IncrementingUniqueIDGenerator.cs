@@ -120,9 +120,12 @@ namespace Belnelia.Enterprise
 
 		public void RegisterAssignedID(int id)
 		{
-			if(id > maxID)
+			lock(this)
 			{
-				maxID = id;
+				if(id > maxID)
+				{
+					maxID = id;
+				}
 			}
 		}
 
