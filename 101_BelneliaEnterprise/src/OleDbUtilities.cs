@@ -59,13 +59,15 @@ namespace Belnelia.Enterprise
         /// </summary>
         public override string DatabaseVersion ()
         {
-            OleDbConnection adoDbConnection =  new OleDbConnection (connectionStr);
-            if (adoDbConnection != null)
+            using (OleDbConnection adoDbConnection =  new OleDbConnection (connectionStr))
             {
-                adoDbConnection.Open ();
-            }
+                if (adoDbConnection != null)
+                {
+                    adoDbConnection.Open ();
+                }
 
-            return adoDbConnection.ServerVersion;
+                return adoDbConnection.ServerVersion;
+            }
         }
 
         public override IDataReader CreateReader (string query, IDbConnection dbConnection, IDataParameter[] parameters, int unionStatementCount)
