@@ -186,13 +186,15 @@ namespace Belnelia.Enterprise
         /// </summary>
         public override string DatabaseVersion ()
         {
-            OracleConnection adoDbConnection =  new OracleConnection (connectionStr);
-            if (adoDbConnection != null)
+            using (OracleConnection adoDbConnection =  new OracleConnection (connectionStr))
             {
-                adoDbConnection.Open ();
-            }
+                if (adoDbConnection != null)
+                {
+                    adoDbConnection.Open ();
+                }
 
-            return adoDbConnection.ServerVersion;
+                return adoDbConnection.ServerVersion;
+            }
         }
 
         public override IDataReader CreateReader (string query, IDbConnection dbConnection, 
