@@ -230,6 +230,9 @@ namespace Belnelia.Enterprise {
                             throw new InvalidOperationException(sb.ToString(), ex);
                         }
                     }
+                    else {
+                        repeat = false;
+                    }
                 }
                 else if (newName.StartsWith("!")) {
                     executeImmediate = true;
