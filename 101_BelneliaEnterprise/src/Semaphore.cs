@@ -38,10 +38,15 @@ namespace Belnelia.Enterprise
 					if (!pulseEvent.WaitOne(timeout, false)) {
 						return false;						
 					}
-					// The event is manual-reset and stays signalled until a woken waiter clears it
-					// here.
-					pulseEvent.Reset();
-					timeout -= (int)DateTime.UtcNow.Subtract(start).TotalMilliseconds;
+					// The event is manual-reset and stays signalled until a woken waiter finds no
+					// permit left and clears it here.
+					lock (syncRoot) {
+						if (count == 0)
+							pulseEvent.Reset();
+					}
+					DateTime now = DateTime.UtcNow;
+					timeout -= (int)now.Subtract(start).TotalMilliseconds;
+					start = now;
 					if (InternalAquireOne())
 						return true;
 				} else {
