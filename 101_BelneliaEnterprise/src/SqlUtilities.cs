@@ -3,6 +3,7 @@ using log4net;
 using log4net.Core;
 using System.Transactions;
 using System.Data;
+using System.Text.RegularExpressions;
 
 namespace Belnelia.Enterprise
 {
@@ -39,21 +40,22 @@ namespace Belnelia.Enterprise
             if (diagnosticLog.IsDebugEnabled)
             {
                 string maskConString = this.ConnectionString;
-                // The search runs on a lowercased copy, so the key matches in any case, and its
-                // index is reused on the original string. Only the first "password=" is masked.
-                int ix1 = maskConString.ToLower().IndexOf("password=");
+                // The search ignores case and accepts "password" or "pwd", with optional spaces
+                // around the equals sign. Only the first match is masked.
+                Match m = Regex.Match(maskConString, @"\b(password|pwd)\s*=\s*", RegexOptions.IgnoreCase);
+                int ix1 = m.Success ? m.Index : -1;
                 if (ix1 >= 0)
                 {
-                    int ix2 = maskConString.IndexOf(';', ix1+9);
+                    int ix2 = maskConString.IndexOf(';', ix1+m.Length);
                     if (ix2 < 0)
                     {
                         ix2 = maskConString.Length;
                     }
 
-                    // 9 is the length of "password=". For "Server=x;Password=abc;Db=y", ix1 = 9
+                    // m.Length is the length of the matched key and equals sign, 9 for "password=". For "Server=x;Password=abc;Db=y", ix1 = 9
                     // and ix2 = 21. This keeps "Server=x;Password=", then "???", then appends
                     // ";Db=y".
-                    maskConString = maskConString.Substring(0, ix1+9) + new string('?', ix2 - (ix1+9));
+                    maskConString = maskConString.Substring(0, ix1+m.Length) + new string('?', ix2 - (ix1+m.Length));
                     // Nothing follows when the value runs to the end of the string. A single
                     // trailing semicolon is dropped as well.
                     if (ix2 + 1 <  this.ConnectionString.Length)
