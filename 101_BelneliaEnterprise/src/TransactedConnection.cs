@@ -140,16 +140,15 @@ namespace Belnelia.Enterprise
 
         /// <summary>
         /// Starts the shared outer transaction with the given isolation level. It acts only when
-        /// the mode is already resolved to ExplicitTransactions. The field is read directly rather
-        /// than through TransactionMode, so if nothing has resolved the mode yet the call does
-        /// nothing, even with ExplicitTransactions in app.config. In TransactionScope mode it also
+        /// the mode is ExplicitTransactions. The mode is read through TransactionMode, so it is
+        /// resolved here if nothing has resolved it yet. In TransactionScope mode it
         /// does nothing. The transaction is begun while the lock is held.
         /// </summary>
         public void BeginOuterTransaction(IDbConnection dbConnection, System.Data.IsolationLevel il)
         {
             lock (dbLock)
             {           
-            if (selectedTransactionMode != null && selectedTransactionMode.Equals(BelrelioTransactionMode.ExplicitTransactions))
+            if (TransactionMode == BelrelioTransactionMode.ExplicitTransactions)
             {
                     {
                         // Only one outer transaction may exist at a time; the current one must be
@@ -177,7 +176,7 @@ namespace Belnelia.Enterprise
         {
             lock (dbLock)
             {
-            if (selectedTransactionMode != null && selectedTransactionMode.Equals(BelrelioTransactionMode.ExplicitTransactions))
+            if (TransactionMode == BelrelioTransactionMode.ExplicitTransactions)
             {
                     {
                         if (OuterTransaction != null)
@@ -243,13 +242,32 @@ namespace Belnelia.Enterprise
         {
             AdoUtilities adoUtil = AdoUtilities.GetAdoUtility(connectionString);
             IDbConnection dbConnection = adoUtil.OpenDbConnection();
-            return GetDbConnection(dbConnection);
+            return GetOpenedDbConnection(dbConnection);
         }
 
         public BelrelioDbConnection GetDbConnection(AdoUtilities adoUtil)
         {
             IDbConnection dbConnection = adoUtil.OpenDbConnection();
-            return GetDbConnection(dbConnection);
+            return GetOpenedDbConnection(dbConnection);
+        }
+
+        private BelrelioDbConnection GetOpenedDbConnection(IDbConnection dbConnection)
+        {
+            BelrelioDbConnection result = null;
+            try
+            {
+                result = GetDbConnection(dbConnection);
+            }
+            finally
+            {
+                // A connection opened here but not used by the result is released.
+                if (result == null || !ReferenceEquals(result.DbConnection, dbConnection))
+                {
+                    dbConnection.Close();
+                    dbConnection.Dispose();
+                }
+            }
+            return result;
         }
 
         /// <summary>
@@ -372,7 +390,8 @@ namespace Belnelia.Enterprise
                 {
                     dbConnect.BeginTransaction();
 
-                    IDbCommand command = dbConnection.CreateCommand();
+                    IDbCommand command = dbConnect.DbConnection.CreateCommand();
+                    command.Transaction = dbConnect.DbTransaction;
                     command.CommandText = sqlStatement;
 
                     returnValue = command.ExecuteScalar();
