@@ -694,11 +694,11 @@ namespace Belnelia.Enterprise
                     IDbCommand cmd = dbConn.CreateCommand();
                     cmd.CommandText = string.Format("select LASTID from ATBPCIDMaster where SequenceName = N'{0}'", this.SqlSequenceName);
                     object dbresult = cmd.ExecuteScalar();
-                    // Only a boxed Int32 is accepted. No row, DBNull or another numeric type
+                    // A boxed Int32, Int64 or decimal is accepted. No row, DBNull or another type
                     // throws, and the mode stays Normal.
-                    if (dbresult is int)
+                    if (dbresult is int || dbresult is long || dbresult is decimal)
                     {
-                        this.currentNextID = (int)dbresult;
+                        this.currentNextID = System.Convert.ToInt32(dbresult);
                         this.maxManualID = 0;
                         this.assignedIDs.Clear();
                         this.idAssignmentMode = IdentityAssignmentMode.Manual;
@@ -755,9 +755,9 @@ namespace Belnelia.Enterprise
                     IDbCommand cmd = dbConn.CreateCommand();
                     cmd.CommandText = string.Format("select LASTID from ATBPCIDMaster where SequenceName = N'{0}'", this.SqlSequenceName);
                     object dbresult = cmd.ExecuteScalar();
-                    if (dbresult is int)
+                    if (dbresult is int || dbresult is long || dbresult is decimal)
                     {
-                        int nextIdInDB = (int)dbresult;
+                        int nextIdInDB = System.Convert.ToInt32(dbresult);
                         // The manual IDs are kept only if LASTID is still what it was at the
                         // switch. No write is needed when the highest manual ID is at or below
                         // both that value and lastID. Otherwise LASTID is moved to it with a
@@ -823,7 +823,9 @@ namespace Belnelia.Enterprise
 
                 if (updateCount == 1)
                 {
-
+                    this.originalLast = newMaxID;
+                    this.lastID = newMaxID;
+                    this.maxID = newMaxID;
                     retVal = true;
                 }
             }
