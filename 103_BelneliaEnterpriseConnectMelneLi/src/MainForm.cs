@@ -2207,7 +2207,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Gui
 			
 			// An adapter that never initialized cannot be saved. Pending panel edits were settled
 			// above, so they are included in the save.
-			if (mAdapter.GetStatus() == AdapterStatus.NotInitialized)
+			if (mAdapter == null || mAdapter.GetStatus() == AdapterStatus.NotInitialized)
 			{
 				MessageBox.Show(this, "Cannot save the Adapter because it is NOT initialized.", "Save Adapter", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
@@ -2246,7 +2246,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Gui
 				return;
 			}
 			
-			if (mAdapter.GetStatus() == AdapterStatus.NotInitialized)
+			if (mAdapter == null || mAdapter.GetStatus() == AdapterStatus.NotInitialized)
 			{
 				MessageBox.Show(this, "Cannot save the Adapter because it is NOT initialized.", "Save Adapter", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
@@ -2283,7 +2283,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Gui
 				return;
 			}
 
-			if (mAdapter.GetStatus() == AdapterStatus.NotInitialized)
+			if (mAdapter == null || mAdapter.GetStatus() == AdapterStatus.NotInitialized)
 			{
 				MessageBox.Show(this, "Cannot import configuration into the Adapter because it is NOT initialized.", "Import Configuration", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
