@@ -260,7 +260,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                         }
 
 
-                        dVolume = m_cdmWrapper.getConvertedValueFromIDs(intVolForeignUOM, lprop, item.OpeningInventory.VolumeQuantity.Value);
+                        dVolume = m_cdmWrapper.getConvertedValueFromIDs(intVolForeignUOM, lprop, item.MassOrVolumeBasis.ToString().Equals("Volume") ? item.OpeningInventory.VolumeQuantity.Value : item.OpeningInventory.MassQuantity.Value);
 
                         //Convert to thousands
                         dVolume = dVolume / 1000;
@@ -272,7 +272,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                         strDeleteSQL = string.Format(@"INSERT INTO OM_INVENTORY_IMPORT_TMP
                     (MODELID, MATERIALTAG, QUANTITY, QUANTITY_DATE, UOM) 
                     VALUES( {0},'{1}',{2},'{3}','{4}')",
-                    strModeId, HelperEscapeSqlText(strMaterialAppId), dVolume.ToString(), currentInvPeriod, HelperEscapeSqlText(sOtherUOM));
+                    strModeId, HelperEscapeSqlText(strMaterialAppId), dVolume.ToString(System.Globalization.CultureInfo.InvariantCulture), currentInvPeriod, HelperEscapeSqlText(sOtherUOM));
                         ConnectQueryDatabase(dsPIMS, strDeleteSQL, m_strPIMSDBName);
 
                     }
