@@ -958,8 +958,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
 
               logging.OutputMe("2221:getEquipmentCapacities");
               // The feed and product lists are cleared again here. Equipment items added above
-              // still reference these same ArrayList objects, so clearing them also empties the
-              // lists those items hold.
+              // hold their own copies, since AtEquipmentItem copies the lists it is given, so
+              // clearing these leaves the items' lists intact.
               eqTempFeed.Clear();
               eqTempProd.Clear();
 
@@ -2278,14 +2278,14 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                 }
               }
             }
-            if (newV_FacilityType.TransferItems != null)
+            if (newV_PeriodType.TransferItems != null)
             {
               logging.OutputMe("AggregateTransfer: " +
-                  newV_FacilityType.TransferItems.TransferItemCollection.Count);
-              newV_FacilityType.TransferItems.TransferItemCollection =
-                  AggregateTransfer(newV_FacilityType.TransferItems.TransferItemCollection);
+                  newV_PeriodType.TransferItems.TransferItemCollection.Count);
+              newV_PeriodType.TransferItems.TransferItemCollection =
+                  AggregateTransfer(newV_PeriodType.TransferItems.TransferItemCollection);
               logging.OutputMe("Done: " +
-                  newV_FacilityType.TransferItems.TransferItemCollection.Count);
+                  newV_PeriodType.TransferItems.TransferItemCollection.Count);
             }
             if (newV_PeriodType.TransferItems != null && 
               newV_PeriodType.TransferItems.TransferItemCollection.Count == 0)
