@@ -581,7 +581,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                     ConnectionOpenSpecificIf(ref m_dbConnection1);
                     cloneProducts = ConnectGetData(m_dbConnection1, strSql);
                     // When no blend matches, nothing is added for this key. In that case the
-                    // reader and the connection are not closed on this path.
+                    // reader and the connection are closed in the else branch below.
                     if (cloneProducts.Read())
                     {
                         do
@@ -786,6 +786,11 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                         }
                         cloneComponents.Close();
                         ConnectionCloseSpecificIf(ref m_dbConnection2);
+                    }
+                    else
+                    {
+                        cloneProducts.Close();
+                        ConnectionCloseSpecificIf(ref m_dbConnection1);
                     }
                 }
             }
