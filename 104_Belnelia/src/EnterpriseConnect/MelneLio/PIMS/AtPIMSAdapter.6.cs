@@ -285,7 +285,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                     InventoryItemCollection invItemCollection = invReqPeriod.InventoryItems;
 						
                     string strDateTimeRangeFrom             = invReqPeriod.DateTimeRange.FromDateTime.Value;
-                    strDateTimeRangeFrom                    = Convert.ToDateTime(strDateTimeRangeFrom).ToString("G", DateTimeFormatInfo.InvariantInfo);
+                    strDateTimeRangeFrom                    = DateTime.Parse(strDateTimeRangeFrom, CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind).ToString("G", DateTimeFormatInfo.InvariantInfo);
                     strDateTimeRangeFrom                    = strDateTimeRangeFrom.Substring(0, 10);
 
                     foreach (InventoryItem ii in invItemCollection)
@@ -358,7 +358,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                         string tmpUOM           = strFinalUomText + "* 1000";
                         strSQL                  = string.Format(@"INSERT INTO OM_INVENTORY_IMPORT_TMP
                     (MODELID, MATERIALTAG, QUANTITY, QUANTITY_DATE, UOM) 
-                    VALUES( {0},'{1}',{2},'{3}','{4}')", strModelID, EscapeSqlText(strMaterial), dQuantity.ToString(), EscapeSqlText(strDateTimeRangeFrom), EscapeSqlText(tmpUOM));
+                    VALUES( {0},'{1}',{2},'{3}','{4}')", strModelID, EscapeSqlText(strMaterial), dQuantity.ToString(CultureInfo.InvariantCulture), EscapeSqlText(strDateTimeRangeFrom), EscapeSqlText(tmpUOM));
 
                         ConnectQueryDatabase(dsInvData, strSQL, m_strPIMSDBName);
                     }
