@@ -556,6 +556,12 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                                     {
                                         indexesToRemove.Add(indexToRemove);//Index To Remove from original collection
                                         Inv1.InventorySegments.InventorySegmentCollection[persistIndex].MaterialQuantities.MeasureValueCollection[persistIndex].Value = Inv1.InventorySegments.InventorySegmentCollection[persistIndex].MaterialQuantities.MeasureValueCollection[persistIndex].Value + Inv2.InventorySegments.InventorySegmentCollection[persistIndex].MaterialQuantities.MeasureValueCollection[persistIndex].Value;
+                                        Inv1.InventorySegments.InventorySegmentCollection[persistIndex].MaterialQuantities.MeasureValueCollection[persistIndex].Minimum = Inv1.InventorySegments.InventorySegmentCollection[persistIndex].MaterialQuantities.MeasureValueCollection[persistIndex].Minimum + Inv2.InventorySegments.InventorySegmentCollection[persistIndex].MaterialQuantities.MeasureValueCollection[persistIndex].Minimum;
+                                        Inv1.InventorySegments.InventorySegmentCollection[persistIndex].MaterialQuantities.MeasureValueCollection[persistIndex].Maximum = Inv1.InventorySegments.InventorySegmentCollection[persistIndex].MaterialQuantities.MeasureValueCollection[persistIndex].Maximum + Inv2.InventorySegments.InventorySegmentCollection[persistIndex].MaterialQuantities.MeasureValueCollection[persistIndex].Maximum;
+                                        for (int seg = 1; seg < Inv2.InventorySegments.InventorySegmentCollection.Count; seg++)
+                                        {
+                                            Inv1.InventorySegments.InventorySegmentCollection.Add(Inv2.InventorySegments.InventorySegmentCollection[seg]);
+                                        }
                                     }
                                 }
                             }
