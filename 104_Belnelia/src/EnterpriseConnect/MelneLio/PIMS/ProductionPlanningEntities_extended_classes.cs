@@ -304,13 +304,14 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
         public ProductionPlanStateInformationProperties ProductionPlanStateInformationProperties;
 
         /// <summary>
-        /// This member is a jagged array, and the XmlArrayItem only names the case-item type.
-        /// Reshaping either side changes how the serializer maps the
+        /// The wrapper element takes the field name, and each ProductionPlanStateInformationCaseItem
+        /// inside it is one case entry, as in the standalone ProductionPlanStateInformationDetails
+        /// type. Reshaping either side changes how the serializer maps the
         /// ProductionPlanStateInformationDetails element, so check any change by serializing and
         /// deserializing a sample message.
         /// </summary>
-        [System.Xml.Serialization.XmlArrayItemAttribute(typeof(ProductionPlanStateInformationCaseItem), IsNullable = false)]
-        public ProductionPlanStateInformationCaseItem[][] ProductionPlanStateInformationDetails;
+        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable = false)]
+        public ProductionPlanStateInformationCaseItem[] ProductionPlanStateInformationDetails;
     }
     
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.belnelia.com/namespace/bpd/PrdPln")]
