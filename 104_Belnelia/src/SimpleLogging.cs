@@ -8,14 +8,14 @@ namespace Belnelia
 	{
 		string localDirectory;
 		string subkey = @"Software\BelneLia\PimsWin\Adapter";
-		public SimpleLogging(string directoryForLogFile, string registrySubKey)
-			:this(directoryForLogFile)
+		public SimpleLogging(string directoryForLogFile)
+			:this(directoryForLogFile, @"Software\BelneLia\PimsWin\Adapter")
 		{
-			subkey = registrySubKey;
 		}
 
-		public SimpleLogging(string directoryForLogFile)
+		public SimpleLogging(string directoryForLogFile, string registrySubKey)
 		{
+			subkey = registrySubKey;
 			// Without the registry key, logging stays off and both filenames stay null.
 			IsLogging=false;  // assume not logging until the registry tells us differently
 
