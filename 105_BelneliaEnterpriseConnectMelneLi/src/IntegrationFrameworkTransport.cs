@@ -213,6 +213,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.IntegrationFramework
             if (sl != null)
             {
                 sl.Deactivate();
+                _subscriptions.Remove(serviceName);
             }
         }
 
@@ -260,8 +261,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.IntegrationFramework
         /// </summary>
         public override void Send(MemoryStream message, string subject, string binding)
         {
-            // Publish failures are swallowed and only logged at debug level, so the caller is
-            // never told that the message was not sent.
+            // Publish failures are logged at debug level and then passed on to the caller.
             try
             {
                 message.Position = 0;
@@ -276,6 +276,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.IntegrationFramework
                     mLog.Debug(this.GetLogKey() + "  " + "Exception occurred publishing a message. " +
                         "Exception message follows: " + ex.Message);
                 }
+                throw;
             }
         }
 
@@ -963,16 +964,16 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.IntegrationFramework
         {
             if ((_access != null) && (_subscribeDirect != null))
             {
-                // For certified subscriptions the subject is not removed. Only the shared access
-                // is stopped.
+                // For certified subscriptions the subject is not removed. Only this listener's
+                // handler is detached from the shared access.
                 if (_isTransportCertified)
                 {
-                    _access.Stop();
+                    _access.PublishReceived -= _subscribeDirect;
                 }
                 else
                 {
                     _access.SubscribeRemove(_subject);
-                    _access.Stop();
+                    _access.PublishReceived -= _subscribeDirect;
                 }
             }
         }
