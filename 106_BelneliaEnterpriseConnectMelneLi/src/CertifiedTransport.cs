@@ -397,8 +397,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.Rv
 		}
 
 		/// <summary>
-		/// CmName and Timeout get no defaults here; when they are absent from the configuration
-		/// they stay null, and StartTransport and save depend on them.
+		/// Every property gets a default here when it is absent from the configuration, since
+		/// StartTransport and save depend on them.
 		/// </summary>
 		private void PopulateDefaults()
 		{
@@ -410,6 +410,10 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.Rv
 										CfgConsts.DAEMON);
 			if(mRelayAgent==null)	mRelayAgent = new StringProperty(this,
 										CfgConsts.RLYAGENT);
+			if(mCmName==null)		mCmName = new StringProperty(this,
+										CfgConsts.CMNAME);
+			if(mTimeout==null)		mTimeout = new DoubleProperty(this,
+										CfgConsts.TMOUT);
 			if(mLedger==null)		mLedger = new StringProperty(this,
 										CfgConsts.LEDGER);
 			if(mSynchWrite==null)	mSynchWrite = new BooleanProperty(this,
