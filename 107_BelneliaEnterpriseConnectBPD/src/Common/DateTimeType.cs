@@ -114,7 +114,7 @@ namespace Belnelia.EnterpriseConnect.BPD.Common {
         public string Value {
             get {
                 // Value is returned in UTC format
-                return this._value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ");
+                return this._value.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture);
             }
             set {
                 // During deserialization this setter runs after the attributes have been read. It
