@@ -602,10 +602,10 @@ namespace Belnelia.EnterpriseConnect.BPD.Common {
         }
         
         /// <summary>
-        /// The element name is pinned to "DataOperationType", so this member is written under that
-        /// name rather than DataOperationType1.
+        /// The element name is pinned to "DataOperationType1", so this member is written under that
+        /// name, apart from the DataOperationType element.
         /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("DataOperationType")]
+        [System.Xml.Serialization.XmlElementAttribute("DataOperationType1")]
         public DataOperationType DataOperationType1 {
             get {
                 return this._dataOperationType1;
