@@ -157,7 +157,7 @@ namespace BelneLia.EquipmentAnalysis.DataMigration
 				DB, LineSizingKey, "PL2_Out_AvgVel",
 				d => new Velocity(d, Units.m_per_s));
 			this.OutletRhoV2 = new ProtoProperty<PressureDifference, double>(
-				DB, LineSizingKey, "PL2_In_RhoV2",
+				DB, LineSizingKey, "PL2_Out_RhoV2",
 				d => new PressureDifference(d, Units.kg_per_m_s2));
 		}
 
