@@ -173,7 +173,12 @@ namespace BelneLia.EquipmentAnalysis.DataMigration
                            row.PRDID == protoPrd.PRDKey.Value);
 
             // SingleOrDefault yields null when no OrificeCalc row matches this load and device,
-            // and indexing that row here throws.
+            // and then the default overpressure is kept.
+            if (orificeCalcRow == null)
+            {
+                return;
+            }
+
             PSVDBKey orificeCalcKey =
                 this.DB.GetRecordDBKey(
                     eRecordType.OrificeCalc, (int)orificeCalcRow[this.DB.DS.OrificeCalc.IDColumn]);
@@ -299,8 +304,8 @@ namespace BelneLia.EquipmentAnalysis.DataMigration
         }
 
         /// <summary>
-        /// Relief pressure is the absolute set pressure raised by the overpressure fraction, e.g.
-        /// 10 bar abs with 0.10 gives 11 bar abs.
+        /// Relief pressure is the absolute set pressure raised by the overpressure fraction of the
+        /// gauge set pressure.
         /// </summary>
         public static void UpdateReliefPressure(ReliefScenario model)
         {
@@ -311,9 +316,13 @@ namespace BelneLia.EquipmentAnalysis.DataMigration
                 model.TotalOrificeConstraints.ReliefDevice.SetPressure.ValueIn(
                     Units.bar, PressureReference.Absolute);
 
-            // Absolute pressure is needed because scaling a gauge value would ignore atmospheric
-            // pressure.
-            double reliefPressure = (overpressure + 1) * setPressure;
+            double setPressureGauge =
+                model.TotalOrificeConstraints.ReliefDevice.SetPressure.ValueIn(
+                    Units.bar, PressureReference.Gauge);
+
+            // Overpressure applies to the gauge set pressure; the absolute set pressure carries
+            // atmospheric pressure.
+            double reliefPressure = setPressure + overpressure * setPressureGauge;
 
             // Marked as calculated instead of user-specified, as it comes from other values.
             model.ReliefPressure.Specify(
