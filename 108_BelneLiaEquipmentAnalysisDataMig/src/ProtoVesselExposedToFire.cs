@@ -121,9 +121,9 @@ namespace BelneLia.EquipmentAnalysis.DataMigration
             int major = DB.GetMajorVersionLoaded();
             int minor = DB.GetMinorVersionLoaded();
 
-            // Both parts must hold: 30.4 is rescaled, 30.5 is not, and neither is 31.0, which
-            // fails the major test. The minor test is applied whatever the major number is.
-            if (major <= 30 && minor < 5)
+            // Versions before 30.5 are rescaled: 30.4 and 29.8 are, 30.5 is not, and neither is
+            // 31.0, which fails the major test. The minor test applies only when the major is 30.
+            if (major < 30 || (major == 30 && minor < 5))
             {
                 // Unit tags are read by raw name. Only an exact match with the millimetre unit
                 // string triggers rescaling; any other value, including null, leaves the length as
