@@ -116,7 +116,6 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
             if (this.Cell != null)
             {
-                _valueAccepted = true;
                 string oldunit = e.OldValue.ToString();
                 string newunit = e.NewValue.ToString();
                 string unitpropvalue = string.Empty;
@@ -127,6 +126,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 // convert; the popup then stays open.
                 if (!(string.IsNullOrEmpty(unitpropvalue) | unitpropvalue == FormResource.str_Empty))
                 {
+                    _valueAccepted = true;
                     double newvalue = UnitConversion.ConvertToDefaultDisplayValue(
                                                                                 newunit,
                                                                                 oldunit,
@@ -278,7 +278,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                     {
                         // Skipped when the stored upstream value is blank or NaN, so a first entry
                         // into an empty cell is not range-checked here.
-                        if (!(item.UpStream.ToString() == FormResource.str_Empty | double.IsNaN(Convert.ToDouble(item.UpStream))))
+                        if (!(item.UpStream.ToString() == FormResource.str_Empty || double.IsNaN(Convert.ToDouble(item.UpStream))))
                         {
                             item.IsValueValid = true;
                             orgValueVN = Convert.ToDouble(item.UpStream);
@@ -310,7 +310,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                     // As for process items, only field index 1 is validated.
                     if (this.Cell.Field.Index == 1)
                     {
-                        if (!(item.TubeSide.ToString() == FormResource.str_Empty | double.IsNaN(Convert.ToDouble(item.TubeSide))))
+                        if (!(item.TubeSide.ToString() == FormResource.str_Empty || double.IsNaN(Convert.ToDouble(item.TubeSide))))
                         {
                             item.IsValueValid = true;
                             orgValueVN = Convert.ToDouble(item.TubeSide);
