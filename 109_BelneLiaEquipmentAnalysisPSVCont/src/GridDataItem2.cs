@@ -323,11 +323,10 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                                 //int type
                                 int ival = 0;
                                 string sval = Conversions.ToString(value);
-                                // Unparsable text becomes 0 rather than being rejected. 0 passes
-                                // the default constraint, so bad integer input writes 0.
-                                ival = ConvertToInt32(ref sval);
+                                // Unparsable text is rejected and the edit is reverted.
+                                bool parsed = int.TryParse(sval, out ival);
 
-                                if (ValueConstraint.Validate(ival, typeof(int)))
+                                if (parsed && ValueConstraint.Validate(ival, typeof(int)))
                                 {
                                     if (property.GetIndexParameters().Length > 0)
                                     {
@@ -538,9 +537,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                                 //int type
                                 int ival = 0;
                                 string sval = Conversions.ToString(value);
-                                ival = ConvertToInt32(ref sval);
+                                bool parsed = int.TryParse(sval, out ival);
 
-                                if (ValueConstraint.Validate(ival, typeof(int)))
+                                if (parsed && ValueConstraint.Validate(ival, typeof(int)))
                                 {
                                     if (property.GetIndexParameters().Length > 0)
                                     {
