@@ -84,11 +84,12 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 }
                 else if (!string.IsNullOrEmpty(uomUnit) && !string.Equals(uomUnit, defaultUnit, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    // Only the parameter is remapped. _uomUnit still holds the value as passed,
-                    // and it is what the setter converts back to.
+                    // The parameter and _uomUnit are both remapped, since _uomUnit is what the
+                    // setter converts back to.
                     if (uomUnit.ToLower().Equals("mt"))
                     {
                         uomUnit = "m";
+                        _uomUnit = uomUnit;
                     }
 
                     if (double.TryParse(propertyValue.ToString(), out value))
@@ -215,7 +216,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 {
                     return FormResource.str_Empty;
                 }
-                else if (string.IsNullOrEmpty(_propertyValue.ToString()))
+                else if (string.IsNullOrEmpty(Convert.ToString(_propertyValue)))
                 {
                     return FormResource.str_Empty;
                 }
