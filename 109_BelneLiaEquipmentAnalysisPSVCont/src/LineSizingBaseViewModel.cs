@@ -625,7 +625,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         protected bool SetValueWithSmallLength2(ref double storage, object value, string baseUnit)
         {
-            return SetValueWithUnit(ref storage, value, DefaultUnits.Instance.SmallLengthDisplayUnit, baseUnit, "SmallLength2");
+            return SetValueWithUnit(ref storage, value, DefaultUnits.Instance.SmallLength2DisplayUnit, baseUnit, "SmallLength2");
         }
         protected bool SetValueWithLength(ref double storage, object value, string baseUnit, Predicate<double> rule = null)
         {
@@ -721,6 +721,16 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             NotifyOnlyPropertyChanged(nameof(FlowRateMethod));
             NotifyOnlyPropertyChanged(nameof(FlowRate));
             NotifyOnlyPropertyChanged(nameof(IsLineSizingRigorous));
+            NotifyOnlyPropertyChanged(nameof(IsReadOnlyIDIn));
+            NotifyOnlyPropertyChanged(nameof(IsReadOnlyIDOut));
+            NotifyOnlyPropertyChanged(nameof(IsReadOnlyRoughnessIn));
+            NotifyOnlyPropertyChanged(nameof(IsReadOnlyRoughnessOut));
+            NotifyOnlyPropertyChanged(nameof(IsReadOnlyFlowRate));
+            NotifyOnlyPropertyChanged(nameof(FlowRateMethodItemsSource));
+            NotifyOnlyPropertyChanged(nameof(IsKrMethod));
+            NotifyOnlyPropertyChanged(nameof(IsKdMethod));
+            NotifyOnlyPropertyChanged(nameof(IsDisplayAvgVelocity));
+            NotifyOnlyPropertyChanged(nameof(IsDisplayReactForces));
             NotifyResultsPropertyChanged();
         }
 
