@@ -218,6 +218,7 @@ public class LineSizingMixedPhaseControl : BaseUserControl, IPSVScreen, IDisposa
 	{
 		if (connectionId == 1) {
 			this.LineSizingMixedPhase = (LineSizingMixedPhaseControl)target;
+			this.LineSizingMixedPhase.PreviewMouseWheel += new System.Windows.Input.MouseWheelEventHandler(LineSizingMixedPhase_PreviewMouseWheel);
 			return;
 		}
 
