@@ -67,8 +67,8 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         }
 
         /// <summary>
-        /// Works out ID and thickness from the current schedule and ND immediately, so the row
-        /// starts with a computed size.
+        /// Works out ID and thickness from the current schedule and ND immediately, keeping the
+        /// element's stored size when no lookup applies, so the row starts with a computed size.
         /// </summary>
         public void Initialize(ref ILineSizingPipeElement lineSizingPipeElement, Action<int, PipeElementType> onTypeChanged)
         {
@@ -78,7 +78,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
             this.TypeChanged += onTypeChanged;
 
-            this.OnSizeChanged();
+            this.OnSizeChanged(_lineSizingPipeElement.InnerDiameter, _lineSizingPipeElement.WallThickness);
         }
 
         /// <summary>
