@@ -6,6 +6,7 @@ using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Models;
 using BelneLia.EquipmentAnalysis.PSVModelLibrary;
 using BelneLia.EquipmentAnalysis.PSVControlResources;
+using BelneLia.EquipmentAnalysis.Resources;
 using Microsoft.VisualBasic;
 using System.Linq;
 
@@ -378,7 +379,10 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         {
             Mouse.OverrideCursor = Cursors.Wait;
             double newValue = UnitConversion.ConvertToDefaultDisplayValue(DefaultUnits.Instance.GaugePressDisplayUnit, mPSVModel.get_UOMSetPress(true), value, "GaugePressure");
-            Common.IsSameValue(mPSVModel.get_SetPress(true), newValue);
+            if (!Common.IsSameValue(mPSVModel.get_SetPress(true), newValue))
+            {
+                mPSVModel.Model.ReliefDevice.SetPressure.Specify(newValue, Units.barg, specifier: new UserSpecifier());
+            }
             Mouse.OverrideCursor = null;
         }
 
