@@ -189,8 +189,8 @@ namespace BelneLia.EDR.Modules.AcolViews
                 ret.Add(printNode);
             }
 
-            // AddPrintNode runs on a background task that is not awaited, so ret may still be
-            // changing after it is returned.
+            // AddPrintNode runs synchronously, so the caller receives the list only after every
+            // node has been added to it.
             Task createNodesTask = new Task(() =>
             {
                 foreach (PrintableNodeInfo printableNodeInfo in lstPrintableNodeInfo)
@@ -198,7 +198,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                     AddPrintNode(ref ret, printableNodeInfo.FolderName, printableNodeInfo.Caption, printableNodeInfo.NodeKeys, printableNodeInfo.TabsToPrint);
                 }
             });
-            createNodesTask.Start();
+            createNodesTask.RunSynchronously();
 
             return ret;
         }
