@@ -91,8 +91,8 @@ namespace BelneLia.EDR.Modules.EnseaViews
                 ret.Add(newNode);
             }
 
-            // AddPrintNode runs on a worker thread and writes into the same list that is returned,
-            // with no lock around it.
+            // AddPrintNode runs synchronously, so the caller receives the list only after every
+            // node has been added to it.
             var taskPrintableNodes = new Task(() =>
             {
                 foreach (var item in lstPrintableNodeInfo)
@@ -101,7 +101,7 @@ namespace BelneLia.EDR.Modules.EnseaViews
                     
                 }
             });
-            taskPrintableNodes.Start();
+            taskPrintableNodes.RunSynchronously();
 
             return ret;
         }
