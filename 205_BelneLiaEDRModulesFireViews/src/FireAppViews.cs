@@ -136,9 +136,8 @@ namespace BelneLia.EDR.Modules.FireViews
                 ret.Add(printableNode);
             }
 
-            // The keyed print nodes are added on a background task that is not awaited. ret can
-            // therefore still grow after it has been returned, and it is mutated off the calling
-            // thread.
+            // AddPrintNode runs synchronously, so the caller receives the list only after every
+            // node has been added to it.
             var addPrintNodesTask = new System.Threading.Tasks.Task(() =>
             {
                 foreach (PrintableNodeInfo pni in lstPrintableNodeInfo)
@@ -148,7 +147,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 return;
             });
             
-            addPrintNodesTask.Start();
+            addPrintNodesTask.RunSynchronously();
 
             return ret;
         }
