@@ -180,8 +180,8 @@ namespace BelneLia.EDR.Modules.PlateFinViews
                 printableNodes.Add(new PrintableNode { Description = p.Caption, FolderName = p.FolderName, TabsToPrint = p.TabsToPrint });
             }
 
-            // AddPrintNode is run for every entry on a background task against the same list. That
-            // work can still be going on after this method has returned the list.
+            // AddPrintNode runs synchronously, so the caller receives the list only after every
+            // node has been added to it.
             Task task = new Task(() =>
             {
                 foreach (PrintableNodeInfo nodeInfo in lstPrintableNodeInfo)
@@ -189,7 +189,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
                     AddPrintNode(ref printableNodes, nodeInfo.FolderName, nodeInfo.Caption, nodeInfo.NodeKeys, nodeInfo.TabsToPrint);
                 }
             });
-            task.Start();
+            task.RunSynchronously();
 
             return printableNodes;
         }
