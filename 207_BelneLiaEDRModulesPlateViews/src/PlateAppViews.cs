@@ -165,7 +165,7 @@ namespace BelneLia.EDR.Modules.PlateViews
          {
             foreach (PrintableNodeInfo nodeinfo in lstPrintableNodeInfo) { AddPrintNode(ref ret, nodeinfo.FolderName, nodeinfo.Caption, nodeinfo.NodeKeys, nodeinfo.TabsToPrint); }
          });
-         t.Start();
+         t.RunSynchronously();
 
          return ret;
       }
