@@ -176,15 +176,15 @@ namespace BelneLia.EDR.Modules.TascViews
                 ret.Add(el);
             }
 
-            // The nodes are also added through AddPrintNode on a background task that is not
-            // awaited, so the list returned may still be changing after the method returns.
+            // AddPrintNode runs synchronously, so the caller receives the list only after every
+            // node has been added to it.
             System.Threading.Tasks.Task tmp = new System.Threading.Tasks.Task(() => {
                 foreach (PrintableNodeInfo lstPrint in lstPrintableNodeInfo)
                 {
                     AddPrintNode(ref ret, lstPrint.FolderName, lstPrint.Caption, lstPrint.NodeKeys, lstPrint.TabsToPrint);
                 }
             });
-            tmp.Start();
+            tmp.RunSynchronously();
 
             return ret;
         } // End GetPrintableNodes()
