@@ -65,15 +65,23 @@ namespace BelneLia.EDR.Modules.TeamsViews
 
         private void CheckDataWidth()
         {
-            // A data column narrower than 10 units dims its whole group to half opacity; nothing
-            // here sets it back to full.
+            // A data column narrower than 10 units dims its whole group to half opacity; a wider
+            // one sets it back to full.
             if (fraTeaISOpenDistDataCol.ActualWidth < 10)
             {
                 fraTeaISOpenDist.Opacity = 0.5;
             }
+            else
+            {
+                fraTeaISOpenDist.Opacity = 1.0;
+            }
             if (fraTeaISImpPltDataCol.ActualWidth < 10)
             {
                 fraTeaISImpPlt.Opacity = 0.5;
+            }
+            else
+            {
+                fraTeaISImpPlt.Opacity = 1.0;
             }
         }
     }
