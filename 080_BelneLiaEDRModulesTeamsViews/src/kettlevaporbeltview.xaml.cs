@@ -120,32 +120,19 @@ namespace BelneLia.EDR.Modules.TeamsViews
                 case "6":
                     this.fraTeaISKettle.Visibility = System.Windows.Visibility.Visible;
                     // A data column narrower than 10 units is treated as holding no data, and its
-                    // frame is dimmed to half opacity rather than hidden.
-                    if (this.fraTeaISKettleDataCol.ActualWidth < 10)
-                    {
-                        // The opacity is never set back to 1 here, so a frame dimmed once stays
-                        // dimmed on later loads.
-                        this.fraTeaISKettle.Opacity = 0.5;
-                    }
+                    // frame is dimmed to half opacity rather than hidden; a wider one sets it back
+                    // to full.
+                    this.fraTeaISKettle.Opacity = this.fraTeaISKettleDataCol.ActualWidth < 10 ? 0.5 : 1.0;
                     this.fraTeaISKtlRed.Visibility = System.Windows.Visibility.Visible;
-                    if (this.fraTeaISKtlRedDataCol.ActualWidth < 10)
-                    {
-                        this.fraTeaISKtlRed.Opacity = 0.5;
-                    }
+                    this.fraTeaISKtlRed.Opacity = this.fraTeaISKtlRedDataCol.ActualWidth < 10 ? 0.5 : 1.0;
                     this.fraTeaISWeir.Visibility = System.Windows.Visibility.Visible;
-                    if (this.fraTeaISWeirDataCol.ActualWidth < 10)
-                    {
-                        this.fraTeaISWeir.Opacity = 0.5;
-                    }
+                    this.fraTeaISWeir.Opacity = this.fraTeaISWeirDataCol.ActualWidth < 10 ? 0.5 : 1.0;
                     break;
                 // Shell type 8 shows only the vapor belt frame, with the same narrow-column
                 // dimming rule.
                 case "8":
                     this.fraTeaISVaporBelt.Visibility = System.Windows.Visibility.Visible;
-                    if (this.fraTeaISVaporBeltDataCol.ActualWidth < 10)
-                    {
-                        this.fraTeaISVaporBelt.Opacity = 0.5;
-                    }
+                    this.fraTeaISVaporBelt.Opacity = this.fraTeaISVaporBeltDataCol.ActualWidth < 10 ? 0.5 : 1.0;
                     break;
             }
         }
