@@ -71,14 +71,22 @@ namespace BelneLia.EDR.Modules.TeamsViews
         private void CheckDataWidth()
         {
             // A data column narrower than MinDataColumnWidth dims its whole section to half
-            // opacity.
+            // opacity; a wider one sets it back to full.
             if (fraTeaISShlDetDataCol.ActualWidth < MinDataColumnWidth)
             {
                 fraTeaISShlDet.Opacity = 0.5;
             }
+            else
+            {
+                fraTeaISShlDet.Opacity = 1.0;
+            }
             if (fraTeaISStiffRingsDataCol.ActualWidth < MinDataColumnWidth)
             {
                 fraTeaISStiffRings.Opacity = 0.5;
+            }
+            else
+            {
+                fraTeaISStiffRings.Opacity = 1.0;
             }
         }
 
