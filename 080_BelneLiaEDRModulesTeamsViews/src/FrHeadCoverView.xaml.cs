@@ -117,11 +117,14 @@ namespace BelneLia.EDR.Modules.TeamsViews
             }
 
 
-            // Opacity is lowered here but never set back to 1. After the details are filled in,
-            // the section stays dimmed until the view is recreated.
+            // Opacity is lowered while no detail has input and set back to 1 once one has.
             if (!hasInput)
             {
                 fraTeaISHdFrCovDet.Opacity = 0.5;
+            }
+            else
+            {
+                fraTeaISHdFrCovDet.Opacity = 1.0;
             }
 
 
