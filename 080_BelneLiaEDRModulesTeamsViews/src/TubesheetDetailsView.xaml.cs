@@ -112,8 +112,9 @@ namespace BelneLia.EDR.Modules.TeamsViews
         private void CheckDataWidth()
         {
             // With no user-entered tube expansion value the panel is dimmed, not hidden, so
-            // calculated values stay readable.
+            // calculated values stay readable; once one is entered it is shown at full opacity.
             if (!TubeExpanUserInput) { fraTeaISTubeExp.Opacity = 0.5; }
+            else { fraTeaISTubeExp.Opacity = 1.0; }
         }
 
         #endregion
