@@ -182,9 +182,9 @@ namespace BelneLia.EDR.Modules.TeamsViews
             // margins the height is 888 and the width 672.
             double tmpHeight = printableArea.Height - margin.Value.Top - margin.Value.Bottom - 72;
 
-            // The shorter side sets the size; for example, with width 672 and aspect ratio 0.75
-            // the height becomes 504.
-            if (tmpWidth < tmpHeight)
+            // The side that fits more tightly sets the size; for example, with width 672 and
+            // aspect ratio 0.75 the height becomes 504.
+            if (tmpWidth * aspectRatio <= tmpHeight)
             {
                 tmpHeight = tmpWidth * aspectRatio;
             }
