@@ -407,7 +407,8 @@ namespace Belnelia.EnergyAnalysis.UserInterface
                                 return null;
                             }
                             lastSelectedDesign = filteredNewHXs.DesignIndex;
-                            result.Add(summaries.FirstOrDefault(tmpItem => tmpItem.DesignIndex == filteredNewHXs.DesignIndex));
+                            SummaryUtilityInformationView chosenSummary = summaries.FirstOrDefault(tmpItem => tmpItem.DesignIndex == filteredNewHXs.DesignIndex);
+                            if (chosenSummary != null) { result.Add(chosenSummary); }
 
                             string surfaceKey = DataEngine.DataMoniker.BuildMoniker(Belnelia.EnergyAnalysis.ClassLibrary.DataEngine.DataMonikerType.NewHeatExchangerSurfaceArea, projectKey, scenarioID, null, filteredNewHXs.DesignIndex.ToString());
                             // With no surface key, no summary is written for air coolers, matching
