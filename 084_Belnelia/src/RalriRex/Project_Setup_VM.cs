@@ -373,12 +373,12 @@ namespace RalriRex
                 ret.Add(new BackDoorMessage()
                 {
                     MessageType = BackDoorMessageTypeEnum.ELS_ENABLE,
-                    State = _elsEnabled ? "1" : "0"
+                    State = ELSEnabled ? "1" : "0"
                 });
 
                 // The child options and the feed-water temperature are sent only while extraction
                 // is on, and each child message appears only when its flag is set.
-                if (_elsEnabled)
+                if (ELSEnabled)
                 {
                     if (_ISSuperEnabled == true)
                     {
