@@ -365,9 +365,9 @@ namespace RalriRex
                 Collection<BackDoorMessage> ret = new Collection<BackDoorMessage>();
                 BackDoorMessage temp = new BackDoorMessage();
                 temp.MessageType = BackDoorMessageTypeEnum.PRBP_OPTION;
-                // The state is "0" only when bypasses are treated. A null cache reports "1", the
-                // same as ignored.
-                temp.State = _prbpTreat == true ? "0" : "1";
+                // The state is "0" only when bypasses are treated. With nothing stored and no
+                // cached choice it reports "1", the same as ignored.
+                temp.State = PRBPTreat ? "0" : "1";
                 ret.Add(temp);
 
                 ret.Add(new BackDoorMessage()
