@@ -202,7 +202,7 @@ namespace RalriRex
             }
             var address = DataMoniker.BuildMoniker(DataMonikerType.ZoneUCForScenario, ProjejectKey,
                                                           scenarioIdentifer.ToString());
-            _summaryItems = DataResolver.ResolveData<SummaryUtilities>(address);
+            _summaryItems = DataResolver.ResolveData<SummaryUtilities>(address) ?? new SummaryUtilities();
 
             // The first and last summary entries are never changed. With two or fewer entries the
             // loop does nothing.
