@@ -334,7 +334,7 @@ namespace RalriRex
                 this.ProjejectKey,
                 scenarioIdentifer.ToString());
 
-            this._summaryItems = DataResolver.ResolveData<SummaryUtilities>(key);
+            this._summaryItems = DataResolver.ResolveData<SummaryUtilities>(key) ?? new SummaryUtilities();
             bool bChangesMade = false;
             // The loop starts at 1, so the first summary entry is never reselected and never
             // counts as a change.
