@@ -416,7 +416,7 @@ namespace BelneLia.EDR.Modules.ShellComponents
                 string defaultPSFName = "G_PROFIL.PDA";
                 // When no customised folder is configured, this combined path is replaced below by
                 // the system copy.
-                string destPSFFilePath = Path.Combine(customizedDatabaseFolder, defaultPSFName);
+                string destPSFFilePath = string.IsNullOrEmpty(customizedDatabaseFolder) ? string.Empty : Path.Combine(customizedDatabaseFolder, defaultPSFName);
 
                 if (!string.IsNullOrEmpty(customizedDatabaseFolder))
                 {
