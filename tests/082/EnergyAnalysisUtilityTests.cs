@@ -1,5 +1,6 @@
 namespace BelneLia.Suite.Tests
 {
+    using System.Linq;
     using Belnelia.EnergyAnalysis.ClassLibrary;
     using Belnelia.EnergyAnalysis.ClassLibrary.Converts;
     using Xunit;
@@ -32,6 +33,19 @@ namespace BelneLia.Suite.Tests
             var utility = new UtilityInformation { Current = 0, Target = 10, CostIndicesPercentage = 12.345, ValueUnitConvert = UnitValueFactory.Create(ValueUnitEnum.KW) };
 
             Assert.Equal("N/A", new UtilityInformationView(utility).CostIndicesPercentage);
+        }
+
+        [Fact]
+        public void Utility_HeatExchangers_CanBeNarrowedToAFilterOfItsOwnExchangers()
+        {
+            var utility = new UtilityInformation
+            {
+                HeatExchangers = new[] { new SurfaceAreanBaseEntity { MassFlow = 3 }, new SurfaceAreanBaseEntity { MassFlow = 1.5 } }
+            };
+
+            utility.HeatExchangers = utility.HeatExchangers.Where(hx => hx.MassFlow > 2);
+
+            Assert.Equal(new[] { 3.0 }, utility.HeatExchangers.Select(hx => hx.MassFlow).ToArray());
         }
     }
 }
