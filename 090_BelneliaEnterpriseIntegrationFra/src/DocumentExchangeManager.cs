@@ -672,7 +672,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                     // keep a reference to the user based upon its node name.
                     if (!string.IsNullOrEmpty(nodeName))
                     {
-                        _usersByNodeName.Add(nodeName, user);
+                        _usersByNodeName[nodeName] = user;
                     }
                 }
             }
@@ -962,7 +962,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                             // keep a reference to the user based upon its node name.
                             if (!string.IsNullOrEmpty(nodeName))
                             {
-                                _usersByNodeName.Add(nodeName, user);
+                                _usersByNodeName[nodeName] = user;
                             }
                         }
                     }
