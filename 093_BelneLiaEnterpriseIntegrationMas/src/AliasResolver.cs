@@ -166,9 +166,10 @@ namespace BelneLia.Enterprise.Integration.MasterData.Tools
             where T : TypeAttribute
             {
                 string defType = ((TypeAttribute)(object)attribute).Type;
-                // ToString throws if the property value is null, so null references abort the
-                // whole translation.
-                string fromValue = propertyInfo.GetValue(instance, emptyObjectArray).ToString();
+                // A null property value is an unset reference: it is left as it is, with no error.
+                object value = propertyInfo.GetValue(instance, emptyObjectArray);
+                if (value == null) return;
+                string fromValue = value.ToString();
 
                 // Type names come from the attribute and must match the enum name exactly, as keys
                 // use default case-sensitive comparison.
@@ -190,7 +191,9 @@ namespace BelneLia.Enterprise.Integration.MasterData.Tools
             where T : TypeAttribute
             {
                 string defType = ((TypeAttribute)(object)attribute).Type;
-                string fromValue = propertyInfo.GetValue(instance, emptyObjectArray).ToString();
+                object value = propertyInfo.GetValue(instance, emptyObjectArray);
+                if (value == null) return;
+                string fromValue = value.ToString();
 
                 if (aliasNameToDefinitionMap.ContainsKey(defType))
                 {
@@ -210,7 +213,9 @@ namespace BelneLia.Enterprise.Integration.MasterData.Tools
             where T : TypeAttribute
             {
                 string defType = ((TypeAttribute)(object)attribute).Type;
-                string fromValue = propertyInfo.GetValue(instance, emptyObjectArray).ToString();
+                object value = propertyInfo.GetValue(instance, emptyObjectArray);
+                if (value == null) return;
+                string fromValue = value.ToString();
                 if (definitionIdToAliasNameMap.ContainsKey(defType))
                 {
                     if (definitionIdToAliasNameMap[defType].ContainsKey(fromValue))
@@ -228,7 +233,9 @@ namespace BelneLia.Enterprise.Integration.MasterData.Tools
            where T : TypeAttribute
             {
                 string defType = ((TypeAttribute)(object)attribute).Type;
-                string fromValue = propertyInfo.GetValue(instance, emptyObjectArray).ToString();
+                object value = propertyInfo.GetValue(instance, emptyObjectArray);
+                if (value == null) return;
+                string fromValue = value.ToString();
 
                 if (aliasNameToDefinitionMap.ContainsKey(defType))
                 {
