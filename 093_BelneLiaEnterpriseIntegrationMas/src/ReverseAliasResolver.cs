@@ -52,8 +52,11 @@ namespace BelneLia.Enterprise.Integration.MasterData.Tools
 
                 if (map.ContainsKey(defType))
                 {
-                    // Read only for mapped types; a null value here still throws.
-                    var toValue = propertyInfo.GetValue(instance, emptyObjectArray).ToString();
+                    // Read only for mapped types; a null value is an unset reference and is left
+                    // as it is.
+                    var value = propertyInfo.GetValue(instance, emptyObjectArray);
+                    if (value == null) return;
+                    var toValue = value.ToString();
                     if (map[defType].ContainsKey(toValue))
                     {
                         propertyInfo.SetValue(instance, map[defType][toValue], emptyObjectArray);
