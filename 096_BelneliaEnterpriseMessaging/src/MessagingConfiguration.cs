@@ -129,6 +129,11 @@ namespace Belnelia.Enterprise.Messaging
 
 			this.publishers.Clear();
 
+			if (reader.IsEmptyElement)
+			{
+				return errMsg;
+			}
+
 			while (reader.Read() == true && errMsg.Length == 0)
 			{
 				if (reader.NodeType == System.Xml.XmlNodeType.Element)
@@ -244,6 +249,11 @@ namespace Belnelia.Enterprise.Messaging
 
 			this.subscribers.Clear();
 
+			if (reader.IsEmptyElement)
+			{
+				return errMsg;
+			}
+
 			while (reader.Read() == true && errMsg.Length == 0)
 			{
 				if (reader.NodeType == System.Xml.XmlNodeType.Element)
@@ -306,6 +316,11 @@ namespace Belnelia.Enterprise.Messaging
 			ServiceDefinition sd = null;
 
 			this.services.Clear();
+
+			if (reader.IsEmptyElement)
+			{
+				return errMsg;
+			}
 
 			while (reader.Read() == true && errMsg.Length == 0)
 			{
