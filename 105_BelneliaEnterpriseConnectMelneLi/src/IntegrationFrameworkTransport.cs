@@ -246,13 +246,14 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.IntegrationFramework
         public override void UnregisterResponse(string serviceName)
         {
             // A name that was never registered yields null from the Hashtable, and nothing
-            // happens. The entry itself stays in the table.
+            // happens. The entry itself is removed from the table.
             RequestListener rl = (RequestListener)_requests[serviceName];
             if (rl != null)
             {
                 // This uses the transport's shared access, so it only has an effect while the
                 // transport is started and _access is set.
                 _access.ResponseRemove(rl.Subject);
+                _requests.Remove(serviceName);
             }
         }
 
