@@ -121,7 +121,7 @@ namespace Belnelia.EnterpriseConnect.BPD.Common {
                 // then overwrites UTCOffset and DaylightSavingsFlag with values computed on this
                 // machine for the parsed time. A "Z"-suffixed string is parsed into local time.
                 // Text that cannot be parsed throws a FormatException.
-                this._value = System.Convert.ToDateTime(value);
+                this._value = System.Convert.ToDateTime(value, System.Globalization.CultureInfo.InvariantCulture);
                 this._uTCOffset = System.TimeZone.CurrentTimeZone.GetUtcOffset(this._value).Hours.ToString();
                 this._daylightSavingsFlag = System.TimeZone.CurrentTimeZone.IsDaylightSavingTime(this._value);
                 this._daylightSavingsFlagSpecified = true;
