@@ -1,5 +1,9 @@
+using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Xml.Serialization;
+using Belnelia.EnterpriseConnect.BPD.Common;
 using Belnelia.EnterpriseConnect.BPD.PrdPerf;
 using Xunit;
 
@@ -39,6 +43,23 @@ namespace BelneLia.Suite.Tests
             EquipmentActual readPump = readResponse.SegmentResponse[0].EquipmentActual[0];
             Assert.Equal("P-101", readPump.EquipmentID);
             Assert.Equal("Speed", readPump.EquipmentActualProperty[0].ID);
+        }
+
+        [Fact]
+        public void ATimestampIsWrittenAndReadInTheSchemaFormOnAThaiBuddhistCalendarMachine()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");
+            try
+            {
+                DateTime noon = new DateTime(2024, 1, 5, 12, 0, 0, DateTimeKind.Utc);
+                DateTimeType written = new DateTimeType { UTCDateTime = noon };
+                Assert.Equal("2024-01-05T12:00:00.000Z", written.Value);
+
+                DateTimeType read = new DateTimeType { Value = written.Value };
+                Assert.Equal(noon, read.UTCDateTime);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
     }
 }
