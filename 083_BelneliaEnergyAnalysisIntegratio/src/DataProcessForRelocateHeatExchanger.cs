@@ -88,14 +88,14 @@ namespace Belnelia.EnergyAnalysis.Integration
             // one scale.
             double costSaving = 3600 * CalculateCostSaving(from item in sortedUtilities select item.CostIndices, energies, valueUnit);
 
-            var hot = (from item in utilities where item.UtilityType == UtilityType.HeatSum select item).FirstOrDefault();
-            var cold = (from item in utilities where item.UtilityType == UtilityType.CoolSum select item).LastOrDefault();
+            var hot = (from item in utilities where item.UtilityType == UtilityType.Total select item).FirstOrDefault();
+            var cold = (from item in utilities where item.UtilityType == UtilityType.Total select item).LastOrDefault();
 
             double totalHot = hotUtility, totalCold = coldUtility;
             var ghgOrig = (from item in sortedUtilities select item.GHGCurrent).Sum();
 
             double costOrig = 3600 * (from item in sortedUtilities select item.CostIndices * item.OriginalCurrentValue).Sum();
-            // Reduction is relative to the HeatSum and CoolSum currents. Example: currents
+            // Reduction is relative to the hot and cold total currents. Example: currents
             // 60+40=100 and new totals 30+40 give 30.0. GHG and cost use 1 as divisor when the
             // original is zero, which avoids division by zero.
             return new SummaryUtilityInformationView
