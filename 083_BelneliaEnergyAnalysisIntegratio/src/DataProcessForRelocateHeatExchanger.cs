@@ -328,7 +328,7 @@ namespace Belnelia.EnergyAnalysis.Integration
             // A name carrying the dummy-cooler suffix is reported as downstream, with the suffix
             // replaced by a space. Otherwise the exchanger is reported as upstream of the named
             // stream.
-            if (!hotSideName.Contains("_DummyClrIgnore"))
+            if (!(hotSideName ?? string.Empty).Contains("_DummyClrIgnore"))
             { name0 = "Upstream to " + hotSideName; }
             else
             {
@@ -337,7 +337,7 @@ namespace Belnelia.EnergyAnalysis.Integration
             }
 
             string name1;
-            if (!coldSideName.Contains("_DummyHtrIgnore"))
+            if (!(coldSideName ?? string.Empty).Contains("_DummyHtrIgnore"))
             { name1 = "Upstream to " + coldSideName; }
             else
             {
