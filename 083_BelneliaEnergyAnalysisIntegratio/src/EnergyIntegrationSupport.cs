@@ -469,6 +469,7 @@ namespace Belnelia.EnergyAnalysis.Integration
                                 commandSuffix = string.Format(CultureInfo.CurrentCulture, "Cost.{0}.{1}", 501, tempModelIndx == -1 ? modelIndx : tempModelIndx);
 
                                 double tempVal;
+                                valueToSend = null;
                                 // Text that does not parse and is not empty leaves valueToSend
                                 // null. RealVariableMessage.Send ignores a null value, so nothing
                                 // is written for that field.
