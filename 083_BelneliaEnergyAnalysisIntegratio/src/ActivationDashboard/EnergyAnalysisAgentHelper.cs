@@ -347,8 +347,8 @@ namespace Belnelia.EnergyAnalysis.Integration.ActivationDashboard
                 rs.CoolingFlowDifference = (currentCool - totalCool).ToString("G4");
                 rs.GHGFlowDifference = (actualGHGt - targetsGHG).ToString("G4");
 
-                double currCost = Convert.ToDouble(rs.UtilityCostCurrentValue, CultureInfo.InvariantCulture);
-                double tarCost = Convert.ToDouble(rs.UtilityCostTotalValue, CultureInfo.InvariantCulture);
+                double currCost = Convert.ToDouble(rs.UtilityCostCurrentValue, CultureInfo.CurrentCulture);
+                double tarCost = Convert.ToDouble(rs.UtilityCostTotalValue, CultureInfo.CurrentCulture);
                 rs.TotalCostDifference = (currCost - tarCost).ToString("G4");
                 return rs;
             }
