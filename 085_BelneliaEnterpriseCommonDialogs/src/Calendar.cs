@@ -166,11 +166,11 @@ namespace Belnelia.Enterprise.CommonDialogs
             if (year > max.Year) { return; }
 
             int daysInMonth = 0;
-            int monthsInYear = CultureInfo.CurrentCulture.Calendar.GetMonthsInYear(year);
-            // Clamps the month for calendars whose years differ in month count.
+            int monthsInYear = CultureInfo.InvariantCulture.Calendar.GetMonthsInYear(year);
+            // Clamps the month to the months of the (Gregorian) year.
             if (month > monthsInYear) { month = monthsInYear; }
 
-            daysInMonth = CultureInfo.CurrentCulture.Calendar.GetDaysInMonth(year, month);
+            daysInMonth = CultureInfo.InvariantCulture.Calendar.GetDaysInMonth(year, month);
             if (day > daysInMonth) { day = daysInMonth; }
             
             BuildCalendar(year, month, day);
@@ -195,10 +195,10 @@ namespace Belnelia.Enterprise.CommonDialogs
             if (year < min.Year) { return; }
 
             int daysInMonth = 0;
-            int monthsInYear = CultureInfo.CurrentCulture.Calendar.GetMonthsInYear(year);
+            int monthsInYear = CultureInfo.InvariantCulture.Calendar.GetMonthsInYear(year);
             if (month > monthsInYear) { month = monthsInYear; }
 
-            daysInMonth = CultureInfo.CurrentCulture.Calendar.GetDaysInMonth(year, month);
+            daysInMonth = CultureInfo.InvariantCulture.Calendar.GetDaysInMonth(year, month);
             if (day > daysInMonth) { day = daysInMonth; }
 
             BuildCalendar(year, month, day);
@@ -220,7 +220,7 @@ namespace Belnelia.Enterprise.CommonDialogs
             int month = mMonth + 1;
             int day = (mCurrent == null || mCurrent == CalendarDay.Empty ? DateTime.Now.Day : mCurrent.Value.Day);
 
-            int monthsInYear = CultureInfo.CurrentCulture.Calendar.GetMonthsInYear(year);
+            int monthsInYear = CultureInfo.InvariantCulture.Calendar.GetMonthsInYear(year);
             // After the last month, wraps to month 1 of the next year, unless that year is past
             // the last supported year.
             if (month > monthsInYear)
@@ -232,7 +232,7 @@ namespace Belnelia.Enterprise.CommonDialogs
                 month = 1;
             }
 
-            int daysInMonth = CultureInfo.CurrentCulture.Calendar.GetDaysInMonth(year, month);
+            int daysInMonth = CultureInfo.InvariantCulture.Calendar.GetDaysInMonth(year, month);
             if (day > daysInMonth) { day = daysInMonth; }
 
             BuildCalendar(year, month, day);
@@ -256,16 +256,16 @@ namespace Belnelia.Enterprise.CommonDialogs
             DateTime min = CultureInfo.CurrentCulture.Calendar.MinSupportedDateTime.Date;
 
             // Before month 1, wraps to the last month of the previous year, as reported by the
-            // culture calendar.
+            // Gregorian calendar, which the year and month numbers belong to.
             if (month < 1)
             {
                 year--;
                 if (year < min.Year) { return; }
-                month = CultureInfo.CurrentCulture.Calendar.GetMonthsInYear(year);
+                month = CultureInfo.InvariantCulture.Calendar.GetMonthsInYear(year);
             }
 
 
-            int daysInMonth = CultureInfo.CurrentCulture.Calendar.GetDaysInMonth(year, month);
+            int daysInMonth = CultureInfo.InvariantCulture.Calendar.GetDaysInMonth(year, month);
             if (day > daysInMonth) { day = daysInMonth; }
 
             BuildCalendar(year, month, day);
