@@ -148,7 +148,10 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
                 }
                 if (address != "")
                 {
-                    ListingUpdated.BeginInvoke(address, null, null);
+                    // The handlers run on the thread pool, so this listener is never blocked.
+                    Listing handler = ListingUpdated;
+                    if (handler != null)
+                        System.Threading.ThreadPool.QueueUserWorkItem(delegate(object state) { handler(address); });
                 }
                 if (firstCast)
                 {
