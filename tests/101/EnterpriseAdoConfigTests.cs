@@ -16,5 +16,13 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("belrelio", config.UserName);
             Assert.True(config.IsPasswordDefined);
         }
+
+        [Fact]
+        public void ConnectionStringIsTheGeneratedTextOnly()
+        {
+            AdoConfig config = new AdoConfig("oracle;Data Source=dbhost;User ID=belrelio;Password=secret");
+
+            Assert.Equal("oracle;Data Source=DBHOST;User ID=belrelio;Password=******", config.ConnectionString());
+        }
     }
 }
