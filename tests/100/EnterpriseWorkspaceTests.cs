@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Xml;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Query;
@@ -55,6 +56,22 @@ namespace BelneLia.Suite.Tests
             IRepositoryController controller = (IRepositoryController)workspace.Find(typeof(IRepositoryController));
             IRepository repository = controller.GetRepository(AllItemQuery.CreateQuery());
             Assert.IsType<UnitRepository>(repository);
+        }
+
+        [Fact]
+        public void ComponentConfigurationIsReadAsSerializeWritesIt()
+        {
+            WorkspaceSpecification spec = new WorkspaceSpecification();
+            spec.Deserialize(new XmlTextReader(new StringReader(
+                "<workspace><name>Units</name><workspaceComponent><name>UnitRepository</name><ID>7</ID>" +
+                "<assemblyName>" + typeof(UnitController).Assembly.GetName().Name + "</assemblyName>" +
+                "<classTypeName>" + typeof(UnitController).FullName + "</classTypeName>" +
+                "<configuration><configurationSource>Units.xml</configurationSource>" +
+                "<configurationAttributes><dbFileCopy/></configurationAttributes></configuration></workspaceComponent></workspace>")), false);
+
+            ComponentSpecification component = (ComponentSpecification)spec.ComponentList["UnitRepository"];
+            Assert.Equal("Units.xml", component.ConfigurationSource);
+            Assert.Contains("dbFileCopy", component.ConfigurationAttributes);
         }
     }
 }
