@@ -373,10 +373,9 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 
             if (!cancelDetected)
             {
-                // GetBuffer returns the whole internal array, which can include unused zero bytes
-                // past the written length. GetRemainder reads everything the reader has not
-                // consumed as raw text.
-                MemoryStream memoryStream = new MemoryStream(errorWriterStream.GetBuffer());
+                // ToArray returns only the written bytes. GetRemainder reads everything the reader
+                // has not consumed as raw text.
+                MemoryStream memoryStream = new MemoryStream(errorWriterStream.ToArray());
                 System.Xml.XmlTextReader xmlReader = new System.Xml.XmlTextReader(new StreamReader(memoryStream, System.Text.Encoding.UTF8));
                 this.importErrorsString = xmlReader.GetRemainder().ReadToEnd();
                 xmlReader.Close();
