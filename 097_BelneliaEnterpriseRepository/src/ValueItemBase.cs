@@ -205,10 +205,10 @@ namespace Belnelia.Enterprise.Repository
                 {
                     // For the last segment of a composite type, every public property of its type is listed.
                     // GetProperties returns an empty array rather than null, so a type with no
-                    // public properties adds nothing.
+                    // public properties, such as Guid, is listed as the property itself.
                     PropertyInfo[] subProperties = rootProperty.PropertyType.GetProperties();
 
-                    if(subProperties != null && Type.GetTypeCode(rootProperty.PropertyType) == TypeCode.Object)
+                    if(subProperties != null && subProperties.Length > 0 && Type.GetTypeCode(rootProperty.PropertyType) == TypeCode.Object)
                     {
                         foreach(PropertyInfo property in subProperties)
                         {
