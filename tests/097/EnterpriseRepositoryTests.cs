@@ -96,5 +96,20 @@ namespace BelneLia.Suite.Tests
             Assert.NotNull(unit.At(new DateTime(2025, 6, 1, 0, 0, 0, DateTimeKind.Utc)));
             Assert.Null(unit.At(new DateTime(2030, 1, 1, 0, 0, 0, DateTimeKind.Utc)));
         }
+
+        [Fact]
+        public void DifferenceWithoutTypeNameAndAnEmptyFormatterIsWrittenAndReadBack()
+        {
+            CompareResultsBuilder results = new CompareResultsBuilder(null, null);
+            ItemDifference difference = new ItemDifference("Symbol", null);
+            difference.FieldNameFormatter = new DifferenceReferencedItem("Symbol of {0}");
+            difference.OldValue = "m";
+            difference.OldTypeName = null;
+            results.AddDifference(difference);
+
+            CompareResultsBuilder read = new CompareResultsBuilder(results.GenerateXmlString());
+            Assert.Equal("m", Assert.Single(read.Differences).OldValue);
+            Assert.Equal("Symbol of {0}", read.Differences[0].FieldNameFormatter.FormatString);
+        }
     }
 }
