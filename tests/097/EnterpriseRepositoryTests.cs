@@ -111,5 +111,17 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("m", Assert.Single(read.Differences).OldValue);
             Assert.Equal("Symbol of {0}", read.Differences[0].FieldNameFormatter.FormatString);
         }
+
+        [Fact]
+        public void ChangedItemQueryForTwoNamesSelectsBothItems()
+        {
+            TestRepository repository = new TestRepository();
+            ChangedItemQuery query = new ChangedItemQuery();
+            query.AddItemQuery(new TypeQualifiedName(typeof(ITestUnit), "Metre"));
+            query.AddItemQuery(new TypeQualifiedName(typeof(ITestUnit), "Gram"));
+            Assert.True(ChangedItemsInformationBuilder.ItemSelected(query, Build(repository, 100004, "Metre", "m")));
+            Assert.True(ChangedItemsInformationBuilder.ItemSelected(query, Build(repository, 100005, "Gram", "g")));
+            Assert.False(ChangedItemsInformationBuilder.ItemSelected(query, Build(repository, 100006, "Litre", "l")));
+        }
     }
 }
