@@ -123,5 +123,13 @@ namespace BelneLia.Suite.Tests
             Assert.True(ChangedItemsInformationBuilder.ItemSelected(query, Build(repository, 100005, "Gram", "g")));
             Assert.False(ChangedItemsInformationBuilder.ItemSelected(query, Build(repository, 100006, "Litre", "l")));
         }
+
+        [Fact]
+        public void NotNullQuerySkipsItemsWhosePropertyIsNull()
+        {
+            ReflectedPropertyEqualsQuery query = new ReflectedPropertyEqualsQuery("with symbol", typeof(ITestUnit), "Symbol", QueryOperators.NotNullQuery, null, false);
+            Assert.True(query.IsMatch(Build(null, 100007, "Candela", "cd")));
+            Assert.False(query.IsMatch(Build(null, 100008, "Unnamed", null)));
+        }
     }
 }
