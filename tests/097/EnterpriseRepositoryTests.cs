@@ -131,5 +131,19 @@ namespace BelneLia.Suite.Tests
             Assert.True(query.IsMatch(Build(null, 100007, "Candela", "cd")));
             Assert.False(query.IsMatch(Build(null, 100008, "Unnamed", null)));
         }
+
+        [Fact]
+        public void QueryNodeBelowAChildIsRemovedByItsNodeID()
+        {
+            TextQueryBuilder root = new TextQueryBuilder();
+            root.QueryType = QueryTypes.Or;
+            root.SetQueryCount(1);
+            ITextQueryBuilder branch = root.QueryByIndex(0);
+            branch.QueryType = QueryTypes.Or;
+            branch.SetQueryCount(2);
+
+            root.RemoveQueryByNodeID(branch.QueryByIndex(1).NodeID);
+            Assert.Equal(1, branch.QueryCount);
+        }
     }
 }
