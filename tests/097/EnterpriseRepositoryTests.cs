@@ -145,5 +145,12 @@ namespace BelneLia.Suite.Tests
             root.RemoveQueryByNodeID(branch.QueryByIndex(1).NodeID);
             Assert.Equal(1, branch.QueryCount);
         }
+
+        [Fact]
+        public void TypeCategoryIdentifierOfADerivedTypeIsAPotentialMatch()
+        {
+            TypeCategory described = new TypeCategory(typeof(IDescribedItem));
+            Assert.True(described.IsPotentialMatch(new TypeQualifiedIdentifier(typeof(ITestUnit), 100001)));
+        }
     }
 }
