@@ -197,7 +197,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                 {
                     Belnelia.EnterpriseConnect.BPD.Inv.InventoryItemCollection invItems = p.InventoryItems;
                     String currentInvPeriod = p.DateTimeRange.FromDateTime.Value;
-                    currentInvPeriod = Convert.ToDateTime(currentInvPeriod).ToString("G", System.Globalization.DateTimeFormatInfo.InvariantInfo);
+                    currentInvPeriod = DateTime.Parse(currentInvPeriod, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.RoundtripKind).ToString("G", System.Globalization.DateTimeFormatInfo.InvariantInfo);
                     currentInvPeriod = currentInvPeriod.Substring(0, 10);
 
                     foreach (Belnelia.EnterpriseConnect.BPD.Inv.InventoryItem item in invItems)
@@ -300,7 +300,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                     strDeleteSQL = string.Format(@"INSERT INTO OM_INVENTORY_IMPORT
                         (MODELID, MATERIALTAG, OPEN_INVENTORY, TARGET_INVENTORY, 
                          CLOSING_INVENTORY, VOLUMEBASISFLAG, UOM, QUANTITY_DATE, SOURCE, UPDATEUSERID, UPDATEDATETIME) 
-                         VALUES ({0},'{1}',{2},{3}, {4}, {5},'{6}','{7}','{8}',{9},'{10}')", strModeId, HelperEscapeSqlText(materialTag), dOpenInventory.ToString(), 0, 0, 1, HelperEscapeSqlText(strOtherUOM), HelperEscapeSqlText(strQuantityDate), "IMOS", 9999, "10/01/2004");
+                         VALUES ({0},'{1}',{2},{3}, {4}, {5},'{6}','{7}','{8}',{9},'{10}')", strModeId, HelperEscapeSqlText(materialTag), dOpenInventory.ToString(System.Globalization.CultureInfo.InvariantCulture), 0, 0, 1, HelperEscapeSqlText(strOtherUOM), HelperEscapeSqlText(strQuantityDate), "IMOS", 9999, "10/01/2004");
 
                     ConnectQueryDatabase(prsTemp, strDeleteSQL, m_strPIMSDBName);
 
