@@ -386,7 +386,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                     strSQL = string.Format(@"INSERT INTO OM_INVENTORY_IMPORT
                         (MODELID, MATERIALTAG, OPEN_INVENTORY, TARGET_INVENTORY, 
                          CLOSING_INVENTORY, VOLUMEBASISFLAG, UOM, QUANTITY_DATE, SOURCE, UPDATEUSERID, UPDATEDATETIME) 
-                         VALUES ({0},'{1}',{2},{3}, {4}, {5},'{6}','{7}','{8}',{9},'{10}')", strModelID, EscapeSqlText(strMaterialTag), dOpenInventory.ToString(), 0, 0, 1, EscapeSqlText(strUOM), EscapeSqlText(strQuantityDate), "IMOS", 9999, "10/01/2004");
+                         VALUES ({0},'{1}',{2},{3}, {4}, {5},'{6}','{7}','{8}',{9},'{10}')", strModelID, EscapeSqlText(strMaterialTag), dOpenInventory.ToString(CultureInfo.InvariantCulture), 0, 0, 1, EscapeSqlText(strUOM), EscapeSqlText(strQuantityDate), "IMOS", 9999, "10/01/2004");
                     ConnectQueryDatabase(dsImportOpenInventory, strSQL, m_strPIMSDBName);
                 }
 			}
