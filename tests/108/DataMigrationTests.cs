@@ -77,5 +77,34 @@ namespace BelneLia.Suite.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void DataTranscriber_MigratesAPsvSetAt10BargWith10PercentOverpressure_ReliefPressureIs11Barg()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(path,
+                "<PSVDB><CaseData><MajorVersion>35</MajorVersion><MinorVersion>1</MinorVersion></CaseData>" +
+                "<SimulationSettings><ID>1</ID></SimulationSettings>" +
+                "<PRDSystem><ID>1</ID><SizingReliefLoadID>11</SizingReliefLoadID><PRDType>PSV</PRDType><Name>PSV-101</Name></PRDSystem>" +
+                "<PRD><ID>21</ID><PRDSystemID>1</PRDSystemID><IsOverallModel>true</IsOverallModel><SetPress>10</SetPress></PRD>" +
+                "<ReliefLoad><ID>11</ID><PRDSystemID>1</PRDSystemID><ScenarioName>Blocked outlet</ScenarioName><EmergencyType>Blocked Outlet</EmergencyType><OrificeCalcModel>Vapor</OrificeCalcModel><TotalReliefLoad>5000</TotalReliefLoad></ReliefLoad>" +
+                "<OrificeCalc><ID>31</ID><ReliefLoadID>11</ReliefLoadID><PRDID>21</PRDID><OverPress>10</OverPress></OrificeCalc></PSVDB>");
+            var top = new AdbTop();
+            var analysis = new SafetyAnalysisCase(top, true);
+            try
+            {
+                var transcriber = new DataTranscriber(path, "Case1");
+                transcriber.RecallAndTranscribe(top);
+                transcriber.CloseAndCleanUp();
+
+                var scenario = analysis.ModelRegistry.GetModelsOfType<PressureProtectionRequirement>().Single().ReliefScenarios.Single();
+                Assert.Equal(11.0, scenario.ReliefPressure.ValueIn(Units.barg), 6);
+            }
+            finally
+            {
+                analysis.Close();
+                File.Delete(path);
+            }
+        }
     }
 }
