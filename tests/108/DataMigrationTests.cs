@@ -106,5 +106,37 @@ namespace BelneLia.Suite.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void DataTranscriber_MigratesAVersion29Point8FireVesselInMillimetres_RescalesItsDiameterToMetres()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(path,
+                "<PSVDB><CaseData><MajorVersion>29</MajorVersion><MinorVersion>8</MinorVersion></CaseData>" +
+                "<SimulationSettings><ID>1</ID></SimulationSettings>" +
+                "<PRDSystem><ID>1</ID><SizingReliefLoadID>11</SizingReliefLoadID><PRDType>PSV</PRDType><Name>PSV-101</Name></PRDSystem>" +
+                "<PRD><ID>21</ID><PRDSystemID>1</PRDSystemID><IsOverallModel>true</IsOverallModel></PRD>" +
+                "<ReliefLoad><ID>11</ID><PRDSystemID>1</PRDSystemID><ScenarioName>Fire</ScenarioName><EmergencyType>Fire</EmergencyType><OrificeCalcModel>Vapor</OrificeCalcModel><TotalReliefLoad>5000</TotalReliefLoad></ReliefLoad>" +
+                "<OrificeCalc><ID>31</ID><ReliefLoadID>11</ReliefLoadID><PRDID>21</PRDID><OverPress>21</OverPress></OrificeCalc>" +
+                "<RLCFire><ID>41</ID><ReliefLoadID>11</ReliefLoadID></RLCFire>" +
+                "<Equipment><ID>51</ID><PRDSystemID>1</PRDSystemID><FIREDiameter>2500</FIREDiameter><FIREUOMDiameter>mm</FIREUOMDiameter></Equipment>" +
+                "<ConnectedObject><ID>61</ID><LHSTable>OrificeCalc</LHSTable><LHSID>31</LHSID><RHSTable>Equipment</RHSTable><RHSID>51</RHSID></ConnectedObject></PSVDB>");
+            var top = new AdbTop();
+            var analysis = new SafetyAnalysisCase(top, true);
+            try
+            {
+                var transcriber = new DataTranscriber(path, "Case1");
+                transcriber.RecallAndTranscribe(top);
+                transcriber.CloseAndCleanUp();
+
+                var vessel = analysis.ModelRegistry.GetModelsOfType<VesselExposedToFire>().Single();
+                Assert.Equal(2.5, vessel.Diameter.Value.ValueIn(Units.m), 9);
+            }
+            finally
+            {
+                analysis.Close();
+                File.Delete(path);
+            }
+        }
     }
 }
