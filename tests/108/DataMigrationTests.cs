@@ -138,5 +138,36 @@ namespace BelneLia.Suite.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void DataTranscriber_MigratesAHomogeneousLineRating_OutletRhoV2ComesFromTheOutletColumn()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(path,
+                "<PSVDB><CaseData><MajorVersion>35</MajorVersion><MinorVersion>1</MinorVersion></CaseData>" +
+                "<SimulationSettings><ID>1</ID></SimulationSettings>" +
+                "<PRDSystem><ID>1</ID><SizingReliefLoadID>11</SizingReliefLoadID><PRDType>PSV</PRDType><Name>PSV-101</Name></PRDSystem>" +
+                "<PRD><ID>21</ID><PRDSystemID>1</PRDSystemID><IsOverallModel>true</IsOverallModel></PRD>" +
+                "<ReliefLoad><ID>11</ID><PRDSystemID>1</PRDSystemID><ScenarioName>Blocked outlet</ScenarioName><EmergencyType>Blocked Outlet</EmergencyType><OrificeCalcModel>Vapor</OrificeCalcModel><TotalReliefLoad>5000</TotalReliefLoad></ReliefLoad>" +
+                "<OrificeCalc><ID>31</ID><ReliefLoadID>11</ReliefLoadID><PRDID>21</PRDID><OverPress>10</OverPress></OrificeCalc>" +
+                "<LineSizing><ID>41</ID><OrificeCalcID>31</OrificeCalcID><LineSizingMethod>Homogeneous</LineSizingMethod></LineSizing>" +
+                "<LineSizingHomogeneous><ID>51</ID><LineSizingID>41</LineSizingID><PL2_In_RhoV2>100</PL2_In_RhoV2><PL2_Out_RhoV2>400</PL2_Out_RhoV2></LineSizingHomogeneous></PSVDB>");
+            var top = new AdbTop();
+            var analysis = new SafetyAnalysisCase(top, true);
+            try
+            {
+                var transcriber = new DataTranscriber(path, "Case1");
+                transcriber.RecallAndTranscribe(top);
+                transcriber.CloseAndCleanUp();
+
+                var rating = analysis.ModelRegistry.GetModelsOfType<HomogeneousLineRating>().Single();
+                Assert.Equal(400, rating.OutletRhoV2.Value.ValueIn(Units.kg_per_m_s2), 9);
+            }
+            finally
+            {
+                analysis.Close();
+                File.Delete(path);
+            }
+        }
     }
 }
