@@ -257,7 +257,14 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary.My
                         MyWindows.m_WindowBeingCreated = new global::System.Collections.Hashtable();
                     }
                     MyWindows.m_WindowBeingCreated.Add(typeof(T), null);
-                    return new T();
+                    try
+                    {
+                        return new T();
+                    }
+                    finally
+                    {
+                        MyWindows.m_WindowBeingCreated.Remove(typeof(T));
+                    }
                 }
                 else
                 {
