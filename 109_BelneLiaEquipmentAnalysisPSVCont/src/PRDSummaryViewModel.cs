@@ -1318,10 +1318,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
 		private void PSVScenarioUpdated()
 		{
-			// The whole table is rebuilt on any scenario update. Here the old rows are cleared
-			// without calling CleanEvent on them, unlike RefreshSummaryData.
-			SummaryData.Clear();
-			FillInSummaryData();
+			// The whole table is rebuilt on any scenario update. The old rows drop their
+			// subscriptions before they are cleared, as in RefreshSummaryData.
+			RefreshSummaryData();
 		}
 
 		private void ScenarioModelsChanged(object sender, ScenarioCountChangedEventArgs e)
