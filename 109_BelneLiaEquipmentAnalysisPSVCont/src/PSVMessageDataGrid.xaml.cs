@@ -87,6 +87,21 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             if (newCollection != null)
             {
                 newCollection.CollectionChanged += OnCollectionChanged;
+
+                if (IsDisplayOk == false)
+                {
+                    SwitchDisplayState(this, MessageLevelEnum.Ok, IsDisplayOk);
+                }
+
+                if (IsDisplayWarning == false)
+                {
+                    SwitchDisplayState(this, MessageLevelEnum.Warning, IsDisplayWarning);
+                }
+
+                if (IsDisplayError == false)
+                {
+                    SwitchDisplayState(this, MessageLevelEnum.Error, IsDisplayError);
+                }
             }
         }
 
@@ -131,12 +146,17 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         }
 
         /// <summary>
-        /// DataSource must be non-null. Message positions are used directly as record positions,
+        /// A null DataSource is skipped. Message positions are used directly as record positions,
         /// which holds only while the grid lists records in source order, without sorting, grouping
         /// or filtering.
         /// </summary>
         private static void SwitchDisplayState(XamDataGrid dataGrid, MessageLevelEnum level, bool isVisibility)
         {
+            if (dataGrid.DataSource == null)
+            {
+                return;
+            }
+
             var messageList = dataGrid.DataSource.Cast<PSVMessage>().ToList();
             // IndexOf returns the first match, so one message instance listed twice resolves to a
             // single position.
