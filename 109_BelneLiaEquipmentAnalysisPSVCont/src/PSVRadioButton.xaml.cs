@@ -91,7 +91,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         }
 
         /// <summary>
-        /// GroupName is a dictionary key here, so it must be non-null before IsChecked changes. The
+        /// GroupName is a dictionary key here; a null GroupName is keyed as the empty string. The
         /// finally block clears the flag even if the assignment throws.
         /// </summary>
         public static void IsCheckedChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -99,12 +99,12 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             var button = (PSVRadioButton)d;
             try
             {
-                _group_changing[button.GroupName] = true;
+                _group_changing[button.GroupName ?? string.Empty] = true;
                 button.Radio.IsChecked = Conversions.ToBoolean(e.NewValue);
             }
             finally
             {
-                _group_changing[button.GroupName] = false;
+                _group_changing[button.GroupName ?? string.Empty] = false;
             }
         }
 
@@ -116,12 +116,12 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 try
                 {
-                    _group_changing[GroupName] = true;
+                    _group_changing[GroupName ?? string.Empty] = true;
                     Radio.IsChecked = IsChecked;
                 }
                 finally
                 {
-                    _group_changing[GroupName] = false;
+                    _group_changing[GroupName ?? string.Empty] = false;
                 }
             }
             else
@@ -137,7 +137,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         private void Radio_Checked(object sender, RoutedEventArgs e)
         {
             // A group with no entry leaves changing false, so the event writes through.
-            _group_changing.TryGetValue(GroupName, out var changing);
+            _group_changing.TryGetValue(GroupName ?? string.Empty, out var changing);
             if (changing == false)
             {
                 IsChecked = true;
@@ -146,7 +146,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         private void Radio_Unchecked(object sender, RoutedEventArgs e)
         {
-            _group_changing.TryGetValue(GroupName, out var changing);
+            _group_changing.TryGetValue(GroupName ?? string.Empty, out var changing);
             if (changing == false)
             {
                 IsChecked = false;
