@@ -316,7 +316,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             }
             else // it means, attached stream
             {
-                CxsCaseHelper.MyDataProvider.BatchSet(nodeIsNewStream, "value", null, true); // selecting an attached stream
+                CxsCaseHelper.MyDataProvider.BatchSet(nodeIsNewStream, "value", null, false); // selecting an attached stream
                 // The value is read back from the data provider instead of assuming the write took
                 // effect. An unreadable value defaults to true.
                 IsNewStream = CxsConverter.ValueToBoolean(CxsCaseHelper.MyDataProvider.BatchGet(ScenarioNodeKey + ".Is New Stream", "value", null)).GetValueOrDefault(true);
@@ -371,7 +371,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 // Skips past the eight characters of ".Blocks." so the substring starts at the
                 // block name itself.
                 index += 8;
-                int index2 = temp1.IndexOf(".Data.");
+                int index2 = temp1.IndexOf(".Data.", index);
 
                 if (tempPath == null)
                 {
