@@ -167,9 +167,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 }
                 else
                 {
-                    // The single-selection branch reads the active record rather than the selected
-                    // one.
-                    currData = (PSVTankData)tankGrid.ActiveDataItem;
+                    // The single-selection branch reads the selected record; when a cell rather
+                    // than a record is selected, it reads the active record.
+                    currData = (PSVTankData)(tankGrid.SelectedItems.Records.Count > 0 ? ((DataRecord)tankGrid.SelectedItems.Records[0]).DataItem : tankGrid.ActiveDataItem);
                     if (MessageBox.Show(string.Format(FormResource.message_DeleteTank, currData.Name), FormResource.PSVSizing, MessageBoxButton.OKCancel, MessageBoxImage.Question) == MessageBoxResult.OK)
                     {
                         if (Operators.CompareString(messager.PSVHostType, "HYSYS", false) == 0)
