@@ -133,8 +133,8 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary {
                     // This runs even when the import threw. The view model and the orifice page
                     // then show whatever the case holds after a partial or failed import.
                     mVM.OnPrfFileLoaded();
-                    // morificeForm is only set in TabOrificeManager_Loaded, so this step relies on
-                    // the orifice tab having been loaded once before a file is loaded.
+                    // morificeForm is only set in TabOrificeManager_Loaded, so this step does
+                    // nothing until the orifice tab has been loaded once.
                     this.RefreshOrificePage();    
 
                     // The warning appears only when both lists came back non-null and at least one
@@ -265,7 +265,8 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary {
         }
         private void RefreshOrificePage()
         {
-            this.morificeForm.RefreshForm();
+            if (this.morificeForm != null)
+                this.morificeForm.RefreshForm();
         }
         private void TabOrificeManager_Loaded(object sender, RoutedEventArgs e)
         {
