@@ -40,7 +40,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         {
             // IndexOf returns the first match, so with duplicate values the lowest index is
             // stored, and an absent value gives -1.
-            return List.IndexOf(v.Value);
+            return v.HasValue ? List.IndexOf(v.Value) : -1;
         }
         public ObservableCollection<T?> AvailableValues 
         { 
