@@ -42,7 +42,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         private int _prdCount;
         /// <summary>
         /// Given in percent, such as 60, and compared against a 0–1 fraction after dividing by 100.
-        /// It is used only by the PRD A colour.
+        /// It is used by the PRD colours.
         /// </summary>
         private double _ratedFlowWarningPct;
         private bool _showratedflowWarning;
@@ -283,7 +283,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         /// <summary>
         /// gets background color for the PRD B Allocation or Flow Rating grids.
-        /// background color is set to yellow is the flow through Orifice B is between 0 and 0.6.
+        /// background color is set to yellow is the flow through Orifice B is between 0 and flow rate warning percentage.
         /// </summary>
         public string PRDBBackground
         {
@@ -295,11 +295,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 {
                     if (string.IsNullOrEmpty(this.Background))
                     {
-                        // This uses the fixed limit 0.6 and does not consult the warning flag or
-                        // the percentage passed to the constructor. For example, 0.3 is yellow
-                        // even with the flag off.
-                        if ((_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 1) > 0) &&
-                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 1) < 0.6))
+                        // Same flag and percentage check as PRDABackground.
+                        if (_showratedflowWarning && (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 1) > 0) &&
+                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 1) < (_ratedFlowWarningPct / 100)))
                         {
                             return "Yellow";
                         }
@@ -350,7 +348,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         /// <summary>
         /// gets background color for the PRD C Allocation or Flow Rating grids.
-        /// background color is set to yellow is the flow through Orifice C is between 0 and 0.6.
+        /// background color is set to yellow is the flow through Orifice C is between 0 and flow rate warning percentage.
         /// </summary>
         public string PRDCBackground
         {
@@ -360,9 +358,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 {
                     if (string.IsNullOrEmpty(this.Background))
                     {
-                        // Fixed 0.6 limit and no flag check, as for PRD B.
-                        if ((_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 2) > 0) &&
-                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 2) < 0.6))
+                        // Same flag and percentage check as PRD B.
+                        if (_showratedflowWarning && (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 2) > 0) &&
+                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 2) < (_ratedFlowWarningPct / 100)))
                         {
                             return "Yellow";
                         }
@@ -412,7 +410,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         /// <summary>
         /// gets background color for the PRD D Allocation or Flow Rating grids.
-        /// background color is set to yellow is the flow through Orifice D is between 0 and 0.6.
+        /// background color is set to yellow is the flow through Orifice D is between 0 and flow rate warning percentage.
         /// </summary>
         public string PRDDBackground
         {
@@ -422,9 +420,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 {
                     if (string.IsNullOrEmpty(this.Background))
                     {
-                        // Fixed 0.6 limit and no flag check, as for PRD B.
-                        if ((_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 3) > 0) &&
-                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 3) < 0.6))
+                        // Same flag and percentage check as PRD B.
+                        if (_showratedflowWarning && (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 3) > 0) &&
+                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 3) < (_ratedFlowWarningPct / 100)))
                         {
                             return "Yellow";
                         }
@@ -474,7 +472,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         /// <summary>
         /// gets background color for the PRD E Allocation or Flow Rating grids.
-        /// background color is set to yellow is the flow through Orifice E is between 0 and 0.6.
+        /// background color is set to yellow is the flow through Orifice E is between 0 and flow rate warning percentage.
         /// </summary>
         public string PRDEBackground
         {
@@ -484,9 +482,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 {
                     if (string.IsNullOrEmpty(this.Background))
                     {
-                        // Fixed 0.6 limit and no flag check, as for PRD B.
-                        if ((_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 4) > 0) &&
-                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 4) < 0.6))
+                        // Same flag and percentage check as PRD B.
+                        if (_showratedflowWarning && (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 4) > 0) &&
+                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 4) < (_ratedFlowWarningPct / 100)))
                         {
                             return "Yellow";
                         }
@@ -534,7 +532,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         }
         /// <summary>
         /// gets background color for the PRD F Allocation or Flow Rating grids.
-        /// background color is set to yellow is the flow through Orifice F is between 0 and 0.6.
+        /// background color is set to yellow is the flow through Orifice F is between 0 and flow rate warning percentage.
         /// </summary>
         public string PRDFBackground
         {
@@ -544,9 +542,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 {
                     if (string.IsNullOrEmpty(this.Background))
                     {
-                        // Fixed 0.6 limit and no flag check, as for PRD B.
-                        if ((_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 5) > 0) &&
-                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 5) < 0.6))
+                        // Same flag and percentage check as PRD B.
+                        if (_showratedflowWarning && (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 5) > 0) &&
+                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 5) < (_ratedFlowWarningPct / 100)))
                         {
                             return "Yellow";
                         }
@@ -596,7 +594,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         /// <summary>
         /// gets background color for the PRD G Allocation or Flow Rating grids.
-        /// background color is set to yellow is the flow through Orifice G is between 0 and 0.6.
+        /// background color is set to yellow is the flow through Orifice G is between 0 and flow rate warning percentage.
         /// </summary>
         public string PRDGBackground
         {
@@ -606,9 +604,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 {
                     if (string.IsNullOrEmpty(this.Background))
                     {
-                        // Fixed 0.6 limit and no flag check, as for PRD B.
-                        if ((_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 6) > 0) &&
-                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 6) < 0.6))
+                        // Same flag and percentage check as PRD B.
+                        if (_showratedflowWarning && (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 6) > 0) &&
+                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 6) < (_ratedFlowWarningPct / 100)))
                         {
                             return "Yellow";
                         }
@@ -658,7 +656,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         /// <summary>
         /// gets background color for the PRD H Allocation or Flow Rating grids.
-        /// background color is set to yellow is the flow through Orifice H is between 0 and 0.6.
+        /// background color is set to yellow is the flow through Orifice H is between 0 and flow rate warning percentage.
         /// </summary>
         public string PRDAHackground
         {
@@ -670,9 +668,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 {
                     if (string.IsNullOrEmpty(this.Background))
                     {
-                        // Fixed 0.6 limit and no flag check, as for PRD B.
-                        if ((_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 7) > 0) &&
-                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 7) < 0.6))
+                        // Same flag and percentage check as PRD B.
+                        if (_showratedflowWarning && (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 7) > 0) &&
+                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 7) < (_ratedFlowWarningPct / 100)))
                         {
                             return "Yellow";
                         }
@@ -722,7 +720,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         /// <summary>
         /// gets background color for the PRD I Allocation or Flow Rating grids.
-        /// background color is set to yellow is the flow through Orifice I is between 0 and 0.6.
+        /// background color is set to yellow is the flow through Orifice I is between 0 and flow rate warning percentage.
         /// </summary>
         public string PRDIBackground
         {
@@ -732,9 +730,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 {
                     if (string.IsNullOrEmpty(this.Background))
                     {
-                        // Fixed 0.6 limit and no flag check, as for PRD B.
-                        if ((_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 8) > 0) &&
-                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 8) < 0.6))
+                        // Same flag and percentage check as PRD B.
+                        if (_showratedflowWarning && (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 8) > 0) &&
+                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 8) < (_ratedFlowWarningPct / 100)))
                         {
                             return "Yellow";
                         }
@@ -785,7 +783,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         /// <summary>
         /// gets background color for the PRD J Allocation or Flow Rating grids.
-        /// background color is set to yellow is the flow through Orifice J is between 0 and 0.6.
+        /// background color is set to yellow is the flow through Orifice J is between 0 and flow rate warning percentage.
         /// </summary>
         public string PRDJBackground
         {
@@ -795,9 +793,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 {
                     if (string.IsNullOrEmpty(this.Background))
                     {
-                        // Fixed 0.6 limit and no flag check, as for PRD B.
-                        if ((_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 9) > 0) &&
-                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 9) < 0.6))
+                        // Same flag and percentage check as PRD B.
+                        if (_showratedflowWarning && (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 9) > 0) &&
+                        (_prdSystemVM.get_OrificeUsedFraction(_sceIndex, 9) < (_ratedFlowWarningPct / 100)))
                         {
                             return "Yellow";
                         }
