@@ -177,7 +177,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         public double SetPress
         {
             get { return _setPress; }
-            set { _setPress = value;}
+            set { _setPress = value; NotifyPropertyChanged("RelPress"); }
         }
 
         /// <summary>
