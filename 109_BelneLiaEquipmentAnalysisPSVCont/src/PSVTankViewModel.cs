@@ -398,6 +398,12 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             set { mPSVTankModel.InitialTemp = value; }
         }
 
+        public double FinalTemp
+        {
+            get { return mPSVTankModel.FinalTemp; }
+            set { mPSVTankModel.FinalTemp = value; }
+        }
+
         public double InsRatio
         {
             get { return mPSVTankModel.InsRatio; }

@@ -90,9 +90,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             : base(unityContainer)
         {
             // Resolving from the container goes through Unity's build-up for PSVTankViewModel. The
-            // result is held only in a local here, so the Vm property and the pass-through fields
-            // stay unset after construction.
+            // result is assigned to Vm, which builds the pass-through fields.
             var psvTankViewModel = uContainer.Resolve<PSVTankViewModel>();
+            Vm = psvTankViewModel;
         }
 
         /// <summary>
@@ -207,6 +207,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             _emergencyDeviceGasTemperature = new ProcessQuantityPassThrough<PSVTankViewModel, Temperature>(Vm, vm => vm.EmergDevGasTemp);
             _emergencyDeviceGasMolecularWeight = new ProcessQuantityPassThrough<PSVTankViewModel, MolarMass>(Vm, vm => vm.EmergDevGasMolWeight);
             _initialTemperature = new ProcessQuantityPassThrough<PSVTankViewModel, Temperature>(Vm, vm => vm.InitialTemp);
+            _finalTemperature = new ProcessQuantityPassThrough<PSVTankViewModel, Temperature>(Vm, vm => vm.FinalTemp);
 
             // Vapor space molecular weight is a calculated result, whereas the emergency device
             // gas molecular weight above is an input.

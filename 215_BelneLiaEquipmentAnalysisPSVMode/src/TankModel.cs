@@ -1049,6 +1049,18 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			}
 		}
 
+		public double FinalTemp
+		{
+			get
+			{
+				return Model.FinalTemperature.ValueIn(Units.C);
+			}
+			set
+			{
+				SetProperty<double>(s_TKFinalTemp, value, true, Units.C);
+			}
+		}
+
 		public string EmergName
 		{
 			get
