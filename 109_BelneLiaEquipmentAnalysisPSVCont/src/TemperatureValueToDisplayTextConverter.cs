@@ -40,7 +40,13 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         {
             // Commas become decimal points before invariant-culture parsing, so "1,5" and "1.5"
             // both give 1.5.
-            string result = value.ToString().Replace(",", ".");
+            string text = value.ToString().Trim();
+            string tempUnit = DefaultUnits.Instance.TempDisplayUnit;
+            if (!string.IsNullOrEmpty(tempUnit) && text.EndsWith(tempUnit, StringComparison.Ordinal))
+            {
+                text = text.Substring(0, text.Length - tempUnit.Length).Trim();
+            }
+            string result = text.Replace(",", ".");
             double parsedValue;
             if (string.IsNullOrEmpty(result))
             {
