@@ -60,7 +60,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             base.EndInit();
             // Fields are built once after XAML initialisation; Min throws on an empty RowItems and
             // indexing throws when Columns has fewer than min + 1 entries.
-            if (Columns.Any() || RowItems.Any())
+            if (Columns.Any() && RowItems.Any())
             {
                 FillFieldCollection();
             }
