@@ -180,9 +180,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             // The grid has just put its copied cells on the clipboard; the rest of this method
             // reads them back and writes them out transposed, so each grid column becomes one text
             // line. For example, the lines "a\tb" and "c\td" become "a\tc" and "b\td". The text is
-            // split on either CR or LF, and the last element (after the final break) is never
+            // split on CRLF, and the last element (after the final break) is never
             // read.
-            string[] array = System.Windows.Clipboard.GetText().Split("\r\n".ToCharArray());
+            string[] array = System.Windows.Clipboard.GetText().Split(new string[] { "\r\n" }, System.StringSplitOptions.None);
             // The first line fixes the column count for every row. Later rows with more cells are
             // cut to this width, and rows with fewer leave null slots, which the builder appends
             // as nothing.
@@ -245,7 +245,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             // Before pasting, the clipboard text goes through the same transposition as in
             // ExecutedCopyCommand. Text copied from these grids therefore lands back in the grid's
             // row and column layout. The user's clipboard is overwritten with the transposed form.
-            string[] array = System.Windows.Clipboard.GetText().Split("\r\n".ToCharArray());
+            string[] array = System.Windows.Clipboard.GetText().Split(new string[] { "\r\n" }, System.StringSplitOptions.None);
             int columCount = array[0].Split("\t".ToCharArray()).Length;
             var tmp = new string[checked(array.Length - 2 + 1), checked(columCount - 1 + 1)];
             for (int rowIdx = 0, loopTo = checked(array.Length - 2); rowIdx <= loopTo; rowIdx = checked(rowIdx + 1))
@@ -1288,14 +1288,14 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             // the layouts must already hold these fields.
             if (!Microsoft.VisualBasic.Information.IsNothing(_vm) & !Microsoft.VisualBasic.Information.IsNothing(_vm.PRDSystemModel) & _vm.PRDSystemModel.SystemType == BelneLia.EquipmentAnalysis.Infrastructure.ReliefDeviceType.RuptureDisk)
             {
-                this.Spare_Grid.FieldLayouts[0].Fields[3].Label = PSVControlResources.FormResource.lbl_SelRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
+                this.Spare_Grid.FieldLayouts[0].Fields[9].Label = PSVControlResources.FormResource.lbl_SelRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
                 this.MulValveConfiguration_Grid.FieldLayouts[0].Fields[9].Label = PSVControlResources.FormResource.lbl_SelRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
                 this.MulValveConfiguration_Grid.FieldLayouts[0].Fields[8].Label = PSVControlResources.FormResource.lbl_CalcRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
             }
             else
             {
                 this.MulValveConfiguration_Grid.FieldLayouts[0].Fields[9].Label = PSVControlResources.FormResource.lbl_SelOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
-                this.Spare_Grid.FieldLayouts[0].Fields[3].Label = PSVControlResources.FormResource.lbl_SelOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
+                this.Spare_Grid.FieldLayouts[0].Fields[9].Label = PSVControlResources.FormResource.lbl_SelOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
                 this.MulValveConfiguration_Grid.FieldLayouts[0].Fields[8].Label = PSVControlResources.FormResource.lbl_CalOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
             }
         }
