@@ -143,6 +143,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         public void UpdateForm(bool bchangeunit = false)
         {
+            vm = (MainViewModel)this.DataContext;
             LoadLiqInputGrid();
         }
 
