@@ -64,7 +64,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlResources
 				return double.NaN;
 			}
 			double ID = double.NaN;
-			if (double.TryParse(pipe.InternalDiameter, out ID))
+			if (double.TryParse(pipe.InternalDiameter, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out ID))
 			{
 				// The table holds millimetres. The result is converted from mm to the user's
 				// display unit for SmallLength. NaN means the size is not in the table or the
@@ -86,12 +86,12 @@ namespace BelneLia.EquipmentAnalysis.PSVControlResources
 				return;
 			}
 			double myID;
-			if (double.TryParse(pipe.InternalDiameter, out myID))
+			if (double.TryParse(pipe.InternalDiameter, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out myID))
 			{
 				ID = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.SmallLength_mm, UnitStrings.SmallLength_in, myID, "SmallLength");
 			}
 			double myWallThickness;
-			if (double.TryParse(pipe.WallThickness, out myWallThickness))
+			if (double.TryParse(pipe.WallThickness, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out myWallThickness))
 			{
 				WallThickness = UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.SmallLength_mm, UnitStrings.SmallLength_in, myWallThickness, "SmallLength");
 			}
