@@ -148,7 +148,7 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
 
             // A missing table, failed open or null Version falls through to false, so any
             // unreadable database is treated as V6.
-            if (program_version != null && (program_version as string).StartsWith("7"))
+            if (program_version is string && (program_version as string).StartsWith("7"))
             {
                 return true; // ie V7
             }
@@ -300,11 +300,13 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
             foreach (DataRow targetRow in targetTable.Rows)
             {
                 // SingleOrDefault throws if the source has two rows with the same key; a target
-                // row with no match gets DBNull in every copied column.
+                // row with no match gets DBNull in every copied column except the key.
                 var sourceRow = sourceTable.AsEnumerable().SingleOrDefault(r => (int)r[keyName] == (int)targetRow[keyName]);
 
                 foreach (DataColumn col in sourceTable.Columns)
                 {
+                    if (col.ColumnName == keyName)
+                        continue;
                     try
                     {
                         targetRow[col.ColumnName] = sourceRow[col];
