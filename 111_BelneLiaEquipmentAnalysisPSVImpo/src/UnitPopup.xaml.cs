@@ -98,9 +98,9 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
                 string oldUnit = e.OldValue.ToString();
                 string newUnit = e.NewValue.ToString();
                 string curValueStr = string.Empty;
-                // Throws if the cell value is null; a blank cell or the "<empty>" placeholder is
+                // A null value, a blank cell or the "<empty>" placeholder is
                 // marked accepted but left unconverted.
-                curValueStr = this.Cell.Value.ToString();
+                curValueStr = Convert.ToString(this.Cell.Value);
                 if (string.IsNullOrEmpty(curValueStr) | curValueStr == "<empty>")
                     return;
 
