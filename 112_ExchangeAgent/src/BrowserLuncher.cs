@@ -86,7 +86,10 @@ namespace ExchangeAgent
             {
                 queryString["s"] = searchString;
             }
-            builder.Port = -1;
+            if (builder.Uri.IsDefaultPort)
+            {
+                builder.Port = -1;
+            }
             builder.Query = queryString.ToString();
             return builder.ToString();
         }
@@ -120,7 +123,11 @@ namespace ExchangeAgent
 
         internal static bool validateTargetUrl(string webServerBaseUri, string urlInput)
         {
-            return isWebServerUrlPathValid = (urlInput.Contains(webServerBaseUri));
+            Uri baseUri, targetUri;
+            return isWebServerUrlPathValid = Uri.TryCreate(webServerBaseUri, UriKind.Absolute, out baseUri)
+                && Uri.TryCreate(urlInput, UriKind.Absolute, out targetUri)
+                && Uri.Compare(baseUri, targetUri, UriComponents.SchemeAndServer, UriFormat.Unescaped, StringComparison.OrdinalIgnoreCase) == 0
+                && targetUri.AbsolutePath.StartsWith(baseUri.AbsolutePath, StringComparison.Ordinal);
         }
 
         /// <summary>
