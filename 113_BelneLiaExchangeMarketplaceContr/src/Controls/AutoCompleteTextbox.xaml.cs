@@ -541,7 +541,9 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
             // A search can't start while another runs, so text typed during one is caught here by
             // starting again once it ends. The compare ignores case because the query text is
             // lowercased anyway.
-            if (!previousSearchText.Equals(currentSearchText, StringComparison.CurrentCultureIgnoreCase))
+            if (!previousSearchText.Equals(currentSearchText, StringComparison.CurrentCultureIgnoreCase)
+                && this.currentSearchText != string.Empty
+                && this.FontStyle != FontStyles.Italic)
             {
                 ShowLoading(true);
                 DoSearch();
