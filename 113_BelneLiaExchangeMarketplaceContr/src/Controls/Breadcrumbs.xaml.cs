@@ -57,8 +57,8 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
         private Dictionary<string, string> NoneDisplayFilters = new Dictionary<string, string>();
 
         /// <summary>
-        /// Filled by BuildBreadcrumbs with one filter per hidden field. Entries are only added,
-        /// never replaced, so a field keeps the first filter recorded for it.
+        /// Emptied and filled by each BuildBreadcrumbs with one filter per hidden field. Entries are
+        /// only added, never replaced, so a field keeps the first filter recorded for it.
         /// </summary>
         private Dictionary<string, Query> _IgnoredToDisplayFilters = new Dictionary<string, Query>();
 
@@ -157,55 +157,57 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
 
         /// <summary>
         /// Item query is the hidden scope filters plus the last filter of qbCurrentQuery. The
-        /// removal query is originalQB without every filter whose text equals that last one.
+        /// removal query is originalQB without every filter whose text equals that last one. A null
+        /// or filterless qbCurrentQuery is used as it is, with a copy of originalQB for removal.
         /// </summary>
         public void AddItem(string displayText, RoutedEventHandler methodToRun, QueryBuilder qbCurrentQuery, QueryBuilder originalQB, bool enableToRun = true)
         {
             bool isReadonly = !enableToRun;
-            QueryBuilder qbRemove = null;
-
-            QueryBuilder qbTempDes = qbCurrentQuery.Clone() as QueryBuilder;
-            qbTempDes.ClearFilters();
-
-            // Keyed by field, so only the first filter per hidden field is kept.
-            Dictionary<string, Query> qbFilters = new Dictionary<string, Query>();
-            foreach(Query query in qbCurrentQuery.Filters)
+            QueryBuilder qbRemove = qbCurrentQuery;
+            QueryBuilder qbRemoveOrg = originalQB == null ? null : originalQB.Clone() as QueryBuilder;
+            if (qbCurrentQuery != null && qbCurrentQuery.Filters.Length > 0)
             {
-                if(NoneDisplayFilters.ContainsKey(query.Field) && !qbFilters.ContainsKey(query.Field))
+                QueryBuilder qbTempDes = qbCurrentQuery.Clone() as QueryBuilder;
+                qbTempDes.ClearFilters();
+
+                // Keyed by field, so only the first filter per hidden field is kept.
+                Dictionary<string, Query> qbFilters = new Dictionary<string, Query>();
+                foreach(Query query in qbCurrentQuery.Filters)
                 {
-                    qbFilters.Add(query.Field, query);
+                    if(NoneDisplayFilters.ContainsKey(query.Field) && !qbFilters.ContainsKey(query.Field))
+                    {
+                        qbFilters.Add(query.Field, query);
+                    }
+                }
+
+                // Requires qbCurrentQuery with at least one filter; the last one is the filter this
+                // crumb stands for. Example: [MillID=1, Color=red, Size=L] gives item query [MillID=1,
+                // Size=L].
+                Query lastAddQuery = qbCurrentQuery.Filters[qbCurrentQuery.Filters.Length - 1];
+                // A last filter on a hidden field already held is not added twice.
+                if (!qbFilters.ContainsKey(lastAddQuery.Field))
+                {
+                    qbFilters.Add(lastAddQuery.Field, lastAddQuery);
+                }
+                foreach (Query query in qbFilters.Values)
+                {
+                    qbTempDes.AddFilter(query);
+                }
+                qbFilters.Clear();
+
+                qbRemove = qbTempDes;
+
+                qbRemoveOrg.ClearFilters();
+                foreach (Query q in originalQB.Filters)
+                {
+                    // Compared by text, so all filters matching the crumb's text are dropped, not just
+                    // one.
+                    if (q.ToString() != lastAddQuery.ToString())
+                    {
+                        qbRemoveOrg.AddFilter(q);
+                    }
                 }
             }
-
-            // Requires qbCurrentQuery with at least one filter; the last one is the filter this
-            // crumb stands for. Example: [MillID=1, Color=red, Size=L] gives item query [MillID=1,
-            // Size=L].
-            Query lastAddQuery = qbCurrentQuery.Filters[qbCurrentQuery.Filters.Length - 1];
-            // A last filter on a hidden field already held is not added twice.
-            if (!qbFilters.ContainsKey(lastAddQuery.Field))
-            {
-                qbFilters.Add(lastAddQuery.Field, lastAddQuery);
-            }
-            foreach (Query query in qbFilters.Values)
-            {
-                qbTempDes.AddFilter(query);
-            }
-            qbFilters.Clear();
-
-            qbRemove = qbTempDes;
-
-            QueryBuilder qbRemoveOrg = originalQB.Clone() as QueryBuilder;
-            qbRemoveOrg.ClearFilters();
-            foreach (Query q in originalQB.Filters)
-            {
-                // Compared by text, so all filters matching the crumb's text are dropped, not just
-                // one.
-                if (q.ToString() != lastAddQuery.ToString())
-                {
-                    qbRemoveOrg.AddFilter(q);
-                }
-            }
-
 
             RoutedEventHandler t = OnItemClick;
             t += methodToRun;
@@ -307,6 +309,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
         {
             RoutedEventHandler searchClickMethod = null;
             breadcrumbs.ClearItems();
+            breadcrumbs._IgnoredToDisplayFilters.Clear();
             breadcrumbs.SetStateOnSearching(true);
             if (OnHomeNavigateClick != null)
             {
