@@ -260,8 +260,8 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DownloadDialog
                 e.Result = dict;
                 
                 // Cancellation is checked only after the download methods return. In single-file
-                // mode the partial file is removed. In per-file mode the whole target folder is
-                // deleted, with everything in it.
+                // mode the partial file is removed. In per-file mode the files of the attachments
+                // this run started are deleted from the target folder.
                 if (IsDownloadCanceled())
                 {
                     ParentWindow.DownloadResult = DownloadResult.Cancelled;
@@ -277,7 +277,14 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DownloadDialog
                     {
                         if (Directory.Exists(folder))
                         {
-                            Directory.Delete(folder, true);
+                            foreach (var attachment in _listAttachments.GetRange(0, _downloadCount))
+                            {
+                                string attachmentPath = folder + attachment.FileName;
+                                if (IsPathInsideFolder(folder, attachmentPath) && File.Exists(attachmentPath))
+                                {
+                                    File.Delete(attachmentPath);
+                                }
+                            }
                         }
                     }
 
@@ -334,6 +341,10 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DownloadDialog
 
             foreach (var attachment in this._listAttachments)
             {
+                if (IsDownloadCanceled())
+                {
+                    break;
+                }
                 _downloadCount++;
                 _CurrentDownloadAttach = attachment;
 
@@ -405,10 +416,13 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DownloadDialog
                         throw new Exception(this.Message_Error_DownloadKBAttachments_GetAttachmentsInfo);
                     }
 
-                    _WebClient.DownloadFileAsync(new Uri(item.InternetURL), fileName);
                     // DownloadComplete marks only clients already in this dictionary. The entry
                     // starts as false and becomes true when that client's download ends.
-                    _WebClients.Add(_WebClient, false);
+                    lock (_WebClients)
+                    {
+                        _WebClients.Add(_WebClient, false);
+                    }
+                    _WebClient.DownloadFileAsync(new Uri(item.InternetURL), fileName);
 
                     // An error recorded by DownloadComplete for the previous attachment surfaces
                     // here, after the next download has already been started.
@@ -423,7 +437,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DownloadDialog
                     // item at SystemIdle priority. The loop ends once DownloadComplete flips this
                     // client's entry to true, so the next attachment starts only after the current
                     // one has finished.
-                    while (!_WebClients[_WebClient])
+                    while (!IsWebClientComplete(_WebClient))
                     {
                         Dispatcher.Invoke(DispatcherPriority.SystemIdle,
                                           new Action(
@@ -453,7 +467,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DownloadDialog
 
             // This is polled every 5 seconds, so returning can lag the last completion by up to
             // that long.
-            while (!_DownloadComplete)
+            while (!_DownloadComplete && !IsDownloadCanceled())
             {
                 Thread.Sleep(5000);
             }
@@ -465,7 +479,20 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DownloadDialog
 
             _WebClients.Clear();
 
+            if (_DownloadException != null)
+            {
+                throw _DownloadException;
+            }
+
             return supportFiles;
+        }
+
+        private bool IsWebClientComplete(WebClient client)
+        {
+            lock (_WebClients)
+            {
+                return _WebClients[client];
+            }
         }
 
         /// <summary>
@@ -624,12 +651,15 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DownloadDialog
             else
             {
                 //add download Complete
-                if(_WebClients != null && _WebClients.Count > 0)
+                lock (_WebClients)
                 {
-                    var webclient = sender as WebClient;
-                    if(_WebClients.ContainsKey(webclient))
+                    if(_WebClients != null && _WebClients.Count > 0)
                     {
-                        _WebClients[webclient] = true;
+                        var webclient = sender as WebClient;
+                        if(_WebClients.ContainsKey(webclient))
+                        {
+                            _WebClients[webclient] = true;
+                        }
                     }
                 }
 
@@ -654,7 +684,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DownloadDialog
                 var isCanceled = IsDownloadCanceled();
                 if (isCanceled)
                 {
-                    _WebClient.CancelAsync();
+                    (sender as WebClient ?? _WebClient).CancelAsync();
                 }
                 else
                 {
