@@ -65,7 +65,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DynamicXAML
                 if (this.DoSearch != null)
                 {
                     bool dataIsCollect = true;
-                    string commandParameter = button.CommandParameter as string;
+                    string commandParameter = (button.CommandParameter as string) ?? string.Empty;
 
 
                     List<string> commands = new List<string>();
