@@ -468,7 +468,7 @@ where childItem : DependencyObject
             // The reload with a Delete action is only sent when a subscriber marked the event
             // Handled and the item has an ID above 0. Otherwise the list is left as it is and no
             // loading state is shown.
-            if (eventArg.CurrentLogItem != null && eventArg.CurrentLogItem.ID > 0 && eventArg.Handled == true)
+            if (eventArg != null && eventArg.CurrentLogItem != null && eventArg.CurrentLogItem.ID > 0 && eventArg.Handled == true)
             {
                 ShowLoading();
                 if (this._EventRequestDataObject != null)
