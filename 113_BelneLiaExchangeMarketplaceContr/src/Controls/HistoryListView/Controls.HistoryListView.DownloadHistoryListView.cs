@@ -319,7 +319,10 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.HistoryListView
             // Rows are cleared and the list and pager are disabled while a request is out.
             // ListView_Click ignores header clicks while lv1 is disabled. Ignore-all stays hidden
             // until the view model calls SetIgnoreAllButton.
-            this._MyHistoriesViewModel.DownloadLogs.Clear();
+            if (this._MyHistoriesViewModel != null)
+            {
+                this._MyHistoriesViewModel.DownloadLogs.Clear();
+            }
             this.lv1.IsEnabled = false;
             this.panelPagination.IsEnabled = false;
             this.panelInfo.Visibility = System.Windows.Visibility.Collapsed;
@@ -696,7 +699,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.HistoryListView
             var returned = ExecuteEvent(this.EventIgnoreUpdates4ExtensionObject, sender, e);
             // Reload only when the handler reported success, meaning Handled is set and
             // CurrentLogItem has an ID > 0.
-            if (returned.CurrentLogItem != null && returned.CurrentLogItem.ID > 0 && returned.Handled == true)
+            if (returned != null && returned.CurrentLogItem != null && returned.CurrentLogItem.ID > 0 && returned.Handled == true)
             {
                 //update one item's dates.
                 var newArg = GetNewHistoryDataEventArg();
@@ -721,7 +724,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.HistoryListView
         protected void CheckForUpdates_Click(object sender, RoutedEventArgs e)
         {
             var returned = ExecuteEvent(this.EventCheckUpdates4ExtensionObject, sender, e);
-            if (returned.CurrentLogItem != null && returned.CurrentLogItem.ID > 0 && returned.Handled == true)
+            if (returned != null && returned.CurrentLogItem != null && returned.CurrentLogItem.ID > 0 && returned.Handled == true)
             {
                 //update one item's dates.
                 var newArg = GetNewHistoryDataEventArg();
