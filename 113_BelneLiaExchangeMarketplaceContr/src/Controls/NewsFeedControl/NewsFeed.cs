@@ -59,7 +59,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.NewsFeedControl
                     {
                         FeedItems.Clear();
                     }
-                    OnPropertyChanged(@"FeedUri");
+                    OnPropertyChanged(@"NewsUri");
                     if (_newsUri != null)
                     {
                         StatusMessage = Resource.ResourceLoader.LoadString(@"FeedStatus_WaitingForData");
@@ -103,7 +103,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.NewsFeedControl
             set
             {
                 _canEditNews = value;
-                OnPropertyChanged(@"CanEditFeed");
+                OnPropertyChanged(@"CanEditNews");
             }
         }
 
