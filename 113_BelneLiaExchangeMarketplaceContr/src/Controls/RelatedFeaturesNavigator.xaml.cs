@@ -492,7 +492,8 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
                 // The container can be null when the item has not been generated, for example when
                 // it is virtualized out of view.
                 var selectedContainer = itemLearn.ItemContainerGenerator.ContainerFromIndex(itemLearn.SelectedIndex) as ListBoxItem;
-                selectedContainer.BringIntoView();
+                if (selectedContainer != null)
+                    selectedContainer.BringIntoView();
             }
             else//if no one in this page
             {
@@ -529,7 +530,8 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
                 }
 
                 var selectedContainer = itemLearn.ItemContainerGenerator.ContainerFromIndex(itemLearn.SelectedIndex) as ListBoxItem;
-                selectedContainer.BringIntoView();
+                if (selectedContainer != null)
+                    selectedContainer.BringIntoView();
             }
         }
 
