@@ -823,9 +823,10 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.SearchResultTreeGrid
                 }
                 // After the selection moves, the container is scrolled into view so the list
                 // follows the details navigation. ContainerFromIndex returns null for an item that
-                // has no generated container, and that makes this line throw.
+                // has no generated container, and then the list scrolls to the selected item.
                 ListBoxItem item = (ListBoxItem)ResultsTree.ItemContainerGenerator.ContainerFromIndex(ResultsTree.SelectedIndex);
-                item.BringIntoView();
+                if (item != null) item.BringIntoView();
+                else ResultsTree.ScrollIntoView(ResultsTree.SelectedItem);
             }
             else
             {
@@ -861,7 +862,8 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.SearchResultTreeGrid
                     _OnRecordComingEvent(this, argx);
                 }
                 ListBoxItem item = (ListBoxItem)ResultsTree.ItemContainerGenerator.ContainerFromIndex(ResultsTree.SelectedIndex);
-                item.BringIntoView();
+                if (item != null) item.BringIntoView();
+                else ResultsTree.ScrollIntoView(ResultsTree.SelectedItem);
             }
             else
             {
