@@ -27,17 +27,20 @@ namespace BelneLia.Exchange.MarketplaceControlWpf
 
             string data = string.Empty;
             int index = 0;
-            // This loop runs before the null check below, so a null OtherInformations throws here,
-            // outside the try. Keys after the first get a leading indent.
-            foreach (var key in e.OtherInformations.Keys)
+            // This loop is skipped when OtherInformations is null.
+            // Keys after the first get a leading indent.
+            if (e.OtherInformations != null)
             {
-                index++;
-                if (index > 1)
+                foreach (var key in e.OtherInformations.Keys)
                 {
-                    data += "      " + key + ":" + e.OtherInformations[key] + Environment.NewLine;
-                    continue;
+                    index++;
+                    if (index > 1)
+                    {
+                        data += "      " + key + ":" + e.OtherInformations[key] + Environment.NewLine;
+                        continue;
+                    }
+                    data += key + ":" + e.OtherInformations[key] + Environment.NewLine;
                 }
-                data += key + ":" + e.OtherInformations[key] + Environment.NewLine;
             }
 
             try
