@@ -18,7 +18,18 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
 		{
 			// The caller thread only polls; the real work runs on this inner thread so it can be
 			// aborted.
-			Thread worker = new Thread(() => base.OnDoWork(e));
+			Exception error = null;
+			Thread worker = new Thread(() =>
+			{
+				try
+				{
+					base.OnDoWork(e);
+				}
+				catch (Exception ex)
+				{
+					error = ex;
+				}
+			});
 
 			worker.Start();
 
@@ -38,6 +49,11 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
 				// Cancellation is checked every two seconds, so an abort can take up to that long
 				// to happen.
 				Thread.Sleep(2000);
+			}
+
+			if (error != null && !(error is ThreadAbortException))
+			{
+				throw error;
 			}
 		}
 
