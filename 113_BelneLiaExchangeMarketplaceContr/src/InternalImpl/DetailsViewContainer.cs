@@ -242,6 +242,8 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
 
             if (detailsWindow != null)
             {
+                _DetailsPage.PreviewMouseMoveEvent2 -= detailsWindow.PreviewMouseMove2;
+                _DetailsPage.PreviewMouseLeftButtonDownEvent2 -= detailsWindow.PreviewMouseLeftButtonDown2;
                 detailsWindow.Close();
                 detailsWindow = null;
             }
@@ -249,12 +251,10 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
 
             detailsWindow.CommandBindings.Add(new System.Windows.Input.CommandBinding(System.Windows.Input.ApplicationCommands.Help, OnHelpExecuted, OnHelpCanExecute));
             _DetailsPage.ParentWindow = detailsWindow;
-            // The page outlives each window, so its handlers are removed before they are added.
-            // This keeps one subscription per handler instead of stacking duplicates on repeated
-            // calls.
-            _DetailsPage.PreviewMouseMoveEvent2 -= detailsWindow.PreviewMouseMove2;
+            // The page outlives each window. The previous window's handlers were removed above,
+            // so the page keeps one subscription per handler instead of stacking them on
+            // repeated calls.
             _DetailsPage.PreviewMouseMoveEvent2 += detailsWindow.PreviewMouseMove2;
-            _DetailsPage.PreviewMouseLeftButtonDownEvent2 -= detailsWindow.PreviewMouseLeftButtonDown2;
             _DetailsPage.PreviewMouseLeftButtonDownEvent2 += detailsWindow.PreviewMouseLeftButtonDown2;
             ScaleTransform scaleTransform = null;
             {
