@@ -288,7 +288,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
                 {
                     Location = attachment.LocalFolder + Path.DirectorySeparatorChar + attachment.FileName,
                     Name = attachment.FileName,
-                    Title = attachment.FileName.Substring(0, attachment.FileName.LastIndexOf("."))
+                    Title = attachment.FileName.LastIndexOf(".") < 0 ? attachment.FileName : attachment.FileName.Substring(0, attachment.FileName.LastIndexOf("."))
                 });
 
             if (null == attachment.DocInfo)
@@ -406,7 +406,12 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
                 titleCopy = string.Format(titleCopy, viewAttachDocParam.DocInfo.Title);
                 string LocalFileName = Path.GetFileName(fileLocation);
 
-                switch (viewAttachDocParam.LaunchAction.ViewInNewTabPara.Viewer)
+                // An attachment with no action names no viewer and opens in the system's default
+                // application.
+                ViewerType viewer = viewAttachDocParam.LaunchAction == null
+                    ? ViewerType.UseSystemDefaultApplication
+                    : viewAttachDocParam.LaunchAction.ViewInNewTabPara.Viewer;
+                switch (viewer)
                 {
                     case ViewerType.XMLViewerView:
                         ShowViewerExtArgs extArgs = new ShowViewerExtArgs();
@@ -465,12 +470,12 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
 
                         break;
                     default:
-                        if (viewAttachDocParam.LaunchAction.ViewInNewTabPara.Viewer == ViewerType.TextViewerView
-                            || viewAttachDocParam.LaunchAction.ViewInNewTabPara.Viewer == ViewerType.TextEditorForEditorPivot
-                            || viewAttachDocParam.LaunchAction.ViewInNewTabPara.Viewer == ViewerType.MultiLanguageReadOnlyTextViewerView
-                            || viewAttachDocParam.LaunchAction.ViewInNewTabPara.Viewer == ViewerType.Excel2007Viewer
-                            || viewAttachDocParam.LaunchAction.ViewInNewTabPara.Viewer == ViewerType.Word2007Viewer
-                            || viewAttachDocParam.LaunchAction.ViewInNewTabPara.Viewer == ViewerType.PDFViewerView)
+                        if (viewer == ViewerType.TextViewerView
+                            || viewer == ViewerType.TextEditorForEditorPivot
+                            || viewer == ViewerType.MultiLanguageReadOnlyTextViewerView
+                            || viewer == ViewerType.Excel2007Viewer
+                            || viewer == ViewerType.Word2007Viewer
+                            || viewer == ViewerType.PDFViewerView)
                         {
                             AttachmentFileItem selectedItem = viewAttachDocParam.FileSelected;
                             // With no selected item, the file is always handed to the host's
@@ -485,15 +490,15 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
                                 Commons.OpenLocalFileByExploer(fileLocation);
                             }
                         }
-                        else if (viewAttachDocParam.LaunchAction.ViewInNewTabPara.Viewer == ViewerType.OpenWebPage)
+                        else if (viewer == ViewerType.OpenWebPage)
                         {
                             Commons.OpenByIE(fileLocation, false);
                         }
-                        else if (viewAttachDocParam.LaunchAction.ViewInNewTabPara.Viewer == ViewerType.UseSystemDefaultApplication)
+                        else if (viewer == ViewerType.UseSystemDefaultApplication)
                         {
                             Commons.OpenLocalFileByExploer(fileLocation);
                         }
-                        else if (viewAttachDocParam.LaunchAction.ViewInNewTabPara.Viewer == ViewerType.OnlineDownload)
+                        else if (viewer == ViewerType.OnlineDownload)
                         {
                             Commons.OpenLocalFileByExploer(fileLocation);
                         }
