@@ -132,6 +132,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
         Transform _screenTransform;
         CommonViewers _CommonViewers;
         EquipmentSelectionHelper _EquipmentSelectionHelper;
+        CrossProcAddInHost _PendingAddInHost;
 
         public void NavigateFromMainUI(Transform screenTransform, IParameter navParameter, bool isLogin)
         {
@@ -275,6 +276,11 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
         {
             // unload first
             this.panelBrowser.Child = null;
+            if (this._PendingAddInHost != null)
+            {
+                this._PendingAddInHost.Dispose();
+                this._PendingAddInHost = null;
+            }
             // Load new
             if (_EquipmentSelectionHelper != null)
             {
@@ -284,6 +290,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
                 host.OnAddInAction += new EventHandlerAddInAction(host_OnAddInAction);
                 host.OnAddInError += new AddInDataReceivedEventHandler(host_AddInError);
                 host.AddInAvailableAsync += OnAddInAvailableAsync;
+                this._PendingAddInHost = host;
             }
         }
 
@@ -291,6 +298,11 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
         {
             // Disposes the failing host before the error control takes its place in panelBrowser.
             // The message is the add-in error resource plus the data sent by the add-in.
+            if (this._PendingAddInHost != null && object.ReferenceEquals(sender, this._PendingAddInHost))
+            {
+                this._PendingAddInHost.Dispose();
+                this._PendingAddInHost = null;
+            }
             if (this.panelBrowser.Child != null && this.panelBrowser.Child is CrossProcAddInHost)
             {
                 var addInHost = (CrossProcAddInHost)this.panelBrowser.Child;
@@ -326,7 +338,13 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
 
             this.Dispatcher.BeginInvoke(
                 new SendOrPostCallback((object addInHost) =>
-                    this.panelBrowser.Child = (CrossProcAddInHost)addInHost),
+                {
+                    if (object.ReferenceEquals(this._PendingAddInHost, addInHost))
+                    {
+                        this._PendingAddInHost = null;
+                        this.panelBrowser.Child = (CrossProcAddInHost)addInHost;
+                    }
+                }),
                 sender
             );
         }
@@ -337,6 +355,11 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
         /// </summary>
         private void UnloadAddIn()
         {
+            if (this._PendingAddInHost != null)
+            {
+                this._PendingAddInHost.Dispose();
+                this._PendingAddInHost = null;
+            }
             // unload first
             if (this.panelBrowser.Child != null && this.panelBrowser.Child is CrossProcAddInHost)
             {
