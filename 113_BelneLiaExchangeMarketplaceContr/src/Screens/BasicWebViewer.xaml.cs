@@ -321,6 +321,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
             }
             catch (Exception ex)
             {
+                ShowLoading(false);
                 ShowError(ex.Message);
                 return;
             }
