@@ -417,6 +417,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
                     {
                         stream = new MemoryStream();
                         bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                        stream.Position = 0;
                         var bitImage = new BitmapImage();
                         bitImage.BeginInit();
                         // OnLoad decodes the whole image during EndInit, so the bitmap does not
@@ -1191,7 +1192,6 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
                         HandleBottomPropertyInfo(fileInfo.BottomDisplayPropertiesASC, this.bottomGrid1);
                     }
 
-                    this.mainDetailPanel.Visibility = Visibility.Visible;
                     this.loadPanel.Visibility = Visibility.Collapsed;
                     this.buttonsPanel.IsEnabled = true;
 
