@@ -158,10 +158,16 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
         private void clearSearchButton_Click(object sender, RoutedEventArgs e)
         {
             string loginName = BasicAuthenticationWebsiteLogonHelper.GetStoredLoginUserName();
-            // Unlike the connection check, this handler reads the main control without a null
-            // check.
-            string productName = this._MainUI.ProductName;
-            string version = this._MainUI.ProductInternalVersion;
+            // Like the connection check, an empty product name is sent when no main control was
+            // supplied. The version is then null, which the log service call reads as 0; an empty
+            // string would not convert.
+            string productName = string.Empty;
+            string version = null;
+            if (this._MainUI != null)
+            {
+                productName = this._MainUI.ProductName;
+                version = this._MainUI.ProductInternalVersion;
+            }
 
             // The wait cursor is restored when the using block ends, even if clearing throws.
             using (new OverrideCursor(Cursors.Wait))
