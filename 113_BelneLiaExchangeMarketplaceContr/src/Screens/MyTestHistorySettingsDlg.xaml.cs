@@ -86,7 +86,16 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
                 if (System.Windows.MessageBox.Show(msg, "Confirmation", System.Windows.MessageBoxButton.OKCancel, icon, defaultOption) == System.Windows.MessageBoxResult.OK)
                 {
                     //create the directory
-                    Directory.CreateDirectory(pathTextBox.Text);
+                    try
+                    {
+                        Directory.CreateDirectory(pathTextBox.Text);
+                    }
+                    catch (System.Exception ex)
+                    {
+                        // A path that cannot be created keeps the dialog open so it can be corrected.
+                        System.Windows.MessageBox.Show(ex.Message, "Error", System.Windows.MessageBoxButton.OK, MessageBoxImage.Error);
+                        toBeOpen = false;
+                    }
                 }
                 else
                 {
