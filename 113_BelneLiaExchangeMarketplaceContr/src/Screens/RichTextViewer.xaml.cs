@@ -94,6 +94,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
             {
                 var linkText = Uri.UnescapeDataString(e.LinkText);
                 Regex _Reg = new Regex(@"[a-zA-z]+://[^\s]*");
+                bool isKnownLink = false;
 
                 if (_Reg.IsMatch(linkText))
                 {
@@ -101,6 +102,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
                     {
                         var pattern = SecureServiceHelper.LinkRegexPattern ?? string.Empty;
                         var replacement = SecureServiceHelper.LinkRegexReplace ?? string.Empty;
+                        isKnownLink = pattern.Length > 0 && Regex.IsMatch(linkText, pattern, RegexOptions.IgnoreCase);
                         linkText = Regex.Replace(linkText, pattern, replacement, RegexOptions.IgnoreCase);
                     }
                     System.Windows.Controls.WebBrowser wb = new System.Windows.Controls.WebBrowser();
@@ -110,7 +112,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Screens
                     string basicAuthentication = "Authorization: Basic " + Convert.ToBase64String(bytes) + "\r\n";
                     try
                     {
-                        wb.Navigate(linkText, "_blank", null, basicAuthentication);
+                        wb.Navigate(linkText, "_blank", null, isKnownLink ? basicAuthentication : null);
                     }
                     catch (UriFormatException uriex)
                     {
