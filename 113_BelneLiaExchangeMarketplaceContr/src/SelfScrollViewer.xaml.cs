@@ -217,8 +217,6 @@ namespace BelneLia.Exchange.MarketplaceControlWpf
             {
                 (this.Content as MarketplaceControlWpf).OnBoundScrollViewerScrollChanged(this, e); 
             }
-
-            this.ScrollToTop(); 
         } 
 
         /// <summary>
