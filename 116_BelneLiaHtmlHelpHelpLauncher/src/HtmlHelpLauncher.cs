@@ -100,7 +100,7 @@ namespace BelneLia.HtmlHelp.HelpLauncher
     {
       if (displayMoreThanOnce)
       {
-        htmlHelpHelper = htmlHelpStrapper.Container.Resolve<IHtmlHelpHelper>();
+        htmlHelpHelper = htmlHelpStrapper.Container.Resolve<IHtmlHelpHelper>("NewInstances");
         htmlHelpHelper.InitHtmlHelpSystem(strProduct, strExtVersion, strInVersion, strLandingPage, strProdDisplayName, strHelpExtAppName, bNoSelfExtract, displayMoreThanOnce );
       }
     }
