@@ -87,12 +87,12 @@ namespace BelneLia.InContextGuidance.CfsNet
         }
         
         /// <summary>
-        /// The interval is formatted into the URL with the current culture, so a value like 1.5 may
-        /// appear with a comma on some machines.
+        /// The interval is formatted into the URL with the invariant culture, so a value like 1.5
+        /// appears with a period on every machine.
         /// </summary>
         public static async Task<CfsResult<object>> ResetUpdateIntervalAsync(double interval, string cfsUrl = null)
         {
-            return await DoHttpRequest<object>($"{ResolveCfsUrl(cfsUrl)}/g/ResetUpdateInterval/{interval}");
+            return await DoHttpRequest<object>($"{ResolveCfsUrl(cfsUrl)}/g/ResetUpdateInterval/{interval.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
         }
 
         public static async Task<CfsResult<object>> ForceAnUpdateAsync(bool completeUpdate, string cfsUrl = null)
