@@ -58,9 +58,10 @@ namespace BelneLia.InContextGuidance.CfsNet
             // machine hive when nothing changed.
             if (!string.Equals(tmpOldValueConsiderNull, tmpNewConfig, StringComparison.InvariantCultureIgnoreCase))
             {
-                // Only the registry is updated; the cached value stays as it was, so this process
-                // keeps using the old address.
+                // The registry is updated first, then the cached value, so this process uses the
+                // new address.
                 SaveServiceRootToRegistry(tmpNewConfig);
+                _configuredServiceRoot = tmpNewConfig;
             }
         }
 
