@@ -130,14 +130,28 @@ namespace BelneLia.InContextGuidance.CfsNet
             }
             //Here I use Task Parallel Library to Load icons as the co-work tasks.
 
-            await Task.WhenAll(tmpTasks);
+            try
+            {
+                await Task.WhenAll(tmpTasks);
+            }
+            catch (Exception)
+            {
+                // A failed icon fetch leaves that item without icons; the rest still load below.
+            }
 
             //After all tasks were completed, load the rest of items which have the same content type as another ones.
             foreach (var tmpNotLoadedItem in notLoadedItems)
             {
                 // Run one after another once the first loads finish, so these normally come from
                 // the icon cache instead of the service.
-                await tmpNotLoadedItem.LoadIconsAsync();
+                try
+                {
+                    await tmpNotLoadedItem.LoadIconsAsync();
+                }
+                catch (Exception)
+                {
+                    // Leave this item without icons and continue with the next one.
+                }
             }
         }
     }
