@@ -20,6 +20,7 @@ namespace BelneLia.InContextGuidance.ContentFetchingService.Logging
         private string _currentFile;
 
         private readonly Queue<string> _messages = new Queue<string>();
+        private readonly object _sync = new object();
         private bool _isSaving;
 
         private CfsLogger(string prefixLogFileName)
@@ -42,7 +43,10 @@ namespace BelneLia.InContextGuidance.ContentFetchingService.Logging
             var internalMessage = $"[{DateTime.Now:HH:mm:ss.fff}] {message}";
             // Each message is stamped with the local time at the moment it is queued, not when it
             // is written.
-            _messages.Enqueue(internalMessage);
+            lock (_sync)
+            {
+                _messages.Enqueue(internalMessage);
+            }
 
             FlushMessages();
         }
@@ -54,32 +58,45 @@ namespace BelneLia.InContextGuidance.ContentFetchingService.Logging
         /// </summary>
         private async void FlushMessages()
         {
-            if (!_isSaving)
+            lock (_sync)
             {
+                if (_isSaving)
+                {
+                    return;
+                }
+
                 _isSaving = true;
-                await InternalProcessMessagesAsync();
+            }
+
+            await InternalProcessMessagesAsync();
+
+            lock (_sync)
+            {
                 _isSaving = false;
             }
         }
 
         private async Task InternalProcessMessagesAsync()
         {
-            // A new file starts on the first write and on the first write after midnight local
-            // time.
-            if (!_fileCreatedDate.HasValue || (_fileCreatedDate.Value.Date != DateTime.Today))
-            {
-                StartNew();
-            }
-
             try
             {
+                // A new file starts on the first write and on the first write after midnight local
+                // time.
+                if (!_fileCreatedDate.HasValue || (_fileCreatedDate.Value.Date != DateTime.Today))
+                {
+                    StartNew();
+                }
+
                 // The queue is drained into a snapshot before the await, so messages queued during
                 // the write stay for a later flush.
                 var messages = new List<string>();
 
-                while (_messages.Count > 0)
+                lock (_sync)
                 {
-                    messages.Add(_messages.Dequeue());
+                    while (_messages.Count > 0)
+                    {
+                        messages.Add(_messages.Dequeue());
+                    }
                 }
 
                 await File.AppendAllLinesAsync(_currentFile, messages);
@@ -95,13 +112,16 @@ namespace BelneLia.InContextGuidance.ContentFetchingService.Logging
 
         private void StartNew()
         {
-            _fileCreatedDate = DateTime.Now;
+            var createdDate = DateTime.Now;
 
             // Example: "backgroundWorker.2024-01-31.08-15-02.123.log"; the milliseconds keep file
             // names distinct.
-            var fileName = _prefixLogFileName + "." + _fileCreatedDate.Value.ToString("yyyy-MM-dd.HH-mm-ss.fff") + ".log";
+            var fileName = _prefixLogFileName + "." + createdDate.ToString("yyyy-MM-dd.HH-mm-ss.fff") + ".log";
 
+            // The date is kept only once the folder is there, so a failed start is tried again on
+            // the next write.
             _currentFile = EnsureLogFile(fileName);
+            _fileCreatedDate = createdDate;
         }
 
         private static string EnsureLogFile(string shortLogFileName)
