@@ -41,6 +41,8 @@ namespace BelneLia.InContextGuidance.Widgets
             remove => RemoveHandler(InContextGuidancePropertiesRequestedEvent, value);
         }
 
+        private readonly EventHandler _requerySuggestedHandler;
+
         /// <summary>
         /// Creates a new instance of <see cref="InContextGuidanceRelayActionButton"/>.
         /// </summary>
@@ -48,8 +50,9 @@ namespace BelneLia.InContextGuidance.Widgets
         {
             Loaded += InContextGuidanceRelayActionButton_Loaded;
             // This handler is added on the static RequerySuggested event and is never removed in
-            // the shown code, so it runs for as long as that event keeps the button reachable.
-            CommandManager.RequerySuggested += (sender, e) => OnCommandManagerRequerySuggested();
+            // the shown code; the event holds handlers only weakly, so a field keeps it alive with the button.
+            _requerySuggestedHandler = (sender, e) => OnCommandManagerRequerySuggested();
+            CommandManager.RequerySuggested += _requerySuggestedHandler;
         }
 
         /// <summary>
