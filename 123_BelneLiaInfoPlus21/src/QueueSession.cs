@@ -33,8 +33,6 @@ namespace BelneLia.InfoPlus21
                 log4net.Config.BasicConfigurator.Configure();
                 log4net.LogManager.GetRepository().Threshold = log4net.Core.Level.Fatal;
             }
-
-            EventObjectName = String.Format("Global\\IP21MemQueue-{0}", Guid.NewGuid().ToString());
         }
         #endregion Constructors
 
@@ -61,6 +59,9 @@ namespace BelneLia.InfoPlus21
             {
                 if (somethingToRead == null)
                 {
+                    if (qConfig == null)
+                        qConfig = new QueueConfig();
+                    EventObjectName = String.Format("Global\\IP21MemQueue-{0}", qConfig.Name);
                     somethingToRead = new EventWaitHandle(false, EventResetMode.AutoReset, EventObjectName);
                 }
             }
@@ -193,7 +194,8 @@ namespace BelneLia.InfoPlus21
 
             ((BelneLia.MemoryQueue.IAtWriter)writer).PutQMsg(objData);
 
-            somethingToRead.Set();
+            if (somethingToRead != null)
+                somethingToRead.Set();
         }
         /// <summary>
         /// Blocking call which waits on the myDataReady event to be signaled by the Writer class.  
