@@ -195,7 +195,12 @@ namespace BelneLia.InfoPlus21.Replication
         public static void Stop()
         {
             if (gServiceHost != null)
-                gServiceHost.Close();
+            {
+                if (CommunicationState.Faulted == gServiceHost.State)
+                    gServiceHost.Abort();
+                else
+                    gServiceHost.Close();
+            }
 
             gServiceHost = null;
             
