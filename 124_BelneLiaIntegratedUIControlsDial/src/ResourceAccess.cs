@@ -23,6 +23,7 @@ namespace BelneLia.IntegratedUI.Controls.Dialogs
 
         // Download File variables (under its current form, we can only have one pending download of files from web server at one time)
         private bool _downloadComplete = false;
+        private Exception _downloadError = null;
         private String _downloadFile = null;
         private ResourceAccessProgress _progress = null;
 
@@ -158,6 +159,7 @@ namespace BelneLia.IntegratedUI.Controls.Dialogs
                 try
                 {
                     _downloadComplete = false;
+                    _downloadError = null;
                     _progress = progress;
                     _downloadFile = remotePath;
                     _client.DownloadFileCompleted += completeHandler;
@@ -170,6 +172,13 @@ namespace BelneLia.IntegratedUI.Controls.Dialogs
                     {
                         yield();
                     }
+                    if (_downloadError != null)
+                    {
+                        // A failed or cancelled download must not leave a partial file behind.
+                        if (System.IO.File.Exists(localPath))
+                            System.IO.File.Delete(localPath);
+                        throw new WebException("Download failed: " + remotePath, _downloadError);
+                    }
                 }
                 finally
                 {
@@ -180,6 +189,7 @@ namespace BelneLia.IntegratedUI.Controls.Dialogs
                     _progress = null;
                     _downloadFile = null;
                     _downloadComplete = false;
+                    _downloadError = null;
                 }
             }
             else
@@ -193,6 +203,7 @@ namespace BelneLia.IntegratedUI.Controls.Dialogs
         private void _client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             // Set on any completion, whether or not the download succeeded or was cancelled.
+            _downloadError = e.Error != null ? e.Error : (e.Cancelled ? new OperationCanceledException() : null);
             _downloadComplete = true;
         }
 
