@@ -541,8 +541,9 @@ namespace BelneLia.IntegratedUI.Controls.Plot {
                 // on v yields only one hit.
                 if ((iLater >= v && iEarlier < v) || (iLater <= v && iEarlier > v)) {
                     // The index is saved before the segment check, so a crossing that falls on a
-                    // segment break still advances the next search past it.
-                    _lastIntersectIndex = i;
+                    // segment break still advances the next search past it. It is kept at the last
+                    // entry of the record, so the bubble step back is applied only once per search.
+                    _lastIntersectIndex = this.DataSourceType == PlotDataSourceType.Bubble ? i + 1 : i;
                     // A point starting a new segment is not joined to the previous one, so there
                     // is no line to interpolate on.
                     if (ptLater.NewSegment) return null;
@@ -951,6 +952,9 @@ namespace BelneLia.IntegratedUI.Controls.Plot {
                     RDataPoint dataPoint;
                     bool isFilled = false;
                     double areaBottom = renderArea.Bottom;
+                    prevScreenPoint = new Point (double.NaN, double.NaN);
+                    prevStyle = _defaultStyle;
+                    prevValid = true;
 
                     // Only the last entry of each DataSize-long record is plotted as the line
                     // point.
