@@ -364,6 +364,7 @@ namespace BelneLia.IntegratedUI.Controls.Plot
                     {
 
                         // label and generate marker requests
+                        major = State.MinView + State.MajorStep * Math.Round((v - State.MinView) / State.MajorStep);
                         if (Math.Abs((v - major) / State.MajorStep) < 1e-6)
                         {
                             string format;
@@ -380,9 +381,8 @@ namespace BelneLia.IntegratedUI.Controls.Plot
                             if (axis.LabelCallback != null)
                                 axis.LabelCallback.AxisLabelCallback(axis, value, ref label, ref value, ref valid);
 
-                            // This advances only when a major tick is actually reached. If the
-                            // unmap step fails at a major position, later ticks are compared
-                            // against the stale major value.
+                            // This advances when a major tick is reached. The nearest major
+                            // position is recomputed for each candidate before the comparison.
                             major += State.MajorStep;
                             tickType = TickType.Major;
 
@@ -493,7 +493,7 @@ namespace BelneLia.IntegratedUI.Controls.Plot
                     if(State.MajorStep > 0.0)
                         State.MajorStep = (orgMax - orgMin) / State.MajorStep; // flag for number of partitions
                     else
-                        State.MajorStep = 1.0; // flag to calculate at lower point only
+                        State.MajorStep = orgMax - orgMin; // single partition
 
                     // The minor step splits the major step into MinorStep + 1 parts. For example,
                     // MinorStep 4 turns a major step of 25 into 5.
@@ -569,13 +569,13 @@ namespace BelneLia.IntegratedUI.Controls.Plot
                 // Apply stepping, if values are non-zero (otherwise do empty axis)
                 if (State.MajorStep != 0.0)
                 {
-                    // MinView is rounded up and MaxView is rounded down to whole major steps, so
-                    // the view can shrink inside the requested range. For example, 3 to 97 with a
-                    // step of 10 gives 10 to 90.
-                    State.MinView = State.MajorStep * Math.Ceiling(orgMin / State.MajorStep);
-                    State.MinExtent = State.MajorStep * Math.Ceiling(State.MinExtent / State.MajorStep);
-                    State.MaxView = State.MajorStep * Math.Floor(orgMax / State.MajorStep);
-                    State.MaxExtent = State.MajorStep * Math.Floor(State.MaxExtent / State.MajorStep);
+                    // MinView is rounded down and MaxView is rounded up to whole major steps, so
+                    // the view can grow to cover the requested range. For example, 3 to 97 with a
+                    // step of 10 gives 0 to 100.
+                    State.MinView = State.MajorStep * Math.Floor(orgMin / State.MajorStep);
+                    State.MinExtent = State.MajorStep * Math.Floor(State.MinExtent / State.MajorStep);
+                    State.MaxView = State.MajorStep * Math.Ceiling(orgMax / State.MajorStep);
+                    State.MaxExtent = State.MajorStep * Math.Ceiling(State.MaxExtent / State.MajorStep);
                 }
                 else
                 {
