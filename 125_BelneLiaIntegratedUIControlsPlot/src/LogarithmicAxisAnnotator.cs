@@ -185,6 +185,7 @@ namespace BelneLia.IntegratedUI.Controls.Plot
             // decade multiplier, and the remainder is the step inside a decade. For example, 10.2
             // unpacks to a multiplier of 10 and a fraction of 0.2.
             double remmajor = Math.Floor(State.MajorStep / 10.0) * 10.0;
+            double decadeStep = remmajor;
             double major = State.MajorStep - remmajor;
             remmajor = Math.Floor(State.MinorStep / 10.0) * 10.0;
             double minor = State.MinorStep - remmajor;
@@ -198,8 +199,9 @@ namespace BelneLia.IntegratedUI.Controls.Plot
             object value;
             RAxisAnnotation annotation = new RAxisAnnotation();
 
-            // loop major divisions between extent start and end
-            while (major1 <= State.MaxExtent)
+            // loop major divisions between extent start and end. A start of zero, left by a view
+            // or extent that begins at zero, never grows, so no decade is walked from it.
+            while (major1 > 0.0 && major1 <= State.MaxExtent)
             {
 
                 // Calculate the requested tick annotations up to the end of the visible range
@@ -210,9 +212,10 @@ namespace BelneLia.IntegratedUI.Controls.Plot
                     label = "";
                     value = t;
 
-                    // The first tick of each decade is always major. Other mantissas are major
+                    // The first tick of a decade is major when the decade falls on the major decade
+                    // step. Other mantissas are major
                     // when they fall within 1e-6 of a multiple of the major fraction.
-                    if (i == 1.0 || Math.Abs((i / major) - Math.Round(i / major)) < 1e-6)
+                    if ((i == 1.0 && (decadeStep <= 10.0 || Math.Round(Math.Log10(major1)) % Math.Round(Math.Log10(decadeStep)) == 0.0)) || Math.Abs((i / major) - Math.Round(i / major)) < 1e-6)
                     {
                         tickType = TickType.Major;
                         string format;
@@ -456,6 +459,8 @@ namespace BelneLia.IntegratedUI.Controls.Plot
                     // extend annotations if more than one graph decade required in view
                     if (nt != 0 && level < MAXLEVELS - 1)
                         level += 1;
+                    else
+                        nt = 0;
 
                 }
 
@@ -477,7 +482,7 @@ namespace BelneLia.IntegratedUI.Controls.Plot
                     State.MaxView = State.MaxVisible;
 
                 // Truncate extent to decade values
-                State.MinExtent = Math.Pow(10.0, Math.Floor(Math.Log10(State.MinExtent)));
+                State.MinExtent = Math.Pow(10.0, Math.Floor(Math.Log10(State.MinExtent > 0.0 ? State.MinExtent : State.MinView)));
 
                 State.MaxExtent = State.MaxExtent;
 
