@@ -110,7 +110,7 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 			{
 				FrameworkElement element = GetVisualChild(i) as FrameworkElement;
 				if (element != null)
-					element.Arrange(new Rect(Canvas.GetLeft(element), Canvas.GetTop(element), element.Width, element.Height));
+					element.Arrange(new Rect(double.IsNaN(Canvas.GetLeft(element)) ? 0 : Canvas.GetLeft(element), double.IsNaN(Canvas.GetTop(element)) ? 0 : Canvas.GetTop(element), element.Width, element.Height));
 			}
 			return base.ArrangeOverride(arrangeSize);
 		}
