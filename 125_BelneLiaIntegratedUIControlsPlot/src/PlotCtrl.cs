@@ -717,6 +717,7 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 
             // Set after the selection so the drag starts from the visual that was under the mouse.
             _mouseDrag = true;
+            CaptureMouse();
             _mouseLocation = e.GetPosition(this);
             _mouseDragStart = _mouseLocation;
 
@@ -863,6 +864,8 @@ namespace BelneLia.IntegratedUI.Controls.Plot
             }
 
             base.OnMouseLeftButtonUp(e);
+            if (IsMouseCaptured)
+                ReleaseMouseCapture();
             if (_mouseDrag)
             {
                 _mouseDrag = false;
