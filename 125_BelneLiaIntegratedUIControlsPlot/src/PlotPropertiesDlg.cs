@@ -388,7 +388,7 @@ namespace BelneLia.IntegratedUI.Controls.Plot
                 ( ( ( multiAxis = _graphLayout.Graph.Axes.GetAxis( _selectedAxisId ) as IMultiGraphAxis ) == null ) ||
                   ( multiAxis.ChildAxisLayout == ChildAxisLayout.None ) ||
                   ( multiAxis.ChildAxisLayout == ChildAxisLayout.Stacked ) );
-            cbManuallyScaleAxis.IsEnabled = ( multiAxis != null );
+            cbManuallyScaleAxis.IsEnabled = ( multiAxis == null );
 
             SetColourButton( bAxisTitleColour, axisProperties.TitleColour );
             SetColourButton( bAxisLabelColour, axisProperties.LabelColour );
@@ -790,9 +790,11 @@ namespace BelneLia.IntegratedUI.Controls.Plot
             _selectedDataSeriesProperties.LegendVisible = cbShowInLegend.IsChecked ?? false;
 
             _selectedDataSeriesProperties.LineStyle = ( LineStyle )cbLineStyle.SelectedIndex;
-            // Double.Parse throws on an empty or unparsable box. The preview-input filter limits
+            // An empty or unparsable box keeps the previous value. The preview-input filter limits
             // typing but does not stop the box from being cleared.
-            _selectedDataSeriesProperties.LineWidth = Double.Parse( tbLineWidth.Text, CultureInfo.CurrentCulture );
+            Double lineWidth;
+            if ( Double.TryParse( tbLineWidth.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out lineWidth ) )
+                _selectedDataSeriesProperties.LineWidth = lineWidth;
             _selectedDataSeriesProperties.LineColour = ( ( bLineColour.Content as Rectangle ).Fill as SolidColorBrush ).Color;
 
             // Reverse of the mapping in lbDataSeries_SelectionChanged; an unknown index, including
@@ -842,7 +844,9 @@ namespace BelneLia.IntegratedUI.Controls.Plot
                     _selectedDataSeriesProperties.SymbolStyle = SymbolStyle.None;
                     break;
             }
-            _selectedDataSeriesProperties.SymbolScale = Double.Parse( tbSymbolScale.Text, CultureInfo.CurrentCulture );
+            Double symbolScale;
+            if ( Double.TryParse( tbSymbolScale.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out symbolScale ) )
+                _selectedDataSeriesProperties.SymbolScale = symbolScale;
             _selectedDataSeriesProperties.SymbolColour = ( ( bSymbolColour.Content as Rectangle ).Fill as SolidColorBrush ).Color;
             _selectedDataSeriesProperties.FillBrush = ( bFillColour.Content as Rectangle ).Fill;
 
