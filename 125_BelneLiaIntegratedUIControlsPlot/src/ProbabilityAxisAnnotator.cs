@@ -427,11 +427,12 @@ namespace BelneLia.IntegratedUI.Controls.Plot
                 State.MaxVisible = State.MaxView;
 
                 // Search for view category
+                Array.Sort(ProbPoint, (a, b) => a.Value.CompareTo(b.Value));
                 int j = 0;
                 int k = ProbPoint.Length - 1;
 
                 // This finds j, the table index just before the first entry above MinVisible. It
-                // assumes ascending order, which the table does not have.
+                // assumes ascending order, which the sort above provides.
                 for (int i = 1; i < ProbPoint.Length; i++)
                     if (State.MinVisible < ProbPoint[i].Value)
                     {
