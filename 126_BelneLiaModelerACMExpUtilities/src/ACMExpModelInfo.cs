@@ -235,15 +235,12 @@ namespace BelneLia.Modeler.ACMExpUtilities
       decimal testVersion;
       testVersion = 0.0M;
 
-      // A Version that is not numeric rejects the whole entry, so Version is always parseable once
-      // this method returns true.
-      if (!decimal.TryParse(this.Version, NumberStyles.Any, CultureInfo.InvariantCulture, out testVersion))
-      {
-        return false;
-      }
+      // A Version that is not numeric is kept as a string and is not compared against the
+      // minimum version.
+      bool isNumericVersion = decimal.TryParse(this.Version, NumberStyles.Any, CultureInfo.InvariantCulture, out testVersion);
 
       // This is required to filter pre-2004.1 results and allow #not available# as a string.
-      if (testVersion < 21.0M)
+      if (isNumericVersion && testVersion < 21.0M)
       {
         return false;
       }
