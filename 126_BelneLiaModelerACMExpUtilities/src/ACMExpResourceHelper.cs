@@ -207,8 +207,8 @@ namespace BelneLia.Modeler.ACMExpUtilities
         #region cache
 
         /// <summary>
-        /// Shared by all instances and keyed only by library path, not by block name. A later call
-        /// for any block in the same library gets the values stored by the first call. Dictionary
+        /// Shared by all instances and keyed by library path and block name. A later call
+        /// for the same block in the same library gets the values stored by the first call. Dictionary
         /// access here has no locking.
         /// </summary>
         static Dictionary<string, ResourceCache> cache = new Dictionary<string, ResourceCache>();
@@ -226,9 +226,10 @@ namespace BelneLia.Modeler.ACMExpUtilities
         {
             // Cache hit: copy the stored references, so instances share the same lists and
             // XmlDocument objects.
-            if (cache.ContainsKey(dll))
+            var key = dll + "|" + blockName;
+            if (cache.ContainsKey(key))
             {
-                var rc = cache[dll];
+                var rc = cache[key];
                 gridForms = rc.gridForms;
                 customFormFolders = rc.customFormFolders;
                 xmlReactionConfig = rc.xmlReactionConfig;
@@ -524,9 +525,9 @@ namespace BelneLia.Modeler.ACMExpUtilities
                 // Every resource has been copied into managed memory by now, so the data-file
                 // mapping can be released before caching.
                 FreeLibrary(h);
-                // Add throws if another call already cached this path, which can happen only if
+                // Add throws if another call already cached this path and block, which can happen only if
                 // calls overlap.
-                cache.Add(dll, new ResourceCache()
+                cache.Add(key, new ResourceCache()
                 {
                     apTemplate = apTemplate,
                     apTemplateReadSize = apTemplateReadSize,
