@@ -318,7 +318,7 @@ namespace BelneLia.Modeler.ACMExpUtilities
                 XmlDocument modelCatalog = new XmlDocument();
 
                 // Every Unit in the shared catalog is searched, whatever its Class.
-                XmlNodeList nodelist = commonAesModelCatalog.SelectNodes("//Unit");
+                XmlNodeList nodelist = (commonAesModelCatalog ?? modelCatalog).SelectNodes("//Unit");
                 foreach (XmlNode node in nodelist)
                 {
                     bFiledirExist = "";
@@ -398,7 +398,10 @@ namespace BelneLia.Modeler.ACMExpUtilities
                 }
                 // This writes to the shared application data folder, so it needs write access
                 // there.
-                commonAesModelCatalog.Save(commonCatalogPath);
+                if (commonAesModelCatalog != null)
+                {
+                    commonAesModelCatalog.Save(commonCatalogPath);
+                }
             }
             // Refresh runs on both paths, so the result lists are rebuilt even when nothing was
             // removed.
