@@ -222,10 +222,10 @@ namespace BelneLia.Modeler.ACMExpUtilities
                 command += "fixconnectedinletports=yes,";
             if (noCheck)
                 command += "checktype=no,";
-            // The 0.001 keeps a parsed value just under a whole number from truncating one lower;
-            // the fraction is then dropped, so "12.1" gives 12.101, then 12, then 120, and the
-            // library is "acmotf120". An unparsable version stays 0 and gives "acmotf0".
-            int convertVersion = ((int)(VersionNumber + 0.001)) * 10;
+            // The 0.001 keeps a scaled value just under a whole number from truncating one lower,
+            // so "12.1" gives 121.001, then 121, and the library is "acmotf121". An unparsable
+            // version stays 0 and gives "acmotf0".
+            int convertVersion = (int)(VersionNumber * 10 + 0.001);
             string acmotfLibrary = string.Format("acmotf{0}", convertVersion);
             string configFile = Path.Combine(WorkingFolder, Path.Combine("ModelDef", this.Name + "_Export.xml"));
             bool hasConfigFile = File.Exists(configFile);
