@@ -41,7 +41,7 @@ namespace BelneLia.Modeler.ACMExpUtilities
                 // Timestamp becomes "1.1.1.0.0.0" rather than null. A single space is expected
                 // between fields, so a padded day such as "Mar  5" does not match the pattern.
                 DateTime.TryParseExact(rgx.Match(temp).Value, @"MMM d H:m:s yyyy",
-                                       null, System.Globalization.DateTimeStyles.AssumeLocal,
+                                       System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeLocal,
                                        out date);
                 // The format has no zero padding; for example, 5 March 2019 14:03:22 gives
                 // "2019.3.5.14.3.22".
