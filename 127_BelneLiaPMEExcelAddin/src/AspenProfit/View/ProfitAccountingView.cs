@@ -257,9 +257,11 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.View
                 // 2.  Validate material
                 Excel.Range flowDataRange = RangeReference.GetRange(sheet, "FlowData");
                 Excel.Range endRange = flowDataRange.get_End(XlDirection.xlDown);
-                // Same row span as in OnFinishProfitEnterCost, so validation covers exactly the
-                // rows that are saved.
+                // Same row span as in OnFinishProfitEnterCost, apart from a lone row, so validation
+                // covers exactly the rows that are saved.
                 int numRows = (endRange.Row - flowDataRange.Row) + 1;
+                if (endRange.Row == sheet.Rows.Count)
+                    numRows = 1;
                 for (int i = 0; i < numRows; i++)
                 {
                     Validate((Excel.Range)flowDataRange.Cells[i + 1, COL_MATERIAL_PRICE], VALID_FLOWDATA_ROW, ref bFlag);
@@ -483,17 +485,16 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.View
                         if (range != null)
                         {
                             // The previous symbol is replaced inside the existing format. While
-                            // m_sCurrencySumbol is still empty on the first change, the Replace
-                            // call throws. The catch only logs this, so the formats stay unchanged
-                            // and the new symbol is not recorded.
-                            string numberFormat = ((string)range.NumberFormat.ToString()).Replace(m_sCurrencySumbol, val);
+                            // m_sCurrencySumbol is still empty on the first change, the formats
+                            // are kept and only the new symbol is recorded.
+                            string numberFormat = string.IsNullOrEmpty(m_sCurrencySumbol) ? range.NumberFormat.ToString() : ((string)range.NumberFormat.ToString()).Replace(m_sCurrencySumbol, val);
                             range.NumberFormat = numberFormat;
                         }
 
                         Excel.Range range2 = RangeReference.GetRange(sheet, "DailyFixCost");
                         if (range2 != null)
                         {
-                            string numberFormat = ((string)range2.NumberFormat.ToString()).Replace(m_sCurrencySumbol, val);
+                            string numberFormat = string.IsNullOrEmpty(m_sCurrencySumbol) ? range2.NumberFormat.ToString() : ((string)range2.NumberFormat.ToString()).Replace(m_sCurrencySumbol, val);
                             range2.NumberFormat = numberFormat;
                         }
 
@@ -506,7 +507,7 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.View
                             Excel.Range range4 = (Excel.Range)sheet.Range[range3.Cells[1, COL_MATERIAL_PRICE], range3.Cells[numRows, COL_MATERIAL_PRICE]];
                             // The first price cell's format is used as the template for the whole
                             // price column.
-                            string numberFormat = ((string)range4.Cells[1, 1].NumberFormat.ToString()).Replace(m_sCurrencySumbol, val);
+                            string numberFormat = string.IsNullOrEmpty(m_sCurrencySumbol) ? range4.Cells[1, 1].NumberFormat.ToString() : ((string)range4.Cells[1, 1].NumberFormat.ToString()).Replace(m_sCurrencySumbol, val);
                             range4.NumberFormat = numberFormat;
                         }
 
