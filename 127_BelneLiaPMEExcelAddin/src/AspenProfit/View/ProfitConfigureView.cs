@@ -69,6 +69,8 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.View
                 // The model is built from the sheet only after validation, so duplicate names have
                 // already been rejected.
                 ProfitConfigureModel model = GetProfitConfigureModel(activeSheet);
+                if (model == null)
+                    return;
                 ProfitConfigureViewModel vm = new ProfitConfigureViewModel();
                 bool bWrittenSuccess = vm.SaveProfitConfiguration(Globals.ThisAddIn.IP21Config.CurrentSession.IP21Connection, targetIP21, model);
 
@@ -128,6 +130,8 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.View
                 for (int i = 0; i < iRows; i++)
                 {
                     string sName = Utils.GetCellValue(flowDataRange, i + 1, COL_MATERIAL);
+                    if (string.IsNullOrEmpty(sName))
+                        break;
                     ProfitMaterial newMaterial = new ProfitMaterial();
 
                     newMaterial.Name = sName;
@@ -140,7 +144,7 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.View
                     newMaterial.IncludeInProfit = Utils.GetCellValue(flowDataRange, i + 1, COL_INCLUDE_IN_PROFIT);
 
                     // Dictionary.Add throws on a repeated name. The catch below then shows the
-                    // error, and the model is returned with only the rows read so far.
+                    // error, and no model is returned.
                     materials.Add(sName, newMaterial);
                 }
 
@@ -148,6 +152,7 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.View
             catch (Exception ex)
             {
                 Utils.DisplayErrorMessage("ProfitConfigureViewModel.GetProfitConfigureModel:" + ex.Message);
+                model = null;
             }
 
             return model;
@@ -369,6 +374,7 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.View
             catch (Exception ex)
             {
                 AddinLogging.Logging.OutputError("ProfitConfigureViewModel.cs::ValidateProfitConfigure():" + ex.Message);
+                bValid = false;
             }
             finally
             {
