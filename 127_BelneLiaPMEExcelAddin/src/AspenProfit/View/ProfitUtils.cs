@@ -325,7 +325,7 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.View
                     }
                 }
 
-                if ((enumValidation & ProfitValidationEnum.PlantName) > 0 && objValue.ToString().IndexOfAny(new char[] { '&', '*', '%' }) >= 0)
+                if ((enumValidation & ProfitValidationEnum.PlantName) > 0 && sValue.IndexOfAny(new char[] { '&', '*', '%' }) >= 0)
                 {
                     bValid = bClearSetting = false;
                     FormatCelltoError(rgCell, AddinResources.GetLocalizedString(AddinResources.IDS_ERR_INVALID_PLANTNAME));
