@@ -163,8 +163,8 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.ViewModel
             }
             catch (Exception ex)
             {
-                // The exception message is logged, and bSuccess keeps whatever value it had when
-                // the exception was thrown.
+                // The exception message is logged, and the update is reported as failed.
+                bSuccess = false;
                 AddinLogging.Logging.OutputError("ProfitAccountingViewModel.cs::UpdateAccountingProfit: " + ex.Message);
             }
 
