@@ -30,8 +30,7 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.ViewModel
         /// <summary>
         /// Returns false if any insert, delete or attribute write reports failure. An early return
         /// happens only when the configuration record cannot be created or a stale material cannot
-        /// be removed. If an exception is caught, only the failures recorded before it are
-        /// reflected in the result.
+        /// be removed. If an exception is caught, the result is false.
         /// </summary>
         public bool SaveProfitConfiguration(SQLplusConnection connection, string sDataSource, ProfitConfigureModel model)
         {
@@ -254,6 +253,7 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.ViewModel
             catch (Exception exception)
             {
                 AddinLogging.Logging.OutputError("ProfitConfigureViewModel.cs::SaveProfitConfiguration: " + exception.Message);
+                bResult = false;
             }
 
             return bResult;
