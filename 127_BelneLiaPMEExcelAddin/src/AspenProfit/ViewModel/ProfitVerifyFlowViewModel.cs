@@ -81,8 +81,8 @@ namespace BelneLia.PME.ExcelAddin.AspenProfit.ViewModel
             }
             catch (Exception exception)
             {
-                // An exception is logged, and the result reflects only the failures recorded
-                // before it.
+                // An exception is logged, and the result is reported as a failure.
+                bResult = false;
                 AddinLogging.Logging.OutputError("ProfitVerifyViewModel.cs::UpdateAccountingProfit: " + exception.Message);
             }
 
