@@ -19,7 +19,7 @@ namespace BelneLia.PME.ExcelAddin.Controls
 
         /// <summary>
         /// Comma-separated assembly-qualified type names, one per converter in the same order;
-        /// Convert splits this on commas.
+        /// Convert splits this on the commas that separate the names.
         /// </summary>
         string m_TargetTypes;
         public string TargetTypes
@@ -35,7 +35,7 @@ namespace BelneLia.PME.ExcelAddin.Controls
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            string[] Types = m_TargetTypes.Split(',');
+            string[] Types = SplitTypeNames(m_TargetTypes).ToArray();
 
             // TargetTypes needs at least as many entries as there are converters, or indexing
             // Types throws.
@@ -52,6 +52,44 @@ namespace BelneLia.PME.ExcelAddin.Controls
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             throw new NotSupportedException();
+        }
+
+        private static List<string> SplitTypeNames(string names)
+        {
+            List<string> parts = new List<string>();
+            int depth = 0;
+            int start = 0;
+            for (int i = 0; i < names.Length; i++)
+            {
+                char c = names[i];
+                if (c == '[') depth++;
+                else if (c == ']') depth--;
+                else if (c == ',' && depth == 0)
+                {
+                    parts.Add(names.Substring(start, i - start));
+                    start = i + 1;
+                }
+            }
+            parts.Add(names.Substring(start));
+
+            List<string> result = new List<string>();
+            bool qualified = false;
+            foreach (string part in parts)
+            {
+                int last = result.Count - 1;
+                if (last >= 0 && (part.Contains("=")
+                    || (!qualified && Type.GetType(result[last] + "," + part) != null)))
+                {
+                    result[last] = result[last] + "," + part;
+                    qualified = true;
+                }
+                else
+                {
+                    result.Add(part);
+                    qualified = false;
+                }
+            }
+            return result;
         }
 
         public List<IValueConverter> Converters
