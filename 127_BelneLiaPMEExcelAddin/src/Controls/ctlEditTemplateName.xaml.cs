@@ -38,13 +38,11 @@ namespace BelneLia.PME.ExcelAddin.Controls
 
             set
             {
-                // The property-changed callback calls this setter again. The inequality check ends
-                // that second pass before it sets the value again or raises another notification.
+                // The property-changed callback updates the view model and raises the notification,
+                // so the setter only stores a changed value.
                 if (value != this.TemplateName)
                 {
                     SetValue(TemplateNameProperty, value);
-                    m_Value.TemplateName = value;
-                    PropertyChangedExtensions.Raise(PropertyChanged, () => this.TemplateName);
                 }
             }
         }
@@ -59,7 +57,8 @@ namespace BelneLia.PME.ExcelAddin.Controls
                 return;
             }
 
-            ctrl.TemplateName = e.NewValue.ToString();
+            ctrl.m_Value.TemplateName = e.NewValue.ToString();
+            PropertyChangedExtensions.Raise(ctrl.PropertyChanged, () => ctrl.TemplateName);
         }
 
         private void linkHelp_Click(object sender, RoutedEventArgs e)
