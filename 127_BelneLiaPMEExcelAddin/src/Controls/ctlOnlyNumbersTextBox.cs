@@ -40,7 +40,7 @@ namespace BelneLia.PME.ExcelAddin.Controls
             TextBox txtCurrentTextBox = sender as TextBox;
 
             // A lone minus is kept so a negative number can be typed one character at a time.
-            if (txtCurrentTextBox.Text == "-" || NumberIsBetweenMaxAndMinValues(txtCurrentTextBox.Text))
+            if (txtCurrentTextBox.Text == "-" || NumberIsBetweenMaxAndMinValues(txtCurrentTextBox.Text) || CanStillReachMinimum(txtCurrentTextBox.Text))
             {
                 //
                 // Verify Max and Min
@@ -83,7 +83,7 @@ namespace BelneLia.PME.ExcelAddin.Controls
             }
 
             //
-            // If the string is numeric, ensure it falls between our max and min values.
+            // If the string is numeric, ensure it falls between our max and min values, or can still grow to the minimum.
             //
             if (!Visual.Information.IsNumeric(strToVerify))
             {
@@ -92,7 +92,13 @@ namespace BelneLia.PME.ExcelAddin.Controls
 
             // Visual Basic accepts forms like "1.5" that int parsing rejects, so this check
             // decides.
-            return NumberIsBetweenMaxAndMinValues(strToVerify);
+            return NumberIsBetweenMaxAndMinValues(strToVerify) || CanStillReachMinimum(strToVerify);
+        }
+
+        private bool CanStillReachMinimum(string value)
+        {
+            int nValueAsInt = 0;
+            return int.TryParse(value, out nValueAsInt) && nValueAsInt >= 0 && nValueAsInt < m_nMinimum;
         }
 
         public int MaximumValue
