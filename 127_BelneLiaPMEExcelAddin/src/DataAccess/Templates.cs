@@ -361,8 +361,8 @@ namespace BelneLia.PME.ExcelAddin.DataAccess
             }
             catch
             {
-                // Any failure gives an empty string instead of an exception.
-                return String.Empty;
+                // Any failure is passed on to the caller, so the file is not rewritten.
+                throw;
             }// catch()
         }// ToXml()
 
