@@ -175,11 +175,13 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                         ip21Command.Parameters["FormatRecordArray"].Value = new object[0, 0];
                     }
 
-                    // The buffer is always sized for the header plus a full chunk, or the header
-                    // plus all rows when there are fewer. A short last chunk leaves its unused
-                    // rows null. For example, 500 rows of a 1001-row buffer are filled on the
-                    // third pass of a 2500-row sheet.
-                    object[,] ip21Array = new object[(recordChunkSize < rowUb ? recordChunkSize : rowUb) + 1, colUb + 1];
+                    // The first buffer is sized for the header plus a full chunk, or the header
+                    // plus all rows when there are fewer. A later buffer holds the header and only
+                    // its own rows, at least three so the carried constant rows fit, so UBOUND in
+                    // the procedure ends at the chunk's last row. For example, the third pass of a
+                    // 2500-row sheet gets a 501-row buffer.
+                    int chunkRows = startRow == 0 ? (recordChunkSize < rowUb ? recordChunkSize : rowUb) : Math.Max(endRow - startRow + 1, 3);
+                    object[,] ip21Array = new object[chunkRows + 1, colUb + 1];
 
                     // Only the first chunk copies the sheet straight across, header row and the
                     // "*****" constant rows included. Sheet rows 1..1001 go to buffer rows
@@ -271,7 +273,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                     StatusUpdate(reader, chunkNum);
                     startRow = endRow + 1;
                     endRow = endRow + recordChunkSize;
-                    if (endRow > rowUb)
+                    if (endRow >= rowUb)
                     {
                         endRow = rowUb - 1;
                     }
@@ -357,8 +359,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
             }
             finally
             {
-                // The command passed in is disposed whether the call succeeds or fails.
-                odbcCommand.Dispose();
+                // The command passed in stays with the caller, which disposes it after the last chunk.
                 odbcCommand = null;
             }
 
@@ -503,12 +504,12 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                 qSB.Append(@"'   END     ' || ");
                 // Without bulk loading, every row is one occurrence of a single fixed record and
                 // the record name is in column 1. For a repeat area, the occurrence count is first
-                // set to the number of rows in this chunk.
+                // set to the number of rows up to the end of this chunk.
                 qSB.Append(@"'   IF (isBulkLoading = 0) THEN     ' || ");
                 qSB.Append(@"'      _colUB = UBOUND(tagArray, 2);     ' || ");
                 qSB.Append(@"'      _recNameColIndx = 1;     ' || ");
                 qSB.Append(@"'      IF (repeatAreaName <> '''') THEN     ' || ");
-                qSB.Append(@"'         *CAST(fixedRecName || '' '' || repeatAreaName AS FIELD) = UBOUND(tagArray, 1);     ' || ");
+                qSB.Append(@"'         *CAST(fixedRecName || '' '' || repeatAreaName AS FIELD) = UBOUND(tagArray, 1) + ((chunkNum - 1) * 1000);     ' || ");
                 qSB.Append(@"'      END     ' || ");
                 qSB.Append(@"'   ELSE     ' || ");
                 qSB.Append(@"'      _colUB = UBOUND(tagArray, 2);     ' || ");
@@ -628,9 +629,9 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                 qSB.Append(@"'                     IF (summaryMode = 0) THEN     ' || ");
                 qSB.Append(@"'                        BEGIN     ' || ");
                 qSB.Append(@"'                           IF (repeatAreaName <> '''') THEN     ' || ");
-                qSB.Append(@"'                              IF (_iRec = 0) THEN     ' || ");
-                // For a repeat area only one shared record exists, so USABLE would be set only
-                // once, on row 0.
+                qSB.Append(@"'                              IF (_iRec = 1) THEN     ' || ");
+                // For a repeat area only one shared record exists, so USABLE is set only
+                // once, on row 1.
                 qSB.Append(@"'                                 _rec->"+@""+"USABLE"+@""+" = 1;     ' || ");
                 qSB.Append(@"'                              END     ' || ");
                 qSB.Append(@"'                           ELSE     ' || ");
@@ -701,7 +702,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                 qSB.Append(@"'                           IF (repeatAreaName <> '''') THEN     ' || ");
                 // In a repeat area the row number is the occurrence, so row 3 of a record named R
                 // writes field "R 3 FLD". Outside a repeat area the field is "R FLD".
-                qSB.Append(@"'                              _recFldName = _recName || '' '' || _iRec || '' '' || _fldName;     ' || ");
+                qSB.Append(@"'                              _recFldName = _recName || '' '' || (_iRec + ((chunkNum - 1) * 1000)) || '' '' || _fldName;     ' || ");
                 qSB.Append(@"'                           ELSE     ' || ");
                 qSB.Append(@"'                              _recFldName = _recName || '' '' || _fldName;     ' || ");
                 qSB.Append(@"'                           END     ' || ");
@@ -880,6 +881,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                 qSB.Append(@"'                           _fAddOcc = 1;     ' || ");
                 qSB.Append(@"'                        END     ' || ");
                 qSB.Append(@"'                        IF (_fAddOcc = 1) THEN     ' || ");
+                qSB.Append(@"'                           _ioRec = NULL;     ' || ");
                 qSB.Append(@"'                           CASE _ioDefName     ' || ");
                 qSB.Append(@"'                              WHEN ''IoLLTagGetDef'' THEN     ' || ");
                 // A free occurrence on a record with the same device and frequency is reused
@@ -1015,7 +1017,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                 qSB.Append(@"'            INSERT INTO MODULE.SummaryLog VALUES(0, ERROR_TEXT, -1, '''');     ' || ");
                 qSB.Append(@"'         END     ' || ");
                 qSB.Append(@"'      END     ' || ");
-                qSB.Append(@"'      FOR (SELECT DefName WIDTH 256, RecName WIDTH 256, FldName WIDTH 256, OccIndx, LogEntry FROM MODULE.DeleteOccs) DO     ' || ");
+                qSB.Append(@"'      FOR (SELECT DefName WIDTH 256, RecName WIDTH 256, FldName WIDTH 256, OccIndx, LogEntry FROM MODULE.DeleteOccs ORDER BY OccIndx DESC) DO     ' || ");
                 qSB.Append(@"'         BEGIN     ' || ");
                 // Occurrences are removed one at a time at their stored index and logged against
                 // that index rather than a sheet row.
