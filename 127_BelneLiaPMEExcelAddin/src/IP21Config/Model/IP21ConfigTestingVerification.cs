@@ -174,9 +174,8 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                                 // argument and selects that device's IO_MAIN_TASK to compare with
                                 // the record's own task.
                                 returnString = VerifyIoRecord(txtIoRecord, txtRecordDevice, txtFrequency);
-                                // This break leaves only the while loop; the for loop still moves
-                                // to the next table and overwrites returnString with that table's
-                                // result.
+                                // This break leaves the while loop, and the check after it stops
+                                // the for loop, so a failure is kept.
                                 if (returnString.Length > 0) { break; }
                                 switch (ReadTableName)
                                 {
@@ -230,9 +229,8 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                                         }
                                         break;
                                 }
-                                // As above, a failure stops reading this table but not the outer
-                                // loop, so a failure in an early table can be replaced by a pass
-                                // from a later one.
+                                // As above, a failure stops reading this table and the outer loop,
+                                // so later tables cannot replace it.
                                 if (returnString.Length > 0) { break; }
                             }
                         }
@@ -241,6 +239,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                             // A table with no matching rows counts as a failure.
                             returnString = "No " + ReadTableName + " records were created.";
                         }
+                        if (returnString.Length > 0) { break; }
                     }
                 }
             }
@@ -799,9 +798,9 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                 using (SQLplusCommand sqlCommand = new SQLplusCommand())
                 {
                     sqlCommand.Connection = Globals.ThisAddIn.IP21Config.CurrentSession.IP21Connection;
-                    // The table is written as one quoted name, "ENG-UNITS.1", in this delete
-                    // check.
-                    sqlCommand.CommandText = "SELECT COUNT(*) Cnt FROM " + "\"ENG-UNITS.1\"";
+                    // The quoted name ENG-UNITS is followed by .1 outside the quotes to read
+                    // repeat area 1.
+                    sqlCommand.CommandText = "SELECT COUNT(*) Cnt FROM " + "\"ENG-UNITS\".1";
                     OutputReader = sqlCommand.ExecuteReader();
                     if (OutputReader.HasRows)
                     {
@@ -840,7 +839,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                 using (SQLplusCommand sqlCommand = new SQLplusCommand())
                 {
                     sqlCommand.Connection = Globals.ThisAddIn.IP21Config.CurrentSession.IP21Connection;
-                    // Here the quoted name ENG-UNITS is followed by .1 outside the quotes, unlike
+                    // Here the quoted name ENG-UNITS is followed by .1 outside the quotes, as in
                     // the delete check above.
                     sqlCommand.CommandText = "SELECT COUNT(*) Cnt FROM " + "\"ENG-UNITS\".1";
                     OutputReader = sqlCommand.ExecuteReader();
