@@ -23,7 +23,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
             if (!Globals.ThisAddIn.IP21Config.WorkBooks.IsClosing)
             {
                 newWorkBook = new IP21ConfigWorkBook();
-                newWorkBook.WorkBookName = Globals.ThisAddIn.ActiveWorkbook.Name;
+                newWorkBook.WorkBookName = workBookName;
 
                 this.Add(newWorkBook);
             }
