@@ -277,6 +277,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
     {
         private List<string> m_orderedRecordFieldList;
         private List<string> m_orderedRecordRepeatAreaFieldList;
+        private string m_orderedRecordRepeatAreaName;
 
         #region Constructors
 
@@ -329,7 +330,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                 // LoadFieldDependencies queries.
                 repeatAreaIndex = DefinitionRecordRepeatAreas.GetRepeatAreaByName(repeatAreaName).RepeatAreaIndex;
                 enumObj = DefinitionRecordRepeatAreas.GetRepeatAreaByName(repeatAreaName).RepeatAreaFields;
-                retList = m_orderedRecordRepeatAreaFieldList;
+                retList = repeatAreaName.Equals(m_orderedRecordRepeatAreaName) ? m_orderedRecordRepeatAreaFieldList : null;
             }
 
             // Record-level fields are the fallback whenever no repeat area matched, including when
@@ -373,7 +374,10 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                     // The cache slot is chosen by whether a name was passed, not by whether that
                     // name matched a repeat area.
                     if (repeatAreaName.Length > 0)
+                    {
                         m_orderedRecordRepeatAreaFieldList = retList;
+                        m_orderedRecordRepeatAreaName = repeatAreaName;
+                    }
                     else
                         m_orderedRecordFieldList = retList;
                 }
@@ -452,12 +456,13 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
 
                 if (reader.HasRows)
                 {
+                    IP21RecordFields targetFields = repeatAreaIndex > 0 ? DefinitionRecordRepeatAreas.GetRepeatAreaByIndex(repeatAreaIndex).RepeatAreaFields : DefinitionRecordFields;
                     while (reader.Read())
                     {
-                        // Only record-level fields are updated here, and names are matched
-                        // case-sensitively. A row whose field is not in DefinitionRecordFields is
-                        // skipped.
-                        IP21RecordField ip21RecField = DefinitionRecordFields.GetFieldByName(reader["FIELD_NAME_RECORD"].ToString());
+                        // Fields of the given repeat area, or record-level fields for index 0, are
+                        // updated here, and names are matched case-sensitively. A row whose field
+                        // is not in that collection is skipped.
+                        IP21RecordField ip21RecField = targetFields.GetFieldByName(reader["FIELD_NAME_RECORD"].ToString());
 
                         if (ip21RecField != null)
                         {
