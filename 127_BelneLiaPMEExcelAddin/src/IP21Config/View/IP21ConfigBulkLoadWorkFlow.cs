@@ -164,14 +164,14 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.View
                     break;
 
                 case "IP_REPOSITORY":
-                    System.Windows.Forms.Integration.ElementHost hostColMap_IP_REPOSITORY = (System.Windows.Forms.Integration.ElementHost)panMapping.Controls["hostColMap_IP_REPOSITORY"];
+                    System.Windows.Forms.Integration.ElementHost hostColMap_IP_REPOSITORY = (System.Windows.Forms.Integration.ElementHost)panColMapsMore.Controls["hostColMap_IP_REPOSITORY"];
                     BelneLia.PME.ExcelAddin.Controls.ctlComboBoxedCellRef cbrColMap_IP_REPOSITORY = (BelneLia.PME.ExcelAddin.Controls.ctlComboBoxedCellRef)hostColMap_IP_REPOSITORY.Child;
                     cbrColMap_IP_REPOSITORY.Text = refEditText;
                     cbrColMap_IP_REPOSITORY.cboItems.SelectedItem = cbrColMap_IP_REPOSITORY.Text;
                     break;
 
                 case "Accounting_Records":
-                    System.Windows.Forms.Integration.ElementHost hostColMap_Accounting_Records = (System.Windows.Forms.Integration.ElementHost)panMapping.Controls["hostColMap_Accounting_Records"];
+                    System.Windows.Forms.Integration.ElementHost hostColMap_Accounting_Records = (System.Windows.Forms.Integration.ElementHost)panColMapsMore.Controls["hostColMap_Accounting_Records"];
                     BelneLia.PME.ExcelAddin.Controls.ctlComboBoxedCellRef cbrColMap_Accounting_Records = (BelneLia.PME.ExcelAddin.Controls.ctlComboBoxedCellRef)hostColMap_Accounting_Records.Child;
                     cbrColMap_Accounting_Records.Text = refEditText;
                     cbrColMap_Accounting_Records.cboItems.SelectedItem = refEditText;
@@ -929,6 +929,10 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.View
                         cbr.cboItems.Items.Clear();
 
                         e3 = (System.Windows.Forms.Integration.ElementHost)this.panColMapsMore.Controls["hostColMap_IP_REPOSITORY"];
+                        cbr = (ctlComboBoxedCellRef)e3.Child;
+                        cbr.cboItems.Items.Clear();
+
+                        e3 = (System.Windows.Forms.Integration.ElementHost)this.panMapping.Controls["hostColMap_IP_BF_REPOSITORY"];
                         cbr = (ctlComboBoxedCellRef)e3.Child;
                         cbr.cboItems.Items.Clear();
 
