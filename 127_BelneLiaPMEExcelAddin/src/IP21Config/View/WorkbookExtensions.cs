@@ -195,11 +195,11 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.View
                 if (Globals.ThisAddIn.IP21Config.CurrentSession.WorkBook != null)
                 {
                     // The saved configuration is looked up by the name of the workbook being
-                    // saved, but its stored name is taken from the active workbook.
+                    // saved, and its stored name is taken from that same workbook.
                     var wbook = Globals.ThisAddIn.IP21Config.WorkBooks.GetWorkbookByName(workbook.Name);
                     if (wbook != null)
                     {
-                        wbook.WorkBookName = Globals.ThisAddIn.ActiveWorkbook.Name;
+                        wbook.WorkBookName = workbook.Name;
                         persistentIP21ConfigWorkBook.CustomXmlPart = wbook;
                         persistentIP21ConfigWorkBook.Save(vstoWorkbook);
                     }
