@@ -28,6 +28,7 @@ namespace BelneLia.PME.ExcelAddin
                 string worksheetName = string.Empty;
                 string cellAddress = string.Empty;
                 GetCellAddressParts(value, ref workbookName, ref worksheetName, ref cellAddress);
+                if (!string.IsNullOrEmpty(worksheetName)) worksheetName = StringUtils.RemoveSurrounding(worksheetName, "'");
                 // Only the active workbook is searched; if no sheet matches, the previous
                 // Worksheet is kept while WorksheetAddress still changes.
                 foreach (Worksheet ws in ExcelApplication.ActiveWorkbook.Worksheets)
