@@ -656,7 +656,7 @@ namespace BelneLia.PME.ExcelAddin
                             for (int count1 = 0; count1 < valueArray.GetLength(0); count1++)
                             {
                                 // VBA passed 1 based array, c#, 0 based array
-                                strValue = (string) valueArray.GetValue(count1 + 1, count + 1);
+                                strValue = Convert.ToString(valueArray.GetValue(count1 + 1, count + 1));
 
                                 if (!String.IsNullOrEmpty(strValue))
                                     arrayItems.Add(strValue);
@@ -666,7 +666,7 @@ namespace BelneLia.PME.ExcelAddin
                     else
                     {
                         // single range
-                        strValue = (string)refList.Value2;
+                        strValue = refList.Value2 != null ? Convert.ToString(refList.Value2) : null;
                         arrayItems.Add(strValue);
                     }
                 }
@@ -907,7 +907,7 @@ namespace BelneLia.PME.ExcelAddin
                 if (startIndex < 0 || endIndex < 0 || startIndex >= endIndex)
                     return null;
 
-                int lastIndex = 0;
+                int lastIndex = startIndex + 1;
                 bool insideQuote = false;
 
                 int i;
