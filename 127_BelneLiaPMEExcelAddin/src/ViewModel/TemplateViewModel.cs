@@ -13,9 +13,19 @@ namespace BelneLia.PME.ExcelAddin.ViewModel
 
         public TemplateViewModel()
         {  
+            // Property changes raised by the base class reach the subscribers of this class.
+            base.PropertyChanged += (sender, e) =>
+            {
+                PropertyChangedEventHandler handler = PropertyChanged;
+                if (handler != null)
+                {
+                    handler(this, e);
+                }
+            };
         }
 
         public TemplateViewModel(TemplateModel model)
+            : this()
         {
             // Copies the fields, so edits here do not change the caller's model. The model passed
             // in must not be null.
