@@ -68,6 +68,7 @@ namespace BelneLia.PME.ExcelAddin.ViewModel
                 }
                 catch (Exception ex)
                 {
+                    m_strSource = string.Empty;
                     string localizedMessage = AddinResources.GetLocalizedString(AddinResources.IDS_ERR_SETTING_TEMPLATE_SOURCE);
                     // Only the inner exception's message text is kept; its type and stack trace
                     // are not carried into the new exception.
