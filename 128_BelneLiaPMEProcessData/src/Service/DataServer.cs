@@ -63,7 +63,7 @@ namespace BelneLia.PME.ProcessData.Service
                 // This asks the server for its status on every new error, so recording a failure
                 // costs one extra server call. If that call throws, GetServerStatus writes its own
                 // error first, and the assignments below then replace it.
-                if (serverStatus.Data.DataSourceStatus != Contracts.DataSourceStatusEnum.DataConnected)
+                if (serverStatus.Data != null && serverStatus.Data.DataSourceStatus != Contracts.DataSourceStatusEnum.DataConnected)
                 {
                     if (string.IsNullOrEmpty(msg))
                     {
