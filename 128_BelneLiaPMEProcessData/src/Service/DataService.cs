@@ -18,6 +18,7 @@ namespace BelneLia.PME.ProcessData.Service
   {
     internal static DiagnosticLogs.Logging g_debugLogging;
     private static IDictionary<string,DataSourceContext> s_contextHash;
+    private WindowsImpersonationContext m_impersonationContext;
 
     /// <summary>
     /// Class constructor. Initalizes logging.
@@ -49,6 +50,11 @@ namespace BelneLia.PME.ProcessData.Service
     public void Dispose()
     {
       g_debugLogging.OutputSteps("Destructor for DataService");
+      if(m_impersonationContext != null)
+      {
+        m_impersonationContext.Undo();
+        m_impersonationContext = null;
+      }
     }
 
     /// <summary>
@@ -107,6 +113,7 @@ namespace BelneLia.PME.ProcessData.Service
         hashname += @"=";
       }
       hashname += (string.IsNullOrEmpty(context2.AdsaXml) == false) ? context2.DataSourceName + context2.AdsaXml : context2.DataSourceName;
+      hashname += "::" + userName + "::" + domainName;
 
       //
       // Add a DataSourceContext if it does not exist.
@@ -1704,7 +1711,11 @@ namespace BelneLia.PME.ProcessData.Service
           windowsIdentity = ServiceSecurityContext.Current.WindowsIdentity;
           if(windowsIdentity != null)
           {
-            windowsIdentity.Impersonate();
+            if(m_impersonationContext != null)
+            {
+              m_impersonationContext.Undo();
+            }
+            m_impersonationContext = windowsIdentity.Impersonate();
           }
           else
           {
