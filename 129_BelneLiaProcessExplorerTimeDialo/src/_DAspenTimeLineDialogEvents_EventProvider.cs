@@ -152,6 +152,19 @@ namespace BelneLia.ProcessExplorer.TimeDialogs
 
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (_DAspenTimeLineDialogEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+					{
+						this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
