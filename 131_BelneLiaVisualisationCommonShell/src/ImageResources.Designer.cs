@@ -9,7 +9,7 @@ namespace BelneLia.Visualisation.CommonShell.CommonScreens
 {
     public static class ImageResources
     {
-        private static readonly string ThisAssemblyName = Assembly.GetAssembly(typeof(ImageResources)).FullName; 
+        private static readonly string ThisAssemblyName = Assembly.GetAssembly(typeof(ImageResources)).GetName().Name; 
         private static readonly Dictionary<string, ImageSource> _imageSources = new Dictionary<string, ImageSource>();
 
         public static ImageSource Print_16
