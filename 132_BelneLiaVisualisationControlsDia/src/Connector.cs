@@ -586,7 +586,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor
             }
 
             // make sure width and height properties line up with geometry
-            Size currentSize = diagram.GetElementSize(this);
+            Size currentSize = diagram != null ? diagram.GetElementSize(this) : new Size(ActualWidth, ActualHeight);
             // A purely horizontal or vertical line has a zero-height or zero-width box. Giving
             // that dimension the arrow height (10) keeps the element visible and selectable.
             if (GeometryHelper.AreRoughlyEqual(topLeftPoint.Height, 0.0))
@@ -1473,7 +1473,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor
         {
             PolyLineSegment outline = new PolyLineSegment();
             outline.IsStroked = false;
-            if (diagram.RoutingApproach == RoutingApproachOption.Manhattan)
+            if (diagram == null || diagram.RoutingApproach == RoutingApproachOption.Manhattan)
             {
                 // The outline walks forward along the path and then backward with the neighbours
                 // swapped. This puts the return pass on the opposite side, so the two passes
