@@ -282,12 +282,9 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor
         newAnchor.Consumer = Connector;
       }
 
-      // Clearing the anchor leaves AnchorId as it was and does not notify the connector.
-      if (newAnchor != null)
-      {
-        AnchorId = newAnchor.Id;
-        Connector.OnEndpointPositionChanged(this);
-      }
+      // Clearing the anchor also clears AnchorId, and the connector is notified in either case.
+      AnchorId = newAnchor != null ? newAnchor.Id : Guid.Empty;
+      Connector.OnEndpointPositionChanged(this);
     }
 
     #endregion Protected Methods
