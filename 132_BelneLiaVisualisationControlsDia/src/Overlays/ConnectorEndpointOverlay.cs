@@ -480,11 +480,10 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Overlays
                 }
                 else
                 {
-                    // Connect points are looked up from the endpoint's current anchor point, not
-                    // from p, so the search uses the position left by the previous delta.
+                    // Connect points are looked up from the current drag point p.
                     ConnectPointShape closest =
                         ConnectHelpers.GetConnectPoint(
-                        _connectPointOverlays, _draggingEndpoint.Anchor.AbsoluteAnchorPoint);
+                        _connectPointOverlays, p);
                     if (closest != null)
                     {
                         // if there's a connect point nearby
@@ -623,52 +622,53 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Overlays
                                 RemoveAdornersForDragging(c, editor, true);
                                 RebuildAdorners(editor, c);
                             });
+                    }
 
-                        // Connect the endpoint to the new connector
-                        if (originalSA == null)
+                    // Connect the endpoint to the new connector
+                    if (originalSA == null)
+                    {
+                        ConnectHelpers.ConnectToEndpoint(c, this.Endpoint, _draggingEndpoint);
+                    }
+                    else if (draggingSA != null
+                        && originalSA.Provider == draggingSA.Provider
+                        && _draggingEndpoint.IsConnected)
+                    {
+                        // the end just moved the same symbol, so update the original anchor...
+                        if (transaction3.ShouldCreateChangeRecord)
                         {
-                            ConnectHelpers.ConnectToEndpoint(c, this.Endpoint, _draggingEndpoint);
+                            Point originalAnchorPoint = originalSA.AbsoluteAnchorPoint;
+                            double originalProjectionAngle = originalSA.ProjectionAngle;
+                            Point newAnchorPoint = draggingSA.AbsoluteAnchorPoint;
+                            double newProjectionAngle = draggingSA.ProjectionAngle;
+                            transaction3.AddChangeRecord(
+                                () =>
+                                {
+                                    originalSA.AbsoluteAnchorPoint = originalAnchorPoint;
+                                    originalSA.ProjectionAngle = originalProjectionAngle;
+                                },
+                                () =>
+                                {
+                                    originalSA.AbsoluteAnchorPoint = newAnchorPoint;
+                                    originalSA.ProjectionAngle = newProjectionAngle;
+                                });
                         }
-                        else if (draggingSA != null
-                            && originalSA.Provider == draggingSA.Provider
-                            && _draggingEndpoint.IsConnected)
+                        // Assignments only happen on a real change, avoiding redundant updates
+                        // when the end was released where it started.
+                        if (originalSA.AbsoluteAnchorPoint != draggingSA.AbsoluteAnchorPoint)
                         {
-                            // the end just moved the same symbol, so update the original anchor...
-                            if (transaction3.ShouldCreateChangeRecord)
-                            {
-                                Point originalAnchorPoint = originalSA.AbsoluteAnchorPoint;
-                                double originalProjectionAngle = originalSA.ProjectionAngle;
-                                Point newAnchorPoint = draggingSA.AbsoluteAnchorPoint;
-                                double newProjectionAngle = draggingSA.ProjectionAngle;
-                                transaction3.AddChangeRecord(
-                                    () =>
-                                    {
-                                        originalSA.AbsoluteAnchorPoint = originalAnchorPoint;
-                                        originalSA.ProjectionAngle = originalProjectionAngle;
-                                    },
-                                    () =>
-                                    {
-                                        originalSA.AbsoluteAnchorPoint = newAnchorPoint;
-                                        originalSA.ProjectionAngle = newProjectionAngle;
-                                    });
-                            }
-                            // Assignments only happen on a real change, avoiding redundant updates
-                            // when the end was released where it started.
-                            if (originalSA.AbsoluteAnchorPoint != draggingSA.AbsoluteAnchorPoint)
-                            {
-                                originalSA.AbsoluteAnchorPoint = draggingSA.AbsoluteAnchorPoint;
-                            }
-                            if (originalSA.ProjectionAngle != draggingSA.ProjectionAngle)
-                            {
-                                originalSA.ProjectionAngle = draggingSA.ProjectionAngle;
-                            }
+                            originalSA.AbsoluteAnchorPoint = draggingSA.AbsoluteAnchorPoint;
                         }
-                        else if (ConnectHelpers.ConnectToEndpoint(c, this.Endpoint, this._draggingEndpoint))
+                        if (originalSA.ProjectionAngle != draggingSA.ProjectionAngle)
                         {
-                            // remove the original anchor
-                            (originalSA.Provider as Symbol).RemoveAnchor(originalSA);
+                            originalSA.ProjectionAngle = draggingSA.ProjectionAngle;
                         }
                     }
+                    else if (ConnectHelpers.ConnectToEndpoint(c, this.Endpoint, this._draggingEndpoint))
+                    {
+                        // remove the original anchor
+                        (originalSA.Provider as Symbol).RemoveAnchor(originalSA);
+                    }
+                    transaction3.FinishTransaction();
                 }
             }
 
