@@ -289,7 +289,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Overlays
             // shape's unrotated point space. At 90 degrees, a drag of (10,0) becomes (0,-10).
             deltaVector.X = Math.Cos(radian) * deltaX - Math.Sin(radian) * deltaVector.Y;
             deltaVector.Y = Math.Sin(radian) * deltaX + Math.Cos(radian) * deltaVector.Y;
-            Point oldPoint = _oldPoint;
+            Point oldPoint = GetPoint(pointIndex);
             // The new point is built from the stored point plus the rotated offset, not from
             // _oldPoint, which is in diagram space.
             Point newPoint = GeometryHelper.Add(GetPoint(pointIndex), deltaVector);
