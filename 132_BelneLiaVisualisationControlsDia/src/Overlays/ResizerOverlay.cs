@@ -843,15 +843,13 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Overlays
 				{
                     // Undo changes.
                     transaction.AbortTransaction();
+                    FinishDragging();
                     throw;
 				}
-				finally
-				{
-                    // --> if this was done before the Transaction completed, then it would delete the current diagram as it currently is,
-                    //     and the user would have to do the resize all over again.
-                    FinishDragging();
-				}
 			}
+			// --> if this was done before the Transaction completed, then it would delete the current diagram as it currently is,
+			//     and the user would have to do the resize all over again.
+			FinishDragging();
 		}
 		#endregion
 
