@@ -121,11 +121,11 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Routing
         }
 
         /// <summary>
-        /// The hash reads Parent directly, so it throws for a node with no parent.
+        /// The hash follows the base point, matching Equals.
         /// </summary>
         public override int GetHashCode()
         {
-            return this.CGPoint.GetHashCode() + Parent.GetHashCode();
+            return base.GetHashCode();
         }
         #endregion
 
