@@ -109,6 +109,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Routing
                         g = new RectangleGeometry() { Rect = ClipRegionHelper.GetElementRegion(ele) };
 
                     if (g == null || g == Geometry.Empty) continue;
+                    if (g.IsFrozen) g = g.Clone();
 
                     // The render transform is applied first and the Canvas offset second, so the
                     // element is rotated or scaled in place and then moved to its position.
