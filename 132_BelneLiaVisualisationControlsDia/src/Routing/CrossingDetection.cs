@@ -721,7 +721,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Routing
 
         private void Initialize(int size, IComparer<T> comparer)
         {
-            _size = size;
+            _size = 0;
             _comparer = comparer;
 
             if (size > 0)
@@ -770,15 +770,30 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Routing
             // Use BinarySearch instead of find to enhance the performance.
             index2 = _items.BinarySearch(index, count, item, Comparer);
 
-            // The loop steps back to the first equal entry in a run of duplicates. Equality here
-            // uses Equals, not the comparer. Index 0 is never passed, which is correct because
-            // there is nothing before it.
-            while (index2 > 0 && _items[index2 - 1].Equals(item))
+            if (index2 < 0)
+            {
+                return -1;
+            }
+
+            // The first loop steps back to the start of the run that ties under the comparer; the
+            // second scans that run for the first entry equal to the item by Equals.
+            IComparer<T> cmp = Comparer ?? System.Collections.Generic.Comparer<T>.Default;
+            while (index2 > index && cmp.Compare(_items[index2 - 1], item) == 0)
             {
                 index2--;
             }
 
-            return index2;
+            while (index2 < index + count && cmp.Compare(_items[index2], item) == 0)
+            {
+                if (object.Equals(_items[index2], item))
+                {
+                    return index2;
+                }
+
+                index2++;
+            }
+
+            return -1;
         }
 
         public void Insert(int index, T item)
