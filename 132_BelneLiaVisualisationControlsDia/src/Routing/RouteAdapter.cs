@@ -78,11 +78,14 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Routing
                     Point conStartPoint = connector.RouteStartPoint;
                     Point conEndPoint = connector.RouteEndPoint;
 
-                    // The first Manhattan connector sets the region without a NaN check; later
+                    // The first Manhattan connector without a NaN endpoint sets the region; later
                     // ones add only points that are not NaN.
                     if (region == Rect.Empty)
                     {
-                        region = new Rect(conStartPoint, conEndPoint);
+                        if (!double.IsNaN(conStartPoint.X + conStartPoint.Y + conEndPoint.X + conEndPoint.Y))
+                        {
+                            region = new Rect(conStartPoint, conEndPoint);
+                        }
                     }
                     else
                     {
