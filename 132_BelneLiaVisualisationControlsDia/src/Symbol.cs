@@ -1148,7 +1148,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor
             // repositioning each other in a loop.
             if (updateAnchor && Anchor != null)
             {
-                Anchor.AbsoluteProjectionPoint = newPosition;
+                Anchor.AbsoluteProjectionPoint = newPosition - GetAnchorOffset();
             }
         }
 
