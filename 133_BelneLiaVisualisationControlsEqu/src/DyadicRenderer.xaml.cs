@@ -28,7 +28,21 @@ namespace BelneLia.Visualisation.Controls.EquationRenderer
 
             // This event is static and fires for every element, so the handler ignores senders
             // other than this renderer's own operands and operator.
+            // It is subscribed only while this renderer is loaded.
+            Loaded += new RoutedEventHandler(DyadicRenderer_Loaded);
+            Unloaded += new RoutedEventHandler(DyadicRenderer_Unloaded);
+        }
+
+        private void DyadicRenderer_Loaded(object sender, RoutedEventArgs e)
+        {
+            EquationRendererSupport.CentreYChanged -= new EventHandler<CentrePropertyChangedEventArgs>(EquationRendererSupport_CentreYChanged);
             EquationRendererSupport.CentreYChanged += new EventHandler<CentrePropertyChangedEventArgs>(EquationRendererSupport_CentreYChanged);
+            CalculatePaddings();
+        }
+
+        private void DyadicRenderer_Unloaded(object sender, RoutedEventArgs e)
+        {
+            EquationRendererSupport.CentreYChanged -= new EventHandler<CentrePropertyChangedEventArgs>(EquationRendererSupport_CentreYChanged);
         }
 
         private void EquationRendererSupport_CentreYChanged(object sender, CentrePropertyChangedEventArgs e)
