@@ -46,8 +46,8 @@ namespace BelneLia.Visualisation.Controls.EquationRenderer
             new Operation { Name = "^", Priority = 5, IsCommutative = false, OperationType = OperationType.Dyadic, Action = stack => { double right = (double) stack.Pop(); stack.Push(Math.Pow((double) stack.Pop(), right)); } },
             new Operation { Name = "**", Priority = 5, IsCommutative = false, OperationType = OperationType.Dyadic, Action = stack => { double right = (double) stack.Pop(); stack.Push(Math.Pow((double) stack.Pop(), right)); } },
             new Operation { Name = "#", Priority = 5, IsCommutative = false, OperationType = OperationType.Dyadic, Action = stack => {
-                // Sums "right" draws, each from Random.Next(1, left), whose upper bound is
-                // exclusive. Counts and sides are truncated to int, and a non-positive count or
+                // Sums "right" draws, each from Random.Next(1, left + 1), so from 1 to left
+                // inclusive. Counts and sides are truncated to int, and a non-positive count or
                 // side gives 0.
                 double right = (double) stack.Pop();double left = (double) stack.Pop();
                 if (right<=0 || left<=0) {
@@ -59,7 +59,7 @@ namespace BelneLia.Visualisation.Controls.EquationRenderer
                     _random = new Random();
                 }
                 for (int i = (int) right; 0 < i; i--) {
-                    tot += _random.Next(1,(int) left);
+                    tot += _random.Next(1,(int) left+1);
                 }
                 stack.Push(tot);
             } },
@@ -126,7 +126,7 @@ namespace BelneLia.Visualisation.Controls.EquationRenderer
             new Operation { Name = "max", Arguments = 2, OperationType = OperationType.Function, Action = stack => stack.Push(Math.Max((double) stack.Pop(), (double) stack.Pop())) },
             new Operation { Name = "min", Arguments = 2, OperationType = OperationType.Function, Action = stack => stack.Push(Math.Min((double) stack.Pop(), (double) stack.Pop())) },
             new Operation { Name = "if", Arguments = 3, OperationType = OperationType.Function, Action = stack => { object right = stack.Pop(); object left = stack.Pop(); if (((double) stack.Pop())!=0) stack.Push(left); else stack.Push(right); } }, // IF(RHO<>0.0, V/RHO, 0.0)
-            new Operation { Name = "where", Arguments = 2, OperationType = OperationType.Function, Action = stack => { if (((double) stack.Pop())==0) throw new ArithmeticException("\"WHERE\" assertion failed."); } }, // WHERE(T_degC>-273.15, "below absolute zero")
+            new Operation { Name = "where", Arguments = 2, OperationType = OperationType.Function, Action = stack => { stack.Pop(); if (((double) stack.Peek())==0) throw new ArithmeticException("\"WHERE\" assertion failed."); } }, // WHERE(T_degC>-273.15, "below absolute zero")
             new Operation { Name = "sum", Arguments = 4, HasVariableArgumentCount = true, OperationType = OperationType.Function, Action = null }, // SUM(signal[inputBase+2],signal[inputBase+20],expression)
             new Operation { Name = "product", Arguments = 4, HasVariableArgumentCount = true, OperationType = OperationType.Function, Action = null }, // PRODUCT(signal[inputBase+2],signal[inputBase+20],expression)
             new Operation { Name = "into", Arguments = 4, HasVariableArgumentCount = true, OperationType = OperationType.Function, Action = null }, // INTO(signal[inputBase+2],signal[inputBase+20],expression,initial)
@@ -497,6 +497,7 @@ namespace BelneLia.Visualisation.Controls.EquationRenderer
                 if (Check('(')) {
                     do {
                         noParam++;
+                        Skip();
                         ParseDyadic(1);
                         Skip();
                     }
@@ -629,7 +630,7 @@ namespace BelneLia.Visualisation.Controls.EquationRenderer
                     return op.Name+Regenerate(list,ref start,100.0);
 
                 case OperationType.Dyadic: {
-                    string right = Regenerate(list,ref start,op.Priority);
+                    string right = Regenerate(list,ref start,op.IsCommutative ? op.Priority : op.Priority+0.5);
                     string left = Regenerate(list,ref start,op.Priority);
                     string value = left+" "+op.Name+" "+right;
                     // Brackets are added only when this operator binds more loosely than its
