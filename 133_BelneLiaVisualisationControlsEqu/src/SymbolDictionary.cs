@@ -120,7 +120,7 @@ namespace BelneLia.Visualisation.Controls.EquationRenderer
             AddSymbol("CHI", 'C', "Symbol");
             AddSymbol("DELTA", 'D', "Symbol");
             AddSymbol("EPSILON", 'E', "Symbol");
-            AddSymbol("ETA", 'F', "Symbol");
+            AddSymbol("ETA", 'H', "Symbol");
             AddSymbol("GAMMA", 'G', "Symbol");
             AddSymbol("IOTA", 'I', "Symbol");
             AddSymbol("KAPPA", 'K', "Symbol");
@@ -138,7 +138,7 @@ namespace BelneLia.Visualisation.Controls.EquationRenderer
             AddSymbol("THETA", 'Q', "Symbol");
             AddSymbol("UPSILON", 'U', "Symbol");
             AddSymbol("XI", 'X', "Symbol");
-            AddSymbol("ZETA", 'Y', "Symbol");
+            AddSymbol("ZETA", 'Z', "Symbol");
 
             // Some additional symbols
             AddSymbol("sum", 'å', "Symbol");
