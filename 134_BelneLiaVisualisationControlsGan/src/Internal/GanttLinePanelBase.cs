@@ -268,11 +268,6 @@ namespace BelneLia.Visualisation.Controls.Gantt.Internal
 
         private int TryInserGanttLine(int startingIndex, GanttLine line)
         {
-            Border newBorder = CreateResourceItem(line);
-            newBorder.Tag = line;
-            UpdateLineBorderHeight(line, newBorder);
-            LineBorders[line] = newBorder;
-
             int actualStartIndex = startingIndex;
             // When the panel has exactly one border per top-level line, no group rows exist and
             // the collection index can be used as is.
@@ -281,7 +276,17 @@ namespace BelneLia.Visualisation.Controls.Gantt.Internal
                 actualStartIndex = GetPreviousActualLinesCount(startingIndex);
             }
 
-            this.Children.Insert(actualStartIndex, newBorder);
+            return InsertGanttLineAt(actualStartIndex, line);
+        }
+
+        private int InsertGanttLineAt(int childIndex, GanttLine line)
+        {
+            Border newBorder = CreateResourceItem(line);
+            newBorder.Tag = line;
+            UpdateLineBorderHeight(line, newBorder);
+            LineBorders[line] = newBorder;
+
+            this.Children.Insert(childIndex, newBorder);
 
             int insertedCount = 1;
             var groupLine = line as GanttGroupLine;
@@ -291,7 +296,7 @@ namespace BelneLia.Visualisation.Controls.Gantt.Internal
                 {
                     // Each member is placed after the group and after whatever earlier members
                     // have inserted, so nested rows stay in order.
-                    insertedCount += TryInserGanttLine(actualStartIndex + insertedCount, l);
+                    insertedCount += InsertGanttLineAt(childIndex + insertedCount, l);
                 }
             }
 
@@ -372,8 +377,8 @@ namespace BelneLia.Visualisation.Controls.Gantt.Internal
         }
 
         /// <summary>
-        /// Converts a top-level index to a child index by counting each earlier line plus the
-        /// direct members of earlier groups; lines 0 and 1 being a plain line and a group of 3 give
+        /// Converts a top-level index to a child index by counting each earlier line plus all
+        /// nested members of earlier groups; lines 0 and 1 being a plain line and a group of 3 give
         /// 5 for index 2.
         /// </summary>
         private int GetPreviousActualLinesCount(int startingIndex)
@@ -385,7 +390,7 @@ namespace BelneLia.Visualisation.Controls.Gantt.Internal
                 var groupLine = ParentGanttControl.GanttLines[i] as GanttGroupLine;
                 if (groupLine != null)
                 {
-                    actualStartIndex += groupLine.GanttLines.Count;
+                    actualStartIndex += GetIncludedLines(groupLine).Count - 1;
                 }
             }
 
