@@ -149,7 +149,11 @@ namespace BelneLia.Visualisation.Controls.Gantt.Internal
             if (e.Action == NotifyCollectionChangedAction.Reset)
             {
                 // Basically called: _parentGanttControl.GanttLinks.Clear();
-                _linksContainer.Children.Clear();
+                foreach (var link in GanttLinks.ToList())
+                {
+                    link.ParentGanttControl = null;
+                    _linksContainer.Children.Remove(link);
+                }
                 return;
             }
 
