@@ -891,6 +891,7 @@ namespace BelneLia.Visualisation.Controls.Gantt.Internal
                 // The masks are cleared here so the next drag rebuilds the canvas from the events'
                 // current positions.
                 this._draggingCanvas.Children.Clear();
+                this._draggingCanvas.SnappedDateTime = null;
                 this.TryDettachRectangle(this._draggingCanvas);
                 this.TryDettachRectangle(this._rectangleSelection);
                 this.ResetDraggingConstraints();
