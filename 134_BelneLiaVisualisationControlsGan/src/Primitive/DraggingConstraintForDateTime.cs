@@ -138,6 +138,8 @@ namespace BelneLia.Visualisation.Controls.Gantt.Primitive
         {
             if (DraggingEvents.Count == 1)
             {
+                _leftForbiddenRectangle.Fill = ForbiddenAreaBrush;
+                _rightForbiddenRectangle.Fill = ForbiddenAreaBrush;
                 // With both limits set and in order, the band between them is split per row and
                 // everything outside it gets a full-height forbidden rectangle on each side.
                 if (ConstrainedStart.HasValue && ConstrainedEnd.HasValue && ConstrainedStart.Value < ConstrainedEnd.Value)
