@@ -4,6 +4,7 @@ namespace BelneLia.Visualisation.Controls.Gantt.Primitive
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.Collections.Specialized;
+    using System.ComponentModel;
 
     /// <summary>
     /// Represents a collection of Gantt events.
@@ -37,6 +38,8 @@ namespace BelneLia.Visualisation.Controls.Gantt.Primitive
             }
 
             // The notice is raised even when nothing was added, carrying an empty list.
+            this.OnPropertyChanged(new PropertyChangedEventArgs("Count"));
+            this.OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
             this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, list, index));
         }
 
@@ -68,6 +71,8 @@ namespace BelneLia.Visualisation.Controls.Gantt.Primitive
             if (list.Count > 0)
             {
                 // Index -1 is given because the removed items need not be contiguous.
+                this.OnPropertyChanged(new PropertyChangedEventArgs("Count"));
+                this.OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
                 this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, list, -1));
             }
         }
