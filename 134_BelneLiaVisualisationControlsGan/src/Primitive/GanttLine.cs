@@ -1435,7 +1435,7 @@ namespace BelneLia.Visualisation.Controls.Gantt.Primitive
 
             if (!resizable)
             {
-                foreach (var ganttEvent in EventsToBeAligned)
+                foreach (var ganttEvent in orderedEvents)
                 {
                     TryUpdateEventTop(ganttEvent, eventTops[ganttEvent] - min);
                 }
@@ -1503,7 +1503,7 @@ namespace BelneLia.Visualisation.Controls.Gantt.Primitive
                         // below the previous event's bottom edge. For example, with a previous top
                         // of 0, previous height 20, padding 5 and own height 20, the top is 5. max
                         // tracks the largest top so later code knows whether any offset happened.
-                        double top = GetDoubleValue(Canvas.GetTop(prevGanttEvent)) + prevGanttEvent.ActualHeight +
+                        double top = eventTops[prevGanttEvent] + prevGanttEvent.ActualHeight +
                                      TileOffsetPadding - ganttEvent.ActualHeight;
                         eventTops[ganttEvent] = top;
                         max = Math.Max(max, top);
@@ -1556,6 +1556,13 @@ namespace BelneLia.Visualisation.Controls.Gantt.Primitive
                     {
                         TryUpdateEventTop(ganttEvent, 0);
                     }
+                }
+            }
+            else
+            {
+                foreach (var ganttEvent in orderedEvents)
+                {
+                    TryUpdateEventTop(ganttEvent, eventTops[ganttEvent]);
                 }
             }
 
