@@ -483,6 +483,10 @@ namespace BelneLia.Visualisation.Controls.OutlookDateAxis
                 // Start to its current value, so all growth or shrinkage happens at the End side.
                 // For example, if 10:00–14:00 is shown over 400 px and the control grows to 600
                 // px, the ratio is 1.5, and a duration scaled by it gives 10:00–16:00.
+                if (this.DateTimeRange == null || oldLength <= 0 || newLength <= 0)
+                {
+                    return;
+                }
                 var newRange = DateTimeAxisHelper.CommonExpand(this.DateTimeRange, newLength / oldLength);
                 newRange.Shift(this.DateTimeRange.Start - newRange.Start);
                 TryUpdateDateTimeRange(newRange);
