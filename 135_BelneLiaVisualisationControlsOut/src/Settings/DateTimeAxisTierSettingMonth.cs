@@ -19,13 +19,13 @@ namespace BelneLia.Visualisation.Controls.OutlookDateAxis.Settings
         public override TimeSpan UnitsInterval { get { return new TimeSpan(30, 0, 0, 0); } }
 
         /// <summary>
-        /// Month is divided by Step and multiplied back. With Step 3, May (5) gives March (3).
-        /// Math.Max keeps the result at 1 or above when Month is below Step, such as January with
-        /// Step 2.
+        /// Month is made zero-based, divided by Step, multiplied back and made one-based again.
+        /// With Step 3, May (5) gives April (4).
+        /// Math.Max keeps the result at 1 or above.
         /// </summary>
         public override DateTime GetPreviousDateTime(DateTime dateTime)
         {
-            return new DateTime(dateTime.Year, Math.Max(1, dateTime.Month / this.Step * this.Step), 1);
+            return new DateTime(dateTime.Year, Math.Max(1, (dateTime.Month - 1) / this.Step * this.Step + 1), 1);
         }
 
         public override DateTime GetNextDateTime(DateTime dateTime)
