@@ -779,7 +779,10 @@ namespace BelneLia.Visualisation.Controls.Plot
         /// <seealso cref="DataPoint.StyleKey"/> 
         public void RemoveStyle(object key)
         {
-            _styles.Remove(key);
+            if (key != null)
+            {
+                _styles.Remove(key);
+            }
         }
 
         /// <summary>
@@ -2731,7 +2734,7 @@ namespace BelneLia.Visualisation.Controls.Plot
             {
                 return false;
             }
-            z = axisZ.AxisAnnotator.AxisLinearMapValue(axisZ, linear.Z, out valid);
+            z = axisZ.AxisAnnotator.AxisLinearUnmapValue(axisZ, linear.Z, out valid);
             if (!valid)
             {
                 return false;
@@ -2975,10 +2978,10 @@ namespace BelneLia.Visualisation.Controls.Plot
             switch (axisX.Id)
             {
                 case PlotAxisID.Y:
-                    linearY = point3D.X * (xMaxVisible - xMinVisible) / extentX + xMinVisible;
+                    linearX = point3D.Y * (xMaxVisible - xMinVisible) / extentX + xMinVisible;
                     break;
                 case PlotAxisID.Z:
-                    linearZ = point3D.X * (xMaxVisible - xMinVisible) / extentX + xMinVisible;
+                    linearX = point3D.Z * (xMaxVisible - xMinVisible) / extentX + xMinVisible;
                     break;
                 default:
                     linearX = point3D.X * (xMaxVisible - xMinVisible) / extentX + xMinVisible;
@@ -2987,10 +2990,10 @@ namespace BelneLia.Visualisation.Controls.Plot
             switch (axisY.Id)
             {
                 case PlotAxisID.X:
-                    linearX = point3D.Y * (yMaxVisible - yMinVisible) / extentY + yMinVisible;
+                    linearY = point3D.X * (yMaxVisible - yMinVisible) / extentY + yMinVisible;
                     break;
                 case PlotAxisID.Z:
-                    linearZ = point3D.Y * (yMaxVisible - yMinVisible) / extentY + yMinVisible;
+                    linearY = point3D.Z * (yMaxVisible - yMinVisible) / extentY + yMinVisible;
                     break;
                 default:
                     linearY = point3D.Y * (yMaxVisible - yMinVisible) / extentY + yMinVisible;
@@ -2999,10 +3002,10 @@ namespace BelneLia.Visualisation.Controls.Plot
             switch (axisZ.Id)
             {
                 case PlotAxisID.X:
-                    linearX = point3D.Z * (zMaxVisible - zMinVisible) / extentZ + zMinVisible;
+                    linearZ = point3D.X * (zMaxVisible - zMinVisible) / extentZ + zMinVisible;
                     break;
                 case PlotAxisID.Y:
-                    linearY = point3D.Z * (zMaxVisible - zMinVisible) / extentZ + zMinVisible;
+                    linearZ = point3D.Y * (zMaxVisible - zMinVisible) / extentZ + zMinVisible;
                     break;
                 default:
                     linearZ = point3D.Z * (zMaxVisible - zMinVisible) / extentZ + zMinVisible;
@@ -3463,7 +3466,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                     linearPointBegin = GetDataPoint3DLinearPostion(beginX, beginY, beginZ, axisX, axisY, axisZ, out valid);
                     if (!valid) continue;
 
-                    linearPointEnd = GetDataPoint3DLinearPostion(endX, endY, beginZ, axisX, axisY, axisZ, out valid);
+                    linearPointEnd = GetDataPoint3DLinearPostion(endX, endY, endZ, axisX, axisY, axisZ, out valid);
                     if (!valid) continue;
                 }
                 else
@@ -4127,7 +4130,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 
                     vertices.Add(pointBegin);
                     pointAndIndex.Add(dataPointBegin, pointBegin);
-                    dataPoints.Add(pointBegin, dataPointBegin);
+                    dataPoints[pointBegin] = dataPointBegin;
                 }
                 dataPointEnd = _dataSource[pointIndex + 1];
                 if (pointAndIndex.ContainsKey(dataPointEnd))
@@ -4149,7 +4152,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 
                     vertices.Add(pointEnd);
                     pointAndIndex.Add(dataPointEnd, pointEnd);
-                    dataPoints.Add(pointEnd, dataPointEnd);
+                    dataPoints[pointEnd] = dataPointEnd;
                 }
 
                 dataPointBelow = _dataSource[pointIndex + 2];
@@ -4172,7 +4175,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 
                     vertices.Add(intersectedBelow);
                     pointAndIndex.Add(dataPointBelow, intersectedBelow);
-                    dataPoints.Add(intersectedBelow, dataPointBelow);
+                    dataPoints[intersectedBelow] = dataPointBelow;
                 }
 
                 if (fill)
