@@ -2422,7 +2422,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 									double gradientHeight = itemHeight - 6;
 
 									// Dynamically plot values if height > render area
-									int gridDrawnFreq = (int)Math.Ceiling((annotations.Count * gradientHeight) / (renderArea.Height / 3));
+									int gridDrawnFreq = Math.Max(1, (int)Math.Ceiling((annotations.Count * gradientHeight) / (renderArea.Height / 3)));
 
 									// The integer division runs before the multiplication. With 10
 									// annotations and a frequency of 3 this gives 3 *
@@ -2765,13 +2765,12 @@ namespace BelneLia.Visualisation.Controls.Plot
 				IGraphAxis axis;
 				if ((axis = _axes.GetAxis(PlotAxisID.X) as IGraphAxis) != null)
 				{
-					result = axis.ZoomRange;
+					result.SetAbsolute(axis.ZoomRange.Minimum.Value, axis.ZoomRange.Maximum.Value, true);
 				}
 				if ((axis = _axes.GetAxis(PlotAxisID.X2) as IGraphAxis) != null)
 				{
 					// With both X and X2 present, the reported zoom is the overlap of their two
-					// windows. The range object returned by the X axis is the one that gets
-					// updated.
+					// windows. A separate range object holds the result, so no axis is updated.
 					result.SetAbsolute(Math.Max(result.Minimum.Value, axis.ZoomRange.Minimum.Value), Math.Min(result.Maximum.Value, axis.ZoomRange.Maximum.Value), true);
 				}
 				return result;
@@ -2787,7 +2786,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 				IGraphAxis axis;
 				if ((axis = _axes.GetAxis(PlotAxisID.Y) as IGraphAxis) != null)
 				{
-					result = axis.ZoomRange;
+					result.SetAbsolute(axis.ZoomRange.Minimum.Value, axis.ZoomRange.Maximum.Value, true);
 				}
 				if ((axis = _axes.GetAxis(PlotAxisID.Y2) as IGraphAxis) != null)
 				{
