@@ -569,12 +569,12 @@ namespace BelneLia.Visualisation.Controls.Plot
                             }
                             if (!barFound)
                             {
-                                break;
+                                continue;
                             }
 
                             axis.DataRange.Stretch(min);
                             axis.DataRange.Stretch(max);
-                            break;
+                            continue;
                         }
                     }
                 }
