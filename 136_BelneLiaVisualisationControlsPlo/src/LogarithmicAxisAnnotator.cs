@@ -78,8 +78,8 @@ namespace BelneLia.Visualisation.Controls.Plot
                 // spacing of 0.5.
                 double majorStep = Math.Floor(State.MajorStep / 10.0) * 10.0;
                 double zeroMajorStep = State.MajorStep - majorStep;
-                majorStep = Math.Floor(State.MinorStep / 10.0) * 10.0;
-                double zeroMinorStep = State.MinorStep - majorStep;
+                double minorDecadeStep = Math.Floor(State.MinorStep / 10.0) * 10.0;
+                double zeroMinorStep = State.MinorStep - minorDecadeStep;
 
                 double minimumTick = State.MinExtent;
                 double tick;
