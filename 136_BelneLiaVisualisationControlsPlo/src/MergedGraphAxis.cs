@@ -1100,9 +1100,9 @@ namespace BelneLia.Visualisation.Controls.Plot
 			// set ticks
 			axis.AxisAnnotator.Annotations.Clear();
 			var min = axis.DataRange.Minimum.Value;
-			// With NumberOfIntervals at zero the division gives infinity or NaN, so that case does
-			// not reach the single-tick branch.
-			var intervalSize = (axis.DataRange.Maximum.Value - min) / numIntervals;
+			// With NumberOfIntervals at zero the interval size is taken as zero, so that case
+			// reaches the single-tick branch.
+			var intervalSize = numIntervals != 0 ? (axis.DataRange.Maximum.Value - min) / numIntervals : 0;
 			var custFormat = "";
 			var valid = true;
 			// With no format string set, labels use general format with four significant digits.
@@ -1111,7 +1111,8 @@ namespace BelneLia.Visualisation.Controls.Plot
 			else
 				custFormat = "{0:" + axis.DataLabelFormatString + "}";
 
-			// A zero interval happens when the data range has equal minimum and maximum. Only one
+			// A zero interval happens when the data range has equal minimum and maximum, or when
+			// no intervals are set. Only one
 			// centred tick is added then, instead of numIntervals + 1 ticks all at the same spot.
 			if (intervalSize == 0)
 			{
