@@ -112,7 +112,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 			{
 				foreach( IDataSeries series in _axes.Keys)
 				{
-					if( series.AxisGroup.Equals(axisGroup))
+					if( axisGroup.Equals(series.AxisGroup))
 					{
 						return _axes[series];
 					}
@@ -812,7 +812,9 @@ namespace BelneLia.Visualisation.Controls.Plot
 								{
 								case ChildAxisLayout.Stacked:
 								case ChildAxisLayout.StackedNZ:
-									// Stacked layouts add the children's depths. Every other
+								case ChildAxisLayout.SideBySide:
+								case ChildAxisLayout.TitledSideBySide:
+									// Stacked and side-by-side layouts add the children's depths. Every other
 									// layout takes the deepest child, because the children
 									// overlap.
 									bbox.Height += axisBBox.Height;
@@ -830,6 +832,8 @@ namespace BelneLia.Visualisation.Controls.Plot
 								{
 								case ChildAxisLayout.Stacked:
 								case ChildAxisLayout.StackedNZ:
+								case ChildAxisLayout.SideBySide:
+								case ChildAxisLayout.TitledSideBySide:
 									bbox.Width += axisBBox.Width;
 									_axisSpacing[childAxis] = axisBBox.Width;
 									break;
