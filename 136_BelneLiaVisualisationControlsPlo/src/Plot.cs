@@ -476,6 +476,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 		public Plot()
 		{
 			// the default background should be transparent
+			_visual.Background = _backgroundColour;
 		}
 
 		/// <summary>
