@@ -292,6 +292,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 			TextDecorationCollection textDecorations = null)
 		{
 			var textBlock = MakeTextBlock(text, typeface, emSize, colour, fontStyle, fontWeight, textDecorations);
+			textBlock.Background = background;
 
 			AddChild(textBlock, pos);
 			return textBlock;
@@ -369,12 +370,14 @@ namespace BelneLia.Visualisation.Controls.Plot
 					if ((line = element as Line) != null)
 					{
 						// Lines use their own coordinates, which ModifyLine keeps relative to the
-						// line's canvas position, so their box is not offset by that position.
+						// line's canvas position, so their box is offset by that position.
 						childBounds = new Rect();
 						childBounds.X = Math.Min(line.X1, line.X2);
 						childBounds.Width = Math.Max(line.X1, line.X2) - childBounds.X;
 						childBounds.Y = Math.Min(line.Y1, line.Y2);
 						childBounds.Height = Math.Max(line.Y1, line.Y2) - childBounds.Y;
+						var linePosition = GetChildPosition(element);
+						childBounds.Offset(linePosition.X, linePosition.Y);
 					}
 					else
 					{
