@@ -690,9 +690,9 @@ namespace BelneLia.Visualisation.Controls.Plot
                                                     }
                                                 }
                                             }
-                                            found = true;
+                                            found = vis3DDPs.ContainsKey(v3d);
                                             // Hit testing stops at the first 3D visual hit, and
-                                            // the series loop ends with it.
+                                            // the series loop ends when it belongs to this series.
                                             return HitTestResultBehavior.Stop;
                                         }
 
