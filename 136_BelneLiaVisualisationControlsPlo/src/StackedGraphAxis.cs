@@ -157,7 +157,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 					IPlotRender renderer = renderableAxis.Renderer;
 					Rect renderAreaNew = renderArea;
 
-					double offsetFraction = position / VisibleCount;
+					double offsetFraction = (double)position / (double)VisibleCount;
 					switch(renderableAxis.Id)
 					{
 						case PlotAxisID.X:	
@@ -178,6 +178,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 					// Stored before drawing so GetAxisRenderArea reflects this pass.
 					SetAxisRenderArea(renderableAxis, renderAreaNew);
 					renderer.Draw(ref renderAreaNew, refreshAll);
+					position++;
 					if (!Visual.Children.Contains(renderer.Visual))
 					{
 						((PlotCanvasBase)Visual).AddCanvas(renderer.Visual);
