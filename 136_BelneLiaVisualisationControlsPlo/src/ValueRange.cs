@@ -205,8 +205,12 @@ namespace BelneLia.Visualisation.Controls.Plot
                     _aboveZero = value;
                     // Reapplies the current bounds so that switching AboveZero on lifts bounds
                     // that are zero or negative.
+                    bool minimumValid = _minimum.Valid;
+                    bool maximumValid = _maximum.Valid;
                     SetMinimum(_minimum.Value);
                     SetMaximum(_maximum.Value);
+                    _minimum.Valid = minimumValid;
+                    _maximum.Valid = maximumValid;
                     OnValueChanged(new EventArgs());
                 }
             }
