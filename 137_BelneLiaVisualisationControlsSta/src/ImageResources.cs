@@ -56,7 +56,7 @@ namespace BelneLia.Visualisation.Controls.StartPage
 			return imageSource;
 		}
 
-		private static readonly string ThisAssemblyName = Assembly.GetAssembly(typeof(ImageResources)).FullName;
+		private static readonly string ThisAssemblyName = Assembly.GetAssembly(typeof(ImageResources)).GetName().Name;
 
 		/// <summary>
 		/// Keyed by file name; holds only images that loaded. It has no lock, so calls are expected
