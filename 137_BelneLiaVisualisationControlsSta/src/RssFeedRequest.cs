@@ -103,7 +103,7 @@ namespace BelneLia.Visualisation.Controls.StartPage
             // This is attached to the parent so the outer task keeps waiting after this method
             // returns.
             Task<WebResponse>.Factory.FromAsync(request.BeginGetResponse, request.EndGetResponse, null, TaskCreationOptions.AttachedToParent)
-                .ContinueWith(GetResponseBuffer, _cancellationToken, TaskContinuationOptions.AttachedToParent, TaskScheduler.Current);
+                .ContinueWith(GetResponseBuffer, CancellationToken.None, TaskContinuationOptions.AttachedToParent, TaskScheduler.Current);
         }
         
         /// <summary>
@@ -128,7 +128,7 @@ namespace BelneLia.Visualisation.Controls.StartPage
             MemoryStream responseBytes = new MemoryStream();
 
             Task<int>.Factory.FromAsync(responseDataStream.BeginRead, responseDataStream.EndRead, buffer, 0, buffer.Length, null, TaskCreationOptions.AttachedToParent)
-                .ContinueWith(t => CollectResponse(t, webResponse, responseBytes, buffer), _cancellationToken, TaskContinuationOptions.AttachedToParent, TaskScheduler.Current);
+                .ContinueWith(t => CollectResponse(t, webResponse, responseBytes, buffer), CancellationToken.None, TaskContinuationOptions.AttachedToParent, TaskScheduler.Current);
         }
         
         /// <summary>
@@ -153,7 +153,7 @@ namespace BelneLia.Visualisation.Controls.StartPage
                 Stream responseDataStream = webResponse.GetResponseStream();
 
                 Task<int>.Factory.FromAsync(responseDataStream.BeginRead, responseDataStream.EndRead, buffer, 0, buffer.Length, null, TaskCreationOptions.AttachedToParent)
-                                .ContinueWith(t => CollectResponse(t, webResponse, responseBytes, buffer), _cancellationToken, TaskContinuationOptions.AttachedToParent, TaskScheduler.Current);
+                                .ContinueWith(t => CollectResponse(t, webResponse, responseBytes, buffer), CancellationToken.None, TaskContinuationOptions.AttachedToParent, TaskScheduler.Current);
             }
             else
             {
