@@ -63,6 +63,8 @@ namespace BelneLia.Visualisation.Controls
 			// Searches from the end, so the state added last ranks highest. With states [Normal,
 			// Hover] both defining a value, Hover's value wins. A null value counts as undefined
 			// and lets lower states answer.
+			if (Index == null)
+				return null;
 			for(int i = Count - 1; i >= 0; i--)
 			{
 				var item = Index[this[i]];
@@ -95,6 +97,8 @@ namespace BelneLia.Visualisation.Controls
 		public IEnumerable Values(string propertyName)
 		{
 			var ret = new List<object>();
+			if (Index == null)
+				return ret;
 
 			// Walks states in collection order, lowest rank first, which is the reverse of Value.
 			// A state that defines the name with a null value still adds null here.
@@ -111,6 +115,8 @@ namespace BelneLia.Visualisation.Controls
 		public IEnumerable<T> Values<T>(string propertyName) where T : class
 		{
 			var ret = new List<T>();
+			if (Index == null)
+				return ret;
 
 			foreach (var item in this)
 			{
@@ -151,6 +157,8 @@ namespace BelneLia.Visualisation.Controls
 			// The base runs first so listeners reading Value in the handlers below already see the
 			// updated list.
 			base.OnCollectionChanged(e);
+			if (Index == null)
+				return;
 			// Every property an added or removed state defines is announced, whether or not its
 			// visible value changed; StateManager compares values before passing changes on.
 			switch (e.Action)
