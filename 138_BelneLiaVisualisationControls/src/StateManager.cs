@@ -61,11 +61,21 @@ namespace BelneLia.Visualisation.Controls
 					_parent.PropertyChanged -= _propertyChangedHander;
 
 				_parent = value;
+				_cache.Clear();
 
 				if (_parent != null)
 				{
 					StatePropertyValues = _parent.StatePropertyValues;
 					_parent.PropertyChanged += _propertyChangedHander;
+					// A later parent brings its own index: the states are rebuilt on it, in order.
+					if (States != null)
+					{
+						var states = States;
+						states.PropertyChanged -= _propertyChangedHander;
+						Init();
+						foreach (var state in states)
+							States.Add(state);
+					}
 				}
 			}
 		}
