@@ -120,8 +120,8 @@ namespace BelneLia.Visualisation.Controls
 
         private void InternalAdd(KeyValuePair<string, IPropertyValueCollection> item)
         {
+            this._entriesDict.Add(item.Key, item.Value);
             this._entries.Add(item);
-            this._entriesDict[item.Key] = item.Value;
             item.Value.PropertyChanged += this._propertyValuesChanged;
             // Every property of a newly added state is reported as changed.
             this.RaiseStatePropertyChanged(item.Key, item.Value.PropertyNames);
@@ -142,6 +142,8 @@ namespace BelneLia.Visualisation.Controls
 
         private void InternalInsert(int index, string key, IPropertyValueCollection value)
         {
+            if (this._entriesDict.ContainsKey(key))
+                throw new ArgumentException("An item with the same key has already been added.", "key");
             this._entries.Insert(index, new KeyValuePair<string, IPropertyValueCollection>(key, value));
             this._entriesDict[key] = value;
             value.PropertyChanged += this._propertyValuesChanged;
@@ -244,6 +246,7 @@ namespace BelneLia.Visualisation.Controls
             this._entriesDict = new Dictionary<string, IPropertyValueCollection>();
             foreach (var kvp in entriesOld)
             {
+                kvp.Value.PropertyChanged -= this._propertyValuesChanged;
                 this.RaiseStatePropertyChanged(kvp.Key, kvp.Value.PropertyNames);
             }
         }
@@ -310,6 +313,7 @@ namespace BelneLia.Visualisation.Controls
             var kvp = this._entries[index];
             this._entries.RemoveAt(index);
             this._entriesDict.Remove(kvp.Key);
+            kvp.Value.PropertyChanged -= this._propertyValuesChanged;
             this.RaiseStatePropertyChanged(kvp.Key, kvp.Value.PropertyNames);
         }
 
