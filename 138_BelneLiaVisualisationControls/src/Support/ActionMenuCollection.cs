@@ -59,9 +59,9 @@ namespace BelneLia.Visualisation.Controls.Support
 
         void ICollection<IActionMenu>.CopyTo(IActionMenu[] array, int arrayIndex)
         {
-            // The 'as' cast yields null unless the caller's array really is an
-            // ActionMenu<TSelectedItem>[]. In that case List.CopyTo throws ArgumentNullException.
-            this.CopyTo(array as ActionMenu<TSelectedItem>[], arrayIndex);
+            // The non-generic copy converts each ActionMenu<TSelectedItem> to the caller's
+            // IActionMenu[] element type, so any compatible array is accepted.
+            ((ICollection)this).CopyTo(array, arrayIndex);
         }
 
         bool ICollection<IActionMenu>.IsReadOnly
