@@ -68,7 +68,7 @@ namespace BelneLia.Visualisation.Controls.Support
 		{
 			this._list.Insert(index, item);
 			item.DateTimeRangeChanged += this._dataChanged;
-			// Inserting raises a change, but Add, Clear and Remove do not.
+			// Inserting raises a change, as do Add, Clear and Remove.
 			this.DataChanged(this, System.EventArgs.Empty);
 		}
 
@@ -111,13 +111,14 @@ namespace BelneLia.Visualisation.Controls.Support
 
 		public void Add(IDateTimeManager item)
 		{
-			// Null entries are allowed by Add and by the indexer. Clear would throw on a null
-			// entry, because it unsubscribes without a check.
+			// Null entries are allowed by Add and by the indexer. Clear skips null entries when
+			// it unsubscribes.
 			if (item != null)
 			{
 				item.DateTimeRangeChanged += this._dataChanged;
 			}
 			this._list.Add(item);
+			this.DataChanged(this, System.EventArgs.Empty);
 		}
 
 		public void Clear()
@@ -126,9 +127,13 @@ namespace BelneLia.Visualisation.Controls.Support
 			{
 				// Handlers are detached before clearing, so removed managers no longer notify this
 				// calendar.
-				item.DateTimeRangeChanged -= this._dataChanged;
+				if (item != null)
+				{
+					item.DateTimeRangeChanged -= this._dataChanged;
+				}
 			}
 			this._list.Clear();
+			this.DataChanged(this, System.EventArgs.Empty);
 		}
 
 		public bool Contains(IDateTimeManager item)
@@ -162,6 +167,7 @@ namespace BelneLia.Visualisation.Controls.Support
 			if (this._list.Remove(item))
 			{
 				item.DateTimeRangeChanged -= this._dataChanged;
+				this.DataChanged(this, System.EventArgs.Empty);
 				return true;
 			}
 			return false;
