@@ -178,7 +178,15 @@ namespace BelneLia.Visualisation.Controls.Support
 		private void Dispose(bool disposing)
 		{
 			if (!_disposed)
+			{
+				if (disposing && _bitmap != null)
+				{
+					_bitmap.Dispose();
+					_bitmap = null;
+				}
+
 				_disposed = true;
+			}
 		}
 	}
 }
