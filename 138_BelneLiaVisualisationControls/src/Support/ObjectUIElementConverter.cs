@@ -112,10 +112,10 @@ namespace BelneLia.Visualisation.Controls.Support
 			double valueValue, param;
 
 			// A null value or a null parameter throws here, because TryParse is called on
-			// ToString. A comparison is strict: with a parameter of 5, a value of 5 gives false.
+			// ToString. A comparison is inclusive: with a parameter of 5, a value of 5 gives true.
 			if (double.TryParse(value.ToString(), out valueValue) && double.TryParse(parameter.ToString(), out param))
 			{
-				return (valueValue > param);
+				return (valueValue >= param);
 			}
 			return (bool?)false;
 		}
