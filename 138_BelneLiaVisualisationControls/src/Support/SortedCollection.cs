@@ -146,7 +146,19 @@ namespace BelneLia.Visualisation.Controls.Support
             }
             set
             {
-                this.Add(value);
+                // The value goes to its sorted position in place of the old item; if Add refuses
+                // it, the old item is put back.
+                var old = this._data[index];
+                this._data.RemoveAt(index);
+                try
+                {
+                    this.Add(value);
+                }
+                catch
+                {
+                    this._data.Insert(index, old);
+                    throw;
+                }
             }
         }
         #endregion
