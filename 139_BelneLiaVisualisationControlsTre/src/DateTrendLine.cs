@@ -35,7 +35,7 @@ namespace BelneLia.Visualisation.Controls.Trend
       /// <returns>converted string()</returns>
       public override String XToString(double x, IFormatProvider formatProvider)
       {
-         return String.Format(formatProvider, "{0:g}", DateTime.FromOADate(x));
+         return String.Format(formatProvider, "{0:g}", new DateTime((long)x));
       }
 
       /// <summary>
