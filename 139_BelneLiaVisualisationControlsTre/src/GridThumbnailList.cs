@@ -79,7 +79,7 @@ namespace BelneLia.Visualisation.Controls.Trend
 					_isInteractive = value;
 					// Existing thumbnails are updated here. New ones copy the value in
 					// AddChartGraph.
-					foreach (var thumb in _chartThumbnails.Values)
+					foreach (var thumb in ChartThumbnails.Values)
 					{
 						thumb.IsInteractive = _isInteractive;
 					}
@@ -177,7 +177,7 @@ namespace BelneLia.Visualisation.Controls.Trend
 		public void SetLimits(PlotAxisID axisId, Double min, Double max)
 		{
 			// This is controlled by the main chart, so we have to set the individual trend controls
-			foreach (ThumbnailTrendCtrl chart in _chartThumbnails.Values)
+			foreach (ThumbnailTrendCtrl chart in ChartThumbnails.Values)
 			{
 				IPlotFrame frame = chart.ApcPlot.Plot.Frames[0];
 				IGraphAxis axis = frame.GraphLayout.Graph.Axes.GetAxis(axisId);
@@ -268,7 +268,7 @@ namespace BelneLia.Visualisation.Controls.Trend
 
 					foreach (ITrendBase chart in chartsCopy)
 					{
-						if (!charts.Contains(chart))
+						if (charts == null || !charts.Contains(chart))
 						{
 							RemoveChartGraph(chart);
 						}
@@ -541,6 +541,10 @@ namespace BelneLia.Visualisation.Controls.Trend
 							// 5 and click 2. The anchor stays the selected trend afterwards.
 							Int32 anchor = charts.IndexOf(charts.SelectedTrend);
 							Int32 curr = charts.IndexOf(selectedThumbnail.Trend);
+							if (anchor < 0)
+							{
+								anchor = curr;
+							}
 							if (anchor < curr)
 							{
 								for (Int32 i = anchor; i <= curr; i++)
