@@ -262,7 +262,7 @@ namespace BelneLia.Visualisation.Controls.Trend
          // reads NaN and an empty name back.
          if (!Double.IsNaN(LimitValue))
          {
-            limitStyleElement.SetAttributeValue("limitValue", LimitValue.ToString());
+            limitStyleElement.SetAttributeValue("limitValue", LimitValue);
 
             limitStyleElement.SetAttributeValue("name", (Name ?? String.Empty).ToString());
           }
