@@ -106,9 +106,9 @@ namespace BelneLia.Visualisation.Controls.Trend
             get { return position; }
             set
             {
-                // The position is typed as object, so this uses the object inequality operator
-                // rather than any value comparison.
-                if (position != value)
+                // The position is typed as object, so this compares values with Equals rather
+                // than by reference.
+                if (!Equals(position, value))
                 {
                     position = value;
                     OnScooterChanged();
