@@ -231,7 +231,7 @@ private IDataSeries AddPlotLine(TrendLineBase line,IGraph graph)
     series.Visible = line.IsVisible;
     series.AxisGroup = line.ChartGroup;
 
-    series.SetVisualElementVisibility(PlotSeriesVisualElements.MainLine,false);
+    series.SetVisualElementVisibility(PlotSeriesVisualElements.MainLine,line.LineStyle != LineStyle.None);
 
     IPlotDataStore dataSource = series.DataSource as IPlotDataStore;
 
