@@ -412,6 +412,11 @@ namespace BelneLia.Visualisation.Controls.Trend
             if (result)
             {
                 item.ChartChangedEvent -= _chartChangedEventHandler;
+                if (_selectedCharts.Contains(item))
+                {
+                    _selectedCharts.Remove(item);
+                    _isMultiSelectedChartDirty = true;
+                }
                 OnChartRemoved(new TrendRemovedEventArgs(item));
                 if (ReferenceEquals(_selectedChartGraph, item)) //Selecting a new item:
                 {
