@@ -583,7 +583,7 @@ namespace BelneLia.Visualisation.Controls.Trend
                 int i;
                 // Separate plots are forced on when there are several trends but no valid
                 // multi-selected trend to combine them. Once on, this expression keeps it on.
-                ShowSeparatePlots = ShowSeparatePlots == true || (trends.Count > 1 && (trends.MultiSelectedTrend == null || !trends.MultiSelectedTrend.IsValid));
+                SetShowSeparatePlots(ShowSeparatePlots == true || (trends.Count > 1 && (trends.MultiSelectedTrend == null || !trends.MultiSelectedTrend.IsValid)));
                 if (trends.SelectedTrends.Count > 1 && ShowSeparatePlots == true)
                 {
                     _graphDictionary.Clear();
@@ -713,12 +713,12 @@ namespace BelneLia.Visualisation.Controls.Trend
             iPAxis = graph.Axes.GetAxis(PlotAxisID.Right);
             SetAxis(iPAxis, trend.YAxisType, trend.YAxisTitle, "g4", 0.0, 0.0);
             graph.DataSeriesCollection.Clear();
-            // Only read when count > 1, where a multi-selected trend is required.
+            // Only read when count > 1; without a multi-selected trend the trend's own lines are used.
             var multiSelectedTrend = count > 1 ? trends.MultiSelectedTrend : null;
             for (var j = 0; j < trend.Lines.Count; j++)
             {
                 ITrendLineBase line;
-                if (count > 1)
+                if (multiSelectedTrend != null)
                 {
                     if (_lineIndex >= multiSelectedTrend.Lines.Count)
                     {
