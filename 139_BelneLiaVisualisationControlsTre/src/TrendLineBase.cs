@@ -130,7 +130,7 @@ namespace BelneLia.Visualisation.Controls.Trend
                 if (value != _visible)
                 {
                     _visible = value;
-                    OnLinePropertyChanged("Visible");
+                    OnLinePropertyChanged("IsVisible");
                 }
             }
         }
