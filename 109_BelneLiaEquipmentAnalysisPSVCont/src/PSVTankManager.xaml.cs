@@ -197,12 +197,12 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         {
             PSVTankData currData = null;
 
-            // Both operands of the non-short-circuit & are evaluated. The "as" cast leaves
-            // currData null when the active item is not a PSVTankData, and then nothing is
-            // published.
-            if (tankGrid.DataSource != null & tankGrid.ActiveDataItem != null)
+            // The selected record is edited; when a cell rather than a record is selected, the
+            // active record is. The "as" cast leaves currData null when the item is not a
+            // PSVTankData, and then nothing is published.
+            if (tankGrid.DataSource != null)
             {
-                currData = tankGrid.ActiveDataItem as PSVTankData;
+                currData = (tankGrid.SelectedItems.Records.Count > 0 ? ((DataRecord)tankGrid.SelectedItems.Records[0]).DataItem : tankGrid.ActiveDataItem) as PSVTankData;
             }
 
             if (currData != null)
