@@ -89,6 +89,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         public void UpdateForm(bool bchangeunit = false)
         {
+            vm = (MainViewModel)DataContext;
             LoadMixInputGrid();
         }
 
