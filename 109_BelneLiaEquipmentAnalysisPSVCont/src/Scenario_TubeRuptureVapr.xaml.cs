@@ -109,6 +109,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         /// </summary>
         public void UpdateForm(bool bchangeunit = false)
 		{
+			this.vm = (MainViewModel)this.DataContext;
 			LoadVapInputGrid();
 		}
 
