@@ -33,6 +33,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         // single place, where these is forcing update.
         public void UpdateForm(bool bchangeunit = false)
         {
+            _vm = (MainViewModel)this.DataContext;
             LoadGridData();
 
             // A unit change only rebinds the grid and leaves the edit boxes untouched.
@@ -58,7 +59,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         }
 
         /// <summary>
-        /// This needs _vm, which is set in Loaded. Called earlier, it dereferences null.
+        /// This needs _vm, which Loaded and UpdateForm read from the DataContext.
         /// </summary>
         private void LoadGridData()
         {
