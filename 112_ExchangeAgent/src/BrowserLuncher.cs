@@ -114,7 +114,10 @@ namespace ExchangeAgent
             {
                 NameValueCollection queryString = HttpUtility.ParseQueryString(string.Empty);
                 queryString["skey"] = sessionToken;
-                builder.Port = -1;
+                if (builder.Uri.IsDefaultPort)
+                {
+                    builder.Port = -1;
+                }
                 builder.Query = queryString.ToString();
             }
             reason = string.Empty;
