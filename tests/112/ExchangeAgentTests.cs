@@ -21,7 +21,7 @@ namespace BelneLia.Suite.Tests
         {
             string url = BrowserLuncher.PrepareTargetURL("http://localhost:8080/exchange/", "T1", "heat exchanger");
 
-            Assert.Equal("http://localhost/exchange/?skey=T1&s=heat+exchanger", url);
+            Assert.Equal("http://localhost:8080/exchange/?skey=T1&s=heat+exchanger", url);
         }
     }
 }
