@@ -23,5 +23,14 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal("http://localhost:8080/exchange/?skey=T1&s=heat+exchanger", url);
         }
+
+        [Fact]
+        public void PredefinedUrlOnTheServerKeepsItsPort()
+        {
+            string url = BrowserLuncher.PrepareTargetURLPredefined("http://localhost:8080/exchange/", "T1", "http://localhost:8080/exchange/item", out string reason);
+
+            Assert.Equal("http://localhost:8080/exchange/item?skey=T1", url);
+            Assert.Equal(string.Empty, reason);
+        }
     }
 }
