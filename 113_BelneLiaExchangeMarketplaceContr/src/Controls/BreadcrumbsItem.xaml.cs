@@ -113,11 +113,10 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
         {
             this.ClickHandler = clickEvent;
             this._IsReadOnly = isReadonly;
-            // displayText must split on ':' into at least two non-empty parts. Only the second
-            // part is shown, with any leading space. Example: "Vendor: Acme" gives header " Acme".
+            // Only the part after the first ':' is shown, with any leading space. Example: "Vendor:
+            // Acme" gives header " Acme". Text without that part ("Home", a title) is shown whole.
             string[] adisplayText = displayText.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
-            string aSF = adisplayText[0];
-            string asDisplayValue = adisplayText[1];
+            string asDisplayValue = adisplayText.Length > 1 ? adisplayText[1] : displayText;
    
             // Example: a 25-character value shows its first 20 characters plus "...". The tooltip
             // keeps the full text.
