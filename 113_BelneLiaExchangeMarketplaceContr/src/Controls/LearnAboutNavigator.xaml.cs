@@ -479,9 +479,11 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
                     _OnRecordComingEvent(this, e);
                 }
                 // The container is looked up after the selection changes, and BringIntoView
-                // scrolls the new selection into sight.
+                // scrolls the new selection into sight. It is null when the item has not been
+                // generated, for example when it is virtualized out of view.
                 ListBoxItem item = (ListBoxItem)(itemLearn.ItemContainerGenerator.ContainerFromIndex(itemLearn.SelectedIndex));
-                item.BringIntoView();
+                if (item != null)
+                    item.BringIntoView();
             }
             else if (this.btnMore.Visibility == System.Windows.Visibility.Visible)
             {
@@ -512,7 +514,8 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
                     _OnRecordComingEvent(this, e);
                 }
                 ListBoxItem item = (ListBoxItem)(itemLearn.ItemContainerGenerator.ContainerFromIndex(itemLearn.SelectedIndex));
-                item.BringIntoView();
+                if (item != null)
+                    item.BringIntoView();
             }
 
         }
