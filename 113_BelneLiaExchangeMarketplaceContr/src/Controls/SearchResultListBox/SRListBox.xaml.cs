@@ -431,6 +431,13 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.SearchResultListBox
                 }
 
                 var selectedElement = (ListBoxItem)list.ItemContainerGenerator.ContainerFromIndex(list.SelectedIndex);
+                // An item with no generated container (virtualized out of view) is scrolled to by
+                // the list itself.
+                if (selectedElement == null)
+                {
+                    list.ScrollIntoView(list.SelectedItem);
+                    return;
+                }
                 var parentScrollViewer = Commons.GetParent<ScrollViewer>(selectedElement, "scrollViewer");
 
                 // With several groups, the last item of a group scrolls its group to the right end
@@ -477,6 +484,11 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.SearchResultListBox
                 }
 
                 var selectedElement = (ListBoxItem)list.ItemContainerGenerator.ContainerFromIndex(list.SelectedIndex);
+                if (selectedElement == null)
+                {
+                    list.ScrollIntoView(list.SelectedItem);
+                    return;
+                }
                 var parentScrollViewer = Commons.GetParent<ScrollViewer>(selectedElement, "scrollViewer");
 
                 if (groupCount > 1)
