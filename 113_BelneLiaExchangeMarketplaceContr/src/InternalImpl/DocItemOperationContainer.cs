@@ -339,7 +339,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
                 {
                     Location = attachment.LocalFolder + Path.DirectorySeparatorChar + attachment.FileName,
                     Name = attachment.FileName,
-                    Title = attachment.FileName.Substring(0, attachment.FileName.LastIndexOf("."))
+                    Title = attachment.FileName.LastIndexOf(".") < 0 ? attachment.FileName : attachment.FileName.Substring(0, attachment.FileName.LastIndexOf("."))
                 });
 
             if (null == attachment.DocInfo)
