@@ -1,10 +1,13 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using BelneLia.Exchange.Downloader;
 using BelneLia.Exchange.KnowledgeBase;
 using BelneLia.Exchange.Launcher;
 using BelneLia.Exchange.MarketplaceControlWpf;
+using BelneLia.Exchange.MarketplaceControlWpf.InternalImpl;
 using ExchangeDocumentLibrary;
 using WCFSearchProxyService;
 using WCFSearchProxyService.Solr.Results;
@@ -82,6 +85,21 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal(1, SearchControlHelper.GetItemCountByStartDate("2030-01-01T00:00:00Z", true, "en-US", null, "Prod113n"));
             Assert.Equal(1, SearchControlHelper.GetItemCountByStartDate("2030-01-01T00:00:00Z", false, "en-US", null, "Prod113n"));
+        }
+
+        [Fact]
+        public void SearchWorkerReportsAFailedSearchAsItsError()
+        {
+            var worker = new AbortableBackgroundWorker();
+            var done = new ManualResetEventSlim();
+            Exception error = null;
+            worker.DoWork += (s, e) => { throw new InvalidOperationException("search failed"); };
+            worker.RunWorkerCompleted += (s, e) => { error = e.Error; done.Set(); };
+
+            worker.RunWorkerAsync();
+
+            Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
+            Assert.IsType<InvalidOperationException>(error);
         }
     }
 }
