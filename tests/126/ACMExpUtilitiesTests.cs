@@ -1,0 +1,36 @@
+namespace BelneLia.Suite.Tests
+{
+    using System.Xml;
+    using BelneLia.Modeler.ACMExpUtilities;
+    using Xunit;
+
+    public class ACMExpUtilitiesTests
+    {
+        private static XmlNode Unit(string version)
+        {
+            var doc = new XmlDocument();
+            doc.LoadXml("<Unit Id='Mixer' Version='" + version + "' DLLName='mixer.dll'/>");
+            return doc.DocumentElement;
+        }
+
+        [Fact]
+        public void ModelInfo_InitFromNode_KeepsAPlaceholderVersion_AndSkipsOldNumericOnes()
+        {
+            var info = new ACMExpModelInfo(ACMExEntryType.ACMBLOCK);
+            Assert.True(info.InitFromNode(Unit("#not available#")));
+            Assert.Equal("#not available#", info.Version);
+            Assert.Equal("mixer.dll", info.PackageFile);
+
+            Assert.False(new ACMExpModelInfo(ACMExEntryType.ACMBLOCK).InitFromNode(Unit("20.5")));
+            Assert.True(new ACMExpModelInfo(ACMExEntryType.ACMBLOCK).InitFromNode(Unit("21.0")));
+        }
+
+        [Fact]
+        public void ModelLibraryManager_UninstallsAnOldLibrary_WithoutTheSharedCatalog()
+        {
+            // No shared catalog file exists on this machine, so the older-version path has none to search.
+            var manager = new ModelLibraryManager();
+            Assert.False(manager.UninstallLibrary("NoSuchModel", "30.0"));
+        }
+    }
+}
