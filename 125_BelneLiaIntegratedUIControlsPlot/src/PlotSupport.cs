@@ -337,7 +337,7 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 		/// </remarks>
 		public static DrawingVisual MakeLabelVisual(string label, Typeface typeface, double emSize, Color colour, Transform renderTransform)
 		{
-			return MakeLabelVisual(label, typeface, emSize, colour, renderTransform, null, double.PositiveInfinity, 0);
+			return MakeLabelVisual(label, typeface, emSize, colour, renderTransform, null, double.PositiveInfinity, int.MaxValue);
 		}
 
 		/// <summary>
@@ -784,7 +784,7 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 												switch (annotation.PositionType)
 												{
 													case AnnotationPositionType.Relative:
-														writer.WriteAttributeString("relativePos", pos.RelativePos.ToString());
+														writer.WriteAttributeString("relativePos", pos.RelativePos.ToString(CultureInfo.InvariantCulture));
 														writer.WriteAttributeString("relativeTo", annotation.PositionInfo.RelativeTo.ToString());
 														break;
 													case AnnotationPositionType.Data:
@@ -1014,7 +1014,9 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 							if (!string.IsNullOrEmpty(annotatorType))
 							{
 								string[] minMax = annotatorType.Split(new char[]{ ',' });
-								if (minMax.Length == 2)
+								// A range never set is written with its unset values, 0,0; it is left invalid
+								// so that a zoom reset still shows the whole data range.
+								if (minMax.Length == 2 && minMax[0] != minMax[1])
 								{
 									graphAxis.InitialZoomRange.SetAbsolute(XmlConvert.ToDouble(minMax[0]), XmlConvert.ToDouble(minMax[1]), true);
 								}
