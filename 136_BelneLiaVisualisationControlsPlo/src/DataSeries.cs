@@ -1067,8 +1067,9 @@ namespace BelneLia.Visualisation.Controls.Plot
                     {
                         // The index is recorded before the segment-break check. A later call with
                         // getNextIntersect then resumes after this segment, even when this call
-                        // returns null.
-                        this._lastIntersectIndex = end;
+                        // returns null. For bubbles it is kept one entry on, at the record's last
+                        // entry, so the one-entry step back is applied only once per search.
+                        this._lastIntersectIndex = this.DataSourceType == PlotDataSourceType.Bubble ? end + 1 : end;
                         if (!ignoreSegmentBreaks && end1.NewSegment)
                         {
                             return null;
