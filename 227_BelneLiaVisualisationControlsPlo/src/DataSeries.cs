@@ -909,7 +909,9 @@ namespace BelneLia.Visualisation.Controls.Plot
                         ((nextVal2 <= intersectValue)&&((prevVal2 > intersectValue)|| ((!getNextIntersect) && (prevVal2 == intersectValue)))))
                     {
                         // Youpi, it's a line to check!
-                        _lastIntersectIndex = tempIndex;
+                        // For bubbles the cursor is kept one entry on, at the record's last entry,
+                        // so the one-entry step back is applied only once per search.
+                        _lastIntersectIndex = DataSourceType == PlotDataSourceType.Bubble ? tempIndex + 1 : tempIndex;
 
                         // A point that starts a new segment is not joined to the one before it, so
                         // there is no line to intersect.
