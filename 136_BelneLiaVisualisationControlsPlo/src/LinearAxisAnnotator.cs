@@ -92,7 +92,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                     if (State.MajorStep > 0.0)
                         State.MajorStep = (State.MaxExtent - State.MinExtent) / State.MajorStep;
                     else
-                        State.MajorStep = 1.0;
+                        State.MajorStep = State.MaxExtent - State.MinExtent; // single partition
 
                     // MinorStep counts the minor ticks between majors, so the major step is split
                     // into MinorStep + 1 parts. For example, 4 minor ticks on a step of 25 give 5.
@@ -250,10 +250,15 @@ namespace BelneLia.Visualisation.Controls.Plot
                             dataValue = 0;
 
                         object ann = AxisLinearUnmapValue(axis, dataValue, out success);
+                        // The marker moves on at every major position, also where the value there
+                        // cannot be unmapped, so later major ticks still match it.
+                        bool majorTick = Math.Abs((minimumTick - visibleMinimum) / State.MajorStep) < 1E-6;
+                        if (majorTick)
+                            visibleMinimum += State.MajorStep;
 
                         if (success)
                         {
-                            if (Math.Abs((minimumTick - visibleMinimum) / State.MajorStep) < 1E-6)
+                            if (majorTick)
                             {
                                 string txt;
                                 if (String.IsNullOrEmpty(axis.DataLabelFormatString))
@@ -265,7 +270,6 @@ namespace BelneLia.Visualisation.Controls.Plot
                                     txt = "{0:" + axis.DataLabelFormatString + "}";
                                 }
                                 dataLabel = String.Format(CultureInfo.CurrentCulture, txt, ann);
-                                visibleMinimum += State.MajorStep;
                                 tickType = TickType.Major;
                             }
                             else
