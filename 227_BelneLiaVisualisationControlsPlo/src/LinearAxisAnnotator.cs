@@ -307,7 +307,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                     }
                     else
                     {
-                        State.MajorStep = 1.0;
+                        State.MajorStep = State.MaxExtent - State.MinExtent; // single partition
                     }
 
                     // Guards the divisor only; a minor count of -1 or less falls back to a fixed
