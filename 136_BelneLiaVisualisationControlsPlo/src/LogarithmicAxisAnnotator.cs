@@ -85,7 +85,9 @@ namespace BelneLia.Visualisation.Controls.Plot
                 double tick;
                 string dataLabel;
 
-                while (minimumTick <= State.MaxExtent)
+                // A start of zero, left by a view or extent that begins at zero, never grows, so
+                // no decade is walked from it.
+                while (minimumTick > 0.0 && minimumTick <= State.MaxExtent)
                 {
                     double multiplier = 1.0;
 
