@@ -1073,8 +1073,11 @@ namespace BelneLia.Visualisation.Controls.Plot
             _selectedDataSeriesProperties.LegendVisible = cbShowInLegend.IsChecked == true;
             _selectedDataSeriesProperties.LineStyle = (LineStyle)cbLineStyle.SelectedIndex;
             // Parsed with the current culture, matching the G4 formatting used on load. Example:
-            // 1.5 shows as "1,5" under a comma-decimal culture and parses back to 1.5.
-            _selectedDataSeriesProperties.LineWidth = double.Parse(tbLineWidth.Text, CultureInfo.CurrentCulture);
+            // 1.5 shows as "1,5" under a comma-decimal culture and parses back to 1.5. An empty or
+            // unparsable box keeps the previous value.
+            double lineWidth;
+            if (double.TryParse(tbLineWidth.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out lineWidth))
+                _selectedDataSeriesProperties.LineWidth = lineWidth;
             _selectedDataSeriesProperties.LineColour = bLineColour.SelectedColour;
             // Inverse of the switch in lbDataSeries_SelectionChanged. Index 0 and any unlisted
             // index store None.
@@ -1095,7 +1098,9 @@ namespace BelneLia.Visualisation.Controls.Plot
                 case 13: _selectedDataSeriesProperties.SymbolStyle = SymbolStyle.TriangleDown | SymbolStyle.Filled; break;
                 default: _selectedDataSeriesProperties.SymbolStyle = SymbolStyle.None; break;
             }
-            _selectedDataSeriesProperties.SymbolScale = double.Parse(tbSymbolScale.Text, CultureInfo.CurrentCulture);
+            double symbolScale;
+            if (double.TryParse(tbSymbolScale.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out symbolScale))
+                _selectedDataSeriesProperties.SymbolScale = symbolScale;
             _selectedDataSeriesProperties.SymbolColour = bSymbolColour.SelectedColour;
             _selectedDataSeriesProperties.FillBrush = bFillColour.SelectedBrush;
             _selectedDataSeriesProperties.LineVisible = cbLineVisible.IsChecked == true;
