@@ -753,9 +753,11 @@ namespace BelneLia.Visualisation.Controls.Plot
       }
       _selectedDataSeriesProperties.LegendVisible = cbShowInLegend.IsChecked == true;
       _selectedDataSeriesProperties.LineStyle = (LineStyle)cbLineStyle.SelectedIndex;
-      // Like the border, an emptied width or scale box makes Double.Parse throw. That happens when
-      // switching series as well as on Apply.
-      _selectedDataSeriesProperties.LineWidth = Double.Parse(tbLineWidth.Text, CultureInfo.CurrentCulture);
+      // An emptied or unparsable width or scale box keeps the previous value, when switching
+      // series as well as on Apply.
+      Double lineWidth;
+      if (Double.TryParse(tbLineWidth.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out lineWidth))
+        _selectedDataSeriesProperties.LineWidth = lineWidth;
       _selectedDataSeriesProperties.LineColour = bLineColour.SelectedColour;
       switch (cbSymbolStyle.SelectedIndex) {
         case 1: _selectedDataSeriesProperties.SymbolStyle = SymbolStyle.Circle; break;
@@ -773,7 +775,9 @@ namespace BelneLia.Visualisation.Controls.Plot
         case 13: _selectedDataSeriesProperties.SymbolStyle = SymbolStyle.TriangleDown | SymbolStyle.Filled; break;
         default: _selectedDataSeriesProperties.SymbolStyle = SymbolStyle.None; break;
       }
-      _selectedDataSeriesProperties.SymbolScale = Double.Parse(tbSymbolScale.Text, CultureInfo.CurrentCulture);
+      Double symbolScale;
+      if (Double.TryParse(tbSymbolScale.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out symbolScale))
+        _selectedDataSeriesProperties.SymbolScale = symbolScale;
       _selectedDataSeriesProperties.SymbolColour = bSymbolColour.SelectedColour;
       _selectedDataSeriesProperties.FillBrush = bFillColour.SelectedBrush;
 
