@@ -60,6 +60,46 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 		}
 
 		/// <summary>
+		/// See <see cref="List&lt;T&gt;.Remove"/>
+		/// </summary>
+		public new bool Remove( RDataPoint item )
+		{
+			bool removed = base.Remove( item );
+			if( removed )
+				_updated = true;
+			return removed;
+		}
+
+		/// <summary>
+		/// See <see cref="List&lt;T&gt;.RemoveAll"/>
+		/// </summary>
+		public new int RemoveAll( Predicate<RDataPoint> match )
+		{
+			int removed = base.RemoveAll( match );
+			if( removed > 0 )
+				_updated = true;
+			return removed;
+		}
+
+		/// <summary>
+		/// See <see cref="List&lt;T&gt;.RemoveRange"/>
+		/// </summary>
+		public new void RemoveRange( int index, int count )
+		{
+			base.RemoveRange( index, count );
+			_updated = true;
+		}
+
+		/// <summary>
+		/// See <see cref="List&lt;T&gt;.AddRange"/>
+		/// </summary>
+		public new void AddRange( IEnumerable<RDataPoint> collection )
+		{
+			base.AddRange( collection );
+			_updated = true;
+		}
+
+		/// <summary>
 		/// Gets or sets the data point at the specified index.
 		/// </summary>
 		/// <remarks>See <see cref="List"/>[ <see cref="System.Int32"/> index ]</remarks>
