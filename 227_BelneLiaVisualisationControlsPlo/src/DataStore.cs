@@ -33,6 +33,38 @@ namespace BelneLia.Visualisation.Controls.Plot
 			_updated = true;
 		}
 
+		public new bool Remove(IDataPoint item)
+		{
+			bool removed = base.Remove(item);
+			if (removed)
+			{
+				_updated = true;
+			}
+			return removed;
+		}
+
+		public new int RemoveAll(System.Predicate<IDataPoint> match)
+		{
+			int removed = base.RemoveAll(match);
+			if (removed > 0)
+			{
+				_updated = true;
+			}
+			return removed;
+		}
+
+		public new void RemoveRange(int index, int count)
+		{
+			base.RemoveRange(index, count);
+			_updated = true;
+		}
+
+		public new void AddRange(IEnumerable<IDataPoint> collection)
+		{
+			base.AddRange(collection);
+			_updated = true;
+		}
+
 		public new IDataPoint this[int index]
 		{
 			get
