@@ -465,8 +465,9 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 
 		/// <summary>
 		/// Holds the PlotCanvas object that contains visuals for all graph frames in this plot.
+		/// It starts with the default transparent background, so it is hit-testable.
 		/// </summary>
-		PlotCanvas _visual = new PlotCanvas();
+		PlotCanvas _visual = new PlotCanvas() { Background = Brushes.Transparent };
 
 		/// <summary>
 		/// Tracks the currently selected frame on this plot, or null when there are no frames
