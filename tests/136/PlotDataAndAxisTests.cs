@@ -64,5 +64,37 @@ namespace BelneLia.Suite.Tests
             Assert.True(range.Minimum.Value > 0 && range.Minimum.Value < 1e-6);
             Assert.Equal(50, range.Maximum.Value);
         }
+
+        [Fact]
+        public void ValueRange_AboveZeroSetWhileInvalidated_NextStretchReplacesBounds()
+        {
+            var range = new ValueRange();
+            range.SetAbsolute(1, 100, true);
+            range.Invalidate();
+
+            range.AboveZero = true;
+            range.Stretch(5);
+            range.Stretch(7);
+
+            Assert.Equal(5, range.Minimum.Value);
+            Assert.Equal(7, range.Maximum.Value);
+        }
+
+        [Fact]
+        public void DataStore_RemoveRangeAndAddRange_MarkUpdated()
+        {
+            var store = new DataStore();
+            store.AddPoint(1.0, 2.0);
+            store.AddPoint(2.0, 3.0);
+            store.Updated = false;
+
+            store.RemoveRange(0, 1);
+            Assert.True(store.Updated);
+            store.Updated = false;
+
+            store.AddRange(new IDataPoint[] { new RDataPoint { X = 3.0, Y = 4.0 } });
+            Assert.True(store.Updated);
+            Assert.Equal(2, store.Count);
+        }
     }
 }
