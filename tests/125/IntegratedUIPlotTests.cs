@@ -21,6 +21,17 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void IntegratedUIPlot_DataStore_RemoveMarksUpdated()
+        {
+            var store = new DataStore();
+            store.AddPoint(1.0, 2.0, "a", false);
+            store.Updated = false;
+
+            Assert.True(store.Remove(store[0]));
+            Assert.True(store.Updated);
+        }
+
+        [Fact]
         public void IntegratedUIPlot_ValueRange_StretchesToDataAndMapsFractions()
         {
             var range = new ValueRange();
