@@ -966,14 +966,14 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                 qSB.Append(@"'                           INSERT INTO MODULE.SummaryLog VALUES(2, PAD(_defName TO 35) || '' '' || _recName, _iRec + ((chunkNum - 1) * 1000), '''');     ' || ");
                 qSB.Append(@"'                        END     ' || ");
                 qSB.Append(@"'                     ELSE     ' || ");
-                qSB.Append(@"'                        _recFldName = _recName || '' '' || _iRec || '' '' || tagArray[0, 1];     ' || ");
+                qSB.Append(@"'                        _recFldName = _recName || '' '' || (_iRec + ((chunkNum - 1) * 1000)) || '' '' || tagArray[0, 1];     ' || ");
                 qSB.Append(@"'                        _recFld = CAST(_recFldName AS FIELD);     ' || ");
                 qSB.Append(@"'                        _fromFldValue = *_recFld;     ' || ");
-                qSB.Append(@"'                        _logEntry = PAD(_defName TO 35) || '' '' || PAD(_recName TO 35) || '' '' || PAD(_iRec || '' '' || TRIM(tagArray[0, 1]) TO 35) || '' '' || _fromFldValue;     ' || ");
+                qSB.Append(@"'                        _logEntry = PAD(_defName TO 35) || '' '' || PAD(_recName TO 35) || '' '' || PAD((_iRec + ((chunkNum - 1) * 1000)) || '' '' || TRIM(tagArray[0, 1]) TO 35) || '' '' || _fromFldValue;     ' || ");
                 qSB.Append(@"'                        IF (summaryMode = 0) THEN     ' || ");
                 qSB.Append(@"'                           _recFldName = _recName || '' 1 '' || tagArray[0, 1];     ' || ");
                 qSB.Append(@"'                           _recFld = CAST(_recFldName AS FIELD);     ' || ");
-                qSB.Append(@"'                           INSERT INTO MODULE.DeleteOccs VALUES(_defName, _recName, _recFld, _iRec, _logEntry);     ' || ");
+                qSB.Append(@"'                           INSERT INTO MODULE.DeleteOccs VALUES(_defName, _recName, _recFld, _iRec + ((chunkNum - 1) * 1000), _logEntry);     ' || ");
                 qSB.Append(@"'                        ELSE     ' || ");
                 qSB.Append(@"'                           INSERT INTO MODULE.SummaryLog VALUES(6, _logEntry, _iRec + ((chunkNum - 1) * 1000), '''');     ' || ");
                 qSB.Append(@"'                        END     ' || ");
