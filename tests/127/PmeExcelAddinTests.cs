@@ -6,6 +6,7 @@ using BelneLia.PME.ExcelAddin;
 using BelneLia.PME.ExcelAddin.DataAccess;
 using BelneLia.PME.ExcelAddin.IP21Config.Model;
 using BelneLia.PME.ExcelAddin.IP21Config.View;
+using BelneLia.PME.ExcelAddin.Model;
 using BelneLia.SQLplus;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -66,6 +67,28 @@ namespace BelneLia.Suite.Tests
             Assert.Null(cell(4, 1));
             Assert.True(addIn.IP21Config.CurrentSession.WorkBook.IsActiveSheetMaintenanceTable);
             SQLplusServer.Stop("ip21-pme-test");
+        }
+
+        [Fact]
+        public void TemplatesSave_KeepsTheSourcesTemplates_WhenAFormulaCannotBeWritten()
+        {
+            // The templates file lives under %AppData%, here a fresh folder.
+            string appData = Environment.GetEnvironmentVariable("AppData");
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pme-templates-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("AppData", folder);
+            try
+            {
+                Templates.Save("PmeTestIP21", new TemplateModel { TemplateName = "Average", Formula = "=ATAVG(\"TI101\")" });
+                // A control character has no place in the XML file: the save fails and the file stays as it was.
+                Assert.ThrowsAny<Exception>(() => Templates.Save("PmeTestIP21", new TemplateModel { TemplateName = "Bad", Formula = "=ATAVG(\"TI\u0001\")" }));
+                Assert.Equal(new[] { "Average" }, Templates.ReadTemplates("PmeTestIP21").Select(t => t.TemplateName));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("AppData", appData);
+                if (System.IO.Directory.Exists(folder))
+                    System.IO.Directory.Delete(folder, true);
+            }
         }
     }
 }
