@@ -90,5 +90,11 @@ namespace BelneLia.Suite.Tests
                     System.IO.Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void ReplaceParameter_FirstParameter_KeepsTheFunctionName()
+        {
+            Assert.Equal("=ATAVG(\"TI102\",\"1-Jan-24\")", Utils.ReplaceParameter("=ATAVG(\"TI101\",\"1-Jan-24\")", 0, "\"TI102\""));
+        }
     }
 }
