@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using BelneLia.ADSA.Locator;
 using BelneLia.PME.ExcelAddin;
+using BelneLia.PME.ExcelAddin.AspenProfit.View;
 using BelneLia.PME.ExcelAddin.DataAccess;
 using BelneLia.PME.ExcelAddin.IP21Config.Model;
 using BelneLia.PME.ExcelAddin.IP21Config.View;
@@ -95,6 +96,28 @@ namespace BelneLia.Suite.Tests
         public void ReplaceParameter_FirstParameter_KeepsTheFunctionName()
         {
             Assert.Equal("=ATAVG(\"TI102\",\"1-Jan-24\")", Utils.ReplaceParameter("=ATAVG(\"TI101\",\"1-Jan-24\")", 0, "\"TI102\""));
+        }
+
+        [Fact]
+        public void ProfitConfigureModel_OfASheetWithOneMaterial_HoldsThatMaterialOnly()
+        {
+            var excel = new Excel.Application();
+            excel.Workbooks.Open("ProfitConfigure.xlsx");
+            var sheet = (Excel.Worksheet)excel.ActiveSheet;
+            string[] settings = { "PlantName", "AccountantEmail", "ValidatorEmail", "ExecutiveEmail", "EnableCalculations" };
+            for (int i = 0; i < settings.Length; i++)
+                sheet.Names.Add(settings[i], (Excel.Range)sheet.Cells[i + 1, 2]);
+            ((Excel.Range)sheet.Cells[1, 2]).Value2 = "Plant1";
+            // The flow data table: one material row, the row below it blank.
+            sheet.Names.Add("FlowData", sheet.Range["A10:H10"]);
+            object[] row = { "Steam", "Feed", "FI101", "PmeTestIP21", "t/h", "Hour", "Yes", "Boiler steam" };
+            for (int c = 0; c < row.Length; c++)
+                ((Excel.Range)sheet.Cells[10, c + 1]).Value2 = row[c];
+
+            var model = new ProfitConfigureView().GetProfitConfigureModel(sheet);
+
+            Assert.Equal(new[] { "Steam" }, model.m_listMaterials.Keys);
+            Assert.Equal("FI101", model.m_listMaterials["Steam"].Tag);
         }
     }
 }
