@@ -18,7 +18,7 @@ namespace BelneLia.Visualisation.Controls.Trend
 
         public override string XToString(double x, IFormatProvider formatProvider)
         {
-            return String.Format(formatProvider,"{0:g}",DateTime.FromOADate(x));
+            return String.Format(formatProvider,"{0:g}",new DateTime((long)x));
         }
 
         public override object FindYForX(object x)
