@@ -738,6 +738,10 @@ namespace BelneLia.Visualisation.Controls.Trend
                                 // item stays the anchor.
                                 int oldindex = trends.IndexOf(trends.SelectedTrend);
                                 int curindex = trends.IndexOf(selectedThumbnail.Trend);
+                                if (oldindex < 0)
+                                {
+                                    oldindex = curindex;
+                                }
                                 if (oldindex < curindex)
                                 {
                                     for (int index = oldindex; index <= curindex; index++)
