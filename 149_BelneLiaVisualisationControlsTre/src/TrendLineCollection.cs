@@ -200,7 +200,7 @@ namespace BelneLia.Visualisation.Controls.Trend
             // missing limitValue becomes NaN.
             if(!double.IsNaN(LimitValue))
             {
-                element.SetAttributeValue("limitValue", LimitValue.ToString());
+                element.SetAttributeValue("limitValue", LimitValue);
                 element.SetAttributeValue("name", Name);
             }            
             return element;
