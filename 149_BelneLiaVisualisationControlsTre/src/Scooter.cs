@@ -95,10 +95,9 @@ namespace BelneLia.Visualisation.Controls.Trend
             get { return position; }
             set
             {
-                // Position is typed object, so this is a reference comparison. Two separately
-                // boxed copies of the same number count as different, and setting one still raises
-                // the event.
-                if (position != value)
+                // Position is typed object, so this compares values with Equals: a separately boxed
+                // copy of the same number or date raises no event.
+                if (!Equals(position, value))
                 {
                     position = value;
                     OnScooterChanged();
