@@ -466,6 +466,11 @@ namespace BelneLia.Visualisation.Controls.Trend
             if (isRemoved)
             {
                 item.ChartChangedEvent -= _chartChangedEventHandler;
+                if (_selectedCharts.Contains(item))
+                {
+                    _selectedCharts.Remove(item);
+                    _isMultiSelectedChartDirty = true;
+                }
 
                 OnChartRemoved(new TrendRemovedEventArgs(item));
 
