@@ -659,10 +659,11 @@ namespace BelneLia.Visualisation.Controls.Trend
                 }
                 // Separate plots are forced once there are several trends and no valid
                 // multi-selected trend to combine them. Once true the value stays true, and null
-                // resolves here to true or false. The setter rebuilds when the value changes.
-                this.ShowSeparatePlots = ShowSeparatePlots == true ||
+                // resolves here to true or false. The value is set without the setter, whose own
+                // rebuild would run inside this one.
+                this.SetShowSeparatePlots(ShowSeparatePlots == true ||
                     charts.Count > 1 &&
-                    (charts.MultiSelectedTrend == null || charts.MultiSelectedTrend.IsValid == false);
+                    (charts.MultiSelectedTrend == null || charts.MultiSelectedTrend.IsValid == false));
 
                 if (charts.SelectedTrends.Count > 1 && ShowSeparatePlots == true)
                 {
@@ -811,11 +812,13 @@ namespace BelneLia.Visualisation.Controls.Trend
 
             graph.DataSeriesCollection.Clear();
 
-            TrendLineCollection graphlines = count > 1 ? charts.MultiSelectedTrend.Lines : null;
+            // Without a multi-selected trend the trend's own lines are used.
+            ITrendBase multiSelectedTrend = count > 1 ? charts.MultiSelectedTrend : null;
+            TrendLineCollection graphlines = multiSelectedTrend != null ? multiSelectedTrend.Lines : null;
             for (int i = 0; i < trend.Lines.Count; i++)
             {
                 ITrendLineBase line ;
-                if (count > 1)
+                if (graphlines != null)
                 {
                     if (_lineIndex >= graphlines.Count)
                     {
