@@ -115,7 +115,7 @@ namespace BelneLia.Visualisation.Controls.Trend
         public bool IsVisible
         {
             get { return _visible; }
-            set { if( value != _visible ) { _visible = value; OnLinePropertyChanged("Visible");} }
+            set { if( value != _visible ) { _visible = value; OnLinePropertyChanged("IsVisible");} }
         }
 
         protected TrendLineBase(string annotation)
