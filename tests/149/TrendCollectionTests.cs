@@ -79,6 +79,25 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void Remove_OfASelectedTrend_TakesItOutOfTheSelection()
+        {
+            var trends = new TrendCollection { IsMultiSelect = true };
+            var a = new FakeTrend { Id = "a" };
+            var b = new FakeTrend { Id = "b" };
+            var c = new FakeTrend { Id = "c" };
+            trends.Add(a);
+            trends.Add(b);
+            trends.Add(c);
+            trends.ToggleTrendSelection(b);
+            trends.ToggleTrendSelection(c);
+
+            trends.Remove(b);
+
+            Assert.Equal(new ITrendBase[] { a, c }, trends.SelectedTrends.ToArray());
+            Assert.Equal(new[] { 0, 1 }, trends.SelectedTrendIndices.ToArray());
+        }
+
+        [Fact]
         public void WriteXml_ThenCreateFromXml_KeepsIdAndNameAndRejectsOtherElements()
         {
             var trends = new TrendCollection { Id = "t1", Name = "Column trends" };
