@@ -3,7 +3,9 @@ namespace BelneLia.Suite.Tests
     using System;
     using System.IO;
     using System.Linq;
+    using System.Net;
     using System.Threading;
+    using System.Threading.Tasks;
     using BelneLia.Visualisation.Controls.StartPage;
     using Xunit;
 
@@ -52,6 +54,55 @@ namespace BelneLia.Suite.Tests
             {
                 File.Delete(path);
             }
+        }
+
+        [Fact]
+        public void RssFeedRequest_CancelledWhileTheResponseIsPending_ClosesTheResponse()
+        {
+            WebRequest.RegisterPrefix("heldfeed:", new HeldRequest());
+            var request = new RssFeedRequest { Feed = new RssFeed { FeedUri = new Uri("heldfeed://news/") } };
+
+            Task fetch = request.FetchRssFeedItemsAsync();
+            Assert.True(HeldRequest.Asked.Wait(10000));
+            request.Cancel();
+            HeldRequest.Answer.Set();
+
+            // The cancelled request ends without items, faulted or cancelled; either way it must let
+            // the response go.
+            try { Assert.True(fetch.Wait(10000)); } catch (AggregateException) { }
+            Assert.True(HeldRequest.Response.Closed);
+            Assert.Null(request.FeedItems);
+        }
+
+        // A request whose response arrives only when the test lets it.
+        private class HeldRequest : WebRequest, IWebRequestCreate
+        {
+            public static readonly ManualResetEventSlim Asked = new ManualResetEventSlim();
+            public static readonly ManualResetEventSlim Answer = new ManualResetEventSlim();
+            public static readonly HeldResponse Response = new HeldResponse();
+
+            public WebRequest Create(Uri uri) => new HeldRequest();
+
+            public override ICredentials Credentials { get; set; }
+
+            public override IAsyncResult BeginGetResponse(AsyncCallback callback, object state)
+            {
+                Task<WebResponse> answer = Task.Run(() => { Answer.Wait(); return (WebResponse)Response; });
+                answer.ContinueWith(t => callback(t));
+                Asked.Set();
+                return answer;
+            }
+
+            public override WebResponse EndGetResponse(IAsyncResult asyncResult) => ((Task<WebResponse>)asyncResult).Result;
+        }
+
+        private class HeldResponse : WebResponse
+        {
+            public bool Closed { get; private set; }
+
+            public override Stream GetResponseStream() => new MemoryStream();
+
+            public override void Close() => Closed = true;
         }
     }
 }
