@@ -274,16 +274,23 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Helpers
             {
                 throw new ArgumentException("The value cannot be NaN.", "py");
             }
+            // A point outside the rectangle is clamped to it, which gives the nearest outline
+            // point directly.
+            var cx = Math.Min(Math.Max(px, x1), x2);
+            var cy = Math.Min(Math.Max(py, y1), y2);
+            if (cx != px || cy != py)
+            {
+                return new Point(cx, cy);
+            }
             // dx and dy are the distances to the nearest vertical edge line and the nearest
-            // horizontal edge line. The point snaps to whichever is closer, keeping its other
-            // coordinate. Example: rect (0,0)-(10,10) with P(2,5) gives dx 2 and dy 5, so the
-            // result is (0,5). On a tie, the horizontal edge wins.
+            // horizontal edge line. An inside or boundary point snaps to whichever is closer,
+            // keeping its other coordinate. Example: rect (0,0)-(10,10) with P(2,5) gives dx 2
+            // and dy 5, so the result is (0,5). On a tie, the horizontal edge wins.
             var dx = Math.Min(Math.Abs(px - x1), Math.Abs(px - x2));
             var dy = Math.Min(Math.Abs(py - y1), Math.Abs(py - y2));
             var rx = (Math.Abs(px - x1) < Math.Abs(px - x2)) ? x1 : x2;
             var ry = (Math.Abs(py - y1) < Math.Abs(py - y2)) ? y1 : y2;
-            // The kept coordinate is not clamped to the rectangle's span, so for a point outside
-            // diagonally from a corner, the result lies on the extended edge line.
+            // The kept coordinate already lies within the rectangle's span here.
             var returnX = (dx < dy) ? rx : px;
             var returnY = (dx < dy) ? py : ry;
 
