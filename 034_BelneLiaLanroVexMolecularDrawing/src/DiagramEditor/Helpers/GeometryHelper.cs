@@ -315,16 +315,24 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor.Helpers
                 throw new ArgumentException("The value cannot be NaN.", "py");
             }
 
-            // Picks the edge nearest to the point on each axis, then moves the point only along
-            // the axis whose edge is nearer. Example: rect (0,0)-(10,10) and point (2,5) give
-            // distanceX = 2 and distanceY = 5, so the result is (0,5). When distanceX equals
-            // distanceY, the point snaps in Y.
+            // A point outside the rectangle is clamped to it, which is its nearest outline point.
+            double clampedX = Math.Min(Math.Max(px, x1), x2);
+            double clampedY = Math.Min(Math.Max(py, y1), y2);
+            if (clampedX != px || clampedY != py)
+            {
+                return new Point(clampedX, clampedY);
+            }
+
+            // For a point inside or on the rectangle, picks the edge nearest to the point on each
+            // axis, then moves the point only along the axis whose edge is nearer. Example: rect
+            // (0,0)-(10,10) and point (2,5) give distanceX = 2 and distanceY = 5, so the result is
+            // (0,5). When distanceX equals distanceY, the point snaps in Y.
             double distanceX = Math.Min(Math.Abs(px - x1), Math.Abs(px - x2));
             double distanceY = Math.Min(Math.Abs(py - y1), Math.Abs(py - y2));
             double closeX = (Math.Abs(px - x1) < Math.Abs(px - x2)) ? x1 : x2;
             double closeY = (Math.Abs(py - y1) < Math.Abs(py - y2)) ? y1 : y2;
-            // Only one coordinate is replaced. The other keeps the point's own value and is not
-            // clamped to the rectangle's range.
+            // Only one coordinate is replaced. The other keeps the point's own value, which
+            // already lies within the rectangle's range here.
             double gqx = distanceX < distanceY ? closeX : px;
             double gqy = distanceX < distanceY ? py : closeY;
 
