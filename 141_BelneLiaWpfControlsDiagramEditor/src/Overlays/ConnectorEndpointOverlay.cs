@@ -340,9 +340,8 @@ namespace BelneLia.WpfControls.DiagramEditor.Overlays
                 }
                 else
                 {
-                    // The lookup uses the anchor's current position, not p, so it tests where the
-                    // endpoint was left by the previous delta.
-                    ConnectPointShape connectPoint = ConnectHelpers.GetConnectPoint(_connectPointOverlays, _draggingEndpoint.Anchor.AbsoluteAnchorPoint);
+                    // The lookup uses the current drag point p.
+                    ConnectPointShape connectPoint = ConnectHelpers.GetConnectPoint(_connectPointOverlays, p);
                     if (connectPoint != null)
                     {
                         ConnectHelpers.ConnectToPoint(_draggingConnector, _draggingEndpoint,
@@ -448,48 +447,48 @@ namespace BelneLia.WpfControls.DiagramEditor.Overlays
                                 RemoveAdornersForDragging(original, diagram, true);
                                 RebuildAdorners(diagram, original);
                             });
+                        }
 
-                            //if the original endpoint is not connected, connect
-                            if (originalSA == null)
+                        //if the original endpoint is not connected, connect
+                        if (originalSA == null)
+                        {
+                            ConnectHelpers.ConnectToEndpoint(original, Endpoint, _draggingEndpoint);
+                        }
+                        //if the new endpoint is connected to the same symbol and the endpoint is at another location 
+                        else if (preSA != null && originalSA.Provider == preSA.Provider && _draggingEndpoint.IsConnected)
+                        {
+                            if (trans.ShouldCreateChangeRecord)
                             {
-                                ConnectHelpers.ConnectToEndpoint(original, Endpoint, _draggingEndpoint);
+                                Point originalAnchorPoint = originalSA.AbsoluteAnchorPoint;
+                                double originalProjectionAngle = originalSA.ProjectionAngle;
+                                Point newAnchorPoint = preSA.AbsoluteAnchorPoint;
+                                double newProjectionAngle = preSA.ProjectionAngle;
+                                trans.AddChangeRecord(() =>
+                                {
+                                    originalSA.AbsoluteAnchorPoint = originalAnchorPoint;
+                                    originalSA.ProjectionAngle = originalProjectionAngle;
+                                }, () =>
+                                {
+                                    originalSA.AbsoluteAnchorPoint = newAnchorPoint;
+                                    originalSA.ProjectionAngle = newProjectionAngle;
+                                });
                             }
-                            //if the new endpoint is connected to the same symbol and the endpoint is at another location 
-                            else if (preSA != null && originalSA.Provider == preSA.Provider && _draggingEndpoint.IsConnected)
+                            if (originalSA.AbsoluteAnchorPoint != preSA.AbsoluteAnchorPoint)
                             {
-                                if (trans.ShouldCreateChangeRecord)
-                                {
-                                    Point originalAnchorPoint = originalSA.AbsoluteAnchorPoint;
-                                    double originalProjectionAngle = originalSA.ProjectionAngle;
-                                    Point newAnchorPoint = preSA.AbsoluteAnchorPoint;
-                                    double newProjectionAngle = preSA.ProjectionAngle;
-                                    trans.AddChangeRecord(() =>
-                                    {
-                                        originalSA.AbsoluteAnchorPoint = originalAnchorPoint;
-                                        originalSA.ProjectionAngle = originalProjectionAngle;
-                                    }, () =>
-                                    {
-                                        originalSA.AbsoluteAnchorPoint = newAnchorPoint;
-                                        originalSA.ProjectionAngle = newProjectionAngle;
-                                    });
-                                }
-                                if (originalSA.AbsoluteAnchorPoint != preSA.AbsoluteAnchorPoint)
-                                {
-                                    originalSA.AbsoluteAnchorPoint = preSA.AbsoluteAnchorPoint;
-                                }
-                                if (originalSA.ProjectionAngle != preSA.ProjectionAngle)
-                                {
-                                    originalSA.ProjectionAngle = preSA.ProjectionAngle;
-                                }
-
+                                originalSA.AbsoluteAnchorPoint = preSA.AbsoluteAnchorPoint;
+                            }
+                            if (originalSA.ProjectionAngle != preSA.ProjectionAngle)
+                            {
+                                originalSA.ProjectionAngle = preSA.ProjectionAngle;
                             }
 
-                            //if the new endpoint is connected to a different symbol and the endpoint is at another location 
-                            else if (ConnectHelpers.ConnectToEndpoint(original, Endpoint, _draggingEndpoint)) 
-                            {
-                                Symbol s = originalSA.Provider as Symbol;
-                                s.RemoveAnchor(originalSA);
-                            }
+                        }
+
+                        //if the new endpoint is connected to a different symbol and the endpoint is at another location 
+                        else if (ConnectHelpers.ConnectToEndpoint(original, Endpoint, _draggingEndpoint)) 
+                        {
+                            Symbol s = originalSA.Provider as Symbol;
+                            s.RemoveAnchor(originalSA);
                         }
                     }
                 }
