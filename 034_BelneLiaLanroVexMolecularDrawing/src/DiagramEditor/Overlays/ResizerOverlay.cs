@@ -797,15 +797,16 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor.Overlays
                 catch (System.Exception)
                 {
                     transactionContext.AbortTransaction();
-                    throw;
-                }
-                finally
-                {
                     // The drag state and preview are cleared even when applying the change throws,
                     // so the overlay is not left stuck in dragging mode.
                     this.FinishDragging();
+                    throw;
                 }
             }
+
+            // Reselecting runs only once the transaction has completed, so the resize is
+            // committed before the overlays are rebuilt.
+            this.FinishDragging();
         }
 
         /// <summary>
