@@ -728,16 +728,17 @@ namespace BelneLia.WpfControls.DiagramEditor.Overlays
                 catch (Exception)
                 {
                     transactionContext.AbortTransaction();
-                    throw;
-                }
-                finally
-                {
                     // This runs even when applying the changes throws, so the preview never stays
                     // behind in the overlay layer.
                     FinishDragging();
+                    throw;
                 }
 
             }
+
+            // Reselecting runs only once the transaction has completed, so the resize is
+            // committed before the overlays are rebuilt.
+            FinishDragging();
 
 
         }
