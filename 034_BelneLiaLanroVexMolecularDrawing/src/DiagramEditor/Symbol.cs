@@ -1015,7 +1015,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor
             // when the move was driven by the anchor.
             if (updateAnchor && Anchor != null)
             {
-                Anchor.AbsoluteProjectionPoint = newPosition;
+                Anchor.AbsoluteProjectionPoint = newPosition - GetAnchorOffset();
             }
         }
 
