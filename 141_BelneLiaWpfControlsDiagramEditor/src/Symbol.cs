@@ -1217,7 +1217,7 @@ namespace BelneLia.WpfControls.DiagramEditor
             // symbol.
             if (updateAnchor && Anchor != null)
             {
-                Anchor.AbsoluteProjectionPoint = newPosition;
+                Anchor.AbsoluteProjectionPoint = newPosition - GetAnchorOffset();
             }
         }
 
