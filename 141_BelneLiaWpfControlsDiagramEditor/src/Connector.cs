@@ -348,7 +348,7 @@ namespace BelneLia.WpfControls.DiagramEditor
             }
 
             // Update size
-            Size size = diagram.GetElementSize(this);
+            Size size = diagram != null ? diagram.GetElementSize(this) : new Size(ActualWidth, ActualHeight);
             // A straight horizontal or vertical run has zero height or width. It gets the arrow
             // height (10) so the element never collapses to zero size.
             if (GeometryHelper.AreRoughlyEqual(geometryRect.Height, 0))
@@ -1165,7 +1165,7 @@ namespace BelneLia.WpfControls.DiagramEditor
         {
             var segments = new PolyLineSegment();
             segments.IsStroked = false;
-            if (diagram.RoutingApproach == RoutingApproachOption.Manhattan)
+            if (diagram == null || diagram.RoutingApproach == RoutingApproachOption.Manhattan)
             {
                 //Outline all points in pathPoints list
                 for (int i = 0; i < pathPoints.Count; i++)
