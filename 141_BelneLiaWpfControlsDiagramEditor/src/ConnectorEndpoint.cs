@@ -239,12 +239,13 @@ namespace BelneLia.WpfControls.DiagramEditor
             if (newAnchor != null)
             {
                 newAnchor.Consumer = Connector;
-                // This keeps AnchorId in step with the live anchor, so saving and then loading
-                // restores the same link. Setting the anchor to null leaves the previous ID in
-                // place.
-                AnchorId = newAnchor.Id;
-                Connector.OnEndpointPositionChanged(this);
             }
+
+            // This keeps AnchorId in step with the live anchor, so saving and then loading
+            // restores the same link. Setting the anchor to null clears the ID, and the connector
+            // is notified in either case.
+            AnchorId = newAnchor != null ? newAnchor.Id : Guid.Empty;
+            Connector.OnEndpointPositionChanged(this);
         }
 
         #endregion protected methods
