@@ -410,7 +410,7 @@ namespace BelneLia.Visualisation.Support
 
                                               for (var rolls = (int)right; rolls > 0; rolls--)
                                               {
-                                                  sum += Parser._random.Next(1, (int)left);
+                                                  sum += Parser._random.Next(1, (int)left + 1);
                                               }
 
                                               stack.Push(sum); 
@@ -603,7 +603,7 @@ namespace BelneLia.Visualisation.Support
                                 Parser._random = new System.Random();
                             }
 
-                            stack.Push((double)Parser._random.Next(1, (int)max));
+                            stack.Push((double)Parser._random.Next(1, (int)max + 1));
                         }
                     },
 
@@ -1165,6 +1165,7 @@ namespace BelneLia.Visualisation.Support
                     do
                     {
                         ++args;
+                        Skip();
                         ParseDyadic(1);
                         Skip();
                     }
@@ -1328,11 +1329,12 @@ namespace BelneLia.Visualisation.Support
                     // is always bracketed, as in "-(a + b)".
                     return op.Name + Regenerate(list, ref start, 100.0);
                 case OperationType.Dyadic:
-                    var right = Regenerate(list, ref start, op.Priority);
+                    var right = Regenerate(list, ref start, op.IsCommutative ? op.Priority : op.Priority + 0.5);
                     var left = Regenerate(list, ref start, op.Priority);
                     string rs = left + " " + op.Name + " " + right;
                     // Brackets are added only when this operator binds more loosely than its
-                    // parent. Operators of equal priority are printed without brackets.
+                    // parent. The right operand of a non-commutative operator gets its parent's
+                    // priority plus 0.5, so an equal-priority one there keeps its brackets.
                     if (op.Priority < parentPriority)
                     {
                         rs = "(" + rs + ")";
