@@ -3,6 +3,7 @@ namespace BelneLia.Suite.Tests
     using System.Collections.Generic;
     using System.Windows;
     using BelneLia.Visualisation.Controls.DiagramEditor.Anchors;
+    using BelneLia.Visualisation.Controls.DiagramEditor.Routing;
     using BelneLia.Visualisation.Controls.DiagramEditor.Transaction;
     using Xunit;
 
@@ -56,6 +57,38 @@ namespace BelneLia.Suite.Tests
 
             anchor.AbsoluteProjectionPoint = new Point(20, 15);
             Assert.Equal(new Point(20, 10), anchor.AbsoluteAnchorPoint);
+        }
+
+        [Fact]
+        public void SortedRangeList_WithAnInitialSize_StartsEmptyAndTakesItems()
+        {
+            var list = new SortedRangeList<int>(4);
+            Assert.Empty(list);
+
+            list.Add(3);
+            list.Add(1);
+
+            Assert.Equal(2, list.Count);
+            Assert.Equal(1, list[0]);
+            Assert.Equal(3, list[1]);
+        }
+
+        [Fact]
+        public void HSegmentCollection_IndexOf_FindsTheSegmentAmongSegmentsOfTheSameY()
+        {
+            var segments = new HSegmentCollection();
+            var first = new CGSegment(0, 5, 10, 5);
+            var second = new CGSegment(20, 5, 30, 5);
+            var third = new CGSegment(40, 5, 50, 5);
+            segments.Add(first);
+            segments.Add(second);
+            segments.Add(third);
+
+            foreach (var segment in new[] { first, second, third })
+            {
+                Assert.Same(segment, segments[segments.IndexOf(segment)]);
+            }
+            Assert.Equal(-1, segments.IndexOf(new CGSegment(0, 9, 10, 9)));
         }
     }
 }
