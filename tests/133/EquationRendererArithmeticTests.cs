@@ -62,5 +62,33 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal(2, e.Location);
         }
+
+        [Fact]
+        public void Arithmetic_DiceOperator_RollsTheHighestFace()
+        {
+            // 64 rolls of a two-sided die: 64 only if every roll is a one.
+            var result = (double)new Arithmetic("2 # 64", CultureInfo.InvariantCulture, Check, Value, null).Evaluate();
+
+            Assert.InRange(result, 65, 128);
+        }
+
+        [Fact]
+        public void Arithmetic_UserFunctionCallWithSpacesInsideItsBrackets_IsParsed()
+        {
+            ArithmeticCheck check = (object context, string name, int arguments, out object data) =>
+            {
+                data = name == "x" && arguments == 0 ? (object)4.0 : name == "max2" && arguments == 2 ? "max2" : null;
+                return data != null;
+            };
+            ArithmeticValue value = (object context, object data, object[] arguments, out object result) =>
+            {
+                result = data is string ? (object)System.Math.Max((double)arguments[0], (double)arguments[1]) : data;
+                return true;
+            };
+
+            var arithmetic = new Arithmetic("max2( x, 7)", CultureInfo.InvariantCulture, check, value, null);
+
+            Assert.Equal(7.0, arithmetic.Evaluate());
+        }
     }
 }
