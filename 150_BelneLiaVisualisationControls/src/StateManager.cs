@@ -47,12 +47,21 @@ namespace BelneLia.Visualisation.Controls
                     _parent.PropertyChanged -= _propertyChangedHander;
                 
                 this._parent = value;
+                _cache.Clear();
                 
                 if (this._parent != null)
                 {
-                    // A StateCollection created earlier keeps the dictionary it was built with.
+                    // A StateCollection created earlier is rebuilt on the new dictionary, in order.
                     StatePropertyValues = _parent.StatePropertyValues;
                     this._parent.PropertyChanged += _propertyChangedHander;
+                    if (States != null)
+                    {
+                        var states = States;
+                        states.PropertyChanged -= _propertyChangedHander;
+                        Init();
+                        foreach (var state in states)
+                            States.Add(state);
+                    }
                 }
             }
         }
