@@ -66,6 +66,8 @@ namespace BelneLia.Visualisation.Controls
             // Scans from last to first, so later states win. With ["Normal","Hover"] both defining
             // Color, Hover's value is returned. A null value counts as absent and falls through to
             // earlier states.
+            if (Index == null)
+                return null;
             for (int i = this.Count-1; i >= 0; i--)
             {
                 var stateItem = Index[this[i]];
@@ -93,6 +95,8 @@ namespace BelneLia.Visualisation.Controls
         public System.Collections.IEnumerable Values(string propertyName)
         {
             List<object> result = new List<object>();
+            if (Index == null)
+                return result;
             // Results are in list order, lowest precedence first, and include stored nulls.
             foreach (var state in this)
             {
@@ -106,6 +110,8 @@ namespace BelneLia.Visualisation.Controls
         public IEnumerable<T> Values<T>(string propertyName) where T : class
         {
             List<T> result = new List<T>();
+            if (Index == null)
+                return result;
             foreach (var state in this)
             {
                 var stateItem = Index[state];
@@ -130,6 +136,9 @@ namespace BelneLia.Visualisation.Controls
             // The base runs first so collection listeners see the change first, and Value already
             // reads the new contents when property notices go out.
             base.OnCollectionChanged(e);
+            // With a null index no state defines a property, so nothing is announced.
+            if (Index == null)
+                return;
             switch (e.Action)
             {
                 case NotifyCollectionChangedAction.Add:
