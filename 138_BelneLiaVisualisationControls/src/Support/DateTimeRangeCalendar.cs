@@ -76,7 +76,10 @@ namespace BelneLia.Visualisation.Controls.Support
 		{
 			var remove = this._list[index];
 			this._list.RemoveAt(index);
-			remove.DateTimeRangeChanged -= this._dataChanged;
+			if (remove != null)
+			{
+				remove.DateTimeRangeChanged -= this._dataChanged;
+			}
 			this.DataChanged(this, System.EventArgs.Empty);
 		}
 
@@ -111,8 +114,8 @@ namespace BelneLia.Visualisation.Controls.Support
 
 		public void Add(IDateTimeManager item)
 		{
-			// Null entries are allowed by Add and by the indexer. Clear skips null entries when
-			// it unsubscribes.
+			// Null entries are allowed by Add and by the indexer. Clear and the removals skip null
+			// entries when they unsubscribe.
 			if (item != null)
 			{
 				item.DateTimeRangeChanged += this._dataChanged;
@@ -166,7 +169,10 @@ namespace BelneLia.Visualisation.Controls.Support
 		{
 			if (this._list.Remove(item))
 			{
-				item.DateTimeRangeChanged -= this._dataChanged;
+				if (item != null)
+				{
+					item.DateTimeRangeChanged -= this._dataChanged;
+				}
 				this.DataChanged(this, System.EventArgs.Empty);
 				return true;
 			}
