@@ -175,7 +175,7 @@ namespace BelneLia.Visualisation.Controls.Support
         }
 
         /// <summary>
-        /// Get item at specified index (set functions the same as add)
+        /// Get item at specified index (set replaces it, the value going to its sorted position)
         /// </summary>
         public TValue this[int index]
         {
@@ -186,9 +186,19 @@ namespace BelneLia.Visualisation.Controls.Support
             }
             set
             {
-                // The index is ignored and nothing is replaced. The value is added in sorted
-                // order, so Count grows by one unless the duplication policy drops or rejects it.
-                Add(value);
+                // The item at the index is replaced: it is removed and the value is added in sorted
+                // order. If Add refuses the value, the old item is put back.
+                TValue old = _data[index];
+                _data.RemoveAt(index);
+                try
+                {
+                    Add(value);
+                }
+                catch
+                {
+                    _data.Insert(index, old);
+                    throw;
+                }
             }
         }
 
