@@ -107,9 +107,19 @@ namespace BelneLia.IntegratedUI.Controls.Support
             }
             set
             {
-                // The index is ignored and the value is added in sorted order. No existing element
-                // is replaced.
-                Add(value);
+                // The element at the index is replaced: it is removed and the value is added in
+                // sorted order. If Add refuses the value, the old element is put back.
+                TValue old = _data[index];
+                _data.RemoveAt(index);
+                try
+                {
+                    Add(value);
+                }
+                catch
+                {
+                    _data.Insert(index, old);
+                    throw;
+                }
             }
         }
         #endregion
