@@ -36,5 +36,16 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(0.5, DateTimeAxisTierLayout.GetFractionPosition(range, shown, new DateTime(2020, 3, 8)));
             Assert.Equal(new DateTime(2020, 3, 9, 6, 0, 0), DateTimeAxisTierLayout.GetDateTimeAtFractionPosition(range, shown, 0.75));
         }
+
+        [Fact]
+        public void DateAxis_MonthTierInStepsOfThree_StartsItsBlocksInJanuaryAprilJulyAndOctober()
+        {
+            var range = new DateTimeRange(new DateTime(2020, 4, 15), new DateTime(2021, 2, 1));
+
+            var blocks = new DateTimeAxisTierSettingMonth { Step = 3 }.ParseDateTimeRange(range).ToList();
+
+            Assert.Equal(new[] { new DateTime(2020, 4, 1), new DateTime(2020, 7, 1), new DateTime(2020, 10, 1), new DateTime(2021, 1, 1) },
+                blocks.Select(b => b.Start));
+        }
     }
 }
