@@ -144,6 +144,7 @@ namespace BelneLia.WpfControls.DiagramEditor.Transaction
         {
             if (_transactionManager != null)
                 _transactionManager.FinishTransaction();
+            _transactionEnded = true;
         }
 
         /// <summary>
@@ -157,6 +158,7 @@ namespace BelneLia.WpfControls.DiagramEditor.Transaction
         {
             if (_transactionManager != null)
                 _transactionManager.AbortTransaction();
+            _transactionEnded = true;
         }
 
         #region IDisposable Members
@@ -181,7 +183,7 @@ namespace BelneLia.WpfControls.DiagramEditor.Transaction
         {
             // The finalizer passes false, so an undisposed context never finishes its transaction
             // from the finalizer thread. Only the explicit Dispose finishes it.
-            if (disposing)
+            if (disposing && !_transactionEnded)
             {
                 FinishTransaction();
             }
@@ -195,5 +197,6 @@ namespace BelneLia.WpfControls.DiagramEditor.Transaction
 
         private ITransactionManager _transactionManager;
         private int _activeTransactionFlags;
+        private bool _transactionEnded;
     }
 }
