@@ -97,18 +97,25 @@ namespace BelneLia.WpfControls.Engineering
 
         /// <summary>
         /// A masked edit selects only once its edit mode has started, since selecting earlier would
-        /// be lost; each focus adds one more EditModeStarted handler.
+        /// be lost; at most one EditModeStarted handler stays attached.
         /// </summary>
         private static bool SetAllText(AesXamMaskedEdit target)
         {
             if (target != null)
             {
-                target.EditModeStarted += delegate
-                {
-                    target.SelectAll();
-                };
+                target.EditModeStarted -= MaskedEdit_EditModeStarted;
+                target.EditModeStarted += MaskedEdit_EditModeStarted;
             }
             return true;
+        }
+
+        private static void MaskedEdit_EditModeStarted(object sender, EditModeStartedEventArgs e)
+        {
+            var edit = sender as AesXamMaskedEdit;
+            if (edit != null)
+            {
+                edit.SelectAll();
+            }
         }
 
         #region ContextTooltip attached property
