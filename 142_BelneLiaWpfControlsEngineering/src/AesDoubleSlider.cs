@@ -98,9 +98,8 @@ namespace BelneLia.WpfControls.Engineering
         {
             get
             {
-                // ToString throws when the property was never set, because the registration gives
-                // no default, so the value is null.
-                return GetValue(TopVariablePathProperty).ToString();
+                // The registration gives no default, so the value is null until a path is set.
+                return (string)GetValue(TopVariablePathProperty);
             }
             set
             {
@@ -112,7 +111,7 @@ namespace BelneLia.WpfControls.Engineering
         {
             get
             {
-                return GetValue(BottomVariablePathProperty).ToString();
+                return (string)GetValue(BottomVariablePathProperty);
             }
             set
             {
