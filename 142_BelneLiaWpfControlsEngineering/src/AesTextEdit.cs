@@ -282,8 +282,11 @@ namespace BelneLia.WpfControls.Engineering
             base.OnApplyTemplate();
             // The backing fields hold values set before a template existed, when SetSelectedValue
             // returned without effect. They are reapplied in the order length, start, text.
-            SetSelectedValue("SelectionLength", _selectionLength);
-            SetSelectedValue("SelectionStart", _selectionStart);
+            if (_selectionLength != 0 || _selectionStart != 0 || _selectedText != null)
+            {
+                SetSelectedValue("SelectionLength", _selectionLength);
+                SetSelectedValue("SelectionStart", _selectionStart);
+            }
             // A null field means SelectedText was never set. Assigning SelectedText replaces the
             // text of the current selection, so it is only reapplied when a caller set it.
             if (_selectedText != null)
