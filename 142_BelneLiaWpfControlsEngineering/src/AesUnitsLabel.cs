@@ -27,7 +27,7 @@ namespace BelneLia.WpfControls.Engineering
         public string ResolvedUnitToDisplay
         {
             get { return (string)GetValue(ResolvedUnitToDisplayProperty); }
-            private set { SetValue(ResolvedUnitToDisplayProperty, value); }
+            private set { SetValue(ResolvedUnitToDisplayPropertyKey, value); }
         }
 
         /// <summary>
