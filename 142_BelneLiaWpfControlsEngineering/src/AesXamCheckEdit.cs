@@ -88,9 +88,9 @@ namespace BelneLia.WpfControls.Engineering
             AutoBindProperty = DependencyProperty.Register("AutoBind", typeof(bool), typeof(AesXamCheckEdit), new FrameworkPropertyMetadata(true));
             VariablePathProperty = DependencyProperty.Register("VariablePath", typeof(string), typeof(AesXamCheckEdit));
             VariableProperty = DependencyProperty.Register("Variable", typeof(object), typeof(AesXamCheckEdit));
-            // The default member is SelectedItem. The Value fallback in
-            // GenerateVariableToValueBindingItems applies only when this is set to null or empty.
-            VariableDataMemberProperty = DependencyProperty.Register("VariableDataMember", typeof(string), typeof(AesXamCheckEdit), new FrameworkPropertyMetadata("SelectedItem"));
+            // The default member is Value. The Value fallback in
+            // GenerateVariableToValueBindingItems also applies when this is set to null or empty.
+            VariableDataMemberProperty = DependencyProperty.Register("VariableDataMember", typeof(string), typeof(AesXamCheckEdit), new FrameworkPropertyMetadata("Value"));
             PromptProperty = DependencyProperty.Register("Prompt", typeof(string), typeof(AesXamCheckEdit));
             // Makes WPF look up the theme style keyed by this type instead of the XamCheckEditor
             // style.
