@@ -443,8 +443,8 @@ namespace BelneLia.WpfControls.Engineering {
 
         /// <summary>
         /// Normalizes incoming values before the auto-bind helper and the base class see them. Any
-        /// exception here is swallowed, which also skips every later step, including
-        /// base.OnPropertyChanged.
+        /// exception here is traced and skips the later normalization steps, but
+        /// base.OnPropertyChanged still runs.
         /// </summary>
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
@@ -506,11 +506,12 @@ namespace BelneLia.WpfControls.Engineering {
                 {
                     UpdateMaxLength();
                 }
-                base.OnPropertyChanged(e);
             }
-            catch
+            catch (Exception ex)
             {
-            }           
+                System.Diagnostics.Trace.WriteLine(ex);
+            }
+            base.OnPropertyChanged(e);
         }
 
         /// <summary>
@@ -1294,10 +1295,19 @@ namespace BelneLia.WpfControls.Engineering {
                 // refresh.
                 if (!this.IsInEditMode && testResult != DisplayText && err == null)
                 {
+                    var valueBinding = BindingOperations.GetBindingBase(this, XamComboEditor.ValueProperty);
                     ClearValue(XamComboEditor.ValueProperty);
                     Dispatcher.BeginInvoke(new Action(()=>
                     {
-                        this.SetValue(XamComboEditor.ValueProperty, currentValue);
+                        if (valueBinding != null)
+                        {
+                            SetBinding(XamComboEditor.ValueProperty, valueBinding);
+                            SetCurrentValue(XamComboEditor.ValueProperty, currentValue);
+                        }
+                        else
+                        {
+                            this.SetValue(XamComboEditor.ValueProperty, currentValue);
+                        }
                     }));
                 }
                 // In edit mode, selection is synced to the new text later. A non-editable string
