@@ -590,7 +590,7 @@ namespace BelneLia.WpfControls.Engineering
         /// <returns></returns>
         public static string GetZaldetiaFormatTextFromClipboard()
         {
-            if (Clipboard.ContainsData(ZaldetiaFormat))
+            if (ClipboardWrapper.ContainsData(ZaldetiaFormat))
             {
                 object data = null;
                 try
