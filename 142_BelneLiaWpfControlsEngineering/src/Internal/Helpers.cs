@@ -209,10 +209,11 @@ namespace BelneLia.WpfControls.Engineering.Internal
 
         private static void ProcessKeyInputInternal(AesMaskOption mask, KeyEventArgs e)
         {
-            // Navigation, commit, escape and function keys always pass through, whatever the mask
-            // is.
+            // Navigation, commit, escape, deletion and function keys always pass through, whatever
+            // the mask is.
             if (e.Key == Key.Escape || e.Key == Key.Tab || e.Key == Key.Return || (e.Key >= Key.F1 && e.Key <= Key.F24)
-                || e.Key == Key.Up || e.Key == Key.Down || e.Key == Key.Left || e.Key == Key.Right)
+                || e.Key == Key.Up || e.Key == Key.Down || e.Key == Key.Left || e.Key == Key.Right
+                || e.Key == Key.Back || e.Key == Key.Delete)
             {
                 return;
             }
