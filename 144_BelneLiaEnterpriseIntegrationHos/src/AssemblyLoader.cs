@@ -125,6 +125,10 @@ namespace BelneLia.Enterprise.Integration.Hosting
         public static Type GetType(string assemblyLocation, string typeName)
         {
             AssemblyName assemblyName = GetAssemblyName(assemblyLocation);
+            if (!String.IsNullOrEmpty(assemblyName.CodeBase))
+            {
+                return LoadAssembly(assemblyName).GetType(typeName);
+            }
             // Type.GetType with an assembly-qualified name returns null instead of throwing when
             // the type is missing.
             return Type.GetType(String.Format("{0}, {1}", typeName, assemblyName.FullName));
