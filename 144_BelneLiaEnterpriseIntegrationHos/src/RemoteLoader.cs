@@ -201,16 +201,15 @@ namespace BelneLia.Enterprise.Integration.Hosting
 
         private static IEnumerable<Type> locateServices(Type[] types)
         {
-            // Abstract classes pass this filter too, since only IsClass is checked.
-            return types.Where(_t => _t.IsClass && hasServiceContract(_t));
+            // Only concrete classes pass this filter, since abstract ones cannot be hosted.
+            return types.Where(_t => _t.IsClass && !_t.IsAbstract && hasServiceContract(_t));
         }
 
 
         private static IEnumerable<Type> locateContracts(Type[] types)
         {
-            // An interface counts as a contract if it or any interface it extends has the
-            // attribute.
-            return types.Where(_t => _t.IsInterface && hasServiceContract(_t));
+            // An interface counts as a contract only if it carries the attribute itself.
+            return types.Where(_t => _t.IsInterface && hasServiceContractAttribute(_t));
         }
 
         // check for attribute on type
