@@ -151,30 +151,54 @@ namespace BelneLia.Enterprise.Integration.Hosting
 
         private void register(string applicationName, string assemblyLocation, Uri baseAddress)
         {            
-            // If loading fails below, the new domain is never unloaded or added to the table.
+            // If loading fails below, the new domain is unloaded and the error rethrown.
             AppDomain appDomain = createAppDomain(applicationName);
-            IRemoteControl instance = createInstance(appDomain);
-            instance.Load(assemblyLocation, baseAddress);
-            addApplication(applicationName, appDomain, instance);
+            try
+            {
+                IRemoteControl instance = createInstance(appDomain);
+                instance.Load(assemblyLocation, baseAddress);
+                addApplication(applicationName, appDomain, instance);
+            }
+            catch
+            {
+                AppDomain.Unload(appDomain);
+                throw;
+            }
         }
 
 
         private void register(string applicationName, AssemblyName assemblyName, Uri baseAddress)
         {
             AppDomain appDomain = createAppDomain(applicationName);
-            IRemoteControl instance = createInstance(appDomain);
-            instance.Load(assemblyName, baseAddress);
-            addApplication(applicationName, appDomain, instance);
+            try
+            {
+                IRemoteControl instance = createInstance(appDomain);
+                instance.Load(assemblyName, baseAddress);
+                addApplication(applicationName, appDomain, instance);
+            }
+            catch
+            {
+                AppDomain.Unload(appDomain);
+                throw;
+            }
         }
 
 
         private void register(string applicationName, Assembly assembly, Uri baseAddress)
         {
             AppDomain appDomain = createAppDomain(applicationName);
-            IRemoteControl instance = createInstance(appDomain);
-            // The assembly is marshalled to the new domain and loaded there again by identity.
-            instance.Load(assembly, baseAddress);
-            addApplication(applicationName, appDomain, instance);
+            try
+            {
+                IRemoteControl instance = createInstance(appDomain);
+                // The assembly is marshalled to the new domain and loaded there again by identity.
+                instance.Load(assembly, baseAddress);
+                addApplication(applicationName, appDomain, instance);
+            }
+            catch
+            {
+                AppDomain.Unload(appDomain);
+                throw;
+            }
         }
 
 
@@ -261,7 +285,7 @@ namespace BelneLia.Enterprise.Integration.Hosting
             { 
                 ShadowCopyFiles = "true", 
                 ApplicationName = applicationName,
-                ApplicationBase = Environment.CurrentDirectory,
+                ApplicationBase = currentAppDomain.SetupInformation.ApplicationBase,
                 ConfigurationFile = currentAppDomain.SetupInformation.ConfigurationFile,                                                                                             
                 PrivateBinPath = currentAppDomain.SetupInformation.PrivateBinPath,
                 LoaderOptimization = LoaderOptimization.SingleDomain,
