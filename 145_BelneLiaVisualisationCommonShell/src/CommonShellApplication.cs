@@ -343,7 +343,7 @@ namespace BelneLia.Visualisation.CommonShell
 			{
 				return;
 			}
-			if (settings.SavedWorkspaces != null)
+			if (settings.SavedWorkspaces != null && !object.ReferenceEquals(settings.SavedWorkspaces, this.RootWorkspaceFolder))
 			{
 				// Folders and workspaces are copied into the existing root instead of replacing
 				// it, so holders of RootWorkspaceFolder stay valid. A null saved folder leaves the
