@@ -666,21 +666,27 @@ namespace BelneLia.Visualisation.CommonShell.RibbonSupport
         /// </summary>
         private void RemoveMergedRibbon(XamRibbon ribbon)
         {
-            //remove the matching dynamic group
-            for (int i = 0; i < _hostRibbon.ContextualTabGroups.Count; ++i)
+            //remove the matching dynamic groups
+            for (int i = _hostRibbon.ContextualTabGroups.Count - 1; i >= 0; --i)
             {
                 var dynamicGroup = _hostRibbon.ContextualTabGroups[i] as ContextualTabGroupReplacement;
                 if (dynamicGroup != null && dynamicGroup.MergedRibbon == ribbon)
                 {
+                    dynamicGroup.Tabs.Clear();
                     _hostRibbon.ContextualTabGroups.RemoveAt(i);
-                    break;
                 }
             }
 
             //restore groups from this ribbon
-            for (int tabIndex = 0; tabIndex < ribbon.Tabs.Count; tabIndex++)
+            var tabCollections = new List<IList<RibbonTabItem>> { ribbon.Tabs };
+            foreach (var ribbonContextGroup in ribbon.ContextualTabGroups)
             {
-                var mergingTab = ribbon.Tabs[tabIndex];
+                tabCollections.Add(ribbonContextGroup.Tabs);
+            }
+            foreach (var tabs in tabCollections)
+            for (int tabIndex = 0; tabIndex < tabs.Count; tabIndex++)
+            {
+                var mergingTab = tabs[tabIndex];
 
                 var replacementTab = mergingTab as RibbonTabReplacement;
                 if (replacementTab != null)
@@ -709,8 +715,8 @@ namespace BelneLia.Visualisation.CommonShell.RibbonSupport
                             }
                         }
                     }
-                    ribbon.Tabs.RemoveAt(tabIndex);
-                    ribbon.Tabs.Insert(tabIndex, originalTab);
+                    tabs.RemoveAt(tabIndex);
+                    tabs.Insert(tabIndex, originalTab);
                     mergingTab = originalTab;
                 }
 
