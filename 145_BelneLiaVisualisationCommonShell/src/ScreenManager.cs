@@ -1898,6 +1898,8 @@ namespace BelneLia.Visualisation.CommonShell
             }
 
             var forwardHistory = EnsureForwardNavigationHistory(contentPane);
+            var savedForwardHistory = forwardHistory.ToList();
+            var savedBackwardHistory = backwardHistory.ToList();
 
             // The current screen goes to the front of the forward history. Every item skipped on
             // the way to the target item is moved there in turn, so going forward retraces the
@@ -1926,6 +1928,13 @@ namespace BelneLia.Visualisation.CommonShell
             var itemHistory = backwardHistory[0];
             backwardHistory.RemoveAt(0);
             this.LoadScreen(contentPane, itemHistory.ScreenFactoryKey, itemHistory.ScreenSubject, itemHistory.ScreenState, false, true);
+
+            // the current screen stayed, so both histories go back to how they were
+            if (currentScreen != null && GetScreen(contentPane, false) == currentScreen)
+            {
+                RestoreHistory(forwardHistory, savedForwardHistory);
+                RestoreHistory(backwardHistory, savedBackwardHistory);
+            }
         }
 
         /// <summary>Navigates forward in Screen content navigation</summary>
@@ -1955,6 +1964,8 @@ namespace BelneLia.Visualisation.CommonShell
             }
 
             var backwardHistory = EnsureBackwardNavigationHistory(contentPane);
+            var savedForwardHistory = forwardHistory.ToList();
+            var savedBackwardHistory = backwardHistory.ToList();
 
             if (currentScreen != null)
             {
@@ -1979,6 +1990,23 @@ namespace BelneLia.Visualisation.CommonShell
             // addToHistory false keeps LoadScreen from clearing the forward history that is being
             // walked.
             this.LoadScreen(contentPane, itemHistory.ScreenFactoryKey, itemHistory.ScreenSubject, itemHistory.ScreenState, false, true);
+
+            // the current screen stayed, so both histories go back to how they were
+            if (currentScreen != null && GetScreen(contentPane, false) == currentScreen)
+            {
+                RestoreHistory(forwardHistory, savedForwardHistory);
+                RestoreHistory(backwardHistory, savedBackwardHistory);
+            }
+        }
+
+        // helper to put a history collection back to an earlier list of items
+        private static void RestoreHistory(ScreenNavigationHistoryCollection history, List<ScreenNavigationHistoryItem> items)
+        {
+            history.Clear();
+            foreach (var entry in items)
+            {
+                history.Insert(history.Count, entry);
+            }
         }
 
         /// <summary>Activates focus on the active element (either a screen or if no screen is active, then focus goes on the main window)</summary>
