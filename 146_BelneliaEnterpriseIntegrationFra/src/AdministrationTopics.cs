@@ -2,8 +2,8 @@ namespace Belnelia.Enterprise.Integration.Framework.Discovery
 {
     /// <summary>
     /// Topic format strings keyed by machine name in {0}; the "*" segments are bus wildcards
-    /// matching any service name and type. ServiceStatusNotify has a comma after {0}, so its
-    /// machine and SERVICE parts form one dot-separated segment.
+    /// matching any service name and type. ServiceStatusNotify has a dot after {0}, so its
+    /// machine and SERVICE parts form separate dot-separated segments.
     /// </summary>
     public class AdministrationTopics
     {
@@ -31,6 +31,6 @@ namespace Belnelia.Enterprise.Integration.Framework.Discovery
         /// <summary>
         /// <para>Notify the configuration system that a service has passed an important event. (Be it started, stopped, or otherwise).</para>
         /// </summary>
-        public static readonly string ServiceStatusNotify = @"_EIF.DISCOVERY.{0},SERVICE.{1}.ACTION.NOTIFY";
+        public static readonly string ServiceStatusNotify = @"_EIF.DISCOVERY.{0}.SERVICE.{1}.ACTION.NOTIFY";
     }
 }
