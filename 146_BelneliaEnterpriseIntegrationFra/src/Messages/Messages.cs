@@ -223,11 +223,13 @@ namespace Belnelia.Enterprise.Integration.Framework.Discovery.Messages
          _svcList = new List<ServiceInformation>(svcInfo);
       }
 
+      [DataMember(Name = "MachineInformation", IsRequired = false, Order = 5)]
       public MachineInformation MachineInformation
       {
          get { return _macInfo; }
          set { _macInfo = value; }
       }
+      [DataMember(Name = "ServiceInformation", IsRequired = false, Order = 6)]
       public ServiceInformation[] ServiceInformation
       {
          // Returns a copy, so callers cannot change the stored list through the array.
