@@ -148,7 +148,7 @@ namespace BelneLia.Visualisation.CommonImages
         public ImageSource ProductBlending_24 => GetImageSource("ProductBlending_24.png");
         public ImageSource ProductCurrent_16 => GetImageSource("ProductCurrent_16.png");
         public ImageSource ProductNameToggle_16 => GetImageSource("ProductNameToggle_16.png");
-        public ImageSource Product_16 => GetImageSource("Product_16 .png");
+        public ImageSource Product_16 => GetImageSource("Product_16.png");
         public ImageSource Product_32 => GetImageSource("Product_32.png");
         public ImageSource Profile_32 => GetImageSource("Profile_32.png");
         public ImageSource ProgramLog_16 => GetImageSource("ProgramLog_16.png");
