@@ -578,14 +578,19 @@ namespace BelneLia.Visualisation.CommonImages
                         current = intemBitmapFrame;
                         continue;
                     }
-                    // With a requested height, only frames of exactly that height compete. The
-                    // first frame is never checked against it, so if no frame matches, the first
-                    // frame is returned at whatever height it has. Example: frames 16, 32, 48 with
-                    // pixelHeight 24 return the 16-pixel frame.
+                    // With a requested height, only frames of exactly that height compete. A
+                    // matching frame replaces a first frame of another height, so if no frame
+                    // matches, the first frame is returned at whatever height it has. Example:
+                    // frames 16, 32, 48 with pixelHeight 24 return the 16-pixel frame.
                     if (pixelHeight != null )
                     {
                         if( intemBitmapFrame.PixelHeight != pixelHeight )
                             continue;
+                        if (current.PixelHeight != pixelHeight)
+                        {
+                            current = intemBitmapFrame;
+                            continue;
+                        }
                     }
                     else if (intemBitmapFrame.PixelHeight < current.PixelHeight)
                     {
