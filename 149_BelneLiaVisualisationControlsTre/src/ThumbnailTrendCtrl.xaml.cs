@@ -296,6 +296,10 @@ namespace BelneLia.Visualisation.Controls.Trend
 
         private Boolean SetTrackLine()
         {
+            // Without a graph and trend the marker waits until SetGraph builds them.
+            if (_graph == null || Trend == null)
+                return false;
+
             if (_trackScooter == null)
             {
                 // Created lazily because SetGraph drops it with the frames. It is rebuilt on the
