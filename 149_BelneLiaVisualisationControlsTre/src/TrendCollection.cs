@@ -466,9 +466,9 @@ namespace BelneLia.Visualisation.Controls.Trend
             if (isRemoved)
             {
                 item.ChartChangedEvent -= _chartChangedEventHandler;
-                if (_selectedCharts.Contains(item))
+                bool wasSelected = _selectedCharts.Remove(item);
+                if (wasSelected)
                 {
-                    _selectedCharts.Remove(item);
                     _isMultiSelectedChartDirty = true;
                 }
 
@@ -480,6 +480,10 @@ namespace BelneLia.Visualisation.Controls.Trend
                     // if the last was removed, or to null if the list is now empty. Example:
                     // removing C from [A, B, C] leaves Count 2 == index 2, so B.
                     SetChartGraphSelection(Count == 0 ? null : Count == index ? base[index - 1] : base[index]);
+                }
+                else if (wasSelected)
+                {
+                    OnSelectedChartChanged(new SelectedTrendChangedEventArgs(_selectedChartGraph));
                 }
             }
             return isRemoved;
