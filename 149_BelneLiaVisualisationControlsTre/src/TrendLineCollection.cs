@@ -128,8 +128,8 @@ namespace BelneLia.Visualisation.Controls.Trend
         public System.Windows.Media.Color Colour
         {
             get { return _colour; }
-            // The style setters notify the owning line, so they need _line to be set.
-            set { if (_colour != value) { _colour = value; _line.PerformLineChanged(); } }
+            // The style setters notify the owning line once _line is set.
+            set { if (_colour != value) { _colour = value; if (_line != null) _line.PerformLineChanged(); } }
         }
 
         private Plot.LineStyle _lineStyle = Plot.LineStyle.Solid;
@@ -137,7 +137,7 @@ namespace BelneLia.Visualisation.Controls.Trend
         public Plot.LineStyle LineStyle
         {
             get { return _lineStyle; }
-            set { if (_lineStyle != value) { _lineStyle = value; _line.PerformLineChanged(); } }
+            set { if (_lineStyle != value) { _lineStyle = value; if (_line != null) _line.PerformLineChanged(); } }
         }
 
         public Plot.SymbolStyle SymbolType
@@ -148,7 +148,7 @@ namespace BelneLia.Visualisation.Controls.Trend
                 if (_symbolType != value)
                 {
                     _symbolType = value;
-                    _line.PerformLineChanged();
+                    if (_line != null) _line.PerformLineChanged();
                 }
             }
         }
@@ -158,7 +158,7 @@ namespace BelneLia.Visualisation.Controls.Trend
         public double LineThickness
         {
             get { return _lineThickness; }
-            set { if (value >= 0 && _lineThickness != value) { _lineThickness = value; _line.PerformLineChanged(); } }
+            set { if (value >= 0 && _lineThickness != value) { _lineThickness = value; if (_line != null) _line.PerformLineChanged(); } }
         }
 
         private double _symbolScale = 0.6;
@@ -166,7 +166,7 @@ namespace BelneLia.Visualisation.Controls.Trend
         public double SymbolScale
         {
             get { return _symbolScale; }
-            set { if (value >= 0 && _symbolScale != value) { _symbolScale = value; _line.PerformLineChanged(); } }
+            set { if (value >= 0 && _symbolScale != value) { _symbolScale = value; if (_line != null) _line.PerformLineChanged(); } }
         }
 
         private double _limitValue = 0;
@@ -174,7 +174,7 @@ namespace BelneLia.Visualisation.Controls.Trend
         public double LimitValue
         {
             get { return _limitValue; }
-            set { if (_limitValue != value) { _limitValue = value; _line.PerformLineChanged(); } }
+            set { if (_limitValue != value) { _limitValue = value; if (_line != null) _line.PerformLineChanged(); } }
         }
 
         private string _name;
@@ -188,8 +188,8 @@ namespace BelneLia.Visualisation.Controls.Trend
         internal XElement WriteXml()
         {
             XElement element = new XElement(TrendCollection.XmlNamespace + "LimitStyle");
-            // Taken from the resolved line, so the id is written only once it can be found.
-            element.SetAttributeValue("limitLineId", LimitLine != null ? LimitLine.Id : string.Empty);
+            // Taken from the resolved line when there is one, otherwise from the stored id.
+            element.SetAttributeValue("limitLineId", _limitLine != null ? _limitLine.Id : (_limitLineId ?? string.Empty));
             element.SetAttributeValue("limitType", LimitType);
             element.SetAttributeValue("colour", Colour);
             element.SetAttributeValue("lineStyle", LineStyle);
