@@ -11,6 +11,7 @@ using System.Windows.Media.Imaging;
 using System.Windows.Interop;
 using BelneLia.Exchange.Downloader;
 using System.Diagnostics;
+using System.Runtime.InteropServices;
 using BelneLia.Exchange.Launcher;
 using System.Drawing.Imaging;
 using BelneLia.Exchange.RibbonUI;
@@ -28,6 +29,9 @@ namespace BelneLia.Exchange.RibbonUI
     /// </summary>
     public class CommonViewersTabAddIn
     {
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         CommonViewersTab commonViewersRibbon = null;
         public IUnityContainer UnityContainer { get; set; }
         ActionItem _OpenViewerAction;
@@ -513,12 +517,20 @@ namespace BelneLia.Exchange.RibbonUI
                     } 
                     // Converts the item's 16x16 GDI bitmap into a WPF image source through an
                     // HBITMAP handle. Image16x16 must not be null.
-                    item.Icon = new System.Windows.Controls.Image()
+                    IntPtr hBitmap = itemObj.Image16x16.GetHbitmap();
+                    try
                     {
-                        Source = (ImageSource)System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(itemObj.Image16x16.GetHbitmap(), IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions()),
-                        Width = 16,
-                        Height = 16,
-                    };
+                        item.Icon = new System.Windows.Controls.Image()
+                        {
+                            Source = (ImageSource)System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions()),
+                            Width = 16,
+                            Height = 16,
+                        };
+                    }
+                    finally
+                    {
+                        DeleteObject(hBitmap);
+                    }
                     item.IsEnabled = true;
                     // The entry that opened this viewer stays in the menu but is disabled.
                     if (_OpenViewerAction != null && itemObj.UniqueID == _OpenViewerAction.UniqueID)
