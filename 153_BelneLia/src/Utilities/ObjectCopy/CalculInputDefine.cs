@@ -32,7 +32,8 @@ namespace BelneLia.Utilities.ObjectCopy
                 // Copy the stuff in the "Input" section
                 foreach (short childSection in arrSecID)
                 {
-                    i = SentCopy.SGAddSentence(ref sentGroup, "FVN", null, null, null);
+                    Variable = inputElements.get_Item("FVN_VARTYPE").Elements.get_Label(0, childSection);
+                    i = SentCopy.SGAddSentence(ref sentGroup, "FVN", RuntimeHelpers.GetObjectValue(Variable), null, null);
                     // A result of 0 or less skips the FVN variables, but the tables below are
                     // still copied.
                     if (i > 0)
@@ -395,6 +396,15 @@ namespace BelneLia.Utilities.ObjectCopy
                             }
 
                             aLocal1.id[id] = rowCount;
+                        }
+
+                        int varCount = aLocal1.nvars;
+                        for (int varLoc = 1; varLoc <= varCount; ++varLoc)
+                        {
+                            ref SentCopy.SGSENTENCE aLocal2 = ref sentGroup.sentences[sentenceIndex];
+                            ref SentCopy.SGVARIABLE aLocal3 = ref aLocal1.variables[varLoc];
+                            var variableRM = inputElements.get_Item("STEP");
+                            SentCopy.SGStoreVariable(ref aLocal2, ref aLocal3, ref variableRM);
                         }
                     }
                 }
