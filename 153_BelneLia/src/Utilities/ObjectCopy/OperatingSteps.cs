@@ -19,6 +19,7 @@ namespace BelneLia.Utilities.ObjectCopy
 
             BelneLia.LanroVex.Happ.IHNode iHSubs;
             string sVal;
+            string sStepErr = "";
 
             // Missing.Value reads the node's default value without naming an index.
             sVal = iHBlock[System.Reflection.Missing.Value];
@@ -27,18 +28,22 @@ namespace BelneLia.Utilities.ObjectCopy
             iHSubs = iHBlock.FindNode(@"Subobjects\Steps");
             int iLoop;
 
-            for (iLoop = 0; iLoop <= iHSubs.Elements.Count - 1; iLoop++)
+            for (iLoop = 0; iHSubs is object && iLoop <= iHSubs.Elements.Count - 1; iLoop++)
             {
                 System.Xml.XmlDocument tempRefParam = xDoc;
                 BelneLia.LanroVex.Happ.IHNode tempRefParam2 = iHSubs.Elements.get_Item(iLoop);
                 // The step's position in the collection is passed as iStepID, and the block value
                 // as sOperatingName.
-                CopySubOperatingStep(ref tempRefParam, ref xEl, ref tempRefParam2, sVal, (short)iLoop);
+                string sRet = CopySubOperatingStep(ref tempRefParam, ref xEl, ref tempRefParam2, sVal, (short)iLoop);
+                if (!string.IsNullOrEmpty(sRet) && string.IsNullOrEmpty(sStepErr))
+                    sStepErr = sRet;
             }
 
-            // Returns the VB Err description left at this point, which is empty when nothing set
-            // an error.
+            // Returns the first step's error text, or else the VB Err description left at this
+            // point, which is empty when nothing set an error.
             CopyOperatingStep = Microsoft.VisualBasic.Information.Err().Description;
+            if (!string.IsNullOrEmpty(sStepErr))
+                CopyOperatingStep = sStepErr;
             return CopyOperatingStep;
         }
 
