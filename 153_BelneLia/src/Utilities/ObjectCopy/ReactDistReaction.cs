@@ -215,7 +215,7 @@ namespace BelneLia.Utilities.ObjectCopy
 					{
 						// Salt sentences are identified by the salt's ID string, while ordinary
 						// sentences use the reaction number.
-						string sSaltId = inputCol.get_Item(RuntimeHelpers.GetObjectValue(varList[1]), Missing.Value, Missing.Value, Missing.Value, Missing.Value).Elements.get_Item(rn, Missing.Value, Missing.Value, Missing.Value, Missing.Value)[Missing.Value];
+						string sSaltId = inputCol.get_Item(RuntimeHelpers.GetObjectValue(varList[1]), Missing.Value, Missing.Value, Missing.Value, Missing.Value).Elements.get_Label(0, rn, Missing.Value);
 						sentIndex = SentCopy.SGAddSentence(ref sg, sSent, sSaltId);
 					}
 					else
