@@ -951,10 +951,10 @@ namespace BelneLia.Visualisation.CommonShell
             {
                 foreach (object item in e.OldItems)
                 {
-                    // The lookup compares Tag on the elements in MinimizedItems, but
+                    // The lookup compares the Tag of each element's content, since
                     // CreateFavoriteElement sets the Tag on the inner grid, not on the
                     // ToggleButton it returns.
-                    FrameworkElement existingElement = MinimizedItems.Cast<FrameworkElement>().FirstOrDefault(x => x.Tag == item);
+                    FrameworkElement existingElement = MinimizedItems.Cast<FrameworkElement>().FirstOrDefault(x => x is ContentControl && ((ContentControl)x).Content is FrameworkElement && ((FrameworkElement)((ContentControl)x).Content).Tag == item);
                     if (existingElement != null)
                         MinimizedItems.Remove(existingElement);
                 }
