@@ -91,8 +91,8 @@ namespace Belnelia.Enterprise.Integration.Framework.Utilities
 				{
 					enterpriseLoggingServer = value;
 					// Dropping the client forces the next LoggingClient read to connect to the new
-					// server. An already buffered list stays and is flushed through the current
-					// client field.
+					// server. An already buffered list stays and is flushed through the client for
+					// the new server.
 					loggingClient = null;
 				}
 			}
@@ -106,9 +106,10 @@ namespace Belnelia.Enterprise.Integration.Framework.Utilities
 		{
 			lock (this)
 			{
-				if (logEntryDetailsList != null)
+				IEnterpriseLoggingClient client = LoggingClient;
+				if (logEntryDetailsList != null && client != null)
 				{
-					loggingClient.AddLogEntries(logEntryDetailsList);
+					client.AddLogEntries(logEntryDetailsList);
 					// Cleared after the send, so if AddLogEntries throws, the same entries stay
 					// buffered and go out again on the next flush.
 					logEntryDetailsList = null;
