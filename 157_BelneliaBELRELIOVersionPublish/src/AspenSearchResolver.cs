@@ -528,11 +528,10 @@ namespace Belnelia.BELRELIO.VersionPublish
                                                                             !string.IsNullOrEmpty(tags[2]))
                                                                         {
                                                                             // The record's data source is trimmed and
-                                                                            // upper-cased here but the dataSource argument is
-                                                                            // compared as given, so this filter only matches
-                                                                            // when the caller already passes an upper-case name.
+                                                                            // upper-cased here and the dataSource argument is
+                                                                            // upper-cased, so the match ignores case.
                                                                             // The tag branch above upper-cases both sides.
-                                                                            if (string.IsNullOrEmpty(dataSource) || tags[2].Trim().ToUpper() == dataSource)
+                                                                            if (string.IsNullOrEmpty(dataSource) || tags[2].Trim().ToUpper() == dataSource.ToUpper())
                                                                             {
                                                                                 tagsReferenced.Add(tags[0].Trim().ToUpper());
                                                                             }
