@@ -269,24 +269,32 @@ namespace Belnelia.BELRELIO.VersionPublish
                     CloseWorkspace();
                 }
 
+                // Archiving is attempted on both success and failure, so a bad file is not picked
+                // up again on the next poll.
+                string archiveError = ArchiveFile(fileInfo.FullName);
+                string archiveText = string.IsNullOrEmpty(archiveError)
+                    ? "It has been moved to the archive folder."
+                    : "It could not be moved to the archive folder.";
+
                 if (e == null)
                 {
                     var msg = string.Format(
-                        "Successfully processed file \"{0}\".  It has been moved to the archive folder.",
-                        fileInfo.Name);
+                        "Successfully processed file \"{0}\".  {1}",
+                        fileInfo.Name, archiveText);
                     LogActivityMessage(msg);
                 }
                 else
                 {
                     var msg = string.Format(
-                        "Failed to process file \"{0}\". It has been moved to the archive folder. Please review Errors.txt for details.",
-                        fileInfo.Name);
+                        "Failed to process file \"{0}\". {1} Please review Errors.txt for details.",
+                        fileInfo.Name, archiveText);
                     LogActivityMessage(msg);
                 }
 
-                // The file is archived on both success and failure, so a bad file is never picked
-                // up again on the next poll.
-                ArchiveFile(fileInfo.FullName);
+                if (!string.IsNullOrEmpty(archiveError))
+                {
+                    LogErrorMessage(Level.Warn, archiveError);
+                }
 
                 if (e != null)
                 {
@@ -3557,7 +3565,7 @@ namespace Belnelia.BELRELIO.VersionPublish
                     {
                         --n;
                         errorMessage = AspenSearchResolver.InvokeAspenSearchScan(settings.PdRestServerName,
-                            settings.AspenSearchScanDataSource.ToUpper());
+                            settings.AspenSearchScanDataSource?.ToUpper());
                         if (!string.IsNullOrEmpty(errorMessage))
                         {
                             if (errorMessage.Contains("Scan already in progress"))
@@ -3874,7 +3882,7 @@ namespace Belnelia.BELRELIO.VersionPublish
                                 AspenSearchResolver resolver = new AspenSearchResolver();
 
                                 resolver.MaxQueryRows = settings.MaxSearchResultCount;
-                                if (supportedTypes.Length != 0)
+                                if (supportedTypes != null && supportedTypes.Length != 0)
                                 {
                                     resolver.SupportedTypes = supportedTypes;
                                 }
@@ -3981,6 +3989,7 @@ namespace Belnelia.BELRELIO.VersionPublish
                 IHierarchyDefinition hierDef;
                 if ((hierDef = hierRepo.Hierarchies.Find(mmdmHierName) as IHierarchyDefinition) != null)
                 {
+                    hierName.Value.HierarchyDefinition = hierDef;
                     foreach (var node in hierDef.AllNodes)
                     {
                         if (node.ContentIdentifier != null)
@@ -4385,9 +4394,10 @@ namespace Belnelia.BELRELIO.VersionPublish
                 int index = 0;
                 foreach (var result in searchResults)
                 {
-                    // Requires AspenSearchSupportedTypes to be set, because preferredTypes is null
-                    // otherwise.
-                    if (result != null && result.TagList.Count > 0 && preferredTypes.Contains(result.ItemType))
+                    // When AspenSearchSupportedTypes is not set, preferredTypes is null and every
+                    // result type is accepted.
+                    if (result != null && result.TagList.Count > 0 &&
+                        (preferredTypes == null || preferredTypes.Contains(result.ItemType)))
                     {
                         var rankName = result.ItemType;
                         if (!string.IsNullOrEmpty(result.ItemSubType))
