@@ -155,6 +155,8 @@ namespace Belnelia.BELRELIO.VersionPublish
                             {
                                 foreach(SynchSourceForTarget source in synchTargetSettings.Sources)
                                 {
+                                    try
+                                    {
                                     // The state is refreshed before each source is checked, so
                                     // Status reflects the current name, approval and enablement.
                                     SynchTarget.UpdateSourceState(source);
@@ -212,6 +214,13 @@ namespace Belnelia.BELRELIO.VersionPublish
                                     {
                                         string message = string.Format("Cannot process source name \"{0}\".  Folder name is empty.", source.Name);
                                         LogHelper.Info(diagnosticLog, null, "", message);
+                                        File.AppendAllText(Path.Combine(rootFolder, "Errors.txt"), string.Format("{0}: {1}\r\n", DateTime.Now.ToString("s"), message));
+                                    }
+                                    }
+                                    catch (Exception sourceEx)
+                                    {
+                                        string message = string.Format("Failed to process source name \"{0}\". {1}", source.Name, sourceEx.Message);
+                                        LogHelper.Error(diagnosticLog, null, "", message);
                                         File.AppendAllText(Path.Combine(rootFolder, "Errors.txt"), string.Format("{0}: {1}\r\n", DateTime.Now.ToString("s"), message));
                                     }
                                 }
