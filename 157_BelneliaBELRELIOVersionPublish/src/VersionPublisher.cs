@@ -650,8 +650,9 @@ namespace Belnelia.BELRELIO.VersionPublish
 			xtw.WriteEndElement();
 			xtw.WriteEndElement();
 
-			// WriteNode, called on a reader that has not been read yet, copies the whole document
-			// from its first node. The root element is then placed after the properties element.
+			// MoveToContent skips any declaration or other leading nodes, so WriteNode copies the
+			// root element, which is then placed after the properties element.
+			xtr.MoveToContent();
 			xtw.WriteNode(xtr, false);
 
 			xtw.WriteEndElement();
