@@ -70,12 +70,13 @@ namespace Belnelia.BELRELIO.Hierarchy
 			// Skips the element and its descendants, logging each start tag, and stops on the
 			// matching end tag so the base reader resumes after it.
 			string endElementName = reader.LocalName;
+			bool isEmptyElement = reader.IsEmptyElement;
 			do
             {
                 if (reader.NodeType == XmlNodeType.Element)
 					DiagnosticLog.Debug("***<" + reader.LocalName + "> " + reader.Value);
             }
-			while (reader.Read() && (reader.LocalName != endElementName || reader.NodeType != XmlNodeType.EndElement));
+			while (!isEmptyElement && reader.Read() && (reader.LocalName != endElementName || reader.NodeType != XmlNodeType.EndElement));
         }
 
         protected override void LoadOtherHistorizedFields(XmlReader reader, IRepositoryItemBuilder builder)
@@ -114,10 +115,10 @@ namespace Belnelia.BELRELIO.Hierarchy
 			if (reader.LocalName == Constants.ImageOpenNameTag)
 				((IHierarchyLevelDefinitionBuilder)builder).ImageOpenName = reader.ReadString();
 
-			if (reader.LocalName == Constants.HierarchyLevelParentIDsTag)
+			if (reader.LocalName == Constants.HierarchyLevelParentIDsTag && !reader.IsEmptyElement)
 				LoadLevelParentIDs(reader, (IHierarchyLevelDefinitionBuilder)builder);
 
-			if (reader.LocalName == Constants.HierarchyLevelContentTypesTag)
+			if (reader.LocalName == Constants.HierarchyLevelContentTypesTag && !reader.IsEmptyElement)
 				LoadLevelContentTypes(reader, (IHierarchyLevelDefinitionBuilder)builder);
             else if (reader.LocalName == "ParentID")
             {
