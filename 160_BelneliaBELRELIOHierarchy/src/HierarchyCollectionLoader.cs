@@ -300,6 +300,8 @@ namespace Belnelia.BELRELIO.Hierarchy
 			}
 
 			// find addition nodes
+			if (modifiedNodes == null)
+				modifiedNodes = new Dictionary<int, IHierarchyNodeDefinition>();
 			foreach (var modifiedNode in modifiedNodes)
 			{
 				if (originalNodes != null)
@@ -1509,13 +1511,12 @@ namespace Belnelia.BELRELIO.Hierarchy
 					toolTipURL = "";
 				String attributes = ((HierarchyNodeDefinition)modifiedNodes[modifiedNodesID[i]]).EncodedAttributesData;
 
-				// fkBaseClassDefinitionID is written as 0 unless the class node's content type
-				// changed, and fkReferencedNodeID is written as 0 for everything except reference
-				// nodes. These columns are overwritten even when they hold values.
+				// Class nodes write their base class id and component types key, reference nodes
+				// write the referenced node id, and these columns are 0 for other node types.
 				if (modifiedNodes[modifiedNodesID[i]] is HierarchyClassNodeDefinition)
 				{
-					if (ContentTypeChanged(modifiedNodes[modifiedNodesID[i]], originalItem))
-						baseClassComponentId = (modifiedNodes[modifiedNodesID[i]] as HierarchyClassNodeDefinition).BaseClassDefinition.ID;
+					baseClassComponentId = (modifiedNodes[modifiedNodesID[i]] as HierarchyClassNodeDefinition).BaseClassDefinition.ID;
+					referencedNodeId = (modifiedNodes[modifiedNodesID[i]] as HierarchyClassNodeDefinition).fKeyComponentTypes;
 				}
 				else if (modifiedNodes[modifiedNodesID[i]] is HierarchyReferenceNodeDefinition)
 				{
@@ -1688,8 +1689,8 @@ namespace Belnelia.BELRELIO.Hierarchy
 
 				if (modifiedNodes[modifiedNodesID[i]] is HierarchyClassNodeDefinition)
 				{
-					if (ContentTypeChanged(modifiedNodes[modifiedNodesID[i]], originalItem))
-						baseClassComponentId = (modifiedNodes[modifiedNodesID[i]] as HierarchyClassNodeDefinition).BaseClassDefinition.ID;
+					baseClassComponentId = (modifiedNodes[modifiedNodesID[i]] as HierarchyClassNodeDefinition).BaseClassDefinition.ID;
+					referencedNodeId = (modifiedNodes[modifiedNodesID[i]] as HierarchyClassNodeDefinition).fKeyComponentTypes;
 				}
 				else if (modifiedNodes[modifiedNodesID[i]] is HierarchyReferenceNodeDefinition)
 				{
