@@ -335,8 +335,10 @@ namespace Belnelia.BELRELIO.Hierarchy
             else
                if (child.NodeType == HierarchyNodeType.ClassElement)
                {
-                  if (otherChild != null)
+                  if (otherChild is HierarchyClassNodeDefinition)
                      compareVal = ((HierarchyClassNodeDefinition)otherChild).BaseClassDefinitionID;
+                  else
+                     compareVal = null;
                   // The difference is added when the IDs differ, or always when the caller asked
                   // for a full report rather than only differences.
                   if (!((HierarchyClassNodeDefinition)child).BaseClassDefinitionID.Equals(compareVal) || !reportOnlyDifferences)
@@ -1123,6 +1125,7 @@ namespace Belnelia.BELRELIO.Hierarchy
 
             foreach (IHierarchyNodeDefinition node in nodes)
             {
+               p.PropertyValue = null;
                ReflectedNodeRead(node, p, names);
                arrList.Add(p.PropertyValue);
             }
