@@ -595,6 +595,11 @@ namespace Belnelia.BELRELIO.Hierarchy
 			// Removing an unknown ID does nothing, but hierarchyNodesID is still cleared.
 			this.nodes.Remove(nodeID);
 			this.hierarchyNodesID = 0;
+			if(nodeID == this.rootNodeID)
+			{
+				this.rootNodeID = 0;
+				this.rootNodeEstablished = false;
+			}
 		}
 
 		/// <summary>
