@@ -151,11 +151,11 @@ namespace Belnelia.BELRELIO.Hierarchy
 					var sourceData = sourceDefinition.RawData;
 					if (sourceData != null)
 					{
-						// The hierarchy level and fkComponentTypes are not copied here, so they
-						// keep their previous values.
 						this.nodeType = sourceData.NodeType;
 						this.queryDefinition = sourceData.QueryDefinition;
+						this.fkComponentTypes = sourceData.fKeyComponentTypes;
 						this.applicableComponentTypes = sourceData.ApplicableComponentTypes;
+						this.hierarchyLevelID = sourceData.HierarchyLevelID;
 						this.baseClassDefinitionID = sourceData.BaseClassDefinitionID;
 						this.referencedNodeID = sourceData.ReferencedNodeID;
 						this.imageName = sourceData.ImageName;
