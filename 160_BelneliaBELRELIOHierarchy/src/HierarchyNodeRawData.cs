@@ -82,7 +82,7 @@ namespace Belnelia.BELRELIO.Hierarchy
       fkComponentTypes      = info.GetInt32(          "fkComponentTypes");
       // The array is stored under its own key and cloned so the restored node does not share the
       // array held in the serialization info.
-      applicableComponentTypes = (System.Type[])      ((System.Type[])info.GetValue("applicableComponentTypes", typeof(System.Type))).Clone();
+      applicableComponentTypes = (System.Type[])      ((System.Type[])info.GetValue("applicableComponentTypes", typeof(System.Type[]))).Clone();
 
       baseClassDefinitionID = info.GetInt32(          "baseClassDefinitionID");
       imageName             = info.GetString(         "imageName");
