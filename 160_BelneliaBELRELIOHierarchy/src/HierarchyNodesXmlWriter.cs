@@ -179,7 +179,7 @@ namespace Belnelia.BELRELIO.Hierarchy
 
 				for (int j = 0; j < nodeChildren.Length; j++)
 				{
-					writer.WriteElementString("ChildID", nameSpace, XmlConvert.ToString(((IIdentity)nodeChildren[j]).ID));
+					writer.WriteElementString("ChildID", nameSpace, XmlConvert.ToString(nodeChildren[j] is HierarchyNodeDefinition ? ((HierarchyNodeDefinition)nodeChildren[j]).RawID : ((IIdentity)nodeChildren[j]).ID));
 				}
 				writer.WriteEndElement();
 				//</NodeChildren>
