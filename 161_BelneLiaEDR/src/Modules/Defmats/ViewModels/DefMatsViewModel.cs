@@ -318,7 +318,6 @@ namespace BelneLia.EDR.Modules.Defmats.ViewModels
             {
                 MessageBox.Show(ex.Message);
                 FileSystem.FileClose(fileID);
-                return;
             }
             if (id < 99)
             {
@@ -440,7 +439,6 @@ namespace BelneLia.EDR.Modules.Defmats.ViewModels
             saveFileDialog.FileName = this._baseFileName;
             if (saveFileDialog.ShowDialog() == true)
             {
-                this.Save(null);
                 this.SaveBase(saveFileDialog.FileName);
             }
         }
