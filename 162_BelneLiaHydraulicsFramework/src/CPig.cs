@@ -61,10 +61,10 @@ namespace BelneLia.Hydraulics.Framework
 			}
 			set 
 			{
-				// For the pipes the check runs in the setter, before the value is stored, so it
-				// sees the previous pipe.
-				IsPigReady();
+				// For the pipes the check runs in the setter, after the value is stored, so it
+				// sees the new pipe.
 				entryPipe = value; 
+				IsPigReady();
 			}
 		}
 
@@ -97,8 +97,8 @@ namespace BelneLia.Hydraulics.Framework
 			}
 			set 
 			{ 
-				IsPigReady();
 				exitPipe = value; 
+				IsPigReady();
 			}
 		}
 
@@ -307,6 +307,9 @@ namespace BelneLia.Hydraulics.Framework
 			name.Description = mPig.name.Description;
 			name.Value = mPig.name.Value;
 
+			entryPipe = mPig.entryPipe;
+			exitPipe = mPig.exitPipe;
+
 			entryLocation = new RealProperty();
 			entryLocation.Description = mPig.entryLocation.Description;
 			entryLocation.Value = mPig.entryLocation.Value;
@@ -462,6 +465,12 @@ namespace BelneLia.Hydraulics.Framework
 				}
 
 				
+				// **** Entry and exit pipes ****
+				if(entryPipe == null || exitPipe == null)
+				{
+					pigReady = false;
+				}
+
 				// **** Model ****
 				if(model.Value < 0)
 				{
