@@ -581,9 +581,9 @@ namespace BelneLia.Hydraulics.Framework
                     this.Network.UnitOps[ii].WhatTypeUnitOp(ref unitOpType);
                     Plugins unitOpSolverPlugins = mModelSupport.UnitOpSolverPlugins(unitOpType) as Plugins; //retrieves for that unitOpType all UnitOpSolverPlugIns
                     ilocPlug = 0;
-                    // Unlike the Create methods, this loop has no fallback. If no plugin matches,
-                    // unitOpSolver keeps the last candidate read, or the previous unit op's solver
-                    // when the list is empty.
+                    unitOpSolver = null;
+                    // As in the Create methods, the first plugin is used when none matches. When
+                    // the list is empty, unitOpSolver stays null.
                     while (ilocPlug < unitOpSolverPlugins.Count)
                     {
                         unitOpSolver = unitOpSolverPlugins.Item(ilocPlug).Object as UnitOpSolver;
@@ -595,6 +595,10 @@ namespace BelneLia.Hydraulics.Framework
                             break;
                         }
                         ilocPlug++;
+                    }
+                    if (ilocPlug >= unitOpSolverPlugins.Count && unitOpSolverPlugins.Count > 0)
+                    {
+                        unitOpSolver = unitOpSolverPlugins.Item(0).Object as UnitOpSolver;
                     }
                     // Throws when unitOpSolver is null. The catch below then reports the failure
                     // as a failed SetSolverUnitOpLocally.
