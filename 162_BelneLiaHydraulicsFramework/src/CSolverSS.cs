@@ -51,17 +51,15 @@ namespace BelneLia.Hydraulics.Framework
 	    /// </summary>
 	    virtual public void DoCallBack()
 	    {
-		    int Func;
-		    int ThisPtr;
+		    IntPtr Func;
+		    IntPtr ThisPtr;
 
-		    // ToInt32 throws OverflowException on a 64-bit process when the pointer does not fit
-		    // in 32 bits. The emitted calli also passes the pointers as 32-bit ints.
-		    Func = mPtrFunc.ToInt32(); 
-		    ThisPtr = mPtrThis.ToInt32();
+		    // The pointers are kept at their native size and passed to the stub as arguments.
+		    Func = mPtrFunc; 
+		    ThisPtr = mPtrThis;
 		    // A zero pointer in either value skips the callback without raising an error.
-		    if (Func == 0 || ThisPtr == 0) return;
-		    // The stub is emitted only once, with the pointer values of that first call baked into
-		    // its IL. Later SetupCallBack calls with new pointers still call the first target.
+		    if (Func == IntPtr.Zero || ThisPtr == IntPtr.Zero) return;
+		    // The stub is emitted only once; the current pointer values are passed to it on each call.
 		    if (mAsmname == null) 
             {
 			    //Define Dynamic Assembly
@@ -70,18 +68,18 @@ namespace BelneLia.Hydraulics.Framework
 			    mDynasm = AppDomain.CurrentDomain.DefineDynamicAssembly(mAsmname, AssemblyBuilderAccess.Run);
 			    mDynmod = mDynasm.DefineDynamicModule("HYSYS CallBack Module");
 			    mDynmethod = mDynmod.DefineGlobalMethod("HYSYSCallBack",
-				    (MethodAttributes)(MethodAttributes.Static | MethodAttributes.FamANDAssem | MethodAttributes.Family),typeof(void),null);
+				    (MethodAttributes)(MethodAttributes.Static | MethodAttributes.FamANDAssem | MethodAttributes.Family),typeof(void),new Type[] { typeof(IntPtr), typeof(IntPtr) });
 			    mGen = mDynmethod.GetILGenerator();
-			    mGen.Emit(OpCodes.Ldc_I4, ThisPtr);
-			    mGen.Emit(OpCodes.Ldc_I4, Func);
+			    mGen.Emit(OpCodes.Ldarg_0);
+			    mGen.Emit(OpCodes.Ldarg_1);
                     // Calls the native function with the stdcall convention, passing the host
-                    // "this" value as its single int argument.
-                    mGen.EmitCalli(OpCodes.Calli, System.Runtime.InteropServices.CallingConvention.StdCall, typeof(void), new Type[] { typeof(int) });
+                    // "this" value as its single pointer-sized argument.
+                    mGen.EmitCalli(OpCodes.Calli, System.Runtime.InteropServices.CallingConvention.StdCall, typeof(void), new Type[] { typeof(IntPtr) });
 			    mGen.Emit(OpCodes.Ret);
 			    mDynmod.CreateGlobalFunctions();
 		    }
 		    MethodInfo Minfo = mDynmod.GetMethod("HYSYSCallBack");
-		    Minfo.Invoke(null,null);
+		    Minfo.Invoke(null,new object[] { ThisPtr, Func });
 	    }
     }
 }
