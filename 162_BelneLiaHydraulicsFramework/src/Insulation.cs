@@ -289,8 +289,8 @@ namespace BelneLia.Hydraulics.Framework
 		}
 
 		/// <summary>
-		/// Outer diameter is the internal diameter plus each layer thickness added once. For
-		/// example, 0.1 plus layers of 0.01 and 0.02 gives 0.13.
+		/// Outer diameter is the internal diameter plus each layer thickness added twice. For
+		/// example, 0.1 plus layers of 0.01 and 0.02 gives 0.16.
 		/// </summary>
 		public static double HTFSExternalHTC(Insulation ins, object Void)
 		{
@@ -300,7 +300,7 @@ namespace BelneLia.Hydraulics.Framework
 			double outerDiameter = ins.InternalDiameter.Value;
 			for (int i=0; i< ins.NLayers;i++)
 			{
-				outerDiameter += ins.InsulationLayers[i].Thickness.Value;
+				outerDiameter += 2 * ins.InsulationLayers[i].Thickness.Value;
 			}
 			
 			switch (media)
