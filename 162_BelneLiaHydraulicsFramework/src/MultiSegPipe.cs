@@ -344,8 +344,8 @@ namespace BelneLia.Hydraulics.Framework
 		{
 			get
 			{
-				// The pipe reports heat transfer as on when any segment has it on. The value set
-				// below is stored but not read by this getter.
+				// The pipe reports heat transfer as on when any segment has it on. The setter below
+				// passes its value to every segment.
 				for(int i = 0 ; i < NumberOfSegments;i++)
 				{
 					if(GetPipeSegment(i).HeatTransferOnOff == true)
@@ -356,6 +356,10 @@ namespace BelneLia.Hydraulics.Framework
 			set
 			{
 				heatTransferOnOff = value;
+				for(int i = 0 ; i < NumberOfSegments;i++)
+				{
+					getpipesegment(i).HeatTransferOnOff = value;
+				}
 			}
 		}
 
@@ -574,19 +578,33 @@ namespace BelneLia.Hydraulics.Framework
 				int TotalNumberOfPoints = 0;
 				double[] toReturn;
 				
-				// Unlike PointValues, this array keeps every segment's points, including the
-				// duplicated joints, and each segment's locations start again from 0.
+				// As in PointValues, each joint is kept once, and each later segment's locations
+				// continue from the end of the previous segment.
 				for(int i = 0; i < pipeSegments.Count;i++)
 				{
-					TotalNumberOfPoints += getpipesegment(i).NumberOfPointsStored;
+					TotalNumberOfPoints += getpipesegment(i).NumberOfPointsStored - (i > 0 ? 1 : 0);
 				}
 				
 				toReturn= new double[TotalNumberOfPoints];
 
 				for(int i = 0; i < pipeSegments.Count;i++)
 				{
-					Array.Copy(getpipesegment(i).LocationOfPointsStored,0,toReturn,index,getpipesegment(i).NumberOfPointsStored);
-					index += getpipesegment(i).NumberOfPointsStored;
+					double[] segLocations = getpipesegment(i).LocationOfPointsStored;
+					int segPoints = getpipesegment(i).NumberOfPointsStored;
+					if(i == 0)
+					{
+						Array.Copy(segLocations,0,toReturn,index,segPoints);
+						index += segPoints;
+					}
+					else
+					{
+						double offset = toReturn[index - 1] - segLocations[0];
+						for(int j = 1; j < segPoints; j++)
+						{
+							toReturn[index] = segLocations[j] + offset;
+							index += 1;
+						}
+					}
 				}
 				return toReturn;
 			}
