@@ -694,6 +694,8 @@ namespace BelneLia.Hydraulics.Framework
                         XmlFile       = DynamicSolverCollection.ReturnXMLFile(i);
                         Sover.CreateNewSolverUnitOpLocally(UnitOp, XmlFile);
 					}
+
+					SetTopologyDirtySolvers();
 				}
 				else
 				{
@@ -857,6 +859,8 @@ namespace BelneLia.Hydraulics.Framework
 				}
 				// Idx is the occurrence among unit ops with this name, not a collection index,
 				// e.g. names A, B, A with Idx 1 deletes position 2.
+				if(Idx >= j)
+					throw new ArgumentOutOfRangeException("Idx");
 				DeleteUnitOpWithIndex(IndexArr[Idx]);
 				
 			}
@@ -1016,7 +1020,7 @@ namespace BelneLia.Hydraulics.Framework
 				int TotalOp		= 0;
 				int PortTotal	= 0;
 				UnitOp UnitOp	= null;
-				// Recreating ports drops their diameters, so up to three port diameters are kept
+				// Recreating ports drops their diameters, so each port diameter is kept
 				// here and written back afterwards.
 				double[] DiameterArray	= new double[3];
 
@@ -1025,6 +1029,7 @@ namespace BelneLia.Hydraulics.Framework
 				{
 					UnitOp = UnitOps[Idx1];
 					PortTotal = UnitOp.PortCollection.Count;
+					DiameterArray = new double[PortTotal];
 					for(Idx2 = 0; Idx2 < PortTotal;Idx2++)
 					{
 						DiameterArray[Idx2] = UnitOp.PortCollection.Item(Idx2).Diameter.Value;
