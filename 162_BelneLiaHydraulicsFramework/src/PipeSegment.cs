@@ -140,6 +140,9 @@ public class PipeSegment: UnitOp, IUnitOp, IPipeSegment, IPointValueSet, IPointV
 			height.Value = Height;
 			internalDiameter.Value = InternalDiameter;
 			roughness.Value = Roughness;
+			// NCells cells have NCells + 1 points; callers pass -1 when they set the points later.
+			if (NCells > 0)
+				NumberOfPointsStored = NCells + 1;
 
 			// Both port diameters follow the bore, so the connected unit operations see the same
 			// diameter as the pipe.
