@@ -96,6 +96,8 @@ namespace BelneLia.Hydraulics.Framework
             set
             {
                 Diameters = value;
+                this.PortCollection.Item(0).Diameter = Diameters[0];
+                this.PortCollection.Item(1).Diameter = Diameters[1];
             }
         }
 		#endregion
