@@ -17,9 +17,9 @@ namespace BelneLia.Hydraulics.Framework
 	    protected IRealValue numberOfPointsStored;
 		protected IPhysicalPropertyPackage propertyPackage;
 		/// <summary>
-		/// The seed comes from the clock, so two unit ops built in the same tick get the same ID.
+		/// One generator is shared by all unit ops, so unit ops built in the same tick get different IDs.
 		/// </summary>
-		private Random random = new Random((int)System.DateTime.Now.Ticks);
+		private static Random random = new Random((int)System.DateTime.Now.Ticks);
         protected IPortCollection portCollection;
 		protected IMessageLog log;
 		protected string unitOpName;
@@ -465,9 +465,8 @@ namespace BelneLia.Hydraulics.Framework
 		    IPort portZero = (IPort)this.portCollection.Item(1);
 			IPort thisPort = new Port();	//this is the port we have to make connection with
 			thisPort = (IPort)MyUnitOp.PortCollection.Item(0);
-			// This compares IRealValue references, not the values inside them, so it passes only
-			// when both ports share the same diameter object.
-			if (portZero.Diameter == thisPort.Diameter)
+			// This compares the diameter values held by both ports.
+			if (portZero.Diameter.Value == thisPort.Diameter.Value)
 			{
                 var thisPortCollectionSet = this.portCollection as IPortCollectionSet;
 			    thisPortCollectionSet.PutPort(1, thisPort);
@@ -566,7 +565,7 @@ namespace BelneLia.Hydraulics.Framework
             portOne = this.portCollection.Item(0);
 			IPort thisPort = new Port();
 			thisPort = (IPort)MyUnitOp.PortCollection.Item(1);
-			if (portOne.Diameter == thisPort.Diameter)
+			if (portOne.Diameter.Value == thisPort.Diameter.Value)
 			{
                 var thisPortCollectionSet = this.portCollection as IPortCollectionSet;
                 thisPortCollectionSet.PutPort(0, thisPort);
@@ -633,9 +632,9 @@ namespace BelneLia.Hydraulics.Framework
 			IUnitOp op2 = null;
 			disconnectPort.GetUnitOpConnected(0, ref op1);
 			disconnectPort.GetUnitOpConnected(1, ref op2);
-			// Whichever side this op sits on is cleared; the other side's handling then calls
-			// CreateNewPort on the op that was in the cleared slot.
-			if(op1 == this)
+			// The neighbour's side is cleared, and CreateNewPort is called on the op that was
+			// in the cleared slot.
+			if(op1 != this)
 			{
 				disconnectPort.DisconnectUnitOp(0);
                 var op1PortCollectionSet = op1.PortCollection as IPortCollectionSet;
