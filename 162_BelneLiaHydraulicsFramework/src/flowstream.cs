@@ -539,7 +539,7 @@ namespace BelneLia.Hydraulics.Framework
 						
 					for(K1 = 0; K1 < phaseCount; K1 ++ )
 					{
-						TempPhaseSolver = GetPhaseByID(K1) as IHydraulicPhase;
+						TempPhaseSolver = Phases[K1] as IHydraulicPhase;
 						if(TempPhaseSolver != null)
 						{
 							TempPhaseSolver.MassFlowRate.Value = TempLMASFR[K1];
@@ -591,7 +591,7 @@ namespace BelneLia.Hydraulics.Framework
 										{
 											TempPhaseSolver.Velocity.Value = 
 												TempLMASFR[K1] /
-												(GetPhaseByID(K1).Density.Value *
+												(TempPhaseSolver.Density.Value *
 												TempPhaseSolver.PerCentAreaOccupied.Value * tArea);//tArea
 										}
 										else
@@ -1003,6 +1003,7 @@ namespace BelneLia.Hydraulics.Framework
 		private IHydraulicFlowStream flowStream;
 		private IInsulation properInsulation;
 		private IRealValue location;
+		private static readonly System.Random streamIdRandom = new Random();
 		/// <summary>
 		/// The default constructor for the Pointvalue.
 		/// </summary>
@@ -1083,8 +1084,7 @@ namespace BelneLia.Hydraulics.Framework
 				object stream = flowStream.Clone();	// create a clone
 				this.flowStream = stream as IHydraulicFlowStream;	
 				// assign a new stream ID to the hydraulic flowstream object 
-				System.Random rnd = new Random();
-				this.flowStream.StreamID = rnd.Next();
+				this.flowStream.StreamID = streamIdRandom.Next();
 			}
 			else
 			{
