@@ -160,11 +160,17 @@ namespace BelneLia.Exchange.Launcher
         /// <param name="unzipDirectory">the folder for unzip</param>
         private static void Unzip(string zipToUnpack, string unzipDirectory)
         {
+            string root = Path.GetFullPath(unzipDirectory).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             using (ZipFile zip = ZipFile.Read(zipToUnpack))
             {
                 foreach (
                     var item in zip)
                 {
+                    string target = Path.GetFullPath(Path.Combine(root, item.FileName));
+                    if (!target.StartsWith(root, StringComparison.OrdinalIgnoreCase))
+                    {
+                        continue;
+                    }
                     item.Extract(unzipDirectory, ExtractExistingFileAction.OverwriteSilently);
                 }
             }
