@@ -17,9 +17,15 @@ namespace BelneLia.Exchange.Launcher
         public DocumentSetInfo CurrentFileInfo { get; set; }
 
         /// <summary>
-        /// record has been handled, other won't handle this record
+        /// record has been handled, other won't handle this record. Args raised without a
+        /// RoutedEvent keep the flag in a field, as RoutedEventArgs refuses to set Handled then.
         /// </summary>
-        public bool Handled { get; set; }
+        public new bool Handled
+        {
+            get { return RoutedEvent != null ? base.Handled : _Handled; }
+            set { if (RoutedEvent != null) base.Handled = value; else _Handled = value; }
+        }
+        private bool _Handled;
 
         /// <summary>
         /// the detail window or share window
