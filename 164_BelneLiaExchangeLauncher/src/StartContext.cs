@@ -260,12 +260,12 @@ namespace BelneLia.Exchange.Launcher
         /// </summary>
         public void ResetToDefault()
         {
-            // OtherSearchValues is not cleared, so HaveFilters stays true after a reset if it held
-            // entries.
+            // OtherSearchValues is cleared too, so HaveFilters is false after a reset.
             SearchKeywords = string.Empty;
             _ProcessesFilters.Clear();
             _ContenttypesFilters.Clear();
             _CategoriesFilters.Clear();
+            _OtherSearchValues.Clear();
             _OtherSearchValuesDisplay.Clear();
             _PurposeCodeName = string.Empty;
             _PurposeDisplayName = string.Empty;
@@ -307,11 +307,25 @@ namespace BelneLia.Exchange.Launcher
         /// <returns></returns>
         public object Clone()
         {
-            // Copies the list entries into new lists; OtherSearchValues, its display map, the
-            // query fields, the flags and RankDictionary are not copied and take constructor
-            // defaults.
+            // Copies the list entries into new lists, the other search values, the query fields and
+            // the flags; RankDictionary is not copied and takes its default.
             StartContext result = new StartContext();
             result.SearchKeywords = this.SearchKeywords;
+            foreach (KeyValuePair<string, List<string>> entry in _OtherSearchValues)
+            {
+                result.OtherSearchValues.Add(entry.Key, entry.Value == null ? null : new List<string>(entry.Value));
+            }
+            foreach (KeyValuePair<string, string> entry in _OtherSearchValuesDisplay)
+            {
+                result.OtherSearchValuesDisplay.Add(entry.Key, entry.Value);
+            }
+            result.QueryString = this.QueryString;
+            result.QFilter = this.QFilter;
+            result.Title = this.Title;
+            result.Sort = this.Sort;
+            result.IsSearchPerform = this.IsSearchPerform;
+            result.IsSearchFromSolr = this.IsSearchFromSolr;
+            result.IsIncludedGroups = this.IsIncludedGroups;
             foreach (ProcessBelneLia item in _ProcessesFilters)
             {
                 result.ProcessesFilters.Add(item);
