@@ -29,6 +29,10 @@ namespace BelneLia.InContextGuidance.Localization
             if (string.IsNullOrEmpty(aspenLanguageCode))
             {
                 string systemLanguageCode = System.Threading.Thread.CurrentThread.CurrentUICulture.ThreeLetterWindowsLanguageName;
+                if (System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "es")
+                {
+                    systemLanguageCode = "SPA"; // Windows reports Spanish as "ESN", "ESP" or a regional code
+                }
 
                 // ThreeLetterWindowsLanguageName is a Windows code such as "FRA", matched against
                 // the same codes the switch below handles.
