@@ -453,7 +453,7 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess.Communicat
         {
             // The _disposed flag makes repeated calls do nothing, whether they come from user code
             // or from the finalizer.
-            if (!_disposed)
+            if (!_disposed && _access != null)
             {
                 _access.Stop();
                 _access.Dispose();
