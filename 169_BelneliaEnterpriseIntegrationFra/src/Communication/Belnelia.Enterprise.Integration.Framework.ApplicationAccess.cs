@@ -181,6 +181,7 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess.Communicat
             return _access.Status;
         }
         public void Dispose() {
+            Stop();
         }
     }
 }
