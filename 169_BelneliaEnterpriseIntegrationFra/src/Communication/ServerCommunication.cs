@@ -638,6 +638,11 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess.Communicat
         {
             try
             {
+                System.Timers.Timer timer = _callbackTimer;
+                _callbackTimer = null;
+                if (timer != null)
+                    timer.Dispose();
+
                 lock (_proxyLock)
                 {
                     if (!_disposed)
