@@ -68,9 +68,23 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess
                 // concurrent calls do not collide.
                 ServerCommunication server = new ServerCommunication(string.Format("ApplicationManager_{0}", Guid.NewGuid().ToString()), "Application Manager");
                 server.Start();
-                app = server.GetListOfApplications();
-                // Stop and Dispose run only on success; if fetching throws, the server object is
-                // left as it is.
+                try
+                {
+                    app = server.GetListOfApplications();
+                }
+                catch
+                {
+                    try
+                    {
+                        server.Stop();
+                    }
+                    finally
+                    {
+                        server.Dispose();
+                    }
+                    throw;
+                }
+                // Stop and Dispose also run when fetching throws, before the exception propagates.
                 server.Stop();
                 server.Dispose();
                 return app;
