@@ -91,7 +91,20 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess
             //make sure the console is subscribed for start events for this service
             System.Threading.Thread.Sleep(2000);
             // If the framework does not acknowledge, this throws and _isStarted stays false.
-            SendStartMessage();
+            try
+            {
+                SendStartMessage();
+            }
+            catch
+            {
+                _access.ResponseRemove(_topic);
+                _access.SubscribeRemove(_topic);
+                _access.PublishReceived -= new SubscribeDirect(_access_PublishReceived);
+                _access.RequestReceived -= new ResponseDirect(_access_RequestReceived);
+                _access.Stop();
+                _access = null;
+                throw;
+            }
             this._isStarted = true;
         }
 
@@ -105,6 +118,7 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess
             {
                 throw new ConfigurationException("Administration Already stopped.");
             }
+            this._isStarted = false;
 
             try
             {
