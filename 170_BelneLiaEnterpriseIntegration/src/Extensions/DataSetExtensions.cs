@@ -43,10 +43,16 @@ namespace BelneLia.Enterprise.Integration.Extensions
                 for (int i = 1; i < rowSize; i++)
                 {
                     var dataRow = dataTable.NewRow();
-                    for (int j = 0; j < dataTable.Columns.Count; j++)
+                    for (int j = 0, k = 0; j < columnSize; j++)
                     {
+                        // Columns with a null header are skipped.
+                        if (objectArray[0, j] == null)
+                        {
+                            continue;
+                        }
+
                         // Nulls become DBNull because a DataRow does not accept null.
-                        dataRow[j] = objectArray[i, j] == null
+                        dataRow[k++] = objectArray[i, j] == null
                             ? DBNull.Value
                             : objectArray[i, j];
                     }
