@@ -107,21 +107,21 @@ namespace Bravilio.ixreRio.ABE.Extensions
             // should call InitialProperties first; a null string throws here.
             if (context.Length == 0) return;
 
-            // Data without the header is taken as raw RTF: only the length is recorded and
-            // OleFileBinary is left unchanged.
+            // Data without the header is taken as raw RTF and kept as the OLE file data.
             if (!context.StartsWith("!"))
             {
                 OleFileAction = "R";
                 OleFileLength = context.Length;
+                OleFileBinary = context;
                 return;
             }
 
-            // The closing '!' is found with LastIndexOf, so a '!' inside the picture, file or OLE
-            // data moves the split point and breaks every offset below.
-            int delimitPos = context.LastIndexOf("!");
             // A string that is only "!" or has no second '!' is ignored.
-            if (delimitPos < 1) return;
-            string subContext = context.Substring(0, delimitPos);
+            if (context.IndexOf('!', 1) < 1) return;
+            // The closing '!' is where the header read below ends: the names are length-prefixed,
+            // so a '!' inside a name or inside the picture, file or OLE data does not move it.
+            int delimitPos = context.Length;
+            string subContext = context;
 
             // figure out picture delimite position
             int pos = 1;
@@ -155,9 +155,6 @@ namespace Bravilio.ixreRio.ABE.Extensions
             // No digits here makes Int32.Parse throw FormatException; callers get that exception,
             // not a partial result.
             PictureLength = Int32.Parse(strLength);
-            // Picture data starts right after the closing '!'. Example: header end at 20 and
-            // PictureLength 4 takes characters 21 to 24.
-            PictureBinary = context.Substring(delimitPos + 1, PictureLength);
 
             //calculate file Length
             strLength = "";
@@ -181,8 +178,6 @@ namespace Bravilio.ixreRio.ABE.Extensions
                 pos++;
             }
             FileLength = Int32.Parse(strLength);
-            // File data follows the picture data, so its offset adds PictureLength.
-            FileBinary = context.Substring(delimitPos + 1 + PictureLength, FileLength);
 
             //OLE file
             OleFileAction = subContext[pos++].ToString();
@@ -193,6 +188,12 @@ namespace Bravilio.ixreRio.ABE.Extensions
                 pos++;
             }
             OleFileLength = Int32.Parse(strLength);
+            delimitPos = pos;
+            // Picture data starts right after the closing '!'. Example: header end at 20 and
+            // PictureLength 4 takes characters 21 to 24.
+            PictureBinary = context.Substring(delimitPos + 1, PictureLength);
+            // File data follows the picture data, so its offset adds PictureLength.
+            FileBinary = context.Substring(delimitPos + 1 + PictureLength, FileLength);
             // The OLE data is taken as the whole remainder, not OleFileLength characters, so the
             // stored length is not checked against it.
             OleFileBinary = context.Substring(delimitPos + 1 + PictureLength + FileLength);
