@@ -22,24 +22,26 @@ namespace Bravilio.ixreRio.Service.ABE.ShowDatasheet
         public static ShowDatasheet Parse(string accessList)
         {
             // Returns the cached document when the same XML text arrives again; any other text
-            // replaces the cache. The check runs outside the lock, so two threads with different
-            // text can both parse, and the last one to finish wins.
-            if (document == null || (String.Equals(accessControlText, accessList, StringComparison.Ordinal) == false))
-                lock (objLock)
+            // replaces the cache. The check, the parse and the return all run under the lock.
+            lock (objLock)
+            {
+                if (document == null || (String.Equals(accessControlText, accessList, StringComparison.Ordinal) == false))
                 {
-                    // The text is stored before deserializing, so if deserializing throws, the
-                    // next call with the same text finds a match and returns the older document.
-                    accessControlText = accessList;
-                    using (XmlReader reader = XmlReader.Create(new StringReader(accessControlText)))
+                    // The text is stored only after deserializing succeeds, so a failed parse
+                    // leaves the previous text and document together.
+                    using (XmlReader reader = XmlReader.Create(new StringReader(accessList)))
                     {
                         XmlSerializer serializer = new XmlSerializer(typeof(XMLMessage));
                         XMLMessage message = (XMLMessage)serializer.Deserialize(reader);
-                        document = message.document.datasheet;
+                        ShowDatasheet parsed = message.document.datasheet;
                         // Fills the per-page field lists, which are not part of the XML mapping.
-                        document.InitialDatasheetPage();
+                        parsed.InitialDatasheetPage();
+                        document = parsed;
+                        accessControlText = accessList;
                     }
                 }
-            return document;
+                return document;
+            }
         }
 
         /// <summary>
