@@ -126,47 +126,47 @@ namespace Belnelia.ABE.Datasheets.Compiler
         /// </summary>
         public System.Collections.Generic.IEnumerable<Field> AllFields
         {
-            // Each list is enumerated without a null check, so every list must be set before this
-            // is read. The order here puts sketches third, which differs from the order used for
+            // A null list is treated as empty, so a case that lacks a field type can still be
+            // read. The order here puts sketches third, which differs from the order used for
             // markup and PDF output.
             get
             {
-                foreach (StringField sf in this.StringFields)
+                foreach (StringField sf in this.StringFields ?? Enumerable.Empty<StringField>())
                 {
                     yield return sf;
                 }
 
-                foreach (DateField df in this.DateFields)
+                foreach (DateField df in this.DateFields ?? Enumerable.Empty<DateField>())
                 {
                     yield return df;
                 }
 
-                foreach (SketchField sk in this.SketchFields)
+                foreach (SketchField sk in this.SketchFields ?? Enumerable.Empty<SketchField>())
                 {
                     yield return sk;
                 }
 
-                foreach (IntegerField inf in this.IntegerFields)
+                foreach (IntegerField inf in this.IntegerFields ?? Enumerable.Empty<IntegerField>())
                 {
                     yield return inf;
                 }
 
-                foreach (RealField rf in this.RealFields)
+                foreach (RealField rf in this.RealFields ?? Enumerable.Empty<RealField>())
                 {
                     yield return rf;
                 }
 
-                foreach (BooleanField bf in this.BooleanFields)
+                foreach (BooleanField bf in this.BooleanFields ?? Enumerable.Empty<BooleanField>())
                 {
                     yield return bf;
                 }
 
-                foreach (RadioField bf in this.RadioFields)
+                foreach (RadioField bf in this.RadioFields ?? Enumerable.Empty<RadioField>())
                 {
                     yield return bf;
                 }
 
-                foreach (CheckField bf in this.CheckFields)
+                foreach (CheckField bf in this.CheckFields ?? Enumerable.Empty<CheckField>())
                 {
                     yield return bf;
                 }
