@@ -51,7 +51,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
         {
             // Appends a pixel unit, so 12.5 becomes "12.5px". Unlike the string overload, this one
             // has no empty-value check, so 0 still yields "0px".
-            string css = val.ToString();
+            string css = val.ToString(System.Globalization.CultureInfo.InvariantCulture);
             css += "px";
             styles.Add(new KeyValuePair<string, string>(prop, css));
         }
@@ -388,6 +388,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
         {
              // Coordinates use invariant formatting so the SVG numbers do not depend on the
              // machine's culture.
+            props.RemoveAll(kv => kv.Key == "cx" || kv.Key == "cy" || kv.Key == "r");
              AddProp("cx", Common.ToInvariantCultureString(CX));
             AddProp("cy", Common.ToInvariantCultureString(CY));
             AddProp("r", Common.ToInvariantCultureString(R));
@@ -439,6 +440,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
 
         public override string GetProps()
         {
+            props.RemoveAll(kv => kv.Key == "x1" || kv.Key == "y1" || kv.Key == "x2" || kv.Key == "y2");
             AddProp("x1", Common.ToInvariantCultureString(X1));
             AddProp("y1", Common.ToInvariantCultureString(Y1));
             AddProp("x2", Common.ToInvariantCultureString(X2));
