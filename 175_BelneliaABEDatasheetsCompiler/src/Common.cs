@@ -55,7 +55,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
         public static double Unite(this string str, double added, double scale)
         {
             if (string.IsNullOrEmpty(str))
-                return added;
+                return added * scale;
 
             return (double.Parse(str) + added) * scale;
         }
