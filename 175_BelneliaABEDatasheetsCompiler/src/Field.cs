@@ -371,7 +371,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
                 // Estimates how many characters fit by assuming an even width per character, then
                 // drops two more to leave room for the ">" marker. Example: 20 characters
                 // measuring 150 in a width of 100 gives 13 - 2 = 11 characters plus ">".
-                var Maxlength = Convert.ToInt32(valueArr[textLineIndex].Length * width / valueWidth) - 2;
+                var Maxlength = Math.Max(0, Convert.ToInt32(valueArr[textLineIndex].Length * width / valueWidth) - 2);
                 string value = valueArr[textLineIndex].Substring(0, Maxlength) + ">";
                 tl = new PDFjet.NET.TextLine(font, value);
             }
