@@ -42,9 +42,10 @@ namespace Belnelia.ABE.Datasheets.Compiler
                 File.Delete(outFilePath);
             }
 
+            FileStream os = null;
             try
             {
-                FileStream os = new FileStream(outFilePath, FileMode.Create);
+                os = new FileStream(outFilePath, FileMode.Create);
                 BufferedStream bs = new BufferedStream(os);
                 PDFjet.NET.PDF pdf = new PDFjet.NET.PDF(bs);
 
@@ -68,8 +69,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
                     if (!File.Exists(templateFile))
                     {
                         // A missing template stops the whole compile without flushing or closing
-                        // the PDF, so the file left behind is incomplete and the stream stays
-                        // open.
+                        // the PDF, so the file left behind is incomplete.
                         return;
                     }
                     using (XmlReader reader = XmlReader.Create(templateFile))
@@ -91,6 +91,13 @@ namespace Belnelia.ABE.Datasheets.Compiler
                 // Errors are logged only at Debug level and not rethrown, so callers cannot tell
                 // that no PDF was produced.
                 logger.Debug(ex);
+            }
+            finally
+            {
+                if (os != null)
+                {
+                    os.Dispose();
+                }
             }
         }
 
