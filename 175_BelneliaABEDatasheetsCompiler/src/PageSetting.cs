@@ -264,9 +264,9 @@ namespace Belnelia.ABE.Datasheets.Compiler
                     // this means both width and height over than baseA4 width height.
                     var rHeight = Math.Round((double)Common.A4BaseHeight / height, 3);
                     var rWidth = Math.Round((double)Common.A4BaseWidth / width, 3);
-                    // When both sides overflow, the larger ratio is taken, so one side can still
-                    // exceed the page.
-                    Common.PDFScale = Math.Max(rHeight, rWidth);
+                    // When both sides overflow, the smaller ratio is taken, so both sides fit the
+                    // page.
+                    Common.PDFScale = Math.Min(rHeight, rWidth);
                     pdfScale = Common.PDFScale;
                 }
                 else if (scaledWidth > Common.A4BaseWidth || scaledHeight > Common.A4BaseHeight)
