@@ -338,7 +338,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
                             Weight = line.Weight,
                             EndX = line.EndX
                         };
-                        if (endY > lineRightBottom.Bottom)
+                        if (endY > lineRightBottom.Bottom && startY < lineRightBottom.Bottom)
                         {
                             if (startY >= lineTopLeft.Top && startY < lineRightBottom.Bottom)
                             {
@@ -359,7 +359,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
                             l.StartY = lineTopLeft.Top.ToString();
                             repeatLines.Add(l);
                         }
-                        newLines.Add(l);
+                        if (l.StartY != null && l.EndY != null) newLines.Add(l);
                     }
                 }
                 else if (startY == endY && lineTopLeft.Top <= startY && startY <= lineRightBottom.Bottom)
