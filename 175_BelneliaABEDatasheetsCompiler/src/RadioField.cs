@@ -159,7 +159,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
         {
             // The stored value is the position of the selected button; FirstOrDefault returns null
             // when no data matches this ID.
-            string value = maps.Data == null ? string.Empty : maps.Data.RadioFields.FirstOrDefault(r => r.FieldId == this.ID).Value;
+            string value = maps.Data == null ? string.Empty : (maps.Data.RadioFields.FirstOrDefault(r => r.FieldId == this.ID)?.Value ?? string.Empty);
             for (int i = 0; i < this.RadioButton.Count; i++)
             {
                 var bt = this.RadioButton[i];
