@@ -132,15 +132,23 @@ namespace Belnelia.ABE.Datasheets.Compiler
                 if (string.IsNullOrEmpty(name)) { return; }
                 string state = field == null ? "256" : field.State;
                 // Each call adds a text line below the picture, one row high and as wide as the
-                // box; the list grows on every PDF draw of this instance.
-                this.TextLine.Add(new TextLine() { X = TLX, Y = BRY, Length = (Convert.ToInt32(BRX) - Convert.ToInt32(TLX)).ToString(), Height = FileNameRowHeight });
+                // box; the line is kept only while this file name is drawn.
+                var fileLine = new TextLine() { X = TLX, Y = BRY, Length = (Convert.ToInt32(BRX) - Convert.ToInt32(TLX)).ToString(), Height = FileNameRowHeight };
+                this.TextLine.Add(fileLine);
                 Dictionary<string, string> fileMessage = new Dictionary<string, string>();
                 fileMessage.Add("font", "23");
                 fileMessage.Add("alignment", "2");
                 fileMessage.Add("verticalAlignment", "1");
                 fileMessage.Add("state", state);
                 fileMessage.Add("value", "Content File : " + name);
-                PDFTextLine(maps, fileMessage);
+                try
+                {
+                    PDFTextLine(maps, fileMessage);
+                }
+                finally
+                {
+                    this.TextLine.Remove(fileLine);
+                }
             }
             catch (Exception ex)
             {
