@@ -53,6 +53,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
                 int repeatNewBase = 0;
                 if (pageNumber == 0)
                 {
+                    repeatLength += repeatStart;
                     repeatStart = 0;
                 }
                 else if (pageNumber > 0)
@@ -68,6 +69,15 @@ namespace Belnelia.ABE.Datasheets.Compiler
         public void AddTexts(IEnumerable<Text> texts)
         {
             page.Primitives.Texts.AddRange(texts);
+        }
+
+        /// <summary>
+        /// A copied page loses the Repeated flag, which is not serialised, so its repeated texts
+        /// are the ones at the places of the original page's repeated texts.
+        /// </summary>
+        internal List<Text> GetRepeatTexts(List<Text> originalTexts)
+        {
+            return page.Primitives.Texts.Where((t, k) => k < originalTexts.Count && originalTexts[k].Repeated).ToList();
         }
 
         public void GetPDF(PDFPageSetting maps, int pageNumber)
@@ -156,8 +166,8 @@ namespace Belnelia.ABE.Datasheets.Compiler
                     int processIndex = a.X.ToInt();//a.X is ranged on [0,...,PageWidth]
                     int newX = processIndex - pageOffset + repeatStart;
                     // An annotation is kept only if its moved coordinate falls in [repeatStart,
-                    // repeatLength). This is an absolute bound, not repeatStart + repeatLength.
-                    if (newX >= repeatStart && newX < repeatLength) //if this across or is in repeated order 
+                    // repeatStart + repeatLength).
+                    if (newX >= repeatStart && newX < repeatStart + repeatLength) //if this across or is in repeated order 
                     {
                         a.X = newX.ToInvariantCultureString();
                         return true;
@@ -167,7 +177,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
                 {
                     int processIndex = a.Y.ToInt();//a.Y is ranged on  [0,...,PageHeight]
                     int newY = processIndex - pageOffset + repeatStart;
-                    if (newY >= repeatStart && newY < repeatLength) // the same index value but of different direction
+                    if (newY >= repeatStart && newY < repeatStart + repeatLength) // the same index value but of different direction
                     {
                         a.Y = newY.ToInvariantCultureString();
                         return true;
@@ -221,12 +231,13 @@ namespace Belnelia.ABE.Datasheets.Compiler
             {
                 var repeatPage = Pages[i];
                 repeatPage.SetData(openPage, i, maxReign, setting.HorizontalRepeating, increment, data.RepeatStart);
+                var pageTexts = repeatPage.GetRepeatTexts(originalPage.Primitives.Texts);
                 // This starts at 1 because the template already draws the first row, so each page
                 // adds RowCount - 1 row copies.
                 for (var j = 1; j < repeatPage.RowCount; j++)
                 {
                     GenerateLines(data, setting, repeatPage);
-                    GenerateTexts(tempTexts, data, setting, repeatPage, repeatPage.RowCount == j + 1);
+                    GenerateTexts(i == 0 ? tempTexts : pageTexts, data, setting, repeatPage, repeatPage.RowCount == j + 1);
                 }
                 // GenerateLines advances the line data in place, so it is reset before the next
                 // page starts again from the template's first row.
