@@ -63,6 +63,7 @@ namespace BelneLia.ABE.SafetyPlugin
                 // The status code is not examined. Any response that does not throw means no 401
                 // was seen, so the method returns false.
                 var statusCode = ((HttpWebResponse)response).StatusCode;
+                response.Dispose();
             }
             catch (Exception ex)
             {
@@ -152,6 +153,7 @@ namespace BelneLia.ABE.SafetyPlugin
                 //the UI and it eventually reports a proper error as long as ex.Response is not null.
                 var response = await request.GetResponseAsync();
                 statusCode = ((HttpWebResponse)response).StatusCode;
+                response.Dispose();
             }
             catch (WebException ex)
             {
@@ -204,6 +206,7 @@ namespace BelneLia.ABE.SafetyPlugin
                 request.Method = "GET";
                 var response = await request.GetResponseAsync();
                 statusCode = ((HttpWebResponse)response).StatusCode;
+                response.Dispose();
             }
             catch (Exception e)
             {
