@@ -85,7 +85,7 @@ namespace BelneLia.ABE.SafetyPlugin {
       catch
       {
         // ensures we don't have an open connection that maybe we don't want (i.e. if the caller doesn't try to close a connection that failed to open)
-        _ForceCloseConnectionFireAndForget();
+        await _ForceCloseConnection();
         throw;
       }
     }
