@@ -191,7 +191,7 @@ namespace BelneLia.ABE.SafetyPlugin
 
         /// <summary>
         /// Removing a name that is absent does nothing. The new name is then inserted at its sorted
-        /// place before the last entry.
+        /// place, before the "create new" entry when there is one.
         /// </summary>
         internal void ExchangeCandidateObjects(string oldCandidate, string newCandidate)
         {
@@ -238,17 +238,20 @@ namespace BelneLia.ABE.SafetyPlugin
         }
 
         /// <summary>
-        /// Keeps the last item last: the loop never compares against it and the default index is
-        /// Count - 1, so the "create new" entry added by the constructor stays at the end. With
-        /// ["A", "C", new] inserting "B" gives index 1, and inserting "Z" gives index 2, just
-        /// before the last. The collection must hold at least one item, since Count - 1 is -1 when
-        /// it is empty.
+        /// Keeps a trailing "create new" entry last: the loop never compares against it and the
+        /// default index is then Count - 1, so the entry added by the constructor stays at the end.
+        /// With ["A", "C", new] inserting "B" gives index 1, and inserting "Z" gives index 2, just
+        /// before the last. Without that entry every item is compared and the default index is
+        /// Count, which also covers an empty collection.
         /// </summary>
         public static void InsertSorted<T>(this ObservableCollection<T> collection, T newItem, IComparer<T> comparer = null)
         {
             comparer = comparer ?? Comparer<T>.Default;
-            var insertIndex = collection.Count - 1;
-            for (int i = 0; i < collection.Count - 1; ++i)
+            var end = collection.Count > 0 && object.Equals(collection[collection.Count - 1], Resources.Mapper.CreateNew)
+                ? collection.Count - 1
+                : collection.Count;
+            var insertIndex = end;
+            for (int i = 0; i < end; ++i)
             {
                 if (comparer.Compare(collection[i], newItem) > 0)
                 {
