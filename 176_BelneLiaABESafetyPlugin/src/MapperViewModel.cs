@@ -288,6 +288,16 @@ namespace BelneLia.ABE.SafetyPlugin
                 vm.SelectionChanged += OnChangeSelectedTank;
             }
             vm.IsSelectedChanged += OnItemSelectedChanged;
+            if (vm.WorkspaceObject != null && !vm.IsCreateNew)
+            {
+                foreach (var itemVM in MapperItems)
+                {
+                    if (itemVM.FlowsheetObjectTypeAsType == vm.FlowsheetObjectTypeAsType)
+                    {
+                        itemVM.ExchangeCandidateObjects(vm.WorkspaceObject, null);
+                    }
+                }
+            }
             MapperItems.Add(vm);
         }
 
@@ -327,10 +337,18 @@ namespace BelneLia.ABE.SafetyPlugin
             {
                 if (vm.FlowsheetObjectTypeAsType.GetValueOrDefault() == SafetyObjectType.System)
                 {
+                    if (vm.WorkspaceObject != null && !vm.IsCreateNew)
+                    {
+                        _unselectedSystems.Add(vm.WorkspaceObject);
+                    }
                     vm.SelectionChanged -= OnChangeSelectedSystem;
                 }
                 else
                 {
+                    if (vm.WorkspaceObject != null && !vm.IsCreateNew)
+                    {
+                        _unselectedTanks.Add(vm.WorkspaceObject);
+                    }
                     vm.SelectionChanged -= OnChangeSelectedTank;
                 }
                 vm.IsSelectedChanged -= OnItemSelectedChanged;
