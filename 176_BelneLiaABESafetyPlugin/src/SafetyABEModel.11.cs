@@ -131,7 +131,7 @@ namespace BelneLia.ABE.SafetyPlugin
                      {
                         // Need to update from the first linked PRD if it exists. Just pick one, no good
                         // way of knowing which is needed if multiple linked.
-                        var relatedPrd = system.BindingOrificeScenario?.Record is not null ?
+                        var relatedPrd = system?.BindingOrificeScenario?.Record is not null ?
                            system.BindingOrificeScenario.PrdConstraintsDefinitions.AsEnumerable().FirstOrDefault(x => x.ReliefDevice.Record.RecordGuid() == device.Record.RecordGuid())
                            : null;
                         var relatedPrdOrificeSizingRecord = relatedPrd?.OrificeSizing.CastTo<AcsSePsvOrificeSizing>();
