@@ -59,18 +59,27 @@ namespace BelneLia.ABE.SafetyPlugin
 
             if (serverUrl != null)
             {
-                // PushProcessing and PopProcessing must stay paired. If either await throws,
-                // PopProcessing is skipped.
+                // PushProcessing and PopProcessing must stay paired. PopProcessing runs even if
+                // either await throws.
                 PushProcessing(null);
 
+                try
+                {
                 // A URL that fails validation is silently skipped and no connection is opened.
                 var result = await ConnectionFactory.ValidateServerUrl(serverUrl);
                 if (result.isValid)
                 {
                     await OpenConnection(result.returnedUrl, result.requiresCredentials, workspace);
                 }
-
-                PopProcessing();
+                }
+                catch (Exception ex)
+                {
+                    Logging.LogExceptionStackTrace(Logging.Logger, ex, "Exception with operation status: " + Status);
+                }
+                finally
+                {
+                    PopProcessing();
+                }
             }
         }
 
