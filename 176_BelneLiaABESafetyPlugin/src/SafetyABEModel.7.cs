@@ -363,8 +363,8 @@ namespace BelneLia.ABE.SafetyPlugin
 					// New object is not linked, it should be safe to just remove the old mapping, if any
 					_DeleteObjectFromStoredAdsMapping(tank, e.OldTankName, SafetyObjectType.Tank);
 					MappableObject tankObject = null;
-					// Unlike the system branch, this lookup does not check for a null cache.
-					if (_lastServerTanks.TryGetValue(newTankName, out tankObject))
+					// As in the system branch, this lookup checks for a null cache.
+					if ((_lastServerTanks != null) && _lastServerTanks.TryGetValue(newTankName, out tankObject))
 					{
 						_AddObjectToStoredAdsMapping(tank, tankObject);
 					}
