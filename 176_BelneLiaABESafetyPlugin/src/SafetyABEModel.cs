@@ -186,9 +186,9 @@ namespace BelneLia.ABE.SafetyPlugin
         // 'clears' a link using the UI).
         private bool _LoadAndValidateAdsMappingData(bool requireAllMapped)
         {
-            // Both in-memory tables are rebuilt from scratch on every call. This relies on
-            // _lastServerSystemsByOid and _lastServerTanksByOid being non-null, i.e. on an earlier
-            // server refresh that succeeded.
+            // Both in-memory tables are rebuilt from scratch on every call. If
+            // _lastServerSystemsByOid or _lastServerTanksByOid is null (no successful refresh yet),
+            // every stored link counts as not up to date so that a refresh runs.
             _currentAdsMapping.Clear();
             _lastServerMappedOids.Clear();
             var systemCount = _theCase.PressureProtectionRequirements.Length;
@@ -210,7 +210,7 @@ namespace BelneLia.ABE.SafetyPlugin
                     // Only the OID is used as the lookup key. The name, stripped of any legacy
                     // suffix, is just checked against the server's DbName, so a server-side rename
                     // makes the data stale without losing the link.
-                    if (_lastServerSystemsByOid.TryGetValue(mappedObjectOid, out MappableObject sys))
+                    if (_lastServerSystemsByOid != null && _lastServerSystemsByOid.TryGetValue(mappedObjectOid, out MappableObject sys))
                     {
                         // Server has it
                         if (sys.DbName != mappedObject)
@@ -268,7 +268,7 @@ namespace BelneLia.ABE.SafetyPlugin
 
                     // If the OID is missing from the server, tankobj is null, the entry is kept
                     // with no server object, and the result becomes false.
-                    if (_lastServerTanksByOid.TryGetValue(storedMappingOid, out MappableObject tankobj))
+                    if (_lastServerTanksByOid != null && _lastServerTanksByOid.TryGetValue(storedMappingOid, out MappableObject tankobj))
                     {
                         // Server has it
                         if (tankobj.DbName != mappedObject)
