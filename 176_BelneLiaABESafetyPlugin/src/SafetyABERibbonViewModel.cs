@@ -842,10 +842,9 @@ namespace BelneLia.ABE.SafetyPlugin
 
         internal void OnDatasheetDisplayed(DatasheetEditorViewModel viewModel, string tabName)
         {
-            // Only the first view model for a given caption is recorded. A later editor with the
-            // same caption gets no entry, so CloseScreen and OnScreenClosed have nothing to find
-            // for it.
-            if (!_datasheetTabs.ContainsValue(tabName))
+            // Every view model is recorded once, so editors that share a caption each get an entry
+            // for CloseScreen and OnScreenClosed to find.
+            if (!_datasheetTabs.ContainsKey(viewModel))
             {
                 _datasheetTabs.Add(viewModel, tabName);
             }
