@@ -197,12 +197,12 @@ namespace BelneLia.ABE.SafetyPlugin
                 return Task.FromException<object>(new InvalidOperationException("Internal error: Failed to add response callback."));
             }
 
-            q.Enqueue(t);
-
             if (_ct.IsCancellationRequested)
             {
                 return Task.FromCanceled<object>(_ct);
             }
+
+            q.Enqueue(t);
 
             _sendQueue.Add(message);
 
@@ -478,6 +478,7 @@ namespace BelneLia.ABE.SafetyPlugin
                 if (disposing)
                 {
                     _cts.Cancel();
+                    _ctsTake.Cancel();
                     // Blocks until both loops exit; calling this on the UI thread while they log
                     // through the dispatcher can deadlock.
                     Task.WaitAll(_sendProcessorTask, _receiveProcessorTask);
