@@ -12,7 +12,7 @@ namespace BelneLia.ABE.SafetyPlugin
     {
         /// <summary>
         /// Null when the message carries no Error object; the ServerErrorException constructor then
-        /// fails on dereference.
+        /// uses no server description.
         /// </summary>
         public ErrorWrapper Error { get; set; }
         
@@ -88,10 +88,10 @@ namespace BelneLia.ABE.SafetyPlugin
     public class ServerErrorException : ApplicationException
     {
         /// <summary>
-        /// The exception text is the server's Desc; a null Error or AZError throws
-        /// NullReferenceException here.
+        /// The exception text is the server's Desc; a null Error or AZError leaves the default
+        /// exception text.
         /// </summary>
-        public ServerErrorException(ErrorMessage message) : base(message.Error.AZError.Desc)
+        public ServerErrorException(ErrorMessage message) : base(message.Error != null && message.Error.AZError != null ? message.Error.AZError.Desc : null)
         {
         }
     }
