@@ -135,9 +135,15 @@ namespace BelneLia.ABE.SafetyPlugin
             {
                 // Only the output side is closed. The socket is then disposed without waiting for
                 // the server's close frame.
-                await _ws.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, string.Empty, cancellationToken);
-
-                _ws.Dispose();
+                try
+                {
+                    await _ws.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, string.Empty, cancellationToken);
+                }
+                finally
+                {
+                    _ws.Dispose();
+                    _ws = null;
+                }
             }
             _ws = null;
         }
