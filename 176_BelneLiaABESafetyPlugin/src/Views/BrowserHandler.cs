@@ -133,10 +133,12 @@ namespace BelneLia.ABE.SafetyPlugin.Views
 			if( callback == null )
 				return false;
 
+			if( isProxy || !string.Equals( host, _screenSubject.Destination.Host, StringComparison.OrdinalIgnoreCase ) )
+				return false;
+
 			//
-			//  Yes this throws away IsProxy, Host, Port, Realm, and Scheme, but this 
-			//  is just so I can debug login against the ADB server. Specifically
-			//  to see if there is an issue with using the proxy.
+			//  The saved credentials are only given to the host of the page this
+			//  screen was opened with, and never to a proxy.
 			//
 			callback.Continue( _savedCredentials.UserName, _savedCredentials.Password );
 
