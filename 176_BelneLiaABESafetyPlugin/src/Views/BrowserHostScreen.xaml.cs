@@ -218,9 +218,9 @@ namespace BelneLia.ABE.SafetyPlugin.Views
 
                     string toExecute = @"window.postMessage({ app: 'Workspaces', APIID: 20, coreLogout: true }, '*');";
 
-                    // TimeSpan(long) counts ticks, so 30000 ticks is 3 ms, not 30 seconds. A
+                    // The logout script is given 30 seconds (30000 ms) to run. A
                     // timeout surfaces as a cancellation, which ExecuteInBrowser swallows.
-                    await _hook.ExecuteInBrowser(toExecute, new TimeSpan(30000));
+                    await _hook.ExecuteInBrowser(toExecute, TimeSpan.FromMilliseconds(30000));
                 }
                 catch (Exception ex)
                 {
