@@ -253,11 +253,13 @@ namespace BelneLia.ABE.SafetyPlugin.Views
         private readonly string _simulationCaseId;
 
         /// <summary>
-        /// These properties are private, so Json.NET's default contract omits them and this message
-        /// serializes as an empty object.
+        /// These properties are private, so they are marked for Json.NET to include them in the
+        /// serialized message.
         /// </summary>
+        [JsonProperty]
         private string SimulationCase => _simulationCase;
 
+        [JsonProperty]
         private string SimulationCaseId => _simulationCaseId;
         public SimulationCaseMessage(string simulationCase, string simulationCaseId)
         {
@@ -440,11 +442,11 @@ namespace BelneLia.ABE.SafetyPlugin.Views
                 {
                     // Blocks until a message arrives; cancellation throws
                     // OperationCanceledException, which ends the loop. Any other exception thrown
-                    // by a handler is not caught and stops the loop for good.
+                    // by a handler is logged and the loop continues with the next message.
                     _messageQueue.TryTake(out QueueMessage message, System.Threading.Timeout.Infinite, _cts.Token);
 
                     object responseParams = null;
-                    // A null ServiceMethod throws ArgumentNullException here, which is not caught.
+                    // A null ServiceMethod throws ArgumentNullException here, which is logged below.
                     if (_messageMap.TryGetValue(message.Message.ServiceMethod, out Func<IBrowserMessageHandler, BrowserMessage, object> func))
                     {
                         responseParams = func(message.MessageHandler, message.Message);
@@ -472,6 +474,10 @@ namespace BelneLia.ABE.SafetyPlugin.Views
                 catch (OperationCanceledException)
                 {
                     break;
+                }
+                catch (Exception ex)
+                {
+                    _IssueLogExceptionOnCurrentDispatcher(ex);
                 }
             } while (!_cts.IsCancellationRequested);
         }
