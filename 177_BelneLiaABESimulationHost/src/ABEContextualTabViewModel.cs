@@ -292,6 +292,7 @@ namespace BelneLia.ABE.SimulationHost
                     HttpWebResponse httpWebResponse = (HttpWebResponse)response;
                     retVal.StatusCode = (int)(httpWebResponse.StatusCode);
                     retVal.StatusDesciption = httpWebResponse.StatusDescription;
+                    httpWebResponse.Close();
                 } catch (Exception e) {
                     // The status code is taken from the text between the first '(' and ')' of the
                     // exception message. For example, "The remote server returned an error: (404)
@@ -721,6 +722,8 @@ namespace BelneLia.ABE.SimulationHost
 					        if (dlg != null)	        
 						        activeDialog.BtnApply.IsEnabled = true;
 				        }
+			        } else if (activeDialog != null) {
+				        activeDialog.Dispatcher.Invoke (new Action (() => activeDialog.BtnApply.IsEnabled = true));
 			        }
 		        } catch (Exception e) {
 			        // Failures in the worker are only logged. The thread must not let an exception
@@ -786,6 +789,8 @@ namespace BelneLia.ABE.SimulationHost
 					        if (dlg != null)	        
 						        activeDialog.BtnApply.IsEnabled = true;
 				        }
+			        } else if (activeDialog != null) {
+				        activeDialog.Dispatcher.Invoke (new Action (() => activeDialog.BtnApply.IsEnabled = true));
 			        }
 		        } catch (Exception e) {
 			        Logger.WriteLine ("Exception in workspace processing thread: " + e.Message);
@@ -916,8 +921,10 @@ namespace BelneLia.ABE.SimulationHost
 
 					        WebResponse serverResponse = await serverWebRequest.GetResponseAsync();
 					        HttpWebResponse serverWebResponse = (HttpWebResponse)serverResponse;
+					        HttpStatusCode serverStatus = serverWebResponse.StatusCode;
+					        serverWebResponse.Close();
 
-					        if (serverWebResponse.StatusCode == HttpStatusCode.OK)
+					        if (serverStatus == HttpStatusCode.OK)
 					        {
                                 UrlValidateMessage = "Connection Succeed."; 
 						        Logger.LogException("Connection Succeed.");
