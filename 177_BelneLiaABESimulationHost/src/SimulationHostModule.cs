@@ -73,13 +73,13 @@ namespace BelneLia.ABE.SimulationHost
         }
 
         /// <summary>
-        /// Calls ExecuteOpenDatasheets directly when the current dispatcher has access, otherwise
-        /// through Invoke.
+        /// Calls ExecuteOpenDatasheets directly when the application's UI dispatcher has access,
+        /// otherwise through Invoke.
         /// </summary>
         private static void handleIntegrationEvent(ABEIntegrationEventArgs integrationData)
         {            
             Logger.WriteLine("Integration event for ABE received.");
-            var uiDispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
+            var uiDispatcher = System.Windows.Application.Current.Dispatcher;
             if (uiDispatcher.CheckAccess() == false)
             {
                 uiDispatcher.Invoke(() => { 
@@ -127,15 +127,18 @@ namespace BelneLia.ABE.SimulationHost
                 string domainName = string.Empty;
                 Uri uri = new Uri(url);
                 string[] hostSplit = uri.Host.Split('.');
-                // Single-label hosts such as "localhost" are returned without writing to the
-                // registry.
-                if (hostSplit.Length == 1)
+                // Single-label hosts such as "localhost" and IP addresses are returned without
+                // writing to the registry.
+                if (hostSplit.Length == 1 || uri.HostNameType != UriHostNameType.Dns)
                 {
                     return uri.Host;
                 }
                 // Wildcards the first label, so a host "a.b.c" becomes "*.b.c" and covers its
-                // sibling hosts.
-                hostSplit[0] = "*";
+                // sibling hosts. A two-label host is entered as it is.
+                if (hostSplit.Length > 2)
+                {
+                    hostSplit[0] = "*";
+                }
                 domainName = string.Join(".", hostSplit);
 
                 string regKeyPath = "Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\ZoneMap\\Domains\\" + domainName;
