@@ -319,11 +319,12 @@ namespace BelneLia.ABE.SimulationHost
             // finish before closing.
             if (String.Compare(this.appDesignator, "SDKApp_ABESimulationMapper", true) == 0 && !doneUpdatingADS)
             {
-                waitHandle = new AutoResetEvent(false);
                 // Blocks until storeMapping raises doneUpdateADS, whose handler added in
-                // SaveABEMapping sets this event; if SaveABEMapping never ran or the page never
-                // stores, terminate never returns.
-                waitHandle.WaitOne();
+                // SaveABEMapping sets this event; SaveABEMapping creates the event before its
+                // request, and without a prior save there is nothing to wait for. If the page never
+                // stores after a save, terminate never returns.
+                if (waitHandle != null)
+                    waitHandle.WaitOne();
                 mainWindow.EventAggregator.GetEvent<SimChangedEvent>().Unsubscribe(ViewModel.handleSimChanged);
             }
            
@@ -1331,6 +1332,7 @@ namespace BelneLia.ABE.SimulationHost
             // Each call adds another handler, so repeated saves stack handlers; all of them only
             // set the flag and signal the wait handle, so extra calls do no harm beyond the
             // duplicates.
+            waitHandle = new AutoResetEvent(false);
             this.doneUpdateADS += delegate(object o, EventArgs e) { doneUpdatingADS = true;  if (waitHandle != null)  waitHandle.Set(); };
             if (browser.IsBrowserInitialized && !browser.IsDisposed)
             {
