@@ -92,6 +92,10 @@ namespace ExcelIntegrationUtilities
                     else
                     {
                         string rowCellText = cellValue.ToString();
+                        if (rowCellText.Length < 4)
+                        {
+                            continue;
+                        }
                         // Labels need at least 4 characters. Character 0 is the data type,
                         // characters 1 to 3 are the target, and the rest is the name. For example,
                         // "VBALxyz" gives type "V", target "BAL" and name "xyz".
