@@ -77,6 +77,12 @@ namespace ExcelIntegrationUtilities
                     //Get the BAL-value for the current tank and save it for later use
                     XYZValue<string, string, double> dataRow = row.FirstOrDefault(p => p.YValue.Equals(m_BAL));
 
+                    if (dataRow == null)
+                    {
+                        m_errorMsg = string.Format(Resources.ERROR_BAL_MISSING, m_BAL, m_sheetName);
+                        return false;
+                    }
+
                     // Only the first BAL value seen for a tank is recorded; later duplicates are
                     // ignored.
                     if (!m_tankQtylDict.ContainsKey(dataRow.XValue))
