@@ -93,7 +93,7 @@ namespace ExcelIntegrationUtilities.DataAnalysers
                         {
                             if (dt.Rows[0][0] != DBNull.Value)
                             {
-                                int type = (int)dt.Rows[0][0];
+                                int type = Convert.ToInt32(dt.Rows[0][0], CultureInfo.InvariantCulture);
                                 if (type == 4 || type == 5 || type == 1)
                                 {
                                     modeltime = ModelStartDate;
@@ -102,7 +102,12 @@ namespace ExcelIntegrationUtilities.DataAnalysers
                             }
                         }
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        ErrorMsg.Add(ex.Message);
+                        i++;
+                        continue;
+                    }
                 }
 
                 // CR_SheetNames is read in step with CR_Components, so both lists must have the
@@ -126,10 +131,6 @@ namespace ExcelIntegrationUtilities.DataAnalysers
                     }
                     else
                     {
-                        StringBuilder sb1 = Analyze(processor.TableValues, comp, updateTime, iscommContainer);
-
-                        sb.Append(sb1);
-
                         // remove the existing component assay data before input new data;
                         StringBuilder condition = new StringBuilder();
                         condition.Append("DATE_ in ( ");
@@ -193,6 +194,10 @@ namespace ExcelIntegrationUtilities.DataAnalysers
 
                         if (!foundErrorDate)
                         {
+                            StringBuilder sb1 = Analyze(processor.TableValues, comp, updateTime, iscommContainer);
+
+                            sb.Append(sb1);
+
                             condition.Append(")");
                             condition.Append(" AND ID= '").Append(EscapeSqlLiteral(comp)).Append("'");
                             if (m_dbProcessor.DatabaseType.Equals("ORACLE_SERVER", StringComparison.OrdinalIgnoreCase))
