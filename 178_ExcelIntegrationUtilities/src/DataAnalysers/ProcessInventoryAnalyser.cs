@@ -314,7 +314,7 @@ namespace ExcelIntegrationUtilities.DataAnalysers
 
             // sqlCommand[0] is never filled in above, so this condition always holds and the data
             // is always marked as converted.
-            if (sqlCommand[0].Equals(string.Empty))
+            if (sqlCommand[0].ToString().Equals(string.Empty))
             {
                 m_isDataConverted = true;
             }
