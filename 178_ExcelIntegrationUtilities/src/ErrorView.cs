@@ -132,7 +132,7 @@ namespace ExcelIntegrationUtilities
             this.label.Size = new System.Drawing.Size(104, 13);
             this.label.TabIndex = 2;
             this.label.Text = "Data Load Success.";
-            this.label.Visible = false;
+            this.label.Visible = true;
             // 
             // button_Help
             // 
