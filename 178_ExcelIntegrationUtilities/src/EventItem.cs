@@ -206,9 +206,9 @@ namespace ExcelIntegrationUtilities
                     }
                     else
                     {
-                        // For any other rate unit, the property is set to zero and not left as
+                        // For any other rate unit, the property is left as
                         // read.
-                        p.Val = 0.0;
+                        continue;
                     }
                 }
             }
