@@ -214,7 +214,7 @@ namespace ExcelIntegrationUtilities
                 if (timeHeader != "RATE")
                 {
                     value = GetCellValue(i, m_headerColumnIndexs["RATE"]);
-                    if (null == value || !double.TryParse(value.ToString().Trim(), out rate))
+                    if (null == value || !double.TryParse(value.ToString().Trim(), out rate) || (rate == 0 && timeHeader != "QUANTITY"))
                     {
                         m_warningMsg.Add(String.Format(Properties.Resources.WARN_ROW_INVALID, i, m_sheetName, GetCellAddress(i, m_headerColumnIndexs["RATE"]), "Double"));
                         continue;
@@ -285,8 +285,8 @@ namespace ExcelIntegrationUtilities
                     {
                         // Working in universal time keeps the shift exact across a daylight
                         // change. Example: quantity 4800 at rate 200/hr (factor 24) is 4800 / 4800
-                        // = 1 day before stop. A zero rate divides by zero here and gives an
-                        // infinite offset.
+                        // = 1 day before stop. A zero rate is rejected when the rate is read, so
+                        // the division here is always by a non-zero value.
                         start = AddDaysWithDelta(stop, -quantity / (rate * rateFactor));
                     }
                     else if (timeHeader == "STOP DATE/TIME")
