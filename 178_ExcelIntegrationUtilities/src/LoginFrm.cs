@@ -174,8 +174,8 @@ namespace ExcelIntegrationUtilities
                 {
                     this.connectionString = StaticStrings.databaseConnectString_SQL_Server + "; Data Source = " + this.lbDatasource.Text
                                             + "; Initial Catalog = " + this.dbName
-                                            + "; User Id = " + m_UserName
-                                            + "; Password = " + m_Password + ";";
+                                            + "; User Id = " + QuoteConnectionValue(m_UserName)
+                                            + "; Password = " + QuoteConnectionValue(m_Password) + ";";
                 }
             }
 
@@ -186,6 +186,11 @@ namespace ExcelIntegrationUtilities
                 this.connectionString = "Provider = OraOLEDB.Oracle;" + " Data Source = " + this.lbDatasource.Text
                                             + "; User Id = " + m_UserName + "; Password = " + m_Password + ";";
             }
+        }
+
+        private static string QuoteConnectionValue(string value)
+        {
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
 
         private void TestConnection()
