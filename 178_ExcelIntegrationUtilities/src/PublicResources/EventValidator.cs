@@ -47,10 +47,8 @@ namespace ExcelIntegrationUtilities.PublicResources
                 // unordered rows would add the same route twice and throw on Add.
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    // Compares the raw column value against the upper-cased ID held, so a
-                    // lower-case route ID counts as a change and its second row throws a
-                    // duplicate-key error.
-                    if (dt.Rows[i][0].ToString() != routeID)
+                    // Compares the upper-cased column value against the upper-cased ID held.
+                    if (dt.Rows[i][0].ToString().ToUpper() != routeID)
                     {
                         routeID = dt.Rows[i]["ROUTEID"].ToString().ToUpper();
                         m_routes.Add(routeID, new Route()
@@ -178,16 +176,15 @@ namespace ExcelIntegrationUtilities.PublicResources
         }
 
         /// <summary>
-        /// Route and segment keys are used as given, not upper-cased, so a lower-case ID that
-        /// passed ValidateRoute can still throw here.
+        /// Route and segment keys are upper-cased before lookup, matching the stored keys.
         /// </summary>
         public bool ValidateEventDisplacementSegmentLocation(EventItem eventItem)
         {           
             //get route 
-            if (m_routes[eventItem.Route].HeadLocation == m_pipelines[eventItem.DisplacementSegment].HeadLocation)
+            if (m_routes[eventItem.Route.ToUpper()].HeadLocation == m_pipelines[eventItem.DisplacementSegment.ToUpper()].HeadLocation)
                 return true;
             // A reversible segment may also be entered from its tail end.
-            if (m_pipelines[eventItem.DisplacementSegment].Reversiable == true && m_routes[eventItem.Route].HeadLocation == m_pipelines[eventItem.DisplacementSegment].TailLocation)
+            if (m_pipelines[eventItem.DisplacementSegment.ToUpper()].Reversiable == true && m_routes[eventItem.Route.ToUpper()].HeadLocation == m_pipelines[eventItem.DisplacementSegment.ToUpper()].TailLocation)
                 return true;
 
             return false ;
@@ -195,7 +192,7 @@ namespace ExcelIntegrationUtilities.PublicResources
 
         public bool IsSegmentPartOfRoute(EventItem eventItem)
         {
-            return  m_routes[eventItem.Route].Segments.Contains(eventItem.DisplacementSegment);            
+            return  m_routes[eventItem.Route.ToUpper()].Segments.Contains(eventItem.DisplacementSegment.ToUpper());            
         }
 
         public bool ValidateEventDisplacementTank(EventItem eventItem)
@@ -206,16 +203,16 @@ namespace ExcelIntegrationUtilities.PublicResources
         public bool ValidateEventDisplacementTankLocation(EventItem eventItem)
         {
             // A tank at location 1 is accepted anywhere, as in the source and destination checks.
-            if (m_tanks[eventItem.DisplacementTank] == 1)
+            if (m_tanks[eventItem.DisplacementTank.ToUpper()] == 1)
                 return true;
             //get pl
-            int pDestXseq = m_pipelines[eventItem.DisplacementSegment].TailLocation;
+            int pDestXseq = m_pipelines[eventItem.DisplacementSegment.ToUpper()].TailLocation;
             // The segment's far end is the tail when the route starts at its head, otherwise the
             // head; for example, route head 5 on segment 7 to 5 gives far end 7.
-            if (m_routes[eventItem.Route].HeadLocation != m_pipelines[eventItem.DisplacementSegment].HeadLocation)
-                pDestXseq = m_pipelines[eventItem.DisplacementSegment].HeadLocation;
+            if (m_routes[eventItem.Route.ToUpper()].HeadLocation != m_pipelines[eventItem.DisplacementSegment.ToUpper()].HeadLocation)
+                pDestXseq = m_pipelines[eventItem.DisplacementSegment.ToUpper()].HeadLocation;
 
-            if (m_tanks[eventItem.DisplacementTank] == pDestXseq)
+            if (m_tanks[eventItem.DisplacementTank.ToUpper()] == pDestXseq)
                 return true;
 
             return false;
