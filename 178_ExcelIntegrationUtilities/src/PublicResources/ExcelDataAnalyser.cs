@@ -577,7 +577,7 @@ namespace ExcelIntegrationUtilities.PublicResources
                 string table = RefineryAutoApp is OrionAutomation ? "_TANKS" : "_TANKS_MBO";
                 // Access takes #M/d/yyyy# date literals; other databases get a quoted ISO date,
                 // for example '2024-03-05'.
-                string sqlDate = dt.ToString("#M/d/yyyy#");
+                string sqlDate = dt.ToString("#M/d/yyyy#", CultureInfo.InvariantCulture);
                 if (m_dbProcessor.DatabaseType != "ACCESS")
                 {
                     sqlDate = "'" + dt.ToString("yyyy-MM-dd") + "'";
