@@ -27,7 +27,7 @@ namespace ExcelIntegrationUtilities.PublicResources
         {
             if (File.Exists(fullPath))
             {
-                FileStream fs = new FileStream(fullPath, FileMode.Open);
+                FileStream fs = new FileStream(fullPath, FileMode.Open, FileAccess.Read);
                 StreamReader sr = new StreamReader(fs);
 
                 string content = sr.ReadToEnd();
@@ -53,7 +53,7 @@ namespace ExcelIntegrationUtilities.PublicResources
             if (File.Exists(fullPath))
             {
                 DataTable result = new DataTable();
-                FileStream fs = new FileStream(fullPath, FileMode.Open);
+                FileStream fs = new FileStream(fullPath, FileMode.Open, FileAccess.Read);
                 StreamReader sr = new StreamReader(fs);
 
                 // Stripping '\r' first lets "\r\n" and "\n" files split the same way below.
@@ -95,7 +95,7 @@ namespace ExcelIntegrationUtilities.PublicResources
             if (File.Exists(fullPath))
             {
                 DataTable result = new DataTable();
-                FileStream fs = new FileStream(fullPath, FileMode.Open);
+                FileStream fs = new FileStream(fullPath, FileMode.Open, FileAccess.Read);
 
                 StreamReader sr = new StreamReader(fs);
                 string fileContent = sr.ReadToEnd().Replace("\r", "");
@@ -177,7 +177,7 @@ namespace ExcelIntegrationUtilities.PublicResources
             {
                 if (File.Exists(fullPathes[i]))
                 {
-                    FileStream fs = new FileStream(fullPathes[i], FileMode.Open);
+                    FileStream fs = new FileStream(fullPathes[i], FileMode.Open, FileAccess.Read);
 
                     StreamReader sr = new StreamReader(fs);
                     string content = sr.ReadToEnd();
@@ -210,10 +210,9 @@ namespace ExcelIntegrationUtilities.PublicResources
                     {
                         result.Add(sb.ToString());
                         sb.Remove(0, sb.Length);
-                        // Skips the '\n' of the pair. When sb is empty it is not skipped, so the
-                        // '\n' is appended to the next piece.
-                        i++;
                     }
+                    // Skips the '\n' of the pair.
+                    i++;
                     continue;
                 }
                 else
