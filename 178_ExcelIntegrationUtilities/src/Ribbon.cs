@@ -340,6 +340,7 @@ namespace ExcelIntegrationUtilities
                         MessageBox.Show(m_errorMsg);
                     }
 
+                    this.isAudit = false;
                     return;
                 }
 
@@ -874,16 +875,16 @@ namespace ExcelIntegrationUtilities
                                     // When the application is not running, it is started and a
                                     // background worker polls for it and calls ConnectToDB again.
                                     // The method returns at once so the ribbon is not blocked. If
-                                    // the worker is already running, the loop keeps rescanning
-                                    // until the process appears.
+                                    // the worker is already running, the method returns without
+                                    // starting another instance.
                                     if (!string.IsNullOrEmpty(installationFolder_APS))
                                     {
-                                        Process.Start(installationFolder_APS);
                                         if (!isBackgroundWorkerRunning)
                                         {
+                                            Process.Start(installationFolder_APS);
                                             backgroundWorker.RunWorkerAsync();
-                                            return;
                                         }
+                                        return;
                                     }
                                     else
                                     {
@@ -934,12 +935,12 @@ namespace ExcelIntegrationUtilities
                                 {
                                     if (!string.IsNullOrEmpty(installationFolder_MBO))
                                     {
-                                        Process.Start(installationFolder_MBO);
                                         if (!isBackgroundWorkerRunning)
                                         {
+                                            Process.Start(installationFolder_MBO);
                                             backgroundWorker.RunWorkerAsync();
-                                            return;
                                         }
+                                        return;
                                     }
                                     else
                                     {
@@ -1040,6 +1041,7 @@ namespace ExcelIntegrationUtilities
                     }
                     else if (entranceInformation.DataBaseType == "SQL_SERVER" || entranceInformation.DataBaseType == "ORACLE_SERVER")
                     {
+                        entranceInformation.IsTrustConnection = false;
                         FileStream fs = File.Open(refineryApp.GetOpenedModelName(), FileMode.Open);
                         StreamReader sr = new StreamReader(fs);
                         // Only lines with exactly one '=' are used. A value containing '=' gives
