@@ -39,7 +39,13 @@ namespace ExcelIntegrationUtilities
         {
             // Value2 of a multi-cell range is a 1-based 2D array. All row and column indices in
             // this class start at 1 and are relative to the used range's top-left cell.
-            m_sheetData = sheet.UsedRange.Value2 as object[,];
+            object usedValue = sheet.UsedRange.Value2;
+            m_sheetData = usedValue as object[,];
+            if (m_sheetData == null)
+            {
+                m_sheetData = (object[,])Array.CreateInstance(typeof(object), new int[] { 1, 1 }, new int[] { 1, 1 });
+                m_sheetData[1, 1] = usedValue;
+            }
             m_sheetName = sheet.Name;
             m_rowMax = m_sheetData.GetLength(0);
             m_columnMax = m_sheetData.GetLength(1);
