@@ -47,11 +47,22 @@ namespace ExcelIntegrationUtilities
 
         /// <summary>
         /// Value is left out, so entries for the same crude and property are equal even when their
-        /// values differ. GetHashCode is not overridden.
+        /// values differ. GetHashCode uses the same crude and property.
         /// </summary>
         public bool Equals(WholePropStrm other)
         {
             return other != null && this.m_crdId == other.CrdId && this.m_propId == other.PropId;
+        }
+
+        /// <summary>
+        /// Hash code from crude and property, matching Equals.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                return ((m_crdId == null ? 0 : m_crdId.GetHashCode()) * 397) ^ (m_propId == null ? 0 : m_propId.GetHashCode());
+            }
         }
 
         #endregion
