@@ -121,7 +121,7 @@ namespace ExcelIntegrationUtilities
                     // A blank label in column 2 skips the row only when column 2 itself holds the
                     // tags. Otherwise the tag is read from the shifted column.
                     if (m_intersectionColumnIndex == columnY) continue;
-                    cellValue = GetCellText(rIndex, m_intersectionColumnIndex);
+                    cellValue = GetCellValue(rIndex, m_intersectionColumnIndex);
                     if (cellValue == null) continue;
                     cellValueY = cellValue;
                 }
@@ -160,6 +160,7 @@ namespace ExcelIntegrationUtilities
                 {
                     // String tags are upper-cased before the validity check and the duplicate
                     // check, so "abc" and "ABC" count as the same tag.
+                    if (yTag == null) continue;
                     cellValue = (yTag as string).ToUpper();
                     if (m_validYs != null && !m_validYs.Contains((T2)cellValue))
                     {
