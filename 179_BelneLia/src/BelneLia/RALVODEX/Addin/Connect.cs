@@ -149,12 +149,16 @@ namespace BelneLia.RALVODEX.Addin
                             }
                         }
 
-                        // After Quit, the process is found and killed so that no Excel instance is
-                        // left running behind released COM references.
+                        // After Quit, the process is found and killed, unless it is the process
+                        // hosting this add-in, so that no other Excel instance is left running
+                        // behind released COM references.
                         xlApp.Quit();
                         Process exProcess = GetExcelProcess(xlApp);
-                        exProcess.Kill();
-                        exProcess.WaitForExit();
+                        if (exProcess.Id != Process.GetCurrentProcess().Id)
+                        {
+                            exProcess.Kill();
+                            exProcess.WaitForExit();
+                        }
                     }
                 }
             }
