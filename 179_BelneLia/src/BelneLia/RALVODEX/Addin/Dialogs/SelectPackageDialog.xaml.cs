@@ -82,7 +82,7 @@ namespace BelneLia.RALVODEX.Addin.Dialogs
             if(_data == null) 
             {
                 MessageBox.Show(Strings.Strings.SelectPackageDialog_NoData);
-                this.Close();
+                this.Loaded += (sender, args) => this.Close();
                 return;
             }
 
@@ -115,7 +115,7 @@ namespace BelneLia.RALVODEX.Addin.Dialogs
                     this.LinkedPackage = string.Empty;
                     if (!string.IsNullOrWhiteSpace(_data.PackageName))
                     {
-                        foreach (var p in this.CapeOpenPackages)
+                        foreach (var p in this.CapeOpenPackages ?? new List<string>())
                         {
                             // Case-insensitive match, so the combo box gets the list's own
                             // spelling of the name and SelectedItem binds to an item that exists.
