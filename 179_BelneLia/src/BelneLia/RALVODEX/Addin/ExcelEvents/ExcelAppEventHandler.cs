@@ -75,6 +75,8 @@ namespace BelneLia.RALVODEX.Addin.ExcelEvents
 
         private void WorkbookBeforeClose(Excel.Workbook Wb, ref bool Cancel)
         {
+            // Alerts suppressed for an earlier close are turned back on before each new close.
+            Wb.Application.DisplayAlerts = true;
             // The add-in's own property files are left to Excel's default close handling.
             if (Utility.IsPropExcelFile(Wb.Name)) return;
             string sPkg = string.Empty;
