@@ -145,7 +145,7 @@ namespace BelneLia.RALVODEX.Addin.FileEmbedding
             if (wb == null) return false;
             var ss = StorageSheet.GetStorageSheet(wb);
             if (ss == null) return false;
-            var rng = ss.Range["A2"];
+            var rng = ss.Range["A1"];
             if (rng == null) return false;
             if (string.IsNullOrWhiteSpace(rng.Value2 as string))
                 return false;
