@@ -298,7 +298,7 @@ namespace BelneLia.RALVODEX.Addin
         }
         public static void SetDesktopLocation(string excelVersion)
         {
-            string dirPath = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) + "\\";
+            string dirPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + "\\";
             RegistryKey key = null;
             string regKey = string.Empty;
             string regValue = string.Empty;
@@ -403,19 +403,17 @@ namespace BelneLia.RALVODEX.Addin
 
                     subKeyCount = key.SubKeyCount;
                     string[] subKeyNames = key.GetSubKeyNames();
-                    int i = -1;
+                    System.Collections.Generic.HashSet<int> usedLocations = new System.Collections.Generic.HashSet<int>();
                     foreach (string name in subKeyNames)
                     {
-                        i++;
                         if (!string.IsNullOrEmpty(name))
                         {
-                            if (Convert.ToInt32(name.Substring(8)) > i)
-                            {
-                                newLocation = i;
-                                break;
-                            }
+                            usedLocations.Add(Convert.ToInt32(name.Substring(8)));
                         }
                     }
+                    int i = 0;
+                    while (usedLocations.Contains(i)) { i++; }
+                    newLocation = i;
 
                     #endregion
                 }
