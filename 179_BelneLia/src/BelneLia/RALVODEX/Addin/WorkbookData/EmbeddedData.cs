@@ -250,6 +250,7 @@ namespace BelneLia.RALVODEX.Addin.WorkbookData
                   catch
                   {
                      //Error writing file
+                     return string.Empty;
                   }
                }
             }
