@@ -46,9 +46,9 @@ namespace BelneLia.RALVODEX.Addin.WorkbookData
                     // update the format
                     if (!formatComplete)
                     {
-                        // Clear removes the cell's value as well as its formatting, so a call with
-                        // formatComplete false also blanks the package name.
-                        pkgRange.Clear();
+                        // ClearFormats removes only the cell's formatting, so a call with
+                        // formatComplete false keeps the package name.
+                        pkgRange.ClearFormats();
                     }
                     else
                     {
