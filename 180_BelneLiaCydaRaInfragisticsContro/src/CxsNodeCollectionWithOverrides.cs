@@ -23,6 +23,7 @@ namespace BelneLia.CydaRa.InfragisticsControls
         /// Cached merged column set. Null means it must be rebuilt on the next GetItemProperties
         /// call; an empty collection means a build is under way.
         /// </summary>
+        [NonSerialized]
         private PropertyDescriptorCollection _ItemProperties;
 
         #endregion
@@ -205,6 +206,7 @@ namespace BelneLia.CydaRa.InfragisticsControls
 
         #region IBindingList Events
 
+        [field: NonSerialized]
         public event ListChangedEventHandler ListChanged;
 
         #endregion IBindingList Events
