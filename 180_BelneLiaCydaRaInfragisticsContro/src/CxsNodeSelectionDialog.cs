@@ -430,9 +430,9 @@ namespace BelneLia.CydaRa.InfragisticsControls
             {
                 if (_treeNavigator.SelectedNodes.Count > 0)
                 {
-                    // Returns the UltraTreeNode itself, not its bound ListObject, unlike
-                    // GetSelectedObjects. With SelectionType Single there is at most one node.
-                    return _treeNavigator.SelectedNodes[0];
+                    // Returns the bound ListObject of the node, like GetSelectedObjects. With
+                    // SelectionType Single there is at most one node.
+                    return _treeNavigator.SelectedNodes[0].ListObject;
                 }
                 else
                 {
