@@ -121,7 +121,7 @@ namespace BelneLia.AlbeDex.Infrastructure
             var exceptionMessage = string.Empty;
             try
             {
-                if (_specificPropertyChangedHandlers != null)
+                if (_specificPropertyChangedHandlers != null && propertyName != null)
                 {
                     CxvWeakEventHandlerCollection handlers = null;
                     _specificPropertyChangedHandlers.TryGetValue(propertyName, out handlers);
