@@ -37,6 +37,7 @@ namespace BelneLia.LanroVex.ExcelVarDefWizard
 
             this.InitializeComponent();
             this.Controls.Add(this.elementHost1);
+            this.ResumeLayout();
 
             this.Text = Resources.VariableDefinitionWindow_Title;
         }
