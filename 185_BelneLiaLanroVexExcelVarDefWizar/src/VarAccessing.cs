@@ -764,6 +764,15 @@ namespace BelneLia.LanroVex.ExcelVarDefWizard
                             Type.Missing];
                     if (inTableNode != null)
                     {
+                        inTableNode = inTableNode.Elements[name,
+                                Type.Missing,
+                                Type.Missing,
+                                Type.Missing,
+                                Type.Missing];
+                    }
+
+                    if (inTableNode != null)
+                    {
                         t = inTableNode[Type.Missing];
                         if ((!string.IsNullOrEmpty(t))
                                 && (prompts[i].ConvertToMixedCase))
@@ -824,7 +833,15 @@ namespace BelneLia.LanroVex.ExcelVarDefWizard
                         Type.Missing];
                 if (varnode != null)
                 {
-                    varnode = varnode[Type.Missing];
+                    varnode = varnode.Elements[row,
+                            Type.Missing,
+                            Type.Missing,
+                            Type.Missing,
+                            Type.Missing];
+                }
+
+                if (varnode != null)
+                {
                     string value = varnode[Type.Missing];
                     // Fragments are appended only once a type name was found. If the row is
                     // missing, vartype stays empty and the result is an empty string.
