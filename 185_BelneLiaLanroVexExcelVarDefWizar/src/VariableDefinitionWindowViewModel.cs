@@ -1079,8 +1079,6 @@ namespace BelneLia.LanroVex.ExcelVarDefWizard
                             int index = Declared_VarNameList.get_LabelLocation(_currentVar);
                             if (index != -1)
                             {
-                                Declared_VarNameList.set_Label(0, index, Type.Missing, name);
-                                _currentVar = name;
                                 // The option flags are cleared and then restored after the rename,
                                 // so the tree entries are rewritten for the new name through
                                 // OptInformationFlowChanged: clearing removes the old option with
@@ -1161,6 +1159,12 @@ namespace BelneLia.LanroVex.ExcelVarDefWizard
         private void SetOptInformationFlow()
         {
             string name = _currentVar;
+            _isImportVar = false;
+            _isExportVar = false;
+            _isTearVar = false;
+            OnPropertyChanged("IsImportVar");
+            OnPropertyChanged("IsExportVar");
+            OnPropertyChanged("IsTearVar");
             // Set Tear Tear variable button if current variable is stored in _scaleCollection
             if (IsVarTearVar(name))
             {
