@@ -89,12 +89,23 @@ namespace BelneLia.LanroVex.Infrastructure
                             NotifyOnValidationError = be.ParentBinding.NotifyOnValidationError,
                             Path = be.ParentBinding.Path,
                             UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged,
+                            StringFormat = be.ParentBinding.StringFormat,
+                            FallbackValue = be.ParentBinding.FallbackValue,
+                            TargetNullValue = be.ParentBinding.TargetNullValue,
+                            ConverterCulture = be.ParentBinding.ConverterCulture,
+                            ValidatesOnDataErrors = be.ParentBinding.ValidatesOnDataErrors,
+                            ValidatesOnExceptions = be.ParentBinding.ValidatesOnExceptions,
                             XPath = be.ParentBinding.XPath
                         };
 
-                        // A binding may name only one of ElementName or Source, so the first one
-                        // present wins. Falling back to DataItem or DataContext fixes the source
-                        // object at load time.
+                        foreach (var rule in be.ParentBinding.ValidationRules)
+                        {
+                            bindingCopy.ValidationRules.Add(rule);
+                        }
+
+                        // A binding may name only one of ElementName, Source or RelativeSource, so the
+                        // first one present wins. With none of them, the copy keeps using the
+                        // inherited DataContext.
                         if (be.ParentBinding.ElementName != null)
                         {
                             bindingCopy.ElementName = be.ParentBinding.ElementName;
@@ -103,13 +114,9 @@ namespace BelneLia.LanroVex.Infrastructure
                         {
                             bindingCopy.Source = be.ParentBinding.Source;
                         }
-                        else if (be.DataItem != null)
+                        else if (be.ParentBinding.RelativeSource != null)
                         {
-                            bindingCopy.Source = be.DataItem;
-                        }
-                        else
-                        {
-                            bindingCopy.Source = tb.DataContext;
+                            bindingCopy.RelativeSource = be.ParentBinding.RelativeSource;
                         }
 
                         tb.SetBinding(TextBox.TextProperty, bindingCopy);
