@@ -314,11 +314,11 @@ namespace BelneLia.LanroVex
 
                         if (string.IsNullOrEmpty(customModelFileORG) == false)
                         {
-                            // res is set before the copy, but a failing copy throws to the catch;
-                            // the value already set stays true and is returned.
-                            res = true;
-
+                            // res is set only after the copy, so a failing copy throws to the
+                            // catch and false is returned.
                             File.Copy(customModelFileORG, customModelFile, true);
+
+                            res = true;
                         }
                     }
                 }
@@ -355,16 +355,17 @@ namespace BelneLia.LanroVex
 
                         if (string.IsNullOrEmpty(procFolder) == false)
                         {
-                            // The count is taken before copying, so if a copy fails partway the
-                            // full count is still returned.
-                            res = procFiles.Length;
+                            // The count is set only after every copy succeeds, so a failure
+                            // partway returns zero.
                                 
-                            for(int i=0; i<res; i++)
+                            for(int i=0; i<procFiles.Length; i++)
                             {
                                 // Files keep their names in the target folder and overwrite
                                 // existing files of the same name.
                                 File.Copy(procFiles[i], Path.Combine(procFolder, Path.GetFileName(procFiles[i])), true);
                             }
+
+                            res = procFiles.Length;
                         }
                     }
                 }
