@@ -410,7 +410,9 @@ namespace BelneLia.LanroVex.Infrastructure
                                                                                                 showHelpButton, defaultButton, helpFile, helpId);
                                                           }
                                                           catch (Exception)
-                                                          { }
+                                                          {
+                                                              messages = MMMessageBoxResult.Cancel;
+                                                          }
                                                       });
             else
             {
@@ -420,7 +422,9 @@ namespace BelneLia.LanroVex.Infrastructure
                                                   defaultButton, helpFile, helpId);
                 }
                 catch (Exception)
-                { }
+                {
+                    messages = MMMessageBoxResult.Cancel;
+                }
             }
             return messages;
         }
