@@ -102,10 +102,9 @@ namespace BelneLia.LanroVex.Infrastructure
             bool foundMatch = false;
             for (i = 0; i < m_ncurve; i++)
             {
-                // The search covers the whole list on every pass, so i ends at 0 when any match
-                // exists. This method also appends to m_curve_num instead of indexing by loc, so
-                // it keeps positions right only when points arrive in order.
-                if (m_par_value.FindIndex(ditem => { return ditem == par_value; }) != -1)
+                // The search stops at the first curve whose parameter value matches, so i is that
+                // curve's number. This method stores the curve number at index loc in m_curve_num.
+                if (m_par_value[i] == par_value)
                 {
                     foundMatch = true;
                     break;
@@ -129,7 +128,14 @@ namespace BelneLia.LanroVex.Infrastructure
                 m_size = (int)loc + 1;
             }
 
-            m_curve_num.Add(i);
+            if (m_curve_num.Count <= (int)loc)
+            {
+                m_curve_num.Add(i);
+            }
+            else
+            {
+                m_curve_num[(int)loc] = i;
+            }
         }
 
         /// <summary>
