@@ -116,7 +116,21 @@ namespace BelneLia.LanroVex.Infrastructure
             /// <summary>
             /// Occurs when changes occur that affect whether or not the command should execute.
             /// </summary>
-            public event System.EventHandler CanExecuteChanged;
+            public event System.EventHandler CanExecuteChanged
+            {
+                add
+                {
+                    CommandManager.RequerySuggested += value;
+                    if (Content != null)
+                        Content.CanExecuteChanged += value;
+                }
+                remove
+                {
+                    CommandManager.RequerySuggested -= value;
+                    if (Content != null)
+                        Content.CanExecuteChanged -= value;
+                }
+            }
 
             /// <summary>
             /// Defines the method to be called when the command is invoked.
