@@ -7,6 +7,7 @@ using Microsoft.Practices.Composite.UnityExtensions;
 using Microsoft.Practices.Unity;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -282,7 +283,7 @@ namespace BelneLia.LanroVex.Infrastructure
         static int? GetCurrentApplicationVersionNumber()
         {
             double verDouble = 0.0;
-            if (double.TryParse(SystemEnvironment.InternalVersionString, out verDouble))
+            if (double.TryParse(SystemEnvironment.InternalVersionString, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out verDouble))
             {
                 // Casting truncates the fractional part, so the version string "10.5" gives 10. A
                 // string that does not parse gives null, which skips the upgrade.
