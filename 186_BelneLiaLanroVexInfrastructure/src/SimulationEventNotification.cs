@@ -662,12 +662,13 @@ namespace BelneLia.LanroVex.Infrastructure
                     UIDispatcher.BeginInvoke(
                         new Action(() =>
                         {
-                            // A reinit reports only SimulationReinitializedAction and returns
-                            // without touching the queue; queued hints wait for a later dispatch.
+                            // A reinit reports only SimulationReinitializedAction, clears the
+                            // queue and returns.
                             if (_reInitialize)
                             {
                                 TryInvoke(SimulationReinitializedAction);
                                 _reInitialize = false;
+                                _updateQueues.Clear();
                                 return;
                             }
 
