@@ -161,6 +161,7 @@ namespace BelneLia.LanroVex.MMDialogs
 
         private void ACMConflictsDlg_Loaded(object sender, RoutedEventArgs e)
         {            
+            Mouse.OverrideCursor = null;
         }
 
         private void ACMConflictsDlg_Closing(object sender, CancelEventArgs e)
