@@ -608,7 +608,7 @@ namespace BelneLia.LanroVex.MMDialogs
             strPath.Add("Input\\EXCH_TYPE");
             ColumnHXHelper.GetVarValue(m_pNode, strPath, out obj);
             string strExchType = Convert.ToString(obj);
-            if (strExchType != ReboilerType || strExchType != WpfMMDialogResources.ColumnHXComStr3.ToUpper())
+            if (strExchType == ReboilerType.ToUpper() || strExchType == WpfMMDialogResources.ColumnHXComStr3.ToUpper())
             {
                 err = "";
             }
@@ -1163,6 +1163,7 @@ namespace BelneLia.LanroVex.MMDialogs
                 {
                     strPath.Add("\\" + extension);
                     ColumnHXHelper.SetBlockVariable(m_pNode, strPath, 1, 1);
+                    strPath.RemoveAt(strPath.Count - 1);
                 }
             }
         }
@@ -1203,8 +1204,8 @@ namespace BelneLia.LanroVex.MMDialogs
             int nWriteSeqNo = 0; //! Counter for write back info.
             // Each pass handles one linked spec and clears its flag, so the loop ends once every
             // flag it handled is false. Because && binds tighter than ||, a set m_bFlow on its own
-            // keeps the loop going only while CirculationType and BlockType are both empty.
-            while (m_bQn || m_bTemp || m_bDelt || m_bVfrac || m_bFlow && string.IsNullOrEmpty(CirculationType) && string.IsNullOrEmpty(BlockType))
+            // keeps the loop going only while CirculationType and BlockType are both set.
+            while (m_bQn || m_bTemp || m_bDelt || m_bVfrac || m_bFlow && !string.IsNullOrEmpty(CirculationType) && !string.IsNullOrEmpty(BlockType))
             {
                 string csQVarTitle = "";
                 string csPullVarTitle = "";
@@ -1380,7 +1381,7 @@ namespace BelneLia.LanroVex.MMDialogs
 
                     if (!string.IsNullOrEmpty(strTHBasis))
                     {
-                        strPath.Add("FVN_VARTYPE\\" + csPullVarTitle);
+                        strPath.Add("FVN_BLOCK\\" + csPullVarTitle);
                         ColumnHXHelper.SetBlockVariable(m_pNode, strPath, BlockID);
 
                         if (strTHBasis.ToUpper() == "MASS")
@@ -1457,8 +1458,9 @@ namespace BelneLia.LanroVex.MMDialogs
 
                 string strMessageExpression = "F      " + strExpression;
                 // The pre-increment places the first expression at index 1, after the Dampf
-                // assignment at index 0. On the first pass strPath ends in FORTRAN_EXEC at this
-                // point.
+                // assignment at index 0. strPath is pointed at FORTRAN_EXEC before the write.
+                strPath.RemoveAt(strPath.Count - 1);
+                strPath.Add("FORTRAN_EXEC");
                 ColumnHXHelper.InsertAndSetVariable(m_pNode, strPath, strMessageExpression, ++nWriteSeqNo, false);
             }
 
@@ -1994,7 +1996,7 @@ namespace BelneLia.LanroVex.MMDialogs
             strPath.Clear();
             strPath.Add("..\\..\\");
             strPath.Add("\\Blocks");
-            strPath.Add("\\Input\\QN");
+            strPath.Add(m_columnid + "\\Input\\QN");
             double dValue = 1.0;
             string csvalue;
 
@@ -2340,7 +2342,7 @@ namespace BelneLia.LanroVex.MMDialogs
                     _circulationType = value;
                     OnPropertyChanged("CirculationType");
 
-                    if (value == WpfMMDialogResources.ColumnHeatxMode3)
+                    if (value == WpfMMDialogResources.ColumnHeatxCir1)
                     {
                         CheckDistillationSpecs();
                     }
@@ -2674,7 +2676,7 @@ namespace BelneLia.LanroVex.MMDialogs
                 if (strHierarchy.Contains("."))
                 {
                     string replacement = "\\Data\\Blocks\\";
-                    strHierarchy.Replace(".", replacement);
+                    strHierarchy = strHierarchy.Replace(".", replacement);
                 }
 
                 csPath.RemoveAt(csPath.Count - 1);
@@ -2724,7 +2726,7 @@ namespace BelneLia.LanroVex.MMDialogs
                 if (strHierarchy.Contains("."))
                 {
                     string replacement = "\\Data\\Blocks\\";
-                    strHierarchy.Replace(".", replacement);
+                    strHierarchy = strHierarchy.Replace(".", replacement);
                 }
 
                 csPath.RemoveAt(csPath.Count - 1);
@@ -2801,7 +2803,7 @@ namespace BelneLia.LanroVex.MMDialogs
                 if (strHierarchy.Contains("."))
                 {
                     string replacement = "\\Data\\Blocks\\";
-                    strHierarchy.Replace(".", replacement);
+                    strHierarchy = strHierarchy.Replace(".", replacement);
                 }
 
                 csPath.RemoveAt(csPath.Count - 1);
