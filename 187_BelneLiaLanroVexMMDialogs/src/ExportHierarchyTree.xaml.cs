@@ -75,9 +75,9 @@ namespace BelneLia.LanroVex.MMDialogs
             if (RootNodes == null)
             {
                 List<ExportHierarchyTreeViewModel> models = new List<ExportHierarchyTreeViewModel>();
-                // PrepareRecordNodes returns null when InitializeMMRecTree fails, and enumerating
-                // that null throws.
-                foreach (var rootNode in PrepareRecordNodes())
+                // PrepareRecordNodes returns null when InitializeMMRecTree fails, and that null
+                // is treated as having no roots.
+                foreach (var rootNode in PrepareRecordNodes() ?? new List<RecordNode>())
                 {
                    ExportHierarchyTreeViewModel model1 = new ExportHierarchyTreeViewModel(rootNode, null);
                     // A root with no name gets a localized caption that is used as both Name and
