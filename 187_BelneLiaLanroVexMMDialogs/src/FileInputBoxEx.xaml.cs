@@ -73,10 +73,10 @@ namespace BelneLia.LanroVex.MMDialogs
             DependencyProperty.Register("Filter", typeof(string), typeof(FileInputBox), new PropertyMetadata(null));
 
         /// <summary>
-        /// The default given for this int property is null.
+        /// No default is given for this int property, so it takes the type's default.
         /// </summary>
         public static readonly DependencyProperty FileOpenDlgType =
-            DependencyProperty.Register("DlgType", typeof(int), typeof(FileInputBox), new PropertyMetadata(null));
+            DependencyProperty.Register("DlgType", typeof(int), typeof(FileInputBox), new PropertyMetadata());
 
         private void OnTextChanged(object sender, TextChangedEventArgs e)
         {
