@@ -18,10 +18,12 @@ namespace BelneLia.LanroVex.MMDialogs
         public int Show(Int64 _hwnd, String text, String caption, int nType)
         {
             IntPtr ptr = new IntPtr(_hwnd);
+            _onwerWnd = ptr != IntPtr.Zero ? new System.Windows.Window() : null;
             if (ptr != IntPtr.Zero)
             {
                 System.Windows.Interop.WindowInteropHelper helper = new System.Windows.Interop.WindowInteropHelper(this._onwerWnd);
                 helper.Owner = ptr;
+                helper.EnsureHandle();
             }
             _text = text;
             _caption = caption;
@@ -29,23 +31,31 @@ namespace BelneLia.LanroVex.MMDialogs
             // DefaultMessage is overwritten with the text on every call.
             this.DefaultMessage = text;
             // Unlike ShowEx, this call passes true as the last argument to MMMessageBox.Show.
-            return (int)MMMessageBox.Show(_onwerWnd, this.DefaultMessage, _caption, (MMMessageBoxButton)_type, MMMessageBoxImage.None, true);
+            int result = (int)MMMessageBox.Show(_onwerWnd, this.DefaultMessage, _caption, (MMMessageBoxButton)_type, MMMessageBoxImage.None, true);
+            if (_onwerWnd != null)
+                _onwerWnd.Close();
+            return result;
         }
 
         public int ShowEx(Int64 _hwnd, String text, String caption, int nType, int nImage)
         {
             IntPtr ptr = new IntPtr(_hwnd);
+            _onwerWnd = ptr != IntPtr.Zero ? new System.Windows.Window() : null;
             if (ptr != IntPtr.Zero)
             {
                 System.Windows.Interop.WindowInteropHelper helper = new System.Windows.Interop.WindowInteropHelper(this._onwerWnd);
                 helper.Owner = ptr;
+                helper.EnsureHandle();
             }
             _text = text;
             _caption = caption;
             _type = nType;
             _image = nImage;
             this.DefaultMessage = text;
-            return (int)MMMessageBox.Show(_onwerWnd, this.DefaultMessage, _caption, (MMMessageBoxButton)_type, (MMMessageBoxImage)_image);
+            int result = (int)MMMessageBox.Show(_onwerWnd, this.DefaultMessage, _caption, (MMMessageBoxButton)_type, (MMMessageBoxImage)_image);
+            if (_onwerWnd != null)
+                _onwerWnd.Close();
+            return result;
         }
 
         /// <summary>
