@@ -39,7 +39,7 @@ namespace BelneLia.LanroVex.MMDialogs
             {
                 // The path is the text before "(" without the single character in front of it. For
                 // example, "A B (C)" gives "A B".
-                pathStr = name.Substring(0, (name.IndexOf('(') - 1));
+                pathStr = name.Substring(0, Math.Max(0, name.IndexOf('(') - 1));
             }
             else
             {
@@ -67,7 +67,7 @@ namespace BelneLia.LanroVex.MMDialogs
                     }
                     else
                     {
-                        str2Translatedwords += UscultureInfo.TextInfo.ToTitleCase(arrPathNode[index].ToLower());
+                        str2Translatedwords += UscultureInfo.TextInfo.ToTitleCase(arrPathNode[index].ToLower(UscultureInfo));
                     }
                     // The helper returns its input when no resource exists, so every non-empty
                     // token yields text here and is emitted on its own.
