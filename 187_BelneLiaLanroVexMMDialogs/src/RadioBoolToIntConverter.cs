@@ -19,7 +19,7 @@ namespace BelneLia.LanroVex.MMDialogs
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return parameter;
+            return Equals(value, true) ? parameter : Binding.DoNothing;
         }
 
         #endregion
