@@ -229,7 +229,7 @@ namespace BelneLia.LanroVex.MMDialogs
             // come first. For example, "A B (C)" gives ["(C)", "B", "A"].
             var name = (ConflictIDList.SelectedItem as ResolveConflictsM.ConflictItem).Name.Split(' ').Reverse().ToArray();
             bool isHeatExchanger = false;
-            if (name[1].Contains("MHeatX"))
+            if (name.Length > 1 && name[1].Contains("MHeatX"))
             {
                 isHeatExchanger = true;
             }          
