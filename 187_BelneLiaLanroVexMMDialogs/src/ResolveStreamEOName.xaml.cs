@@ -353,10 +353,7 @@ namespace BelneLia.LanroVex.MMDialogs
                 string oldname = "";
                 string newname = "";
                 retVal = IDHelper.GetEOName(ref vparam, ref oldname, ref newname, ref status);
-                if (status == -1)
-                {
-                    break;
-                }
+                bool bLast = (status == -1);
                 if (!string.IsNullOrEmpty(oldname))
                 {
                     //find new name
@@ -378,6 +375,12 @@ namespace BelneLia.LanroVex.MMDialogs
                             break;
                         }
                     }
+                }
+                // Status -1 marks the end; a non-empty name in that same record has already been
+                // matched above.
+                if (bLast)
+                {
+                    break;
                 }
             }
 
