@@ -25,7 +25,7 @@ namespace BelneLia.Visualisation.Support
                         Priority = 1,
                         OperationType = OperationType.Dyadic,
                         Action = stack =>
-                        stack.Push(((double)stack.Pop() != 0 && (double)stack.Pop() != 0) ? 1.0 : 0.0),
+                        stack.Push(((double)stack.Pop() != 0 & (double)stack.Pop() != 0) ? 1.0 : 0.0),
                     },
 
                 new Operation
@@ -34,7 +34,7 @@ namespace BelneLia.Visualisation.Support
                         Priority = 1,
                         OperationType = OperationType.Dyadic,
                         Action = stack =>
-                        stack.Push(((double)stack.Pop() != 0 || (double)stack.Pop() != 0) ? 1.0 : 0.0),
+                        stack.Push(((double)stack.Pop() != 0 | (double)stack.Pop() != 0) ? 1.0 : 0.0),
                     },
 
                 new Operation
@@ -590,10 +590,10 @@ namespace BelneLia.Visualisation.Support
                         Arguments = 1,
                         OperationType = OperationType.Function,
                         Action = stack => { 
-                            // A single roll with the popped value as the maximum. A negative
-                            // maximum yields 0.
+                            // A single roll with the popped value as the maximum. A maximum
+                            // below one yields 0.
                             var max = (double)stack.Pop();
-                            if (max < 0)
+                            if (max < 1)
                             {
                                 stack.Push(0.0);
                                 return;
@@ -1357,7 +1357,7 @@ namespace BelneLia.Visualisation.Support
                         }
                         ars = Regenerate(list, ref start, 0) + ars;
                     }
-                    return op.Name + "(" + ars;
+                    return op.Arguments == 0 ? op.Name : op.Name + "(" + ars;
             }
         }
 
