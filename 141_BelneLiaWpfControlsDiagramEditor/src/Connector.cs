@@ -1574,7 +1574,7 @@ namespace BelneLia.WpfControls.DiagramEditor
                     var anchorProvider = endPoint.AnchorProvider;
                     // Providers are compared rather than anchors. Moving between two anchors of
                     // the same element raises no ConnectionBroken.
-                    if (anchorProvider != null && anchorProvider != anchor.Provider)
+                    if (anchorProvider != null && (anchor == null || anchorProvider != anchor.Provider))
                     {
                         if (context.ShouldRaiseEvents && diagram.IsElementInPrimaryLayer(this))
                         {
