@@ -37,5 +37,22 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal("y+1", e.Expression);
         }
+
+        [Fact]
+        public void Parser_LogicalOperatorDecidedByRightOperand_PopsBothOperands()
+        {
+            var parser = new Parser(CultureInfo.InvariantCulture, Check, Value, null);
+
+            Assert.Equal(0.0, Parser.Evaluate(CultureInfo.InvariantCulture, parser.Parse("1 & 0")));
+            Assert.Equal(1.0, Parser.Evaluate(CultureInfo.InvariantCulture, parser.Parse("0 | 1")));
+        }
+
+        [Fact]
+        public void Parser_Regenerate_PrintsUserParameterWithoutBrackets()
+        {
+            var parser = new Parser(CultureInfo.InvariantCulture, Check, Value, null);
+
+            Assert.Equal("x * 3", parser.Regenerate(parser.Parse("x*3")));
+        }
     }
 }
