@@ -104,16 +104,15 @@ namespace BelneLia.Visualisation.Controls.EquationRenderer
             new Operation { Name = "sign", Arguments = 1, OperationType = OperationType.Function, Action = stack => stack.Push((double) Math.Sign((double) stack.Pop())) },
             new Operation { Name = "#", Arguments = 1, OperationType = OperationType.Function, Action = stack => {
                 // Draws from Random.Next(1, num + 1) after truncating num, so from 1 to num
-                // inclusive. A negative argument gives 0.
+                // inclusive. An argument below one gives 0.
                 double num = (double) stack.Pop();
-                if (num < 0) {
+                if (num < 1) {
                     stack.Push(0.0);
                     return;
                 }
                 if (_random==null) {
                     _random = new Random();
                 }
-                // A num that truncates to 0 gives Random.Next(1, 1), which is 1.
                 stack.Push((double) _random.Next(1,(int) num+1));
             } },
             new Operation { Name = "atan2", Arguments = 2, OperationType = OperationType.Function, Action = stack => { double second = (double) stack.Pop(); stack.Push(Math.Atan2((double) stack.Pop(), second)); } },
