@@ -1914,7 +1914,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor
                     }
 
                     IAnchorProvider oldProvider = endPoint.AnchorProvider;
-                    if (oldProvider != null && oldProvider != anchor.Provider)
+                    if (oldProvider != null && (anchor == null || oldProvider != anchor.Provider))
                     {
                         if (context.ShouldRaiseEvents && editor.IsElementInPrimaryLayer(this))
                         {
