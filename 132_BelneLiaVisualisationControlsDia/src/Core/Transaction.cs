@@ -166,6 +166,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Transaction
     {
         private ITransactionManager _transactionManager;
         private int _activeTransactionFlags;
+        private bool _transactionEnded;
 
         public TransactionContext(ITransactionManager manager) : this(manager, string.Empty) { }
 
@@ -200,13 +201,14 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Transaction
 
         public void AddChangeRecord(Action undoDelegate, Action redoDelegate) { AddChangeRecord(new ProxyChangeRecord(undoDelegate, redoDelegate)); }
 
-        public void FinishTransaction() { _transactionManager?.FinishTransaction(); }
+        public void FinishTransaction() { _transactionManager?.FinishTransaction(); _transactionEnded = true; }
 
-        public void AbortTransaction() { _transactionManager?.AbortTransaction(); }
+        public void AbortTransaction() { _transactionManager?.AbortTransaction(); _transactionEnded = true; }
 
         public void Dispose()
         {
-            FinishTransaction();
+            if (!_transactionEnded)
+                FinishTransaction();
             _transactionManager = null;
         }
     }
