@@ -30,6 +30,22 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void NestedContextFinishedManually_DisposeLeavesTheOuterTransactionOpen()
+        {
+            var manager = new TransactionManager();
+            var log = new List<string>();
+            using (var outer = new TransactionContext(manager, "Move"))
+            {
+                using (var inner = new TransactionContext(manager, "Position"))
+                    inner.FinishTransaction();
+                outer.AddChangeRecord(() => log.Add("undo A"), () => log.Add("redo A"));
+            }
+
+            manager.Undo();
+            Assert.Equal(new[] { "undo A" }, log);
+        }
+
+        [Fact]
         public void PreviewFlags_KeepChangesOutOfHistory()
         {
             var manager = new TransactionManager();
