@@ -31,5 +31,21 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(new Point(0, 0), position);
             Assert.False(manager.CanUndo);
         }
+
+        [Fact]
+        public void NestedContextFinishedManually_DisposeLeavesTheOuterTransactionOpen()
+        {
+            var manager = new TransactionManager();
+            var undone = false;
+            using (var outer = new TransactionContext(manager, "Move"))
+            {
+                using (var inner = new TransactionContext(manager, "Position", 257))
+                    inner.FinishTransaction();
+                outer.AddChangeRecord(() => undone = true, () => { });
+            }
+
+            manager.Undo();
+            Assert.True(undone);
+        }
     }
 }
