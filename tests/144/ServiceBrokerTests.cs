@@ -16,5 +16,12 @@ namespace BelneLia.Suite.Tests
             var error = Assert.Throws<ArgumentException>(() => loader.Load(typeof(RemoteLoader).Assembly, new Uri("net.tcp://localhost/none/")));
             Assert.Equal("No services found", error.Message);
         }
+
+        [Fact]
+        public void AssemblyLoader_GetType_FindsTheTypeInAnAssemblyGivenByPath()
+        {
+            var path = typeof(RemoteLoader).Assembly.Location;
+            Assert.Equal(typeof(RemoteLoader), AssemblyLoader.GetType(path, typeof(RemoteLoader).FullName));
+        }
     }
 }
