@@ -199,7 +199,7 @@ namespace BelneLia.WpfControls.DiagramEditor.Overlays
 
         private void Thumb_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.Escape)
+            if (e.Key == Key.Escape && _thumb != null && _thumb.IsDragging)
             {
                 AbortOperation();
             }
