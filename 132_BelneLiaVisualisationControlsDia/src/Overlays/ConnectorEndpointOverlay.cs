@@ -292,7 +292,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Overlays
         private void Thumb_KeyUp(object sender, KeyEventArgs e)
         {
             // If the Escape key was pressed, cancel the move
-            if (e.Key == Key.Escape)
+            if (e.Key == Key.Escape && _thumb != null && _thumb.IsDragging)
             {
                 AbortOperation();
             }
