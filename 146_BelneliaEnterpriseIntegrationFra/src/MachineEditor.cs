@@ -31,9 +31,15 @@ namespace Belnelia.Enterprise.Integration.Framework.Discovery
             address.MachineCategory = "ACTION";
             address.MachineAction = DiscoveryRequestType.Configuration;
 
-            /* Now send the request. although sort of awkward, we do this all in one statement. :-p */
-            return ConfigurationUtilties.WriteConfigurationObject(MessageUtilities<ConfigurationRequest>.Deserialize(
-                _access.Request(address.BuildTopic(), 30000, ref payload)).Configuration);
+            /* Now send the request */
+            ConfigurationRequest response = MessageUtilities<ConfigurationRequest>.Deserialize(
+                _access.Request(address.BuildTopic(), 30000, ref payload));
+
+            if (response.ErrorOccurred)
+                throw new ConfigurationException("Error occurred in getting configuration.",
+                    new ConfigurationException(response.ErrorText));
+
+            return ConfigurationUtilties.WriteConfigurationObject(response.Configuration);
         }
 
         /// <summary>
