@@ -248,9 +248,8 @@ namespace BelneLia.Visualisation.Controls.Trend
       internal XElement WriteXml()
       {
          XElement limitStyleElement = new XElement(TrendCollection.XmlNamespace + "LimitStyle");
-         // If the limit line cannot be resolved, an empty id is written and the link is lost on
-         // reload.
-         limitStyleElement.SetAttributeValue("limitLineId", LimitLine != null ? LimitLine.Id : String.Empty);
+         // Taken from the resolved line when there is one, otherwise from the stored id.
+         limitStyleElement.SetAttributeValue("limitLineId", _limitLine != null ? _limitLine.Id : (_limitLineId ?? String.Empty));
          limitStyleElement.SetAttributeValue("limitType", LimitType);
          limitStyleElement.SetAttributeValue("colour", Colour);
          limitStyleElement.SetAttributeValue("lineStyle", LineStyle);
