@@ -412,15 +412,19 @@ namespace BelneLia.Visualisation.Controls.Trend
             if (result)
             {
                 item.ChartChangedEvent -= _chartChangedEventHandler;
-                if (_selectedCharts.Contains(item))
+                bool wasSelected = _selectedCharts.Remove(item);
+                if (wasSelected)
                 {
-                    _selectedCharts.Remove(item);
                     _isMultiSelectedChartDirty = true;
                 }
                 OnChartRemoved(new TrendRemovedEventArgs(item));
                 if (ReferenceEquals(_selectedChartGraph, item)) //Selecting a new item:
                 {
                     SetChartGraphSelection(Count == 0 ? null : Count == index ? this[index - 1] : this[index]);
+                }
+                else if (wasSelected)
+                {
+                    OnSelectedChartChanged(new SelectedTrendChangedEventArgs(_selectedChartGraph));
                 }
             }
             return result;
