@@ -1,6 +1,7 @@
 namespace BelneLia.Suite.Tests
 {
     using Belnelia.Enterprise.Integration.Framework.Configuration;
+    using Belnelia.Enterprise.Integration.Framework.Discovery;
     using Belnelia.Enterprise.Integration.Framework.Discovery.Messages;
     using Xunit;
 
@@ -28,6 +29,20 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("PimsAdapter", loaded.Name.Value);
             Assert.Equal("v7.1", loaded.Version);
             Assert.Equal("InventoryIn", loaded.CustomConfiguration.Children[0].Name);
+        }
+
+        [Fact]
+        public void ServicesInfoRequest_TheMachineAndItsServicesArriveWithTheMessage()
+        {
+            var request = new ServicesInfoRequest(System.Guid.NewGuid(), System.DateTime.UtcNow, "reply",
+                new MachineInformation("M1", "m1", "Plant host"),
+                new[] { new ServiceInformation("PimsAdapter", "Adapter", "", "s1", "M1", "m1") });
+
+            ServicesInfoRequest received = MessageUtilities<ServicesInfoRequest>.Deserialize(
+                MessageUtilities<ServicesInfoRequest>.Serialize(request));
+
+            Assert.Equal("M1", received.MachineInformation.Name);
+            Assert.Equal("PimsAdapter", received.ServiceInformation[0].Name);
         }
     }
 }
