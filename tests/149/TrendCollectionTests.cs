@@ -98,6 +98,24 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void Remove_OfASelectedTrendThatIsNotTheCurrent_AnnouncesTheNewSelection()
+        {
+            var trends = new TrendCollection { IsMultiSelect = true };
+            var a = new FakeTrend { Id = "a" };
+            var b = new FakeTrend { Id = "b" };
+            trends.Add(a);
+            trends.Add(b);
+            trends.ToggleTrendSelection(b);
+            int raised = 0;
+            trends.SelectedTrendChanged += (s, e) => raised++;
+
+            trends.Remove(a);
+
+            Assert.Equal(1, raised);
+            Assert.Same(b, trends.SelectedTrend);
+        }
+
+        [Fact]
         public void WriteXml_ThenCreateFromXml_KeepsIdAndNameAndRejectsOtherElements()
         {
             var trends = new TrendCollection { Id = "t1", Name = "Column trends" };
