@@ -162,7 +162,7 @@ namespace BelneLia.Utilities.ObjectCopy
 
             if (Operators.CompareString(sSent, "SALT-DATA", false) == 0)
             {
-                // Salt sentences are keyed by the value of their first variable at row rn. The
+                // Salt sentences are keyed by the label of their first variable at row rn. The
                 // other sentences are keyed by the number rn.
                 isSaltSentence = true;
                 for (i = 0; i <= salt.Length - 1; i++)
@@ -195,7 +195,7 @@ namespace BelneLia.Utilities.ObjectCopy
                 // Add sentence
                 if (isSaltSentence)
                 {
-                    string val = inputCol.get_Item(nodeVar[1], Missing.Value, Missing.Value, Missing.Value, Missing.Value).Elements.get_Item((object)rn, Missing.Value, Missing.Value, Missing.Value, Missing.Value)[Missing.Value];
+                    string val = inputCol.get_Item(nodeVar[1], Missing.Value, Missing.Value, Missing.Value, Missing.Value).Elements.get_Label(0, rn, Missing.Value);
                     i = SentCopy.SGAddSentence(ref sg, sSent, val);
                 }
                 else
