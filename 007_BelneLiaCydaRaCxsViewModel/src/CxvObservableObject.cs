@@ -109,7 +109,7 @@ namespace BelneLia.CydaRa.CxsViewModel
       {
          // If there are any interested parties in the specific
          // property changing...
-         if (_specificPropertyChangedHandlers != null)
+         if (_specificPropertyChangedHandlers != null && propertyName != null)
          {
             // Get a pointer to the appropriate weak handler
             // collection (if any)..
