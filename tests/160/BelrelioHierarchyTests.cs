@@ -52,5 +52,17 @@ namespace BelneLia.Suite.Tests
             IHierarchyNodeDefinition[] byNameDescending = site.RootNode.SortedChildNodes(site.CreateChildSortOrder(SortOrder.NameDescending));
             Assert.Equal(new[] { "Pumps", "Compressors", "Boilers" }, Array.ConvertAll(byNameDescending, n => n.Name));
         }
+
+        [Fact]
+        public void RemovedRootIsReplacedByTheNextRootAdded()
+        {
+            HierarchyDefinitionBuilder builder = new HierarchyDefinitionBuilder(OpenHierarchyRepository());
+            builder.SetIdentity(702, Guid.NewGuid(), "Site");
+            builder.AddNode("Plant", null, HierarchyNodeType.EmptyNode);
+            builder.RemoveNode("Plant");
+
+            Assert.Equal("Area", builder.AddNode("Area", null, HierarchyNodeType.EmptyNode).Name);
+            Assert.Equal("Area", builder.CreateHierarchyDefinition().RootNode.Name);
+        }
     }
 }
