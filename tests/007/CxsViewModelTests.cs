@@ -115,5 +115,24 @@ namespace BelneLia.Suite.Tests
         {
             Assert.Equal("\"A.B\".C", CxvHelpers.ExpandDataPath("\"A.B\".C", null, null));
         }
+
+        private class Observed : CxvObservableObject
+        {
+            public void Watch(string property) { AddSpecificPropertyEventHandler(property, (s, e) => { }); }
+            public void Raise(string property) { OnPropertyChanged(property); }
+        }
+
+        [Fact]
+        public void ChangeOfAllPropertiesReachesTheGeneralHandlers()
+        {
+            var observed = new Observed();
+            observed.Watch("ViewData");
+            string raised = "none";
+            observed.PropertyChanged += (s, e) => raised = e.PropertyName;
+
+            observed.Raise(null);
+
+            Assert.Null(raised);
+        }
     }
 }
