@@ -339,10 +339,10 @@ namespace Belnelia.BELRELIO.VersionPublish
                                     if (state == BulkloadActivityState.Finished)
                                     {
                                         LogHelper.Info(diagnosticLog, null, "", "Completed import of file \"{0}\".", fileName);
-                                        error = null;
                                         // The file is archived only after a Finished state, which
-                                        // takes it out of the "oldest file" selection.
-                                        SynchSourceService.ArchiveFile(fileName);
+                                        // takes it out of the "oldest file" selection. A failed
+                                        // move is returned as the error, as SynchSourceService does.
+                                        error = SynchSourceService.ArchiveFile(fileName);
                                     }
                                     else
                                     {
