@@ -12,12 +12,12 @@ namespace BelneLia.Suite.Tests
     public class BelrelioHierarchyTests
     {
         // Opens a workspace whose hierarchy component reads an XML file, as a program does.
-        private static HierarchyRepository OpenHierarchyRepository()
+        private static HierarchyRepository OpenHierarchyRepository(string definitions = "")
         {
             string dir = Path.Combine(Path.GetTempPath(), "hier" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "working"));
             File.WriteAllText(Path.Combine(dir, "working", "Hierarchies.xml"),
-                "<HierarchyConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Hierarchy\" />");
+                "<HierarchyConfigurationDetails xmlns=\"http://www.belnelia.com/namespace/belrelio/Hierarchy\">" + definitions + "</HierarchyConfigurationDetails>");
             File.WriteAllText(Path.Combine(dir, "Ws.xml"),
                 "<workspace><name>Ws</name><versionStrategy>Working</versionStrategy>" +
                 "<workspaceComponent><name>Hierarchies</name><ID>" + Constants.DefaultComponentID + "</ID>" +
@@ -51,6 +51,17 @@ namespace BelneLia.Suite.Tests
 
             IHierarchyNodeDefinition[] byNameDescending = site.RootNode.SortedChildNodes(site.CreateChildSortOrder(SortOrder.NameDescending));
             Assert.Equal(new[] { "Pumps", "Compressors", "Boilers" }, Array.ConvertAll(byNameDescending, n => n.Name));
+        }
+
+        [Fact]
+        public void EmptyUnknownElementLeavesTheNextDefinitionsLoaded()
+        {
+            HierarchyRepository repository = OpenHierarchyRepository(
+                "<HierarchyDefinition><BELRELIOKey><ID>801</ID><Name>North</Name><GUID>3f2a9c0e5b7d4e1f8a6b2c4d0e8f1a31</GUID></BELRELIOKey><Note /></HierarchyDefinition>" +
+                "<HierarchyDefinition><BELRELIOKey><ID>802</ID><Name>South</Name><GUID>3f2a9c0e5b7d4e1f8a6b2c4d0e8f1a32</GUID></BELRELIOKey></HierarchyDefinition>");
+
+            Assert.NotNull(repository.Hierarchies.Find("North"));
+            Assert.NotNull(repository.Hierarchies.Find("South"));
         }
 
         [Fact]
