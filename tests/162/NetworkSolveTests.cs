@@ -1,5 +1,8 @@
 namespace BelneLia.Suite.Tests
 {
+    using System;
+    using System.Collections.Generic;
+    using System.Runtime.InteropServices;
     using BelneLia.Hydraulics.Framework;
     using BelneLia.Hydraulics.PropertyUtilities;
     using BelneLia.Hydraulics.SSNetworkSolver;
@@ -45,6 +48,44 @@ namespace BelneLia.Suite.Tests
             Assert.InRange(5e5 - middle, 15000, 17000); // Moody: f = 0.0196 at Re 1.27e5, e/D 4.6e-4
             Assert.Equal(5e5 - middle, middle - outlet.GetPhaseByID(0).Pressure.Value, 6);
             Assert.Equal(10, outlet.MassFlowrate.Value);
+        }
+
+        [Fact]
+        public void FullyDefinedPipe_HasOnePointMoreThanItsCells()
+        {
+            var pipe = new PipeSegment(4, 100, 0, 0.1, 4.6e-5);
+            Assert.Equal(new[] { 0.0, 25, 50, 75, 100 }, pipe.LocationOfPointsStored);
+        }
+
+        [Fact]
+        public void DeleteByName_WithNoSuchName_DeletesNothing()
+        {
+            var network = new Network();
+            var solver = new SSNetworkSolver();
+            network.SetSolver(solver);
+            network.AddUnitOp(Pipe(), new SSUnitOpTwoPort(), solver);
+            network.UnitOps[0].Name = "A";
+
+            Assert.ThrowsAny<Exception>(() => network.DeleteUnitOpWithName("B", 0));
+            Assert.Equal(1, network.Count);
+        }
+
+        [UnmanagedFunctionPointer(CallingConvention.StdCall)]
+        private delegate void HostCallBack(IntPtr host);
+
+        [Fact]
+        public void SetupCallBack_CallsTheHostWithTheCurrentPointers()
+        {
+            var seen = new List<IntPtr>();
+            HostCallBack callBack = host => seen.Add(host);
+            IntPtr func = Marshal.GetFunctionPointerForDelegate(callBack);
+            var solver = new SSNetworkSolver();
+
+            solver.SetupCallBack(new IntPtr(0x123456789L), func);
+            solver.SetupCallBack(new IntPtr(42), func);
+
+            GC.KeepAlive(callBack);
+            Assert.Equal(new[] { new IntPtr(0x123456789L), new IntPtr(42) }, seen);
         }
     }
 }
