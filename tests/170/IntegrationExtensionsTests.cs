@@ -22,5 +22,14 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(2.5, table.Rows[0]["Value"]);
             Assert.Equal(DBNull.Value, table.Rows[1]["Value"]);
         }
+
+        [Fact]
+        public void ArrayToDataTableKeepsValuesUnderTheirHeadersPastANullHeader()
+        {
+            var table = new object[,] { { null, "Tag", "Value" }, { 1, "T1", 2.5 } }.ToDataTable();
+
+            Assert.Equal("T1", table.Rows[0]["Tag"]);
+            Assert.Equal(2.5, table.Rows[0]["Value"]);
+        }
     }
 }
