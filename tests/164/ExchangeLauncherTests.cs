@@ -45,5 +45,21 @@ namespace BelneLia.Suite.Tests
             Directory.Delete(src, true);
             Directory.Delete(dest, true);
         }
+
+        [Fact]
+        public void StartContext_CloneKeepsTheSearch_AndResetClearsItsFilters()
+        {
+            var context = new StartContext { QFilter = "num:20", Sort = "date", IsSearchFromSolr = false };
+            context.OtherSearchValues.Add("parent", new List<string> { "guid" });
+
+            var copy = (StartContext)context.Clone();
+            context.ResetToDefault();
+
+            Assert.False(context.HaveFilters());
+            Assert.Equal(new[] { "guid" }, copy.OtherSearchValues["parent"]);
+            Assert.Equal("num:20", copy.QFilter);
+            Assert.Equal("date", copy.Sort);
+            Assert.False(copy.IsSearchFromSolr);
+        }
     }
 }
