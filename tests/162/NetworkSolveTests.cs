@@ -87,5 +87,18 @@ namespace BelneLia.Suite.Tests
             GC.KeepAlive(callBack);
             Assert.Equal(new[] { new IntPtr(0x123456789L), new IntPtr(42) }, seen);
         }
+
+        [Fact]
+        public void BuriedPipe_LaggedBoreLosesHeatLikeABarePipeOfItsOuterDiameter()
+        {
+            var bare = new Insulation();
+            bare.InternalDiameter.Value = 0.12;
+            bare.InsulationLayers[0].Thickness.Value = 0;
+            var lagged = new Insulation();
+            lagged.InternalDiameter.Value = 0.1;
+            lagged.InsulationLayers[0].Thickness.Value = 0.01;
+
+            Assert.Equal(bare.ExternalHT, lagged.ExternalHT, 9);
+        }
     }
 }
