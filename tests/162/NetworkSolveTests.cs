@@ -100,5 +100,20 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal(bare.ExternalHT, lagged.ExternalHT, 9);
         }
+
+        [Fact]
+        public void DisconnectSide_FreesTheSideArmAndKeepsTheTeesMainRun()
+        {
+            var tee = new T_Junction();
+            var side = Pipe();
+            IPort inlet = tee.PortCollection.Item(0), outlet = tee.PortCollection.Item(1);
+            Assert.Equal(0, tee.ConnectUnitOp(2, side, 1));
+
+            tee.DisconnectUnitOp(2);
+
+            Assert.Same(inlet, tee.PortCollection.Item(0));
+            Assert.Same(outlet, tee.PortCollection.Item(1));
+            Assert.NotSame(tee.PortCollection.Item(2), side.PortCollection.Item(1));
+        }
     }
 }
