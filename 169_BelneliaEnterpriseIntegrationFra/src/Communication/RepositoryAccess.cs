@@ -22,7 +22,8 @@ namespace Belnelia.Enterprise.Integration.Framework.ApplicationAccess.Communicat
 
         ~RepositoryAccess()
         {
-            _access.Dispose();
+            if (_access != null)
+                _access.Dispose();
         }
 
         #region IRepositoryAccess Members
