@@ -101,9 +101,9 @@ namespace Belnelia.ABE.Datasheets.Compiler
         /// <param name="maps"></param>
         public override void GetPDF(PDFPageSetting maps)
         {
-            // FirstOrDefault returns null when no data entry matches this ID, and .Value is read
-            // straight from it.
-            string value = maps.Data == null ? string.Empty : maps.Data.CheckFields.FirstOrDefault(ck => ck.FieldId == this.ID).Value;
+            // FirstOrDefault returns null when no data entry matches this ID; the box is then
+            // drawn unchecked.
+            string value = maps.Data == null ? string.Empty : (maps.Data.CheckFields.FirstOrDefault(ck => ck.FieldId == this.ID)?.Value ?? string.Empty);
             // The box is drawn checked only for the exact string "1".
             BuildPDFShape(maps, this.TLX, this.TLY, this.BRX, this.BRY, this.ShapeName, this.SelectionMode, value.Equals("1"), 1);
         }
