@@ -45,5 +45,18 @@ namespace BelneLia.Suite.Tests
             Assert.EndsWith("%%EOF\n", pdf);
             Directory.Delete(folder, true);
         }
+
+        [Fact]
+        public void SketchDataParse_ReadsNamesAndDataThatContainExclamationMarks()
+        {
+            var sketch = new Bravilio.ixreRio.ABE.Extensions.SketchDataParse { PictureAction = "P", PictureName = "pump!.png", PictureLength = 2, PictureBinary = "ab",
+                FileAction = "P", FileName = "notes.rtf", FileLength = 3, FileBinary = "c!d", OleFileAction = "R", OleFileLength = 4, OleFileBinary = "e!fg" };
+            var parsed = new Bravilio.ixreRio.ABE.Extensions.SketchDataParse();
+            parsed.InitialProperties();
+
+            parsed.Parse(sketch.ToString());
+
+            Assert.Equal(new[] { "pump!.png", "ab", "notes.rtf", "c!d", "e!fg" }, new[] { parsed.PictureName, parsed.PictureBinary, parsed.FileName, parsed.FileBinary, parsed.OleFileBinary });
+        }
     }
 }
