@@ -1,7 +1,9 @@
 namespace BelneLia.Suite.Tests
 {
     using System.IO;
+    using System.Linq;
     using System.Text;
+    using System.Text.RegularExpressions;
     using System.Xml.Serialization;
     using Belnelia.ABE.Datasheets.Compiler;
     using Bravilio.ixreRio.Service.ABE.ShowDatasheet;
@@ -43,6 +45,36 @@ namespace BelneLia.Suite.Tests
             Assert.Contains("(Reciprocating) Tj", pdf);
             Assert.Contains(" l S Q", pdf);
             Assert.EndsWith("%%EOF\n", pdf);
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void CompileToPDF_RepeatsTemplateTextsAlikeOnEveryFullPage()
+        {
+            string template =
+                "<AZTemplate TemplateID=\"T2\"><Page PageId=\"0\" PageWidth=\"800\" PageHeight=\"1000\" RepeatArea=\"1\"><Fonts><Font ID=\"1\" Size=\"12\" Bold=\"0\" Italic=\"0\" FontName=\"Arial\"/></Fonts>" +
+                "<Primitives><Line StartX=\"50\" StartY=\"195\" EndX=\"450\" EndY=\"195\" Weight=\"1\"/><Line StartX=\"50\" StartY=\"225\" EndX=\"450\" EndY=\"225\" Weight=\"1\"/>" +
+                "<Line StartX=\"10\" StartY=\"300\" EndX=\"500\" EndY=\"300\" Weight=\"1\"/><Text X=\"110\" Y=\"215\" Text=\"ROW\" Font=\"1\"/></Primitives><Template><NodeTree/><Units/><Revisions/><Fields><Case>" +
+                "<StringField ID=\"F1\" Font=\"1\" ReadOnly=\"0\" IsArray=\"1\"><TextLine X=\"100\" Y=\"220\" Length=\"200\" Height=\"20\"/></StringField>" +
+                "<StringField ID=\"F2\" Font=\"1\" ReadOnly=\"0\" IsArray=\"1\"><TextLine X=\"400\" Y=\"220\" Length=\"40\" Height=\"20\"/></StringField></Case></Fields></Template></Page></AZTemplate>";
+            var datasheet = new StringBuilder("<Datasheet DocumentId=\"D2\" Status=\"0\" Title=\"R-1\"><Page PageId=\"1\" TemplatePageId=\"0\" TemplateId=\"T2\"/>");
+            for (int i = 0; i < 30; i++)
+                datasheet.Append("<ShowStringField FieldId=\"F1\" PageId=\"1\" Index=\"" + i + "\" Value=\"V" + i + "\" State=\"0\" Alignment=\"0\" VerticalAlignment=\"0\"/>");
+            string folder = Path.Combine(Path.GetTempPath(), "abe175_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "T2.ztf"), template);
+            PDFCompiler.TemplateFolder = folder;
+            var document = (ShowDatasheet)new XmlSerializer(typeof(ShowDatasheet)).Deserialize(new StringReader(datasheet.Append("</Datasheet>").ToString()));
+            document.InitialDatasheetPage();
+
+            PDFCompiler.CompileToPDF(null, document, null);
+
+            // 9 rows fit on a page, so 30 rows give three full pages and one of 3 rows.
+            string pdf = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(Path.Combine(folder, "R-1.pdf")));
+            string[] rows = Regex.Split(pdf, @"/Type /Page\b").Skip(1).Select(page => string.Join(" ", Regex.Matches(page, @"[-\d. ]+ Tm \(ROW\)").Cast<Match>().Select(m => m.Value))).ToArray();
+            Assert.Equal(4, rows.Length);
+            Assert.Equal(rows[0], rows[1]);
+            Assert.Equal(rows[0], rows[2]);
             Directory.Delete(folder, true);
         }
 
