@@ -79,6 +79,27 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void CompileToPDF_DrawsRadioAndCheckFieldsThatHaveNoDataEntry()
+        {
+            string template = Template.Replace("T1", "T3").Replace("</Case>",
+                "<RadioField ID=\"R1\"><RadioButton ShapeName=\"Circle\" SelectionMode=\"0\" TLX=\"20\" TLY=\"100\" BRX=\"30\" BRY=\"110\"/></RadioField>" +
+                "<CheckField ID=\"C1\" ShapeName=\"Square\" SelectionMode=\"0\" TLX=\"40\" TLY=\"100\" BRX=\"50\" BRY=\"110\"/></Case>");
+            string folder = Path.Combine(Path.GetTempPath(), "abe175_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "T3.ztf"), template);
+            PDFCompiler.TemplateFolder = folder;
+            var document = (ShowDatasheet)new XmlSerializer(typeof(ShowDatasheet)).Deserialize(new StringReader(Datasheet.Replace("T1", "T3")));
+            document.InitialDatasheetPage();
+
+            PDFCompiler.CompileToPDF(null, document, null);
+
+            string pdf = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(Path.Combine(folder, "P-101.pdf")));
+            Assert.Contains("(Reciprocating) Tj", pdf);
+            Assert.EndsWith("%%EOF\n", pdf);
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
         public void SketchDataParse_ReadsNamesAndDataThatContainExclamationMarks()
         {
             var sketch = new Bravilio.ixreRio.ABE.Extensions.SketchDataParse { PictureAction = "P", PictureName = "pump!.png", PictureLength = 2, PictureBinary = "ab",
