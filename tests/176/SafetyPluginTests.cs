@@ -29,6 +29,8 @@ namespace BelneLia.Suite.Tests
             public bool HasSetWorkspace => Workset != null;
             public object ACMCExtendedProperties => null;
             public ServerErrorHandler ErrorHandler { get; } = new ServerErrorHandler();
+            /// <summary>The reply to any other message, when set.</summary>
+            public Func<ABEMessage, string> Reply { get; set; }
 
             public Task ConnectToServerAsync(string serverAddress, ICredentials credentials, CancellationToken cancellationToken) => Task.CompletedTask;
 
@@ -39,6 +41,10 @@ namespace BelneLia.Suite.Tests
                     var systems = (string)JObject.FromObject(request.Parameters)["Class"] == "PressureReliefSystem";
                     var objects = systems ? new JObject(new JProperty("Object", new JObject(new JProperty("@Id", "7"), new JProperty("@DbName", "PSV-100")))) : new JObject();
                     _replies.Add(JsonConvert.SerializeObject(new { CID = request.CID, Command = "ServerMessage", Message = new JObject(new JProperty("MappableObjects", objects)) }));
+                }
+                else if (Reply != null)
+                {
+                    _replies.Add(Reply((ABEMessage)message));
                 }
                 return Task.CompletedTask;
             }
@@ -84,6 +90,46 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(7, mapping.WorkspaceObjectId);
             Assert.Equal("PSV-100", mapping.WorkspaceObjectName);
             Assert.Empty(serverTanks);
+        }
+
+        [Fact]
+        public async Task ServerChannel_DisposeWithoutLogoutReturns()
+        {
+            var channel = new ServerChannel(new TestServer(), CancellationToken.None);
+
+            // Only the end is checked: the loops' last log line needs WPF, which Mono lacks.
+            var dispose = Task.Run(() => channel.Dispose());
+            Assert.Same(dispose, await Task.WhenAny(dispose, Task.Delay(10000)));
+        }
+
+        [Fact]
+        public async Task ServerChannel_UnsequencedRequestAfterACancelledOneGetsTheReply()
+        {
+            var server = new TestServer { Reply = m => JsonConvert.SerializeObject(new { Command = m.MessageType, Message = "done" }) };
+            var cancellation = new CancellationTokenSource();
+            var channel = new ServerChannel(server, cancellation.Token);
+            cancellation.Cancel();
+            var cancelled = channel.SendUnsequencedMessageAndReceiveMatchingResponseAsync(new ABEMessage("ListWorkspaces"));
+            channel.ReplaceCancellationToken(CancellationToken.None);
+
+            var request = channel.SendUnsequencedMessageAndReceiveMatchingResponseAsync(new ABEMessage("ListWorkspaces"));
+
+            Assert.True(cancelled.IsCanceled);
+            Assert.Same(request, await Task.WhenAny(request, Task.Delay(10000)));
+            Assert.Equal("done", request.Result);
+        }
+
+        [Fact]
+        public async Task ServerChannel_ErrorReplyWithoutDescriptionFailsOnlyThatRequest()
+        {
+            var server = new TestServer { Reply = m => JsonConvert.SerializeObject(new { CID = ((ServerMessage)m).CID, Command = "ServerMessage", Message = new { Error = new { AZError = (object)null } } }) };
+            var channel = new ServerChannel(server, CancellationToken.None);
+
+            var request = channel.SendMessageAndReceiveResponseAsync(new ServerMessage("Safety", "OpenCase"));
+
+            Assert.Same(request, await Task.WhenAny(request, Task.Delay(10000)));
+            await Assert.ThrowsAsync<ServerErrorException>(() => request);
+            Assert.False(channel.IsError);
         }
     }
 }
