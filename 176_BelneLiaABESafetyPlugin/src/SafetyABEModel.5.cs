@@ -142,9 +142,14 @@ namespace BelneLia.ABE.SafetyPlugin
             {
                 PushProcessing(null);
 
-                await OpenConnection(serverUrl, null, workspace);
-
-                PopProcessing();
+                try
+                {
+                    await OpenConnection(serverUrl, null, workspace);
+                }
+                finally
+                {
+                    PopProcessing();
+                }
             }
             else if (workspace != CurrentWorkspace)
             {
