@@ -255,6 +255,7 @@ namespace BelneLia.ABE.SafetyPlugin
                 // Only status 200 counts as available. Other success codes give false, and error
                 // statuses or connection failures throw and land in the catch.
                 isSoloServerAvailable = ((HttpWebResponse)response).StatusCode == HttpStatusCode.OK;
+                response.Dispose();
             }
             catch (Exception)
             {
