@@ -184,11 +184,11 @@ namespace ExcelIntegrationUtilities
             if (this.dbType == "ORACLE_SERVER")
             {
                 this.connectionString = "Provider = OraOLEDB.Oracle;" + " Data Source = " + this.lbDatasource.Text
-                                            + "; User Id = " + m_UserName + "; Password = " + m_Password + ";";
+                                            + "; User Id = " + QuoteConnectionValue(m_UserName) + "; Password = " + QuoteConnectionValue(m_Password) + ";";
             }
         }
 
-        private static string QuoteConnectionValue(string value)
+        internal static string QuoteConnectionValue(string value)
         {
             return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
