@@ -190,7 +190,7 @@ namespace ExcelIntegrationUtilities
 
         internal static string QuoteConnectionValue(string value)
         {
-            return "\"" + value.Replace("\"", "\"\"") + "\"";
+            return "\"" + (value ?? string.Empty).Replace("\"", "\"\"") + "\"";
         }
 
         private void TestConnection()

@@ -1206,8 +1206,8 @@ namespace ExcelIntegrationUtilities
                         {
                             this._sqlserverConnectionString = "; Data Source = " + entranceInformation.DataSource
                                             + "; Initial Catalog = " + entranceInformation.DatabaseName
-                                            + "; User Id = " + entranceInformation.DatabaseUserID
-                                            + "; Password = " + entranceInformation.DatabaseUserPassword + ";";
+                                            + "; User Id = " + LoginFrm.QuoteConnectionValue(entranceInformation.DatabaseUserID)
+                                            + "; Password = " + LoginFrm.QuoteConnectionValue(entranceInformation.DatabaseUserPassword) + ";";
                             Trace.WriteLine(string.IsNullOrEmpty(entranceInformation.DatabaseUserPassword) ? this._sqlserverConnectionString : this._sqlserverConnectionString.Replace(entranceInformation.DatabaseUserPassword, "****"));
                         }
                     }
