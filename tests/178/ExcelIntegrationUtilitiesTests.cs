@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ExcelIntegrationUtilities;
@@ -42,6 +44,96 @@ namespace BelneLia.Suite.Tests
             Assert.False(settings.Process());
             Assert.Equal("exceptionString_No_Key_Word", settings.ErrorMsg);
             app.Quit();
+        }
+
+        static Excel.Worksheet Sheet(params object[][] rows)
+        {
+            Excel.Worksheet sheet = new Excel.Application().Workbooks.Add().Worksheets[1];
+            for (int r = 0; r < rows.Length; r++)
+                for (int c = 0; c < rows[r].Length; c++)
+                    sheet.Cells[r + 1, c + 1].Value2 = rows[r][c];
+            return sheet;
+        }
+
+        [Fact]
+        public void EmptySheetIsReadAsOneBlankCell()
+        {
+            var settings = new SettingsSheetProcessor(Sheet());
+
+            Assert.False(settings.Process());
+            Assert.Equal("exceptionString_No_Key_Word", settings.ErrorMsg);
+        }
+
+        [Fact]
+        public void AssayRowWithShortLabelIsSkipped()
+        {
+            var assay = new AssaySheetProcessor(Sheet(
+                new object[] { null, "TEXT", "ARAB" },
+                new object[] { "X", null, 1.0 },
+                new object[] { "ISPG", null, 0.85 }));
+
+            Assert.True(assay.Process());
+            Assert.Equal(0.85, assay.Assay.AssayData.Single().Value);
+        }
+
+        [Fact]
+        public void PercentInventoryTankWithoutBalanceRowIsRefused()
+        {
+            var inventory = new CrudeInventoryProcessor(Sheet(
+                new object[] { "#START" },
+                new object[] { "#DATE", 45000.0 },
+                new object[] { "#HEADER", "CRUDE", "T1", "T2" },
+                new object[] { null, "VOL", 100.0 },
+                new object[] { null, "ARAB", 30.0, 20.0 },
+                new object[] { "#END" }), null, null, false, "VOL", true, 1.0, new Dictionary<string, double>());
+
+            Assert.False(inventory.Process());
+            Assert.Equal("ERROR_BAL_MISSING", inventory.ErrorMsg);
+        }
+
+        [Fact]
+        public void ShiftedTagColumnSkipsRowsWithoutTag()
+        {
+            // Column 2 starred, so the tags are in column 3; rows 3, 5 and 6 have no tag.
+            var table = new xyzTableSheetProcessor<string, string, double>(Sheet(
+                new object[] { "#START" },
+                new object[] { "#HEADER", "*LABEL", "PROP", "T1" },
+                new object[] { null, "Density", null, 5.0 },
+                new object[] { null, "Gravity", "spg", 1.0 },
+                new object[] { null, null, null, 2.0 },
+                new object[] { null, null, null, 3.0 },
+                new object[] { "#END" }), "string", "string", null, (string[])null, "TANK", "PROPERTY");
+
+            Assert.True(table.Process());
+            var value = table.TableValues.Single();
+            Assert.Equal(("T1", "SPG", 1.0), (value.XValue, value.YValue, value.ZValue));
+        }
+
+        [Fact]
+        public void EventWithZeroRateIsSkippedWhenStartIsDerived()
+        {
+            var events = new EventProcessor(Sheet(
+                new object[] { "#START" },
+                new object[] { "#HEADER", "APPLICATION ID", "MOVEMENT ID", "RATE", "QUANTITY", "STOP DATE/TIME" },
+                new object[] { null, 1.0, "M1", 0.0, 100.0, 45000.5 },
+                new object[] { null, 2.0, "M2", 50.0, 100.0, 45000.5 },
+                new object[] { "#END" }), new string[0], default(KeyValuePair<string, string>), default(KeyValuePair<string, string>), null, null, null, null, null);
+
+            Assert.True(events.Process());
+            var item = events.Events.Single();
+            Assert.Equal("M2", item.MovementId);
+            Assert.Equal(2.0, (item.Stop - item.Start).TotalDays, 6);
+        }
+
+        [Fact]
+        public void RateCompositionInOtherUnitKeepsValuesAsRead()
+        {
+            var item = new EventItem("M1", 1, 40, new DateTime(2024, 3, 1), new DateTime(2024, 3, 3));
+            item.Properties.Add(new EventSubItem("SUL", 10));
+
+            item.NormalizePropertiesToPercent("R", "bbl/wk");
+
+            Assert.Equal(10, item.Properties.Single().Val);
         }
 
         [Fact]
