@@ -1042,7 +1042,7 @@ namespace ExcelIntegrationUtilities
                     else if (entranceInformation.DataBaseType == "SQL_SERVER" || entranceInformation.DataBaseType == "ORACLE_SERVER")
                     {
                         entranceInformation.IsTrustConnection = false;
-                        FileStream fs = File.Open(refineryApp.GetOpenedModelName(), FileMode.Open);
+                        FileStream fs = File.OpenRead(refineryApp.GetOpenedModelName());
                         StreamReader sr = new StreamReader(fs);
                         // Only lines with exactly one '=' are used. A value containing '=' gives
                         // more than two parts and is ignored. Keys are matched case-insensitively,
