@@ -33,5 +33,38 @@ namespace BelneLia.Suite.Tests
         {
             Assert.Equal("PROFILE_A_b__PlotTitle", new PWRParser().ConstructKey("PROFILE", "A(b)", "PlotTitle"));
         }
+
+        [Fact]
+        public void ParametricPointsTakeTheirOwnCurveAtTheirOwnLocation()
+        {
+            var data = new ParametricData();
+            data.AddData2(0, 1.0);
+            data.AddData2(1, 2.0);
+            data.AddData2(2, 2.0);
+            data.AddData2(1, 1.0);
+
+            Assert.Equal(2, data.GetNCurve());
+            Assert.Equal(1, data.GetCurve(2));
+            Assert.Equal(0, data.GetCurve(1));
+        }
+
+        private class AcmModel { public string[] Procedures { get; set; } }
+
+        [Fact]
+        public void ProceduresCopyThatFailsPartwayReturnsZero()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid().ToString("N"));
+            string outDir = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
+            File.WriteAllText(Path.Combine(dir, "a.f"), "x");
+            var model = new AcmModel { Procedures = new[] { Path.Combine(dir, "a.f"), Path.Combine(dir, "missing.f") } };
+            try
+            {
+                Assert.Equal(0, BelneLia.LanroVex.ACMModelLibraryHelper.ACM_GetModelProcedures(model, outDir));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
