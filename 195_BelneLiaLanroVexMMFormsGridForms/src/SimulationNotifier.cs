@@ -275,6 +275,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms
                     {
                         OnSimulationReinitialized();                    
                         _reInitialize = false;
+                        _updateQueues.Clear();
                     }
                     else
                     {
