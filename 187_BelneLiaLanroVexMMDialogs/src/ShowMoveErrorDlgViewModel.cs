@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
@@ -61,7 +62,7 @@ namespace BelneLia.LanroVex.MMDialogs
                     var shell = container.Resolve<IShellApplication>();
                     if (shell != null)
                     {
-                        if (!Window.GetWindow(shell.MainWindows[0] as DependencyObject).IsVisible)
+                        if (!shell.MainWindows.Any() || !Window.GetWindow(shell.MainWindows[0] as DependencyObject).IsVisible)
                         {
                             return false;
                         }
