@@ -100,6 +100,7 @@ namespace BelneLia.LanroVex.MMDialogs
                 return;
             }
 
+            currentPage = nIndex;
             current = GetPage(nIndex);
             this.WizardContent.Content = current;
             // OnShowing runs before the title and flags are copied, so a page can adjust them
@@ -116,7 +117,7 @@ namespace BelneLia.LanroVex.MMDialogs
 
         private void btnPrev_Click(object sender, RoutedEventArgs e)
         {
-            UpDateStatus(--currentPage);
+            UpDateStatus(currentPage - 1);
         }
 
         private void btnNext_Click(object sender, RoutedEventArgs e)
@@ -126,7 +127,7 @@ namespace BelneLia.LanroVex.MMDialogs
             if (current.DoNext())
             {
 
-                UpDateStatus(++currentPage);
+                UpDateStatus(currentPage + 1);
             }
         }
 
