@@ -946,13 +946,13 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Flash2
                     case "TD":
                         if (resolvedSpecOpt2_value == "Temperature")
                         {
-                            this.ResolveUpdateViewPropertyPath("cbospecopt_var1.value", "Duty");
-                            this.ResolveUpdateViewPropertyPath("cbospecopt_var2.value", "Temperature");
+                            this.ResolveUpdateViewPropertyPath("cboSpecOpt_var1.Value", "Duty");
+                            this.ResolveUpdateViewPropertyPath("cboSpecOpt_var2.Value", "Temperature");
                         }
                         else
                         {
-                            this.ResolveUpdateViewPropertyPath("cbospecopt_var1.value", "Temperature");
-                            this.ResolveUpdateViewPropertyPath("cbospecopt_var2.value", "Duty");
+                            this.ResolveUpdateViewPropertyPath("cboSpecOpt_var1.Value", "Temperature");
+                            this.ResolveUpdateViewPropertyPath("cboSpecOpt_var2.Value", "Duty");
                         }
                         break;
                     case "TQ":
