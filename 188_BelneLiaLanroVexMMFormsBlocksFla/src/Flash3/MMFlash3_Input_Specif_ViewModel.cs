@@ -652,10 +652,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Flash3
                 // and removed. A new instance would leave the -= in the getter without effect.
                 return _varHSDependencies_PropertyDependencyChangedHandler ?? (_varHSDependencies_PropertyDependencyChangedHandler = (e, p) =>
                 {
-                     // When port connections change, the flag and the first combo's list are
-                     // refreshed, because the first selector choice depends on IsOpt2Enabled.
+                     // When port connections change, the flag and both combos' lists are
+                     // refreshed, because the first choice of each selector depends on IsOpt2Enabled.
                      OnPropertyChanged("IsOpt2Enabled");
                      OnPropertyChanged("cboSpecOpt_AdvCollection1");
+                     OnPropertyChanged("cboSpecOpt_AdvCollection2");
                 });
             }
         }
