@@ -133,7 +133,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
 
                 new CxvVariableProperty
                 {
-                    DataPath = "@_main_.CC Nodes.ENTOPOPT"
+                    DataPath = "@main.CC Nodes.ENTOPOPT"
                 }
             );
 
