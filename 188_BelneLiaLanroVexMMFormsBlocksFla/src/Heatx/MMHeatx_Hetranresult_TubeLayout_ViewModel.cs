@@ -258,8 +258,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
                         if (hint == (int)CxsCaseMessageHint.Clear && !_released)
                         {
                             // Case messages can come from another thread; work is marshalled to
-                            // the view's dispatcher. This assumes View is set.
-                            if ((View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
+                            // the view's dispatcher. With no view attached, the work runs in place.
+                            if (View != null && (View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
                             {
                                 (View as MMTabPage).Dispatcher.BeginInvoke(new Action<int>(OnRefresh), new object[]
                                 {
@@ -274,7 +274,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
                         }
                         else if (hint == (int)CxsCaseMessageHint.Done && _afterrun)
                         {
-                            if ((View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
+                            if (View != null && (View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
                             {
                                 (View as MMTabPage).Dispatcher.BeginInvoke(new Action<int>(OnRefresh), new object[]
                                 {
@@ -296,7 +296,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
                     {
                         hint = (int)message.MessageType;
 
-                        if ((View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
+                        if (View != null && (View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
                         {
                             (View as MMTabPage).Dispatcher.BeginInvoke(new Action<int>(OnRefresh), new object[]
                             {
