@@ -723,15 +723,15 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
 			CxvMultiMapOptionCollection options_18 = MMComboBox1_4_MultiMap_Property_helpVar.Options;
 			CxvMultiMapOption option_18 = new CxvMultiMapOption();
 			// The text shown and the stored code for this entry follow this spelling. The stored
-			// code is H-BORWN here, while the TUBE_DP_FCOR lists store H-BROWN. Any mapping from
-			// either code has to use the exact string.
-			option_18.Display = @"Hagedorn-Borwn";
+			// code is H-BROWN here, the same as in the TUBE_DP_FCOR lists. Any mapping from
+			// the code has to use the exact string.
+			option_18.Display = @"Hagedorn-Brown";
 			option_18.DisplayResourceKey = @"MMHeatx_setup_pdrop_ViewModel__CxvMultiMapOption_Display_Hagedorn_Borwn";
 			option_18.Value = @"MMComboBox1_4_MultiMapOption_10";
 			CxvMultiMapValueCollection values_19 = option_18.Values;
 			CxvMultiMapValue value_18 = new CxvMultiMapValue();
 			value_18.Variable = @"MMComboBox1_4_var1";
-			value_18.Value = @"H-BORWN";
+			value_18.Value = @"H-BROWN";
 			values_19.Add(value_18);
 			options_18.Add(option_18);
 			CxvMultiMapOptionCollection options_19 = MMComboBox1_4_MultiMap_Property_helpVar.Options;
@@ -1072,8 +1072,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
 			CxvMultiMapVariable variable_7 = new CxvMultiMapVariable();
 			variable_7.Name = @"MMComboBox1_1_var1";
 			// This combo shares TUBE_DP_HCOR with MMComboBox1_4 and uses the H-BROWN spelling for
-			// its Hagedorn entry. So this list stores H-BROWN where the other stores H-BORWN, for
-			// the same variable.
+			// its Hagedorn entry. Both lists store H-BROWN for the same variable.
 			variable_7.DataPath = @"@main.Input.TUBE_DP_HCOR";
 			variables_7.Add(variable_7);
 			CxvMultiMapOptionCollection options_41 = MMComboBox1_1_MultiMap_Property_helpVar.Options;
