@@ -1167,12 +1167,17 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
 					buttonDes = Properties.Resources.MMHeatx_setup_specif_ViewModel__CxvMultiMapOption_Display_Size_EDR_Shell_Tube;
 				}
 				// ACOL-RIG is matched case-sensitively here, whereas the Tasc family above is
-				// matched ignoring case. Any other application name leaves buttonDes empty, and
-				// ExecuteSize then falls back to the block id as the caption.
+				// matched ignoring case. Any application name other than these and APLE-RIG leaves
+				// buttonDes empty, and ExecuteSize then falls back to the block id as the caption.
 				if (args.ApplicationName.CompareTo("ACOL-RIG") == 0)
 				{
 					modelType = "Acol";
 					buttonDes = Properties.Resources.MMHeatx_setup_specif_ViewModel__CxvMultiMapOption_Display_Size_EDR_AirCooled;
+				}
+				if (args.ApplicationName.Equals("APLE-RIG", StringComparison.InvariantCultureIgnoreCase))
+				{
+					modelType = "Aple";
+					buttonDes = "Size Plate";
 				}
 				if (!string.IsNullOrWhiteSpace(buttonDes))
 				{
