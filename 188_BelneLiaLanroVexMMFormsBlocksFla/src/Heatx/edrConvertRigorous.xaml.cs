@@ -306,6 +306,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
                     // The field is set directly because checking RadioButton_0_2 from code does
                     // not run ConvertMethodCatalogCommand.
                     _ConvertMethodCatalogValue = ConvertMethodCatalogEnum.SpecifyExcahngerGeometry;
+                    SelectedConvertMethod = (int)ConvertMethodCatalogEnum.SpecifyExcahngerGeometry;
                 }
                 else
                 {
