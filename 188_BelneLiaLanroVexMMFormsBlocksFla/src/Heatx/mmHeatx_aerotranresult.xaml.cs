@@ -114,7 +114,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
 
 		public static readonly CxvPropertyDeclaration tab6_var_Property = CxvPropertyDeclaration.Register("tab6_var",
 			typeof(MMHeatx_Aerotranresult_ViewModel),
-			new CxvTabItemProperty { AccessibleDataPaths = { "@EDRver"} });
+			new CxvTabItemProperty { AccessibleDataPaths = { "@EDRVer"} });
 		public object tab6_var
 		{
 			get { return GetValue(tab6_var_Property); }
@@ -122,7 +122,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
 
 		public static readonly CxvPropertyDeclaration tab7_var_Property = CxvPropertyDeclaration.Register("tab7_var",
 			typeof(MMHeatx_Aerotranresult_ViewModel),
-			new CxvTabItemProperty { AccessibleDataPaths = { "@EDRver"} });
+			new CxvTabItemProperty { AccessibleDataPaths = { "@EDRVer"} });
 		public object tab7_var
 		{
 			get { return GetValue(tab7_var_Property); }
@@ -130,7 +130,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
 
 		public static readonly CxvPropertyDeclaration tab8_var_Property = CxvPropertyDeclaration.Register("tab8_var",
 			typeof(MMHeatx_Aerotranresult_ViewModel),
-			new CxvTabItemProperty { AccessibleDataPaths = { "@EDRver"} });
+			new CxvTabItemProperty { AccessibleDataPaths = { "@EDRVer"} });
 		public object tab8_var
 		{
 			get { return GetValue(tab8_var_Property); }
