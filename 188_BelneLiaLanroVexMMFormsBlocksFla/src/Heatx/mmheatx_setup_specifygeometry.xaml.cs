@@ -171,13 +171,16 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
             string mode_path = this.ExpandDataPath("@main.Input.MODE");
             string mode = CxsConverter.ValueToString(this.ResolvedCxsProvider.BatchGet(mode_path, "value"));
             string modelName = "";
+            string modelType = "";
             if (mode == "TASCPLUS-RIG" || mode == "KETTLE" || mode == "THERMOSIPHON")
             {
                 modelName = "Size Shell&Tube";
+                modelType = "Tasc";
             }
-            else if (mode == "TASCPLUS-RIG")
+            else if (mode == "ACOL-RIG")
             {
                 modelName = "Size AirCooled";
+                modelType = "Acol";
             }
             string templateFilePath = "";
             string edrFlagPath = this.ExpandDataPath("@main.Input.EDRFILE");
@@ -190,9 +193,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
             }
 
             this.CloseForm();
-            // The model name goes in as parameter and "" goes in as modelName, so the console
-            // receives an empty MODEL and the model name appears in the title.
-            ExecuteGeometry(modelName, "", templateFilePath);
+            // The model name goes in as the title and the model type ("Tasc" or "Acol") goes to
+            // the console as MODEL, as the sizing page expects.
+            ExecuteGeometry(modelName, modelType, templateFilePath);
         }
 
         /// <summary>
