@@ -180,7 +180,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx {
 			var realList = this.grdParamArray_Real_GridData as CxvVectorPropertyData;
 
 			if (nintValue != null && nrealValue != null
-				&& nintValue != null && nrealValue != null) {
+				&& intList != null && realList != null) {
 				// A tie goes to the integer grid. For example, NINT 5 and NREAL 3 show the integer
 				// grid, leave the real cell editable in rows 0 to 2, and lock it in rows 3 and 4.
 				if (nintValue.Value >= nrealValue.Value) {
