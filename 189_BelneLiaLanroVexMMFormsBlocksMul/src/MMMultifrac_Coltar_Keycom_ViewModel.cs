@@ -89,6 +89,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         	{
         		if (!_watch.IsEmpty) { _watch.Clear(); }
         		Boolean? c0 = CxsConverter.ValueToBoolean(ExpandDataPathAndGet("@main.CC Nodes.TARG7", "value", null, _watch));
+        		_watch.PropertyDependencyChanged -= new System.EventHandler(_watch_PropertyDependencyChanged);
         		if (!_watch.IsEmpty) { _watch.PropertyDependencyChanged += new System.EventHandler(_watch_PropertyDependencyChanged); }
         		if (this._fraExLoss_Visibility == Visibility.Visible && c0 == true) { return System.Windows.Visibility.Visible; }
         		else { return System.Windows.Visibility.Hidden; }
