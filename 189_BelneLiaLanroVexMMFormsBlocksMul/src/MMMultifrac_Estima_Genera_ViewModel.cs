@@ -397,6 +397,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
 							// and one at the destination column and stage.
 							iilength3 = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.SOURCE_COL" + ".#" + jj, "value"));
 
+							if (iilength3 == null || CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.DEST_COL" + ".#" + jj, "value")) == null)
+							{
+								continue;
+							}
+
 							pnArray1[iilength3.Value]++;
 
 							iilength4 = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input.SOURCE_STAGE" + ".#" + jj, "value"));
