@@ -205,9 +205,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         public class grdVaporc_comp_HeaderTemplate : MMViewModel
         {
             /// <summary>
-            /// Registered with a literal name, not nameof(var1) as the other declarations are.
+            /// Registered with nameof(var1), as the other declarations are.
             /// </summary>
-            public static readonly CxvPropertyDeclaration var1_Property = CxvPropertyDeclaration.Register("var1_Property",
+            public static readonly CxvPropertyDeclaration var1_Property = CxvPropertyDeclaration.Register(nameof (var1),
                                         typeof (grdVaporc_comp_HeaderTemplate),
                                         new CxvVariableProperty
                                         {
