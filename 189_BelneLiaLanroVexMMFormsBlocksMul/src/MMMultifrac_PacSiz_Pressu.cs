@@ -38,7 +38,7 @@ public object chkPS_P_Update_var1 { get { return this.GetValue(chkPS_P_Update_va
 public static readonly CxvPropertyDeclaration cboP_Fix_MultiMap_Property = CxvPropertyDeclaration.Register("cboP_Fix_MultiMap", typeof(MMMultifrac_PacSiz_Pressu_ViewModel), new CxvMultiMapProperty() {
 Variables = { new CxvMultiMapVariable() {
 Name = "cboP_Fix_display"
-, DataPath = "@main.Input.P_FIX"
+, DataPath = "@main.Input.P_FIX.@id"
 }
 }
 , Options = { new CxvMultiMapOption() {
