@@ -1307,7 +1307,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
                     // should also be added here, or it will not appear under All.
                     UpdateMMScrollAreaColumnSet(new MMScrollAreaColumnSet()
                     {
-                        FieldNames = "Stage,Temperature,Pressure,HeatDuty,LiquidFlow,VaporFlow,LiquidFeed,VaporFeed,MixedFeed,LiquidProduct,VaporProduct,LiquidEnthalpy,VaporEnthalpy,OrganicFlow,FreeWaterFlow"
+                        FieldNames = "Stage,Temperature,Pressure,HeatDuty,LiquidFlow,VaporFlow,LiquidFeed,VaporFeed,MixedFeed,LiquidProduct,VaporProduct,LiquidEnthalpy,VaporEnthalpy,OrganicFlow,FreeWaterFlow,OrganicEnthalpy,FreeWaterEnthalpy"
                     });
                 }
             }
