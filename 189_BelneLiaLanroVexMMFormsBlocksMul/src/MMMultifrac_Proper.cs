@@ -143,7 +143,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
                 "GEL2STAGES",
                 typeof(MMMultifrac_Proper_ViewModel),
                 new CxvVariableProperty() {
-                    DataPath = ("@main.CC Nodes.GEL2STAGES")
+                    DataPath = ("@main.CC Nodes.GEL2STAGES.@id")
                 }
             );
         public object GEL2STAGES {
