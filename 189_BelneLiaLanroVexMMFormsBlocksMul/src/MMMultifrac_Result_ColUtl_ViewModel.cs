@@ -91,7 +91,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         /// <summary>
         ///     Backing data for the MMLBUText14_var1 property 
         /// </summary>
-        public static readonly CxvPropertyDeclaration MMLBUText14_var1_Property = CxvPropertyDeclaration.Register("MMLBUText14_var1", typeof(MMMultifrac_Result_ColUtl_ViewModel), new CxvVariableProperty { DataPath = "@main.Output.UTL_COLCOST.@_col_id.@_utl_id_rc" });
+        public static readonly CxvPropertyDeclaration MMLBUText14_var1_Property = CxvPropertyDeclaration.Register("MMLBUText14_var1", typeof(MMMultifrac_Result_ColUtl_ViewModel), new CxvVariableProperty { DataPath = "@main.Output.UTL_COLCO2RA.@_col_id.@_utl_id_rc" });
 
         /// <summary>
         ///     Backing data for the MMLBUText9_var1 property 
