@@ -283,6 +283,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
             foreach (string childName in GetSelectedIds())
 			{
 				childIdList.Add(childName);
+				streamClassList.Add(CxsConverter.ValueToString(ExpandDataPathAndGet("@main." + childName, "type")));
 			}
 
 			string blockId = CxsConverter.ValueToString(ResolveParameter("main"));
