@@ -150,7 +150,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
                                                                 {
                                                                     Variables =
                                                                     {
-                                                                        new CxvMultiMapVariable { Name = "cboP_Fix_display", DataPath = "@main.Input.P_FIX" }
+                                                                        new CxvMultiMapVariable { Name = "cboP_Fix_display", DataPath = "@main.Input.P_FIX.@id" }
                                                                     },
                                                                     Options =
                                                                     {
