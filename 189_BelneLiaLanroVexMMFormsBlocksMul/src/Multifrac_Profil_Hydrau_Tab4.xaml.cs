@@ -2569,7 +2569,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
     #region grdFeed_GridData Property
     /// <summary>
     /// Rows of the feed grid, one per child of HYD_FDTMP and keyed by child id. It is shown only
-    /// while the selected view equals the literal "Feed properties at column pressure" text. If
+    /// while the selected view equals the localized "Feed properties at column pressure" text. If
     /// HYD_FDTMP has no children, the grid is empty.
     /// </summary>
     public static readonly CxvPropertyDeclaration grdFeed_GridData_Property = CxvPropertyDeclaration.Register(
@@ -2587,7 +2587,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
           IsVisibleCondition = new CxvLogicalTest
           {
             PropertyPath = @"advcbo2_AdvCollection.SelectedItem",
-            Value = @"Feed properties at column pressure",
+            Value = Localization.Properties.Resources.MMMultifrac_Profil_Hydrau_ViewModel__CxvAdvCollectionItem_Display_Feed_properties_at_column_pressure,
             Operator = CxvLogicalOperator.Equals,
           }
         });
