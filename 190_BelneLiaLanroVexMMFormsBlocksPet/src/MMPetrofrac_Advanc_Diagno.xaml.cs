@@ -102,11 +102,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 			}
 
 		/// <summary>
-		/// Tab2 shares the TARG1 gate with tab1, so both tabs become reachable or unreachable
-		/// together. It alone has a completion test (KEYOK), and it lists two entered flags, KEYENT
+		/// Tab2 is reachable only through its own TARG2 node, separate from the TARG1 gate of
+		/// tab1. It alone has a completion test (KEYOK), and it lists two entered flags, KEYENT
 		/// and KEYENT1. Change one of those paths and the others keep their effect.
 		/// </summary>
-		public static readonly CxvPropertyDeclaration tab2_var_Property = CxvPropertyDeclaration.Register("tab2_var", typeof(MMPetrofrac_Analys_ViewModel),  new CxvTabItemProperty { CompleteDataPaths = { "@KEYOK" }, AccessibleDataPaths = { "@TARG1" }, EnteredDataPaths = { "@KEYENT", "@KEYENT1" } });
+		public static readonly CxvPropertyDeclaration tab2_var_Property = CxvPropertyDeclaration.Register("tab2_var", typeof(MMPetrofrac_Analys_ViewModel),  new CxvTabItemProperty { CompleteDataPaths = { "@KEYOK" }, AccessibleDataPaths = { "@TARG2" }, EnteredDataPaths = { "@KEYENT", "@KEYENT1" } });
 		public object tab2_var
 			{
 			get { return GetValue(tab2_var_Property); }
