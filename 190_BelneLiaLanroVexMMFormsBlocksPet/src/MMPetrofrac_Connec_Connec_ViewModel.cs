@@ -353,12 +353,12 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac {
                 });
         
         /// <summary>
-        /// This declaration registers the parameter "dmstmo", the same text used for the draw of
-        /// the lower middle section above. It is the only parameter name used twice in this class,
-        /// so check which list reads it before changing either one.
+        /// This declaration registers the parameter "dmstho", which differs by one letter from the
+        /// "dmstmo" used for the draw of the lower middle section above. The two names are easy
+        /// to confuse, so check which list reads each one before changing either.
         /// </summary>
         public static readonly global::BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration MMAdvCombo10_var2_Property = global::BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.Register ("MMAdvCombo10_var2", typeof(MMPetrofrac_Connec_Connec_ViewModel), new global::BelneLia.CydaRa.CxsViewModel.CxvParameterProperty {
-                    Parameter = "dmstmo"
+                    Parameter = "dmstho"
                 });
         
         /// <summary>
