@@ -389,7 +389,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
                 MMTextBox4_var1_Property = CxvPropertyDeclaration.Register("MMTextBox4_var1", typeof(grdDynHydPack_GridData_ItemTemplate), (new CxvVariableProperty() {
                             DataPath = "@main.Input.DYN_PK_HETP.@stage"}));
                 MMTextBox3_var1_Property = CxvPropertyDeclaration.Register("MMTextBox3_var1", typeof(grdDynHydPack_GridData_ItemTemplate), (new CxvVariableProperty() {
-                            DataPath = "@main.Input.DYN_PK_DIAM.@Stage"}));
+                            DataPath = "@main.Input.DYN_PK_DIAM.@stage"}));
                 MMTextBox2_var1_Property = CxvPropertyDeclaration.Register("MMTextBox2_var1", typeof(grdDynHydPack_GridData_ItemTemplate), (new CxvVariableProperty() {
                             DataPath = "@main.Input.DYN_PK_STG2.@stage"}));
                 // DYN_PK_STG1 drives the row set through the grid's IndexBasis, so a change here
