@@ -82,7 +82,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
             /// </summary>
             public static readonly CxvPropertyDeclaration spnstage_var1_Property = CxvPropertyDeclaration.Register("spnstage_var1", typeof(MMPetrofrac_Estima_Temper_ViewModel.grdTemperature_GridData_ItemTemplate), new CxvVariableProperty
             {
-                ExposeAs = CxvVariableTypeCode.OnlyValue,
+                ExposeAs = CxvVariableTypeCode.Integer,
                 DataPath = "@main.Input.TEMP_EST.@y"
             });
             public object spnstage_var1
