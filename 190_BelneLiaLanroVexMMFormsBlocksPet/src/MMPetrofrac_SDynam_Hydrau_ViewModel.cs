@@ -673,7 +673,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 
             public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration MMTextBox3_var1_Property = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("MMTextBox3_var1", typeof(BelneLia.LanroVex.MMForms.Blocks.Petrofrac.MMPetrofrac_SDynam_Hydrau_ViewModel.grdDynHydPack_GridData_ItemTemplate), new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
-                DataPath = "@main.Input.SDYN_PK_DIAM.@id.@Stage"
+                DataPath = "@main.Input.SDYN_PK_DIAM.@id.@stage"
             });
 
             /// <summary>
