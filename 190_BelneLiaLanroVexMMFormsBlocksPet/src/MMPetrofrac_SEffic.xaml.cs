@@ -140,7 +140,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
             CxvPropertyDeclaration.Register("CPSTEFFSEC2", typeof(MMPetrofrac_SEffic_ViewModel),
             new CxvVariableProperty
             {
-                DataPath = "@main.CC Nodes.CPSTEFFSEC.@id",
+                DataPath = "@main.CC Nodes.CPSTEFFSEC2.@id",
             });
 
         public static readonly CxvPropertyDeclaration CPSTEFFSEC3_Property =
