@@ -215,6 +215,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
                 // Notifications are held while the many single-value writes run and are resumed
                 // once after the loop.
                 ResolvedCxsProvider.SuspendNotifications();
+                try {
                 for (int i = 0; i < nstrip; i++) {
                     string[] child_Id = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.ST_TEMP_EST.#" + i, CxsDataKeyword.child_ids));
                     // In all-stages mode the stage ids come from the result. Every result stage is
@@ -258,11 +259,14 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
                         }
                     }
                 }
-                ResolvedCxsProvider.ResumeNotifications();
+                } finally {
+                    ResolvedCxsProvider.ResumeNotifications();
+                }
             }
 
             if (flow == "YES" && !LVNoData) {
                 ResolvedCxsProvider.SuspendNotifications();
+                try {
                 for (int i = 0; i < nstrip; i++) {
                     if (UpdateProfile) {
                         var child_Id = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Output.LIQ_FLOW3.#" + i, CxsDataKeyword.child_ids));
@@ -332,7 +336,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
                         }
                     }
                 }
-                ResolvedCxsProvider.ResumeNotifications();
+                } finally {
+                    ResolvedCxsProvider.ResumeNotifications();
+                }
             }
 
             /* Close the dialog. Update. */
