@@ -36,9 +36,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac {
             /// </summary>
             public static readonly CxvPropertyDeclaration spnPZ_STAGE2_var1_Property = CxvPropertyDeclaration.Register("spnPZ_STAGE2_var1", typeof(grdProp_Sections_GridData_ItemTemplate), new CxvVariableProperty() { DataPath = "@main.Input.PZ_STAGE2.@id.@x" });
             /// <summary>
-            /// Bound to PZ_OPSETNAME rather than a PZ_STAGE1 path, and exposed as InputUnits.
+            /// Bound to the PZ_STAGE1 path, and exposed as InputUnits.
             /// </summary>
-            public static readonly CxvPropertyDeclaration spnPZ_STAGE1_var1_Property = CxvPropertyDeclaration.Register("spnPZ_STAGE1_var1", typeof(grdProp_Sections_GridData_ItemTemplate), new CxvVariableProperty() { ExposeAs = CxvVariableTypeCode.InputUnits, DataPath = "@main.Input.PZ_OPSETNAME.@id.@x" });
+            public static readonly CxvPropertyDeclaration spnPZ_STAGE1_var1_Property = CxvPropertyDeclaration.Register("spnPZ_STAGE1_var1", typeof(grdProp_Sections_GridData_ItemTemplate), new CxvVariableProperty() { ExposeAs = CxvVariableTypeCode.InputUnits, DataPath = "@main.Input.PZ_STAGE1.@id.@x" });
 
             public object cboPZ_HENRY_COM_var1 {
                 get {
