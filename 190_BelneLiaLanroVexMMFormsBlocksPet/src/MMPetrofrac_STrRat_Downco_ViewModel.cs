@@ -418,7 +418,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
                         ExposeAs = CxvVariableTypeCode.Logical, 
                         DataPath = "@main.Input.STRDC_EDGE1.@id.@id2", 
                         IsEnabledCondition = new CxvLogicalTest {
-                            DataPath = "@main.CC_Nodes.GSTRFLOAT.@id.@id2"}});
+                            DataPath = "@main.CC Nodes.GSTRFLOAT.@id.@id2"}});
             
             // The choice depends on the pass count. When TR_NPASS equals 3, this combo binds
             // STRDC_EDGE3. For any other value, the default choice binds STRDC_EDGE2. Both
@@ -455,7 +455,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
                         ExposeAs = CxvVariableTypeCode.Logical, 
                         DataPath = "@main.Input.STRDC_EDGE3.@id.@id2", 
                         IsEnabledCondition = new CxvLogicalTest {
-                            DataPath = "@main.CC_Nodes.GSTRDCEDG3.@id.@id2"}});
+                            DataPath = "@main.CC Nodes.GSTRDCEDG3.@id.@id2"}});
             
             // True while GSTRFLOAT equals 0. The residence-time field and cboTA_DC_EDGE1_0 use
             // this node as their enabled test, so this flag gives the view the same node as a
