@@ -414,7 +414,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
             });
             lbtuTR_DCWA_OFC_1_var1_Property = ViewModel.CxvPropertyDeclaration.Register("lbtuTR_DCWA_OFC_1_var1", typeof(MMPetrofrac_TraRat_Downco_ViewModel), new ViewModel.CxvVariableProperty()
             {
-                DataPath = "@main.Input.TR_DCHT_CTR.@id"
+                DataPath = "@main.Input.TR_DCHT_OFCW.@id"
             });
             // The centre downcomer values are meant to be grouped under ShowCenter, which applies
             // when the pass count is 2 or 4.
