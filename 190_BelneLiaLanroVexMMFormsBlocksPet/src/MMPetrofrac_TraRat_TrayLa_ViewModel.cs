@@ -636,7 +636,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
             lblTA_NValves1_5_state_Property = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.Register(lblTA_NValves1_5_state_Name, lblTA_NValves1_5_state_OwnerType, lblTA_NValves1_5_state_Property_Property);
             string lblTA_NValves1_5_var1_Name = "lblTA_NValves1_5_var1";
             System.Type lblTA_NValves1_5_var1_OwnerType = typeof(MMPetrofrac_TraRat_TrayLa_ViewModel);
-            BelneLia.CydaRa.CxsViewModel.CxvVariableProperty lblTA_NValves1_5_var1_Property_Property = new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty() {DataPath="@main.Input.TR_NVALVES1"};
+            BelneLia.CydaRa.CxsViewModel.CxvVariableProperty lblTA_NValves1_5_var1_Property_Property = new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty() {DataPath="@main.Input.TR_NVALVES1.@id"};
             lblTA_NValves1_5_var1_Property_Property.IsEnabledCondition = new BelneLia.CydaRa.CxsViewModel.CxvLogicalTest() {DataPath="@main.CC Nodes.OPTTRNVNUMB.@id"};
             lblTA_NValves1_5_var1_Property = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.Register(lblTA_NValves1_5_var1_Name, lblTA_NValves1_5_var1_OwnerType, lblTA_NValves1_5_var1_Property_Property);
             string fraSieve_state_Name = "fraSieve_state";
