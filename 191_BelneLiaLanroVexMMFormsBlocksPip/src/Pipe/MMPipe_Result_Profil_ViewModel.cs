@@ -248,21 +248,21 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 	   public class grdAll_GridData2_ItemTemplate : MMViewModel 
 	   {
             
-		  public static readonly CxvPropertyDeclaration Slength_var1_Property = CxvPropertyDeclaration.Register("Slength_var1", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.PLENGTH.@y"});
+		  public static readonly CxvPropertyDeclaration Slength_var1_Property = CxvPropertyDeclaration.Register("Slength_var1", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData2_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.PLENGTH.@y"});
 		  public object Slength_var1 { get { return GetValue(Slength_var1_Property); } }
-		  public static readonly CxvPropertyDeclaration SSpdrop_var1_Property = CxvPropertyDeclaration.Register("SSpdrop_var1", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.PPRES.@y"});
+		  public static readonly CxvPropertyDeclaration SSpdrop_var1_Property = CxvPropertyDeclaration.Register("SSpdrop_var1", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData2_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.PPRES.@y"});
 		  public object SSpdrop_var1 { get { return GetValue(SSpdrop_var1_Property); } }
 		  /// <summary>
 		  /// The vapour, solid and salt velocity and vapour density cells are hidden whenever
 		  /// S_METH equals "0". Only length and pressure drop show in that case.
 		  /// </summary>
-		  public static readonly CxvPropertyDeclaration Svaporv_var1_Property = CxvPropertyDeclaration.Register("Svaporv_var1", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.PVAPVEL.@y", IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.S_METH", Operator = CxvLogicalOperator.NotEqual, Value = "0" }});
+		  public static readonly CxvPropertyDeclaration Svaporv_var1_Property = CxvPropertyDeclaration.Register("Svaporv_var1", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData2_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.PVAPVEL.@y", IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.S_METH", Operator = CxvLogicalOperator.NotEqual, Value = "0" }});
 		  public object Svaporv_var1 { get { return GetValue(Svaporv_var1_Property); } }
-		  public static readonly CxvPropertyDeclaration Ssolidv_var1_Property = CxvPropertyDeclaration.Register("Ssolidv_var1", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.PSOLVEL.@y", IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.S_METH", Operator = CxvLogicalOperator.NotEqual, Value = "0" }});
+		  public static readonly CxvPropertyDeclaration Ssolidv_var1_Property = CxvPropertyDeclaration.Register("Ssolidv_var1", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData2_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.PSOLVEL.@y", IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.S_METH", Operator = CxvLogicalOperator.NotEqual, Value = "0" }});
 		  public object Ssolidv_var1 { get { return GetValue(Ssolidv_var1_Property); } }
-		  public static readonly CxvPropertyDeclaration Ssaltv_var1_Property = CxvPropertyDeclaration.Register("Ssaltv_var1", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.PSALVEL.@y", IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.S_METH", Operator = CxvLogicalOperator.NotEqual, Value = "0" }});
+		  public static readonly CxvPropertyDeclaration Ssaltv_var1_Property = CxvPropertyDeclaration.Register("Ssaltv_var1", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData2_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.PSALVEL.@y", IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.S_METH", Operator = CxvLogicalOperator.NotEqual, Value = "0" }});
 		  public object Ssaltv_var1 { get { return GetValue(Ssaltv_var1_Property); } }
-		  public static readonly CxvPropertyDeclaration Svdens_var1_Property = CxvPropertyDeclaration.Register("Svdens_var1", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.PVAPDEN.@y", IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.S_METH", Operator = CxvLogicalOperator.NotEqual, Value = "0" }});
+		  public static readonly CxvPropertyDeclaration Svdens_var1_Property = CxvPropertyDeclaration.Register("Svdens_var1", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData2_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.PVAPDEN.@y", IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.S_METH", Operator = CxvLogicalOperator.NotEqual, Value = "0" }});
 		  public object Svdens_var1 { get { return GetValue(Svdens_var1_Property); } }	  
 	   }
 
@@ -276,9 +276,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 		  /// <summary>
 		  /// Reads DENS_PLENGTH at row y directly from the output, not through a page property.
 		  /// </summary>
-		  public static readonly CxvPropertyDeclaration Slength_var2_Property = CxvPropertyDeclaration.Register("Slength_var2", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.DENS_PLENGTH.@y"});
+		  public static readonly CxvPropertyDeclaration Slength_var2_Property = CxvPropertyDeclaration.Register("Slength_var2", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData3_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.DENS_PLENGTH.@y"});
 		  public object Slength_var2 { get { return GetValue(Slength_var2_Property); } }
-		  public static readonly CxvPropertyDeclaration SSpdrop_var2_Property = CxvPropertyDeclaration.Register("SSpdrop_var2", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.DENS_PPRES.@y"});
+		  public static readonly CxvPropertyDeclaration SSpdrop_var2_Property = CxvPropertyDeclaration.Register("SSpdrop_var2", typeof(MMPipe_Result_Profil_ViewModel.grdAll_GridData3_ItemTemplate), new CxvVariableProperty {DataPath = "@main.Output.DENS_PPRES.@y"});
 		  public object SSpdrop_var2 { get { return GetValue(SSpdrop_var2_Property); } }
 	   }
 
