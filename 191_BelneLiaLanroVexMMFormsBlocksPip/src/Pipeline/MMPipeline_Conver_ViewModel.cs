@@ -90,7 +90,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipeline
         public static readonly CxvPropertyDeclaration ENTINTEG_Property = CxvPropertyDeclaration.Register("ENTINTEG", typeof(MMPipeline_Conver_ViewModel), new CxvVariableProperty() { DataPath = @"@main.CC Nodes.ENTINTEG" });
         public static readonly CxvPropertyDeclaration ENTCORROPT_Property = CxvPropertyDeclaration.Register("ENTCORROPT", typeof(MMPipeline_Conver_ViewModel), new CxvVariableProperty() { DataPath = @"@main.CC Nodes.ENTCORROPT" });
         public static readonly CxvPropertyDeclaration ENTBBCOEF_Property = CxvPropertyDeclaration.Register("ENTBBCOEF", typeof(MMPipeline_Conver_ViewModel), new CxvVariableProperty() { DataPath = @"@main.CC Nodes.ENTBBCOEF" });
-        public static readonly CxvPropertyDeclaration tab0_var_Property = CxvPropertyDeclaration.Register("tab0_var", typeof(MMPipeline_Conver_ViewModel), new CxvTabItemProperty() { AccessibleDataPaths = { "@OPTIONIN1" }, EnteredDataPaths = { "@ENTINTEG" } });
+        public static readonly CxvPropertyDeclaration tab0_var_Property = CxvPropertyDeclaration.Register("tab0_var", typeof(MMPipeline_Conver_ViewModel), new CxvTabItemProperty() { AccessibleDataPaths = { "@OPTIONINT" }, EnteredDataPaths = { "@ENTINTEG" } });
         /// <summary>
         /// Second tab: accessible through OPTIONIN2 and marked as entered through ENTCORROPT.
         /// </summary>
