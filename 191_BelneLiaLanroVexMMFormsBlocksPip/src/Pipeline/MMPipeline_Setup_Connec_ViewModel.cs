@@ -153,7 +153,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipeline
 				"advcboStatusCollection", typeof(grdSegment_Summary_GridData_ItemTemplate),
 				new CxvMultiMapProperty() {
 					Variables = {
-						new CxvMultiMapVariable() { Name="cboCon_var1", DataPath="@main.CC_Nodes.SEGSTAT.@SegNo" },
+						new CxvMultiMapVariable() { Name="cboCon_var1", DataPath="@main.CC Nodes.SEGSTAT.@SegNo" },
 					},
 					Options = { 
 						new CxvMultiMapOption() { Display = "Complete", DisplayResourceKey="MMPipeline_Setup_Connec_ViewModel__CxvMultiMapOption_Display_Complete",
