@@ -64,12 +64,12 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipeline
         public object EXXYZ { get { return GetValue(EXXYZ_Property); } }
 
         /// <summary>
-        /// The node named in this DataPath is the same one EXTAMB below binds to, so both
-        /// properties resolve from a single node.
+        /// The node named in this DataPath is the efficiency node, separate from the one EXTAMB
+        /// below binds to, so each property resolves from its own node.
         /// </summary>
         public static readonly CxvPropertyDeclaration EXEFF_Property = CxvPropertyDeclaration.Register("EXEFF", typeof(MMPipeline_Setup_ViewModel), new CxvVariableProperty
         {
-            DataPath = "@main.CC Nodes.EXTAMB"
+            DataPath = "@main.CC Nodes.EXEFF"
         });
         public object EXEFF { get { return GetValue(EXEFF_Property); } }
 
