@@ -71,12 +71,12 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.BatchCrystal {
             MMComponent3_Component_Property = CxvPropertyDeclaration.Register("MMComponent3_Component", typeof(MMBCryst_Setup_Solub_ViewModel), new CxvComponentSubstrmProperty() {
                         StoicDataPath = "@main.Input.COMPONENTID1.1", 
                         SubstreamDataPath = "TODO_do not know the path."});
-            // One row per child of COEFFICIENT, named "x" by child id; rows carry a coefficient
+            // One row per child of COEFFICIENT.1, named "x" by child id; rows carry a coefficient
             // and a component.
             grdReactants_GridData_Property = CxvPropertyDeclaration.Register("grdReactants_GridData", typeof(MMBCryst_Setup_Solub_ViewModel), new CxvVectorProperty() {
                         ItemType = typeof(grdReactants_GridData_ItemTemplate), 
                         IndexBasis = new CxvChildCountIndexBasis() {
-                                DataPath = "@main.Input.COEFFICIENT", 
+                                DataPath = "@main.Input.COEFFICIENT.1", 
                                 UseChildId = true, 
                                 Name = "x"}});
             MMLBUText3_3_var1_Property = CxvPropertyDeclaration.Register("MMLBUText3_3_var1", typeof(MMBCryst_Setup_Solub_ViewModel), new CxvVariableProperty() {
