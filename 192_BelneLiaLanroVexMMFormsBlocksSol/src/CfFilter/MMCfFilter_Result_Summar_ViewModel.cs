@@ -31,7 +31,7 @@ public MMCfFilter_Result_Summar_ViewModel() : base()
 /// </summary>
 public static readonly CxvPropertyDeclaration lbtuFactor_var1_Property = CxvPropertyDeclaration.Register(nameof(lbtuFactor_var1), typeof(MMCfFilter_Result_Summar_ViewModel), new CxvVariableProperty()
 	{
-		DataPath = @"@main.Output.CALC_CFAC",
+		DataPath = @"@main.Output.CALC_FAC",
 		IsVisibleCondition= new CxvLogicalTest() {
 			Operator = CxvLogicalOperator.And, 
 				SubConditions = { 
