@@ -808,7 +808,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         }
         public static readonly CxvPropertyDeclaration fraRatios_state_Property = CxvPropertyDeclaration.Register(
             "fraRatios_state",
-            typeof(MMCfuge_Input_ViewModel),
+            typeof(MMCfuge_Input_Specif_ViewModel),
             new CxvGroupBoxProperty
             {
                 IsEnabledCondition = new CxvLogicalTest
@@ -829,7 +829,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         }
         public static readonly CxvPropertyDeclaration MMGroupBox_OutletFlash_state_Property = CxvPropertyDeclaration.Register(
             "MMGroupBox_OutletFlash_state",
-            typeof(MMCfuge_Input_ViewModel),
+            typeof(MMCfuge_Input_Specif_ViewModel),
             new CxvGroupBoxProperty
             {
                 IsVisibleCondition = new CxvLogicalTest
@@ -846,7 +846,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         }
         public static readonly CxvPropertyDeclaration ogrOperation_MultiMap_Property = CxvPropertyDeclaration.Register(
             "ogrOperation_MultiMap",
-            typeof(MMCfuge_Input_ViewModel),
+            typeof(MMCfuge_Input_Specif_ViewModel),
             new CxvMultiMapProperty
             {
                 Variables = 
@@ -912,7 +912,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         }
         public static readonly CxvPropertyDeclaration lbtu_Delt_Display_Property = CxvPropertyDeclaration.Register(
             "lbtu_Delt_Display",
-            typeof(MMCfuge_Input_ViewModel),
+            typeof(MMCfuge_Input_Specif_ViewModel),
             new CxvVariableProperty
             {
                 DataPath = "@main.Input.DELT",
@@ -930,7 +930,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         }
         public static readonly CxvPropertyDeclaration lbtu_Temp_Display_Property = CxvPropertyDeclaration.Register(
             "lbtu_Temp_Display",
-            typeof(MMCfuge_Input_ViewModel),
+            typeof(MMCfuge_Input_Specif_ViewModel),
             new CxvVariableProperty
             {
                 DataPath = "@main.Input.TEMP",
@@ -948,7 +948,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         }
         public static readonly CxvPropertyDeclaration lbtu_Pres_Display_Property = CxvPropertyDeclaration.Register(
             "lbtu_Pres_Display",
-            typeof(MMCfuge_Input_ViewModel),
+            typeof(MMCfuge_Input_Specif_ViewModel),
             new CxvVariableProperty
             {
                 DataPath = "@main.Input.PRES",
@@ -962,7 +962,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         }
         public static readonly CxvPropertyDeclaration lbtu_Duty_Display_Property = CxvPropertyDeclaration.Register(
             "lbtu_Duty_Display",
-            typeof(MMCfuge_Input_ViewModel),
+            typeof(MMCfuge_Input_Specif_ViewModel),
             new CxvVariableProperty
             {
                 DataPath = "@main.Input.DUTY",
@@ -980,7 +980,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         }
         public static readonly CxvPropertyDeclaration MMLBUText_FlashTinit_var1_Property = CxvPropertyDeclaration.Register(
             "MMLBUText_FlashTinit_var1",
-            typeof(MMCfuge_Input_ViewModel),
+            typeof(MMCfuge_Input_Specif_ViewModel),
             new CxvVariableProperty
             {
                 DataPath = "@main.Input.TINIT",
@@ -1001,7 +1001,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
         }
         public static readonly CxvPropertyDeclaration cboValidPh_MultiMap_Property = CxvPropertyDeclaration.Register(
             "cboValidPh_MultiMap",
-            typeof(MMCfuge_Input_ViewModel),
+            typeof(MMCfuge_Input_Specif_ViewModel),
             new CxvMultiMapProperty
             {
                 Variables = 
