@@ -2210,7 +2210,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cfuge
 				}
 			};
 			MMCfuge_Result_Summar_ViewModel.lbtuTranspAngle_var1_Property = CxvPropertyDeclaration.Register(name57, typeFromHandle57, variableProperty2);
-			string name58 = "lbtuAxiaBulkVel_label_var1";
+			string name58 = "lbtuAxiaBulkVel_var1_label";
 			Type typeFromHandle58 = typeof(MMCfuge_Result_Summar_ViewModel);
 			// Axial bulk velocity shows for TYPE 2 with MODEL 3 or 4.
 			variableProperty = new CxvVariableProperty
