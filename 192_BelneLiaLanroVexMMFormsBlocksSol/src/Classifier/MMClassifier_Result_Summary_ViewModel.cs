@@ -529,7 +529,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Classifier
                         new CxvMultiMapOption
                         {
                             Display = "Whiten",
-                            Value = "MMComboBoxFitting_MultiMapOption_2",
+                            Value = "MMComboBoxFitting_MultiMapOption_3",
                             Values =
                             {
                                 new CxvMultiMapValue
@@ -542,7 +542,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Classifier
                         new CxvMultiMapOption
                         {
                             Display = "Molerus",
-                            Value = "MMComboBoxFitting_MultiMapOption_2",
+                            Value = "MMComboBoxFitting_MultiMapOption_4",
                             Values =
                             {
                                 new CxvMultiMapValue
@@ -555,7 +555,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Classifier
                         new CxvMultiMapOption
                         {
                             Display = "Fabric filter equation",
-                            Value = "MMComboBoxFitting_MultiMapOption_2",
+                            Value = "MMComboBoxFitting_MultiMapOption_5",
                             Values =
                             {
                                 new CxvMultiMapValue
