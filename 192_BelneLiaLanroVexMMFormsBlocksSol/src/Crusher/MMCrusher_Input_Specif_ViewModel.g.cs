@@ -45,7 +45,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crusher
                 string subType=ValueToString(ExpandDataPathAndGet("@main.Input.SPEC_SUBOPT.@SUBATTRID." + col, "value", null, watch));
             
             if (subType=="")
+            {
+                    if(!watch.IsEmpty)
+                    watch.PropertyDependencyChanged += watch_PropertyDependencyChanged;
                     return varDefn;
+            }
             
 
 
@@ -101,8 +105,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crusher
                 scnduom="";
                 break;
             case "MD63":
-                frsttit	=	"D63";
-                scndtit	=	"Max-Diam";
+                frsttit	=	"Max-Diam";
+                scndtit	=	"D63";
                 frstval=ValueToString(ExpandDataPathAndGet("@main.Input.SUB_DIAM.@SUBATTRID." + col, "value", null, watch));
                    frstuom=ValueToString(ExpandDataPathAndGet("@main.Input.SUB_DIAM.@SUBATTRID." + col, "uom", null, watch));
 
@@ -342,8 +346,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crusher
                 scnduom="";
                 break;
             case "MD63":
-                frsttit	=	"D63";
-                scndtit	=	"Max-Diam";
+                frsttit	=	"Max-Diam";
+                scndtit	=	"D63";
                 frstval=ValueToString(ExpandDataPathAndGet("@main.Input.OV_DIAM." + col, "value", null, watch));
                    frstuom=ValueToString(ExpandDataPathAndGet("@main.Input.OV_DIAM." + col, "uom", null, watch));
 
