@@ -85,10 +85,14 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Crystallizer
 		                    ExpandDataPathAndGet("@main.Input.SPEC_SUBOPT." + "@SUBATTRID." + varname, "value"
 		                    , null, watch));
 		                // With no size option there is nothing to describe, so an empty string is
-		                // returned. The handler was detached above and stays detached here, so a
-		                // later edit reaches the text only through RefreshVarDefn.
+		                // returned. The handler is reattached before returning, so picking an
+		                // option later rebuilds the text.
 		                if (diameterSpec.Equals(""))
 		                {
+		                    if (!watch.IsEmpty)
+		                    {
+		                        watch.PropertyDependencyChanged += watch_PropertyDependencyChanged;
+		                    }
 		                    return varText; //Don't make a sentence unless there is something to say
 		                }
 		
