@@ -723,14 +723,14 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cyclone
       }
     });
     /// <summary>
-    /// Label twin of MMLBUText16_var1. Its outer operator is Or, so the label appears when either
-    /// the inner inlet test or the TYPE test holds.
+    /// Label twin of MMLBUText16_var1. Its outer operator is And, so the label appears only when
+    /// both the inner inlet test and the TYPE test hold.
     /// </summary>
     public static readonly CxvPropertyDeclaration MMLBUText16_label_Property = CxvPropertyDeclaration.Register("MMLBUText16_label", typeof (MMCyclon_Result_Summar_ViewModel), (CxvPropertyBase) new CxvVariableProperty()
     {
       IsVisibleCondition = new CxvLogicalTest()
       {
-        Operator = CxvLogicalOperator.Or,
+        Operator = CxvLogicalOperator.And,
         SubConditions = {
           new CxvLogicalTest()
           {
