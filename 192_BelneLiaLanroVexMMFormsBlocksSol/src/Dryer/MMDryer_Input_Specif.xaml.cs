@@ -73,7 +73,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
 			/// <summary>
 			/// MMTextBox1_EX_MASSFRAC
 			/// </summary>
-			public static readonly CxvPropertyDeclaration MMTextBox1_EX_MASSFRAC_Property = CxvPropertyDeclaration.Register(nameof(MMTextBox1_EX_MASSFRAC), typeof(grdSplit_GridData_ItemTemplate),
+			public static readonly CxvPropertyDeclaration MMTextBox1_EX_MASSFRAC_Property = CxvPropertyDeclaration.Register(nameof(MMTextBox1_EX_MASSFRAC), typeof(grdSplit_GridData_ItemTemplate_inner_ItemTemplate),
 				new CxvVariableProperty()
 				{
 					DataPath = "@main.Input.EX_MASSFRAC.@y.@x", 
