@@ -145,11 +145,26 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
                     }
                     else if (cboSpecOpt_AdvCollection1Dat.SelectedItem.Equals(Resources.MMDryer_Input_Specif_ViewModel_SHUP_Var))
                     {
-                        // SHUP maps to "VL" whenever box 2 is not on option 3, whatever the second
-                        // box holds. It maps to "SH" only when box 2 is on option 3 and there is
-                        // no second collection.
+                        // When box 2 is not on option 3, SHUP pairs with the quantity in the second
+                        // box, and maps to "VL" if that box holds none of them. It maps to "SH" only
+                        // when box 2 is on option 3 and there is no second collection.
                         if (!MMComboBox2_MultiMapDat.SelectedItem.Equals(Resources.MMDryer_Input_Specif_ViewModel_MMComboBox2_MultiMapOption_3))
+                        {
                             newSpecOption = "VL";
+                            if (cboSpecOpt_AdvCollection2Dat != null)
+                            {
+                                if (cboSpecOpt_AdvCollection2Dat.SelectedItem.Equals(Resources.MMDryer_Input_Specif_ViewModel_Volume_Var))
+                                    newSpecOption = "VSH";
+                                else if (cboSpecOpt_AdvCollection2Dat.SelectedItem.Equals(Resources.MMDryer_Input_Specif_ViewModel_Length_Var))
+                                    newSpecOption = "LSH";
+                                else if (cboSpecOpt_AdvCollection2Dat.SelectedItem.Equals(Resources.MMDryer_Input_Specif_ViewModel_CSA_Var))
+                                    newSpecOption = "ASH";
+                                else if (cboSpecOpt_AdvCollection2Dat.SelectedItem.Equals(Resources.MMDryer_Input_Specif_ViewModel_SRT_Var))
+                                    newSpecOption = "STSH";
+                                else if (cboSpecOpt_AdvCollection2Dat.SelectedItem.Equals(Resources.MMDryer_Input_Specif_ViewModel_SV_Var))
+                                    newSpecOption = "SVSH";
+                            }
+                        }
                         else if (cboSpecOpt_AdvCollection2Dat == null)
                             newSpecOption = "SH";
                     }
