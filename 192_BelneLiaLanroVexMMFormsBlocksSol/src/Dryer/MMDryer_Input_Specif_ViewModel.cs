@@ -624,7 +624,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
                         base.ResolveUpdateViewPropertyPath("cboSpecOpt_var1.Value", "Cross sectional area");
                     }
                     break;
-                case "STAV":
+                case "STSV":
                     if (text2 == "Solids residence time")
                     {
                         base.ResolveUpdateViewPropertyPath("cboSpecOpt_var2.Value", "Solids residence time");
