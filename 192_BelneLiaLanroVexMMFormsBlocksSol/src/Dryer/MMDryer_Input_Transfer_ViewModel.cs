@@ -74,7 +74,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
         /// </summary>
         public static readonly CxvPropertyDeclaration chkShrinkage_var1_Property = CxvPropertyDeclaration.Register("chkShrinkage_var1", typeof(MMDryer_Input_Transfer_ViewModel), new CxvBooleanProperty {DataPath = "@main.Input.SHRINKAGE", TrueValue="YES", FalseValue="NO", DefaultValue=false});
         public object MMTextBox4_var1 { get { return (object)(GetValue(MMTextBox4_var1_Property)); } }
-        public static readonly CxvPropertyDeclaration MMTextBox4_var1_Property = CxvPropertyDeclaration.Register("MMTextBox4_var1", typeof(MMDryer_Input_Transfer_ViewModel), new CxvVariableProperty{DataPath = "@main.Input.MTC_FACTORS"});
+        public static readonly CxvPropertyDeclaration MMTextBox4_var1_Property = CxvPropertyDeclaration.Register("MMTextBox4_var1", typeof(MMDryer_Input_Transfer_ViewModel), new CxvVariableProperty{DataPath = "@main.Input.MTC_FACTOR"});
         public object ogrHeatOption_MultiMap { get { return (object)(GetValue(ogrHeatOption_MultiMap_Property)); } }
         /// <summary>
         /// Two choices written to HEAT_OPTION: LEWIS or ALPHAG. The ALPHAG field is enabled by
