@@ -588,7 +588,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
             {
                 DataPath = "@main.Output.LENGTH.@row"
             });
-            public static readonly CxvPropertyDeclaration txtVapTemp_var5_Property = CxvPropertyDeclaration.Register(nameof(txtVapTemp_var5), typeof(grdProfil_GridData_ItemTemplate), new CxvVariableProperty()
+            public static readonly CxvPropertyDeclaration txtVapTemp_var5_Property = CxvPropertyDeclaration.Register(nameof(txtVapTemp_var5), typeof(grdProfil_GridData5_ItemTemplate), new CxvVariableProperty()
             {
                 DataPath = "@main.Output.VAP_TEMP.@row"
             });
@@ -622,7 +622,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
             {
                 DataPath = "@main.Output.SOL_TEMP.@row"
             });
-            public static readonly CxvPropertyDeclaration txtVapMoCont_var6_Property = CxvPropertyDeclaration.Register(nameof(txtVapMoCont_var6), typeof(grdProfil_GridData_ItemTemplate), new CxvVariableProperty()
+            public static readonly CxvPropertyDeclaration txtVapMoCont_var6_Property = CxvPropertyDeclaration.Register(nameof(txtVapMoCont_var6), typeof(grdProfil_GridData6_ItemTemplate), new CxvVariableProperty()
             {
                 DataPath = "@main.Output.VAP_MO_CONT.@row"
             });
