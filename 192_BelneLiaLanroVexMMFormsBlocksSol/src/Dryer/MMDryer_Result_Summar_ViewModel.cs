@@ -297,7 +297,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
         /// The group box is visible only for TYPE 3. It is a CxvGroupBoxProperty, so it carries
         /// visibility only and has no DataPath.
         /// </summary>
-        public static readonly CxvPropertyDeclaration MMFrame1_state_Property = CxvPropertyDeclaration.Register(" MMFrame1_state", typeof(MMDryer_Result_Summar_ViewModel), new CxvGroupBoxProperty() { IsVisibleCondition = new CxvLogicalTest
+        public static readonly CxvPropertyDeclaration MMFrame1_state_Property = CxvPropertyDeclaration.Register("MMFrame1_state", typeof(MMDryer_Result_Summar_ViewModel), new CxvGroupBoxProperty() { IsVisibleCondition = new CxvLogicalTest
         {DataPath="@main.Output.TYPE", Operator=BelneLia.CydaRa.CxsViewModel.CxvLogicalOperator.Equal, Value="3"}});
         
         public object grdPorosity_GridData { get { return GetValue(grdPorosity_GridData_Property); } }
