@@ -863,12 +863,15 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Esp
                 var listFieldCollectionData2 = this.cboSpecphsep_AdvCollection2 as Cxs.ViewData.CxvAdvCollectionPropertyData;
 
                 string varOpt = null;
+                // While a box is not yet set, the other box's selector matches no choice and yields
+                // no list, so there is no pair to map.
+                bool bothSet = listFieldCollectionData1?.SelectedItem != null && listFieldCollectionData2?.SelectedItem != null;
                 // The pair is matched against the localized resource strings, so the comparison
                 // follows the current UI culture. The pair is unordered: SP with LP, in either
                 // box, gives SPLP. The same holds for the other four codes. Example: first box
                 // "Fraction of vapor to vapor outlet" with second box "Vapor load of solid outlet"
                 // gives LLSL.
-                if (listFieldCollectionData1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
+                if (bothSet && listFieldCollectionData1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
                 {
                     if (listFieldCollectionData2.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LP_Var))
                     {
@@ -883,7 +886,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Esp
                         varOpt = "SPSL";
                     }
                 }
-                if (listFieldCollectionData1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LP_Var))
+                if (bothSet && listFieldCollectionData1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LP_Var))
                 {
                     if (listFieldCollectionData2.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
                     {
@@ -894,7 +897,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Esp
                         varOpt = "LPSL";
                     }
                 }
-                if (listFieldCollectionData1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LL_Var))
+                if (bothSet && listFieldCollectionData1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LL_Var))
                 {
                     if (listFieldCollectionData2.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
                     {
@@ -905,7 +908,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Esp
                         varOpt = "LLSL";
                     }
                 }
-                if (listFieldCollectionData1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SL_Var))
+                if (bothSet && listFieldCollectionData1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SL_Var))
                 {
                     if (listFieldCollectionData2.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
                     {
