@@ -22,7 +22,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
         /// The registered name is the key the framework binds against, so it must match exactly
         /// what the view uses; change the string and the property together.
         /// </summary>
-        public static readonly CxvPropertyDeclaration spnNoDilute_display_Property = CxvPropertyDeclaration.Register(" spnNoDilute_display", typeof(MMflubed_Input_Conver_ViewModel), new CxvVariableProperty { DataPath = "@main.Input.NCELL_DILUTE" });
+        public static readonly CxvPropertyDeclaration spnNoDilute_display_Property = CxvPropertyDeclaration.Register("spnNoDilute_display", typeof(MMflubed_Input_Conver_ViewModel), new CxvVariableProperty { DataPath = "@main.Input.NCELL_DILUTE" });
         
         /// <summary>
         /// The mass field is editable only while the BEDMACT node tests true. The value stays bound
