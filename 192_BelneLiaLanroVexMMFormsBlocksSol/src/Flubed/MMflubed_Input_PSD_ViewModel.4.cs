@@ -138,8 +138,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
                   var_defn3 = "";
                   break;
                case "MD63":
-                  label1 = "D63";
-                  label2 = "Max-Diam";
+                  label1 = "Max-Diam";
+                  label2 = "D63";
                   value1 = BelneLia.CydaRa.CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.SUB_DIAM.@SUBATTRID." + col + "",PropertyPart.Value, typeCode: null, propertyWatch:watch));
                   uom1 = BelneLia.CydaRa.CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.SUB_DIAM.@SUBATTRID." + col + "",PropertyPart.Uom, typeCode: null, propertyWatch:watch));
                   value2 = BelneLia.CydaRa.CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.SUB_D63.@SUBATTRID." + col + "",PropertyPart.Value, typeCode: null, propertyWatch:watch));
@@ -414,8 +414,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Flubed
                   var_defn3 = "";
                   break;
                case "MD63":
-                  label1 = "D63";
-                  label2 = "Max-Diam";
+                  label1 = "Max-Diam";
+                  label2 = "D63";
                   value1 = BelneLia.CydaRa.CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.OV_DIAM." + col2 + "",PropertyPart.Value, typeCode: null, propertyWatch:watch));
                   uom1 = BelneLia.CydaRa.CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.OV_DIAM." + col2 + "",PropertyPart.Uom, typeCode: null, propertyWatch:watch));
                   value2 = BelneLia.CydaRa.CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.OV_D63." + col2 + "",PropertyPart.Value, typeCode: null, propertyWatch:watch));
