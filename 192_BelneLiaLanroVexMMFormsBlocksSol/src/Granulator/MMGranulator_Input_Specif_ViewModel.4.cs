@@ -64,11 +64,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Granulator
 					// that skips the watch would leave the text stale.
 					string subopt=CxsConverter.ValueToString(this.ExpandDataPathAndGet("@main.Input.SPEC_SUBOPT.@SUBATTRID." + substrid, "value", null, watch));
 					// With no option chosen for this substream the summary is empty, and nothing
-					// is read or watched after this point. In that case the handler is not
-					// attached again, so no later change refreshes the text until the getter runs
-					// again.
+					// is read or watched after this point. The handler is still attached again
+					// for the option path, so a later change to the option refreshes the text.
 					if (subopt == "") 
 					{
+						if(!watch.IsEmpty) watch.PropertyDependencyChanged += new EventHandler(watch_PropertyDependencyChanged);
 						return varDefn;
 					}
 					wkStr = CxsConverter.ValueToString(this.ExpandDataPathAndGet("@main.Input.S_DISTFUN.@SUBATTRID." + substrid, "value", null, watch));
