@@ -156,7 +156,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Hycyc
             {
               Display = "Fitting", 
               DisplayResourceKey = "MMCryst_PSD_PSD_ViewModel__CxvMultiMapOption_Display_Fitting",   
-              Value = "MMComboBoxInterpolate_MultiMap_3",
+              Value = "MMComboBoxInterpolate_MultiMap_4",
               Values = {
                 new CxvMultiMapValue() 
                 { 
