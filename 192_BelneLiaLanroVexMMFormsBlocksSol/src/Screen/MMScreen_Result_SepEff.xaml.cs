@@ -41,13 +41,13 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Screen
 
         /// <summary>
         /// One column view model per child of the chosen stream's SEP_EFF node, indexed as "z".
-        /// UseChildId is false here, unlike the row and col bases, so z is counted differently from
+        /// UseChildId is true here, like the row and col bases, so z is counted the same way as
         /// col.
         /// </summary>
         public static CxvPropertyDeclaration GridData_Column_Property = CxvPropertyDeclaration.Register("GridData_Column", typeof(MMScreen_Result_SepEff_ViewModel),
             new CxvVectorProperty
             {
-                IndexBasis = new CxvChildCountIndexBasis { Name = "z", DataPath = "@main.Output.SEP_EFF.@stream", UseChildId = false },
+                IndexBasis = new CxvChildCountIndexBasis { Name = "z", DataPath = "@main.Output.SEP_EFF.@stream", UseChildId = true },
                 ItemType = typeof(GridData_Column_ViewModel),
             }
         );
