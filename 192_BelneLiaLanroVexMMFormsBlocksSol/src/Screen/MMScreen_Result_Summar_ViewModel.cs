@@ -336,7 +336,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Screen
                 new CxvMultiMapOption()
                 {
                     Display = "Whiten",
-                    Value  = "MMComboBoxFitting_MultiMapOption_2",
+                    Value  = "MMComboBoxFitting_MultiMapOption_3",
                     Values = 
                     {
                         new CxvMultiMapValue()
@@ -349,7 +349,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Screen
                 new CxvMultiMapOption()
                 {
                     Display = "Molerus",
-                    Value  = "MMComboBoxFitting_MultiMapOption_2",
+                    Value  = "MMComboBoxFitting_MultiMapOption_4",
                     Values = 
                     {
                         new CxvMultiMapValue()
@@ -362,7 +362,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Screen
                 new CxvMultiMapOption()
                 {
                     Display = "Fabric filter equation",
-                    Value  = "MMComboBoxFitting_MultiMapOption_2",
+                    Value  = "MMComboBoxFitting_MultiMapOption_5",
                     Values = 
                     {
                         new CxvMultiMapValue()
