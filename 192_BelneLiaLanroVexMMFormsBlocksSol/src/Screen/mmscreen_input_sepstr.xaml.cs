@@ -12,7 +12,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Screen
 		/// <summary>
 		/// The scalar strength can be edited only while the SEPSCALAR flag tests true.
 		/// </summary>
-		public static readonly CxvPropertyDeclaration MMLBUText4_var1_Property = CxvPropertyDeclaration.Register("MMLBUText4_var1", typeof(MMScreen_Input_SelFun_ViewModel), 
+		public static readonly CxvPropertyDeclaration MMLBUText4_var1_Property = CxvPropertyDeclaration.Register("MMLBUText4_var1", typeof(MMScreen_Input_SepStr_ViewModel), 
 		new CxvVariableProperty
 		{
 			DataPath = "@main.Input.STRENGTH",
@@ -34,7 +34,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Screen
 		/// One grid row is built for each child of SIZE1, with the child id bound to "y" for the
 		/// item paths below.
 		/// </summary>
-		public static readonly CxvPropertyDeclaration MMScrollArea1_GridData_Property = CxvPropertyDeclaration.Register("MMScrollArea1_GridData", typeof(MMScreen_Input_SelFun_ViewModel), 
+		public static readonly CxvPropertyDeclaration MMScrollArea1_GridData_Property = CxvPropertyDeclaration.Register("MMScrollArea1_GridData", typeof(MMScreen_Input_SepStr_ViewModel), 
 			new CxvVectorProperty
 			{ 
 				ItemType = typeof(MMScrollArea1_GridData_ItemTemplate),                
@@ -98,7 +98,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Screen
 		/// Radio options that write one string to OPT_SEP: "BUILT-IN", "SCALAR" or "USER". The
 		/// whole group is enabled only while the SYSSEL flag tests true.
 		/// </summary>
-		public static readonly CxvPropertyDeclaration MMOptionGroup2_MultiMap_Property = CxvPropertyDeclaration.Register("MMOptionGroup2_MultiMap", typeof(MMScreen_Input_SelFun_ViewModel), 
+		public static readonly CxvPropertyDeclaration MMOptionGroup2_MultiMap_Property = CxvPropertyDeclaration.Register("MMOptionGroup2_MultiMap", typeof(MMScreen_Input_SepStr_ViewModel), 
 			new CxvMultiMapProperty
 			{ 
 				Variables = 
@@ -172,7 +172,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Screen
 		/// <summary>
 		/// The frame holding the user table is enabled only while the OPTSEP flag tests true.
 		/// </summary>
-		public static readonly CxvPropertyDeclaration MMFrame1_state_Property = CxvPropertyDeclaration.Register("MMFrame1_state", typeof(MMScreen_Input_SelFun_ViewModel),
+		public static readonly CxvPropertyDeclaration MMFrame1_state_Property = CxvPropertyDeclaration.Register("MMFrame1_state", typeof(MMScreen_Input_SepStr_ViewModel),
 		new CxvGroupBoxProperty
 		{ 
             IsEnabledCondition =
@@ -193,7 +193,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Screen
 		/// <summary>
 		/// Binds SIZE1 itself, the node whose children set the user table's row count.
 		/// </summary>
-		public static readonly CxvPropertyDeclaration MMLBUText1_var1_Property = CxvPropertyDeclaration.Register("MMLBUText1_var1", typeof(MMScreen_Input_SelFun_ViewModel), 
+		public static readonly CxvPropertyDeclaration MMLBUText1_var1_Property = CxvPropertyDeclaration.Register("MMLBUText1_var1", typeof(MMScreen_Input_SepStr_ViewModel), 
 			new CxvVariableProperty
 			{ 
 				DataPath = "@main.Input.SIZE1"
