@@ -15,7 +15,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Batch_Options {
     /// <summary>
     /// MMBatchOptions_Setup_StripCharts
     /// </summary>
-    [System.Runtime.InteropServices.ProgIdAttribute("MMBatchOptions.MMBatchOptions_Setup_Main")]
+    [System.Runtime.InteropServices.ProgIdAttribute("MMBatchOptions.MMBatchOptions_Setup_StripCharts")]
     public class MMBatchOptions_Setup_StripCharts : MMTabPage, System.Windows.Markup.IComponentConnector {
         
         internal BelneLia.LanroVex.MMControls.MMOptionGroup ogrConfig;
