@@ -373,7 +373,8 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Wegstein
             else
             {
                 // Both tables hold rows, so the choice is left to the selector's current item.
-                // RefreshGrids changes nothing unless AdvComboVisibility is already Visible.
+                // The selector is shown first, since RefreshGrids changes nothing while it is hidden.
+                AdvComboVisibility = Visibility.Visible;
                 RefreshGrids();
             }
             // Subscribe only when something is being watched. An empty watch is dropped so the
