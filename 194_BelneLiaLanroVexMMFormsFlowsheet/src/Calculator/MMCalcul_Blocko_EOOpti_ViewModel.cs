@@ -44,8 +44,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
         private void cmdEdit_CommandExecute(object parameter)
         {
             // Assumes exactly one selected row, which cmdEdit_CommandCanExecute enforces for the
-            // Edit command; RowDblClickCommand calls this without that check, so an empty
-            // selection throws here.
+            // Edit command; RowDblClickCommand applies the same check before calling this.
             var selectedRowIndex = this.SelectedRowIndexes[0];
 
             // Look at type first
@@ -220,9 +219,9 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
         private ICommand _rowDblClickCommand;
 
         /// <summary>
-        /// A double click on a row reuses the Edit action directly, bypassing the CanExecute check.
+        /// A double click on a row reuses the Edit action when the Edit CanExecute check allows it.
         /// </summary>
-        public ICommand RowDblClickCommand => _rowDblClickCommand ?? (_rowDblClickCommand = new CxvDelegateCommand<object>((prop) => { cmdEdit_CommandExecute(prop); }));
+        public ICommand RowDblClickCommand => _rowDblClickCommand ?? (_rowDblClickCommand = new CxvDelegateCommand<object>((prop) => { if (cmdEdit_CommandCanExecute(prop)) cmdEdit_CommandExecute(prop); }));
 
         /// <summary>
         /// One script-method row; every path is indexed by the row's child id "y".
