@@ -364,7 +364,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 				.OrderBy(index => index)
 				.Select(index => new { index, dataList = grdConnec_GridData as System.Collections.IList })
 				.Select(delection => new { delection.index, itemTemplate = delection.dataList[delection.index] as grdConnec_GridData_ItemTemplate })
-				.Select(item => item.itemTemplate.ResolveViewPropertyPath("MMSpinBox1_var1.Value") as string); // column value from template
+				.Select(item => item.itemTemplate.ResolveParameter("y").ValueToString()); // row's child id, as DeleteChildren takes
 			DeleteChildren(@"@main.Input.TAGNAME", tagNames1, false);
         }
 
@@ -595,7 +595,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 
 			/// <summary>
 			/// This cell exposes the same TAGNAME path as MMTextBox1 but as Int32. Delete reads the
-			/// row's tag name from it.
+			/// row's child id "y" instead.
 			/// </summary>
 			public static readonly CxvPropertyDeclaration MMSpinBox1_var1_Property
 			= ((System.Func<CxvPropertyDeclaration>)(() => {
