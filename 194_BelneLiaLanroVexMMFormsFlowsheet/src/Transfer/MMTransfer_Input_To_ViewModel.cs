@@ -750,7 +750,8 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Transfer {
                     ResolveUpdateParameter("trow"+countVisible, initialVary[i]);
                     
                     {
-                        var varyType = CxsConverter.ValueToString(ResolveViewPropertyPath("cboVarType_var1.Value", null));
+                        // The stored type is upper case (BLOCK-VAR); mixed case matches the names below.
+                        var varyType = StrConvMixCase(CxsConverter.ValueToString(ResolveViewPropertyPath("cboVarType_var1.Value", null)));
                         // VARYVARIABLE gets a Find button only when it is shown as a combo,
                         // meaning it has an option list.
                         if (initialVary[i] == "VARYVARIABLE" && _combo_Visibilities[countVisible] == Visibility.Visible)
