@@ -597,8 +597,15 @@ namespace BelneLia.LanroVex.MMForms.GridForms.MethodParameters
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ShowMessageBox(new BelneLia.CydaRa.CxsViewModel.CompositeEvents.ShowMessageBoxEventArgs()
+                {
+                    Message = ex.Message,
+                    MsgBoxButton = System.Windows.MessageBoxButton.OK,
+                    MsgBoxImage = System.Windows.MessageBoxImage.Error,
+                    Title = BelneLia.LanroVex.Localization.Properties.Resources.MsgBox_Title_Binary_Interaction
+                });
             }
             finally
             {
