@@ -14,14 +14,20 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
         /// </summary>
         public bool IsEnabled => CanExecute(null);
 
+        private readonly EventHandler _canExecuteChangedHandler;
+
         public NotifyIsEnabledChangedCommand(Action execute)
             : base(execute)
         {
+            _canExecuteChangedHandler = (s, e) => OnPropertyChanged(nameof(IsEnabled));
+            CanExecuteChanged += _canExecuteChangedHandler;
         }
 
         public NotifyIsEnabledChangedCommand(Action execute, Func<bool> canExecute)
             : base(execute, canExecute)
         {
+            _canExecuteChangedHandler = (s, e) => OnPropertyChanged(nameof(IsEnabled));
+            CanExecuteChanged += _canExecuteChangedHandler;
         }
 
         private void OnPropertyChanged(string propertyName)
