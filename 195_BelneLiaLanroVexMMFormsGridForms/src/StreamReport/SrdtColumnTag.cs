@@ -404,7 +404,8 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 				// result depends on its success flag.
 				if (accessor.success)
 				{
-					path = GetAdsNavtiveProperty(accessor, engineName, null).CxsPath;
+					var pathData = GetAdsNavtiveProperty(accessor, engineName, null);
+					path = pathData != null ? pathData.CxsPath : null;
 				}
 				return path;
 			}
@@ -524,7 +525,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 						var element = parts[0];
 						var component = parts[1];
 						var text = parts[3];
-						_componentAttributes.Add(new CompAttrItem(component, text, substream, element, attributeElement.unitrow, attributeElement.value as double?, attributeElement.cxsPath));
+						_componentAttributes.Add(new CompAttrItem(substream, component, text, element, attributeElement.unitrow, attributeElement.value as double?, attributeElement.cxsPath));
 					}
 				}
 			}
