@@ -110,7 +110,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 
 			_unityContainer = unityContainer;
 			// TryResolve may leave this null. Most members then behave as if no user groups exist,
-			// but GetDefaultTemplateOfStreamGroup calls the presenter without a check.
+			// and GetDefaultTemplateOfStreamGroup returns null.
 			_streamGroupPresenter = _unityContainer.TryResolve<IStreamGroupPresenter>();
 		}
 
@@ -148,7 +148,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 			var result = new List<string>();
 			if (_streamGroupPresenter != null)
 			{
-				var streamNames = _streamGroupPresenter.GetSelectedStreams(sgi.Name);
+				var streamNames = _streamGroupPresenter.GetSelectedStreams(GetAsciiName(sgi));
 
 				if (streamNames != null)
 				{
@@ -169,7 +169,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 				throw new ArgumentNullException("sgi");
 			}
 
-			var template = StreamGroupPresenter.GetStreamGroupTemplate(GetAsciiName(sgi));
+			var template = _streamGroupPresenter != null ? _streamGroupPresenter.GetStreamGroupTemplate(GetAsciiName(sgi)) : null;
 			if (!string.IsNullOrWhiteSpace(template))
 			{
 				return template;
