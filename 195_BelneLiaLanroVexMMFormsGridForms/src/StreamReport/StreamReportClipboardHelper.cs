@@ -199,7 +199,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
                     cd.ColumnIndex = GetFinalColumnIndex(hiddenColumns, c);
                     cd.RowIndex = 0; //0 is always the header
                     packages.Add(cd);
-                    // Header rows sit at 0, so the top row stays 0 and data rows start at 1.
+                    // Header rows sit at 0 and are not shifted; data rows are shifted to start at 1.
                     topRowIndex = 0;
                 }
             }
@@ -216,7 +216,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
                 int columnIndex = GetFinalColumnIndex(hiddenColumns, cell.Column);
 
 
-                if (topRowIndex == -1 || rowIndex < topRowIndex)
+                if (topRowIndex == -1 || (includesHeader && topRowIndex == 0) || rowIndex < topRowIndex)
                 {
                     topRowIndex = rowIndex;
                 }
@@ -236,7 +236,10 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
             // 0..1 and 0..1.
             foreach (var package in packages)
             {
-                package.RowIndex -= topRowIndex;
+                if (!includesHeader || package.RowIndex > 0)
+                {
+                    package.RowIndex -= includesHeader ? topRowIndex - 1 : topRowIndex;
+                }
                 package.ColumnIndex -= leftCelIndex;
             }
             return packages;
