@@ -1013,7 +1013,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
                 }
             }
 
-            if (hasCheckedSyncTemplateOption)
+            if (hasCheckedSyncTemplateOption && EditingTemplateItem != null)
             {
                 // A dirty user-defined template is saved. A template of the AspenDefault type is
                 // copied into a new template that the control then uses. Any other template is
