@@ -2475,6 +2475,8 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
             double dMarginWidth = 30.0;
 
             var dataTable = this.ReportGrid.DataSource as StreamReportDataTable;
+            if (dataTable == null)
+                return;
 
             double realContentHeight = dEmptyAreaHeight * 2.0;
             double realContentWidth = 0;
@@ -2813,7 +2815,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
                 for (int j2 = 0; j2 < listValidColumnKeeper.Count; j2++)
                 {
                     string text1 = string.Empty;
-                    var cell = listValidRowKeeper[i1][j2];
+                    var cell = listValidRowKeeper[i1][streamReportDataTable.Columns.IndexOf(listValidColumnKeeper[j2])];
                     if (cell == null)
                     {
                         text1 = " ";
