@@ -234,6 +234,11 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
                         if (grouppingStates == null || grouppingStates.Count == 0)
                         {// first loaded, expand only the first top level group.
                             dataRow.GroupingState = isFirstTopLevel.Value ? RowGroupingState.Expanded : RowGroupingState.Collapsed;
+                            dataRows.Add(dataRow);
+                            dataRows.AddRange(copiedComponentRows);
+                            i += dataRow.GroupingRowsCount;
+                            parentMap.Push(new Tuple<GroupRecord, string>(grp, groupPath));
+                            continue;
                         }
                         else if (hideCount == dataRow.GroupingRowsCount)
                         {// no visiable rows, hide all and force show it.
@@ -921,13 +926,12 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
                         attributesGroupRecord.Children.Add(componentGroupRecord);
                     }
 
-                    if (isAttributeChanged)
+                    if (isComponentChanged || isAttributeChanged)
                     {
                         attributeGroupRecord = new GroupRecord(tplItem.Attribute);
                         groupingAttribute = tplItem.Attribute;
-                        // If only the component changed and the attribute name stayed the same, no
-                        // new attribute group is made. The leaf then goes into the attribute group
-                        // of the previous component.
+                        // A new attribute group is made whenever the component or the attribute
+                        // changes, so each component holds its own attribute groups.
                         componentGroupRecord.Children.Add(attributeGroupRecord);
                     }
 
