@@ -496,7 +496,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 			{
 				for (int i = 0; i < p.Value.Count; i++)
 				{
-					t[i + 1, m] = new Tuple<string, string>(p.Value[i].Value, "cxs:" + p.Value[i].Path);
+					t[i + 1, m] = new Tuple<string, string>(p.Value[i].Value, p.Value[i].Path);
 				}
 				m = m + 1;
 			}
