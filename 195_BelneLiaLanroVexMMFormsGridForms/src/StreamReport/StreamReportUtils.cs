@@ -115,8 +115,8 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 
 		/// <summary>
 		/// Splits a leading run of digits from the rest. Example: "12abc" gives (12, "abc"), "abc"
-		/// gives (null, "abc"), and "42" gives (42, null). int.Parse throws once the digit run
-		/// exceeds the int range.
+		/// gives (null, "abc"), and "42" gives (42, null). A digit run that cannot be parsed as
+		/// an int gives int.MaxValue.
 		/// </summary>
 		private static Tuple<int?, string> Extract(string text)
 		{
@@ -128,7 +128,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 				{
 					if (i == text.Length - 1)
 					{
-						number = int.Parse(text);
+						number = ParseLeading(text);
 						break;
 					}
 					continue;
@@ -138,11 +138,20 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 					remainder = text;
 					break;
 				}
-				number = int.Parse(text.Substring(0, i));
+				number = ParseLeading(text.Substring(0, i));
 				remainder = text.Substring(i, text.Length - i);
 				break;
 			}
 			return new Tuple<int?, string>(number, remainder);
+		}
+
+		/// <summary>
+		/// Parses a run of digits, giving int.MaxValue when it cannot be parsed as an int.
+		/// </summary>
+		private static int ParseLeading(string digits)
+		{
+			int value;
+			return int.TryParse(digits, out value) ? value : int.MaxValue;
 		}
 
 		#endregion
