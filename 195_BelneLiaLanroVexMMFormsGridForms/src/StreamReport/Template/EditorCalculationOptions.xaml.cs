@@ -309,7 +309,10 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
                 else
                 {
                     // Use default
+                    bool wasSuppressed = _suppressEvents;
+                    _suppressEvents = true;
                     this.comboBoxTemperature.SelectedItem = _defaultTemperatureUnits;
+                    _suppressEvents = wasSuppressed;
                     this.listBoxTemperature.ReInitialize(null, true);
                 }
             }
@@ -347,7 +350,10 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
                 else
                 {
                     // Use default
+                    bool wasSuppressed = _suppressEvents;
+                    _suppressEvents = true;
                     this.comboBoxPressure.SelectedItem = _defaultPressureUnits;
+                    _suppressEvents = wasSuppressed;
                     this.listBoxPressure.ReInitialize(null, true);
                 }
             }
