@@ -451,8 +451,8 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
 
         /// <summary>
         /// Called from the constructor after InitializeComponent, so PrpSetBtn already exists. An
-        /// empty list disables the button. A null result returns early and leaves the button
-        /// enabled.
+        /// empty list disables the button. A null result returns early; the command's CanExecute
+        /// then keeps the button disabled.
         /// </summary>
         public IList<StreamPropertyData> GetUserPropSetsInReportList()
         {
@@ -517,6 +517,15 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
 
         private bool GetUserPropSetCommand_CanExecute()
         {            
+            if (GetStreamPropDataList == null)
+                return false;
+
+            if (Properties == null)
+                return false;
+
+            if (!IsEditable)
+                return false;
+
             return true;            
         }
     }
