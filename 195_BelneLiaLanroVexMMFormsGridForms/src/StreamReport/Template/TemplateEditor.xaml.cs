@@ -22,6 +22,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
     {
         private readonly ReportTemplateItem _editingTemplate;
         private readonly IHNode _contextNode;
+        private readonly bool _includeCssTemplates;
         private bool _editingTemplateApplied;
         private bool _isReadOnly;
         private IEnumerable<ReportTemplateItem> _reportTemplates;
@@ -29,7 +30,17 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
 
         public IUnityContainer UnityContainer { get; private set; }
 
-        public bool SaveChanges { get; set; }
+        private bool _saveChanges;
+
+        public bool SaveChanges
+        {
+            get { return _saveChanges; }
+            set
+            {
+                _saveChanges = value;
+                UpdateEnablement();
+            }
+        }
 
         public TemplateEditorTabMode SelectedMode
         {
@@ -151,6 +162,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
             UnityContainer = unityContainer;
             _editingTemplate = editingTemplate;
             _contextNode = contextNode;
+            _includeCssTemplates = includeCssTemplates;
 
             this.InitializeComponent();
             ReportTemplates = unityContainer.Resolve<ReportTemplatesManager>().GetTemplateItems(includeCssTemplates, contextNode);
@@ -274,7 +286,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
             var lastSelected = SelectedReportTemplate;
             // After an import, a fresh item list replaces the old one, so the old items no longer
             // belong to the list.
-            ReportTemplates = mgr.GetTemplateItems(_contextNode != null, _contextNode);
+            ReportTemplates = mgr.GetTemplateItems(_includeCssTemplates, _contextNode);
 
             if (lastSelected != null)
             {
