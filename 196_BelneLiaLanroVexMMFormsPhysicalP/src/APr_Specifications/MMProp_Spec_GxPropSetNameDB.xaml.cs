@@ -157,7 +157,9 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.APr_Specifications
                     {
                         this.ExpandDataPathAndSet(@"@main.Input.GOPSETNAME", @"value", gopsetname);
                         this.ExpandDataPathAndSet(@"@main.Input.GMODIFY", @"value", @"NO");
+                        this.CloseForm();
                     }
+                    return;
                 }
             }
             // Reached after any of the checks above that did not return early. GMODIFY is set
