@@ -31,10 +31,10 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Advanced.NC_Props
     public static readonly CxvPropertyDeclaration fraRequiredComponentAttributes_state_Property = CxvPropertyDeclaration.Register("fraRequiredComponentAttributes_state", typeof(MMNCProps_Input_Meth_ViewModel), new CxvGroupBoxProperty() { IsEnabledCondition = new CxvLogicalTest() { Parameter = "choice", Operator = CxvLogicalOperator.IsNotBlank } });
 
     /// <summary>
-    /// No data path is given, so the grid always offers at least 10 rows, whatever option codes are
-    /// already stored.
+    /// The rows follow the option codes stored under EOPCODE for the chosen component, keyed by
+    /// child id, and the grid offers at least 10 rows.
     /// </summary>
-    public static readonly CxvPropertyDeclaration grdPropertyModels_GridData_Property = CxvPropertyDeclaration.Register("grdPropertyModels_GridData", typeof(MMNCProps_Input_Meth_ViewModel), new CxvVectorProperty() { ItemType = typeof(grdPropertyModels_GridData_ItemTemplate), IndexBasis = new CxvChildCountIndexBasis() { Name = "y", UseChildId = true, ProxyRow = false, MinimumRows = 10 } });
+    public static readonly CxvPropertyDeclaration grdPropertyModels_GridData_Property = CxvPropertyDeclaration.Register("grdPropertyModels_GridData", typeof(MMNCProps_Input_Meth_ViewModel), new CxvVectorProperty() { ItemType = typeof(grdPropertyModels_GridData_ItemTemplate), IndexBasis = new CxvChildCountIndexBasis() { Name = "y", DataPath = "@main.Input.EOPCODE.@choice", UseChildId = true, ProxyRow = false, MinimumRows = 10 } });
 
     /// <summary>
     /// The row count follows the number of children under TYPE_LIST for the chosen component, keyed
