@@ -1109,7 +1109,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.APr_Mixture
 		CxvPropertyWatch varOptDependencies;
 		EventHandler _varOptDependencies_PropertyDependencyChangedHandler;
 		/// <summary>
-		/// Read in OnSubPropertyDataChanged to tell user changes of the second combo apart from
+		/// Read in OnSubPropertyDataChanged to tell user changes of the two combos apart from
 		/// pushes made by UpdateComboboxes.
 		/// </summary>
 		bool _needUpdateVar = true;
@@ -1163,9 +1163,9 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.APr_Mixture
 			}
 
 			string varOpt = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.VAR_OPT", "value", null, varOptDependencies));
-			// While false, a cboSpecOpt_var2 change caused by the pushes below is not turned back
+			// While false, a combo change caused by the pushes below is not turned back
 			// into a VAR_OPT write in OnSubPropertyDataChanged. It must be restored to true after
-			// the switch, or later user changes of the second combo would be ignored.
+			// the switch, or later user changes of either combo would be ignored.
 			_needUpdateVar = false;
 			var opt = CxsConverter.ValueToString(ResolveParameter("SpecOpt2"));
 			switch (varOpt)
@@ -1307,7 +1307,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.APr_Mixture
 					WarningImageVisibility = Visibility.Collapsed;
 				}
 			}
-			else if ((pd.Name == "cboSpecOpt_var1") || (pd.Name == "cboSpecOpt_var2" && subPropertyName == "Value" && _needUpdateVar))
+			else if ((pd.Name == "cboSpecOpt_var1" && _needUpdateVar) || (pd.Name == "cboSpecOpt_var2" && subPropertyName == "Value" && _needUpdateVar))
 			{
 				// The selected items are compared with the localized resource texts, not with the
 				// constants above, so these resource strings must match the DisplayResourceKey
