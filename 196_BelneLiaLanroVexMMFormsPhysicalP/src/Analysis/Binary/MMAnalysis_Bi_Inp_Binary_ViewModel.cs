@@ -1737,7 +1737,7 @@ using Microsoft.Win32;
 			public static readonly CxvPropertyDeclaration txtEList_var1_Property =
 				CxvPropertyDeclaration.Register(
 					"txtEList_var1",
-					typeof(grdCList_GridData_ItemTemplate),
+					typeof(grdEList_GridData_ItemTemplate),
 					new CxvVariableProperty
 					{
 						DataPath = @"@main.Input.ELIST.@x",
@@ -1803,7 +1803,7 @@ using Microsoft.Win32;
 			public static readonly CxvPropertyDeclaration txtPList_var1_Property =
 				CxvPropertyDeclaration.Register(
 					"txtPList_var1",
-					typeof(grdTList_GridData_ItemTemplate),
+					typeof(grdPList_GridData_ItemTemplate),
 					new CxvVariableProperty
 					{
 						DataPath = @"@main.Input.PLIST.@x",
