@@ -544,7 +544,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.PureComponents {
                 // Phase codes passed to GxCheckPhaseForProperty are 1 for vapor, 2 for liquid and
                 // 5 for solid; a result of 1 means the phase applies to the selected property, any
                 // other result disables its check box.
-                if (SmgeExtensions.GxCheckPhaseForProperty(this, 1, var.Value.ToString()) == 1)
+                if (SmgeExtensions.GxCheckPhaseForProperty(this, 1, Convert.ToString(var.Value)) == 1)
                     this.ResolveUpdateParameter("chkVapor_Enable", true);
                 else
                 {
@@ -557,7 +557,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.PureComponents {
                 // Vapor is evaluated before liquid on purpose: the liquid branch reads
                 // chkVapor_Enable, so it must already hold the value for the current property and
                 // not the previous one.
-                if (SmgeExtensions.GxCheckPhaseForProperty(this, 2, var.Value.ToString()) == 1)
+                if (SmgeExtensions.GxCheckPhaseForProperty(this, 2, Convert.ToString(var.Value)) == 1)
                     this.ResolveUpdateParameter("chkLiquid_Enable", true);
                 else
                 {
@@ -570,7 +570,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.PureComponents {
                         this.ExpandDataPathAndSet("@main.Input.VAPOR_PHASE", "value", "YES");
                 }
 
-                if (SmgeExtensions.GxCheckPhaseForProperty(this, 5, var.Value.ToString()) == 1)
+                if (SmgeExtensions.GxCheckPhaseForProperty(this, 5, Convert.ToString(var.Value)) == 1)
                     this.ResolveUpdateParameter("chkSolid_Enable", true);
                 else
                 {
