@@ -433,12 +433,15 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Data.Mixture
                 ResolveUpdateParameter("RetrieveTDEEnable", "0");
             }
 
-            // ClearEnable is only ever switched off here. It returns to "1" only on an initial
-            // update, so once a mixture has a component count other than two, Clear stays off
-            // until the page is initialised again.
+            // ClearEnable is switched off while the mixture has a component count other than two,
+            // and back on whenever the count is two again.
             if (isExactly2 != "1")
             {
                 ResolveUpdateParameter("ClearEnable", "0");
+            }
+            else
+            {
+                ResolveUpdateParameter("ClearEnable", "1");
             }
             // The enable parameters are set before the base update runs, presumably so that the
             // refresh sees them.
