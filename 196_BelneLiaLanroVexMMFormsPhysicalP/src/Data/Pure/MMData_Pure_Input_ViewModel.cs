@@ -21,7 +21,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Data.Pure
 		public static readonly CxvPropertyDeclaration SUBSTRID_Property = CxvPropertyDeclaration.Register("SUBSTRID", typeof(MMData_Pure_Input_ViewModel), new CxvParameterProperty { Parameter = "SUBSTRID" });
 
 		public object DATA_ID { get { return GetValue(DATA_ID_Property); } }
-		public static readonly CxvPropertyDeclaration DATA_ID_Property = CxvPropertyDeclaration.Register("DATA_ID", typeof(MMData_Pure_Input_ViewModel), new CxvVariableProperty { DataPath = "@main.CC_NODES.MAIN" });
+		public static readonly CxvPropertyDeclaration DATA_ID_Property = CxvPropertyDeclaration.Register("DATA_ID", typeof(MMData_Pure_Input_ViewModel), new CxvVariableProperty { DataPath = "@main.CC Nodes.MAIN" });
 
 		public object VARVALUE { get { return GetValue(VARVALUE_Property); } }
 		public static readonly CxvPropertyDeclaration VARVALUE_Property = CxvPropertyDeclaration.Register("VARVALUE", typeof(MMData_Pure_Input_ViewModel), new CxvParameterProperty { Parameter = "VARVALUE" });
