@@ -38,8 +38,8 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Estimation
 			if (IsInitialUpdate)
 			{
 				// Only on the first update, choice is set to the first child ID found under
-				// PARANAME5. With no IDs, choice stays unset.
-				ReadOnlyCollection<string> idList = CxsConverter.ValueToOptionsCollection(ExpandDataPathAndGet("@main.Estimate.Output.PARANAME5", "child_ids"));
+				// PARANAME4. With no IDs, choice stays unset.
+				ReadOnlyCollection<string> idList = CxsConverter.ValueToOptionsCollection(ExpandDataPathAndGet("@main.Estimate.Output.PARANAME4", "child_ids"));
 				if (idList != null && idList.Count > 0)
 				{
 					ResolveUpdateParameter("choice", idList[0]);
