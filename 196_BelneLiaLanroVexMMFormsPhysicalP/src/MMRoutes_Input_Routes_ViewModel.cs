@@ -389,7 +389,8 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties
                 // A selected grid row takes priority over the copy-from value. The copy-from route
                 // is used only when it is set and no row is selected.
                 if ((string.IsNullOrEmpty(sCopyFrom)
-                                || (_allSelectedRecordsCount > 0)))
+                                || (_allSelectedRecordsCount > 0))
+                                && _selectedRowIndexes != null && _selectedRowIndexes.Count > 0)
                 {
                     // Only the first selected index is used, even when several rows are selected.
                     // The index is a position in the grid's item list, so it has to stay in step
@@ -405,7 +406,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties
                 }
                 else
                 {
-                    sRouteView = sCopyFrom;
+                    sRouteView = string.IsNullOrEmpty(sCopyFrom) ? sRouteID : sCopyFrom;
                     // A missing property name is sent as an empty string rather than null, so the
                     // ALIAS parameter always holds a string.
                     sAlias = ValueToString(ExpandDataPathAndGet("@main.Input.PROPNAME", "value"));
