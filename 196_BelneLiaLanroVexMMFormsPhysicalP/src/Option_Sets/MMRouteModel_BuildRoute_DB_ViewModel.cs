@@ -648,11 +648,12 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Option_Sets
             string view;
             int edit;
             // A selected row wins over the copy-from route. When no copy-from route is set, the
-            // code reaches here only with a selection, or with no rows when a new-route id exists.
-            if (string.IsNullOrEmpty(copyFromRouteName) || _allSelectedRecordsCount > 0)
+            // code reaches here only with a selection, or with no rows when a new-route id exists;
+            // with no selected row the new-route id is viewed.
+            if ((string.IsNullOrEmpty(copyFromRouteName) || _allSelectedRecordsCount > 0)
+                && _selectedRowIndexes != null && _selectedRowIndexes.Count > 0)
             {
-                // Only the first selected row is used. With no rows but a new-route id, the
-                // selection list can be empty or null here.
+                // Only the first selected row is used.
                 int rowIndex = _selectedRowIndexes[0];
                 var gridItem = (grdRoutes_0_GridData as IList)[rowIndex] as grdRoutes_0_GridData_ItemTemplate;
             // FLAG is 1 when viewing a route taken from a grid row and 0 when viewing the
@@ -663,7 +664,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Option_Sets
             }
             else
             {
-                view = copyFromRouteName;
+                view = string.IsNullOrEmpty(copyFromRouteName) ? createNewRouteFor : copyFromRouteName;
                 // With no property name chosen, the alias falls back to an empty string instead of
                 // null.
                 alias = CxsConverter.ValueToString(this.ExpandDataPathAndGet("@main2.Input.PROPNAME", "value")) ?? string.Empty;
