@@ -67,18 +67,16 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Binary_Interac
 
         public static CxvPropertyDeclaration cmdSearchCanExecuteProperty = CxvPropertyDeclaration.Register("cmdSearchCanExecute", typeof(MMParam_Bi_Sca_Search_ViewModel), new CxvLogicalProperty()
         {
-            Operator = CxvLogicalOperator.Or,
+            Operator = CxvLogicalOperator.And,
             Tests =
             {
                 new CxvLogicalTest() {
                     PropertyPath = MMComboBox1_cid1_Property.Name + ".Value",
-                    Operator = CxvLogicalOperator.Equal,
-                    Value = string.Empty,
+                    Operator = CxvLogicalOperator.IsNotBlank,
                 },
                 new CxvLogicalTest() {
                     PropertyPath = cboCID1_cid1_Property.Name + ".Value",
-                    Operator = CxvLogicalOperator.Equal,
-                    Value = string.Empty,
+                    Operator = CxvLogicalOperator.IsNotBlank,
                 },
             },
         });
