@@ -317,8 +317,8 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Binary_Interac
                 }
                 else if (obj is string)
                 {
-                    // The result of TryParse is not checked, so a string that fails to parse still
-                    // fills the labels from whatever fields the new object holds.
+                    // A blank string parses to no fields, and every field then reads as an empty
+                    // string.
                     regInfo = new RegInfoData();
                     regInfo.TryParse(obj as string);
                 }
@@ -338,14 +338,15 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Binary_Interac
                     // The deviation text is split on runs of two spaces, dropping empties; for
                     // example "a  b    c  d" gives four parts, a, b, c and d.
                     string[] devSplits = regInfo.henryDeviation.Split(new string[] { "  " }, StringSplitOptions.RemoveEmptyEntries);
-                    // Indexes 0 to 3 need at least four parts; fewer throws
-                    // IndexOutOfRangeException and stops the update before base.OnUpdateData runs.
+                    // Indexes 0 to 3 need at least four parts; missing parts are left without a
+                    // value.
+                    if (devSplits.Length < 4)
+                        Array.Resize(ref devSplits, 4);
                     ResolveUpdateParameter("ParamLabel9", devSplits[0]);
                     ResolveUpdateParameter("ParamLabel10", devSplits[1]);
                     ResolveUpdateParameter("ParamLabel11", devSplits[2]);
                     ResolveUpdateParameter("ParamLabel12", devSplits[3]);
-                    // Set after the deviation parts, so a short deviation string also leaves this
-                    // label unset.
+                    // Set after the deviation parts.
                     ResolveUpdateParameter("ParamLabel13", regInfo.xLimits);
                 }
             }
