@@ -123,6 +123,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Binary_Interac
                     // spaces inside a field are kept. For example, "12  0.51  0.03  1.2" gives
                     // four items: points, relative, absolute and maximum.
                     String[] strArray = regInfoData.x1Deviation.Split(new string[] { "  " }, StringSplitOptions.RemoveEmptyEntries);
+                    if (strArray.Length < 4) Array.Resize(ref strArray, 4);
                     ResolveUpdateParameter("ParamLabel9", strArray[0]);
                     ResolveUpdateParameter("ParamLabel10", strArray[1]);
                     ResolveUpdateParameter("ParamLabel11", strArray[2]);
@@ -131,6 +132,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Binary_Interac
                     // Liquid II uses the same two-space split and the same four-column order as
                     // Liquid I.
                     strArray = regInfoData.x2Deviation.Split(new string[] { "  " }, StringSplitOptions.RemoveEmptyEntries);
+                    if (strArray.Length < 4) Array.Resize(ref strArray, 4);
                     ResolveUpdateParameter("ParamLabel13", strArray[0]);
                     ResolveUpdateParameter("ParamLabel14", strArray[1]);
                     ResolveUpdateParameter("ParamLabel15", strArray[2]);
