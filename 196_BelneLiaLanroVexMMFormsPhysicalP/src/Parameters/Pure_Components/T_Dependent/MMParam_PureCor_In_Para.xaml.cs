@@ -377,13 +377,12 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Pure_Component
 				else if (pd.Name.StartsWith("cboVal") && (subPropertyName == "Value"))
 				{
 					// cboVal9_val9
-					int idx = pd.Name.IndexOf("_val");
+					int idx = pd.Name.IndexOf('_');
 					if (idx > 0)
 					{
-						// The digits after "_val" give the VAL index, e.g. "cboVal9_val9" gives 9.
-						// "cboVal10_var1" holds no "_val" and is skipped here, so a change to
-						// VAL10 never updates the source.
-						int valueIndex = CxsConverter.ValueToInt32(pd.Name.Substring(idx + 4)).GetValueOrDefault(0);
+						// The digits between "cboVal" and the first "_" give the VAL index, e.g.
+						// "cboVal9_val9" gives 9 and "cboVal10_var1" gives 10.
+						int valueIndex = CxsConverter.ValueToInt32(pd.Name.Substring(6, idx - 6)).GetValueOrDefault(0);
 						if (valueIndex > 0)
 						{
 							_isInUpdating = true;
@@ -453,10 +452,10 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Pure_Component
 				if (VAL1Children != null)
 				{
 					// The ids are copied to a list, and each index is looked up in that copy,
-					// which stays as it was. After the first delete, later indexes can point to
-					// children that have already moved.
+					// which stays as it was. The children are visited from last to first, so a
+					// delete never moves a child whose index is still to be used.
 					List<string> list = new List<string>(VAL1Children);
-					foreach (string item in list)
+					foreach (string item in Enumerable.Reverse(list))
 					{
 						// Children whose id starts with "#" are row templates and are removed so
 						// they never appear as grid rows.
