@@ -45,7 +45,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Regression {
         /// Each entry is one child of the data set, indexed by position as z rather than by child
         /// id.
         /// </summary>
-        public static readonly CxvPropertyDeclaration grdAnalysisProfiles_GridData2_Property = CxvPropertyDeclaration.Register("grdAnalysisProfiles_GridData2", typeof(MMRegress_Out_Profile_ViewModel), new CxvVectorProperty() {ItemType=typeof(grdAnalysisProfiles_GridData2_ItemTemplate), IndexBasis= new CxvChildCountIndexBasis() {DataPath="@PROPoutp", Name="z", UseChildId=false}});
+        public static readonly CxvPropertyDeclaration grdAnalysisProfiles_GridData2_Property = CxvPropertyDeclaration.Register("grdAnalysisProfiles_GridData2", typeof(MMRegress_Out_AnalysisProfile_ViewModel), new CxvVectorProperty() {ItemType=typeof(grdAnalysisProfiles_GridData2_ItemTemplate), IndexBasis= new CxvChildCountIndexBasis() {DataPath="@PROPoutp", Name="z", UseChildId=false}});
         public object MMAdvCombo1_var2 {
             get {
                 return this.GetValue(MMAdvCombo1_var2_Property);
