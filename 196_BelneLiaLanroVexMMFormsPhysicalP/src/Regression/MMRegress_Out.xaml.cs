@@ -56,7 +56,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Regression
         public object Residual { get { return this.GetValue(Residual_Property); } }
         public static readonly CxvPropertyDeclaration Residual_Property = CxvPropertyDeclaration.Register("Residual", typeof(MMRegress_Out_ViewModel), new CxvVariableProperty
         { 
-            DataPath = "@Main.Output.AARD" 
+            DataPath = "@main.Output.AARD" 
         });
         public object Profiles { get { return this.GetValue(Profiles_Property); } }
         public static readonly CxvPropertyDeclaration Profiles_Property = CxvPropertyDeclaration.Register("Profiles", typeof(MMRegress_Out_ViewModel), new CxvVariableProperty
