@@ -27,16 +27,15 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Regression
 
         static MMRegress_Out_Eval_ViewModel()
         {
-            // Shows the calculated PROPOPTSET parameter in lower case, i.e. the combined text
-            // built by the converter below.
+            // Shows the calculated PROPOPTSET value, i.e. the combined text built by the
+            // converter below.
             txtPropOptSet_PROPOPTSET_Property =
                 CxvPropertyDeclaration.Register("txtPropOptSet_PROPOPTSET",
                     typeof (MMRegress_Out_Eval_ViewModel),
-                    new CxvVariableProperty
+                    new CxvParameterProperty
                     {
-                        DataPath = "PROPOPTSET",
-                        DisplayedCase =
-                            CxsDisplayedCase.Lowercase
+                        PropertyPath = "PROPOPTSET.Value",
+                        IsReadOnly = true
                     });
 
             txtPropOptSet_var1_Property =
