@@ -484,7 +484,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Regression
 
                     // TEMP and PRESSURE lines are labelled with that word alone. Other lines join
                     // the LINE1, LINE3 and LINE5 texts that are present.
-                    if (value.Equals("TEMP") || value.Equals("PRESSURE"))
+                    if (value == "TEMP" || value == "PRESSURE")
                     {
                         childDataModel.HeaderName = value;
                     }
