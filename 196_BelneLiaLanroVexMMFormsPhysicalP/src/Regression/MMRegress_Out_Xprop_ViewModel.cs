@@ -226,7 +226,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Regression
                 }
             }
             
-            public static readonly CxvPropertyDeclaration txtExp_var1_Property = CxvPropertyDeclaration.Register("txtExp_var1", typeof(grdResidual_GridData_ItemTemplate), new CxvVariableProperty() { DataPath = @"@main.Output.ESTVALUE3.@idx.#0.@y" });
+            public static readonly CxvPropertyDeclaration txtExp_var1_Property = CxvPropertyDeclaration.Register("txtExp_var1", typeof(grdResidual_GridData_ItemTemplate), new CxvVariableProperty() { DataPath = @"@main.Output.EXP_VALUE2.@idx.#0.@y" });
             public object txtExp_var1
             {
                 get
@@ -235,7 +235,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Regression
                 }
             }
             
-            public static readonly CxvPropertyDeclaration txtEst_var1_Property = CxvPropertyDeclaration.Register("txtEst_var1", typeof(grdResidual_GridData_ItemTemplate), new CxvVariableProperty() { DataPath = @"@main.Output.EXP_VALUE2.@idx.#0.@y" });
+            public static readonly CxvPropertyDeclaration txtEst_var1_Property = CxvPropertyDeclaration.Register("txtEst_var1", typeof(grdResidual_GridData_ItemTemplate), new CxvVariableProperty() { DataPath = @"@main.Output.ESTVALUE3.@idx.#0.@y" });
             public object txtEst_var1
             {
                 get
