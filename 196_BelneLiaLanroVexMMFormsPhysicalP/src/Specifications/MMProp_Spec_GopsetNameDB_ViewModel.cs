@@ -105,9 +105,10 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Specifications
                     case MessageBoxResult.OK:
                         ExpandDataPathAndSet("@main.Input.GOPSETNAME", "value", lstrNewOpsetName);
                         ExpandDataPathAndSet("@main.Input.GMODIFY", "value", "NO");
-                        break;
+                        CloseForm();
+                        return;
                     default:
-                        break;
+                        return;
                 }
             }
             // Every path that gets here marks the set as modified and stores the new name, then
