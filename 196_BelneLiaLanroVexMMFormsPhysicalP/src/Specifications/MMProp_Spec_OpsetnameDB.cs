@@ -79,8 +79,10 @@ if (result == System.Windows.MessageBoxResult.OK)
 {
 ExpandDataPathAndSet("@main.Input.FMODIFY." + choice, "value", @"NO");
 ExpandDataPathAndSet("@main.Input.OPSETNAME." + choice, "value", newid);
-
+CloseForm();
+return;
 }
+return;
 }
 
 // Every path that does not return above ends here, so FMODIFY is YES and OPSETNAME holds newid
