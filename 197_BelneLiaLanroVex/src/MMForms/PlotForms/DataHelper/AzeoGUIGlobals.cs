@@ -79,6 +79,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
                 case "BTU/HR":
                     dbEnergy = dbEnergy / 0.29307107;
                     break;
+                case "CAL/SEC":
                 case "CAL/S":
                     dbEnergy = dbEnergy / 4.1868;
                     break;
@@ -129,7 +130,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
             {
 
                 case "BTU":
-                    dbEnergy = dbEnergy * 0.001055056;
+                    dbEnergy = dbEnergy / 1055.056;
                     break;
                 case "J":
                     dbEnergy = dbEnergy * 1;
@@ -138,16 +139,16 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
                     dbEnergy = dbEnergy * 0.001;
                     break;
                 case "CAL":
-                    dbEnergy = dbEnergy * 4.184;
+                    dbEnergy = dbEnergy / 4.184;
                     break;
                 case "MMBTU":
-                    dbEnergy = dbEnergy * 1.05506E-09;
+                    dbEnergy = dbEnergy / 1.05506E+09;
                     break;
                 case "GJ":
                     dbEnergy = dbEnergy * 1E-09;
                     break;
                 case "KCAL":
-                    dbEnergy = dbEnergy * 0.004184;
+                    dbEnergy = dbEnergy / 4184;
                     break;
                 case "MJ":
                     dbEnergy = dbEnergy * 0.000001;
@@ -231,6 +232,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
                 case "BARA":
                     dbPress = dbPress / 100000;
                     break;
+                case "MMHG, TORR":
                 case "MMHG":
                     dbPress = dbPress / 133.3223684;
                     break;
@@ -668,22 +670,22 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
             switch (flowunit)
             {
                 case "kmol/min":
-                    dbret = (dbflow / 60);
+                    dbret = (dbflow * 60);
                     break;
                 case "kmol/hr":
-                    dbret = (dbflow / 3600);
+                    dbret = (dbflow * 3600);
                     break;
                 case "tmol/day":
-                    dbret = (dbflow / 86.4);
+                    dbret = (dbflow * 86.4);
                     break;
                 case "lbmol/s":
-                    dbret = (dbflow / 2.204);
+                    dbret = (dbflow * 2.204);
                     break;
                 case "lbmol/min":
-                    dbret = (dbflow / 132.28);
+                    dbret = (dbflow * 132.28);
                     break;
                 case "lbmol/hr":
-                    dbret = (dbflow / 7936.6);
+                    dbret = (dbflow * 7936.6);
                     break;
                 case "kmol/s":
                     break;
