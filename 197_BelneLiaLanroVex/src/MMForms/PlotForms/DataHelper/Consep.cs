@@ -767,8 +767,9 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
 
         /// <summary>
         /// Checks the entered material-balance values: each filled cell must be at most 1, and the
-        /// running total across every filled cell must also stay at or below 1. For example, 0.6
-        /// and 0.5 fail because their total is 1.1. Returns false when nothing has been entered.
+        /// running total of the filled cells in each column must also stay at or below 1. For
+        /// example, 0.6 and 0.5 in one column fail because their total is 1.1. Returns false when
+        /// nothing has been entered.
         /// </summary>
         public bool ValidateMBVal()
         {
@@ -778,6 +779,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
             {
                 for (int j = 0; j < 4; j++)
                 {
+                    dbSum = 0;
                     for (int i = 0; i < 3; i++)
                     {
                         if (this.m_Entered[i, j] != 0)
