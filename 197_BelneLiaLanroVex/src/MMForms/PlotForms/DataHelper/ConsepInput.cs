@@ -60,6 +60,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
 
             set
             {
+                m_Component1 = value;
                 if (!string.IsNullOrEmpty(value))
                 {
                     CheckCompleteness(asInpFlags.zaldetiaComponent1, true);
@@ -80,6 +81,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
 
             set
             {
+                m_Component2 = value;
                 if (!string.IsNullOrEmpty(value))
                 {
                     CheckCompleteness(asInpFlags.zaldetiaComponent2, true);
@@ -100,6 +102,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
 
             set
             {
+                m_Component3 = value;
                 if (!string.IsNullOrEmpty(value))
                 {
                     CheckCompleteness(asInpFlags.zaldetiaComponent3, true);
