@@ -779,7 +779,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
                         if (Obj.Value.vUserData != null && int.TryParse(Obj.Value.vUserData.ToString(), out iZoomObjID))
                         {
                             var uzoomtext = FindObjByID(iZoomObjID);
-                            if (uzoomtext.eObjType == ObjType.TextUser && uzoomtext.vUserData != null)
+                            if (uzoomtext != null && uzoomtext.eObjType == ObjType.TextUser && uzoomtext.vUserData != null)
                             {
                                 var str = uzoomtext.vUserData.ToString();
                                 var unit = str.Substring(str.Length - 1);
