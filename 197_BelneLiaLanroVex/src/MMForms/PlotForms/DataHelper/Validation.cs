@@ -92,12 +92,11 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
         {
             try
             {
-                // IndexOf returns -1 when a character is absent, so a 0 in the checks below means
-                // the character is at the very start, not that it is missing. A leading minus sign
-                // therefore reads as position 0.
-                long CheckNegativePos = NewString.IndexOf("-");
-                long CheckIEPos = NewString.IndexOf("E");
-                long CheckControlDecPos = NewString.IndexOf(".");
+                // Positions are one-based, so a 0 in the checks below means the character is
+                // absent and a leading minus sign reads as position 1.
+                long CheckNegativePos = NewString.IndexOf("-") + 1;
+                long CheckIEPos = NewString.IndexOf("E") + 1;
+                long CheckControlDecPos = NewString.IndexOf(".") + 1;
 
                 // An empty string marks the value invalid but leaves KeyAscii unchanged, so the
                 // keystroke is not cancelled.
