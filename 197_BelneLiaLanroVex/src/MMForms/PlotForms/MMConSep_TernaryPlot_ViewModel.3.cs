@@ -772,7 +772,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
 
                 // LastID is replaced only when an object was actually hit. Clicking empty space
                 // keeps the previous object as LastID.
-                if ((e.objectID > 0))
+                if ((e.objectID > 0) && (lo != null))
                     _plotArea.LastID = lo;
                 if (_plotArea.LastID.eObjType == DataHelper.ObjType.TextMBProd)
                     _plotArea.ShowBalloon("Material Balance Tieline");
