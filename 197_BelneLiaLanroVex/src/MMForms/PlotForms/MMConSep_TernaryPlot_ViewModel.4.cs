@@ -55,6 +55,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
             {
                 PlotView.lBasis.Visibility = Visibility.Visible;
                 PlotView.ComponentNames.Visibility = Visibility.Visible;
+                PlotView.codisp.Visibility = Visibility.Visible;
                 
 
                 // Each coordinate is shown with three decimals; for example, 0.25 is shown as
