@@ -89,7 +89,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
             if (StoredShowHideData.ContainsKey("IsCVMarkersChecked"))
                 this.IsCVMarkersChecked = (bool)StoredShowHideData["IsCVMarkersChecked"];
             if (StoredShowHideData.ContainsKey("IsEnvelopeChecked"))
-                this.IsEnvelopeChecked = (bool)StoredShowHideData["IsEnvelopeChecked"];
+                this.IsEnvelopeChecked = (bool)StoredShowHideData["IsEnvelopeChecked"] && this.IsEnvelopeEnabled;
             if (StoredShowHideData.ContainsKey("IsCVTieLinesChecked"))
                 this.IsCVTieLinesChecked = (bool)StoredShowHideData["IsCVTieLinesChecked"];
             if (StoredShowHideData.ContainsKey("IsCVVaporLinesChecked"))
@@ -702,12 +702,16 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
             {
                 _IsCVFeasibleChecked = value;
                 OnPropertyChanged("IsCVFeasibleChecked");
-                    // Clearing the feasible view only re-enables Strip and Rectify. Their marker
-                    // flags are left as they are and nothing is re-checked.
+                    // Clearing the feasible view only re-enables Strip and Rectify, and only when
+                    // m_nMode is 1 and rectifying data exists. Their marker flags are left as they
+                    // are and nothing is re-checked.
                     if (value != true)
                     {
-                        this.IsCVStripEnabled = true;
-                        this.IsCVRectifyEnabled = true;
+                        if (_plotViewModel._objConsep.m_nMode == 1 && _plotViewModel._objConsep.m_vx_rect != null && ((Array)_plotViewModel._objConsep.m_vx_rect).Length > 0)
+                        {
+                            this.IsCVStripEnabled = true;
+                            this.IsCVRectifyEnabled = true;
+                        }
                     }
                     else
                     {
