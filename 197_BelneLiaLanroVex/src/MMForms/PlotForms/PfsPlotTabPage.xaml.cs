@@ -347,10 +347,10 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
             {
                 plot.nxvariables = (short)plotValue.NXVariables;
                 plot.nvariables = (short)plotValue.NVariables;
-                // Starts at 1 and stops before NVariables; a variable past the number of X
-                // variables uses the last X variable, so with 2 X and 4 variables, variables 1, 2
-                // and 3 use X variables 1, 2 and 2.
-                for (i = 1; i < plotValue.NVariables; i++)
+                // Runs from 1 to NVariables; a variable past the number of X
+                // variables uses the last X variable, so with 2 X and 4 variables, variables 1, 2,
+                // 3 and 4 use X variables 1, 2, 2 and 2.
+                for (i = 1; i <= plotValue.NVariables; i++)
                 {
                     plot.SetXVariable((short)(i), (short)((i > plotValue.NXVariables) ? plotValue.NXVariables : i));
                 }
