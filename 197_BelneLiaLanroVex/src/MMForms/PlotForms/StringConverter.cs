@@ -27,7 +27,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms {
                 // Empty text is converted back to the same -999999 marker, so clearing the box
                 // round-trips to blank.
                 if (string.IsNullOrEmpty((string)value)) {
-                    return -999999;
+                    return -999999d;
                 }
                 else if (new string[] { "-", "-0", "-0" + NumericHelper.DecimalSymbol[0], "-" + NumericHelper.DecimalSymbol[0] }.Contains((string)value)) {
                     return null;
@@ -40,7 +40,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms {
                     return result;
                 }
 
-                return -999999;
+                return -999999d;
             }
             catch (Exception) {
                 return null;
