@@ -370,7 +370,7 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.BlkStream_Sum
 		    get { return GetValue(main_summMW_Property); }
 		}
 		/// <summary>
-		/// Of the curve data, only this path goes through main_summMW, so it is unresolved until
+		/// This path goes through main_summMW, so it is unresolved until
 		/// OnUpdateData has set that parameter on the initial update.
 		/// </summary>
 		public static readonly CxvPropertyDeclaration solid_Property = CxvPropertyDeclaration.Register("solid", typeof(MMBlkStrSum_SummMW_ViewModel), new CxvVariableProperty() { DataPath = "@main_summMW.Results Summary.Stream-Sum.Dist-Curve.Output.MAXIMUM" });
@@ -495,7 +495,7 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.BlkStream_Sum
 		    get { return GetValue(tab4_var_Property); }
 		}
 		/// <summary>
-		/// This tab reads only poly, which comes from OutputNode and not from main_summMW.
+		/// This tab reads only poly, which comes from OutputNode under main_summMW.
 		/// </summary>
 		public static readonly CxvPropertyDeclaration tab5_var_Property = CxvPropertyDeclaration.Register("tab5_var", typeof(MMBlkStrSum_SummMW_ViewModel), 
 		    new CxvTabItemProperty()
@@ -509,7 +509,7 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.BlkStream_Sum
 		    get { return GetValue(tab5_var_Property); }
 		}
 		/// <summary>
-		/// This tab reads only solid, the one curve that follows the resolved main_summMW root.
+		/// This tab reads only solid, which follows the resolved main_summMW root.
 		/// </summary>
 		public static readonly CxvPropertyDeclaration tab6_var_Property = CxvPropertyDeclaration.Register("tab6_var", typeof(MMBlkStrSum_SummMW_ViewModel), 
 		    new CxvTabItemProperty()
@@ -522,7 +522,7 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.BlkStream_Sum
 		{
 		    get { return GetValue(tab6_var_Property); }
 		}
-		public static readonly CxvPropertyDeclaration OutputNode_Property = CxvPropertyDeclaration.Register("OutputNode", typeof(MMBlkStrSum_SummMW_ViewModel), new CxvVariableProperty() { DataPath = "Top.appModelV8.Results Summary.Stream-Sum.Dist-Curve.Output" });
+		public static readonly CxvPropertyDeclaration OutputNode_Property = CxvPropertyDeclaration.Register("OutputNode", typeof(MMBlkStrSum_SummMW_ViewModel), new CxvVariableProperty() { DataPath = "@main_summMW.Results Summary.Stream-Sum.Dist-Curve.Output" });
 		
 		public object OutputNode
 		{
