@@ -572,8 +572,8 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.BlkStream_Sum
 			}
 		}
 		/// <summary>
-		/// The only curve path rooted at main_summM, so it is the only data that changes with the
-		/// source chosen in OnUpdateData.
+		/// Rooted at main_summM, like OutputNode, so it changes with the source chosen in
+		/// OnUpdateData.
 		/// </summary>
 		public static readonly CxvPropertyDeclaration solid_Property =
 		CxvPropertyDeclaration.Register("solid", typeof(MMBlkStrSum_SummM_ViewModel), new CxvVariableProperty() {DataPath = "@main_summM.Results Summary.Stream-Sum.Dist-Curve.Output.MAXIMUM"});
@@ -668,12 +668,11 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.BlkStream_Sum
 			}
 		}
 		/// <summary>
-		/// Root for all petro, volume, weight and poly curves. It is a fixed path under
-		/// Top.appModelV8 and does not follow main_summM, so those curves always come from the top
-		/// level model whichever node opened the form.
+		/// Root for all petro, volume, weight and poly curves. It is rooted at main_summM, so
+		/// those curves come from the node chosen in OnUpdateData.
 		/// </summary>
 		public static readonly CxvPropertyDeclaration OutputNode_Property =
-		CxvPropertyDeclaration.Register("OutputNode", typeof(MMBlkStrSum_SummM_ViewModel), new CxvVariableProperty() {DataPath = "Top.appModelV8.Results Summary.Stream-Sum.Dist-Curve.Output"});
+		CxvPropertyDeclaration.Register("OutputNode", typeof(MMBlkStrSum_SummM_ViewModel), new CxvVariableProperty() {DataPath = "@main_summM.Results Summary.Stream-Sum.Dist-Curve.Output"});
 
 #region Update and hook up model
  // Update parameter
@@ -702,7 +701,7 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.BlkStream_Sum
 					else if (currentNode == "Top.appModelV8.Results Summary")
 					{
 						// Opened from the top level results summary, the root is Top.appModelV8
-						// itself, which matches the fixed root of OutputNode.
+						// itself, which OutputNode then reads under.
 						ResolveUpdateParameter("main_summM", "Top.appModelV8");
 					}
 
