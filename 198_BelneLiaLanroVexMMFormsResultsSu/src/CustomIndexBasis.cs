@@ -162,8 +162,11 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary
         public override void Unload()
         {
             base.Unload();
-            // This throws if the selection was never resolved or was cleared earlier.
-            selectedStreams.CollectionChanged -= selectedStreams_CollectionChanged;
+            // Nothing is unsubscribed if the selection was never resolved or was cleared earlier.
+            if (selectedStreams != null)
+            {
+                selectedStreams.CollectionChanged -= selectedStreams_CollectionChanged;
+            }
             selectedStreams = null;
         }
 
