@@ -18,7 +18,10 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary
         /// </summary>
         protected override void OnViewChanged()
         {
-            ResolvedCxsProvider.Case.Message += Case_Message;
+            if (ResolvedCxsProvider != null && ResolvedCxsProvider.Case != null)
+            {
+                ResolvedCxsProvider.Case.Message += Case_Message;
+            }
             base.OnViewChanged();
         }
 
