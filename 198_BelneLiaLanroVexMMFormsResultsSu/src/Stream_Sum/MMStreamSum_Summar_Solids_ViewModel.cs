@@ -301,8 +301,8 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.Stream_Sum
         {
           IndexBasis = new MMStreamSum_Summar_Solids_ViewModel.MyCxvChildCountIndexBasis
           {
-            Name = "col",
-            DataPath = "@main_solid.Results Summary.Stream-Sum.Dist-Curve.Output.@opt1.@stream",
+            Name = "z",
+            DataPath = "@main_solid.Results Summary.Stream-Sum.Dist-Curve.Output.@opt2.@stream",
             UseChildId = true,
           },
           ItemType = typeof(GridData_Column2_ViewModel),
@@ -1891,8 +1891,7 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.Stream_Sum
         String right_childIds1 = string.Empty;
 
         ICxvViewDataContainer defaultDataContainer = this.DataContainer;
-        // With no container, no provider or no child ids, the base is never called, so the basis
-        // keeps whatever ids it held before.
+        // With no container, no provider or no child ids, the ids are passed to the base unfiltered.
         if (defaultDataContainer != null && defaultDataContainer.ResolvedCxsProvider != null && !string.IsNullOrEmpty(childIds))
         {
           var dataPath = ICxvViewDataContainerExtensions.ExpandDataPath(defaultDataContainer, "@main");
@@ -2047,6 +2046,14 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.Stream_Sum
             }
 
           }
+          else
+          {
+            base.SetChildIds(childIds, dependencies);
+          }
+        }
+        else
+        {
+          base.SetChildIds(childIds, dependencies);
         }
       }
       /// <summary>
