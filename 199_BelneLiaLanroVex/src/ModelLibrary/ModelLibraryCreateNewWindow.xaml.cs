@@ -21,7 +21,7 @@ namespace BelneLia.LanroVex.ModelLibrary
         /// </summary>
         public string DisplayName { get { return theLibraryName.Text.Trim(); } }
         /// <summary>
-        /// Built on each read. Text with both a directory separator and a colon is kept as typed;
+        /// Built on each read. A UNC path, or text with both a directory separator and a colon, is kept as typed;
         /// anything else is put under the current directory, e.g. sub\lib.apm with current
         /// directory C:\Work becomes C:\Work\sub\lib.apm.
         /// </summary>
@@ -35,7 +35,7 @@ namespace BelneLia.LanroVex.ModelLibrary
                     return path; // isValid check will produce error
 
                 // Allow full paths to already-build apm files to be specified, without first add the boilerplate stuff
-                if (path.Contains(Path.DirectorySeparatorChar) && path.Contains(":"))
+                if ((path.Contains(Path.DirectorySeparatorChar) && path.Contains(":")) || path.StartsWith(@"\\"))
                     return path;
 
                 return string.Format("{0}{1}{2}", Directory.GetCurrentDirectory(), Path.DirectorySeparatorChar, path);
