@@ -769,7 +769,10 @@ namespace BelneLia.LanroVex.ModelLibrary
             picker.ColorSelect = MapFromIconToColorPicker(miRibFontColor);
             picker.InvalidateVisual();
             // The label swatch is indexed by the picker index, not by the editor index.
-            lblTextColorR.Background = colorPickerListR[picker.ColorSelect];
+            if (picker.ColorSelect >= 0)
+            {
+                lblTextColorR.Background = colorPickerListR[picker.ColorSelect];
+            }
         }
         private void nFontColor_Opened(object sender, RoutedEventArgs e)
         {
