@@ -176,7 +176,7 @@ namespace BelneLia.LanroVex.ModelLibrary
                         // A function name already set, from the library or an earlier import or
                         // export, is kept. The name found in the file is used only when none is
                         // set yet.
-                        if (ConfigDatafuncName == "")
+                        if (ConfigDatafuncName == "" && nPosEnd > nPosBegin)
                             ConfigDatafuncName = lines[nIndex].Substring(nPosBegin, nPosEnd - nPosBegin).Trim();
                         break;
                     }
@@ -461,6 +461,7 @@ namespace BelneLia.LanroVex.ModelLibrary
             int nCurScalarVarNum = -1;
             // Rows are rebuilt from scratch. Validation below reads the rows already added, so
             // earlier rows are checked against their display values.
+            _bRebuilding = true;
             ListAllDatas.Clear();
         
             for (int i = 0; i < lstAllDatasTmp.Count; ++i)
@@ -514,6 +515,7 @@ namespace BelneLia.LanroVex.ModelLibrary
                 displayRow.ValueChangedAction = displayRow_ValueChanged;
                 ListAllDatas.Add(displayRow);
             }
+            _bRebuilding = false;
         }
 
         /// <summary>
@@ -747,6 +749,9 @@ namespace BelneLia.LanroVex.ModelLibrary
 
         private void ListAllDatas_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            // Rows added by a full rebuild already carry their dimension lists.
+            if (_bRebuilding)
+                return;
             if (e.Action == NotifyCollectionChangedAction.Add)
             {
                 if (e.NewItems != null)
@@ -771,6 +776,7 @@ namespace BelneLia.LanroVex.ModelLibrary
         }
 
         private bool _bDataLoaded;
+        private bool _bRebuilding;
 
         private const int UVTCOL_NAME = 0;
         private const int UVTCOL_TYPE = 1;
