@@ -130,9 +130,14 @@ namespace BelneLia.LanroVex.ModelLibrary
                     case ModelTypeWizardMode.SingleModel:
                     case ModelTypeWizardMode.Records:
                         Aosapfs.IAModelType mt = null;
-                        // Relies on UnmanagedSingleModel being set; the records constructor does
-                        // not set it, so record mode needs a single model from elsewhere.
-                        this.UnmanagedSingleModel.GetModelType(ref mt);
+                        // The records constructor does not set UnmanagedSingleModel, so record
+                        // mode uses the record when it is a model and reports false otherwise.
+                        Aosapfs.IAModel model = this.UnmanagedSingleModel ?? this.UnmanagedRecord as Aosapfs.IAModel;
+                        if (model == null)
+                        {
+                            return false;
+                        }
+                        model.GetModelType(ref mt);
                         string baseName = ModelLibraryHelper.GetUserModelTypeBaseName(mt);
                         return String.Equals(baseName, User2BaseName, StringComparison.CurrentCultureIgnoreCase) ||
                             String.Equals(baseName, User3BaseName, StringComparison.CurrentCultureIgnoreCase);
