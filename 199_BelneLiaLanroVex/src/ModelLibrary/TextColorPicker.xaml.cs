@@ -59,7 +59,9 @@ namespace BelneLia.LanroVex.ModelLibrary
 			}
 			set
 			{
+				UnHighlightRectangle((Rectangle)this.FindName("TextColor" + m_iColorSelect.ToString()));
 				m_iColorSelect = value;
+				Notify("ColorSelect");
 			}
 		}
 
@@ -71,8 +73,7 @@ namespace BelneLia.LanroVex.ModelLibrary
 				case "CurrentColor":
 					break;
 				case "ColorSelect":
-					// Only reached if a caller raises Notify("ColorSelect"); the property setters
-					// themselves never raise it.
+					// Reached when ColorSelect is assigned or a caller raises Notify("ColorSelect").
 					Color_OnSelectedChanged(m_iColorSelect);
 
 
