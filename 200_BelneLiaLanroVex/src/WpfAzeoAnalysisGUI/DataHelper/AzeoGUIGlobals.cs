@@ -394,6 +394,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
                     break;
 
                 case "LB/M-SQSEC":
+                    dbPress = dbPress * 2.2046;
                     break;
             }
             return dbPress;
@@ -456,6 +457,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
                     break;
 
                 case "LB/M-SQSEC":
+                    dbPress = dbPress / 2.2046;
                     break;
             }
             return dbPress;
