@@ -622,6 +622,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
             else
             {
                 // A right click on empty space clears the selection and shows the general menu.
+                LastID = new ObjID();
                 LastID.Id = -1;
                 ContextMenu standMenu = this.Resources["mnuStandard"] as ContextMenu;
                 plotHost.ContextMenu = standMenu;
@@ -1843,8 +1844,8 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
                         break;
 
                     case ObjType.FreeHandLine:
-                        double[,] tPoint = obj.Pos as double[,];
-                        if (bConvertBasis)
+                        double[,] tPoint = (double[,])(obj.Pos as double[,]).Clone();
+                        if (BasisType == (int)DataHelper.BasisType.BT_Mass)
                         {
                             tempData[0] = tPoint[0, 0];
                             tempData[1] = tPoint[0, 1];
@@ -1876,8 +1877,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
                         var anWd = PlotFreeLine(tPoint);
                         anWd.What = ObjType.FreeHandLine;
                         // Pos keeps the stored points, not the converted copy. The converted
-                        // values were written back into the same array, so tPoint and obj.Pos are
-                        // one object.
+                        // values were written into a copy, so obj.Pos stays in mole basis.
                         anWd.Pos = obj.Pos;
                         TPUserAdded.Add(anWd);
                         break;
