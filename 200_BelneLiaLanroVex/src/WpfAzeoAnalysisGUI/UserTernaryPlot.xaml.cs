@@ -780,6 +780,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
                     AzeoGUIGlobals.ErrorBomb(Localization.WpfAzeoAnalysisGUIResources.GetResidueCurveFailed);
                     UpdateStatusBar.Invoke(this, new UpdateStatusEventArgs(""));
                     InProgress.Invoke(this, new InPropgressEventArgs(false));
+                    return;
                 }
             }
             else
@@ -794,6 +795,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
                     AzeoGUIGlobals.ErrorBomb(Localization.WpfAzeoAnalysisGUIResources.GetDisitillationCurveFailed);
                     UpdateStatusBar.Invoke(this, new UpdateStatusEventArgs(""));
                     InProgress.Invoke(this, new InPropgressEventArgs(false));
+                    return;
                 }
             }
 
