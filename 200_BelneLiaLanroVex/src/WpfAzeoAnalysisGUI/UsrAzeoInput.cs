@@ -247,6 +247,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
             }
             catch (Exception)
             {
+                dynComponentNode = null;
             }
             // Clearing first means repeated calls replace the list instead of appending to it.
             this.ComponentsList.Clear();
@@ -351,6 +352,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
             // update LLE Model list
             this.LLEModelList.Clear();
             szGoPropSet = null;
+            dynComponentNode = null;
             try
             {
                 szGoPropSet = (string)AzeoGUIGlobals.PropertyNode.Elements["GOPSETNAME"].Value;
