@@ -95,7 +95,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
         /// <summary>
         /// Runs the calculation for the current data object, writes the HTML report to ReportUri
         /// and loads it in the browser. Returns true only when the calculation returns 1 and the
-        /// file could be created. Every early return leaves the in-progress state set.
+        /// file could be created. Every early return clears the in-progress state.
         /// </summary>
         public bool GenerateReport()
         {
@@ -109,6 +109,8 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
 
             if (m_objDataClass == null)
             {
+                UpdateStatusBar.Invoke(this, new UpdateStatusEventArgs(""));
+                InProgress.Invoke(this, new InPropgressEventArgs(false));
                 return false;
             }
 
@@ -128,6 +130,8 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
             // Any result other than 1 counts as failure and no report is written.
             if (nRes != 1)
             {
+                UpdateStatusBar.Invoke(this, new UpdateStatusEventArgs(""));
+                InProgress.Invoke(this, new InPropgressEventArgs(false));
                 return false;
             }
 
@@ -216,6 +220,8 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
             catch (Exception e7)
             {
                 AzeoGUIGlobals.ErrorBomb(e7.Message); ;
+                UpdateStatusBar.Invoke(this, new UpdateStatusEventArgs(""));
+                InProgress.Invoke(this, new InPropgressEventArgs(false));
                 return (false);
             }
 
