@@ -129,6 +129,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
             }
             catch (Exception)
             {
+                colComponents = null;
             }
 
                 //component IDs
@@ -196,6 +197,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
             }
             catch (Exception)
             {
+                colComponents = null;
             }
 
                 if (colComponents == null)
