@@ -71,8 +71,8 @@ namespace BelneLia.LanroVex.MMDialogs
             }
             Title = WpfMMDialogResources.EOSynchronizationFailuresTitle;
 
-            // When suppression is on and the first main window is not visible, the dialog is not
-            // shown. This check assumes MainWindows has at least one entry.
+            // When suppression is on and there is no main window, or the first one is not
+            // visible, the dialog is not shown.
             if (MmgSor.MMGetSuppressM() != 0)
             {
                 IUnityContainer container = Modules.Dialogs.DialogsModule.Container;
@@ -81,7 +81,7 @@ namespace BelneLia.LanroVex.MMDialogs
                     var shell = container.Resolve<IShellApplication>();
                     if (shell != null)
                     {
-                        if (!Window.GetWindow(shell.MainWindows[0] as DependencyObject).IsVisible)
+                        if (shell.MainWindows.Count == 0 || !Window.GetWindow(shell.MainWindows[0] as DependencyObject).IsVisible)
                         {
                             return false;
                         }
@@ -133,7 +133,7 @@ namespace BelneLia.LanroVex.MMDialogs
                     var shell = container.Resolve<IShellApplication>();
                     if (shell != null)
                     {
-                        if (!Window.GetWindow(shell.MainWindows[0] as DependencyObject).IsVisible)
+                        if (shell.MainWindows.Count == 0 || !Window.GetWindow(shell.MainWindows[0] as DependencyObject).IsVisible)
                         {
                             return false;
                         }
