@@ -61,9 +61,9 @@ namespace BelneLia.LanroVex.MMDialogs
                     IShellApplication app = container.Resolve<IShellApplication>();
                     if (app != null)
                     {
-                        // Indexes MainWindows[0] without a count check, so at least one main
-                        // window must exist.
-                        if (!Window.GetWindow(app.MainWindows[0] as DependencyObject).IsVisible)
+                        // With no main window there is nothing visible, so no dialog is shown.
+                        if (app.MainWindows.Count == 0 ||
+                            !Window.GetWindow(app.MainWindows[0] as DependencyObject).IsVisible)
                         {
                             return false;
                         }
