@@ -814,6 +814,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Flash2
 					{
 						this.OnPropertyChanged("IsOpt2Enabled");
                         this.OnPropertyChanged("cboSpecOpt_AdvCollection1");
+                        this.OnPropertyChanged("cboSpecOpt_AdvCollection2");
 					});
 				}
 #pragma warning disable CS1591
