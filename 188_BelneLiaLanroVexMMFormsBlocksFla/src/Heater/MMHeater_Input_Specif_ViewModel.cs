@@ -394,9 +394,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heater
                     _varHSDependencies_PropertyDependencyChangedHandler = (e, p) =>
                     {
                         // Raised when a heat port connection changes, so bindings re-read the
-                        // enable flag and the first selector's item list.
+                        // enable flag and both selectors' item lists.
                         OnPropertyChanged(nameof(IsOpt2Enabled));
                         OnPropertyChanged(nameof(cboSpecOpt_AdvCollection1));
+                        OnPropertyChanged(nameof(cboSpecOpt_AdvCollection2));
                     };
                 return _varHSDependencies_PropertyDependencyChangedHandler;
             }
