@@ -532,9 +532,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rstoic
                     _varHSDependencies_PropertyDependencyChangedHandler = delegate(object sender, EventArgs e)
                     {
                         // IsOpt2Enabled is computed on each read, so the view must be told it has
-                        // changed. The first combo's list depends on it too.
+                        // changed. Both combos' lists depend on it too.
                         this.OnPropertyChanged("IsOpt2Enabled");
                         this.OnPropertyChanged("cboSpecOpt_AdvCollection1");
+                        this.OnPropertyChanged("cboSpecOpt_AdvCollection2");
                     };
                 }
                 return _varHSDependencies_PropertyDependencyChangedHandler;
