@@ -266,8 +266,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
                         if (hint == (int)CxsCaseMessageHint.Clear && !_released)
                         {
                             // Case messages can come from another thread; work is marshalled to
-                            // the view's dispatcher. This assumes View is set.
-                            if ((View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
+                            // the view's dispatcher. With no view attached, the work runs in place.
+                            if (View != null && (View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
                             {
                                 (View as MMTabPage).Dispatcher.BeginInvoke(new Action<int>(OnRefresh), new object[]
                                 {
@@ -282,7 +282,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
                         }
                         else if (hint == (int)CxsCaseMessageHint.Done && _afterrun)
                         {
-                            if ((View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
+                            if (View != null && (View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
                             {
                                 (View as MMTabPage).Dispatcher.BeginInvoke(new Action<int>(OnRefresh), new object[]
                                 {
@@ -305,7 +305,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
                         // The message type itself is passed as the hint here, not a status value.
                         hint = (int)message.MessageType;
 
-                        if ((View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
+                        if (View != null && (View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
                         {
                             (View as MMTabPage).Dispatcher.BeginInvoke(new Action<int>(OnRefresh), new object[]
                             {
