@@ -268,7 +268,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
                         if (filter == 109 && !_released)
                         {
                             // *** process has been reset, so refresh the results.
-                            if ((View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
+                            if (View != null && (View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
                             {
                                 (View as MMTabPage).Dispatcher.BeginInvoke(new Action<int>(OnRefresh), new object[] { filter });
                             }
@@ -282,7 +282,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
                         {
                             if (filter == 117 && _afterrun)
                             {
-                                if ((View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
+                                if (View != null && (View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
                                 {
                                     (View as MMTabPage).Dispatcher.BeginInvoke(new Action<int>(OnRefresh), new object[] { filter });
                                 }
@@ -304,7 +304,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
                     {
                         // The message type value itself is passed as the refresh hint.
                         filter = (int)msg.MessageType;
-                        if ((View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
+                        if (View != null && (View as MMTabPage).Dispatcher != System.Windows.Threading.Dispatcher.CurrentDispatcher)
                         {
                             (View as MMTabPage).Dispatcher.BeginInvoke(new Action<int>(OnRefresh), new object[] { filter });
                         }
