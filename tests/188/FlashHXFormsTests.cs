@@ -31,7 +31,10 @@ namespace BelneLia.Suite.Tests
                 "Top.Data.Blocks.F2.Input.LIQ1FRAC|value=0.2\n" +
                 "Top.Data.Blocks.F2.CC Nodes.FREE3|value=0\n" +
                 "Top.Data.Blocks.X1.Input.NINTF|value=1\n" +
-                "Top.Data.Blocks.X1.Input.NREALF|value=3\n");
+                "Top.Data.Blocks.X1.Input.NREALF|value=3\n" +
+                "Top.Data.Blocks.H1.Input.TUBE_DP_HCOR|value=DUKLER\n" +
+                "Top.Data.Blocks.H1.CC Nodes.CPDROP1|value=1\n" +
+                "Top.Data.Blocks.H1.CC Nodes.ENTOPOPT|value=1\n");
             _case = new CxsCase { CaseFilePath = _path };
             _case.OpenCase();
             IUnityContainer container = new UnityContainer();
@@ -80,6 +83,24 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(5.0, _case.ResolveNode("Top.Data.Blocks.X1.Input.NINTF").RealValue);
             Assert.Equal("1", form.ResolveParameter("ParamArrayIntVisible"));
             Assert.Equal("0", form.ResolveParameter("ParamArrayRealVisible"));
+        }
+
+        [Fact]
+        public void HeatExchangerPressureDrop_ColdSideHagedornBrown_StoresTheCodeTheHotSideShows()
+        {
+            var form = new MMHeatx_setup_pdrop_ViewModel { ResolvedCxsProvider = _provider, SpecifiedMainPath = "Top.Data.Blocks.H1" };
+
+            ((CxvMultiMapPropertyData)form.MMComboBox1_4_MultiMap).Value = "MMComboBox1_4_MultiMapOption_10";
+
+            Assert.Equal("H-BROWN", _case.ResolveNode("Top.Data.Blocks.H1.Input.TUBE_DP_HCOR").Value);
+        }
+
+        [Fact]
+        public void HeatExchangerBlockOptions_ReadsTheEnteredStateOfTheOptionsTab()
+        {
+            var form = new MMHeatx_Blocko_ViewModel { ResolvedCxsProvider = _provider, SpecifiedMainPath = "Top.Data.Blocks.H1" };
+
+            Assert.Equal(1.0, CxsConverter.ValueToDouble(((CxvVariableData)form.ENTOPOPT).Value));
         }
     }
 }
