@@ -211,10 +211,13 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
 			String strMode = BelneLia.CydaRa.CxsConverter.ValueToString(ResolvedCxsProvider.BatchGet(strPath, "value", null));
 
 			String strTASCType = "";
+			String strModelType = "";
 			if (strMode == "TASCPLUS-RIG" || strMode == "KETTLE" || strMode == "THERMOSIPHON") {
 				strTASCType = "Size Shell&Tube";
-			} else if (strMode == "TASCPLUS-RIG") {
+				strModelType = "Tasc";
+			} else if (strMode == "ACOL-RIG") {
 				strTASCType = "Size AirCooled";
+				strModelType = "Acol";
 			}
 			
 			//If we size using a template, pass the template file path along.
@@ -230,7 +233,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
 			// The page is closed before the checks in ExecuteSize run, so it is already gone even
 			// when the user is told sizing cannot run or chooses Cancel.
 			CloseForm();
-			ExecuteSize(strTASCType, "", strTemplateFilePath);
+			ExecuteSize(strTASCType, strModelType, strTemplateFilePath);
 		}
 
 
