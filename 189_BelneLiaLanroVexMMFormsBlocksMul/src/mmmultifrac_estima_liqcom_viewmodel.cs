@@ -159,7 +159,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         /// </summary>
         public class grdLiquid_comp_HeaderTemplate : MMViewModel
         {
-            public static readonly CxvPropertyDeclaration var1_Property = CxvPropertyDeclaration.Register("var1_Property", typeof(grdLiquid_comp_HeaderTemplate), new CxvVariableProperty() { ExposeAs = CxvVariableTypeCode.Integer, DataPath = "@main.Input.X_EST.@id.#0.@x" });
+            public static readonly CxvPropertyDeclaration var1_Property = CxvPropertyDeclaration.Register("var1", typeof(grdLiquid_comp_HeaderTemplate), new CxvVariableProperty() { ExposeAs = CxvVariableTypeCode.Integer, DataPath = "@main.Input.X_EST.@id.#0.@x" });
             public object var1
             {
                 get
