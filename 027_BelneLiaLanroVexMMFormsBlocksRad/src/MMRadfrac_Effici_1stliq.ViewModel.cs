@@ -316,10 +316,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac {
 		}
 
 		public class grdComp_HeaderTemplate : MMViewModel {
-		  /// <summary>
-		  /// This is registered under "var1_Property", while the wrapper is named var1.
-		  /// </summary>
-		  public static readonly CxvPropertyDeclaration var1_Property =                              CxvPropertyDeclaration.Register("var1_Property",       typeof(MMRadfrac_Effici_1stliq_ViewModel.grdComp_HeaderTemplate), 					  new CxvVariableProperty()
+		  public static readonly CxvPropertyDeclaration var1_Property =                              CxvPropertyDeclaration.Register("var1",       typeof(MMRadfrac_Effici_1stliq_ViewModel.grdComp_HeaderTemplate), 					  new CxvVariableProperty()
 					  {
 					    ExposeAs = BelneLia.CydaRa.CxsViewModel.CxvVariableTypeCode.String,
 						DataPath = "@main.Input.L1_CEFF.#0.@x"
