@@ -235,7 +235,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
             /// <summary>
             /// This reads the first row's child at "x", which gives each column's header value.
             /// </summary>
-            public static readonly CxvPropertyDeclaration var1_Property = CxvPropertyDeclaration.Register("var1_Property", typeof(MMRadfrac_Effici_2ndliq_ViewModel.grdComp_HeaderTemplate), new CxvVariableProperty{ExposeAs = CxvVariableTypeCode.EO_VT_REAL, DataPath = "@main.Input.L2_CEFF.#0.@x"});
+            public static readonly CxvPropertyDeclaration var1_Property = CxvPropertyDeclaration.Register("var1", typeof(MMRadfrac_Effici_2ndliq_ViewModel.grdComp_HeaderTemplate), new CxvVariableProperty{ExposeAs = CxvVariableTypeCode.EO_VT_REAL, DataPath = "@main.Input.L2_CEFF.#0.@x"});
             public object var1 { get { return GetValue(var1_Property); } }
             
         }
