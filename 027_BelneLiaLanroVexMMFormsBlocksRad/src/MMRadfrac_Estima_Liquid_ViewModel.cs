@@ -250,7 +250,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
             #region Static Properties
             public static readonly CxvPropertyDeclaration var1_Property = CxvPropertyDeclaration.Register
                 (
-                    "var1_Property", typeof(MMRadfrac_Estima_Liquid_ViewModel.grdLiquid_comp_HeaderTemplate), 
+                    "var1", typeof(MMRadfrac_Estima_Liquid_ViewModel.grdLiquid_comp_HeaderTemplate), 
                     new CxvVariableProperty
                     {
                         ExposeAs = CxvVariableTypeCode.Integer, 
