@@ -109,7 +109,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 			/// <summary>
 			/// Provides a declaration for the the 'var1' variable of the 'grdVaporc_comp' grid. 
 			/// </summary>
-			public static readonly CxvPropertyDeclaration var1_Property = CxvPropertyDeclaration.Register("var1_Property", typeof(grdVaporc_comp_HeaderTemplate), new CxvVariableProperty 
+			public static readonly CxvPropertyDeclaration var1_Property = CxvPropertyDeclaration.Register("var1", typeof(grdVaporc_comp_HeaderTemplate), new CxvVariableProperty 
 			{ 
 				ExposeAs = CxvVariableTypeCode.Real, 
 				DataPath = "@main.Input.Y_EST.#0.@x" 
