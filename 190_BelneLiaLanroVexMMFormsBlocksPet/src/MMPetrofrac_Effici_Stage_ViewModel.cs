@@ -260,7 +260,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 		public class grdVapor_comp_HeaderTemplate : MMViewModel
 		{
 
-			public static readonly CxvPropertyDeclaration var1_Property = CxvPropertyDeclaration.Register("var1_Property", typeof(MMPetrofrac_Effici_Stage_ViewModel.grdVapor_comp_HeaderTemplate), new CxvVariableProperty{
+			public static readonly CxvPropertyDeclaration var1_Property = CxvPropertyDeclaration.Register("var1", typeof(MMPetrofrac_Effici_Stage_ViewModel.grdVapor_comp_HeaderTemplate), new CxvVariableProperty{
 				ExposeAs = CxvVariableTypeCode.Real, DataPath = "@main.Input.COMP_EFF_IN.#0.@x"
 			});
 
