@@ -438,9 +438,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac {
             
             /// <summary>
             /// Header cell reads row #0 at column x, so headers always reflect the first row's
-            /// entries. Registered under the name "var1_Property" while the getter is named var1.
+            /// entries.
             /// </summary>
-            public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration var1_Property = CxvPropertyDeclaration.Register("var1_Property", typeof(grdVapor_comp_HeaderTemplate), new CxvVariableProperty() {
+            public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration var1_Property = CxvPropertyDeclaration.Register("var1", typeof(grdVapor_comp_HeaderTemplate), new CxvVariableProperty() {
                         ExposeAs = CxvVariableTypeCode.Slider,
                         DataPath = "@main.Input.STR_COMP_EFF.@id.#0.@x",
                     });
