@@ -1621,6 +1621,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI
             List<ObjID> tempUsr = new List<ObjID>(TPUserAdded);
 
             Highlight = false;
+            LastID = new ObjID();
             LastID.Id = -1;
 
             // tLLE marks that a tie line array is waiting for its mark array.
