@@ -66,7 +66,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
                                // This name must match the Variable in every CxvMultiMapValue
                                // below, or the option cannot write to P_FIX.
                                Name="cboPR_P_Update_display", 
-                               DataPath="@main.Input.P_FIX"
+                               DataPath="@main.Input.P_FIX.@id"
                         }
                 }, 
                      Options = 
