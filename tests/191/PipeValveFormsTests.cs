@@ -5,6 +5,7 @@ using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe;
+using BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipeline;
 using CxsSimulationHost;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
@@ -26,7 +27,9 @@ namespace BelneLia.Suite.Tests
             File.WriteAllText(_path,
                 Block + ".Input.NINTP|value=1\n" +
                 Block + ".Input.NREALP|value=3\n" +
-                "Top.Data.Blocks.P2.Input.NINTP|value=2\n");
+                "Top.Data.Blocks.P2.Input.NINTP|value=2\n" +
+                "Top.Data.Blocks.P3.CC Nodes.EXEFF|value=1\n" +
+                "Top.Data.Blocks.P3.CC Nodes.EXTAMB|value=0\n");
             _case = new CxsCase { CaseFilePath = _path };
             _case.OpenCase();
             IUnityContainer container = new UnityContainer();
@@ -79,6 +82,15 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal(3.0, _case.ResolveNode("Top.Data.Blocks.P2.Input.NINTP").RealValue);
             Assert.Null(form.ResolveParameter("ParamArrayIntVisible"));
+        }
+
+        [Fact]
+        public void PipelineSetup_EfficiencyReadsItsOwnNode()
+        {
+            var form = new MMPipeline_Setup_ViewModel { ResolvedCxsProvider = _provider, SpecifiedMainPath = "Top.Data.Blocks.P3" };
+
+            Assert.Equal(1.0, ((CxvVariableData)form.EXEFF).Value);
+            Assert.Equal(0.0, ((CxvVariableData)form.EXTAMB).Value);
         }
     }
 }
