@@ -24,5 +24,12 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(26.85, AzeoGUIGlobals.CTempDouble(300, "c"), 6);
             Assert.Equal(300, AzeoGUIGlobals.KTemp(AzeoGUIGlobals.CTempDouble(300, "F"), "F"), 6);
         }
+
+        [Fact]
+        public void PressuresInPoundsPerMetreSquareSecondConvertFromAndToNewtonsPerSquareMetre()
+        {
+            Assert.Equal(2.2046, AzeoGUIGlobals.CPressure(1.0, "LB/M-SQSEC"), 6);
+            Assert.Equal(1.0, AzeoGUIGlobals.KPressure(2.2046, "LB/M-SQSEC"), 6);
+        }
     }
 }
