@@ -99,7 +99,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         /// The edge choices are exposed as inputs and shown in lower case. This first one can be
         /// edited only while the GETRFLOAT node condition holds.
         /// </summary>
-        public static CxvPropertyDeclaration cboTA_DC_EDGE1_0_var1_Property = CxvPropertyDeclaration.Register("cboTA_DC_EDGE1_0_var1", typeof(MMMultifrac_TraRat_Downco_ViewModel), new CxvVariableProperty { ExposeAs = CxvVariableTypeCode.Input, DataPath = "@main.Input.TA_DC_EDGE1.@id", DisplayedCase = CxsDisplayedCase.Lower, IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC_Nodes.GETRFLOAT.@id" } });
+        public static CxvPropertyDeclaration cboTA_DC_EDGE1_0_var1_Property = CxvPropertyDeclaration.Register("cboTA_DC_EDGE1_0_var1", typeof(MMMultifrac_TraRat_Downco_ViewModel), new CxvVariableProperty { ExposeAs = CxvVariableTypeCode.Input, DataPath = "@main.Input.TA_DC_EDGE1.@id", DisplayedCase = CxsDisplayedCase.Lower, IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC Nodes.GETRFLOAT.@id" } });
         public object cboTA_DC_EDGE1_0_var1 { get { return GetValue(cboTA_DC_EDGE1_0_var1_Property); } }
         /// <summary>
         /// The second edge field switches on the pass count: with exactly 3 passes it binds
@@ -112,7 +112,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         /// The third edge field follows the GETRDCEDG3 node rather than the pass count, so it can
         /// be disabled even when 3 passes select TA_DC_EDGE3 above.
         /// </summary>
-        public static CxvPropertyDeclaration cboTA_DC_EDGE1_2_var1_Property = CxvPropertyDeclaration.Register("cboTA_DC_EDGE1_2_var1", typeof(MMMultifrac_TraRat_Downco_ViewModel), new CxvVariableProperty { ExposeAs = CxvVariableTypeCode.Input, DataPath = "@main.Input.TA_DC_EDGE3.@id", DisplayedCase = CxsDisplayedCase.Lower, IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC_Nodes.GETRDCEDG3.@id" } });
+        public static CxvPropertyDeclaration cboTA_DC_EDGE1_2_var1_Property = CxvPropertyDeclaration.Register("cboTA_DC_EDGE1_2_var1", typeof(MMMultifrac_TraRat_Downco_ViewModel), new CxvVariableProperty { ExposeAs = CxvVariableTypeCode.Input, DataPath = "@main.Input.TA_DC_EDGE3.@id", DisplayedCase = CxsDisplayedCase.Lower, IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC Nodes.GETRDCEDG3.@id" } });
         public object cboTA_DC_EDGE1_2_var1 { get { return GetValue(cboTA_DC_EDGE1_2_var1_Property); } }
         /// <summary>
         /// These three flags are true only when their node value equals 0, so each one is false
