@@ -1111,10 +1111,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                            new CxvLogicalTest
                            {
                                // Both tests must hold. The second compares the picked choice with
-                               // the exact text "Hydraulic parameter profiles". That text must
-                               // match the Display of the collection items declared in
-                               // advcbo2_AdvCollection character for character, or this condition
-                               // stays false and the grid stays hidden.
+                               // the localized "Hydraulic parameter profiles" text that the
+                               // collection items declared in advcbo2_AdvCollection show.
                                PropertyPath = "EXTHYD2.Value",
                                Operator = CxvLogicalOperator.EqualTo,
                                Value = true
@@ -1123,7 +1121,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                            {
                                PropertyPath = "advcbo2_var1.Value",
                                Operator = CxvLogicalOperator.EqualTo,
-                               Value="Hydraulic parameter profiles"
+                               Value=BelneLia.LanroVex.Localization.Properties.Resources.MMRadfrac_Profil_Hydrau_ViewModel__CxvAdvCollectionItem_Display_Hydraulic_parameter_profiles
                            }
                        }
                    });
@@ -1161,7 +1159,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                            {
                                PropertyPath = "advcbo2_var1.Value",
                                Operator = CxvLogicalOperator.EqualTo,
-                               Value="Feed properties at column pressure"
+                               Value=BelneLia.LanroVex.Localization.Properties.Resources.MMRadfrac_Profil_Hydrau_ViewModel__CxvAdvCollectionItem_Display_Feed_properties_at_column_pressure
                            }
                        }
                    });
