@@ -140,10 +140,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 		public static readonly CxvPropertyDeclaration QRoutp3_Property = CxvPropertyDeclaration.Register("QRoutp3", typeof(MMPetrofrac_Profil_Hydrau_ViewModel), new CxvVariableProperty { DataPath = "@main.Output.HYD_FDMUV2", IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC_Nodes.EXTHYD2" }, IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.CC_Nodes.EXTHYD2" } });
 		public static readonly CxvPropertyDeclaration QRoutp4_Property = CxvPropertyDeclaration.Register("QRoutp4", typeof(MMPetrofrac_Profil_Hydrau_ViewModel), new CxvVariableProperty { DataPath = "@main.Output.HYD_FDSURF2", IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC_Nodes.EXTHYD2" }, IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.CC_Nodes.EXTHYD2" } });
 		/// <summary>
-		/// Unlike the outp properties around it, this one reads HYD_TL2 and is gated by EXTHYD1. TL
-		/// and TL2 read the same path under EXTHYD2 and EXTHYD1.
+		/// Unlike the outp properties around it, this one reads HYD_TL2; like them it is gated by
+		/// EXTHYD2. TL and TL2 read the same path under EXTHYD2 and EXTHYD1.
 		/// </summary>
-		public static readonly CxvPropertyDeclaration TLoutp_Property = CxvPropertyDeclaration.Register("TLoutp", typeof(MMPetrofrac_Profil_Hydrau_ViewModel), new CxvVariableProperty { DataPath = "@main.Output.HYD_TL2", IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC_Nodes.EXTHYD1" }, IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.CC_Nodes.EXTHYD1" } });
+		public static readonly CxvPropertyDeclaration TLoutp_Property = CxvPropertyDeclaration.Register("TLoutp", typeof(MMPetrofrac_Profil_Hydrau_ViewModel), new CxvVariableProperty { DataPath = "@main.Output.HYD_TL2", IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC_Nodes.EXTHYD2" }, IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.CC_Nodes.EXTHYD2" } });
 		/// <summary>
 		/// Reads HYD_FDPRS2 under the EXTHYD2 gate, despite its name.
 		/// </summary>
