@@ -348,9 +348,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
             {
                 string[] ntest_temp_ids = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Input.TEMP_EST", "child_ids"));
 
-                // Notifications are held back during the batch of writes and resumed afterwards;
-                // an exception in between skips the resume.
+                // Notifications are held back during the batch of writes and resumed afterwards,
+                // also when a write throws.
                 this.ResolvedCxsProvider.SuspendNotifications();
+                try
+                {
                 if (IsProfile)
                 {
                     // Profile mode writes row #i from the i-th result stage id, so the estimate
@@ -392,13 +394,18 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
                         }
                     }
                 }
-
-                this.ResolvedCxsProvider.ResumeNotifications();
+                }
+                finally
+                {
+                    this.ResolvedCxsProvider.ResumeNotifications();
+                }
             }
 
             if ((GenFlow == "YES") && (FresErr == false))
             {
                 this.ResolvedCxsProvider.SuspendNotifications();
+                try
+                {
                 if (IsProfile)
                 {
                     string[] residIDs = CxsConverter.ValueToStringArray(ExpandDataPathAndGet("@main.Output.LIQ_FLOW5", "child_ids"));
@@ -469,8 +476,11 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
                         }
                     }
                 }
-
-                this.ResolvedCxsProvider.ResumeNotifications();
+                }
+                finally
+                {
+                    this.ResolvedCxsProvider.ResumeNotifications();
+                }
             }
         }
 
