@@ -47,10 +47,8 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Complex
 
             /// <summary>
             /// Status codes map to labels: LB Lower bound, UB Upper bound, and an empty value OK.
-            /// The resource keys are shared with another form's Inactive and Violated entries, so a
-            /// translation change there alters these labels too.
             /// </summary>
-            public static readonly CxvPropertyDeclaration cboStat_MultiMap_Property = CxvPropertyDeclaration.Register("cboStat_MultiMap", typeof(MMScrollArea1_GridData_ItemTemplate), new CxvMultiMapProperty { Variables = { new CxvMultiMapVariable { Name = "cboStat_var1", DataPath = "@main.Output.BNY_STAT.@y"}}, Options = { new CxvMultiMapOption { Display = "Lower bound", DisplayResourceKey = "MMBobyqa_Result_Constr_ViewModel__CxvMultiMapOption_Display_Inactive", Value = "cboStat_MultiMapOption_1", Values = { new CxvMultiMapValue { Variable = "cboStat_var1", Value = "LB"}}}, new CxvMultiMapOption { Display = "Upper bound", DisplayResourceKey = "MMBobyqa_Result_Constr_ViewModel__CxvMultiMapOption_Display_Violated", Value = "cboStat_MultiMapOption_2", Values = { new CxvMultiMapValue { Variable = "cboStat_var1", Value = "UB"}}}, new CxvMultiMapOption { Display = "OK", Values = { new CxvMultiMapValue { Variable = "cboStat_var1", Value = ""}}}}});
+            public static readonly CxvPropertyDeclaration cboStat_MultiMap_Property = CxvPropertyDeclaration.Register("cboStat_MultiMap", typeof(MMScrollArea1_GridData_ItemTemplate), new CxvMultiMapProperty { Variables = { new CxvMultiMapVariable { Name = "cboStat_var1", DataPath = "@main.Output.BNY_STAT.@y"}}, Options = { new CxvMultiMapOption { Display = "Lower bound", Value = "cboStat_MultiMapOption_1", Values = { new CxvMultiMapValue { Variable = "cboStat_var1", Value = "LB"}}}, new CxvMultiMapOption { Display = "Upper bound", Value = "cboStat_MultiMapOption_2", Values = { new CxvMultiMapValue { Variable = "cboStat_var1", Value = "UB"}}}, new CxvMultiMapOption { Display = "OK", Values = { new CxvMultiMapValue { Variable = "cboStat_var1", Value = ""}}}}});
 
             private string[] _ids;
             private int count;
