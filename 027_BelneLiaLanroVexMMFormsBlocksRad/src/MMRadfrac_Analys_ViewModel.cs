@@ -157,7 +157,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
             new CxvTabItemProperty
                 {
                     CompleteDataPaths = { "@KEYOK" },
-                    AccessibleDataPaths = { "@TARG1" },
+                    AccessibleDataPaths = { "@TARG2" },
                     EnteredDataPaths = { "@KEYENT", "@KEYENT1" }
                 });
 
