@@ -24,7 +24,9 @@ namespace BelneLia.Suite.Tests
             CxsAdapterServices.RegisterAdapterTraits(new SimulationHostAdapterTraits());
             _path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".simcase");
             File.WriteAllText(_path,
-                Block + ".Input.PRES2|value=1.5|uom=bar\n");
+                Block + ".Input.PRES2|value=1.5|uom=bar\n" +
+                Block + ".CC_Nodes.EXTHYD1|value=0\n" +
+                Block + ".CC_Nodes.EXTHYD2|value=1\n");
             _case = new CxsCase { CaseFilePath = _path };
             _case.OpenCase();
             IUnityContainer container = new UnityContainer();
@@ -53,6 +55,17 @@ namespace BelneLia.Suite.Tests
             top.Value = 2.25;
 
             Assert.Equal(2.25, _case.ResolveNode(Block + ".Input.PRES2").RealValue);
+        }
+
+        [Fact]
+        public void HydraulicsFeedColumns_ShowTogether_WhenOnlyTheFeedPropertiesNodeIsSet()
+        {
+            var stripper = new MMPetrofrac_SProfi_Hydrau_ViewModel { ResolvedCxsProvider = _provider, SpecifiedMainPath = Block };
+            var column = new MMPetrofrac_Profil_Hydrau_ViewModel { ResolvedCxsProvider = _provider, SpecifiedMainPath = Block };
+
+            Assert.True(((CxvVariableData)stripper.LMFoutp).IsVisible);
+            Assert.True(((CxvVariableData)stripper.TLoutp).IsVisible);
+            Assert.True(((CxvVariableData)column.TLoutp).IsVisible);
         }
 
         [Fact]
