@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.CxsViewModel;
@@ -7,6 +8,7 @@ using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMForms.Convergence.Conv_Options;
 using BelneLia.LanroVex.MMForms.Convergence.Convergence.Wegstein;
 using CxsSimulationHost;
+using Mono.Cecil;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Unity;
 using Xunit;
@@ -57,6 +59,18 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal("BROYDEN", _case.ResolveNode(Options + ".Input.TEAR_METHOD").Value);
             Assert.Equal("BOBYQA", _case.ResolveNode(Options + ".Input.OPT_METHOD").Value);
+        }
+
+        [Fact]
+        public void BatchOptionsSetupMainPage_IsTheOnlyPageRegisteredUnderItsProgramId()
+        {
+            // The forms catalog keys pages by ProgId, a later page under the same id replacing the first.
+            // WPF does not run here, so the attributes are read from the assembly file.
+            ModuleDefinition module = ModuleDefinition.ReadModule(typeof(MMWegstein_Input_TearSt_ViewModel).Assembly.Location);
+            var pages = module.Types.Where(t => t.CustomAttributes.Any(a => a.AttributeType.Name == "ProgIdAttribute"
+                && (string)a.ConstructorArguments[0].Value == "MMBatchOptions.MMBatchOptions_Setup_Main"));
+
+            Assert.Equal(new[] { "MMBatchOptions_Setup_Main" }, pages.Select(t => t.Name));
         }
 
         [Fact]
