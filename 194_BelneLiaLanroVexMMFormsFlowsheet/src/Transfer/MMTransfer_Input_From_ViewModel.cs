@@ -549,7 +549,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Transfer
                     // the @row0..@row6 data paths in the property declarations reach the right EQ
                     // item.
                     ResolveUpdateParameter("row" + num, initialVary[i]);
-                    string varType = CxsConverter.ValueToString(ResolveViewPropertyPath("cboVarType_var1.Value"));
+                    string varType = Design_Spec.MMDesignSpe_Input_Define_ViewModel.StrConvMixCase(CxsConverter.ValueToString(ResolveViewPropertyPath("cboVarType_var1.Value")));
                     // A variable field that shows its combo box also gets the find button, so the
                     // combo shrinks from 182 to 154 to make room for it in the same row.
                     if (initialVary[i] == "EQVARIABLE" && Combo_Visibilities[num] == Visibility.Visible)//convenient to put it here.
