@@ -571,7 +571,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Design_Spec
 					if (ExpandDataPathAndGet(dataPath, "option_list") == DBNull.Value || Prompts[j].Text == Resources.MMCalcul_Input_Define_ViewModel__Sentence)
 					{
 						cboRows_Visibility[count] = Visibility.Hidden;
-						string varType = CxsConverter.ValueToString(ResolveViewPropertyPath("cboVarType_var1.Value"));
+						string varType = MMDesignSpe_Input_Define_ViewModel.StrConvMixCase(CxsConverter.ValueToString(ResolveViewPropertyPath("cboVarType_var1.Value")));
 						string blockName = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.VARYBLOCK", "value"));
 						blockName = GetFullBlockName("@main", blockName);
 						int modelCategory = GetModelCategoryByBlockName(blockName);
