@@ -983,7 +983,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cyclone
         new CxvMultiMapOption()
         {
           Display = "Whiten",
-          Value = (object) "MMComboBoxFitting_MultiMapOption_2",
+          Value = (object) "MMComboBoxFitting_MultiMapOption_3",
           Values = {
             new CxvMultiMapValue()
             {
@@ -995,7 +995,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cyclone
         new CxvMultiMapOption()
         {
           Display = "Molerus",
-          Value = (object) "MMComboBoxFitting_MultiMapOption_2",
+          Value = (object) "MMComboBoxFitting_MultiMapOption_4",
           Values = {
             new CxvMultiMapValue()
             {
@@ -1007,7 +1007,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cyclone
         new CxvMultiMapOption()
         {
           Display = "Fabric filter equation",
-          Value = (object) "MMComboBoxFitting_MultiMapOption_2",
+          Value = (object) "MMComboBoxFitting_MultiMapOption_5",
           Values = {
             new CxvMultiMapValue()
             {
