@@ -51,10 +51,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Fabfl
 																										DataPath = "@main.Input.HYGROSCOPIC",
 																										TrueValue = "YES",
 																										FalseValue = "NO"});
-			// Registered with typeof(MMfabfl_Input_Specif_ViewModel) as owner, unlike the checkbox
-			// and variable properties, which name this class. Picking an option writes its single
-			// Value, such as "JET-VENTURI", into FILTER_SYS.
-			cboFiltersys_MultiMap_Property = CxvPropertyDeclaration.Register("cboFiltersys_MultiMap", typeof(MMfabfl_Input_Specif_ViewModel), new CxvMultiMapProperty {
+			// Picking an option writes its single Value, such as "JET-VENTURI", into FILTER_SYS.
+			cboFiltersys_MultiMap_Property = CxvPropertyDeclaration.Register("cboFiltersys_MultiMap", typeof(MMfabfl_Input_OprOpt_ViewModel), new CxvMultiMapProperty {
 						Variables = 			{
 												new CxvMultiMapVariable{ Name= "cboFiltersys_var1", DataPath ="@main.Input.FILTER_SYS"},
 						},
@@ -99,9 +97,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Fabfl
 			// Bound to ACRATIO, the air-to-cloth ratio, which is shown first in the grid.
 			MMLBUText1_var1_Property = CxvPropertyDeclaration.Register("MMLBUText1_var1", typeof(MMfabfl_Input_OprOpt_ViewModel), new CxvVariableProperty {
 																										DataPath = "@main.Input.ACRATIO"});
-			// Registered with the same owner type as cboFiltersys_MultiMap. Each option maps
-			// one-to-one onto a FIELD keyword.
-			cboFieldaplica_MultiMap_Property = CxvPropertyDeclaration.Register("cboFieldaplica_MultiMap", typeof(MMfabfl_Input_Specif_ViewModel), new CxvMultiMapProperty {
+			// Each option maps one-to-one onto a FIELD keyword.
+			cboFieldaplica_MultiMap_Property = CxvPropertyDeclaration.Register("cboFieldaplica_MultiMap", typeof(MMfabfl_Input_OprOpt_ViewModel), new CxvMultiMapProperty {
 						Variables = 			{
 												new CxvMultiMapVariable{ Name= "cboFieldaplica_var1", DataPath ="@main.Input.FIELD"},
 						},
