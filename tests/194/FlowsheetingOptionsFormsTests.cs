@@ -4,6 +4,7 @@ using BelneLia.CydaRa;
 using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
+using BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator;
 using BelneLia.LanroVex.MMForms.FlowsheetingOptions.Pres_Relief;
 using CxsSimulationHost;
 using Microsoft.Practices.Composite.Events;
@@ -63,6 +64,14 @@ namespace BelneLia.Suite.Tests
             method.Value = "cboCVTCorrMeth_MultiMapOption_2";
 
             Assert.Equal("DIRECT", _case.ResolveNode(Relief + ".Input.CVT_CORR_METH").Value);
+        }
+
+        [Fact]
+        public void CalculatorEOOptionsForm_DoubleClickWithNoRowSelected_DoesNothing()
+        {
+            var form = new MMCalcul_Blocko_EOOpti_ViewModel { ResolvedCxsProvider = _provider, SpecifiedMainPath = "Top.Data.Flowsheeting Options.Calculator.C1" };
+
+            form.RowDblClickCommand.Execute(null);
         }
     }
 }
