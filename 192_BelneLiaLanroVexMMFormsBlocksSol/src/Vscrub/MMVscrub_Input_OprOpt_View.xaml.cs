@@ -557,7 +557,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Vscrub
         }
 
         public static readonly CxvPropertyDeclaration fraLiquid_state_Property =
-            CxvPropertyDeclaration.Register("fraLiquid_state_Property", typeof(MMVscrub_Input_OprOpt_ViewModel), new CxvGroupBoxProperty
+            CxvPropertyDeclaration.Register("fraLiquid_state", typeof(MMVscrub_Input_OprOpt_ViewModel), new CxvGroupBoxProperty
             {
                 IsVisibleCondition = new CxvLogicalTest
                 {
@@ -578,7 +578,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Vscrub
         }
 
         public static readonly CxvPropertyDeclaration outletcon_state_Property =
-            CxvPropertyDeclaration.Register("outletcon_state_Property", typeof(MMVscrub_Input_OprOpt_ViewModel), new CxvGroupBoxProperty
+            CxvPropertyDeclaration.Register("outletcon_state", typeof(MMVscrub_Input_OprOpt_ViewModel), new CxvGroupBoxProperty
             {
             });
 
