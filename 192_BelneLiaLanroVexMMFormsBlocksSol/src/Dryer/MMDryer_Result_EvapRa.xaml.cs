@@ -17,15 +17,14 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
         public static readonly CxvPropertyDeclaration grdPureSol_GridData_Property = CxvPropertyDeclaration.Register("grdPureSol_GridData", typeof(MMDryer_Result_EvapRa_ViewModel), new CxvVectorProperty() { ItemType = typeof(grdPureSol_GridData_ItemTemplate), IndexBasis = new CxvChildCountIndexBasis() { Name = "rowid", DataPath = "@main.Output.RELMOIIN", UseChildId = true } });
         public static readonly CxvPropertyDeclaration grdPureSol_GridData2_Property = CxvPropertyDeclaration.Register("grdPureSol_GridData2", typeof(MMDryer_Result_EvapRa_ViewModel), new CxvVectorProperty() { ItemType = typeof(grdPureSol_GridData2_ItemTemplate), IndexBasis = new CxvChildCountIndexBasis() { Name = "rowid", DataPath = "@main.Output.RELMOIIN", UseChildId = true } });
         /// <summary>
-        /// The registered name begins with a space, so a binding must use that exact string. The
-        /// frame is visible only when TYPE equals "2".
+        /// The frame is visible only when TYPE equals "2".
         /// </summary>
-        public static readonly CxvPropertyDeclaration MMFrame1_state_Property = CxvPropertyDeclaration.Register(" MMFrame1_state", typeof(MMDryer_Result_EvapRa_ViewModel), new CxvGroupBoxProperty() { IsVisibleCondition = new CxvLogicalTest() { DataPath = "@main.Output.TYPE", Operator = CxvLogicalOperator.Equal, Value = "2" } });
+        public static readonly CxvPropertyDeclaration MMFrame1_state_Property = CxvPropertyDeclaration.Register("MMFrame1_state", typeof(MMDryer_Result_EvapRa_ViewModel), new CxvGroupBoxProperty() { IsVisibleCondition = new CxvLogicalTest() { DataPath = "@main.Output.TYPE", Operator = CxvLogicalOperator.Equal, Value = "2" } });
         /// <summary>
         /// Visible only when TYPE equals "1". When TYPE is any other value, neither frame is
         /// visible.
         /// </summary>
-        public static readonly CxvPropertyDeclaration MMFrame2_state_Property = CxvPropertyDeclaration.Register(" MMFrame2_state", typeof(MMDryer_Result_EvapRa_ViewModel), new CxvGroupBoxProperty() { IsVisibleCondition = new CxvLogicalTest() { DataPath = "@main.Output.TYPE", Operator = CxvLogicalOperator.Equal, Value = "1" } });
+        public static readonly CxvPropertyDeclaration MMFrame2_state_Property = CxvPropertyDeclaration.Register("MMFrame2_state", typeof(MMDryer_Result_EvapRa_ViewModel), new CxvGroupBoxProperty() { IsVisibleCondition = new CxvLogicalTest() { DataPath = "@main.Output.TYPE", Operator = CxvLogicalOperator.Equal, Value = "1" } });
 
         public object lbtuRate_evaprate
         {
