@@ -123,10 +123,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipeline
         }
 
         /// <summary>Registered metadata for MMFrame1_state property of MMGroupBox1 widget.</summary>
-        public static readonly CxvPropertyDeclaration MMFrame1_state_Property = CxvPropertyDeclaration.Register(" MMFrame1_state", typeof(MMPipeline_Result_Segmen_ViewModel), new CxvGroupBoxProperty { IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.PIP_METH", Operator = CxvLogicalOperator.NE, Value = "1" } });
+        public static readonly CxvPropertyDeclaration MMFrame1_state_Property = CxvPropertyDeclaration.Register("MMFrame1_state", typeof(MMPipeline_Result_Segmen_ViewModel), new CxvGroupBoxProperty { IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.PIP_METH", Operator = CxvLogicalOperator.NE, Value = "1" } });
 
         /// <summary>Registered metadata for MMFrame2_state property of MMGroupBox2 widget.</summary>
-        public static readonly CxvPropertyDeclaration MMFrame2_state_Property = CxvPropertyDeclaration.Register(" MMFrame2_state", typeof(MMPipeline_Result_Segmen_ViewModel), new CxvGroupBoxProperty { IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.PIP_METH", Operator = CxvLogicalOperator.EQ, Value = "1" } });
+        public static readonly CxvPropertyDeclaration MMFrame2_state_Property = CxvPropertyDeclaration.Register("MMFrame2_state", typeof(MMPipeline_Result_Segmen_ViewModel), new CxvGroupBoxProperty { IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.PIP_METH", Operator = CxvLogicalOperator.EQ, Value = "1" } });
 
         /// <summary>Registered metadata for INNODEoutp property of O_INNODE variable.</summary>
         public static readonly CxvPropertyDeclaration INNODEoutp_Property = CxvPropertyDeclaration.Register("INNODEoutp", typeof(MMPipeline_Result_Segmen_ViewModel), new CxvVariableProperty { DataPath = "@main.Output.IN_NODE" });
