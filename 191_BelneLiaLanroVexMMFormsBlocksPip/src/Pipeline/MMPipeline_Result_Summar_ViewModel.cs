@@ -459,7 +459,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipeline
             // Group box 1 is shown whenever PIP_METH is anything other than "1", including when it
             // is empty.
             MMFrame1_state_Property =
-                CxvPropertyDeclaration.Register(" MMFrame1_state"
+                CxvPropertyDeclaration.Register("MMFrame1_state"
                                               , typeof(MMPipeline_Result_Summar_ViewModel)
                                               , new CxvGroupBoxProperty()
                                               {
@@ -474,7 +474,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipeline
             // frame 3 and frame 1, the frames are shown one at a time for "0" and "1" conveying
             // methods.
             MMFrame2_state_Property =
-                CxvPropertyDeclaration.Register(" MMFrame2_state"
+                CxvPropertyDeclaration.Register("MMFrame2_state"
                                               , typeof(MMPipeline_Result_Summar_ViewModel)
                                               , new CxvGroupBoxProperty()
                                               {
@@ -504,7 +504,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipeline
             // Group box 3 is shown only when PIP_METH is "1" and CNVY_METH is "1". When PIP_METH
             // is "1" and CNVY_METH is neither "0" nor "1", none of the three frames is visible.
             MMFrame3_state_Property =
-                CxvPropertyDeclaration.Register(" MMFrame3_state"
+                CxvPropertyDeclaration.Register("MMFrame3_state"
                                               , typeof(MMPipeline_Result_Summar_ViewModel)
                                               , new CxvGroupBoxProperty()
                                               {
