@@ -1061,8 +1061,8 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.BlkStream_Sum
             CxvVariableProperty property3 = new CxvVariableProperty();
             property3.DataPath = "@main.Work Results.Table";
             work1_Property = CxvPropertyDeclaration.Register("work1", typeof(MMBlkStrSum_SummMHW_ViewModel), property3);
-            // Every curve path below hangs off @OutputNode, which is the fixed model-level output
-            // node registered at the end of this constructor.
+            // Every curve path below hangs off @OutputNode, the output node under main_summMHW
+            // registered at the end of this constructor.
             CxvVariableProperty property4 = new CxvVariableProperty();
             property4.DataPath = "@OutputNode.AROMCRV";
             petro2_Property = CxvPropertyDeclaration.Register("petro2", typeof(MMBlkStrSum_SummMHW_ViewModel), property4);
@@ -1227,9 +1227,8 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.BlkStream_Sum
             property57.Parameter="main_summMHW";
             main_summMHW_Property = CxvPropertyDeclaration.Register("main_summMHW", typeof(MMBlkStrSum_SummMHW_ViewModel), property57);
             CxvVariableProperty property58 = new CxvVariableProperty();
-            // This path repeats OutputNode's path relative to main_summMHW, so solid follows the
-            // resolved root while the curves do not. When the root is the model itself, both read
-            // the same node.
+            // This path lies under OutputNode's path, so solid and the curves follow the same
+            // resolved root.
             property58.DataPath = "@main_summMHW.Results Summary.Stream-Sum.Dist-Curve.Output.MAXIMUM";
             solid_Property = CxvPropertyDeclaration.Register("solid", typeof(MMBlkStrSum_SummMHW_ViewModel), property58);
             CxvTabItemProperty property59 = new CxvTabItemProperty();
@@ -1303,9 +1302,8 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.BlkStream_Sum
             CxvTabItemProperty property66 = new CxvTabItemProperty();
             property66.AccessibleDataPaths.Add("@solid");
             tab7_var_Property = CxvPropertyDeclaration.Register("tab7_var", typeof(MMBlkStrSum_SummMHW_ViewModel), property66);
-            // This fixed path is the model-level counterpart of the path used for solid.
             CxvVariableProperty property67 = new CxvVariableProperty();
-            property67.DataPath = "Top.appModelV8.Results Summary.Stream-Sum.Dist-Curve.Output";
+            property67.DataPath = "@main_summMHW.Results Summary.Stream-Sum.Dist-Curve.Output";
             OutputNode_Property = CxvPropertyDeclaration.Register("OutputNode", typeof(MMBlkStrSum_SummMHW_ViewModel), property67);
         }
     }
