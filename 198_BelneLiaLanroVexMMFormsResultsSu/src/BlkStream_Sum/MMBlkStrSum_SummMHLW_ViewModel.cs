@@ -836,7 +836,7 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.BlkStream_Sum
         CxvPropertyDeclaration.Register("OutputNode", typeof(MMBlkStrSum_SummMHLW_ViewModel),
           new CxvVariableProperty
           {
-            DataPath = "Top.appModelV8.Results Summary.Stream-Sum.Dist-Curve.Output"
+            DataPath = "@main_summMHW.Results Summary.Stream-Sum.Dist-Curve.Output"
           });
     public object OutputNode
     {
