@@ -194,15 +194,16 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Fabfl
         {
             if (pd.Name == "cboSpecOpt_var1" || (pd.Name == "cboSpecOpt_var2" && subPropertyName == "Value" && this._needUpdateVar))
             {
-                // Both selectors are expected to yield CxvAdvCollectionPropertyData with a
-                // selected item.
                 CxvAdvCollectionPropertyData item1 = cboSpecphsep_AdvCollection1 as CxvAdvCollectionPropertyData;
                 CxvAdvCollectionPropertyData item2 = cboSpecphsep_AdvCollection2 as CxvAdvCollectionPropertyData;
                 string newPhaseOptValue = null;
+                // While a box is not yet set, the other box's selector matches no choice and yields
+                // no list, so there is no pair to map.
+                bool bothSet = item1?.SelectedItem != null && item2?.SelectedItem != null;
                 // Items are compared with localized resource strings, while the selector
                 // conditions use English literals. The order of the pair does not matter; for
                 // example, solids fraction with solid load and the reverse both give "SPLP".
-                if (item1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
+                if (bothSet && item1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
                 {
                     if (item2.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LPvapor_Var))
                     {
@@ -218,7 +219,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Fabfl
                     }
                 }
 
-                if (item1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LPvapor_Var))
+                if (bothSet && item1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LPvapor_Var))
                 {
                     if (item2.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
                     {
@@ -230,7 +231,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Fabfl
                     }
                 }
 
-                if (item1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LLvapor_Var))
+                if (bothSet && item1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LLvapor_Var))
                 {
                     if (item2.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
                     {
@@ -242,7 +243,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Fabfl
                     }
                 }
 
-                if (item1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SLvapor_Var))
+                if (bothSet && item1.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SLvapor_Var))
                 {
                     if (item2.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
                     {
