@@ -1381,9 +1381,12 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.CfFilter
                 var var2 = cboSpecphsep_AdvCollection2 as CxvAdvCollectionPropertyData;
                 // Stays null when the pair forms no known code, and then nothing is written.
                 string optValue = null;
+                // While a box is not yet set, the other box's selector matches no choice and yields
+                // no list, so there is no pair to map.
+                bool bothSet = var1?.SelectedItem != null && var2?.SelectedItem != null;
                 // The code does not depend on which combo holds which half. Example: var1 SP with
                 // var2 LP gives "SPLP", and var1 LP with var2 SP gives "SPLP" too.
-                if (var1.SelectedItem.Equals(Resources.MMhycyc_Input_Specif_ViewModel_SP_Var))
+                if (bothSet && var1.SelectedItem.Equals(Resources.MMhycyc_Input_Specif_ViewModel_SP_Var))
                 {
 
                     if (var2.SelectedItem.Equals(Resources.MMhycyc_Input_Specif_ViewModel_LP_Var))
@@ -1401,7 +1404,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.CfFilter
                 }
                 // Example: var1 LP with var2 SL gives "LPSL". LP paired with LL matches no branch,
                 // and that pair is never offered in the lists.
-                if (var1.SelectedItem.Equals(Resources.MMhycyc_Input_Specif_ViewModel_LP_Var))
+                if (bothSet && var1.SelectedItem.Equals(Resources.MMhycyc_Input_Specif_ViewModel_LP_Var))
                 {
                     if (var2.SelectedItem.Equals(Resources.MMhycyc_Input_Specif_ViewModel_SP_Var))
                     {
@@ -1413,7 +1416,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.CfFilter
                     }
                 }
                 // Example: var1 LL with var2 SP gives "SPLL"; LL with SL gives "LLSL".
-                if (var1.SelectedItem.Equals(Resources.MMhycyc_Input_Specif_ViewModel_LL_Var))
+                if (bothSet && var1.SelectedItem.Equals(Resources.MMhycyc_Input_Specif_ViewModel_LL_Var))
                 {
                     if (var2.SelectedItem.Equals(Resources.MMhycyc_Input_Specif_ViewModel_SP_Var))
                     {
@@ -1426,7 +1429,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.CfFilter
                 }
                 // SL pairs with any of SP, LP or LL, matching the three-item lists offered when
                 // the other combo holds SL.
-                if (var1.SelectedItem.Equals(Resources.MMhycyc_Input_Specif_ViewModel_SL_Var))
+                if (bothSet && var1.SelectedItem.Equals(Resources.MMhycyc_Input_Specif_ViewModel_SL_Var))
                 {
                     if (var2.SelectedItem.Equals(Resources.MMhycyc_Input_Specif_ViewModel_SP_Var))
                     {
