@@ -1821,16 +1821,17 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cyclone
 			// changes outside UpdateComboboxes.
 			if (pd.Name == "cboSpecOpt_var1" || (pd.Name == "cboSpecOpt_var2" && subPropertyName == "Value" && _needUpdateVar))
 			{
-				// Both selectors resolve to the list type in every choice declared above. The
-				// SelectedItem calls below assume that a choice matched, and that a selection
-				// exists.
+				// Both selectors resolve to the list type in every choice declared above.
 				CxvAdvCollectionPropertyData firstCollection = cboSpecphsep_AdvCollection1 as CxvAdvCollectionPropertyData;
 				CxvAdvCollectionPropertyData secondCollection = cboSpecphsep_AdvCollection2 as CxvAdvCollectionPropertyData;
 				string phaseOption = null;
+				// While a box is not yet set, the other box's selector matches no choice and yields
+				// no list, so there is no pair to map.
+				bool bothSet = firstCollection?.SelectedItem != null && secondCollection?.SelectedItem != null;
 				// Selections are compared with the localized display strings from Resources, not
 				// with the English literals used in the choice conditions. The resource values
 				// must therefore match what the lists show.
-				if (firstCollection.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
+				if (bothSet && firstCollection.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
 				{
 					if (secondCollection.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LP_Var))
 					{
@@ -1847,7 +1848,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cyclone
 				}
 				// These checks are separate ifs, not else-ifs. The first box holds one item at a
 				// time, so at most one branch sets phaseOption.
-				if (firstCollection.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LP_Var))
+				if (bothSet && firstCollection.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LP_Var))
 				{
 					if (secondCollection.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
 					{
@@ -1858,7 +1859,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cyclone
 						phaseOption = "LPSL";
 					}
 				}
-				if (firstCollection.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LL_Var))
+				if (bothSet && firstCollection.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_LL_Var))
 				{
 					if (secondCollection.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
 					{
@@ -1871,7 +1872,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Cyclone
 				}
 				// SL pairs with each of the other three items. This covers the three codes ending
 				// in SL: SPSL, LPSL and LLSL.
-				if (firstCollection.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SL_Var))
+				if (bothSet && firstCollection.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SL_Var))
 				{
 					if (secondCollection.SelectedItem.Equals(Resources.MMfabfl_Input_Specif_ViewModel_SP_Var))
 					{
