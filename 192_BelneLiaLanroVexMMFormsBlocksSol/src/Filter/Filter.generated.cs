@@ -1946,10 +1946,13 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Filter
 				// This stays null when the two selections match no pair handled below. In that
 				// case PHASEP_OPT is not written.
 				string newValue = null;
+				// While a box is not yet set, the other box's selector matches no choice and yields
+				// no list, so there is no pair to map.
+				bool bothSet = ac?.SelectedItem != null && ac2?.SelectedItem != null;
 				// The pair code does not depend on which selector holds which choice. For example,
 				// var1 = solid fraction with var2 = solid load gives SPLP, and the reverse order,
 				// handled below, also gives SPLP.
-				if (ac.SelectedItem.Equals(global::BelneLia.LanroVex.Localization.Properties.Resources.MMhycyc_Input_Specif_ViewModel_SP_Var))
+				if (bothSet && ac.SelectedItem.Equals(global::BelneLia.LanroVex.Localization.Properties.Resources.MMhycyc_Input_Specif_ViewModel_SP_Var))
 				{
 					if (ac2.SelectedItem.Equals(global::BelneLia.LanroVex.Localization.Properties.Resources.MMhycyc_Input_Specif_ViewModel_LP_Var))
 					{
@@ -1965,7 +1968,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Filter
 					}
 				}
 
-				if (ac.SelectedItem.Equals(global::BelneLia.LanroVex.Localization.Properties.Resources.MMhycyc_Input_Specif_ViewModel_LP_Var))
+				if (bothSet && ac.SelectedItem.Equals(global::BelneLia.LanroVex.Localization.Properties.Resources.MMhycyc_Input_Specif_ViewModel_LP_Var))
 				{
 					if (ac2.SelectedItem.Equals(global::BelneLia.LanroVex.Localization.Properties.Resources.MMhycyc_Input_Specif_ViewModel_SP_Var))
 					{
@@ -1980,7 +1983,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Filter
 				// Liquid load paired with solid load is not mapped to any code. The selector lists
 				// never offer that pair: when one side holds a load, the other side offers only
 				// the two fractions.
-				if (ac.SelectedItem.Equals(global::BelneLia.LanroVex.Localization.Properties.Resources.MMhycyc_Input_Specif_ViewModel_LL_Var))
+				if (bothSet && ac.SelectedItem.Equals(global::BelneLia.LanroVex.Localization.Properties.Resources.MMhycyc_Input_Specif_ViewModel_LL_Var))
 				{
 					if (ac2.SelectedItem.Equals(global::BelneLia.LanroVex.Localization.Properties.Resources.MMhycyc_Input_Specif_ViewModel_SP_Var))
 					{
@@ -1992,7 +1995,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Filter
 					}
 				}
 
-				if (ac.SelectedItem.Equals(global::BelneLia.LanroVex.Localization.Properties.Resources.MMhycyc_Input_Specif_ViewModel_SL_Var))
+				if (bothSet && ac.SelectedItem.Equals(global::BelneLia.LanroVex.Localization.Properties.Resources.MMhycyc_Input_Specif_ViewModel_SL_Var))
 				{
 					if (ac2.SelectedItem.Equals(global::BelneLia.LanroVex.Localization.Properties.Resources.MMhycyc_Input_Specif_ViewModel_SP_Var))
 					{
