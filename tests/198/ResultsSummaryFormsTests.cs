@@ -3,6 +3,7 @@ using System.IO;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.LanroVex.MMForms.Results_Summary;
 using BelneLia.LanroVex.MMForms.Results_Summary.BlkStream_Sum;
 using CxsSimulationHost;
 using Microsoft.Practices.Composite.Events;
@@ -60,6 +61,17 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("Common.chm", batch.BatchTabHelpFile);
             Assert.Equal(1000, batch.BatchTabHelpId);
             Assert.Equal("Results.chm", summary.BatchTabHelpFile);
+        }
+
+        [Fact]
+        public void ResultsGridRows_UnloadWithNoSelectionResolved()
+        {
+            var form = new MMBlkStrSum_SummM_ViewModel { SpecifiedMainPath = "Top.Data.Blocks.B1", ResolvedCxsProvider = _provider };
+            var rows = new CustomIndexBasisData(new CustomIndexBasis("NoSelection", "NoStreams"), form, "NoSelection", "NoStreams");
+
+            rows.Unload();
+
+            Assert.Equal(0, rows.Count);
         }
     }
 }
