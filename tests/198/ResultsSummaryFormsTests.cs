@@ -73,5 +73,16 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal(0, rows.Count);
         }
+
+        [Fact]
+        public void BlockStreamSummary_TakesAViewWhileNoCaseIsLoaded()
+        {
+            var form = new MMBlkStrSum_SummM_ViewModel { SpecifiedMainPath = "Top.Data.Blocks.B1" };
+            var view = new object();
+
+            form.View = view;
+
+            Assert.Same(view, form.View);
+        }
     }
 }
