@@ -254,7 +254,6 @@ namespace BelneLia.LanroVex.MMForms.GridForms
             else
             {
                 _updateQueues.Add(option);
-                _reInitialize = false;
             }
             // Work is dispatched only when the shell has an active window. Without one, nothing is
             // dispatched and the option stays queued.
