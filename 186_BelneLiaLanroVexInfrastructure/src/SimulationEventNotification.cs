@@ -629,8 +629,8 @@ namespace BelneLia.LanroVex.Infrastructure
             /// Adds a refresh hint and schedules one UI-thread dispatch at Render priority. While
             /// locked (between THREADMODAL_BEGIN/ENDED or BEFOREINIT/RUNREINIT) hints are dropped,
             /// not deferred. A hint already queued is skipped, so a burst of identical hints costs
-            /// one dispatch. A reinit clears the queue and wins over any pending hints; any later
-            /// non-reinit hint clears the reinit flag again.
+            /// one dispatch. A reinit clears the queue and wins over any pending or later hints
+            /// until its dispatched call runs.
             /// </summary>
             private void UpdateDataRequiredByHappLS(UpdateOption option, bool reinit = false)
             {
@@ -654,7 +654,6 @@ namespace BelneLia.LanroVex.Infrastructure
                 {
                     // if new event, just add notification
                     _updateQueues.Add(option);
-                    _reInitialize = false;
                 }
 
                 if (UIDispatcher != null)
