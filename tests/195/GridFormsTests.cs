@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.AdapterSdk;
+using BelneLia.LanroVex.Infrastructure;
 using BelneLia.LanroVex.MMForms.GridForms.StreamReport;
 using CxsSimulationHost;
+using Microsoft.Practices.Unity;
 using Xunit;
 
 namespace BelneLia.Suite.Tests
@@ -61,6 +65,39 @@ namespace BelneLia.Suite.Tests
             Assert.False(calculator.DoCalculation(Node("Top.appModelV8.Data.Blocks.B1"), "Top.appModelV8.Data.Blocks.B1", new[] { "S1" }, property));
             Assert.False(calculator.DoCalculation(Node(Report), Report, new string[0], property));
             Assert.Equal(string.Empty, _case.ResolveNode(Report + ".Input.TFF").GetStringAttribute("value") ?? string.Empty);
+        }
+
+        [Fact]
+        public void StreamReport_BuiltInGroupAsksTheCoreByItsKey()
+        {
+            IUnityContainer container = new UnityContainer();
+            container.RegisterInstance<IStreamGroupPresenter>(new StreamGroups());
+            var manager = new StreamGroupsManager(container);
+
+            var initialized = manager.GetAllGroupItems().Single(g => g.Type == StreamGroupType.Initialized);
+            Assert.Equal(new[] { "S1" }, manager.GetStreamsDefinedInStreamGroup(initialized));
+        }
+
+        [Fact]
+        public void StreamReport_SortsNamesWithLongNumbers()
+        {
+            Assert.True(StringComparerMethods.AlphaCompareText("S10000000000", "S2") > 0);
+        }
+
+        // The core's stream groups: the built-in Initialized group is kept under the key "Initial".
+        private class StreamGroups : IStreamGroupPresenter
+        {
+            public IEnumerable<string> GetSelectedStreams(string userDefinedGroupName) { return userDefinedGroupName == "Initial" ? new[] { "S1" } : null; }
+            public IEnumerable<StreamGroupInfo> GetAllUserDefinedGroups() { return null; }
+            public IEnumerable<StreamGroupInfo> GetAllGroupsOrderByPriority() { return null; }
+            public IEnumerable<StreamGroupInfo> GetAllActiveGroupsOrderByPriority() { return null; }
+            public bool SaveUserDefinedGroup(string userDefinedGroupName, IEnumerable<string> streams) { return false; }
+            public string CreateNewUserDefinedGroup(IEnumerable<string> streams) { return null; }
+            public IEnumerable<string> FastQueryAllMaterialStreams() { return null; }
+            public IEnumerable<string> QueryAllMaterialStreams() { return null; }
+            public IEnumerable<string> GetAllSections() { return null; }
+            public string GetStreamGroupTemplate(string groupName) { return null; }
+            public string GetPropertySIUnits(string propertyEngineName) { return null; }
         }
     }
 }
