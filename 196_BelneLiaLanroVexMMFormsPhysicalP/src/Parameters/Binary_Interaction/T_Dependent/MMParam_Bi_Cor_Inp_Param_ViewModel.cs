@@ -638,8 +638,8 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Binary_Interac
                 {
                     a.Add(p);
                 }
-                // Any exception ends the rest of the loop without a message. Pairs swapped before
-                // the failure stay swapped.
+                // Any exception ends the rest of the loop and is shown in a message. Pairs swapped
+                // before the failure stay swapped.
                 try
                 {
                     foreach (var x in a)
@@ -703,9 +703,9 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Binary_Interac
                     }
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    // Mimic legacy code's On Error Resume Next.
+                    ShowMessageBox(new ShowMessageBoxEventArgs() { Message = ex.Message, MsgBoxButton = MessageBoxButton.OK, MsgBoxImage = MessageBoxImage.Error, Title = Resources.MsgBox_Title_Binary_Interaction });
                 }
                 finally
                 {
