@@ -191,8 +191,9 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Binary_Interac
 
                     //get temperature related data, separate by space and show them in labels
                     string[] temp = data.tDeviation.Split(new string[] { "  " }, StringSplitOptions.RemoveEmptyEntries);
-                    // The deviation string must produce at least four fields; fewer throw
-                    // IndexOutOfRangeException, and any fields after the fourth are ignored.
+                    // Missing fields are left without a value, and any fields after the fourth are
+                    // ignored.
+                    if (temp.Length < 4) Array.Resize(ref temp, 4);
                     ResolveUpdateParameter("ParamLabel9", temp[0]);
                     ResolveUpdateParameter("ParamLabel10", temp[1]);
                     ResolveUpdateParameter("ParamLabel11", temp[2]);
@@ -200,6 +201,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Binary_Interac
 
                     //get pressure related data, separate by space and show them in labels
                     temp = data.pDeviation.Split(new string[] { "  " }, StringSplitOptions.RemoveEmptyEntries);
+                    if (temp.Length < 4) Array.Resize(ref temp, 4);
                     ResolveUpdateParameter("ParamLabel13", temp[0]);
                     ResolveUpdateParameter("ParamLabel14", temp[1]);
                     ResolveUpdateParameter("ParamLabel15", temp[2]);
@@ -207,6 +209,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Binary_Interac
 
                     //get composition related data, separate by space and show them in labels
                     temp = data.xDeviation.Split(new string[] { "  " }, StringSplitOptions.RemoveEmptyEntries);
+                    if (temp.Length < 4) Array.Resize(ref temp, 4);
                     ResolveUpdateParameter("ParamLabel17", temp[0]);
                     ResolveUpdateParameter("ParamLabel18", temp[1]);
                     ResolveUpdateParameter("ParamLabel19", temp[2]);
