@@ -384,7 +384,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.PureComponents {
                 // result of 1 means the chosen property exists in that phase. Any other result
                 // disables the check box and writes NO, so a phase that cannot carry the property
                 // never stays selected.
-                if (this.GxCheckPhaseForProperty(1, ((Object)(simCompId.Value)).ToString()) == 1) {
+                if (this.GxCheckPhaseForProperty(1, Convert.ToString(simCompId.Value)) == 1) {
                     this.chkVapor_Enabled = true;
                 }
                 else {
@@ -392,7 +392,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.PureComponents {
                     this.ExpandDataPathAndSet("@main.Input.VAPOR_PHASE", "value", "NO");
                 }
 
-                if (this.GxCheckPhaseForProperty(5, ((Object)(simCompId.Value)).ToString()) == 1) {
+                if (this.GxCheckPhaseForProperty(5, Convert.ToString(simCompId.Value)) == 1) {
                     this.chkSolid_Enabled = true;
                 }
                 else {
@@ -403,7 +403,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.PureComponents {
                 // Liquid is checked last because its else branch reads chkVapor_Enabled and
                 // chkSolid_Enabled. Moving it above the vapor or solid checks would make it act on
                 // the previous property's flags.
-                if (this.GxCheckPhaseForProperty(2, ((Object)(simCompId.Value)).ToString()) == 1) {
+                if (this.GxCheckPhaseForProperty(2, Convert.ToString(simCompId.Value)) == 1) {
                     this.chkLiquid_Enabled = true;
                 }
                 else {
