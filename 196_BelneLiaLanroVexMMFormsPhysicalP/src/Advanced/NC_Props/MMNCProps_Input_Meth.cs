@@ -156,6 +156,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Advanced.NC_Props
                     IndexBasis = new CxvChildCountIndexBasis()
                     {
                         Name = "y", // Important! This name is used in the child data-path.
+                        DataPath = "@main.Input.EOPCODE.@choice1",
                         MinimumRows = 10,
                         UseChildId = true,
                         ProxyRow = false
