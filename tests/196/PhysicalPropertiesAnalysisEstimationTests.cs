@@ -34,7 +34,8 @@ namespace BelneLia.Suite.Tests
                 Binary + ".Input.PHASE|value=\n" +
                 Binary + ".Input.MAXIT|value=30\n" +
                 Estimate + ".Estimate.Input.ALLONLY|value=ALL|option_list=NONE ALL ONLY\n" +
-                Estimate + ".Estimate.Input.UNCHOICE|value=NO\n");
+                Estimate + ".Estimate.Input.UNCHOICE|value=NO\n" +
+                Estimate + ".Estimate.Output.PARANAME4.CH3.1|value=GMUFQ\n");
             _case = new CxsCase { CaseFilePath = _path };
             _case.OpenCase();
             IUnityContainer container = new UnityContainer();
@@ -62,6 +63,14 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("GIBBS", _case.ResolveNode(Binary + ".Input.FLASH_METHOD").StringValue);
             Assert.Equal("YES", _case.ResolveNode(Binary + ".Input.BLKOPFREWAT").StringValue);
             Assert.Equal(50.0, _case.ResolveNode(Binary + ".Input.MAXIT").RealValue);
+        }
+
+        [Fact]
+        public void GroupContributionResults_OpenOnTheFirstGroup()
+        {
+            var form = new MMPropEsti_Out_Unif_ViewModel { SpecifiedMainPath = Estimate, ResolvedCxsProvider = _provider };
+
+            Assert.Equal("CH3", form.ResolveParameter("choice"));
         }
 
         [Fact]
