@@ -19,6 +19,7 @@ namespace BelneLia.Suite.Tests
         private const string Mixture = "Top.Data.Properties.Data.Mixture.BINARY-1";
         private const string Unset = "Top.Data.Properties.Data.Mixture.BINARY-2";
         private const string Plxant = "Top.Data.Properties.Parameters.Pure_Components.PLXANT-1";
+        private const string Templated = "Top.Data.Properties.Parameters.Pure_Components.PLXANT-2";
         private readonly string _path;
         private readonly CxsCase _case;
         private readonly CxsDataProvider _provider;
@@ -35,7 +36,11 @@ namespace BelneLia.Suite.Tests
                 Plxant + ".Input.SETNO.1|value=1\n" +
                 Plxant + ".Input.VAL1.1.WATER|value=72.55\n" +
                 Plxant + ".Input.VAL1.1.ETHANOL|value=61.79\n" +
-                Plxant + ".Input.DBANK.1.WATER|value=|option_list=APV140 PURE40\n");
+                Plxant + ".Input.DBANK.1.WATER|value=|option_list=APV140 PURE40\n" +
+                Templated + ".Input.VAL1.1.WATER|value=72.55\n" +
+                Templated + ".Input.VAL1.1.#ROW1|value=\n" +
+                Templated + ".Input.VAL1.1.ETHANOL|value=61.79\n" +
+                Templated + ".Input.VAL1.1.#ROW2|value=\n");
             _case = new CxsCase { CaseFilePath = _path };
             _case.OpenCase();
             _container.RegisterInstance<IEventAggregator>(new EventAggregator());
@@ -92,6 +97,27 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal(2, rows.Count);
             Assert.Equal("APV140 PURE40", _case.ResolveNode(Plxant + ".Input.DBANK.1.WATER").StringValue);
+        }
+
+        [Fact]
+        public void TDependentParameterForm_RemovesEveryRowTemplate()
+        {
+            var forms = new UnityContainer();
+            forms.RegisterInstance<IEventAggregator>(new AggregatorWithoutDispatcherEvents());
+            var form = new MMParam_PureCor_In_Para_ViewModel { SpecifiedMainPath = Templated, UnityContainer = forms, ResolvedCxsProvider = _provider };
+
+            Assert.Equal("WATER\nETHANOL", _case.ResolveNode(Templated + ".Input.VAL1.1").GetStringAttribute("child_ids"));
+        }
+
+        // Mono has no WPF dispatcher for the deleted-anywhere event, so the forms' aggregator leaves it out.
+        private class AggregatorWithoutDispatcherEvents : IEventAggregator
+        {
+            private readonly EventAggregator _events = new EventAggregator();
+
+            public TEventType GetEvent<TEventType>() where TEventType : EventBase
+            {
+                return typeof(TEventType) == typeof(ObjectDeletedAnywhereEvent) ? null : _events.GetEvent<TEventType>();
+            }
         }
     }
 }
