@@ -6,6 +6,7 @@ using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls.CompositeEvents;
 using BelneLia.LanroVex.MMForms.PhysicalProperties.Data.Mixture;
+using BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Binary_Interaction.T_Dependent;
 using BelneLia.LanroVex.MMForms.PhysicalProperties.Parameters.Pure_Components.T_Dependent;
 using CxsSimulationHost;
 using Microsoft.Practices.Composite.Events;
@@ -107,6 +108,17 @@ namespace BelneLia.Suite.Tests
             var form = new MMParam_PureCor_In_Para_ViewModel { SpecifiedMainPath = Templated, UnityContainer = forms, ResolvedCxsProvider = _provider };
 
             Assert.Equal("WATER\nETHANOL", _case.ResolveNode(Templated + ".Input.VAL1.1").GetStringAttribute("child_ids"));
+        }
+
+        [Fact]
+        public void HenryRegressionInfo_WithAShortDeviationLine_StillFillsThePage()
+        {
+            var form = new MMParam_Bi_Reg_Henry_ViewModel { SpecifiedMainPath = Plxant, UnityContainer = _container };
+            form.ResolveUpdateParameter("RegInfo", new RegInfoData { henryDeviation = "12 0.51 0.03 1.2", xLimits = "0 - 0.1" });
+            form.ResolvedCxsProvider = _provider;
+
+            Assert.Equal("12 0.51 0.03 1.2", form.ResolveParameter("ParamLabel9"));
+            Assert.Equal("0 - 0.1", form.ResolveParameter("ParamLabel13"));
         }
 
         // Mono has no WPF dispatcher for the deleted-anywhere event, so the forms' aggregator leaves it out.
