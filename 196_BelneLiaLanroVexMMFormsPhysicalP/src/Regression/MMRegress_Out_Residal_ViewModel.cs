@@ -544,7 +544,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Regression
 
 			public static readonly CxvPropertyDeclaration txtExp_var1_Property = CxvPropertyDeclaration.Register("txtExp_var1", typeof(MMRegress_Out_Residal_ViewModel.grdResidual_GridData_ItemTemplate), new CxvVariableProperty
 			{
-				DataPath = "@main.Output.ESTVALUE.@idx.#0.@y"
+				DataPath = "@main.Output.EXP_VALUE.@idx.#0.@y"
 			});
 
 			public object txtEst_var1
@@ -555,12 +555,9 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Regression
 				}
 			}
 
-			/// <summary>
-			/// This property reads EXP_VALUE while txtExp_var1 reads ESTVALUE.
-			/// </summary>
 			public static readonly CxvPropertyDeclaration txtEst_var1_Property = CxvPropertyDeclaration.Register("txtEst_var1", typeof(MMRegress_Out_Residal_ViewModel.grdResidual_GridData_ItemTemplate), new CxvVariableProperty
 			{
-				DataPath = "@main.Output.EXP_VALUE.@idx.#0.@y"
+				DataPath = "@main.Output.ESTVALUE.@idx.#0.@y"
 			});
 
 			public object txtStdDev_var1
