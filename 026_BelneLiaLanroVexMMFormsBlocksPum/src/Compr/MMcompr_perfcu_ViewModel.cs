@@ -374,7 +374,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
 		}
 		
 		public static readonly CxvPropertyDeclaration cpower2_Property =
-		    CxvPropertyDeclaration.Register("cpower2", typeof(MMcompr_perfcu_ViewModel), new CxvVariableProperty { DataPath = "@Main.CC Nodes.CPOWER2" });
+		    CxvPropertyDeclaration.Register("cpower2", typeof(MMcompr_perfcu_ViewModel), new CxvVariableProperty { DataPath = "@main.CC Nodes.CPOWER2" });
 		#endregion
 		#region entpow
 		public object entpow
