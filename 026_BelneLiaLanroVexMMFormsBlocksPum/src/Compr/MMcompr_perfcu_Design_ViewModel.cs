@@ -186,7 +186,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
 					{
 						
 						Name = "MMComboBox2_0_var1",
-						DataPath = "@Main.Input.CURVE_DIM"
+						DataPath = "@main.Input.CURVE_DIM"
 					}
 				},
             	Options = 
