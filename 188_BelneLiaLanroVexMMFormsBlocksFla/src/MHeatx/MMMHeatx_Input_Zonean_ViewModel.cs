@@ -91,7 +91,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.MHeatx
             DataPath = "@main.Input.CHECK_PHASE",
             TrueValue = "YES",
             FalseValue = "NO",
-            IsEnabledCondition = new CxvLogicalTest() { DataPath = "@Main.CC Nodes.PLOCK" }
+            IsEnabledCondition = new CxvLogicalTest() { DataPath = "@main.CC Nodes.PLOCK" }
         });
         public object chkCheckPhase_var1
         {
