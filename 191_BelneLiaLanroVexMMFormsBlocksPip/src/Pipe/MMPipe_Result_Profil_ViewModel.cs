@@ -18,19 +18,19 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pipe_Valve.Pipe
 		/// <summary>
 		/// MMFrame1 is shown whenever PIP_METH is anything but "1". Values are compared as text.
 		/// </summary>
-		public static readonly CxvPropertyDeclaration MMFrame1_state_Property = CxvPropertyDeclaration.Register(" MMFrame1_state", typeof(MMPipe_Result_Profil_ViewModel), new CxvGroupBoxProperty { IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.PIP_METH", Operator = CxvLogicalOperator.NotEqual, Value = "1" } });
+		public static readonly CxvPropertyDeclaration MMFrame1_state_Property = CxvPropertyDeclaration.Register("MMFrame1_state", typeof(MMPipe_Result_Profil_ViewModel), new CxvGroupBoxProperty { IsVisibleCondition = new CxvLogicalTest { DataPath = "@main.Output.PIP_METH", Operator = CxvLogicalOperator.NotEqual, Value = "1" } });
 		public object MMFrame1_state { get { return GetValue(MMFrame1_state_Property); } }			
 		/// <summary>
 		/// MMFrame2 needs PIP_METH "1" and S_METH "0". Together with MMFrame3, the two frames are
 		/// never visible at once. When PIP_METH is "1" and S_METH is neither "0" nor "1", none of
 		/// the three frames is shown.
 		/// </summary>
-		public static readonly CxvPropertyDeclaration MMFrame2_state_Property = CxvPropertyDeclaration.Register(" MMFrame2_state", typeof(MMPipe_Result_Profil_ViewModel), new CxvGroupBoxProperty { IsVisibleCondition = new CxvLogicalTest { Operator = CxvLogicalOperator.And, SubConditions = { new CxvLogicalTest { DataPath = "@main.Output.PIP_METH", Operator = CxvLogicalOperator.Equal, Value = "1" }, new CxvLogicalTest { DataPath = "@main.Output.S_METH", Operator = CxvLogicalOperator.Equal, Value = "0" } } } });
+		public static readonly CxvPropertyDeclaration MMFrame2_state_Property = CxvPropertyDeclaration.Register("MMFrame2_state", typeof(MMPipe_Result_Profil_ViewModel), new CxvGroupBoxProperty { IsVisibleCondition = new CxvLogicalTest { Operator = CxvLogicalOperator.And, SubConditions = { new CxvLogicalTest { DataPath = "@main.Output.PIP_METH", Operator = CxvLogicalOperator.Equal, Value = "1" }, new CxvLogicalTest { DataPath = "@main.Output.S_METH", Operator = CxvLogicalOperator.Equal, Value = "0" } } } });
 		public object MMFrame2_state { get { return GetValue(MMFrame2_state_Property); } }			
 		/// <summary>
 		/// MMFrame3 needs PIP_METH "1" and S_METH "1", the counterpart of MMFrame2.
 		/// </summary>
-		public static readonly CxvPropertyDeclaration MMFrame3_state_Property = CxvPropertyDeclaration.Register(" MMFrame3_state", typeof(MMPipe_Result_Profil_ViewModel), new CxvGroupBoxProperty { IsVisibleCondition = new CxvLogicalTest { Operator = CxvLogicalOperator.And, SubConditions = { new CxvLogicalTest { DataPath = "@main.Output.PIP_METH", Operator = CxvLogicalOperator.Equal, Value = "1" }, new CxvLogicalTest { DataPath = "@main.Output.S_METH", Operator = CxvLogicalOperator.Equal, Value = "1" } } } });
+		public static readonly CxvPropertyDeclaration MMFrame3_state_Property = CxvPropertyDeclaration.Register("MMFrame3_state", typeof(MMPipe_Result_Profil_ViewModel), new CxvGroupBoxProperty { IsVisibleCondition = new CxvLogicalTest { Operator = CxvLogicalOperator.And, SubConditions = { new CxvLogicalTest { DataPath = "@main.Output.PIP_METH", Operator = CxvLogicalOperator.Equal, Value = "1" }, new CxvLogicalTest { DataPath = "@main.Output.S_METH", Operator = CxvLogicalOperator.Equal, Value = "1" } } } });
 		public object MMFrame3_state { get { return GetValue(MMFrame3_state_Property); } }			
 		/// <summary>
 		/// These parameter properties carry fixed parameter names, "one" to "nine", for the profile
