@@ -115,12 +115,12 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Filter
 
             // Visible only when TYPE equals the string "2". MMFrame2 below uses "1", so at most
             // one frame shows at a time, and neither shows for any other value.
-            MMFrame1_state_Property = CxvPropertyDeclaration.Register(" MMFrame1_state", typeof(MMFilter_Result_CakeM_ViewModel), new CxvGroupBoxProperty()
+            MMFrame1_state_Property = CxvPropertyDeclaration.Register("MMFrame1_state", typeof(MMFilter_Result_CakeM_ViewModel), new CxvGroupBoxProperty()
             {
                 IsVisibleCondition = new CxvLogicalTest() { DataPath = "@main.Output.TYPE", Operator = CxvLogicalOperator.Equals, Value = @"2" }
             });
 
-            MMFrame2_state_Property = CxvPropertyDeclaration.Register(" MMFrame2_state", typeof(MMFilter_Result_CakeM_ViewModel), new CxvGroupBoxProperty()
+            MMFrame2_state_Property = CxvPropertyDeclaration.Register("MMFrame2_state", typeof(MMFilter_Result_CakeM_ViewModel), new CxvGroupBoxProperty()
             {
                 IsVisibleCondition = new CxvLogicalTest() { DataPath = "@main.Output.TYPE", Operator = CxvLogicalOperator.Equals, Value = @"1" }
             });
