@@ -68,7 +68,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Vscrub
         }
 
         public static readonly CxvPropertyDeclaration FraCalvert_state_Property =
-            CxvPropertyDeclaration.Register(" FraCalvert_state", typeof(MMVscrub_Input_OprOpt_ViewModel), new CxvGroupBoxProperty
+            CxvPropertyDeclaration.Register("FraCalvert_state", typeof(MMVscrub_Input_OprOpt_ViewModel), new CxvGroupBoxProperty
             {
                 IsVisibleCondition = new CxvLogicalTest
                 {
