@@ -841,7 +841,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
                             FindTotal++;
                             if (FoundComponents.Count < DisplayMax)
                             {
-                                if (item != null)
+                                if (item.BP != null)
                                 {
                                     // Converted from K to the display unit only for rows that are
                                     // shown, after the K-based filter above.
@@ -1230,8 +1230,9 @@ namespace BelneLia.LanroVex.WpfFindComponent
         /// </summary>
         private void ProcessMatches(ICollection matches, int radioOption, string searchStr, string firstName, string secondName, string compclassToSearch, ArrayList uniqueCompNames)
         {
-            ICollection newMatches = null;
-            MatchesByDBOrder(matches, out newMatches);
+            ICollection newMatches = matches;
+            if (DBankList.Count > 0)
+                MatchesByDBOrder(matches, out newMatches);
             if (newMatches == null)
                 return;
 
