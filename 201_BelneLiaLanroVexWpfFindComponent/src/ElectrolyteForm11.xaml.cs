@@ -430,9 +430,9 @@ namespace BelneLia.LanroVex.WpfFindComponent
             {
                 str = item;
 
-                // H2O is kept only when it is the sole selection and g_refStateFlag is 0; when
-                // several items are selected it is removed along with the rest.
-                if (str.Equals("H2O") && noComps == 1 && ElecWizardMain.g_refStateFlag == 0)
+                // H2O is kept whenever g_refStateFlag is 0, even when several items are
+                // selected; the other selected items are removed.
+                if (str.Equals("H2O") && ElecWizardMain.g_refStateFlag == 0)
                 {
                     MMMessageBox.Show(WpfFindComponentResources.H2O_Message, WpfFindComponentResources.ElectrolyteWizard, MMMessageBoxButton.OK, MMMessageBoxImage.None, false, 1, "tormedor.chm", -1);
                 }
