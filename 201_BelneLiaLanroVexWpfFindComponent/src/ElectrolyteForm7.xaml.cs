@@ -57,6 +57,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
             if (ElecWizardMain.g_localUsedAped != 0 && numDatabanks != 0)
             {
                 cboDBSelect.IsEnabled = true;
+                cboDBSelect.Visibility = Visibility.Visible;
                 lblSelDatabase.Content = WpfFindComponentResources.SeldatabaseText1;
                 grpDBank.Header = WpfFindComponentResources.DBankCaption1;
 
