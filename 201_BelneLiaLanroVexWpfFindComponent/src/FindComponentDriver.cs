@@ -53,7 +53,8 @@ namespace BelneLia.LanroVex.WpfFindComponent
       // Any other outcome just returns the code.
       if (upwardComp.DialogResult.HasValue &&
         !upwardComp.DialogResult.Value &&
-        upwardComp.ResultCode == 0)
+        upwardComp.ResultCode == 0 &&
+        null != container)
       {
         var eventAggregator = container.Resolve<IEventAggregator>();
         eventAggregator.GetEvent<CancelOpenDocumentEvent>().Publish(
@@ -78,13 +79,15 @@ namespace BelneLia.LanroVex.WpfFindComponent
         if (null != shellApplication)
         {
           upwardComp.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-          upwardComp.Owner = Window.GetWindow(shellApplication.ActiveWindow as DependencyObject);
+          if (null != shellApplication.ActiveWindow)
+            upwardComp.Owner = Window.GetWindow(shellApplication.ActiveWindow as DependencyObject);
         }
       }
       upwardComp.ShowDialog();
       if (upwardComp.DialogResult.HasValue &&
         !upwardComp.DialogResult.Value &&
-        upwardComp.ResultCode == 0)
+        upwardComp.ResultCode == 0 &&
+        null != container)
       {
         var eventAggregator = container.Resolve<IEventAggregator>();
         eventAggregator.GetEvent<CancelOpenDocumentEvent>().Publish(
