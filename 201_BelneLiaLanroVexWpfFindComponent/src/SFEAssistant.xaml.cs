@@ -320,9 +320,9 @@ namespace BelneLia.LanroVex.WpfFindComponent
             }
             arraySelectedComponent.Clear();
 
-            // Deselects every spec in a single call rather than per item, and does not regenerate
-            // reactions.
+            // Deselects every spec in a single call rather than per item.
             SmgeHelper.SetAllSpecsSelected(1, 0);
+            Update();
 
             btnClearAll.IsEnabled = false;
             UpdateButtonsStatus();
