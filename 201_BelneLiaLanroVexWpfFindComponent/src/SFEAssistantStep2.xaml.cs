@@ -150,7 +150,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
                 // IDs of up to 5 characters are used whole. Longer ones take the first 5
                 // characters of the name, or of the ID if the name is blank, and then "(S)" is
                 // added. For example, "WATER" becomes "WATER(S)". A name shorter than 5 characters
-                // makes Substring throw.
+                // is used whole.
                 if(component.ComponentID.Trim().Length <= 5)
                 {
                     data.SolidID = string.Format("{0}(S)", component.ComponentID.Trim());
@@ -163,7 +163,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
                         data.SolidID = string.Format("{0}(S)", component.ComponentID.Substring(0, 5).Trim().ToUpper());
                     else
                     {
-                        nameStr = nameStr.Substring(0, 5);
+                        nameStr = nameStr.Substring(0, System.Math.Min(5, nameStr.Length));
                         data.SolidID = string.Format("{0}(S)", nameStr);
                     }
                 }
@@ -595,9 +595,12 @@ namespace BelneLia.LanroVex.WpfFindComponent
         {
             TextBox tb = sender as TextBox;
             int textIndex = tb.CaretIndex;
+            int selStart = tb.SelectionStart;
+            int selLength = tb.SelectionLength;
             // The text is rewritten in upper case before the new input is checked. The caret index
             // was taken first so the insertion point is still known.
             tb.Text = tb.Text.Trim().ToUpper();
+            tb.Select(selStart, selLength);
 
             StringBuilder build = new StringBuilder(tb.Text.Trim().ToUpper());
             if (tb.SelectedText.Trim().Length > 0)
