@@ -72,6 +72,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
                 radioEstde.IsEnabled = true;
                 radioEstde.IsChecked = true;
                 btnTDE.IsEnabled = true;
+                UnmanagedWrapper.SmgeHelper.SMestiUserDefM(0);
                 // Finish stays blocked so that the wizard is completed through btnTDE_Click, which
                 // publishes the external request before finishing.
                 CanFinish = false;
