@@ -168,7 +168,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
                         {
                             aliasBuilder.Name = name;
                         }
-                        else if (!key.StartsWith(":"))
+                        else if (null != key && !key.StartsWith(":"))
                         {
                             aliasBuilder.Name = key;
                         } 
@@ -318,7 +318,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
                     // Otherwise it is mapped to the new builder's ID.
                     if (null != baseItem)
                         id = baseItem.ID;
-                    else
+                    else if (null != aliasBuilder)
                         id = aliasBuilder.ID;
 
                     // The key is registered before ProcessDefinition runs, so that ID is already
