@@ -295,13 +295,16 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 								else
 									paramDefBuilder.ClearData();
 							}
-							// Actions not handled above, such as Validate, reuse the previous
-							// iteration's builder; with none it throws as a non-existent
-							// reference.
+							else if (paramElem.Action == ParameterDefinitionActionType.Validate)
+								paramDefBuilder = calculationDefinitionBuilder.ParameterDefinitionsBuilder.Find(paramElem.Name);
+							// Validate finds the named parameter and changes nothing; if that
+							// parameter is missing it throws as a non-existent reference.
 							if (paramElem.Action != ParameterDefinitionActionType.Delete)
 							{
 								if (paramDefBuilder != null)
 								{
+									if (paramElem.Action == ParameterDefinitionActionType.Validate)
+										continue;
 									// all add/modify/replace/addOrModify/addOrReplace set these properties...
 									paramDefBuilder.Description = paramElem.Description;
 									paramDefBuilder.DataType = paramElem.DataType;
