@@ -150,6 +150,8 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 		/// </summary>
 		private void ReadParameterValues(XmlReader reader, ClassAttributeElement caElement)
 		{
+			if (reader.IsEmptyElement)
+				return;
 			int parentDepth = reader.Depth;
 			while (reader.Read())
 			{
