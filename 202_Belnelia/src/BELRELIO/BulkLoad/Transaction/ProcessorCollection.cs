@@ -81,6 +81,8 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 		/// </summary>
 		private void ReadServiceDefinitionReferences(XmlReader reader, IRepositoryItemBuilder builder, IDefinitionReaderContext definitionContext)
 		{
+			if (reader.IsEmptyElement)
+				return;
 			int depth = reader.Depth;
 			while (reader.Read())
 			{
@@ -166,6 +168,8 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 		/// </summary>
 		private void ReadHostDefinitions(XmlReader reader, IRepositoryItemBuilder builder, IDefinitionReaderContext definitionContext)
 		{
+			if (reader.IsEmptyElement)
+				return;
 			int depth = reader.Depth;
 			while (reader.Read())
 			{
