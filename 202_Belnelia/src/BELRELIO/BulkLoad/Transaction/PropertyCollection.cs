@@ -31,7 +31,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 			if( valueTypeName == null )
 			{
 				// This attribute is required for add action
-				if( definitionContext.Action != DefinitionActionType.Add && definitionContext.Action != DefinitionActionType.AddOrModify )
+				if( definitionContext.Action == DefinitionActionType.Add )
 					throw TransactionReaderException.MissingRequiredAttribute( reader, "ValueType" );
 				valueType = definitionBuilder.ValueType;
 			}
