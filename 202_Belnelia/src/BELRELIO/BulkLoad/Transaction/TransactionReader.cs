@@ -823,6 +823,9 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction {
 		/// top level are reported.
 		/// </summary>
 		private void ReadReferenceBlock(string tagname, TransactionReaderCollection collection) {
+			if (reader.IsEmptyElement) {
+				return;
+			}
 			int references=1;
 			while (reader.Read()) {
 				if (reader.NodeType == XmlNodeType.EndElement) {
