@@ -132,7 +132,7 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 
 		protected override bool IgnoreDescriptionValidationError(IRepositoryItem baseItem, IRepositoryItem newItem)
 		{
-			if (IsIgnoredItem(baseItem))
+			if (baseItem != null && IsIgnoredItem(baseItem))
 			{
 				return true;
 			}
