@@ -187,15 +187,16 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 			 */
 			if (!processed)
 			{
-				// Marked before the work runs, so a later pass returns true even if the first
-				// attempt failed.
+				// Marked before the work runs; the handling action keeps the mark only when its
+				// attempt succeeds.
 				processed = true;
 
 				if (!uomDefinition)
 				{
 					//Completing the "handling" UOM pending actions should complete the pending definition.
-					return ((QuantityTypeCollection)context.LookupCollection("QuantityTypeDefinition"))
+					processed = ((QuantityTypeCollection)context.LookupCollection("QuantityTypeDefinition"))
 						.ProcessPendingDefinitions((BELRELIO.UnitOfMeasure.IUnitOfMeasureDefinitionBuilder) builder, context);
+					return processed;
 				}
 
 				// A unit definition action reports success only on the pass where failures must be
