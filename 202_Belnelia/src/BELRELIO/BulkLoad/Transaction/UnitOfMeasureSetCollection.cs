@@ -144,6 +144,21 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 							{
 								if(reader.LocalName == "QuantityTypeInSet")
 								{
+									// A self-closing previous element has no end element, so it is
+									// committed here before the next one starts.
+									if(quantityTypeInSetBuilder != null)
+									{
+										if(qtInSet != null)
+										{
+											qtInSetColBuilder.Replace(qtInSet, quantityTypeInSetBuilder.Create());
+										}
+										else
+										{
+											qtInSetColBuilder.Add(quantityTypeInSetBuilder.Create());
+										}
+										quantityTypeInSetBuilder = null;
+										qtInSet = null;
+									}
 									string qtKey = reader.GetAttribute("QuantityType", null);
 									string defaultUOMKey = reader.GetAttribute("DefaultUOM", null);
 
@@ -173,8 +188,9 @@ namespace Belnelia.BELRELIO.BulkLoad.Transaction
 													quantityTypeInSetBuilder = qtInSetColBuilder.CreateQuantityTypeInSetBuilder();
 													// The existing entry is copied so the read-in
 													// DefaultUOM and UOMReferences override only what
-													// they state. When no entry exists, QuantityTypeID
-													// stays unset.
+													// they state. When no entry exists, the read-in
+													// quantity type is used.
+													quantityTypeInSetBuilder.QuantityTypeID = quantityType.ID;
 													qtInSet = (IQuantityTypeInSet) qtInSetColBuilder.Find(quantityType);
 													if (qtInSet != null)
 													{
