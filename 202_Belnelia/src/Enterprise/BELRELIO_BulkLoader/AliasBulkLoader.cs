@@ -88,7 +88,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
                 bool useName = this.FormatItemName(t, ri, ref key);
                 AbstractBulkLoader.WriteItemValue(writer, "Key", this.NameSpace, key);
                 if (useName)
-                    AbstractBulkLoader.WriteItemValue(writer, "Name", NameSpace, item.Name);
+                    AbstractBulkLoader.WriteItemValue(writer, "Name", NameSpace, ri.Name);
                 writer.WriteEndElement();
             }
             else
