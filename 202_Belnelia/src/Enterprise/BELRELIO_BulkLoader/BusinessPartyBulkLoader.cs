@@ -40,7 +40,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 			if (category != null)
 			{
 				WriteItemValue(writer, "BusinessPartyType", NameSpace,
-				   FormatedItemName(typeof(BELRELIO.BusinessParty.IBusinessPartyDefinition), category));
+				   FormatedItemName(typeof(BELRELIO.BusinessParty.IBusinessPartyTypeDefinition), category));
 			}
 		}
 	}
