@@ -334,10 +334,12 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 
 		private void ViewXmlFiles_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing is cancelled and the form is only hidden, so the instance and its tabs stay
-			// for reuse.
-			e.Cancel = true;
-			this.Visible = false;
+			// When the user closes it, closing is cancelled and the form is only hidden, so the
+			// instance and its tabs stay for reuse.
+			if (e.CloseReason == CloseReason.UserClosing) {
+				e.Cancel = true;
+				this.Visible = false;
+			}
 		}
 		#endregion
 	}
