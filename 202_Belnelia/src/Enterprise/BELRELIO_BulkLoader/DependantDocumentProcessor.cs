@@ -143,7 +143,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 					return SynchDocumentInstanceStateEnum.CompleteWithErrors;
 				else if (stateCountArray[(int)SynchDocumentInstanceStateEnum.CompleteWithErrors]> 0 &&
 					(stateCountArray[(int)SynchDocumentInstanceStateEnum.Pending] + stateCountArray[(int)SynchDocumentInstanceStateEnum.InProcess]) == 0)
-					return SynchDocumentInstanceStateEnum.Complete;
+					return SynchDocumentInstanceStateEnum.CompleteWithErrors;
 				else if ((stateCountArray[(int)SynchDocumentInstanceStateEnum.Pending] + stateCountArray[(int)SynchDocumentInstanceStateEnum.InProcess]) > 0)
 					return SynchDocumentInstanceStateEnum.InProcess;
 			}
