@@ -523,7 +523,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 					rll = null;
 				}
 
-				if (rll == null)
+				if (rll == null && !defOnlyRepoLookup.ContainsKey(itemType))
 				{
 					// Definition lookups use a separate content-query repository cached per item
 					// type; it is rebuilt when stale.
