@@ -44,7 +44,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 			// set.
 			IEquipmentType et = ((IEquipmentDefinition)item).EquipmentType;
 			if(et!=null)
-				WriteItemValue(writer, "EquipmentType", NameSpace, FormatedItemName(typeof(IEquipmentDefinition),et));	
+				WriteItemValue(writer, "EquipmentType", NameSpace, FormatedItemName(typeof(IEquipmentType),et));	
 
 			ILocationDefinition loc = ((IEquipmentDefinition)item).Location;
 			if(loc!=null)
