@@ -184,7 +184,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 							}
 							else
 							{
-								WriteItemValue( writer, "ParentNode", NameSpace, parent.Name );
+								WriteItemValue( writer, "ParentNode", NameSpace, GetNodeName( parent ) );
 							}
 						}
 						// The Reference element always holds both a Type and a Key, so the loader
