@@ -54,6 +54,8 @@ public class PartialExporter
 	private IRepository classRepo;
 	private IRepositoryController hierController;
 	private IRepository hierRepo;
+	private HashSet<IClassDefinition> visitedRefClasses = new HashSet<IClassDefinition>();
+	private HashSet<IHierarchyDefinition> visitedHierarchies = new HashSet<IHierarchyDefinition>();
 
 	public List<IRepositoryItem> PartialItems
 	{
@@ -416,11 +418,11 @@ public class PartialExporter
 	#region GetRefClass
 	/// <summary>
 	/// Follows attributes whose values are classes and expands each target through its parents, its
-	/// own referenced classes and its subclasses. Recursion here has no visited check of its own,
-	/// so termination relies on GetSubClasses and GetClassInfo only adding each class once.
+	/// own referenced classes and its subclasses. Each class is walked here at most once.
 	/// </summary>
 	private void GetRefClass(IClassDefinition item, IRepository repo)
 	{
+		if (!visitedRefClasses.Add(item)) return;
 
 		foreach (IClassAttributeDefinition cad in item.AllClassAttributeDefinitions)
 		{
@@ -428,9 +430,8 @@ public class PartialExporter
 			{
 				IClassDefinition refClass = cad.ReferencedClass;
 
-				// ParentClass is read before the null check below, so a null ReferencedClass fails
-				// at this line.
-				IClassDefinition cDParent = refClass.ParentClass;
+				// ParentClass is read only when a referenced class is set.
+				IClassDefinition cDParent = refClass != null ? refClass.ParentClass : null;
 				if (cDParent != null)
 				{
 					GetParentClasses(cDParent);
@@ -754,9 +755,8 @@ public class PartialExporter
 							IIdentifier id = hcn.RawContentIdentifier;
 							Belnelia.BELRELIO.Hierarchy.IHierarchyDefinition dep = hierRepo.Find(id) as Belnelia.BELRELIO.Hierarchy.IHierarchyDefinition;
 									// Nested hierarchies are expanded before being added. A
-									// hierarchy reachable through itself is therefore not marked
-									// as visited during its own walk.
-									if (dep != null && !partialItems.Contains(dep))
+									// hierarchy reachable through itself is walked only once.
+									if (dep != null && !partialItems.Contains(dep) && visitedHierarchies.Add(dep))
 									{
 										GetHierarchyNodes(dep);
 										partialItems.Add(dep);
