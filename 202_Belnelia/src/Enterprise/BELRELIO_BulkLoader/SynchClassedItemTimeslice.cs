@@ -237,7 +237,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
             else if (objectType == typeof(IClassAttributeDefinition))
             {
             }
-            else if (objectType == typeof(IClassAttributeStatusIndicator))
+            else if (typeof(IClassAttributeStatusIndicator).IsAssignableFrom(objectType))
             {
                 IClassAttributeStatusIndicator cav = (IClassAttributeStatusIndicator)caValue;
                 writer.WriteElementString("Value", BelrelioCommonNamespaceURI, cav.MetaData);
