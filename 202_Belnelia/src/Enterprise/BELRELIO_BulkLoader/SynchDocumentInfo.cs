@@ -139,8 +139,8 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
         /// </summary>
         public SynchDocumentInstanceStateEnum ProcessPendingDefinitions()
         {
-            // The state stays InProcess unless the repository update below finishes, and it stays
-            // InProcess for batched documents too.
+            // The state stays InProcess unless the repository update below finishes, or a batched
+            // document completes and leaves its repository update for later.
             processingState = SynchDocumentInstanceStateEnum.InProcess;
             SynchDocumentInstanceStateEnum stateResult = SynchDocumentInstanceStateEnum.Complete;
             SynchDocumentInstanceStateEnum resultOfStates = SynchDocumentInstanceStateEnum.Complete;
@@ -163,10 +163,11 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
             if (resultOfStates == SynchDocumentInstanceStateEnum.Complete)
             {
                 // A batched document (BatchID above zero) returns Complete without touching the
-                // repository. processingState stays InProcess, so UpdateRepoWithDocumentItems will
-                // not update it until the state is set to Complete elsewhere.
+                // repository. processingState is set to Complete, so UpdateRepoWithDocumentItems
+                // updates the repository later.
                 if (synchDocumentInstance.BatchID > 0)
                 {
+                    processingState = SynchDocumentInstanceStateEnum.Complete;
                     LogHelper.Debug(logger, "SynchDocumentInfo", "ProcessPendingDefinitions",
                         "Batched Document '{0}: 'Complete'. Processed '{1}' SynchItemDefinitionContext. Repository update will be processed later.", DocumentKey, synchItemContexts.Count);
                     // do an early return in order to skip the updateRepoWithDocmentItems call
@@ -195,7 +196,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
         /// <summary>
         /// Updates the repository only when processing has finished as Complete. If no repository
         /// was recorded earlier, the contexts are updated now and the first repository returned is
-        /// used.
+        /// used and recorded.
         /// </summary>
         public void UpdateRepoWithDocumentItems(Hashtable dirtyRepoList)
         {
@@ -215,6 +216,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
                             updatedRepository = tempRepo;
                         }
                     }
+                    this.updatedRepository = updatedRepository;
                 }
                 // testTrace
                 if (synchDocumentInstance.BatchID > 0)
