@@ -112,10 +112,9 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 		{
 			get
 			{
-				// Only the keys are returned, because CopyTo on a Hashtable copies keys when the
-				// target array is not of DictionaryEntry.
+				// Only the keys are returned, copied from the Keys collection of the Hashtable.
 				IIdentifier[] items = new IIdentifier[referencedItems.Count];
-				referencedItems.CopyTo(items, 0);
+				referencedItems.Keys.CopyTo(items, 0);
 				return items;
 			}
 		}
@@ -218,9 +217,9 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 					writer.WriteElementString("Name", synchItemTimeslice.BelrelioCommonNamespaceURI, item.Name);
 					writer.WriteElementString("ID", synchItemTimeslice.BelrelioCommonNamespaceURI, XmlConvert.ToString(item.ID));
 					writer.WriteElementString("Guid", synchItemTimeslice.BelrelioCommonNamespaceURI, XmlConvert.ToString(item.Guid));
-					// 'hh' is the 12-hour clock, so 13:05 and 01:05 both come out as 01:05; the
-					// 'Z' suffix is literal and the value is not converted to UTF.
-					writer.WriteElementString("TimeCreated", synchItemTimeslice.BelrelioCommonNamespaceURI, ((IIdentityAuditable)((ITimespanElement)item)).TimeCreated.ToString("yyyy'-'MM'-'dd'T'hh':'mm':'ss'Z'"));
+					// 'HH' is the 24-hour clock; times are held in UTC, so the 'Z' suffix is
+					// literal.
+					writer.WriteElementString("TimeCreated", synchItemTimeslice.BelrelioCommonNamespaceURI, ((IIdentityAuditable)((ITimespanElement)item)).TimeCreated.ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'Z'"));
 					writer.WriteStartElement("UserCreated", synchItemTimeslice.BelrelioCommonNamespaceURI);
 					IUserDefinition createdUserDef = ((IIdentityAuditable)((ITimespanElement)item)).UserCreated;
 					if (createdUserDef != null) 
@@ -257,13 +256,13 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 					// The ChangelogEntry will have the correct ID. 
 					writer.WriteValue(((IIdentifierID) ItemIdentifier).InstanceID);
 					writer.WriteEndElement();
-					// With no item left, DateTime.MinValue is written as 0001-01-01T12:00:00Z.
+					// With no item left, DateTime.MinValue is written as 0001-01-01T00:00:00Z.
 					DateTime deleteDateTime = DateTime.MinValue;
 					if (item != null)
 					{
 						deleteDateTime = ((ITimespanElement) item).LifetimeEnd;
 					}
-					writer.WriteElementString("DeleteDateTime", synchItemTimeslice.BelrelioCommonNamespaceURI, deleteDateTime.ToString("yyyy'-'MM'-'dd'T'hh':'mm':'ss'Z'"));
+					writer.WriteElementString("DeleteDateTime", synchItemTimeslice.BelrelioCommonNamespaceURI, deleteDateTime.ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'Z'"));
 					if (item != null) { writer.WriteElementString("Name", synchItemTimeslice.BelrelioCommonNamespaceURI, item.Name); }
 					// Receives a null item on a hard delete; the timeslice then looks the item up
 					// through FindDeleteItem.
