@@ -90,7 +90,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 
 		private void WritePropertyValue(XmlTextWriter writer, IPropertyValue pv, Hashtable referencedItems) {
 			writer.WriteStartElement("PhysicalPropertyValue", NamespaceURI);
-			writer.WriteElementString("Value", NamespaceURI, pv.Value.ToString());
+			writer.WriteElementString("Value", NamespaceURI, pv.Value is double ? XmlConvert.ToString((double) pv.Value) : pv.Value.ToString());
 			// A UOMID of zero or less is treated as no unit, and the UnitOfMeasure element is left
 			// out.
 			if (pv.UOMID > 0) {
