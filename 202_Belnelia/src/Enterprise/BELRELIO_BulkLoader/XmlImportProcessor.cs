@@ -442,6 +442,8 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
                                 // attribute.
                                 source = xmlReader.GetAttribute("Source");
                             }
+                            // Keeps the positions in processedReadersInfo in step with the readers.
+                            processedReadersInfo.Add(new Dictionary<Type, ProcessedCollectionInfo>());
                             OnError(this, new ImportProcessException(source, ex), null);
                         }
                         // Incremented on both paths, so the index always matches the reader's
@@ -478,6 +480,8 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 
                     IRepository repository = null;
                     ArrayList errList = new ArrayList();
+                    // The repository whose validation added each entry of errList, by position.
+                    List<IRepository> errRepositories = new List<IRepository>();
 
                     // Setup the IValidationEventListener
                     IValidationEventListener veListener = new XmlValidationEventListener(null, errList, 1000, innerIBM);
@@ -485,11 +489,11 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
                     IDictionary components = ws.ComponentNameList;
 
                     bool validationErrors = false;
-                    // Unlike the collection loop above, this loop casts every component to
+                    // Like the collection loop above, this loop skips components that are not
                     // IRepositoryController.
                     foreach (object controllerObject in components.Values)
                     {
-                        repository = ((IRepositoryController)controllerObject).GetRepository(null);
+                        repository = controllerObject is IRepositoryController ? ((IRepositoryController)controllerObject).GetRepository(null) : null;
                         // Repositories that are not IValidatable are skipped. Validation continues
                         // after a failure, so errList collects errors from every repository.
                         if (repository != null && repository is IValidatable)
@@ -512,6 +516,10 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
                             {
                                 validationErrors = true;
                             }
+                            while (errRepositories.Count < errList.Count)
+                            {
+                                errRepositories.Add(repository);
+                            }
                         }
                     }
                     // Errors are reported only after all repositories have been validated.
@@ -522,8 +530,10 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 
                         // see if errors have issued ....
                         ValidationException ve = null;
+                        int errIndex = 0;
                         foreach (Exception exception in errList)
                         {
+                            repository = errRepositories[errIndex++];
                             if (exception is ValidationException)
                             {
                                 ve = (ValidationException)exception;
@@ -582,6 +592,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
                 if (errorWriterInitialized)
                 {
                     // Closes the report of the last writer that received an error.
+                    errorWriterInitialized = false;
                     errorWriter.WriteEndElement();
                     errorWriter.Flush();
                 }
