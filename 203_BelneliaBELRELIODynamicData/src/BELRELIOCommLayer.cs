@@ -66,6 +66,12 @@ namespace Belnelia.BELRELIO.DynamicData
 		private IDbCommand readIntegerValueBeforeCmd = null;
 		private IDbCommand readIntegerValueAfterCmd = null;
 
+		/// <summary>
+		/// Comparison operator written into the current before and after command texts.
+		/// </summary>
+		private string valueBeforeOp = null;
+		private string valueAfterOp = null;
+
 		private IDbCommand readStringValuesCmd = null;
 		private IDbCommand readDoubleValuesCmd = null;
 		private IDbCommand readIntegerValuesCmd = null;
@@ -169,7 +175,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 						// The parameters are added in the same order they appear in the text,
 						// because OleDb binds them by position (see StoreSqlCommand).
-						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {1} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select max(TimeValid) from {1} where TimeValid <= {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, "ATBPCDynamicValueString");
+						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {1} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select max(TimeValid) from {1} where fkID = t1.fkID and TimeValid <= {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, "ATBPCDynamicValueString");
 						parm = readStringCurrentValueCmd.CreateParameter();
 						parm.ParameterName = prefix + "valueID";
 						readStringCurrentValueCmd.Parameters.Add(parm);
@@ -201,7 +207,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 						readDoubleCurrentValueCmd = GetDbCommand();
 
-						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {1} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select max(TimeValid) from {1} where TimeValid <= {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, "ATBPCDynamicValueDouble");
+						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {1} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select max(TimeValid) from {1} where fkID = t1.fkID and TimeValid <= {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, "ATBPCDynamicValueDouble");
 						parm = readDoubleCurrentValueCmd.CreateParameter();
 						parm.ParameterName = prefix + "valueID";
 						readDoubleCurrentValueCmd.Parameters.Add(parm);
@@ -231,7 +237,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 						readIntegerCurrentValueCmd = GetDbCommand();
 
-						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {1} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select max(TimeValid) from {1} where TimeValid <= {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, "ATBPCDynamicValueInteger");
+						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {1} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select max(TimeValid) from {1} where fkID = t1.fkID and TimeValid <= {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, "ATBPCDynamicValueInteger");
 						parm = readIntegerCurrentValueCmd.CreateParameter();
 						parm.ParameterName = prefix + "valueID";
 						readIntegerCurrentValueCmd.Parameters.Add(parm);
@@ -344,6 +350,14 @@ namespace Belnelia.BELRELIO.DynamicData
 			if (before)
 				op = "<";
 
+			if (op != valueBeforeOp)
+			{
+				ReleaseCommand(ref readStringValueBeforeCmd);
+				ReleaseCommand(ref readDoubleValueBeforeCmd);
+				ReleaseCommand(ref readIntegerValueBeforeCmd);
+				valueBeforeOp = op;
+			}
+
 			try
 			{
 				if (tagInfo.DataTypeID == 1)
@@ -354,8 +368,8 @@ namespace Belnelia.BELRELIO.DynamicData
 
 						readStringValueBeforeCmd = GetDbCommand();
 
-						// The op value is written into the SQL text only when the command is first
-						// built. Later calls reuse that text whatever before is.
+						// The op value is written into the SQL text when the command is built. The
+						// commands are rebuilt whenever op changes.
 						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select max(TimeValid) from {2} where TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueString");
 						parm = readStringValueBeforeCmd.CreateParameter();
 						parm.ParameterName = prefix + "valueID";
@@ -499,6 +513,14 @@ namespace Belnelia.BELRELIO.DynamicData
 			if (after)
 				op = ">";
 
+			if (op != valueAfterOp)
+			{
+				ReleaseCommand(ref readStringValueAfterCmd);
+				ReleaseCommand(ref readDoubleValueAfterCmd);
+				ReleaseCommand(ref readIntegerValueAfterCmd);
+				valueAfterOp = op;
+			}
+
 			try
 			{
 				if (tagInfo.DataTypeID == 1)
@@ -509,8 +531,8 @@ namespace Belnelia.BELRELIO.DynamicData
 
 						readStringValueAfterCmd = GetDbCommand();
 
-						// As with the before query, the comparison operator is fixed when the
-						// command is first created.
+						// As with the before query, the comparison operator is written into the
+						// text when the command is created.
 						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select min(TimeValid) from {2} where TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueString");
 						parm = readStringValueAfterCmd.CreateParameter();
 						parm.ParameterName = prefix + "valueID";
@@ -1040,6 +1062,15 @@ namespace Belnelia.BELRELIO.DynamicData
 		private IDbCommand GetDbCommand()
 		{
 			return GetDbConnection().CreateCommand();
+		}
+
+		private static void ReleaseCommand(ref IDbCommand cmd)
+		{
+			if (cmd != null)
+			{
+				cmd.Dispose();
+				cmd = null;
+			}
 		}
 
 		/// <summary>
