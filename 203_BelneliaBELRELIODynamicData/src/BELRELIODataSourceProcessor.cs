@@ -476,7 +476,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 		/// <summary>
 		/// Subscribes a collection to the tag for belrelioReference under the given query, creating the
-		/// shared TagDefinition on first use. Each call adds one resolved-property reference, which
+		/// shared TagDefinition on first use. Creating it adds one resolved-property reference, which
 		/// ReleaseUnReferencedTags later releases once.
 		/// </summary>
 		public void AddTag (ScheduledDataDefinitionCollection scheduledDataDefinitionCollection, int dataDefinitionID, string belrelioReference,
@@ -516,9 +516,9 @@ namespace Belnelia.BELRELIO.DynamicData
 					tagsByBelrelioReference.Add(belrelioReference, tagDef);
 					tagsByID.Add(tagDefinitionID, tagDef);
 					tagExists = false;
+					dynamicDataCacheController.ResolvedPropertyAddRef(belrelioReference);
 				}
 
-				dynamicDataCacheController.ResolvedPropertyAddRef(belrelioReference);
 				// The delegate instances are passed to the collection, which keeps them.
 				// RemoveTags needs those exact instances to unsubscribe.
 				UpdateTagValueDel tagUpdateDelegate   = new UpdateTagValueDel(scheduledDataDefinitionCollection.OnSampleUpdate);
@@ -729,19 +729,19 @@ namespace Belnelia.BELRELIO.DynamicData
 			// the same release time so we can look up this releasetime later
 			DateTime releaseTime = DateTime.UtcNow.AddSeconds( 30 );
 
-			// releasedTags needs a unique key, and SortedDictionary.Add throws on a duplicate. The
-			// time is bumped by 1 ms until it is free. This check runs outside the lock.
-			while( releasedTags.ContainsKey(releaseTime) )
-			{
-				releaseTime = releaseTime.AddMilliseconds(1);	
-			}
-
 			#endregion
 
 			Dictionary<Guid, TagDefinition> removeReleaseTags = new Dictionary<Guid, TagDefinition>();
 
 			lock (this)
 			{
+				// releasedTags needs a unique key, and SortedDictionary.Add throws on a duplicate. The
+				// time is bumped by 1 ms until it is free. This check runs inside the lock.
+				while( releasedTags.ContainsKey(releaseTime) )
+				{
+					releaseTime = releaseTime.AddMilliseconds(1);	
+				}
+
 				#region Remove
 				ArrayList tagList = scheduledDataDefinitionCollection.GetTagList(this);
 				if (tagList != null)
@@ -778,12 +778,12 @@ namespace Belnelia.BELRELIO.DynamicData
 					}
 				}
 				#endregion // Remove
-			}
-			// Add to The Released Tag List *Only* if there are actual tags to release
 
-			if( removeReleaseTags.Count > 0 )
-			{
-				releasedTags.Add( releaseTime, removeReleaseTags );
+				// Add to The Released Tag List *Only* if there are actual tags to release
+				if( removeReleaseTags.Count > 0 )
+				{
+					releasedTags.Add( releaseTime, removeReleaseTags );
+				}
 			}
 
 			return ( removeReleaseTags.Count );
@@ -843,7 +843,7 @@ namespace Belnelia.BELRELIO.DynamicData
 									(int)sampleRate.TotalMilliseconds, tagDef.AssociatedExternalKeys);
 
 								// and remove it from the tags hashtable
-								int queryHashCode = tagDef.DataValueQuery.GetHashCode();
+								int queryHashCode = tagDef.DataValueQuery != null ? tagDef.DataValueQuery.GetHashCode() : 0;
 
 								Hashtable tagsByBelrelioReference = (Hashtable)tags[queryHashCode];
 
