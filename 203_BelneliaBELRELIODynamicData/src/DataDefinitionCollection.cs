@@ -528,7 +528,11 @@ namespace Belnelia.BELRELIO.DynamicData
                 {
                     // StopUpdate left AutoUpdatePending without stopping the controller, so the
                     // stop is finished here once the controller has started.
-                    StopUpdate();
+                    dataCacheController.StopUpdate(this);
+                    lock (this)
+                    {
+                        subscriptionState = SubscriptionState.NoSubscription;
+                    }
                 }
             }
         }
@@ -551,8 +555,8 @@ namespace Belnelia.BELRELIO.DynamicData
                     (subscriptionState == SubscriptionState.AsyncUpdate))
                 {
                     // A pending start has not reached the controller yet, so it is only marked
-                    // Closing; StartUpdate sees that state and calls StopUpdate again when its
-                    // start call returns.
+                    // Closing; StartUpdate sees that state and stops the controller itself when
+                    // its start call returns.
                     if (subscriptionState != SubscriptionState.AutoUpdatePending)
                     {
                         needToStop = true;
@@ -657,6 +661,7 @@ namespace Belnelia.BELRELIO.DynamicData
             {
                 defCount++;
                 referenceDDC = null;
+                externalKeyLookup.Remove(((IDataDefinition)dataDefCollection[dataDefinition.ID]).ExternalKey);
                 dataDefCollection.Remove(dataDefinition.ID);
                 LoggerUtils.Debug(logger, this, null, "Remove", "DataDefinition {0} removed", dataDefinition.ID);
             }
@@ -682,6 +687,8 @@ namespace Belnelia.BELRELIO.DynamicData
 
                 foreach (IDataDefinition DD in ddToRemove)
                 {
+                    referenceDDC = null;
+                    externalKeyLookup.Remove(DD.ExternalKey);
                     dataDefCollection.Remove(DD.ID);
                 }
             }
@@ -991,8 +998,8 @@ namespace Belnelia.BELRELIO.DynamicData
                             if (!externalKeyLookup.Contains(dataDefinition.ExternalKey))
                             {
                                 // The external key is indexed before the ID entry is added; this
-                                // is the only place that adds to externalKeyLookup, and only Clear
-                                // and Close empty it.
+                                // is the only place that adds to externalKeyLookup; Remove, Clear
+                                // and Close take entries out of it.
                                 externalKeyLookup.Add(dataDefinition.ExternalKey, dataDefinition);
                             }
                             else
