@@ -1045,6 +1045,8 @@ namespace Belnelia.BELRELIO.DynamicData
                 // SyncRequest and an AsyncRequest on the same collection therefore get separate
                 // reader collections.
                 string cacheKey = command.DataDefinitions.Guid.ToString() + command.Operation.ToString();
+                lock (dynamicDataReaderCollectionOperationCache)
+                {
                 if (!dynamicDataReaderCollectionOperationCache.TryGetValue(cacheKey, out primaryReaderCollection))
                 {
                     ITagDefinitionLookup lookup = null;
@@ -1098,6 +1100,7 @@ namespace Belnelia.BELRELIO.DynamicData
                             throw new InsufficientMemoryException("Cannot create new primary DynamicDataReaderCollection class.");
                         }
                     }
+                }
                 }
 
                 if (primaryReaderCollection != null)
@@ -1391,11 +1394,14 @@ namespace Belnelia.BELRELIO.DynamicData
         {
             // Closes every cached reader and empties the cache, so a later request builds new
             // readers.
-            foreach (DynamicDataReaderCollection reader in dynamicDataReaderCollectionOperationCache.Values)
+            lock (dynamicDataReaderCollectionOperationCache)
             {
-                reader.Close();
+                foreach (DynamicDataReaderCollection reader in dynamicDataReaderCollectionOperationCache.Values)
+                {
+                    reader.Close();
+                }
+                dynamicDataReaderCollectionOperationCache.Clear();
             }
-            dynamicDataReaderCollectionOperationCache.Clear();
         }
 
         public void Dispose()
