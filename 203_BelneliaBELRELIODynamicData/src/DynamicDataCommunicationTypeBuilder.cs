@@ -133,7 +133,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
         /// <summary>
         /// Carries the kind over from the copied item so that a later Create builds the same kind.
-        /// An item matching none of the three interfaces throws InvalidOperationException after
+        /// An item matching none of the four interfaces throws InvalidOperationException after
         /// base.Copy has already run.
         /// </summary>
         public override void Copy(IIdentity initialState)
@@ -151,6 +151,10 @@ namespace Belnelia.BELRELIO.DynamicData
             else if (initialState is IDynamicDataEnterpriseConnectCommunicationType)
             {
                 communicationType = typeof(IDynamicDataEnterpriseConnectCommunicationType);
+            }
+            else if (initialState is IDynamicDataAdoDotNetCommunicationType)
+            {
+                communicationType = typeof(IDynamicDataAdoDotNetCommunicationType);
             }
             else
             {
