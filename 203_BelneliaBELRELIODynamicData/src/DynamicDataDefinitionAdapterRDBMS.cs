@@ -25,11 +25,15 @@ namespace Belnelia.BELRELIO.DynamicData
 		override protected void PostFill(IQuery query, IRepository repositorySource, IRepository repositoryTarget)
 		{
 			// Value references are loaded after the fill. The target must be an
-			// IDynamicDataRepository and the query must be an IDynamicDataQuery, or the casts
-			// throw.
+			// IDynamicDataRepository, or the cast throws. A single definition is wrapped in a
+			// one-element query.
 			if (query is IDynamicDataQuery || query is Belnelia.BELRELIO.DataDefinition.IDynamicDefinition)
 			{
 				DynamicValueReferenceCollection refs = (DynamicValueReferenceCollection)((IDynamicDataRepository)repositoryTarget).DynamicValueReferences;
+				if (query is Belnelia.BELRELIO.DataDefinition.IDynamicDefinition)
+				{
+					query = new DynamicDataQuery(new Belnelia.BELRELIO.DataDefinition.IDynamicDefinition[] { (Belnelia.BELRELIO.DataDefinition.IDynamicDefinition)query });
+				}
 				refs.LoadDynamicValueReferences((IDynamicDataQuery)query);
 			}
 		}
