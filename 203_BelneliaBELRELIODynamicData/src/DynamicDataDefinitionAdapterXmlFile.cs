@@ -156,6 +156,8 @@ namespace Belnelia.BELRELIO.DynamicData
 
 			ISqlTableDefinitionCollectionBuilder collectionBuilder = ((ISqlQueryDefinitionBuilder)builder).TableDefinitions;
 			ISqlTableDefinitionBuilder tableBuilder = collectionBuilder.CreateSqlTableDefinitionBuilder();
+			if (reader.IsEmptyElement)
+				return;
 			while (reader.Read())
 			{
 				if(reader.NodeType == XmlNodeType.Element)
@@ -313,6 +315,8 @@ namespace Belnelia.BELRELIO.DynamicData
 
 			ISqlParameterDefinitionCollectionBuilder collectionBuilder = ((ISqlQueryDefinitionBuilder)builder).ParameterDefinitions;
 			ISqlParameterDefinitionBuilder paramBuilder = collectionBuilder.CreateSqlParameterDefinitionBuilder();
+			if (reader.IsEmptyElement)
+				return;
 			while (reader.Read())
 			{
 				if(reader.NodeType == XmlNodeType.Element)
