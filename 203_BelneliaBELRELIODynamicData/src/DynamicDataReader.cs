@@ -133,7 +133,7 @@ namespace Belnelia.BELRELIO.DynamicData
             {
                 dataSourceProcessor.Close();
                 // Setting this to null makes the next read create a new processor. Note that
-                // tagDefinitionFactory is created only together with a new processor.
+                // tagDefinitionFactory is created whenever the tag list is rebuilt.
                 dataSourceProcessor = null;
             }
         }
@@ -367,8 +367,14 @@ namespace Belnelia.BELRELIO.DynamicData
                         // History queries resolve at the pass time, not at a query time.
                         result = dynamicDataCacheController.ComponentServices.ParseIdentifier(repoList, dataDefinition.Name, now, ref componentIdentifier, ref parseResult, ref obj);
 
+                        if (result is Exception)
+                        {
+                            dataValue.Status = DataValueStatus.InvalidOrMissingDataQuery;
+                            dataValue.AddErrorLog(DateTime.UtcNow, "DynamicDataReader", ((Exception)result).Message);
+                            cmd.StoreDataValue(dataDefinition.ID, dataValue.CreateDataValue());
+                        }
                         // Check for a seam date timespan item
-                        if (obj is ITimespanElement)
+                        else if (obj is ITimespanElement)
                         {
                             if (splitName.Length > 1)
                             {
@@ -408,9 +414,12 @@ namespace Belnelia.BELRELIO.DynamicData
                                     }
                                 }
                                 int last = transTimes.Length - 1;
-                                // This assumes at least two transition times. With one, last - 1
-                                // is -1; with none, last is -1.
-                                samples[last] = new Sample(transTimes[last], samples[last - 1].Quality, samples[last - 1].Value);
+                                // With fewer than two transition times there is no span, so no
+                                // samples are added.
+                                if (last > 0)
+                                    samples[last] = new Sample(transTimes[last], samples[last - 1].Quality, samples[last - 1].Value);
+                                else
+                                    samples = new ISample[0];
                                 dataValue.AddSamples(samples);
                                 cmd.StoreDataValue(dataDefinition.ID, dataValue.CreateDataValue());
                             }
@@ -467,10 +476,10 @@ namespace Belnelia.BELRELIO.DynamicData
                                 {
                                     dataDefinition = (DataDefinition)((Object[])entry.Value)[0];
                                     dynamicDefinition = (IDynamicDefinition)((Object[])entry.Value)[1];
-                                    // tagDefinitionFactory is assigned only when the processor is
-                                    // created in this same call. If the tag list is cleared while
-                                    // the processor already exists, this line runs with a null
-                                    // factory.
+                                    // tagDefinitionFactory is created here when the processor
+                                    // already existed before this call.
+                                    if (tagDefinitionFactory == null)
+                                        tagDefinitionFactory = new TagDefinitionFactory(dynamicDataCacheController.ComponentServices, repo, dataSourceDefinition);
                                     tagDefinition = tagDefinitionFactory.CreateTagDefinition(dataDefinition, dynamicDefinition);
                                     // Makes the adapter keep the read sample on the tag
                                     // definition, where SampleData picks it up below.
