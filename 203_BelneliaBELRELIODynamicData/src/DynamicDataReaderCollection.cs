@@ -85,9 +85,8 @@ namespace Belnelia.BELRELIO.DynamicData
                 object oreplacementsMade = null;
 
                 object oIdentifierConvertedValue = null;
-                // Declared outside the loop, so it keeps its value between items. If a by-name
-                // item fails to resolve, it still holds the definition from the previous
-                // successful item, and that item's definition is the one passed on below.
+                // Declared outside the loop. If a by-name item fails to resolve, it is reset to
+                // null, so no definition is passed on below for that item.
                 IDynamicDefinition dynamicDefinition = null;
 
                 foreach (DataDefinition dataDef in dataDefinitionCollection)
@@ -130,6 +129,7 @@ namespace Belnelia.BELRELIO.DynamicData
                             }
                             else
                             {
+                                dynamicDefinition = null;
                                 // Access denied gets a fixed message instead of the exception
                                 // text. Both exception branches log at debug level only, and the
                                 // error itself is recorded on the item's own collection.
