@@ -543,9 +543,8 @@ namespace Belnelia.BELRELIO.DynamicData
 		{
 			get
 			{
-				// SyncRoot is the controller itself, which is the lock the cache controller uses,
-				// not the lock that guards the collection list.
-				return this;
+				// SyncRoot is the table itself, which is the lock that guards the collection list.
+				return this.dataDefinitionCollections;
 			}
 		}
 
