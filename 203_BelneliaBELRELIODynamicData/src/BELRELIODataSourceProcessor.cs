@@ -156,6 +156,7 @@ namespace Belnelia.BELRELIO.DynamicData
 	/// Comm layer for BELRELIO sources. Every operation is handed to the communication controller. When
 	/// no controller is available, each one returns a neutral result instead of throwing.
 	/// </summary>
+	[Serializable]
 	public class BELRELIOSourceBELRELIOCommLayer : DynamicDataCommunicationLayer
 	{
 		public BELRELIOSourceBELRELIOCommLayer (IDynamicDataCommunicationLayerBuilder builder)
@@ -303,6 +304,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 	#region BPDSourceEnterpriseConnectCommLayer Class
 
+	[Serializable]
 	public class BPDSourceEnterpriseConnectCommLayer : DynamicDataCommunicationLayer
 	{
 		public BPDSourceEnterpriseConnectCommLayer( IDynamicDataCommunicationLayerBuilder builder )

@@ -14,6 +14,7 @@ namespace Belnelia.BELRELIO.DynamicData
 	/// Communication layer description that declares which data field attributes a database-bound
 	/// definition must supply.
 	/// </summary>
+	[Serializable]
 	public class DatabaseSourceAdoDotNetCommLayer : DynamicDataCommunicationLayer
 	{
         /// <summary>

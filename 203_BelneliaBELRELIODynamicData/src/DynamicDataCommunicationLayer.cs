@@ -13,6 +13,7 @@ namespace Belnelia.BELRELIO.DynamicData
 	/// read once in the constructor, so later changes to the builder do not reach a layer that
 	/// already exists.
 	/// </summary>
+	[Serializable]
 	public abstract class DynamicDataCommunicationLayer : IDynamicDataCommunicationLayer
 	{
         #region Static Fields
@@ -29,6 +30,7 @@ namespace Belnelia.BELRELIO.DynamicData
 		protected readonly string connectionStr;
 		private readonly int timeout;
 		private readonly IQueryProcessor queryProcessor;
+		[NonSerialized]
 		private IDynamicDataCommunicationController commController;
 
 		#endregion

@@ -77,9 +77,13 @@ namespace Belnelia.BELRELIO.DynamicData
 		protected DynamicDataSourceDefinition(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
-			// Only the base class restores state here. Anything this class adds to GetObjectData
+			// The base class restores its own state. Anything this class adds to GetObjectData
 			// must also be read back in this constructor.
 			this.dynSourceType = null;
+			this.sourceTypeID = info.GetInt32("DynamicDataSourceDefinition.SourceTypeID");
+			this.commLayersID = info.GetInt32("DynamicDataSourceDefinition.CommLayersID");
+			this.communicationLayers = (IDynamicDataCommunicationLayer[])info.GetValue(
+				"DynamicDataSourceDefinition.CommunicationLayers", typeof(IDynamicDataCommunicationLayer[]));
 		}
 
 
@@ -91,9 +95,13 @@ namespace Belnelia.BELRELIO.DynamicData
 		[SecurityPermission(SecurityAction.Demand, SerializationFormatter=true)]
 		public override void GetObjectData (SerializationInfo info, StreamingContext context)
 		{
-			// Adds no entries of its own, matching the deserializing constructor, which reads
-			// none.
+			// Adds the source type ID, layers ID and layer array, matching the deserializing
+			// constructor, which reads them back.
 			base.GetObjectData (info, context);
+			info.AddValue("DynamicDataSourceDefinition.SourceTypeID", this.sourceTypeID);
+			info.AddValue("DynamicDataSourceDefinition.CommLayersID", this.commLayersID);
+			info.AddValue("DynamicDataSourceDefinition.CommunicationLayers", this.communicationLayers,
+				typeof(IDynamicDataCommunicationLayer[]));
 		}
 
 		#endregion
@@ -219,6 +227,7 @@ namespace Belnelia.BELRELIO.DynamicData
 				oneTypeDiff = new ItemDifference(
 					String.Format("CommLayerType: '{0}'", kvp.Value.CommunicationType.Name), commLayersDiff);
 				
+				oldValue = null;
 				if (oldCommLayer != null)
 					oldValue = oldCommLayer.Name;
 				// Each layer gets its own heading named after its communication type. Name,

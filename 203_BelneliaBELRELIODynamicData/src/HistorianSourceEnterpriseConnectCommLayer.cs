@@ -13,6 +13,7 @@ namespace Belnelia.BELRELIO.DynamicData
 	/// Describes the DataField attributes for an EnterpriseConnect layer. They are taken from the
 	/// XML connection string's parameters element.
 	/// </summary>
+	[Serializable]
 	public class HistorianSourceEnterpriseConnectCommLayer: DynamicDataCommunicationLayer
 	{
 		public HistorianSourceEnterpriseConnectCommLayer(IDynamicDataCommunicationLayerBuilder builder) : base(builder)

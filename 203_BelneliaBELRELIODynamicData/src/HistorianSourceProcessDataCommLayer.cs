@@ -13,6 +13,7 @@ namespace Belnelia.BELRELIO.DynamicData
 	/// Describes and serves process-data values for the historian. All reads and writes are
 	/// delegated to the comm controller that the base class returns.
 	/// </summary>
+	[Serializable]
 	public class HistorianSourceProcessDataCommLayer: DynamicDataCommunicationLayer
 	{
 		public HistorianSourceProcessDataCommLayer(IDynamicDataCommunicationLayerBuilder builder) : base(builder)
