@@ -291,18 +291,21 @@ namespace Belnelia.BELRELIO.DynamicData
         }
 
         /// <summary>
-        /// Moves past layer rows whose definition ID is lower than objectID, then takes every row
-        /// matching both objectID and timeBeg. Returns false once the reader runs out of rows.
+        /// Moves past layer rows whose definition ID is lower than objectID, or equal with an earlier
+        /// slice start, then takes every row matching both objectID and timeBeg. Returns false once
+        /// the reader runs out of rows.
         /// </summary>
         private bool ProcessCommLayerRecords(int objectID, DateTime timeBeg, IRepositoryItemBuilder builder, IDataReader commLayerReader)
         {
             bool moreRecords = true;
-            if (adoUtil.ReadInt32(commLayerReader, 0) < objectID)
+            if (adoUtil.ReadInt32(commLayerReader, 0) < objectID ||
+                (adoUtil.ReadInt32(commLayerReader, 0) == objectID && adoUtil.ReadDateTime(commLayerReader, 1) < timeBeg))
             {
                 while (true)
                 {
                     DiagnosticLog.Debug("************ Skipping a CommLayer Record. **************");
-                    if (adoUtil.ReadInt32(commLayerReader, 0) >= objectID)
+                    if (adoUtil.ReadInt32(commLayerReader, 0) > objectID ||
+                        (adoUtil.ReadInt32(commLayerReader, 0) == objectID && adoUtil.ReadDateTime(commLayerReader, 1) >= timeBeg))
                         break;
                     bool moreRows = commLayerReader.Read();
                     moreRecords = moreRows;
