@@ -182,8 +182,8 @@ namespace Belnelia.BELRELIO.DynamicData
                         uniqueNamedValues.Add(aVal.Name, aVal);
                 }
 				// A non-empty value on this reference's definition replaces the source value of
-				// the same name. A required attribute with no value gets a failure entry, and an
-				// optional one keeps any source value.
+				// the same name. A required attribute with no value here or at the source gets a
+				// failure entry, and any attribute with no value here keeps its source value.
 				foreach(IDataFieldAttribute iAttr in defs)
 				{
 					string v = dynamicDefinition.AttributeValue(iAttr.Name);
@@ -194,7 +194,7 @@ namespace Belnelia.BELRELIO.DynamicData
                         uniqueNamedValues.Add(iAttr.Name, new DataFieldAttributeValue(iAttr.Name, iAttr.Description,
 								iAttr.Required, v));
 					}
-					else if( iAttr.Required )
+					else if( iAttr.Required && !uniqueNamedValues.Contains(iAttr.Name) )
 					{
 						// The failure entry carries this StringBuilder itself as its value, not a
 						// string.
