@@ -387,7 +387,7 @@ namespace Belnelia.BELRELIO.DynamicData
 					}
 				}
 			}
-			return false;
+			return base.CanProcess(queryType, resultType);
 		}
 	}
 }
