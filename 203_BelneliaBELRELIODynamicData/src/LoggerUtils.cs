@@ -125,6 +125,9 @@ namespace Belnelia.BELRELIO.DynamicData
             {
                 // Append the context of the logging source:
                 StringBuilder msg = new StringBuilder();
+                AppendSourceClass(msg, sourceClass, logger);
+                msg.Append('.');
+                AppendSourceMember(msg, sourceMember);
                 // Only collection and tag-list contexts are recognized; any other object adds no
                 // context.
                 if (null != loggingClass && loggingClass is IDataDefinitionCollection)
