@@ -55,9 +55,9 @@ namespace Belnelia.BELRELIO.DynamicData
                     this.interval = new TimeSpan(0, 0, period);
                     break;
                 case PeriodUnits.Milliseconds :
-                    // The four-argument TimeSpan constructor takes days, hours, minutes and
-                    // seconds, so 250 here gives 250 days, not 250 milliseconds.
-                    this.interval = new TimeSpan(0, 0, 0, period);
+                    // The five-argument TimeSpan constructor takes days, hours, minutes,
+                    // seconds and milliseconds, so 250 here gives 250 milliseconds.
+                    this.interval = new TimeSpan(0, 0, 0, 0, period);
                     break;
                 default :
                     break;
