@@ -100,13 +100,8 @@ namespace Belnelia.BELRELIO.DynamicData
 				long cnt = (currentTime.Ticks - baseTime.Ticks)/updateRate.Ticks + 1;
 				DateTime newSchedule = new DateTime(baseTime.Ticks + cnt*updateRate.Ticks);
 
-				// The offset is added again here on top of a slot that already carries it, so each
-				// catch-up moves the schedule a further offset away from the grid.
-				if (updateOffset.Ticks > 0)
-				{
-					newSchedule = newSchedule + updateOffset;
-				}
-
+				// The missed slot already carries the offset, so the new slot stays on the same
+				// offset grid as the initial schedule.
 				nextSchedule = newSchedule;
 				LoggerUtils.Info(logger, dataDefinitionCollection, null, "CalculateNextSchedule", "Adjusted next schedule by {0} intervals", cnt);
 			}
