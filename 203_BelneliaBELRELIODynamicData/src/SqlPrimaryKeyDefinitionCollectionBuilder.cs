@@ -209,8 +209,8 @@ namespace Belnelia.BELRELIO.DynamicData
 			if (array.Rank != 1)
 				throw LogHelper.Throwing(logger, Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 
-			if (Count > 0 && index >= Count)
-				throw LogHelper.Throwing(logger, Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+			if (Count > 0 && index >= array.Length)
+				throw LogHelper.Throwing(logger, Level.Info, null, "CopyTo", new ArgumentException("must be less than the array length", "index"));
 
 			if (array.Length - index < Count)
 				throw LogHelper.Throwing(logger, Level.Info, null, "CopyTo", new ArgumentException("Not enough space to copy", "index"));
