@@ -8,6 +8,7 @@ using Belnelia.Enterprise.Repository.Constraint;
 namespace Belnelia.BELRELIO.DynamicData
 {
 
+    [Serializable]
     public class SqlColumnDefinition : ISqlColumnDefinition
     {
         public SqlColumnDefinition(

@@ -6,6 +6,7 @@ using Belnelia.Enterprise.Repository.Constraint;
 
 namespace Belnelia.BELRELIO.DynamicData
 {
+	[Serializable]
 	public class SqlColumnDefinitionCollection : ISqlColumnDefinitionCollection, ICollection
     {
         public SqlColumnDefinitionCollection(

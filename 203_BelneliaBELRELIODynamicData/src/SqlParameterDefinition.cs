@@ -8,6 +8,7 @@ namespace Belnelia.BELRELIO.DynamicData
 	/// Immutable snapshot of a parameter definition builder, taken when the definition is created;
 	/// later builder edits do not reach it.
 	/// </summary>
+	[Serializable]
 	public class SqlParameterDefinition :  ISqlParameterDefinition
 	{
 		readonly private ISqlParameterDefinitionCollection sqlParameterDefinitionCollection;

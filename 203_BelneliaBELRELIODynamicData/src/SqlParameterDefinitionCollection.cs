@@ -9,6 +9,7 @@ namespace Belnelia.BELRELIO.DynamicData
 	/// <summary>
 	/// Read-only parameter definitions built from a builder collection, keyed by ID.
 	/// </summary>
+	[Serializable]
 	public class SqlParameterDefinitionCollection : ISqlParameterDefinitionCollection
 	{
         static readonly log4net.ILog logger = log4net.LogManager.GetLogger(typeof(SqlParameterDefinitionCollection));

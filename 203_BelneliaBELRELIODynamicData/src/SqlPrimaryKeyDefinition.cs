@@ -8,6 +8,7 @@ namespace Belnelia.BELRELIO.DynamicData
 	/// Primary key snapshot: it keeps a column ID, resolved on each access, and its own copy of the
 	/// key parameter definition.
 	/// </summary>
+	[System.Serializable]
 	public class SqlPrimaryKeyDefinition : ISqlPrimaryKeyDefinition
 	{
 		readonly private SqlPrimaryKeyDefinitionCollection primaryKeyDefCollection;

@@ -14,6 +14,7 @@ namespace Belnelia.BELRELIO.DynamicData
 	/// The collection of SQL Primary Key definitions within a Sql Table Definition, keyed by the ID of the key column.
 	/// </remarks>
 	[CLSCompliant(false)]
+	[Serializable]
 	public class SqlPrimaryKeyDefinitionCollection : ISqlPrimaryKeyDefinitionCollection
 	{
 		/// <summary>

@@ -8,9 +8,8 @@ using Belnelia.Enterprise;
 namespace Belnelia.BELRELIO.DynamicData
 {
     /// <summary>
-    /// Only base-class state takes part in serialization. GetObjectData adds nothing, and the
-    /// deserialization constructor sets none of the fields declared here, so they stay 0 or null
-    /// after deserialization.
+    /// Base-class state and the fields declared here take part in serialization. GetObjectData adds
+    /// the fields, and the deserialization constructor restores them.
     /// </summary>
     [Serializable]
     public class SqlQueryDefinition : ClassedItem, ISqlQueryDefinition 
@@ -52,6 +51,14 @@ namespace Belnelia.BELRELIO.DynamicData
         protected SqlQueryDefinition(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            this.timeBeginColumnID = info.GetInt32("timeBeginColumnID");
+            this.timeEndColumnID = info.GetInt32("timeEndColumnID");
+            this.whereClause = info.GetString("whereClause");
+            this.orderBy = info.GetString("orderBy");
+            this.tableDefinitionsID = info.GetInt32("tableDefinitionsID");
+            this.parameterDefinitionsID = info.GetInt32("parameterDefinitionsID");
+            this.tableDefinitionCollection = (ISqlTableDefinitionCollection)info.GetValue("tableDefinitionCollection", typeof(ISqlTableDefinitionCollection));
+            this.parameterDefinitionCollection = (ISqlParameterDefinitionCollection)info.GetValue("parameterDefinitionCollection", typeof(ISqlParameterDefinitionCollection));
         }
 
         [System.Security.Permissions.SecurityPermissionAttribute(System.Security.Permissions.SecurityAction.Demand,
@@ -60,6 +67,14 @@ namespace Belnelia.BELRELIO.DynamicData
         {
             // The parent's GetObjectData does all the enterprise work.
             base.GetObjectData(info, context);
+            info.AddValue("timeBeginColumnID", this.timeBeginColumnID);
+            info.AddValue("timeEndColumnID", this.timeEndColumnID);
+            info.AddValue("whereClause", this.whereClause);
+            info.AddValue("orderBy", this.orderBy);
+            info.AddValue("tableDefinitionsID", this.tableDefinitionsID);
+            info.AddValue("parameterDefinitionsID", this.parameterDefinitionsID);
+            info.AddValue("tableDefinitionCollection", this.tableDefinitionCollection, typeof(ISqlTableDefinitionCollection));
+            info.AddValue("parameterDefinitionCollection", this.parameterDefinitionCollection, typeof(ISqlParameterDefinitionCollection));
         }
 
         public override bool Validate(IIdentifierFactory factory, IValidationEventListener listener)

@@ -8,6 +8,7 @@ namespace Belnelia.BELRELIO.DynamicData
     /// <summary>
     /// ISqlTableDefinition represents the definition of a SQL Table that a sql query operates on in the database.
     /// </summary>
+    [Serializable]
     public class SqlTableDefinition : ISqlTableDefinition
     {
         private ISqlTableDefinitionCollection sqlTableDefinitionCollection;

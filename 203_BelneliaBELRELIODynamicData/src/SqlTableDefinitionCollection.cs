@@ -10,6 +10,7 @@ namespace Belnelia.BELRELIO.DynamicData
     /// <summary>
     /// ISqlTableDefinitionCollection represents a collection of Sql Tables in the database that a DataQuery operates on.
     /// </summary>
+    [Serializable]
     public class SqlTableDefinitionCollection : ISqlTableDefinitionCollection
     {
         private static readonly ILog logger =
