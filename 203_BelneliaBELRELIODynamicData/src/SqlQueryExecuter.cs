@@ -235,6 +235,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 					} while (bContinue = dataReader.Read());
 				}
+				dataReader.Close();
 			}
 			return dataSet;
 		}
@@ -466,7 +467,7 @@ namespace Belnelia.BELRELIO.DynamicData
 			}
 									
 			// Add TimeScan Where Portion based upon the settings of this object
-			AddTimeSelection(sb, sbTables, whereClause, bAddWhere, ref timeBeginValue, ref timeEndValue);
+			AddTimeSelection(sb, sbTables, whereClauseUse, bAddWhere, ref timeBeginValue, ref timeEndValue);
 
 			if (sqlQueryDefinition.OrderBy != null && sqlQueryDefinition.OrderBy.Length > 0)
 			{
@@ -519,13 +520,14 @@ namespace Belnelia.BELRELIO.DynamicData
 					{
 						timeBeginValue = timeBegin;
 						string whereClauseUse;
-						// Unlike the outer clause, whereClause is used here with no null check and
-						// no prefix change, so a null where clause throws at this point once a tag
-						// with a begin column is set.
-						if (whereClause.ToLower().StartsWith("where"))
-							whereClauseUse	= whereClause;
+						// whereClause arrives with its parameter names already adjusted; an empty
+						// one leaves the subquery with only the time condition.
+						if (string.IsNullOrEmpty(whereClause))
+							whereClauseUse	= "where";
+						else if (whereClause.ToLower().StartsWith("where"))
+							whereClauseUse	= whereClause + " and";
 						else
-							whereClauseUse	= "where " + whereClause;
+							whereClauseUse	= "where " + whereClause + " and";
                                                             
 						if (!whereClauseAdded)
 							sb.AppendFormat(" WHERE");
@@ -533,11 +535,9 @@ namespace Belnelia.BELRELIO.DynamicData
 							sb.AppendFormat(" AND");
                                                     
 						// Current and point-in-time values keep only rows whose begin time equals
-						// the latest begin time at or before x_TimeEnd_x. The subquery reuses the
-						// same tables and where clause, so it searches the same set of rows. Only
-						// timeBeginValue is set here, so x_TimeEnd_x is bound only if the caller
-						// passed in a timeEndValue below DateTime.MaxValue.
-						sb.AppendFormat(" {0}{1} = (select max({0}{1}) from {2} {3} and {0}{1} <= {4}x_TimeEnd_x)",
+						// the latest begin time at or before x_TimeBegin_x. The subquery reuses the
+						// same tables and where clause, so it searches the same set of rows.
+						sb.AppendFormat(" {0}{1} = (select max({0}{1}) from {2} {3} {0}{1} <= {4}x_TimeBegin_x)",
 							beginTableAlias, timeBeginColumn.Name,
 							sbTables.ToString(),
 							whereClauseUse, prefix);
@@ -557,10 +557,12 @@ namespace Belnelia.BELRELIO.DynamicData
 						timeEndValue								= timeEnd;
 						
 						string whereClauseUse;
-						if (whereClause.ToLower().StartsWith("where"))
-							whereClauseUse	= whereClause;
+						if (string.IsNullOrEmpty(whereClause))
+							whereClauseUse	= "where";
+						else if (whereClause.ToLower().StartsWith("where"))
+							whereClauseUse	= whereClause + " and";
 						else
-							whereClauseUse	= "where " + whereClause;
+							whereClauseUse	= "where " + whereClause + " and";
                                                             
 						if (!whereClauseAdded)
 							sb.AppendFormat(" WHERE");
@@ -569,7 +571,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
                         // History keeps every row from the latest begin time at or before
                         // x_TimeEnd_x onward, not only the rows at that time.
-                        sb.AppendFormat(" {0}{1} >= (select max({0}{1}) from {2} {3} and {0}{1} <= {4}x_TimeEnd_x)",
+                        sb.AppendFormat(" {0}{1} >= (select max({0}{1}) from {2} {3} {0}{1} <= {4}x_TimeEnd_x)",
 							beginTableAlias, timeBeginColumn.Name,
 							sbTables.ToString(),
 							whereClauseUse, prefix);
@@ -933,17 +935,21 @@ namespace Belnelia.BELRELIO.DynamicData
 					if (bPost)
 						sb.Append(" and ");
 
-                    // Correlated subquery picks the greatest begin time that satisfies compareMode
+                    // Correlated subquery picks the nearest begin time (greatest for "<" and "<=",
+                    // least for ">" and ">=") that satisfies compareMode
                     // against x_TimeBegin_x, then keeps only rows with exactly that time. With
                     // "<=" and at = 10:00 over rows at 09:00, 10:00 and 11:00, only the 10:00 rows
                     // come back; with "<" only the 09:00 rows.
-                    sb.AppendFormat("{0}{1} = (select max({0}{1}) from {2} {3} {6}{0}{1} {4} {5}x_TimeBegin_x) order by {0}{1} DESC",
-                        beginTableAlias, timeBeginColumn.Name, fromStatement, whereClause, compareMode, prefix, bPost ? "and " : "");
+                    sb.AppendFormat("{0}{1} = (select {7}({0}{1}) from {2} {3} {6}{0}{1} {4} {5}x_TimeBegin_x) order by {0}{1} DESC",
+                        beginTableAlias, timeBeginColumn.Name, fromStatement, whereClause, compareMode, prefix, bPost ? "and " : "",
+                        compareMode.StartsWith(">") ? "min" : "max");
 
                     // Only x_TimeBegin_x is bound here, because passing DateTime.MaxValue as the
                     // end skips the x_TimeEnd_x parameter in SetupParameters.
                     SetupParameters(dbCmd, at, DateTime.MaxValue);
 				}
+				else
+					SetupParameters(dbCmd, DateTime.MinValue, DateTime.MaxValue);
 				
                 dbCmd.CommandText	= sb.ToString();                
 				adoUtil.BindByName(dbCmd);
