@@ -237,7 +237,7 @@ namespace Belnelia.BELRELIO.DynamicData
         /// </summary>
         private CombinedTagList GetTagList(int dataSourceID, IDataDefinition dataDefinition, int collectionID)
         {
-            int curKey;
+            string curKey;
             CombinedTagList returnCombinedTagList;
 
 
@@ -256,16 +256,11 @@ namespace Belnelia.BELRELIO.DynamicData
 
         /// <summary>
         /// Combines the three values into one table key. Example: source 2, 1000 ms, collection 0
-        /// gives ((17*37+2)*37+1000)*37+0 = 897,809. Distinct triples can produce the same key.
+        /// gives "2|1000|0"; distinct triples give distinct keys.
         /// </summary>
-        private int GetTagListIdentifier(int dataSourceID, int sampleRateMs, int collectionID)
+        private string GetTagListIdentifier(int dataSourceID, int sampleRateMs, int collectionID)
         {
-            int hashCode = 17;
-            hashCode = (hashCode * 37) + dataSourceID;
-            hashCode = (hashCode * 37) + sampleRateMs;
-            hashCode = (hashCode * 37) + collectionID;
-
-            return hashCode;
+            return string.Format("{0}|{1}|{2}", dataSourceID, sampleRateMs, collectionID);
         }
 
 		/// <summary>
@@ -353,9 +348,20 @@ namespace Belnelia.BELRELIO.DynamicData
                         foreach (CombinedTagList toBeRemovedTagList in emptyTagListList)
                         {
                             toBeRemovedTagList.ProcessTagListChange(dataRepo);
-                            // The entry is removed by the list's GetHashCode, not by the key from
-                            // GetTagListIdentifier under which it was added.
-                            tagList.Remove(toBeRemovedTagList.GetHashCode());
+                            // The entry is removed by the key under which it was added.
+                            object removeKey = null;
+                            foreach (DictionaryEntry entry in tagList)
+                            {
+                                if (entry.Value == toBeRemovedTagList)
+                                {
+                                    removeKey = entry.Key;
+                                    break;
+                                }
+                            }
+                            if (removeKey != null)
+                            {
+                                tagList.Remove(removeKey);
+                            }
                         }
                     }
 
