@@ -200,10 +200,10 @@ namespace Belnelia.BELRELIO.Services
 				System.Text.StringBuilder builder = new System.Text.StringBuilder();
 				foreach (string error in this.errors)
 				{
-					// The separator is written after the error and only set after the first one.
+					// The separator is written before the error and only set after the first one.
 					// Because of that, the newline ends up between entries, not in front of the
 					// first one.
-					builder.AppendFormat("{0}{1}", error, sep);
+					builder.AppendFormat("{0}{1}", sep, error);
 					sep = "\n";
 				}
 				return builder.ToString();
