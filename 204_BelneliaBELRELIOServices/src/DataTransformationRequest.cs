@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Xml;
+using System.Globalization;
 
 using System.Collections.Generic;
 
@@ -321,11 +322,11 @@ namespace Belnelia.BELRELIO.Services
 						if (reader.LocalName == "double")
 						{
 							// NaN is only a placeholder, because TryParse overwrites it. TryParse
-							// uses the current culture, so decimal separators depend on the
-							// server's locale.
+							// uses the invariant culture, so the decimal separator is a dot
+							// whatever the server's locale.
 							double value = double.NaN;
 							string valueString = reader.ReadString();
-							if (double.TryParse(valueString, out value) == true)
+							if (double.TryParse(valueString, NumberStyles.Float, CultureInfo.InvariantCulture, out value) == true)
 							{
 								uomRequest.AddValue(value);
 							}
