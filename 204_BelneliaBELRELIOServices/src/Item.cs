@@ -195,10 +195,9 @@ namespace Belnelia.BELRELIO.Services
 
           if ((vals != null) && (vals.Length > 0))
           {
-            // Sized to the number of values returned. When requested names are more than returned
-            // values, writes past the end throw IndexOutOfRangeException. When they are fewer,
-            // trailing slots stay null.
-            itemValues = new ItemValue[vals.Length];
+            // Sized to the number of values returned when all are read, otherwise to the number
+            // of requested names.
+            itemValues = new ItemValue[getAll ? vals.Length : valueNames.Length];
 
             // Copy the values
             if (getAll)
