@@ -76,6 +76,8 @@ namespace Belnelia.BELRELIO.Services
 			}
 			else
 				definitionList.Add(stringIdentifier, new DefinitionHolder(builder, true));
+
+			definitionList[stringIdentifier].Modified = true;
 		}
 
 		/// <summary>
@@ -92,6 +94,8 @@ namespace Belnelia.BELRELIO.Services
 			}
 			else
 				definitionList.Add(stringIdentifier, new DefinitionHolder(item, builder, true));
+
+			definitionList[stringIdentifier].Modified = true;
 		}
 
 		/// <summary>
