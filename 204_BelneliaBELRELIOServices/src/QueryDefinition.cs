@@ -61,9 +61,9 @@ namespace Belnelia.BELRELIO.Services
 				IQueryDefinition[] retVal = queries;
 				return (IQueryDefinition[])retVal;
 			}
-			// The setter throws InvalidCastException unless the array is really a
-			// QueryDefinition[].
-			set { queries = (QueryDefinition[])value; }
+			// The setter throws InvalidCastException if any element is not a
+			// QueryDefinition.
+			set { queries = value == null ? null : Array.ConvertAll<IQueryDefinition, QueryDefinition>(value, delegate(IQueryDefinition q) { return (QueryDefinition)q; }); }
 		}
 
 		[XmlIgnore]
