@@ -254,10 +254,10 @@ namespace Belnelia.BELRELIO.Services
 					// not cached yet, so create it and add it to the caches
 					list = new InstanceItemsList(this, repository);
 					// Both caches are filled together under the same component ID. If
-					// GetRepository has already cached this ID from a Find call, Hashtable.Add
-					// throws here on the duplicate key.
+					// GetRepository has already cached this ID from a Find call, the cached
+					// repository entry is replaced.
 					cachedComponents.Add(comp.ID, list);
-					cachedRepositories.Add(comp.ID, repository);
+					cachedRepositories[comp.ID] = repository;
 				}
 				list.AddIdentifier(collectionIdent, instanceIdent, propertyIdent, identifier);
 			}
