@@ -5,6 +5,7 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Text;
 using System.Xml;
@@ -835,7 +836,7 @@ namespace Belnelia.BELRELIO.Services {
 												{
 													PU = pInst.Name;
 												}
-												if (pInst.EquipmentType.Name.Contains("Unit"))
+												else if (pInst.EquipmentType.Name.Contains("Unit"))
 												{
 													Unit = pInst.Name;
 												}
@@ -856,7 +857,7 @@ namespace Belnelia.BELRELIO.Services {
 												{
 													PU = ppInst.Name;
 												}
-												if (ppInst.EquipmentType.Name.Contains("Unit"))
+												else if (ppInst.EquipmentType.Name.Contains("Unit"))
 												{
 													Unit = ppInst.Name;
 												}
@@ -877,7 +878,7 @@ namespace Belnelia.BELRELIO.Services {
 												{
 													PU = pppInst.Name;
 												}
-												if (pppInst.EquipmentType.Name.Contains("Unit"))
+												else if (pppInst.EquipmentType.Name.Contains("Unit"))
 												{
 													Unit = pppInst.Name;
 												}
@@ -1036,13 +1037,6 @@ namespace Belnelia.BELRELIO.Services {
 							arrBuilderControl.Value = user.CreateIdentifier();
 							ind++;
 						}
-                        if (user.Name == "P100")
-                        {
-							arrBuilderControl.SetCapacity(ind+1);
-							arrBuilderControl.Index = ind;
-							arrBuilderControl.Value = user.CreateIdentifier();
-							ind++;
-                        }
                     }
 
                     IGenericItem modifiedInstance = (IGenericItem)bplan.Create();
@@ -1569,6 +1563,7 @@ namespace Belnelia.BELRELIO.Services {
 											itemValue.dataValue = "No Access";
 											noAccessItem.itemValues = itemValues;
 											resultsArray.Add(noAccessItem);
+											retVal = null;
 										}
 									}
 								}
@@ -1737,9 +1732,15 @@ namespace Belnelia.BELRELIO.Services {
                             IClassDefinition classDef = (IClassDefinition)classRepo.Classes.Find(names[0]);
                             if (classDef != null) {
                                 if (classDef.ContainsDynamicData() == true) {
-                                    selectedClassValues = CreateSelectedClassValueObj(classDef, names);
-                                    if (selectedClassValues != null) {
-                                        classDefList.Add(classDef.ID, selectedClassValues);
+                                    selectedClassValues = (SelectedClassValues)classDefList[classDef.ID];
+                                    if (selectedClassValues == null) {
+                                        selectedClassValues = CreateSelectedClassValueObj(classDef, names);
+                                        if (selectedClassValues != null) {
+                                            classDefList.Add(classDef.ID, selectedClassValues);
+                                        }
+                                    }
+                                    else {
+                                        UpdateSelectedClassValues(selectedClassValues, names);
                                     }
                                 }
                             }
@@ -2325,6 +2326,9 @@ namespace Belnelia.BELRELIO.Services {
             IDataValueCollection dataValues = dBulk.Request();
 
             foreach (IDataDefinition ddifi in ddList) {
+                while (resultSet[i] != null) {
+                    i++;
+                }
                 if (dataValues != null) {
                     IDataValue foundValue = dataValues.Find(ddifi);
                     if (foundValue != null) {
@@ -2554,6 +2558,9 @@ namespace Belnelia.BELRELIO.Services {
                                                         newValue, dvr
                                                     });
                                                 }
+                                                else {
+                                                    errList.Add(new DynamicValueWriteError(newValue, "You do not have the rights to write this value"));
+                                                }
                                             }
                                         }
                                         else {
@@ -2561,6 +2568,9 @@ namespace Belnelia.BELRELIO.Services {
                                                 newValue, dvr
                                             });
                                         }
+                                    }
+                                    else {
+                                        errList.Add(new DynamicValueWriteError(newValue, "No DynamicValueReference was found for the Identifier"));
                                     }
                                 }
                                 else {
@@ -2955,6 +2965,7 @@ namespace Belnelia.BELRELIO.Services {
 
                 IQuery qry = null;
                 SoapFormatter serializedFormat = new SoapFormatter();
+                serializedFormat.FilterLevel = TypeFilterLevel.Low;
 
                 // If a query was passed then deserialize it back to a type of "IQuery"
                 if ((queryAsSoap != null) && (queryAsSoap.Length > 0)) {
@@ -2998,6 +3009,7 @@ namespace Belnelia.BELRELIO.Services {
 					byte[] byteBuffer = Encoding.UTF8.GetBytes(queryAsXml);
 					MemoryStream tempStream = new MemoryStream(byteBuffer);
 					SoapFormatter deserializedQueryObject = new SoapFormatter();
+					deserializedQueryObject.FilterLevel = TypeFilterLevel.Low;
 					qry = (IQuery)deserializedQueryObject.Deserialize(tempStream);
 					tempStream.Close();
 				}
