@@ -42,6 +42,7 @@ namespace BelneLia.EDR.Modules.FireViews
         private void Diagram_ShellZoomChanged(object Sender, ShellZoomChangedEventArgs e)
         {
             CommonShellWindow appShell = System.Windows.Application.Current.MainWindow as CommonShellWindow;
+            if (appShell == null || appShell.ActiveDocumentScreen == null) return;
             ScreenContentControl activeDocument = appShell.ActiveDocumentScreen;
             // Bounds are exclusive here, so a request exactly at the minimum or maximum matches
             // none of the branches and leaves the zoom unchanged.
