@@ -69,9 +69,12 @@ namespace BelneLia.EDR.Modules.FireViews
         /// <param name="Sender"></param>
         private void Diagram_ShellZoomChanged(object Sender, ShellZoomChangedEventArgs e)
         {
-            // The main window is cast to CommonShellWindow on every zoom event, so this handler
-            // assumes that shell hosts the screen and has an active document screen.
-            ScreenContentControl screenContentControl = (Application.Current.MainWindow as CommonShellWindow).ActiveDocumentScreen;
+            // The main window is cast to CommonShellWindow on every zoom event; the event is ignored
+            // while that shell or its active document screen is not available.
+            CommonShellWindow shellWindow = Application.Current.MainWindow as CommonShellWindow;
+            ScreenContentControl screenContentControl = shellWindow?.ActiveDocumentScreen;
+            if (screenContentControl == null)
+                return;
             // A zoom strictly between the bounds is applied as given; anything else is clamped, so
             // the diagram can never drive the shell zoom outside its range.
             if (e.ZoomToSet > screenContentControl.ZoomMinimum && e.ZoomToSet < screenContentControl.ZoomMaximum)
