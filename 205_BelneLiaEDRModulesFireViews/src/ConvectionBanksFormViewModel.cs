@@ -74,10 +74,11 @@ namespace BelneLia.EDR.Modules.FireViews
 		{
 			try
 			{
-				// Only the process stream count is watched; any change to it calls
-				// TabViewActivated.
+				// The process stream count and the convection bank count are watched; any change
+				// to them refreshes the tab state and calls TabViewActivated.
 				var scalarsCollection = new List<string>();
 				scalarsCollection.Add(_CalcType_NumProcStreams);
+				scalarsCollection.Add(_Fbox_NumCbanks);
 
 				var propertyBag = new EDRPropertyBag();
 				propertyBag.WriteProperty("ScalarsCollection", scalarsCollection);
@@ -102,6 +103,7 @@ namespace BelneLia.EDR.Modules.FireViews
 
 		private void EDRScalarsNotify_ItemChanged(object sender, EventArgs e)
 		{
+			SetTabEnabled();
 			TabViewActivated();
 		}
 
