@@ -50,9 +50,11 @@ namespace BelneLia.EDR.Modules.FireViews
         /// </summary>
         void Diagram_ShellZoomChanged(object Sender, ShellZoomChangedEventArgs e)
         {
-            // The cast gives null if the main window is not a CommonShellWindow, and the next line
-            // would then throw.
+            // The cast gives null if the main window is not a CommonShellWindow; that case, like
+            // having no active document, returns without changing the zoom.
             var shell = Application.Current.MainWindow as CommonShellWindow;
+            if (shell == null || shell.ActiveDocumentScreen == null)
+                return;
             var doc = shell.ActiveDocumentScreen;
 
             // The bounds are excluded here; a request exactly equal to the minimum or maximum
