@@ -165,6 +165,21 @@ namespace BelneLia.EDR.Modules.FireViews
 
             try
             {
+                EDRPropertyBag _FBtube_ThermalConductivity = new EDRPropertyBag();
+                _FBtube_ThermalConductivity.WriteProperty("TabViewModel", this);
+                _FBtube_ThermalConductivity.WriteProperty("Variable", "FBtube_ThermalConductivity");
+                _FBtube_ThermalConductivity.WriteProperty("ElementInArray", 0);
+                _FBtube_ThermalConductivity.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
+                _FBtube_ThermalConductivity.WriteProperty("Alignment", 0);
+                FBtube_ThermalConductivity = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, _FBtube_ThermalConductivity);
+            }
+            catch
+            {
+
+            }
+
+            try
+            {
                 EDRPropertyBag _FBcalc_PeakTubeTempMethod = new EDRPropertyBag();
                 _FBcalc_PeakTubeTempMethod.WriteProperty("TabViewModel", this);
                 _FBcalc_PeakTubeTempMethod.WriteProperty("Variable", "FBcalc_PeakTubeTempMethod");
