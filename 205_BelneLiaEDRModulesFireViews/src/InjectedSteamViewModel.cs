@@ -178,9 +178,8 @@ namespace BelneLia.EDR.Modules.FireViews
                 return;
             }
 
-            // Unlike the handlers, an empty combined-props string is not defaulted to 0 here;
-            // Convert.ToInt16 would throw on it.
-            if (Convert.ToInt16(App.Scalars["InjSteam_Location50"].szValue) > 1 && Convert.ToInt16(App.Scalars["InjSteam_CombinedStreamProps"].szValue) != 1)
+            // As in the handlers, an empty combined-props string counts as 0 here.
+            if (Convert.ToInt16(App.Scalars["InjSteam_Location50"].szValue) > 1 && (App.Scalars["InjSteam_CombinedStreamProps"].szValue == "" || Convert.ToInt16(App.Scalars["InjSteam_CombinedStreamProps"].szValue) != 1))
             {
                 m_InjSteam = true;
             }
@@ -203,7 +202,7 @@ namespace BelneLia.EDR.Modules.FireViews
         }
 
         /// <summary>
-        /// Same rule as Check_InjSteam, but an empty combined-props value counts as 0, which still
+        /// Same rule as Check_InjSteam: an empty combined-props value counts as 0, which still
         /// allows separate steam.
         /// </summary>
         private void _InjSteam_Location50_SelectionItemChanged(object sender, EDRComboBoxViewModel.SelectionChangedEventArgs e)
@@ -245,6 +244,8 @@ namespace BelneLia.EDR.Modules.FireViews
         {
             IATVScalar s = InjSteam_CombinedStreamProps.ScalarData;
             short CombinedStreamProps = 0;
+            if (App.Scalars["InjSteam_Location50"].szValue == "")
+                return;
             if (s == null)
                 return;
 
