@@ -99,7 +99,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 TotalRecords = 9,
                 HeaderCaptionWidth = 250,
             };
-            argATVSpread1.ColumnHeaders.AddRange("Bank 1,Bank 2,Bank 3,Bank 4,Bank 5,Bank 6,Bank 7,Bank 8,Bank 9,Bank 10".Split(','));
+            argATVSpread1.ColumnHeaders.AddRange("Bank 1,Bank 2,Bank 3,Bank 4,Bank 5,Bank 6,Bank 7,Bank 8,Bank 9".Split(','));
 
             RowDataInfo rowDataCaption2;
             rowDataCaption2 = new RowDataInfo();
