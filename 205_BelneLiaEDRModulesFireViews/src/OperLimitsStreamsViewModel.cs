@@ -34,7 +34,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 App = pApp,
                 ColumnHeaderHeight = 25,
                 TabViewModel = this,
-                TotalRecords = 9,
+                TotalRecords = 10,
                 HeaderCaptionWidth = 200,
             };
             // Headers are split on commas, so a stream caption must not contain a comma.
