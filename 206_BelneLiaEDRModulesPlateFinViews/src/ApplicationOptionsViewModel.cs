@@ -170,6 +170,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
                 propBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Show);
 
                 Exch_NumStreams = EDREditViewModel.GetEDREditViewModel(pApp, propBag);
+                this.Exch_NumStreams.ValueChanged += new EventHandler<EDREditViewModel.ValueChangedEventArgs>(Exch_NumStreams_ValueChanged);
             }
             catch { }
             #endregion
@@ -408,6 +409,23 @@ namespace BelneLia.EDR.Modules.PlateFinViews
 
                 int newValue = int.Parse(editModel.TextValue);
                 EDREdit_ValueChanged(EDREditBoxName.NumThSiphStreams, newValue);
+            }
+            catch { }
+        }
+
+        void Exch_NumStreams_ValueChanged(object sender, EDREditViewModel.ValueChangedEventArgs e)
+        {
+            EDREditViewModel editModel = sender as EDREditViewModel;
+
+            try
+            {
+                if (editModel.TextValue == string.Empty)
+                {
+                    return;
+                }
+
+                int newValue = int.Parse(editModel.TextValue);
+                EDREdit_ValueChanged(EDREditBoxName.NumStreams, newValue);
             }
             catch { }
         }
