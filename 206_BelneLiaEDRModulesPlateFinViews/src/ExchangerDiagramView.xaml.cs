@@ -105,7 +105,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
 
             // The box is fitted to the ratio; e.g. 700 by 900 with ratio 0.5 keeps width 700 and
             // sets height 350.
-            if (availableWidth >= availableHeight)
+            if (availableWidth * diagramAspectRatio > availableHeight)
                 availableWidth = availableHeight / diagramAspectRatio;
             else
                 availableHeight = availableWidth * diagramAspectRatio;
