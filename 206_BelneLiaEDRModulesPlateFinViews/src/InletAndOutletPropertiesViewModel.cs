@@ -108,6 +108,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         /// </summary>
         private void RunCompleted()
         {
+            InOutPropertyData = InOutPropertyData ?? new Dictionary<string, IATVArray>();
             foreach (String strKey in InOutPropertyData.Keys)
             {
                 string strArrayName = strKey;
