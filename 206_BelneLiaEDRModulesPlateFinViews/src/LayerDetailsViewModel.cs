@@ -96,6 +96,8 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         {
             if (grdbLayerDetails != null)
             {
+                // Fill the letter array for the newly selected stream before showing it.
+                LayerTypeConvert();
                 // Selection is zero-based while data sets are numbered from 1.
                 grdbLayerDetails.ChangeDataSet((short)((streams.SelectedLayerItem) + 1));
             }
@@ -118,9 +120,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
                 arrLayer = mApp.TempArrays.Add(mApp, "", layerData.SizePerSet, "Layer_Type_Letter", "",
                 Convert.ToInt16(enumArrayDataTypes.ADTStringDataType), "", false, Convert.ToInt16(0));
             
-            // Dictionary.Add throws on a duplicate key, so RunCompleted must clear LayerTypeData
-            // before calling this again.
-            LayerTypeData.Add(arrLayer.Name, arrLayer);
+            // The same array is reused for each stream, so its entry is stored by name and
+            // replaced when this is called again.
+            LayerTypeData[arrLayer.Name] = arrLayer;
             string strArrays = "LayerDetail_LayerNumber," + arrLayer.Name + ",LayerDetail_OutletTemperature,LayerDetail_RelativeHeatLoad,"
                                 + "LayerDetail_PressureChange,LayerDetail_RelativePressureLoss,LayerDetail_InletFlow,LayerDetail_OutletFlow";
             // An empty first entry means no layer results exist; the letter array is then left
