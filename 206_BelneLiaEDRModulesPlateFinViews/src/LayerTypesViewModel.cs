@@ -272,6 +272,11 @@ namespace BelneLia.EDR.Modules.PlateFinViews
                 Layer_FracDoubleBanked.ElementInArray = Streams.SelectedLayerItem + 1;
                 Layer_FracDoubleBanked.Refresh();
             }
+            if (null != Layer_LayerGroupNo)
+            {
+                Layer_LayerGroupNo.ElementInArray = Streams.SelectedLayerItem + 1;
+                Layer_LayerGroupNo.Refresh();
+            }
             if (null != ATVSpread2)
             {
                 // The grid data set number is a short, so it takes the same one-based index as the
