@@ -139,8 +139,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
                 for (int i = 1; i <= numSheets; i++)
                     sheetList.Add("Page " + i.ToString());
             }
-            // With no streams the list is empty, and reading element 0 throws.
-            SheetNumber = sheetList[0];
+            // With no streams the list is empty and no page is selected.
+            if (sheetList.Count > 0)
+                SheetNumber = sheetList[0];
         }
         private void updatepagenumber()
         {
