@@ -305,9 +305,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         {
             int prevFinTypeCode = 0;
 
-            // A null Fin_LayerInternals (failed creation) is not guarded here and would throw,
+            // A null Fin_LayerInternals (failed creation) is treated like an empty selection,
             // both from InitViewModel and from the RunFinished handler.
-            if (this.Fin_LayerInternals.Selection != null)
+            if (this.Fin_LayerInternals != null && this.Fin_LayerInternals.Selection != null)
             {
                 prevFinTypeCode = this.Fin_LayerInternals.Selection.KeyInServer;
             }
