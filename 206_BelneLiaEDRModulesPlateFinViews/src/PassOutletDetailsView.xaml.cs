@@ -66,7 +66,8 @@ namespace BelneLia.EDR.Modules.PlateFinViews
             // add the input grids and the captions
             elements.Add(grdbPassOutletDetails);
             elements.Add(grdbPassOutletDetailsContd);
-            // Only one caption is added here for the two elements added above.
+            // One caption is added here for each of the two elements added above.
+            captions.Add("");
             captions.Add("");
 
 
