@@ -70,8 +70,8 @@ namespace BelneLia.EDR.Modules.PlateFinViews
                 grdbWallTempsProperties.WriteProperty("HeaderCaptionWidth", 240);
                 grdbWallTempsProperties.WriteProperty("TabViewModel", this);
                 grdbWallTemps = new EDRResultsRowDataGridViewModel(GetRowDataGridViewModelArgs(grdbWallTempsProperties));
-                // Changing the selection in the grid redraws the plots. This assumes the plot
-                // model was built, because the handler calls it without a null check.
+                // Changing the selection in the grid redraws the plots. The handler skips the
+                // redraw when the plot model was not built.
                 grdbWallTemps.DataChanged += new EventHandler<BelneLia.EDR.Infrastructure.Events.ResultsDataGridEvents.DataChangedEventArgs>(grdbWallTemps_DataChanged);
             }
             catch { }
@@ -81,11 +81,13 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         }
         private void grdbWallTemps_DataChanged(object sender, BelneLia.EDR.Infrastructure.Events.ResultsDataGridEvents.DataChangedEventArgs e)
         {
-            EdrPlotVMWithRadio.RefreshPlots();
+            if (EdrPlotVMWithRadio != null)
+                EdrPlotVMWithRadio.RefreshPlots();
         }
         private void OnRunCompleted(string para)
         {
-            EdrPlotVMWithRadio.RefreshPlots();
+            if (EdrPlotVMWithRadio != null)
+                EdrPlotVMWithRadio.RefreshPlots();
         }
         public override void UnRegisterEvents()
         {
