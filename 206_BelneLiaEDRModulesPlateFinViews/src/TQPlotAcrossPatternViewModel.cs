@@ -27,14 +27,13 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         public override void InitViewModel(IATVApp pApp)
         {
             string mPackageType = "PlateFin";
-            this.MetaDBPath = (pApp.ATVService as IATVService).GetPath() + @"DAT\MDB\Navigator_" + mPackageType + ".mdb";
-
             mApp = pApp;
             // With no app, nothing is built and no event is subscribed, so EdrPlotVMWithRadio and
             // grdbWallTemps stay null.
             if (mApp == null)
                 return;
             this.App = pApp;
+            this.MetaDBPath = (pApp.ATVService as IATVService).GetPath() + @"DAT\MDB\Navigator_" + mPackageType + ".mdb";
             #region InitPlot
             // Plot and grid are built in separate try blocks, so a failure in one still lets the
             // other be created.
@@ -82,17 +81,19 @@ namespace BelneLia.EDR.Modules.PlateFinViews
 
         private void grdbWallTemps_DataChanged(object sender, BelneLia.EDR.Infrastructure.Events.ResultsDataGridEvents.DataChangedEventArgs e)
         {
-            EdrPlotVMWithRadio.RefreshPlots();
+            if (EdrPlotVMWithRadio != null)
+                EdrPlotVMWithRadio.RefreshPlots();
         }
 
         
         
         /// <summary>
-        /// This assumes the plot was created; if the plot build threw, the refresh will fail.
+        /// If the plot build threw, the plot is null and no refresh is done.
         /// </summary>
         private void OnRunCompleted(string para)
         {
-            EdrPlotVMWithRadio.RefreshPlots(); 
+            if (EdrPlotVMWithRadio != null)
+                EdrPlotVMWithRadio.RefreshPlots(); 
         }
         public override void UnRegisterEvents()
         { 
