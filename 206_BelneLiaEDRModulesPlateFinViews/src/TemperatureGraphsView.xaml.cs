@@ -47,8 +47,8 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         /// </summary>
         private bool m_Ignore; //This flag has been introduced to ignore unwanted binding notifications
         /// <summary>
-        /// One colour per stream by index; the plot loop reads RGBColours[i], so an exchanger with
-        /// more than 20 streams would run past the end of this array.
+        /// One colour per stream by index; the plot loop wraps round to the start of this array
+        /// when an exchanger has more than 20 streams.
         /// </summary>
         private readonly Color[] RGBColours = new Color[] { Colors.Blue, Colors.Red, Colors.Cyan, 
                                                     Colors.Green, Colors.Magenta, 
@@ -240,7 +240,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
                             //Create new stream series
                             yStrDataSeries = graph.NewDataSeries();
                             dataStore = yStrDataSeries.DataSource as DataStore;
-                            yStrDataSeries.LineColour = RGBColours[i];
+                            yStrDataSeries.LineColour = RGBColours[i % RGBColours.Length];
 
 
                             //We can use one startIdx - we know y and x data have the same Dim:
