@@ -31,8 +31,8 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         private string m_WallTemperatures;
 
         /// <summary>
-        /// Indexed by the 1-based loop counter, so index 0 (black) is never used and more than 16
-        /// rows would run past the end.
+        /// Indexed by the 1-based loop counter, so index 0 (black) is never used and rows beyond 16
+        /// cycle back to index 1.
         /// </summary>
         private readonly Color[] RGBColours = { Colors.Black, Colors.Blue, Colors.Red, Colors.Cyan,
             Colors.Green, Colors.Magenta,
@@ -160,8 +160,8 @@ namespace BelneLia.EDR.Modules.PlateFinViews
                     // lines.
                     if ((!short.TryParse(mOne.get_Values(loop, "").ToString(), out searchVal)) || !(searchVal >= 0))
                         continue;
-                    mPlot.Lines[loop - 1].Linecolor = RGBColours[loop];
-                    mPlot.Lines[loop - 1].SymbolColour = RGBColours[loop];
+                    mPlot.Lines[loop - 1].Linecolor = RGBColours[(loop - 1) % (RGBColours.Length - 1) + 1];
+                    mPlot.Lines[loop - 1].SymbolColour = RGBColours[(loop - 1) % (RGBColours.Length - 1) + 1];
                     mPlot.Lines[loop - 1].SymbolStyle = SymbolStyle.None;
 
                     if (m_PlotType == "Wall")
