@@ -55,12 +55,12 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         }
 
         /// <summary>
-        /// This assumes the plot was created; it is null if the app was null or the plot build
+        /// Refreshes the plot if it was created; it is null if the app was null or the plot build
         /// threw.
         /// </summary>
         private void OnRunCompleted(string para)
         {
-            EdrPlotVMWithRadio.RefreshPlots(); 
+            if (EdrPlotVMWithRadio != null) EdrPlotVMWithRadio.RefreshPlots(); 
         }
         public override void UnRegisterEvents()
         { 
