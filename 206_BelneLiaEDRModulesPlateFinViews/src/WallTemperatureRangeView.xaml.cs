@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Documents;
@@ -59,9 +60,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
 		private void EDRTabPage_SizeChanged(object sender, SizeChangedEventArgs e)
 		{
 			// The 20 px margin keeps the grid inside the tab; a tab smaller than 20 px gives a
-			// negative limit.
-			grdbWallHeat1.MaxHeight = e.NewSize.Height - 20;
-			grdbWallHeat1.MaxWidth = e.NewSize.Width - 20;
+			// zero limit.
+			grdbWallHeat1.MaxHeight = Math.Max(0, e.NewSize.Height - 20);
+			grdbWallHeat1.MaxWidth = Math.Max(0, e.NewSize.Width - 20);
 		}
 	}
 }
