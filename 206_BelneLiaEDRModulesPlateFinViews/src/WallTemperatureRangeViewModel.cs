@@ -84,14 +84,14 @@ namespace BelneLia.EDR.Modules.PlateFinViews
                 {
                     // Adding 16 to the char moves an ASCII digit into the uppercase letters: '1'
                     // (49) becomes 'A' (65), '2' becomes 'B', and '0' becomes '@'.
-                    if (Char.IsDigit(layerTyp.get_szValues(rw)[0]))
+                    if (!string.IsNullOrEmpty(layerTyp.get_szValues(rw)) && Char.IsDigit(layerTyp.get_szValues(rw)[0]))
                     {
                         arrCharLayerTyp.set_szValues(rw,Convert.ToChar(layerTyp.get_szValues(rw)[0] + 16).ToString());
                     }
                     else
                     {
-                        // Non-digit codes are shown blank. An empty string at this row would make
-                        // the [0] index throw.
+                        // Non-digit codes are shown blank. An empty string at this row is also
+                        // shown blank.
                         arrCharLayerTyp.set_szValues(rw, "");
                     }
                 }
