@@ -160,10 +160,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
 					currentDataSeries = graph.NewDataSeries();
 					currentDataStore = currentDataSeries.DataSource as DataStore;
 
-					// Colour is indexed by i from 1, so RGBColours[0] is never used and more than
-					// 19 rows runs past the 20-entry table.
-					currentDataSeries.LineColour = RGBColours[i];
-					currentDataSeries.SymbolColour = RGBColours[i];
+					// Colour is indexed by i from 1 and wraps round the 20-entry table.
+					currentDataSeries.LineColour = RGBColours[i % RGBColours.Length];
+					currentDataSeries.SymbolColour = RGBColours[i % RGBColours.Length];
 					// Symbols cycle through the five styles; i = 1 gives OpenDiamond, i = 5 gives
 					// OpenCircle.
 					currentDataSeries.SymbolStyle = DataStyles[i % DataStyles.Length];
