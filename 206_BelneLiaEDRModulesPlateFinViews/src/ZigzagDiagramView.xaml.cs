@@ -305,9 +305,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
 						currentDataStore = currentDataSeries.DataSource as DataStore;
 
 						currentDataSeries.LineStyle = LineStyle.Solid;
-						// Colour indexed from 1 leaves Blue unused; with ten colours a tenth
-						// zigzag runs past the table.
-						currentDataSeries.LineColour = RGBColours[j];
+						// Colour indexed from 1 and wrapped round the ten-colour table, so Blue
+						// is first used by a tenth zigzag.
+						currentDataSeries.LineColour = RGBColours[j % RGBColours.Length];
 						currentDataSeries.SymbolStyle = SymbolStyle.None;
 
 						if (j == 1)
