@@ -29,8 +29,8 @@ namespace BelneLia.EDR.Modules.PlateViews
         EDRResultsInputColumnDataGridViewModel _grdbPresRefCS;
 
         /// <summary>
-        /// The database source in use when the component grid was last built or visibility last
-        /// checked; it is used to detect a change after a run.
+        /// The database source in use when the component grid was last built; it is used to
+        /// detect a change after a run.
         /// </summary>
         private int currentDBUsed;
 
@@ -141,8 +141,8 @@ namespace BelneLia.EDR.Modules.PlateViews
 
             App = pApp;
             // Two handlers are attached to the same event. UpdateGrid reads currentDBUsed, which
-            // updatevisibility also overwrites, so the order in which the event invokes them
-            // decides whether UpdateGrid still sees the value from the last grid build.
+            // updatevisibility does not change, so the order in which the event invokes them
+            // does not affect whether UpdateGrid sees the value from the last grid build.
             EventAggregator.GetEvent<RunCompletedEvent>().Subscribe(UpdateGrid);
             EventAggregator.GetEvent<RunCompletedEvent>().Subscribe(updatevisibility);
         
@@ -168,12 +168,12 @@ namespace BelneLia.EDR.Modules.PlateViews
         /// </summary>
         private void updatevisibility(string obj)
         {
-            // Records the database in use as a side effect, so after this call currentDBUsed
-            // reflects the current database and not the one the component grid was built from.
-            currentDBUsed = PropertiesViewsHelper.GetCurrentDatabase(App, (int)EDRDatabaseManager.DataSources.ASPEN);
+            // Reads the database in use into a local, leaving currentDBUsed as the one the
+            // component grid was built from.
+            int dbInUse = PropertiesViewsHelper.GetCurrentDatabase(App, (int)EDRDatabaseManager.DataSources.ASPEN);
             // A user-defined database hides the user-specific parts of the screen; every other
             // source shows them.
-            if (currentDBUsed == (int)EDRDatabaseManager.DataSources.USER)
+            if (dbInUse == (int)EDRDatabaseManager.DataSources.USER)
             {
                 userspvisibility = false;
 
