@@ -466,17 +466,17 @@ namespace BelneLia.EDR.Modules.PlateViews
         {
             // These handlers are how the IsPassEnabled flags learn of changes. Without them,
             // bindings to those flags would keep their first value.
-            NumberOfChannelsInPass11.PropertyChanged += Handle_PassChange;
-            NumberOfChannelsInPass21.PropertyChanged += Handle_PassChange;
-            NumberOfChannelsInPass31.PropertyChanged += Handle_PassChange;
-            NumberOfChannelsInPass41.PropertyChanged += Handle_PassChange;
-            NumberOfChannelsInPass51.PropertyChanged += Handle_PassChange;
+            if (NumberOfChannelsInPass11 != null) NumberOfChannelsInPass11.PropertyChanged += Handle_PassChange;
+            if (NumberOfChannelsInPass21 != null) NumberOfChannelsInPass21.PropertyChanged += Handle_PassChange;
+            if (NumberOfChannelsInPass31 != null) NumberOfChannelsInPass31.PropertyChanged += Handle_PassChange;
+            if (NumberOfChannelsInPass41 != null) NumberOfChannelsInPass41.PropertyChanged += Handle_PassChange;
+            if (NumberOfChannelsInPass51 != null) NumberOfChannelsInPass51.PropertyChanged += Handle_PassChange;
 
-            NumberOfChannelsInPass12.PropertyChanged += Handle_PassChange;
-            NumberOfChannelsInPass22.PropertyChanged += Handle_PassChange;
-            NumberOfChannelsInPass32.PropertyChanged += Handle_PassChange;
-            NumberOfChannelsInPass42.PropertyChanged += Handle_PassChange;
-            NumberOfChannelsInPass52.PropertyChanged += Handle_PassChange;
+            if (NumberOfChannelsInPass12 != null) NumberOfChannelsInPass12.PropertyChanged += Handle_PassChange;
+            if (NumberOfChannelsInPass22 != null) NumberOfChannelsInPass22.PropertyChanged += Handle_PassChange;
+            if (NumberOfChannelsInPass32 != null) NumberOfChannelsInPass32.PropertyChanged += Handle_PassChange;
+            if (NumberOfChannelsInPass42 != null) NumberOfChannelsInPass42.PropertyChanged += Handle_PassChange;
+            if (NumberOfChannelsInPass52 != null) NumberOfChannelsInPass52.PropertyChanged += Handle_PassChange;
         }
 
         /// <summary>
@@ -488,28 +488,27 @@ namespace BelneLia.EDR.Modules.PlateViews
             // Only Enabled changes matter here, because the IsPassEnabled flags read nothing else.
             // Any other sender type or property name is ignored.
             if (!(sender is EDREditViewModel editViewModel) || e.PropertyName != nameof(editViewModel.Enabled)) return;
-            // The pass is found by the field's caption text, not by which property raised the
-            // event. If a caption changes, for example through localization, the matching branch
-            // no longer fires and that pass flag is not refreshed.
-            if (editViewModel.Caption == "Number of channels in pass 1:")
+            // The pass is found by which property raised the event, so caption text and
+            // localization do not affect which flag is refreshed.
+            if (editViewModel == NumberOfChannelsInPass11 || editViewModel == NumberOfChannelsInPass12)
             {
                 // Both sides of a pass share one flag, so a change on either side raises the same
                 // notification.
                 NotifyPropertyChanged("IsPassEnabled01");
             }
-            else if (editViewModel.Caption == "Number of channels in pass 2:")
+            else if (editViewModel == NumberOfChannelsInPass21 || editViewModel == NumberOfChannelsInPass22)
             {
                 NotifyPropertyChanged("IsPassEnabled02");
             }
-            else if (editViewModel.Caption == "Number of channels in pass 3:")
+            else if (editViewModel == NumberOfChannelsInPass31 || editViewModel == NumberOfChannelsInPass32)
             {
                 NotifyPropertyChanged("IsPassEnabled03");
             }
-            else if (editViewModel.Caption == "Number of channels in pass 4:")
+            else if (editViewModel == NumberOfChannelsInPass41 || editViewModel == NumberOfChannelsInPass42)
             {
                 NotifyPropertyChanged("IsPassEnabled04");
             }
-            else if (editViewModel.Caption == "Number of channels in pass 5:")
+            else if (editViewModel == NumberOfChannelsInPass51 || editViewModel == NumberOfChannelsInPass52)
             {
                 NotifyPropertyChanged("IsPassEnabled05");
             }
