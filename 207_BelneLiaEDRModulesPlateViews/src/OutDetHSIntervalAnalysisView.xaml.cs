@@ -78,7 +78,7 @@ namespace BelneLia.EDR.Modules.PlateViews
             DataInfo di_DataInfo_1 = new DataInfo();
             di_DataInfo_1.Key = "arSectionNumber"; di_DataInfo_1.Header = "Section Number"; di_DataInfo_1.Width = 75;
             DataInfo di_DataInfo_2 = new DataInfo();
-            di_DataInfo_2.Key = "arPassNumberCold"; di_DataInfo_2.Header = "Pass number(hot)"; di_DataInfo_2.Width = 75;
+            di_DataInfo_2.Key = "arPassNumberHot"; di_DataInfo_2.Header = "Pass number(hot)"; di_DataInfo_2.Width = 75;
             DataInfo di_DataInfo_3 = new DataInfo();
             // When a vm entry is not an EDRReadOnlyUOMViewModel, the cast yields null and that
             // column shows no unit.
