@@ -86,11 +86,13 @@ namespace BelneLia.EDR.Modules.PlateViews
 		}
 
 		/// <summary>
-		/// PlateName is enabled up front so that switching away from geometry "2" unlocks it again.
+		/// PlateName and PlateManufacturer are enabled up front so that switching away from geometry
+		/// "2" unlocks them again.
 		/// </summary>
 		private void CheckPlateType()
 		{
 			_App.Scalars["PlateName"].Enabled = true;
+			_App.Scalars["PlateManufacturer"].Enabled = true;
 			// szValue is compared as a string, so the check is true only for exactly "2".
 			if (_App.Scalars[_PlateGeometry].szValue == "2")
 			{
