@@ -748,6 +748,12 @@ namespace BelneLia.EDR.Modules.PlateViews
                 ErrorReporter.ReportError("Aspen Exchanger Design & Rating", ErrorLevel.Error, "Plate manufacturer, Plate name, Chevron angle must be supplied.");
                 return;
             }
+            int parsedNoOfPlates;
+            if (!int.TryParse(NumberOfPlatesForArea.TextValue, out parsedNoOfPlates))
+            {
+                ErrorReporter.ReportError("Aspen Exchanger Design & Rating", ErrorLevel.Error, "Number of plates for area must be a whole number.");
+                return;
+            }
 
             // An empty database path appears to address the built-in databank. Every lookup
             // passing "" reads the built-in tables, and every lookup passing plateUserDataBase
@@ -994,7 +1000,7 @@ namespace BelneLia.EDR.Modules.PlateViews
                 DatabaseManager.DatabaseHelper2.Instance.PerformCommandParameters(updateDMLManufacturerTable, manufacturerParameters, plateUserDataBase);
             }
             else if (manufacturerNames.Contains(PlateManufacturer.TextValue))
-            { manufacturerid = manufactorertable.Rows.Cast<DataRow>().Select(x => x["ManufacturerName"].ToString()).ToList().IndexOf(PlateManufacturer.TextValue) + 1; }
+            { manufacturerid = Convert.ToInt32(manufactorertable.Rows.Cast<DataRow>().First(x => x["ManufacturerName"].ToString() == PlateManufacturer.TextValue)["ManufacturerID"]); }
             else if (localManufacturerNames.Contains(PlateManufacturer.TextValue))
             { manufacturerid = (int)DatabaseManager.DatabaseHelper2.Instance.GetFilteredDataTable("Manufacturers", "ManufacturerName", PlateManufacturer.TextValue, plateUserDataBase).Rows[0]["ManufacturerID"]; }
 
@@ -1011,10 +1017,9 @@ namespace BelneLia.EDR.Modules.PlateViews
                 plateParameters.Add(new KeyValuePair<string, object>("@portDiameter", PortDiameter));
                 plateParameters.Add(new KeyValuePair<string, object>("@flowWidthBetweengaskets", FlowWidthBetweenGaskets));
                 plateParameters.Add(new KeyValuePair<string, object>("@areaofplates", AreaOfPlates));
-                // Convert.ToInt32 throws on empty or non-numeric text. Because this is inside the
-                // try, that failure skips the plate insert, yet the angle rows below are still
-                // written.
-                plateParameters.Add(new KeyValuePair<string, object>("@noOfPlatesForArea", Convert.ToInt32(NumberOfPlatesForArea.TextValue)));
+                // Any failure in this try is reported and stops the save before the angle rows below
+                // are written.
+                plateParameters.Add(new KeyValuePair<string, object>("@noOfPlatesForArea", parsedNoOfPlates));
                 plateParameters.Add(new KeyValuePair<string, object>("@unitSystem", unitsystem));
                 string updateDMLPlateTable = "insert into Plates(PlateID,ManufacturerID,PlateCode, HorPortdistance, VertPortDistance, PlateThickness,CompPlatePitch, PortDiameter, FlowWidthBetweengaskets, Areaofplates, NoOfPlatesForArea, UnitSystem) "
                     + "values(@plateID,@manufacturerID,@plateCode,@horPortdistance,@vertPortDistance,"
@@ -1024,6 +1029,8 @@ namespace BelneLia.EDR.Modules.PlateViews
             }
             catch (Exception)
             {
+                ErrorReporter.ReportError("Aspen Exchanger Design & Rating", ErrorLevel.Error, "Plate data could not be saved to the User database.");
+                return;
 
             }
 
