@@ -250,7 +250,7 @@ namespace BelneLia.EDR.Modules.PlateViews
                 string sLabel = null;
                 // PrepareData returns 0 when either array is missing. The line then stays in the
                 // graph with no points, so line indices still match the Y variables.
-                numPts[L] = PrepareData(m_LastXVar[j], m_LastYVar[L], out xTitle, out sLabel, m_Stream);
+                numPts[L] = PrepareData(m_LastXVar[j], m_LastYVar[L], out xTitle, out sLabel, str);
 
                 // plus is empty for the first line and " + " afterwards, so two lines give a
                 // header like "A (unit) + B (unit)".
