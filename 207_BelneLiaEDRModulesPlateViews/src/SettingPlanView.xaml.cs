@@ -263,7 +263,7 @@ namespace BelneLia.EDR.Modules.PlateViews
             // Size widget based on the square printable area of the page and the aspect ratio of the exchanger.
             if (printablePageWidth >= printablePageHeight)
             {
-                printablePageWidth = printablePageHeight / exchangerAspectRatio;
+                printablePageWidth = Math.Min(printablePageWidth, printablePageHeight / exchangerAspectRatio);
             }
             else if (printablePageHeight > printablePageWidth)
             {
