@@ -867,6 +867,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews
 
             for (int i = 0; i < nComps; i++)
             {
+                AlrExist = false;
                 stz = CompForm.PropertyHelper.ComponentSymb.GetValidSize(ref _nStream);
                 CompForm.PropertyHelper.ComponentSymb.CurrentSet = (short)this._nStream;
 
@@ -881,8 +882,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews
                     }
                 }
 
-                // Once one component is found to be a duplicate, AlrExist stays true, so every
-                // later component in the same call is skipped as well.
+                // AlrExist is reset for each component, so only duplicates are skipped.
                 if (!AlrExist)
                 {
                     addComp = true;
@@ -1007,9 +1007,8 @@ namespace BelneLia.EDR.Modules.PropertiesViews
 
                     IATVArray AspenComponentsNames = App.Arrays["AspenDBComposition"];
 
-                    // This loop stops before the last stream because it uses a strict less-than
-                    // comparison. The stream that was just updated is skipped.
-                    for (int jx = 1; jx < App.NumberOfStreams; jx++)
+                    // This loop covers every stream. The stream that was just updated is skipped.
+                    for (int jx = 1; jx <= App.NumberOfStreams; jx++)
                     {
                         if (jx != Strm2)
                         {
