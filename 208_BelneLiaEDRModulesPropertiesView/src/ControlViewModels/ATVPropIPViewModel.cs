@@ -232,8 +232,8 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
             ClearIPComponents();
             IExtractInteractionParameters interactParam = null;
             ICompoundID baseSubs = null;
-            // The root has no parent and so no parameter type to look up; the grid is left empty.
-            if (node.Parent == null)
+            // The root and the "IPs" node have no parameter type to look up; the grid is left empty.
+            if (node.Parent == null || node.Node.Key == "IP")
             {
                 return;
             }
