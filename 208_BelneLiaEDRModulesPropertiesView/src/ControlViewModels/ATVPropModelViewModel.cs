@@ -121,15 +121,18 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                 if ( AdvOptChecked )
                 {
                     // If Refresh runs here, it attaches the handlers itself and sets _initEvents.
-                    // The block below then attaches them a second time.
+                    // The block below then attaches them only if that has not happened.
                     Refresh();
                 }
 
-                LiqModelOptSet.RecrodMethodSelChanged += ModelOptSet_RecrodMethodSelChanged;
-                VapModelOptSet.RecrodMethodSelChanged += ModelOptSet_RecrodMethodSelChanged;
-                // All property methods are reset once, after the handlers are attached.
-                _thermoInfo.ResetAllPropertyMethods();
-                _initEvents = true;
+                if ( !_initEvents )
+                {
+                    LiqModelOptSet.RecrodMethodSelChanged += ModelOptSet_RecrodMethodSelChanged;
+                    VapModelOptSet.RecrodMethodSelChanged += ModelOptSet_RecrodMethodSelChanged;
+                    // All property methods are reset once, after the handlers are attached.
+                    _thermoInfo.ResetAllPropertyMethods();
+                    _initEvents = true;
+                }
             }
 
             Initializing = false;
@@ -1115,9 +1118,10 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                 propertyName = _propPkg.ArrPMetLiq[ LiqModelSelectedIndex - 1 ][ row ][ 0 ].ToString();
                 handle = ( ( IPropertyEnumerationRegistry ) _thermoInfo.PER ).AddPropertyByName( propertyName );
                 // Column 3 holds the method names passed to the property manager, and column 2
-                // holds the names shown in the list; selIndx indexes both.
-                selectedMethodName = ( _propPkg.ArrPMetLiq[ LiqModelSelectedIndex - 1 ][ row ][ 3 ] as List<string> )[ selIndx ];
-                engineeringMethodName = ( _propPkg.ArrPMetLiq[ LiqModelSelectedIndex - 1 ][ row ][ 2 ] as List<string> )[ selIndx ];
+                // holds the names shown in the list; the source index mapped from selIndx indexes both.
+                var srcIndxLiq = SourceMethodIndex( _propPkg.ArrPMetLiq[ LiqModelSelectedIndex - 1 ][ row ][ 2 ], selIndx );
+                selectedMethodName = ( _propPkg.ArrPMetLiq[ LiqModelSelectedIndex - 1 ][ row ][ 3 ] as List<string> )[ srcIndxLiq ];
+                engineeringMethodName = ( _propPkg.ArrPMetLiq[ LiqModelSelectedIndex - 1 ][ row ][ 2 ] as List<string> )[ srcIndxLiq ];
 
                 ( _thermoInfo.PM as IThermoPropertyManager1 ).SetDefaultPropertyMethodCreateObject( handle, (int)tagPhaseTypeEnum.LIQUIDPACK, selectedMethodName, _thermoInfo.CCD, _propPkg.HypdbPath, _thermoInfo.IPM );
                 _thermoInfo.ChangeSelectedPropertyMethod( propertyName, selectedMethodName, engineeringMethodName, tagPhaseTypeEnum.LIQUIDPACK );
@@ -1126,8 +1130,9 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
             {
                 propertyName = _propPkg.ArrPMetVap[ VapModelSelectedIndex - 1 ][ row ][ 0 ].ToString();
                 handle = ( ( IPropertyEnumerationRegistry ) _thermoInfo.PER ).AddPropertyByName( propertyName );
-                selectedMethodName = ( _propPkg.ArrPMetVap[ VapModelSelectedIndex - 1 ][ row ][ 3 ] as List<string> )[ selIndx ];
-                engineeringMethodName = ( _propPkg.ArrPMetVap[ VapModelSelectedIndex - 1 ][ row ][ 2 ] as List<string> )[ selIndx ];
+                var srcIndxVap = SourceMethodIndex( _propPkg.ArrPMetVap[ VapModelSelectedIndex - 1 ][ row ][ 2 ], selIndx );
+                selectedMethodName = ( _propPkg.ArrPMetVap[ VapModelSelectedIndex - 1 ][ row ][ 3 ] as List<string> )[ srcIndxVap ];
+                engineeringMethodName = ( _propPkg.ArrPMetVap[ VapModelSelectedIndex - 1 ][ row ][ 2 ] as List<string> )[ srcIndxVap ];
 
                 ( _thermoInfo.PM as IThermoPropertyManager1 ).SetDefaultPropertyMethodCreateObject( handle, ( int ) tagPhaseTypeEnum.VAPOURPACK, selectedMethodName, _thermoInfo.CCD, _propPkg.HypdbPath, _thermoInfo.IPM );
                 _thermoInfo.ChangeSelectedPropertyMethod( propertyName, selectedMethodName, engineeringMethodName, tagPhaseTypeEnum.VAPOURPACK );
@@ -1144,6 +1149,15 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
             {
                 MethodChanged( phaseType, xml );
             }
+        }
+
+        /// <summary>
+        /// maps an index in the de-duplicated option list to the index in the source list.
+        /// </summary>
+        private static int SourceMethodIndex( object methods, int selIndx )
+        {
+            var names = methods as List<string>;
+            return names.IndexOf( names.Distinct().ElementAt( selIndx ) );
         }
 
         #endregion
