@@ -1328,7 +1328,8 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
 
             short dataBase = (m_App.Name == m_def_Tasc || m_App.Name == m_def_Acol) ?
                 Convert.ToInt16(m_App.Scalars["DBToBeUsed" + m_Side].get_Value(string.Empty)) :
-                Convert.ToInt16(m_App.Arrays[m_DatabaseToBeUsed].get_Values(m_Stream, string.Empty));
+                m_Stream > 0 ? Convert.ToInt16(m_App.Arrays[m_DatabaseToBeUsed].get_Values(m_Stream, string.Empty)) :
+                Convert.ToInt16(m_App.Scalars[m_DatabaseToBeUsed].get_Value(string.Empty));
 
             // With a database value of 4 or more, the model is forced to overwrite on and the
             // range option to 2, whatever the checkbox held. The local enabled and flag were taken
@@ -1350,7 +1351,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                 }
                 else
                 {
-                    m_App.Arrays[m_OverwriteProperties].set_Values(m_Stream, string.Empty, 1);
+                    m_App.Scalars[m_OverwriteProperties].set_Value(string.Empty, 1);
                     m_App.Scalars[m_TemperatureRangeOption].set_Value(string.Empty, 2);
                 }
 
@@ -1641,7 +1642,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
             // resized. A count changed by the user is therefore not later treated as default.
             for (short i = 1; i <= m_App.Arrays[m_PressureReference].GetValidSize(ref m_Stream); i++)
             {
-                m_App.Arrays[m_PressureReference].set_Source2(i, 0, ATVDataSource.ATVValueSourceUser);
+                m_App.Arrays[m_PressureReference].set_Source2(i, m_Stream, ATVDataSource.ATVValueSourceUser);
             }
 
             if (curSets > oldSets)
