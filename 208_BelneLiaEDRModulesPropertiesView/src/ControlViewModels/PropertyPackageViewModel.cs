@@ -1205,7 +1205,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                 }
                 else
                 {
-                    NoteContent = PropPkg.SimpleModel[modelIdx][2];
+                    NoteContent = PropPkg.SimpleModel[idx][2];
                 }
             }
 
