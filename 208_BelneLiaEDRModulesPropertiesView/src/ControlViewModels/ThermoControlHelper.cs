@@ -100,8 +100,8 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                     ptrLst = tmpIdx;
                 tmpIdx++;
             }
-            // ptrLst > 0, not >= 0, so a model at position 0 of the list is never exported.
-            if ((vapModOptSet != null) && (ptrLst > 0))
+            // ptrLst >= 0, so a model at any position of the list, including 0, is exported.
+            if ((vapModOptSet != null) && (ptrLst >= 0))
             {
                 // vapor
                 packFileContent += "   <VaporModel Name = \"" + thermoInfo.myModelName["Vapor"] + "\">";
@@ -110,8 +110,8 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                 {
                     int idxProps = 0;
                     // Records in vapModOptSet and rows in ArrPMetVap[ptrLst] are paired by
-                    // position. A row with three or fewer entries is skipped without advancing
-                    // idxProps, so later records stay paired with that same row.
+                    // position. A row with three or fewer entries is skipped together with its
+                    // record, so later records stay paired with their own rows.
                     foreach (ModelOptionRecord model in vapModOptSet)
                     {
                         if (ArrPMetVap.Count <= ptrLst)
@@ -119,7 +119,10 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                         if (ArrPMetVap[ptrLst].Count() <= idxProps)
                             break;
                         if (ArrPMetVap[ptrLst][idxProps].Count() <= 3)
+                        {
+                            idxProps++;
                             continue;
+                        }
 
                         string mcName = ArrPMetVap[ptrLst][idxProps][0].ToString();
                         string methKey = string.Empty;
@@ -158,7 +161,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                 }
             }
 
-            // Liquid pass mirrors the vapour pass, including the ptrLst > 0 test.
+            // Liquid pass mirrors the vapour pass, including the ptrLst >= 0 test.
             tmpIdx = 0; ptrLst = -1;
             foreach (string[] a in Liquid)
             {
@@ -166,7 +169,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                     ptrLst = tmpIdx;
                 tmpIdx++;
             }
-            if ((liqModOptSet != null) && (ptrLst > 0))
+            if ((liqModOptSet != null) && (ptrLst >= 0))
             {
                 // liquid
                 packFileContent += "   <LiquidModel Name = \"" + thermoInfo.myModelName["Liquid"] + "\">";
@@ -181,7 +184,10 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                         if (ArrPMetLiq[ptrLst].Count() <= idxProps)
                             break;
                         if (ArrPMetLiq[ptrLst][idxProps].Count() <= 3)
+                        {
+                            idxProps++;
                             continue;
+                        }
 
                         string mcName = ArrPMetLiq[ptrLst][idxProps][0].ToString();
                         string methKey = string.Empty;
