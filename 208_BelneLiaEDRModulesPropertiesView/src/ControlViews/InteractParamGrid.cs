@@ -166,11 +166,12 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViews
                 }
             }
 
-            // Values are trimmed after styling; each value goes through ToString, so a null cell
-            // value throws here.
+            // Values are trimmed after styling; each value goes through ToString, and a null cell
+            // value is left as it is.
             foreach (Cell cell in dataRecord.Cells)
             {
-                cell.Value = cell.Value.ToString().Trim();
+                if (cell.Value != null)
+                    cell.Value = cell.Value.ToString().Trim();
             }
         }
         private void SetBodyCellStyle(Cell cell)
