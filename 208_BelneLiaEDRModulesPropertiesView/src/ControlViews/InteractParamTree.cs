@@ -62,9 +62,10 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViews
 
         private void ResetItems(IPItems items)
         {
-            _bClean = true;
+            _bClean = SelectedItem != null && SelectedItem != Root;
             Root.Items.Clear();
-            ResetTreeViewItems(items, Root);
+            if (items != null)
+                ResetTreeViewItems(items, Root);
         }
 
         /// <summary>
