@@ -57,8 +57,8 @@ namespace BelneLia.EDR.Modules.PropertiesViews
         #region "Private Functions"
         /// <summary>
         /// Applies the default flash option to streams whose flash option still has default source:
-        /// "3" when the method is REFPROP, otherwise "4". The loop begins at 1 and stops before
-        /// NumberOfStreams, so if the count is 3, only streams 1 and 2 are updated.
+        /// "3" when the method is REFPROP, otherwise "4". The loop begins at 1 and runs through
+        /// NumberOfStreams, so if the count is 3, streams 1, 2 and 3 are updated.
         /// </summary>
         private void SetDefaultFlashOption()
         {
@@ -66,7 +66,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews
             // defaults does not count as a user edit. Both calls must stay paired.
             App.StatusNotify("IgnoreIsDirty");
 
-            for (short nStrm = 1; nStrm < App.NumberOfStreams; nStrm++)
+            for (short nStrm = 1; nStrm <= App.NumberOfStreams; nStrm++)
             {
                 string aspenPropertyMethod;
 
