@@ -171,6 +171,10 @@ namespace BelneLia.EDR.Modules.PropertiesViews.TabViewModels
             PrepareData(m_LastXVar, m_LastYVar, out sXTitle, out sYTitle, 0);
             IATVArray iArray_XVariable = mApp.Arrays[xVariable];
             IATVArray iArray_YVariable = mApp.Arrays[yVariable];
+            if (iArray_XVariable == null || iArray_YVariable == null)
+            {
+                return;
+            }
             string sGraphTitle = service.GetCaption(mApp.Name, yVariable, mApp.Language, false);
             // A fresh graph is built and assigned once at the end, so bindings see a single
             // MyGraph change.
