@@ -389,8 +389,8 @@ namespace BelneLia.EDR.Modules.TascViews
         }
 
         /// <summary>
-        /// Runs the hot-side and cold-side checks once; cold-side pressure inputs are only set by
-        /// the selection handlers.
+        /// Runs the hot-side, cold-side and cold-side pressure checks once; the selection handlers
+        /// rerun the cold-side checks afterwards.
         /// </summary>
         private void Initialize()
         {
@@ -401,6 +401,7 @@ namespace BelneLia.EDR.Modules.TascViews
         {
             HSAppCheck();
             CSAppCheck();
+            CSPresCheck();
         }
 
         private void SetThermosiphonPipingFormEnabledState()
