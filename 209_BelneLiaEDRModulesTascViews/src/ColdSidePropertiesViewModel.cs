@@ -432,9 +432,7 @@ namespace BelneLia.EDR.Modules.TascViews
             pApp_RunFinished();
 
             // Subscribed only after the direct call above, so the initial state is set once here
-            // and every later run refreshes it. The handler is not unsubscribed in
-            // UnRegisterEvents, so pApp keeps a reference to this view model after the grids are
-            // disposed.
+            // and every later run refreshes it. The handler is unsubscribed in UnRegisterEvents.
             pApp.RunFinished += pApp_RunFinished;
         }
 
@@ -484,6 +482,9 @@ namespace BelneLia.EDR.Modules.TascViews
                 VaporProps.Dispose();
             if (Liquid2Props != null)
                 Liquid2Props.Dispose();
+
+            if (App != null)
+                App.RunFinished -= pApp_RunFinished;
 
             base.UnRegisterEvents();
         }
