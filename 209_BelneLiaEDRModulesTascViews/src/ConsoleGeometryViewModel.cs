@@ -962,6 +962,7 @@ namespace BelneLia.EDR.Modules.TascViews
                     this.UOMCostAllExchangers = EDRUOMViewModel.GetEDRUOMViewModel(pApp, edrPropertyBag);
                     this.UOMCostAllExchangers.ScalarDataList.Add(this.RecentCostAllExchangers.ScalarData);
                     this.UOMCostAllExchangers.ScalarDataList.Add(this.PreviousCostAllExchangers.ScalarData);
+                    this.UOMCostAllExchangers.SetData();
                 }
                 catch { }
             }
