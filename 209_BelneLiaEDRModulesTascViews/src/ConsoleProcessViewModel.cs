@@ -290,10 +290,10 @@ namespace BelneLia.EDR.Modules.TascViews
             // InitViewModel.
             FlowRateUOMVM = EDRUOMViewModel.GetEDRUOMViewModel(pApp, pg3Bag);
 
-            FlowRateUOMVM.ScalarDataList.Add(FlowRateHSR.ScalarData);
-            FlowRateUOMVM.ScalarDataList.Add(FlowRateCSR.ScalarData);
-            FlowRateUOMVM.ScalarDataList.Add(FlowRateHSP.ScalarData);
-            FlowRateUOMVM.ScalarDataList.Add(FlowRateCSP.ScalarData);
+            if (FlowRateHSR != null) FlowRateUOMVM.ScalarDataList.Add(FlowRateHSR.ScalarData);
+            if (FlowRateCSR != null) FlowRateUOMVM.ScalarDataList.Add(FlowRateCSR.ScalarData);
+            if (FlowRateHSP != null) FlowRateUOMVM.ScalarDataList.Add(FlowRateHSP.ScalarData);
+            if (FlowRateCSP != null) FlowRateUOMVM.ScalarDataList.Add(FlowRateCSP.ScalarData);
             FlowRateUOMVM.ScalarDataList.Add(FlRaHS.ScalarData);
             FlowRateUOMVM.ScalarDataList.Add(FlRaCS.ScalarData);
 
@@ -630,8 +630,8 @@ namespace BelneLia.EDR.Modules.TascViews
 
             HtLdTotalUOMVM = EDRUOMViewModel.GetEDRUOMViewModel(pApp, htLdTotalBag);
 
-            HtLdTotalUOMVM.ScalarDataList.Add(HtLdTotalR.ScalarData);
-            HtLdTotalUOMVM.ScalarDataList.Add(HtLdTotalP.ScalarData);
+            if (HtLdTotalR != null) HtLdTotalUOMVM.ScalarDataList.Add(HtLdTotalR.ScalarData);
+            if (HtLdTotalP != null) HtLdTotalUOMVM.ScalarDataList.Add(HtLdTotalP.ScalarData);
             HtLdTotalUOMVM.ScalarDataList.Add(HtLdTotal.ScalarData);
             #endregion
             #region PresDropAllo Properties
@@ -714,10 +714,10 @@ namespace BelneLia.EDR.Modules.TascViews
 
             FoulResUOMVM = EDRUOMViewModel.GetEDRUOMViewModel(pApp, foulResBag);
 
-            FoulResUOMVM.ScalarDataList.Add(FoulResHSR.ScalarData);
-            FoulResUOMVM.ScalarDataList.Add(FoulResCSR.ScalarData);
-            FoulResUOMVM.ScalarDataList.Add(FoulResHSP.ScalarData);
-            FoulResUOMVM.ScalarDataList.Add(FoulResCSP.ScalarData);
+            if (FoulResHSR != null) FoulResUOMVM.ScalarDataList.Add(FoulResHSR.ScalarData);
+            if (FoulResCSR != null) FoulResUOMVM.ScalarDataList.Add(FoulResCSR.ScalarData);
+            if (FoulResHSP != null) FoulResUOMVM.ScalarDataList.Add(FoulResHSP.ScalarData);
+            if (FoulResCSP != null) FoulResUOMVM.ScalarDataList.Add(FoulResCSP.ScalarData);
             FoulResUOMVM.ScalarDataList.Add(FoulResHS.ScalarData);
             FoulResUOMVM.ScalarDataList.Add(FoulResCS.ScalarData);
             #endregion
@@ -728,31 +728,35 @@ namespace BelneLia.EDR.Modules.TascViews
             const string index = "PresDropCalc";
             IATVScalar outScalar = null;
             IATVScalar inScalar = null;
-            // This section has no try, so a missing "PresDropCalc" array ends InitViewModel before
-            // the labels and the completeness hooks are set.
-            var iATVArray = App.GetResultArray(index, false);
-            outScalar = iATVArray.GetElement(1);
-            inScalar = iATVArray.GetElement(2);
-            PresDropCalcBlockVmHS = EDRBlockViewModel.GetEDRBlockViewModel(App, outScalar, true, 1);
-            PresDropCalcBlockVmCS = EDRBlockViewModel.GetEDRBlockViewModel(App, inScalar, true, 2);
+            // This section runs in a try, so a missing "PresDropCalc" array still lets the labels
+            // and the completeness hooks be set.
+            try
+            {
+                var iATVArray = App.GetResultArray(index, false);
+                outScalar = iATVArray.GetElement(1);
+                inScalar = iATVArray.GetElement(2);
+                PresDropCalcBlockVmHS = EDRBlockViewModel.GetEDRBlockViewModel(App, outScalar, true, 1);
+                PresDropCalcBlockVmCS = EDRBlockViewModel.GetEDRBlockViewModel(App, inScalar, true, 2);
 
-            PresDropCalcBlockVmHSP = EDRBlockViewModel.GetEDRBlockViewModel(App, ConsoleHelper.GetPreviousScalar(App, "PresDropCalc", 1), true, 1);
-            PresDropCalcBlockVmCSP = EDRBlockViewModel.GetEDRBlockViewModel(App, ConsoleHelper.GetPreviousScalar(App, "PresDropCalc", 2), true, 2);
+                PresDropCalcBlockVmHSP = EDRBlockViewModel.GetEDRBlockViewModel(App, ConsoleHelper.GetPreviousScalar(App, "PresDropCalc", 1), true, 1);
+                PresDropCalcBlockVmCSP = EDRBlockViewModel.GetEDRBlockViewModel(App, ConsoleHelper.GetPreviousScalar(App, "PresDropCalc", 2), true, 2);
 
-            // The unit group is keyed on element 1 of "PresDropCalc". No input is added to its
-            // list, only the four run blocks.
-            var dutyScalarCollection = new ScalarIndexCollection { { "PresDropCalc", 1 } };
+                // The unit group is keyed on element 1 of "PresDropCalc". No input is added to its
+                // list, only the four run blocks.
+                var dutyScalarCollection = new ScalarIndexCollection { { "PresDropCalc", 1 } };
 
-            var dutyBag = new EDRPropertyBag();
-            dutyBag.WriteProperty("TabViewModel", this);
-            dutyBag.WriteProperty("ScalarIndexCollection", dutyScalarCollection);
+                var dutyBag = new EDRPropertyBag();
+                dutyBag.WriteProperty("TabViewModel", this);
+                dutyBag.WriteProperty("ScalarIndexCollection", dutyScalarCollection);
 
-            PresDropUOMVM = EDRUOMViewModel.GetEDRUOMViewModel(pApp, dutyBag);
+                PresDropUOMVM = EDRUOMViewModel.GetEDRUOMViewModel(pApp, dutyBag);
 
-            PresDropUOMVM.ScalarDataList.Add(PresDropCalcBlockVmHS.ScalarData);
-            PresDropUOMVM.ScalarDataList.Add(PresDropCalcBlockVmCS.ScalarData);
-            PresDropUOMVM.ScalarDataList.Add(PresDropCalcBlockVmHSP.ScalarData);
-            PresDropUOMVM.ScalarDataList.Add(PresDropCalcBlockVmCSP.ScalarData);
+                PresDropUOMVM.ScalarDataList.Add(PresDropCalcBlockVmHS.ScalarData);
+                PresDropUOMVM.ScalarDataList.Add(PresDropCalcBlockVmCS.ScalarData);
+                PresDropUOMVM.ScalarDataList.Add(PresDropCalcBlockVmHSP.ScalarData);
+                PresDropUOMVM.ScalarDataList.Add(PresDropCalcBlockVmCSP.ScalarData);
+            }
+            catch { }
 
             #endregion
             // These labels take the text that LoadLanguage read earlier, so their order relative
