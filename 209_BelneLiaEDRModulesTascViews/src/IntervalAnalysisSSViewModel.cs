@@ -73,8 +73,8 @@ namespace BelneLia.EDR.Modules.TascViews
                 // paired with the heading built just above from the same names. Adding, removing
                 // or reordering a column means editing both strings in this branch, or headings
                 // and data no longer line up by position.
-                variableString = "arPointNoSSAnal,arCalcRowSS,arTubePassSS,arDistAlongExchSS,arUpShellSS,arTempBulkSS,arEnthalpyBulkFluidSS,arTempFoulSurfSS,arTempWallSS,arTempDiffSS,arTempBoilingSS,arTempDewSS"
-                     + ",arPressurePointSS,arEqVapFracSS,arVoidFracSS,arTotHtLoadSS,arHeatFluxSS,arNucleateBoilHtcSS,arConvBoilHtcSS,arGravCondHtcSS,arShearCondHtcSS,arVapPhMixtureTermHtcSS_Boiling"
+                variableString = "arPointNoSSAnal,arCalcRowSS,arTubePassSS,arDistAlongExchSS,arUpShellSS,arTempBulkSS,arTempFoulSurfSS,arTempWallSS,arTempDiffSS,arTempBoilingSS,arTempDewSS"
+                     + ",arPressurePointSS,arEnthalpyBulkFluidSS,arEqVapFracSS,arVoidFracSS,arTotHtLoadSS,arHeatFluxSS,arNucleateBoilHtcSS,arConvBoilHtcSS,arGravCondHtcSS,arShearCondHtcSS,arVapPhMixtureTermHtcSS_Boiling"
                      + ",arVapPhMixtureTermHtcSS_Condensation,arSinglePhLiqFlowingAloneHtcSS,arSinglePhVapFlowingAloneHtcSS,arCriticalHtFluxSS,arCriticalHtFluxRefSS,arReynoldsNoLiqSS,arReynoldsNoVapSS"
                      + ",arFlowRegimeTS";
             }
@@ -97,8 +97,8 @@ namespace BelneLia.EDR.Modules.TascViews
                 // This branch adds "arShellPassNo" after "arTubePassSS", which gives it one more
                 // column than the twisted tube branch. The heading above must keep the same extra
                 // entry at the same position.
-                variableString = "arPointNoSSAnal,arCalcRowSS,arTubePassSS,arShellPassNo,arDistAlongExchSS,arUpShellSS,arTempBulkSS,arEnthalpyBulkFluidSS,arTempFoulSurfSS,arTempWallSS,arTempDiffSS,arTempBoilingSS"
-                     + ",arTempDewSS,arPressurePointSS,arEqVapFracSS,arVoidFracSS,arTotHtLoadSS,arHeatFluxSS,arNucleateBoilHtcSS,arConvBoilHtcSS,arGravCondHtcSS,arShearCondHtcSS,arVapPhMixtureTermHtcSS_Boiling"
+                variableString = "arPointNoSSAnal,arCalcRowSS,arTubePassSS,arShellPassNo,arDistAlongExchSS,arUpShellSS,arTempBulkSS,arTempFoulSurfSS,arTempWallSS,arTempDiffSS,arTempBoilingSS"
+                     + ",arTempDewSS,arPressurePointSS,arEnthalpyBulkFluidSS,arEqVapFracSS,arVoidFracSS,arTotHtLoadSS,arHeatFluxSS,arNucleateBoilHtcSS,arConvBoilHtcSS,arGravCondHtcSS,arShearCondHtcSS,arVapPhMixtureTermHtcSS_Boiling"
                      + ",arVapPhMixtureTermHtcSS_Condensation,arSinglePhLiqFlowingAloneHtcSS,arSinglePhVapFlowingAloneHtcSS,arCriticalHtFluxSS,arCriticalHtFluxRefSS,arReynoldsNoLiqSS,arReynoldsNoVapSS"
                      + ",arFlowRegimeTS";
             }
@@ -121,7 +121,7 @@ namespace BelneLia.EDR.Modules.TascViews
                 // The default layout uses shell number and shell pass columns instead of calc row
                 // and tube pass, and adds "arHTCoefSS". Its column count must still match the
                 // heading in this branch.
-                variableString = "arPointNoSSAnal,arShellNoSSAnal,arShellPassNo,arDistAlongExchSS,arTempBulkSS,arEnthalpyBulkFluidSS,arTempFoulSurfSS,arTempWallSS,arTempBoilingSS,arTempDewSS,arPressurePointSS"
+                variableString = "arPointNoSSAnal,arShellNoSSAnal,arShellPassNo,arDistAlongExchSS,arTempBulkSS,arTempFoulSurfSS,arTempWallSS,arTempBoilingSS,arTempDewSS,arPressurePointSS,arEnthalpyBulkFluidSS"
                      + ",arEqVapFracSS,arVoidFracSS,arTotHtLoadSS,arHeatFluxSS,arHTCoefSS,arNucleateBoilHtcSS,arConvBoilHtcSS,arGravCondHtcSS,arShearCondHtcSS,arVapPhMixtureTermHtcSS_Boiling"
                      + ",arVapPhMixtureTermHtcSS_Condensation,arSinglePhLiqFlowingAloneHtcSS,arSinglePhVapFlowingAloneHtcSS,arCriticalHtFluxSS,arCriticalHtFluxRefSS,arReynoldsNoLiqSS,arReynoldsNoVapSS"
                      + ",arFlowRegimeTS";
