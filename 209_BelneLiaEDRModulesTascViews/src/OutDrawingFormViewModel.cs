@@ -73,14 +73,11 @@ namespace BelneLia.EDR.Modules.TascViews
         }
 
         /// <summary>
-        /// This only ever disables the tab; it never sets TabIsEnabled to true.
+        /// This enables the tab when the flag is set and disables it otherwise.
         /// </summary>
         private void SetUbendScheduleTabEnabled()
         {
-            if (!EnableUbendShechulTab)
-            {
-                this.TabsInForm[2].TabIsEnabled = false;
-            }
+            this.TabsInForm[2].TabIsEnabled = EnableUbendShechulTab;
         }
 
         /// <summary>
