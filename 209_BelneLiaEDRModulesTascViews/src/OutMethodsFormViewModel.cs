@@ -40,6 +40,15 @@ namespace BelneLia.EDR.Modules.TascViews
         }
 
         /// <summary>
+        ///     Detaches the run finished handler.
+        /// </summary>
+        public override void UnSubscribeEvent()
+        {
+            _App.RunFinished -= SetTabEnabledStatus;
+            base.UnSubscribeEvent();
+        }
+
+        /// <summary>
         /// Set the tabs enabled staus
         /// </summary>
         private void SetTabEnabledStatus()
