@@ -266,7 +266,7 @@ namespace BelneLia.EDR.Modules.TascViews
             }
 
             // If building the leg selector failed above, legs is null at this point.
-            if (!_legVisible)
+            if (!_legVisible && legs != null)
             {
                 legs.Visibility = Visibility.Collapsed;
             }
