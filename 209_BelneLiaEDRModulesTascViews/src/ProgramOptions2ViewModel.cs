@@ -95,7 +95,7 @@ namespace BelneLia.EDR.Modules.TascViews
             // grid is whatever it holds afterwards.
             ReNum.Header = App.GetCaption(ref ReNum.Key, ref isConstant) as string;
             grdArgs.Info.Add(ReNum);
-            RowDataInfo jFactor = new RowDataInfo { Key = "EnhancementTSColburn", DataType = ArrayDataType.Integer };
+            RowDataInfo jFactor = new RowDataInfo { Key = "EnhancementTSColburn", DataType = ArrayDataType.Double };
             jFactor.Header = App.GetCaption(ref jFactor.Key, ref isConstant) as string;
             grdArgs.Info.Add(jFactor);
             RowDataInfo FFactor = new RowDataInfo { Key = "EnhancementTSFriction", DataType = ArrayDataType.Integer };
@@ -120,7 +120,7 @@ namespace BelneLia.EDR.Modules.TascViews
             RowDataInfo ReNum = new RowDataInfo { Key = "EnhancementSSReNum", DataType = ArrayDataType.Integer };
             ReNum.Header = App.GetCaption(ref ReNum.Key, ref isConstant) as string;
             grdArgs.Info.Add(ReNum);
-            RowDataInfo jFactor = new RowDataInfo { Key = "EnhancementSSColburn", DataType = ArrayDataType.Integer };
+            RowDataInfo jFactor = new RowDataInfo { Key = "EnhancementSSColburn", DataType = ArrayDataType.Double };
             jFactor.Header = App.GetCaption(ref jFactor.Key, ref isConstant) as string;
             grdArgs.Info.Add(jFactor);
             RowDataInfo FFactor = new RowDataInfo { Key = "EnhancementSSFriction", DataType = ArrayDataType.Integer };
