@@ -72,6 +72,7 @@ namespace BelneLia.EDR.Modules.TascViews
                 // is subscribed to the view model and refreshed right away with the same bag.
                 if (this.baffle.DataContext == null)
                 {
+                    (this.DataContext as FormTabViewModelBase).RequestViewUpdate -= this.baffle.UpdateView;
                     this.baffle = this.container.Resolve<BafflesView>();
                     (this.DataContext as FormTabViewModelBase).RequestViewUpdate += this.baffle.UpdateView;
                     this.baffle.UpdateView(bag);
