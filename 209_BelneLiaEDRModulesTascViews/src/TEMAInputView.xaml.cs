@@ -126,9 +126,9 @@ namespace BelneLia.EDR.Modules.TascViews
         }
 
         /// <summary>
-        /// Only the first direct child of type DrawingPackage is removed, and the loop breaks at
-        /// once because changing Children ends the enumeration. PlaceDrawingInGrid adds a
-        /// UserControl wrapper, not a DrawingPackage, so earlier wrappers are not matched by this
+        /// Only the first direct child that is a DrawingPackage, or a UserControl wrapping one, is
+        /// removed, and the loop breaks at once because changing Children ends the enumeration.
+        /// PlaceDrawingInGrid adds a UserControl wrapper, so earlier wrappers are matched by this
         /// check.
         /// </summary>
         private void SPCheck(object sender, RoutedEventArgs e)
@@ -139,7 +139,8 @@ namespace BelneLia.EDR.Modules.TascViews
                 //clean up the "Settmgplan" grid if necessary, to make sure no other control exist in it, then insert new one
                 foreach (UIElement element in this.settingPlanGrid.Children)
                 {
-                    if (element.GetType().Equals(typeof(DrawingPackage)))
+                    if (element.GetType().Equals(typeof(DrawingPackage))
+                        || (element is UserControl && (element as UserControl).Content is DrawingPackage))
                     {
                         this.settingPlanGrid.Children.Remove(element);
                         break;
