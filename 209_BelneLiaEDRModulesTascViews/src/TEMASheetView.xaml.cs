@@ -85,10 +85,9 @@ namespace BelneLia.EDR.Modules.TascViews
                     {
                         if (rowSpan > 1)
                         {
-                            // This runs from the start row up to rowSpan - 1 rows, so the last
-                            // spanned row is never added. With row 2 and rowSpan 3, only rows 2
-                            // and 3 are summed.
-                            for (int j = i; j < i + rowSpan - 1; j++)
+                            // This runs from the start row over all rowSpan rows. With row 2 and
+                            // rowSpan 3, rows 2, 3 and 4 are summed.
+                            for (int j = i; j < i + rowSpan; j++)
                             {
                                 double itemHeight = 0;
                                 if (double.TryParse(grid.RowDefinitions[j].Height.ToString().Replace(".", decimalSymbol), out itemHeight))
@@ -124,9 +123,8 @@ namespace BelneLia.EDR.Modules.TascViews
                     {
                         if (colSpan > 1)
                         {
-                            // As with the rows, the last spanned column is not included in the
-                            // sum.
-                            for (int j = i; j < i + colSpan - 1; j++)
+                            // As with the rows, every spanned column is included in the sum.
+                            for (int j = i; j < i + colSpan; j++)
                             {
                                 double itemWidth = 0;
                                 if (double.TryParse(grid.ColumnDefinitions[j].Width.ToString().Replace(".", decimalSymbol), out itemWidth))
@@ -489,9 +487,9 @@ namespace BelneLia.EDR.Modules.TascViews
 
             if (diagram.Width > width)
             {
-                // When the width goes over the limit, the height is multiplied by height/width and
-                // the width is clamped. With height 300 and width 600 this gives a height of 150.
-                diagram.Height = diagram.Height * (diagram.Height / diagram.Width);
+                // When the width goes over the limit, the height is multiplied by limit/width and
+                // the width is clamped. With height 300, width 600 and limit 400 this gives 200.
+                diagram.Height = diagram.Height * (width / diagram.Width);
                 diagram.Width = width;
             }
 
@@ -512,12 +510,11 @@ namespace BelneLia.EDR.Modules.TascViews
                 Application.Current.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Input, (Action)(() =>
                 {
                     // The non-short-circuit | is used, and both sides are bools, so the rebuild
-                    // happens if the view is loaded or refreshAlways is true.
-                    if (this.IsLoaded | refreshAlways)
+                    // happens if the view is loaded or refreshAlways is true, once an app is set.
+                    if ((this.IsLoaded | refreshAlways) && mApp != null)
                     {
                         this.DestroyView();
-                        // DestroyView detaches RunFinished, so it is attached again here. This
-                        // uses mApp without a null check.
+                        // DestroyView detaches RunFinished, so it is attached again here.
                         mApp.RunFinished += this.mApp_RunFinished;
                         // IsMatch is saved and then restored, so building the drawing cannot
                         // change the app's matching state.
