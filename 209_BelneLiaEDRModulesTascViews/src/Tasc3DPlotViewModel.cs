@@ -400,7 +400,7 @@ namespace BelneLia.EDR.Modules.TascViews
             // Counts the rows, from row 2 onwards, whose Z and pass values both equal those of row
             // 1, and adds one for row 1 itself. For example, Z values 0,0,5,0 with pass values
             // 1,1,1,1 give 3.
-            if ((zVar.GetSize() > 0) && (plotZVariable.GetSize() > 0))
+            if ((zVar != null) && (plotZVariable != null) && (zVar.GetSize() > 0) && (plotZVariable.GetSize() > 0))
             {   
                 int iResCount = 1;
                 string szPrevZValue = zVar.get_szValues((short)1).Trim();
