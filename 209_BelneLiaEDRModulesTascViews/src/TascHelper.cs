@@ -124,8 +124,7 @@ namespace BelneLia.EDR.Modules.TascViews
         }
 
         /// <summary>
-        /// The flag is cleared whenever OpenSubKey returns without throwing, whether or not the key
-        /// exists.
+        /// The flag is set when OpenSubKey finds the key and cleared when it does not.
         /// </summary>
         public static void SetHiTranAvailable()
         {
@@ -135,7 +134,7 @@ namespace BelneLia.EDR.Modules.TascViews
                 registryKey = Microsoft.Win32.RegistryKey.OpenBaseKey(RegistryHive.ClassesRoot, RegistryView.Default);
                 registryKey = registryKey.OpenSubKey("hiTRanCalc.cHiTRAN");
 
-                HiTranAvailable = false;
+                HiTranAvailable = registryKey != null;
             }
             finally
             {
