@@ -326,7 +326,7 @@ namespace BelneLia.EDR.Modules.TascViews
                 string YCaption = null;
                 // Point indexes are 1-based, up to the valid size of the Y array; the size is 0
                 // when either array is missing, and the line is then left empty.
-                XCount[j] = PrepareData(m_LastXVar[i], m_LastYVar[j], out xstr, out YCaption, m_Stream);
+                XCount[j] = PrepareData(m_LastXVar[i], m_LastYVar[j], out xstr, out YCaption, iStream);
 
                 if (pressureChange)
                 {
@@ -711,8 +711,7 @@ namespace BelneLia.EDR.Modules.TascViews
             bool isNewSegment = false;
             for (int index = 0; index < arrayList.Count; index++)
             {
-                // Missing arrays are skipped here, but UpdatePreviousValues reads every entry, so
-                // each listed array must be present.
+                // Missing arrays are skipped here and in UpdatePreviousValues.
                 if (arrayList[index] == null)
                 {
                     continue;
@@ -762,6 +761,11 @@ namespace BelneLia.EDR.Modules.TascViews
         {
             for (int index = 0; index < arrayList.Count; index++)
             {
+                if (arrayList[index] == null)
+                {
+                    continue;
+                }
+
                 previousValuesList[index] = arrayList[index].get_szValues2(iP, iS);
             }
         }
