@@ -20,7 +20,7 @@ namespace BelneLia.EDR.Modules.TascViews
         private IATVService mServer;
 
         // Dynamic data
-        EDRScalarNotifyViewModel EDRScalarsNotify;
+        EDRScalarsNotifyViewModel EDRScalarsNotify;
         EDRScalarNotifyViewModel _EDRScalarsNotify;
         EDRScalarsNotifyViewModel variablesToUpdate;
 
@@ -68,7 +68,7 @@ namespace BelneLia.EDR.Modules.TascViews
             {
                 EDRPropertyBag propertyBagScalar = new EDRPropertyBag();
                 propertyBagScalar.WriteProperty("ScalarsCollection", items);
-                EDRScalarsNotify = new EDRScalarNotifyViewModel(pApp, propertyBagScalar);
+                EDRScalarsNotify = new EDRScalarsNotifyViewModel(pApp, propertyBagScalar);
                 EDRScalarsNotify.ItemChanged += EDRScalarsNotify_ItemChanged;
             }
             catch
