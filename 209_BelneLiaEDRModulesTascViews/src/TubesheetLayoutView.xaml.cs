@@ -210,7 +210,7 @@ namespace BelneLia.EDR.Modules.TascViews
             double width = (printableArea.Height - margin.Value.Top - margin.Value.Bottom - 72);
             // The size is fitted to the smaller of the two available extents using the aspect
             // ratio. Its height is Width multiplied by AspectRatio.
-            if (heigth >= width)
+            if (heigth * aspectRatio >= width)
             {
                 heigth = width / aspectRatio;
             }
