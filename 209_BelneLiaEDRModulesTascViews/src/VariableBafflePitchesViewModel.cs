@@ -99,7 +99,7 @@ namespace BelneLia.EDR.Modules.TascViews
             {
                 Key = "BafRegBafSpace",
                 Header = (string)pApp.GetCaptionByValue("BafRegBafSpace", false),
-                DataType = ArrayDataType.Integer,
+                DataType = ArrayDataType.Double,
                 CreateUOM = true
             };
             RowDataInfo drBafRegCutPerc = new RowDataInfo()
