@@ -40,11 +40,15 @@ namespace BelneLia.EDR.Modules.TascViews
         {
             if (tascTubeLayout != null)
             {
+                mainGrid.Children.Remove(tascTubeLayout);
                 tascTubeLayout.Dispose();
+                tascTubeLayout = null;
             }
             if (tascSettingPlan != null)
             {
+                mainGrid.Children.Remove(tascSettingPlan);
                 tascSettingPlan.Dispose();
+                tascSettingPlan = null;
             }
             mApp.RunFinished-= mApp_RunFinished;
         }
@@ -55,6 +59,10 @@ namespace BelneLia.EDR.Modules.TascViews
         /// </summary>
         public void InitView(IATVApp pApp)
         {
+            if (mApp != null && pApp == null)
+            {
+                mApp.RunFinished -= mApp_RunFinished;
+            }
             mApp = pApp;
             if (mApp == null)
             {
@@ -155,8 +163,7 @@ namespace BelneLia.EDR.Modules.TascViews
 
         private void InitDrawings()
         {
-            // Drawings are only created when ResultStatus is 1. Otherwise the fields keep their
-            // previous, already disposed instances.
+            // Drawings are only created when ResultStatus is 1. Otherwise the fields stay null.
             if (mApp.ResultStatus == 1)
             {
                 tascSettingPlan = new DrawingPackage();
