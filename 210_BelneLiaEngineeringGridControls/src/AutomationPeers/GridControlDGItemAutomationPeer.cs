@@ -607,13 +607,17 @@ namespace BelneLia.Engineering.GridControls.AutomationPeers
         {
             DataGrid dataGrid = (_dataGridPeer.Owner as DataGrid);
             // Once containers are generated, the row is brought into view at once. If this item's
-            // container does not exist at that point, nothing happens.
+            // container does not exist at that point, the grid scrolls to the item instead.
             if (dataGrid.ItemContainerGenerator.Status == GeneratorStatus.ContainersGenerated)
             {
                 FrameworkElement element = dataGrid.ItemContainerGenerator.ContainerFromItem(Item) as FrameworkElement;
                 if (element != null)
                 {
                     element.BringIntoView();
+                }
+                else
+                {
+                    dataGrid.ScrollIntoView(Item);
                 }
             }
             else
