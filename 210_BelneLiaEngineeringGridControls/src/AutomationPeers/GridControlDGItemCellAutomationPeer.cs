@@ -781,9 +781,12 @@ namespace BelneLia.Engineering.GridControls.AutomationPeers
                             cell.Focus();
                         }
 
-                        // Select throws when the selection unit is not cell-based, so in that mode
-                        // Invoke fails here before editing starts.
-                        Select();
+                        // Select throws when the selection unit is not cell-based, so it is only
+                        // called in a cell-based mode.
+                        if (IsCellSelectionUnit)
+                        {
+                            Select();
+                        }
 
                         result = OwningDataGrid.BeginEdit();
                     }
