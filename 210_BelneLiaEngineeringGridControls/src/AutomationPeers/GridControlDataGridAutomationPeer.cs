@@ -156,7 +156,10 @@ namespace BelneLia.Engineering.GridControls.AutomationPeers
             {
                 //We don't need to support this, ScrollViewer will do it for us.
             }
-            else if (patternInterface == PatternInterface.ItemContainer)
+            else if (patternInterface == PatternInterface.ItemContainer ||
+                patternInterface == PatternInterface.Grid ||
+                patternInterface == PatternInterface.Table ||
+                patternInterface == PatternInterface.Selection)
             {
                 return this;
             }
