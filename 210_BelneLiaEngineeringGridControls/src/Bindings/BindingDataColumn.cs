@@ -30,8 +30,8 @@ namespace BelneLia.Engineering.GridControls.Bindings
         public BindingDataColumn(Binding binding)
         {
             Binding = binding ?? throw new ArgumentNullException(nameof(binding));
-            _bindingPath1 = binding.Path.Path;
-            _bindingParameters1 = new List<object>(binding.Path.PathParameters);
+            _bindingPath1 = binding.Path?.Path;
+            _bindingParameters1 = new List<object>(binding.Path?.PathParameters ?? (IEnumerable<object>)new object[0]);
             _bindingConverter1 = binding.Converter;
             _bindingConverterParameter1 = binding.ConverterParameter;
             BindingMode = binding.Mode;
@@ -58,7 +58,7 @@ namespace BelneLia.Engineering.GridControls.Bindings
                 return new Binding
                 {
                     Source = bindingSource,
-                    Path = new PropertyPath(_bindingPath1, _bindingParameters1.ToArray()),
+                    Path = _bindingPath1 == null ? null : new PropertyPath(_bindingPath1, _bindingParameters1.ToArray()),
                     Converter = _bindingConverter1,
                     ConverterParameter = _bindingConverterParameter1,
                     Mode = BindingMode
