@@ -140,7 +140,7 @@ namespace BelneLia.Engineering.GridControls.Bindings
             int index = Rows.IndexOf(row);
             if (ItemsSource is IList list)
             {
-                return list[index];
+                return index >= 0 && index < list.Count ? list[index] : null;
             }
             else
             {
