@@ -338,9 +338,8 @@ namespace BelneLia.Engineering.GridControls
             if (!HasValue && NoValueDisplayText != null)
             {
                 ValueAsString = FixValueAsString(NoValueDisplayText);
-                return;
             }
-            if (Value == null)
+            else if (Value == null)
             {
                 ValueAsString = FixValueAsString(null);
             }
