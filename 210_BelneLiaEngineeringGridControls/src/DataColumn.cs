@@ -715,7 +715,7 @@ namespace BelneLia.Engineering.GridControls
         {
             // The frozen line depends on which columns are visible, so it is recomputed after
             // every visibility change.
-            if (this.TargetGridColumn != null)
+            if (this.TargetGridColumn != null && this.TargetGridColumn.GridControlOwner != null)
                 this.TargetGridColumn.GridControlOwner.InternalFreezingHelper.UpdateColumnFrozenLine();
             // Hiding or showing a column changes the logical display order, so the cached logical
             // indexes are invalidated.
@@ -754,8 +754,9 @@ namespace BelneLia.Engineering.GridControls
 
         protected virtual void OnIsColumnSelectedChanged(bool oldValue, bool newValue)
         {
-            // Selection changes are reported only while the column is attached to a grid column.
-            if (this.TargetGridColumn != null)
+            // Selection changes are reported only while the column is attached to a grid column
+            // that has an owner grid.
+            if (this.TargetGridColumn != null && this.TargetGridColumn.GridControlOwner != null)
                 this.TargetGridColumn.GridControlOwner.TryInvokeSelectionChanged();
         }
 
