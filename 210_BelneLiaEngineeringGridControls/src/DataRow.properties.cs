@@ -185,10 +185,28 @@ namespace BelneLia.Engineering.GridControls
         protected virtual void OnGroupingRowsCountChanged(int oldValue, int newValue) {
             // A positive count makes this row a group (expanded by default) and zero or less ends
             // it, so GroupingState follows GroupingRowsCount.
+            var wasCollapsed = GroupingState == RowGroupingState.Collapsed;
             if (newValue > 0 && GroupingState == RowGroupingState.None) {
                 GroupingState = RowGroupingState.Expanded;
             } else if (newValue <= 0 && GroupingState != RowGroupingState.None) {
                 GroupingState = RowGroupingState.None;
+            }
+
+            // Rows no longer covered by a collapsed group take this row's own parent-collapsed state.
+            if (wasCollapsed && oldValue > newValue && DataTable != null) {
+                var currentIndex = DataTable.Rows.IndexOf(this);
+                if (currentIndex >= 0) {
+                    for (int i = Math.Max(newValue, 0); i < oldValue; i++) {
+                        var nextIndex = currentIndex + i + 1;
+                        if (nextIndex >= DataTable.Rows.Count) {
+                            break;
+                        }
+
+                        var nextRow = DataTable.Rows[nextIndex];
+                        nextRow.IsParentGroupCollapsed = IsParentGroupCollapsed;
+                        i += nextRow.GroupingRowsCount;
+                    }
+                }
             }
 
             // Update indent spacing of sub grouping rows
