@@ -33,7 +33,7 @@ namespace BelneLia.Engineering.GridControls.EventArgs
         /// </summary>
         public object PastingValue
         {
-            // Converted once on first read and cached, including a null result, so later reads
+            // Converted once on first read unless already set, and cached, including a null result, so later reads
             // give the same object.
             get
             {
@@ -43,6 +43,11 @@ namespace BelneLia.Engineering.GridControls.EventArgs
                     _tried = true;
                 }
                 return _pastingValue;
+            }
+            set
+            {
+                _pastingValue = value;
+                _tried = true;
             }
         }
 
