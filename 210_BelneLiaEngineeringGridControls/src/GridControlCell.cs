@@ -726,14 +726,14 @@ namespace BelneLia.Engineering.GridControls
 
             if (oldValue && !newValue && shouldCommitChange)
             {
-                // When focus is inside an editor, the value is not committed here; focus moves to
-                // the cell itself instead. That step is an else-if, so focus and commit never
-                // happen in the same call.
+                // When focus is inside an editor, focus first moves to the cell itself, and the
+                // value is then committed in the same call.
                 if (!this.IsKeyboardFocused && this.IsKeyboardFocusWithin)
                 {
                     this.Focus();
                 }
-                else if (!IsEditModeCombo) // No combo , navigation sync ok
+
+                if (!IsEditModeCombo) // No combo , navigation sync ok
                 {
                     var container = GetTemplateChild(PART_FocusSite) as FrameworkElement;
                     if (Cell != null && Cell.Row != null && Cell.Row.DataTable != null)
@@ -1458,9 +1458,9 @@ namespace BelneLia.Engineering.GridControls
                 if (cell.UnitsSource == null)
                     return;
 
-                // Case is ignored, so a choice that differs from the current unit only in letter
-                // case is not written back.
-                if (!string.Equals(SelectedUnits, cell.CurrentUnits, StringComparison.InvariantCultureIgnoreCase))
+                // Case is significant, so a choice that differs from the current unit only in
+                // letter case is written back.
+                if (!string.Equals(SelectedUnits, cell.CurrentUnits, StringComparison.Ordinal))
                 {
                     cell.CurrentUnits = SelectedUnits;
                 }
