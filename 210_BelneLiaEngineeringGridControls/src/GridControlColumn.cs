@@ -226,8 +226,8 @@ namespace BelneLia.Engineering.GridControls
                         }
                         else
                         {
-                            // default(DataGridLength) lets the grid apply its own column width.
-                            Width = default(DataGridLength);
+                            // Clearing the local value lets the grid apply its own column width.
+                            ClearValue(WidthProperty);
                         }
                     }
                 }
