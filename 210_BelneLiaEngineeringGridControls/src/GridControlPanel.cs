@@ -474,6 +474,10 @@ namespace BelneLia.Engineering.GridControls
                 //Change the GridControl title to specified name.
                 GridControl.Title = args.NewTitle;
             }
+            else
+            {
+                GridControl.Title = oldTitle;
+            }
         }        
         /// <summary>
         /// Raises the <see cref="GridControlRemovingManually"/> event.
@@ -563,10 +567,9 @@ namespace BelneLia.Engineering.GridControls
 
             // WPF requeries CanExecute often, so CommandExecuting fires on every query rather than
             // once per execution, and a handler that sets Cancel keeps the command disabled.
-            // Because of the short-circuit, CommandExecuting is not raised at all while no grid is
-            // active. This also means Add is enabled only while some grid is active.
-            e.CanExecute = panel.ActiveGridControl != null &&
-                panel.OnCommandExecuting(GridControlPanel.AddNewGridCommand);
+            // CommandExecuting is raised even while no grid is active. This also means Add is
+            // enabled whether or not some grid is active.
+            e.CanExecute = panel.OnCommandExecuting(GridControlPanel.AddNewGridCommand);
         }
 
         private static void CloneCurrentGridCommand_Executed(object sender, ExecutedRoutedEventArgs e)
