@@ -79,7 +79,15 @@ namespace BelneLia.Engineering.GridControls
             }
 
             // A null result clears the template so the default one from the style applies.
-            control.Template = GetColumnHeaderTemplate(control);
+            ControlTemplate template = GetColumnHeaderTemplate(control);
+            if (template == null)
+            {
+                control.ClearValue(Control.TemplateProperty);
+            }
+            else
+            {
+                control.Template = template;
+            }
         }
 
         private static ControlTemplate GetColumnHeaderTemplate(DataColumnHeaderControl control)
