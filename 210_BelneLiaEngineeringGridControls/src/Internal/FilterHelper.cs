@@ -256,7 +256,7 @@ namespace BelneLia.Engineering.GridControls.Internal
             {
                 _gc = gc;
                 _column = column;
-                _index = 0;
+                _index = null;
                 BuildCollection(column);
             }
 
