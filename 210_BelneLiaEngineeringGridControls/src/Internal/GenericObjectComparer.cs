@@ -52,9 +52,16 @@ namespace BelneLia.Engineering.GridControls.Internal
                 double yValue = 0d;
                 // If either side is a string and both sides parse as numbers, they compare
                 // numerically, so "10" sorts after "9".
-                if (Double.TryParse(x.ToString(), out xValue) && Double.TryParse(y.ToString(), out yValue))
+                // When only one side parses as a number, the number sorts first.
+                bool xIsNumber = Double.TryParse(x.ToString(), out xValue);
+                bool yIsNumber = Double.TryParse(y.ToString(), out yValue);
+                if (xIsNumber && yIsNumber)
                 {
                     return xValue.CompareTo(yValue);
+                }
+                if (xIsNumber != yIsNumber)
+                {
+                    return xIsNumber ? -1 : 1;
                 }
             }
             // Anything else falls back to comparing the text forms, using the current culture.
