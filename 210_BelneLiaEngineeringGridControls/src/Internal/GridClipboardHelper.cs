@@ -116,7 +116,7 @@ namespace BelneLia.Engineering.GridControls.Internal
             {
                 // Targets beyond the current table size are skipped rather than throwing, since
                 // the paste area may extend past the last row or column.
-                if (pasteCellInfo.RowIndex < gc.DataSource.Rows.Count && pasteCellInfo.ColumnIndex < gc.DataSource.Columns.Count)
+                if (pasteCellInfo.RowIndex < gc.BoundRows.Count() && pasteCellInfo.ColumnIndex < gc.DataSource.Columns.Count)
                 {
                     // Row indexes count bound rows, the rows in display order, not positions in
                     // the data source.
@@ -159,7 +159,7 @@ namespace BelneLia.Engineering.GridControls.Internal
             {
                 // The same bounds and null checks as the write pass apply, so cells skipped there
                 // are not selected either.
-                if (cellInfo.RowIndex < gc.DataSource.Rows.Count && cellInfo.ColumnIndex < gc.DataSource.Columns.Count)
+                if (cellInfo.RowIndex < gc.BoundRows.Count() && cellInfo.ColumnIndex < gc.DataSource.Columns.Count)
                 {
                     var row = gc.BoundRows.ElementAt(cellInfo.RowIndex);
                     if (row != null)
@@ -312,6 +312,10 @@ namespace BelneLia.Engineering.GridControls.Internal
                 {
                     cellData = null;
                 }
+            }
+            else
+            {
+                cellData = null;
             }
             #endregion
 
