@@ -150,10 +150,8 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
                 {
                     Thread.Sleep(100);
                     ts = TimeRemaining().Ticks;
-                    // TimeRemaining clamps at zero, so this test never sees a negative value. A
-                    // timeout leaves the loop only through cancel or the thread ending, and the
-                    // throw below is never reached.
-                    if (ts < 0)
+                    // TimeRemaining clamps at zero, so a timeout shows as a zero value here.
+                    if (ts <= 0)
                     {
                         break; // Exiting loop because timeout
                     }
@@ -168,7 +166,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
                         }
                     }
                 }
-                if (ts < 0)
+                if (ts <= 0)
                 {
                     throw new System.Exception(
                         string.Format("System timed out while waiting for components to load.")
@@ -310,8 +308,8 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
         }
 
         /// <summary>
-        /// Runs the XmlImportProcessor on a background thread and waits for either a Complete
-        /// progress event or the thread ending. The errors written during the import are then
+        /// Runs the XmlImportProcessor on a background thread and waits for a Complete progress
+        /// event, the thread ending or the time limit. The errors written during the import are then
         /// turned into importErrorsString.
         /// </summary>
         private void DoBulkloadImport(IWorkspace connectedWs, string bulkloadXml)
@@ -356,6 +354,14 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
             while (this.completeStatus == null && importThread.IsAlive)
             {
                 Thread.Sleep(100);
+
+                // A timed-out import is abandoned like a cancelled one; DoImport reports the timeout.
+                if (TimeRemaining().Ticks <= 0)
+                {
+                    this.importer.CancelImport();
+                    cancelDetected = true;
+                    break;
+                }
 
                 lock (this)
                 {
