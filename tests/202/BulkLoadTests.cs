@@ -111,6 +111,41 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(2, classes.Classes.Count);
         }
 
+        private const string Pump =
+            "<ClassDefinitions><ClassDefinition Key=\"Pump\"><ClassAttributeDefinitions>" +
+            "<ClassAttributeDefinition Name=\"Flow\" ValueType=\"double\" />{0}" +
+            "<ClassAttributeDefinition Name=\"Tag\" ValueType=\"string\" />" +
+            "</ClassAttributeDefinitions></ClassDefinition></ClassDefinitions>";
+
+        private static ClassRepository ImportPump(string references, string parameterValues, List<string> errors)
+        {
+            WorkspaceShell target = new WorkspaceShell(BelrelioClassTests.OpenClassWorkspace());
+            target.Initialize();
+            Import(target, "<Transaction Time=\"2020-01-02T00:00:00Z\" xmlns=\"" + XmlImportProcessor.NameSpace + "\">" +
+                references + string.Format(Pump, parameterValues) + "</Transaction>", errors);
+            return Classes(target);
+        }
+
+        [Fact]
+        public void AnEmptyReferenceBlockLeavesTheDefinitionsAfterItToBeRead()
+        {
+            List<string> errors = new List<string>();
+            ClassRepository classes = ImportPump("<References><CalculationDefinitions /></References>", "", errors);
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "Flow", "Tag" }, AttributeNames(classes, "Pump"));
+        }
+
+        [Fact]
+        public void AnEmptyParameterValuesElementLeavesTheNextAttributeToBeRead()
+        {
+            List<string> errors = new List<string>();
+            ClassRepository classes = ImportPump("", "<ParameterValues />", errors);
+
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "Flow", "Tag" }, AttributeNames(classes, "Pump"));
+        }
+
         [Fact]
         public void ATransactionWithoutTimeIsRefusedWithItsMessage()
         {
