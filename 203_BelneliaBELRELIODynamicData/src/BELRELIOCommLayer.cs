@@ -370,7 +370,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 						// The op value is written into the SQL text when the command is built. The
 						// commands are rebuilt whenever op changes.
-						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select max(TimeValid) from {2} where TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueString");
+						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select max(TimeValid) from {2} where fkID = t1.fkID and TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueString");
 						parm = readStringValueBeforeCmd.CreateParameter();
 						parm.ParameterName = prefix + "valueID";
 						readStringValueBeforeCmd.Parameters.Add(parm);
@@ -400,7 +400,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 						readDoubleValueBeforeCmd = GetDbCommand();
 
-						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select max(TimeValid) from {2} where TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueDouble");
+						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select max(TimeValid) from {2} where fkID = t1.fkID and TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueDouble");
 						parm = readDoubleValueBeforeCmd.CreateParameter();
 						parm.ParameterName = prefix + "valueID";
 						readDoubleValueBeforeCmd.Parameters.Add(parm);
@@ -430,7 +430,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 						readIntegerValueBeforeCmd = GetDbCommand();
 
-						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid  = (select max(TimeValid) from {2} where TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueInteger");
+						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid  = (select max(TimeValid) from {2} where fkID = t1.fkID and TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueInteger");
 						parm = readIntegerValueBeforeCmd.CreateParameter();
 						parm.ParameterName = prefix + "valueID";
 						readIntegerValueBeforeCmd.Parameters.Add(parm);
@@ -533,7 +533,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 						// As with the before query, the comparison operator is written into the
 						// text when the command is created.
-						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select min(TimeValid) from {2} where TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueString");
+						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select min(TimeValid) from {2} where fkID = t1.fkID and TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueString");
 						parm = readStringValueAfterCmd.CreateParameter();
 						parm.ParameterName = prefix + "valueID";
 						readStringValueAfterCmd.Parameters.Add(parm);
@@ -563,7 +563,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 						readDoubleValueAfterCmd = GetDbCommand();
 
-						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select min(TimeValid) from {2} where TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueDouble");
+						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid = (select min(TimeValid) from {2} where fkID = t1.fkID and TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueDouble");
 						parm = readDoubleValueAfterCmd.CreateParameter();
 						parm.ParameterName = prefix + "valueID";
 						readDoubleValueAfterCmd.Parameters.Add(parm);
@@ -593,7 +593,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 						readIntegerValueAfterCmd = GetDbCommand();
 
-						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid  = (select min(TimeValid) from {2} where TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueInteger");
+						sqlCmd.AppendFormat("select DynamicValue, TimeValid, TimeExpired, DataQuality, IsDeleted from {2} t1 where t1.fkID = {0}valueID and t1.TimeValid  = (select min(TimeValid) from {2} where fkID = t1.fkID and TimeValid {1} {0}ValueTime and TimeExpired > {0}ValueTime) and t1.IsDeleted = '0' and t1.fkVersionID <= {0}VersionID order by t1.TimeValid DESC, t1.fkVersionID DESC", prefix, op, "ATBPCDynamicValueInteger");
 						parm = readIntegerValueAfterCmd.CreateParameter();
 						parm.ParameterName = prefix + "valueID";
 						readIntegerValueAfterCmd.Parameters.Add(parm);
