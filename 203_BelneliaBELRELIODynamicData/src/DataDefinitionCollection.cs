@@ -645,6 +645,7 @@ namespace Belnelia.BELRELIO.DynamicData
                     {
                         defCount++;
                         referenceDDC = null;
+                        externalKeyLookup.Remove(((IDataDefinition)dataDefCollection[definition.ID]).ExternalKey);
                         dataDefCollection.Remove(definition.ID);
                     }
                 }
