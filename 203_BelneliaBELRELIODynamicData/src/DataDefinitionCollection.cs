@@ -1288,9 +1288,9 @@ namespace Belnelia.BELRELIO.DynamicData
             }
             // When Count is 0 any non-negative index is accepted, so copying an empty collection
             // into an empty array at index 0 does not throw.
-            if ((Count > 0) && (index >= Count))
+            if ((Count > 0) && (index >= array.Length))
             {
-                throw LoggerUtils.Throwing(logger, Level.Info, this, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+                throw LoggerUtils.Throwing(logger, Level.Info, this, null, "CopyTo", new ArgumentException("must be less than the array length", "index"));
             }
             // Written as "space left after index" rather than "index + Count > Length" so the sum
             // cannot overflow; with Length 10 and index 7, only 3 slots remain, so a Count of 4
