@@ -1147,11 +1147,10 @@ namespace Belnelia.BELRELIO.DynamicData
 			{
 				throw LogHelper.Throwing(logger, Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			}
-			// With a positive Count, an index at or beyond Count is rejected, even when the array
-			// would have room.
-			if (Count > 0 && index >= Count) 
+			// With a positive Count, an index at or beyond the array length is rejected.
+			if (Count > 0 && index >= array.Length) 
 			{
-				throw LogHelper.Throwing(logger, Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+				throw LogHelper.Throwing(logger, Level.Info, null, "CopyTo", new ArgumentException("must be less than the array length", "index"));
 			}
 			if (array.Length - index < Count) 
 			{
