@@ -78,10 +78,10 @@ namespace Belnelia.BELRELIO.DynamicData
 			if (array.Rank != 1)
 				throw LogHelper.Throwing(logger, Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 
-			// With Count 3, index must be 0, 1 or 2; an empty collection skips this check so any
-			// index passes.
-			if (Count > 0 && index >= Count)
-				throw LogHelper.Throwing(logger, Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+			// A non-empty collection needs an index inside the array; an empty collection skips
+			// this check so any index passes.
+			if (Count > 0 && index >= array.Length)
+				throw LogHelper.Throwing(logger, Level.Info, null, "CopyTo", new ArgumentException("must be less than the array length", "index"));
 
 			// Example: Length 5, index 2, Count 4 fails, since only 3 slots remain.
 			if (array.Length - index < Count)
