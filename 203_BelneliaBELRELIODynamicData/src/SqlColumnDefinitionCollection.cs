@@ -97,9 +97,9 @@ namespace Belnelia.BELRELIO.DynamicData
 			if (array.Rank != 1)
 				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			// An empty collection accepts any non-negative index, while a non-empty one requires
-			// index below Count as well as enough room.
-			if (Count > 0 && index >= Count)
-				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+			// index inside the array as well as enough room.
+			if (Count > 0 && index >= array.Length)
+				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than the array length", "index"));
 			if (array.Length - index < Count)
 				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("Not enough space to copy", "index"));
 
