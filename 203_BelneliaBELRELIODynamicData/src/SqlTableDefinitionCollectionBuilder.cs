@@ -331,9 +331,9 @@ namespace Belnelia.BELRELIO.DynamicData
                 throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
             }
 
-            if (Count > 0 && index >= Count)
+            if (Count > 0 && index >= array.Length)
             {
-                throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+                throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than the array length", "index"));
             }
 
             if (array.Length - index < Count)
