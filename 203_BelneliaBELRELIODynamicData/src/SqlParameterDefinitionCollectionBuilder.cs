@@ -188,7 +188,7 @@ namespace Belnelia.BELRELIO.DynamicData
 
 		/// <summary>
 		/// With Count 3 and index 1, the array needs Length at least 4; a non-empty collection also
-		/// rejects an index at or beyond Count.
+		/// rejects an index at or beyond the array length.
 		/// </summary>
 		public void CopyTo(Array array, int index)
 		{
@@ -204,9 +204,9 @@ namespace Belnelia.BELRELIO.DynamicData
 			{
 				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			}
-			if (this.Count > 0 && index >= this.Count)
+			if (this.Count > 0 && index >= array.Length)
 			{
-				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than the array length", "index"));
 			}
 			if (array.Length - index < this.Count)
 			{
