@@ -218,9 +218,9 @@ namespace Belnelia.BELRELIO.DynamicData
 			if(array.Rank != 1)
 				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, (string)null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			// With an empty bulk any non-negative index passes, as nothing is copied; otherwise
-			// index must fall inside Count as well as leave room for all builders.
-			if((Count > 0) && (index >= Count))
-				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, (string)null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+			// index must fall inside the array as well as leave room for all builders.
+			if((Count > 0) && (index >= array.Length))
+				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, (string)null, "CopyTo", new ArgumentException("must be less than the array length", "index"));
 			if((array.Length - index) < Count)
 				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, (string)null, "CopyTo", new ArgumentException("Not enough space to copy", "index"));
 
