@@ -214,10 +214,10 @@ namespace Belnelia.BELRELIO.DynamicData
 				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
 			}
 			// Besides the space check, a non-empty collection also rejects an index at or beyond
-			// Count, even when the array is large enough.
-			if (this.Count > 0 && index >= this.Count)
+			// the array length.
+			if (this.Count > 0 && index >= array.Length)
 			{
-				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+				throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than the array length", "index"));
 			}
 			if (array.Length - index < this.Count)
 			{
