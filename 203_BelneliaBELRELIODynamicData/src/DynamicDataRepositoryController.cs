@@ -568,12 +568,11 @@ namespace Belnelia.BELRELIO.DynamicData
 					"CopyTo", new ArgumentException("must be rank 1", "array"));
 			}
 
-			// With a non-empty list, the start index must also be below Count, which is stricter
-			// than the space check that follows.
-			if (this.Count > 0 && index >= this.Count)
+			// With a non-empty list, the start index must also lie inside the array.
+			if (this.Count > 0 && index >= array.Length)
 			{
 				throw LogHelper.Throwing(logger, Level.Info, null, 
-					"CopyTo", new ArgumentException("must be less than Count", "index"));
+					"CopyTo", new ArgumentException("must be less than the array length", "index"));
 			}
 
 			// check for enough space
