@@ -174,11 +174,11 @@ namespace Belnelia.BELRELIO.DynamicData
                 throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be rank 1", "array"));
             }
 
-            // Any index at or past Count is rejected when the collection has entries, even if the
-            // array is long enough to hold them there; an empty collection accepts any index.
-            if (Count > 0 && index >= Count)
+            // Any index at or past the array length is rejected when the collection has entries;
+            // an empty collection accepts any index.
+            if (Count > 0 && index >= array.Length)
             {
-                throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than Count", "index"));
+                throw LogHelper.Throwing(logger, log4net.Core.Level.Info, null, "CopyTo", new ArgumentException("must be less than the array length", "index"));
             }
 
             if (array.Length - index < Count)
