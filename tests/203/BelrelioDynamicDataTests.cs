@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using Belnelia.BELRELIO.DataDefinition;
 using Belnelia.BELRELIO.DynamicData;
 using Belnelia.Enterprise;
@@ -50,6 +52,61 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(new[] { "PD", "EC" }, Array.ConvertAll(historian.SupportedCommunicationTypes, c => c.Name));
             DynamicDataSourceType dataBase = (DynamicDataSourceType)repository.Find(new TypeQualifiedName(typeof(IDynamicDataSourceType), DynamicDataSourceTypeEnum.DataBase.ToString()));
             Assert.Equal("ADODOTNET", Assert.Single(dataBase.SupportedCommunicationTypes).Name);
+        }
+
+        [Fact]
+        public void SqlQueryDefinitionKeepsItsWhereClauseAndTablesWhenSerialized()
+        {
+            SqlQueryDefinitionBuilder builder = new SqlQueryDefinitionBuilder(new DynamicDataRepository((IRepositoryController)null));
+            builder.SetIdentity(11, Guid.NewGuid(), "FlowQuery");
+            builder.WhereClause = "Tag = @Tag";
+            ISqlTableDefinitionBuilder table = builder.TableDefinitions.CreateSqlTableDefinitionBuilder();
+            table.SetIdentity(1, Guid.NewGuid());
+            table.Name = "FlowHistory";
+            builder.TableDefinitions.Add(table);
+            builder.TableDefinitionsID = 5;
+
+            ISqlQueryDefinition copy = (ISqlQueryDefinition)RoundTrip(builder.Create());
+
+            Assert.Equal("Tag = @Tag", copy.WhereClause);
+            Assert.Equal("FlowHistory", copy.TableDefinitions.Find("FlowHistory").Name);
+        }
+
+        [Fact]
+        public void SourceDefinitionKeepsItsTypeAndLayersWhenSerialized()
+        {
+            DynamicDataSourceDefinitionBuilder builder = new DynamicDataSourceDefinitionBuilder(new DynamicDataRepository((IRepositoryController)null));
+            builder.SetIdentity(21, Guid.NewGuid(), "PlantHistorian");
+            builder.DynamicDataSourceTypeID = (int)DynamicDataSourceTypeEnum.Historian;
+            IDynamicDataCommunicationLayerBuilder layer = builder.CommunicationLayerBuilder();
+            layer.CommunicationTypeID = 1;
+            layer.Name = "PD";
+            layer.ConnectionString = "plant-ip21";
+            builder.AddCommunicationLayer(layer.CreateCommunicationLayer());
+            builder.CommunicationLayersID = 3;
+
+            IDynamicDataSourceDefinition copy = (IDynamicDataSourceDefinition)RoundTrip(builder.Create());
+
+            Assert.Equal((int)DynamicDataSourceTypeEnum.Historian, copy.DynamicDataSourceTypeID);
+            Assert.Equal("plant-ip21", Assert.Single(copy.CommunicationLayers).ConnectionString);
+        }
+
+        [Fact]
+        public void AMillisecondAggregatePeriodGivesAMillisecondInterval()
+        {
+            ProcessDataAggregateQuery query = new ProcessDataAggregateQuery("FI-101", false, false, default(AggregateTimeAlign),
+                default(AggregateAnchor), default(AggregateMethod), default(AggregateType), T0, T0.AddMinutes(1), 250, PeriodUnits.Milliseconds, 100);
+
+            Assert.Equal(TimeSpan.FromMilliseconds(250), query.Interval);
+        }
+
+        private static object RoundTrip(object item)
+        {
+            BinaryFormatter formatter = new BinaryFormatter();
+            MemoryStream stream = new MemoryStream();
+            formatter.Serialize(stream, item);
+            stream.Position = 0;
+            return formatter.Deserialize(stream);
         }
     }
 }
