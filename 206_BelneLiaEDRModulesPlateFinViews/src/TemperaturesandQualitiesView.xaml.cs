@@ -59,12 +59,12 @@ namespace BelneLia.EDR.Modules.PlateFinViews
 
         /// <summary>
         /// The insets keep the grid inside the page: 50 on the height and 20 on the width. A page
-        /// narrower than 20 would give a negative MaxWidth.
+        /// narrower than 20 is held at a MaxWidth of 0.
         /// </summary>
         private void EDRTabPage_SizeChanged(object sender, SizeChangedEventArgs e)
         {
             grdbTemperatureQuality.MaxHeight = Math.Max(0.0, e.NewSize.Height - 50);
-            grdbTemperatureQuality.MaxWidth = e.NewSize.Width - 20;
+            grdbTemperatureQuality.MaxWidth = Math.Max(0.0, e.NewSize.Width - 20);
         }
     }
 }
