@@ -54,15 +54,15 @@ namespace BelneLia.EDR.Modules.PlateFinViews
             
             }
 
-            // Subscribed even when building the plot failed; the handler would then call through a
-            // null EdrPlotVMWithRadio.
+            // Subscribed even when building the plot failed; the handler then skips the refresh.
             UnitContainer.Resolve<IEventAggregator>().GetEvent<RunCompletedEvent>().Subscribe(OnRunCompleted);
 
         }
 
         private void OnRunCompleted(string para)
         {
-            EdrPlotVMWithRadio.RefreshPlots();
+            if (EdrPlotVMWithRadio != null)
+                EdrPlotVMWithRadio.RefreshPlots();
         }
 
         /// <summary>
