@@ -30,7 +30,8 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         /// <param name="para"></param>
         private void OnRunCompleted(string para)
         {
-            EdrPlotVMWithRadio.RefreshPlots();
+            if (EdrPlotVMWithRadio != null)
+                EdrPlotVMWithRadio.RefreshPlots();
         }
 
         /// <summary>
