@@ -73,9 +73,11 @@ namespace BelneLia.EDR.Modules.PlateFinViews
 
         private void OnRunCompleted(string para)
         {
-            // Null here if building the plot failed above, in which case this throws on each
-            // completed run.
-            this.EdrPlotVMWithRadio.RefreshPlots();
+            // Null here if building the plot failed above, in which case no refresh is done.
+            if (this.EdrPlotVMWithRadio != null)
+            {
+                this.EdrPlotVMWithRadio.RefreshPlots();
+            }
         }
 
         public override void UnRegisterEvents()
