@@ -127,11 +127,14 @@ namespace BelneLia.EDR.Modules.PlateFinViews
 
         /// <summary>
         /// If building the plot failed in the try above, EdrPlotVMWithRadio is still null here and
-        /// this handler throws on the next run.
+        /// no refresh is done.
         /// </summary>
         private void OnRunCompleted(string para)
         {
-            this.EdrPlotVMWithRadio.RefreshPlots();
+            if (this.EdrPlotVMWithRadio != null)
+            {
+                this.EdrPlotVMWithRadio.RefreshPlots();
+            }
         }
         public override void UnRegisterEvents()
         {
