@@ -78,9 +78,9 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         /// </summary>
         private void EDRTabPage_SizeChanged(object sender, SizeChangedEventArgs e)
 		{
-            // Nothing stops the width going negative on a very narrow page.
+            // Neither limit goes below zero on a very small page.
             this.grdbSavedWallTemperatures.MaxHeight = Math.Max(0.0, e.NewSize.Height - 50);
-            this.grdbSavedWallTemperatures.MaxWidth = e.NewSize.Width - 30;
+            this.grdbSavedWallTemperatures.MaxWidth = Math.Max(0.0, e.NewSize.Width - 30);
 		}
 		#endregion
 	}
