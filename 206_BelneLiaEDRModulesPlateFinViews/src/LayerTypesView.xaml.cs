@@ -55,7 +55,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
             {
                 // The spread gets what is left below Grid1 minus 59 units, e.g. page 700 and Grid1
                 // 200 give 441.
-                this.ATVSpread2.MaxHeight = this.EDRTabPage.ActualHeight - (this.Grid1.ActualHeight + 59);
+                this.ATVSpread2.MaxHeight = System.Math.Max(0.0, this.EDRTabPage.ActualHeight - (this.Grid1.ActualHeight + 59));
                 initLayerTypeGridLoad = true;
             }
         }
@@ -64,7 +64,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         {
             if (initLayerTypeGridLoad)
             {
-                this.ATVSpread2.MaxHeight = this.EDRTabPage.ActualHeight - (this.Grid1.ActualHeight + 59);
+                this.ATVSpread2.MaxHeight = System.Math.Max(0.0, this.EDRTabPage.ActualHeight - (this.Grid1.ActualHeight + 59));
             }
             // Only resizes the diagram when the page is taller than 50 units; the diagram then
             // keeps 33 units clear.
