@@ -507,6 +507,10 @@ namespace BelneLia.EDR.Modules.TascViews
             {
                 Liquid2Props.Dispose();
             }
+            if (App != null)
+            {
+                App.RunFinished -= pApp_RunFinished;
+            }
             base.UnRegisterEvents();
         }
     }
