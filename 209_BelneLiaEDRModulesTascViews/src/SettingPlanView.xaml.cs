@@ -173,7 +173,7 @@ namespace BelneLia.EDR.Modules.TascViews
 
             // The size is fitted to the aspect ratio. With ratio 1.5, width 700 and height 500,
             // the width becomes about 333.
-            if (width >= height)
+            if (width * dAR >= height)
             {
                 width = height / dAR;
             }
