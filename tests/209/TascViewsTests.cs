@@ -45,5 +45,24 @@ namespace BelneLia.Suite.Tests
             TascHelper.EnableLayout(app);
             Assert.Equal("0", app.Scalars["TubeLayoutOption"].szValue);
         }
+
+        [Fact]
+        public void TemaInput_SwapsTheSideLabels_WhenTheFluidAllocationChanges()
+        {
+            ATVApp app = new ATVApp(new ATVService(), "Tasc");
+            app.AddScalar("LocFluidHS", "Integer", "1");
+            app.AddScalar("HdReType", "Integer", "1");
+            app.AddScalar("TubeNum", "Integer", "10");
+            IUnityContainer container = new UnityContainer();
+            container.RegisterInstance<IEventAggregator>(new EventAggregator());
+
+            var tab = new TemaInputViewModel(container);
+            tab.InitViewModel(app);
+            Assert.Equal("ShellSide", tab.LabelHS);
+
+            app.Scalars["LocFluidHS"].szValue = "2";
+            Assert.Equal("TubeSide", tab.LabelHS);
+            Assert.Equal("ShellSide", tab.LabelCS);
+        }
     }
 }
