@@ -174,7 +174,6 @@ namespace BelneLia.Engineering.GridControls
         }
         /// <summary>
         /// Runs on any change the property system sees, including a change of letter case only.
-        /// ReportUnitsChanged then drops such changes, because it compares without regard to case.
         /// </summary>
         protected virtual void OnCurrentUnitsChanged(string oldValue, string newValue)
         {
@@ -395,12 +394,11 @@ namespace BelneLia.Engineering.GridControls
             }
         }
         /// <summary>
-        /// Compares with the current culture and ignores case. For example, "mm" changed to "MM" is
-        /// not reported to the table.
+        /// Case is significant. For example, "mm" changed to "MM" is reported to the table.
         /// </summary>
         void ReportUnitsChanged(string oldUnits, string newUnits)
         {
-            if (string.Equals(oldUnits, newUnits, StringComparison.CurrentCultureIgnoreCase))
+            if (string.Equals(oldUnits, newUnits, StringComparison.Ordinal))
             {
                 return;
             }
