@@ -113,7 +113,8 @@ namespace BelneLia.LanroVex.WpfFindComponent
         if (null != shellApplication)
         {
           newPureCompParam.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-          newPureCompParam.Owner = Window.GetWindow(shellApplication.ActiveWindow as DependencyObject);
+          if (null != shellApplication.ActiveWindow)
+            newPureCompParam.Owner = Window.GetWindow(shellApplication.ActiveWindow as DependencyObject);
         }
       }
       var value = newPureCompParam.ShowDialog();
@@ -167,7 +168,8 @@ namespace BelneLia.LanroVex.WpfFindComponent
           if (null != shellApplication)
           {
             dlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-            dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as DependencyObject);
+            if (null != shellApplication.ActiveWindow)
+              dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as DependencyObject);
           }
         }
         var value = dlg.ShowDialog();
@@ -205,7 +207,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
       if (null != container)
       {
         var shellApplication = container.Resolve<IShellApplication>();
-        if (null != shellApplication)
+        if (null != shellApplication && null != shellApplication.ActiveWindow)
           userDefinedModule.Owner = Window.GetWindow(shellApplication.ActiveWindow as DependencyObject);
       }
       var value = userDefinedModule.ShowDialog();
@@ -287,7 +289,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
         if (null != container)
         {
           var shellApplication = container.Resolve<IShellApplication>();
-          if (null != shellApplication)
+          if (null != shellApplication && null != shellApplication.ActiveWindow)
             elecWizardModule.Owner = Window.GetWindow(shellApplication.ActiveWindow as DependencyObject);
         }
         var value = elecWizardModule.ShowDialog();
@@ -308,7 +310,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
       if (null != container)
       {
         var shellApplication = container.Resolve<IShellApplication>();
-        if (null != shellApplication)
+        if (null != shellApplication && null != shellApplication.ActiveWindow)
           createProperty.Owner = Window.GetWindow(shellApplication.ActiveWindow as DependencyObject);
       }
       var value = createProperty.ShowDialog();
@@ -325,7 +327,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
       if (null != container)
       {
         var shellApplication = container.Resolve<IShellApplication>();
-        if (null != shellApplication)
+        if (null != shellApplication && null != shellApplication.ActiveWindow)
           findComounds.Owner = Window.GetWindow(shellApplication.ActiveWindow as DependencyObject);
       }
       var value = findComounds.ShowDialog();
@@ -345,7 +347,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
       if (null != container)
       {
         var shellApplication = container.Resolve<IShellApplication>();
-        if (null != shellApplication)
+        if (null != shellApplication && null != shellApplication.ActiveWindow)
           upgradeRetired.Owner = Window.GetWindow(shellApplication.ActiveWindow as DependencyObject);
       }
       upgradeRetired.ShowDialog();
@@ -408,7 +410,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
         if (null != container)
         {
           var shellApplication = container.Resolve<IShellApplication>();
-          if (null != shellApplication)
+          if (null != shellApplication && null != shellApplication.ActiveWindow)
             SFEAssistant.Owner = Window.GetWindow(shellApplication.ActiveWindow as DependencyObject);
         }
         var value = SFEAssistant.ShowDialog();
@@ -476,7 +478,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
         if (null != container)
         {
           var shellApplication = container.Resolve<IShellApplication>();
-          if (null != shellApplication)
+          if (null != shellApplication && null != shellApplication.ActiveWindow)
             SFEAssistantMain.Owner = Window.GetWindow(shellApplication.ActiveWindow as DependencyObject);
         }
         var value = SFEAssistantMain.ShowDialog();
