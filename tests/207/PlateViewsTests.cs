@@ -1,5 +1,6 @@
 namespace BelneLia.Suite.Tests
 {
+    using System.Collections.Generic;
     using ATVDataServer;
     using BelneLia.EDR.Modules.PlateViews;
     using Microsoft.Practices.Composite.Events;
@@ -33,6 +34,25 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("250", app.Arrays["FlowRate"].get_szValues(2));
             Assert.True(tab.FlowRate2.IsOutOfBounds);
             Assert.False(tab.FlowRate1.IsOutOfBounds);
+        }
+
+        [Fact]
+        public void GeometrySummaryTab_WithALocalizedPassCaption_StillRefreshesThatPassRow()
+        {
+            var service = new ATVService();
+            service.SetCaption("Aple", "NumberOfChannelsInPass1", "Anzahl der Kanaele im Durchgang 1");
+            ATVApp app = new ATVApp(service, "Aple");
+            app.AddArray("NumberOfChannelsInPass1", "", 2);
+            IUnityContainer container = new UnityContainer();
+            container.RegisterInstance<IEventAggregator>(new EventAggregator());
+            var tab = new GeometrySummaryViewModel(container);
+            tab.InitViewModel(app);
+            var raised = new List<string>();
+            tab.PropertyChanged += (s, e) => raised.Add(e.PropertyName);
+
+            tab.NumberOfChannelsInPass12.Enabled = false;
+
+            Assert.Contains("IsPassEnabled01", raised);
         }
     }
 }
