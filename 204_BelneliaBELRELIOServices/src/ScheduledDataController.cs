@@ -492,12 +492,14 @@ namespace Belnelia.BELRELIO.Services
 
             IDataValueCollection dvc = ddc.Request();
             int i = 0;
-            // The index i assumes that BuildDataDefinitionCollection adds one definition to the
-            // list per request, in request order, so slot i matches dynamicDataAttributeValues[i].
-            // Slots with no matching definition keep whatever BuildDataDefinitionCollection put in
-            // dynamicValues.
+            // BuildDataDefinitionCollection adds definitions in request order but none for a
+            // failed request, whose slot already holds its error; such slots are skipped.
             foreach (IDataDefinition dd in errors)
             {
+                while (dynamicValues[i] != null)
+                {
+                    i++;
+                }
                 if (dvc != null)
                 {
                     IDataValue dv = dvc.Find(dd);
