@@ -43,9 +43,12 @@ namespace BelneLia.EDR.Modules.FireViews
         /// </summary>
         void Diagram_ShellZoomChanged(object Sender, ShellZoomChangedEventArgs e)
         {
-            // Assumes the main window is a CommonShellWindow with an active document screen;
-            // otherwise this dereferences null.
-            ScreenContentControl scCtrl = (Application.Current.MainWindow as CommonShellWindow).ActiveDocumentScreen;
+            // Without a CommonShellWindow main window or an active document screen the request is
+            // ignored.
+            CommonShellWindow shell = Application.Current.MainWindow as CommonShellWindow;
+            if (shell == null || shell.ActiveDocumentScreen == null)
+                return;
+            ScreenContentControl scCtrl = shell.ActiveDocumentScreen;
             if (e.ZoomToSet > scCtrl.ZoomMinimum && e.ZoomToSet < scCtrl.ZoomMaximum)
             {
                 scCtrl.Zoom = e.ZoomToSet;
