@@ -54,9 +54,12 @@ namespace BelneLia.EDR.Modules.FireViews
 
 		private void Diagram_ShellZoomChanged(object Sender, ShellZoomChangedEventArgs e)
 		{
-			// Assumes the main window is a CommonShellWindow; any other main window type makes the
-			// cast yield null and the next line throw.
-			ScreenContentControl screen = (System.Windows.Application.Current.MainWindow as CommonShellWindow).ActiveDocumentScreen;
+			// Without a CommonShellWindow main window or an active document screen the request is
+			// ignored.
+			CommonShellWindow shell = System.Windows.Application.Current.MainWindow as CommonShellWindow;
+			if (shell == null || shell.ActiveDocumentScreen == null)
+				return;
+			ScreenContentControl screen = shell.ActiveDocumentScreen;
 			// A requested zoom is applied as is only when strictly inside the screen's limits, and
 			// is otherwise clamped, for example to ZoomMaximum when it is above it.
 			if (( e.ZoomToSet > screen.ZoomMinimum) && ( e.ZoomToSet < screen.ZoomMaximum))
