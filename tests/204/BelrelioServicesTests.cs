@@ -68,5 +68,24 @@ namespace BelneLia.Suite.Tests
             IRepositoryItem[] found = controller.GetRepository(AllItemQuery.CreateQuery()).FindMultiple(NameQuery.CreateQuery("Kelvin", typeof(EnterpriseRepositoryTests.ITestUnit), "by name"));
             Assert.Single(found);
         }
+
+        [Fact]
+        public void UnitOfMeasureValuesAreReadWithADotAsDecimalSeparatorWhateverTheServerCulture()
+        {
+            System.Globalization.CultureInfo previous = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                DataTransformationRequest request = DataTransformationRequest.Deserialize(
+                    "<DataTransformationRequest><UnitOfMeasureTransformRequestSet><UnitOfMeasureTransformRequest>" +
+                    "<Values><double>1.5</double></Values></UnitOfMeasureTransformRequest></UnitOfMeasureTransformRequestSet></DataTransformationRequest>");
+
+                Assert.Equal(new double[] { 1.5 }, request.UnitOfMeasureTransformRequests[0].Values);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = previous;
+            }
+        }
     }
 }
