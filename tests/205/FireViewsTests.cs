@@ -57,5 +57,24 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(3, app.NumberOfStreams);
             Assert.Equal("4", app.Arrays["DBToBeUsed"].get_szValues(3));
         }
+
+        [Fact]
+        public void InjectedSteamTab_CaseWithSteamLocationButNoCombinedPropsValue_OpensWithTheSteamStream()
+        {
+            var service = new ATVService();
+            service.DefineList("InjSteam_Location50", "1", "None", "2", "Radiant section");
+            service.DefineList("InjSteam_CombinedStreamProps", "1", "Combined", "2", "Separate");
+            ATVApp app = new ATVApp(service, "Fire");
+            app.NumberOfStreams = 2;
+            app.AddScalar("CalcType_NumProcStreams", "", "2");
+            app.AddScalar("InjSteam_Location50", "InjSteam_Location50", "2");
+            app.AddScalar("InjSteam_CombinedStreamProps", "InjSteam_CombinedStreamProps", "");
+            app.AddArray("DBToBeUsed", "", 2);
+            app.AddArray("PropertyMethod", "", 2);
+
+            new InjectedSteamViewModel(Container()).InitViewModel(app);
+
+            Assert.Equal(3, app.NumberOfStreams);
+        }
     }
 }
