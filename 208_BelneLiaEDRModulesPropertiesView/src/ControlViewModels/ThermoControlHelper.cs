@@ -132,7 +132,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                         // otherwise methKey and methName stay empty.
                         int idxSelected = -1;
                         if (model.MethodSelIndx != -1)
-                            idxSelected = model.MethodSelIndx;
+                            idxSelected = (ArrPMetVap[ptrLst][idxProps][2] as List<string>).IndexOf(model.MethodName);
                         else if (model.MethodsOpts.Count == 0)
                             idxSelected = 0;
 
@@ -195,7 +195,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
 
                         int idxSelected = -1;
                         if (model.MethodSelIndx != -1)
-                            idxSelected = model.MethodSelIndx;
+                            idxSelected = (ArrPMetLiq[ptrLst][idxProps][2] as List<string>).IndexOf(model.MethodName);
                         else if (model.MethodsOpts.Count == 0)
                             idxSelected = 0;
 
