@@ -86,5 +86,41 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(0.5, pr.get_value(0, 0, 1));
             Assert.Equal(0.2, pr.get_value(0, 1, 0));
         }
+
+        [Fact]
+        public void ExportWritesFirstListedModelWithTheChosenMethodPastARepeatedName()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "nrtl.xml"),
+                    "<PhaseModel Name=\"NRTL\" Description=\"Activity\" Phase=\"Liquid\"><Property Name=\"Viscosity\">" +
+                    "<Method Name=\"VISC1\" DisplayName=\"Twu\"/><Method Name=\"VISC2\" DisplayName=\"Twu\"/>" +
+                    "<Method Name=\"VISC3\" DisplayName=\"Letsou-Stiel\"/></Property></PhaseModel>");
+                PropPkg pkg = PropPkg.GetPropPkgObj();
+                pkg.XMLPath = dir + Path.DirectorySeparatorChar;
+                pkg.InitializePropPkg();
+                ATVInfoContainer info = new ATVInfoContainer();
+                info.Initialize();
+                info.myModelName["Vapor"] = string.Empty;
+                info.myModelName["Liquid"] = "NRTL";
+                ModelOptionsSet liqOpts = new ModelOptionsSet(PropertyModelType.LiquidModel);
+                ModelOptionRecord viscosity = new ModelOptionRecord { PropName = "Viscosity", MethodName = "Letsou-Stiel" };
+                viscosity.MethodsOpts.AddRange(new[] { "Twu", "Letsou-Stiel" });
+                liqOpts.Add(viscosity);
+                string xml = string.Empty;
+
+                ThermoControlHelper.ExportXMLFiles(info, liqOpts, new ModelOptionsSet(PropertyModelType.VapourModel), pkg.Liquid, pkg.Vapour,
+                    pkg.ArrPMetLiq, pkg.ArrPMetVap, ref xml, string.Empty);
+
+                Assert.Contains("<LiquidModel Name = \"NRTL\">", xml);
+                Assert.Contains("METHOD = \"VISC3\"  DISPLAYNAME = \"Letsou-Stiel\"", xml);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
