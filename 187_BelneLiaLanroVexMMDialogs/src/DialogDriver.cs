@@ -150,9 +150,8 @@ namespace BelneLia.LanroVex.MMDialogs
 
             }
 
-            // An owner is attached only when the container and shell application both resolve;
-            // otherwise the window opens unowned. CenterOwner is set only together with an owner,
-            // since without one there is nothing to center on.
+            // An owner is attached only when the container and shell application both resolve
+            // and the shell has an active window; otherwise the window opens unowned.
             if (dlg != null)
             {
                 // attach active window
@@ -163,7 +162,8 @@ namespace BelneLia.LanroVex.MMDialogs
                     if (shellApplication != null)
                     {
                         dlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                        dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                        if (shellApplication.ActiveWindow != null)
+                            dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                     }
                 }
                 dlgResult = dlg.ShowDialog();
@@ -187,7 +187,8 @@ namespace BelneLia.LanroVex.MMDialogs
                 if (shellApplication != null)
                 {
                     convertDlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                    convertDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                    if (shellApplication.ActiveWindow != null)
+                        convertDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                 }
             }
             convertDlg.ShowDialog();
@@ -212,7 +213,8 @@ namespace BelneLia.LanroVex.MMDialogs
                 if (shellApplication != null)
                 {
                     findVariableDlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                    findVariableDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                    if (shellApplication.ActiveWindow != null)
+                        findVariableDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                 }
             }
             findVariableDlg.ShowDialog();
@@ -278,7 +280,8 @@ namespace BelneLia.LanroVex.MMDialogs
                 if (shellApplication != null)
                 {
                     showFileDlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                    showFileDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                    if (shellApplication.ActiveWindow != null)
+                        showFileDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                 }
             }
             // The window is shown modeless, so 1 only means it opened; the user's response is not
@@ -305,7 +308,8 @@ namespace BelneLia.LanroVex.MMDialogs
                 if (shellApplication != null)
                 {
                     showFileDlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                    showFileDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                    if (shellApplication.ActiveWindow != null)
+                        showFileDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                 }
             }
             showFileDlg.ShowDialog();
@@ -329,7 +333,8 @@ namespace BelneLia.LanroVex.MMDialogs
                 if (shellApplication != null)
                 {
                     moveToDlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                    moveToDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                    if (shellApplication.ActiveWindow != null)
+                        moveToDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                 }
             }
             moveToDlg.ShowDialog();
@@ -372,7 +377,8 @@ namespace BelneLia.LanroVex.MMDialogs
                 if (shellApplication != null)
                 {
                     columnHXIntegrationDlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                    columnHXIntegrationDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                    if (shellApplication.ActiveWindow != null)
+                        columnHXIntegrationDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                 }
             }
             columnHXIntegrationDlg.ShowDialog();
@@ -706,7 +712,8 @@ namespace BelneLia.LanroVex.MMDialogs
                         if (shellApplication != null)
                         {
                             superNextDlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                            superNextDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                            if (shellApplication.ActiveWindow != null)
+                                superNextDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                         }
                     }
 
@@ -857,7 +864,8 @@ namespace BelneLia.LanroVex.MMDialogs
                 if (shellApplication != null)
                 {
                     dialog.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                    dialog.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                    if (shellApplication.ActiveWindow != null)
+                        dialog.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                 }
             }
 
@@ -908,7 +916,8 @@ namespace BelneLia.LanroVex.MMDialogs
                 if (shellApplication != null)
                 {
                     globalReplaceExportDlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                    globalReplaceExportDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                    if (shellApplication.ActiveWindow != null)
+                        globalReplaceExportDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                 }
             }
             globalReplaceExportDlg.ShowDialog();
@@ -943,7 +952,8 @@ namespace BelneLia.LanroVex.MMDialogs
                 if (shellApplication != null)
                 {
                     m_WinProgress.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                    m_WinProgress.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                    if (shellApplication.ActiveWindow != null)
+                        m_WinProgress.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                 }
             }
             m_WinProgress.Show();
@@ -1003,7 +1013,8 @@ namespace BelneLia.LanroVex.MMDialogs
                     do
                     {
                         fileExHierDlg = new ExportHierarchy();
-                        fileExHierDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                        if (shellApplication.ActiveWindow != null)
+                            fileExHierDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                         fileExHierDlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                         fileExHierDlg.TxtFileLocation.Text = lastPath;
                         fileExHierDlg.ShowDialog();
@@ -1020,7 +1031,8 @@ namespace BelneLia.LanroVex.MMDialogs
                             {
                                 // Add Handle:
                                 exHierarchyTreeDlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                                exHierarchyTreeDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                                if (shellApplication.ActiveWindow != null)
+                                    exHierarchyTreeDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                                 exHierarchyTreeDlg.ShowDialog();
                             }
                         }
@@ -1060,7 +1072,8 @@ namespace BelneLia.LanroVex.MMDialogs
                     {
                         // Add Handle:
                         dlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                        dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                        if (shellApplication.ActiveWindow != null)
+                            dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                         dlg.ShowDialog();
                         var resolveStrmEONameDlgResult = dlg.DialogResult;
                         retCode = (resolveStrmEONameDlgResult == true) ? (int)1 : (int)0;
@@ -1089,7 +1102,8 @@ namespace BelneLia.LanroVex.MMDialogs
                     {
                         // Add Handle:
                         dlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                        dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                        if (shellApplication.ActiveWindow != null)
+                            dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                         dlg.ShowDialog();
                         var copyMarkDlgResult = dlg.DialogResult;
                         bOK = (copyMarkDlgResult == true) ? (int)1 : (int)0;
@@ -1116,7 +1130,8 @@ namespace BelneLia.LanroVex.MMDialogs
                     {
                         // Add Handle:
                         copyMarkDlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                        copyMarkDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                        if (shellApplication.ActiveWindow != null)
+                            copyMarkDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                         copyMarkDlg.ShowDialog();
                         var copyMarkDlgResult = copyMarkDlg.DialogResult;
                         // Unlike ShowCopyMarkDlg, a shown but unaccepted dialog returns 2, so 0
@@ -1143,7 +1158,8 @@ namespace BelneLia.LanroVex.MMDialogs
                     {
                         // Add Handle:
                         paramValDlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                        paramValDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                        if (shellApplication.ActiveWindow != null)
+                            paramValDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                         paramValDlg.ShowDialog();
                         var paramValDlgResult = paramValDlg.DialogResult;
                         bOK = (paramValDlgResult == true) ? (int)1 : (int)0;
@@ -1164,7 +1180,8 @@ namespace BelneLia.LanroVex.MMDialogs
                 var shellApplication = container.Resolve<BelneLia.Visualisation.CommonShell.IShellApplication>();
                 if (shellApplication != null)
                 {
-                    dontAskMB.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                    if (shellApplication.ActiveWindow != null)
+                        dontAskMB.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                     dontAskMB.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                 }
             }
@@ -1188,7 +1205,8 @@ namespace BelneLia.LanroVex.MMDialogs
                     {
                         // Add Handle:
                         dlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
-                        dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                        if (shellApplication.ActiveWindow != null)
+                            dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                         dlg.ShowDialog();
                         var dlgResult = dlg.DialogResult;
                         ret = (dlgResult == true) ? (int)1 : (int)0;
@@ -1274,7 +1292,8 @@ namespace BelneLia.LanroVex.MMDialogs
                 var shellApplication = container.Resolve<BelneLia.Visualisation.CommonShell.IShellApplication>();
                 if (shellApplication != null)
                 {
-                    TPSARUpgradeDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                    if (shellApplication.ActiveWindow != null)
+                        TPSARUpgradeDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                     TPSARUpgradeDlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                 }
             }
@@ -1292,7 +1311,8 @@ namespace BelneLia.LanroVex.MMDialogs
                 var shellApplication = container.Resolve<BelneLia.Visualisation.CommonShell.IShellApplication>();
                 if (shellApplication != null)
                 {
-                    dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                    if (shellApplication.ActiveWindow != null)
+                        dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                     dlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                 }
             }
@@ -1319,7 +1339,8 @@ namespace BelneLia.LanroVex.MMDialogs
                 var shellApplication = container.Resolve<BelneLia.Visualisation.CommonShell.IShellApplication>();
                 if (shellApplication != null)
                 {
-                    dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
+                    if (shellApplication.ActiveWindow != null)
+                        dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                     dlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                 }
             }
