@@ -68,7 +68,7 @@ namespace BelneLia.LanroVex.MMControls.Dialogs
             {
                 var app = UnityContainer.Resolve<IShellApplication>();
 
-                if (app != null)
+                if (app != null && app.ActiveWindow != null)
                 {
                     // Making the shell's active window the owner keeps the dialog above it.
                     Owner = Window.GetWindow(app.ActiveWindow as DependencyObject);
@@ -148,7 +148,7 @@ namespace BelneLia.LanroVex.MMControls.Dialogs
             {
                 var app = UnityContainer.Resolve<IShellApplication>();
 
-                if (app != null)
+                if (app != null && app.ActiveWindow != null)
                 {
                     Owner = Window.GetWindow(app.ActiveWindow as DependencyObject);
                 }
@@ -252,7 +252,7 @@ namespace BelneLia.LanroVex.MMControls.Dialogs
             if (UnityContainer != null)
             {
                 var app = UnityContainer.Resolve<IShellApplication>();
-                if (app != null)
+                if (app != null && app.ActiveWindow != null)
                 {
                     Owner = Window.GetWindow(app.ActiveWindow as DependencyObject);
                 }
