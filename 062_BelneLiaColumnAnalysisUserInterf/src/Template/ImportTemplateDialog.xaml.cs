@@ -98,7 +98,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Template
          if (this._unityContainer != null)
          {
             IShellApplication app = this._unityContainer.Resolve<IShellApplication>();
-            if (app != null)
+            if (app != null && app.ActiveWindow != null)
                this.Owner = (Window.GetWindow(app.ActiveWindow as DependencyObject));
          }
          this.Loaded += ImportTemplateDialog_Loaded;
