@@ -58,7 +58,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Template
             var dlg = new NewTemplateDialog();
             var appService = unityContainer.Resolve<IShellApplication>();
             // Without the shell service the dialog opens unowned, at its default position.
-            if (appService != null)
+            if (appService != null && appService.ActiveWindow != null)
             {
                 dlg.WindowStartupLocation = WindowStartupLocation.CenterOwner;
                 dlg.Owner = Window.GetWindow(appService.ActiveWindow.ActiveScreen);
