@@ -1,6 +1,0 @@
-using System.Windows;
-using setvar = System.Runtime.InteropServices.OptionalAttribute;
-
-namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
-{
-}
