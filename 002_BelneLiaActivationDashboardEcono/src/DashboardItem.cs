@@ -1327,7 +1327,7 @@ namespace BelneLia.ActivationDashboard.EconomicAnalysis
           HasError = Agent.OnDashboardHasEvaluationErrors();
           if (!HasError && _isRunCompleted)
           {
-            // Defect 482475 - Dashboard shows a warning toopltip even if EA is running successfully.
+            // Dashboard shows a warning toopltip even if EA is running successfully.
             // This is to handle a very rare situation that exist only in Sequential mode.
             // One or more results reports errors but the backend hasn't updated the LasUpdateStatus by the time 
             // refreshresults event comes.
@@ -1335,7 +1335,7 @@ namespace BelneLia.ActivationDashboard.EconomicAnalysis
               HasError = true;
           }
 
-          // Note: Old Bug 293214, the dashboard shows "capital 0 USD, utility 0 USD/Year" after EA completes, and then restart EA again.
+          // Note: the dashboard shows "capital 0 USD, utility 0 USD/Year" after EA completes, and then restart EA again.
           //           To fix this, update values only when they are not 0.
           if (e.StatusCode != 1 || capitalCostValue != 0.0 || utilityCostValue != 0.0)
           {
