@@ -9,7 +9,7 @@ namespace BelneLia.CydaRa.CxsViewModel
     /// change events keep their handlers in weak collections, so subscribers such as WPF controls
     /// are not held alive by the command.
     /// </summary>
-    public class CxvDelegateCommand<T> : ICommand, IActiveAware // DevOps #506707 ICommand Fail Memory Leak
+    public class CxvDelegateCommand<T> : ICommand, IActiveAware // ICommand Fail Memory Leak
     {
         private readonly Action<T> _executeMethod;
         private bool _isActive;
@@ -62,7 +62,7 @@ namespace BelneLia.CydaRa.CxsViewModel
                     _canExecute = _canExecutePropertyWatch.ResolveBoolean(_viewModel, _canExecutePropertyPath);
                     // The handler comes from a cached property, so the same delegate instance is
                     // later passed to the unsubscribe; a fresh lambda would not be removed.
-                    _canExecutePropertyWatch.PropertyDependencyChanged += this.canExecutePropertyPath_ValueChangedHandler; // DevOps #506707 ICommand Fail Memory Leak, Use of field Added for handle the RAM Memory leak 
+                    _canExecutePropertyWatch.PropertyDependencyChanged += this.canExecutePropertyPath_ValueChangedHandler; // ICommand Fail Memory Leak, Use of field Added for handle the RAM Memory leak 
                 }
                 // An unresolved (null) boolean is treated as disabled.
                 return _canExecute.HasValue && _canExecute.Value;
@@ -72,12 +72,12 @@ namespace BelneLia.CydaRa.CxsViewModel
         {
             add
             {
-                // DevOps #506707 ICommand Fail Memory Leak - Field Changed "Public event" to "private _canExecuteValueChanged"
+                // ICommand Fail Memory Leak - Field Changed "Public event" to "private _canExecuteValueChanged"
                 _canExecuteValueChanged = CxvWeakEventHandlerCollection.Combine(_canExecuteValueChanged, value);
             }
             remove
             {
-                // DevOps #506707 ICommand Fail Memory Leak - Field Changed "Public event" to "private _canExecuteValueChanged"
+                // ICommand Fail Memory Leak - Field Changed "Public event" to "private _canExecuteValueChanged"
                 _canExecuteValueChanged = CxvWeakEventHandlerCollection.Remove(_canExecuteValueChanged, value);
             }
         }
@@ -91,16 +91,16 @@ namespace BelneLia.CydaRa.CxsViewModel
             {
                 // The handler is unsubscribed before the reference is cleared, so the old watch
                 // cannot call back into this command.
-                _canExecutePropertyWatch.PropertyDependencyChanged -= this.canExecutePropertyPath_ValueChangedHandler; // DevOps #506707 ICommand Fail Memory Leak, Use of of the field Added for handle the RAM Memory leak 
+                _canExecutePropertyWatch.PropertyDependencyChanged -= this.canExecutePropertyPath_ValueChangedHandler; // ICommand Fail Memory Leak, Use of of the field Added for handle the RAM Memory leak 
                 _canExecutePropertyWatch = null;
             }
             OnCanExecuteValueChanged();
         }
         protected virtual void OnCanExecuteValueChanged()
         {
-            if (_canExecuteChanged != null) // DevOps #506707 ICommand Fail Memory Leak - Field Changed "Public event" to "_canExecuteChanged"
+            if (_canExecuteChanged != null) // ICommand Fail Memory Leak - Field Changed "Public event" to "_canExecuteChanged"
             {
-                CxvWeakEventHandlerCollection.Notify(_canExecuteChanged, this, EventArgs.Empty); // DevOps #506707 ICommand Fail Memory Leak - Field Changed "Public event" to "_canExecuteChanged"
+                CxvWeakEventHandlerCollection.Notify(_canExecuteChanged, this, EventArgs.Empty); // ICommand Fail Memory Leak - Field Changed "Public event" to "_canExecuteChanged"
             }
             if (_canExecuteValueChanged != null)
             {
@@ -132,7 +132,7 @@ namespace BelneLia.CydaRa.CxsViewModel
         /// </summary>
         public bool CanExecute(object parameter)
         {
-            return CanExecuteValue;// DevOps #506707 ICommand Fail Memory Leak, return name changed to CanExecuteValue from _canExecute
+            return CanExecuteValue;// ICommand Fail Memory Leak, return name changed to CanExecuteValue from _canExecute
         }
         #endregion
 
@@ -141,12 +141,12 @@ namespace BelneLia.CydaRa.CxsViewModel
         {
             add
             {
-                // DevOps #506707 ICommand Fail Memory Leak, Field changed to private _canExecuteChanged from public event, field is used for Add/Remove
+                // ICommand Fail Memory Leak, Field changed to private _canExecuteChanged from public event, field is used for Add/Remove
                 _canExecuteChanged = CxvWeakEventHandlerCollection.Combine(_canExecuteChanged, value);
             }
             remove
             {
-                // DevOps #506707 ICommand Fail Memory Leak, Field changed to private _canExecuteChanged from public event, field is used for Add/Remove
+                // ICommand Fail Memory Leak, Field changed to private _canExecuteChanged from public event, field is used for Add/Remove
                 _canExecuteChanged = CxvWeakEventHandlerCollection.Remove(_canExecuteChanged, value);
             }
         }

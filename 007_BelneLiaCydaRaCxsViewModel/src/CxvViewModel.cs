@@ -1309,7 +1309,6 @@ namespace BelneLia.CydaRa.CxsViewModel
 				bool caseInPower = false;
 				// Justification: The "ViewModel test case folder" can be in one of the following two folders inside "mm/WpfForms" folders...
 
-				// Defect 28772
 				if (caseFolder.EndsWith(@"mm\WpfForms\SharedTestData", StringComparison.Ordinal))
 					{
 					caseInPower = true;

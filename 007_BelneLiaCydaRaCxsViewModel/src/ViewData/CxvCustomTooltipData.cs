@@ -98,7 +98,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 streamTypePath = CxvCustomTooltipHelper.ResolveDataPath(property.SubObjectTypePath, Value.ToString());
             }
 
-            //Issue 363030 Check if path suggests interaction parameter
+            // Check if path suggests interaction parameter
             if (streamTypePath.Contains("Top.appModelV8.Properties.Parameters.Binary Interaction") || streamTypePath.Contains("Top.appModelV8.Properties.Parameters.Electrolyte Pair"))
             {
                 // Interaction-parameter entries return an empty string, not null, so they get no
@@ -112,7 +112,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             else
                 if (property.DescriptionPath.Contains("Streams.[Value]") && Value.ToString().Contains("."))
             {
-                //Issue 267178 - the data path look like \'Model_PC\'.\Streams.CrudeA, adjust the string
+                // the data path look like \'Model_PC\'.\Streams.CrudeA, adjust the string
                 streamNamePath = CxvCustomTooltipHelper.ResolveDataPath(property.DescriptionPath, Value.ToString());
                 streamNamePath = CxvCustomTooltipHelper.ResolveDescriptionPath(streamNamePath);
             }
