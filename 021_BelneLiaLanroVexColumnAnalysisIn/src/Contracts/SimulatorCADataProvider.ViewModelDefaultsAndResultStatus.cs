@@ -190,7 +190,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             return false;
         }
 
-        // This method updates the defaults values for a CA section before the particular form is loaded (VB-45446)
+        // This method updates the defaults values for a CA section before the particular form is loaded
         // For Section Result form the default value of RUN= RESULT
         public static void UpdateDefaultValuesForSectionResultForm(MMViewModel viewModel)
         {
@@ -238,7 +238,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             if ( iStatus != null && iStatus != null)
             {
                 int iS = iStatus.Value;
-                Boolean bVal = true;  // Vb-47005_HieararchyBlockDisplaysGreen
+                Boolean bVal = true;
                 if ((iS & 2) != 0)
                     bVal = false;
                 else if ((iS & 128) != 0)
@@ -281,7 +281,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             }
         }
 
-        public static string AddLinebreaksIntoString(string str, int nMaxLength) //VB-45719, VB-45892
+        public static string AddLinebreaksIntoString(string str, int nMaxLength)
         {
             // "Tray" is replaced by "Stage" in the message before it is wrapped.
             str = str.Replace("Tray","Stage");
