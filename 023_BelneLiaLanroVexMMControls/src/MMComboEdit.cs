@@ -188,7 +188,7 @@ namespace BelneLia.LanroVex.MMControls
                 {
                     // Edit mode is committed only when the template part is an AesXamComboEdit.
                     // The verb runs either way.
-                    AesXamComboEdit editControl = this.Template.FindName("PART_editControl", this) as AesXamComboEdit; // bug 673874 - change cast to AesXamComboEdit
+                    AesXamComboEdit editControl = this.Template.FindName("PART_editControl", this) as AesXamComboEdit; // change cast to AesXamComboEdit
                     if (editControl != null)
                     {
                         if (editControl.IsInEditMode)

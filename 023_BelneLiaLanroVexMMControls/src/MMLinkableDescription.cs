@@ -238,7 +238,7 @@ namespace BelneLia.LanroVex.MMControls
             // the inner editor.
             this.CorrectCommandTarget(menu, this.Editor);
 
-            // MM#109872 - Disable undo command in context menu
+            // Disable undo command in context menu
             foreach (var item in menu.Items)
             {
                 // Only the first Undo item is disabled; the method returns as soon as it is found.

@@ -1371,8 +1371,8 @@ namespace BelneLia.LanroVex.MMControls
               // ActualPosition.Column, not by Index.
               var cell = (sab.DataGrid.Records[recordIndex] as DataRecord).Cells[GetFieldIndexByActualPosition(sa, idx)];
 
-              // EDT-1788 - get the cell editor exclusively from CellValuePresenter
-              // EDT-2612 - decided not to use Utilities.GetDescendantFromType because it's slow
+              // get the cell editor exclusively from CellValuePresenter
+              // decided not to use Utilities.GetDescendantFromType because it's slow
               var cellEditor = CellValuePresenter.FromCell(cell);
 
               // usually because the dataclass isn't yet instantiated, users can still paste anywhere in the model

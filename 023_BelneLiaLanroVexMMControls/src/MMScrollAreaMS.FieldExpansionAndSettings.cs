@@ -555,7 +555,7 @@ namespace BelneLia.LanroVex.MMControls
                 return;
             }
 
-            // If Issue of TFS 64768 is ever resolved, this code may not longer needed, in which case it can be removed.
+            // If the issue this works around is ever resolved, this code may not longer needed, in which case it can be removed.
             if (MyCustomization != null && !string.IsNullOrEmpty(MyCustomization.Customization) && _isFirstSetSelectedColumnSet)
             {
                 _isFirstSetSelectedColumnSet = false;

@@ -260,14 +260,13 @@ namespace BelneLia.LanroVex.MMControls
                     {
                         new Binding(column.Field.PropertyPath + ".VariablePrompt") { Source=row.DataItem },
                         new Binding(column.Field.PropertyPath + ".DisabledPrompt") { Source=row.DataItem },
-                        // Disabled problem: 252
                         new Binding("IsEnabled") { Source=cell },
                         new Binding("IsMMEnabled") { Source=cell },
                         new Binding() { Source=cell },
-                        //   For bug Problem #256: issue of showing prompt whenever cursor is hovering over value.
+                        //   For the issue of showing prompt whenever cursor is hovering over value.
                         new Binding(column.Field.PropertyPath + ".LowerLimit") { Source=row.DataItem },
                         new Binding(column.Field.PropertyPath + ".UpperLimit") { Source=row.DataItem },
-                        // Issue #2123: For read-only cell, it should not show the promt. It may has binding problem in grid so use isReadOnly property.
+                        // For read-only cell, it should not show the promt. It may has binding problem in grid so use isReadOnly property.
                         new Binding(column.Field.PropertyPath + ".IsReadOnly") { Source=row.DataItem }
                     },
                         Converter = new AesControlPromptConverter(),

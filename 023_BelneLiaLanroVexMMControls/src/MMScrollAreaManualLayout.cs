@@ -447,7 +447,6 @@ namespace BelneLia.LanroVex.MMControls
 
         protected override void CVP_PreviewMouseDown(CellValuePresenter cvp, MouseButtonEventArgs arg)
         {
-            // This is to fix the issues in Review: 106907
             // After NaviBar further customization (e.g. hide/unhide some fields), the selection method is changed.
             // To keep the selection on only one cell at a time (as DataRecord creation mode = None), we have to force it.
             MMScrollAreaManualLayoutHelper.CVPPreviewMouseDown(cvp, this, arg);

@@ -8,7 +8,7 @@ namespace BelneLia.Suite.Tests
 {
     public class ComponentResourcesTests
     {
-        // Issues 75's and 81's lists: each path the assemblies' code-behinds, merged dictionaries and markup load by pack URI
+        // Each path the assemblies' code-behinds, merged dictionaries and markup load by pack URI
         // (/<assembly>;component/<path>; relative image paths in markup as they resolve). A .xaml path ships as BAML, under
         // the escaped name WPF gives its URI (a space is %20).
         [Theory]
