@@ -296,7 +296,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.Helpers
                 return SideOption.None;
             }
 
-            // #1022135 : SaveAs/Print Image exception
+            // SaveAs/Print Image exception
             // Then check if the Bond is connecting with two atoms (otherwise it's detatching!!)
             if (bondElement.StartAtomElement == null
                 || bondElement.EndAtomElement == null)
@@ -304,7 +304,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.Helpers
                 return SideOption.None;
             }
 
-            // #1277630 : If the bond is not match to anchor, clean and return
+            // If the bond is not match to anchor, clean and return
             if (bondElement.StartAnchor == null || bondElement.EndAnchor == null)
             {
                 return SideOption.None;
@@ -348,7 +348,6 @@ namespace BelneLia.LanroVex.MolecularDrawing.Helpers
             List<double> angleOfEndAndMain = new List<double>();
             foreach (BondElement endBond in endList)
             {
-                // Fix bug#1022135:
                 if (!(endBond.StartAnchor == null || endBond.EndAnchor == null))
                 {
                     Vector vectorOfMain = (bondElement.StartAnchor.AbsoluteProjectionPoint - bondElement.EndAnchor.AbsoluteProjectionPoint);
