@@ -62,8 +62,8 @@ namespace BelneLia.ASWXL
             MVO.LoadPreferences();
             MVO.UpdateGlobalState(false);
 
-            const int MVO_MINWIDTH = 990;   // changed from 800 to 990 as part of PR#185137
-            const int MVO_MINHEIGHT = 675;   // changed from 600 to 675 as part of PR#185137
+            const int MVO_MINWIDTH = 990;   // changed from 800 to 990
+            const int MVO_MINHEIGHT = 675;   // changed from 600 to 675
             int SCREEN_WIDTH = Screen.PrimaryScreen.WorkingArea.Width;
             int SCREEN_HEIGHT = Screen.PrimaryScreen.WorkingArea.Height;
             // The minimum size is capped by the working area so the later checks cannot contradict

@@ -247,7 +247,7 @@ namespace BelneLia.ASWXL.ZALDETIA
                 return;
             }
             
-            // Bug 18071 - The LanroVex AspenUDBCtrl can throw an exception (ALE_EXCEPTION)
+            // The LanroVex AspenUDBCtrl can throw an exception (ALE_EXCEPTION)
             // when we enter this code to refresh the children of this folder.  In this case,
             // remove all the children and exit this block.
             try

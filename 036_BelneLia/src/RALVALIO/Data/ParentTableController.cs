@@ -149,7 +149,7 @@ namespace BelneLia.ASWXL.Data
 					return null;
 				}
 
-				// Don't fail additional paths if already have units from previous iteration --> changed per TFS #96037
+				// Don't fail additional paths if already have units from previous iteration
 				if (!string.IsNullOrEmpty(units) && !allUnitsByPath.ContainsKey(path))
 				{
 					if (!string.IsNullOrEmpty(units))
@@ -619,7 +619,7 @@ namespace BelneLia.ASWXL.Data
 							{
 								success = false;
 							}
-							finally //Bug ID 81233
+							finally
 							{
 								Global.Application.UnderlyingObject.DisplayAlerts = oSaveState;
 							}
