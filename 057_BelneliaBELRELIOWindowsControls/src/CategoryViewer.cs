@@ -33,7 +33,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
         public event ItemSelectedEventHandler ItemSelected;
 
         /// <summary>
-        /// TFS 20681, 20682 : Added the FullyRemoveExcludedAlias flag,
+        /// Added the FullyRemoveExcludedAlias flag,
         /// which determines whether the excluded alias is fully removed
         /// from the tree control or not.
         /// </summary>
@@ -209,7 +209,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                 {
                     isExcluded = ExcludedCategories[cat.ToString()] != null;
                 }
-                // TFS 20681, 20682 : Skip if excluding alias should be removed from the tree.
+                // Skip if excluding alias should be removed from the tree.
                 if (isExcluded && FullyRemoveExcludedAlias)
                 {
                     continue;
@@ -250,7 +250,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
                     {
                         isExcluded = ExcludedCategories[cat.ToString()] != null;
                     }
-                    // TFS 20681, 20682 : Skip if excluding alias should be removed from the tree.
+                    // Skip if excluding alias should be removed from the tree.
                     if (isExcluded && FullyRemoveExcludedAlias)
                     {
                         continue;
