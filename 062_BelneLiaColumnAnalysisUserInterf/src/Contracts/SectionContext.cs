@@ -144,7 +144,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Contracts
             // startStageNumber is assumed to be at least 1.
             if (Stages != null && Stages.Count > (endStageNumber - 1))
             {
-                #region Feature#455523  -  Move base stage location to be above the section off-set for downcomer design.
+                #region Move base stage location to be above the section off-set for downcomer design.
 
                 //// startstage volume flow rate liquid 
                 var maxVlube = Stages[startStageNumber - 1].VolumeFlowLiquid.Value;
@@ -215,7 +215,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Contracts
                             break;
                     }
                 }
-                #endregion Feature#455523  -  Move base stage location to be above the section off-set for downcomer design. 
+                #endregion Move base stage location to be above the section off-set for downcomer design. 
             }
 
             // The result is a 1-based stage number inside [startStageNumber, endStageNumber].

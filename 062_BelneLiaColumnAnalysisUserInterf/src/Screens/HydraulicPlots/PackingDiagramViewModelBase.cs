@@ -163,10 +163,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
             {
                 if (!string.IsNullOrEmpty(spetialLegendName))
                     LineName = spetialLegendName;
-                //defect #10032  MF00335591
                 SetLabelPositioin(valL, lineType, ref positionPoint);
 
-                // defect #10041 MF00335600
                 AddLabelAlongCurve(LineName, lineType, positionPoint, valL, valY);
             }
 
@@ -184,12 +182,12 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
                 var middle = (int)(positionPoint * 0.8);
                 if (middle > 0 && valL[middle] - valL[valL.Count-1] / 10 > 0)
                 {
-                    positionPoint = middle; //defect #10032
+                    positionPoint = middle;
                 }
             }
             else if (lineType == PackingLineType.ConstantVL)
             {
-                positionPoint = (int)(valL.Count  - 1);// defect #10032
+                positionPoint = (int)(valL.Count  - 1);
             }
 
             if (lineType == PackingLineType.UltimateCapacity
