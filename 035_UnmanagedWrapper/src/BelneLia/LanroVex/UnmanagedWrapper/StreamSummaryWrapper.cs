@@ -8,8 +8,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
     { 
         public static System.Collections.Generic.IList<StreamData> GetAllFlowsheetStreams()
         {
-            System.Collections.Generic.IList<StreamData> result = null;
-            return result;
+            return null;
         }
         
         /// <summary>
@@ -21,8 +20,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
             string PhysPropName = StreamSummaryWrapper.GetDisplayName(engineName);
             // A null display name is the only sign of a missing property, so any non-null name,
             // even an empty one, counts as existing.
-            bool bPhysPropNameExists = (PhysPropName != null);
-            return bPhysPropNameExists;
+            return PhysPropName != null;
         }
 
         /// <summary>
@@ -30,8 +28,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
         /// </summary>
         public static System.Collections.Generic.IList<string> GetDefaultCompListComps(IHNode mainNode)
         {
-            var CompListCompsList = GetValues(GetDefaultCompList(mainNode));
-            return CompListCompsList;
+            return GetValues(GetDefaultCompList(mainNode));
         }
         
         public static void DeleteCssTemplate(CssTemplateHeaderInfo templateInfo)
