@@ -40,13 +40,11 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
             m_nLocal = local;
             m_nImport = import;
             m_nHier = hier;
-            ImportFromPageM importFromPageM;
             // The import-source page exists only when import is non-zero; otherwise pageFrom stays
             // null.
             if (import != 0)
             {
-                importFromPageM = new ImportFromPageM(this);
-                pageFrom = importFromPageM;
+                pageFrom = new ImportFromPageM(this);
             }
 
             // Local scope is on only when hier equals 2.
@@ -54,10 +52,8 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
             m_QueriedBlocks = new List<string>();
             // The file page copies m_nImport in its constructor, so m_nImport must be assigned
             // before this line.
-            EOExportFileM eOExportFileM = new EOExportFileM(this);
-            pageFile = eOExportFileM;
-            EOExportMaskM eOExportMaskM = new EOExportMaskM(this);
-            pageMask = eOExportMaskM;
+            pageFile = new EOExportFileM(this);
+            pageMask = new EOExportMaskM(this);
         }
 
     }
