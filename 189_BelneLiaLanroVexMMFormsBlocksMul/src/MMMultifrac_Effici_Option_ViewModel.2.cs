@@ -1,9 +1,0 @@
-using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.LanroVex.MMControls;
-
-namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
-{
-	public partial class MMMultifrac_Effici_Option_ViewModel
-	{
-	}
-}
