@@ -162,7 +162,7 @@ namespace BelneLia.LanroVex.Infrastructure
         [DefaultValue(true)]
         public bool EnergyAnalyzerIndependencyInstanceDialog { get; set; }
 
-        // Declared as OBSOLETED in LanroVex12.1. ( TFS #1388229 )
+        // Declared as OBSOLETED in LanroVex12.1.
         [Obsolete("This property is obsoleted. Use InitialDashboardState instead.")]
         [DefaultValue(false)]
         public bool SuppressActivationDashboard { get; set; }

@@ -120,7 +120,7 @@ namespace BelneLia.LanroVex.Infrastructure
                 mainWindow.CloseScreen(item);
             }
 
-            //Workaroung of TFS#52617, some screens in our product cannot be restored by common shell property settings, because screen.Tag is lost.
+            //Workaround: some screens in our product cannot be restored by common shell property settings, because screen.Tag is lost.
             //PlantCompareScreen is an examples, which property plantName is stored in Teg. It causes problem when run Plant Compare in a new instance of APlus from a saved session.
             //During loading shell setting from an instance to another, screem content can't be loaded because of API failure. And then when save to file, reps:list service return null, throw exception.
             //This is a temperary solution in E10, new screen style in E11 won't have this problem any more.
@@ -334,7 +334,7 @@ namespace BelneLia.LanroVex.Infrastructure
             {
                 if (!string.IsNullOrEmpty(settings))
                 {
-                    //Temporary fix for issue 48875, make xml parse faster.
+                    //Temporary fix to make xml parse faster.
                     if (settings.IndexOf("PersistRibbonState") >= 0 && settings.Length > 99999)
                     {
                         // First strip every line break, then add one after each escaped '>' at
