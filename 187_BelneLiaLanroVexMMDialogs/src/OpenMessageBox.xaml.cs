@@ -327,7 +327,6 @@ namespace BelneLia.LanroVex.MMDialogs
                 {
                     // There is a issue if all messages are model to main window, all pending
                     // messages will be shown after main window activates by dialog closed.
-                    // See SPR Number:CQ00163308 
                     msg = new OpenMessageBox();
                     msg.Init(szCaption, szMsg, szBtn1, szBtn2, szBtn3, szBtn4, szHelp, nDefButton, nCheck, nCancelButton, parentWnd);
                     
