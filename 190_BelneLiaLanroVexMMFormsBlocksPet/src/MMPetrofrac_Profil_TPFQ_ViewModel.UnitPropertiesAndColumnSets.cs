@@ -19,385 +19,385 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMoleN_14_Property));
+				return GetValue(Unit_AllMoleN_14_Property);
 			}
 		}
 		public Object Unit_AllMoleN_15
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMoleN_15_Property));
+				return GetValue(Unit_AllMoleN_15_Property);
 			}
 		}
 		public Object Unit_AllMoleN_16
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMoleN_16_Property));
+				return GetValue(Unit_AllMoleN_16_Property);
 			}
 		}
 		public Object Unit_AllMassN_4
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMassN_4_Property));
+				return GetValue(Unit_AllMassN_4_Property);
 			}
 		}
 		public Object Unit_AllMassN_5
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMassN_5_Property));
+				return GetValue(Unit_AllMassN_5_Property);
 			}
 		}
 		public Object Unit_AllMassN_6
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMassN_6_Property));
+				return GetValue(Unit_AllMassN_6_Property);
 			}
 		}
 		public Object Unit_AllMassN_7
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMassN_7_Property));
+				return GetValue(Unit_AllMassN_7_Property);
 			}
 		}
 		public Object Unit_AllMassN_8
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMassN_8_Property));
+				return GetValue(Unit_AllMassN_8_Property);
 			}
 		}
 		public Object Unit_AllMassN_9
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMassN_9_Property));
+				return GetValue(Unit_AllMassN_9_Property);
 			}
 		}
 		public Object Unit_AllMassN_10
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMassN_10_Property));
+				return GetValue(Unit_AllMassN_10_Property);
 			}
 		}
 		public Object Unit_AllMassN_11
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMassN_11_Property));
+				return GetValue(Unit_AllMassN_11_Property);
 			}
 		}
 		public Object Unit_AllMassN_12
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMassN_12_Property));
+				return GetValue(Unit_AllMassN_12_Property);
 			}
 		}
 		public Object Unit_AllStdVolN_4
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVolN_4_Property));
+				return GetValue(Unit_AllStdVolN_4_Property);
 			}
 		}
 		public Object Unit_AllStdVolN_5
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVolN_5_Property));
+				return GetValue(Unit_AllStdVolN_5_Property);
 			}
 		}
 		public Object Unit_AllStdVolN_6
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVolN_6_Property));
+				return GetValue(Unit_AllStdVolN_6_Property);
 			}
 		}
 		public Object Unit_AllStdVolN_7
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVolN_7_Property));
+				return GetValue(Unit_AllStdVolN_7_Property);
 			}
 		}
 		public Object Unit_AllStdVolN_8
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVolN_8_Property));
+				return GetValue(Unit_AllStdVolN_8_Property);
 			}
 		}
 		public Object Unit_AllStdVolN_9
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVolN_9_Property));
+				return GetValue(Unit_AllStdVolN_9_Property);
 			}
 		}
 		public Object Unit_AllStdVolN_10
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVolN_10_Property));
+				return GetValue(Unit_AllStdVolN_10_Property);
 			}
 		}
 		public Object Unit_AllStdVolN_11
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVolN_11_Property));
+				return GetValue(Unit_AllStdVolN_11_Property);
 			}
 		}
 		public Object Unit_AllStdVolN_12
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVolN_12_Property));
+				return GetValue(Unit_AllStdVolN_12_Property);
 			}
 		}
 		public Object Unit_AllMole_7
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMole_7_Property));
+				return GetValue(Unit_AllMole_7_Property);
 			}
 		}
 		public Object Unit_AllMole_8
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMole_8_Property));
+				return GetValue(Unit_AllMole_8_Property);
 			}
 		}
 		public Object Unit_AllMole_9
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMole_9_Property));
+				return GetValue(Unit_AllMole_9_Property);
 			}
 		}
 		public Object Unit_AllMole_10
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMole_10_Property));
+				return GetValue(Unit_AllMole_10_Property);
 			}
 		}
 		public Object Unit_AllMole_11
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMole_11_Property));
+				return GetValue(Unit_AllMole_11_Property);
 			}
 		}
 		public Object Unit_AllMole_12
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMole_12_Property));
+				return GetValue(Unit_AllMole_12_Property);
 			}
 		}
 		public Object Unit_AllMole_13
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMole_13_Property));
+				return GetValue(Unit_AllMole_13_Property);
 			}
 		}
 		public Object Unit_AllMole_14
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMole_14_Property));
+				return GetValue(Unit_AllMole_14_Property);
 			}
 		}
 		public Object Unit_AllMole_15
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMole_15_Property));
+				return GetValue(Unit_AllMole_15_Property);
 			}
 		}
 		public Object Unit_AllMole_16
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMole_16_Property));
+				return GetValue(Unit_AllMole_16_Property);
 			}
 		}
 		public Object Unit_AllMole_17
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMole_17_Property));
+				return GetValue(Unit_AllMole_17_Property);
 			}
 		}
 		public Object Unit_AllMole_18
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMole_18_Property));
+				return GetValue(Unit_AllMole_18_Property);
 			}
 		}
 		public Object Unit_AllMass_4
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMass_4_Property));
+				return GetValue(Unit_AllMass_4_Property);
 			}
 		}
 		public Object Unit_AllMass_5
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMass_5_Property));
+				return GetValue(Unit_AllMass_5_Property);
 			}
 		}
 		public Object Unit_AllMass_6
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMass_6_Property));
+				return GetValue(Unit_AllMass_6_Property);
 			}
 		}
 		public Object Unit_AllMass_7
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMass_7_Property));
+				return GetValue(Unit_AllMass_7_Property);
 			}
 		}
 		public Object Unit_AllMass_8
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMass_8_Property));
+				return GetValue(Unit_AllMass_8_Property);
 			}
 		}
 		public Object Unit_AllMass_9
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMass_9_Property));
+				return GetValue(Unit_AllMass_9_Property);
 			}
 		}
 		public Object Unit_AllMass_10
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMass_10_Property));
+				return GetValue(Unit_AllMass_10_Property);
 			}
 		}
 		public Object Unit_AllMass_11
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMass_11_Property));
+				return GetValue(Unit_AllMass_11_Property);
 			}
 		}
 		public Object Unit_AllMass_12
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMass_12_Property));
+				return GetValue(Unit_AllMass_12_Property);
 			}
 		}
 		public Object Unit_AllMass_13
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMass_13_Property));
+				return GetValue(Unit_AllMass_13_Property);
 			}
 		}
 		public Object Unit_AllMass_14
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllMass_14_Property));
+				return GetValue(Unit_AllMass_14_Property);
 			}
 		}
 		public Object Unit_AllStdVol_4
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVol_4_Property));
+				return GetValue(Unit_AllStdVol_4_Property);
 			}
 		}
 		public Object Unit_AllStdVol_5
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVol_5_Property));
+				return GetValue(Unit_AllStdVol_5_Property);
 			}
 		}
 		public Object Unit_AllStdVol_6
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVol_6_Property));
+				return GetValue(Unit_AllStdVol_6_Property);
 			}
 		}
 		public Object Unit_AllStdVol_7
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVol_7_Property));
+				return GetValue(Unit_AllStdVol_7_Property);
 			}
 		}
 		public Object Unit_AllStdVol_8
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVol_8_Property));
+				return GetValue(Unit_AllStdVol_8_Property);
 			}
 		}
 		public Object Unit_AllStdVol_9
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVol_9_Property));
+				return GetValue(Unit_AllStdVol_9_Property);
 			}
 		}
 		public Object Unit_AllStdVol_10
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVol_10_Property));
+				return GetValue(Unit_AllStdVol_10_Property);
 			}
 		}
 		public Object Unit_AllStdVol_11
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVol_11_Property));
+				return GetValue(Unit_AllStdVol_11_Property);
 			}
 		}
 		public Object Unit_AllStdVol_12
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVol_12_Property));
+				return GetValue(Unit_AllStdVol_12_Property);
 			}
 		}
 		public Object Unit_AllStdVol_13
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVol_13_Property));
+				return GetValue(Unit_AllStdVol_13_Property);
 			}
 		}
 		public Object Unit_AllStdVol_14
 		{
 			get
 			{
-				return ((Object)GetValue(Unit_AllStdVol_14_Property));
+				return GetValue(Unit_AllStdVol_14_Property);
 			}
 		}
 		/// <summary>
@@ -407,21 +407,21 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 		{
 			get
 			{
-				return ((Object)GetValue(DefaultSelectedColumnSet_Property));
+				return GetValue(DefaultSelectedColumnSet_Property);
 			}
 		}
 		public Object Set1
 		{
 			get
 			{
-				return ((Object)GetValue(Set1_Property));
+				return GetValue(Set1_Property);
 			}
 		}
 		public Object Set2
 		{
 			get
 			{
-				return ((Object)GetValue(Set2_Property));
+				return GetValue(Set2_Property);
 			}
 		}
         #endregion
@@ -467,7 +467,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
 		{
 			get
 			{
-				return ((Object)GetValue(basisVisible_Property));
+				return GetValue(basisVisible_Property);
 			}
 		}
         /// <summary>
