@@ -28,7 +28,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText1_1_var1_Property);
+                return this.GetValue(MMLBUText1_1_var1_Property);
             }
         }
         
@@ -47,7 +47,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText1_3_var1_Property);
+                return this.GetValue(MMLBUText1_3_var1_Property);
             }
         }
         
@@ -65,7 +65,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText5_var1_Property);
+                return this.GetValue(MMLBUText5_var1_Property);
             }
         }
         
@@ -80,7 +80,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText5_2_var1_Property);
+                return this.GetValue(MMLBUText5_2_var1_Property);
             }
         }
         
@@ -98,7 +98,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText6_var1_Property);
+                return this.GetValue(MMLBUText6_var1_Property);
             }
         }
         
@@ -113,7 +113,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText6_2_var1_Property);
+                return this.GetValue(MMLBUText6_2_var1_Property);
             }
         }
         
@@ -131,7 +131,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText7_var1_Property);
+                return this.GetValue(MMLBUText7_var1_Property);
             }
         }
         
@@ -146,7 +146,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText7_2_var1_Property);
+                return this.GetValue(MMLBUText7_2_var1_Property);
             }
         }
         
@@ -165,7 +165,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText8_var1_Property);
+                return this.GetValue(MMLBUText8_var1_Property);
             }
         }
         
@@ -180,7 +180,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText8_2_var1_Property);
+                return this.GetValue(MMLBUText8_2_var1_Property);
             }
         }
         
@@ -199,7 +199,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText12_var1_Property);
+                return this.GetValue(MMLBUText12_var1_Property);
             }
         }
         
@@ -214,7 +214,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText12_2_var1_Property);
+                return this.GetValue(MMLBUText12_2_var1_Property);
             }
         }
         
@@ -233,7 +233,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText1_0_var1_Property);
+                return this.GetValue(MMLBUText1_0_var1_Property);
             }
         }
         
@@ -248,7 +248,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText1_13_var1_Property);
+                return this.GetValue(MMLBUText1_13_var1_Property);
             }
         }
         
@@ -267,7 +267,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText1_2_var1_Property);
+                return this.GetValue(MMLBUText1_2_var1_Property);
             }
         }
         
@@ -282,7 +282,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText1_4_var1_Property);
+                return this.GetValue(MMLBUText1_4_var1_Property);
             }
         }
         
@@ -301,7 +301,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText10_1_var1_Property);
+                return this.GetValue(MMLBUText10_1_var1_Property);
             }
         }
         
@@ -320,7 +320,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText11_1_var1_Property);
+                return this.GetValue(MMLBUText11_1_var1_Property);
             }
         }
     }
