@@ -1215,8 +1215,8 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
                 Text = Localization.Properties.Resources.MMCalcul_Input_Define_ViewModel__PhysicalType,
                 Label = Localization.Properties.Resources.MMCalcul_Input_Define_ViewModel__PhysicalType1,
                 Variable = "FVN_PHYS_QTY",
-                HideWhenLocked = true,        //B867136 Issue 3
-                ConvertToMixedCase = true        //B867136 Issue 4 for MixedCase only
+                HideWhenLocked = true,
+                ConvertToMixedCase = true        // for MixedCase only
             },
             new PromptType()
             {
@@ -1276,7 +1276,6 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
                 var val = false;
 
                 /*Code to handle locked variables, store ENABLE property of cell in val variable*/
-                //B867136 Issue 3
                 var canentStrVal = CxsConverter.ValueToInt32(ExpandDataPathAndGet("@main.Input." + Prompts[i].Variable + "." + irow, CxvConstants.CanEnter));
                 var varStrVal = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input." + Prompts[i].Variable + "." + irow, CxvConstants.Value));
 
@@ -1378,7 +1377,6 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
                         }
 
                         //If Units UOM combo goes read only, then we need allow the Combo Val to be free typed,
-                        //B867136 Issue 9
                         if (cboEditRowsVw != null)
                         {
                             // A Units combo box that is disabled is shown as a text box, so that a
@@ -1395,7 +1393,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
                         }
                     }
 
-                    //Update row value indicating whether it's a mixed case text or not(B867136 Issue 4)
+                    //Update row value indicating whether it's a mixed case text or not
                     if (Prompts[i].ConvertToMixedCase)
                     {
                         // Rowsvw_N_IsMixedCase chooses between the title-case and plain
@@ -1523,7 +1521,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
                         }
                     }
 
-                    //B914359 Even if va is the same, the low level Combo Obj PropertyChanged might have been lost when this mcase changes,
+                    //Even if va is the same, the low level Combo Obj PropertyChanged might have been lost when this mcase changes,
                     // so we need to force change the low level Combo Obj to make sure CxvCollectionProperty.UpdateData is doing an appropriate job
                     ExpandDataPathAndSet("@main.Input.FVN_VARTYPE.@xInt", CxvConstants.Value, _cboVarTypevw_SelectedValue);
 
