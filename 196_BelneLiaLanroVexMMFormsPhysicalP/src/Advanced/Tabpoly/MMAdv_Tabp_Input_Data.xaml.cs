@@ -50,7 +50,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Advanced.Tabpoly
                 }
               },
             },
-              // object is read-only or cannot be modified. See PC-148764 08-Aug-2013
+              // object is read-only or cannot be modified.
               IsEnabledCondition = new CxvLogicalTest
                 {
                   Parameter = "choice", Operator = CxvLogicalOperator.RequireValue
@@ -185,7 +185,7 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Advanced.Tabpoly
               },
               ItemType = typeof(grdTabularData_GridData_ItemTemplate)
               ,
-              // object is read-only or cannot be modified. See PC-148764 08-Aug-2013
+              // object is read-only or cannot be modified.
               IsEnabledCondition = new CxvLogicalTest
                 {
                   Parameter = "choice", Operator = CxvLogicalOperator.RequireValue

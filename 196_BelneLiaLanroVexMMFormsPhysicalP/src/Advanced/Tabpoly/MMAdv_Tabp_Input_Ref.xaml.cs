@@ -32,7 +32,6 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Advanced.Tabpoly
             new CxvGroupBoxProperty
             {
               // Object is currently in Read-Only mode and cannot be modified.
-              // see PC-148751 08-Aug-2013
               IsEnabledCondition = new CxvLogicalTest
                 {
                   Parameter = "reference", Operator = CxvLogicalOperator.RequireValue
