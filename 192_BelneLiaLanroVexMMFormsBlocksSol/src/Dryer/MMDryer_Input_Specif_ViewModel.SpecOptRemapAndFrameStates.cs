@@ -170,7 +170,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Dryer
                     }
                     // The current value is converted to a string so it can be compared with the
                     // computed code.
-                    string oldSpecOption = (string)CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.SPEC_OPT", "value"));
+                    string oldSpecOption = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.SPEC_OPT", "value"));
                     // A null code means the selection matched no known pair, and nothing is
                     // written then. An unchanged code is skipped too, which avoids a needless
                     // write and cache refresh.
