@@ -790,7 +790,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
 			_objConsep.PropPackage = null;
 			_objConsep = null;
 			_objResultData = null;
-			_LocalIDiciallationMap = null;
+			_localDistillationMap = null;
 			_PropPackage = null;
 			base.OnViewClosed();
 		}

@@ -28,7 +28,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
         public DataHelper.Consep _objConsep;
         private DataHelper.ResultData _objResultData;
         private IDistil _DistillationApp;
-        private DistillationMap _LocalIDiciallationMap;
+        private DistillationMap _localDistillationMap;
         private PropertyPackage _PropPackage;
         #region 
         #region DEC
@@ -315,8 +315,8 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
             // The distillation map is fetched after the first try block has succeeded, so
             // _DistillationApp is non-null here. _objConsep is given the map before the flash and
             // curve settings are read from the map below.
-            _LocalIDiciallationMap = _DistillationApp.DistillationMap;
-            _objConsep.m_IDistillationMap = _LocalIDiciallationMap;
+            _localDistillationMap = _DistillationApp.DistillationMap;
+            _objConsep.m_IDistillationMap = _localDistillationMap;
             try
             {
                 // The engine fills these in through ref and replaces them, so the length of 10
@@ -340,9 +340,9 @@ namespace BelneLia.LanroVex.MMForms.PlotForms
 
                 _objConsep.m_MaxIter = _PropPackage.FlashMaxIter;
                 _objConsep.m_FlashTol = _PropPackage.FlashTol;
-                _objConsep.m_CurveCalcOption = (asCurveAlgorithm)_LocalIDiciallationMap.CurveCalcOption;
-                _objConsep.m_CurveStepSize = _LocalIDiciallationMap.StepSizeCurve;
-                _objConsep.m_EnvelopeStepSize = _LocalIDiciallationMap.StepSizeEnv;
+                _objConsep.m_CurveCalcOption = (asCurveAlgorithm)_localDistillationMap.CurveCalcOption;
+                _objConsep.m_CurveStepSize = _localDistillationMap.StepSizeCurve;
+                _objConsep.m_EnvelopeStepSize = _localDistillationMap.StepSizeEnv;
 
                 // The first three entries of the property method list are dropped, so model holds
                 // Length - 3 names. For a list of 10 names, model gets 7 entries, taken from
