@@ -75,7 +75,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
         private IWorkspace currentWsShell;
         private BulkloadIdAssignmentMode idAssignmentMode = BulkloadIdAssignmentMode.NewIds;
 
-        // Bug 218215 Dev02-Only one bulkload operation, import or export, was allowed to occur at a time.
+        // Only one bulkload operation, import or export, was allowed to occur at a time.
         // The following member variables are for the new thread management code.
         private string nextActivity = "";
         /// <summary>
@@ -508,7 +508,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
                         // checked and changed atomically.
                         lock (this.activityMonitor)
                         {
-                            // BUG 215439D02 DEV03 If no activity request in waitTime ticks
+                            // If no activity request in waitTime ticks
                             // make sure all results are cleared out so a client with his own
                             // time out going will get a fault.   
                             activity = null;

@@ -134,7 +134,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
         // timespan we need. In some cases it might be populated with the future/previous
         // time-slice instead.
 
-        // BUG#64861 In the case of user deleting a timeslice the deletion user and time should be returned
+        // In the case of user deleting a timeslice the deletion user and time should be returned
         if (deleteChangedByUserID > 0)
           return deleteChangedAt;
 
@@ -162,7 +162,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
         // timespan we need. In some cases it might be populated with the future/previous
         // time-slice instead.
 
-        // BUG#64861 In the case of user deleting a timeslice the deletion user and time should be returned
+        // In the case of user deleting a timeslice the deletion user and time should be returned
         if (deleteChangedByUserID > 0)
           return deleteChangedByUserID;
 
@@ -185,7 +185,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
     {
       get
       {
-        // BUG#64861 In the case of user deleting a timeslice the deletion user and time should be returned
+        // In the case of user deleting a timeslice the deletion user and time should be returned
         if (deleteChangedByUserID > 0)
           return deleteDesc;
 
@@ -218,7 +218,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
     {
       get
       {
-        // BUG#64861 In the case of user deleting a timeslice the deletion user and time should be returned
+        // In the case of user deleting a timeslice the deletion user and time should be returned
         if (deleteChangedByUserID > 0)
           return deleteBT;
 
@@ -241,7 +241,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
     {
       get
       {
-        // BUG#64861 In the case of user deleting a timeslice the deletion user and time should be returned
+        // In the case of user deleting a timeslice the deletion user and time should be returned
         if (deleteChangedByUserID > 0)
           return deleteET;
 
@@ -257,7 +257,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
     }
     #endregion
 
-    // BUG#64861 In the case of user deleting a timeslice the deletion user and time should be returned
+    // In the case of user deleting a timeslice the deletion user and time should be returned
     private readonly int deleteChangedByUserID;
     /// <summary>
     /// These hold the deleted slice values; deleteChangedByUserID greater than 0 selects them in
