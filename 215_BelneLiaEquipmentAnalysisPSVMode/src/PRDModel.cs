@@ -977,7 +977,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 					}
 			}
 
-			// PSSR-33667 : PRDModel.FluidPhase() was called with the prdType of the current object, 
+			// PRDModel.FluidPhase() was called with the prdType of the current object, 
 			// but it returns a Relief Device Type of prdRupturDisc that will error on the assignment below 
 			// because it's not part of this enumeration.
 
@@ -1027,7 +1027,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         public void CalculateAllScenarios(string propname, bool forceCalc = false)
         {
-			// PSSR-49956 : If this is a pressure change, don't force the recalculation of rating cases
+			// If this is a pressure change, don't force the recalculation of rating cases
 			// they will never notice it has changed and will not recalculate themselves... ReqFlow has no dependency
 			// on SetPress!!! WHY??
 			var isPressureChange = false;
@@ -1037,7 +1037,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 isPressureChange = true;
             }			
 
-			// PSSR-45243 - When the PRD is forced to recalculate on SetPress or Offset changes, 
+			// When the PRD is forced to recalculate on SetPress or Offset changes, 
 			// Contingency and path sizing case will be recalculated to correctly recalculate 
 			// relief flow
 			foreach (var scn in mScenarioModels)
@@ -1064,7 +1064,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// Even though the overpressure is calculated the prdmodel doesnt see it.
         /// </summary>
         /// <remarks>
-        /// PSSR-16474 Added to stop stop zero iterations for a supercritical liquid. The liquid flow rate
+        /// Added to stop stop zero iterations for a supercritical liquid. The liquid flow rate
         /// is too high and the flow velocity is higher than the speed of sound in liquid.
         /// </remarks>
         internal void ForceCalculateLineSize()
@@ -1198,7 +1198,6 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             // Get Type of fluid stream, flash if LanroVex or Standalone
             FluidPhaseRegime phaseRegime = this.GetPhaseType(ref fluid);
 
-			// PSSR-33667
 			var canExecuteKrMethodSizing = uContainer.Resolve<IPSVMessager>().CanHostExecuteKrMethodSizing;
 
 			// Set the specification for the orifice sizing method for the total relief device
@@ -1269,7 +1268,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             e.NewCount = newCount;
             this.OnScenarioModelsCountChanged(e);
 
-            // PSSR-16003 - Macro, make the PSVscncase listen for the PSVScenario changes because of relief flow changes
+            // Macro, make the PSVscncase listen for the PSVScenario changes because of relief flow changes
             scn.ScenarioDataChanged += new PSVScenarioModel.ScenarioDataChangedEventHandler(UpdateValveMessages);
 
             scn.BaseModelChanged += this.OnBaseModelChanged;
@@ -1438,7 +1437,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     AddValveMessage(PSVMessage.MessageLevelEnum.LevelWarning, FormResource.NoEmergencyScenario, PSVMessage.MessageLocationEnum.LocationSummaryForm);
                 }
 
-				// PSSR-87302 check if a sizing case is set
+				// check if a sizing case is set
 				PSVScenarioModel scnSiz = GetSizingCaseModel();
 				if (Information.IsNothing(scnSiz))
 				{
@@ -1446,7 +1445,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 				}
                 else
 				{
-					// PSSR-89122/PSSR-87302, ensure a relief rate or selected orifice has been entered when the PSIZ COMPCALC disables the prd sizing case selectioneditability
+					// ensure a relief rate or selected orifice has been entered when the PSIZ COMPCALC disables the prd sizing case selectioneditability
 					// Do not report the warning if the selected orifice has not been set after falling back. The warning only needs to present if the orifice/RD size is not set
 					if (double.IsNaN(scnSiz.SelectOrifice) & !double.IsNaN(scnSiz.get_CalcOrifice(true)))
 					{

@@ -29,7 +29,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             bool mVapEqnDominant = false;
             double mCp_factor;
             double mCpFactorResult = 0;
-            //Code modifed as per CSDR 12369:Aspenp123 - Rigorous Cp/Cv for Control Valve Fail
+            // Rigorous Cp/Cv for Control Valve Fail
             ControlValveSizingSource vfMassFlowCalcMethod;
             vfMassFlowCalcMethod = myVM.VFMassFlowCalcMethod;
             double CVFValveTypeOpening = myVM.CVFValveTypeOpening;
@@ -47,7 +47,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             double p1, p2, V, T1;
             double mfVap;
             bool CVFModelLiqValveChoking = myVM.CVFModelLiqValveChoking;
-            //Code modifed as per CSDR 12370:Aspenp123 - Rigorous Cp/Cv for Pressure Relief Valve in Sizing
+            // Rigorous Cp/Cv for Pressure Relief Valve in Sizing
             bool docvprop = myVM.CVFDoRigorousCpCv;
             bool doPresCorrFact = myVM.CVFDoRigorousCalc;
 
@@ -212,14 +212,14 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 mVapMolWt = mPPPFluid.VaporMolecularWeight();
                 mfVap = mPPPFluid.VaporFraction();
 
-                //CGI-4193 Code modified to get mCp_factor based on modelling option selected
+                // Get mCp_factor based on modelling option selected
                 if (docvprop)
                     mCp_factor = mPPPFluid.Cp_Cv_Rigorous();
                 else
                     mCp_factor = mPPPFluid.Cp_Cv_Ideal();
 
-                //Code modifed as per CSDR 12369:Aspenp123 - Rigorous Cp/Cv for Control Valve Fail
-                //Code modified as per CSDR 12370:Aspenp123 - Rigorous Cp/Cv for Pressure Relief Valve in Sizing
+                // Rigorous Cp/Cv for Control Valve Fail
+                // Rigorous Cp/Cv for Pressure Relief Valve in Sizing
                 Dictionary<string, CalculationStatusEnum> calcMsgs = new Dictionary<string, CalculationStatusEnum>();
                 CalculationStatusEnum calcStatus = ControlValveFailureScenario.CalculateMassFlow
                     (ref mMassFlow, ref mDelta_pAllowable,
@@ -254,7 +254,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                     myVM.CVFIsFlashing = mIsVaporizing;
                     myVM.CVFIsCritical = mIsCritical;
                     myVM.CVFVapEqnDominant = mVapEqnDominant;
-                    //Code modifed as per CSDR 12369:Aspenp123 - Rigorous Cp/Cv for Control Valve Fail
+                    // Rigorous Cp/Cv for Control Valve Fail
                     myVM.CVFcpfac = mCpFactorResult;
                 }
 

@@ -386,7 +386,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             {
                 // The new orifice needs to updated by user check and this sub routine is also used to update the orifice selection
                 CheckOrificeSelection();
-                // MG-1414 : Update In/Out nominal diameter and schedule of previous orifice spec dimensions
+                // Update In/Out nominal diameter and schedule of previous orifice spec dimensions
                 //           Note: Due to diameter conversion this may yield a different select orifice than the one original chosen by user but this is acceptable as this information is not sent back and hence will not be saved in the session file.
                 if (InID == double.NaN & OutID == double.NaN)
                 {
@@ -540,7 +540,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 // 'Check if the orifice used too small
                 double RelFlowSelCap = EffectiveOrifice / get_CalcOrifice(true) * get_RelievingFlow(true);
 
-                // 'For Discharge Coefficient adjustment PSVDefect 137101
+                // 'For Discharge Coefficient adjustment
                 if ((PRDType == ReliefDeviceType.PressureSafetyValve) && (CapUncertFact > 0d))
                 {
                     RelFlowSelCap *= CapUncertFact;
