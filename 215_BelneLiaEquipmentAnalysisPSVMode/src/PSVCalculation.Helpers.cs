@@ -233,8 +233,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         public bool IsLiquidLineSizingReady(AddMessageDelegate MessageHandler)
         {
             // Liquid line sizing has no checks beyond the common ones.
-            bool ReadyForLiquidLineSizing = IsCommonLineSizingReady(MessageHandler);
-            return ReadyForLiquidLineSizing;
+            return IsCommonLineSizingReady(MessageHandler);
         }
         /// <summary>
         /// Line sizing for Non-Certified Calcs. 
