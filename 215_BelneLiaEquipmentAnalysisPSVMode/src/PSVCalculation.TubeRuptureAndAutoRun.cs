@@ -269,11 +269,10 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         private double CalculateUpStreamPress(double SetPress, string SetPressUnits, double AtmPress, string AtmPressUnits, double OverPress)
         {
             // Gets SetPress By Units
-            var SetPressConv__ = SetPress * (1 + OverPress / 100d);
+            var relievingPress = SetPress * (1 + OverPress / 100d);
 
             // Cenverts Unites To HYSYS Unit
-            var UpStreamPres = ConvertToHysysUnits("GaugePressure", SetPressConv__, SetPressUnits, AtmPress, AtmPressUnits);
-            return UpStreamPres;
+            return ConvertToHysysUnits("GaugePressure", relievingPress, SetPressUnits, AtmPress, AtmPressUnits);
         }
         /// <summary>
         /// Converts a value to the units the flash calls use: kPa, °C and kJ/kg. Gauge pressures
