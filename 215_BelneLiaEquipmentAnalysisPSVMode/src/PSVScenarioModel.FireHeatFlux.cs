@@ -149,8 +149,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         /// </returns>
         public FireCalcMethod? get_FIRECalcMethod(bool notify = true)
         {
-            FireCalcMethod? value = (ReliefLoadCalculation as Fire)?.CalculationMethod.Value;
-            return value;
+            return (ReliefLoadCalculation as Fire)?.CalculationMethod.Value;
         }
 
         /// <summary>
