@@ -372,8 +372,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
         public PSVDBKey GetParentKey()
         {
-            PSVDBKey key = new PSVDBKey(eRecordType.PRDSystem, Model.ReliefScenario.PressureProtectionRequirement.LegacyKey);
-            return key;
+            return new PSVDBKey(eRecordType.PRDSystem, Model.ReliefScenario.PressureProtectionRequirement.LegacyKey);
         }
 
         // This function jams together the TotalBackPressure calculation in PSVModelControl
