@@ -354,8 +354,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 var controlValveFailure = ReliefLoadCalculation as ControlValveFailure;
                 // Falls back to ControlValveMaker.Env when there is no calculation or no maker, so
                 // CVFValveTypeEnum always has a maker to resolve.
-                var cvfValveMaker = controlValveFailure?.ValveMaker.Value ?? ControlValveMaker.Env;
-                return cvfValveMaker;
+                return controlValveFailure?.ValveMaker.Value ?? ControlValveMaker.Env;
             }
 
             set
