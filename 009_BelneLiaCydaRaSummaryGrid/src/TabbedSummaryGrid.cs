@@ -1949,7 +1949,7 @@ namespace BelneLia.CydaRa.SummaryGrid
                     tab.Name = tabCaption;
                     tab.IsDirty = false;
 
-                    // OIPE-1792: Store the caption from the original Xml, since there's no way to look up the tab
+                    // Store the caption from the original Xml, since there's no way to look up the tab
                     // key from the caption at runtime when reading row info.
                     tab.CaptionFromOrigXml = tabCaption;
 
@@ -1996,7 +1996,7 @@ namespace BelneLia.CydaRa.SummaryGrid
                         {
                             string colPath = pathNode.Value;
 
-                            //OIPE-829 / OIPE-843: Remove columns with paths that are the same as 'always shown' rows.
+                            //Remove columns with paths that are the same as 'always shown' rows.
                             if (!String.IsNullOrEmpty(colPath) && !tab.GetPathsAddedByDefault().Contains(colPath))
                             {
                                 // A column is kept only when it has a non-empty path that is not
@@ -2322,7 +2322,7 @@ namespace BelneLia.CydaRa.SummaryGrid
                 RevertCurrentTemplate(sgTplToSaveAs);
             }
 
-            //OIPE-4076: Instead of using the index of the item, loop through and find the GUID 
+            //Instead of using the index of the item, loop through and find the GUID 
             //to get the actual correct selected index.
             Guid guidToSelInCmb = (didSelNewTemplate) ? idToSelInComboBefBoxStatus : prevIdToSave;
             // The combo index is found by Id, not by position, since the dialog can change the
@@ -2631,7 +2631,7 @@ namespace BelneLia.CydaRa.SummaryGrid
                     //so select the default
                     this.SetCurSgTemplate(this._sgCol.DefaultSumGridTemplate);
                 }
-                //OIPE-4076: Actually update the selected template index while not preserving the selected index, but  
+                //Actually update the selected template index while not preserving the selected index, but  
                 //find the GUID instead.
                 this.PopulateTemplateList();//creates a selection event to the first item, which is the default already in memory
 
