@@ -543,7 +543,7 @@ namespace BelneLia.EDR.Components.PSFImport
                         temperatureArray.set_szValuesPureSI(iNum, sTemp);
                         TransferProperty2ArrayKValue(propSet, 322, j, enthalpyArray, iNum);
                         TransferProperty2ArrayValue(propSet, 323, j, vapFracArray, iNum);
-                        //For molecular weight. LPS-831
+                        //For molecular weight.
                         TransferProperty2ArrayValue(propSet, 327, j, liqMolWeightArray, iNum);
                         TransferProperty2ArrayValue(propSet, 328, j, vapMolWeightArray, iNum);
                         TransferProperty2ArrayValue(propSet, 329, j, liq2MolWeightArray, iNum);
@@ -852,9 +852,9 @@ namespace BelneLia.EDR.Components.PSFImport
                 // application type is below 3. Process data is still read for that side.
                 if (bIsHotSide || m_atvApp.Name != EDR_TYPE_Air_Cooled || Convert.ToInt32(ATVAppHelper.GetScalarValue(mApp, ApplTypeOT)) >= 3)
                 { // Air cooled cold side (outside) process data only
-                    //LPS-407 All the stream will be imported
-                    short propCountmaxSize = stream.PropertyImportCount; //LPS - 407 USed to add all the streams,Initially it was PropertyCount
-                                                                        //LPS - 407 New functionality is It will import all the streams instead of examining import flag 
+                    //All the stream will be imported
+                    short propCountmaxSize = stream.PropertyImportCount; //USed to add all the streams,Initially it was PropertyCount
+                                                                        //New functionality is It will import all the streams instead of examining import flag 
                     string curvIdx = SDBToBeUsed + sSide;
                     // Marks this side's curves with the imported set value and records the number
                     // of curve sets before filling them.
@@ -863,14 +863,14 @@ namespace BelneLia.EDR.Components.PSFImport
                     curvIdx = SNumCurv + sSide;
                     ATVAppHelper.SetScalarValue(mApp, curvIdx, propCountmaxSize);
 
-                    GetPSFPropertyDataMultiStream(m_atvApp, (short)side, psfScanner, iStrm, propCountmaxSize, ref nSets, iMaxPoints); //LPS-578   Stream names are not populated
+                    GetPSFPropertyDataMultiStream(m_atvApp, (short)side, psfScanner, iStrm, propCountmaxSize, ref nSets, iMaxPoints); //Stream names are not populated
                 }
                 DealWithStreamProcessData(mApp, sSide, stream, bIsHotSide);
                 // A name already entered in the model is kept. Only a blank name takes the stream
                 // title.
                 if (string.IsNullOrEmpty(mApp.Scalars[sFluidName].szValue))
                 {
-                    mApp.Scalars[sFluidName].szValue = stream.Title; //LPS-578   Stream names are not populated
+                    mApp.Scalars[sFluidName].szValue = stream.Title; //Stream names are not populated
                 }
                 
                 // The data check runs once after the cold side, so both sides are loaded before
