@@ -374,7 +374,7 @@ namespace RalriRex
         /// </summary>
         public ICommand NewHeatExchangerSelectedCommand
         {
-            //Fix the bug:LOG-2684 you cannot select second heat exchanger
+            //Fix the bug: you cannot select second heat exchanger
             get { return new DelegateCommand<Object>(
                 param => 
                     {

@@ -607,13 +607,13 @@ namespace Belnelia.EnergyAnalysis.UserInterface.ApplicationWrapper
             // an empty one, falls through to the rules based on sign and variable.
             if (!string.IsNullOrEmpty(sUtilityId) && (_coldUlities.Contains(sUtilityId) || _hotUtilities.Contains(sUtilityId)))
             {
-                //UtilId has a valid value, which means users choose an existing utility from the dropdown list (FIX 994941 and 982753).
+                //UtilId has a valid value, which means users choose an existing utility from the dropdown list.
                 bIsCold = _coldUlities.Contains(sUtilityId);
             }
             else
             {
                 //UtilId is empty, which means it's either a user configured instrument and hasn't choose any utility from dropdown list yet,
-                //or it's a DYNAMIC_COMPOSITE type Ultility (FIX 959697), which means the property UtilId in SR2 XML is an empty string instead of $VARY$.
+                //or it's a DYNAMIC_COMPOSITE type Ultility, which means the property UtilId in SR2 XML is an empty string instead of $VARY$.
                 bIsCold = _coldUlities.Contains(sUtilityId);
 
                 // Negative duty means heat is removed, so a cold utility. Positive duty means a
