@@ -38,7 +38,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
             this.backgroundWorkerUserInfo = new BackgroundWorker();
             this.backgroundWorkerLoadSettings = new BackgroundWorker();
 
-            this.backgroundWorkerSearch.WorkerSupportsCancellation = true;  //Task for defect T_PD3823734
+            this.backgroundWorkerSearch.WorkerSupportsCancellation = true;
         }
 
         #endregion   Component Designer generated code

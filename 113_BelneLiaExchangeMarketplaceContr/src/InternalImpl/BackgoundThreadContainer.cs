@@ -40,7 +40,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
             }
         }
 
-        public bool IsAnyBusy //Task for defect T_PD3823734
+        public bool IsAnyBusy
         {
             get
             {
@@ -55,7 +55,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
             }
         }
 
-        public bool IsSearchBusy //Task for defect T_PD3823734
+        public bool IsSearchBusy
         {
             get
             {

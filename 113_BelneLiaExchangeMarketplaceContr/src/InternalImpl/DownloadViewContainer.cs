@@ -856,7 +856,6 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
 
         /// <summary>
         /// checking purchase's local system files is valid
-        /// mitigation to resolve Defect:#70008
         /// </summary>
         /// <param name="localDownloadPath"></param>
         /// <returns></returns>

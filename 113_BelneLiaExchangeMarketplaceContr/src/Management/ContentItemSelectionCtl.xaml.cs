@@ -538,7 +538,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Management
                 var resultQuerBuilders = SearchControlHelper.GetSearchResults(queryBuilder, _Param.ProductInfo.ProductName, _Param.ProductInfo.ProductInternalVersion);
                 var sr = resultQuerBuilders[SearchControlHelper.SOLRRESPONES_KEY] as WCFSearchProxyService.Solr.Results.SolrResponse;
 
-                // AMPD-730:Back button doesn't work when UI is set to Chinese
+                // Back button doesn't work when UI is set to Chinese
                 // Cause: Search result for chinese is less then other language, total-count sometimes return 0 wrongly with chinese.
                 //        in this case, send a search again with right page index.
                 if ((sr.Start > sr.TotalResults) && sr.TotalResults > 0)
