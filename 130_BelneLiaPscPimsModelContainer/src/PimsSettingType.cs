@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace BelneLia.Psc.PimsModelContainer
 {
-    /// PIMS-2663
     public enum PimsSettingType
     {
         Int,

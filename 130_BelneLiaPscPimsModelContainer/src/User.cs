@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace BelneLia.Psc.PimsModelContainer
 {
-    /// PIMS-2663
     public enum User
     {
         /// <summary>
