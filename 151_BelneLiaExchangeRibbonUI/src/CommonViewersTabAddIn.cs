@@ -323,17 +323,17 @@ namespace BelneLia.Exchange.RibbonUI
                         // StartSearch is dispatched by ViewPurpose. Search goes to the menu-item
                         // handler, Dosearch to the search handler, and anything else is treated as
                         // a download.
-                        if (actionItem.ViewInNewTabPara.ViewPurpose == ViewPurpose.Search)    //MP-1728 : Exchange2014 DEF0039 -  Process manual links to Process analyser
+                        if (actionItem.ViewInNewTabPara.ViewPurpose == ViewPurpose.Search)    //Process manual links to Process analyser
                         {
                             HandleButton(docinfo, ribbonGroup, actionItem, CommonViewers.menuItem_Click);
 
                         }
-                       //---- MP-1728 : Exchange2014 DEF0039 -  Process manual links to Process analyser Start-------
+                       //---- Process manual links to Process analyser Start-------
                         else if (actionItem.ViewInNewTabPara.ViewPurpose == ViewPurpose.Dosearch)
                         {
                             HandleButton(docinfo, ribbonGroup, actionItem, CommonViewers.Dosearch_Click);
                         }
-                        //---- MP-1728 : Exchange2014 DEF0039 -  Process manual links to Process analyser End -------
+                        //---- Process manual links to Process analyser End -------
                         else
                         {
                             HandleButton(docinfo, ribbonGroup, actionItem, CommonViewers.DownloadButton_Click);
@@ -471,7 +471,7 @@ namespace BelneLia.Exchange.RibbonUI
                     // still added and enabled.
                     if (itemObj.Behavior == ActionItem.ActionBehavior.StartSearch)
                     {
-                        //---MP-1728 : Exchange2014 DEF0039 -  Process manual links to Process analyser Start------
+                        //---Process manual links to Process analyser Start------
                         if (itemObj.ViewInNewTabPara.ViewPurpose == ViewPurpose.Dosearch)
                         {
                             // The Dosearch preview uses the parent action's 32x32 image, scaled to
@@ -488,7 +488,7 @@ namespace BelneLia.Exchange.RibbonUI
                             item.Click -= CommonViewers.Dosearch_Click;
                             item.Click += CommonViewers.Dosearch_Click;
                         }
-                        //---MP-1728 : Exchange2014 DEF0039 -  Process manual links to Process analyser End------
+                        //---Process manual links to Process analyser End------
                         else
                         {
                             item.Tag = CommonViewers.CopyFileItemToDocumentItem(itemObj, itemObj.SelectedAttachedFile, docinfo);
