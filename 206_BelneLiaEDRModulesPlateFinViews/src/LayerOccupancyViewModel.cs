@@ -27,7 +27,6 @@ namespace BelneLia.EDR.Modules.PlateFinViews
             MetaDBPath =
                 ((IATVService)pApp.ATVService)
                     .GetPath() + @"DAT\MDB\Navigator_" + pCodeName + ".mdb";
-            //-------------------ESP-17402-------------------
             #region Initializing Layer Occupancy text area view
             try
             {
