@@ -36,7 +36,7 @@ namespace Belnelia.EnergyAnalysis.Integration
     ComDefaultInterface(typeof(IEnergyAnalysis))]
 	public class StartEnergyAnalysis : UIModule, IEnergyAnalysis, IDisposable, IAuxiliaryFilesProvider
 	{
-		// set fixed base rate of return, as requested in BUG 831696
+		// set fixed base rate of return
 		private const double _baseRateOfReturn = 10.00;
 		#region IEnergyAnalysis
 		/// <summary>
@@ -566,7 +566,7 @@ namespace Belnelia.EnergyAnalysis.Integration
 		/// <returns></returns>
 		private string GetRateOfReturn(string projectKey)
 		{
-			// BUG 831696: set base case rate of return of 10% just like cost
+			// set base case rate of return of 10% just like cost
 			double dtmin = _baseRateOfReturn;
 			// Starts from 10 and takes the first stored value when it parses in the current
 			// culture, so "12.5" gives "12.50". A null lookup writes 10 back; an empty dictionary
@@ -648,7 +648,7 @@ namespace Belnelia.EnergyAnalysis.Integration
 											_hysysHIProjectName,
 											_scenarioName);
 			readData.isRefresh = isRefresh;
-			// update for Bug 592428 make the code looks up for utilities depends on project type
+			// make the code looks up for utilities depends on project type
 			// so we can add new Steam or Gas utilities and get their cost data
 			IList<string> _namesOfUtility_refresh = _namesOfUtilityFromEnergyAnalyzer;
 			if (_namesOfUtility_refresh == null)
