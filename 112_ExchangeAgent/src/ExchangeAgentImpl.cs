@@ -345,7 +345,7 @@ namespace ExchangeAgent
             }
             catch (Exception e)
             {
-                // We can not get de username (access issue...server30 issue 15832) so we need to generate a random user id
+                // We can not get de username (access issue) so we need to generate a random user id
                 using (var evtLogger = new EventLog("Application"))
                 {
                     Trace.TraceInformation("Trace Error retreiving current user." + e.Message);
