@@ -299,9 +299,9 @@ namespace BelneLia.Visualisation.Controls.EquationRenderer
                     this.RaisePropertyChanged("Child2");
                     break;
                 case 1:
-                    // Fix for ENGVIS-319 - only show "*" operator for a dyadic operation "n * X" when ( Int32.TryParse(n) != true )
+                    // only show "*" operator for a dyadic operation "n * X" when ( Int32.TryParse(n) != true )
                     // Compare HY side of math which attempts to print "1 * x" rather than just "x"
-                    // Fix for ENGVIS-379 - do not truncate the expression: (number) * (number)
+                    // do not truncate the expression: (number) * (number)
                     if (this.Operation.Name == "*" || this.Operation.Name == "*dot" )
                     {
                         EquationRendererControlBase erChild = child as EquationRendererControlBase;
@@ -309,7 +309,7 @@ namespace BelneLia.Visualisation.Controls.EquationRenderer
 
                         // We will truncate the expression, only if:
                         // 1. The child is an EquationRendererControlBase, its Operation type is a number, and the second child is not a number.
-                        // DEFECT 30826: FALSE(complex_number) showing as FALSE.0*... if the complex number evaluates to 0, because 0 is a number.
+                        // FALSE(complex_number) showing as FALSE.0*... if the complex number evaluates to 0, because 0 is a number.
                         if ( erChild != null && erChild.Operation.OperationType == OperationType.Number && (erMeChild2 == null || erMeChild2.Operation.OperationType != OperationType.Number))
                         {
                             // Collapsing the padding border hides the multiplication sign, so a
