@@ -616,7 +616,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
                 }
             }
 
-            //PAR 699611 - Avoid Expand / Contract ALL when a cell is selected.
+            //Avoid Expand / Contract ALL when a cell is selected.
             if (ActiveRecord != null && ActiveRecord.IsGroupByRecord)
             {
                 if (ActiveRecord.Index < 0)
@@ -706,7 +706,6 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
         {
             try
             {
-                //PAR 781763
                 if (m_bNewRecAdded)
                 {
                     return;
@@ -787,7 +786,6 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
             // Send variable description to local description window
             SendDescription(args);
 
-            // PAR 400858
             if (DataContext is EDRGridViewModel && (DataContext as EDRGridViewModel).CanCellSelect())
             {
                 (DataContext as EDRGridViewModel).FireCellSeletedEvent(GetCellCoordinate(args.Cell));
@@ -1565,7 +1563,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
 
                                     case ControlStatus.Calculated:
 
-                                        // EDR429/PAR-817404 - PropertyGrid underline devices in results mode
+                                        // PropertyGrid underline devices in results mode
                                         (cell as CellValuePresenter).FontStyle = FontStyles.Normal;
 
                                         // Calculated cells in a property grid use Normal colours

@@ -3,7 +3,7 @@ using System.Windows;
 
 namespace BelneLia.EDR.Infrastructure.CommonControls
 {
-    //Bug 337 The UserControl can not be close when report tab is changed for second time.
+    //The UserControl can not be close when report tab is changed for second time.
     public class EDRTabControlTabItem : TabItem
     {
         /// <summary>

@@ -1295,7 +1295,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
 
         private void ResetGridHeaderControlStatus(ColumnInfo cinfo, bool bEnable)
         {
-            //#222032 Mal RF180(Fouled Tube Strip Chart) - fixed
+            //Mal RF180(Fouled Tube Strip Chart) - fixed
             if (!this.IsSpreadGrid)
             {
                 if (cinfo.WorkData.Category == (Int16)ATVVarCategory.atvVCategoryNumeric)

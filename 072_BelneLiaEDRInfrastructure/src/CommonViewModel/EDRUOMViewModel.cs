@@ -375,7 +375,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                         throw new Exception("Not able to find scalar key in App. Try using EDRUOMarViewModel if Key is an array Key.");
                     }
 
-                    this.HelpKey = scalar.HelpID.ToString(); ;   //Bug 591934  Take the first scalar is ok
+                    this.HelpKey = scalar.HelpID.ToString(); ;   //Take the first scalar is ok
 
                     scalar.AddControl(this);
                     // Adding raises CollectionChanged, which converts the new scalar into the
@@ -454,7 +454,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
 #pragma warning disable CS0252 // Possible unintended reference comparison; to get a value comparison, cast the left hand side to type 'string'
                             // This is a reference comparison, so a null Uom, as with 'N/A'
                             // recommendations, counts as different and does not throw.
-                            if (!(ctrl.Uom == UnitString)) //Bug 690609, ctrl.Uom would be null here, for the 'N/A' recommendations
+                            if (!(ctrl.Uom == UnitString)) //ctrl.Uom would be null here, for the 'N/A' recommendations
 #pragma warning restore CS0252 // Possible unintended reference comparison; to get a value comparison, cast the left hand side to type 'string'
                             {
                                 Unit = m_UOMTable.GetUOMIndex(ctrl.Uom);

@@ -44,7 +44,6 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
                 // Elements are 1-based, so column 0 maps to the first element of the set.
                 var index = i + 1 + startIndex;
 
-                //fix for APLEPV-677 and FIREPV-2630 
                 if (_app.Name == "Aple" || _app.Name == "Fire") 
                 { 
                     if (array.Sets > 1 || _ATVArrayData[name].DataSet>1) 

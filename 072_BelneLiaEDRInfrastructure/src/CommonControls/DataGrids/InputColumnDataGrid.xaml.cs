@@ -212,8 +212,8 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
                 this.CopyWithDesc_MenuItem.IsEnabled = false;
             }
 
-            // Disable Cut,Copy,Paste,Erase options for Nozzle column -Defect 17603, Defect:18014
-            // Disable Cut,Copy,Paste,Erase options for Component column -Defect 17939, Defect:18085
+            // Disable Cut,Copy,Paste,Erase options for Nozzle column
+            // Disable Cut,Copy,Paste,Erase options for Component column
             if (this.CurrentColumn != null && this.CurrentColumn.Header as EDRDataGridColumnHeader != null && (this.CurrentColumn.Header as EDRDataGridColumnHeader).ATVArrayData != null)
             {
                 // Only the current column is checked against this list, by exact name. Copy and

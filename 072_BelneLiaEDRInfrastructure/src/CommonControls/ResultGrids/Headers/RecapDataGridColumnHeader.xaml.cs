@@ -81,7 +81,6 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.Headers
                 _HeaderCaption = value;
                 NotifyPropertyChanged("HeaderCaption");
 
-                //New SAN 449123 fix
                 dic.Clear();
                 // The same dictionary instance is cleared and republished on every caption change,
                 // so it only ever holds one entry, keyed by ColumnNumber. ColumnNumber should
@@ -153,7 +152,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.Headers
             }
         }
       
-        //SAN-449120 - Lines - Dragging/drag and drop of Product Results Column
+        //Lines - Dragging/drag and drop of Product Results Column
         public bool HideUOM
         {
             set
@@ -217,7 +216,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.Headers
             // applies to them.
             if (ATVArrayData.Name == "CompMaterial" || ATVArrayData.Name == "CompCldMaterial")
             {
-                //SAN-449104 Mixed stream composition drag-drop
+                //Mixed stream composition drag-drop
                 PropertyInfo dragPI = data.TabViewModel.GetType().GetProperty("GetColScalarVariables");
 
                 if (dragPI != null)
@@ -267,7 +266,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.Headers
                 // short assume the values fit in a short.
                 int oldrange = data.Source.Count;
                 int oldSetPer = 0;
-                //SAN-449110 Results - copy recap column to excel cell
+                //Results - copy recap column to excel cell
                 IATVArray tmpArray = ATVArrayData.App.TempArrays[ATVArrayData.Name];
                 if (tmpArray != null)
                 {
@@ -283,9 +282,9 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.ResultGrids.Headers
             }
 
             //Format caption
-            //SAN-449096 Results - copy recap column to excel cell
+            //Results - copy recap column to excel cell
             if (EDRControlViewModel.DragDropFormat.Selection == DragDropFormatOption.CaptionValueUnit
-                 //SAN-449115 ResultsTabView export issue
+                 //ResultsTabView export issue
                  && ATVArrayData.App.TempArrays[ATVArrayData.Name] != null)
             {
                 string strHeaderCaption = this.HeaderCaption ?? string.Empty;
