@@ -64,7 +64,7 @@ namespace BelneLia.EDR.Modules.ShellComponents
                                             if (_ATVService.JaldevikApp != null)
                                                 _ATVService.JaldevikApp.GetType().InvokeMember("RegisterWithROT", BindingFlags.InvokeMethod, null, _ATVService.JaldevikApp, null);
 
-                                            //Bug 577243 - TASC IP Import HDF file. The checkbox is not checked.
+                                            //TASC IP Import HDF file. The checkbox is not checked.
                                             if (ConfigHelper.GetConfigHeper().SettingsSection.Settings.ShowDialogueToSelectApplications > 0 && _ATVService.Apps.Count > 2)
                                             {
                                                 new UtitlityLauncher().LaunchShowDialoguetoSelectApps(_ATVService,_unityContainer);
@@ -216,7 +216,6 @@ namespace BelneLia.EDR.Modules.ShellComponents
             // _ATVService.Apps, and enumerating Apps while removing from it would throw.
             var apps = new List<string>(_ATVService.Apps.Count);
             
-            //Bug 710582 -
             //Foreach throw invalid operation exception because using _ATVService.Apps collection inside the loop and it is changing in the refactored code.
             //This part of code just showing a message and leaving the method, as a result _ATVService.Apps collection is not changed.
             //In the old code, we just send the messages to remove the apps and before completing the loop we clear the apps.
@@ -589,7 +588,6 @@ namespace BelneLia.EDR.Modules.ShellComponents
             }
             else if (app.Name == "Fire")
             {
-                // defect 555368
                 app.Arrays["PropertyMethod"].SetSize(app.NumberOfStreams, "", false);
                 // Both Fire arrays get one entry per stream. New PropertyMethod entries are blank
                 // and new DBToBeUsed entries are "4".

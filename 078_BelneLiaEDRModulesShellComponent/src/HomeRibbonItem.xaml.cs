@@ -202,7 +202,7 @@ namespace BelneLia.EDR.Modules.ShellComponents
                     }
                 }
 
-                //PR #147503 - add header ribbon button for app Teams.
+                //add header ribbon button for app Teams.
                 if (ApplicationNames.CurrentAppName == "Teams")
                 {
                     // This button is created anew on every refresh and appended after the listed
@@ -557,7 +557,7 @@ namespace BelneLia.EDR.Modules.ShellComponents
         {
             if (DataContext != null && DataContext is EDRDocument)
             {
-                //Update this.UnitsValue in such a way that Screens  bindings will get updated in order, bug # 216978
+                //Update this.UnitsValue in such a way that Screens  bindings will get updated in order
 
                 string unitsValue = (DataContext as EDRDocument).UOMs[uomIndex];
 
