@@ -9,7 +9,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
 {
     public partial class AtPIMSAdapter : IAtPIMSAdapter, IAtAppMsgReceive, IAtMonitorApp
     {
-        #region Extra helpers for INFRAM 39646
+        #region Extra helpers
 
         /// <summary>
         /// Merges inventory segments that share a MaterialID into the first one, summing their

@@ -32,7 +32,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
 		private readonly string scXmlFilename = "SupplyChainProductionPlanV2008.xml";
         private Hashtable htMissingItems = new Hashtable();
         private string m_LocalDirectory = "";   //PIMS (opt) Adapter .NET: Migrate to Adapter 10.5
-        private Hashtable odmEquipUnitsHash = new Hashtable();     //  LI-1453
+        private Hashtable odmEquipUnitsHash = new Hashtable();
         private Hashtable odmMaterialHash = new Hashtable();
 
         private DataSource.Connection.DbType m_DbType = DataSource.Connection.DbType.NotSet;
@@ -362,13 +362,13 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                 // including "no", enables it. A missing key counts as "NO".
                 m_bIgnoreMissingOdm = !strIgnoreMissingOdm.Equals("NO");
 
-                string strUseODM = m_lwAdapter.GlobalVariables["UseODM"].Value;   // LI-1428
-                m_bUseOdm = !strUseODM.Equals("NO");   // LI-1428
+                string strUseODM = m_lwAdapter.GlobalVariables["UseODM"].Value;
+                m_bUseOdm = !strUseODM.Equals("NO");
                 logging.OutputMe("UseODM: " + strUseODM);
                 m_strPIMSBPCAliasAppender = m_lwAdapter.GlobalVariables["ODMNameSpaceAppender"].Value;
                 logging.OutputMe("ODMNameSpaceAppender: " + m_strPIMSBPCAliasAppender);
 
-                string strEquipOpsDataPublish = m_lwAdapter.GlobalVariables["EquipOpsDataPublish"].Value;  // LI-1290
+                string strEquipOpsDataPublish = m_lwAdapter.GlobalVariables["EquipOpsDataPublish"].Value;
                 // Same rule as IgnoreMissingODM: anything other than the exact "NO" enables
                 // publishing.
                 m_bEquipOpsDataPublish = !strEquipOpsDataPublish.Equals("NO");
@@ -390,7 +390,6 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
                 m_bEquipCapacitiesPublish = strSetting.Equals("YES");
                 string odmHierarchyName = m_lwAdapter.GlobalVariables["ODMHierarchyName"].Value;
                 string odmWorkspaceName = m_lwAdapter.GlobalVariables["ODMWorkSpaceName"].Value;
-                //  LI-1428
                 logging.OutputMe("EquipCapacitiesPublish: " + m_bEquipCapacitiesPublish.ToString());
                 logging.OutputMe("ODMHierarchyName: " + odmHierarchyName);
                 logging.OutputMe("ODMWorkSpaceName: " + odmWorkspaceName);
@@ -453,7 +452,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
             }
             catch (Exception exp)
             {
-                StringBuilder msg = new StringBuilder();   // DL-370
+                StringBuilder msg = new StringBuilder();
                 msg.AppendFormat("Adapter Failed to Initialize: Init{0}: exception: {1}",
                    inputXML, exp.Message);
                 if (logging != null)
@@ -504,7 +503,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
             }
             catch (Exception exp)
             {
-                StringBuilder msg = new StringBuilder();  // DL-370
+                StringBuilder msg = new StringBuilder();
                 msg.AppendFormat("Failed after closing connection number {0}; ERROR: {1}",
                     inbConnection, exp.Message);
                 logging.OutputMe("CloseConnectionIf() normal Exception: " + msg.ToString());
@@ -530,7 +529,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
             }
             catch(Exception exp)
             {
-                StringBuilder msg = new StringBuilder();  // DL-370
+                StringBuilder msg = new StringBuilder();
                 msg.AppendFormat("Failed after closing connection; ERROR: {0}",
                      exp.Message);
                 logging.OutputMe("ConnectionCloseSpecificIf() normal Exception: " + msg.ToString());
@@ -559,7 +558,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
             
             catch (Exception exp)
             {
-                StringBuilder msg = new StringBuilder();  // DL-370
+                StringBuilder msg = new StringBuilder();
                 msg.AppendFormat("Failed after opening connection; ERROR: {0}",
                      exp.Message);
                 logging.OutputMe("ConnectionOpenSpecificIf() normal Exception: " + msg.ToString());
@@ -615,7 +614,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
             }
             catch (Exception exp)
             {
-                StringBuilder msg = new StringBuilder();  // DL-370
+                StringBuilder msg = new StringBuilder();
                 msg.AppendFormat("Failed after opening connection number {0}; ERROR: {1}",
                     inbConnection, exp.Message);
                 logging.OutputMe("ConnectionOpenIf() normal Exception: " + msg.ToString());
@@ -650,7 +649,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
             }
             catch (Exception exp)
             {
-                StringBuilder msg = new StringBuilder();   // DL-370
+                StringBuilder msg = new StringBuilder();
                 msg.AppendFormat("Adapter Failed to Initialize: Shutdown{0}: exception: {1}",
                    inputXML, exp.Message);
                 new AtPeException("ATPIMSADP_ERR1", "1", "ALARM",
