@@ -1077,7 +1077,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 {
                     if (!editor.IsLoaded)
                     {
-                        //Issue 579155 - On loading the combobox, some values are fired here, because the combobox resets the selected index.
+                        //On loading the combobox, some values are fired here, because the combobox resets the selected index.
                         return;
                     }
                 }
@@ -1089,7 +1089,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 _vm.ChangeSizingMethod(_SelectedValue.GetValueOrDefault());
             }
-            // ISSUE 534845 - We should not allow the user to go from rupture disc to a non-rupture disc method for LanroVex connection 
+            // We should not allow the user to go from rupture disc to a non-rupture disc method for LanroVex connection 
             if (IsRuptureDisk() && _SelectedValue.GetValueOrDefault() != OrificeSizingMethod.RuptureDisk)
             {
                 // This runs when the PRD type is ReliefDevice and the newly selected method is not
@@ -2390,7 +2390,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         /// </summary>
         private void UpdateResultGridVisibility()
         {
-            //Issue 577858 - on initial load, the XamDataGrid needs to be wider because of the unit combo
+            //on initial load, the XamDataGrid needs to be wider because of the unit combo
             Binding AddingBinding = new Binding();
             AddingBinding.Path = new PropertyPath("ActualWidth");
             if (IsRuptureDisk())

@@ -672,7 +672,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 mSceSettings.VFMassFlowCalcMethod = TranslateUiStrings.ControlValveSizingSource.Enum(value).GetValueOrDefault();
                 NotifyOnlyPropertyChanged("ValveSizingMethod");
             }
-        } //MP-98659
+        }
 
 
         public List<string> ValveSizingMethods
@@ -681,7 +681,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 return TranslateUiStrings.ControlValveSizingSource.StringValues;
             }
-        } //MP-98659
+        }
 
         public bool IsRigorous2Phase
         {
@@ -693,7 +693,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 mSceSettings.VFIsRigorousTwoPhaseCalc = value;
             }
-        }// MP-98659
+        }
         #endregion //Preferences Page 
 
         #region Line Sizing Page
@@ -744,7 +744,6 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 }
             }
         }
-        //MP-107036
         public double InMaxPressDropLim
         {
             get
