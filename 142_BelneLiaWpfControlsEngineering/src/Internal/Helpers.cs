@@ -241,7 +241,7 @@ namespace BelneLia.WpfControls.Engineering.Internal
                 e.Handled = true;
             }
 
-            // defect27907 - the current system decimal is not ".", but can't get Key.OemPeriod or Key.Decimal because defaultkey is US keyboard.
+            // the current system decimal is not ".", but can't get Key.OemPeriod or Key.Decimal because defaultkey is US keyboard.
             // so we need to get OriginalSource and raise a new event with current system decimal
             if (e.Key == Key.Decimal && MaskingAndValidatingHelper.GetSystemDecimalSymbol() != ".")
             {
