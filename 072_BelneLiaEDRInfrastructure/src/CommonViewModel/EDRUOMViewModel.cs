@@ -816,8 +816,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
             if (val == null)
                 return null;
 
-            ScalarIndexCollection coll = new ScalarIndexCollection(val);
-            return coll;
+            return new ScalarIndexCollection(val);
         }
 
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
