@@ -364,8 +364,7 @@ namespace BelneLia.EDR.Modules.ShellComponents
         {
             // The probe in CanExecuteVersionCompareCommand and the launch in VersionCompare both
             // use this one CLSID, so they look at the same registration.
-            Guid avcaRemoteLauncherGuid = new Guid("17AAF0C1-9254-4C1E-9B9C-3629BB482F95");
-            return avcaRemoteLauncherGuid;
+            return new Guid("17AAF0C1-9254-4C1E-9B9C-3629BB482F95");
         }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
