@@ -74,9 +74,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary
                 double targetFlowConvertValue = (double)_utilityModel.ValueUnitConvert.Convert(_utilityModel.TargetFlow, PropertyEnum.GHGFlow);
 
                 // 组合显示文本，新的显示格式为：流量(GHG目标流量)
-                string gHGFlowDisplayText = string.Format(CultureInfo.CurrentCulture, "{0} {1}", targetFlowConvertValue.ToString("G4"), SystemUnit_Label.Instance.MassflowUserUnit);
-
-                return gHGFlowDisplayText;
+                return string.Format(CultureInfo.CurrentCulture, "{0} {1}", targetFlowConvertValue.ToString("G4"), SystemUnit_Label.Instance.MassflowUserUnit);
             }
         }
 
@@ -89,9 +87,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary
                 double targetFlowConvertValue = (double)_utilityModel.ValueUnitConvert.Convert(CurrentTotalFlow - _utilityModel.TargetFlow, PropertyEnum.GHGFlow);
 
                 // 组合显示文本，新的显示格式为：流量(GHG目标流量)
-                string gHGFlowDisplayText = string.Format(CultureInfo.CurrentCulture, "{0} {1}", targetFlowConvertValue.ToString("G4"), SystemUnit_Label.Instance.MassflowUserUnit);
-
-                return gHGFlowDisplayText;
+                return string.Format(CultureInfo.CurrentCulture, "{0} {1}", targetFlowConvertValue.ToString("G4"), SystemUnit_Label.Instance.MassflowUserUnit);
             }
         }
 
