@@ -109,9 +109,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.PIMS
         }
         public string test()
         {
-            string rstest = "";
-
-            return rstest;
+            return "";
         }
 
 
