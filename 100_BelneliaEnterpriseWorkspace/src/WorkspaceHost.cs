@@ -367,8 +367,7 @@ namespace Belnelia.Enterprise.Workspace {
             = new WorkspaceClientShim(workspaceName, workspaceClient, this);
           // The workspace may still be initializing on its background thread when the client
           // connects, so Connect has to cope with a workspace that is not ready yet.
-          IWorkspace w = ws.Connect(workspaceClientShim, ref cookie);
-          return w;
+          return ws.Connect(workspaceClientShim, ref cookie);
         }
       }
 
@@ -384,8 +383,7 @@ namespace Belnelia.Enterprise.Workspace {
       if (ws != null) {
         IWorkspaceClient workspaceClientShim
           = new WorkspaceClientShim(null, workspaceClient, this);
-        IWorkspace w = ws.Connect(workspaceClientShim, ref cookie);
-        return w;
+        return ws.Connect(workspaceClientShim, ref cookie);
       }
 
       return null;
