@@ -36,8 +36,7 @@ namespace TestBPDWrapper
 			stream.Position = 0;
 			// The reader is not disposed, so the stream stays open for the caller.
 			StreamReader _sr = new StreamReader(stream);
-			string _xml = _sr.ReadToEnd();
-			return _xml;
+			return _sr.ReadToEnd();
 		}
 
 		/// <summary>
@@ -59,8 +58,7 @@ namespace TestBPDWrapper
 		{
 			stream.Position = 0;
 			StreamReader _sr = new StreamReader(stream);
-			string _s = _sr.ReadToEnd();
-			return _s;
+			return _sr.ReadToEnd();
 		}
 
 		public static MemoryStream GetStreamFromFile(string TestFile)
