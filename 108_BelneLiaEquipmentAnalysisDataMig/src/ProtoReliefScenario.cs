@@ -78,8 +78,7 @@ namespace BelneLia.EquipmentAnalysis.DataMigration
             PSVDB.PRDSystemRow prdRow =
                 this.DB.DS.PRDSystem.FindByID(prdKey.Value);
 
-            bool isSizingCase = this.ReliefLoadKey.Value == prdRow.SizingReliefLoadID;
-            return isSizingCase;
+            return this.ReliefLoadKey.Value == prdRow.SizingReliefLoadID;
         }
 
         protected override void CopyCustomData(ReliefScenario model)
