@@ -13,8 +13,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 	{
 		public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
 		{
-			object result = (value != null && !string.IsNullOrEmpty(value.ToString())) ? value.ToString() : FormResource.str_Empty;
-			return result;
+			return (value != null && !string.IsNullOrEmpty(value.ToString())) ? value.ToString() : FormResource.str_Empty;
 		}
 
 		public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
@@ -22,8 +21,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 			int intValue = 0;
 			// Text that does not parse as an int, including empty, out of range or decimal text,
 			// yields null. Otherwise it is round-tripped, so " 007" becomes "7".
-			object result = (!int.TryParse(Conversions.ToString(value), out intValue)) ? null : intValue.ToString();
-			return result;
+			return (!int.TryParse(Conversions.ToString(value), out intValue)) ? null : intValue.ToString();
 		}
 	}
 }

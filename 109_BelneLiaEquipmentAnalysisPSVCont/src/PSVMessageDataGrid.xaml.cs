@@ -22,11 +22,11 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         /// All three levels default to visible, so no records are collapsed until a flag is set
         /// false.
         /// </summary>
-        public static readonly DependencyProperty IsDisplayOkProperty = DependencyProperty.Register("IsDisplayOk", typeof(bool), typeof(PsvMessageDataGrid), new PropertyMetadata((bool) true, OnIsDisplayOkChanged));
+        public static readonly DependencyProperty IsDisplayOkProperty = DependencyProperty.Register("IsDisplayOk", typeof(bool), typeof(PsvMessageDataGrid), new PropertyMetadata(true, OnIsDisplayOkChanged));
 
-        public static readonly DependencyProperty IsDisplayWarningProperty = DependencyProperty.Register("IsDisplayWarning", typeof(bool), typeof(PsvMessageDataGrid), new PropertyMetadata((bool) true, OnIsDisplayWarningChanged));
+        public static readonly DependencyProperty IsDisplayWarningProperty = DependencyProperty.Register("IsDisplayWarning", typeof(bool), typeof(PsvMessageDataGrid), new PropertyMetadata(true, OnIsDisplayWarningChanged));
 
-        public static readonly DependencyProperty IsDisplayErrorProperty = DependencyProperty.Register("IsDisplayError", typeof(bool), typeof(PsvMessageDataGrid), new PropertyMetadata((bool) true, OnIsDisplayErrorChanged));
+        public static readonly DependencyProperty IsDisplayErrorProperty = DependencyProperty.Register("IsDisplayError", typeof(bool), typeof(PsvMessageDataGrid), new PropertyMetadata(true, OnIsDisplayErrorChanged));
 
 
         public bool IsDisplayOk

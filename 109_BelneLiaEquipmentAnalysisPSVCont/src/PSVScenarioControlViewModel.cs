@@ -575,13 +575,12 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         {
             get
             {
-                bool isFromReference = (bool)(mPSVModel.RelFlowSource == ProcessDataSource.Reference);
-                return isFromReference;
+                return mPSVModel.RelFlowSource == ProcessDataSource.Reference;
             }
 
             set
             {
-                bool isFromReference = (bool)(mPSVModel.RelFlowSource == ProcessDataSource.Reference);
+                bool isFromReference = mPSVModel.RelFlowSource == ProcessDataSource.Reference;
                 if (value != isFromReference)
                 {
                     // Only the selected radio button acts. Setting false does not change the
@@ -607,13 +606,12 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 // Exactly one of the three flow-source flags is true for any given RelFlowSource
                 // value.
-                bool isSpecified = (bool)(mPSVModel.RelFlowSource == ProcessDataSource.Specified);
-                return isSpecified;
+                return mPSVModel.RelFlowSource == ProcessDataSource.Specified;
             }
 
             set
             {
-                bool isSpecified = (bool)(mPSVModel.RelFlowSource == ProcessDataSource.Specified);
+                bool isSpecified = mPSVModel.RelFlowSource == ProcessDataSource.Specified;
                 if (value != isSpecified)
                 {
                     if (value == true)
@@ -635,12 +633,11 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         {
             get
             {
-                bool isCalc = (bool)(mPSVModel.RelFlowSource == ProcessDataSource.Calc);
-                return isCalc;
+                return mPSVModel.RelFlowSource == ProcessDataSource.Calc;
             }
             set
             {
-                bool isCalc = (bool)(mPSVModel.RelFlowSource == ProcessDataSource.Calc);
+                bool isCalc = mPSVModel.RelFlowSource == ProcessDataSource.Calc;
                 if (value != isCalc)
                 {
                     if (value == true)
@@ -668,7 +665,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             {
                 // This is visible only for equation-based fire calculation with a calculated flow.
                 // The RelFlow* setters therefore always re-notify it.
-                return (bool)(FireCalculationMethod == FireCalcMethod.Equation && RelFlowCalculated);
+                return FireCalculationMethod == FireCalcMethod.Equation && RelFlowCalculated;
             }
         }
         
@@ -698,12 +695,11 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         {
             get
             {
-                bool Calculate = (bool)(mPSVModel.Coeff_kb_opt == ProcessDataSource.Calc);
-                return Calculate;
+                return mPSVModel.Coeff_kb_opt == ProcessDataSource.Calc;
             }
             set
             {
-                bool Calculate = (bool)(mPSVModel.Coeff_kb_opt == ProcessDataSource.Calc);
+                bool Calculate = mPSVModel.Coeff_kb_opt == ProcessDataSource.Calc;
                 // Both true and false change the option here, unlike the RelFlow* setters, because
                 // Kb has only two states.
                 if (value != Calculate)
@@ -726,12 +722,11 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         {
             get
             {
-                bool Calculate = (bool)(mPSVModel.Coeff_kw_opt == ProcessDataSource.Calc);
-                return Calculate;
+                return mPSVModel.Coeff_kw_opt == ProcessDataSource.Calc;
             }
             set
             {
-                bool Calculate = (bool)(mPSVModel.Coeff_kw_opt == ProcessDataSource.Calc);
+                bool Calculate = mPSVModel.Coeff_kw_opt == ProcessDataSource.Calc;
                 if (value != Calculate)
                 {
                     if (value == true)
@@ -911,7 +906,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         {
             get
             {
-                return (bool)(mPSVModel.EmergencyType == EmergScenarioType.API520Fire);
+                return mPSVModel.EmergencyType == EmergScenarioType.API520Fire;
             }
         }
 

@@ -27,9 +27,9 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         /// <summary>
         /// Both phase flags default to false.
         /// </summary>
-        public static readonly DependencyProperty IsLiquidPhaseProperty = DependencyProperty.Register("IsLiquidPhase", typeof(bool), typeof(PopupSecnarioSelecter), new FrameworkPropertyMetadata((bool)false));
+        public static readonly DependencyProperty IsLiquidPhaseProperty = DependencyProperty.Register("IsLiquidPhase", typeof(bool), typeof(PopupSecnarioSelecter), new FrameworkPropertyMetadata(false));
 
-        public static readonly DependencyProperty IsVaporPhaseProperty = DependencyProperty.Register("IsVaporPhase", typeof(bool), typeof(PopupSecnarioSelecter), new FrameworkPropertyMetadata((bool)false));
+        public static readonly DependencyProperty IsVaporPhaseProperty = DependencyProperty.Register("IsVaporPhase", typeof(bool), typeof(PopupSecnarioSelecter), new FrameworkPropertyMetadata(false));
 
         public PopupSecnarioSelecter()
         {

@@ -91,8 +91,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
         {
             // Resolving from the container goes through Unity's build-up for PSVTankViewModel. The
             // result is assigned to Vm, which builds the pass-through fields.
-            var psvTankViewModel = uContainer.Resolve<PSVTankViewModel>();
-            Vm = psvTankViewModel;
+            Vm = uContainer.Resolve<PSVTankViewModel>();
         }
 
         /// <summary>

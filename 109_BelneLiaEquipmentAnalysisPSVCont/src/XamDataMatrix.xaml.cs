@@ -92,7 +92,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
 
         private Field GenerateFirstField()
         {
-            var item = new Field()
+            return new Field()
             {
                 Label = Columns.First().Label,
                 Width = Columns.First().Width,
@@ -100,7 +100,6 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 BindingType = Infragistics.Windows.DataPresenter.BindingType.AlternateBinding,
                 AlternateBinding = new Binding("Label") { Mode = BindingMode.OneWay },
             };
-            return item;
         }
 
         /// <summary>

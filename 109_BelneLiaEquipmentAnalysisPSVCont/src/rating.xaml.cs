@@ -755,8 +755,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 comboList.Add(new Infragistics.Windows.Editors.ComboBoxDataItem(BelneLia.EquipmentAnalysis.PSVControlResources.FormResource.str_RequiredFlow, BelneLia.EquipmentAnalysis.PSVControlResources.FormResource.str_RequiredFlow));
                 comboboxSource.ItemsSource = comboList;
                 this.Resources["displayedRating"] = comboboxSource;
-                var res = new System.Windows.DynamicResourceExtension("displayedRating");
-                setter.Value = res;
+                setter.Value = new System.Windows.DynamicResourceExtension("displayedRating");
                 _displayedRatingStyle = (System.Windows.Style)this.Resources["displayedRatingStyle"];
                 _displayedRatingStyle.Setters.Add(setter);
             }
@@ -807,8 +806,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 this.Resources["seloriList_RD"] = rdSizeProvider;
                 // DynamicResource lets UpdateSelOriStyle_RD replace "seloriList_RD" on a unit
                 // change, and this style picks up the new list.
-                var res = new System.Windows.DynamicResourceExtension("seloriList_RD");
-                rdSizeSetter.Value = res;
+                rdSizeSetter.Value = new System.Windows.DynamicResourceExtension("seloriList_RD");
                 comboBoxSelOriStyleRD.Setters.Add(rdSizeSetter);
                 var richHAlignment1 = new System.Windows.Setter();
                 richHAlignment1.Property = Infragistics.Windows.Editors.XamComboEditor.HorizontalContentAlignmentProperty;
@@ -872,8 +870,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 // Stored as a resource and referenced dynamically, so UpdateSelOriStyle can swap
                 // in a converted list later.
                 this.Resources["seloriList"] = comboboxSource;
-                var res = new System.Windows.DynamicResourceExtension("seloriList");
-                orifSetter.Value = res;
+                orifSetter.Value = new System.Windows.DynamicResourceExtension("seloriList");
                 comboBoxSelOriStyle.Setters.Add(orifSetter);
                 var richHAlignment = new System.Windows.Setter();
                 richHAlignment.Property = Infragistics.Windows.Editors.XamComboEditor.HorizontalContentAlignmentProperty;
