@@ -157,8 +157,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
         {
             var p = new System.Diagnostics.Process();
             p.EnableRaisingEvents = false;
-            var s = new ProcessStartInfo(url);
-            p.StartInfo = s;
+            p.StartInfo = new ProcessStartInfo(url);
             p.Start();
         }
     }

@@ -207,11 +207,10 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
         /// </summary>
         private List<DocumentSetInfoUIx> GetAllCourseResult()
         {
-            List<DocumentSetInfoUIx> courseList = SearchControlHelper.GetAllCourseResult(
+            return SearchControlHelper.GetAllCourseResult(
                 DataParameter.ProductCommunicator.UICulture,
                 DataParameter.ProductCommunicator.ProductInternalVersion,
                      DataParameter.ProductCommunicator.ProductName);
-            return courseList;
         }
 
         private List<DocumentSetInfoUIx> GetAllContextCourseResult()

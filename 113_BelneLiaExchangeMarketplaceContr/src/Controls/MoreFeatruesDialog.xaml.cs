@@ -135,9 +135,8 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
         private List<DocumentSetInfoUIx> GetAllContextFeatruesResult()
         {
             List<WCFSearchProxyService.Solr.Results.XDocItem> featuresString = SearchControlHelper.GetSearchContextFeatures(DataParameter.ExecutedQueryBuilder);
-            List<DocumentSetInfoUIx> results = SearchControlHelper.HandleContextFeatures(
+            return SearchControlHelper.HandleContextFeatures(
                 featuresString, DataParameter.ProductCommunicator.ProductName, DataParameter.ProductCommunicator.ProductInternalVersion);
-            return results;
         }
 
         private ActionItem GenerateActionItem(Task<List<DocumentSetInfoUIx>> task)

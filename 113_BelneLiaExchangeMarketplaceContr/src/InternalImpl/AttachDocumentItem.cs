@@ -33,8 +33,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
 		{
 			get
 			{
-				var isValid = DownloadViewContainer.ValidateAttachDocValid(DocInfo);
-				return isValid;
+				return DownloadViewContainer.ValidateAttachDocValid(DocInfo);
 			}
 		}
 		/// <summary>
@@ -44,8 +43,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.InternalImpl
 		{
 			get
 			{
-				var localFolder = DocInfo.Repository;
-				return localFolder;
+				return DocInfo.Repository;
 			}
 		}
 

@@ -136,8 +136,7 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.DynamicXAML
         {
             if (!string.IsNullOrEmpty(source))
             {
-                var xaml = DeserializeXaml(source);
-                this.xamlContainnor.Content = xaml;
+                this.xamlContainnor.Content = DeserializeXaml(source);
             }
             else
             {
