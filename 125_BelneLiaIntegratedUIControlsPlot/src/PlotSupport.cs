@@ -109,8 +109,7 @@ namespace BelneLia.IntegratedUI.Controls.Plot
 			Brush brush = new SolidColorBrush(colour);
 			if (text == null)
 				text = string.Empty;
-			FormattedText formattedText = new FormattedText(text, CultureInfo.CurrentCulture, FlowDirection.LeftToRight, typeface, emSize, brush);
-			return formattedText;
+			return new FormattedText(text, CultureInfo.CurrentCulture, FlowDirection.LeftToRight, typeface, emSize, brush);
 		}
 
 		public static Pen MakePen(Color colour, LineStyle style, double width)
