@@ -171,13 +171,11 @@ namespace BelneLia.Modeler.ACMExpUtilities
             }
             else if (Type == 3) //Bool
             {
-                var boolTag = "b*" + this.BoolVal.ToString(System.Globalization.CultureInfo.InvariantCulture);
-                parent.InnerXml = boolTag;
+                parent.InnerXml = "b*" + this.BoolVal.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             else if (Type == 4) //Float
             {
-                var actTag = "r*" + this.RealVal.ToString(System.Globalization.CultureInfo.InvariantCulture);
-                parent.InnerXml = actTag;
+                parent.InnerXml = "r*" + this.RealVal.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             else if (Type == 5) //String
             {
