@@ -17,7 +17,7 @@ namespace BelneLia.PME.ExcelAddin.Controls
             "TemplateName",
             typeof(string),
             typeof(ctlEditTemplateName),
-            new FrameworkPropertyMetadata((string)string.Empty, OnTemplateNamePropertyChanged)
+            new FrameworkPropertyMetadata(string.Empty, OnTemplateNamePropertyChanged)
             );
         private TemplateViewModel m_Value = new TemplateViewModel();
 

@@ -355,20 +355,17 @@ namespace BelneLia.PME.ExcelAddin.View
 
         public bool OnProfitConfigureEnabled(Office.IRibbonControl control)
         {
-            bool isEnabled = true;
-            return isEnabled;
+            return true;
         }
 
         public bool OnProfitEnterCostEnabled(Office.IRibbonControl control)
         {
-            bool isEnabled = true;
-            return isEnabled;
+            return true;
         }
 
         public bool OnProfitVerifyFlowEnabled(Office.IRibbonControl control)
         {
-            bool isEnabled = true;
-            return isEnabled;
+            return true;
         }
 
         #region InfoPlus21UpdateIP21

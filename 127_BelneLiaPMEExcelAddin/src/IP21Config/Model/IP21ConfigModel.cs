@@ -35,8 +35,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
             get
             {
                 // Null when no schema matches the current target, including "<None>".
-                IP21ConfigDatabaseSchema cSchema = Globals.ThisAddIn.IP21Config.DatabaseSchemas.GetSchemaByName(TargetIP21);
-                return cSchema;
+                return Globals.ThisAddIn.IP21Config.DatabaseSchemas.GetSchemaByName(TargetIP21);
             }
         }
 

@@ -1381,8 +1381,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
 		[System.Diagnostics.DebuggerNonUserCode()]
 		public string TestShell()
 		{
-			string Message = "";
-			return Message;
+			return "";
 		}
 	}
 }
