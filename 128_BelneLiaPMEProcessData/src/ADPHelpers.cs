@@ -232,8 +232,7 @@ namespace BelneLia.PME.ProcessData
         {
             IAtDsaLocator dsaLocator = new DsaLocatorClass();
             IAtPropertyBagEx propertyBagEx = dsaLocator.GetConnectionProperties(categoryId.ToStringFormat(), null, dataSourceName) as IAtPropertyBagEx;
-            var host = propertyBagEx.Read(key).ToString();
-            return host;
+            return propertyBagEx.Read(key).ToString();
         }
 
         /// <summary>
