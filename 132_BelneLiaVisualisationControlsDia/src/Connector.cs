@@ -1168,8 +1168,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor
                 }
             }
 
-            Rect r = new Rect(topLeft, bottomRight);
-            return r;
+            return new Rect(topLeft, bottomRight);
         }
 
         private static PathFigure GetEndTerminalFigure(Point endAnchor)

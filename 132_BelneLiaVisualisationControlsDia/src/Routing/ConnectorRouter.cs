@@ -97,8 +97,7 @@ namespace BelneLia.Visualisation.Controls.DiagramEditor.Routing
                   new DistanceRulerHandler(CGPoint.MaxDistanceBetween), plane);
             PointCollection solution6 = AStarRouter.FindPath(startCGPoint, endCGPoint,
                   new DistanceRulerHandler(CGPoint.MinDistanceBetween), plane);
-            PointCollection result = ChooseTheBestSolution(solution1, solution2, solution3, solution4, solution5, solution6);
-            return result;
+            return ChooseTheBestSolution(solution1, solution2, solution3, solution4, solution5, solution6);
         }
 
         /// <summary>
