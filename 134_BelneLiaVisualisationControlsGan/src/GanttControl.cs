@@ -1093,8 +1093,7 @@ namespace BelneLia.Visualisation.Controls.Gantt
 			get
 			{
 				Point mousePosition = Mouse.GetPosition(DateTimeAxis);
-				DateTime mouseOverDateTime = DateTimePositionConverter.PositionToDateTime(mousePosition.X);
-				return mouseOverDateTime;
+				return DateTimePositionConverter.PositionToDateTime(mousePosition.X);
 			}
 		}
 

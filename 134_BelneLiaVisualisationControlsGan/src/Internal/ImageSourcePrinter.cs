@@ -258,13 +258,12 @@ namespace BelneLia.Visualisation.Controls.Gantt.Internal
             // A visual brush paints the live element without taking it from its parent, as an
             // element can have only one parent.
             var test = new VisualBrush(renderedElement) {Stretch = stretchMode};
-            Rectangle rectangle = new Rectangle
+            return new Rectangle
             {
                 Fill = test,
                 Width = renderedElement.RenderSize.Width,
                 Height = renderedElement.RenderSize.Height
             };
-            return rectangle;
         }
 
         /// <summary>
