@@ -17,8 +17,7 @@ namespace BelneLia.Visualisation.Controls.Plot
         {
             if (axis.MapCallback != null)
             {
-                double point = axis.MapCallback.AxisLinearMapCallback(axis, value, out valid);
-                return point;
+                return axis.MapCallback.AxisLinearMapCallback(axis, value, out valid);
             }
             else
             {
@@ -29,8 +28,7 @@ namespace BelneLia.Visualisation.Controls.Plot
         {
             if (axis.MapCallback != null)
             {
-                object value = axis.MapCallback.AxisLinearUnmapCallback(axis, point, out valid);
-                return value;
+                return axis.MapCallback.AxisLinearUnmapCallback(axis, point, out valid);
             }
             else
             {

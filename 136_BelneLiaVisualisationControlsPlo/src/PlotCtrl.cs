@@ -1276,8 +1276,7 @@ namespace BelneLia.Visualisation.Controls.Plot
 
         private IList<PlotClickEventArgs> GetSelection()
         {
-            var selection = new SelectedItemCollection<PlotClickEventArgs>(new PlotClickEventArgs(_mouseLocation, SelectedFrame) { PlotControl = this });
-            return selection;
+            return new SelectedItemCollection<PlotClickEventArgs>(new PlotClickEventArgs(_mouseLocation, SelectedFrame) { PlotControl = this });
         }
 
 		/// <summary>

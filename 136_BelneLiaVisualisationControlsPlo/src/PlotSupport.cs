@@ -2820,7 +2820,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                 TextureCoordinates = textures
             };
 
-            ModelVisual3D v3D = new ModelVisual3D()
+            return new ModelVisual3D()
             {
                 Content = new GeometryModel3D()
                 {
@@ -2828,7 +2828,6 @@ namespace BelneLia.Visualisation.Controls.Plot
                     Material = new DiffuseMaterial(new SolidColorBrush(color))
                 }
             };
-            return v3D;
         }
 
         public static Int32Collection MakeInt32Collection(params int[] values)
@@ -2867,7 +2866,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                 Positions = points,
                 TextureCoordinates = textures
             };
-            ModelVisual3D v3D = new ModelVisual3D()
+            return new ModelVisual3D()
             {
                 Content = new GeometryModel3D()
                 {
@@ -2876,7 +2875,6 @@ namespace BelneLia.Visualisation.Controls.Plot
                         new SolidColorBrush(color))
                 }
             };
-            return v3D;
         }
 
         /// <summary>Creates a filled triangle centred on the given position.</summary>
@@ -2903,7 +2901,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                 Positions = points,
                 TextureCoordinates = textures
             };
-            ModelVisual3D v3D = new ModelVisual3D()
+            return new ModelVisual3D()
             {
                 Content = new GeometryModel3D()
                 {
@@ -2912,7 +2910,6 @@ namespace BelneLia.Visualisation.Controls.Plot
                         new SolidColorBrush(color))
                 }
             };
-            return v3D;
         }
 
         /// <summary>Creates a filled square centred on the given position.</summary>
@@ -2941,7 +2938,7 @@ namespace BelneLia.Visualisation.Controls.Plot
                 Positions = points,
                 TextureCoordinates = textures
             };
-            ModelVisual3D v3D = new ModelVisual3D()
+            return new ModelVisual3D()
             {
                 Content = new GeometryModel3D()
                 {
@@ -2950,7 +2947,6 @@ namespace BelneLia.Visualisation.Controls.Plot
                         new SolidColorBrush(color))
                 }
             };
-            return v3D;
         }
 
         /// <summary>
