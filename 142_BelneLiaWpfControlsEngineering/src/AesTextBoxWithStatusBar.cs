@@ -386,8 +386,7 @@ namespace BelneLia.WpfControls.Engineering
                         Command = ApplicationCommands.Copy,
                         CommandTarget = _richTextBox
                     };
-                    var icon = new Image { Source = new BitmapImage(new Uri(uriString + "Copy16.ico")) };
-                    menuItem.Icon = icon;
+                    menuItem.Icon = new Image { Source = new BitmapImage(new Uri(uriString + "Copy16.ico")) };
                     menu.Items.Add(menuItem);
                 }
 
@@ -398,8 +397,7 @@ namespace BelneLia.WpfControls.Engineering
                         Command = ApplicationCommands.Cut,
                         CommandTarget = _richTextBox
                     };
-                    var icon = new Image { Source = new BitmapImage(new Uri(uriString + "Cut16.ico")) };
-                    menuItem.Icon = icon;
+                    menuItem.Icon = new Image { Source = new BitmapImage(new Uri(uriString + "Cut16.ico")) };
                     menu.Items.Add(menuItem);
                 }
 
@@ -410,8 +408,7 @@ namespace BelneLia.WpfControls.Engineering
                         Command = ApplicationCommands.Paste,
                         CommandTarget = _richTextBox
                     };
-                    var icon = new Image { Source = new BitmapImage(new Uri(uriString + "Paste16.ico")) };
-                    menuItem.Icon = icon;
+                    menuItem.Icon = new Image { Source = new BitmapImage(new Uri(uriString + "Paste16.ico")) };
                     menu.Items.Add(menuItem);
                 }
 

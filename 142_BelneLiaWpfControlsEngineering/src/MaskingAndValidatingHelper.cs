@@ -676,8 +676,7 @@ namespace BelneLia.WpfControls.Engineering {
         public static string GetSystemDecimalSymbol() {
             // Formats 0.1 with the current culture and removes the digits, giving "." or "," for
             // example. Numeric masking depends on this being a single symbol.
-            string result = (0.1).ToString().Replace("0", string.Empty).Replace("1", string.Empty);
-            return result;
+            return (0.1).ToString().Replace("0", string.Empty).Replace("1", string.Empty);
         }
 
         /// <summary>

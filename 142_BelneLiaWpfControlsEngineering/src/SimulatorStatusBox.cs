@@ -135,8 +135,7 @@ namespace BelneLia.WpfControls.Engineering
         {
             // Anything that is not a bool, including null or UnsetValue, counts as false and so
             // converts to true. An element whose status cannot be read stays enabled.
-            var newValue = (!(value as bool?).GetValueOrDefault());
-            return newValue;
+            return (!(value as bool?).GetValueOrDefault());
         }
 
         /// <summary>
@@ -150,8 +149,7 @@ namespace BelneLia.WpfControls.Engineering
         public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // ConvertBack behaves the same way, though the OneWay binding above never calls it.
-            var newValue = (!(value as bool?).GetValueOrDefault());
-            return newValue;
+            return (!(value as bool?).GetValueOrDefault());
         }
 
         #endregion Methods
