@@ -47,8 +47,7 @@ namespace BelneLia.Exchange.RibbonUI
         /// </summary>
         public bool IsMaxArtical(int newArticalCount)
         {
-            bool isNeedResetArticalCount = newArticalCount >= MAX_NEW_ARTICAL_COUNT;
-            return isNeedResetArticalCount;
+            return newArticalCount >= MAX_NEW_ARTICAL_COUNT;
         }
 
         /// <summary>

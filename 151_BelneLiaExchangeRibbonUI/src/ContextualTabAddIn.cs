@@ -178,8 +178,7 @@ namespace BelneLia.Exchange.RibbonUI
                 }
             }
 
-            ActionItem actionItem = DynamicUpdateHelper.DynamicInstance.GetCoursesOfSearchResult(results, true);
-            return actionItem;
+            return DynamicUpdateHelper.DynamicInstance.GetCoursesOfSearchResult(results, true);
         }
 
 
