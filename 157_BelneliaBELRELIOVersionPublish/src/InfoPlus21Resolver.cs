@@ -130,8 +130,7 @@ namespace Belnelia.BELRELIO.VersionPublish
         /// <returns></returns>
         public List<RecordInfo> FindRecordsApc(string serverName, string[] namesToFind)
         {
-            List<RecordInfo> results = new List<RecordInfo>();
-            return results;
+            return new List<RecordInfo>();
         }
 
         private List<RecordInfo> FindRecords(string serverName, string[] namesToFind, string sqlText, string fixedDef, bool addPrefix)
