@@ -1214,8 +1214,7 @@ namespace Belnelia.BELRELIO.Hierarchy
       /// <param name="sortOrder">The sorting order - asc/desc/notSorted</param>
       public IHierarchySortOrder CreateChildSortOrder(SortOrder sortOrder)
       {
-         IHierarchySortOrder hierarchySortOrder = (IHierarchySortOrder)HierarchySortOrderFactory.CreateChildSortOrder(sortOrder);
-         return hierarchySortOrder;
+         return (IHierarchySortOrder)HierarchySortOrderFactory.CreateChildSortOrder(sortOrder);
       }
 
 
@@ -1226,8 +1225,7 @@ namespace Belnelia.BELRELIO.Hierarchy
       /// <param name="sortOrder">The sorting order - asc/desc/notSorted</param>
       public IHierarchySortOrder CreateDisplayNameSortOrder(SortOrder sortOrder, int localeID, int businessProcessID)
       {
-         IHierarchySortOrder hierarchySortOrder = (IHierarchySortOrder)HierarchySortOrderFactory.CreateDisplayNameSortOrder(sortOrder, localeID, businessProcessID);
-         return hierarchySortOrder;
+         return (IHierarchySortOrder)HierarchySortOrderFactory.CreateDisplayNameSortOrder(sortOrder, localeID, businessProcessID);
       }
 
    }
