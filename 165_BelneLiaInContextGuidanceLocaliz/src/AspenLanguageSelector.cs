@@ -116,8 +116,7 @@ namespace BelneLia.InContextGuidance.Localization
                 else
                 {
                     // Default to a known culture if the requested culture isn't found
-                    var defaultCulture = new System.Globalization.CultureInfo("en-US");
-                    System.Threading.Thread.CurrentThread.CurrentUICulture = defaultCulture;
+                    System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
                 }
             }
         }
