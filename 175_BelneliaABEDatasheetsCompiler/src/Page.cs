@@ -537,8 +537,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
             using (StringReader sr = new StringReader(_pageXml))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(Page));
-                var r = (Page)serializer.Deserialize(sr);
-                return r;
+                return (Page)serializer.Deserialize(sr);
             }
 
 

@@ -54,8 +54,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
         /// <returns></returns>
         public int GetOffsetTop() {
             // With lineHeight 2 and lineAlter -2 this is currently 0.
-            int offset = (lineHeight + lineAlter);
-            return offset;
+            return (lineHeight + lineAlter);
         }
 
         /// <summary>

@@ -190,7 +190,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
             {
                 GetVecticalRepeatLines(repeatLines, footerLines, repeatAreaTopLines, tl, rb, isGeneratePDF);
             }
-            var r = new RepeatData(maps.HorizontalRepeating)
+            return new RepeatData(maps.HorizontalRepeating)
             {
                 Width = rb.Right - tl.Left,
                 Height = rb.Bottom - tl.Top,
@@ -200,7 +200,6 @@ namespace Belnelia.ABE.Datasheets.Compiler
                 ShiftLines = footerLines,
                 RepeatAreaTopLines = repeatAreaTopLines
             };
-            return r;
         }
 
         private void UpdateTextRepeatInfo(PageSetting maps, TopLeft tl, RightBottom rb)

@@ -103,8 +103,7 @@ namespace Belnelia.ABE.Datasheets.Compiler
             string format = field.Format;
             string prefix = field.Prefix;
             string postfix = field.Postfix;
-            string formatedValue = FormatValue(value, prefix, postfix, format);
-            return formatedValue;
+            return FormatValue(value, prefix, postfix, format);
         }
 
         /// <summary>

@@ -276,8 +276,7 @@ namespace ABE.Shared.Utilities
             {
                 version = "0.0.0.0";
             }
-            Version strResult = new Version(version);
-            return strResult;
+            return new Version(version);
         }
 
         /// <summary>

@@ -59,8 +59,7 @@ namespace Bravilio.ixreRio.Service.ABE.ShowDatasheet
             // The result starts with an XML declaration that says UTF-16, because a StringWriter
             // reports that encoding.
             serializer.Serialize(stw, message);
-            string ds = stw.GetStringBuilder().ToString();
-            return ds;
+            return stw.GetStringBuilder().ToString();
         }
     }
 }
