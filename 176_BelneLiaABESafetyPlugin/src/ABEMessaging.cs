@@ -598,8 +598,7 @@ namespace BelneLia.ABE.SafetyPlugin
                 // For now, let's not try to use a schema - we might loose some items if we do try
                 var xmlReader = document.CreateReader();
                 var deserializer = _GetDeserializerForType(typeof(T));
-                var result = (T)deserializer.Deserialize(xmlReader);
-                return result;
+                return (T)deserializer.Deserialize(xmlReader);
             }
             else
             {
@@ -651,13 +650,12 @@ namespace BelneLia.ABE.SafetyPlugin
                 // JSON conversion makes this an array and the "@" lookups fail. A missing element
                 // gives null and a NullReferenceException.
                 var props = jObject["XMLMessage"]["OpenDocuments"]["Datasheet"];
-                var datasheet = new Datasheet()
+                return new Datasheet()
                 {
                     DocumentId = (int)props["@DocumentId"],
                     Status = (DatasheetStatus)Enum.Parse(typeof(DatasheetStatus), (string)props["@Status"]),
                     Name = (string)props["@Name"]
                 };
-                return datasheet;
             }
             else
             {
@@ -674,8 +672,7 @@ namespace BelneLia.ABE.SafetyPlugin
             // Int32.Parse throws if it is missing, empty, or too large for an int.
             var oidAsString = JsonConvert.DeserializeObject<CreateObjectResponse>(response.ToString()).Response;
 
-            var oid = Int32.Parse(oidAsString);
-            return oid;
+            return Int32.Parse(oidAsString);
         }
 
         /// <summary>

@@ -167,8 +167,7 @@ namespace BelneLia.ABE.SafetyPlugin
             var response = await socket.ReceiveMessageAsync<ResponseCommand>(cancellationToken);
             // A response that is not valid JSON, or whose shape cannot form an XML root, surfaces
             // as an exception from here.
-            var resultXml = response.DeserializeMessageAsXml(rootElementName, unpackExtraMessage);
-            return resultXml;
+            return response.DeserializeMessageAsXml(rootElementName, unpackExtraMessage);
         }
 
         /// <summary>

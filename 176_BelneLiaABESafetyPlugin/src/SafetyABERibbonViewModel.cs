@@ -750,8 +750,7 @@ namespace BelneLia.ABE.SafetyPlugin
         private NetworkCredential OnCredentialsRequired()
         {
             var authorizationDialog = new AuthorizationDialog();
-            var viewModel = new AuthorizationDialogViewModel(authorizationDialog);
-            authorizationDialog.DataContext = viewModel;
+            authorizationDialog.DataContext = new AuthorizationDialogViewModel(authorizationDialog);
             var holder = authorizationDialog.ShowDialog();
 
             if (holder.GetValueOrDefault())
@@ -889,8 +888,7 @@ namespace BelneLia.ABE.SafetyPlugin
 
             // A null char? concatenates as an empty string, so nothing is prepended when the first
             // character is legal.
-            var val = result + new string(charArray);
-            return val;
+            return result + new string(charArray);
         }
 
         /// <summary>

@@ -120,8 +120,7 @@ namespace BelneLia.ABE.SafetyPlugin
             urlPort = urlPort ?? DEFAULT_LOCALSERVER_PORT;
 
             // Usually the local server is on the loopback device.
-            string uri = @"http://localhost:" + urlPort;
-            return uri;
+            return @"http://localhost:" + urlPort;
         }
 
         /// <summary>
