@@ -1084,8 +1084,7 @@ namespace BelneLia.ABE.SimulationHost
             public bool PreValidateURLString (string url)
 	        {
 		        Uri u;
-		        bool validUrl = Uri.TryCreate(url, UriKind.Absolute, out u) && (u.Scheme == Uri.UriSchemeHttp || u.Scheme == Uri.UriSchemeHttps);
-		        return validUrl;
+		        return Uri.TryCreate(url, UriKind.Absolute, out u) && (u.Scheme == Uri.UriSchemeHttp || u.Scheme == Uri.UriSchemeHttps);
 	        }
 
 	        public bool PreValidateServerURLString (string url)

@@ -50,8 +50,7 @@ namespace BelneLia.ABE.SimulationHost
         {
             ABEContextualTabViewModel viewModel = (ABEContextualTabViewModel)DataContext;
 
-            List<string> items = new List<string> { strWorkspace };
-            return items;
+            return new List<string> { strWorkspace };
         }
         /// <summary>
         /// Appends the create-new entry only for solo sessions. Other sessions see just the
