@@ -742,8 +742,8 @@ namespace BelneLia.CydaRa.InfragisticsControls
 
             if (cxsExpression == null)
             {
-                _comboSearchProperty.Value = (string)string.Empty;
-                _editSearchValue.Text = (string)string.Empty;
+                _comboSearchProperty.Value = string.Empty;
+                _editSearchValue.Text = string.Empty;
                 return;
             }
 
@@ -764,8 +764,8 @@ namespace BelneLia.CydaRa.InfragisticsControls
             {
                 case CxsSearchExpressionOperator.And:
                 case CxsSearchExpressionOperator.Or:
-                    _comboSearchProperty.Value = (string)string.Empty;
-                    _editSearchValue.Text = (string)string.Empty;
+                    _comboSearchProperty.Value = string.Empty;
+                    _editSearchValue.Text = string.Empty;
                     break;
                 default:
                     _comboSearchProperty.Enabled = true;
