@@ -48,8 +48,7 @@ namespace BelneLia.AlbeDex.Infrastructure
         {
             get 
             {
-                string rString = _configurationFile;
-                return rString;
+                return _configurationFile;
             }            
         }
 
