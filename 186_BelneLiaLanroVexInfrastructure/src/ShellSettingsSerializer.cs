@@ -298,8 +298,7 @@ namespace BelneLia.LanroVex.Infrastructure
         {
             try
             {
-                string shellSettings = shellApp.SaveShellSettings();
-                return shellSettings;
+                return shellApp.SaveShellSettings();
             }
             catch (Exception e)
             {
