@@ -36,7 +36,7 @@ namespace BelneLia.LanroVex.MMDialogs
             var dlgResult = idBoxDlg.ShowDialog();
             if (dlgResult == true)
                 newID = idBoxDlg.ID;
-            return dlgResult == true ? (int)1 : (int)0;
+            return dlgResult == true ? 1 : 0;
         }
 
         public int ShowDefineIDSuffixDialog(string ID, out string newID)
@@ -49,7 +49,7 @@ namespace BelneLia.LanroVex.MMDialogs
             var dlgResult = idBoxDlg.ShowDialog();
             if (dlgResult == true)
                 newID = idBoxDlg.ID;
-            return dlgResult == true ? (int)1 : (int)0;
+            return dlgResult == true ? 1 : 0;
 
         }
 
@@ -64,7 +64,7 @@ namespace BelneLia.LanroVex.MMDialogs
             var dlgResult = editLabel.ShowDialog();
             if (dlgResult == true)
                 newLabel = editLabel.LabelText;
-            return dlgResult == true ? (int)1 : (int)0;
+            return dlgResult == true ? 1 : 0;
         }
 
         public int ShowEditIDDialog(string ID, out string newID)
@@ -77,7 +77,7 @@ namespace BelneLia.LanroVex.MMDialogs
             var dlgResult = editIDDlg.ShowDialog();
             if (dlgResult == true)
                 newID = editIDDlg.ID;
-            return dlgResult == true ? (int)1 : (int)0;
+            return dlgResult == true ? 1 : 0;
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace BelneLia.LanroVex.MMDialogs
                 dlgResult = dlg.ShowDialog();
             }
 
-            return dlgResult == true ? (int)1 : (int)0;
+            return dlgResult == true ? 1 : 0;
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace BelneLia.LanroVex.MMDialogs
             convertDlg.ShowDialog();
             // DialogResult is read after ShowDialog returns. A window closed without setting it
             // gives null, and so 0.
-            return convertDlg.DialogResult == true ? (int)1 : (int)0;
+            return convertDlg.DialogResult == true ? 1 : 0;
         }
 
         public int ShowFindVariableDlg(long _main, int lRow, string szSearchText, string SenName)
@@ -218,7 +218,7 @@ namespace BelneLia.LanroVex.MMDialogs
                 }
             }
             findVariableDlg.ShowDialog();
-            return findVariableDlg.DialogResult == true ? (int)1 : (int)0;
+            return findVariableDlg.DialogResult == true ? 1 : 0;
         }
 
         public int ShowFileDialog(string dialogName, string fileName)
@@ -313,7 +313,7 @@ namespace BelneLia.LanroVex.MMDialogs
                 }
             }
             showFileDlg.ShowDialog();
-            return showFileDlg.DialogResult == true ? (int)1 : (int)0;
+            return showFileDlg.DialogResult == true ? 1 : 0;
         }
 
         public int ShowMoveToDlg(string name, long _ptrIaModel, bool bCanExplode, long _ptrAdvanced, int eProcType,
@@ -356,7 +356,7 @@ namespace BelneLia.LanroVex.MMDialogs
                 moveToArgs.HierarchyIsRelative = true;
             container.Resolve<IEventAggregator>().GetEvent<RecordMoveToHierarchyEvent>().Publish(moveToArgs);
 
-            return moveToDlg.DialogResult == true ? (int)1 : (int)0;
+            return moveToDlg.DialogResult == true ? 1 : 0;
         }
 
         public int ShowColumnHXIntegrationDlg(long _main, string szModelName, string szBlockName)
@@ -382,7 +382,7 @@ namespace BelneLia.LanroVex.MMDialogs
                 }
             }
             columnHXIntegrationDlg.ShowDialog();
-            return columnHXIntegrationDlg.DialogResult == true ? (int)1 : (int)0;
+            return columnHXIntegrationDlg.DialogResult == true ? 1 : 0;
         }
 
         /// <summary>
@@ -932,7 +932,7 @@ namespace BelneLia.LanroVex.MMDialogs
                 else
                     shortGlobalReplace = 0;
             }
-            return globalReplaceExportDlg.DialogResult == true ? (int)1 : (int)0;
+            return globalReplaceExportDlg.DialogResult == true ? 1 : 0;
         }
 
         private ProgressDlg m_WinProgress;
@@ -1042,7 +1042,7 @@ namespace BelneLia.LanroVex.MMDialogs
 
                     // Only the last tree dialog's DialogResult decides the return value.
                     fileDlgResult = exHierarchyTreeDlg.DialogResult;
-                    bOk = (fileDlgResult == true) ? (int)1 : (int)0;
+                    bOk = (fileDlgResult == true) ? 1 : 0;
                 }
             }
             return bOk;
@@ -1076,7 +1076,7 @@ namespace BelneLia.LanroVex.MMDialogs
                             dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                         dlg.ShowDialog();
                         var resolveStrmEONameDlgResult = dlg.DialogResult;
-                        retCode = (resolveStrmEONameDlgResult == true) ? (int)1 : (int)0;
+                        retCode = (resolveStrmEONameDlgResult == true) ? 1 : 0;
                     }
                 }
             }
@@ -1106,7 +1106,7 @@ namespace BelneLia.LanroVex.MMDialogs
                             dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                         dlg.ShowDialog();
                         var copyMarkDlgResult = dlg.DialogResult;
-                        bOK = (copyMarkDlgResult == true) ? (int)1 : (int)0;
+                        bOK = (copyMarkDlgResult == true) ? 1 : 0;
                     }
                 }
             }
@@ -1136,7 +1136,7 @@ namespace BelneLia.LanroVex.MMDialogs
                         var copyMarkDlgResult = copyMarkDlg.DialogResult;
                         // Unlike ShowCopyMarkDlg, a shown but unaccepted dialog returns 2, so 0
                         // only means the dialog was never shown.
-                        bOK = (copyMarkDlgResult == true) ? (int)1 : (int)2;
+                        bOK = (copyMarkDlgResult == true) ? 1 : 2;
                     }
                 }
             }
@@ -1162,7 +1162,7 @@ namespace BelneLia.LanroVex.MMDialogs
                             paramValDlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                         paramValDlg.ShowDialog();
                         var paramValDlgResult = paramValDlg.DialogResult;
-                        bOK = (paramValDlgResult == true) ? (int)1 : (int)0;
+                        bOK = (paramValDlgResult == true) ? 1 : 0;
                     }
                 }
             }
@@ -1209,7 +1209,7 @@ namespace BelneLia.LanroVex.MMDialogs
                             dlg.Owner = Window.GetWindow(shellApplication.ActiveWindow as System.Windows.DependencyObject);
                         dlg.ShowDialog();
                         var dlgResult = dlg.DialogResult;
-                        ret = (dlgResult == true) ? (int)1 : (int)0;
+                        ret = (dlgResult == true) ? 1 : 0;
                     }
                 }
             }
@@ -1241,7 +1241,7 @@ namespace BelneLia.LanroVex.MMDialogs
 
             // A native result of 0 maps to 0, and any other value maps to 1.
             int iRet = ((fileDialog.ShowOpenFileDialog(bShowHierarchy ? 1 : 0) == 0) ?
-                (int)0 : (int)1);
+                0 : 1);
             strFilePath = fileDialog.GetPathName();
             // Dispose comes after GetPathName because the path is read from the live control.
             fileDialog.Dispose();
@@ -1267,7 +1267,7 @@ namespace BelneLia.LanroVex.MMDialogs
             fileDialog.SetProductType(MMVersionHelper.MVGetProductCodeM());
             fileDialog.SetFavoritesPath(MMPFSHelper.GetFavoritesPath());
             int iRet = ((fileDialog.ShowSaveFileDialog(bShowHierarchy ? 1 : 0) == 0) ?
-                (int)0 : (int)1);
+                0 : 1);
             // As with the open dialog, the path is read before Dispose and regardless of the
             // result.
             strFilePath = fileDialog.GetPathName();

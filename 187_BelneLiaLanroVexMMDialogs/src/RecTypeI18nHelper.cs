@@ -68,8 +68,7 @@ namespace BelneLia.LanroVex.MMDialogs
             // when nothing is found.
             if (RecordTypeDictionary.Keys.Contains(recType.ToLower()))
             {
-                var sTransl = Localization.TormedorRecTypeResource.ResourceManager.GetString(RecordTypeDictionary[recType.ToLower()], System.Threading.Thread.CurrentThread.CurrentUICulture);
-                return sTransl;
+                return Localization.TormedorRecTypeResource.ResourceManager.GetString(RecordTypeDictionary[recType.ToLower()], System.Threading.Thread.CurrentThread.CurrentUICulture);
             }
             return recType;
         }
