@@ -46,7 +46,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         /// </summary>
         public object MMOptionGroup1_MultiMap
         {
-            get { return (object)GetValue(MMOptionGroup1_MultiMap_Property); }
+            get { return GetValue(MMOptionGroup1_MultiMap_Property); }
         }
         /// <summary>
         /// MMOptionGroup2_MultiMap  type
@@ -57,7 +57,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         /// </summary>
         public object MMOptionGroup2_MultiMap
         {
-            get { return (object)GetValue(MMOptionGroup2_MultiMap_Property); }
+            get { return GetValue(MMOptionGroup2_MultiMap_Property); }
         }
         /// <summary>
         /// SizeOptionUsed  type
@@ -68,7 +68,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         /// </summary>
         public object SizeOptionUsed
         {
-            get { return (object)GetValue(SizeOptionUsed_Property); }
+            get { return GetValue(SizeOptionUsed_Property); }
         }
         /// <summary>
         /// SizeOptionPrompt  type
@@ -79,7 +79,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         /// </summary>
         public object SizeOptionPrompt
         {
-            get { return (object)GetValue(SizeOptionPrompt_Property); }
+            get { return GetValue(SizeOptionPrompt_Property); }
         }
         /// <summary>
         /// Keeps the prompt text in step with the SIZE4 flag whenever its value changes. The prompt
@@ -155,7 +155,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         /// </summary>
         public object MMOptionGroup3_MultiMap
         {
-            get { return (object)GetValue(MMOptionGroup3_MultiMap_Property); }
+            get { return GetValue(MMOptionGroup3_MultiMap_Property); }
         }
         #endregion // MMOptionGroup3_MultiMap
         #region MMOptionGroup4_MultiMap
@@ -164,7 +164,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         /// </summary>
         public object MMOptionGroup4_MultiMap
         {
-            get { return (object)GetValue(MMOptionGroup4_MultiMap_Property); }
+            get { return GetValue(MMOptionGroup4_MultiMap_Property); }
         }
         #endregion // MMOptionGroup4_MultiMap
         #region txtTemplName_var1
@@ -173,7 +173,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         /// </summary>
         public object txtTemplName_var1
         {
-            get { return (object)GetValue(txtTemplName_var1_Property); }
+            get { return GetValue(txtTemplName_var1_Property); }
         }
         #endregion // txtTemplName_var1
         #region cmdBrowse1_var1
@@ -182,7 +182,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         /// </summary>
         public object cmdBrowse1_var1
         {
-            get { return (object)GetValue(cmdBrowse1_var1_Property); }
+            get { return GetValue(cmdBrowse1_var1_Property); }
         }
         #endregion // cmdBrowse1_var1
         #region cmdBrowse1_Command
@@ -205,7 +205,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         /// </summary>
         public object txtEDRName_var1
         {
-            get { return (object)GetValue(txtEDRName_var1_Property); }
+            get { return GetValue(txtEDRName_var1_Property); }
         }
         #endregion // txtEDRName_var1
         #region cmdBrowse2_var1
@@ -214,7 +214,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         /// </summary>
         public object cmdBrowse2_var1
         {
-            get { return (object)GetValue(cmdBrowse2_var1_Property); }
+            get { return GetValue(cmdBrowse2_var1_Property); }
         }
         #endregion // cmdBrowse2_var1
         #region cmdBrowse2_Command
@@ -237,7 +237,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         /// </summary>
         public object cmdConvert_var1
         {
-            get { return (object)GetValue(cmdConvert_var1_Property); }
+            get { return GetValue(cmdConvert_var1_Property); }
         }
 
         private ICommand _cmdConvert_Command;
@@ -535,7 +535,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         /// </summary>
         public object Size_state
         {
-            get { return (object)GetValue(Size_state_Property); }
+            get { return GetValue(Size_state_Property); }
         }
         #endregion // Size_state
         #region Geometry_state
@@ -544,7 +544,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         /// </summary>
         public object Geometry_state
         {
-            get { return (object)GetValue(Geometry_state_Property); }
+            get { return GetValue(Geometry_state_Property); }
         }
         #endregion // Geometry_state
 

@@ -31,7 +31,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText1_2_var1_Property);
+                return this.GetValue(MMLBUText1_2_var1_Property);
             }
         }
         
@@ -46,7 +46,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText1_0_var1_Property);
+                return this.GetValue(MMLBUText1_0_var1_Property);
             }
         }
         
@@ -65,7 +65,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText11_var1_Property);
+                return this.GetValue(MMLBUText11_var1_Property);
             }
         }
         
@@ -80,7 +80,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText10_var1_Property);
+                return this.GetValue(MMLBUText10_var1_Property);
             }
         }
         
@@ -99,7 +99,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText7_var1_Property);
+                return this.GetValue(MMLBUText7_var1_Property);
             }
         }
         
@@ -114,7 +114,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText6_var1_Property);
+                return this.GetValue(MMLBUText6_var1_Property);
             }
         }
         
@@ -129,7 +129,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText5_var1_Property);
+                return this.GetValue(MMLBUText5_var1_Property);
             }
         }
         
@@ -148,7 +148,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText4_var1_Property);
+                return this.GetValue(MMLBUText4_var1_Property);
             }
         }
         
@@ -163,7 +163,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText2_var1_Property);
+                return this.GetValue(MMLBUText2_var1_Property);
             }
         }
         
@@ -182,7 +182,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText1_1_var1_Property);
+                return this.GetValue(MMLBUText1_1_var1_Property);
             }
         }
     }

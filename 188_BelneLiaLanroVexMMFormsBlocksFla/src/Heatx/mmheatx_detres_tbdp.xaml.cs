@@ -29,7 +29,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText5_var1_Property);
+                return this.GetValue(MMLBUText5_var1_Property);
             }
         }
         
@@ -47,7 +47,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText5_2_var1_Property);
+                return this.GetValue(MMLBUText5_2_var1_Property);
             }
         }
         
@@ -65,7 +65,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText3_var1_Property);
+                return this.GetValue(MMLBUText3_var1_Property);
             }
         }
         
@@ -80,7 +80,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText3_2_var1_Property);
+                return this.GetValue(MMLBUText3_2_var1_Property);
             }
         }
         
@@ -99,7 +99,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Flash_HX.Heatx
         {
             get
             {
-                return (object)this.GetValue(MMLBUText11_var1_Property);
+                return this.GetValue(MMLBUText11_var1_Property);
             }
         }
     }
