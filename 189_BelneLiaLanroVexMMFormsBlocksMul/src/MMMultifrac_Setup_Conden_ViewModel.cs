@@ -33,7 +33,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         /// </summary>
         public System.Object MMComboBox1_var1
         {
-            get { return (System.Object)GetValue(MMComboBox1_var1_Property); }
+            get { return GetValue(MMComboBox1_var1_Property); }
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         /// </summary>
         public System.Object ogrOPT_COND_SPC_MultiMap
         {
-            get { return (System.Object)GetValue(ogrOPT_COND_SPC_MultiMap_Property); }
+            get { return GetValue(ogrOPT_COND_SPC_MultiMap_Property); }
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         /// </summary>
         public System.Object lbtuBASIS_RDV_var1
         {
-            get { return (System.Object)GetValue(lbtuBASIS_RDV_var1_Property); }
+            get { return GetValue(lbtuBASIS_RDV_var1_Property); }
         }
 
         public static readonly CxvPropertyDeclaration lbtuT1_var1_Property = CxvPropertyDeclaration.Register("lbtuT1_var1", typeof(MMMultifrac_Setup_Conden_ViewModel), new CxvVariableProperty()
@@ -132,7 +132,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         /// </summary>
         public System.Object lbtuT1_var1
         {
-            get { return (System.Object)GetValue(lbtuT1_var1_Property); }
+            get { return GetValue(lbtuT1_var1_Property); }
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         /// </summary>
         public System.Object lbtuRDV_EST_var1
         {
-            get { return (System.Object)GetValue(lbtuRDV_EST_var1_Property); }
+            get { return GetValue(lbtuRDV_EST_var1_Property); }
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         /// </summary>
         public System.Object ogrType_MultiMap
         {
-            get { return (System.Object)GetValue(ogrType_MultiMap_Property); }
+            get { return GetValue(ogrType_MultiMap_Property); }
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         /// </summary>
         public System.Object lbtuDegsub_var1
         {
-            get { return (System.Object)GetValue(lbtuDegsub_var1_Property); }
+            get { return GetValue(lbtuDegsub_var1_Property); }
         }
 
         public static readonly CxvPropertyDeclaration lbtuTemp_var1_Property = CxvPropertyDeclaration.Register("lbtuTemp_var1", typeof(MMMultifrac_Setup_Conden_ViewModel), new CxvVariableProperty()
@@ -250,7 +250,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         /// </summary>
         public System.Object lbtuTemp_var1
         {
-            get { return (System.Object)GetValue(lbtuTemp_var1_Property); }
+            get { return GetValue(lbtuTemp_var1_Property); }
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Multifrac
         /// </summary>
         public System.Object ogrOPT_DEC_TEMP_MultiMap
         {
-            get { return (System.Object)GetValue(ogrOPT_DEC_TEMP_MultiMap_Property); }
+            get { return GetValue(ogrOPT_DEC_TEMP_MultiMap_Property); }
         }
         #endregion
         /// <summary>
