@@ -40,10 +40,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
         /// </summary>
         public static CxvPropertyDeclaration GridData_Row_Property = CxvPropertyDeclaration.Register("GridData_Row", typeof(MMPetrofrac_Profil_TrayRe_ViewModel), new CxvVectorProperty { IndexBasis = new CxvSecondLevelChildCountIndexBasis { Name = "y", DataPath = "@TRAYoutp", UseChildId = true }, ItemType = typeof(GridData_Row_VM) }); // child property
         private MMPetrofrac_Profil_TrayRe_LabelConverter _LabelConverter;
-        public object TRAYoutp { get { return (object)this.GetValue(TRAYoutp_Property); } }
-        public object MMScrollArea1_GridData { get { return (object)this.GetValue(MMScrollArea1_GridData_Property); } }
-        public object GridData_Column { get { return (object)this.GetValue(GridData_Column_Property); } }
-        public object GridData_Row { get { return (object)this.GetValue(GridData_Row_Property); } }
+        public object TRAYoutp { get { return this.GetValue(TRAYoutp_Property); } }
+        public object MMScrollArea1_GridData { get { return this.GetValue(MMScrollArea1_GridData_Property); } }
+        public object GridData_Column { get { return this.GetValue(GridData_Column_Property); } }
+        public object GridData_Row { get { return this.GetValue(GridData_Row_Property); } }
         /// <summary>
         /// Created on first read and then reused for the life of this view model.
         /// </summary>
@@ -70,8 +70,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
             /// Shows the column parameter itself rather than a value read from the data tree.
             /// </summary>
             public static readonly CxvPropertyDeclaration MMTextBox1_var1_Property = CxvPropertyDeclaration.Register("MMTextBox1_var1", typeof(MMScrollArea1_GridData_ItemTemplate_inner_ItemTemplate), new CxvParameterProperty { Parameter = "z" }); // child property
-            public object MMTextBox3_var1 { get { return (object)this.GetValue(MMTextBox3_var1_Property); } }
-            public object MMTextBox1_var1 { get { return (object)this.GetValue(MMTextBox1_var1_Property); } }
+            public object MMTextBox3_var1 { get { return this.GetValue(MMTextBox3_var1_Property); } }
+            public object MMTextBox1_var1 { get { return this.GetValue(MMTextBox1_var1_Property); } }
         }
         public class GridData_Column_VM : MMViewModel
         {
@@ -84,9 +84,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
             /// Child "1" under each column node supplies that column's unit of measure.
             /// </summary>
             public static CxvPropertyDeclaration Uom_Property = CxvPropertyDeclaration.Register("Uom", typeof(GridData_Column_VM), new CxvVariableProperty { DataPath = "@TRAYoutp.@z.1" }); // child property
-            public object z { get { return (object)this.GetValue(z_Property); } }
-            public object indexLabel { get { return (object)this.GetValue(indexLabel_Property); } }
-            public object Uom { get { return (object)this.GetValue(Uom_Property); } }
+            public object z { get { return this.GetValue(z_Property); } }
+            public object indexLabel { get { return this.GetValue(indexLabel_Property); } }
+            public object Uom { get { return this.GetValue(Uom_Property); } }
         }
         /// <summary>
         /// One grid row per second-level key "y", holding one cell per column.
@@ -103,8 +103,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
                 /// Column x, row y. Swapping the two segments would transpose the grid.
                 /// </summary>
                 public static CxvPropertyDeclaration CellValue_Property = CxvPropertyDeclaration.Register("CellValue", typeof(GridData_Inner_VM), new CxvVariableProperty { DataPath = "@TRAYoutp.@x.@y" }); // child property
-                public object x { get { return (object)this.GetValue(x_Propertx); } }
-                public object CellValue { get { return (object)this.GetValue(CellValue_Property); } }
+                public object x { get { return this.GetValue(x_Propertx); } }
+                public object CellValue { get { return this.GetValue(CellValue_Property); } }
             }
             public static CxvPropertyDeclaration y_Property = CxvPropertyDeclaration.Register("y", typeof(GridData_Row_VM), new CxvParameterProperty { IsLocal = true }); // local property
             /// <summary>
@@ -116,9 +116,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
             /// aligned under their headers.
             /// </summary>
             public static CxvPropertyDeclaration GridData_Inner_Property = CxvPropertyDeclaration.Register("GridData_Inner", typeof(GridData_Row_VM), new CxvVectorProperty { IndexBasis = new CxvChildCountIndexBasis { Name = "x", DataPath = "@TRAYoutp", UseChildId = false }, ItemType = typeof(GridData_Inner_VM) }); // child property
-            public object y { get { return (object)this.GetValue(y_Property); } }
-            public object Stage_var1 { get { return (object)this.GetValue(Stage_var1_Property); } }
-            public object GridData_Inner { get { return (object)this.GetValue(GridData_Inner_Property); } }
+            public object y { get { return this.GetValue(y_Property); } }
+            public object Stage_var1 { get { return this.GetValue(Stage_var1_Property); } }
+            public object GridData_Inner { get { return this.GetValue(GridData_Inner_Property); } }
         }
     }
     /// <summary>

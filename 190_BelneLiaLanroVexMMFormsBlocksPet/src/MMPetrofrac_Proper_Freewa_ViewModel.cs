@@ -19,7 +19,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
     public class MMPetrofrac_Proper_Freewa_ViewModel : MMTabPageViewModel
     {
         public static readonly CxvPropertyDeclaration grdFreewater_GridData_Property = CxvPropertyDeclaration.Register("grdFreewater_GridData", typeof(MMPetrofrac_Proper_Freewa_ViewModel), new CxvVectorProperty { ItemType = typeof(grdFreewater_GridData_ItemTemplate), IndexBasis = new CxvChildCountIndexBasis { DataPath = "@main.Input.TRAY2", UseChildId = true, Name = "y" } }); // child property
-        public object grdFreewater_GridData { get { return (object)this.GetValue(grdFreewater_GridData_Property); } }
+        public object grdFreewater_GridData { get { return this.GetValue(grdFreewater_GridData_Property); } }
         public class grdFreewater_GridData_ItemTemplate : MMViewModel
         {
             /// <summary>
@@ -31,8 +31,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
             /// read and write one underlying entry.
             /// </summary>
             public static readonly CxvPropertyDeclaration spnEnd_var1_Property = CxvPropertyDeclaration.Register("spnEnd_var1", typeof(grdFreewater_GridData_ItemTemplate), new CxvVariableProperty { DataPath = "@main.Input.TRAY2.@y" }); // child property
-            public object spnStart_var1 { get { return (object)this.GetValue(spnStart_var1_Property); } }
-            public object spnEnd_var1 { get { return (object)this.GetValue(spnEnd_var1_Property); } }
+            public object spnStart_var1 { get { return this.GetValue(spnStart_var1_Property); } }
+            public object spnEnd_var1 { get { return this.GetValue(spnEnd_var1_Property); } }
         }
     }
 }

@@ -135,15 +135,15 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Petrofrac
         /// Plain getters. The values are supplied by the framework through GetValue, and this class
         /// never sets them.
         /// </summary>
-        public object L2OKM { get { return (object)this.GetValue(L2OKM_Property); } }
-        public object PSOKM { get { return (object)this.GetValue(PSOKM_Property); } }
-        public object PROPSOLAP { get { return (object)this.GetValue(PROPSOLAP_Property); } }
-        public object L2SOLAP { get { return (object)this.GetValue(L2SOLAP_Property); } }
-        public object UENTMFREEW { get { return (object)this.GetValue(UENTMFREEW_Property); } }
-        public object UENTMPROPSC { get { return (object)this.GetValue(UENTMPROPSC_Property); } }
-        public object GEL2STAGES { get { return (object)this.GetValue(GEL2STAGES_Property); } }
-        public object THEMEFF8 { get { return (object)this.GetValue(THEMEFF8_Property); } }
-        public object tab0_var { get { return (object)this.GetValue(tab0_var_Property); } }
-        public object tab1_var { get { return (object)this.GetValue(tab1_var_Property); } }
+        public object L2OKM { get { return this.GetValue(L2OKM_Property); } }
+        public object PSOKM { get { return this.GetValue(PSOKM_Property); } }
+        public object PROPSOLAP { get { return this.GetValue(PROPSOLAP_Property); } }
+        public object L2SOLAP { get { return this.GetValue(L2SOLAP_Property); } }
+        public object UENTMFREEW { get { return this.GetValue(UENTMFREEW_Property); } }
+        public object UENTMPROPSC { get { return this.GetValue(UENTMPROPSC_Property); } }
+        public object GEL2STAGES { get { return this.GetValue(GEL2STAGES_Property); } }
+        public object THEMEFF8 { get { return this.GetValue(THEMEFF8_Property); } }
+        public object tab0_var { get { return this.GetValue(tab0_var_Property); } }
+        public object tab1_var { get { return this.GetValue(tab1_var_Property); } }
     }
 }
