@@ -60,8 +60,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Solids.Ccd
 			// makes "y" take each child's id rather than its position. If another variable has
 			// more stages, those extra stages get no row. If B_TEMP2 has no children, the grid is
 			// empty.
-			var indexBasis = new CxvChildCountIndexBasis() { Name = "y", DataPath = "@main.Output.B_TEMP2" , UseChildId = true };
-			prop.IndexBasis = indexBasis;
+			prop.IndexBasis = new CxvChildCountIndexBasis() { Name = "y", DataPath = "@main.Output.B_TEMP2" , UseChildId = true };
 			}
 			// This is registered only after IndexBasis is set, so the declaration already carries
 			// the row indexing.
