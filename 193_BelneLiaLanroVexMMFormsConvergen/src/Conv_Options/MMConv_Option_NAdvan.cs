@@ -42,7 +42,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
                                 new CxvVariableProperty { DataPath = "@main.Input.N_TMAXIT" });
         public object spnNTmaxit_var1
         {
-            get { return (object)GetValue(spnNTmaxit_var1_Property); }
+            get { return GetValue(spnNTmaxit_var1_Property); }
         }
         /// <summary>
         /// The label and edit box for N_QMAX both bind here, so they always show the same input;
@@ -54,7 +54,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
                                 new CxvVariableProperty { DataPath = "@main.Input.N_QMAX" });
         public object lbtuNQmax_display
         {
-            get { return (object)GetValue(lbtuNQmax_display_Property); }
+            get { return GetValue(lbtuNQmax_display_Property); }
         }
         public static readonly CxvPropertyDeclaration lbtuNQmin_display_Property =
               CxvPropertyDeclaration.Register("lbtuNQmin_display",
@@ -62,7 +62,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
                                 new CxvVariableProperty { DataPath = "@main.Input.N_QMIN" });
         public object lbtuNQmin_display
         {
-            get { return (object)GetValue(lbtuNQmin_display_Property); }
+            get { return GetValue(lbtuNQmin_display_Property); }
         }
         /// <summary>
         /// One model input, OPT_N_TTOL, drives three option buttons. Picking an option writes that
@@ -129,7 +129,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
                                 });
         public object opgOptNttol_MultiMap
         {
-            get { return (object)GetValue(opgOptNttol_MultiMap_Property); }
+            get { return GetValue(opgOptNttol_MultiMap_Property); }
         }
         /// <summary>
         /// The ratio field is enabled only while the logical test on the CC Nodes.NTT2 path holds,
@@ -143,7 +143,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
                                 { DataPath = "@main.Input.N_TRATIO" , IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC Nodes.NTT2" }});
         public object lbtuNTratio_display
         {
-            get { return (object)GetValue(lbtuNTratio_display_Property); }
+            get { return GetValue(lbtuNTratio_display_Property); }
         }
         /// <summary>
         /// The tolerance field is enabled by the CC Nodes.NTT1 test instead. The XAML places it
@@ -156,7 +156,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
                                 { DataPath = "@main.Input.N_TTOL", IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC Nodes.NTT1" } });
         public object lbtuNTtol_display
         {
-            get { return (object)GetValue(lbtuNTtol_display_Property); }
+            get { return GetValue(lbtuNTtol_display_Property); }
         }
         #endregion
 

@@ -80,7 +80,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
                                 });
         public object MMOptionGroup1_MultiMap
         {
-            get { return (object)GetValue(MMOptionGroup1_MultiMap_Property); }
+            get { return GetValue(MMOptionGroup1_MultiMap_Property); }
         }
         /// <summary>
         /// The lbtuXtol name is bound to RED_FACTOR, not to a tolerance. It is enabled only by the
@@ -94,7 +94,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
                                 { DataPath = "@main.Input.RED_FACTOR", IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC Nodes.NJAC1" }});
         public object lbtuXtol_display
         {
-            get { return (object)GetValue(lbtuXtol_display_Property); }
+            get { return GetValue(lbtuXtol_display_Property); }
         }
         /// <summary>
         /// REINIT sits beside "Iterations to reuse Jacobian" and is enabled by the CC Nodes.NJAC2
@@ -107,7 +107,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
                                 { DataPath = "@main.Input.REINIT", IsEnabledCondition = new CxvLogicalTest { DataPath = "@main.CC Nodes.NJAC2" }});
         public object spnReinit_display
         {
-            get { return (object)GetValue(spnReinit_display_Property); }
+            get { return GetValue(spnReinit_display_Property); }
         }
         /// <summary>
         /// The fields from here on have no IsEnabledCondition, so they stay editable whichever
@@ -119,7 +119,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
                                 new CxvVariableProperty { DataPath = "@main.Input.NEW_WAIT" });
         public object spnWait_display
         {
-            get { return (object)GetValue(spnWait_display_Property); }
+            get { return GetValue(spnWait_display_Property); }
         }
         public static readonly CxvPropertyDeclaration spnNewMaxit_display_Property =
               CxvPropertyDeclaration.Register("spnNewMaxit_display",
@@ -127,7 +127,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
                                 new CxvVariableProperty { DataPath = "@main.Input.NEW_MAXIT" });
         public object spnNewMaxit_display
         {
-            get { return (object)GetValue(spnNewMaxit_display_Property); }
+            get { return GetValue(spnNewMaxit_display_Property); }
         }
         public static readonly CxvPropertyDeclaration spnMaxpass_display_Property =
               CxvPropertyDeclaration.Register("spnMaxpass_display",
@@ -135,7 +135,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
                                 new CxvVariableProperty { DataPath = "@main.Input.NEW_MAXPASS" });
         public object spnMaxpass_display
         {
-            get { return (object)GetValue(spnMaxpass_display_Property); }
+            get { return GetValue(spnMaxpass_display_Property); }
         }
         public static readonly CxvPropertyDeclaration lbtuNewXtol_display_Property =
               CxvPropertyDeclaration.Register("lbtuNewXtol_display",
@@ -143,7 +143,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Conv_Options
                                 new CxvVariableProperty { DataPath = "@main.Input.NEW_XTOL" });
         public object lbtuNewXtol_display
         {
-            get { return (object)GetValue(lbtuNewXtol_display_Property); }
+            get { return GetValue(lbtuNewXtol_display_Property); }
         }
         #endregion
 

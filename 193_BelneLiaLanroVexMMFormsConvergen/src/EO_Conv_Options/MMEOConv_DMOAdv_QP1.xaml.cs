@@ -69,47 +69,47 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
         /// </summary>
         public object MMComboBox6_MultiMap
         {
-            get { return (object)GetValue(MMComboBox6_MultiMap_Property); }
+            get { return GetValue(MMComboBox6_MultiMap_Property); }
         }
 
         public object MMComboBox1_MultiMap
         {
-            get { return (object)GetValue(MMComboBox1_MultiMap_Property); }
+            get { return GetValue(MMComboBox1_MultiMap_Property); }
         }
 
         public object MMComboBox3_MultiMap
         {
-            get { return (object)GetValue(MMComboBox3_MultiMap_Property); }
+            get { return GetValue(MMComboBox3_MultiMap_Property); }
         }
 
         public object MMComboBox4_MultiMap
         {
-            get { return (object)GetValue(MMComboBox4_MultiMap_Property); }
+            get { return GetValue(MMComboBox4_MultiMap_Property); }
         }
 
         public object MMComboBox5_MultiMap
         {
-            get { return (object)GetValue(MMComboBox5_MultiMap_Property); }
+            get { return GetValue(MMComboBox5_MultiMap_Property); }
         }
 
         public object MMAdvCombo1_var2
         {
-            get { return (object)GetValue(MMAdvCombo1_var2_Property); }
+            get { return GetValue(MMAdvCombo1_var2_Property); }
         }
 
         public object MMComboBox2_MultiMap
         {
-            get { return (object)GetValue(MMComboBox2_MultiMap_Property); }
+            get { return GetValue(MMComboBox2_MultiMap_Property); }
         }
 
         public object MMSpinBox3_var1
         {
-            get { return (object)GetValue(MMSpinBox3_var1_Property); }
+            get { return GetValue(MMSpinBox3_var1_Property); }
         }
 
         public object MMLBUText1_var1
         {
-            get { return (object)GetValue(MMLBUText1_var1_Property); }
+            get { return GetValue(MMLBUText1_var1_Property); }
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
 
         public object MMAdvCombo1_var1
         {
-            get { return (object)GetValue(MMAdvCombo1_var1_Property); }
+            get { return GetValue(MMAdvCombo1_var1_Property); }
         }
         
         private System.Windows.Input.ICommand _CmdReset_Command;                           

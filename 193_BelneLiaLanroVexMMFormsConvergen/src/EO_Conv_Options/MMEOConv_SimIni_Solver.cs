@@ -18,7 +18,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
          {
               get
               {
-                 return (object)GetValue(MMCheckBox1_var1_Property);
+                 return GetValue(MMCheckBox1_var1_Property);
               }
          }
          
@@ -26,7 +26,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.EO_Conv_Options
          {
                  get
                  {
-                     return (object)GetValue(MMComboBox1_MultiMap_Property);
+                     return GetValue(MMComboBox1_MultiMap_Property);
                  }
          }
      public MMEOConv_SimIni_Solver_ViewModel()

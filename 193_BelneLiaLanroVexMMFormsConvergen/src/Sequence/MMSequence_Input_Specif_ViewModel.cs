@@ -13,7 +13,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Sequence
     {
       get
       {
-        return (object)GetValue(MMScrollArea1_GridData_Property);
+        return GetValue(MMScrollArea1_GridData_Property);
       }
     }
 

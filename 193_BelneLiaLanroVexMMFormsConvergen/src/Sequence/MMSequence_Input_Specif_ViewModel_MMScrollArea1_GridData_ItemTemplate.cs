@@ -19,7 +19,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Sequence
       {
         get
         {
-          return (object)GetValue(cboBlock_var1_Property);
+          return GetValue(cboBlock_var1_Property);
         }
       }
 
@@ -40,7 +40,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Sequence
       {
         get
         {
-          return (object)GetValue(cboBlockType_MultiMap_Property);
+          return GetValue(cboBlockType_MultiMap_Property);
         }
       }
 
@@ -61,7 +61,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Sequence
       {
         get
         {
-          return (object)GetValue(cboReturn_MultiMap_Property);
+          return GetValue(cboReturn_MultiMap_Property);
         }
       }
 

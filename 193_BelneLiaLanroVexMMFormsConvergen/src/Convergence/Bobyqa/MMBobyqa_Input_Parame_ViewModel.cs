@@ -106,7 +106,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Input_Parame_ViewModel.SpnBrMaxit_display_Property);
+                return this.GetValue(MMBobyqa_Input_Parame_ViewModel.SpnBrMaxit_display_Property);
             }
         }
 
@@ -114,7 +114,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Input_Parame_ViewModel.SpnBrNconditions_display_Property);
+                return this.GetValue(MMBobyqa_Input_Parame_ViewModel.SpnBrNconditions_display_Property);
             }
         }
 
@@ -122,7 +122,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Input_Parame_ViewModel.lbtuBrIniregion_display_Property);
+                return this.GetValue(MMBobyqa_Input_Parame_ViewModel.lbtuBrIniregion_display_Property);
             }
         }
 
@@ -130,7 +130,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Input_Parame_ViewModel.lbtuBrFnlregion_display_Property);
+                return this.GetValue(MMBobyqa_Input_Parame_ViewModel.lbtuBrFnlregion_display_Property);
             }
         }
 
@@ -138,7 +138,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Input_Parame_ViewModel.lbtuBrInipref_display_Property);
+                return this.GetValue(MMBobyqa_Input_Parame_ViewModel.lbtuBrInipref_display_Property);
             }
         }
 
@@ -146,7 +146,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Input_Parame_ViewModel.lbtuBrInipregrow_display_Property);
+                return this.GetValue(MMBobyqa_Input_Parame_ViewModel.lbtuBrInipregrow_display_Property);
             }
         }
 
@@ -154,7 +154,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Input_Parame_ViewModel.lbtuBrFnlpregrow_display_Property);
+                return this.GetValue(MMBobyqa_Input_Parame_ViewModel.lbtuBrFnlpregrow_display_Property);
             }
         }
 
@@ -166,7 +166,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Input_Parame_ViewModel.cboEqlType_MultiMap_Property);
+                return this.GetValue(MMBobyqa_Input_Parame_ViewModel.cboEqlType_MultiMap_Property);
             }
         }
 
@@ -174,7 +174,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Input_Parame_ViewModel.cboInEqlType_MultiMap_Property);
+                return this.GetValue(MMBobyqa_Input_Parame_ViewModel.cboInEqlType_MultiMap_Property);
             }
         }
 
@@ -182,7 +182,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Input_Parame_ViewModel.chkPnlscale_display_Property);
+                return this.GetValue(MMBobyqa_Input_Parame_ViewModel.chkPnlscale_display_Property);
             }
         }
     }

@@ -22,7 +22,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Result_ViewModel.vsum_Property);
+                return this.GetValue(MMBobyqa_Result_ViewModel.vsum_Property);
             }
         }
 
@@ -30,7 +30,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Result_ViewModel.vmanip_Property);
+                return this.GetValue(MMBobyqa_Result_ViewModel.vmanip_Property);
             }
         }
 
@@ -41,7 +41,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Result_ViewModel.viter_Property);
+                return this.GetValue(MMBobyqa_Result_ViewModel.viter_Property);
             }
         }
 
@@ -49,7 +49,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Result_ViewModel.vconstr_Property);
+                return this.GetValue(MMBobyqa_Result_ViewModel.vconstr_Property);
             }
         }
 
@@ -61,7 +61,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Result_ViewModel.tab0_var_Property);
+                return this.GetValue(MMBobyqa_Result_ViewModel.tab0_var_Property);
             }
         }
 
@@ -69,7 +69,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Result_ViewModel.tab1_var_Property);
+                return this.GetValue(MMBobyqa_Result_ViewModel.tab1_var_Property);
             }
         }
 
@@ -77,7 +77,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Result_ViewModel.tab2_var_Property);
+                return this.GetValue(MMBobyqa_Result_ViewModel.tab2_var_Property);
             }
         }
 
@@ -85,7 +85,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Bobyqa
         {
             get
             {
-                return (object)this.GetValue(MMBobyqa_Result_ViewModel.tab3_var_Property);
+                return this.GetValue(MMBobyqa_Result_ViewModel.tab3_var_Property);
             }
         }
         /// <summary>

@@ -210,7 +210,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Sqp
             eventArgs.FormProgId = "MMSQP.MMSQP_Input_Advanc";
             // The explicit casts match the short and int types of these event-argument fields.
             eventArgs.LegacyFlags = (short)0;
-            eventArgs.HelpId = (int)198;
+            eventArgs.HelpId = 198;
             eventArgs.HelpFile = @"converge.hlp";
             eventArgs.ShowPrompts = true;
             // The short name comes from localized resources so the displayed title follows the UI
@@ -229,7 +229,7 @@ namespace BelneLia.LanroVex.MMForms.Convergence.Convergence.Sqp
 
             eventArgs.FormProgId = "MMSqp.MMSqp_Diagno";
             eventArgs.LegacyFlags = (short)0;
-            eventArgs.HelpId = (int)199;
+            eventArgs.HelpId = 199;
             eventArgs.HelpFile = @"converge.hlp";
             eventArgs.ShowPrompts = true;
             eventArgs.ShortName = Resources.MMSqp_Input_Parame_ViewModel__Diagnostics_ShortName;
