@@ -61,12 +61,11 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Design_Spec
             {
                 get
                 {
-                    var manualVariableData = new CxvManualVariableData
+                    return new CxvManualVariableData
                         {
                             IsReadOnly = true,
                             Value = VarDefn
                         };
-                    return manualVariableData;
                 }
             }
             /// <summary>

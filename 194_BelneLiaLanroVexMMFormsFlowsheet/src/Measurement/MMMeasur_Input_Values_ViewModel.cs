@@ -65,8 +65,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					},
 				},
 			};
-			CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-			return prop;
+			return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 		}))();
 
 		public object cmboxView_MultiMap
@@ -137,8 +136,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					},
 				},
 			};
-			CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-			return prop;
+			return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 		}))();
 
 		public object MMComboBox4_MultiMap
@@ -156,8 +154,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					DataPath = @"@main.CC Nodes.OPTVAL",
 				},
 			};
-			CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-			return prop;
+			return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 		}))();
 
 		public object MMFrame3_state
@@ -179,8 +176,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 				},
 				ItemType = typeof(grdValue_GridData_ItemTemplate),
 			};
-			CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-			return prop;
+			return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 		}))();
 
 		public object grdValue_GridData
@@ -198,8 +194,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					DataPath = @"@main.CC Nodes.OPTCON",
 				},
 			};
-			CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-			return prop;
+			return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 		}))();
 
 		public object MMFrame2_state
@@ -219,8 +214,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 				},
 				ItemType = typeof(grdConnec_GridData_ItemTemplate),
 			};
-			CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-			return prop;
+			return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 		}))();
 
 		public object grdConnec_GridData
@@ -241,8 +235,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					Value = @"VALUES",
 				},
 			};
-			CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-			return prop;
+			return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 		}))();
 
 		public object MMCmdButton_CopyfromEo
@@ -395,8 +388,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					DataPath = @"@main.Input.OFST_UOM.@y",
 					DisplayedCase = CxsDisplayedCase.LowerCase,
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMComboBox6_var1
@@ -417,8 +409,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					DisplayedCase = CxsDisplayedCase.LowerCase,
 					Sorted = true,
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMComboBox5_var1
@@ -436,8 +427,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					DisplayedCase = CxsDisplayedCase.LowerCase,
 					Sorted = true,
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMComboBox3_var1
@@ -452,8 +442,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 				CxvVariableProperty cxvProp = new CxvVariableProperty{
 					DataPath = @"@main.Input.TAGNAME.@y",
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMTextBox8_var1
@@ -468,8 +457,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 				CxvVariableProperty cxvProp = new CxvVariableProperty{
 					DataPath = @"@main.Input.DESCRIPTION.@y",
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMTextBox5_var1
@@ -485,8 +473,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					ExposeAs = CxvVariableTypeCode.Int32,
 					DataPath = @"@main.Input.TAGNAME.@y",
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMSpinBox2_var1
@@ -501,8 +488,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 				CxvVariableProperty cxvProp = new CxvVariableProperty{
 					DataPath = @"@main.Input.PLANT.@y",
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMTextBox14_var1
@@ -522,8 +508,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					},
 					DataPath = @"@main.Input.VALUE.@y",
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMTextBox7_var1
@@ -542,8 +527,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					FalseValue = @"NO",
 					DefaultValue = false,
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMCheckBox3_var1
@@ -568,8 +552,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 				CxvVariableProperty cxvProp = new CxvVariableProperty{
 					DataPath = @"@main.Input.DESCRIPTION.@y",
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMTextBox2_var1
@@ -584,8 +567,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 				CxvVariableProperty cxvProp = new CxvVariableProperty{
 					DataPath = @"@main.Input.TAGNAME.@y",
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMTextBox1_var1
@@ -605,8 +587,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					ExposeAs = CxvVariableTypeCode.Int32,
 					DataPath = @"@main.Input.TAGNAME.@y",
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMSpinBox1_var1
@@ -622,8 +603,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					DisplayedCase = CxsDisplayedCase.UpperCase,
 					DataPath = @"@main.Input.EO_MODEL.@y",
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMTextBox4_var1
@@ -639,8 +619,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					ExposeAs = CxvVariableTypeCode.String,
 					DataPath = @"@main.Input.SM_MODEL.@y",
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMComboBox2_var1
@@ -659,8 +638,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Measurement
 					FalseValue = @"NO",
 					DefaultValue = false,
 				};
-				CxvPropertyDeclaration prop = CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
-				return prop;
+				return CxvPropertyDeclaration.Register(propName, ownerType, cxvProp);
 			}))();
 
 			public object MMCheckBox2_var1
