@@ -166,8 +166,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.MethodParameters
 
         private void InitializeGrid()
         {
-            var dataTable = CreateDataSource(baseComponents);
-            grid1.DataSource = dataTable;
+            grid1.DataSource = CreateDataSource(baseComponents);
             grid1.CellValueQueried += Grid1_CellValueQueried;
             grid1.CellTooltipChecking += Grid1_CellTooltipChecking;
             grid1.DefaultContextMenuOpening += Grid1_DefaultContextMenuOpening;
@@ -219,8 +218,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.MethodParameters
                 baseComponents.Sort(new StringComparer(isAscendOrder));
                 isAscendOrder = !isAscendOrder;
 
-                var dataTable = CreateDataSource(baseComponents);
-                grid1.DataSource = dataTable;
+                grid1.DataSource = CreateDataSource(baseComponents);
 
             }), System.Windows.Threading.DispatcherPriority.DataBind);
 

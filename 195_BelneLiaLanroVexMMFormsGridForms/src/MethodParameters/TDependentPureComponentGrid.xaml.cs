@@ -1147,8 +1147,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.MethodParameters
             // Builds the record path from the column record name, e.g. value column 0 gives
             // ".Input.VAL1.#0." followed by the component.
             var path = _mainNodePath + ".Input." + column.GetRecordName() + ".#0." + cn;
-            var cxsPath = @"cxs:" + path;
-            return cxsPath;
+            return @"cxs:" + path;
         }
 
         string GetCellTextForCopy(DataCellInfo cell)

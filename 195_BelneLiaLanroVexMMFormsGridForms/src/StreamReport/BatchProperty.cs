@@ -57,8 +57,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
                 if (!_isComponentBased) { return EmptyStringEnumerable; }
                 // Component-based values accept every component in the result, with no engine
                 // filter.
-                var comps = ResultContext.AllComponents;
-                return comps;
+                return ResultContext.AllComponents;
             }
         }
 

@@ -872,8 +872,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
                     }
                 }
 
-                var newTable = new StreamReportDataTable(this, filteredStreams, allStreams);
-                this.ReportGrid.DataSource = newTable;
+                this.ReportGrid.DataSource = new StreamReportDataTable(this, filteredStreams, allStreams);
                 this._checkExistingStreamIdsFlag = false;
             }
 

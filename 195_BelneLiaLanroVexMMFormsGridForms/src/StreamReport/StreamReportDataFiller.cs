@@ -48,8 +48,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
 
         public IParsedTemplateInfo GetTemplateInfo()
         {
-            var parsedTemplateInfo = new ParsedTemplateInfo(this);
-            return parsedTemplateInfo;
+            return new ParsedTemplateInfo(this);
         }
 
         public IDataCell QueryDataCell(DataRow row, DataColumn column)
@@ -215,8 +214,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
                             // This relies on ExpandedRecordsCount having been set by
                             // ExpandChildren inside ExpandRecords, which already ran;
                             // GroupingRowsCount was copied from it.
-                            var copiedRecordItem = expandedRecords[i + i_copy];
-                            copiedRow.Tag = copiedRecordItem;
+                            copiedRow.Tag = expandedRecords[i + i_copy];
                             if (ReportControl.TemplateItem.Settings.ScopeOptions.HideComWithZeroFlow)
                             {
                                 if (this.HideZeroComponentsRows(copiedRow))

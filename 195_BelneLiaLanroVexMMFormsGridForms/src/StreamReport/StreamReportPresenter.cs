@@ -84,8 +84,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport
         /// </summary>
         public IEnumerable<Tuple<string, object>> GetStreamGroupsForHierarchyInFlowsheet()
         {
-            var lst = new List<Tuple<string, object>>();
-            return lst;
+            return new List<Tuple<string, object>>();
         }
 
         /// <summary>
