@@ -18,14 +18,14 @@ namespace BelneLia.LanroVex.MMForms.PhysicalProperties.Analysis.Mixture
   {
 	
     public static readonly CxvPropertyDeclaration accres_Property = CxvPropertyDeclaration.Register("accres", typeof(MMAnalysis_Mix_Out_ViewModel), new CxvVariableProperty { DataPath = "@main.Output.Prop Data.PROPTAB" });
-    public object accres { get { return (object)GetValue(accres_Property); } }
+    public object accres { get { return GetValue(accres_Property); } }
 
 	
     /// <summary>
     /// Tab item state for tab0 in the XAML, limited to the data reachable through accres.
     /// </summary>
     public static readonly CxvPropertyDeclaration tab0_var_Property = CxvPropertyDeclaration.Register("tab0_var", typeof(MMAnalysis_Mix_Out_ViewModel), new CxvTabItemProperty { AccessibleDataPaths = { "@accres" } });
-    public object tab0_var { get { return (object)GetValue(tab0_var_Property); } }
+    public object tab0_var { get { return GetValue(tab0_var_Property); } }
 
 
   }
