@@ -144,9 +144,8 @@ namespace BelneLia.LanroVex.MMForms.Results_Summary.Stream_Sum
         /// <returns>the generated page</returns>
         public override IEnumerable<FrameworkElement> GeneratePrintPages(Size availablePrintSize)
         {
-            IEnumerable<FrameworkElement> generatePrintPages = GenericScrollAreaPrinter.GenerateGenericPrintPages(this, grdStreams, availablePrintSize, 2, 1, 
+            return GenericScrollAreaPrinter.GenerateGenericPrintPages(this, grdStreams, availablePrintSize, 2, 1, 
                 "Results Summary Streams Material", true, false);
-            return generatePrintPages;
         }  
     }
 }
