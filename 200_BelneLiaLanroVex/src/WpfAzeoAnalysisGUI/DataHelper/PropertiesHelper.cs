@@ -91,7 +91,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
 		/// </summary>
 		public static ObservableCollection<ComboItemClass> GetMarkStyleList()
 		{
-			ObservableCollection<ComboItemClass> markStyleList = new ObservableCollection<ComboItemClass>()
+			return new ObservableCollection<ComboItemClass>()
 			{
 				new ComboItemClass(null, WpfAzeoAnalysisGUIResources.Style_None),
 				new ComboItemClass(ImageResources.Circle, "1"),
@@ -106,7 +106,6 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
 				new ComboItemClass(ImageResources.TriDownFill, "10"),
 				new ComboItemClass(ImageResources.Cross, "11")
 			};
-			return markStyleList;
 		}
 
 		/// <summary>
@@ -114,7 +113,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
 		/// </summary>
 		public static ObservableCollection<ComboItemClass> GetEnvPatternList()
 		{
-			ObservableCollection<ComboItemClass> lineStyleList = new ObservableCollection<ComboItemClass>()
+			return new ObservableCollection<ComboItemClass>()
 			{
 				new ComboItemClass(ImageResources.Solid, ""),
 				new ComboItemClass(ImageResources.DiagLeft, ""),
@@ -127,7 +126,6 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
 				new ComboItemClass(ImageResources.Dot2, ""),
 				new ComboItemClass(ImageResources.Dot3, "")
 			};
-			return lineStyleList;
 		}
 
 		/// <summary>
@@ -135,7 +133,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
 		/// </summary>
 		public static ObservableCollection<ComboItemClass> GetLineStyleList()
 		{
-			ObservableCollection<ComboItemClass> lineStyleList = new ObservableCollection<ComboItemClass>()
+			return new ObservableCollection<ComboItemClass>()
 			{
 				new ComboItemClass(ImageResources.Normal, ""),
 				new ComboItemClass(ImageResources.Dotted, ""),
@@ -145,7 +143,6 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.DataHelper
 				new ComboItemClass(ImageResources.Thick2, ""),
 				new ComboItemClass(ImageResources.Thick3, "")
 			};
-			return lineStyleList;
 		}
 	}
 	/// <summary>

@@ -29,7 +29,7 @@ namespace BelneLia.LanroVex.WpfAzeoAnalysisGUI.Dialogs
         /// </summary>
         private static string GetSystemDecimalSymbol()
         {
-            double dTmp = (double)0.1;
+            double dTmp = 0.1;
             return dTmp.ToString().Replace("0", String.Empty).Replace("1", String.Empty);
         }
     }
