@@ -629,8 +629,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
                 // Spaces that get in by other routes are removed while the caret position is kept.
                 if (curTb.Text.Contains(" "))
                 {
-                    var ntext = curTb.Text.Replace(" ", "");
-                    curTb.Text = ntext;
+                    curTb.Text = curTb.Text.Replace(" ", "");
                     curTb.Select(textIndex, 0);
                     return;
                 }

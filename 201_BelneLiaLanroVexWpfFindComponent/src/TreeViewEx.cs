@@ -45,7 +45,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
 
         public object BindableSelectedItem
         {
-            get { return (object)GetValue(BindableSelectedItemProperty); }
+            get { return GetValue(BindableSelectedItemProperty); }
             set { SetValue(BindableSelectedItemProperty, value); }
         }
 
