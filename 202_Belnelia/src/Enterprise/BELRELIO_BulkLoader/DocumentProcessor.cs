@@ -127,8 +127,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 			itemType = CheckItemType(itemType);
 
 			TypeQualifiedName tqn = new TypeQualifiedName(itemType, keyname);
-			int id = (int)keyNameToID[tqn];
-			return id;
+			return (int)keyNameToID[tqn];
 		}
 
 		public int GetIDForIdentifier(IIdentifier identifier)

@@ -1080,8 +1080,7 @@ namespace Belnelia.Enterprise.BELRELIO_BulkLoader
 				{
 					ArrayList results = new ArrayList();
 					syncDocumentInfo.ValidationErrors(results);
-                    ValidationException[] ve = (ValidationException[])results.ToArray(typeof(ValidationException));
-					return ve;
+                    return (ValidationException[])results.ToArray(typeof(ValidationException));
 				}
                 return new ValidationException[0];
 			}
