@@ -1080,8 +1080,7 @@ namespace Belnelia.BELRELIO.DynamicData
 					divisionalCountTicks /= readCount;
 				}
 
-				TimeSpan averageReadTime = new TimeSpan(divisionalCountTicks);
-				return averageReadTime;
+				return new TimeSpan(divisionalCountTicks);
 			}
 		}
 

@@ -1023,8 +1023,7 @@ namespace Belnelia.BELRELIO.DynamicData
             valueReferences.LoadDynamicValueReferences(dynamicDefQuery);
 
             // Find our DynamicValueReference
-            IDynamicValueReference retVal = (IDynamicValueReference)valueReferences.Find(id);
-            return retVal;
+            return (IDynamicValueReference)valueReferences.Find(id);
         }
 
         public void LookupBelrelioIdentifier(IDataDefinitionBuilder builder)
