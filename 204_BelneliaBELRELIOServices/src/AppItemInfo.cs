@@ -96,8 +96,7 @@ namespace Belnelia.BELRELIO.Services
 			get		{
 				// The array cast relies on array covariance, because ItemValue implements
 				// IItemValue.
-				IItemValue[] ivals = (IItemValue[])sp_itemValues;
-				return ivals;
+				return (IItemValue[])sp_itemValues;
 			}
 			set { 
 				System.Collections.Generic.List<ItemValue> ivalues = new System.Collections.Generic.List<ItemValue>();

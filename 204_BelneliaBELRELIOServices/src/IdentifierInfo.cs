@@ -576,8 +576,7 @@ namespace Belnelia.BELRELIO.Services
 			if (repo != null)
 			{
 				IQuery query = CreateIdentifierQuery((IRepositoryController)componentIdent.Item, itemIdentifier);
-				IRepositoryItem item = ((IQueryProcessor)repo).Find(query) as IRepositoryItem;
-				return item;
+				return ((IQueryProcessor)repo).Find(query) as IRepositoryItem;
 			}
 			else
 				throw new InvalidOperationException("No Repository Loaded.");

@@ -103,8 +103,7 @@ namespace Belnelia.BELRELIO.Services {
         }
 
         public IWorkspaceSpecification CreateWebServicesWorkspaceSpecification(IWorkspaceSpecification srcSpec, string uriString) {
-            IWorkspaceSpecification retVal = new WorkspaceSpecification(srcSpec);
-            return retVal;
+            return new WorkspaceSpecification(srcSpec);
         }
 
         public IBelrelioComponent GetComponent(string componentIdentifier) {

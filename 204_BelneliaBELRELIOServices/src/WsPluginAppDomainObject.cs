@@ -104,8 +104,7 @@ namespace Belnelia.BELRELIO.Services
 			this.InitilaizeAppDomain();
 			if (this.wsPluginAppDomainInstance != null)
 			{
-				string result = this.wsPluginAppDomainInstance.ExecuteWsPluginXmlMethod(functionPluginContext, wsPluginName, wsPluginMethod, methodArguments);
-				return result;
+				return this.wsPluginAppDomainInstance.ExecuteWsPluginXmlMethod(functionPluginContext, wsPluginName, wsPluginMethod, methodArguments);
 			}
 			else
 			{
@@ -125,8 +124,7 @@ namespace Belnelia.BELRELIO.Services
 		{
 			get
 			{
-				string loadLocation = Assembly.GetExecutingAssembly().Location;
-				return loadLocation;
+				return Assembly.GetExecutingAssembly().Location;
 			}
 		}
 		private string AppDomainTypeName
