@@ -164,8 +164,7 @@ namespace BelneLia.EDR.Modules.FireViews
             // Splitting on ',' alone keeps the space after each comma, so every header after
             // "Stream 1" starts with a space. The list is fixed at ten entries whatever
             // TotalRecords turns out to be.
-            var columnHeaders = new List<string>("Stream 1, Stream 2, Stream 3, Stream 4, Stream 5, Stream 6, Stream 7, Stream 8, Stream 9, Stream 10".Split(','));
-            args.ColumnHeaders = columnHeaders;
+            args.ColumnHeaders = new List<string>("Stream 1, Stream 2, Stream 3, Stream 4, Stream 5, Stream 6, Stream 7, Stream 8, Stream 9, Stream 10".Split(','));
 
             args.ColumnHeaderHeight = 25;
             args.TabViewModel = fixedReportViewModel;

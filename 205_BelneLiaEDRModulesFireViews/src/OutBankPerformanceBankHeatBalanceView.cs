@@ -174,8 +174,7 @@ namespace BelneLia.EDR.Modules.FireViews
             resultVMVariablesArgs.HeaderCaptionWidth = 275;
             // Nine bank headers are given. Splitting on ',' alone leaves a leading space on every
             // name after "Bank 1".
-            var headerColumnList = new List<string>("Bank 1, Bank 2, Bank 3, Bank 4, Bank 5, Bank 6, Bank 7, Bank 8, Bank 9".Split(','));
-            resultVMVariablesArgs.ColumnHeaders = headerColumnList;
+            resultVMVariablesArgs.ColumnHeaders = new List<string>("Bank 1, Bank 2, Bank 3, Bank 4, Bank 5, Bank 6, Bank 7, Bank 8, Bank 9".Split(','));
             resultVMVariablesArgs.ColumnHeaderHeight = 25;
             resultVMVariablesArgs.TabViewModel = resVm;
             this.grdBankFlux2.DataContext = new EDRResultsRowDataGridViewModel(resultVMVariablesArgs);

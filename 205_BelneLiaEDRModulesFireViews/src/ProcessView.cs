@@ -197,8 +197,7 @@ namespace BelneLia.EDR.Modules.FireViews
             // Splitting on "," alone keeps the leading space on every header after the first, e.g.
             // " Stream 2". Ten fixed headers exist, independent of TotalRecords.
             var split = "Stream 1, Stream 2, Stream 3, Stream 4, Stream 5, Stream 6, Stream 7, Stream 8, Stream 9, Stream 10".Split(',');
-            var headerlist = new List<string>(split);
-            args.ColumnHeaders = headerlist;
+            args.ColumnHeaders = new List<string>(split);
             args.ColumnHeaderHeight = 25.00;
             args.TabViewModel = tabViewModel;
             grdStreamOverviewProcess.DataContext = new EDRResultsRowDataGridViewModel(args);

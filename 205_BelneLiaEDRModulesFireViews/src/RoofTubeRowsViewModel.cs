@@ -73,7 +73,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag FBroof_TubeLengthPropertyBag = new EDRPropertyBag();
                 FBroof_TubeLengthPropertyBag.WriteProperty("TabViewModel", this);
                 FBroof_TubeLengthPropertyBag.WriteProperty("Variable", "FBroof_TubeLength");
-                FBroof_TubeLengthPropertyBag.WriteProperty("ElementInArray", (int)0);
+                FBroof_TubeLengthPropertyBag.WriteProperty("ElementInArray", 0);
                 // Caption widths differ per field type: 5000 for edit fields, 4000 for combo
                 // boxes. Keep the same width within a type so captions line up on the page.
                 FBroof_TubeLengthPropertyBag.WriteProperty("CaptionWidth", 5000);
@@ -93,7 +93,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag FBroof_TubeOrientationPropertyBag = new EDRPropertyBag();
                 FBroof_TubeOrientationPropertyBag.WriteProperty("TabViewModel", this);
                 FBroof_TubeOrientationPropertyBag.WriteProperty("Variable", "FBroof_TubeOrientation");
-                FBroof_TubeOrientationPropertyBag.WriteProperty("ElementInArray", (int)0);
+                FBroof_TubeOrientationPropertyBag.WriteProperty("ElementInArray", 0);
                 FBroof_TubeOrientationPropertyBag.WriteProperty("CaptionWidth", 4000);
                 FBroof_TubeOrientationPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 FBroof_TubeOrientationPropertyBag.WriteProperty("ImageHeight", 0);
@@ -109,7 +109,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag FBroof_TubeUbendPropertyBag = new EDRPropertyBag();
                 FBroof_TubeUbendPropertyBag.WriteProperty("TabViewModel", this);
                 FBroof_TubeUbendPropertyBag.WriteProperty("Variable", "FBroof_TubeUbend");
-                FBroof_TubeUbendPropertyBag.WriteProperty("ElementInArray", (int)0);
+                FBroof_TubeUbendPropertyBag.WriteProperty("ElementInArray", 0);
                 FBroof_TubeUbendPropertyBag.WriteProperty("CaptionWidth", 4000);
                 FBroof_TubeUbendPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 FBroof_TubeUbendPropertyBag.WriteProperty("ImageHeight", 0);
@@ -125,7 +125,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag FBroof_TubeClearancePropertyBag = new EDRPropertyBag();
                 FBroof_TubeClearancePropertyBag.WriteProperty("TabViewModel", this);
                 FBroof_TubeClearancePropertyBag.WriteProperty("Variable", "FBroof_TubeClearance");
-                FBroof_TubeClearancePropertyBag.WriteProperty("ElementInArray", (int)0);
+                FBroof_TubeClearancePropertyBag.WriteProperty("ElementInArray", 0);
                 FBroof_TubeClearancePropertyBag.WriteProperty("CaptionWidth", 5000);
                 FBroof_TubeClearancePropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 FBroof_TubeClearancePropertyBag.WriteProperty("Alignment", 0);
@@ -141,7 +141,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag FBroof_NumTubeGroupsPropertyBag = new EDRPropertyBag();
                 FBroof_NumTubeGroupsPropertyBag.WriteProperty("TabViewModel", this);
                 FBroof_NumTubeGroupsPropertyBag.WriteProperty("Variable", "FBroof_NumTubeGroups");
-                FBroof_NumTubeGroupsPropertyBag.WriteProperty("ElementInArray", (int)0);
+                FBroof_NumTubeGroupsPropertyBag.WriteProperty("ElementInArray", 0);
                 FBroof_NumTubeGroupsPropertyBag.WriteProperty("CaptionWidth", 5000);
                 FBroof_NumTubeGroupsPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 this.FBroof_NumTubeGroups = EDREditViewModel.GetEDREditViewModel(pApp, FBroof_NumTubeGroupsPropertyBag);
@@ -155,7 +155,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag FBroof_FlowSequencePropertyBag = new EDRPropertyBag();
                 FBroof_FlowSequencePropertyBag.WriteProperty("TabViewModel", this);
                 FBroof_FlowSequencePropertyBag.WriteProperty("Variable", "FBroof_FlowSequence");
-                FBroof_FlowSequencePropertyBag.WriteProperty("ElementInArray", (int)0);
+                FBroof_FlowSequencePropertyBag.WriteProperty("ElementInArray", 0);
                 FBroof_FlowSequencePropertyBag.WriteProperty("CaptionWidth", 4000);
                 FBroof_FlowSequencePropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 FBroof_FlowSequencePropertyBag.WriteProperty("ImageHeight", 0);

@@ -60,7 +60,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag ShieldTube_RadiationPropertyBag = new EDRPropertyBag();
                 ShieldTube_RadiationPropertyBag.WriteProperty("TabViewModel", this);
                 ShieldTube_RadiationPropertyBag.WriteProperty("Variable", "ShieldTube_Radiation");
-                ShieldTube_RadiationPropertyBag.WriteProperty("ElementInArray", (int)0);
+                ShieldTube_RadiationPropertyBag.WriteProperty("ElementInArray", 0);
                 ShieldTube_RadiationPropertyBag.WriteProperty("CaptionWidth", 5000);
                 ShieldTube_RadiationPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 ShieldTube_RadiationPropertyBag.WriteProperty("ImageHeight", 0);
@@ -76,7 +76,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag ShieldTube_2RadFractionPropertyBag = new EDRPropertyBag();
                 ShieldTube_2RadFractionPropertyBag.WriteProperty("TabViewModel", this);
                 ShieldTube_2RadFractionPropertyBag.WriteProperty("Variable", "ShieldTube_2RadFraction");
-                ShieldTube_2RadFractionPropertyBag.WriteProperty("ElementInArray", (int)0);
+                ShieldTube_2RadFractionPropertyBag.WriteProperty("ElementInArray", 0);
                 ShieldTube_2RadFractionPropertyBag.WriteProperty("CaptionWidth", 5000);
                 ShieldTube_2RadFractionPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 this.ShieldTube_2RadFraction = EDREditViewModel.GetEDREditViewModel(pApp, ShieldTube_2RadFractionPropertyBag);
@@ -90,7 +90,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag ShieldTube_3RadFractionPropertyBag = new EDRPropertyBag();
                 ShieldTube_3RadFractionPropertyBag.WriteProperty("TabViewModel", this);
                 ShieldTube_3RadFractionPropertyBag.WriteProperty("Variable", "ShieldTube_3RadFraction");
-                ShieldTube_3RadFractionPropertyBag.WriteProperty("ElementInArray", (int)0);
+                ShieldTube_3RadFractionPropertyBag.WriteProperty("ElementInArray", 0);
                 ShieldTube_3RadFractionPropertyBag.WriteProperty("CaptionWidth", 5000);
                 ShieldTube_3RadFractionPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 this.ShieldTube_3RadFraction = EDREditViewModel.GetEDREditViewModel(pApp, ShieldTube_3RadFractionPropertyBag);
@@ -104,7 +104,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag ShieldTube_1RadFractionPropertyBag = new EDRPropertyBag();
                 ShieldTube_1RadFractionPropertyBag.WriteProperty("TabViewModel", this);
                 ShieldTube_1RadFractionPropertyBag.WriteProperty("Variable", "ShieldTube_1RadFraction");
-                ShieldTube_1RadFractionPropertyBag.WriteProperty("ElementInArray", (int)0);
+                ShieldTube_1RadFractionPropertyBag.WriteProperty("ElementInArray", 0);
                 ShieldTube_1RadFractionPropertyBag.WriteProperty("CaptionWidth", 5000);
                 ShieldTube_1RadFractionPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 this.ShieldTube_1RadFraction = EDREditViewModel.GetEDREditViewModel(pApp, ShieldTube_1RadFractionPropertyBag);
@@ -118,7 +118,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag ShieldTube_RadiationLoadPropertyBag = new EDRPropertyBag();
                 ShieldTube_RadiationLoadPropertyBag.WriteProperty("TabViewModel", this);
                 ShieldTube_RadiationLoadPropertyBag.WriteProperty("Variable", "ShieldTube_RadiationLoad");
-                ShieldTube_RadiationLoadPropertyBag.WriteProperty("ElementInArray", (int)0);
+                ShieldTube_RadiationLoadPropertyBag.WriteProperty("ElementInArray", 0);
                 ShieldTube_RadiationLoadPropertyBag.WriteProperty("CaptionWidth", 5000);
                 ShieldTube_RadiationLoadPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 // Alignment 0 is only passed to the PQ field.

@@ -74,7 +74,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag Stack_TypePropertyBag = new EDRPropertyBag();
                 Stack_TypePropertyBag.WriteProperty("TabViewModel", this);
                 Stack_TypePropertyBag.WriteProperty("Variable", "Stack_Type");
-                Stack_TypePropertyBag.WriteProperty("ElementInArray", (int)0);
+                Stack_TypePropertyBag.WriteProperty("ElementInArray", 0);
                 // Combo box caption width 4000, against 5000 for the edit fields on this tab.
                 Stack_TypePropertyBag.WriteProperty("CaptionWidth", 4000);
                 Stack_TypePropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
@@ -91,7 +91,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag Stack_StartDiameterPropertyBag = new EDRPropertyBag();
                 Stack_StartDiameterPropertyBag.WriteProperty("TabViewModel", this);
                 Stack_StartDiameterPropertyBag.WriteProperty("Variable", "Stack_StartDiameter");
-                Stack_StartDiameterPropertyBag.WriteProperty("ElementInArray", (int)0);
+                Stack_StartDiameterPropertyBag.WriteProperty("ElementInArray", 0);
                 Stack_StartDiameterPropertyBag.WriteProperty("CaptionWidth", 5000);
                 Stack_StartDiameterPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 Stack_StartDiameterPropertyBag.WriteProperty("Alignment", 0);
@@ -106,7 +106,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag Stack_EndDiameterPropertyBag = new EDRPropertyBag();
                 Stack_EndDiameterPropertyBag.WriteProperty("TabViewModel", this);
                 Stack_EndDiameterPropertyBag.WriteProperty("Variable", "Stack_EndDiameter");
-                Stack_EndDiameterPropertyBag.WriteProperty("ElementInArray", (int)0);
+                Stack_EndDiameterPropertyBag.WriteProperty("ElementInArray", 0);
                 Stack_EndDiameterPropertyBag.WriteProperty("CaptionWidth", 5000);
                 Stack_EndDiameterPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 Stack_EndDiameterPropertyBag.WriteProperty("Alignment", 0);
@@ -121,7 +121,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag Stack_InletElevationPropertyBag = new EDRPropertyBag();
                 Stack_InletElevationPropertyBag.WriteProperty("TabViewModel", this);
                 Stack_InletElevationPropertyBag.WriteProperty("Variable", "Stack_InletElevation");
-                Stack_InletElevationPropertyBag.WriteProperty("ElementInArray", (int)0);
+                Stack_InletElevationPropertyBag.WriteProperty("ElementInArray", 0);
                 Stack_InletElevationPropertyBag.WriteProperty("CaptionWidth", 5000);
                 Stack_InletElevationPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 Stack_InletElevationPropertyBag.WriteProperty("Alignment", 0);
@@ -136,7 +136,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag Stack_OutletElevationPropertyBag = new EDRPropertyBag();
                 Stack_OutletElevationPropertyBag.WriteProperty("TabViewModel", this);
                 Stack_OutletElevationPropertyBag.WriteProperty("Variable", "Stack_OutletElevation");
-                Stack_OutletElevationPropertyBag.WriteProperty("ElementInArray", (int)0);
+                Stack_OutletElevationPropertyBag.WriteProperty("ElementInArray", 0);
                 Stack_OutletElevationPropertyBag.WriteProperty("CaptionWidth", 5000);
                 Stack_OutletElevationPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 Stack_OutletElevationPropertyBag.WriteProperty("Alignment", 0);
@@ -154,7 +154,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag Stack_StartTransitionElevationPropertyBag = new EDRPropertyBag();
                 Stack_StartTransitionElevationPropertyBag.WriteProperty("TabViewModel", this);
                 Stack_StartTransitionElevationPropertyBag.WriteProperty("Variable", "Stack_StartTransitionElevation");
-                Stack_StartTransitionElevationPropertyBag.WriteProperty("ElementInArray", (int)0);
+                Stack_StartTransitionElevationPropertyBag.WriteProperty("ElementInArray", 0);
                 Stack_StartTransitionElevationPropertyBag.WriteProperty("CaptionWidth", 5000);
                 Stack_StartTransitionElevationPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 Stack_StartTransitionElevationPropertyBag.WriteProperty("Alignment", 0);
@@ -169,7 +169,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag Stack_EndTransitionElevationPropertyBag = new EDRPropertyBag();
                 Stack_EndTransitionElevationPropertyBag.WriteProperty("TabViewModel", this);
                 Stack_EndTransitionElevationPropertyBag.WriteProperty("Variable", "Stack_EndTransitionElevation");
-                Stack_EndTransitionElevationPropertyBag.WriteProperty("ElementInArray", (int)0);
+                Stack_EndTransitionElevationPropertyBag.WriteProperty("ElementInArray", 0);
                 Stack_EndTransitionElevationPropertyBag.WriteProperty("CaptionWidth", 5000);
                 Stack_EndTransitionElevationPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 Stack_EndTransitionElevationPropertyBag.WriteProperty("Alignment", 0);
@@ -184,7 +184,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag Stack_DamperElevationPropertyBag = new EDRPropertyBag();
                 Stack_DamperElevationPropertyBag.WriteProperty("TabViewModel", this);
                 Stack_DamperElevationPropertyBag.WriteProperty("Variable", "Stack_DamperElevation");
-                Stack_DamperElevationPropertyBag.WriteProperty("ElementInArray", (int)0);
+                Stack_DamperElevationPropertyBag.WriteProperty("ElementInArray", 0);
                 Stack_DamperElevationPropertyBag.WriteProperty("CaptionWidth", 5000);
                 Stack_DamperElevationPropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 Stack_DamperElevationPropertyBag.WriteProperty("Alignment", 0);
@@ -202,7 +202,7 @@ namespace BelneLia.EDR.Modules.FireViews
                 EDRPropertyBag StackCalc_DamperKvaluePropertyBag = new EDRPropertyBag();
                 StackCalc_DamperKvaluePropertyBag.WriteProperty("TabViewModel", this);
                 StackCalc_DamperKvaluePropertyBag.WriteProperty("Variable", "StackCalc_DamperKvalue");
-                StackCalc_DamperKvaluePropertyBag.WriteProperty("ElementInArray", (int)0);
+                StackCalc_DamperKvaluePropertyBag.WriteProperty("ElementInArray", 0);
                 // Caption visibility is still set explicitly, as on every other field.
                 StackCalc_DamperKvaluePropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
                 this.StackCalc_DamperKvalue = EDREditViewModel.GetEDREditViewModel(pApp, StackCalc_DamperKvaluePropertyBag);
