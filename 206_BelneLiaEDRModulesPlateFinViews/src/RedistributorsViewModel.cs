@@ -52,8 +52,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         public override void InitViewModel(ATVInterfacesVB.IATVApp pApp)
         {
             var metColType = "PlateFin";
-            var filePath = (pApp.ATVService as ATVInterfacesVB.IATVService).GetPath() + @"DAT\MDB\Navigator_" + metColType + ".mdb";
-            MetaDBPath = filePath;
+            MetaDBPath = (pApp.ATVService as ATVInterfacesVB.IATVService).GetPath() + @"DAT\MDB\Navigator_" + metColType + ".mdb";
             App = pApp;
 
 

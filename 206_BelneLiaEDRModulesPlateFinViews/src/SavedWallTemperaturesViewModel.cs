@@ -62,8 +62,7 @@ namespace BelneLia.EDR.Modules.PlateFinViews
         public override void InitViewModel(IATVApp pApp)
         {
             var metColType = "PlateFin";
-            var filePath = (pApp.ATVService as IATVService).GetPath() + @"DAT\MDB\Navigator_" + metColType + ".mdb";
-            MetaDBPath = filePath;
+            MetaDBPath = (pApp.ATVService as IATVService).GetPath() + @"DAT\MDB\Navigator_" + metColType + ".mdb";
 
             mApp = pApp;
             // mApp and App hold the same application object; the methods in this class read data
