@@ -33,16 +33,16 @@ namespace BelneLia.EDR.Modules.PlateViews
             try
             {
                 EDRPropertyBag propertyBag = new EDRPropertyBag();
-                propertyBag.WriteProperty((string)"GridHeading", (object)"");
+                propertyBag.WriteProperty("GridHeading", (object)"");
                 // Row-major layout, no auto numbering and input mode (IsResult false) configure
                 // the grid bound to EqNRTL01.
-                propertyBag.WriteProperty((string)"DataOrientation", (object)DataOrientation.RowMajor);
-                propertyBag.WriteProperty((string)"AutoNumbering", (object)false);
-                propertyBag.WriteProperty((string)"Variable", (object)"EqNRTL01");
-                propertyBag.WriteProperty((string)"ColumnFitContent", (object)"true");
-                propertyBag.WriteProperty((string)"IsResult", (object)false);
-                propertyBag.WriteProperty((string)"DecimalPoint", (object)"");
-                propertyBag.WriteProperty((string)"AllowColumnHidden", (object)false);
+                propertyBag.WriteProperty("DataOrientation", (object)DataOrientation.RowMajor);
+                propertyBag.WriteProperty("AutoNumbering", (object)false);
+                propertyBag.WriteProperty("Variable", (object)"EqNRTL01");
+                propertyBag.WriteProperty("ColumnFitContent", (object)"true");
+                propertyBag.WriteProperty("IsResult", (object)false);
+                propertyBag.WriteProperty("DecimalPoint", (object)"");
+                propertyBag.WriteProperty("AllowColumnHidden", (object)false);
                 // If construction throws, the exception is swallowed and grdbNRTL stays null.
                 grdbNRTL = new EDRGridViewModel(pApp, propertyBag);
             }

@@ -37,13 +37,13 @@ namespace BelneLia.EDR.Modules.PlateViews
             try
             {
                 EDRPropertyBag propertyBag = new EDRPropertyBag();
-                propertyBag.WriteProperty((string)"TabViewModel", (object)this);
-                propertyBag.WriteProperty((string)"Variable", (object)"IncludeNozzDPCalc");
-                propertyBag.WriteProperty((string)"ElementInArray", (object)0);
-                propertyBag.WriteProperty((string)"CaptionWidth", (object)3500);
-                propertyBag.WriteProperty((string)"CaptionVisibility", (object)CBCaptionStyle.Left_CaptionOnly);
-                propertyBag.WriteProperty((string)"ImageHeight", (object)0);
-                propertyBag.WriteProperty((string)"ImageWidth", (object)0);
+                propertyBag.WriteProperty("TabViewModel", (object)this);
+                propertyBag.WriteProperty("Variable", (object)"IncludeNozzDPCalc");
+                propertyBag.WriteProperty("ElementInArray", (object)0);
+                propertyBag.WriteProperty("CaptionWidth", (object)3500);
+                propertyBag.WriteProperty("CaptionVisibility", (object)CBCaptionStyle.Left_CaptionOnly);
+                propertyBag.WriteProperty("ImageHeight", (object)0);
+                propertyBag.WriteProperty("ImageWidth", (object)0);
                 // If building the combo box throws, the exception is swallowed and
                 // IncludeNozzDPCalc stays null, so bindings to it must tolerate null.
                 IncludeNozzDPCalc = EDRComboBoxViewModel.GetEDRComboBoxViewModel(pApp, propertyBag);
