@@ -290,8 +290,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.TabViewModels
                 iArray_YVariable.Uom);
             // retrieving the number of points to be plotted
             Int16 iSIZE = iStream;
-            Int16 numberOfPoints = iArray_YVariable.GetValidSize(ref iSIZE);
-            return numberOfPoints;
+            return iArray_YVariable.GetValidSize(ref iSIZE);
         }
         /// <summary>
         /// Set the Stream number.
