@@ -199,16 +199,14 @@ namespace BelneLia.EDR.Modules.TascViews
                             {
                                 // Captions use the full path, suffix included, so
                                 // "Caption.TempInHS" and "Caption.TempInCS" can differ.
-                                var s1 = ((IATVService)App.ATVService).GetCaption(App.Name, strs[1], App.Language, true);
-                                return s1;
+                                return ((IATVService)App.ATVService).GetCaption(App.Name, strs[1], App.Language, true);
                             }
 
                         case "Text":
                             {
                                 // Fixed captions go through GetText, which has its own fallback of
                                 // "<NOT SET>".
-                                var retVal = GetText(strs[1]);
-                                return retVal;
+                                return GetText(strs[1]);
                             }
                     }
                     // If the prefix matched none of the cases, pScalar is still null here, and the
