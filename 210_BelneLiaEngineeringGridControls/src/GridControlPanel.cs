@@ -42,7 +42,7 @@ namespace BelneLia.Engineering.GridControls
             "ZoomFactor",
             typeof(double),
             typeof(GridControlPanel),
-            new FrameworkPropertyMetadata((double)1.0));
+            new FrameworkPropertyMetadata(1.0));
         /// <summary>
         /// Identifies the <see cref="PostTabItemTextProperty"/> dependency property.
         /// </summary> 

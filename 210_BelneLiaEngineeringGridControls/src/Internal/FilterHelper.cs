@@ -55,8 +55,7 @@ namespace BelneLia.Engineering.GridControls.Internal
 
             // Each call builds a new collection; for large columns it fills itself in later on the
             // dispatcher, so the caller gets it before it is complete.
-            var result = new OperandsCollection(_gc, column);
-            return result;
+            return new OperandsCollection(_gc, column);
         }
 
         public void OnColumnFilterDropdownClosed(DataColumn column)

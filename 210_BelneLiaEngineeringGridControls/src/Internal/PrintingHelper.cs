@@ -260,8 +260,7 @@ namespace BelneLia.Engineering.GridControls.Internal
             // use custom function to get column label text
             if(columnLabelFunc != null)
             {
-                var result = columnLabelFunc.Invoke(column);
-                return result;
+                return columnLabelFunc.Invoke(column);
             }
 
             // first, use Header directly

@@ -14,7 +14,7 @@ namespace BelneLia.Engineering.GridControls.Transposed
         public Object DataItem
         {
             // In the transposed view each column represents one source record, which is held here.
-            get { return (Object)GetValue(DataItemProperty); }
+            get { return GetValue(DataItemProperty); }
             set { SetValue(DataItemProperty, value); }
         }
 

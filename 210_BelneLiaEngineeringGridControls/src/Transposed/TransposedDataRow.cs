@@ -15,7 +15,7 @@ namespace BelneLia.Engineering.GridControls.Transposed
         public Object Label
         {
             // The row label, shown in place of a field header in the transposed view.
-            get { return (Object)GetValue(LabelProperty); }
+            get { return GetValue(LabelProperty); }
             set { SetValue(LabelProperty, value); }
         }
 
