@@ -140,8 +140,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio {
 		public IServiceBase Parent {
 			get {
 				if (mParent != null) {
-					IServiceBase tmp = mParent;
-					return tmp;
+					return mParent;
 				}
 
 				return base.Parent;

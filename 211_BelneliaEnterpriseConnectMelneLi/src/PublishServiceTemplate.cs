@@ -403,8 +403,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio
 			{
 				if (this.mTransName.TransportService== null)
 				{
-					IServiceBase[] deps = new IServiceBase[0];
-					return deps;
+					return new IServiceBase[0];
 				}
 				else
 				{
