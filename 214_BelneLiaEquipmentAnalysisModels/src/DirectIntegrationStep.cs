@@ -75,8 +75,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         public static DirectIntegrationStep ReInstantiate(ModelRegistry modelRegistry, BelneLia.Adb.Interfaces.IAdbRecord dataRecord)
         {
             var dataModel = new BelneLia.Adb.Acs.AcsSeDirectIntegrationStep(dataRecord);
-            var directIntegrationStep = new DirectIntegrationStep(modelRegistry, dataModel);
-            return directIntegrationStep;
+            return new DirectIntegrationStep(modelRegistry, dataModel);
         }
 
         protected override void UpdateVersionNumber()

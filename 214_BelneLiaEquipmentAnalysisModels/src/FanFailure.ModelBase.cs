@@ -77,8 +77,7 @@ namespace BelneLia.EquipmentAnalysis.Models
     public static FanFailure ReInstantiate(ModelRegistry modelRegistry, IAdbRecord dataRecord)
     {
       AcsSeFanFailure dataModel = new AcsSeFanFailure(dataRecord);
-      FanFailure model = new FanFailure(modelRegistry, dataModel);
-      return model;
+      return new FanFailure(modelRegistry, dataModel);
     }
 
     protected override void UpdateVersionNumber()

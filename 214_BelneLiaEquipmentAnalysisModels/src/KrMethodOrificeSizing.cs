@@ -98,8 +98,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         public static KrMethodOrificeSizing ReInstantiate(ModelRegistry modelRegistry, BelneLia.Adb.Interfaces.IAdbRecord dataRecord)
         {
             var dataModel = new BelneLia.Adb.Acs.AcsSeKrMethodOrificeSizing(dataRecord);
-            var krMethodOrificeSizing = new KrMethodOrificeSizing(modelRegistry, dataModel);
-            return krMethodOrificeSizing;
+            return new KrMethodOrificeSizing(modelRegistry, dataModel);
         }
 
         protected override void UpdateVersionNumber()

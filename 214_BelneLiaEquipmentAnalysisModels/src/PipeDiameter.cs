@@ -71,8 +71,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         public static PipeDiameter ReInstantiate(ModelRegistry modelRegistry, BelneLia.Adb.Interfaces.IAdbRecord dataRecord)
         {
             var dataModel = new BelneLia.Adb.Acs.AcsSePipeDiameter(dataRecord);
-            var pipeDiameter = new PipeDiameter(modelRegistry, dataModel);
-            return pipeDiameter;
+            return new PipeDiameter(modelRegistry, dataModel);
         }
 
         protected override void UpdateVersionNumber()

@@ -112,8 +112,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         public static PipeFitting ReInstantiate(ModelRegistry modelRegistry, IAdbRecord dataRecord)
         {
             AcsSePipeFitting dataModel = new AcsSePipeFitting(dataRecord);
-            PipeFitting pipeSegment = new PipeFitting(modelRegistry, dataModel);
-            return pipeSegment;
+            return new PipeFitting(modelRegistry, dataModel);
         }
         #endregion
 

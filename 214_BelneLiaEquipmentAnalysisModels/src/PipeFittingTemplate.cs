@@ -91,8 +91,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         public static PipeFittingTemplate ReInstantiate(ModelRegistry modelRegistry, IAdbRecord dataRecord)
         {
             AcsSePipeFittingTemplate dataModel = new AcsSePipeFittingTemplate(dataRecord);
-            PipeFittingTemplate template = new PipeFittingTemplate(modelRegistry, dataModel);
-            return template;
+            return new PipeFittingTemplate(modelRegistry, dataModel);
         }
 
         #endregion

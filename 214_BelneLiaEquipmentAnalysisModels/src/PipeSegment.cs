@@ -94,8 +94,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         public static PipeSegment ReInstantiate(ModelRegistry modelRegistry, IAdbRecord dataRecord)
         {
             AcsSePipeSegment dataModel = new AcsSePipeSegment(dataRecord);
-            PipeSegment pipeSegment = new PipeSegment(modelRegistry, dataModel);
-            return pipeSegment;
+            return new PipeSegment(modelRegistry, dataModel);
         }
         #endregion
 

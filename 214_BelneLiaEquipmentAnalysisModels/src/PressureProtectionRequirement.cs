@@ -155,8 +155,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         public static PressureProtectionRequirement ReInstantiate(ModelRegistry modelRegistry, IAdbRecord dataRecord)
         {
             var dataModel = new AcsSePressureProtectionRequirement(dataRecord);
-            var model = new PressureProtectionRequirement(modelRegistry, dataModel);
-            return model;
+            return new PressureProtectionRequirement(modelRegistry, dataModel);
         }
 
         protected override void UpdateVersionNumber()

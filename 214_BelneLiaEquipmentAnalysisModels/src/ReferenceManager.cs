@@ -35,8 +35,7 @@ namespace BelneLia.EquipmentAnalysis.Models
         /// </summary>
         public bool UnregisterReference(IManagedReference reference, IReferenceable target)
         {
-            bool removed = _references[target.Key][reference.Source.Key].Remove(reference);
-            return removed;
+            return _references[target.Key][reference.Source.Key].Remove(reference);
         }
 
         /// <summary>

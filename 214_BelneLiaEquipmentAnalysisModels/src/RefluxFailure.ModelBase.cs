@@ -77,8 +77,7 @@ namespace BelneLia.EquipmentAnalysis.Models
     public static RefluxFailure ReInstantiate(ModelRegistry modelRegistry, IAdbRecord dataRecord)
     {
       AcsSeRefluxFailure dataModel = new AcsSeRefluxFailure(dataRecord);
-      RefluxFailure model = new RefluxFailure(modelRegistry, dataModel);
-      return model;
+      return new RefluxFailure(modelRegistry, dataModel);
     }
 
     protected override void UpdateVersionNumber()

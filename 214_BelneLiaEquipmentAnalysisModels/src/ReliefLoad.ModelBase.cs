@@ -122,8 +122,7 @@ namespace BelneLia.EquipmentAnalysis.Models
     public static ReliefLoad ReInstantiate(ModelRegistry modelRegistry, IAdbRecord dataRecord)
     {
       AcsSeReliefLoad dataModel = new AcsSeReliefLoad(dataRecord);
-      ReliefLoad model = new ReliefLoad(modelRegistry, dataModel);
-      return model;
+      return new ReliefLoad(modelRegistry, dataModel);
     }
 
     protected override void UpdateVersionNumber()

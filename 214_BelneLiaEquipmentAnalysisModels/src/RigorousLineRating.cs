@@ -184,8 +184,7 @@ namespace BelneLia.EquipmentAnalysis.Models
 
             // No data models are created here. The record already holds them, and missing newer
             // entries are added by the recall fix-ups according to the stored revision.
-            RigorousLineRating element = new RigorousLineRating(modelRegistry, dataModel);
-            return element;
+            return new RigorousLineRating(modelRegistry, dataModel);
         }
 
 

@@ -262,8 +262,7 @@ namespace BelneLia.EquipmentAnalysis.Models
             // Only wraps the stored record. The process variables stay unset until the framework
             // runs the recall steps that call BoilerplateInitialize.
             AcsSeStorageTank dataModel = new AcsSeStorageTank(dataRecord);
-            StorageTank scenario = new StorageTank(modelRegistry, dataModel);
-            return scenario;
+            return new StorageTank(modelRegistry, dataModel);
         }
 
         protected override void UpdateVersionNumber()
