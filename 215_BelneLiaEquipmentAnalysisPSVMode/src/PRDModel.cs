@@ -350,8 +350,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 		{
 			get
             {
-                string suffix = Model.DeviceName.Value;
-                return suffix;
+                return Model.DeviceName.Value;
             }
 
 			set

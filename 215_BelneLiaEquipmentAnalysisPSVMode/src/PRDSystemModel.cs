@@ -153,8 +153,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 
             var messager = uContainer.Resolve<IPSVMessager>();
             Host = messager.PSVHostType;
-            var name = messager.GetViewableName(Datapath);
-            PRDSystemName = name;
+            PRDSystemName = messager.GetViewableName(Datapath);
 
             mPSVSettings = GetPsvSettings();
 

@@ -159,8 +159,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
             }
 
             // Fluid Parameters at Relief Condition
-            var tempTRVaporRatio = PhysicalPropPkgFluid.VaporMassFraction();
-            myVM.TRVaporRatio = tempTRVaporRatio;
+            myVM.TRVaporRatio = PhysicalPropPkgFluid.VaporMassFraction();
             if (TROperPhase == BelneLia.EquipmentAnalysis.Infrastructure.FluidPhaseRegime.Liquid)
             {
                 // Liquid at operating conditions that turns fully to vapour at relief is reported

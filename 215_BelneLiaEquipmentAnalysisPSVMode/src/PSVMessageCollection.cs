@@ -15,8 +15,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
         {
             // A null refObject means all messages, not only those without an object.
             var objectSpecificMessages = refObject != null ? ObjectMessages(refObject) : Items;
-            var msgs = objectSpecificMessages.Select(item => item.Message);
-            return msgs;
+            return objectSpecificMessages.Select(item => item.Message);
         }
 
         public PSVMessage GetHighestLevelMessage(INamedModel refObject)

@@ -88,10 +88,9 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
                 var psvOrificeSizing = Model.OrificeSizing as PsvOrificeSizing;
                 // A missing PSV sizing or an unset source both read as DefaultBasis, so this
                 // getter never returns null.
-                var z = psvOrificeSizing != null
+                return psvOrificeSizing != null
                     ? psvOrificeSizing.KwSource.Value.GetValueOrDefault(ProcessDataSource.DefaultBasis)
                     : ProcessDataSource.DefaultBasis;
-                return z;
             }
 
             set => this.SetProperty<ProcessDataSource?>(s_Coeff_kw_opt, value, true);

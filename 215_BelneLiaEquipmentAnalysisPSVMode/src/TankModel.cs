@@ -613,8 +613,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 		{
 			get
 			{
-				var bval = Model.Service.Value;
-				return bval;
+				return Model.Service.Value;
 			}
 			set
 			{
