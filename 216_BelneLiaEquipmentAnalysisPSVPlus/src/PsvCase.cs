@@ -178,8 +178,7 @@ namespace BelneLia.EquipmentAnalysis.PSVPlus
             // Only the extension changes: "C:\sim\plant.bkp" gives "C:\sim\plant.mdb". Paths
             // shorter than 4 characters give an empty string, and File.Exists is false for that,
             // so no recall takes place.
-            var dataPath = caseFilePath.Length < 4 ? String.Empty : Path.ChangeExtension(caseFilePath, ".mdb");
-            return dataPath;
+            return caseFilePath.Length < 4 ? String.Empty : Path.ChangeExtension(caseFilePath, ".mdb");
         }
 
         private bool NeedToRecallFromDatabase(string caseFilePath)
@@ -330,8 +329,7 @@ namespace BelneLia.EquipmentAnalysis.PSVPlus
         {
             // prdSysKey must not be null. Duplicate legacy keys in the list make SingleOrDefault
             // throw.
-            PRDSystemModel prdSysModel = myPRDSystemModels.SingleOrDefault(prds => prds.LegacyKey == prdSysKey.Value);
-            return prdSysModel;
+            return myPRDSystemModels.SingleOrDefault(prds => prds.LegacyKey == prdSysKey.Value);
         }
         object IPsvCase.GetPRDSystemModel(PsvKey prdSysKey)
         {
@@ -372,8 +370,7 @@ namespace BelneLia.EquipmentAnalysis.PSVPlus
         {
             // Scenario keys are legacy keys of PrdConstraintsDefinition records, not of
             // ReliefScenario records.
-            PrdConstraintsDefinition prdConstraintsDef = m_ModelRegistry.GetModelsOfType<PrdConstraintsDefinition>().SingleOrDefault(pcd => pcd.LegacyKey == legacyKey);
-            return prdConstraintsDef;
+            return m_ModelRegistry.GetModelsOfType<PrdConstraintsDefinition>().SingleOrDefault(pcd => pcd.LegacyKey == legacyKey);
         }
 
         /// <summary>
@@ -512,8 +509,7 @@ namespace BelneLia.EquipmentAnalysis.PSVPlus
         }
         public TankModel GetStorageTankModel(PsvKey tankKey)
         {
-            TankModel tankModel = myStorageTankModels.SingleOrDefault(st => st.LegacyKey == tankKey.Value);
-            return tankModel;
+            return myStorageTankModels.SingleOrDefault(st => st.LegacyKey == tankKey.Value);
         }
 
         object IPsvCase.GetStorageTankModel(PsvKey tankKey)
