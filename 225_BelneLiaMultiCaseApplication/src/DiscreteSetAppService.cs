@@ -57,7 +57,7 @@ namespace BelneLia.MultiCase.Application
               .WhereIf(input.ScenarioId.HasValue, e => e.ScenarioId == input.ScenarioId.Value)
               .WhereIf(input.ProjectId.HasValue, e => e.ProjectId == input.ProjectId.Value);
 
-            var result = new PagedResultDto<GetDiscreteSetForViewDto>()
+            return new PagedResultDto<GetDiscreteSetForViewDto>()
             {
 				TotalCount = await queryable.CountAsync(),
                 Items = (await queryable.ToListAsync())
@@ -68,7 +68,6 @@ namespace BelneLia.MultiCase.Application
                         ModifiedByName = item.LastModifierUserId == null ? "" : item.LastModifierUserName
                     }).AsQueryable().OrderBy(input.Sorting ?? "discreteSet.name asc").ToList()
 			};
-            return result;
         }
 
         public async Task<GetDiscreteSetForViewDto> GetDiscreteSetForView(Guid id)
@@ -85,7 +84,7 @@ namespace BelneLia.MultiCase.Application
             // scenario's VisibleDiscreteVariables are returned.
             var filteredDiscreteVariables = _discreteVariableRepository.GetAllIncluding()
                 .Where(e => e.DiscreteSetId == id && scenario.VisibleDiscreteVariables.Contains(e.Id));
-            var output = new GetDiscreteSetForViewDto
+            return new GetDiscreteSetForViewDto
             {
                 DiscreteSet = new DiscreteSetDto
                 {
@@ -107,7 +106,6 @@ namespace BelneLia.MultiCase.Application
                 DiscreteStates = await ObjectMapper.ProjectTo<DiscreteStateDto>(filteredDiscreteStates).ToArrayAsync(),
                 DiscreteVariables = await ObjectMapper.ProjectTo<DiscreteVariableDto>(filteredDiscreteVariables).ToArrayAsync()
             };
-            return output;
         }
 
         /// <summary>
@@ -122,7 +120,7 @@ namespace BelneLia.MultiCase.Application
                 .Where(e => e.DiscreteSetId == id);
             var filteredDiscreteVariables = _discreteVariableRepository.GetAllIncluding()
                 .Where(e => e.DiscreteSetId == id);
-            var output = new GetDiscreteSetForViewDto
+            return new GetDiscreteSetForViewDto
             {
                 DiscreteSet = new DiscreteSetDto
                 {
@@ -144,7 +142,6 @@ namespace BelneLia.MultiCase.Application
                 DiscreteStates = await ObjectMapper.ProjectTo<DiscreteStateDto>(filteredDiscreteStates).ToArrayAsync(),
                 DiscreteVariables = await ObjectMapper.ProjectTo<DiscreteVariableDto>(filteredDiscreteVariables).ToArrayAsync()
             };
-            return output;
         }
 
 		
@@ -226,7 +223,7 @@ namespace BelneLia.MultiCase.Application
             var filteredDiscreteSet = _discreteSetRepository.GetAll();
             var queryable = filteredDiscreteSet.Where(e => e.ScenarioId == scenarioId);
 
-            var result = new PagedResultDto<GetDiscreteSetForViewDto>()
+            return new PagedResultDto<GetDiscreteSetForViewDto>()
             {
                 TotalCount = await queryable.CountAsync(),
                 Items = (await queryable.ToListAsync())
@@ -237,7 +234,6 @@ namespace BelneLia.MultiCase.Application
                         ModifiedByName = item.LastModifierUserId == null ? "" : item.LastModifierUserName
                     }).ToList()
             };
-            return result;
         }
 
         public async Task<PagedResultDto<GetDiscreteSetForViewDto>> GetAllForProject(Guid projectId)
@@ -245,7 +241,7 @@ namespace BelneLia.MultiCase.Application
             var filteredDiscreteSet = _discreteSetRepository.GetAll();
             var queryable = filteredDiscreteSet.Where(e => e.ProjectId == projectId);
 
-            var result = new PagedResultDto<GetDiscreteSetForViewDto>()
+            return new PagedResultDto<GetDiscreteSetForViewDto>()
             {
                 TotalCount = await queryable.CountAsync(),
                 Items = (await queryable.ToListAsync())
@@ -256,7 +252,6 @@ namespace BelneLia.MultiCase.Application
                         ModifiedByName = item.LastModifierUserId == null ? "" : item.LastModifierUserName
                     }).ToList()
             };
-            return result;
         }
         
 

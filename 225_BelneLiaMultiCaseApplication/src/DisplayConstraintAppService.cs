@@ -44,8 +44,7 @@ namespace BelneLia.MultiCase.Application
         {
             var displayConstraint = await _displayConstraintRepository.FirstOrDefaultAsync(input.Id);
 
-            var output = new GetDisplayConstraintForEditOutput { Constraint = ObjectMapper.Map<CreateOrEditDisplayConstraintDto>(displayConstraint) };
-            return output;
+            return new GetDisplayConstraintForEditOutput { Constraint = ObjectMapper.Map<CreateOrEditDisplayConstraintDto>(displayConstraint) };
         }
 
         public async Task<Guid> CreateOrEdit(CreateOrEditDisplayConstraintDto input)

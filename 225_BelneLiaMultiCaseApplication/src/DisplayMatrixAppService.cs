@@ -54,11 +54,10 @@ namespace BelneLia.MultiCase.Application
 
             var output = ObjectMapper.Map<DisplayMatrixDto>(displayMatrix);
 
-            var result = new MatrixResultDto
+            return new MatrixResultDto
             {
                 MatrixId = output.Id
             };
-            return result;
         }
 
 		public async Task<GetDisplayMatrixForEditOutput> GetDisplayMatrixForEdit(EntityDto<Guid> input)

@@ -167,8 +167,7 @@ namespace BelneLia.MultiCase.Application
                 {
                     throw new UserFriendlyException("Can not create a project without valid user");
                 }
-                var serviceUrl = _appConfigurationRepository.GetAll().FirstOrDefault().ServiceURL;
-                newProject.ServiceUrl = serviceUrl;
+                newProject.ServiceUrl = _appConfigurationRepository.GetAll().FirstOrDefault().ServiceURL;
                 var id = await _projectRepository.InsertAndGetIdAsync(newProject);
                 if (input.ProjectType == ProjectModelType.Feeds)
                 {
@@ -220,8 +219,7 @@ namespace BelneLia.MultiCase.Application
                 }
 
                 ObjectMapper.Map(input, project);
-                var serviceUrl = _appConfigurationRepository.GetAll().FirstOrDefault().ServiceURL;
-                project.ServiceUrl = serviceUrl;
+                project.ServiceUrl = _appConfigurationRepository.GetAll().FirstOrDefault().ServiceURL;
 
                 return project.Id;
             }
@@ -322,9 +320,8 @@ namespace BelneLia.MultiCase.Application
 
                 if (existedProject == null || existedProject.Count() == 0)
                 {
-                    var defaultProject = new GetProjectForEditOutput() { Project = new CreateOrEditProjectDto() { Name = defaultName, Description = "", 
+                    return new GetProjectForEditOutput() { Project = new CreateOrEditProjectDto() { Name = defaultName, Description = "", 
                         ReferencedDate = DateTime.Now, ProjectType = ProjectModelType.Hysys, DefaultBaseCaseIndex = 0, Status = "No Base Case" } };
-                    return defaultProject;
                 }
                 else
                 {

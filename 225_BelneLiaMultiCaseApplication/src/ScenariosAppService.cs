@@ -167,8 +167,7 @@ namespace BelneLia.MultiCase.Application
 			// SingleAsync requires exactly one analysis for a multi-file project, and it throws on
 			// none or several.
 			var analysis = await _analysisRepository.GetAll().Where(x => x.ProjectId == projectId).SingleAsync();
-			var result = await GetAllForAnalysis(analysis.Id);
-			return result;
+			return await GetAllForAnalysis(analysis.Id);
 		}
 
 
