@@ -101,8 +101,7 @@ namespace BelneLia.MultiCase.Core.DomainModels
             {
                 if (!string.IsNullOrEmpty(discreteVariable.Source))
                 {
-                    var caseId = await _simCaseDomainService.GetSimulationCaseId(projectId.Value, discreteVariable.Source);
-                    discreteVariable.SimulationCaseId = caseId;
+                    discreteVariable.SimulationCaseId = await _simCaseDomainService.GetSimulationCaseId(projectId.Value, discreteVariable.Source);
                 }
             }
 

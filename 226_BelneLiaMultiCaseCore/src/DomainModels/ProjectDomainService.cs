@@ -217,8 +217,7 @@ namespace BelneLia.MultiCase.Core.DomainModels
                     expscen.DiscreteSets = discretesetsList;
 
                     // Sub-scenarios are exported as loaded entities, not as copies.
-                    var subScenarios = await _subScenarioRespository.GetAll().WhereIf(scen != null, e => e.ScenarioId == scen.Id).ToListAsync();
-                    expscen.SubScenarios = subScenarios;
+                    expscen.SubScenarios = await _subScenarioRespository.GetAll().WhereIf(scen != null, e => e.ScenarioId == scen.Id).ToListAsync();
 
                     exportedScenarios.Add(expscen);
 
