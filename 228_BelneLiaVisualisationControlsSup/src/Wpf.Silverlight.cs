@@ -238,8 +238,7 @@ namespace BelneLia.Visualisation.Controls.Support
             // DesiredSize is set only by a layout pass, so pending layout is run first. The size
             // includes the TextBlock's Margin.
             textBlock.UpdateLayout();
-            Size textSize = textBlock.DesiredSize;
-            return textSize;
+            return textBlock.DesiredSize;
         }
 
         /// <summary>

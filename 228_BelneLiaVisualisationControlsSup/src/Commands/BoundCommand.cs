@@ -218,8 +218,7 @@ namespace BelneLia.Visualisation.Controls.Support.Commands
                 return null;
             }
 
-            bool? result = CanExecuteFilter(this, parameter);
-            return result;
+            return CanExecuteFilter(this, parameter);
         }
 
         protected virtual void WrapperBeforeExecute(object parameter)
