@@ -136,8 +136,7 @@ namespace BelneLia.ActivationDashboard.EdrActivation
                 {
                     try
                     {
-                        var a = System.Reflection.Assembly.LoadFrom(dllPath);
-                        return a;
+                        return System.Reflection.Assembly.LoadFrom(dllPath);
                     }
                     catch (FileNotFoundException)
                     {
