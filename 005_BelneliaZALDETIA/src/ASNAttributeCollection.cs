@@ -115,8 +115,7 @@ namespace Belnelia.ZALDETIA
 			get
 			{
 				CheckIterator();
-				int count = mCursor.Count;
-				return count;
+				return mCursor.Count;
 			}
 		}
 

@@ -101,8 +101,7 @@ namespace Belnelia.ZALDETIA
 			{
 				throw new NotSupportedException();
 			}
-			FIAttrVal fiVal = mCursor.Find(key.ToString());
-			return fiVal;
+			return mCursor.Find(key.ToString());
 		}
 
 		#region IDictionary Members
@@ -257,8 +256,7 @@ namespace Belnelia.ZALDETIA
 			get
 			{
 				CheckIterator();
-				int count = mCursor.Count;
-				return count;
+				return mCursor.Count;
 			}
 		}
 

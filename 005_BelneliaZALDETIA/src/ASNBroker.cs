@@ -93,8 +93,7 @@ namespace Belnelia.ZALDETIA
 			{
 				throw new System.ApplicationException("Invalid pointer returned from Adapter");
 			}
-			ASNDocument retVal = new ASNDocument(dPtr);
-			return retVal;
+			return new ASNDocument(dPtr);
 		}
 
 		/// <summary>

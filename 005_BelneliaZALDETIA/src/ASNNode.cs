@@ -370,9 +370,7 @@ namespace Belnelia.ZALDETIA
       {
          this.CheckIterator();
 
-         bool cResult;
-         cResult = mReference.IsValueNull();
-         return cResult;
+         return mReference.IsValueNull();
       }
       #endregion
 
@@ -383,8 +381,7 @@ namespace Belnelia.ZALDETIA
          this.CheckIterator();
 
          FICollection iCollection = mReference.CreateCollection();
-         IASNContainer iCont = new ASNContainer(iCollection);
-         return iCont;
+         return new ASNContainer(iCollection);
       }
 
       public IASNContainer CreateClipboardContainer()
@@ -392,8 +389,7 @@ namespace Belnelia.ZALDETIA
          this.CheckIterator();
 
          FICollection iCollection = mReference.CreateClipboardCollection();
-         IASNContainer iCont = new ASNContainer(iCollection);
-         return iCont;
+         return new ASNContainer(iCollection);
       }
 
       /// <summary>

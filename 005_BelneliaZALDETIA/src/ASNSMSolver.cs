@@ -161,8 +161,7 @@ namespace Belnelia.ZALDETIA
       public IASNMessageSupport GetMessageSupport()
       {
          FIFilter messageFilter = m_solver.GetFilter();
-         IASNMessageSupport filter = new ASNMessageFilter(messageFilter);
-         return filter;
+         return new ASNMessageFilter(messageFilter);
       }
 
       /// <summary>

@@ -163,8 +163,7 @@ namespace Belnelia.ZALDETIA
          Int32 len = FANGetNameLen(mCursor) + 1;
          StringBuilder bs = new StringBuilder(len + 1);
          FANGetNameVal(mCursor, bs, len);
-         String sRes = bs.ToString();
-         return sRes;
+         return bs.ToString();
       }
    }
 
