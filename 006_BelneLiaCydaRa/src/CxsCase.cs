@@ -664,8 +664,7 @@ namespace BelneLia.CydaRa
             if (_RunningCase == null) {
                 throw new CxsException("Cannot save, case is not open");
             }
-            byte[] data = _RunningCase.SaveAndCopyToByteArray();
-            return data;
+            return _RunningCase.SaveAndCopyToByteArray();
         }
 
         /// <summary>

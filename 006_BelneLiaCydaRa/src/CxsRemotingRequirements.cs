@@ -66,9 +66,7 @@ namespace BelneLia.CydaRa
                 // they are.
                 string hostname = (String.IsNullOrEmpty(RemoteHostname)) ? "localhost" : RemoteHostname;
                 // Invariant culture keeps the port free of culture-specific digit grouping.
-                string cstr = String.Format(CultureInfo.InvariantCulture, "tcp://{0}:{1}", hostname, port);
-
-                return cstr;
+                return String.Format(CultureInfo.InvariantCulture, "tcp://{0}:{1}", hostname, port);
             }
         }
 

@@ -1980,8 +1980,7 @@ namespace BelneLia.CydaRa.CxsComAdapterSdk
         /// <returns>CXS Node Collection</returns>
         private ICXSNodeCollectionV20 CreateCollection()
         {
-            ICXSNodeCollectionV20 collection = ComHelpers.QueryServiceMakeUnique<ICXSNodeCollectionV20>(this._CxsDocument, typeof(ICXSNodeCollectionV20).GUID);
-            return collection;
+            return ComHelpers.QueryServiceMakeUnique<ICXSNodeCollectionV20>(this._CxsDocument, typeof(ICXSNodeCollectionV20).GUID);
         }
 
         /// <summary>

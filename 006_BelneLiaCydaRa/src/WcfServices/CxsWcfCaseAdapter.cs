@@ -143,8 +143,7 @@ namespace BelneLia.CydaRa.WcfServices
             }
             requestData.Requests = recordsData;
             CxsWcfValue[] wcfResults = _serviceClient.BatchGet(requestData);
-            object[] results = CxsWcfHelpers.ConvertFromWcfValues(wcfResults);
-            return results;
+            return CxsWcfHelpers.ConvertFromWcfValues(wcfResults);
         }
 
         public void BatchSet(CxsBatchRequestData requests)
@@ -236,8 +235,7 @@ namespace BelneLia.CydaRa.WcfServices
             int dataLength = _serviceClient.SaveCaseToMemoryAndReturnSize();
             if (dataLength < 0)
                 throw new CxsException("Error save case data");
-            byte[] data = _serviceClient.SaveCaseToMemory();
-            return data;
+            return _serviceClient.SaveCaseToMemory();
         }
 
         public string[] ConvertMonikersToPaths(string[] monikers)

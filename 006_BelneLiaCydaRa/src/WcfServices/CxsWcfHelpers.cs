@@ -59,16 +59,14 @@ namespace BelneLia.CydaRa.WcfServices
         {
             Uri wcfCaseServiceBaseHttp = WcfCaseServiceBaseHttpUri(requirements);
             Uri relativeWcfService = new Uri(WcfCaseServiceEndpoint, UriKind.Relative);
-            var uri = new Uri(wcfCaseServiceBaseHttp, relativeWcfService);
-            return uri;
+            return new Uri(wcfCaseServiceBaseHttp, relativeWcfService);
         }
 
         public static Uri WcfAdminServiceHttpUri(CxsRemotingRequirements requirements)
         {
             Uri wcfAdminServiceBaseHttp = WcfAdminServiceBaseHttpUri(requirements);
             Uri relativeWcfService = new Uri(WcfAdminServiceEndpoint, UriKind.Relative);
-            var uri = new Uri(wcfAdminServiceBaseHttp, relativeWcfService);
-            return uri;
+            return new Uri(wcfAdminServiceBaseHttp, relativeWcfService);
         }
         
         /// <summary>
@@ -79,8 +77,7 @@ namespace BelneLia.CydaRa.WcfServices
         {
             Uri uri = CxsWcfHelpers.WcfAdminServiceHttpUri(remotingRequirements);
             var ea = new EndpointAddress(uri);
-            CxsWcfAdminServiceClient client = new CxsWcfAdminServiceClient(new WSHttpBinding(), ea);
-            return client;
+            return new CxsWcfAdminServiceClient(new WSHttpBinding(), ea);
         }
 
         /// <summary>
