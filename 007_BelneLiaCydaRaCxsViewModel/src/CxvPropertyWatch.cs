@@ -180,8 +180,7 @@ namespace BelneLia.CydaRa.CxsViewModel
       {
          // The watch is passed to the resolver, so each segment read along the path can be
          // registered as a dependency.
-         object ret = CxvHelpers.ResolvePropertyPath(start, propertyPath, this);
-         return ret;
+         return CxvHelpers.ResolvePropertyPath(start, propertyPath, this);
       }
 
       /// <summary>

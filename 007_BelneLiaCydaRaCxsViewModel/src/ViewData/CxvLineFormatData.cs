@@ -67,8 +67,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                             try
                             {
                                 // A "#" value that fails to parse falls back to index 0.
-                                Color value = (Color)ColorConverter.ConvertFromString(formatParts[0]);
-                                return value;
+                                return (Color)ColorConverter.ConvertFromString(formatParts[0]);
                             }
                             catch (FormatException)
                             {

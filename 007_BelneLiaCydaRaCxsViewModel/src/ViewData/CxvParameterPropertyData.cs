@@ -286,9 +286,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
 
             properties.Add(new XElement("IsReadOnly", isReadOnly));
 
-            XElement stateElement = new XElement(GetType().Name, properties);
-
-            return stateElement;
+            return new XElement(GetType().Name, properties);
         }
 
         #endregion

@@ -47,8 +47,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
         {
             get
             {
-                bool? value = false;
-                return value;
+                return false;
             }
         }
 
@@ -59,8 +58,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
         {
             get
             {
-                bool? value = false;
-                return value;
+                return false;
             }
         }
 

@@ -201,8 +201,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 testsCollection.Add(_stateProperty.IsEnabledCondition);
             }
 
-            var result = testsCollection.EvaluateConditions(CxvLogicalOperator.And, DataContainer, watcher);
-            return result;
+            return testsCollection.EvaluateConditions(CxvLogicalOperator.And, DataContainer, watcher);
         }
 
         private object GetIsVisibleValue(CxvPropertyWatch watcher)

@@ -36,8 +36,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewDataV2
             // touching the case; null is also returned when there is no current case.
             if (!string.IsNullOrEmpty(validName))
             {
-                var value = CurrentCase?.BatchGet(validName, dataAttribute, unit);
-                return value;
+                return CurrentCase?.BatchGet(validName, dataAttribute, unit);
             }
 
             return null;
