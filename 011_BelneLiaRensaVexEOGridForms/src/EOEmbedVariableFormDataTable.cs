@@ -75,8 +75,7 @@ namespace BelneLia.RensaVex.EOGridForms
         {
             get
             {
-                DataColumn c = Columns.FirstOrDefault(x => ((EOVariableField)x.Tag).IsKeyField);
-                return c;
+                return Columns.FirstOrDefault(x => ((EOVariableField)x.Tag).IsKeyField);
             }
         }
 

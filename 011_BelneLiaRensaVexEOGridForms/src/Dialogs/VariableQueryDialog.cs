@@ -190,7 +190,7 @@ namespace BelneLia.RensaVex.EOGridForms.Dialogs
 
         public object SelectedQueryRightItem
         {
-            get { return (object)GetValue(SelectedQueryRightItemProperty); }
+            get { return GetValue(SelectedQueryRightItemProperty); }
             set { SetValue(SelectedQueryRightItemProperty, value); }
         }
 
