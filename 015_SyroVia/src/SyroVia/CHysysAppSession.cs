@@ -252,16 +252,14 @@ namespace SyroVia
 			// same to callers.
 			if (ptr == null)
 				return "";
-			string caseXML = new string(ptr);
-			return caseXML;
+			return new string(ptr);
 		}
 		public virtual unsafe string ProvideCaseXML4ACE()
 		{
 			sbyte* ptr = Module1.ShellProvideCaseXML4ACE();
 			if (ptr == null)
 				return "";
-			string caseXML = new string(ptr);
-			return caseXML;
+			return new string(ptr);
 		}
 		[return : MarshalAs(UnmanagedType.U1)]
 		public virtual unsafe bool SaveCaseXML4ACE(string strValue)

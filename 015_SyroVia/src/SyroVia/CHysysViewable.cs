@@ -525,8 +525,7 @@ namespace SyroVia
 					// Every call builds a new wrapper around whatever handle the engine returns.
 					// No check is made on that value, and deleting the attached viewable is left
 					// to the caller.
-					IHysysViewable obj = new CHysysViewable(Module1.GetHysysAttached(m_handle, monikerPtr, useVariable));
-					return obj;
+					return new CHysysViewable(Module1.GetHysysAttached(m_handle, monikerPtr, useVariable));
 				}
 			}
 		}
@@ -546,8 +545,7 @@ namespace SyroVia
 			{
 				using (var monikerChar = new CHysStringToChar()) {
 					sbyte* monikerPtr = monikerChar.GetCharData(moniker);
-					double val = Module1.GetHysysRealValue(m_handle, monikerPtr);
-					return val;
+					return Module1.GetHysysRealValue(m_handle, monikerPtr);
 				}
 			}
 		}
@@ -626,8 +624,7 @@ namespace SyroVia
 					sbyte* monikerPtr = monikerChar.GetCharData(moniker);
 					using (var varTypeMonChar = new CHysStringToChar()) {
 						sbyte* varTypeMonPtr = varTypeMonChar.GetCharData(varTypeMon);
-						string result = CHysStringToChar.GetString(new IntPtr(Module1.GetVarFlyByDescription(m_handle, monikerPtr, varTypeMonPtr)));
-						return result;
+						return CHysStringToChar.GetString(new IntPtr(Module1.GetVarFlyByDescription(m_handle, monikerPtr, varTypeMonPtr)));
 					}
 				}
 			}
@@ -652,8 +649,7 @@ namespace SyroVia
 						{
 							valPtr = valChar.GetCharData(val);
 						}
-						int result = Module1.GetHysysEnumEntryStateValue(m_handle, (int)reqType, monikerPtr, valPtr);
-						return result;
+						return Module1.GetHysysEnumEntryStateValue(m_handle, (int)reqType, monikerPtr, valPtr);
 					}
 				}
 			}
@@ -682,8 +678,7 @@ namespace SyroVia
 					{
 						monikerPtr = monikerChar.GetCharData(moniker);
 					}
-					bool val = Module1.GetHysysVarIsRestricted(m_handle, monikerPtr);
-					return val;
+					return Module1.GetHysysVarIsRestricted(m_handle, monikerPtr);
 				}
 			}
 		}
