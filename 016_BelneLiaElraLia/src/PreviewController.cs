@@ -239,8 +239,7 @@ namespace BelneLia.ElraLia
                 {
                     BinaryReader br = new BinaryReader(fs);
                     fs.Position = 22L;
-                    int verMinor = br.ReadInt32();
-                    return verMinor;
+                    return br.ReadInt32();
                 }
             }
             return 0;
