@@ -50,15 +50,13 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             // The section id appears twice in the path. For example, option "C", section "S",
             // variable "V" and option id "O" give "C.S.V.O.S".
             string varpath = _sConfigOption + "." + sSectionId + "." + sMMvar + "." + sOptionId + "." + sSectionId;
-            double? d = CxsConverter.ValueToDouble(_cxsCase.BatchGet(varpath, "value" , sUnit));
-            return d;
+            return CxsConverter.ValueToDouble(_cxsCase.BatchGet(varpath, "value" , sUnit));
         }
 
         private int? IntVal(string sMainPath, string sOptionId, string sSectionId, string sMMvar)
         {
             string varpath = _sConfigOption + "." + sSectionId + "." + sMMvar + "." +     sOptionId + "." + sSectionId;
-            int? d = CxsConverter.ValueToInt32( _cxsCase.BatchGet(varpath, "value", null));
-            return d;
+            return CxsConverter.ValueToInt32( _cxsCase.BatchGet(varpath, "value", null));
         }
 
 
@@ -66,8 +64,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
         private string StringVal(string sMainPath, string sOptionId, string sSectionId, string sMMvar)
         {
             string varpath = _sConfigOption + "." + sSectionId + "." + sMMvar + "." + sOptionId + "." + sSectionId;
-            string d = CxsConverter.ValueToString(_cxsCase.BatchGet(varpath, "value", null));
-            return d;
+            return CxsConverter.ValueToString(_cxsCase.BatchGet(varpath, "value", null));
         }
         #region ColumnAnalysis
         private static double? MMDoubleVal(string sFullBlockId, string sOptionId, string sSectionId, string sMMvar)
@@ -632,8 +629,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             {
                 // Returns null when no node is found for the column path. GetHydraulicData then
                 // gets no AcsColumn and leaves the stages untouched.
-                string cxsPath = happ[65];
-                return  cxsPath;
+                return happ[65];
             }
             return null;
         }

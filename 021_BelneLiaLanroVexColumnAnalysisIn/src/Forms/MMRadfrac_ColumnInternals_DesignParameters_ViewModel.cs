@@ -1051,8 +1051,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
                 iSubBlockIdx = data.Length;
             }
             int iBlockLen = iSubBlockIdx - iBlocksIdx;
-            string lastBlockID = data.Substring(iBlocksIdx, iBlockLen);
-            return lastBlockID;
+            return data.Substring(iBlocksIdx, iBlockLen);
         }
 
         public override void OnViewClosed()
