@@ -273,9 +273,7 @@ namespace BelneLia.LanroVex.MMControls
 
                 // A trailing break yields a final empty element, which keeps that break when the
                 // lines are rejoined.
-                string[] tmpLines = text.Split('\n');
-
-                return tmpLines;
+                return text.Split('\n');
             }
             else
             {

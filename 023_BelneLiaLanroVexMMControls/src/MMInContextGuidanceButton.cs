@@ -343,9 +343,7 @@ namespace BelneLia.LanroVex.MMControls
             }
 
             // Make method fallback.
-            var ret = GetContextIdFromLocalHelp();
-
-            return ret;
+            return GetContextIdFromLocalHelp();
         }
 
         protected virtual void OnContextIdRequested(ContextIdRequestedEventArgs args)

@@ -3100,8 +3100,7 @@ namespace BelneLia.LanroVex.MMControls
             return valueList;
         }
         public Dictionary<int, string> GetSelectedFieldsDic() {
-            Dictionary<int, string> selectedFieldsDic = new Dictionary<int, string>();
-            return selectedFieldsDic;
+            return new Dictionary<int, string>();
         }
         bool IMMScrollAreaPlot.HasSelectedFields {
             get {

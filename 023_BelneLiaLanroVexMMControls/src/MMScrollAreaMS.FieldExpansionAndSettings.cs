@@ -1003,8 +1003,7 @@ namespace BelneLia.LanroVex.MMControls
 
         public Dictionary<int, string> GetSelectedFieldsDic()
         {
-            Dictionary<int, string> dic = new Dictionary<int, string>();
-            return dic;
+            return new Dictionary<int, string>();
         }
 
         public List<string> GetSelectedFields()

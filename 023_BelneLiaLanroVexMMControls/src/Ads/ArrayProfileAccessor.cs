@@ -83,8 +83,7 @@ namespace BelneLia.LanroVex.MMControls.Ads
       // nothing, so each later lookup for it scans again.
       if (VariableIDs.ContainsKey(variableName))
       {
-        var id = VariableIDs[variableName];
-        return id;
+        return VariableIDs[variableName];
       }
       else
       {

@@ -83,7 +83,7 @@ namespace BelneLia.LanroVex.MMControls.Ads.Controls
         /// </summary>
         public object Value
         {
-            get { return (object)GetValue(ValueProperty); }
+            get { return GetValue(ValueProperty); }
             private set { SetValue(ValuePropertyKey, value); }
         }
 
