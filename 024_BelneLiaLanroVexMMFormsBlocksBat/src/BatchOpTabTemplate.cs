@@ -21,7 +21,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
         }
         public object SideContent
         {
-            get { return (object)GetValue(SideContentProperty); }
+            get { return GetValue(SideContentProperty); }
             set { SetValue(SideContentProperty, value); }
         }
 

@@ -176,9 +176,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
                 // the lookup to succeed.
                 var adsPath = "@main.SharedData.FeedStreams.#0.Substreams.#0.Temperature";
                 var adbElement = this.AdbGetElement(adsPath, AdbTopProvider);
-                IEnumerable<string> items = AdbUnitsProvider.GetUnitsList(adbElement.unitrow);
 
-                return items;
+                return AdbUnitsProvider.GetUnitsList(adbElement.unitrow);
             }
         }
         public string TemperatureUnits
@@ -234,9 +233,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
             {
                 var adsPath = "@main.SharedData.FeedStreams.#0.Substreams.#0.Pressure";
                 var adbElement = this.AdbGetElement(adsPath, AdbTopProvider);
-                IEnumerable<string> items = AdbUnitsProvider.GetUnitsList(adbElement.unitrow);
 
-                return items;
+                return AdbUnitsProvider.GetUnitsList(adbElement.unitrow);
             }
         }
         public string PressureUnits
@@ -288,9 +286,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
             {
                 var adsPath = "@main.SharedData.FeedStreams.#0.Substreams.#0.MassFlow";
                 var adbElement = this.AdbGetElement(adsPath, AdbTopProvider);
-                IEnumerable<string> items = AdbUnitsProvider.GetUnitsList(adbElement.unitrow);
 
-                return items;
+                return AdbUnitsProvider.GetUnitsList(adbElement.unitrow);
             }
         }
         public string MassFlowUnits
@@ -342,9 +339,8 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
             {
                 var adsPath = "@main.SharedData.FeedStreams.#0.Substreams.#0.MolarFlow";
                 var adbElement = this.AdbGetElement(adsPath, AdbTopProvider);
-                IEnumerable<string> items = AdbUnitsProvider.GetUnitsList(adbElement.unitrow);
 
-                return items;
+                return AdbUnitsProvider.GetUnitsList(adbElement.unitrow);
             }
         }
         public string MoleFlowUnits

@@ -580,8 +580,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchOp
         /// </summary>
         private string GetCxsItemMoniker(string dataPath)
         {
-            var moniker = @"cxs:" + ExpandDataPath(dataPath).Replace(@"appModelV8", @"appModel");
-            return moniker;
+            return @"cxs:" + ExpandDataPath(dataPath).Replace(@"appModelV8", @"appModel");
         }
 
         /// <summary>
