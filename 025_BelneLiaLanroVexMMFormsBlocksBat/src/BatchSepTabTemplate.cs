@@ -24,7 +24,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
         /// </summary>
         public object SideContent
         {
-            get { return (object)GetValue(SideContentProperty); }
+            get { return GetValue(SideContentProperty); }
             set { SetValue(SideContentProperty, value); }
         }
         #endregion

@@ -133,7 +133,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
             {
                 get
                 {
-                    return (object)this.GetValue(grdTimeVaporMass_GridData_ItemTemplate.inner_Property);
+                    return this.GetValue(grdTimeVaporMass_GridData_ItemTemplate.inner_Property);
                 }
             }
 
@@ -243,7 +243,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
             {
                 get
                 {
-                    return (object)this.GetValue(grdTimeL1Mole_GridData_ItemTemplate.inner_Property);
+                    return this.GetValue(grdTimeL1Mole_GridData_ItemTemplate.inner_Property);
                 }
             }
 
@@ -353,7 +353,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
             {
                 get
                 {
-                    return (object)this.GetValue(grdTimeL1Mass_GridData_ItemTemplate.inner_Property);
+                    return this.GetValue(grdTimeL1Mass_GridData_ItemTemplate.inner_Property);
                 }
             }
 
@@ -463,7 +463,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
             {
                 get
                 {
-                    return (object)this.GetValue(grdTimeL2Mole_GridData_ItemTemplate.inner_Property);
+                    return this.GetValue(grdTimeL2Mole_GridData_ItemTemplate.inner_Property);
                 }
             }
 
@@ -574,7 +574,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
             {
                 get
                 {
-                    return (object)this.GetValue(grdTimeL2Mass_GridData_ItemTemplate.inner_Property);
+                    return this.GetValue(grdTimeL2Mass_GridData_ItemTemplate.inner_Property);
                 }
             }
 

@@ -576,9 +576,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.BatchSep
 
 		private int GetRowCount()
 		{
-			int nRowCount = CxsConverter.ValueToInt32(ResolveViewPropertyPath("grdColumns_GridData.Count",  _watcher)).GetValueOrDefault();
-
-			return nRowCount;
+			return CxsConverter.ValueToInt32(ResolveViewPropertyPath("grdColumns_GridData.Count",  _watcher)).GetValueOrDefault();
 
 		}
 
