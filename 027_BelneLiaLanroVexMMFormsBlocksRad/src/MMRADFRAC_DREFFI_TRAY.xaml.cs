@@ -27,7 +27,7 @@ public class MMRadfrac_DREffi_Tray_ViewModel : MMTabPageViewModel
     /// </summary>
     public object grdTray_Effici_GridData
     {
-      get { return (object)GetValue(grdTray_Effici_GridData_Property); }
+      get { return GetValue(grdTray_Effici_GridData_Property); }
     }
 
 
@@ -52,7 +52,7 @@ public class MMRadfrac_DREffi_Tray_ViewModel : MMTabPageViewModel
 
         public object txtSegment_display
         {
-            get { return ((object)GetValue(txtSegment_display_Property)); }
+            get { return GetValue(txtSegment_display_Property); }
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ public class MMRadfrac_DREffi_Tray_ViewModel : MMTabPageViewModel
 
         public object txtTray_Effici_display
         {
-            get { return ((object)GetValue(txtTray_Effici_display_Property)); }
+            get { return GetValue(txtTray_Effici_display_Property); }
         }
 
          public  grdTray_Effici_GridData_ItemTemplate() : base() {}

@@ -24,7 +24,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object sht0
         {
-            get { return ((object) GetValue(sht0_Property)); }
+            get { return GetValue(sht0_Property); }
         }
     
      public static readonly CxvPropertyDeclaration sht1_Property = CxvPropertyDeclaration.Register(
@@ -37,7 +37,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object sht1
         {
-            get { return ((object) GetValue(sht1_Property)); }
+            get { return GetValue(sht1_Property); }
         }
     
      public static readonly CxvPropertyDeclaration sht2_Property = CxvPropertyDeclaration.Register(
@@ -50,7 +50,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object sht2
         {
-            get { return ((object) GetValue(sht2_Property)); }
+            get { return GetValue(sht2_Property); }
         }
     
      /// <summary>
@@ -66,7 +66,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object dynsh0
         {
-            get { return ((object) GetValue(dynsh0_Property)); }
+            get { return GetValue(dynsh0_Property); }
         }
     
      public static readonly CxvPropertyDeclaration dynsh1_Property = CxvPropertyDeclaration.Register(
@@ -79,7 +79,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object dynsh1
         {
-            get { return ((object) GetValue(dynsh1_Property)); }
+            get { return GetValue(dynsh1_Property); }
         }
     
      public static readonly CxvPropertyDeclaration dyncsh0_Property = CxvPropertyDeclaration.Register(
@@ -92,7 +92,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object dyncsh0
         {
-            get { return ((object) GetValue(dyncsh0_Property)); }
+            get { return GetValue(dyncsh0_Property); }
         }
     
      public static readonly CxvPropertyDeclaration dyncsh1_Property = CxvPropertyDeclaration.Register(
@@ -105,7 +105,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object dyncsh1
         {
-            get { return ((object) GetValue(dyncsh1_Property)); }
+            get { return GetValue(dyncsh1_Property); }
         }
     
      public static readonly CxvPropertyDeclaration dyncsh2_Property = CxvPropertyDeclaration.Register(
@@ -118,7 +118,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object dyncsh2
         {
-            get { return ((object) GetValue(dyncsh2_Property)); }
+            get { return GetValue(dyncsh2_Property); }
         }
     
      public static readonly CxvPropertyDeclaration dyncsh3_Property = CxvPropertyDeclaration.Register(
@@ -131,7 +131,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object dyncsh3
         {
-            get { return ((object) GetValue(dyncsh3_Property)); }
+            get { return GetValue(dyncsh3_Property); }
         }
     
      public static readonly CxvPropertyDeclaration dyncsh4_Property = CxvPropertyDeclaration.Register(
@@ -144,7 +144,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object dyncsh4
         {
-            get { return ((object) GetValue(dyncsh4_Property)); }
+            get { return GetValue(dyncsh4_Property); }
         }
     
      public static readonly CxvPropertyDeclaration dynsh5_Property = CxvPropertyDeclaration.Register(
@@ -157,7 +157,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object dynsh5
         {
-            get { return ((object) GetValue(dynsh5_Property)); }
+            get { return GetValue(dynsh5_Property); }
         }
     
      /// <summary>
@@ -173,7 +173,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object dyncs5r
         {
-            get { return ((object) GetValue(dyncs5r_Property)); }
+            get { return GetValue(dyncs5r_Property); }
         }
     
      public static readonly CxvPropertyDeclaration dyncs5p_Property = CxvPropertyDeclaration.Register(
@@ -186,7 +186,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object dyncs5p
         {
-            get { return ((object) GetValue(dyncs5p_Property)); }
+            get { return GetValue(dyncs5p_Property); }
         }
     
      public static readonly CxvPropertyDeclaration dyncs5t_Property = CxvPropertyDeclaration.Register(
@@ -199,7 +199,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object dyncs5t
         {
-            get { return ((object) GetValue(dyncs5t_Property)); }
+            get { return GetValue(dyncs5t_Property); }
         }
     
      /// <summary>
@@ -216,7 +216,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object ucsh0
         {
-            get { return ((object) GetValue(ucsh0_Property)); }
+            get { return GetValue(ucsh0_Property); }
         }
     
      public static readonly CxvPropertyDeclaration ucsh1_Property = CxvPropertyDeclaration.Register(
@@ -229,7 +229,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object ucsh1
         {
-            get { return ((object) GetValue(ucsh1_Property)); }
+            get { return GetValue(ucsh1_Property); }
         }
     
      /// <summary>
@@ -246,7 +246,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object sht35
         {
-            get { return ((object) GetValue(sht35_Property)); }
+            get { return GetValue(sht35_Property); }
         }
     
      public static readonly CxvPropertyDeclaration sht4_Property = CxvPropertyDeclaration.Register(
@@ -259,7 +259,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object sht4
         {
-            get { return ((object) GetValue(sht4_Property)); }
+            get { return GetValue(sht4_Property); }
         }
     
      public static readonly CxvPropertyDeclaration traychk_Property = CxvPropertyDeclaration.Register(
@@ -272,7 +272,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object traychk
         {
-            get { return ((object) GetValue(traychk_Property)); }
+            get { return GetValue(traychk_Property); }
         }
     
      public static readonly CxvPropertyDeclaration packchk_Property = CxvPropertyDeclaration.Register(
@@ -285,7 +285,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object packchk
         {
-            get { return ((object) GetValue(packchk_Property)); }
+            get { return GetValue(packchk_Property); }
         }
     
      public static readonly CxvPropertyDeclaration trpkchk_Property = CxvPropertyDeclaration.Register(
@@ -298,7 +298,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object trpkchk
         {
-            get { return ((object) GetValue(trpkchk_Property)); }
+            get { return GetValue(trpkchk_Property); }
         }
     
      public static readonly CxvPropertyDeclaration dyncstp_Property = CxvPropertyDeclaration.Register(
@@ -311,7 +311,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object dyncstp
         {
-            get { return ((object) GetValue(dyncstp_Property)); }
+            get { return GetValue(dyncstp_Property); }
         }
     
      public static readonly CxvPropertyDeclaration dynsh4_Property = CxvPropertyDeclaration.Register(
@@ -324,7 +324,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object dynsh4
         {
-            get { return ((object) GetValue(dynsh4_Property)); }
+            get { return GetValue(dynsh4_Property); }
         }
     
      public static readonly CxvPropertyDeclaration ucsh2_Property = CxvPropertyDeclaration.Register(
@@ -337,7 +337,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object ucsh2
         {
-            get { return ((object) GetValue(ucsh2_Property)); }
+            get { return GetValue(ucsh2_Property); }
         }
     
      public static readonly CxvPropertyDeclaration contchk_Property = CxvPropertyDeclaration.Register(
@@ -350,7 +350,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
 
      public object contchk
         {
-            get { return ((object) GetValue(contchk_Property)); }
+            get { return GetValue(contchk_Property); }
         }
      
     
@@ -369,7 +369,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
             });
      public object tab0_var
         {
-            get { return ((object) GetValue(tab0_var_Property)); }
+            get { return GetValue(tab0_var_Property); }
         }
     
      /// <summary>
@@ -386,7 +386,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
             });
      public object tab1_var
         {
-            get { return ((object) GetValue(tab1_var_Property)); }
+            get { return GetValue(tab1_var_Property); }
         }
     
      /// <summary>
@@ -402,7 +402,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
             });
      public object tab2_var
         {
-            get { return ((object) GetValue(tab2_var_Property)); }
+            get { return GetValue(tab2_var_Property); }
         }
     
      /// <summary>
@@ -418,7 +418,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
             });
      public object tab3_var
         {
-            get { return ((object) GetValue(tab3_var_Property)); }
+            get { return GetValue(tab3_var_Property); }
         }
     
      /// <summary>
@@ -434,7 +434,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
             });
      public object tab4_var
         {
-            get { return ((object) GetValue(tab4_var_Property)); }
+            get { return GetValue(tab4_var_Property); }
         }
     
      /// <summary>
@@ -451,7 +451,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
             });
      public object tab5_var
         {
-            get { return ((object) GetValue(tab5_var_Property)); }
+            get { return GetValue(tab5_var_Property); }
         }
     
      /// <summary>
@@ -469,7 +469,7 @@ public class MMRadfrac_Dynam_ViewModel : MMTabPageViewModel
             });
      public object tab6_var
         {
-            get { return ((object) GetValue(tab6_var_Property)); }
+            get { return GetValue(tab6_var_Property); }
         }
 
         /// <summary>

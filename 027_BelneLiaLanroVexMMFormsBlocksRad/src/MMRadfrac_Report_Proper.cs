@@ -66,7 +66,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 				// Reads the stored STDVPROF input as a boolean. Only the word "STDVPROF" reads as
 				// true and "NOSTDVPROF" as false; an unset input yields false, so standard-volume
 				// profiles are left out by default.
-				return (object)GetValue(chkstdvol_var1_Property);
+				return GetValue(chkstdvol_var1_Property);
 			}
 		}
 		
@@ -80,7 +80,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 				// Reads PROFILE as a boolean. "PROFILE" means true and "NOPROFILE" false. Unlike
 				// most of the flags here it defaults to true, so profiles are reported until the
 				// user opts out.
-				return (object)GetValue(chkprofile_var1_Property);
+				return GetValue(chkprofile_var1_Property);
 			}
 		}
 		
@@ -93,7 +93,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 			{
 				// Reads COMPS as a boolean. "COMPS" and "NOCOMPS" are the two stored words, and an
 				// unset input reads as true.
-				return (object)GetValue(chkCOMPS_var1_Property);
+				return GetValue(chkCOMPS_var1_Property);
 			}
 		}
 		
@@ -106,7 +106,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 			{
 				// Reads ENTH as a boolean. The stored words are "ENTH" and "NOENTH", and an unset
 				// input reads as true.
-				return (object)GetValue(chkENTH_var1_Property);
+				return GetValue(chkENTH_var1_Property);
 			}
 		}
 		
@@ -119,7 +119,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 			{
 				// Reads HYDRAULIC as a boolean. The stored words are "HYDRAULIC" and
 				// "NOHYDRAULIC", and it defaults to false like STDVPROF.
-				return (object)GetValue(chkHYDRAULIC_var1_Property);
+				return GetValue(chkHYDRAULIC_var1_Property);
 			}
 		}
 		
@@ -132,7 +132,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 			{
 				// Reads SPLITS as a boolean. The stored words are "SPLITS" and "NOSPLITS", and it
 				// defaults to true.
-				return (object)GetValue(chkSPLITS_var1_Property);
+				return GetValue(chkSPLITS_var1_Property);
 			}
 		}
 		
@@ -145,7 +145,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 			{
 				// The group box is enabled only while the CC Nodes.EXTHYD test holds. The format
 				// list checks that same node, so the two always enable and disable together.
-				return (object)GetValue(MMFrame1_state_Property);
+				return GetValue(MMFrame1_state_Property);
 			}
 		}
 		
@@ -159,7 +159,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 				// Maps the two format choices onto Input.EXTHYD. The first writes "NOEXTHYD" and
 				// the second writes "EXTHYD". Its resource key names a feed-properties report even
 				// though the display text says "Include extended hydraulic properties".
-				return (object)GetValue(cboFormat_MultiMap_Property);
+				return GetValue(cboFormat_MultiMap_Property);
 			}
 		}
 	}

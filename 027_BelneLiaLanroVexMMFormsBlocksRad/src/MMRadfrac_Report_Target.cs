@@ -30,7 +30,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
 				// Each of the four options writes one word to Input.KEY_SELECT. They are, in
 				// order, "USER", "SPLIT-FRACTI", "K-VALUE" and "COMP-PROFILE". The group is
 				// enabled only while CC Nodes.TARG1 holds. No option carries a default here.
-				return (object)GetValue(ogrTarget_MultiMap_Property);
+				return GetValue(ogrTarget_MultiMap_Property);
 			}
 		}
 	}

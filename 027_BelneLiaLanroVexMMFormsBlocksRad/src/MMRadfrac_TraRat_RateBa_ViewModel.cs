@@ -112,7 +112,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                     Value = "MMComboBox5_MultiMapOption_1", 
                     Values = 
                     { 
-                        new CxvMultiMapValue() { Variable = "MMComboBox5_var1", Value = (string) "MIXED" },
+                        new CxvMultiMapValue() { Variable = "MMComboBox5_var1", Value = "MIXED" },
                         
                     }, 
                 },
@@ -123,7 +123,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                     Value = "MMComboBox5_MultiMapOption_2", 
                     Values = 
                     { 
-                        new CxvMultiMapValue() { Variable = "MMComboBox5_var1", Value = (string) "COUNTERCURRE" },
+                        new CxvMultiMapValue() { Variable = "MMComboBox5_var1", Value = "COUNTERCURRE" },
                         
                     }, 
                 },
@@ -134,7 +134,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                     Value = "MMComboBox5_MultiMapOption_3", 
                     Values = 
                     { 
-                        new CxvMultiMapValue() { Variable = "MMComboBox5_var1", Value = (string) "VPLUG" },
+                        new CxvMultiMapValue() { Variable = "MMComboBox5_var1", Value = "VPLUG" },
                         
                     }, 
                 },
@@ -145,7 +145,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                     Value = "MMComboBox5_MultiMapOption_4", 
                     Values = 
                     { 
-                        new CxvMultiMapValue() { Variable = "MMComboBox5_var1", Value = (string) "VPLUG-PAVG" },
+                        new CxvMultiMapValue() { Variable = "MMComboBox5_var1", Value = "VPLUG-PAVG" },
                         
                     }, 
                 },
@@ -156,7 +156,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                     Value = "MMComboBox5_MultiMapOption_5", 
                     Values = 
                     { 
-                        new CxvMultiMapValue() { Variable = "MMComboBox5_var1", Value = (string) "LPLUG" },
+                        new CxvMultiMapValue() { Variable = "MMComboBox5_var1", Value = "LPLUG" },
                         
                     }, 
                 },
@@ -214,7 +214,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                     Value = "MMComboBox4_MultiMapOption_1", 
                     Values = 
                     { 
-                        new CxvMultiMapValue() { Variable = "MMComboBox4_var1", Value = (string) "YES" },
+                        new CxvMultiMapValue() { Variable = "MMComboBox4_var1", Value = "YES" },
                         
                     }, 
                 },
@@ -225,7 +225,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                     Value = "MMComboBox4_MultiMapOption_2", 
                     Values = 
                     { 
-                        new CxvMultiMapValue() { Variable = "MMComboBox4_var1", Value = (string) "NO" },
+                        new CxvMultiMapValue() { Variable = "MMComboBox4_var1", Value = "NO" },
                         
                     }, 
                 },
@@ -255,7 +255,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                     Value = "MMComboBox3_MultiMapOption_1", 
                     Values = 
                     { 
-                        new CxvMultiMapValue() { Variable = "MMComboBox3_var1", Value = (string) "YES" },
+                        new CxvMultiMapValue() { Variable = "MMComboBox3_var1", Value = "YES" },
                         
                     }, 
                 },
@@ -266,7 +266,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                     Value = "MMComboBox3_MultiMapOption_2", 
                     Values = 
                     { 
-                        new CxvMultiMapValue() { Variable = "MMComboBox3_var1", Value = (string) "NO" },
+                        new CxvMultiMapValue() { Variable = "MMComboBox3_var1", Value = "NO" },
                         
                     }, 
                 },
