@@ -219,37 +219,37 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
 
             public object MMComboBox7_var1
             {
-                get { return (object)GetValue(MMComboBox7_var1_Property); }
+                get { return GetValue(MMComboBox7_var1_Property); }
             }
 
             public object MMComboBox3_var1
             {
-                get { return (object)GetValue(MMComboBox3_var1_Property); }
+                get { return GetValue(MMComboBox3_var1_Property); }
             }
 
             public object MMComboBox4_var1
             {
-                get { return (object)GetValue(MMComboBox4_var1_Property); }
+                get { return GetValue(MMComboBox4_var1_Property); }
             }
 
             public object MMTextBox3_var1
             {
-                get { return (object)GetValue(MMTextBox3_var1_Property); }
+                get { return GetValue(MMTextBox3_var1_Property); }
             }
 
             public object MMComboBox2_MultiMap
             {
-                get { return (object)GetValue(MMComboBox2_MultiMap_Property); }
+                get { return GetValue(MMComboBox2_MultiMap_Property); }
             }
 
             public object ID
             {
-                get { return (object)GetValue(ID_Property); }
+                get { return GetValue(ID_Property); }
             }
 
             public object MMTextBox2_var1
             {
-                get { return (object)GetValue(MMTextBox2_var1_Property); }
+                get { return GetValue(MMTextBox2_var1_Property); }
             }
 
             #endregion
@@ -399,37 +399,37 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
 
         public object MMFrame1_state
         {
-            get { return (object)GetValue(MMFrame1_state_Property); }
+            get { return GetValue(MMFrame1_state_Property); }
         }
 
         public object MMComboBox5_MultiMap
         {
-            get { return (object)GetValue(MMComboBox5_MultiMap_Property); }
+            get { return GetValue(MMComboBox5_MultiMap_Property); }
         }
 
         public object MMLBUText10_var1
         {
-            get { return (object)GetValue(MMLBUText10_var1_Property); }
+            get { return GetValue(MMLBUText10_var1_Property); }
         }
 
         public object MMComboBox6_MultiMap
         {
-            get { return (object)GetValue(MMComboBox6_MultiMap_Property); }
+            get { return GetValue(MMComboBox6_MultiMap_Property); }
         }
 
         public object MMComboBox1_var1
         {
-            get { return (object)GetValue(MMComboBox1_var1_Property); }
+            get { return GetValue(MMComboBox1_var1_Property); }
         }
 
         public object cmdAddVar_var1
         {
-            get { return (object)GetValue(cmdAddVar_var1_Property); }
+            get { return GetValue(cmdAddVar_var1_Property); }
         }
 
         public object grdScMeth_GridData
         {
-            get { return (object)GetValue(grdScMeth_GridData_Property); }
+            get { return GetValue(grdScMeth_GridData_Property); }
         }
 
         #endregion

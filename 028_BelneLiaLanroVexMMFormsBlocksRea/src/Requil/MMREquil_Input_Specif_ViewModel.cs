@@ -63,7 +63,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(spcSpec1_Property);
+                return this.GetValue(spcSpec1_Property);
             }
         }
 
@@ -71,7 +71,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(spcSpec1_Temp_Property);
+                return this.GetValue(spcSpec1_Temp_Property);
             }
         }
 
@@ -79,7 +79,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(spcSpec1_Pres_Property);
+                return this.GetValue(spcSpec1_Pres_Property);
             }
         }
 
@@ -87,7 +87,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(spcSpec1_Vfrac_Property);
+                return this.GetValue(spcSpec1_Vfrac_Property);
             }
         }
 
@@ -95,7 +95,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(spcSpec1_Duty_Property);
+                return this.GetValue(spcSpec1_Duty_Property);
             }
         }
 
@@ -103,7 +103,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(cboSpecOpt_var1_Property);
+                return this.GetValue(cboSpecOpt_var1_Property);
             }
         }
 
@@ -111,7 +111,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(cboSpecOpt_var2_Property);
+                return this.GetValue(cboSpecOpt_var2_Property);
             }
         }
 
@@ -119,7 +119,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(cboSpecOpt_AdvCollection1_Property);
+                return this.GetValue(cboSpecOpt_AdvCollection1_Property);
             }
         }
 
@@ -127,7 +127,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(cboSpecOpt_AdvCollection2_Property);
+                return this.GetValue(cboSpecOpt_AdvCollection2_Property);
             }
         }
 
@@ -209,7 +209,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(cboSpecOpt_MultiMap_Property);
+                return this.GetValue(cboSpecOpt_MultiMap_Property);
             }
         }
 
@@ -217,7 +217,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(lbtu_Temp_Display_Property);
+                return this.GetValue(lbtu_Temp_Display_Property);
             }
         }
 
@@ -225,7 +225,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(lbtu_Pres_Display_Property);
+                return this.GetValue(lbtu_Pres_Display_Property);
             }
         }
 
@@ -233,7 +233,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(lbtu_Duty_Display_Property);
+                return this.GetValue(lbtu_Duty_Display_Property);
             }
         }
 
@@ -241,7 +241,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(lbtu_VFrac_Display_Property);
+                return this.GetValue(lbtu_VFrac_Display_Property);
             }
         }
 
@@ -249,7 +249,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Requil
         {
             get
             {
-                return (object)this.GetValue(cboValPhase_MultiMap_Property);
+                return this.GetValue(cboValPhase_MultiMap_Property);
             }
         }
 

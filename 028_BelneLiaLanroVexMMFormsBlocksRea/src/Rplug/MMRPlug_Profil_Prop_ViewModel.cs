@@ -169,7 +169,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rplug
                 {
                     // Every space becomes a line break, so "Reformer Depth" shows as two lines.
                     // Two spaces in a row give a blank line between words.
-                    return ((string)value.ToString().Replace(" ", "\n"));
+                    return value.ToString().Replace(" ", "\n");
                 }
 
             }
