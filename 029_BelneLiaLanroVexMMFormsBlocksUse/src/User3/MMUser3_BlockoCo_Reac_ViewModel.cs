@@ -28,7 +28,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
                 CreateNewTitle = "New Reaction Set",
                 CreateNewTitleResourceKey = "MMUser3_BlockoCo_Reac_ViewModel__CxvVariableProperty_CreateNewTitle_New_Reaction_Set",
                 CreateNewPrefix = "R-"
-            }); public object lstpRxnSet_rxnid { get { return (object)GetValue(lstpRxnSet_rxnid_Property); } } 
+            }); public object lstpRxnSet_rxnid { get { return GetValue(lstpRxnSet_rxnid_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
         #endregion

@@ -18,7 +18,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.BKOP"
-            }); public object bkop { get { return (object)GetValue(bkop_Property); } } 
+            }); public object bkop { get { return GetValue(bkop_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -33,7 +33,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.BKOP2"
-            }); public object bkop2 { get { return (object)GetValue(bkop2_Property); } } 
+            }); public object bkop2 { get { return GetValue(bkop2_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -44,7 +44,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.ENTBLKPR"
-            }); public object prop_e { get { return (object)GetValue(prop_e_Property); } } 
+            }); public object prop_e { get { return GetValue(prop_e_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -59,7 +59,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.ENTBLKSI"
-            }); public object simul_e { get { return (object)GetValue(simul_e_Property); } } 
+            }); public object simul_e { get { return GetValue(simul_e_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -73,7 +73,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.ENTBLKDG"
-            }); public object diag_e { get { return (object)GetValue(diag_e_Property); } } 
+            }); public object diag_e { get { return GetValue(diag_e_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -88,7 +88,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.ENTBLKRP"
-            }); public object rep1_e { get { return (object)GetValue(rep1_e_Property); } } 
+            }); public object rep1_e { get { return GetValue(rep1_e_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -103,7 +103,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.ENTBRP"
-            }); public object rep2_e { get { return (object)GetValue(rep2_e_Property); } } 
+            }); public object rep2_e { get { return GetValue(rep2_e_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -114,7 +114,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.ENTPRP"
-            }); public object prpset_e { get { return (object)GetValue(prpset_e_Property); } } 
+            }); public object prpset_e { get { return GetValue(prpset_e_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -128,7 +128,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.ENTIPT"
-            }); public object entitp { get { return (object)GetValue(entitp_Property); } } 
+            }); public object entitp { get { return GetValue(entitp_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -142,7 +142,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.ENTADD"
-            }); public object entadd { get { return (object)GetValue(entadd_Property); } } 
+            }); public object entadd { get { return GetValue(entadd_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -157,7 +157,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.ENTEOMOD"
-            }); public object entmod { get { return (object)GetValue(entmod_Property); } } 
+            }); public object entmod { get { return GetValue(entmod_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -171,7 +171,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.EODEF"
-            }); public object eodef { get { return (object)GetValue(eodef_Property); } } 
+            }); public object eodef { get { return GetValue(eodef_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -185,7 +185,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.EOENT"
-            }); public object eoent { get { return (object)GetValue(eoent_Property); } } 
+            }); public object eoent { get { return GetValue(eoent_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -200,7 +200,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvParameterProperty()
             {
                 Parameter = "varno"
-            }); public object varno { get { return (object)GetValue(varno_Property); } } 
+            }); public object varno { get { return GetValue(varno_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -214,7 +214,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.ENTREC"
-            }); public object entrec { get { return (object)GetValue(entrec_Property); } } 
+            }); public object entrec { get { return GetValue(entrec_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
 
@@ -228,7 +228,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
             new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty()
             {
                 DataPath = "@main.CC Nodes.ENTINT"
-            }); public object entint { get { return (object)GetValue(entint_Property); } } 
+            }); public object entint { get { return GetValue(entint_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #endregion
         #endregion
@@ -250,7 +250,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
                 {
                     "@prop_e",
                 },
-            }); public object tab0_var { get { return (object)GetValue(tab0_var_Property); } } 
+            }); public object tab0_var { get { return GetValue(tab0_var_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #region Local views
 
@@ -272,7 +272,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
                     "@entint",
                     "@simul_e",
                 },
-            }); public object tab1_var { get { return (object)GetValue(tab1_var_Property); } } 
+            }); public object tab1_var { get { return GetValue(tab1_var_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #region Local views
 
@@ -293,7 +293,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
                 {
                     "@diag_e",
                 },
-            }); public object tab2_var { get { return (object)GetValue(tab2_var_Property); } } 
+            }); public object tab2_var { get { return GetValue(tab2_var_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #region Local views
 
@@ -316,7 +316,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
                     "@entitp",
                     "@entmod",
                 },
-            }); public object tab3_var { get { return (object)GetValue(tab3_var_Property); } } 
+            }); public object tab3_var { get { return GetValue(tab3_var_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #region Local views
 
@@ -341,7 +341,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
                 {
                     "@eoent",
                 },
-            }); public object tab4_var { get { return (object)GetValue(tab4_var_Property); } } 
+            }); public object tab4_var { get { return GetValue(tab4_var_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #region Local views
 
@@ -363,7 +363,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
                     "@rep1_e",
                     "@rep2_e",
                 },
-            }); public object tab5_var { get { return (object)GetValue(tab5_var_Property); } } 
+            }); public object tab5_var { get { return GetValue(tab5_var_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #region Local views
 
@@ -384,7 +384,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
                 {
                     "@entrec",
                 },
-            }); public object tab6_var { get { return (object)GetValue(tab6_var_Property); } } 
+            }); public object tab6_var { get { return GetValue(tab6_var_Property); } } 
 #pragma warning restore CS0109 // member does not hide an accessible member; new keyword not required
         #region Local views
 
