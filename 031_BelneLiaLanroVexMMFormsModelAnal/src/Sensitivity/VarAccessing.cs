@@ -309,8 +309,7 @@ namespace BelneLia.LanroVex.MMForms.ModelAnalysis.Sensitivity
         {
             // The path is composed as basePath.typeName.row, e.g. "X.VARYBLOCK.1", and its "value"
             // attribute is read as text.
-            var value = CxsConverter.ValueToString( viewModel.ExpandDataPathAndGet( $"{basePath}.{typeName}.{row}", "value" ) );
-            return value;
+            return CxsConverter.ValueToString( viewModel.ExpandDataPathAndGet( $"{basePath}.{typeName}.{row}", "value" ) );
         }
 
         /// <summary>
