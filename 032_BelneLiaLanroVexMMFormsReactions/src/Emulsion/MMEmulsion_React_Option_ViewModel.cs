@@ -22,7 +22,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Emulsion
         /// </summary>
         public object chkGelEff_var1
         {
-            get { return (object)GetValue(chkGelEff_var1_Property); }
+            get { return GetValue(chkGelEff_var1_Property); }
         }
         /// <summary>
         /// Maximum flash iterations; the spin box enforces a minimum of 0 and shows an empty value
@@ -35,7 +35,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Emulsion
                                                                                           });
         public object spnMaxit_display
         {
-            get { return (object)GetValue(spnMaxit_display_Property); }
+            get { return GetValue(spnMaxit_display_Property); }
         }
         /// <summary>
         /// Flash tolerance; the edit control does not check the value range, so any number entered
@@ -48,7 +48,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Emulsion
                                                                                           });
         public object lbtuTol_display
         {
-            get { return (object)GetValue(lbtuTol_display_Property); }
+            get { return GetValue(lbtuTol_display_Property); }
         }
     }
 }

@@ -307,91 +307,91 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Reactdistil
         {
             get
             {
-                return (object)GetValue(lbtuDelta_delt_Property);
+                return GetValue(lbtuDelta_delt_Property);
             }
         }
         public object cboR_D_KBASIS_MultiMap
         {
             get
             {
-                return (object)GetValue(cboR_D_KBASIS_MultiMap_Property);
+                return GetValue(cboR_D_KBASIS_MultiMap_Property);
             }
         }
         public object cboPhase_MultiMap
         {
             get
             {
-                return (object)GetValue(cboPhase_MultiMap_Property);
+                return GetValue(cboPhase_MultiMap_Property);
             }
         }
         public object fraKeq_state
         {
             get
             {
-                return (object)GetValue(fraKeq_state_Property);
+                return GetValue(fraKeq_state_Property);
             }
         }
         public object lbtuA_a
         {
             get
             {
-                return (object)GetValue(lbtuA_a_Property);
+                return GetValue(lbtuA_a_Property);
             }
         }
         public object lbtuB_b
         {
             get
             {
-                return (object)GetValue(lbtuB_b_Property);
+                return GetValue(lbtuB_b_Property);
             }
         }
         public object lbtuC_c
         {
             get
             {
-                return (object)GetValue(lbtuC_c_Property);
+                return GetValue(lbtuC_c_Property);
             }
         }
         public object lbtuD_d
         {
             get
             {
-                return (object)GetValue(lbtuD_d_Property);
+                return GetValue(lbtuD_d_Property);
             }
         }
         public object ogrKeq_MultiMap
         {
             get
             {
-                return (object)GetValue(ogrKeq_MultiMap_Property);
+                return GetValue(ogrKeq_MultiMap_Property);
             }
         }
         public object strEquil_var2
         {
             get
             {
-                return (object)GetValue(strEquil_var2_Property);
+                return GetValue(strEquil_var2_Property);
             }
         }
         public object strEquil_var3
         {
             get
             {
-                return (object)GetValue(strEquil_var3_Property);
+                return GetValue(strEquil_var3_Property);
             }
         }
         public object strEquil_var4
         {
             get
             {
-                return (object)GetValue(strEquil_var4_Property);
+                return GetValue(strEquil_var4_Property);
             }
         }
         public object strEquil_var1
         {
             get
             {
-                return (object)GetValue(strEquil_var1_Property);
+                return GetValue(strEquil_var1_Property);
             }
         }
         /// <summary>
