@@ -31,7 +31,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox1_var1_Property);
+                return GetValue(MMComboBox1_var1_Property);
             }
         }
 
@@ -47,7 +47,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox59_var1_Property);
+                return GetValue(MMComboBox59_var1_Property);
             }
         }
 
@@ -63,7 +63,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox88_1_var1_Property);
+                return GetValue(MMComboBox88_1_var1_Property);
             }
         }
 
@@ -79,7 +79,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox84_var1_Property);
+                return GetValue(MMComboBox84_var1_Property);
             }
         }
 
@@ -95,7 +95,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox18_15_var1_Property);
+                return GetValue(MMComboBox18_15_var1_Property);
             }
         }
 
@@ -111,7 +111,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox82_var1_Property);
+                return GetValue(MMComboBox82_var1_Property);
             }
         }
 
@@ -127,7 +127,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox81_var1_Property);
+                return GetValue(MMComboBox81_var1_Property);
             }
         }
 
@@ -143,7 +143,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox73_var1_Property);
+                return GetValue(MMComboBox73_var1_Property);
             }
         }
 
@@ -159,7 +159,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox87_0_var1_Property);
+                return GetValue(MMComboBox87_0_var1_Property);
             }
         }
 
@@ -175,7 +175,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox86_var1_Property);
+                return GetValue(MMComboBox86_var1_Property);
             }
         }
 
@@ -191,7 +191,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox11_var1_Property);
+                return GetValue(MMComboBox11_var1_Property);
             }
         }
 
@@ -207,7 +207,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox12_var1_Property);
+                return GetValue(MMComboBox12_var1_Property);
             }
         }
 
@@ -223,7 +223,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox13_var1_Property);
+                return GetValue(MMComboBox13_var1_Property);
             }
         }
 
@@ -239,7 +239,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox14_var1_Property);
+                return GetValue(MMComboBox14_var1_Property);
             }
         }
 
@@ -255,7 +255,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox15_var1_Property);
+                return GetValue(MMComboBox15_var1_Property);
             }
         }
 
@@ -271,7 +271,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
         {
             get
             {
-                return (object)GetValue(MMComboBox16_var1_Property);
+                return GetValue(MMComboBox16_var1_Property);
             }
         }
 
