@@ -129,9 +129,8 @@ namespace BelneLia.LanroVex.MolecularDrawing.Adorners
             Matrix mtxR1 = new RotateTransform(angle).Value;
             Vector temp = mtxR1.Transform(vector);
             temp = temp * calcLen / temp.Length;
-            Point reval = sp + temp;
 
-            return reval;
+            return sp + temp;
         }
     }
 }

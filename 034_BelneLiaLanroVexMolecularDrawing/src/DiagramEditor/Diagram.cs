@@ -3131,8 +3131,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor
         private bool HasPrimitiveContextMenuOf(DiagramPrimitiveContextMenuOption primitiveContextMenuOption)
         {
             // Every bit of the requested option must be set in PrimitiveContextMenuOption.
-            var hasFlag = (PrimitiveContextMenuOption & primitiveContextMenuOption) == primitiveContextMenuOption;
-            return hasFlag;
+            return (PrimitiveContextMenuOption & primitiveContextMenuOption) == primitiveContextMenuOption;
         }
 
         private static void EnsureSeparator(ContextMenu menu)

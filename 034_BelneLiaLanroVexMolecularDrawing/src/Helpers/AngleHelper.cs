@@ -668,8 +668,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.Helpers
             else
             {
                 Point h1 = GetCenterAngledPosition(position, finishedVectors[0], finishedVectors[1], length);
-                Point h2 = position + (position - h1);
-                return h2;
+                return position + (position - h1);
             }
         }
 

@@ -1086,8 +1086,7 @@ namespace BelneLia.LanroVex.MolecularDrawing.DiagramEditor.Helpers
             // Rect.Empty.
             if (right >= left && bottom >= top)
             {
-                Rect rect = new Rect(left, top, right - left, bottom - top);
-                return rect;
+                return new Rect(left, top, right - left, bottom - top);
             }
 
             return Rect.Empty;
