@@ -953,9 +953,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StringEqual(SizeProvider* _Left, sbyte* _Right)
     {
-        bool result = StringEqualsCString(_Left, _Right);
-
-        return result;
+        return StringEqualsCString(_Left, _Right);
     }
     internal static unsafe sbyte* GetCharIteratorTarget(NativeCharIterator* self)
     {

@@ -22,8 +22,7 @@ namespace BelneLia.LanroVex.UnmanagedWrapper
         public unsafe static string GetShellSettingsFile()
         {
             sbyte* retunString = Module1.GRGetShellSettingsFile();
-            string res = new string(retunString);
-            return res;
+            return new string(retunString);
 
         }
 
