@@ -447,8 +447,7 @@ namespace BelneLia.ASWXL
 		public IMessageCtrl AsyncProcessMessage(IMessage msg, IMessageSink replySink)
 		{
 			// Async messages are just passed on
-			IMessageCtrl mc = NextSink.AsyncProcessMessage(msg, replySink);
-			return mc;
+			return NextSink.AsyncProcessMessage(msg, replySink);
 		}
 
 		#endregion

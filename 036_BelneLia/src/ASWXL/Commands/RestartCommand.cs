@@ -64,8 +64,7 @@ namespace BelneLia.ASWXL.Commands
                 return false;
             }
 
-			bool ret = simulation.CanRestart();
-			return ret;
+			return simulation.CanRestart();
         }
 
 		/// <summary>

@@ -44,8 +44,7 @@ namespace BelneLia.ASWXL.Commands
             if (!simobj.Active)
                 return false;
 
-            bool retVal = simobj.CanInitialize();
-            return retVal;
+            return simobj.CanInitialize();
         }
 
         public override void Execute()

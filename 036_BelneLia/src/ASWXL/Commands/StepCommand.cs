@@ -62,8 +62,7 @@ namespace BelneLia.ASWXL.Commands
             }
             // Auto-solving mode is not excluded here, unlike RunIfReadyCommand; step availability
             // rests entirely on CanStep.
-            bool bEnabled = ActiveSimulation.CanStep();
-            return bEnabled;
+            return ActiveSimulation.CanStep();
         }
         public override bool CanExecute()
         {

@@ -1037,8 +1037,7 @@ namespace BelneLia.ASWXL.Data
 		    ModelVariableController modelController = Owner.ModelVariableController;
 			IVariable variable = modelController.GetVariable(iModelVariableID);
 		    // The variable is resolved to its CxsNode through IServiceProvider.
-		    CxsNode node = (variable as IServiceProvider).GetService(typeof (CxsNode)) as CxsNode;
-			return node;
+		    return (variable as IServiceProvider).GetService(typeof (CxsNode)) as CxsNode;
 		}
 		
 		// Wrapper

@@ -1212,8 +1212,7 @@ namespace BelneLia.ASWXL.Data
         {
             List<int> ids = new List<int>();
             List<IVariable> vars = new List<IVariable>();
-            bool scenarioInputsOK = CheckScenarioInputLimits(scenarioTableId, true, true, null, ids, vars, showMsgToUser, logOutOfRangeErrors);
-            return scenarioInputsOK;
+            return CheckScenarioInputLimits(scenarioTableId, true, true, null, ids, vars, showMsgToUser, logOutOfRangeErrors);
         }
 
         /// <summary>
@@ -1225,8 +1224,7 @@ namespace BelneLia.ASWXL.Data
             List<IVariable> vars = new List<IVariable>();
             List<int> specifiedIDs = new List<int>();
             specifiedIDs.Add(rowToCheck);
-            bool scenarioInputsOK = CheckScenarioInputLimits(scenarioTableId, false, false, specifiedIDs, null, null, showMsgToUser, logOutOfRangeErrors);
-            return scenarioInputsOK;
+            return CheckScenarioInputLimits(scenarioTableId, false, false, specifiedIDs, null, null, showMsgToUser, logOutOfRangeErrors);
         }
 
         /// <summary>

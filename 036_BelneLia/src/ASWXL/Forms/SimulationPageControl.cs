@@ -1600,8 +1600,7 @@ namespace BelneLia.ASWXL.Forms
                     map = _enumDescMaps[this.EnumType];
                 if (map == null)
                     return base.GetStandardValues(context);
-                TypeConverter.StandardValuesCollection rtn = new TypeConverter.StandardValuesCollection(map.EnumStdValues);
-                return rtn;
+                return new TypeConverter.StandardValuesCollection(map.EnumStdValues);
             }
 
             /// <summary>

@@ -536,8 +536,7 @@ namespace BelneLia.ASWXL.Forms {
 		#endregion
 
 		protected Workbook getWorkBook() {
-			Workbook wb = ActiveWorkbook;
-			return wb;
+			return ActiveWorkbook;
 		}
 
 		/// <summary>
