@@ -438,9 +438,7 @@ namespace Belnelia.BELRELIO.Attribute
         /// <exclude />
         private bool AttributeValuesExist(RdbmsUpdateController updateController, IDeleteItemAt changedObj)
         {
-            bool result = false;
-
-            return result;
+            return false;
         }
         /// <exclude />
         protected override void DeleteObject(RdbmsUpdateController updateController, IDeleteItemAt changedObj)
