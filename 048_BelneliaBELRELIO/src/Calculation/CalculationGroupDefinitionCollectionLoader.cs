@@ -72,8 +72,7 @@ namespace Belnelia.BELRELIO.Calculation
         {
             // The builder comes from the target repository, so the built items belong to that
             // repository.
-            IRepositoryItemBuilder builder = repositoryTarget.CreateBuilder(typeof(ICalculationGroupDefinition));
-            return builder;
+            return repositoryTarget.CreateBuilder(typeof(ICalculationGroupDefinition));
         }
         #endregion
 

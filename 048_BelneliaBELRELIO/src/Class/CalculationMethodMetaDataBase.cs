@@ -519,9 +519,8 @@ namespace Belnelia.BELRELIO.Class
             int charCount =  encoding.GetCharCount(utf8EncodedData, 0, length);
             char[] decodedChars = new char[charCount];
             encoding.GetDecoder().GetChars( utf8EncodedData, 0, length, decodedChars,0);
-            string result = new string(decodedChars);
 
-            return result;
+            return new string(decodedChars);
 		}
 		#endregion
 

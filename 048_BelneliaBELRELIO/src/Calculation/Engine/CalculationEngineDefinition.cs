@@ -112,9 +112,7 @@ namespace Belnelia.BELRELIO.Calculation.Engine
 
 		public	override	bool		ValidateElement( IQueryProcessor queryProcessor, IIdentifierFactory identifierFactory, IValidationEventListener listener)
 		{
-			bool retVal = base.ValidateElement (queryProcessor, identifierFactory, listener);
-
-			return retVal; 
+			return base.ValidateElement (queryProcessor, identifierFactory, listener);
 		}
         
 		#region ICalculationEngineDefinition Members
