@@ -184,8 +184,7 @@ namespace Belnelia.BELRELIO.Document
         /// </summary>
         public virtual string TransformDocument(string inputDocument, string xslt)
         {
-            string returnValue = DoXsltTransform(inputDocument, xslt);
-            return returnValue;
+            return DoXsltTransform(inputDocument, xslt);
         }
 
         #endregion
@@ -251,8 +250,7 @@ namespace Belnelia.BELRELIO.Document
             // The false argument turns off the byte order mark for encoding; GetString does not
             // strip a BOM that is present in the bytes.
             UTF8Encoding encoding = new UTF8Encoding(false);
-            string strValue = encoding.GetString(characters);
-            return strValue;
+            return encoding.GetString(characters);
         }
 	}
 }
