@@ -88,9 +88,7 @@ namespace Belnelia.BELRELIO.Equipment
 		/// <returns></returns>
 		public override bool ValidateElement(IQueryProcessor queryProcessor, IIdentifierFactory identifierFactory, IValidationEventListener listener)
 		{
-			bool result = base.ValidateElement(queryProcessor, identifierFactory, listener);
-			
-			return result;
+			return base.ValidateElement(queryProcessor, identifierFactory, listener);
 		}
 		
 		#endregion
