@@ -264,9 +264,7 @@ namespace Belnelia.BELRELIO.WinFormsAdmin {
 				// Every read rebuilds the settings from the current state of the controls.
 				this.GatherSettings();
 
-				Settings allSettings = this.BuildSettings();
-
-				return allSettings;
+				return this.BuildSettings();
 			}
 		}
 
