@@ -50,8 +50,7 @@ namespace Belnelia.BELRELIO.WorkspaceAdmin
 		{
 			// The next publication time is the earliest later change of a row with Status and
 			// Approved both '2'. When none exists, TimeEnd of the current row is used.
-			string nextPublishedTime = "case \r\n          when (Select min(vh.LastChangedDateTime) from AtBelrelioVersionHist vh where vh.LastChangedDateTime > T2.LastChangedDateTime and vh.Status = '2' and vh.Approved = '2') is null then T2.TimeEnd\r\n          else (Select min(vh.LastChangedDateTime) from AtBelrelioVersionHist vh where vh.LastChangedDateTime > T2.LastChangedDateTime and vh.Status = '2' and vh.Approved = '2')\r\n          end as NextPublishedTime";
-			return nextPublishedTime;
+			return "case \r\n          when (Select min(vh.LastChangedDateTime) from AtBelrelioVersionHist vh where vh.LastChangedDateTime > T2.LastChangedDateTime and vh.Status = '2' and vh.Approved = '2') is null then T2.TimeEnd\r\n          else (Select min(vh.LastChangedDateTime) from AtBelrelioVersionHist vh where vh.LastChangedDateTime > T2.LastChangedDateTime and vh.Status = '2' and vh.Approved = '2')\r\n          end as NextPublishedTime";
 		}
 
 		protected override void GetSqlInfo(string viewType, List<string> columnNames, List<string> joins)
