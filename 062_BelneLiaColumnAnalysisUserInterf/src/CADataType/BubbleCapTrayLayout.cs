@@ -24,8 +24,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
                 return false;
             }
 
-            bool equal = this.BubbleCap.Equals(comp.BubbleCap);
-            return equal;
+            return this.BubbleCap.Equals(comp.BubbleCap);
         }
 
         /// <summary>

@@ -1245,8 +1245,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         internal bool IsMaxPresCalcuated()
         {
             List<double> xArray, upperyArray;
-            var isFull = this.GetMaxPressureDropCurve(out xArray, out upperyArray);
-            return isFull;
+            return this.GetMaxPressureDropCurve(out xArray, out upperyArray);
         }
 
         internal bool IsUltimateCalcuated()

@@ -734,9 +734,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
             double digits = Math.Floor(Math.Log10(Math.Abs(d)));
             double scale = Math.Pow(10, digits + 1);
 
-            var tmp = scale * Math.Round(d / scale, significantFigure);
-
-            return tmp;
+            return scale * Math.Round(d / scale, significantFigure);
         }
 
     }
