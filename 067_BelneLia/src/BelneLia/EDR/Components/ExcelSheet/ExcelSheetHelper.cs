@@ -181,9 +181,7 @@ namespace BelneLia.EDR.Components.ExcelSheet
                 return null;
             };
 
-            Dictionary<string, string> result = new Dictionary<string, string>();
-            
-            return result;
+            return new Dictionary<string, string>();
         }
 
         /// <summary>
@@ -216,9 +214,7 @@ namespace BelneLia.EDR.Components.ExcelSheet
                 return null;
             }
 
-            List<object> variableCells = new List<object>();
-
-            return variableCells;
+            return new List<object>();
         }
 
         public static void ClearHighLightCells(object sheet, List<object> highLightCells)
