@@ -213,8 +213,7 @@ namespace BelneLia.EDR.Components.Print
         public static double ConvertDotsToPixels(double dots)
         {
             // One hundredth of an inch is 0.96 WPF pixels, e.g. 100 becomes 96.
-            var pixels = dots * 0.96;
-            return pixels;
+            return dots * 0.96;
         }
 
         /// <summary>
