@@ -69,8 +69,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
                     FormKey = formKey;
                     if (FormViewModelBase.FormEnabledStatus[app].ContainsKey(formKey))
                     {
-                        var status = FormViewModelBase.FormEnabledStatus[app][formKey];
-                        return status;
+                        return FormViewModelBase.FormEnabledStatus[app][formKey];
                     }
                 }
             }

@@ -107,9 +107,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
             if (control == null)
                 return null;
 
-            UIPropertyItem item = new UIPropertyItem(control);
-
-            return item;
+            return new UIPropertyItem(control);
         }
 
         /// <summary>
@@ -120,9 +118,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
             if (control == null) return null;
             if (control is EDREditViewModel || control is EDRComboBoxViewModel || control is EDRMaterialViewModel || control is EDRPQEditViewModel)
             {
-                UIPropertyItem item = new UIPropertyItem(control);
-
-                return item;
+                return new UIPropertyItem(control);
             }
 
             return null;
@@ -135,9 +131,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         {
             if (isGrid)
             {
-                UIPropertyItem item = new UIPropertyItem(status, isGrid);
-
-                return item;
+                return new UIPropertyItem(status, isGrid);
             }
 
             return null;

@@ -627,8 +627,7 @@ namespace BelneLia.EDR.Infrastructure.CommonTools
         {
             // This formats 0.1 in the current culture and removes the digits, leaving only the
             // decimal separator, for example "." or ",".
-            string decimalSymbol = (0.1).ToString().Replace("0", string.Empty).Replace("1", string.Empty);
-            return decimalSymbol;
+            return (0.1).ToString().Replace("0", string.Empty).Replace("1", string.Empty);
         }
         #endregion
     }

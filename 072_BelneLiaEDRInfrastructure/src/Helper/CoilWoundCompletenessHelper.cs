@@ -206,8 +206,7 @@ namespace BelneLia.EDR.Infrastructure.Helper
             }
 
             //if both shell and tube sides are populated return true
-            bool complete = TubeSideIncluded && ShellSideIncluded;
-            return complete;
+            return TubeSideIncluded && ShellSideIncluded;
         }
     }
 }
