@@ -359,8 +359,7 @@ namespace BelneLia.EDR.Modules.GeneralScreens
 
         public IEnumerable<FrameworkElement> GeneratePrintPages(Size availablePrintSize)
         {
-            IEnumerable<FrameworkElement> pages = null;
-            return pages;
+            return null;
         }
 
     }
