@@ -1606,8 +1606,7 @@ namespace BelneLia.EDR.Modules.NewCost.ViewModels
         /// <returns> Indicates whether the command can be executed.</returns>
         private bool CanExecuteSave(object args)
         {
-            bool result = this._canSave;
-            return result;
+            return this._canSave;
         }
 
         /// <summary>
