@@ -257,8 +257,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface
         {
             // "0.1" formats as "0.1" or "0,1" depending on culture; removing the digits leaves
             // only the separator.
-            string systemSymbol = (0.1).ToString().Replace("0", string.Empty).Replace("1", string.Empty);
-            return systemSymbol;
+            return (0.1).ToString().Replace("0", string.Empty).Replace("1", string.Empty);
         }
 
         private static Regex _validDoubleRegex = null;

@@ -142,8 +142,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface.ApplicationWrapper
         private bool IsHysysBk(string casefile)
         {
             var extension = Path.GetExtension(casefile);
-            var result = extension.StartsWith(".bk") && extension != ".bkp";
-            return result;
+            return extension.StartsWith(".bk") && extension != ".bkp";
         }
 
         /// <summary>
