@@ -891,9 +891,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
         /// </summary>
         private string[] GetTopicList(string topic)
         {
-            string[] retVal = topic.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
-
-            return retVal;
+            return topic.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         /// <summary>

@@ -423,8 +423,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
         /// <returns></returns>
         public ActiveSubscribeTopics GetActiveSubscribeTopics()
         {
-            var results = new ActiveSubscribeTopics();
-            return results;
+            return new ActiveSubscribeTopics();
         }
 
         /// <summary>
