@@ -465,8 +465,7 @@ namespace Belnelia.Enterprise.Integration.Logging
          System.ServiceModel.Channels.Binding binding = CreateTcpBinding();
          EndpointAddress ea = new EndpointAddress(endpoint);
          
-         EnterpriseLoggingServiceClient loggingClient = new EnterpriseLoggingServiceClient(binding, ea);
-         return loggingClient;
+         return new EnterpriseLoggingServiceClient(binding, ea);
       }
 
       /// <summary>
@@ -483,8 +482,7 @@ namespace Belnelia.Enterprise.Integration.Logging
          try
          {
             loggingClient = GetLoggingServiceClient();
-            belnelia.Enterprise.Integration.Logging.Service.LogEntries results = loggingClient.SearchEntries(criteria);
-            return results;
+            return loggingClient.SearchEntries(criteria);
          }
          finally
          {
