@@ -801,8 +801,7 @@ namespace Belnelia.Enterprise.Repository
 					break;
 				}
 			}
-			Identity theItem = new Identity(id,guid,name);
-			return theItem;
+			return new Identity(id,guid,name);
 		}
 
 		/// <summary>

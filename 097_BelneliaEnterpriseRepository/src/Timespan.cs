@@ -177,8 +177,7 @@ namespace Belnelia.Enterprise.Repository
 			// no old element.
 			if (elements.Length == 0)
 			{
-				ITimespanElementChange[] afterChanges = new TimespanElementChange[] { new TimespanElementChange(null, (ITimespanElement[])newTimespan.Elements.Clone()) };
-				return afterChanges;
+				return new TimespanElementChange[] { new TimespanElementChange(null, (ITimespanElement[])newTimespan.Elements.Clone()) };
 			}
 			else if (newTimespan.Elements.Length == 0)
 			{

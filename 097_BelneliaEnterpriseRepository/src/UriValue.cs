@@ -468,13 +468,11 @@ namespace Belnelia.Enterprise.Repository
             // evaluated again in that case, repeating all lookups.
             try
             {
-                Uri absoluteUri = new Uri(this.EvaluateBaseString);
-                return absoluteUri;
+                return new Uri(this.EvaluateBaseString);
             }
             catch
             {
-                Uri relativeUri = new Uri(this.EvaluateBaseString, UriKind.Relative);
-                return relativeUri;
+                return new Uri(this.EvaluateBaseString, UriKind.Relative);
             }
         }
 
