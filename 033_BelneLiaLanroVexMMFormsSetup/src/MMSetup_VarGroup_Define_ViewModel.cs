@@ -464,7 +464,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
 		};
 		private const int HAP_DISABLED = 4096;
 		private const int HAP_ENABLED = 8192;
-		private double _lineWeight = 3.0;
+		private double _lineWeight = DEFAULT_LINE_WEIGHT;
 		private Color _lineColor = Colors.Black;
 		private CxvPropertyWatch _watcher = new CxvPropertyWatch();
 		private bool _isBlockActive = true;
@@ -1962,7 +1962,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
 			if (string.IsNullOrEmpty(CxsConverter.ValueToString(base.ResolveViewPropertyPath("format_var.Value", this._formatWatch))))
 			{
 				this._colorIndex = 0;
-				this._lineWeight = 3.0;
+				this._lineWeight = DEFAULT_LINE_WEIGHT;
 				this.LineStyle = 0;
 				this.LineColor = MMSetup_VarGroup_Define_ViewModel._definedColors[this._colorIndex];
 			}
@@ -2078,11 +2078,11 @@ namespace BelneLia.LanroVex.MMForms.Setup
 				this.statusWatch.PropertyDependencyChanged -= new EventHandler(this.statusWatch_PropertyDependencyChanged);
 				this.statusWatch.Clear();
 				int? num = CxsConverter.ValueToInt32(base.ExpandDataPathAndGet("@main", "status_code", null, this.statusWatch));
-				if (num != null && ((num.Value & 8192) != 0))
+				if (num != null && ((num.Value & HAP_ENABLED) != 0))
 				{
 					this._isBlockActive = true;
 				}
-				else if (num != null && ((num.Value & 4096) != 0))
+				else if (num != null && ((num.Value & HAP_DISABLED) != 0))
 				{
 					this._isBlockActive = false;
 				}
@@ -2848,7 +2848,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
 			public static readonly CxvPropertyDeclaration format_var_Property = CxvPropertyDeclaration.Register("format_var", typeof(grdDefine_GridData_ItemTemplate), new CxvLineFormatProperty
 			{
 				DataPath = "@main.Input.FVN_LINESTYL.@y",
-				DefaultLineWeight = new double?(3.0)
+				DefaultLineWeight = new double?(DEFAULT_LINE_WEIGHT)
 			});
 
 			public static readonly CxvPropertyDeclaration Active_var_Property = CxvPropertyDeclaration.Register("Active_var", typeof(grdDefine_GridData_ItemTemplate), new CxvBooleanProperty
