@@ -1104,10 +1104,10 @@ namespace BelneLia.LanroVex.MolecularDrawing.Serialization
                     // is the trigonal position that leaves the largest gap.
                     var suggestedVect = -(harmVect1 + harmVect2);
 
-                    // Scales to a fixed length of 100, which equals BondLength. The sum of two
+                    // Scales to BondLength, 100. The sum of two
                     // neighbour vectors can have any length, and is zero when they are opposite,
                     // which makes Length zero.
-                    suggestedVect = suggestedVect * 100 / suggestedVect.Length;
+                    suggestedVect = suggestedVect * BondLength / suggestedVect.Length;
                     var ringMatches = rings.FindAll(rg => rg.Contains(bond));
                     if (ringMatches.Count == 1)
                     {
@@ -1140,9 +1140,9 @@ namespace BelneLia.LanroVex.MolecularDrawing.Serialization
                         var harmAtom1 = bondQuartrand.RingBond1.StartAtom == baseAtom ? bondQuartrand.RingBond1.EndAtom : bondQuartrand.RingBond1.StartAtom;
                         var harmAtom2 = bondQuartrand.RingBond2.StartAtom == baseAtom ? bondQuartrand.RingBond2.EndAtom : bondQuartrand.RingBond2.StartAtom;
                         var harmVect1 = Fragment.GetPosition(harmAtom1).AbsolutePoint - baseAtomPosition.AbsolutePoint;
-                        harmVect1 = harmVect1 * 100 / harmVect1.Length;
+                        harmVect1 = harmVect1 * BondLength / harmVect1.Length;
                         var harmVect2 = Fragment.GetPosition(harmAtom2).AbsolutePoint - baseAtomPosition.AbsolutePoint;
-                        harmVect2 = harmVect2 * 100 / harmVect2.Length;
+                        harmVect2 = harmVect2 * BondLength / harmVect2.Length;
                         var angle = AngleHelper.GetAngleBetween(harmVect2, harmVect1);
                         // The two ring neighbours take up |angle|. The remaining arc is split into
                         // three, so each of the two free bonds sits one third and two thirds of
