@@ -38,7 +38,7 @@ namespace BelneLia.LanroVex.MMForms.PlotForms.DataHelper
         public readonly int INPUT_BLANK = 1000000;
         private long[,] mvarm_Entered = new long[3, 4];
         private readonly int MainSpecInputs = 11;
-        private bool[] InputFlags = new bool[29];
+        private bool[] InputFlags = new bool[InpBound];
         private const int InpBound = 29;
         private bool mvarLLEnvelope;
 
