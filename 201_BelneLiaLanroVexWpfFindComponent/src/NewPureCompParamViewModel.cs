@@ -264,7 +264,7 @@ namespace BelneLia.LanroVex.WpfFindComponent
                                     bFound = true;
                                     iClassification = ParamClassList[index].iClassification;
                                     // 25:"UNIFAC Group Count"; 2:"Atom Count";
-                                    if (iClassification != 25 && iClassification != 2)
+                                    if (iClassification != UNIFAC_group_count && iClassification != Atom_count)
                                     {
                                         // This index is always within 0 to 34 as long as every
                                         // ParamClassList entry uses one of the class constants
