@@ -827,23 +827,23 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 // Fields 8 and 9 (calculated and selected size) are touched only if the layout
                 // already has more than nine fields, so the grid must have generated its layout
                 // first.
-                if (MulValveConfiguration_Grid.FieldLayouts[0].Fields.Count > 9)
+                if (MulValveConfiguration_Grid.FieldLayouts[0].Fields.Count > INDEX_SPARE_SELECTED)
                 {
-                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[9].Settings.EditorStyle = comboBoxSelOriStyleRD;
+                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Settings.EditorStyle = comboBoxSelOriStyleRD;
                     // The Delete key handler is added only to the main grid's disk column. The
                     // spare grid gets the unit tooltip instead.
-                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[9].Settings.EditorStyle.Setters.Add(eventSetter);
-                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[9].Settings.EditorType = typeof(Infragistics.Windows.Editors.XamComboEditor);
-                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[9].Label = PSVControlResources.FormResource.lbl_SelRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
+                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Settings.EditorStyle.Setters.Add(eventSetter);
+                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Settings.EditorType = typeof(Infragistics.Windows.Editors.XamComboEditor);
+                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Label = PSVControlResources.FormResource.lbl_SelRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
                     MulValveConfiguration_Grid.FieldLayouts[0].Fields[8].Label = PSVControlResources.FormResource.lbl_CalcRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
                 }
 
-                if (Spare_Grid.FieldLayouts[0].Fields.Count > 9)
+                if (Spare_Grid.FieldLayouts[0].Fields.Count > INDEX_SPARE_SELECTED)
                 {
-                    Spare_Grid.FieldLayouts[0].Fields[9].Settings.EditorStyle = comboBoxSelOriStyleRD;
-                    Spare_Grid.FieldLayouts[0].Fields[9].Settings.EditorStyle.Setters.Add(rdTooltipSetting);
-                    Spare_Grid.FieldLayouts[0].Fields[9].Settings.EditorType = typeof(Infragistics.Windows.Editors.XamComboEditor);
-                    Spare_Grid.FieldLayouts[0].Fields[9].Label = PSVControlResources.FormResource.lbl_SelRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
+                    Spare_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Settings.EditorStyle = comboBoxSelOriStyleRD;
+                    Spare_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Settings.EditorStyle.Setters.Add(rdTooltipSetting);
+                    Spare_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Settings.EditorType = typeof(Infragistics.Windows.Editors.XamComboEditor);
+                    Spare_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Label = PSVControlResources.FormResource.lbl_SelRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
                 }
             }
             else
@@ -886,20 +886,20 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                 comboBoxSelOriStyle.Setters.Add(orifSetter);
                 comboBoxSelOriStyle.Setters.Add(richHAlignment);
 
-                if (MulValveConfiguration_Grid.FieldLayouts[0].Fields.Count > 9)
+                if (MulValveConfiguration_Grid.FieldLayouts[0].Fields.Count > INDEX_SPARE_SELECTED)
                 {
-                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[9].Settings.EditorStyle = comboBoxSelOriStyle;
-                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[9].Settings.EditorType = typeof(Infragistics.Windows.Editors.XamComboEditor);
-                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[9].Label = PSVControlResources.FormResource.lbl_SelOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
+                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Settings.EditorStyle = comboBoxSelOriStyle;
+                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Settings.EditorType = typeof(Infragistics.Windows.Editors.XamComboEditor);
+                    MulValveConfiguration_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Label = PSVControlResources.FormResource.lbl_SelOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
                     MulValveConfiguration_Grid.FieldLayouts[0].Fields[8].Label = PSVControlResources.FormResource.lbl_CalOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
                 }
 
-                if (Spare_Grid.FieldLayouts[0].Fields.Count > 9)
+                if (Spare_Grid.FieldLayouts[0].Fields.Count > INDEX_SPARE_SELECTED)
                 {
-                    Spare_Grid.FieldLayouts[0].Fields[9].Settings.EditorStyle = comboBoxSelOriStyle;
-                    Spare_Grid.FieldLayouts[0].Fields[9].Settings.EditorStyle.Setters.Add(tooltipSetting);
-                    Spare_Grid.FieldLayouts[0].Fields[9].Settings.EditorType = typeof(Infragistics.Windows.Editors.XamComboEditor);
-                    Spare_Grid.FieldLayouts[0].Fields[9].Label = PSVControlResources.FormResource.lbl_SelOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
+                    Spare_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Settings.EditorStyle = comboBoxSelOriStyle;
+                    Spare_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Settings.EditorStyle.Setters.Add(tooltipSetting);
+                    Spare_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Settings.EditorType = typeof(Infragistics.Windows.Editors.XamComboEditor);
+                    Spare_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Label = PSVControlResources.FormResource.lbl_SelOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
                 }
             }
         }
@@ -1285,14 +1285,14 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
             // the layouts must already hold these fields.
             if (!Microsoft.VisualBasic.Information.IsNothing(_vm) & !Microsoft.VisualBasic.Information.IsNothing(_vm.PRDSystemModel) & _vm.PRDSystemModel.SystemType == BelneLia.EquipmentAnalysis.Infrastructure.ReliefDeviceType.RuptureDisk)
             {
-                this.Spare_Grid.FieldLayouts[0].Fields[9].Label = PSVControlResources.FormResource.lbl_SelRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
-                this.MulValveConfiguration_Grid.FieldLayouts[0].Fields[9].Label = PSVControlResources.FormResource.lbl_SelRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
+                this.Spare_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Label = PSVControlResources.FormResource.lbl_SelRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
+                this.MulValveConfiguration_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Label = PSVControlResources.FormResource.lbl_SelRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
                 this.MulValveConfiguration_Grid.FieldLayouts[0].Fields[8].Label = PSVControlResources.FormResource.lbl_CalcRDDiam + " [" + PSVControlResources.DefaultUnits.Instance.SmallLength2DisplayUnit + "]";
             }
             else
             {
-                this.MulValveConfiguration_Grid.FieldLayouts[0].Fields[9].Label = PSVControlResources.FormResource.lbl_SelOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
-                this.Spare_Grid.FieldLayouts[0].Fields[9].Label = PSVControlResources.FormResource.lbl_SelOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
+                this.MulValveConfiguration_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Label = PSVControlResources.FormResource.lbl_SelOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
+                this.Spare_Grid.FieldLayouts[0].Fields[INDEX_SPARE_SELECTED].Label = PSVControlResources.FormResource.lbl_SelOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
                 this.MulValveConfiguration_Grid.FieldLayouts[0].Fields[8].Label = PSVControlResources.FormResource.lbl_CalOrifice + " [" + PSVControlResources.DefaultUnits.Instance.AreaDisplayUnit + "]";
             }
         }
