@@ -467,7 +467,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
             ValveTrayLayout valveTrayLayout = null;
             switch (nTrayType)
             {
-                case 1:
+                case (int)InternalsTypeEnum.Bubble_Cap:
                     if (((CABubbleCapTraySection)curSection).TrayLayout.BubbleCap.Diameter.Value > 0)
                     {
                         inputMan.IntParameters[13] = ((CABubbleCapTraySection)curSection).TrayLayout.BubbleCap.Diameter.Value;
@@ -494,7 +494,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                         inputMan.RealParameters[40] = ((CABubbleCapTraySection)curSection).TrayLayout.BubbleCap.NumberOfCapsPerActiveArea.Value;
                     }
                     break;
-                case 2:
+                case (int)InternalsTypeEnum.Sieve:
                     int iNumberOfHoles = ((CASieveTraySectionData)curSection).TrayLayout.NumberOfHoles.Value;
                     double dHoleAreaToActiveAreaFraction = ((CASieveTraySectionData)curSection).TrayLayout.HoleAreaToActiveAreaFraction.Value;
                     if (((CASieveTraySectionData)curSection).TrayLayout.HoleAreaNumberSpec == 2)
@@ -566,7 +566,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
 
                     }
                     break;
-                case 3:
+                case (int)InternalsTypeEnum.Glitsch_Ballast:
                     valveTrayLayout = ((CAGlitschBallastValveTraySection)curSection).TrayLayout;
                     inputMan.IntParameters[9] = ((CAGlitschBallastValveTraySection)curSection).TrayLayout.GlitschValveType.Value;
                     if (valveTrayLayout.NumberOfValves.VariableStatus == VariableStatusEnum.Input && valveTrayLayout.ValveDensityNumberSpec == 2)
@@ -581,7 +581,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     }
                     break;
 
-                case 4:
+                case (int)InternalsTypeEnum.Koch_Flexitray:
                     valveTrayLayout = ((CAKochFlexitrayValveTraySection)curSection).TrayLayout;
                     inputMan.IntParameters[9] = ((KochFlexitrayValveTrayLayout)valveTrayLayout).KochValveType.Value;
                     if (valveTrayLayout.NumberOfValves.VariableStatus == VariableStatusEnum.Input && valveTrayLayout.ValveDensityNumberSpec == 2)
@@ -596,7 +596,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     }
                     break;
 
-                case 5:
+                case (int)InternalsTypeEnum.Nutter_Float_Valve:
                     valveTrayLayout = ((CANutterFloatValveTraySection)curSection).TrayLayout;
                     inputMan.IntParameters[9] = ((NutterFloatValveTrayLayout)valveTrayLayout).NutterValveType.Value;
                     if (valveTrayLayout.NumberOfValves.VariableStatus == VariableStatusEnum.Input && valveTrayLayout.ValveDensityNumberSpec == 2)
@@ -611,7 +611,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     }
                     break;
 
-                case 10:
+                case (int)InternalsTypeEnum.CustomTray:
                     inputMan.IntParameters[29] = ((CACustomTraySectionData)curSection).TrayLayout.TrayOpenType.Value;
                     inputMan.IntParameters[30] = ((CACustomTraySectionData)curSection).TrayLayout.HasDC.Value;
                     inputMan.IntParameters[12] = ((CACustomTraySectionData)curSection).TrayLayout.CustomValveMaterial.Value;
@@ -1247,23 +1247,23 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
             int endstage = curSection.EndingStage.Value;
 
             int ixTODMaster = 2;
-            int[] intInput = new int[35];
+            int[] intInput = new int[ATTPSREngine.ATTPSR_TOD_DEFAULT_Int_Input_Count];
             for (int i = 0; i < intInput.Length; ++i)
             {
                 intInput[i] = tpsr_imiss;
             }
-            double[] dblInput = new double[60];
+            double[] dblInput = new double[ATTPSREngine.ATTPSR_TOD_DEFAULT_Real_Input_Count];
             for (int j = 0; j < dblInput.Length; ++j)
             {
                 dblInput[j] = tpsr_rmiss;
             }
-            IntPtr[] iMechanism = new IntPtr[30];
+            IntPtr[] iMechanism = new IntPtr[ATTPSREngine.ATTPSR_TOD_DEFAULT_ArrayInt_Input_Count];
             for (int ip = 0; ip < iMechanism.Length; ++ip)
             { iMechanism[ip] = (IntPtr)0; }
             //priority 
-            int[] iOut_int = new int[20];
+            int[] iOut_int = new int[ATTPSREngine.ATTPSR_TOD_DEFAULT_Int_Output_Count];
             IntPtr[] dPriority = new IntPtr[iOut_int.Length];
-            double[] dOut_double = new double[30];
+            double[] dOut_double = new double[ATTPSREngine.ATTPSR_TOD_DEFAULT_Real_Output_Count];
 
             intInput[0] = nTrayType;
             if (curSection.NumberofPasses.VariableStatus == VariableStatusEnum.Input && curSection.NumberofPasses.Value > 0)
@@ -1290,7 +1290,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
             ValveTrayLayout valveTrayLayout = null;
             switch (nTrayType)
             {
-                case 1:
+                case (int)InternalsTypeEnum.Bubble_Cap:
                     CABubbleCapTraySection bubbleSection = curSection as CABubbleCapTraySection;
                     if (bubbleSection.TrayLayout.BubbleCap.Diameter.VariableStatus == VariableStatusEnum.Input)
                     {
@@ -1335,7 +1335,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                         dblInput[20] = 0.1524;
                     }
                     break;
-                case 2:
+                case (int)InternalsTypeEnum.Sieve:
                     int iNumberOfHoles = ((CASieveTraySectionData)curSection).TrayLayout.NumberOfHoles.Value;
                     double dHoleAreaToActiveAreaFraction = ((CASieveTraySectionData)curSection).TrayLayout.HoleAreaToActiveAreaFraction.Value;
                     if (((CASieveTraySectionData)curSection).TrayLayout.HoleDiameter.VariableStatus == VariableStatusEnum.Input)
@@ -1383,7 +1383,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     intInput[18] = curSection.DowncomerArrangement.Value;
                     break;
 
-                case 3:
+                case (int)InternalsTypeEnum.Glitsch_Ballast:
                     if (((CAGlitschBallastValveTraySection)curSection).TrayLayout.GlitschValveType.VariableStatus == VariableStatusEnum.Input)
                     {
                         intInput[5] = ((CAGlitschBallastValveTraySection)curSection).TrayLayout.GlitschValveType.Value;
@@ -1391,7 +1391,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     valveTrayLayout = ((CAGlitschBallastValveTraySection)curSection).TrayLayout;
                     break;
 
-                case 4:
+                case (int)InternalsTypeEnum.Koch_Flexitray:
                     if (((CAKochFlexitrayValveTraySection)curSection).TrayLayout.KochValveType.VariableStatus == VariableStatusEnum.Input)
                     {
                         intInput[6] = ((CAKochFlexitrayValveTraySection)curSection).TrayLayout.KochValveType.Value;
@@ -1399,7 +1399,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     valveTrayLayout = ((CAKochFlexitrayValveTraySection)curSection).TrayLayout;
                     break;
 
-                case 5:
+                case (int)InternalsTypeEnum.Nutter_Float_Valve:
                     if (((CANutterFloatValveTraySection)curSection).TrayLayout.NutterValveType.VariableStatus == VariableStatusEnum.Input)
                     {
                         intInput[7] = ((CANutterFloatValveTraySection)curSection).TrayLayout.NutterValveType.Value;
@@ -1535,11 +1535,11 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
             {
                 dblInput[24] = 0.0;
             }
-            IntPtr pOut_int = Marshal.AllocHGlobal(IntPtr.Size * 20);//iOut_int
-            IntPtr dOut_real = Marshal.AllocHGlobal(8 * 30); //dOut_double
-            IntPtr pInput_int = Marshal.AllocHGlobal(IntPtr.Size * 35); //intInput
-            IntPtr dInput_double = Marshal.AllocHGlobal(8 * 60); //dblInput
-            IntPtr pMechanism = Marshal.AllocHGlobal(IntPtr.Size * 30);	// iMechanism
+            IntPtr pOut_int = Marshal.AllocHGlobal(IntPtr.Size * ATTPSREngine.ATTPSR_TOD_DEFAULT_Int_Output_Count);//iOut_int
+            IntPtr dOut_real = Marshal.AllocHGlobal(8 * ATTPSREngine.ATTPSR_TOD_DEFAULT_Real_Output_Count); //dOut_double
+            IntPtr pInput_int = Marshal.AllocHGlobal(IntPtr.Size * ATTPSREngine.ATTPSR_TOD_DEFAULT_Int_Input_Count); //intInput
+            IntPtr dInput_double = Marshal.AllocHGlobal(8 * ATTPSREngine.ATTPSR_TOD_DEFAULT_Real_Input_Count); //dblInput
+            IntPtr pMechanism = Marshal.AllocHGlobal(IntPtr.Size * ATTPSREngine.ATTPSR_TOD_DEFAULT_ArrayInt_Input_Count);	// iMechanism
 
             IntPtr[] dIntInput = new IntPtr[intInput.Length];
             ArrayCopy(intInput, ref dIntInput, intInput.Length);
@@ -1593,7 +1593,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
             CASectionDefaultValue curDefaultValue = null;
             switch (nTrayType)
             {
-                case 1:
+                case (int)InternalsTypeEnum.Bubble_Cap:
                     CABubbleCapSectionDefaultValue bubbleSection = new CABubbleCapSectionDefaultValue();
                     #region //fill Bubble Cap defaults
                     curDefaultValue = bubbleSection;
@@ -1603,7 +1603,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     bubbleSection.NumberOfCapsPerActiveArea.Value = dOut_double[22];
                     #endregion
                     break;
-                case 2:
+                case (int)InternalsTypeEnum.Sieve:
                     CASieveSectionDefaultValue sieveSection = new CASieveSectionDefaultValue();
                     #region // fill sieve tray defaults
                     curDefaultValue = sieveSection;
@@ -1616,7 +1616,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     }
                     #endregion
                     break;
-                case 3:
+                case (int)InternalsTypeEnum.Glitsch_Ballast:
                     //glitsch ballast valve
                     CAGlitschSectionDefaultValue glitschSection = new CAGlitschSectionDefaultValue();
                     #region //// fill Glitsch Ballast Valve defaults
@@ -1625,7 +1625,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     glitschSection.ValveThickness.Value = 4;
                     #endregion
                     break;
-                case 4:
+                case (int)InternalsTypeEnum.Koch_Flexitray:
                     //Kock-Flexytray
                     CAKochSectionDefaultValue kochSection = new CAKochSectionDefaultValue();
                     #region //// fill Kock-Flexytray defaults
@@ -1665,7 +1665,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     }
                     #endregion
                     break;
-                case 5:
+                case (int)InternalsTypeEnum.Nutter_Float_Valve:
                     //Nutter float
                     CANutterSectionDefaultValue nutterSection = new CANutterSectionDefaultValue();
                     #region //// fill Nutter Float Valve defaults
@@ -1674,7 +1674,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                     nutterSection.ValveThickness.Value = 4;
                     #endregion
                     break;
-                case 10:
+                case (int)InternalsTypeEnum.CustomTray:
                     curDefaultValue = new CACustomSectionDefaultValue();
                     break;
             }
@@ -2066,19 +2066,19 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
             int nTrayType = (int)curSection.InternalType;
             switch (nTrayType)
             {
-                case 1:
+                case (int)InternalsTypeEnum.Bubble_Cap:
                     rNumberofValves.Value = ((CABubbleCapTraySection)curSection).TrayLayout.BubbleCap.NumberOfCaps.Value;
                     rNumberofValves.VariableStatus = ((CABubbleCapTraySection)curSection).TrayLayout.BubbleCap.NumberOfCaps.VariableStatus;
                     break;
-                case 3:
+                case (int)InternalsTypeEnum.Glitsch_Ballast:
                     valveTrayLayout = ((CAGlitschBallastValveTraySection)curSection).TrayLayout;
                     break;
 
-                case 4:
+                case (int)InternalsTypeEnum.Koch_Flexitray:
                     valveTrayLayout = ((CAKochFlexitrayValveTraySection)curSection).TrayLayout;
                     break;
 
-                case 5:
+                case (int)InternalsTypeEnum.Nutter_Float_Valve:
                     valveTrayLayout = ((CANutterFloatValveTraySection)curSection).TrayLayout;
                     break;
             }
@@ -2440,19 +2440,19 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
 
                 switch ((int)curSection.InternalType)
                 {
-                    case 1:
+                    case (int)InternalsTypeEnum.Bubble_Cap:
                         rNumberofValves.Value = ((CABubbleCapTraySection)curSection).TrayLayout.BubbleCap.NumberOfCaps.Value;
                         rNumberofValves.VariableStatus = ((CABubbleCapTraySection)curSection).TrayLayout.BubbleCap.NumberOfCaps.VariableStatus;
                         break;
-                    case 3:
+                    case (int)InternalsTypeEnum.Glitsch_Ballast:
                         valveTrayLayout = ((CAGlitschBallastValveTraySection)curSection).TrayLayout;
                         break;
 
-                    case 4:
+                    case (int)InternalsTypeEnum.Koch_Flexitray:
                         valveTrayLayout = ((CAKochFlexitrayValveTraySection)curSection).TrayLayout;
                         break;
 
-                    case 5:
+                    case (int)InternalsTypeEnum.Nutter_Float_Valve:
                         valveTrayLayout = ((CANutterFloatValveTraySection)curSection).TrayLayout;
                         break;
                 }
@@ -2757,19 +2757,19 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
             ValveTrayLayout valveTrayLayout = null;
             switch (nTrayType)
             {
-                case 1:
+                case (int)InternalsTypeEnum.Bubble_Cap:
                     balanceData.NumberOfValvesCapsToActiveArea.Value = ((CABubbleCapTraySection)sourceSection).TrayLayout.BubbleCap.NumberOfCapsPerActiveArea.Value;
                     balanceData.NumberOfValvesCaps.Value = ((CABubbleCapTraySection)sourceSection).TrayLayout.BubbleCap.NumberOfCaps.Value;
                     break;
-                case 3:
+                case (int)InternalsTypeEnum.Glitsch_Ballast:
                     valveTrayLayout = ((CAGlitschBallastValveTraySection)sourceSection).TrayLayout;
                     break;
 
-                case 4:
+                case (int)InternalsTypeEnum.Koch_Flexitray:
                     valveTrayLayout = ((CAKochFlexitrayValveTraySection)sourceSection).TrayLayout;
                     break;
 
-                case 5:
+                case (int)InternalsTypeEnum.Nutter_Float_Valve:
                     valveTrayLayout = ((CANutterFloatValveTraySection)sourceSection).TrayLayout;
                     break;
             }
@@ -3074,7 +3074,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
             int iOption = -1;
             switch (nTrayType)
             {
-                case 1://bubble
+                case (int)InternalsTypeEnum.Bubble_Cap://bubble
                     CABubbleCapTraySection bubbleSec = sourceSec as CABubbleCapTraySection;
 
                     if (bubbleSec.TrayLayout.BubbleCap.NumberOfCaps.Value <= 0 && bubbleSec.TrayLayout.BubbleCap.NumberOfCapsPerActiveArea.Value <= 0)
@@ -3098,7 +3098,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                         }
                     }
                     break;
-                case 3://Glitsch
+                case (int)InternalsTypeEnum.Glitsch_Ballast://Glitsch
                     CAGlitschBallastValveTraySection glitschSec = sourceSec as CAGlitschBallastValveTraySection;
                     if (glitschSec.TrayLayout.NumberOfValves.Value <= 0 && glitschSec.TrayLayout.NumberOfValvesToActiveArea.Value <= 0)
                     {
@@ -3121,7 +3121,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                         }
                     }
                     break;
-                case 4://Koch
+                case (int)InternalsTypeEnum.Koch_Flexitray://Koch
                     CAKochFlexitrayValveTraySection kochSec = sourceSec as CAKochFlexitrayValveTraySection;
                     if (kochSec.TrayLayout.NumberOfValves.Value <= 0 && kochSec.TrayLayout.NumberOfValvesToActiveArea.Value <= 0)
                     {
@@ -3144,7 +3144,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper
                         }
                     }
                     break;
-                case 5://Nutter
+                case (int)InternalsTypeEnum.Nutter_Float_Valve://Nutter
                     CANutterFloatValveTraySection nutterSec = sourceSec as CANutterFloatValveTraySection;
                     if (nutterSec.TrayLayout.NumberOfValves.Value <= 0 && nutterSec.TrayLayout.NumberOfValvesToActiveArea.Value <= 0)
                     {

@@ -487,7 +487,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Report
                     {
                         // For the PackingDimension property, the value 33333333 is shown as "USER"
                         // instead of its enum string.
-                        if (civar.PropertyName == "PackingDimension" && civar.Value == 33333333)
+                        if (civar.PropertyName == "PackingDimension" && civar.Value == AttpsrWrapper.AttpsrPackingInfo.PackUserTypeCode)
                         {
                             row[1] = "USER";
                         }
