@@ -204,14 +204,14 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls
                     {
                         // Only the first five by Order are shown. With seven courses, items 1 to 5
                         // are listed and the count test below sets isMax.
-                        showitems = result.DropDownList.OrderBy((t) => { return t.Order; }).Take(5).ToList();
+                        showitems = result.DropDownList.OrderBy((t) => { return t.Order; }).Take(MAX_COUNT).ToList();
                     }
                     itemLearn.ItemsSource = showitems;
                 }
 
                 // More than five courses means some are hidden from the short list; isMax then
                 // makes txtMore visible unless everything is already shown.
-                if (result != null && result.DropDownList != null && result.DropDownList.Count > 5)
+                if (result != null && result.DropDownList != null && result.DropDownList.Count > MAX_COUNT)
                 {
                     this.SetUIVisibility(true, true, isShowAll);
                 }
