@@ -189,15 +189,15 @@ namespace Belnelia.BELRELIO.VersionPublish
                             while (dataReader.Read())
                             {
                                 RecordInfo recordInfo = new RecordInfo();
-                                recordInfo.SearchName = dataReader.GetString(0);
-                                recordInfo.FoundName = dataReader.GetString(1);
+                                recordInfo.SearchName = dataReader.GetString(RECORD_INDEX);
+                                recordInfo.FoundName = dataReader.GetString(NAME_INDEX);
                                 if (fixedDef != null)
                                 {
                                     recordInfo.FoundDefintionName = fixedDef;
                                 }
                                 else
                                 {
-                                    recordInfo.FoundDefintionName = dataReader.GetString(2);
+                                    recordInfo.FoundDefintionName = dataReader.GetString(DEF_INDEX);
                                 }
                                 results.Add(recordInfo);
                             }
