@@ -111,7 +111,7 @@ namespace BelneLia.EDR.Modules.FireViews
 		{
 			// Index 4 is the connections diagram tab, the same one as
 			// ConnectionsDiagram_Tab_Index.
-			if (TabsInForm == null || TabsInForm[4] == null)
+			if (TabsInForm == null || TabsInForm[ConnectionsDiagram_Tab_Index] == null)
 			{
 				return;
 			}
@@ -120,7 +120,7 @@ namespace BelneLia.EDR.Modules.FireViews
 			var nCbanks = int.Parse(_App.Scalars[_Fbox_NumCbanks].Value.ToString());
 			// With zero convection banks there is nothing to connect, so the connections diagram
 			// tab is disabled; for example 2 banks enables it.
-			TabsInForm[4].TabIsEnabled = nCbanks != 0;
+			TabsInForm[ConnectionsDiagram_Tab_Index].TabIsEnabled = nCbanks != 0;
 		}
 		protected override void TabViewActivated()
 		{
