@@ -18,8 +18,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
     public class ThermoControlHelper
     {
         /// <summary>
-        /// Sentinel for an unset numeric value; EstimateIPs compares interaction parameters against
-        /// this same number written as a literal.
+        /// Sentinel for an unset numeric value; EstimateIPs compares interaction parameters against it.
         /// </summary>
         public const int EMPTYVAL = -32767;
         public const string EMPTYTXT = "<empty>";
@@ -602,9 +601,9 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                                     model.GetSpecMatrixValue(setidx, i, j, ref psi);
                                     if (psi == 0)
                                     {
-                                        double d = -32767;
+                                        double d = EMPTYVAL;
                                         d = Convert.ToDouble(iep.get_value(setidx, i, j));
-                                        if (d == -32767)
+                                        if (d == EMPTYVAL)
                                         {
                                             double ahypi = componenti.get_VC(T, P, tagExtrapolationEnum.eeStrict, ref we);
 
@@ -631,7 +630,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                                             if (psi == 0)
                                             {
                                                 double d = iep.get_value(setidx, i, j);
-                                                if (d == -32767)
+                                                if (d == EMPTYVAL)
                                                 {
                                                     iipM.set_value(setidx, i, j, 0.5);
                                                 }
@@ -651,7 +650,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                                                 if (psi == 0)
                                                 {
                                                     double d = iep.get_value(setidx, i, j);
-                                                    if (d == -32767)
+                                                    if (d == EMPTYVAL)
                                                     {
                                                         double sgj = componentj.get_NBP(T, P, tagExtrapolationEnum.eeStrict, ref we);
                                                         double j_53 = componentj.get_SLDN(T, P, tagExtrapolationEnum.eeStrict, ref we);
@@ -671,7 +670,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                                                 if (psi == 0)
                                                 {
                                                     double d = iep.get_value(setidx, i, j);
-                                                    if (d == -32767)
+                                                    if (d == EMPTYVAL)
                                                     {
                                                         double sgi = componenti.get_NBP(T, P, tagExtrapolationEnum.eeStrict, ref we);
                                                         double i_53 = componenti.get_SLDN(T, P, tagExtrapolationEnum.eeStrict, ref we);
@@ -689,7 +688,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews.ControlViewModels
                                         {
                                             // Any other pair with a hypothetical defaults to 0;
                                             // pairs of two non-hypotheticals never reach here.
-                                            if (iep.get_value(setidx, i, j) == -32767)
+                                            if (iep.get_value(setidx, i, j) == EMPTYVAL)
                                                 iipM.set_value(setidx, i, j, 0);
                                         }
                                     }// !water
