@@ -57,7 +57,7 @@ namespace BelneLia.Exchange.RibbonUI
                 if (this.IsMaxArtical(BaseArticalCount))
                 {
                     // Counts above the cap are clamped to 99 for display.
-                    BaseArticalCount = 99;
+                    BaseArticalCount = MAX_NEW_ARTICAL_COUNT;
                 }
 
                 this.Save();
