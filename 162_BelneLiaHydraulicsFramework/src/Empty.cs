@@ -16,7 +16,7 @@ namespace BelneLia.Hydraulics.Framework
 		public const int emptyInt = -32767;
 		public const double emptyDouble =-32767;
 		public const bool emptyBool = false;
-		public static IntPtr emptyPtr = new IntPtr(-32767);
+		public static IntPtr emptyPtr = new IntPtr(emptyInt);
 		public Empty(){}
 	}
 

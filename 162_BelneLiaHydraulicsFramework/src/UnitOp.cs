@@ -200,7 +200,7 @@ namespace BelneLia.Hydraulics.Framework
 		{
 			// -32767 marks that no flow rate was read; a real flow of exactly that value would
 			// also be taken as unknown.
-			double massFlowRate = -32767;
+			double massFlowRate = Empty.emptyDouble;
 			IUnitOp theUnitOp = null;
 			FlowDirectionEnum flowDir = FlowDirectionEnum.FlowUnknown;
 			int i;
@@ -220,7 +220,7 @@ namespace BelneLia.Hydraulics.Framework
 			massFlowRate = thePort.FlowStream.MassFlowrate.Value;
 
 			//Determine if it is and inlet or outlet
-			if (massFlowRate != -32767)
+			if (massFlowRate != Empty.emptyDouble)
 			{
 				switch (this.PortConnectionDirection(thePort))
 				{
