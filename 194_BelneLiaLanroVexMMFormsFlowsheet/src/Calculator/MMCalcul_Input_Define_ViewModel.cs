@@ -2340,7 +2340,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Calculator
                                     if (!string.IsNullOrEmpty(_BlockName))
                                     {
                                         _BlockName = GetFullBlockName("@main", _BlockName);
-                                        if (GetModelCategoryByBlockName(_BlockName) == 14 || cboVarTypevw_SelectedValue == "Sensor-Var")
+                                        if (GetModelCategoryByBlockName(_BlockName) == ModelCategory.HybridBlock || cboVarTypevw_SelectedValue == "Sensor-Var")
                                         {
                                             ResolveUpdateParameter("p_HybridVarVisible", "1");
                                         }

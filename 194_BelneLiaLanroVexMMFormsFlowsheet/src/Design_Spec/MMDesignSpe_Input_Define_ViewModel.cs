@@ -1915,7 +1915,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Design_Spec
                                         // A block whose model category code is 14 shows the hybrid
                                         // field, the same as a Sensor-Var. Any other block shows
                                         // the block field.
-                                        if (GetModelCategoryByBlockName(sBlock) == 14 || cboVarTypevw_SelectedValue == "Sensor-Var")
+                                        if (GetModelCategoryByBlockName(sBlock) == ModelCategory.HybridBlock || cboVarTypevw_SelectedValue == "Sensor-Var")
                                             ResolveUpdateParameter("p_HybridVarVisible", "1");
                                         else
                                             ResolveUpdateParameter("p_BlockVarVisible", "1");

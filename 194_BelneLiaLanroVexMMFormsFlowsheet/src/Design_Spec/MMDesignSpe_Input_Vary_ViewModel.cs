@@ -578,7 +578,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Design_Spec
 						// For Sensor-Var, or Block-Var on a block of model category 14, the hybrid
 						// field is shown in place of the plain text box. Both fields bind @row1,
 						// so this swap only affects the field for row 1.
-						if (varType == "Sensor-Var" || (varType == "Block-Var" && modelCategory == 14))
+						if (varType == "Sensor-Var" || (varType == "Block-Var" && modelCategory == ModelCategory.HybridBlock))
 						{
 							ResolveUpdateParameter("p_HybridVarVisible", "1", true);
 						}

@@ -775,7 +775,7 @@ namespace BelneLia.LanroVex.MMForms.FlowsheetingOptions.Transfer {
                                     varyBlockStr = this.GetFullBlockName("@main", varyBlockStr);
                                     // Sensor-Var always uses the hybrid editor. Block-Var uses it
                                     // only when the block's model category is 14.
-                                    if (this.GetModelCategoryByBlockName(varyBlockStr) == 14 || varyType == "Sensor-Var")
+                                    if (this.GetModelCategoryByBlockName(varyBlockStr) == ModelCategory.HybridBlock || varyType == "Sensor-Var")
                                     {
                                         ResolveUpdateParameter("p_HybridVarVisibleTo", "1");
                                     }
