@@ -1786,7 +1786,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
                 }
 
                 IATVList itemlist = this.m_Service.GetList(tempVarType, this.m_nLanguage, ref valid);
-                int indx = -30000;
+                int indx = ATVUNDEFINEDINT;
                 if (itemlist != null)
                 {
                     indx = itemlist.GetIndexFromItem(editCell.BaseCellInfo.Value);
@@ -1794,7 +1794,7 @@ namespace BelneLia.EDR.Infrastructure.CommonViewModel
 
                 // -30000 is the value indx starts with. If it is still there, the list gave no
                 // index for the text, and the combo's selected index is stored instead.
-                if (indx == -30000)
+                if (indx == ATVUNDEFINEDINT)
                 {
                     indx = editCell.BaseCellInfo.InternalList.SelectedIndex;
                 }
