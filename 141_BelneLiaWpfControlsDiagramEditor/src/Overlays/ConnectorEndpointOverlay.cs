@@ -209,7 +209,7 @@ namespace BelneLia.WpfControls.DiagramEditor.Overlays
         {
             // This preview transaction stays open for the whole drag and is closed in
             // FinishDragging on both drop and cancel, so every drag must reach FinishDragging.
-            _previewTransactionContext = new TransactionContext(Editor.TransactionManager, "Preview move ConnectorEndPoint", 257);
+            _previewTransactionContext = new TransactionContext(Editor.TransactionManager, "Preview move ConnectorEndPoint", Diagram.TransactionPreviewFlags);
             ThumbControl.Cursor = Cursors.Arrow;
             ThumbControl.Template = ThumbHelper._transparentThumbTemplate;
 
@@ -291,7 +291,7 @@ namespace BelneLia.WpfControls.DiagramEditor.Overlays
             // Cleared before any snapping so that only a fresh connect-point hit re-arms the
             // throttle; outline and grid snaps leave it null and every delta is processed.
             _lastSnappedPoint = null;
-            using (new TransactionContext(Editor.TransactionManager, "Dragging Connector", 3))
+            using (new TransactionContext(Editor.TransactionManager, "Dragging Connector", Diagram.TransactionSilentFlags))
             {
                 ConnectHelpers.RemoveAnchorsFromSymbol(_draggingConnector);
                 SymbolAnchor anchor = _draggingEndpoint.Anchor as SymbolAnchor;
@@ -376,7 +376,7 @@ namespace BelneLia.WpfControls.DiagramEditor.Overlays
 
             // Runs after FinishDragging in its own transaction so the temporary anchors added to
             // symbols during the preview are removed in both the drop and the abort case.
-            using (new TransactionContext(d.TransactionManager, "Remove temp anchors", 3))
+            using (new TransactionContext(d.TransactionManager, "Remove temp anchors", Diagram.TransactionSilentFlags))
             {
                 ConnectHelpers.RemoveAnchorsFromSymbol(_draggingConnector);
             }
