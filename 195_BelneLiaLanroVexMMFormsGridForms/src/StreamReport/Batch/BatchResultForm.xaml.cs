@@ -449,25 +449,25 @@ namespace BelneLia.LanroVex.MMForms.GridForms.StreamReport.Batch
                     // The same unit row number is used for component mole and total mole rows, and
                     // another is shared by component mass and total mass rows. Each must match the
                     // row's UnitRow so the units list and the conversion agree.
-                    return CreateDataCellForElement(info.MoleTotalElement, 51, displayUnit, row.NumberFormat);
+                    return CreateDataCellForElement(info.MoleTotalElement, BatchAccumulationInfo.UnitRowOfMole, displayUnit, row.NumberFormat);
                 case BrdtRecordType.TotalMass:
 
-                    return CreateDataCellForElement(info.MassTotalElement, 18, displayUnit, row.NumberFormat);
+                    return CreateDataCellForElement(info.MassTotalElement, BatchAccumulationInfo.UnitRowOfMass, displayUnit, row.NumberFormat);
                 case BrdtRecordType.TotalVolumn:
                     {
-                        return CreateDataCellForElement(info.VolTotalElement, 27, displayUnit, row.NumberFormat);
+                        return CreateDataCellForElement(info.VolTotalElement, BatchAccumulationInfo.UnitRowOfVol, displayUnit, row.NumberFormat);
                     }
                 case BrdtRecordType.TotalEnergy:
                     {
-                        return CreateDataCellForElement(info.EnthalpyTotalElement, 53, displayUnit, row.NumberFormat);
+                        return CreateDataCellForElement(info.EnthalpyTotalElement, BatchAccumulationInfo.UnitRowOfEnthalpy, displayUnit, row.NumberFormat);
                     }
                 case BrdtRecordType.ComponentMole:
                     {
-                        return CreateDataCellForElement(info.GetMoleComponentElement(row.Component), 51, displayUnit, row.NumberFormat);
+                        return CreateDataCellForElement(info.GetMoleComponentElement(row.Component), BatchAccumulationInfo.UnitRowOfMole, displayUnit, row.NumberFormat);
                     }
                 case BrdtRecordType.ComponentMass:
                     {
-                        return CreateDataCellForElement(info.GetMassComponentElement(row.Component), 18, displayUnit, row.NumberFormat);
+                        return CreateDataCellForElement(info.GetMassComponentElement(row.Component), BatchAccumulationInfo.UnitRowOfMass, displayUnit, row.NumberFormat);
                     }
                 default:
                     return null;
