@@ -202,7 +202,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			if (bIsOK)
 			{
 				// Pick up the solver message.
-				var solverMsg = (IStringProperty)NetworkSolver.SolverStatus[5];
+				var solverMsg = (IStringProperty)NetworkSolver.SolverStatus[HYDR_SS_STATUS_INDEX];
 				if (!string.IsNullOrWhiteSpace(solverMsg.Value))
 				{
 					myVM.AddLineSizingMessage(PSVMessage.MessageLevelEnum.LevelOK, solverMsg.Value, PSVMessage.MessageLocationEnum.LocationLineSizing);
@@ -419,7 +419,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 			if (bIsOK)
 			{
 				// Pick up the solver message.
-				var solverMsg = (IStringProperty)NetworkSolver.SolverStatus[5];
+				var solverMsg = (IStringProperty)NetworkSolver.SolverStatus[HYDR_SS_STATUS_INDEX];
 				if (!string.IsNullOrWhiteSpace(solverMsg.Value))
 				{
 					myVM.AddLineSizingMessage(PSVMessage.MessageLevelEnum.LevelOK, solverMsg.Value, PSVMessage.MessageLocationEnum.LocationLineSizing);
@@ -523,7 +523,7 @@ namespace BelneLia.EquipmentAnalysis.PSVModelLibrary
 				SpecifyEnthalpyAsStagnation = true,
 				RandomSeed = RANDOM_NUMBER
 			};
-			((IBooleanProperty)m_Solver.SolverSpecificProperties.GetItem(8)).Value = true;
+			((IBooleanProperty)m_Solver.SolverSpecificProperties.GetItem(HYDR_SS_CHOKE_CHECK)).Value = true;
 			m_Network.SetSolver(m_Solver);
 		}
 
