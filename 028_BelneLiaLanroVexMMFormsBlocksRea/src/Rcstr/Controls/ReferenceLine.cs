@@ -299,23 +299,23 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr.Controls
          Point p1, p2;
          if (orientation == Dock.Right)
          {
-            p1 = basePoint + new Vector(7.0, -2.0);
-            p2 = basePoint + new Vector(7.0, 2.0);
+            p1 = basePoint + new Vector(ArrowHeight, -ArrowWidth / 2);
+            p2 = basePoint + new Vector(ArrowHeight, ArrowWidth / 2);
          }
          else if (orientation == Dock.Left)
          {
-            p1 = basePoint + new Vector(-7.0, -2.0);
-            p2 = basePoint + new Vector(-7.0, 2.0);
+            p1 = basePoint + new Vector(-ArrowHeight, -ArrowWidth / 2);
+            p2 = basePoint + new Vector(-ArrowHeight, ArrowWidth / 2);
          }
          else if (orientation == Dock.Bottom)
          {
-            p1 = basePoint + new Vector(-2.0, 7.0);
-            p2 = basePoint + new Vector(2.0, 7.0);
+            p1 = basePoint + new Vector(-ArrowWidth / 2, ArrowHeight);
+            p2 = basePoint + new Vector(ArrowWidth / 2, ArrowHeight);
          }
          else
          {
-            p1 = basePoint + new Vector(-2.0, -7.0);
-            p2 = basePoint + new Vector(2.0, -7.0);
+            p1 = basePoint + new Vector(-ArrowWidth / 2, -ArrowHeight);
+            p2 = basePoint + new Vector(ArrowWidth / 2, -ArrowHeight);
          }
 
          // Closed so that a Fill set on the shape paints a solid triangle. The three line figures
