@@ -227,23 +227,23 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Controls.Primitive
             Point p1, p2;
             if (orientation == Dock.Right)
             {
-                p1 = basePoint + new Vector(7, -2);
-                p2 = basePoint + new Vector(7, 2);
+                p1 = basePoint + new Vector(ArrowHeight, -ArrowWidth / 2);
+                p2 = basePoint + new Vector(ArrowHeight, ArrowWidth / 2);
             }
             else if (orientation == Dock.Left)
             {
-                p1 = basePoint + new Vector(-7, -2);
-                p2 = basePoint + new Vector(-7, 2);
+                p1 = basePoint + new Vector(-ArrowHeight, -ArrowWidth / 2);
+                p2 = basePoint + new Vector(-ArrowHeight, ArrowWidth / 2);
             }
             else if (orientation == Dock.Bottom)
             {
-                p1 = basePoint + new Vector(-2, 7);
-                p2 = basePoint + new Vector(2, 7);
+                p1 = basePoint + new Vector(-ArrowWidth / 2, ArrowHeight);
+                p2 = basePoint + new Vector(ArrowWidth / 2, ArrowHeight);
             }
             else
             {
-                p1 = basePoint + new Vector(-2, -7);
-                p2 = basePoint + new Vector(2, -7);
+                p1 = basePoint + new Vector(-ArrowWidth / 2, -ArrowHeight);
+                p2 = basePoint + new Vector(ArrowWidth / 2, -ArrowHeight);
             }
             return new PathFigure(basePoint, new PathSegment[] { new LineSegment(p1, true), new LineSegment(p2, true) }, true);
         }
