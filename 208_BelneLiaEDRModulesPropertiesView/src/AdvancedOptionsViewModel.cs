@@ -370,7 +370,7 @@ namespace BelneLia.EDR.Modules.PropertiesViews
             _changeFromServer = true;
             // Only selection 3 maps straight onto the enum; every other stored value, including 2,
             // is shown as Local, so Import is never restored from this scalar alone.
-            APCompSource = nSelection == 3 ? (APSource)nSelection : APSource.Local; // Convert from scalar
+            APCompSource = nSelection == (int)APSource.Refer ? (APSource)nSelection : APSource.Local; // Convert from scalar
             _changeFromServer = false;
         }
 
