@@ -2338,10 +2338,10 @@ namespace BelneLia.EquipmentAnalysis.PSVControlLibrary
                         {
                             // Nine matches the fixed number of slots in the vessel wrapper and
                             // MAX_VESSELS.
-                            return Enumerable.Range(1, 9);
+                            return Enumerable.Range(1, MAX_VESSELS);
                         }
                     case FireCalcMethod.BarnettMethod:
-                        return Enumerable.Range(1, 9);
+                        return Enumerable.Range(1, MAX_VESSELS);
                     default:
                         return new[] { 1 };
                 }
