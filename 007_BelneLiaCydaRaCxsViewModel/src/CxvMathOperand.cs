@@ -120,7 +120,7 @@ namespace BelneLia.CydaRa.CxsViewModel
                     return Math.Abs(value);
                 
                 case SelfOperator.Minus:
-                    return (double)(-1.0 * value);
+                    return -1.0 * value;
                 
                 case SelfOperator.Reciprocal:
                     if (value == 0.0)
@@ -129,7 +129,7 @@ namespace BelneLia.CydaRa.CxsViewModel
                         return 0.0;
                     }
 
-                    return (double)(1.0 / value);
+                    return 1.0 / value;
                 
                 case SelfOperator.Ceiling:
                     return Math.Ceiling(value);

@@ -968,9 +968,9 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             else
             {
                 CxsActionStatusDetails insertStatus = CxsConverter.ValueToActionStatusDetails(values[1]);
-                _canEditCollection = (insertStatus != null && insertStatus.CanInvoke && _property != null && (bool)(_property.AllowChange ?? true));
+                _canEditCollection = (insertStatus != null && insertStatus.CanInvoke && _property != null && (_property.AllowChange ?? true));
                 // Insert needs edit rights and is never offered on an index-ordered collection.
-                _canInsertCollection = _canEditCollection && !_indexOrdered && _property != null && (bool)(_property.AllowChange ?? true);
+                _canInsertCollection = _canEditCollection && !_indexOrdered && _property != null && (_property.AllowChange ?? true);
             }
 
             if (values[2] == null || _indexOrdered)
@@ -981,7 +981,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             {
                 CxsActionStatusDetails renameStatus = CxsConverter.ValueToActionStatusDetails(values[2]);
                 // Renaming is also refused for arrays, because their children are positional.
-                _canRenameChild = ((renameStatus != null && renameStatus.CanInvoke) && _property != null && (bool)(_property.AllowChange ?? true) && !_isArray.GetValueOrDefault(false));
+                _canRenameChild = ((renameStatus != null && renameStatus.CanInvoke) && _property != null && (_property.AllowChange ?? true) && !_isArray.GetValueOrDefault(false));
             }
 
             if (values[3] == null || _indexOrdered)
@@ -991,7 +991,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             else
             {
                 CxsActionStatusDetails deleteStatus = CxsConverter.ValueToActionStatusDetails(values[3]);
-                _canDeleteChild = ((deleteStatus != null && deleteStatus.CanInvoke) && _property != null && (bool)(_property.AllowChange ?? true) && (bool)(_property.AllowDelete ?? true));
+                _canDeleteChild = ((deleteStatus != null && deleteStatus.CanInvoke) && _property != null && (_property.AllowChange ?? true) && (_property.AllowDelete ?? true));
             }
 
 
@@ -1223,8 +1223,8 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 else
                 {
                     CxsActionStatusDetails insertStatus = CxsConverter.ValueToActionStatusDetails(values[1]);
-                    _canEditCollection = (insertStatus != null && insertStatus.CanInvoke && _property != null && (bool)(_property.AllowChange ?? true));
-                    _canInsertCollection = _canEditCollection && !_indexOrdered && _property != null && (bool)(_property.AllowChange ?? true);
+                    _canEditCollection = (insertStatus != null && insertStatus.CanInvoke && _property != null && (_property.AllowChange ?? true));
+                    _canInsertCollection = _canEditCollection && !_indexOrdered && _property != null && (_property.AllowChange ?? true);
                 }
             }
 
@@ -1235,7 +1235,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             else
             {
                 CxsActionStatusDetails renameStatus = CxsConverter.ValueToActionStatusDetails(values[2]);
-                _canRenameChild = ((renameStatus != null && renameStatus.CanInvoke) && _property != null && (bool)(_property.AllowChange ?? true));
+                _canRenameChild = ((renameStatus != null && renameStatus.CanInvoke) && _property != null && (_property.AllowChange ?? true));
             }
 
             if (values[3] == null || _indexOrdered || _isSystemOrderArray)
@@ -1245,7 +1245,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
             else
             {
                 CxsActionStatusDetails deleteStatus = CxsConverter.ValueToActionStatusDetails(values[3]);
-                _canDeleteChild = ((deleteStatus != null && deleteStatus.CanInvoke) && _property != null && (bool)(_property.AllowChange ?? true));
+                _canDeleteChild = ((deleteStatus != null && deleteStatus.CanInvoke) && _property != null && (_property.AllowChange ?? true));
             }
 
             if (_isSystemOrderArray)

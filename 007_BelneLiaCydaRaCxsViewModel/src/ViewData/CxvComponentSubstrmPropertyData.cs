@@ -736,8 +736,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                     observableOptions.Add(s);
                 }
 
-                ReadOnlyObservableCollection<string> roOptions = new ReadOnlyObservableCollection<string>(observableOptions);
-                _options = roOptions;
+                _options = new ReadOnlyObservableCollection<string>(observableOptions);
                 OnPropertyChanged("Items");
             }
         }

@@ -489,8 +489,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 {
                     collection.Add(item);
                 }
-                var options = new ReadOnlyObservableCollection<string>(collection);
-                _options = options;
+                _options = new ReadOnlyObservableCollection<string>(collection);
                 OnPropertyChanged("Items");
             }
         }
