@@ -636,8 +636,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             if (resultdata != null && !string.IsNullOrEmpty(acsSectionResult.DiagramSectionDataXML))
             {
                 xmlDoc.LoadXml(acsSectionResult.DiagramSectionDataXML);
-                var diagramata = ColumnAnalysis.UserInterfaces.CADataType.CADataHelper.DiagramSectionDataDeSerialize(xmlDoc);
-                resultdata.DiagramSectionData = diagramata;
+                resultdata.DiagramSectionData = ColumnAnalysis.UserInterfaces.CADataType.CADataHelper.DiagramSectionDataDeSerialize(xmlDoc);
             }
             return resultdata;
         }

@@ -242,7 +242,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Contracts
             string targetKey = string.Format("{0}.Subobjects.Sections", configOptionKey);
             // The name the simulator offers as the default becomes the new section's id. Nothing
             // is inserted if it is null or empty.
-            string defaultName = (string)CxsConverter.ValueToString(dataProvider.BatchGet(targetKey, "default_name"));
+            string defaultName = CxsConverter.ValueToString(dataProvider.BatchGet(targetKey, "default_name"));
             if (!string.IsNullOrEmpty(defaultName))
             {
                 // createdId is set only after InsertChild succeeds. On any failure the caller gets

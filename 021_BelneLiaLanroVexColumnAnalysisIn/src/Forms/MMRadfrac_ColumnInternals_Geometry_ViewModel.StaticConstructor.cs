@@ -87,7 +87,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
                 {
                     Tests =
                     {
-                        new CxvLogicalTest() { DataPath = "@main.CC Nodes.CATRAY.@option_id.@id", Value = (String)"1" }
+                        new CxvLogicalTest() { DataPath = "@main.CC Nodes.CATRAY.@option_id.@id", Value = "1" }
                     },
                     Operator = CxvLogicalOperator.AND
                 });
