@@ -3523,8 +3523,7 @@ dictIdVarToValue)
                 else
                 {
                     sApplId = CxsConverter.ValueToString(viewModel.ExpandDataPathAndGet(cxsDroppedPastedPath, "container"));
-                    string displayName = CxsConverter.ValueToString(viewModel.ExpandDataPathAndGet(cxsDroppedPastedPath, "ads_id_path", null));
-                    sAccesVarNameString = displayName;
+                    sAccesVarNameString = CxsConverter.ValueToString(viewModel.ExpandDataPathAndGet(cxsDroppedPastedPath, "ads_id_path", null));
                 }
             }
             else
