@@ -506,7 +506,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
             this.UpdateGenerateCommandStatus(false);
 
             // Suspends the refresh operation for better performance
-            ResolvedCxsProvider.InvokeAction("Top.appModelV8.Custom Actions", "SuspendRefresh", false, new object[] { (Boolean)true });
+            ResolvedCxsProvider.InvokeAction("Top.appModelV8.Custom Actions", "SuspendRefresh", false, new object[] { true });
 
             // Driver dialog
             nResult = (int)nTemps + (int)nFlows + (int)nFracs;
@@ -937,7 +937,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
             this.CloseForm();
 
             // Resume the refresh operation and refresh window
-            ResolvedCxsProvider.InvokeAction("Top.appModelV8.Custom Actions", "SuspendRefresh", false, new object[] { (Boolean)false });
+            ResolvedCxsProvider.InvokeAction("Top.appModelV8.Custom Actions", "SuspendRefresh", false, new object[] { false });
             // re-enable generate command
             this.UpdateGenerateCommandStatus(true);
             this.UpdateAll();
@@ -1007,7 +1007,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
             this.GxDriveDialog2NR("ProgressBar", 3);
 
             // Resume the refresh operation and refresh window
-            ResolvedCxsProvider.InvokeAction("Top.appModelV8.Custom Actions", "SuspendRefresh", false, new object[] { (Boolean)false });
+            ResolvedCxsProvider.InvokeAction("Top.appModelV8.Custom Actions", "SuspendRefresh", false, new object[] { false });
 
             return base.OnViewClosing();
         }
