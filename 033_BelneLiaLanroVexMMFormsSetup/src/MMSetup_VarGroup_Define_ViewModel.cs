@@ -2064,7 +2064,7 @@ namespace BelneLia.LanroVex.MMForms.Setup
 
 		private int GetRowCount()
 		{
-			return (int)(CxsConverter.ValueToInt32(base.ResolveViewPropertyPath("grdDefine_GridData.Count", this._watcher)) ?? 0);
+			return CxsConverter.ValueToInt32(base.ResolveViewPropertyPath("grdDefine_GridData.Count", this._watcher)) ?? 0;
 		}
 
 		/// <summary>
