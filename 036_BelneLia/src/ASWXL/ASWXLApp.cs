@@ -1613,7 +1613,7 @@ namespace BelneLia.ASWXL
 
 				if(text != null) {
 					if(double.IsNaN(time)) {
-						time = (double)10000.0;
+						time = 10000.0;
 					}
 
 					if(double.IsInfinity(time)) {

@@ -1941,8 +1941,7 @@ System.ComponentModel.Description("Returns the name of the Excel Workbook.")
                            sb.Append('\'');
                            sb.Append(str, 0, slen);
                            rangeg.Value2 = sb.ToString();
-                           Msft.Range target = rangeg.get_Offset(1, 0);
-                           rangeg = target;
+                           rangeg = rangeg.get_Offset(1, 0);
                         }
                      }
                   }

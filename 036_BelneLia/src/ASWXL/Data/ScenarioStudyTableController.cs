@@ -1404,7 +1404,7 @@ namespace BelneLia.ASWXL.Data
                                 casesListBuilder.Append(", ");
                             casesListBuilder.Append("Case ");
                             // Case numbers are shown one-based: index 0 appears as "Case 1".
-                            casesListBuilder.Append(((int)(iID + 1)).ToString().Trim());
+                            casesListBuilder.Append((iID + 1).ToString().Trim());
                         }
 
                         if (logOutOfRangeErrors)
