@@ -652,8 +652,7 @@ namespace Belnelia.BELRELIO.Class
 			// Convert to Boolean value
 			if ( !string.IsNullOrEmpty(required) )
 			{
-				bool value = ConvertToBool(required);
-				newClass.Required = value;
+				newClass.Required = ConvertToBool(required);
 			}
 
 

@@ -1310,7 +1310,7 @@ namespace Belnelia.BELRELIO.Class {
 
                     // The token table is keyed by the lower-cased element name, which is the same
                     // key stored in attributes.
-                    separatorToken = this.GetSeparatorToken((string)entry.Key.ToString());
+                    separatorToken = this.GetSeparatorToken(entry.Key.ToString());
 
                     dfAttributeValues[index++] = new DataFieldAttributeValue((string)entry.Key, "", false,
                             rVal, null, TypeCode.String, true, isReflected, separatorToken);
