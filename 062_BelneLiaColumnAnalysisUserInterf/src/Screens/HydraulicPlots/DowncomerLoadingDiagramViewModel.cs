@@ -671,8 +671,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
 
             // This repeats the formula from Plot on the current data, giving the loading at 100%
             // choke.
-            var value1 = (dataValue / chokeValue) * 100;
-            maxDisplay = value1;
+            maxDisplay = (dataValue / chokeValue) * 100;
 
             double percentValue = traySectionResultData.PercentJetFloodForDesign.Value;
 

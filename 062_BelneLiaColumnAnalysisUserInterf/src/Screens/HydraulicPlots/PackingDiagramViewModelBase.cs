@@ -187,7 +187,7 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
             }
             else if (lineType == PackingLineType.ConstantVL)
             {
-                positionPoint = (int)(valL.Count  - 1);
+                positionPoint = valL.Count - 1;
             }
 
             if (lineType == PackingLineType.UltimateCapacity
