@@ -815,8 +815,7 @@ namespace BelneLia.CompositeDoc
                 string actfilename = this.m_Package.LocalFileName;
                 // The dialog starts in the folder of the package's local file.
                 dlg.InitialDirectory = System.IO.Path.GetDirectoryName(actfilename);
-                string fileDlgTitle = fileDialogTitle;
-                dlg.Title = fileDlgTitle;
+                dlg.Title = fileDialogTitle;
 				// Show dialog and get filenames
 				if (dlg.ShowDialog() == DialogResult.OK)
                 {
