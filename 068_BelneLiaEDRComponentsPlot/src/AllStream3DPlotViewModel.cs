@@ -76,12 +76,10 @@ namespace BelneLia.EDR.Components.Plot
             IATVArray xarr = mApp.ResultArrays[xProp];
             xarr.AddControl(this);
             string xCaption = atvService.GetCaption(mApp.Name, xProp, mApp.Language, true);
-            string xUnit = $"{xCaption} ({xarr.Uom})";
-            newGraph.xTitle = xUnit;
+            newGraph.xTitle = $"{xCaption} ({xarr.Uom})";
             string yProp = $"{yVar}1";
             IATVArray yarr = mApp.ResultArrays[yProp];
-            string yUnit = $"{Localization.BelneLiaEDRComponentsPlot.Temperature} ({yarr?.Uom})";
-            newGraph.yTitle = yUnit;
+            newGraph.yTitle = $"{Localization.BelneLiaEDRComponentsPlot.Temperature} ({yarr?.Uom})";
             string yCaption = string.Empty;
             string zCaption = string.Empty;
             // Fills yCaption for the title as well as the Z axis title; both start empty in case

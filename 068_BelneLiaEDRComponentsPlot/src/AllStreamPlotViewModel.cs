@@ -100,12 +100,10 @@ namespace BelneLia.EDR.Components.Plot
             // missing.
             xarr.AddControl(this);
             string xCaption = atvService.GetCaption(mApp.Name, xProp, mApp.Language, true);
-            string xUnit = $"{xCaption} ({xarr.Uom})";
-            newGraph.xTitle = xUnit;
+            newGraph.xTitle = $"{xCaption} ({xarr.Uom})";
             string yProp = $"{yVar}1";
             IATVArray yarr = mApp.ResultArrays[yProp];
-            string yUnit = $"Temperature ({yarr?.Uom})";
-            newGraph.yTitle = yUnit;
+            newGraph.yTitle = $"Temperature ({yarr?.Uom})";
             newGraph.Title = $"{m_ChartTitle} Stream Temperatures vs {xCaption}";
 
             //Pass the values to the graph

@@ -60,14 +60,12 @@ namespace BelneLia.EDR.Components.Plot
             IATVArray xarr = mApp.ResultArrays[xProp];
             xarr.AddControl(this);
             string xCaptionWithUnit = atvService.GetCaption(mApp.Name, xProp, mApp.Language, true);
-            string xUnit = $"{xCaptionWithUnit} ({xarr.Uom})";
-            newGraph.xTitle = xUnit;
+            newGraph.xTitle = $"{xCaptionWithUnit} ({xarr.Uom})";
             // Holds the X unit, not a caption; get_Values is then read in this unit.
             xCaption = xarr.Uom;
             string yProp = $"{yVar}1";
             IATVArray yarr = mApp.ResultArrays[yProp];
-            string yUnit = $"Temperature ({yarr?.Uom})";
-            newGraph.yTitle = yUnit;
+            newGraph.yTitle = $"Temperature ({yarr?.Uom})";
             // Holds the Y unit, used to read values and to label each line.
             yCaption = yarr?.Uom;
             newGraph.Title = $"{m_ChartTitle} Stream Temperatures vs {xCaptionWithUnit}";

@@ -316,7 +316,7 @@ namespace BelneLia.EDR.Components.Plot
                         // zero clamps to the first depth and turns forward again.
                         if (iArrayIndex >= (m_iPlotZResolution))
                         {
-                            iArrayIndex = (int)(m_iPlotZResolution) - 1;
+                            iArrayIndex = m_iPlotZResolution - 1;
                             bIncreasing = false;
                         }
                         else if (iArrayIndex < 0)
