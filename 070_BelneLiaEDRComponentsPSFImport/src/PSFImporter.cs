@@ -1111,9 +1111,9 @@ namespace BelneLia.EDR.Components.PSFImport
                     short propCountmaxSize = stream.PropertyImportCount;
                     // Marks this stream's curves as coming from the imported set value and records
                     // how many curve sets it has.
-                    ATVAppHelper.SetArrayValue(mApp, SDBToBeUsed, (int)(i + 1), DBToBeUsedStreamValue);
+                    ATVAppHelper.SetArrayValue(mApp, SDBToBeUsed, i + 1, DBToBeUsedStreamValue);
 
-                    ATVAppHelper.SetArrayValue(mApp, "NumberOfCurves", (int)(i + 1), propCountmaxSize);
+                    ATVAppHelper.SetArrayValue(mApp, "NumberOfCurves", i + 1, propCountmaxSize);
                     GetPSFPropertyDataMultiStream(mApp, (short)(i + 1), psfScanner, iStrms, propCountmaxSize, ref nSets, nSetsnum);
                     if (stream.HasProcessData)
                     {
