@@ -867,8 +867,7 @@ namespace BelneLia.EDR.Infrastructure
 
             if (!string.IsNullOrEmpty(gridHeading))
             {
-                var columnHeaders = new List<string>(gridHeading.Split(','));
-                args.ColumnHeaders = columnHeaders;
+                args.ColumnHeaders = new List<string>(gridHeading.Split(','));
                 args.ColumnHeaderHeight = columnHeaderHeight;
             }
             return args;

@@ -156,8 +156,7 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
         /// </summary>
         public new void Add(ColumnInfo cInfo)
         {
-            int currentColumIndex = this.Count;
-            cInfo.ColumnIndex = currentColumIndex;
+            cInfo.ColumnIndex = this.Count;
             base.Add(cInfo);
         }
 

@@ -160,7 +160,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
         //control how to highlight the selection when the mouse pointer is over
         public static readonly DependencyProperty IsHighlightedItemProperty = DependencyProperty.RegisterAttached("IsHighlightedItem",
               typeof(bool), typeof(EDRComboBox), new FrameworkPropertyMetadata(
-                    (bool)false, new PropertyChangedCallback(OnIsHighlightedItemChanged)));
+                    false, new PropertyChangedCallback(OnIsHighlightedItemChanged)));
 
         public static bool GetIsHighlightedItem(DependencyObject d)
         {

@@ -730,8 +730,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
 
                     // IndexOf returns -1 when the value is missing, so the 1-based index comes out
                     // as 0 when nothing matches. Example: the third item gives 3.
-                    int indx = ((InternalList)textCombo.ItemsSource).IndexOf(args.Cell.Value.ToString()) + 1;
-                    vGridValueUpdatedArgs.SelectIndx = indx;
+                    vGridValueUpdatedArgs.SelectIndx = ((InternalList)textCombo.ItemsSource).IndexOf(args.Cell.Value.ToString()) + 1;
                     vGridValueUpdatedArgs.Control = GridControlInfo.ComboBoxCtrl;
                 }
 

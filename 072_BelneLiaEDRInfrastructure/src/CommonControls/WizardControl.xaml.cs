@@ -53,7 +53,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
             "CanForward",
             typeof(bool),
             typeof(WizardControl),
-            new FrameworkPropertyMetadata((bool)false));
+            new FrameworkPropertyMetadata(false));
 
         /// <summary>
         /// CanForward dependency property.
@@ -69,7 +69,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
             "CanBackward",
             typeof(bool),
             typeof(WizardControl),
-            new FrameworkPropertyMetadata((bool)false));
+            new FrameworkPropertyMetadata(false));
 
         /// <summary>
         /// CanBackward dependency property.
@@ -85,7 +85,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
             "CanFinish",
             typeof(bool),
             typeof(WizardControl),
-            new FrameworkPropertyMetadata((bool)false));
+            new FrameworkPropertyMetadata(false));
 
         /// <summary>
         /// CanFinish dependency property.
@@ -101,7 +101,7 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
             "CanCancel",
             typeof(bool),
             typeof(WizardControl),
-            new FrameworkPropertyMetadata((bool)false));
+            new FrameworkPropertyMetadata(false));
 
         /// <summary>
         /// CanCancel dependency property.
