@@ -68,8 +68,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 // The heading, remark and note fields set no caption visibility, so they take the
                 // factory default, while the fluid name fields set it to Visible.
                 propertyBag.WriteProperty("ElementInArray", 5);
-                EDREditViewModel edtHeading5 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Heading5 = edtHeading5;
+                this.Heading5 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -80,8 +79,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Heading");
                 propertyBag.WriteProperty("ElementInArray", 4);
-                EDREditViewModel edtHeading4 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Heading4 = edtHeading4;
+                this.Heading4 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -92,8 +90,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Heading");
                 propertyBag.WriteProperty("ElementInArray", 3);
-                EDREditViewModel edtHeading3 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Heading3 = edtHeading3;
+                this.Heading3 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -104,8 +101,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Heading");
                 propertyBag.WriteProperty("ElementInArray", 2);
-                EDREditViewModel edtHeading2 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Heading2 = edtHeading2;
+                this.Heading2 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -116,8 +112,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Heading");
                 propertyBag.WriteProperty("ElementInArray", 1);
-                EDREditViewModel edtHeading1 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Heading1 = edtHeading1;
+                this.Heading1 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -131,8 +126,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("Variable", "FluidNameOT");
                 propertyBag.WriteProperty("ElementInArray", 0);
 				propertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
-                EDREditViewModel edtFluidNameOT = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.FluidNameOT = edtFluidNameOT;
+                this.FluidNameOT = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -144,8 +138,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("Variable", "FluidNameTS");
                 propertyBag.WriteProperty("ElementInArray", 0);
 				propertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.Visible);
-				EDREditViewModel edtFluidNameTS = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.FluidNameTS = edtFluidNameTS;
+                this.FluidNameTS = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -158,8 +151,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Remarks");
                 propertyBag.WriteProperty("ElementInArray", 3);
-                EDREditViewModel edtRemarks3 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Remarks3 = edtRemarks3;
+                this.Remarks3 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -170,8 +162,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Remarks");
                 propertyBag.WriteProperty("ElementInArray", 2);
-                EDREditViewModel edtRemarks2 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Remarks2 = edtRemarks2;
+                this.Remarks2 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -182,8 +173,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Remarks");
                 propertyBag.WriteProperty("ElementInArray", 1);
-                EDREditViewModel edtRemarks1 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Remarks1 = edtRemarks1;
+                this.Remarks1 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -196,8 +186,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Notes");
                 propertyBag.WriteProperty("ElementInArray", 8);
-                EDREditViewModel edtNotes8 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Notes8 = edtNotes8;
+                this.Notes8 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -208,8 +197,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Notes");
                 propertyBag.WriteProperty("ElementInArray", 7);
-                EDREditViewModel edtNotes7 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Notes7 = edtNotes7;
+                this.Notes7 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -220,8 +208,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Notes");
                 propertyBag.WriteProperty("ElementInArray", 6);
-                EDREditViewModel edtNotes6 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Notes6 = edtNotes6;
+                this.Notes6 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -232,8 +219,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Notes");
                 propertyBag.WriteProperty("ElementInArray", 5);
-                EDREditViewModel edtNotes5 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Notes5 = edtNotes5;
+                this.Notes5 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -244,8 +230,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Notes");
                 propertyBag.WriteProperty("ElementInArray", 4);
-                EDREditViewModel edtNotes4 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Notes4 = edtNotes4;
+                this.Notes4 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -256,8 +241,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Notes");
                 propertyBag.WriteProperty("ElementInArray", 3);
-                EDREditViewModel edtNotes3 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Notes3 = edtNotes3;
+                this.Notes3 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -268,8 +252,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Notes");
                 propertyBag.WriteProperty("ElementInArray", 2);
-                EDREditViewModel edtNotes2 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Notes2 = edtNotes2;
+                this.Notes2 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {
@@ -280,8 +263,7 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "Notes");
                 propertyBag.WriteProperty("ElementInArray", 1);
-                EDREditViewModel edtNotes1 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
-                this.Notes1 = edtNotes1;
+                this.Notes1 = EDREditViewModel.GetEDREditViewModel(pApp, propertyBag);
             }
             catch
             {

@@ -33,8 +33,7 @@ namespace BelneLia.EDR.Modules.AcolViews
 			string navigatorName = "Tasc";
 			// Same concatenation as the other tabs, so GetPath must end in a separator; a
 			// non-IATVService service makes the cast null and this line throws.
-			string metaDBPath = (pApp.ATVService as IATVService).GetPath() + "DAT\\MDB\\Navigator_" + navigatorName + ".mdb";
-            MetaDBPath = metaDBPath;
+            MetaDBPath = (pApp.ATVService as IATVService).GetPath() + "DAT\\MDB\\Navigator_" + navigatorName + ".mdb";
 
             
         }

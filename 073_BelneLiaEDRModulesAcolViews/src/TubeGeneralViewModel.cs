@@ -51,8 +51,8 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag = new EDRPropertyBag();
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "NumTubeTypes");
-                propertyBag.WriteProperty("ElementInArray", (int)0);
-                propertyBag.WriteProperty("CaptionWidth", (int)2000);
+                propertyBag.WriteProperty("ElementInArray", 0);
+                propertyBag.WriteProperty("CaptionWidth", 2000);
                 propertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.TextOnly);
                 propertyBag.WriteProperty("ImageHeight", 0);
                 propertyBag.WriteProperty("ImageWidth", 0);
@@ -78,8 +78,8 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag = new EDRPropertyBag();
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "TubeShape");
-                propertyBag.WriteProperty("ElementInArray", (int)0);
-                propertyBag.WriteProperty("CaptionWidth", (int)2000);
+                propertyBag.WriteProperty("ElementInArray", 0);
+                propertyBag.WriteProperty("CaptionWidth", 2000);
                 propertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.TextOnly);
                 propertyBag.WriteProperty("ImageHeight", 0);
                 propertyBag.WriteProperty("ImageWidth", 0);
@@ -102,10 +102,10 @@ namespace BelneLia.EDR.Modules.AcolViews
                 propertyBag = new EDRPropertyBag();
                 propertyBag.WriteProperty("TabViewModel", this);
                 propertyBag.WriteProperty("Variable", "TubeMtl");
-                propertyBag.WriteProperty("ElementInArray", (int)0);
+                propertyBag.WriteProperty("ElementInArray", 0);
                 // The material caption is 2100 wide, against 2000 for the two combos, and sets no
                 // image size.
-                propertyBag.WriteProperty("CaptionWidth", (int)2100);
+                propertyBag.WriteProperty("CaptionWidth", 2100);
                 propertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.TextOnly);
 
                 TubeMtl = EDRMaterialViewModel.GetEDRMaterialViewModel(pApp, propertyBag);

@@ -62,8 +62,7 @@ namespace BelneLia.EDR.Modules.AcolViews
             string dcsType = "Tasc";
 
             // Set path based on the input
-            string dcsFile = (pApp.ATVService as ATVInterfacesVB.IATVService).GetPath() + "DAT\\MDB\\Navigator_" + dcsType + ".mdb";
-            MetaDBPath = dcsFile;
+            MetaDBPath = (pApp.ATVService as ATVInterfacesVB.IATVService).GetPath() + "DAT\\MDB\\Navigator_" + dcsType + ".mdb";
         }
         #endregion
         #region Dispose and Unregister events

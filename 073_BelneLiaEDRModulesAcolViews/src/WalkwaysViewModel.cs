@@ -93,11 +93,11 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("ElementInArray", 0);
                 // Combo boxes use a caption width of 5500 and edit boxes use 2300, so captions
                 // line up within each kind of control.
-                oPropBag0.WriteProperty("CaptionWidth", (int)5500);
+                oPropBag0.WriteProperty("CaptionWidth", 5500);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
                 // Zero image size sets no image area for the combo items.
-                oPropBag0.WriteProperty("ImageHeight", (int)0);
-                oPropBag0.WriteProperty("ImageWidth", (int)0); ;
+                oPropBag0.WriteProperty("ImageHeight", 0);
+                oPropBag0.WriteProperty("ImageWidth", 0); ;
                 // The bag must be fully written before this factory call, since the factory reads
                 // its settings from it.
                 WalkwayforHeader = EDRComboBoxViewModel.GetEDRComboBoxViewModel(pApp, oPropBag0);
@@ -118,10 +118,10 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("Variable", "WalkwayHeaderWidth");
                 oPropBag0.WriteProperty("ElementInArray", 0);
                 // 2300 matches the other dimension fields so their captions line up in one column.
-                oPropBag0.WriteProperty("CaptionWidth", (int)2300);
+                oPropBag0.WriteProperty("CaptionWidth", 2300);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
                 // Alignment 0 is used for every dimension field on this tab.
-                oPropBag0.WriteProperty("Alignment", (int)0);
+                oPropBag0.WriteProperty("Alignment", 0);
                 WalkwayHeaderWidth = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, oPropBag0);
             }
             catch
@@ -136,9 +136,9 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("TabViewModel", this);
                 oPropBag0.WriteProperty("Variable", "WalkwayFloorToHeaderBottomDist");
                 oPropBag0.WriteProperty("ElementInArray", 0);
-                oPropBag0.WriteProperty("CaptionWidth", (int)2300);
+                oPropBag0.WriteProperty("CaptionWidth", 2300);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
-                oPropBag0.WriteProperty("Alignment", (int)0);
+                oPropBag0.WriteProperty("Alignment", 0);
                 WalkwayFloorToHeaderBottomDist = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, oPropBag0);
             }
             catch
@@ -153,9 +153,9 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("TabViewModel", this);
                 oPropBag0.WriteProperty("Variable", "WalkwayatHeaderOffsetDist");
                 oPropBag0.WriteProperty("ElementInArray", 0);
-                oPropBag0.WriteProperty("CaptionWidth", (int)2300);
+                oPropBag0.WriteProperty("CaptionWidth", 2300);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
-                oPropBag0.WriteProperty("Alignment", (int)0);
+                oPropBag0.WriteProperty("Alignment", 0);
                 WalkwayatHeaderOffsetDist = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, oPropBag0);
             }
             catch
@@ -171,10 +171,10 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("TabViewModel", this);
                 oPropBag0.WriteProperty("Variable", "WalkwayforBay");
                 oPropBag0.WriteProperty("ElementInArray", 0);
-                oPropBag0.WriteProperty("CaptionWidth", (int)5500);
+                oPropBag0.WriteProperty("CaptionWidth", 5500);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
-                oPropBag0.WriteProperty("ImageHeight", (int)0);
-                oPropBag0.WriteProperty("ImageWidth", (int)0);
+                oPropBag0.WriteProperty("ImageHeight", 0);
+                oPropBag0.WriteProperty("ImageWidth", 0);
                 WalkwayforBay = EDRComboBoxViewModel.GetEDRComboBoxViewModel(pApp, oPropBag0);
                 
             }
@@ -190,9 +190,9 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("TabViewModel", this);
                 oPropBag0.WriteProperty("Variable", "WalkwayWidthBetweenBays");
                 oPropBag0.WriteProperty("ElementInArray", 0);
-                oPropBag0.WriteProperty("CaptionWidth", (int)2300);
+                oPropBag0.WriteProperty("CaptionWidth", 2300);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
-                oPropBag0.WriteProperty("Alignment", (int)0);
+                oPropBag0.WriteProperty("Alignment", 0);
                 WalkwayWidthBetweenBays = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, oPropBag0);
             }
             catch
@@ -207,9 +207,9 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("TabViewModel", this);
                 oPropBag0.WriteProperty("Variable", "WalkwayOffsetFromExpectedPosition");
                 oPropBag0.WriteProperty("ElementInArray", 0);
-                oPropBag0.WriteProperty("CaptionWidth", (int)2300);
+                oPropBag0.WriteProperty("CaptionWidth", 2300);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
-                oPropBag0.WriteProperty("Alignment", (int)0);
+                oPropBag0.WriteProperty("Alignment", 0);
                 WalkwayOffsetFromExpectedPosition = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, oPropBag0);
             }
             catch
@@ -225,10 +225,10 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("TabViewModel", this);
                 oPropBag0.WriteProperty("Variable", "WalkwayforFan");
                 oPropBag0.WriteProperty("ElementInArray", 0);
-                oPropBag0.WriteProperty("CaptionWidth", (int)5500);
+                oPropBag0.WriteProperty("CaptionWidth", 5500);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
-                oPropBag0.WriteProperty("ImageHeight", (int)0);
-                oPropBag0.WriteProperty("ImageWidth", (int)0); 
+                oPropBag0.WriteProperty("ImageHeight", 0);
+                oPropBag0.WriteProperty("ImageWidth", 0); 
                 WalkwayforFan = EDRComboBoxViewModel.GetEDRComboBoxViewModel(pApp, oPropBag0);
             }
             catch
@@ -243,9 +243,9 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("TabViewModel", this);
                 oPropBag0.WriteProperty("Variable", "WalkwayWidthforFans");
                 oPropBag0.WriteProperty("ElementInArray", 0);
-                oPropBag0.WriteProperty("CaptionWidth", (int)2300);
+                oPropBag0.WriteProperty("CaptionWidth", 2300);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
-                oPropBag0.WriteProperty("Alignment", (int)0);
+                oPropBag0.WriteProperty("Alignment", 0);
                 WalkwayWidthforFans = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, oPropBag0);
             }
             catch
@@ -260,9 +260,9 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("TabViewModel", this);
                 oPropBag0.WriteProperty("Variable", "WalkwayforFansOffsetfromFanCntr");
                 oPropBag0.WriteProperty("ElementInArray", 0);
-                oPropBag0.WriteProperty("CaptionWidth", (int)2300);
+                oPropBag0.WriteProperty("CaptionWidth", 2300);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
-                oPropBag0.WriteProperty("Alignment", (int)0);
+                oPropBag0.WriteProperty("Alignment", 0);
                 WalkwayforFansOffsetfromFanCntr = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, oPropBag0);
             }
             catch
@@ -277,9 +277,9 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("TabViewModel", this);
                 oPropBag0.WriteProperty("Variable", "WalkwayLengthBeyondCenterofEndFans");
                 oPropBag0.WriteProperty("ElementInArray", 0);
-                oPropBag0.WriteProperty("CaptionWidth", (int)2300);
+                oPropBag0.WriteProperty("CaptionWidth", 2300);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
-                oPropBag0.WriteProperty("Alignment", (int)0);
+                oPropBag0.WriteProperty("Alignment", 0);
                 WalkwayLengthBeyondCenterofEndFans = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, oPropBag0);
             }
             catch
@@ -296,9 +296,9 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("TabViewModel", this);
                 oPropBag0.WriteProperty("Variable", "WalkwayFloorTks");
                 oPropBag0.WriteProperty("ElementInArray", 0);
-                oPropBag0.WriteProperty("CaptionWidth", (int)2300);
+                oPropBag0.WriteProperty("CaptionWidth", 2300);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
-                oPropBag0.WriteProperty("Alignment", (int)0);
+                oPropBag0.WriteProperty("Alignment", 0);
                 WalkwayFloorTks = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, oPropBag0);
             }
             catch
@@ -313,9 +313,9 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("TabViewModel", this);
                 oPropBag0.WriteProperty("Variable", "WalkwayRailingHt");
                 oPropBag0.WriteProperty("ElementInArray", 0);
-                oPropBag0.WriteProperty("CaptionWidth", (int)2300);
+                oPropBag0.WriteProperty("CaptionWidth", 2300);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
-                oPropBag0.WriteProperty("Alignment", (int)0);
+                oPropBag0.WriteProperty("Alignment", 0);
                 WalkwayRailingHt = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, oPropBag0);
             }
             catch
@@ -330,9 +330,9 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("TabViewModel", this);
                 oPropBag0.WriteProperty("Variable", "WalkwayRailingPostSpacing");
                 oPropBag0.WriteProperty("ElementInArray", 0);
-                oPropBag0.WriteProperty("CaptionWidth", (int)2300);
+                oPropBag0.WriteProperty("CaptionWidth", 2300);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
-                oPropBag0.WriteProperty("Alignment", (int)0);
+                oPropBag0.WriteProperty("Alignment", 0);
                 WalkwayRailingPostSpacing = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, oPropBag0);
             }
             catch
@@ -348,9 +348,9 @@ namespace BelneLia.EDR.Modules.AcolViews
                 oPropBag0.WriteProperty("TabViewModel", this);
                 oPropBag0.WriteProperty("Variable", "WalkwayDistBelowFanRings");
                 oPropBag0.WriteProperty("ElementInArray", 0);
-                oPropBag0.WriteProperty("CaptionWidth", (int)2300);
+                oPropBag0.WriteProperty("CaptionWidth", 2300);
                 oPropBag0.WriteProperty("CaptionVisibility", CBCaptionStyle.CaptionVisible);
-                oPropBag0.WriteProperty("Alignment", (int)0);
+                oPropBag0.WriteProperty("Alignment", 0);
                 WalkwayDistBelowFanRings = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, oPropBag0);
             }
             catch
