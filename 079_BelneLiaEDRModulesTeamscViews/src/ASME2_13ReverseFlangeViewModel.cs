@@ -151,11 +151,11 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "ReverseFlangeType");
                 // Element 0 selects the first entry when the variable is stored as an array.
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 // Zero image height and width keep the combo box to text only.
-                PropertyBag.WriteProperty("ImageHeight", (int)0);
-                PropertyBag.WriteProperty("ImageWidth", (int)0);
+                PropertyBag.WriteProperty("ImageHeight", 0);
+                PropertyBag.WriteProperty("ImageWidth", 0);
                 
                 this.ReverseFlangeType = ( BelneLia.EDR.Infrastructure.CommonViewModel.EDRComboBoxViewModel )
                     BelneLia.EDR.Infrastructure.CommonViewModel.EDRComboBoxViewModel.GetEDRComboBoxViewModel( pApp, PropertyBag);
@@ -171,7 +171,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 EDRPropertyBag PropertyBag = new EDRPropertyBag();
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "FlgRevDiaA");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);                
                 // Quantity edits on this tab are left aligned, while the bolt count edit further
                 // down is right aligned.
@@ -192,7 +192,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 EDRPropertyBag PropertyBag = new EDRPropertyBag();
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "FlgRevDiaB");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 PropertyBag.WriteProperty("Alignment", HorizontalAlignment.Left);
                 
@@ -211,7 +211,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 EDRPropertyBag PropertyBag = new EDRPropertyBag();
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "FlgRevThkg0");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 PropertyBag.WriteProperty("Alignment", HorizontalAlignment.Left);
                 
@@ -229,7 +229,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 EDRPropertyBag PropertyBag = new EDRPropertyBag();
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "FlgRevDiaBPrime");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 PropertyBag.WriteProperty("Alignment", HorizontalAlignment.Left);
                 
@@ -249,7 +249,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 EDRPropertyBag PropertyBag = new EDRPropertyBag();
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "FlgRevGaskDiaG");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 PropertyBag.WriteProperty("Alignment", HorizontalAlignment.Left);                
                 this.FlgRevGaskDiaG = (EDRPQEditViewModel)
@@ -267,7 +267,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 EDRPropertyBag PropertyBag = new EDRPropertyBag();
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "FlgRevGaskWidthN");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 PropertyBag.WriteProperty("Alignment", HorizontalAlignment.Left);
 
@@ -288,7 +288,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 // The hyphenated key is the data variable name and must be spelled exactly. The
                 // property name cannot carry the hyphen.
                 PropertyBag.WriteProperty("Variable", "FlgRevBC-C");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 PropertyBag.WriteProperty("Alignment", HorizontalAlignment.Left);
                 
@@ -309,7 +309,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 EDRPropertyBag PropertyBag = new EDRPropertyBag();
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "FlgRevHubg1");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 PropertyBag.WriteProperty("Alignment", HorizontalAlignment.Left);
                 
@@ -330,7 +330,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "FlgRevHubLenh");
 
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 PropertyBag.WriteProperty("Alignment", HorizontalAlignment.Left);
 
@@ -351,7 +351,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 // The variable key carries a "-d" suffix that the property name omits, so renaming
                 // the property does not change the key.
                 PropertyBag.WriteProperty("Variable", "FlgRevBoltDia-d");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 PropertyBag.WriteProperty("Alignment", HorizontalAlignment.Left);
 
@@ -394,7 +394,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "FlgRevThkt");
                
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 PropertyBag.WriteProperty("Alignment", HorizontalAlignment.Left);
                 
@@ -414,10 +414,10 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 // Created last although its property is declared before FlgRevThkt. Creation order
                 // does not depend on declaration order.
                 PropertyBag.WriteProperty("Variable", "FlgRevFullBoltLoad");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
-                PropertyBag.WriteProperty("ImageHeight", (int)0);
-                PropertyBag.WriteProperty("ImageWidth", (int)0);
+                PropertyBag.WriteProperty("ImageHeight", 0);
+                PropertyBag.WriteProperty("ImageWidth", 0);
                 
                 this.FlgRevFullBoltLoad = ( BelneLia.EDR.Infrastructure.CommonViewModel.EDRComboBoxViewModel )
                     BelneLia.EDR.Infrastructure.CommonViewModel.EDRComboBoxViewModel.GetEDRComboBoxViewModel( pApp, PropertyBag);  

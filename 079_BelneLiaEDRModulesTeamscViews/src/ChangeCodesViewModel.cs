@@ -121,7 +121,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 PropertyBag.WriteProperty("Variable", "WRC107scc1");
                 // Element 0 is requested for every code, so each edit reads the first element of
                 // its variable.
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 // No caption is drawn by the control itself, so the view supplies any labels.
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 // The cast throws if the factory returns another type. The exception is caught
@@ -142,7 +142,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 // Same bag layout as the first code. Only the variable key and target property
                 // change.
                 PropertyBag.WriteProperty("Variable", "WRC107scc2");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc2 = ( BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel ) EDREditViewModel.GetEDREditViewModel( pApp, PropertyBag );
             }
@@ -158,7 +158,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc3");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty( "CaptionVisibility", CBCaptionStyle.none );
                 this.WRC107scc3 = ( BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel ) EDREditViewModel.GetEDREditViewModel( pApp, PropertyBag );
             }
@@ -174,7 +174,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc4");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc4 = (BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel)EDREditViewModel.GetEDREditViewModel(pApp, PropertyBag );
             }
@@ -190,7 +190,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc5");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc5 = (BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel)EDREditViewModel.GetEDREditViewModel(pApp, PropertyBag );
             }
@@ -206,7 +206,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc6");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc6 = ( BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel ) EDREditViewModel.GetEDREditViewModel( pApp, PropertyBag );
             }
@@ -222,7 +222,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc7");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc7 = (BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel)EDREditViewModel.GetEDREditViewModel(pApp, PropertyBag );
             }
@@ -238,7 +238,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc8");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc8 = ( BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel ) EDREditViewModel.GetEDREditViewModel( pApp, PropertyBag );
             }
@@ -254,7 +254,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc9");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc9 = (BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel)EDREditViewModel.GetEDREditViewModel(pApp, PropertyBag );
             }
@@ -272,7 +272,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 // From the tenth code onward the key has two digits, so each key must still match
                 // the property name exactly.
                 PropertyBag.WriteProperty("Variable", "WRC107scc10");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc10 = ( BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel ) EDREditViewModel.GetEDREditViewModel( pApp, PropertyBag );
             }
@@ -288,7 +288,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc11");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc11 = ( BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel ) EDREditViewModel.GetEDREditViewModel( pApp, PropertyBag );
             }
@@ -304,7 +304,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc12");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc12 = (BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel)EDREditViewModel.GetEDREditViewModel(pApp, PropertyBag );
             }
@@ -320,7 +320,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc13");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc13 = (BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel)EDREditViewModel.GetEDREditViewModel(pApp, PropertyBag );
             }
@@ -336,7 +336,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc14");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc14 = ( BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel ) EDREditViewModel.GetEDREditViewModel( pApp, PropertyBag );
             }
@@ -352,7 +352,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc15");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc15 = (BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel)EDREditViewModel.GetEDREditViewModel(pApp, PropertyBag );
             }
@@ -368,7 +368,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc16");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc16 = ( BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel ) EDREditViewModel.GetEDREditViewModel( pApp, PropertyBag );
             }
@@ -384,7 +384,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
 
                 PropertyBag.WriteProperty("TabViewModel", this);
                 PropertyBag.WriteProperty("Variable", "WRC107scc17");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc17 = (BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel)EDREditViewModel.GetEDREditViewModel(pApp, PropertyBag );
             }
@@ -402,7 +402,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
                 // This is the last of the eighteen codes. Adding another needs both a new property
                 // and a new block with a matching key.
                 PropertyBag.WriteProperty("Variable", "WRC107scc18");
-                PropertyBag.WriteProperty("ElementInArray", (int)0);
+                PropertyBag.WriteProperty("ElementInArray", 0);
                 PropertyBag.WriteProperty("CaptionVisibility", CBCaptionStyle.none);
                 this.WRC107scc18 = (BelneLia.EDR.Infrastructure.CommonViewModel.EDREditViewModel)EDREditViewModel.GetEDREditViewModel(pApp, PropertyBag );
             }

@@ -65,7 +65,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
         // Index 0 selects the first element when the variable is an array.
         parms.WriteProperty("ElementInArray", 0);
         // Same caption width on all four fields, so the captions line up; change them together.
-        parms.WriteProperty("CaptionWidth", (int)3800);
+        parms.WriteProperty("CaptionWidth", 3800);
         parms.WriteProperty("CaptionVisibility", CBCaptionStyle.visAutoWithTextBoxColor);
         parms.WriteProperty("Alignment", 0);
         this.CorAllowEJCyl = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, parms);
@@ -79,7 +79,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
         parms.WriteProperty("TabViewModel", this);
         parms.WriteProperty("Variable", "EJThkCyl");
         parms.WriteProperty("ElementInArray", 0);
-        parms.WriteProperty("CaptionWidth", (int)3800);
+        parms.WriteProperty("CaptionWidth", 3800);
         parms.WriteProperty("CaptionVisibility", CBCaptionStyle.visAutoWithTextBoxColor);
         parms.WriteProperty("Alignment", 0);
         this.EJThkCyl = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, parms);
@@ -93,7 +93,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
         parms.WriteProperty("TabViewModel", this);
         parms.WriteProperty("Variable", "EJCylLen");
         parms.WriteProperty("ElementInArray", 0);
-        parms.WriteProperty("CaptionWidth", (int)3800);
+        parms.WriteProperty("CaptionWidth", 3800);
         parms.WriteProperty("CaptionVisibility", CBCaptionStyle.visAutoWithTextBoxColor);
         parms.WriteProperty("Alignment", 0);
         this.EJCylLen = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, parms);
@@ -107,7 +107,7 @@ namespace BelneLia.EDR.Modules.TeamscViews
         parms.WriteProperty("TabViewModel", this);
         parms.WriteProperty("Variable", "VessLength");
         parms.WriteProperty("ElementInArray", 0);
-        parms.WriteProperty("CaptionWidth", (int)3800);
+        parms.WriteProperty("CaptionWidth", 3800);
         parms.WriteProperty("CaptionVisibility", CBCaptionStyle.visAutoWithTextBoxColor);
         parms.WriteProperty("Alignment", 0);
         this.VessLength = EDRPQEditViewModel.GetEDRPQEditViewModel(pApp, parms);

@@ -198,8 +198,8 @@ namespace BelneLia.EDR.Modules.TeamscViews
         parms.WriteProperty("ElementInArray", 0);
         parms.WriteProperty("CaptionVisibility", CBCaptionStyle.visAutoWithTextBoxColor);
         // A 50 by 50 image size goes to the EJType combo box.
-        parms.WriteProperty("ImageHeight", (int)50);
-        parms.WriteProperty("ImageWidth", (int)50);
+        parms.WriteProperty("ImageHeight", 50);
+        parms.WriteProperty("ImageWidth", 50);
         this.EJType = EDRComboBoxViewModel.GetEDRComboBoxViewModel(pApp, parms);
       }
       catch
@@ -213,8 +213,8 @@ namespace BelneLia.EDR.Modules.TeamscViews
         parms.WriteProperty("ElementInArray", 0);
         parms.WriteProperty("CaptionVisibility", CBCaptionStyle.visAutoWithTextBoxColor);
         // Sizes of 0 are written for EJInd, whereas EJType gets 50 by 50.
-        parms.WriteProperty("ImageHeight", (int)0);
-        parms.WriteProperty("ImageWidth", (int)0);
+        parms.WriteProperty("ImageHeight", 0);
+        parms.WriteProperty("ImageWidth", 0);
         this.EJInd = EDRComboBoxViewModel.GetEDRComboBoxViewModel(pApp, parms);
       }
       catch
