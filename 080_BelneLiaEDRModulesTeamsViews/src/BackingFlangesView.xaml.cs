@@ -206,8 +206,7 @@ namespace BelneLia.EDR.Modules.TeamsViews
             args.HeaderCaptionWidth = 200;
             // Splitting gives "Front" and " Rear"; the second keeps its leading space. The headers
             // are fixed at two regardless of TotalRecords.
-            List<string> arrColHeaders = new List<string>("Front, Rear".Split(','));
-            args.ColumnHeaders = arrColHeaders;
+            args.ColumnHeaders = new List<string>("Front, Rear".Split(','));
             args.ColumnHeaderHeight = 25;
 
             args.TabViewModel = vm;

@@ -193,8 +193,7 @@ namespace BelneLia.EDR.Modules.TeamsViews
             info.Width = 90d;
             info.HeaderCaptionWidth = 250d;
             // Three header captions, matching the three position columns of the super header grid.
-            var list = new List<string>("Front Head, Vessel, Rear Head".Split(','));
-            info.ColumnHeaders = list;
+            info.ColumnHeaders = new List<string>("Front Head, Vessel, Rear Head".Split(','));
             info.ColumnHeaderHeight = 25d;
             info.TabViewModel = vm;
             this.grdbGeometry.DataContext = new EDRResultsRowDataGridViewModel(info);
@@ -266,8 +265,7 @@ namespace BelneLia.EDR.Modules.TeamsViews
             info.App = vm.App;
             info.Width = 90d;
             info.HeaderCaptionWidth = 250d;
-            var list = new List<string>("Front Head, Vessel, Rear Head".Split(','));
-            info.ColumnHeaders = list;
+            info.ColumnHeaders = new List<string>("Front Head, Vessel, Rear Head".Split(','));
             info.ColumnHeaderHeight = 25d;
             info.TabViewModel = vm;
             this.grdbRePad.DataContext = new EDRResultsRowDataGridViewModel(info);

@@ -499,8 +499,7 @@ namespace BelneLia.EDR.Modules.TeamsViews
             gridArgs.HeaderCaptionWidth = 250;
             // The trailing comma gives a third, blank-looking column header. The visibility check
             // in grdbZick_Loaded depends on this header count of three.
-            List<string> headers = new List<string>("Saddle A, Saddle B, ".Split(new char[] { ',' }));
-            gridArgs.ColumnHeaders = headers;
+            gridArgs.ColumnHeaders = new List<string>("Saddle A, Saddle B, ".Split(new char[] { ',' }));
             gridArgs.ColumnHeaderHeight = 25;
             gridArgs.TabViewModel = vm;
             this.grdbZick.DataContext = new EDRResultsRowDataGridViewModel(gridArgs);

@@ -202,8 +202,7 @@ namespace BelneLia.EDR.Modules.TeamsViews
             arg.HeaderCaptionWidth = 250;
             // Two column headers give the front and rear tubesheet columns. Splitting on the comma
             // leaves a leading space on " Rear" because the text is not trimmed.
-            var tubesheet = new List<String>("Front, Rear".Split(','));
-            arg.ColumnHeaders = tubesheet;
+            arg.ColumnHeaders = new List<String>("Front, Rear".Split(','));
             arg.ColumnHeaderHeight = 25;
             arg.TabViewModel = vm;
             // Setting the data context here raises grdbTubesheets_DataContextChanged, which binds
