@@ -770,8 +770,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface.ApplicationWrapper
 
                 if (dbInletTemp.HasValue && dbOutletTemp.HasValue)
                 {
-                    var tmp = new Temperature(dbInletTemp.Value, dbOutletTemp.Value);
-                    eStream.FeedAndProductTemperature = tmp;
+                    eStream.FeedAndProductTemperature = new Temperature(dbInletTemp.Value, dbOutletTemp.Value);
                 }
             }
 

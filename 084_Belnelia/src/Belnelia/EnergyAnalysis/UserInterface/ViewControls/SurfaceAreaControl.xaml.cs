@@ -187,7 +187,7 @@ namespace Belnelia.EnergyAnalysis.UserInterface.ViewControls
         {
             // Formats 0.1 in the current culture and strips the digits, leaving only the decimal
             // separator. For example, "0.1" gives "." and "0,1" gives ",".
-            return ((double)0.1).ToString().Replace("0", string.Empty).Replace("1", string.Empty);
+            return 0.1.ToString().Replace("0", string.Empty).Replace("1", string.Empty);
         }
 
         private static Regex _validDoubleRegex = null;
