@@ -2160,7 +2160,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                         // For an array of values the display text is mapped to the child id at the
                         // same position. This assumes the display list and the child list are
                         // aligned one to one.
-                        int itemChildIdIndex = _currentChildrenDisplay.IndexOf((string)itemId);
+                        int itemChildIdIndex = _currentChildrenDisplay.IndexOf(itemId);
                         string itemChildId = _currentChildren[itemChildIdIndex];
                         if (_dataContainer.ResolvedCxsProvider.BatchSet(_resolvedDataPath + "." + itemChildId, "value", null, newItemName))
                         {
@@ -2230,7 +2230,7 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 CxsDataProvider idProvider = this._dataContainer.ResolvedCxsProvider;
                 if (_isSystemOrderArray)
                 {
-                    if (_currentChildrenDisplay != null && _currentChildrenDisplay.Contains((string)itemId))
+                    if (_currentChildrenDisplay != null && _currentChildrenDisplay.Contains(itemId))
                     {
                         try
                         {
@@ -2245,9 +2245,9 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                 }
                 else if (_isArrayOfValues)
                 {
-                    if (_currentChildrenDisplay != null && _currentChildrenDisplay.Contains((string)itemId))
+                    if (_currentChildrenDisplay != null && _currentChildrenDisplay.Contains(itemId))
                     {
-                        int itemChildIdIndex = _currentChildrenDisplay.IndexOf((string)itemId);
+                        int itemChildIdIndex = _currentChildrenDisplay.IndexOf(itemId);
                         if (itemChildIdIndex >= 0)
                         {
                             try
@@ -2260,9 +2260,9 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
                         }
                     }
                 }
-                else if (_currentChildrenDisplay != null && _currentChildrenDisplay.Contains((string)itemId))
+                else if (_currentChildrenDisplay != null && _currentChildrenDisplay.Contains(itemId))
                 {
-                    int itemChildIdIndex = _currentChildrenDisplay.IndexOf((string)itemId);
+                    int itemChildIdIndex = _currentChildrenDisplay.IndexOf(itemId);
                     if (itemChildIdIndex >= 0)
                     {
                         try
