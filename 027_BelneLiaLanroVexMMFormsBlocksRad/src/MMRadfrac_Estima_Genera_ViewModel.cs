@@ -509,7 +509,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
             ResolvedCxsProvider.InvokeAction("Top.appModelV8.Custom Actions", "SuspendRefresh", false, new object[] { true });
 
             // Driver dialog
-            nResult = (int)nTemps + (int)nFlows + (int)nFracs;
+            nResult = nTemps + nFlows + nFracs;
             // Code 1 starts the progress dialog with range 0 to nResult and a step of 1. Code 2
             // advances it, and code 3 closes it.
             this.GxDriveDialog2NR("ProgressBar", 1, 0, nResult, 1);
