@@ -809,7 +809,7 @@ namespace BelneLia.ASWXL
 		/// </summary>
 		public virtual void Assign(Array array)
 		{
-			int originalCount = (int) array.Length;
+			int originalCount = array.Length;
 			int knownCount    = _count;
 
 			// Grows the array (doubling, or to at least originalCount) only when it is too
@@ -825,7 +825,7 @@ namespace BelneLia.ASWXL
 				//
 				Array.Copy(array, 0, _array, 0, originalCount);
 
-				int diff = (int) knownCount - originalCount;
+				int diff = knownCount - originalCount;
 				if (diff > 0)
 				{
 					Array.Clear(_array, originalCount, diff);
@@ -841,7 +841,7 @@ namespace BelneLia.ASWXL
 				// events to any interested bindings.
 				//
 
-				for (var k = 0; k < (int) originalCount; k++)
+				for (var k = 0; k < originalCount; k++)
 				{
 					// Positions below k already match the input, so IndexOf either finds the item
 					// at k or beyond, or returns -1 for an item not yet present.

@@ -1747,7 +1747,7 @@ namespace BelneLia.ASWXL.Forms
 					ModelVariableController modelVarController = Builder.Owner.DataSetController.ModelVariableController;
 					if (modelVarController != null)
 					{
-						IVariable var = modelVarController.GetVariable((int)id);
+						IVariable var = modelVarController.GetVariable(id);
 						if (var != null && var.Simulation.Active)
 						{
 							CxsNode node = (var as IServiceProvider).GetService(typeof(CxsNode)) as CxsNode;
@@ -2595,7 +2595,7 @@ namespace BelneLia.ASWXL.Forms
 					ModelVariableController modelVarController = Builder.Owner.DataSetController.ModelVariableController;
 					if (modelVarController != null)
 					{
-						IVariable var = modelVarController.GetVariable((int)id);
+						IVariable var = modelVarController.GetVariable(id);
 						if (var != null && var.Simulation.Active)
 						{
 							CxsNode node = (var as IServiceProvider).GetService(typeof(CxsNode)) as CxsNode;
