@@ -20,7 +20,7 @@ namespace BelneLia.EDR.Components.Plot
                 int maxLength = ((IEnumerable<PlotCheckItem>)value).Select(item => item.Value.Length).DefaultIfEmpty(0).Max();
                 // Estimated at 8 pixels per character plus 15 of padding, so a 10-character
                 // longest entry gives 95.
-                return (int)maxLength*8 + 15; // 8 pixels per char approx + some padding.
+                return maxLength*8 + 15; // 8 pixels per char approx + some padding.
             }
             return 120;
         }
