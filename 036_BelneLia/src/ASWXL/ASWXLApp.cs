@@ -969,8 +969,7 @@ namespace BelneLia.ASWXL
 				UpdateContextMenu();
 			}
 
-			Workbook workbook = _workbooks.FindWorkbook(wb);
-			ActiveWorkbook = workbook;
+			ActiveWorkbook = _workbooks.FindWorkbook(wb);
 			if (ExcelWorkbookActivate != null)
 				ExcelWorkbookActivate(wb, new EventArgs());
 		}

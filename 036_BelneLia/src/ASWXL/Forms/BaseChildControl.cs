@@ -300,8 +300,7 @@ namespace BelneLia.ASWXL.Forms
                 // variable belongs to.
                 using (SelectTableWizard wizard = new SelectTableWizard())
                 {
-                    var table = this.ChildTableController.ParentTableController.ParentDataTable;
-                    wizard.DataTable = table;
+                    wizard.DataTable = this.ChildTableController.ParentTableController.ParentDataTable;
 
                     DialogResult result = wizard.ShowDialog();
                     if (result == DialogResult.OK)
