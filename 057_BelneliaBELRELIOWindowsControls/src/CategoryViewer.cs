@@ -465,8 +465,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
         /// </summary>
         private void SetParentLineageCheckState(TreeNode parentTreeNode)
         {
-            bool isChecked = GetChildrenCheckState(parentTreeNode);
-            parentTreeNode.Checked = isChecked;
+            parentTreeNode.Checked = GetChildrenCheckState(parentTreeNode);
             if (parentTreeNode.Parent != null)
             {
                 SetParentLineageCheckState(parentTreeNode.Parent);
