@@ -424,8 +424,7 @@ namespace Belnelia.BELRELIO.Windows.Controls
 				}
 				if(errors == null || errors.Length == 0)
 				{
-					Exception[] errors2 = ValidateItem(builder);
-					errors = errors2;						
+					errors = ValidateItem(builder);
 				}
 			}
 			catch(Exception exception)
