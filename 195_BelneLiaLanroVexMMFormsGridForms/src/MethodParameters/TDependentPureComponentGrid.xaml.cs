@@ -675,7 +675,7 @@ namespace BelneLia.LanroVex.MMForms.GridForms.MethodParameters
                 e.DefaultContextMenu.Items.Insert(0, new Separator());
             }
 
-            // Workaround for defect: 289579 and 284155: Copy menu is unavailable in some cases when Clear operation has been done on the selected cells (text and values)
+            // Workaround: Copy menu is unavailable in some cases when Clear operation has been done on the selected cells (text and values)
             e.DefaultContextMenu.Items.Add(new MenuItem
                                                {
                                                    Icon = new Image { Source = C.ImageSourceHelper.Copy16 },
