@@ -723,7 +723,7 @@ namespace DownloadLogService {
         /// <value>The doc GUID.</value>
         /// <history>
         /// Change Record
-        /// 20130802 bug : 545717 use Guid as key instead of URL
+        /// 20130802 use Guid as key instead of URL
         /// </history>
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Guid DocGuid {
