@@ -863,14 +863,14 @@ namespace BelneLia.EDR.Components.PSFImport
                     curvIdx = SNumCurv + sSide;
                     ATVAppHelper.SetScalarValue(mApp, curvIdx, propCountmaxSize);
 
-                    GetPSFPropertyDataMultiStream(m_atvApp, (short)side, psfScanner, iStrm, propCountmaxSize, ref nSets, iMaxPoints); //Stream names are not populated
+                    GetPSFPropertyDataMultiStream(m_atvApp, (short)side, psfScanner, iStrm, propCountmaxSize, ref nSets, iMaxPoints);
                 }
                 DealWithStreamProcessData(mApp, sSide, stream, bIsHotSide);
                 // A name already entered in the model is kept. Only a blank name takes the stream
                 // title.
                 if (string.IsNullOrEmpty(mApp.Scalars[sFluidName].szValue))
                 {
-                    mApp.Scalars[sFluidName].szValue = stream.Title; //Stream names are not populated
+                    mApp.Scalars[sFluidName].szValue = stream.Title;
                 }
                 
                 // The data check runs once after the cold side, so both sides are loaded before
