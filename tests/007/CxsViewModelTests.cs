@@ -116,6 +116,13 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("\"A.B\".C", CxvHelpers.ExpandDataPath("\"A.B\".C", null, null));
         }
 
+        [Fact]
+        public void GradeIndexAddsTheStartIndex()
+        {
+            var basis = new CxvFixedCountIndexBasis { FixedCount = 3, StartIndex = 1, UseGradeIndex = true };
+            Assert.Equal("#3", basis.CreateData(null, null).GetIndexSubstitution(2, null));
+        }
+
         private class Observed : CxvObservableObject
         {
             public void Watch(string property) { AddSpecificPropertyEventHandler(property, (s, e) => { }); }

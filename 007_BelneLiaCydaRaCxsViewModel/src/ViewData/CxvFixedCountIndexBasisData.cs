@@ -21,11 +21,11 @@ namespace BelneLia.CydaRa.CxsViewModel.ViewData
         {
             if (_indexBasis != null)
             {
-                // This is string concatenation, so the numbers are joined rather than added. With
-                // StartIndex 1 and index 2, the result is "#12".
+                // The numbers are added before the "#" is put in front. With StartIndex 1 and
+                // index 2, the result is "#3".
                 if (_indexBasis.UseGradeIndex)
                 {
-                    return "#" + _indexBasis.StartIndex + index;
+                    return "#" + (_indexBasis.StartIndex + index);
                 }
                 else
                 {
