@@ -152,10 +152,10 @@ namespace Belnelia.ZALDETIA
 			mDocNumber = ASNDocument.AddCOMReference(col, ASNReferenceType.Collection);
 			mCol = col;
 			mAdviseSink = 0;
+			mIndex = mList.Add(this);
 			// Deleted is always requested, so the Deleted event accessor never has to attach
 			// native notification itself.
 			SetNotify(ASNDataEvent.Deleted);
-			mIndex = mList.Add(this);
 			mDataChanged = null;
 		}
 
@@ -166,8 +166,8 @@ namespace Belnelia.ZALDETIA
 			mCol = FCNRestore(baseiter.Iterator, xmlString);
 			mDocNumber = ASNDocument.AddCOMReference(mCol, ASNReferenceType.Collection);
 			mAdviseSink = 0;
-			SetNotify(ASNDataEvent.Deleted);
 			mIndex = mList.Add(this);
+			SetNotify(ASNDataEvent.Deleted);
 			mDataChanged = null;
 		}
 
