@@ -1,7 +1,14 @@
 using System;
+using System.Collections;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Text;
 using System.Windows.Forms;
 using BelneLia.ASWXL;
+using BelneLia.ASWXL.Data;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -145,6 +152,48 @@ namespace BelneLia.Suite.Tests
             Assert.Same(range, builder.TableRange);
             builder.SuspendNotifications--;
             Assert.Same(range, builder.TableRange);
+        }
+
+        [Fact]
+        public void SavedWorkbook_LoadsBack_AndATypeItIsNotSavedWithIsRefused()
+        {
+            var excel = new Excel.Application();
+            excel.Workbooks.Open("Study.xlsx");
+            var addIn = AswxlSimulationTests.ConnectAddin(excel);
+            Assert.True(((IASWManagedAddin)addIn).CreateWorkbookData(excel.ActiveWorkbook));
+            Workbook wb = Global.Application.ActiveWorkbook;
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".simcase");
+            File.WriteAllText(path, CydaRaCaseTests.CaseText);
+            wb.Simulations.Add(new BelneLia.ASWXL.ZALDETIA.ZALDETIASimulation(path));
+
+            // Saved and read back as the storage sheet's data is, by the workbook's own selector and binder.
+            var saved = new MemoryStream();
+            new BinaryFormatter { Context = new StreamingContext(StreamingContextStates.File | StreamingContextStates.Persistence, new PersistContext(wb, PersistContextStates.ExcludeNormal, 1)) }.Serialize(saved, wb);
+            Func<Stream, object> open = stream =>
+            {
+                stream.Position = 0;
+                using (var context = new PersistContext(excel.ActiveWorkbook, PersistContextStates.ExcludeNormal))
+                {
+                    var selector = (ISurrogateSelector)Activator.CreateInstance(typeof(Workbook).Assembly.GetType("BelneLia.ASWXL.WorkbookSurrogateSelector"), true);
+                    var formatter = new BinaryFormatter(selector, new StreamingContext(StreamingContextStates.File | StreamingContextStates.Persistence, context));
+                    formatter.Binder = (SerializationBinder)Activator.CreateInstance(typeof(Workbook).Assembly.GetType("BelneLia.ASWXL.WorkbookSerializationBinder"), new object[] { null });
+                    return formatter.Deserialize(stream);
+                }
+            };
+            try
+            {
+                var loaded = (Workbook)open(saved);
+                Assert.Equal(path, ((BelneLia.ASWXL.ZALDETIA.ZALDETIASimulation)loaded.Simulations[0]).Filename);
+
+                var other = new MemoryStream();
+                new BinaryFormatter().Serialize(other, new StringBuilder("Study"));
+                Assert.Throws<SerializationException>(() => open(other));
+            }
+            finally
+            {
+                Global.Application.OnExcelWorkbookDeactivate(excel.ActiveWorkbook);
+                File.Delete(path);
+            }
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Runtime.Serialization;
@@ -78,6 +80,16 @@ namespace BelneLia.ASWXL
     /// </summary>
     internal class WorkbookSerializationBinder : System.Runtime.Serialization.SerializationBinder
     {
+        // the System types a workbook holds, besides the add-in's own
+        private static readonly PersistedTypeBinder persistedTypes = new PersistedTypeBinder(true,
+            typeof(object), typeof(string), typeof(Hashtable), typeof(ArrayList), typeof(IComparer), typeof(IHashCodeProvider), typeof(IEqualityComparer),
+            typeof(List<>), typeof(Dictionary<,>), typeof(KeyValuePair<,>),
+            typeof(EqualityComparer<>).Assembly.GetType("System.Collections.Generic.GenericEqualityComparer`1"),
+            typeof(Guid), typeof(Version), typeof(EventHandler), typeof(EventHandler<>), typeof(Type),
+            typeof(Delegate).Assembly.GetType("System.DelegateSerializationHolder"),
+            typeof(Delegate).Assembly.GetType("System.DelegateSerializationHolder+DelegateEntry"),
+            typeof(Delegate).Assembly.GetType("System.Reflection.MemberInfoSerializationHolder"));
+
         private System.Runtime.Serialization.SerializationBinder defaultBinder;
 
         /// <summary>
@@ -89,7 +101,8 @@ namespace BelneLia.ASWXL
             this.defaultBinder = defaultBinder;
         }
         /// <summary>
-        /// Method override to accept all required object types during serialization.
+        /// Method override to accept all required object types during serialization; a type the
+        /// workbook is not saved with is refused.
         /// </summary>
         /// <param name="assemblyName"></param>
         /// <param name="typeName"></param>
@@ -101,6 +114,7 @@ namespace BelneLia.ASWXL
             //skip excel interop assembly
             if (assemblyName.Contains("Microsoft.Office.Interop.Excel"))
             {
+                persistedTypes.Admit(typeof(Microsoft.Office.Interop.Excel.XlLineStyle).Assembly.GetType(typeName), typeName);
                 return null;
             }
 
@@ -170,9 +184,69 @@ namespace BelneLia.ASWXL
                     }
                 }
             }
-            return typeToDeserialize;
+            return persistedTypes.Admit(typeToDeserialize, typeName);
         }
     }
+    #endregion
+
+    #region PersistedTypeBinder
+
+    /// <summary>
+    /// Binds the types of a saved workbook or template and refuses every type the add-in does not
+    /// write there, so a file cannot make the formatter build any other object.
+    /// </summary>
+    /// <remarks>
+    /// Admitted are the types given (with all of the add-in's own types when asked), the
+    /// primitives, the Excel enumerations, and arrays and generic instances of admitted types.
+    /// </remarks>
+    internal class PersistedTypeBinder : System.Runtime.Serialization.SerializationBinder
+    {
+        private readonly HashSet<Type> _admitted;
+        private readonly bool _ownTypes;
+
+        public PersistedTypeBinder(bool ownTypes, params Type[] admitted)
+        {
+            _ownTypes = ownTypes;
+            _admitted = new HashSet<Type>(admitted);
+        }
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type;
+            try
+            {
+                type = System.Reflection.Assembly.Load(assemblyName).GetType(typeName);
+            }
+            catch (System.IO.IOException)
+            {
+                // another version: by the simple name, as the formatter binds it
+                string name = new System.Reflection.AssemblyName(assemblyName).Name;
+                System.Reflection.Assembly loaded = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == name);
+                type = (loaded ?? System.Reflection.Assembly.Load(name)).GetType(typeName);
+            }
+            return Admit(type, typeName);
+        }
+
+        /// <summary>Returns the type when it is admitted, else throws.</summary>
+        internal Type Admit(Type type, string typeName)
+        {
+            if (type == null || !IsAdmitted(type))
+                throw new SerializationException(string.Format("Type {0} is not read from saved data.", typeName));
+            return type;
+        }
+
+        private bool IsAdmitted(Type type)
+        {
+            if (type.IsArray)
+                return IsAdmitted(type.GetElementType());
+            if (type.IsGenericType && !type.IsGenericTypeDefinition)
+                return IsAdmitted(type.GetGenericTypeDefinition()) && type.GetGenericArguments().All(IsAdmitted);
+            return type.IsPrimitive || _admitted.Contains(type)
+                || (type.IsEnum && type.Assembly == typeof(Microsoft.Office.Interop.Excel.XlLineStyle).Assembly)
+                || (_ownTypes && type.Assembly == typeof(Workbook).Assembly);
+        }
+    }
+
     #endregion
 
     #region WorkbookSerializationHelper
