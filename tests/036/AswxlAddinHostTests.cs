@@ -154,6 +154,26 @@ namespace BelneLia.Suite.Tests
             Assert.Same(range, builder.TableRange);
         }
 
+        // Answers each message box the add-in shows (a modal Mono MessageBoxForm) with the given button. The boxes
+        // are owned by Excel's window, which the interop stand-in gives as handle 0: a form takes its place.
+        private static Timer AnswerMessageBoxes(DialogResult answer)
+        {
+            var excelWindow = new Form();
+            excelWindow.CreateControl();
+            FieldInfo window = typeof(ASWXLApp).GetField("_XLWin", BindingFlags.NonPublic | BindingFlags.Static);
+            object hostWindow = window.GetValue(null);
+            window.SetValue(null, excelWindow);
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null) box.DialogResult = answer;
+            };
+            timer.Disposed += delegate { window.SetValue(null, hostWindow); excelWindow.Dispose(); };
+            timer.Start();
+            return timer;
+        }
+
         [Fact]
         public void SavedWorkbook_LoadsBack_AndATypeItIsNotSavedWithIsRefused()
         {
@@ -193,6 +213,45 @@ namespace BelneLia.Suite.Tests
             {
                 Global.Application.OnExcelWorkbookDeactivate(excel.ActiveWorkbook);
                 File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void TemplateDatFile_LoadsBack_AndOneWithATypeNoTemplateHoldsIsRefused()
+        {
+            var template = new TableTemplate { Name = "Results", Type = TemplateType.Profile };
+            template.Memento.Title = "Feed";
+            template.Memento.Attributes.Add(new BaseAttributeItem { Attribute = "Value", Caption = "Value" });
+            template.Memento.SubstitutionVars.Add(new SubstitutionVariable("Unit", "Top", "U") { Prompt = "Unit" });
+            template.Memento.Patterns.Add("Top.*");
+            string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dat");
+            string other = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dat");
+            AswxlSimulationTests.ConnectAddin();
+            try
+            {
+                // A template file holds the template's persisted members.
+                using (Stream stream = File.Create(saved))
+                    new BinaryFormatter().Serialize(stream, PersistAssist.GetSerializationSurrogate(template));
+                using (Stream stream = File.Create(other))
+                    new BinaryFormatter().Serialize(stream, new Hashtable { { "_name", "Results" }, { "Notes", new StringBuilder("Feed") } });
+
+                TableTemplate loaded, refused;
+                using (AnswerMessageBoxes(DialogResult.OK))
+                {
+                    loaded = new TableTemplateBuilder().ReadTemplateFromFile(saved);
+                    refused = new TableTemplateBuilder().ReadTemplateFromFile(other);
+                }
+                Assert.Equal(TemplateType.Profile, loaded.Type);
+                Assert.Equal("Feed", loaded.Memento.Title);
+                Assert.Equal("Value", ((BaseAttributeItem)loaded.Memento.Attributes[0]).Attribute);
+                Assert.Equal("Unit", loaded.Memento.SubstitutionVars[0].Prompt);
+                Assert.Equal(new[] { "Top.*" }, loaded.Memento.Patterns);
+                Assert.Null(refused);
+            }
+            finally
+            {
+                File.Delete(saved);
+                File.Delete(other);
             }
         }
     }

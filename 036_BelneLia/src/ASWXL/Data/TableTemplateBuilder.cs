@@ -339,6 +339,12 @@ namespace BelneLia.ASWXL.Data
                     using (Stream stream = File.Open(fName, FileMode.Open))
                     {
                         IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                        // only the types a template is saved with
+                        formatter.Binder = new PersistedTypeBinder(false, typeof(string), typeof(Hashtable), typeof(IComparer), typeof(IHashCodeProvider),
+                            typeof(List<>), typeof(TemplateType), typeof(TemplateSource), typeof(TableTemplateMemento), typeof(Collections.BindingObjectList),
+                            typeof(BaseAttributeItem), typeof(BaseAttributeItem.AttributeState), typeof(TableOrientation), typeof(OverrideOption),
+                            typeof(SubstitutionVariable), typeof(StylePersist.Style), typeof(StylePersist.Borders), typeof(StylePersist.Border),
+                            typeof(StylePersist.Font), typeof(StylePersist.Interior));
 
                         bool bw = StylePersist.ShowBorderWarning;
                         try
