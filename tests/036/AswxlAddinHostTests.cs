@@ -175,6 +175,36 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void DeleteTable_OverTwoKindsOfTable_RemovesOnlyTheSelectedTableOfTheKindItChecks()
+        {
+            var excel = new Excel.Application();
+            excel.Workbooks.Open("Study.xlsx");
+            var addIn = AswxlSimulationTests.ConnectAddin(excel);
+            Assert.True(((IASWManagedAddin)addIn).CreateWorkbookData(excel.ActiveWorkbook));
+            Workbook wb = Global.Application.ActiveWorkbook;
+            Excel.Worksheet sheet = (Excel.Worksheet)excel.ActiveSheet;
+            Func<ParentTableController, string, int> add = (tables, cell) => tables.AddTable(new ModifyTableBuilder(false)
+                { Owner = wb, ParentTable = tables.ParentTable, ChildTable = tables.ChildTable, TableRange = sheet.Range[cell] });
+            var variables = wb.DataSetController.ModelVarTableController;
+            var profiles = wb.DataSetController.ProfileModelVarTableController;
+            int variable = add(variables, "B2"), otherProfile = add(profiles, "D40"), selectedProfile = add(profiles, "B22");
+            Assert.Equal(variable, otherProfile);
+
+            // The user selects the variable table and the second profile table and deletes them, keeping the cells.
+            excel.Union(sheet.Range["B2"], sheet.Range["B22"]).Select();
+            using (Timer answer = AnswerMessageBoxes(DialogResult.No))
+            using (var command = new BelneLia.ASWXL.Commands.DeleteTableCommand())
+            {
+                Assert.Equal(variables.RemoveTableFeature, command.Feature);
+                command.Execute();
+            }
+            Global.Application.OnExcelWorkbookDeactivate(excel.ActiveWorkbook);
+            Assert.Null(variables.GetTable(variable));
+            Assert.NotNull(profiles.GetTable(otherProfile));
+            Assert.NotNull(profiles.GetTable(selectedProfile));
+        }
+
+        [Fact]
         public void SavedWorkbook_LoadsBack_AndATypeItIsNotSavedWithIsRefused()
         {
             var excel = new Excel.Application();

@@ -36,12 +36,14 @@ namespace BelneLia.ASWXL.Commands
 						IntArray dataRows = new IntArray();
 						for ( int rangeIdx = 0; rangeIdx < ranges.Length; rangeIdx++ )
 						{
-							// rangeOwner keeps the last range's owner after the loop, and its Tag
-							// alone picks the controller that removes every collected table.
-							rangeOwner = ranges[ rangeIdx ].RangeOwner;
-							if ( rangeOwner is BelneLia.ASWXL.Data.ParentTableController.TableWrapper )
+							// The first range's owner, whose kind Feature checks, picks the controller;
+							// only the tables of its kind are collected, as their IDs are its own.
+							IRangeOwner owner = ranges[ rangeIdx ].RangeOwner;
+							if ( rangeIdx == 0 )
+								rangeOwner = owner;
+							if ( owner is BelneLia.ASWXL.Data.ParentTableController.TableWrapper && rangeOwner != null && owner.Tag == rangeOwner.Tag )
 							{
-								dataRows.Add( ( ( BelneLia.ASWXL.Data.ParentTableController.TableWrapper ) rangeOwner ).DataRow );
+								dataRows.Add( ( ( BelneLia.ASWXL.Data.ParentTableController.TableWrapper ) owner ).DataRow );
 							}
 						}
 						// With one table the dedicated dialog is shown; Yes also deletes the
@@ -100,8 +102,7 @@ namespace BelneLia.ASWXL.Commands
 									bool deleteDataRange = ( result == DialogResult.Yes );
 
 									// Unlike the single-table branch, rangeOwner is not checked
-									// for null here; a null owner throws and the catch below
-									// swallows it, so nothing is removed.
+									// for null here; tables are only collected when it is set.
 									if ( rangeOwner.Tag == ModelVarTableController.ModelVarTableWrapper.RangeTag )
 									{
 										Global.Application.ActiveWorkbook.DataSetController.ModelVarTableController.RemoveTables( dataRows.ToArray(), deleteDataRange );
