@@ -19,7 +19,7 @@ namespace Belnelia.Enterprise.Integration.Framework.DocumentExchange
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single,
         UseSynchronizationContext = false,
         ConcurrencyMode = ConcurrencyMode.Multiple,
-        IncludeExceptionDetailInFaults = true)]
+        IncludeExceptionDetailInFaults = false)]
     internal class DocumentExchangeManager : IDocumentExchange, IDelivery
     {
         #region logging
