@@ -93,6 +93,40 @@ namespace BelneLia.Suite.Tests
         }
 
         [Fact]
+        public void ApplyMappingTemplate_LoadsAMappingTemplateAsTheAddinSavesIt()
+        {
+            var excel = new Excel.Application();
+            var addIn = new ThisAddIn(excel);
+            addIn.ThisAddIn_Startup(excel, EventArgs.Empty);
+            excel.Workbooks.Open("Mapping.xlsx");
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pme-mpt-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            addIn.IP21Config.BulkLoadingTemplatesPath = folder;
+            try
+            {
+                // Written as SaveMappingTemplate writes it: a column map and a constant map.
+                var maps = new IP21ConfigColumnMaps
+                {
+                    new IP21ConfigColumnMap { IP21FieldName = "NAME", ColumnIndex = 1, ConstantValue = "" },
+                    new IP21ConfigColumnMap { IP21FieldName = "IO_FREQUENCY", ColumnIndex = -1, ConstantValue = "60", IsCustomColumn = true },
+                };
+                using (var stream = System.IO.File.Create(System.IO.Path.Combine(folder, "Plant.mpt")))
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new IP21ConfigMappingTemplate { IP21ConfigColumnMaps = maps });
+
+                IP21ConfigWorkBook workBook = addIn.IP21Config.CurrentSession.WorkBook;
+                Assert.True(workBook.ApplyMappingTemplate("Plant"));
+                Assert.Equal(new[] { "NAME", "IO_FREQUENCY" }, workBook.ColumnMaps.Select(m => m.IP21FieldName));
+                Assert.Equal(new[] { 1, -1 }, workBook.ColumnMaps.Select(m => m.ColumnIndex));
+                Assert.Equal("60", workBook.ColumnMaps[1].ConstantValue);
+                Assert.True(workBook.ColumnMaps[1].IsCustomColumn);
+            }
+            finally
+            {
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void ReplaceParameter_FirstParameter_KeepsTheFunctionName()
         {
             Assert.Equal("=ATAVG(\"TI102\",\"1-Jan-24\")", Utils.ReplaceParameter("=ATAVG(\"TI101\",\"1-Jan-24\")", 0, "\"TI102\""));

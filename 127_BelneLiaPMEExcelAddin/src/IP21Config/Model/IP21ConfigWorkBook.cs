@@ -495,6 +495,7 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
                     settingsStream = new FileStream(filePath, FileMode.Open);
 
                     BinaryFormatter serializationFormatter = new BinaryFormatter();
+                    serializationFormatter.Binder = new MappingTemplateBinder();
                     template = (IP21ConfigMappingTemplate)serializationFormatter.Deserialize(settingsStream);
                     if (template != null)
                     {
@@ -729,5 +730,23 @@ namespace BelneLia.PME.ExcelAddin.IP21Config.Model
             }
         }  
 
+        /// <summary>
+        /// Admits only the types SaveMappingTemplate writes into a mapping template file.
+        /// </summary>
+        private sealed class MappingTemplateBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            private static readonly Type[] s_templateTypes = { typeof(IP21ConfigMappingTemplate), typeof(IP21ConfigColumnMaps), typeof(List<IP21ConfigColumnMap>),
+                typeof(IP21ConfigColumnMap[]), typeof(IP21ConfigColumnMap), typeof(string), typeof(int), typeof(bool) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type type in s_templateTypes)
+                {
+                    if (type.FullName == typeName && type.Assembly.GetName().Name == new System.Reflection.AssemblyName(assemblyName).Name)
+                        return type;
+                }
+                throw new System.Runtime.Serialization.SerializationException("The mapping template holds an unexpected type: " + typeName);
+            }
+        }
     }
 }
