@@ -90,6 +90,15 @@ namespace BelneLia.PME.ProcessData.Service
         domainName = userName.Substring(index2 + 2);
         userName = userName.Substring(0,index2);
 
+        //
+        // An authenticated caller may only pass its own credentials.
+        //
+        if(ServiceSecurityContext.Current != null && ServiceSecurityContext.Current.WindowsIdentity != null &&
+           string.Compare(ServiceSecurityContext.Current.WindowsIdentity.Name, domainName + @"\" + userName, StringComparison.OrdinalIgnoreCase) != 0)
+        {
+          throw new InvalidOperationException("The credentials do not match the caller.");
+        }
+
         context2.DataSourceName = name;
       }
       else if(ServiceSecurityContext.Current != null)
