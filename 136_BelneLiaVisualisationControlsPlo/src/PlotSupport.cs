@@ -2030,6 +2030,22 @@ namespace BelneLia.Visualisation.Controls.Plot
                         }
 
                         ms.Position = 0;
+                        System.Xaml.XamlXmlReader check = new System.Xaml.XamlXmlReader(ms, XamlReader.GetWpfSchemaContext(), new System.Xaml.XamlXmlReaderSettings());
+                        while (check.Read())
+                        {
+                            // Only what WritePlotToXml saves here is loaded: a GraphAnnotation (or a class derived from it) and its properties.
+                            if ((check.NodeType == System.Xaml.XamlNodeType.StartObject
+                                    && !typeof(GraphAnnotation).IsAssignableFrom(check.Type.UnderlyingType)
+                                    && check.Type.UnderlyingType != typeof(NullExtension))
+                                || (check.NodeType == System.Xaml.XamlNodeType.StartMember
+                                    && check.Member != System.Xaml.XamlLanguage.Base
+                                    && (check.Member.DeclaringType == null || !typeof(GraphAnnotation).IsAssignableFrom(check.Member.DeclaringType.UnderlyingType))))
+                            {
+                                return null;
+                            }
+                        }
+
+                        ms.Position = 0;
                         result = XamlReader.Load(ms);
                     }
                 }
