@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 
@@ -120,6 +121,7 @@ namespace BelneLia.RALVODEX.Addin.FileEmbedding
             using (var ms = new MemoryStream())
             {
                 var bf = new BinaryFormatter();
+                bf.Binder = new EmbeddedDataBinder();
                 ms.Write(decompressed, 0, decompressed.Length);
                 ms.Seek(0, SeekOrigin.Begin);
                 data = bf.Deserialize(ms) as EmbeddedData;
@@ -150,6 +152,31 @@ namespace BelneLia.RALVODEX.Addin.FileEmbedding
             if (string.IsNullOrWhiteSpace(rng.Value2 as string))
                 return false;
             return true;
+        }
+
+        /// <summary>
+        /// Admits only the types EmbedData writes: the data, its file entries and the two
+        /// dictionaries that hold them; any other type in the storage column is refused.
+        /// </summary>
+        sealed class EmbeddedDataBinder : SerializationBinder
+        {
+            static readonly Type[] _allowed =
+            {
+                typeof(EmbeddedData), typeof(FileInformation),
+                typeof(Dictionary<string, FileInformation>), typeof(KeyValuePair<string, FileInformation>),
+                typeof(Dictionary<string, string>), typeof(KeyValuePair<string, string>),
+                EqualityComparer<string>.Default.GetType(),
+                typeof(string), typeof(long), typeof(DateTime), typeof(byte)
+            };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                var type = Type.GetType(typeName + ", " + assemblyName, false);
+                var element = type != null && type.IsArray ? type.GetElementType() : type;
+                if (element == null || !_allowed.Contains(element))
+                    throw new SerializationException("Unexpected type in embedded data: " + typeName);
+                return type;
+            }
         }
 
         static IEnumerable<string> Split(string s, int size)
