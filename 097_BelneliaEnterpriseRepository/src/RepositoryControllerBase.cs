@@ -1567,16 +1567,17 @@ namespace Belnelia.Enterprise.Repository
         }
 
         /// <summary>
-        /// Serializes the configuration for the current version into a string. The XmlTextWriter
+        /// Serializes the configuration for the current version into a string, with the items the
+        /// query selects (all of them for a null query). The XmlTextWriter
         /// gets a null encoding, so it writes UTF-8 with no encoding attribute in the declaration,
         /// and the bytes are then decoded as UTF-8.
         /// </summary>
-        public String ToXml()
+        public String ToXml(IQuery query = null)
         {
             System.IO.MemoryStream strm = new System.IO.MemoryStream();
 
             XmlTextWriter tw = new XmlTextWriter(strm, null);
-            WriteXml(tw, componentSvcs.CurrentVersion);
+            WriteXml(tw, componentSvcs.CurrentVersion, query);
             tw.Flush();
 
             UTF8Encoding encoding = new UTF8Encoding();
@@ -1598,7 +1599,7 @@ namespace Belnelia.Enterprise.Repository
         /// Throws ArgumentNullException for a null writer or version. Writes nothing when
         /// CreateRepositoryXmlWriter returns null, which is the default.
         /// </summary>
-        virtual protected void WriteXml(XmlWriter writer, IVersionDefinition version)
+        virtual protected void WriteXml(XmlWriter writer, IVersionDefinition version, IQuery query = null)
         {
             if (writer != null)
             {
@@ -1607,7 +1608,6 @@ namespace Belnelia.Enterprise.Repository
                     IXmlWriter repoWriter = CreateRepositoryXmlWriter(IdentifierConverter);
                     if (repoWriter != null)
                     {
-                        IQuery query = null;
                         IRepository repo = GetRepository(query, true);
                         WriteConfigurationBody(writer, repoWriter, repo, version);
                     }

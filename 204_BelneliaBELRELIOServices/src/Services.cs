@@ -3013,7 +3013,7 @@ namespace Belnelia.BELRELIO.Services {
 					tempStream.Close();
 				}
 
-				 retVal = ((RepositoryControllerBase)component).ToXml();
+				 retVal = ((RepositoryControllerBase)component).ToXml(qry);
 			}
 
 			diagnosticLog.Exiting(Level.Debug, string.Empty, methodName, methodToken);

@@ -25,7 +25,7 @@ namespace BelneLia.Suite.Tests
             public NamedUnitRepository(IRepositoryController controller) : base(controller) { units = new NamedUnitCollection(this); }
             protected override ILog DiagnosticLog { get { return LogManager.GetLogger(typeof(NamedUnitRepository)); } }
             public override IRepositoryItemCollection[] Collections { get { return new IRepositoryItemCollection[] { units }; } }
-            public override IRepository Clone() { return new NamedUnitRepository(Controller); }
+            public override IRepository Clone() { return Filter(AllItemQuery.CreateQuery()); }
             public override IRepository DeepCopy() { return new NamedUnitRepository(Controller); }
             public override RepositoryBase NewRepository() { return new NamedUnitRepository(Controller); }
         }
@@ -36,7 +36,19 @@ namespace BelneLia.Suite.Tests
             protected override IRepository CreateRepository() { return new NamedUnitRepository(this); }
             public override IUniqueIDGenerator GetUniqueIDGenerator(Type type) { return generator; }
             public override bool IsReadOnly { get { return false; } }
+            public override IXmlWriter CreateRepositoryXmlWriter(IIdentifierConverter identifierConverter) { return new UnitNamesXmlWriter(); }
             private readonly IUniqueIDGenerator generator = new IncrementingUniqueIDGenerator(1000);
+        }
+
+        // Writes the names of the units in the repository it is handed.
+        public class UnitNamesXmlWriter : IXmlWriter
+        {
+            public void WriteXml(System.Xml.XmlWriter writer, object obj)
+            {
+                foreach (IRepositoryItemCollection collection in ((IRepository)obj).Collections)
+                    foreach (IRepositoryItem item in collection)
+                        writer.WriteElementString("Unit", item.Name);
+            }
         }
 
         private static Workspace OpenUnitsWorkspace()
@@ -67,6 +79,24 @@ namespace BelneLia.Suite.Tests
             IRepositoryController controller = (IRepositoryController)workspace.Find(typeof(IRepositoryController));
             IRepositoryItem[] found = controller.GetRepository(AllItemQuery.CreateQuery()).FindMultiple(NameQuery.CreateQuery("Kelvin", typeof(EnterpriseRepositoryTests.ITestUnit), "by name"));
             Assert.Single(found);
+        }
+
+        [Fact]
+        public void ComponentDataAsXmlHoldsOnlyTheItemsTheQuerySelects()
+        {
+            Workspace workspace = OpenUnitsWorkspace();
+            Services services = new Services("Units", workspace);
+            DateTime start = new DateTime(2024, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            services.Add(new IItemAdd[] {
+                new ItemAdd("Units.UnitList", new ItemValue[] { new ItemValue("Name", "Kelvin") }, start),
+                new ItemAdd("Units.UnitList", new ItemValue[] { new ItemValue("Name", "Celsius") }, start) });
+
+            MemoryStream query = new MemoryStream();
+            new System.Runtime.Serialization.Formatters.Soap.SoapFormatter().Serialize(query, NameQuery.CreateQuery("Kelvin", typeof(EnterpriseRepositoryTests.ITestUnit), "by name"));
+            string xml = services.GetComponentDataAsXml(7, System.Text.Encoding.UTF8.GetString(query.ToArray()));
+
+            Assert.Contains("<Unit>Kelvin</Unit>", xml);
+            Assert.DoesNotContain("Celsius", xml);
         }
 
         [Fact]
