@@ -64,8 +64,8 @@ namespace Belnelia.BELRELIO.Services
 		}
 
 		/// <summary>
-		/// Returns null, not an empty element, when there are no tokens. Tokens are inserted
-		/// exactly as given, without XML escaping.
+		/// Returns null, not an empty element, when there are no tokens. Tokens are XML-escaped,
+		/// so markup characters in a token stay text.
 		/// </summary>
 		[XmlIgnore, SoapIgnore]
 		public string SignatureTokensXml 
@@ -78,7 +78,7 @@ namespace Belnelia.BELRELIO.Services
 					builder.Append("<tokens>");
 					foreach(string token in this.SignatureTokens)
 					{
-						builder.AppendFormat("<token>{0}</token>", token);
+						builder.AppendFormat("<token>{0}</token>", System.Security.SecurityElement.Escape(token));
 					}
 					builder.Append("</tokens>");
 					return builder.ToString();

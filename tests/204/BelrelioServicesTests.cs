@@ -117,5 +117,20 @@ namespace BelneLia.Suite.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = previous;
             }
         }
+
+        [Fact]
+        public void SignatureTokensWithMarkupCharactersKeepTheirTextInTheTokensXml()
+        {
+            AuditInformation audit = new AuditInformation();
+            audit.SignatureTokens = new string[] { "R&D <lab>", "plain" };
+
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml(audit.SignatureTokensXml);
+
+            System.Xml.XmlNodeList tokens = doc.SelectNodes("/tokens/token");
+            Assert.Equal(2, tokens.Count);
+            Assert.Equal("R&D <lab>", tokens[0].InnerText);
+            Assert.Equal("plain", tokens[1].InnerText);
+        }
     }
 }
