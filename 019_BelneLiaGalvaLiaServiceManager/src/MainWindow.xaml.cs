@@ -583,8 +583,8 @@ namespace BelneLia.GalvaLia.ServiceManager
         }
 
         /// <summary>
-        /// Stops and closes the current project before the client ID is dropped. Those calls run
-        /// after _clientid has been cleared, so they send Guid.Empty.
+        /// Stops and closes the current project before the client ID is dropped, so those calls
+        /// still carry this client's ID.
         /// </summary>
         private void DisconnectToService()
         {
@@ -625,13 +625,13 @@ namespace BelneLia.GalvaLia.ServiceManager
                     {
                         this.IsServiceConnect = false;
 
-                        this._clientid = Guid.Empty;
-
                         // The handlers are invoked directly with null arguments; they ignore them,
                         // and each one closes the client in its own finally.
                         this.btnSimulator_StopSimulartor_Click(null, null);
 
                         this.btnSimulator_CloseProject_Click(null, null);
+
+                        this._clientid = Guid.Empty;
 
                         this.OpeningProjectCollection.Clear();
 
