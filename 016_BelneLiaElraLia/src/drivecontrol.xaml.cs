@@ -95,16 +95,25 @@ namespace BelneLia.ElraLia
                     ShareOpStatusBlock.Foreground = Palette.RedStatus;
                     ShareOpStatusBlock.Text = Strings.DRIVECONTROL_UNABLE_TO_UPLOAD;
                 }
-                else
+                else if (SessionInfo.Instance.ConnectedToServerSuccessfully && SessionInfo.Instance.ModelShareStatus == ModelStatus.NOT_FOUND)
                 {
-                    // Every action other than Share lands here and reports a removal, with no
-                    // check of the connection or the share status.
+                    // A removal is reported only when the reloaded status no longer finds the
+                    // model on the server.
                     ShareOpStatusImage.Source = StatusImages.greenCheckMark;
                     ShareOpStatusImage.RenderTransform = null;
                     ShareOpStatusBlock.Foreground = Palette.GreenStatus;
                     ShareOpStatusBlock.Text = Strings.DRIVECONTROL_REMOVED;
                     FadeOut(ShareOpStatusBlock, 2);
                     FadeOut(ShareOpStatusImage, 2);
+                }
+                else
+                {
+                    // A model still on the server after a removal is shown as a failure, which
+                    // stays visible like a failed upload.
+                    ShareOpStatusImage.Source = StatusImages.redX;
+                    ShareOpStatusImage.RenderTransform = null;
+                    ShareOpStatusBlock.Foreground = Palette.RedStatus;
+                    ShareOpStatusBlock.Text = Strings.DRIVECONTROL_UNABLE_TO_REMOVE;
                 }
             }
             finally

@@ -93,6 +93,12 @@ namespace BelneLia.ElraLia.Localization {
             }
         }
         
+        public static string DRIVECONTROL_UNABLE_TO_REMOVE {
+            get {
+                return ResourceManager.GetString("DRIVECONTROL_UNABLE_TO_REMOVE", resourceCulture);
+            }
+        }
+        
         public static string DRIVECONTROL_UNABLE_TO_UPLOAD {
             get {
                 return ResourceManager.GetString("DRIVECONTROL_UNABLE_TO_UPLOAD", resourceCulture);
