@@ -258,7 +258,7 @@ namespace Belnelia.Enterprise.Repository
 		#region Private Methods
 
 		/// <summary>
-		/// Returns null for an empty list. Tokens are written without escaping and null tokens as
+		/// Returns null for an empty list. Tokens are XML-escaped and null tokens written as
 		/// empty elements; each token adds 15 characters of tags and the wrapper adds 17.
 		/// </summary>
 		private string BuildSignatureTokensXml(List<string> tokens)
@@ -269,7 +269,7 @@ namespace Belnelia.Enterprise.Repository
 				tokenList.Append("<tokens>");
 				foreach (string token in tokens)
 				{
-					tokenList.AppendFormat("<token>{0}</token>", token == null ? "" : token);
+					tokenList.AppendFormat("<token>{0}</token>", token == null ? "" : System.Security.SecurityElement.Escape(token));
 				}
 				tokenList.Append("</tokens>");
 				return tokenList.ToString();

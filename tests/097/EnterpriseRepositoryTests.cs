@@ -152,5 +152,16 @@ namespace BelneLia.Suite.Tests
             TypeCategory described = new TypeCategory(typeof(IDescribedItem));
             Assert.True(described.IsPotentialMatch(new TypeQualifiedIdentifier(typeof(ITestUnit), 100001)));
         }
+
+        [Fact]
+        public void SignatureTokensWithMarkupCharactersKeepTheirTextInTheTokensXml()
+        {
+            ChangeLogAuditInformationBuilder audit = new ChangeLogAuditInformationBuilder();
+            audit.AddSignatureToken("R&D <lab>");
+
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml(audit.SignatureTokensXml);
+            Assert.Equal("R&D <lab>", doc.SelectSingleNode("/tokens/token").InnerText);
+        }
     }
 }
