@@ -17,7 +17,7 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
         public MMRadfrac_ColumnInternals_PicketedSweptBackWeirs(
         )
         {
-            // Set before InitializeComponent, unlike the sections page, which sets it after.
+            // Set before InitializeComponent, as on the other tab pages.
             ViewModelType = typeof (MMRadfrac_ColumnInternals_PicketedSweptBackWeirs_ViewModel);
             InitializeComponent();
            

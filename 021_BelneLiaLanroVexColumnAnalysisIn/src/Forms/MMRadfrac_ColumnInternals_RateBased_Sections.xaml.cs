@@ -11,10 +11,10 @@ namespace BelneLia.LanroVex.ColumnAnalysisIntegration.Forms
     {
         public MMRadfrac_ColumnInternals_RateBased_Sections()
         {
-            InitializeComponent();
-            // Set after InitializeComponent, so nothing run during initialization sees this view
-            // model type.
+            // Set before InitializeComponent, so the page's view model is in place while its
+            // controls are built and bound.
             ViewModelType = typeof (MMRadfrac_ColumnInternals_RateBased_Sections_ViewModel);
+            InitializeComponent();
         }
     }
 }
