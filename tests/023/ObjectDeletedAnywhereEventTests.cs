@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using BelneLia.CydaRa;
@@ -45,6 +46,29 @@ namespace BelneLia.Suite.Tests
             Assert.True((bool)shouldCancel.Invoke(deleted, new object[] { notice }));
             cxsCase.InvokeAction("Top.appModelV8.Data.Blocks", "DeleteChild", "B2");
             Assert.False((bool)shouldCancel.Invoke(deleted, new object[] { notice }));
+        }
+
+        // A regression summary asks every regression form to update its parameters; each open form has its own
+        // scope under the window, as the shell builds them.
+        [Fact]
+        public void RegressionUpdateRequestReachesTheOtherRegressionForms()
+        {
+            Func<IUnityContainer, IUnityContainer> newScope = parent =>
+            {
+                IUnityContainer scope = parent == null ? new UnityContainer() : parent.CreateChildContainer();
+                scope.AddNewExtension<RoutingEventAggregatorUnityExtension>();
+                scope.RegisterType<IEventAggregator, RoutingEventAggregator>(new ContainerControlledLifetimeManager());
+                return scope;
+            };
+            IUnityContainer window = newScope(null);
+            IUnityContainer summaryForm = newScope(window);
+            IUnityContainer otherForm = newScope(window);
+            var asked = new List<string>();
+            otherForm.Resolve<IEventAggregator>().GetEvent<RegressionUpdataParametersEvent>().Subscribe(a => asked.Add(a.CurrentRegName), ThreadOption.PublisherThread, true);
+
+            summaryForm.Resolve<IEventAggregator>().GetEvent<RegressionUpdataParametersEvent>().Publish(new RegressionUpdataParametersEventArgs("R-1"));
+
+            Assert.Equal(new[] { "R-1" }, asked);
         }
     }
 }

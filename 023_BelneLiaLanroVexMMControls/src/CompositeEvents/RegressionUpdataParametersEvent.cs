@@ -13,9 +13,9 @@ namespace BelneLia.LanroVex.MMControls.CompositeEvents
         /// </summary>
         public RegressionUpdataParametersEvent()
         {
-            // Routed to the originator and its ancestors, so only the form that raised it and the
-            // containers above it hear the request.
-            this.RoutingStrategy = CompositeEventRoutingStrategy.OriginatorAndAncestors;
+            // Broadcast, so every regression form hears the request, not only the form that
+            // raised it and the containers above it.
+            this.RoutingStrategy = CompositeEventRoutingStrategy.Broadcast;
         }
     }
 
