@@ -144,6 +144,16 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(true, ((CxvLogicalPropertyData)spec.IsComboReadOnly).Value);
         }
 
+        [Fact]
+        public void CompressorSetup_KrpmSpeedUnitWritesItsToken()
+        {
+            var ploss = new MMCompr_setup_ploss_ViewModel { ResolvedCxsProvider = _provider, SpecifiedMainPath = Compr };
+
+            ((CxvMultiMapPropertyData)ploss.MMComboBox3_7_MultiMap).Value = "MMComboBox3_7_MultiMapOption_5";
+
+            Assert.Equal("KRPM", _case.ResolveNode(Compr + ".Input.PL_SP_UNIT").Value);
+        }
+
         // Mono has no WPF dispatcher for the deleted-anywhere event, so the forms' aggregator leaves it out.
         private class AggregatorWithoutDispatcherEvents : IEventAggregator
         {

@@ -48,7 +48,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
                   Values = { new CxvMultiMapValue{Variable="MMComboBox3_7_var1",Value=@"RPS"} }
                },
                new CxvMultiMapOption { Display = "krpm", Value="MMComboBox3_7_MultiMapOption_5",
-                  Values = { new CxvMultiMapValue{Variable="MMComboBox3_7_var1",Value=@"KPRM"} }
+                  Values = { new CxvMultiMapValue{Variable="MMComboBox3_7_var1",Value=@"KRPM"} }
                },
                new CxvMultiMapOption { Display = "MMrpm", Value="MMComboBox3_7_MultiMapOption_6",
                   Values = { new CxvMultiMapValue{Variable="MMComboBox3_7_var1",Value=@"MMRPM"} }
@@ -183,10 +183,9 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Pump_Compr.Compr
       public object MMComboBox3_7_MultiMap
       {
          // Returns the multi-map state for the shaft speed unit. Each option writes one token into
-         // @main.Input.PL_SP_UNIT; the display text and the stored token differ in case and
-         // sometimes in spelling, so a new option must copy the token the simulation expects, not
-         // the display text. Option values must stay unique, since they identify which row is
-         // selected.
+         // @main.Input.PL_SP_UNIT; the display text and the stored token differ in case, so a new
+         // option must copy the token the simulation expects, not the display text. Option values
+         // must stay unique, since they identify which row is selected.
          get { return GetValue(MMComboBox3_7_MultiMap_Property); }
       }
 
