@@ -161,7 +161,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                         // exactly or no choice applies.
                         Conditions = { new CxvLogicalTest { PropertyPath = "advcbo1_var1.Value", Value = "Total liquid" } }, 
                         Operator = CxvLogicalOperator.And, 
-                        Property = new CxvVariableProperty { DataPath = "@main.@parent.@parent.Output.X2" } 
+                        Property = new CxvVariableProperty { DataPath = "@main.@parent.@parent.Output.X3" } 
                     }, 
                     new CxvPropertyChoice 
                     { 
@@ -173,7 +173,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                     { 
                         Conditions = { new CxvLogicalTest { PropertyPath = "advcbo1_var1.Value", Value = "2nd liquid" } }, 
                         Operator = CxvLogicalOperator.And, 
-                        Property = new CxvVariableProperty { DataPath = "@main.@parent.@parent.Output.X3" } 
+                        Property = new CxvVariableProperty { DataPath = "@main.@parent.@parent.Output.X2" } 
                     } 
                 }
             });

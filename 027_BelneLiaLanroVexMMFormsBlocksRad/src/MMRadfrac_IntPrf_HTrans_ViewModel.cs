@@ -232,7 +232,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
             }
 
             /// <summary>
-            /// Same path as the total, but ExposeAs makes it an int, so this column shows the
+            /// Same path as the total, but it reads the node's id, so this column shows the
             /// segment as a whole number. Its path must stay equal to the index basis path, or the
             /// segment column and the row order can drift apart.
             /// </summary>
@@ -240,6 +240,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
                typeof(grdHeat_Tran_GridData_ItemTemplate), new CxvVariableProperty()
                {
                    ExposeAs = CxvVariableTypeCode.@int,
+                   DataAttribute = "id",
                    DataPath = "@Heatoutp.@y"
                });
 

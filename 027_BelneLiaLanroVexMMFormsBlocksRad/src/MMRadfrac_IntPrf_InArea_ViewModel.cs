@@ -113,14 +113,15 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Radfrac
             }
 
             /// <summary>
-            /// Segment column. It uses the same path as the area cell and the index basis, but is
-            /// exposed as int so it shows as a whole number. Keep this path equal to the index
-            /// basis path.
+            /// Segment column. It uses the same path as the area cell and the index basis, but
+            /// reads the node's id as an int, so it shows the segment number. Keep this path equal
+            /// to the index basis path.
             /// </summary>
             public static readonly CxvPropertyDeclaration txtSegment_display_Property = CxvPropertyDeclaration.Register("txtSegment_display",
                typeof(grdNPhase_GridData_ItemTemplate), new CxvVariableProperty()
                {
                    ExposeAs = CxvVariableTypeCode.@int,
+                   DataAttribute = "id",
                    DataPath = "@main.Output.I_AREA.@y"
                });
 
