@@ -33,11 +33,12 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr {
         public class grdSideDuty_GridData_ItemTemplate : BelneLia.LanroVex.MMControls.MMViewModel {
             
             /// <summary>
-            /// Same path as txtDuty_var, but exposed as an integer so the row shows the child id as
-            /// a stage number instead of the duty value.
+            /// Same path as txtDuty_var, but read by its id and exposed as an integer so the row
+            /// shows the child id as a stage number instead of the duty value.
             /// </summary>
             public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration txtStage_var_Property = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("txtStage_var", typeof(grdSideDuty_GridData_ItemTemplate), new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty() {
                             ExposeAs = BelneLia.CydaRa.CxsViewModel.CxvVariableTypeCode.Integer,
+                            DataAttribute = "id",
                             DataPath = "@main.Input.STG_DUTY.@y"});
             
             /// <summary>

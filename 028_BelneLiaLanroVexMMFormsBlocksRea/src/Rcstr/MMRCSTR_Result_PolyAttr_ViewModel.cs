@@ -32,10 +32,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rcstr
 			public static readonly CxvPropertyDeclaration txtDPW_DPW_Property = CxvPropertyDeclaration.Register("txtDPW_DPW", typeof(grdAttr_GridData_ItemTemplate), new CxvVariableProperty{DataPath = "@main.Output.DPW.@Row"});
 			public static readonly CxvPropertyDeclaration txtDPN_DPN_Property = CxvPropertyDeclaration.Register("txtDPN_DPN", typeof(grdAttr_GridData_ItemTemplate), new CxvVariableProperty{DataPath = "@main.Output.DPN.@Row"});
 			/// <summary>
-			/// Same DPN entry as the DPN column, exposed as a string so the row label shows its
-			/// value as text.
+			/// Same DPN entry as the DPN column, read by its id so the row label shows the row's
+			/// attribute name rather than its DPN value.
 			/// </summary>
-			public static readonly CxvPropertyDeclaration txtAttrName_AttrName_Property = CxvPropertyDeclaration.Register("txtAttrName_AttrName", typeof(grdAttr_GridData_ItemTemplate), new CxvVariableProperty{DataPath = "@main.Output.DPN.@Row", ExposeAs = CxvVariableTypeCode.String});
+			public static readonly CxvPropertyDeclaration txtAttrName_AttrName_Property = CxvPropertyDeclaration.Register("txtAttrName_AttrName", typeof(grdAttr_GridData_ItemTemplate), new CxvVariableProperty{DataPath = "@main.Output.DPN.@Row", DataAttribute = "id", ExposeAs = CxvVariableTypeCode.String});
 
 			public object MMTextBox7_POLGEN => GetValue(MMTextBox7_POLGEN_Property);
 			public object txtPDI_PDI => GetValue(txtPDI_PDI_Property);

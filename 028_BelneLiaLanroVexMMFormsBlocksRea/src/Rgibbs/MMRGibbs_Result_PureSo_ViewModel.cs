@@ -45,10 +45,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rgibbs
             /// <summary>
             /// Solid component names
             /// </summary>
-            public static readonly CxvPropertyDeclaration txtSolCompID_solcompid_Property = CxvPropertyDeclaration.Register("txtSolCompID_solcompid", typeof(grdPureSol_GridData_ItemTemplate), new CxvVariableProperty { ExposeAs = CxvVariableTypeCode.Value, DataPath = "@main.Output.SOL_FLOW.@rowid" });
+            public static readonly CxvPropertyDeclaration txtSolCompID_solcompid_Property = CxvPropertyDeclaration.Register("txtSolCompID_solcompid", typeof(grdPureSol_GridData_ItemTemplate), new CxvVariableProperty { ExposeAs = CxvVariableTypeCode.Value, DataAttribute = "id", DataPath = "@main.Output.SOL_FLOW.@rowid" });
             /// <summary>
-            /// This uses the same path as txtSolFlowVal_solflow, but ExposeAs Value makes it show
-            /// the row's entry value as the component name instead of the flow.
+            /// This uses the same path as txtSolFlowVal_solflow, but reads the entry's id, so it
+            /// shows the component name instead of the flow.
             /// </summary>
             public object txtSolCompID_solcompid
             {

@@ -48,6 +48,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rplug
                 new CxvVariableProperty
                 {
                     ExposeAs = CxvVariableTypeCode.Continuous,
+                    DataAttribute = "id",
                     DataPath = "@main.Input.USER_LABEL.@x",
                 });
 

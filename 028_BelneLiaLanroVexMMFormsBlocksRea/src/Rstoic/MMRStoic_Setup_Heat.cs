@@ -70,7 +70,7 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rstoic {
 
         public class grdHeatRxn_GridData_ItemTemplate : MMViewModel {
 			/// <summary>Value Field</summary>
-			public static readonly CxvPropertyDeclaration txtNo_no_Property = CxvPropertyDeclaration.Register("txtNo_no",typeof( MMRStoic_Setup_Heat_ViewModel.grdHeatRxn_GridData_ItemTemplate),new CxvVariableProperty{ExposeAs = CxvVariableTypeCode.Integer,DataPath = "@main.Input.HREF_CID.@RxnNo",});
+			public static readonly CxvPropertyDeclaration txtNo_no_Property = CxvPropertyDeclaration.Register("txtNo_no",typeof( MMRStoic_Setup_Heat_ViewModel.grdHeatRxn_GridData_ItemTemplate),new CxvVariableProperty{ExposeAs = CxvVariableTypeCode.Integer,DataAttribute = "id",DataPath = "@main.Input.HREF_CID.@RxnNo",});
 			/// <summary>Value Field</summary>
 			public static readonly CxvPropertyDeclaration cboRefComp_refcid_Property = CxvPropertyDeclaration.Register("cboRefComp_refcid",typeof( MMRStoic_Setup_Heat_ViewModel.grdHeatRxn_GridData_ItemTemplate),new CxvVariableProperty{ExposeAs = CxvVariableTypeCode.String,DataPath = "@main.Input.HREF_CID.@RxnNo",});
 			/// <summary>Value Field</summary>
@@ -84,15 +84,15 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rstoic {
 			
         	/// <summary>Value Field</summary>
         	public Object txtNo_no {
-				// Exposed as Integer from the same HREF_CID entry that the reference component
-				// column reads as String, so both columns show one stored value in two forms.
+				// Exposed as Integer from the id of the same HREF_CID entry whose value the
+				// reference component column reads, so it shows the reaction number.
 				get {return this.GetValue(txtNo_no_Property); }
 			}
 			
 			/// <summary>Value Field</summary>
         	public Object cboRefComp_refcid {
-				// Shares its data path with txtNo_no; an edit made here also changes what the
-				// number column reads.
+				// Shares its data path with txtNo_no, which reads the entry's id rather than the
+				// component edited here.
 				get {return this.GetValue(cboRefComp_refcid_Property); }
 			}
 			

@@ -746,19 +746,16 @@ namespace BelneLia.LanroVex.MMForms.Blocks.Reactor.Rstoic
                         ResolveUpdateViewPropertyPath("cboSpecOpt_var2.Value", "Vapor Fraction");
                     }
                     break;
-                // The order here is the reverse of the other T cases. When var2 is "Temperature",
-                // var1's list holds Duty, so var1 is set first. When var2 holds anything else,
-                // var2 is written before var1.
                 case "TD":
                     if (specOpt2 == "Temperature")
                     {
-                        ResolveUpdateViewPropertyPath("cboSpecOpt_var1.Value", "Temperature");
                         ResolveUpdateViewPropertyPath("cboSpecOpt_var2.Value", "Duty");
+                        ResolveUpdateViewPropertyPath("cboSpecOpt_var1.Value", "Temperature");
                     }
                     else
                     {
-                        ResolveUpdateViewPropertyPath("cboSpecOpt_var2.Value", "Duty");
                         ResolveUpdateViewPropertyPath("cboSpecOpt_var1.Value", "Temperature");
+                        ResolveUpdateViewPropertyPath("cboSpecOpt_var2.Value", "Duty");
                     }
                     break;
                 case "TQ":
