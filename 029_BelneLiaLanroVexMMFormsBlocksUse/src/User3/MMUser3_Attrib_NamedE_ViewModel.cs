@@ -128,10 +128,10 @@ namespace BelneLia.LanroVex.MMForms.Blocks.User.User3
 				// row.
 				MMComboBox1_MultiMap_Property = CxvPropertyDeclaration.Register(EnumNames.MMComboBox1_MultiMap_PropertyName, typeof(MMScrollArea1_GridData_ItemTemplate), new CxvMultiMapProperty(){Variables = {new CxvMultiMapVariable(){Name="MMComboBox1_var1", DataPath="@main.Input.FUSTATUS.@y"}},Options = {new CxvMultiMapOption(){Display = "Included", DisplayResourceKey = "MMUser3_Attrib_NamedE_ViewModel__CxvMultiMapOption_Display_Included",Value = "MMComboBox1_MultiMapOption_1",Values = {new CxvMultiMapValue(){Variable = "MMComboBox1_var1",Value = "0"}}}, new CxvMultiMapOption(){Display = "Excluded", DisplayResourceKey = "MMUser3_Attrib_NamedE_ViewModel__CxvMultiMapOption_Display_Excluded",Value = "MMComboBox1_MultiMapOption_2",Values = {new CxvMultiMapValue(){Variable = "MMComboBox1_var1",Value = "1"}}}}});
 				 
-				// This binds the same FUSTATUS element as the combo but exposes it as alphanumeric
+				// This binds the same FUSTATUS element as the combo but reads its id as alphanumeric
 				// text shown in lower case; since the row index comes from the child id, this
 				// column displays each row's element name rather than its status value.
-				MMTextBox1_var1_Property = CxvPropertyDeclaration.Register(EnumNames.MMTextBox1_var1_PropertyName, typeof(MMScrollArea1_GridData_ItemTemplate), new CxvVariableProperty(){ExposeAs = CxvVariableTypeCode.Alphanumeric,DataPath = "@main.Input.FUSTATUS.@y",DisplayedCase = CxsDisplayedCase.LowerCase});
+				MMTextBox1_var1_Property = CxvPropertyDeclaration.Register(EnumNames.MMTextBox1_var1_PropertyName, typeof(MMScrollArea1_GridData_ItemTemplate), new CxvVariableProperty(){ExposeAs = CxvVariableTypeCode.Alphanumeric,DataAttribute = "id",DataPath = "@main.Input.FUSTATUS.@y",DisplayedCase = CxsDisplayedCase.LowerCase});
 				 
 			}
 
