@@ -548,6 +548,7 @@ namespace BelneLia.LanroVex.MMForms.Components.Specifications
                 {
                     ExposeAs = CxvVariableTypeCode.CharString,
                     DataPath = "@main.Input.TYPE.@y",
+                    DataAttribute = "id",
                     IsEntered = false
                 });
 

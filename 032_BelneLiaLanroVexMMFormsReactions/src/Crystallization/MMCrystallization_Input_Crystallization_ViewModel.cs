@@ -81,7 +81,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Crystallization
 			{
 				// Each path is expanded with the row's reaction id, so every column reads the
 				// entry for that reaction.
-				rxnNo_Property = CxvPropertyDeclaration.Register("rxnNo", typeof(@rxn_GridData_ItemTemplate), new CxvVariableProperty { DataPath = "@main.Input.PHASE.@reactionNo", ExposeAs = BelneLia.CydaRa.CxsViewModel.CxvVariableTypeCode.String, IsReadOnly = true });
+				rxnNo_Property = CxvPropertyDeclaration.Register("rxnNo", typeof(@rxn_GridData_ItemTemplate), new CxvVariableProperty { DataPath = "@main.Input.PHASE.@reactionNo", DataAttribute = "id", ExposeAs = BelneLia.CydaRa.CxsViewModel.CxvVariableTypeCode.String, IsReadOnly = true });
                 rxnStoi_Property = CxvPropertyDeclaration.Register("rxnStoi", typeof(@rxn_GridData_ItemTemplate), new CxvVariableProperty { DataPath = "@main.Custom.Reactions.@reactionNo" });
                 solute_Property = CxvPropertyDeclaration.Register("solute", typeof(@rxn_GridData_ItemTemplate), new CxvVariableProperty { DataPath = "@main.Input.KEY_CID.@reactionNo", IsReadOnly = true });
                 salt_Proeprty = CxvPropertyDeclaration.Register("salt", typeof(@rxn_GridData_ItemTemplate), new CxvVariableProperty { DataPath = "@main.Input.RP_SALT.@reactionNo", IsReadOnly = true });
