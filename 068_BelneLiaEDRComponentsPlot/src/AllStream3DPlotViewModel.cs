@@ -64,8 +64,8 @@ namespace BelneLia.EDR.Components.Plot
             string zVar = m_PlotZVariable.Trim();
             surfaceList.Clear();
 
-            // Builds surfaceList as the wall series at index 0, then one series per stream array
-            // found, so stream N is expected at index N.
+            // Builds surfaceList as the wall series at index 0, then one series per stream, so
+            // stream N is at index N.
             ArrangeData(surfaceList, xVar, yVar, wallVar, zVar);
 
             IATVService atvService = mApp.ATVService as IATVService;
@@ -144,8 +144,8 @@ namespace BelneLia.EDR.Components.Plot
                         string caption = atvService.GetCaption(mApp.Name, yProp, mApp.Language, true);
                         newGraph.Lines[nThLine].Linelabel = $"{caption} [{yarr.Uom}]";
                         validArrSize = (short)(iZone);
-                        // Indexes by zone, which only lines up when every earlier stream array
-                        // existed; a missing array shifts the later lists down by one.
+                        // ArrangeData holds one list per stream, empty for a missing array, so
+                        // the zone is the stream's index.
                         int iCount = surfaceList[iZone].Count;
                         for (int kk = 0; kk < iCount; kk++)
                         {
@@ -165,7 +165,7 @@ namespace BelneLia.EDR.Components.Plot
         #region private method
         /// <summary>
         /// Reads wall and stream temperatures against X and Z, one sorted list each; wall goes
-        /// first, then streams in order, skipping missing arrays.
+        /// first, then streams in order, an empty list for a missing array.
         /// </summary>
         private void ArrangeData(List<List<Point>> surfaceList, string XVar, string YVar, string WallVar, string ZVar)
         {
@@ -253,8 +253,8 @@ namespace BelneLia.EDR.Components.Plot
                         }
                     }
                     SList.Sort();
-                    surfaceList.Add(SList);
                 }
+                surfaceList.Add(SList);
             }
 
             // Each list is passed by reference to merge duplicate points; the same list object is

@@ -93,9 +93,6 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
             }
 
             FixedDocumentSequence seq = _xps.GetFixedDocumentSequence();
-            // The package is closed right after the sequence is read; the pages are then loaded
-            // from the sequence.
-            _xps.Close();
 
             Pages = new FixedPage[seq.DocumentPaginator.PageCount];
 
@@ -103,6 +100,9 @@ namespace BelneLia.EDR.Infrastructure.BasicDataTypes
             {
                 Pages[i] = seq.DocumentPaginator.GetPage(i).Visual as FixedPage;
             }
+
+            // The package is closed only after every page has been loaded from it.
+            _xps.Close();
         }
     }
 }

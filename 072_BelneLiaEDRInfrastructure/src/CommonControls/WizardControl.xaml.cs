@@ -448,10 +448,10 @@ namespace BelneLia.EDR.Infrastructure.CommonControls
         /// </summary>
         public void Reset()
         {
-            // If CurrentItem was already the first step, no change callback fires, and the Can
-            // flags may still reflect the old history. OnEnter is not called here.
-            this.CurrentItem = this.Items.FirstOrDefault();
+            // The history is cleared before CurrentItem is set, so the change callback computes
+            // CanBackward from the empty history. OnEnter is not called here.
             this._nagivationHistory.Clear();
+            this.CurrentItem = this.Items.FirstOrDefault();
         }
 
         /// <summary>

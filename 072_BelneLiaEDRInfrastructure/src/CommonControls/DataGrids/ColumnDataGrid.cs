@@ -16,17 +16,12 @@ namespace BelneLia.EDR.Infrastructure.CommonControls.DataGrids
     /// </summary>
     public abstract class ColumnDataGrid : DataGrid
     {
-        /// <summary>
-        /// The field names and registered names are crossed: this field is registered as
-        /// "NumberRecords" and NumberRecordsProperty as "NumberRecordsDescending", so XAML bindings
-        /// by name and the CLR properties reach different fields.
-        /// </summary>
         public static readonly DependencyProperty NumberRecordsDescendingProperty =
-           DependencyProperty.Register("NumberRecords",
+           DependencyProperty.Register("NumberRecordsDescending",
                                        typeof(bool),
                                        typeof(ResultsColumnDataGrid));
         public static readonly DependencyProperty NumberRecordsProperty =
-           DependencyProperty.Register("NumberRecordsDescending",
+           DependencyProperty.Register("NumberRecords",
                                        typeof(bool),
                                        typeof(ResultsColumnDataGrid));
 
