@@ -87,6 +87,21 @@ namespace BelneLia.Suite.Tests
             Assert.Equal(new[] { "0<3", "1<2" }, moves);
         }
 
+        // A read-only dictionary is saved and read back with its items, still read-only.
+        [Fact]
+        public void ReadOnlyStringDictionaryLoadsBack()
+        {
+            var source = new BelneLia.ASWXL.Collections.StringDictionary();
+            source.Add("Unit", "C");
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            var stream = new System.IO.MemoryStream();
+            formatter.Serialize(stream, BelneLia.ASWXL.Collections.StringDictionary.ReadOnly(source));
+            stream.Position = 0;
+            var loaded = (BelneLia.ASWXL.Collections.StringDictionary)formatter.Deserialize(stream);
+            Assert.Equal("C", loaded["Unit"]);
+            Assert.True(loaded.IsReadOnly);
+        }
+
         [Fact]
         public void WholeOneBasedArrayIsSearched()
         {

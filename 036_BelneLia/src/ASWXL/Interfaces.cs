@@ -107,11 +107,9 @@ namespace BelneLia.ASWXL
 		/// Sent when OSE is available.
 		/// Likely this will never be used because the client would have to open ASW first before addressing this object.
 		/// </summary>
-		[DispId(2)]
+		[DispId(1)]
 		IOSEApplication OSEApplication
 		{
-			// This property and InvalidateRibbon share DispId 2, so late-bound callers cannot tell
-			// them apart by id.
 			get;
 		}
 

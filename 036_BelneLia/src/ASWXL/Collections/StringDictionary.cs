@@ -1001,6 +1001,16 @@ namespace BelneLia.ASWXL.Collections
         [Serializable]
         private sealed class ReadOnlyDictionary : StringDictionary
         {
+            internal ReadOnlyDictionary()
+            { }
+
+            /// <summary>
+            /// Initializes a new instance of this class by deserializing the specified form data.
+            /// </summary>
+            private ReadOnlyDictionary(SerializationInfo info, StreamingContext context)
+                : base(info, context)
+            { }
+
             /// <summary>
             /// Gets a value indicating whether this instance has a fixed
             /// capacity.
