@@ -263,13 +263,16 @@ namespace Belnelia.BELRELIO.DynamicDataAdapters.AtProcessDataAdapter
 		{
 			LoggerUtils.Debug(ddLogger_Adapter,"", "Close", null);
 
-			if(ds!=null)
+			lock(thisInstance)
 			{
-				ds.Tags.RemoveAll();
-			}
+				if(ds!=null)
+				{
+					ds.Tags.RemoveAll();
+				}
 
-			tagAttributeMap.Clear();
-			tagHistoryMap.Clear();
+				tagAttributeMap.Clear();
+				tagHistoryMap.Clear();
+			}
 
 		}
 
@@ -790,10 +793,6 @@ namespace Belnelia.BELRELIO.DynamicDataAdapters.AtProcessDataAdapter
 		/// <param name="TagDefinitions">List of tag definitions</param>
 		public void RegisterTagList(ITagDefinition[] TagDefinitions)
 		{
-			// Registering replaces everything: it removes every tag from the source and clears
-			// both maps before adding the new list.
-			Close();
-
 			string attributeValue = null;  //value of attribute
 			string attributeName = null;    //name of attribute string
 			object obj            = null;
@@ -804,6 +803,10 @@ namespace Belnelia.BELRELIO.DynamicDataAdapters.AtProcessDataAdapter
     
 			lock(thisInstance)
 			{
+				// Registering replaces everything: it removes every tag from the source and clears
+				// both maps before adding the new list, under the same lock as ReadTags.
+				Close();
+
 				//Iterate through the list of tag definitions registering each tag
 				foreach(ITagDefinition tagDef in TagDefinitions)
 				{

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Linq;
+using System.Threading;
 using Belnelia.BELRELIO.Class;
 using Belnelia.BELRELIO.DataDefinition;
 using Belnelia.BELRELIO.DynamicData;
@@ -63,6 +64,41 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal(DataValueStatus.Bad, unnamed.Status);
             Assert.Equal(QualityType.Bad, unnamed.CurrentSample.Quality);
+        }
+
+        // A value-at query whose time is read while the adapter walks its tags; the first read
+        // hands a new tag list to the adapter from another thread, as a screen changing its tags
+        // during a poll does.
+        private class QueryRegisteringOnRead : IValueAtQuery
+        {
+            public Action OnRead;
+            public DateTime ValueTime
+            {
+                get
+                {
+                    Action onRead = OnRead;
+                    OnRead = null;
+                    if (onRead != null) onRead();
+                    return T0.AddMinutes(1);
+                }
+            }
+            public bool Stepped { get { return true; } }
+        }
+
+        [Fact]
+        public void TagsRegisteredDuringAReadWaitForTheRead()
+        {
+            IDynamicDataAdapter adapter = new AtProcessDataSources().CreateDataAdapter(PlantWithTags(), 30);
+            QueryRegisteringOnRead query = new QueryRegisteringOnRead();
+            TagDefinition flow = Tag(3, "FIC101", query);
+            adapter.RegisterTagList(new ITagDefinition[] { flow });
+            Thread registering = new Thread(() => adapter.RegisterTagList(new ITagDefinition[] { Tag(4, "TI200", new CurrentValueQuery()) }));
+            query.OnRead = () => { registering.Start(); registering.Join(500); };
+
+            adapter.ReadTags(DateTime.UtcNow);
+            registering.Join();
+
+            Assert.Equal(42.5, flow.CurrentSample.Value);
         }
     }
 }
