@@ -608,15 +608,14 @@ namespace Belnelia.BELRELIO.Attribute
                     AttributedItemXmlWriter.GetDataTypeString(attrDefn.ValueType));
                 writer.WriteElementString("UnitOfMeasure", TimespanElementXmlWriter.BELRELIOCommonNS,
                     TimespanElementXmlWriter.XmlConvertToString(attrDefn.DefaultUOMID));
-                // MaximumValue is written only when MinimumValue is also set, so a maximum on its
-                // own does not appear in the output.
+                // Each limit is written when it is set, so a maximum on its own is kept too.
                 if (attrDefn.MinimumValue != null) {
                     writer.WriteElementString("MinimumValue", TimespanElementXmlWriter.BELRELIOCommonNS,
                     TimespanElementXmlWriter.XmlConvertToString(attrDefn.MinimumValue));
-                    if (attrDefn.MaximumValue != null) {
-                        writer.WriteElementString("MaximumValue", TimespanElementXmlWriter.BELRELIOCommonNS,
-                        TimespanElementXmlWriter.XmlConvertToString(attrDefn.MaximumValue));
-                    }
+                }
+                if (attrDefn.MaximumValue != null) {
+                    writer.WriteElementString("MaximumValue", TimespanElementXmlWriter.BELRELIOCommonNS,
+                    TimespanElementXmlWriter.XmlConvertToString(attrDefn.MaximumValue));
                 }
                 writer.WriteEndElement();
 

@@ -49,8 +49,8 @@ namespace Belnelia.BELRELIO.Attribute
             // from it.
             double minValue = -1E120;  // Lowest negative number possible in SQL that should still be different from -1E121 which equals to null.
             double maxValue = 1E120;  // Highest bit limit of double generates Stored procedure overflow error. "Arithmetic overflow error for data type real; search for 3.4028234663852886e38
-            // A null default is stored as an empty string.
-            string defaultValue = ((AttributeDefinition)item).DefaultValue == null ? "" : ((AttributeDefinition)item).DefaultValue.ToString();
+            // A null default is stored as an empty string; others as invariant text, as the loader parses them.
+            string defaultValue = ((AttributeDefinition)item).DefaultValue == null ? "" : Convert.ToString(((AttributeDefinition)item).DefaultValue, System.Globalization.CultureInfo.InvariantCulture);
 
             // The data type IDs written here are the fkDataTypeID values in the database; changing
             // them breaks reading stored definitions.
