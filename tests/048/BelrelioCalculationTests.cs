@@ -142,5 +142,38 @@ namespace BelneLia.Suite.Tests
 
             Assert.Null(metaData.ParameterValueCollection);
         }
+
+        [Fact]
+        public void CalculationDefinitionKeepsItsParametersWhenSerialized()
+        {
+            ClassRepository repository = BelrelioClassTests.OpenClassRepository();
+            CalculationDefinitionBuilder builder = new CalculationDefinitionBuilder(repository);
+            builder.SetIdentity(804, Guid.NewGuid(), "PumpHeadLabel");
+            builder.CalculationType = CalculationTypes.CSharpCode;
+            builder.ReturnDataType = TypeCode.String;
+            builder.ReferencedNamespaces = new string[] { "System.Text" };
+            builder.ComplexCSharpCode = true;
+            builder.Code = "return new StringBuilder(tag).Append(head).ToString();";
+            IParameterDefinitionBuilder tag = builder.ParameterDefinitionsBuilder.Add();
+            tag.Name = "tag";
+            tag.DataType = TypeCode.String;
+            IParameterDefinitionBuilder head = builder.ParameterDefinitionsBuilder.Add();
+            head.Name = "head";
+            head.DataType = TypeCode.Double;
+            ICalculationDefinition original = (ICalculationDefinition)builder.Create();
+            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter =
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+
+            formatter.Serialize(stream, original);
+            stream.Position = 0;
+            ICalculationDefinition copy = (ICalculationDefinition)formatter.Deserialize(stream);
+
+            Assert.Equal(2, copy.ParameterDefinitions.Count);
+            Assert.Equal("head", copy.ParameterDefinitions.ParameterDefinitionAt(1).Name);
+            Assert.Equal(TypeCode.String, copy.ReturnValue.DataType);
+            Assert.Equal(new string[] { "System.Text" }, copy.ReferencedNamespaces);
+            Assert.True(copy.ComplexCSharpCode);
+        }
     }
 }

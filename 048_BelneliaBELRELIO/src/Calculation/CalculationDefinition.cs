@@ -46,10 +46,7 @@ namespace Belnelia.BELRELIO.Calculation
         protected CalculationDefinition(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
-            // Deserialization restores only the fields written by GetObjectData; referenced
-            // assemblies, referenced namespaces, ComplexCSharpCode, parameter definitions and the
-            // return value are not read here, so they keep their default values after a round
-            // trip.
+            // Deserialization restores every field written by GetObjectData.
             groupID = (int)info.GetValue(Constants.GroupID, typeof(int));
             engineID = (int)info.GetValue(Constants.EngineID, typeof(int));
             calculationType = (CalculationTypes)info.GetValue(Constants.CalculationType, typeof(CalculationTypes));
@@ -57,6 +54,11 @@ namespace Belnelia.BELRELIO.Calculation
             returnDataType = (TypeCode)info.GetValue(Constants.ReturnDataType, typeof(TypeCode));
             code = (string)info.GetValue(Constants.Code, typeof(string));
             executionTimeOut = (int)info.GetValue(Constants.ExecutionTimeOut, typeof(int));
+            referencedAssemblies = (string[])info.GetValue(Constants.ReferencedAssemblies, typeof(string[]));
+            referencedNamespaces = (string[])info.GetValue(Constants.ReferencedNamespaces, typeof(string[]));
+            complexCSharpCode = (bool)info.GetValue(Constants.ComplexCSharpCode, typeof(bool));
+            parameterDefinitions = (IParameterDefinitionCollection)info.GetValue(Constants.CalculationParameterDefinitions, typeof(IParameterDefinitionCollection));
+            returnValue = (IParameterDefinition)info.GetValue(Constants.ReturnValue, typeof(IParameterDefinition));
         }
         #endregion
 
@@ -78,6 +80,11 @@ namespace Belnelia.BELRELIO.Calculation
             info.AddValue(Constants.ReturnDataType, (object)returnDataType);
             info.AddValue(Constants.Code, (object)code);
             info.AddValue(Constants.ExecutionTimeOut, executionTimeOut);
+            info.AddValue(Constants.ReferencedAssemblies, referencedAssemblies);
+            info.AddValue(Constants.ReferencedNamespaces, referencedNamespaces);
+            info.AddValue(Constants.ComplexCSharpCode, complexCSharpCode);
+            info.AddValue(Constants.CalculationParameterDefinitions, parameterDefinitions);
+            info.AddValue(Constants.ReturnValue, returnValue);
         }
 
         /// <summary>

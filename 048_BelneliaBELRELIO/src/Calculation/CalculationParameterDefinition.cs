@@ -6,6 +6,7 @@ namespace Belnelia.BELRELIO.Calculation
     /// <summary>
     /// This class represents a Calculation Parameter Definition.
     /// </summary>
+    [Serializable]
     public class CalculationParameterDefinition : IParameterDefinition
     {
         #region Fields

@@ -9,6 +9,7 @@ namespace Belnelia.BELRELIO.Calculation
 	/// <summary>
 	/// Implementation of the <see cref="IParameterDefinitionCollection"/> interface that is derived from a calculation.
 	/// </summary>
+    [Serializable]
     public class CalculationParameterDefinitionCollection : IParameterDefinitionCollection
     {
         /// <summary>

@@ -45,8 +45,8 @@ namespace Belnelia.BELRELIO.Class
 
 		protected override void GetTableDefinitions(ref int index)
 		{
-			// Skips six slots before the base runs, so the base's definitions are numbered after
-			// them. For example, an index of 0 on entry makes the base start at 6.
+			// Adds six slots before the base runs, so the base sizes the field array for them; the
+			// base still numbers its own definitions from 0.
 			index += 6;
 
 			// The six definitions below are added at the index the base hands back. They must line

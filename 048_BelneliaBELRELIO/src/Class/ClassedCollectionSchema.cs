@@ -21,8 +21,8 @@ namespace Belnelia.BELRELIO.Class
 
 		protected override void GetTableDefinitions(ref int index)
 		{
-			// Index is advanced before the base definitions are built, so every field position
-			// here starts one higher than in the base schema.
+			// Index is advanced before the base definitions are built so the base sizes the field
+			// array for this field; the base numbers its own fields from 0 and returns past them.
 			++index;
 			base.GetTableDefinitions (ref index);
 			tableDefs.AddFieldDefinition(index, new Belnelia.Enterprise.Repository.ObjectFieldDefinition(index, tableDefs.TimespanTable, "fkClassValuesID", typeof(System.Int32), "fkClassValuesID", System.Data.SqlDbType.Int, 0, 0, 10, 0));
