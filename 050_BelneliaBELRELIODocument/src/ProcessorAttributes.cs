@@ -6,12 +6,14 @@ namespace Belnelia.BELRELIO.Document
 	/// Pairs a processor definition with its saved settings XML and creates the processor's typed
 	/// settings on first request.
 	/// </summary>
+	[System.Serializable]
 	public class ProcessorAttributes : IProcessorAttributes
 	{
 		#region Fields
 
 		private readonly ProcessorDefinition processorDefinition;
 		private readonly string attributeMetaData;
+		[System.NonSerialized]
 		private IProcessorAttributeInstance attributesInstance;
         
 		#endregion

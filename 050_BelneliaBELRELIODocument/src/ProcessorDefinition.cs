@@ -25,8 +25,8 @@ namespace Belnelia.BELRELIO.Document
         private static readonly ILog diagnosticLog = LogManager.GetLogger(typeof(ProcessorDefinition));
 
         /// <summary>
-        /// These fields are fixed at construction. Only processRate and serviceDefsID are not
-        /// readonly, because the deserialization constructor also assigns them.
+        /// These fields are fixed at construction, and the deserialization constructor restores
+        /// them. Only processRate and serviceDefsID are not readonly.
         /// </summary>
         private readonly string className;
         private readonly string assemblyName;
@@ -86,15 +86,17 @@ namespace Belnelia.BELRELIO.Document
         /// <param name="context"></param>
         protected ProcessorDefinition(SerializationInfo info, StreamingContext context) : base(info, context)
         {
-            // Only these five values, plus whatever the base restores, survive serialization.
-            // processorType, subscribeProcessingMode and hostIDs come back as defaults or null,
-            // and serviceReferences comes back empty. After deserialization, Hosts and
-            // ValidateElement would therefore dereference a null hostIDs.
+            // Every field written by GetObjectData is read back; the Hosts and ServiceDefinitions
+            // caches stay null and fill again on first read.
             className = (string)info.GetValue(Constants.ClassName, typeof(string));
             assemblyName = (string)info.GetValue(Constants.AssemblyName, typeof(string));
             enabled = (bool)info.GetValue(Constants.Enabled, typeof(bool));
             processRate = (int)info.GetValue(Constants.ProcessRate, typeof(int));
             serviceDefsID = (int)info.GetValue(Constants.ServiceDefsID, typeof(int));
+            processorType = (ProcessorType)info.GetValue(Constants.ProcessorType, typeof(ProcessorType));
+            subscribeProcessingMode = (SubscribeProcessingMode)info.GetValue(Constants.SubscribeProcessingMode, typeof(SubscribeProcessingMode));
+            hostIDs = (int[])info.GetValue(Constants.Hosts, typeof(int[]));
+            serviceReferences = (System.Collections.Hashtable)info.GetValue(Constants.Services, typeof(System.Collections.Hashtable));
         }
 
         [SecurityPermissionAttribute(SecurityAction.Demand, SerializationFormatter=true)]
@@ -108,6 +110,10 @@ namespace Belnelia.BELRELIO.Document
             info.AddValue(Constants.Enabled, enabled);
             info.AddValue(Constants.ProcessRate, processRate);
             info.AddValue(Constants.ServiceDefsID, serviceDefsID);
+            info.AddValue(Constants.ProcessorType, processorType);
+            info.AddValue(Constants.SubscribeProcessingMode, subscribeProcessingMode);
+            info.AddValue(Constants.Hosts, hostIDs);
+            info.AddValue(Constants.Services, serviceReferences);
         }
 
         #region IDocDataElement members

@@ -12,6 +12,7 @@ namespace Belnelia.BELRELIO.Document
 	/// Links a processor definition to one service and holds the transforms applied to documents on
 	/// the way in and out.
 	/// </summary>
+	[Serializable]
 	public class ProcessorServiceReference : IProcessorServiceReference
 	{
 		public ProcessorServiceReference( ProcessorServiceReferenceBuilder builder,
@@ -289,7 +290,9 @@ namespace Belnelia.BELRELIO.Document
 		private readonly string outputXslt;
 		private readonly string attributesMetaData;
 
+		[NonSerialized]
 		private IDocumentTransform inputTransform = null;
+		[NonSerialized]
 		private IDocumentTransform outputTransform = null;
 		private IProcessorAttributes processorAttributes = null;
 	}

@@ -40,6 +40,30 @@ namespace BelneLia.Suite.Tests
 
             Assert.Empty(builder.CreateQuery().States);
         }
+
+        [Fact]
+        public void ProcessorDefinitionKeepsItsTypeHostsAndServicesWhenSerialized()
+        {
+            ProcessorDefinitionBuilder builder = new ProcessorDefinitionBuilder(BelrelioClassTests.OpenClassRepository());
+            builder.SetIdentity(71, Guid.NewGuid(), "OrderReply");
+            builder.ProcessorType = ProcessorType.RequestResponse;
+            builder.SubscribeProcessingMode = SubscribeProcessingMode.Persist;
+            builder.AddHostDefinition(5);
+            builder.AddServiceDefinitionReference(12).InputXslt = "<xsl:stylesheet/>";
+            IProcessorDefinition original = builder.CreateProcessorDefinition();
+            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter =
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            MemoryStream stream = new MemoryStream();
+
+            formatter.Serialize(stream, original);
+            stream.Position = 0;
+            IProcessorDefinition copy = (IProcessorDefinition)formatter.Deserialize(stream);
+
+            Assert.Equal(ProcessorType.RequestResponse, copy.ProcessorType);
+            Assert.Equal(SubscribeProcessingMode.Persist, copy.SubscribeProcessingMode);
+            Assert.Equal(new[] { 5 }, copy.HostIDs);
+            Assert.Equal("<xsl:stylesheet/>", copy.GetProcessorServiceReference(12).InputXslt);
+        }
     }
 
     // The cache submitter on a server of its own. The shipped schema holds none of the cache's tables (nor the missing
