@@ -1,14 +1,20 @@
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Text;
 using System.Xml;
+using System.Xml.Serialization;
 using BelneLia.ColumnAnalysis.UserInterfaces.AttpsrWrapper;
 using BelneLia.ColumnAnalysis.UserInterfaces.CADataType;
 using BelneLia.ColumnAnalysis.UserInterfaces.Contracts;
 using BelneLia.ColumnAnalysis.UserInterfaces.Export;
+using BelneLia.ColumnAnalysis.UserInterfaces.Report;
 using BelneLia.ColumnAnalysis.UserInterfaces.Template;
+using Microsoft.Practices.Unity;
 using Xunit;
 
 namespace BelneLia.Suite.Tests
@@ -25,6 +31,61 @@ namespace BelneLia.Suite.Tests
                 v.Value = value;
             }
             return stage;
+        }
+
+        // Stands in for the simulator and the host: units convert one to one, every other call gives the default.
+        private class StandIn : RealProxy
+        {
+            public StandIn(System.Type contract) : base(contract) { }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                IMethodCallMessage call = (IMethodCallMessage)msg;
+                System.Type returnType = ((MethodInfo)call.MethodBase).ReturnType;
+                object ret = call.MethodName == "ConvertUnit" ? call.Args[1]
+                    : returnType.IsValueType && returnType != typeof(void) ? System.Activator.CreateInstance(returnType) : null;
+                return new ReturnMessage(ret, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void SectionDefaultsReadBackHoldOnlyTheConfiguredDowncomers()
+        {
+            CASieveSectionDefaultValue defaults = new CASieveSectionDefaultValue();
+            defaults.Downcomers[0].Clearence.Value = 0.038;
+            XmlSerializer serializer = new XmlSerializer(typeof(CASieveSectionDefaultValue));
+            StringWriter config = new StringWriter();
+            serializer.Serialize(config, defaults);
+
+            CASieveSectionDefaultValue loaded = (CASieveSectionDefaultValue)serializer.Deserialize(new StringReader(config.ToString()));
+
+            Assert.Equal(3, loaded.Downcomers.Count());
+            Assert.Equal(0.038, loaded.Downcomers[0].Clearence.Value);
+        }
+
+        [Fact]
+        public void PackedSectionSummaryShowsTheSectionPackedHeight()
+        {
+            IUnityContainer container = new UnityContainer();
+            container.RegisterInstance((ISimulatorCADataProvider)new StandIn(typeof(ISimulatorCADataProvider)).GetTransparentProxy());
+            container.RegisterInstance((IHostApplicationInfo)new StandIn(typeof(IHostApplicationInfo)).GetTransparentProxy());
+            CAPackingSectionData input = new CAPackingSectionData(null);
+            input.StartStage.Value = 2;
+            input.EndingStage.Value = 11;
+            CAPackingSectionResults result = new CAPackingSectionResults();
+            result.HETP.Value = 0.5;
+            result.PackingHeight.Value = 5;
+
+            // The provider's constructor also makes the stability diagram producer, whose WPF plot screen Mono can't load.
+            CommonReportDataProvider provider = (CommonReportDataProvider)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CommonReportDataProvider));
+            FieldInfo unitsHelper = typeof(CommonReportDataProvider).GetField("_unitsHelper", BindingFlags.NonPublic | BindingFlags.Instance);
+            typeof(CommonReportDataProvider).GetField("_unityContainer", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(provider, container);
+            unitsHelper.SetValue(provider, System.Activator.CreateInstance(unitsHelper.FieldType, provider));
+
+            DataTable summary = provider.GetSectionResultsSummaryGeneral(new SectionContext("C1", "Opt1", "CS-1", null, input, result), null, false);
+
+            DataRow packedHeight = summary.Rows.Cast<DataRow>().Single(r => (string)r[0] == BelneLia.ColumnAnalysis.UserInterfaces.Properties.ReportResources.Report_Packing_PackedHeight);
+            Assert.Equal("5", packedHeight[1]);
         }
 
         [Fact]

@@ -46,9 +46,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         private CARealVariable _SystemFoamingFactor = new CARealVariable(QuantityTypeEnum.None);
         private CARealVariable _AerationFactorMultiplier = new CARealVariable(QuantityTypeEnum.None);
         /// <summary>
-        /// Starts empty here. The constructor then fills it with three entries.
+        /// Three empty slots here. The constructor then fills them with three entries.
         /// </summary>
-        private List<DowncomerDefault> _Downcomers = new List<DowncomerDefault>();
+        private DowncomerDefault[] _Downcomers = new DowncomerDefault[3];
         private CARealVariable _MinimumDCAreaPercentOfTotalTrayArea = new CARealVariable(QuantityTypeEnum.None);
         private CARealVariable _MaximumPressureDrop = new CARealVariable(QuantityTypeEnum.PressureDrop);
         private CARealVariable _MaxPercentJetFlood = new CARealVariable(QuantityTypeEnum.None);
@@ -91,13 +91,12 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         /// </summary>
         public CASectionDefaultValue()
         {
-            // The three entries exist before deserialization runs. XmlSerializer reads a list
-            // property through its getter and adds the configured items to that list, so loading
-            // appends the config's downcomers after these three. The list then holds three plus
-            // the number in the config.
-            Downcomers.Add(new DowncomerDefault());
-            Downcomers.Add(new DowncomerDefault());
-            Downcomers.Add(new DowncomerDefault());
+            // The three entries exist before deserialization runs. XmlSerializer builds a new
+            // array from the config's downcomers and sets it, so loading replaces these three
+            // with exactly the configured ones (null when the config lists none).
+            Downcomers[0] = new DowncomerDefault();
+            Downcomers[1] = new DowncomerDefault();
+            Downcomers[2] = new DowncomerDefault();
         }
 
         /// <summary>
@@ -299,12 +298,12 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.CADataType
         }
 
         /// <summary>
-        /// With XmlElement on a List, each item is a separate repeated Downcomers element directly
+        /// With XmlElement on an array, each item is a separate repeated Downcomers element directly
         /// under the root, with no wrapping element. Renaming this changes what every config file
         /// must contain.
         /// </summary>
         [XmlElement("Downcomers")]
-        public List<DowncomerDefault> Downcomers
+        public DowncomerDefault[] Downcomers
         {
             get { return _Downcomers; }
             set { _Downcomers = value; }

@@ -151,9 +151,9 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Report
             if (rpsData != null)
             {
                 AppendVariableIntoPVUTable(pvu, ReportResources.Report_Packing_Diameter, rpsData.Diameter, QuantityTypeEnum.None);
-                // The packed-height label is filled from HETP, and the section-height label from
-                // PackingHeight.
-                AppendVariableIntoPVUTable(pvu, ReportResources.Report_Packing_PackedHeight, rpsData.HETP, QuantityTypeEnum.None);
+                // The packed-height and section-height labels are both filled from PackingHeight,
+                // the height of the whole packed section.
+                AppendVariableIntoPVUTable(pvu, ReportResources.Report_Packing_PackedHeight, rpsData.PackingHeight, QuantityTypeEnum.None);
                 AppendVariableIntoPVUTable(pvu, ReportResources.Report_Packing_SectionHeight, rpsData.PackingHeight, QuantityTypeEnum.None);
                 AppendVariableIntoPVUTable(pvu, ReportResources.Report_Packing_PercentCapacity, rpsData.MaximumFractionalCapacity, QuantityTypeEnum.None);
                 AppendVariableIntoPVUTable(pvu, ReportResources.Report_Packing_Capacity_factor, rpsData.MaximumCapacityFactor, QuantityTypeEnum.None);

@@ -37,8 +37,8 @@ namespace BelneLia.ColumnAnalysis.UserInterfaces.Screens.HydraulicPlots
             {
                 if (_closeCount == 0)
                 {
-                    Close();
                     _closeCount++;
+                    Close();
 
                     _isAdjustWindowShown = false;
                 }      
