@@ -1,11 +1,13 @@
 using System;
 using System.IO;
+using System.Reflection;
 using BelneLia.CydaRa;
 using BelneLia.CydaRa.AdapterSdk;
 using BelneLia.CydaRa.CxsViewModel;
 using BelneLia.CydaRa.CxsViewModel.ViewData;
 using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
 using BelneLia.LanroVex.MMForms.Reactions.Reactions.Freeradical;
+using BelneLia.LanroVex.MMForms.Reactions.Reactions.General;
 using BelneLia.LanroVex.MMForms.Reactions.Reactions.Segmentbas;
 using BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth;
 using CxsSimulationHost;
@@ -38,7 +40,11 @@ namespace BelneLia.Suite.Tests
             "Top.FR1.Input.QSSA|value=YES\n" +
             "Top.SG1|value=STEP-GROWTH\n" +
             "Top.SG1.Input.COEF.1.SEG-A|value=-1\n" +
-            "Top.SG1.Input.COEF.2.SEG-B|value=-1\n";
+            "Top.SG1.Input.COEF.2.SEG-B|value=-1\n" +
+            // A general reactions block whose one reaction is an equilibrium one.
+            "Top.GR1|value=GENERAL\n" +
+            "Top.GR1.Input.COEF.1.A|value=-1\n" +
+            "Top.GR1.Input.REAC_CLASS.1|value=EQUILIBRIUM\n";
 
         private readonly string _path;
         private readonly CxsCase _case;
@@ -144,6 +150,27 @@ namespace BelneLia.Suite.Tests
             _provider.UpdateDataCache(); // the shell's refresh after an action
 
             Assert.Equal(new[] { "1" }, CxsConverter.ValueToStringArray(vm.ExpandDataPathAndGet("@main.Input.COEF", "child_ids")));
+        }
+
+        [Fact]
+        public void GeneralSummary_EquilibriumRowKeepsItsClassComboEnabled()
+        {
+            var vm = new MMGENERAL_Input_Summary_ViewModel { UnityContainer = _container, SpecifiedMainPath = "Top.GR1", ResolvedCxsProvider = _provider };
+            // The rows take the shell's provider from the container and read @main as a parameter.
+            _container.RegisterInstance(_provider);
+            vm.Parameters.EnsureParameter("main").Value = "Top.GR1";
+            var row = (grdSummary_GridData_ItemTemplate)((CxvVectorPropertyData)vm.grdSummary_GridData)[0];
+
+            Assert.Equal(false, IsEnabledValue(row.MMComboBox6_MultiMap));
+            Assert.NotEqual(false, IsEnabledValue(row.MMComboBox3_MultiMap)); // null: no condition, so enabled
+        }
+
+        // What IsEnabled computes, read without the row watch it then hooks: Mono's WindowsBase does not
+        // implement PropertyChangedEventManager, which a row's parameter watch needs.
+        private static object IsEnabledValue(object propertyData)
+        {
+            MethodInfo get = typeof(CxvStatePropertyData).GetMethod("GetIsEnabledValue", BindingFlags.NonPublic | BindingFlags.Instance);
+            return get.Invoke(propertyData, new object[] { new CxvPropertyWatch() });
         }
     }
 }

@@ -54,7 +54,7 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
 			// item template's DataPath, or the rows resolve to no value.
 			grdOligom_GridData_Property = CxvPropertyDeclaration.Register("grdOligom_GridData", typeof(MMStepgrow_React_Species_ViewModel), new CxvVectorProperty() { ItemType = typeof(MMStepgrow_React_Species_ViewModel.grdOligom_GridData_ItemTemplate), IndexBasis = new CxvChildCountIndexBasis() { Name = "Oligom", DataPath = "@main.Input.OLIGOMERS", UseChildId = true } });
 			// One row per child of NUMBER, indexed as "Species". The nested group list and the
-			// species radio both resolve "@Species" against this index.
+			// species combo both resolve "@Species" against this index.
 			MMScrollArea1_GridData_Property = CxvPropertyDeclaration.Register("MMScrollArea1_GridData", typeof(MMStepgrow_React_Species_ViewModel), new CxvVectorProperty() { ItemType = typeof(MMStepgrow_React_Species_ViewModel.MMScrollArea1_GridData_ItemTemplate), IndexBasis = new CxvChildCountIndexBasis() { Name = "Species", DataPath = "@main.Input.NUMBER", UseChildId = true } });
 		}
 		public class grdOligom_GridData_ItemTemplate : MMViewModel
@@ -77,10 +77,9 @@ namespace BelneLia.LanroVex.MMForms.Reactions.Reactions.Stepgrowth
 			/// </summary>
 			public static readonly CxvPropertyDeclaration inner_Property = CxvPropertyDeclaration.Register("inner", typeof(MMStepgrow_React_Species_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvVectorProperty() { ItemType = typeof(MMStepgrow_React_Species_ViewModel.MMScrollArea1_GridData_ItemTemplate_inner_ItemTemplate), IndexBasis = new CxvChildCountIndexBasis() { Name = "Group", DataPath = "@main.Input.TYPE", UseChildId = true } });
 			/// <summary>
-			/// The species cell is shown as a radio choice, unlike the select lists used elsewhere
-			/// on this page.
+			/// The species cell is a select list, like the others on this page.
 			/// </summary>
-			public static readonly CxvPropertyDeclaration cboSpecies_var1_Property = CxvPropertyDeclaration.Register("cboSpecies_var1", typeof(MMStepgrow_React_Species_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvVariableProperty() { ExposeAs = CxvVariableTypeCode.Radio, DataPath = "@main.Input.NUMBER.@Species" });
+			public static readonly CxvPropertyDeclaration cboSpecies_var1_Property = CxvPropertyDeclaration.Register("cboSpecies_var1", typeof(MMStepgrow_React_Species_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvVariableProperty() { ExposeAs = CxvVariableTypeCode.Select, DataPath = "@main.Input.NUMBER.@Species" });
 			public object inner
 			{
 				get { return this.GetValue(MMStepgrow_React_Species_ViewModel.MMScrollArea1_GridData_ItemTemplate.inner_Property); }
