@@ -231,15 +231,16 @@ internal static unsafe void EOValueCopy(__MIDL___MIDL_itf_ascclasslib_0000_0000_
     }
 }
 /// <summary>
-/// Both pointers must be non-null; otherwise nothing is done and neither buffer is touched.
+/// Both strings must be non-null; otherwise nothing is done and neither buffer is touched.
+/// When both are, the destination buffer is freed and replaced by a copy of the default.
 /// </summary>
-internal static unsafe void CopyStaticInfo(sbyte* szDefault, sbyte* szDestDefault)
+internal static unsafe void CopyStaticInfo(sbyte* szDefault, sbyte** szDestDefault)
 {
-    if (szDefault != null && szDestDefault != null)
+    if (szDefault != null && *szDestDefault != null)
     {
         // Releases the destination buffer with free, so it must have come from malloc or strdup.
-        free((void*)szDestDefault);
-        strdup(szDefault);
+        free((void*)*szDestDefault);
+        *szDestDefault = strdup(szDefault);
     }
 }
 /// <summary>

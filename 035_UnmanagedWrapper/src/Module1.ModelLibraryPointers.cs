@@ -592,10 +592,10 @@ internal unsafe partial class Module1
     int tLeft,
     int tRight)
     {
-        // The left side is the room left above tLeft. For example, with tLeft = 2147483640 the
-        // room is 7, so tRight = 7 gives 2147483647 and tRight = 8 is rejected. On failure,
+        // The sum is formed in 64 bits, so it cannot wrap. For example, with tLeft = 2147483640,
+        // tRight = 7 gives 2147483647 and tRight = 8 is rejected; -1 + 2 gives 1. On failure,
         // *ptResult is left unchanged.
-        if (2147483647 - tLeft < tRight)
+        if ((long)tLeft + tRight > 2147483647 || (long)tLeft + tRight < -2147483648)
         {
             return -2147024362;
         }
