@@ -1,3 +1,4 @@
+using System.IO;
 using ATVInterfacesVB;
 using BelneLia.EDR.Infrastructure;
 using BelneLia.EDR.Infrastructure.Events;
@@ -51,7 +52,7 @@ namespace BelneLia.EDR.Modules.EnseaViews
             if (string.IsNullOrEmpty(app.RunID))
             {
                 var fileName = service.GetFullFileName();
-                return fileName.Substring(0, fileName.LastIndexOf(".")) + ".BFD";
+                return Path.ChangeExtension(fileName, ".BFD");
             }
 
             return service.GetTempPath() + app.RunID + ".BFD";

@@ -5,6 +5,7 @@ using BelneLia.EDR.Infrastructure.CommonControls.DataGrids;
 using BelneLia.EDR.Infrastructure.Events;
 using BelneLia.EDR.Infrastructure.Interfaces;
 using Microsoft.Practices.Unity;
+using System.IO;
 
 namespace BelneLia.EDR.Modules.TeamsViews
 {
@@ -53,7 +54,7 @@ namespace BelneLia.EDR.Modules.TeamsViews
             if (string.IsNullOrEmpty(app.RunID))
             {
                 var fileName = service.GetFullFileName();
-                return fileName.Substring(0, fileName.LastIndexOf(".")) + ".BFD";
+                return Path.ChangeExtension(fileName, ".BFD");
             }
 
             return service.GetTempPath() + app.RunID + ".BFD";

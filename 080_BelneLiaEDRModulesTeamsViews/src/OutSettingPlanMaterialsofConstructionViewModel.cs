@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows;
 using Microsoft.Practices.Composite.Presentation.Events;
 using Microsoft.Practices.Composite.Presentation.Regions;
@@ -57,12 +58,11 @@ namespace BelneLia.EDR.Modules.TeamsViews
             bfdFileName = (pApp.ATVService as IATVService).GetTempPath() + pApp.RunID + ".BFD";           
 
             // With no run ID, the BFD sits next to the full file name with its extension swapped,
-            // e.g. "case.edr" becomes "case.BFD". A full name without a dot makes LastIndexOf
-            // return -1 and Substring throw.
+            // e.g. "case.edr" becomes "case.BFD"; a name without an extension gets ".BFD" added.
             if (string.IsNullOrEmpty(pApp.RunID))
             {
                 var fileName = (pApp.ATVService as IATVService).GetFullFileName();
-                bfdFileName = fileName.Substring(0, fileName.LastIndexOf(".")) + ".BFD";
+                bfdFileName = Path.ChangeExtension(fileName, ".BFD");
             }
 
             var EDRFile = (pApp.ATVService as IATVService).Filename;
@@ -91,7 +91,7 @@ namespace BelneLia.EDR.Modules.TeamsViews
             if (string.IsNullOrEmpty(App.RunID))
             {
                 var fileName = (App.ATVService as IATVService).GetFullFileName();
-                BfdFileName = fileName.Substring(0, fileName.LastIndexOf(".")) + ".BFD";
+                BfdFileName = Path.ChangeExtension(fileName, ".BFD");
             }
 
             BFDFilePath = BfdFileName;

@@ -33,5 +33,26 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("150", app.Scalars["Coneloadf1"].szValue);
             Assert.True(tab.Coneloadf1.IsOutOfBounds);
         }
+
+        [Fact]
+        public void DrawingTab_WithNoRunId_TakesTheBfdBesideACaseFileWithoutExtension()
+        {
+            var service = new ATVService { Filename = "case" };
+            ATVApp app = new ATVApp(service, "");
+            IUnityContainer container = new UnityContainer();
+            container.RegisterInstance<IEventAggregator>(new EventAggregator());
+
+            var tab = new DrawingTab(app, container);
+            tab.InitViewModel(app);
+
+            Assert.Equal("case.BFD", tab.BFDFilePath);
+        }
+
+        private class DrawingTab : TeamsDrawingViewModelBase
+        {
+            public DrawingTab(ATVApp app, IUnityContainer container) : base(app, "Drawing", container) { }
+
+            protected override void RefreshDiagram() { }
+        }
     }
 }
