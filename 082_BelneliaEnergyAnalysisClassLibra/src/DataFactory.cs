@@ -130,7 +130,7 @@ namespace Belnelia.EnergyAnalysis.ClassLibrary
 
         RelocateXchanger_Name = 3024,
         AddXchanger_Name = 303,
-        AddExchanger_IsNewHX = 616,
+        AddExchanger_IsNewHX = 6161,
         AddAndRelocate_RetrofitStatus = 1034,
         XChanger_HXDoF = 305,
         CheckRetrofitReady = 333,

@@ -47,5 +47,15 @@ namespace BelneLia.Suite.Tests
 
             Assert.Equal(new[] { 3.0 }, utility.HeatExchangers.Select(hx => hx.MassFlow).ToArray());
         }
+
+        [Fact]
+        public void BackDoorMessage_NewExchangerFlag_IsNotTakenForTheColdOutletTemperature()
+        {
+            var message = new BackDoorMessage { MessageType = BackDoorMessageTypeEnum.AddExchanger_IsNewHX };
+
+            Assert.NotEqual(BackDoorMessageTypeEnum.SavingPotentials_ColdStreamOutletTemp, message.MessageType);
+            // The senders take the engine tag from the first three digits, as for the other shared tags.
+            Assert.Equal("616", ((int)message.MessageType).ToString().Substring(0, 3));
+        }
     }
 }
