@@ -23,8 +23,7 @@ namespace Belnelia.EnergyAnalysis.Integration
             switch (messageType)
             {
                 case BackDoorMessageTypeEnum.BD_FO_SCENARIO_HOTST_NAMES:    //Get All Hot stream names present in the given scenario
-                    // This command carries no enum number, unlike the other cases.
-                    commandMoniker = ":SVMHotStName.[]";
+                    commandMoniker = string.Format(CultureInfo.CurrentCulture, ":HotStream.{0}.[]", (int)messageType);
                     message = BackDoorVariableMessageFactory.Instance.CreateBackDoorMessage(BackDoorVariableMessageTypeEnum.TextFlex, BackDoor);
                     break;
 

@@ -195,9 +195,6 @@ namespace Belnelia.EnergyAnalysis.Integration
                 return false;
             }
 
-            // These are read-only values. The xValue and yValue parameters are passed by value, so
-            // the figures parsed below never reach the caller, and nothing is written back to the
-            // variables.
             string tmpX = string.Format("{0}/HIDesignViewerProject.200.0({1})/HIDesignViewerScenario.200.{2}:ExtraData.555",
              this._tmpStart, this._hysysHIProjectName, this._scenarioName);
 
@@ -210,11 +207,8 @@ namespace Belnelia.EnergyAnalysis.Integration
                 return false;
             }
 
-            // When the variable cannot be read, GetData returns the string "-1", so the parse
-            // yields -1 rather than throwing. A string that does not parse as a double still
-            // throws FormatException.
-            xValue = double.Parse(xMessage.GetData(tmpX).ToString());
-            yValue = double.Parse(xMessage.GetData(tmpY).ToString());
+            xMessage.Send(tmpX, xValue);
+            xMessage.Send(tmpY, yValue);
 
             return true;
         }

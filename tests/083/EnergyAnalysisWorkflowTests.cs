@@ -97,5 +97,62 @@ namespace BelneLia.Suite.Tests
                 Registry.LocalMachine.DeleteSubKeyTree(@"Software\BelneLia\ValtaTro\38.0");
             }
         }
+
+        /// <summary>
+        /// The analyser stand-in's members by name, as a late-bound caller reaches them (the module's own copies of
+        /// the analyser's interfaces are embedded interop types that no other assembly can name).
+        /// </summary>
+        public interface IAnalyserLateBound
+        {
+            object CommandProtectionFor(string appName, bool unused);
+            object ConceptualDesignCaseStudy_Add(object name, object type);
+            object get_BackDoorVariable(object moniker);
+            object Variable { get; }
+            object Values { get; set; }
+        }
+
+        /// <summary>A case of the analyser stand-in, as the module reaches it through its back door.</summary>
+        private static IAnalyserLateBound AnalyserCase()
+        {
+            var application = (IAnalyserLateBound)new CONCEPTS.HXNetSingleUse();
+            return (IAnalyserLateBound)((IAnalyserLateBound)application.CommandProtectionFor("hysys", false)).ConceptualDesignCaseStudy_Add("Case", null);
+        }
+
+        private static IAnalyserLateBound Variable(IAnalyserLateBound analyserCase, string moniker)
+        {
+            return (IAnalyserLateBound)((IAnalyserLateBound)analyserCase.get_BackDoorVariable(moniker)).Variable;
+        }
+
+        private static T Create<T>(IAnalyserLateBound analyserCase)
+        {
+            return (T)typeof(T).GetConstructors(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)[0]
+                .Invoke(new object[] { analyserCase, "a1q5x", "Project 1", "0(Scenario 1)" });
+        }
+
+        [Fact]
+        public void ProjectSetup_ReadsTheHotStreamNamesOfAScenario_AsItReadsTheColdOnes()
+        {
+            var analyserCase = AnalyserCase();
+            string scenario = "a1q5x/HIDesignViewerProject.200.0(Project 1)/HIDesignViewerScenario.200.0(Scenario 1):";
+            Variable(analyserCase, scenario + "HotStream." + (int)BackDoorMessageTypeEnum.BD_FO_SCENARIO_HOTST_NAMES + ".[]").Values = new[] { "H1", "H2" };
+            Variable(analyserCase, scenario + "ColdStream." + (int)BackDoorMessageTypeEnum.BD_FO_SCENARIO_COLDST_NAMES + ".[]").Values = new[] { "C1" };
+
+            var extractor = Create<DataExtractorForProjectSetup>(analyserCase);
+
+            Assert.Equal(new[] { "H1", "H2" }, extractor.ExtractData(BackDoorMessageTypeEnum.BD_FO_SCENARIO_HOTST_NAMES));
+            Assert.Equal(new[] { "C1" }, extractor.ExtractData(BackDoorMessageTypeEnum.BD_FO_SCENARIO_COLDST_NAMES));
+        }
+
+        [Fact]
+        public void SetGraphCoordinates_WritesTheZoomPointToTheScenario()
+        {
+            var analyserCase = AnalyserCase();
+            string scenario = "a1q5x/HIDesignViewerProject.200.0(Project 1)/HIDesignViewerScenario.200.0(Scenario 1):";
+
+            Assert.True(Create<EnergyAnalyzerBackDoorDXWrapper>(analyserCase).SetGraphCoordinates(120.5, 3000));
+
+            Assert.Equal(120.5, Variable(analyserCase, scenario + "ExtraData.555").Values);
+            Assert.Equal(3000.0, Variable(analyserCase, scenario + "ExtraData.556").Values);
+        }
     }
 }
