@@ -72,7 +72,7 @@ namespace Belnelia.Enterprise.Integration.Logging
 
         private SeverityLevel Parse(Level level)
         {
-            if (level == Level.Critical)
+            if (level == Level.Critical || level == Level.Fatal)
             {
                 return SeverityLevel.Fatal;
             }
@@ -83,6 +83,10 @@ namespace Belnelia.Enterprise.Integration.Logging
             if (level == Level.Error)
             {
                 return SeverityLevel.Error;
+            }
+            if (level == Level.Warn)
+            {
+                return SeverityLevel.Warning;
             }
             if (level == Level.Info)
             {
