@@ -352,12 +352,12 @@ namespace Belnelia.Enterprise.Repository
                     }
                     else
                     {
-                        // With no delete policy the IDs decide the scope: both specific re-adds
-                        // the pair with null name and description, one specific removes along that
-                        // axis, and neither specific removes everything.
+                        // With no delete policy the IDs decide the scope: both specific removes
+                        // that pair, one specific removes along that axis, and neither specific
+                        // removes everything.
                         if (localeID > 1 && businessProcessID > 1)
                         {
-                            AddDisplayInformation(localeID, businessProcessID, null, null);
+                            Remove(localeID, businessProcessID);
                         }
                         else if (localeID == 1 && businessProcessID > 1)
                         {

@@ -32,9 +32,8 @@ namespace  Belnelia.Enterprise.Repository
 
                 if (c1 != null)
                 {
-                    // Order of the tests matters: the "At" kinds are cast to IReplaceItem and must
-                    // be tested before the plain IReplaceItem and IRemoveItem cases, or their time
-                    // would be lost.
+                    // The "At" kinds are also IReplaceItem, so the plain IReplaceItem case must not
+                    // take them, or their action and time would be lost.
                     if (c1 is IAddItem)
                     {
                         this.action = ChangedItemAction.Add;
@@ -49,7 +48,7 @@ namespace  Belnelia.Enterprise.Repository
                         this.baseItem = ((IReplaceItem)(IModifyItemAt)c1).PreviousItem;
                         this.item = ((IReplaceItem)(IModifyItemAt)c1).NewItem;
                     }
-                    else if (c1 is IReplaceItem)
+                    else if (c1 is IReplaceItem && !(c1 is IDeleteItemAt))
                     {
                         this.action = ChangedItemAction.Replace;
                         this.baseItem = ((IReplaceItem)c1).PreviousItem;

@@ -194,13 +194,16 @@ namespace Belnelia.Enterprise.Repository
 			{
 				ArrayList changes = new ArrayList();
 				ArrayList newElements = new ArrayList();
-				// One enumerator is shared across all old elements; the inner loop runs it to the
-				// end on the first old element, so later old elements see no new elements.
+				// One enumerator is shared across all old elements; each old element takes the new
+				// elements up to its end and leaves the first later one to the next old element.
 				System.Collections.IEnumerator newEnum = newTimespan.Elements.GetEnumerator();
+				bool hasNew = newEnum.MoveNext();
 				foreach (TimespanElement myElement in elements)
 				{
 					bool isUnchanged = true;
-					while (newEnum.MoveNext())
+					// New elements ending at or before this old element's end are gathered as its
+					// successors.
+					while (hasNew && ((ITimespanElement)newEnum.Current).TimeEnd <= myElement.TimeEnd)
 					{
 						TimespanElement element = (TimespanElement)newEnum.Current;
 						if (element.TimeBegin == myElement.TimeBegin
@@ -214,10 +217,8 @@ namespace Belnelia.Enterprise.Repository
 							isUnchanged = false;
 						}
 
-						// New elements ending at or before this old element's end are gathered as
-						// its successors.
-						if (((ITimespanElement)newEnum.Current).TimeEnd <= myElement.TimeEnd)
-							newElements.Add(newEnum.Current);
+						newElements.Add(newEnum.Current);
+						hasNew = newEnum.MoveNext();
 					}
 					if (isUnchanged)
 					{
@@ -226,12 +227,11 @@ namespace Belnelia.Enterprise.Repository
 					newElements.Clear();
 				}
 
-				// The enumerator is already exhausted by the loop above, so this adds nothing in
-				// that case.
-				while (newEnum.MoveNext())
+				while (hasNew)
 				{
 					// all remaining elements are part of a new definition
 					newElements.Add(newEnum.Current);
+					hasNew = newEnum.MoveNext();
 				}
 				if (newElements.Count > 0)
 				{

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
 using Belnelia.Enterprise.Repository.Constraint;
@@ -151,6 +152,68 @@ namespace BelneLia.Suite.Tests
         {
             TypeCategory described = new TypeCategory(typeof(IDescribedItem));
             Assert.True(described.IsPotentialMatch(new TypeQualifiedIdentifier(typeof(ITestUnit), 100001)));
+        }
+
+        public class TestDisplayedBuilder : DisplayedItemBuilder
+        {
+            public TestDisplayedBuilder() : base((IRepository)null) { }
+            public TestDisplayedBuilder(TestDisplayedBuilder source) : base(source) { }
+            public override Type CreatedType { get { return typeof(ITestUnit); } }
+            public override ITimespanElementBuilder Clone() { return new TestDisplayedBuilder(this); }
+            public override ITimespanElement CreateElement(Timespan timespan, ITimespanElementBuilder builder) { throw new NotSupportedException(); }
+        }
+
+        // Resolves a locale or business process name to the number it carries, e.g. "de 5" to 5.
+        private class NumberedNames : IResolveContext
+        {
+            public int GetIDForIdentifier(IIdentifier identifier) { return int.Parse(((TypeQualifiedName)identifier).Name.Split(' ')[1]); }
+            public object Find(IQuery query) { return null; }
+        }
+
+        [Fact]
+        public void DeleteWithoutANamedPolicyForOneLocaleAndBusinessProcessRemovesThatEntry()
+        {
+            TestDisplayedBuilder builder = new TestDisplayedBuilder();
+            builder.AddDisplayInformation(5, 7, "Metre", null);
+            builder.AddDisplayInformation(5, 8, "Meter", null);
+            DisplayMetaData delete = new DisplayMetaData(ArrayAction.Delete, (DisplayNameDeletePolicy)3);
+            delete.LocaleIdentifier = new TypeQualifiedName(typeof(ITestUnit), "de 5");
+            delete.BusinessProcessIdentifier = new TypeQualifiedName(typeof(ITestUnit), "bp 7");
+            builder.AddDisplayMetaData(delete);
+
+            builder.ResolveBuilder(new NumberedNames());
+            Assert.Null(builder.GetDisplayInformation(5, 7));
+            Assert.Equal("Meter", builder.GetDisplayInformation(5, 8).Name);
+        }
+
+        [Fact]
+        public void DeleteAtChangeIsReportedAsARemoveAtItsTime()
+        {
+            TestRepository repository = new TestRepository();
+            DateTime at = new DateTime(2026, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            DeleteItemAt change = new DeleteItemAt(repository.Units, Build(repository, 100009, "Metre", "m"), Build(repository, 100009, "Metre", "m"), at, ItemChangeLogState.UseDefault, null);
+
+            RepositoryChangedItemTimeSliceDetails details = new RepositoryChangedItemTimeSliceDetails(new List<IRepositoryChange> { change });
+            Assert.Equal(ChangedItemAction.Remove, details.Action);
+            Assert.Equal(at, details.ChangedAt);
+        }
+
+        [Fact]
+        public void HistoryOfAnItemWithTwoElementsShowsEachElementContinued()
+        {
+            TestUnitBuilder builder = new TestUnitBuilder((IRepository)null);
+            builder.SetIdentity(100010, Guid.NewGuid(), "Metre");
+            builder.Symbol = "m";
+            builder.TimeBegin = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            builder.TimeEnd = new DateTime(2030, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            builder.TimespanBuilder.SplitAt(new DateTime(2025, 1, 1, 0, 0, 0, DateTimeKind.Utc));
+            TestUnit unit = (TestUnit)builder.Create();
+            ITimespanElement[] elements = unit.Elements;
+
+            ITimespanElementChange[] changes = unit.CompareHistory(unit);
+            Assert.Equal(2, changes.Length);
+            Assert.Same(elements[0], Assert.Single(changes[0].NewElements));
+            Assert.Same(elements[1], Assert.Single(changes[1].NewElements));
         }
 
         [Fact]
