@@ -70,9 +70,8 @@ namespace Belnelia.Enterprise.Workspace
             }
 
             this.enumTypeSequence = true;
-            // The format is "ExternalKeySequenceTypes_N", while the formatted overload uses
-            // "EnumType_N". Example: value 3 maps to different sequences depending on whether a
-            // format is passed.
+            // The format is "ExternalKeySequenceTypes_N", as in the formatted overload, so value 3
+            // maps to the same sequence whether or not a format is passed.
             this.sequenceName = string.Format("ExternalKeySequenceTypes_{0}", (int)keySequenceType);
             GetIdGenerator(compServices, dbConnectionString);
         }
@@ -136,7 +135,7 @@ namespace Belnelia.Enterprise.Workspace
             ValidateUniqueStringFormat("uniqueStringFormat", uniqueStringFormat);
 
             this.enumTypeSequence = true;
-            this.sequenceName = string.Format("EnumType_{0}", (int)keySequenceType);
+            this.sequenceName = string.Format("ExternalKeySequenceTypes_{0}", (int)keySequenceType);
             this.uniqueStringFormat = uniqueStringFormat;
             GetIdGenerator(compServices, dbConnectionString);
         }

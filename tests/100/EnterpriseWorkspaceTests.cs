@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Xml;
 using Belnelia.Enterprise;
 using Belnelia.Enterprise.Repository;
@@ -72,6 +75,34 @@ namespace BelneLia.Suite.Tests
             ComponentSpecification component = (ComponentSpecification)spec.ComponentList["UnitRepository"];
             Assert.Equal("Units.xml", component.ConfigurationSource);
             Assert.Contains("dbFileCopy", component.ConfigurationAttributes);
+        }
+
+        // Component services whose only service is an identity generation that counts in memory.
+        private sealed class KeyServices : RealProxy, IUniqueIdentityGeneration
+        {
+            private readonly UniqueIdentityGeneration store = new UniqueIdentityGeneration(true);
+            public KeyServices() : base(typeof(IComponentServices)) { }
+            public IUniqueIdentityGenerator RegisterIdentityGenerator(string connectionString, string sequenceName)
+            {
+                return store.RegisterIdentityGenerator(null, sequenceName);
+            }
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                return new ReturnMessage(call.MethodName == "GetService" ? this : null, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void AKeySequenceTypeGivesNoKeyTwiceWithOrWithoutAFormat()
+        {
+            IComponentServices services = (IComponentServices)new KeyServices().GetTransparentProxy();
+            UniqueKeyGenerator plain = new UniqueKeyGenerator(services, "Workspace", ExternalKeySequenceTypes.Movements);
+            UniqueKeyGenerator formatted = new UniqueKeyGenerator(services, "Workspace", ExternalKeySequenceTypes.Movements, "{0:d5}");
+
+            int[] keys = plain.GenerateKeys(2).Concat(formatted.GenerateKeys(2)).ToArray();
+
+            Assert.Equal(4, keys.Distinct().Count());
         }
     }
 }
