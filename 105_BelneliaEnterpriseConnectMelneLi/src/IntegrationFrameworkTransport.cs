@@ -600,7 +600,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.IntegrationFramework
                     s.Activate(_access);
                 }
 
-                // activate the response listeners
+                // activate the response listeners, behind one handler for all of them
+                _access.RequestReceived += new ResponseDirect(_access_RequestReceived);
                 foreach (RequestListener r in _requests.Values)
                 {
                     r.Activate(_access);
@@ -697,6 +698,27 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.IntegrationFramework
         #endregion
 
         #region Helper Functions
+
+        /// <summary>
+        /// Passes a request to every response listener and keeps the reply of the one whose subject
+        /// matches; a listener that does not match returns null and leaves that reply as it is.
+        /// </summary>
+        private void _access_RequestReceived(string topic,
+                                       ref DataMessage message,
+                                       out DataMessage response,
+                                       AdvancedMessageProperties messageProperties)
+        {
+            response = null;
+            foreach (RequestListener r in _requests.Values)
+            {
+                DataMessage reply;
+                r._access_RequestReceived(topic, ref message, out reply, messageProperties);
+                if (reply != null)
+                {
+                    response = reply;
+                }
+            }
+        }
 
         /// <summary>
         /// Any property that is still null, because it was missing, empty or failed to parse, gets
@@ -847,9 +869,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.IntegrationFramework
         {
             _access = access;
             _responseDirect = new ResponseDirect(_access_RequestReceived);
-            // Every listener attaches its own handler to the shared access. Incoming requests on
-            // any subject therefore reach all handlers, and each one filters by topic.
-            _access.RequestReceived += _responseDirect;
+            // The transport's one handler on the shared access passes requests on any subject to
+            // every listener, and each one filters by topic.
             _access.Response(_subject);
         }
 
@@ -866,7 +887,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.IntegrationFramework
             }
         }
 
-        private void _access_RequestReceived(string topic,
+        internal void _access_RequestReceived(string topic,
                                        ref DataMessage message,
                                        out DataMessage response,
                                        AdvancedMessageProperties messageProperties)
