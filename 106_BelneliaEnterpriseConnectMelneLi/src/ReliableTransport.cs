@@ -147,9 +147,9 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.Rv
         {
             try
             {
-                // Only the first caller opens the environment and starts the dispatcher thread;
-                // later callers just add to the count.
-                if (RefCounter == 0)
+                // Only a caller that finds no dispatcher opens the environment and starts the
+                // dispatcher thread; later callers just add to the count.
+                if (dispatcher == null)
                 {
                     TIBCO.Rendezvous.Environment.Open();
                     dispatcher = new TIBCO.Rendezvous.Dispatcher(TIBCO.Rendezvous.Environment.DefaultQueue);
@@ -174,7 +174,8 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.Rv
         internal static void StopRendezvous()
         {
             RefCounter--;
-            if (RefCounter == 0)
+            // A dispatcher is only there if opening succeeded.
+            if (RefCounter == 0 && dispatcher != null)
             {
                 // Destroy the dispatcher before stopping its thread and closing the environment,
                 // because Join blocks on the dispatcher.
@@ -182,6 +183,7 @@ namespace Belnelia.EnterpriseConnect.MelneLio.Transports.Rv
                 ListenerThread.Abort();
                 ListenerThread.Join();
                 TIBCO.Rendezvous.Environment.Close();
+                dispatcher = null;
             }
         }
       /// <summary>
