@@ -2,9 +2,11 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Threading;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 using Belnelia.EnterpriseConnect.BPD.Common;
 using Belnelia.EnterpriseConnect.BPD.PrdPerf;
+using Belnelia.EnterpriseConnect.BPD.Wkflw;
 using Xunit;
 
 namespace BelneLia.Suite.Tests
@@ -60,6 +62,21 @@ namespace BelneLia.Suite.Tests
                 Assert.Equal(noon, read.UTCDateTime);
             }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
+        public void AWorkflowLineItemKeepsTheNameAndValueOfItsAttributesWhenReadAndWrittenBack()
+        {
+            XNamespace w = "http://www.belnelia.com/namespace/bpd/Wkflw";
+            XmlSerializer serializer = new XmlSerializer(typeof(WorkflowLineItem));
+            object read = serializer.Deserialize(new StringReader(
+                "<WorkflowLineItem xmlns=\"" + w.NamespaceName + "\"><WorkflowLineItemAttribute><Name>Grade</Name><Value>A</Value></WorkflowLineItemAttribute></WorkflowLineItem>"));
+            StringWriter text = new StringWriter();
+            serializer.Serialize(text, read);
+
+            XElement attribute = XDocument.Parse(text.ToString()).Root.Element(w + "WorkflowLineItemAttribute");
+            Assert.Equal("Grade", (string)attribute.Element(w + "Name"));
+            Assert.Equal("A", (string)attribute.Element(w + "Value"));
         }
     }
 }

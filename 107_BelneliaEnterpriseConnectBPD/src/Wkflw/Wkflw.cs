@@ -324,11 +324,11 @@ namespace Belnelia.EnterpriseConnect.BPD.Wkflw {
     public class WorkflowLineItem {
         
         /// <summary>
-        /// Flattened with no wrapper: each collection entry becomes a repeated
+        /// Flattened with no wrapper: each array entry becomes a repeated
         /// WorkflowLineItemAttribute element directly under WorkflowLineItem.
         /// </summary>
         [System.Xml.Serialization.XmlElementAttribute("WorkflowLineItemAttribute")]
-        public WorkflowLineItemAttributeCollection WorkflowLineItemAttribute { get; set; }
+        public WorkflowLineItemAttribute[] WorkflowLineItemAttribute { get; set; }
     }
 
     /// <summary>
