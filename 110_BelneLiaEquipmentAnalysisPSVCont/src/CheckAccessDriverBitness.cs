@@ -20,15 +20,16 @@ namespace BelneLia.EquipmentAnalysis.PSVControlResources
         static CheckAccessDriverBitness()
         {
             hasAccessConnectivity = true;
-            // GetTempFileName already returns a full path, so Path.Combine gives back that path
-            // unchanged.
-            var tempPath = Path.Combine(Path.GetTempPath(), Path.GetTempFileName());
-            ExtractPipeScheduleFile(tempPath);
-            string accessOledbConnectionString = AccessConnectivity.getAccessProviderString() + " Data Source = " + tempPath;
+            string tempPath = null;
             string sqlReadPipSchd_Carbon = "select Nominal,Schedule,Internal_Diameter,Wall_Thickness from Carbon";
 
             try
             {
+                // GetTempFileName already returns a full path, so Path.Combine gives back that path
+                // unchanged.
+                tempPath = Path.Combine(Path.GetTempPath(), Path.GetTempFileName());
+                ExtractPipeScheduleFile(tempPath);
+                string accessOledbConnectionString = AccessConnectivity.getAccessProviderString() + " Data Source = " + tempPath;
                 using (OleDbConnection readCarbonDBConnection = new OleDbConnection(accessOledbConnectionString))
                 {
                     // Any failure, from extracting to opening to filling, counts as no
@@ -61,7 +62,8 @@ namespace BelneLia.EquipmentAnalysis.PSVControlResources
             {
                 // Deletion runs in the background and retries, because the provider may still hold
                 // the file briefly.
-                Task.Run(() => TryDeleteFile(tempPath));
+                if (tempPath != null)
+                    Task.Run(() => TryDeleteFile(tempPath));
             }
         }
 

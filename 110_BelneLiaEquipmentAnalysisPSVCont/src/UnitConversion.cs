@@ -50,7 +50,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlResources
     public static List<string> GetUnits(string unitKey)
     {
       // This check is outside the lock. ParseUnitsFile repeats it inside the lock, so concurrent
-      // callers parse the file at most once.
+      // callers parse the file at most once, and it publishes each dictionary only when it is full.
       if (_unitsDictionary == null)
       {
         ParseUnitsFile();
@@ -110,7 +110,7 @@ namespace BelneLia.EquipmentAnalysis.PSVControlResources
     /// </summary>
     public static void ParseUnitsFile()
     {
-      // The lock serialises first-time loading. _unitsDictionary is created first, so a second
+      // The lock serialises first-time loading. _unitsDictionary is published last, so a second
       // caller that gets in after the first returns immediately.
       lock (_unitsDictionaryLock)
       {
@@ -121,32 +121,18 @@ namespace BelneLia.EquipmentAnalysis.PSVControlResources
         }
 
         // Check for units dictionary existence-12379
-        if (_unitsDictionary == null)
-        {
-          // This is set before the file is read, so if loading throws partway through, later calls
-          // see a non-null dictionary and never retry, leaving partly filled tables.
-          _unitsDictionary = new Dictionary<string, List<UnitStruct>>();
-        }
-        else
+        if (_unitsDictionary != null)
         {
           return;
         }
 
-        // Check for calculation units dictionary existence-12379
-        if (_calunitsDictionary == null)
-        {
-          _calunitsDictionary = new Dictionary<string, List<UnitStruct>>();
-        }
-
-        if (_typeCalUnitDic == null)
-        {
-          _typeCalUnitDic = new Dictionary<string, string>();
-        }
-
-        if (_typeDictionary == null)
-        {
-          _typeDictionary = new Dictionary<string, List<UnitTypeStruct>>();
-        }
+        // The tables are filled here and published to the fields only when the file has been read,
+        // so callers that check a field outside the lock never see a half-built table. If loading
+        // throws partway through, the fields stay null and a later call reads the file again.
+        var unitsDictionary = new Dictionary<string, List<UnitStruct>>();
+        var calunitsDictionary = new Dictionary<string, List<UnitStruct>>();
+        var typeCalUnitDic = new Dictionary<string, string>();
+        var typeDictionary = new Dictionary<string, List<UnitTypeStruct>>();
 
         // XDocument.Load throws on malformed XML, and nothing here catches it.
         _doc = XDocument.Load(_filepath);
@@ -169,8 +155,8 @@ namespace BelneLia.EquipmentAnalysis.PSVControlResources
 
           // Dictionary.Add throws on a duplicate unit type name, so each Name must be unique in
           // the file.
-          _typeDictionary.Add(name, uTypeStructList);
-          _typeCalUnitDic.Add(name, calUnit);
+          typeDictionary.Add(name, uTypeStructList);
+          typeCalUnitDic.Add(name, calUnit);
           var unitStructList = new List<UnitStruct>();
           var calUnitStructList = new List<UnitStruct>();
 
@@ -202,9 +188,16 @@ namespace BelneLia.EquipmentAnalysis.PSVControlResources
             }
           }
 
-          _unitsDictionary.Add(name, unitStructList);
-          _calunitsDictionary.Add(name, calUnitStructList);
+          unitsDictionary.Add(name, unitStructList);
+          calunitsDictionary.Add(name, calUnitStructList);
         }
+
+        // The conversion tables go first, because a caller that finds _typeCalUnitDic set goes on
+        // to read _calunitsDictionary.
+        _calunitsDictionary = calunitsDictionary;
+        _typeCalUnitDic = typeCalUnitDic;
+        _typeDictionary = typeDictionary;
+        _unitsDictionary = unitsDictionary;
       }
     }
 
