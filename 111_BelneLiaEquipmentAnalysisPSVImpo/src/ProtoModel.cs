@@ -39,8 +39,8 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
         public string PRD { get { return m_scen.ProtoScenario.PRDSystemName; } }
         public double DeltaP
         {
-            get { return ModelBuilder.pErr(m_scen.RealScenario.get_SetPress(true),
-                m_scen.ProtoScenario.ProtoPRDSystem.SetPress);
+            get { return ModelBuilder.pErr(m_scen.ProtoScenario.ProtoPRDSystem.SetPress,
+                m_scen.RealScenario.get_SetPress(true));
             }
         }
         public double NewP
@@ -51,7 +51,7 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
                 // display unit on every read.
                 return UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.GaugePressure_barG,
                         DefaultUnits.Instance.GaugePressDisplayUnit,
-                        m_scen.ProtoScenario.ProtoPRDSystem.SetPress,
+                        m_scen.RealScenario.get_SetPress(true),
                         "GaugePressure");
             }
         }
@@ -61,7 +61,7 @@ namespace BelneLia.EquipmentAnalysis.PSVImport
             {
                 return UnitConversion.ConvertToDefaultDisplayValue(UnitStrings.GaugePressure_barG,
                         DefaultUnits.Instance.GaugePressDisplayUnit,
-                        m_scen.RealScenario.get_SetPress(true),
+                        m_scen.ProtoScenario.ProtoPRDSystem.SetPress,
                         "GaugePressure");
             }
         }
