@@ -179,13 +179,16 @@ namespace BelneLia.Exchange.MarketplaceControlWpf.Controls.HistoryListView
         /// </summary>
         private void Sort(Dictionary<String, String> sortByObj)
         {
-            // A null request means the default of newest first, and leaves SortBy and
-            // SortDirection unchanged, so SortBy may still be null and the header loop below would
-            // throw.
+            // A null request means the default of newest first, and SortBy and SortDirection
+            // report it.
             if (sortByObj == null)
             {
                 sortByObj = new Dictionary<string, string>();
-                sortByObj.Add("LastUpdateTime", "desc");
+                sortByObj.Add("DownloadTime", "desc");
+
+                SortBy = "DownloadTime";
+
+                SortDirection = "desc";
             }
             else
             {
