@@ -1,4 +1,5 @@
 using BelneLia.InContextGuidance.ContentFetchingService;
+using BelneLia.InContextGuidance.ContentFetchingService.Data.Databases;
 using BelneLia.InContextGuidance.ContentFetchingService.Data.Providers;
 using BelneLia.InContextGuidance.ContentFetchingService.Settings;
 using BelneLia.InContextGuidance.ContentFetchingService.WebExchange.V12;
@@ -7,6 +8,7 @@ using Microsoft.AspNetCore.TestHost;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Hosting;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net.Http.Json;
 using System.Text.Json;
 using System.Threading.Tasks;
@@ -41,6 +43,22 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("Mixer", package.GetProperty("context").GetProperty("title").GetString());
             Assert.Equal("Mixer help", package.GetProperty("context").GetProperty("items")[0].GetProperty("title").GetString());
             await host.StopAsync();
+        }
+
+        [Fact]
+        public void SaveAndDeleteObsoleted_KeepsMatchedItems_WhenANewItemOfTheSameContextFollows()
+        {
+            ContextItemsDatabase.Default.ClearExchangeContextItems("ItemsKeep119|12|en");
+            var pdp = new ProductDataProviderV12("ItemsKeep119|12|en");
+            pdp.SaveExchangeContextItems(new[] { new ExchangeContextItem { ContextId = "ctx", Id = "A" }, new ExchangeContextItem { ContextId = "ctx", Id = "B" } },
+                new Dictionary<string, IList<ExchangeContextItem>>());
+
+            var obsoleted = new Dictionary<string, IList<ExchangeContextItem>>();
+            pdp.SaveExchangeContextItems(new[] { new ExchangeContextItem { ContextId = "ctx", Id = "A" }, new ExchangeContextItem { ContextId = "ctx", Id = "B" },
+                new ExchangeContextItem { ContextId = "ctx", Id = "C" } }, obsoleted);
+            pdp.DeleteObsoletedExchangeContextItems(obsoleted);
+
+            Assert.Equal(new[] { "A", "B", "C" }, ContextItemsDatabase.Default.FindSavedExchangeContextItemsV12("ItemsKeep119|12|en", "ctx").Select(x => x.Id));
         }
 
         [Fact]

@@ -66,12 +66,6 @@ namespace BelneLia.InContextGuidance.ContentFetchingService.Data.Databases
                         }
 
                         contextItems.Remove(savedItem);
-                        if (contextItems.Count == 0)
-                        {
-                            // The key is dropped once every saved item of that context has been
-                            // matched, leaving nothing to delete for it.
-                            obsoletedItemsDict.Remove(item.ContextId);
-                        }
                     }
                     else
                     {
