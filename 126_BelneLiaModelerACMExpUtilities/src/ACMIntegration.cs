@@ -739,9 +739,8 @@ namespace BelneLia.Modeler.ACMExpUtilities
         /// <param name="parent">   The parent XmlNode. </param>
         public void Write(XmlDocument document, XmlNode parent)
         {
-            // The element name is PortType, so a null or empty PortType fails at CreateElement;
-            // the check below only decides whether the port attribute is written.
-            XmlNode node = document.CreateElement(PortType);
+            // The element is named after BaseType; an empty PortType only leaves out the port attribute.
+            XmlNode node = document.CreateElement(BaseType);
             XmlNode attr = document.CreateAttribute("name");
             attr.Value = Name;
             node.Attributes.SetNamedItem(attr);

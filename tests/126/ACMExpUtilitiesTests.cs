@@ -32,5 +32,20 @@ namespace BelneLia.Suite.Tests
             var manager = new ModelLibraryManager();
             Assert.False(manager.UninstallLibrary("NoSuchModel", "30.0"));
         }
+
+        [Fact]
+        public void PortProperty_Write_NamesTheElementAfterTheBaseType()
+        {
+            var writer = new ModelLibraryManager().CreateNewModel("Mixer");
+            var doc = new XmlDocument();
+            var props = doc.AppendChild(doc.CreateElement("properties"));
+            writer.AddPortProperty("Feed", "MaterialPort", "Inlet", "StreamPort", 0).Write(doc, props);
+            writer.AddPortProperty("Heat", "HeatPort", "", "", 1).Write(doc, props);
+
+            Assert.Equal("MaterialPort", props.ChildNodes[0].Name);
+            Assert.Equal("StreamPort", props.ChildNodes[0].Attributes["port"].Value);
+            Assert.Equal("HeatPort", props.ChildNodes[1].Name);
+            Assert.Null(props.ChildNodes[1].Attributes["port"]);
+        }
     }
 }
