@@ -220,10 +220,8 @@ namespace BelneLia.Psc.PimsModelContainer
 
         public void ToXml(XElement rootElement)
         {
-            // The model document is written only while the version is still "1.0", so repeated
-            // calls do not copy it twice. Because _version changes, a second call writes no
-            // context at all.
-            if (ModelContext != null && _version == "1.0")
+            // The model document is written on every call, so each saved output keeps it.
+            if (ModelContext != null)
             {
                 rootElement.Add(ModelContext.Elements());
                 _version = "2.0";

@@ -24,5 +24,18 @@ namespace BelneLia.Suite.Tests
             Assert.Equal("40", setting.Value);
             Assert.Equal(PimsSettingType.Int, setting.Type);
         }
+
+        [Fact]
+        public void PimsTableContainer_SavedTwice_KeepsTheModelConfigurationInBoth()
+        {
+            var container = new PimsTableContainer();
+            container.AddPimsTables("M1", new PimsTableDictionary { ModelContext = new XDocument(new XElement("PimsConfiguration")) });
+
+            container.ConvertToXDocument();
+            var read = new PimsTableContainer();
+            read.LoadFromXDocument(container.ConvertToXDocument());
+
+            Assert.NotNull(read.GetPimsTables("M1").ModelContext.Element("PimsConfiguration"));
+        }
     }
 }
